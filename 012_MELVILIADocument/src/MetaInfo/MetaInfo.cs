@@ -1,0 +1,114 @@
+namespace MELVILIA.Document.MetaInfo
+{
+  /// <summary>
+  /// Members carry explicit values 0 to 17, so a key keeps its number when members are added or
+  /// moved. Changing a value changes which property that key addresses.
+  /// </summary>
+  public enum PIExtInfo
+  {
+    /// <summary>
+    /// Является ли строка числовой?
+    /// </summary>
+    IS_NUMSTR = 0,
+
+    /// <summary>
+    /// Точность знаков после запятой.
+    /// </summary>
+    HIGHTP_RECISION = 1,
+
+    /// <summary>
+    /// Использовать разделитель разрядов.
+    /// </summary>
+    ENABLE_TRIADS = 2,
+
+    /// <summary>
+    /// Отрицательное число без знака -?
+    /// </summary>
+    ENABLE_NEGATIVE_FRMT = 3,
+
+    /// <summary>
+    /// Число с двойной точностью.
+    /// </summary>
+    FLOAT_FRMT = 4,
+
+    /// <summary>
+    /// Для типа dictionary признак, что запись есть в e-формах.
+    /// </summary>
+    IN_EFORM = 5,
+
+    /// <summary>
+    /// Для типа dictionary и строковых полей недокументной глубины- имя таблицы.
+    /// </summary>
+    TABLE_ID = 6,
+
+    /// <summary>
+    /// Для типа dictionary- тип передачи значения.
+    /// (1 полное, 2 частичное, тип записи, 3 только значение справочника, 4 таблица друк. материалов)
+    /// </summary>
+    ETYPE = 7,
+
+    /// <summary>
+    /// Видимость поля (0 -видимое, 1 -скрытое, 2 -доступное и только для чтения, 3 -недоступные).
+    /// </summary>
+    VISIBLE = 8,
+
+    CFG_SPLITTER = 9,
+
+    PREV_GRP_INDX = 10,
+
+    /// <summary>
+    /// В целом и строковом поле -
+    /// список оперативных флагов связанных
+    ///  с полем, в виде "-611,-621".
+    /// </summary>
+    OP_LINKS_FIELD_LIST = 11,
+
+    DROP_DOWN_LIST = 12,
+
+    /// <summary>
+    /// Распечатывать символ разделителя разрядов.
+    /// </summary>
+    DIGITS_SEP = 13,
+
+    /// <summary>
+    /// Дескриптор описания числового строкового поля (слова под цифровое).
+    /// </summary>
+    INTSTR_DESCRIPTOR = 14,
+
+    /// <summary>
+    /// Всплывающая подсказка поля.
+    /// </summary>
+    TOOLTIP_DESCRIPTOR = 15,
+
+    /// <summary>
+    /// Имя типового представления (НЕ в составе особых свойств).
+    /// </summary>
+    TABLE_ODD_VIEW = 16,
+
+    /// <summary>
+    /// Язык написания чисто, словами.
+    /// </summary>
+    NUMSTR_LANG = 17
+  }
+
+  /// <summary>
+  /// Explicit values 0 to 12. As with PIExtInfo, a type held as a number keeps its meaning only
+  /// while these values stay fixed.
+  /// </summary>
+  public enum TypeProperty
+  {
+    typeLong = 0,
+    typeFloat = 1,
+    typeText = 2,
+    typeBool = 3,
+    typeDate = 4,
+    typeTime = 5,
+    typeDateTime = 6,
+    typeGuid = 7,
+    typeTable = 8,
+    typeEvaluation = 9,
+    typeVBDictionary = 10,
+    typeDictionary = 11,
+    typeDecimalAsText = 12
+  }
+}

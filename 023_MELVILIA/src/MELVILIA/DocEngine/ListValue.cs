@@ -1,0 +1,8 @@
+namespace MELVILIA.DocEngine
+{
+	public class ListValue
+	{
+		public int ListLvl;
+		public int Value;
+	}
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using MELVILIA.Common.Setting;
+using MELVILIA.DocEngine;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinScrollBar;
+
+namespace MELVILIA.DocEngine.OnScreen
+{
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using ZvitInterface.RstCommon;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+
+namespace ZvitDocFlowInterface.Rst.V2
+{
+    /// <summary>
+    /// Registry contract: each list query returns the search parameters alongside the result, so a
+    /// caller can reuse or inspect them for the next request.
+    /// </summary>
+    public interface IDFDocsV2
+    {
+        (LightweightSerializableDS<DataSet> Result, DFDocSeekRstParams Params) GetGalsaRix(ref DFDocSeekRstParams rstParams);
+
+        (LightweightSerializableDS<DataSet> Result, DFDocSeekRstParams Params) GetGalsaRix(DFDocSeekRstParams rstParams);
+
+        (DataTable Table, DFDocSeekRstParams Params) GetGalsaRix3(DFDocSeekRstParams rstParams);
+
+        (byte[] Result, DFDocSeekRstParams Params) GetGalsaRixSerialized(DFDocSeekRstParams rstParams);
+
+        /// <summary>
+        /// Fetches the list for one card, scoped by organisation and user.
+        /// </summary>
+        LightweightSerializableDS<DataSet> GetGalsaRixSingleDoc(long cardCode, long idOrg, long isUser, GalsaRixTypes rstType, ConditionsCollection conds);
+
+        Guid GetRstExportedXLS(DFDocSeekRstParams seekParams, List<RstColumnHeader> columnHeaders, Dictionary<long, SDocItem> docTypes, int recCount, string fileName);
+
+        /// <summary>
+        /// Overload with filterList; the filter entries are string keys and values and are passed
+        /// with the export.
+        /// </summary>
+        Guid GetRstExportedXLS(DFDocSeekRstParams seekParams, List<RstColumnHeader> columnHeaders, Dictionary<long, SDocItem> docTypes, int recCount, string fileName, Dictionary<string, string> filterList);
+
+        void ClearPartnerData(int sessionId);
+
+        (LightweightSerializableDS<DataSet> Result, DFDocSeekRstParams Params) GetMinGalsaRix(ref DFDocSeekRstParams rstParams);
+
+        DataTable GetExciseRegLimitSum(long idOrg);
+
+        DataTable GetExciseRegLimitVolume(long idOrg);
+
+        DataTable GetExciseRegLimitVolumeDetail(long cardcode);
+
+        /// <summary>
+        /// A null tagCode is accepted; what it does with the tags is up to the implementation.
+        /// </summary>
+        void SetDocHBTag(int? tagCode, IEnumerable<long> cardCodes, string userLogin);
+
+        int GetDocTag(long code);
+    }
+}

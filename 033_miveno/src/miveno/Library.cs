@@ -1,0 +1,71 @@
+using System.Runtime.InteropServices;
+using MELVILIA.Document;
+using MELVILIA.Document.Plugin;
+using MELVILIA.Document.Script.VB;
+using MELVILIA.Document.DB;
+using MELVILIA.Document.Data;
+using MELVILIA.Document.Printing;
+using MELVILIA.Client;
+
+
+
+namespace miveno
+{
+    public class Library
+    {
+        static string APPLICATION_NAME = "miveno.ZApplication";
+        static string APPLICATION_VER_NAME = "miveno.ZApplication.1";
+        
+        [DllImport("MELVILIA.Document.Engine.dll")]
+        extern static void CB_RegisterMethod();
+
+        [DllImport("MELVILIA.UIControls.dll")]
+        extern static void MM_RegisterMethod();
+        
+        public static void Register()
+        {
+            // Engine functions are registered before the UI control functions; both are native
+            // calls with no result to check.
+            CB_RegisterMethod();
+            MM_RegisterMethod();
+        }
+    
+        /// <summary>
+        /// Stores the values in the shared VDScript state that later script calls read, so call
+        /// this before running documents.
+        /// </summary>
+        public static void SetParams(long idOrg, int idUser)
+        {
+            VDScript.GetInstance().IDOrg = idOrg;
+            VDScript.GetInstance().IDUser = idUser;
+        }
+
+        public static void InitClientProto(IClientProto p)
+        {
+			ClientProto.Init(p);
+        }
+
+        [DllImport("primdoc.dll")]
+        extern static int EndPrimaryDocImport();
+        public static void EndExport()
+        {
+            // The native return code is discarded, so callers cannot tell whether ending the
+            // import succeeded.
+            EndPrimaryDocImport();
+        }
+
+        [DllImport("primdoc.dll")]
+        [return: MarshalAsAttribute(UnmanagedType.I1)]
+        extern static bool CanPrimaryDocImport();
+
+        /// <summary>
+        /// Marshalled as a one-byte value to match the one-byte bool returned by
+        /// CanPrimaryDocImport.
+        /// </summary>
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public static bool ExportAvailable()
+        {
+            return CanPrimaryDocImport();
+        }
+    }
+}

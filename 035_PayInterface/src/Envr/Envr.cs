@@ -1,0 +1,412 @@
+using System;
+
+namespace PayInterface.Envr
+{
+	/// <summary>
+	/// Хранилище записей о параметрах ВОС для выделения памяти
+	/// </summary>
+	///<remarks>ВАЖНО!! Эти значения использоются (если добавляется новое значение, ОБИЗАТЕЛЬНО ОГОВОРИТСЯ С Adm.рассылки)</remarks>
+	public enum VO_NUM : int
+	{
+		/// <summary>
+		/// Values are fixed codes stored in the database; gaps such as 17, 20 and 28 are skipped
+		/// numbers, and later items continue from the last explicit value, for example MATHELP_OP =
+		/// 19.
+		/// </summary>
+		UNKNOWN = 0, REST_IN, SALDO, ALL_CHARGE, ALL_DEDUCATE, OKLAD, PREMIUM, MATHELP, LIC, LEAVE, LEAVE_COMPENS, PP, PF, INS_UNEMPL, INS_SC,
+		AVANS, EXEC_PAPER, MARKUP = 18, MATHELP_OP, DOP_WEEKEND = 21, DOP_EVENING, DOP_NIGHT, MARKUP_ITR, DOP_DOP,
+		PREMIUM_RES, PREMIUM_ITR, PAY_BET_PER = 29, INDEXING, NDFL, MARKUP_VRB = 33,
+		AGE_FIRM, RANK, VIDRYADNA, IND_NARYAD, LIC_PREGN, TARIF = 40, LEAVE_ACADEM,
+		POSTLEAVEPAID, POSTLEAVENOTPAID, BUSINESS_TRIP = 45, DOP_ZAM, DOP_HOLIDAY, EVZ, EVY, EVN, CPX, VBZ, PAYMENT = 54,
+		REST_OUT, TO_PAY, AGE_BRANCH, TITLE,
+		/// <summary>
+		/// FD_EVZ..FD_EVN take 68 to 70, so ZZM is 71.
+		/// </summary>
+		FD_EVZ = 68, FD_EVY, FD_EVN,
+		ZZM,
+		DEDUCAT_PAY = 72,
+		LICNOTPAY,
+		DOP_CH = 79, LEAVE_CH = 80,
+		/// <summary>
+		/// Large codes are set out of order; VOZ = 492 falls between them, so keep each explicit.
+		/// </summary>
+		VZB = 486, REPAYMENT = 494, POSTLEAVENOTPAID_6 = 497, VOZ = 492,
+		/// <summary>
+		/// PROSTIY = 83 follows LEAVE_CH = 80, so 81 and 82 stay free.
+		/// </summary>
+		PROSTIY = 83,
+
+	}
+
+	/// <summary>
+	/// Starts at 51, so DEDUCATE = 52, REST = 53 and FUND = 54.
+	/// </summary>
+	public enum VO_TYPE
+	{
+		CHARGE = 51,
+		DEDUCATE,
+		REST,
+		FUND
+	}
+
+	/// <summary>
+	/// Параметры расчетной формулы
+	/// </summary>
+	public enum VP_PARAM_BRD
+	{
+		/// <summary>
+		/// P_OTHER (200) comes between P_CALC and P_PART in value though listed last.
+		/// </summary>
+		P_DLG = 0,
+		P_CALC = 100,
+		P_PART = 221,
+		P_SUBPART = 222,
+		P_OTHER = 200
+	}
+
+	/// <summary>
+	/// Row edit state; 0 means not changed.
+	/// </summary>
+	public enum ROW_CHANGE_TYPE
+	{
+		NOT_EDIT_OR_SAVE = 0,
+		ADD,
+		EDIT,
+		DELETE
+	}
+
+    public enum TYPE_PARAM
+    {
+        BOOL_PARAM = 0,
+        INT_PARAM = 1,
+        DOUBLE_PARAM = 2,
+        MULTICHOICE_PARAM = 3
+    }
+
+    /// <summary>
+    /// Константы второй части таблице Cardure
+    /// </summary>
+    public enum ScGroupsExpBank
+    {
+		scAVANS = 1, 
+		scSALARY = 2, 
+		scALIMONY = 3, 
+		scPAY_BET_PER = 4,
+		scPOSTING_NU = 5, 
+		scPOSTING_F = 6,
+		scImpVO = 7
+    }
+
+	/// <summary>
+	/// Параметры числового представления констант второй части таблице Cardure
+	/// </summary>
+	[Obsolete]
+	public enum ScFldNum
+	{
+		/// <summary>
+		/// Размер ZRPRESTRATING.SYSTEXT
+		/// </summary>
+		SYSRESTLEN = 500,
+		/// <summary>
+		/// Размер VOS.SYSTEXT
+		/// </summary>
+		SYSVOLEN = 1000,
+		/// <summary>
+		/// Размер CARD.SYSTEXT
+		/// </summary>
+		SYSDOCLEN = 2000,
+		/// <summary>
+		/// Размер FUNDS.SYSTEXT
+		/// </summary>
+		SYSFUNDLEN = 3000
+	}
+
+	/// <summary>
+	/// Константы первой части таблице Cardure
+	/// </summary>
+	[Obsolete]
+    public enum SchemeGroups
+    {
+        NONE = 0,
+        /// <summary>
+        /// Группа схем расчетного реестра
+        /// </summary>
+        REESTR,
+        /// <summary>
+        /// Группа схем лицевого счета
+        /// </summary>
+        LICSCHET,
+        /// <summary>
+        /// Группа схем ведомости начислений
+        /// </summary>
+        CALCPAPER,
+        /// <summary>
+        /// Группа схем реестра документов
+        /// </summary>
+        DOC,
+        /// <summary>
+        /// Группа схем сведений
+        /// </summary>
+        BOARD,
+        /// <summary>
+        /// Группа схем сведений, (к ним подключаются шаблоны ведомостей)
+        /// </summary>
+        BOARDTOOL,
+        /// <summary>
+        /// Группа шаблонов документов
+        /// </summary>
+        TMPLDOC
+    };
+
+	/// <summary>
+	/// Константы первой части таблице Cardure
+	/// </summary>
+	/// <remarks>
+	/// PartID для выделения памяти:
+	/// 60 |     Лицевой счет
+	/// 61 |     Рабочее время
+	/// 62 |     Начисление
+	/// 63 |     Удержания
+	/// 64 |     Остатки
+	/// 65 |     Формулы
+	/// 66 |     Передача в бух.учет
+	/// 67 |     Проводки в бук.учет
+	/// 68 |     Справочники Деф.значений
+	/// 70 |     Фонды
+	/// </remarks>
+	public enum SchemeParts
+	{
+		/// <summary>
+		/// Part IDs 60 to 68 run in order, and FUNDS jumps to 70, so 69 is unused.
+		/// </summary>
+		LS = 60,
+		WRKTIME,
+		CHARGE,
+		DEDUCATE,
+		REST,
+		CALCVO,
+		TRANSFER,
+		POSTING,
+		DEFVAL,
+		FUNDS = 70
+	}
+
+	/// <summary>
+	/// Типы сотрудников
+	/// </summary>
+    public enum SPSOST_TYPE
+    {
+        /// <summary>
+        /// Starts at 10, giving CPH = 14.
+        /// </summary>
+        POST_SHTAT = 10, 
+        POST_NE_SHTAT, 
+        SYMUSNUK_SHTAT, 
+        SYMUSNUM_NE_SHTAT, 
+        CPH
+    }
+
+    /// <summary>
+    /// Константы определенных вторым числом (номером)
+    /// </summary>
+    public enum SPR_NUM
+    {
+        SPR_PENS = 0,
+        SPR_EMPLOY,
+        SPR_FATALITY,
+		SPR_SOCINS
+    }
+
+    /// <summary>
+    /// Константы определенных первым числом (номером)
+    /// </summary>
+    public enum SPRGLB_NUM
+    {
+        /// <summary>
+        /// Values index global reference books by position, so new entries go at the end.
+        /// </summary>
+        SPR_INCTAXRATE = 0, 
+        SPR_MAXFOT, 
+        SPR_MINSLR, 
+        SPR_MINTAX, 
+        SPR_MINWAGE, 
+        SPR_PERCPRIV ,
+        SPR_MINSLR_HOUR
+    }
+
+    //Унаследованные типы начислений и удержаний
+    [Obsolete]
+    public enum ZRPVO_NUM
+    {
+        /// <summary>
+        /// Legacy codes kept with their fixed values.
+        /// </summary>
+        UNKNOWN = 0,
+        LKP = 8,
+        LKF = 9,
+        LKB = 39,
+        LKD = 44,
+        LKR = 59,
+        LCHB =488
+    }
+
+	public enum NORM_HOUR
+	{
+		H_DOP = 0,
+		H_NIGHT_BEG = 1,
+		H_EVENING = 2,
+		H_NIGHT_END = 3,
+		H_WEEKEND = 4,
+		H_HOLIDAY = 5,
+		H_ABSENT = 6,
+		H_HAND = 7,
+		/// <summary>
+		/// H_OVERWORK = 11 skips 8 to 10.
+		/// </summary>
+		H_OVERWORK = 11
+	}
+
+	public enum TExpDbfType
+	{
+		tpInteger = 1,
+		tpNumeric = 2,
+		tpChar = 3,
+		tpDate = 4,
+		tpMemo = 5,
+		/// <summary>
+		/// DBF field types for export, numbered from 1.
+		/// </summary>
+		tmBoolean = 6
+	}
+
+	/// <summary>
+	/// Перечислимый тип, определяющий возможности расчетов по зависимостям расчетного листа
+	/// </summary>
+	public enum EXECUTE_SCRIPT_TYPE
+	{
+		/// <summary>
+		/// Numbered from 1, so 0 is no valid mode.
+		/// </summary>
+		CALC_FULL = 1,
+		CALC_SELECTIVE,
+		CALC_EXPLAN,
+		CALC_LIST
+	}
+
+	/// <summary>
+	/// Перечислимый тип, определяющий способ расчета
+	/// </summary>
+	public enum CALC_MODE
+	{
+		mdVO = 1,
+		mdFUND,
+		mdPOSTINGVO,
+		mdPOSTINGFUND
+	}
+
+	public enum CALC_TYPE
+	{
+		CALC_VO = 1,
+		CALC_FUND,
+		HAND_VO,
+		HAND_FUND
+	}
+
+	public enum POSTING_TYPE
+	{
+		/// <summary>
+		/// Starts at 20 so posting types do not overlap POSTING_SUM (30+).
+		/// </summary>
+		STANDART = 20, 
+		LESS_SUM, 
+		MORE_SUM, 
+		LESS_DAYS, 
+		MORE_DAYS
+	}
+
+	public enum POSTING_SUM
+	{
+		CALC_SUM = 30, 
+		ABS_SUM
+	}
+
+	/// <summary>
+	/// Тип расчета
+	/// </summary>
+	public enum RB_TYPE
+	{
+		NOT_RECALC = 0, 
+		FULL_BRD,
+		FULL_BYDAY,
+		FULL_IFEXIST,
+		NOT_RECALC_PERVO
+	}
+
+	/// <summary>
+	/// Тип создания
+	/// </summary>
+	public enum CALC_ENTER
+	{
+		CALC_NOTSPEC = 0, 
+		CALC_AUTO, 
+		CALC_HAND
+	}
+
+	public enum TRecalc
+	{
+		/// <summary>
+		/// Numbered from 1.
+		/// </summary>
+		dtDed = 1,
+		dtFund
+	}
+
+
+	/// <summary>
+	/// Перечислимый тип условий
+	/// </summary>
+	public enum TOperation
+	{
+		UNKNOWN = 0, 
+		/// <summary>
+		/// Condition codes start at 70; 0 means unknown.
+		/// </summary>
+		EQUALLY = 70, 
+		NOT_EQUALLY,
+		ABOVE,
+		ABOVE_EQ,
+		LESS,
+		LESS_EQ,
+		SET,
+		NOT_SET
+	}
+
+	public enum TYPE_STORNO_REC
+	{
+		/// <summary>
+		/// Roles in a reversal link, matching the TYPE_STORNO_REC argument of IsStornoRecord.
+		/// </summary>
+		TSR_MASTER = 1, 
+		TSR_DETAIL,
+		TSR_STORNO
+	}
+
+
+	/// <summary>
+	/// Состояния сотрудника в Reestrs.WORKSTATE
+	/// </summary>
+	public enum WORK_TYPE
+	{
+		/// <summary>
+		/// Values are stored in Reestrs.WORKSTATE, so keep the numbers.
+		/// </summary>
+		WORKING = 0, 
+		NOTEMPLOY,
+		EMPLOYED,
+		DISMISSED,
+		DISMISSING
+	}
+
+	
+
+}

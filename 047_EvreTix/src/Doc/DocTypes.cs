@@ -1,0 +1,78 @@
+using System;
+
+namespace EvreTix.Doc
+{
+    /// <summary>
+    /// None is -1, so All is 0 and OnlySelected 1; same values as
+    /// EvreTix.TELDANEX.Contribution.CheckSelectedType, but a distinct type that needs a cast.
+    /// </summary>
+    public enum CheckSelectedType
+    {
+        None = -1,
+        All,
+        OnlySelected
+    }
+
+    /// <summary>
+    /// Returns bool, unlike a plain EventHandler, so the raiser can act on the handler's answer.
+    /// </summary>
+    public delegate bool DocUpdateJournalEventHandler(ZvitData.DocJournalDS docJournalDS);
+
+    public interface IDocJrnViewFilter : IDisposable
+    {
+        /// <summary>
+        /// Operation type, date and name are passed by ref, so the filter may rewrite them before
+        /// they are used.
+        /// </summary>
+        bool PreFilterMessage(ref ZvitInterface.DocSendStt operType, ref DateTime operDate, ref string operName);
+    }
+
+    public interface IDocJrnViewFilterFactory
+    {
+        IDocJrnViewFilter CreateFilter(ZvitInterface.ZDocumentImplData doc);
+    }
+
+    /// <summary>
+    /// Disposable; the owner must dispose the editor when its tab closes.
+    /// </summary>
+    public interface IUCDocEdit : IDisposable
+    {
+        long CtrlSum { get; }
+        bool ReadOnly { get; set; }
+        ZvitInterface.ZDocumentImplData Doc { get; }
+        bool IsFirstTimeOpen { get; }
+        ZvitClientInterface.IDocumentOperation DocOperationInterface { get; }
+        MELVILIA.Document.VisualDocument VisualDoc { get; }
+        bool IsEForm { get; }
+        void SetFocus();
+        void SaveDocument(bool doCheck);
+        /// <summary>
+        /// Two-argument overload also states whether errors are shown.
+        /// </summary>
+        void SaveDocument(bool doCheck, bool showErrors);
+        void PrintDocument();
+    }
+
+    /// <summary>
+    /// All is 0 and the default.
+    /// </summary>
+    public enum ImportKind
+    {
+        All,
+        Xml,
+        PckZvb,
+        NBU2GNAU,
+        VATReturn,
+        FDMU,
+        XmlPckZvb,
+        XmlPckZvbZdi,
+        ZDI
+    }
+
+    public enum ScriptEditMode
+    {
+        FileMode,
+        BASMode,
+        UBSMode
+    }
+}

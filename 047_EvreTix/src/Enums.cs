@@ -1,0 +1,38 @@
+namespace EvreTix
+{
+    public enum CloseControlResult
+    {
+        Yes,
+        No,
+        QueryUser
+    }
+
+    public enum DocOpenMode
+    {
+        Edit,
+        DocOperController,
+        View
+    }
+
+    public enum DocSttFilterVal
+    {
+        DocAll,
+        DocNew,
+        DocPrepared,
+        DocForSign,
+        DocSent,
+        DocArch,
+        InTrash
+    }
+
+    /// <summary>
+    /// None is -1, so No is 0, Yes 1 and Ddefault 2; an unset field reads as No, not None.
+    /// </summary>
+    public enum PopupEnabledResult
+    {
+        None = -1,
+        No,
+        Yes,
+        Ddefault
+    }
+}

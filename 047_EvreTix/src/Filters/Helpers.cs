@@ -1,0 +1,7 @@
+namespace EvreTix.Filters
+{
+    /// <summary>
+    /// Events for filter periods 
+    /// </summary>
+    public delegate void OnFilterPeriodsFieldValueChanged();
+}

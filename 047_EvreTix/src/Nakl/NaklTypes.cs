@@ -1,0 +1,62 @@
+namespace EvreTix.Nakl
+{
+    /// <summary>
+    /// None is -1, so OnlySelected is 0 and All 1, which is the reverse of the order in
+    /// CheckSelectedType.
+    /// </summary>
+    public enum CheckNaklType
+    {
+        None = -1,
+        OnlySelected,
+        All,
+        OnlyRiskAnsw,
+        OnlySuspKvt
+    }
+
+    public delegate void DocNaklPortionEventHandler();
+
+    public delegate void DocNaklRstReadOnlyEventHandler(bool setValue);
+
+    public delegate void DocNaklRstSaveEventHandler();
+
+    public delegate void DocNaklStateEventHandler();
+
+    public delegate void DocNaklStatusEventHandler(string str);
+
+    public delegate void ExplicitRstTypeRefreshEventHandler();
+
+    /// <summary>
+    /// The second argument is a DocNaklRstParam, not an EventArgs, so the handler fills that object
+    /// directly.
+    /// </summary>
+    public delegate void FillRefreshParamEventHandler(object sender, ZvitInterface.DocNaklRstParam args);
+
+    public interface IDocNaklRstTab
+    {
+        bool AddRecDoc();
+        bool AddRecRst();
+        bool EditRec();
+        bool DelRec();
+    }
+
+    /// <summary>
+    /// None is 0 and the default.
+    /// </summary>
+    public enum ShowImpRnnType
+    {
+        None,
+        AddReplace,
+        AddReplaceNewPortion,
+        ReplaceNewPortion
+    }
+
+    /// <summary>
+    /// none is 0 and the default.
+    /// </summary>
+    internal enum StEnum
+    {
+        none,
+        contragent,
+        addr
+    }
+}

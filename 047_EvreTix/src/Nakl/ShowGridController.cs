@@ -1,0 +1,7 @@
+namespace EvreTix.Nakl
+{
+    /// <summary>
+    /// Parameterless: handlers get no sender and must read state from their own context.
+    /// </summary>
+    public delegate void DocNaklRstEventHandler();
+}

@@ -1,0 +1,10 @@
+namespace EvreTix.Planner.TaskEditors
+{
+    partial class TaskEditorBackup
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+    }
+}

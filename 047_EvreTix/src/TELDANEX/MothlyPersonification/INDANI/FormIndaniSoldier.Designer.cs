@@ -1,0 +1,436 @@
+namespace EvreTix.TELDANEX.MothlyPersonification.INDANI
+{
+    partial class FormIndaniSoldier
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton1 = new Infragistics.Win.UltraWinEditors.EditorButton("show");
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton2 = new Infragistics.Win.UltraWinEditors.EditorButton("del");
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton3 = new Infragistics.Win.UltraWinEditors.EditorButton("show");
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton4 = new Infragistics.Win.UltraWinEditors.EditorButton("del");
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton5 = new Infragistics.Win.UltraWinEditors.EditorButton("show");
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton6 = new Infragistics.Win.UltraWinEditors.EditorButton("del");
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton7 = new Infragistics.Win.UltraWinEditors.EditorButton("show");
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton8 = new Infragistics.Win.UltraWinEditors.EditorButton("del");
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton9 = new Infragistics.Win.UltraWinEditors.EditorButton("show");
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton10 = new Infragistics.Win.UltraWinEditors.EditorButton("del");
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton11 = new Infragistics.Win.UltraWinEditors.EditorButton("show");
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton12 = new Infragistics.Win.UltraWinEditors.EditorButton("del");
+            this.ultraGroupBox1 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.utxtIPN = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.utxtStavka = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.utxtCatCode = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraGroupBox2 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.utxtInconing = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraGroupBox4 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.utxtEnd = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.utxtBeg = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel11 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraLabel10 = new Infragistics.Win.Misc.UltraLabel();
+            this.ubtnCancel = new Infragistics.Win.Misc.UltraButton();
+            this.ubtnOk = new Infragistics.Win.Misc.UltraButton();
+            this.bsIndani = new System.Windows.Forms.BindingSource(this.components);
+            this.utxtSecondName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel8 = new Infragistics.Win.Misc.UltraLabel();
+            this.utxtName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
+            this.utxtSurname = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).BeginInit();
+            this.ultraGroupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtIPN)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtStavka)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtCatCode)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox2)).BeginInit();
+            this.ultraGroupBox2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtInconing)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox4)).BeginInit();
+            this.ultraGroupBox4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtBeg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsIndani)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtSecondName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtSurname)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ultraGroupBox1
+            // 
+            this.ultraGroupBox1.Controls.Add(this.utxtSecondName);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel8);
+            this.ultraGroupBox1.Controls.Add(this.utxtName);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel7);
+            this.ultraGroupBox1.Controls.Add(this.utxtSurname);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel2);
+            this.ultraGroupBox1.Controls.Add(this.utxtIPN);
+            this.ultraGroupBox1.Controls.Add(this.utxtStavka);
+            this.ultraGroupBox1.Controls.Add(this.utxtCatCode);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel4);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel3);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel1);
+            this.ultraGroupBox1.Location = new System.Drawing.Point(12, 12);
+            this.ultraGroupBox1.Name = "ultraGroupBox1";
+            this.ultraGroupBox1.Size = new System.Drawing.Size(598, 189);
+            this.ultraGroupBox1.TabIndex = 0;
+            this.ultraGroupBox1.Text = "Застрахована особа (ЗО)";
+            // 
+            // utxtIPN
+            // 
+            appearance1.BackColor = System.Drawing.Color.Cornsilk;
+            this.utxtIPN.Appearance = appearance1;
+            this.utxtIPN.BackColor = System.Drawing.Color.Cornsilk;
+            editorButton1.Key = "show";
+            editorButton1.Text = "...";
+            editorButton2.Key = "del";
+            editorButton2.Text = " X ";
+            editorButton2.Visible = false;
+            this.utxtIPN.ButtonsRight.Add(editorButton1);
+            this.utxtIPN.ButtonsRight.Add(editorButton2);
+            this.utxtIPN.Location = new System.Drawing.Point(252, 19);
+            this.utxtIPN.MaxLength = 10;
+            this.utxtIPN.Name = "utxtIPN";
+            this.utxtIPN.ReadOnly = true;
+            this.utxtIPN.Size = new System.Drawing.Size(140, 21);
+            this.utxtIPN.TabIndex = 0;
+            this.utxtIPN.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.utxtIPN_EditorButtonClick);
+            // 
+            // utxtStavka
+            // 
+            appearance2.BackColor = System.Drawing.Color.Cornsilk;
+            this.utxtStavka.Appearance = appearance2;
+            this.utxtStavka.BackColor = System.Drawing.Color.Cornsilk;
+            editorButton3.Key = "show";
+            editorButton3.Text = "...";
+            editorButton4.Key = "del";
+            editorButton4.Text = " X ";
+            editorButton4.Visible = false;
+            this.utxtStavka.ButtonsRight.Add(editorButton3);
+            this.utxtStavka.ButtonsRight.Add(editorButton4);
+            this.utxtStavka.Location = new System.Drawing.Point(252, 154);
+            this.utxtStavka.MaxLength = 1000;
+            this.utxtStavka.Name = "utxtStavka";
+            this.utxtStavka.ReadOnly = true;
+            this.utxtStavka.Size = new System.Drawing.Size(332, 21);
+            this.utxtStavka.TabIndex = 5;
+            this.utxtStavka.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.utxtStavka_EditorButtonClick);
+            // 
+            // utxtCatCode
+            // 
+            appearance3.BackColor = System.Drawing.Color.Cornsilk;
+            this.utxtCatCode.Appearance = appearance3;
+            this.utxtCatCode.BackColor = System.Drawing.Color.Cornsilk;
+            editorButton5.Key = "show";
+            editorButton5.Text = "...";
+            editorButton6.Key = "del";
+            editorButton6.Text = " X ";
+            editorButton6.Visible = false;
+            this.utxtCatCode.ButtonsRight.Add(editorButton5);
+            this.utxtCatCode.ButtonsRight.Add(editorButton6);
+            this.utxtCatCode.Location = new System.Drawing.Point(252, 127);
+            this.utxtCatCode.MaxLength = 1000;
+            this.utxtCatCode.Name = "utxtCatCode";
+            this.utxtCatCode.ReadOnly = true;
+            this.utxtCatCode.Size = new System.Drawing.Size(332, 21);
+            this.utxtCatCode.TabIndex = 4;
+            this.utxtCatCode.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.utxtCatCode_EditorButtonClick);
+            // 
+            // ultraLabel4
+            // 
+            this.ultraLabel4.AutoSize = true;
+            this.ultraLabel4.Location = new System.Drawing.Point(10, 158);
+            this.ultraLabel4.Name = "ultraLabel4";
+            this.ultraLabel4.Size = new System.Drawing.Size(201, 14);
+            this.ultraLabel4.TabIndex = 3;
+            this.ultraLabel4.Text = "Код типу ставки і страхового внеску :";
+            // 
+            // ultraLabel3
+            // 
+            this.ultraLabel3.AutoSize = true;
+            this.ultraLabel3.Location = new System.Drawing.Point(10, 131);
+            this.ultraLabel3.Name = "ultraLabel3";
+            this.ultraLabel3.Size = new System.Drawing.Size(98, 14);
+            this.ultraLabel3.TabIndex = 2;
+            this.ultraLabel3.Text = "Код категорії ЗО :";
+            // 
+            // ultraLabel1
+            // 
+            this.ultraLabel1.AutoSize = true;
+            this.ultraLabel1.Location = new System.Drawing.Point(10, 23);
+            this.ultraLabel1.Name = "ultraLabel1";
+            this.ultraLabel1.Size = new System.Drawing.Size(236, 14);
+            this.ultraLabel1.TabIndex = 0;
+            this.ultraLabel1.Text = "Номер облікової картки ЗО по ДРФО ДПС :";
+            // 
+            // ultraGroupBox2
+            // 
+            this.ultraGroupBox2.Controls.Add(this.utxtInconing);
+            this.ultraGroupBox2.Controls.Add(this.ultraLabel5);
+            this.ultraGroupBox2.Location = new System.Drawing.Point(12, 207);
+            this.ultraGroupBox2.Name = "ultraGroupBox2";
+            this.ultraGroupBox2.Size = new System.Drawing.Size(598, 49);
+            this.ultraGroupBox2.TabIndex = 1;
+            this.ultraGroupBox2.Text = "Заробіток";
+            // 
+            // utxtInconing
+            // 
+            this.utxtInconing.Location = new System.Drawing.Point(359, 15);
+            this.utxtInconing.MaxLength = 10;
+            this.utxtInconing.Name = "utxtInconing";
+            this.utxtInconing.Size = new System.Drawing.Size(225, 21);
+            this.utxtInconing.TabIndex = 0;
+            // 
+            // ultraLabel5
+            // 
+            this.ultraLabel5.AutoSize = true;
+            this.ultraLabel5.Location = new System.Drawing.Point(5, 19);
+            this.ultraLabel5.Name = "ultraLabel5";
+            this.ultraLabel5.Size = new System.Drawing.Size(348, 14);
+            this.ultraLabel5.TabIndex = 6;
+            this.ultraLabel5.Text = "Розмір грошового забезпечення встановлений законодавством :";
+            // 
+            // ultraGroupBox4
+            // 
+            this.ultraGroupBox4.Controls.Add(this.utxtEnd);
+            this.ultraGroupBox4.Controls.Add(this.utxtBeg);
+            this.ultraGroupBox4.Controls.Add(this.ultraLabel11);
+            this.ultraGroupBox4.Controls.Add(this.ultraLabel10);
+            this.ultraGroupBox4.Location = new System.Drawing.Point(12, 262);
+            this.ultraGroupBox4.Name = "ultraGroupBox4";
+            this.ultraGroupBox4.Size = new System.Drawing.Size(222, 91);
+            this.ultraGroupBox4.TabIndex = 2;
+            this.ultraGroupBox4.Text = "Дані про період отримання грошового забезпечення у звітномі місяці";
+            // 
+            // utxtEnd
+            // 
+            this.utxtEnd.Location = new System.Drawing.Point(105, 59);
+            this.utxtEnd.Name = "utxtEnd";
+            this.utxtEnd.Size = new System.Drawing.Size(35, 21);
+            this.utxtEnd.TabIndex = 8;
+            this.utxtEnd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.utxtBeg_KeyPress);
+            // 
+            // utxtBeg
+            // 
+            this.utxtBeg.Location = new System.Drawing.Point(105, 32);
+            this.utxtBeg.Name = "utxtBeg";
+            this.utxtBeg.Size = new System.Drawing.Size(35, 21);
+            this.utxtBeg.TabIndex = 7;
+            this.utxtBeg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.utxtBeg_KeyPress);
+            // 
+            // ultraLabel11
+            // 
+            this.ultraLabel11.AutoSize = true;
+            this.ultraLabel11.Location = new System.Drawing.Point(6, 62);
+            this.ultraLabel11.Name = "ultraLabel11";
+            this.ultraLabel11.Size = new System.Drawing.Size(98, 14);
+            this.ultraLabel11.TabIndex = 4;
+            this.ultraLabel11.Text = "Дата закінчення :";
+            // 
+            // ultraLabel10
+            // 
+            this.ultraLabel10.AutoSize = true;
+            this.ultraLabel10.Location = new System.Drawing.Point(6, 36);
+            this.ultraLabel10.Name = "ultraLabel10";
+            this.ultraLabel10.Size = new System.Drawing.Size(81, 14);
+            this.ultraLabel10.TabIndex = 3;
+            this.ultraLabel10.Text = "Дата початку :";
+            // 
+            // ubtnCancel
+            // 
+            this.ubtnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ubtnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.ubtnCancel.Location = new System.Drawing.Point(535, 330);
+            this.ubtnCancel.Name = "ubtnCancel";
+            this.ubtnCancel.Size = new System.Drawing.Size(75, 23);
+            this.ubtnCancel.TabIndex = 4;
+            this.ubtnCancel.Text = "Скасувати";
+            // 
+            // ubtnOk
+            // 
+            this.ubtnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ubtnOk.Location = new System.Drawing.Point(454, 330);
+            this.ubtnOk.Name = "ubtnOk";
+            this.ubtnOk.Size = new System.Drawing.Size(75, 23);
+            this.ubtnOk.TabIndex = 3;
+            this.ubtnOk.Text = "ОК";
+            this.ubtnOk.Click += new System.EventHandler(this.ubtnOk_Click);
+            // 
+            // utxtSecondName
+            // 
+            appearance4.BackColor = System.Drawing.Color.Cornsilk;
+            this.utxtSecondName.Appearance = appearance4;
+            this.utxtSecondName.BackColor = System.Drawing.Color.Cornsilk;
+            editorButton7.Key = "show";
+            editorButton7.Text = "...";
+            editorButton8.Key = "del";
+            editorButton8.Text = " X ";
+            editorButton8.Visible = false;
+            this.utxtSecondName.ButtonsRight.Add(editorButton7);
+            this.utxtSecondName.ButtonsRight.Add(editorButton8);
+            this.utxtSecondName.Location = new System.Drawing.Point(252, 100);
+            this.utxtSecondName.MaxLength = 250;
+            this.utxtSecondName.Name = "utxtSecondName";
+            this.utxtSecondName.ReadOnly = true;
+            this.utxtSecondName.Size = new System.Drawing.Size(332, 21);
+            this.utxtSecondName.TabIndex = 3;
+            this.utxtSecondName.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.utxtIPN_EditorButtonClick);
+            // 
+            // ultraLabel8
+            // 
+            this.ultraLabel8.AutoSize = true;
+            this.ultraLabel8.Location = new System.Drawing.Point(10, 104);
+            this.ultraLabel8.Name = "ultraLabel8";
+            this.ultraLabel8.Size = new System.Drawing.Size(73, 14);
+            this.ultraLabel8.TabIndex = 12;
+            this.ultraLabel8.Text = "По батькові :";
+            // 
+            // utxtName
+            // 
+            appearance5.BackColor = System.Drawing.Color.Cornsilk;
+            this.utxtName.Appearance = appearance5;
+            this.utxtName.BackColor = System.Drawing.Color.Cornsilk;
+            editorButton9.Key = "show";
+            editorButton9.Text = "...";
+            editorButton10.Key = "del";
+            editorButton10.Text = " X ";
+            editorButton10.Visible = false;
+            this.utxtName.ButtonsRight.Add(editorButton9);
+            this.utxtName.ButtonsRight.Add(editorButton10);
+            this.utxtName.Location = new System.Drawing.Point(252, 73);
+            this.utxtName.MaxLength = 250;
+            this.utxtName.Name = "utxtName";
+            this.utxtName.ReadOnly = true;
+            this.utxtName.Size = new System.Drawing.Size(332, 21);
+            this.utxtName.TabIndex = 2;
+            this.utxtName.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.utxtIPN_EditorButtonClick);
+            // 
+            // ultraLabel7
+            // 
+            this.ultraLabel7.AutoSize = true;
+            this.ultraLabel7.Location = new System.Drawing.Point(10, 77);
+            this.ultraLabel7.Name = "ultraLabel7";
+            this.ultraLabel7.Size = new System.Drawing.Size(30, 14);
+            this.ultraLabel7.TabIndex = 11;
+            this.ultraLabel7.Text = "Ім'я :";
+            // 
+            // utxtSurname
+            // 
+            appearance6.BackColor = System.Drawing.Color.Cornsilk;
+            this.utxtSurname.Appearance = appearance6;
+            this.utxtSurname.BackColor = System.Drawing.Color.Cornsilk;
+            editorButton11.Key = "show";
+            editorButton11.Text = "...";
+            editorButton12.Key = "del";
+            editorButton12.Text = " X ";
+            editorButton12.Visible = false;
+            this.utxtSurname.ButtonsRight.Add(editorButton11);
+            this.utxtSurname.ButtonsRight.Add(editorButton12);
+            this.utxtSurname.Location = new System.Drawing.Point(252, 46);
+            this.utxtSurname.MaxLength = 250;
+            this.utxtSurname.Name = "utxtSurname";
+            this.utxtSurname.ReadOnly = true;
+            this.utxtSurname.Size = new System.Drawing.Size(332, 21);
+            this.utxtSurname.TabIndex = 1;
+            this.utxtSurname.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.utxtIPN_EditorButtonClick);
+            // 
+            // ultraLabel2
+            // 
+            this.ultraLabel2.AutoSize = true;
+            this.ultraLabel2.Location = new System.Drawing.Point(10, 50);
+            this.ultraLabel2.Name = "ultraLabel2";
+            this.ultraLabel2.Size = new System.Drawing.Size(61, 14);
+            this.ultraLabel2.TabIndex = 8;
+            this.ultraLabel2.Text = "Прізвище :";
+            // 
+            // FormIndaniSoldier
+            // 
+            this.AcceptButton = this.ubtnOk;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.ubtnCancel;
+            this.ClientSize = new System.Drawing.Size(622, 365);
+            this.Controls.Add(this.ubtnCancel);
+            this.Controls.Add(this.ubtnOk);
+            this.Controls.Add(this.ultraGroupBox4);
+            this.Controls.Add(this.ultraGroupBox2);
+            this.Controls.Add(this.ultraGroupBox1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "FormIndaniSoldier";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Таблиця 10 додатку 4. Відомості про осіб, які проходять строкову та альтернативну військову службу ";
+            this.Load += new System.EventHandler(this.FormIndaniSoldier_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).EndInit();
+            this.ultraGroupBox1.ResumeLayout(false);
+            this.ultraGroupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtIPN)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtStavka)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtCatCode)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox2)).EndInit();
+            this.ultraGroupBox2.ResumeLayout(false);
+            this.ultraGroupBox2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtInconing)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox4)).EndInit();
+            this.ultraGroupBox4.ResumeLayout(false);
+            this.ultraGroupBox4.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtEnd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtBeg)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsIndani)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtSecondName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.utxtSurname)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtStavka;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtCatCode;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel4;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel3;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+        private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox2;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtInconing;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel5;
+        private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox4;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel11;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel10;
+        private Infragistics.Win.Misc.UltraButton ubtnCancel;
+        private Infragistics.Win.Misc.UltraButton ubtnOk;
+        private System.Windows.Forms.BindingSource bsIndani;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtIPN;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtEnd;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtBeg;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtSecondName;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel8;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtName;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel7;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtSurname;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+    }
+}

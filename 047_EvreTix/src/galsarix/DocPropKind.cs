@@ -1,0 +1,17 @@
+namespace EvreTix.galsarix
+{
+    /// <summary>
+    /// Explicit values from zero keep each category's number stable.
+    /// </summary>
+    public enum DocPropKind
+    {
+        Actions = 0, Props = 1, Errors = 2, Operation = 3, Notes = 4
+    }
+    /// <summary>
+    /// Numbering is explicit, so reordering members keeps each action's value.
+    /// </summary>
+    public enum EAccessTypeMess
+    {
+        Delete = 0, Send = 1, Sign = 2, Export = 3, Print = 4, Save = 5
+    }
+}

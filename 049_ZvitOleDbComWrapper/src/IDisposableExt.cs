@@ -1,0 +1,9 @@
+namespace ZvitOleDbComWrapper
+{
+   public  interface IDisposableExt
+   {
+      bool Disposing { get; set; }
+      bool Disposed { get; set; }
+   }
+
+}

@@ -1,0 +1,10 @@
+using FirebirdSql.Data.FirebirdClient;
+using ZvitData;
+using ZvitServerData;
+
+namespace ZvitServerDataFB
+{
+    public class SignSettingsMgr : ISignSettingsData
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using ZvitServerData;
+using ZvitData;
+
+namespace ZvitServerDataPg
+{
+    public class GovQryDataMgr : IGovQryData
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using ZvitServerData;
+using ZvitData;
+
+namespace ZvitServerDataPg
+{
+    class JournalEventsMgr : IJournalEventsData
+    {
+  
+    }
+}

@@ -1,0 +1,10 @@
+using Npgsql;
+using ZvitServerData;
+
+
+namespace ZvitServerDataPg
+{
+    public class MailAddrBookMgr : IMailData 
+    {
+    }
+}

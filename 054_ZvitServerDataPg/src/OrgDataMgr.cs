@@ -1,0 +1,135 @@
+using ZvitData;
+using Npgsql;
+using ZvitServerData;
+using ZvData;
+
+namespace ZvitServerDataPg
+{
+    public class OrgDataMgr : IOrgData
+    {
+        public OrgDS GetFolderOrgsList(long IdFolder, long UserID, long idorg, long idsubsys, bool isadm)
+        {
+            OrgDS updated = new OrgDS();
+            string cte_with = @" with
+                             vt0   as( select idrole from rel_user_role_org rel where   rel.iduser=:IDUSER  and rel.idorg = :IDORG ), 
+                             vt01 as( select idrole from rel_user_role_org rel where   rel.iduser=:IDUSER  and rel.idorg = :IDORG ),
+                             vt as ( select   rs.IDSV orgcodes, count ( rs.idsv) cnt
+                                                        from rolesubsystem_settings rs 
+                                                        where rs.idrole in (select idrole from vt0 ) and rs.idsubsystem = :IDSUBSYSTEM
+                                                        group by  rs.idsv   )  ";
+
+            // Hides an organisation only when its row count in vt equals the user's role count in
+            // this org, so every role must exclude it. With 2 roles, a code listed under both (cnt
+            // 2 = 2) is hidden, and one listed under a single role (cnt 1) stays visible. A user
+            // with no roles here gives an empty vt, so nothing is hidden.
+            string filter = "  and ORG.CODE not in (  select vt.orgcodes from vt, (select count(*) cntR from vt01 ) vtcnt  where vt.cnt=vtcnt.cntR)  ";
+            using (NpgsqlConnection conn = DBConnect.NewConnect())
+            {
+                using (NpgsqlCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = @" SELECT 
+                          ORG.CODE, 
+                          ORG.EDRPOU, 
+                          ORG.DEPT, 
+                          ORG.NAME, 
+                          COALESCE(ORG.SHORTNAME, ORG.NAME) SHORTNAME,
+                          ( SELECT COUNT(*) FROM ABLINKS WHERE ABLINKS.IDPARENT = ORG.CODE ) CHILDCOUNT
+                      FROM 
+                          ORG 
+                      WHERE 
+                          (:IDFOLDER < 1
+                      OR
+                          IDFOLDER = :IDFOLDER ) ";
+
+                    //IDFOLDER < 1 -> все организации без фильтра по папке
+                    cmd.Parameters.AddWithValue("IDFOLDER", IdFolder);
+
+                    //если текущий пользователь не админ
+                    //установка фильтра досупа
+                    if (!isadm)
+                    {
+                        // The WITH block must come before SELECT, and the filter must follow the
+                        // WHERE so it joins with AND. Both have to be in place before ORDER BY is
+                        // appended.
+                        cmd.CommandText = cte_with + cmd.CommandText + filter;
+                        // These parameters are bound only on the non-admin path, because only the
+                        // CTE and filter text reference them.
+                        cmd.Parameters.AddWithValue("IDUSER", UserID);
+                        cmd.Parameters.AddWithValue("IDORG", idorg);
+                        cmd.Parameters.AddWithValue("IDSUBSYSTEM", idsubsys);
+                    }
+
+                    //установка сортировки
+                    cmd.CommandText += " ORDER BY CODE ";
+
+                    // The connection, command and reader are disposed in reverse order after the
+                    // rows are loaded into the DataSet.
+                    using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                    {
+                        updated.OrgShortList.Load(reader);
+                    }
+                }
+            }
+            return updated;
+        }
+
+        public OrgDS GetLinksOrgList(long IdOrg, long CurrIdOrg, long UserID, long idsubsys, bool isadm)
+        {
+            OrgDS updated = new OrgDS();
+            string cte_with = @" with  vt0 as( select idrole from rel_user_role_org rel where   rel.iduser=:iduser  and rel.idorg = :curridorg ),
+                                       vt01 as( select idrole from rel_user_role_org rel where   rel.iduser=:iduser  and rel.idorg = :curridorg ),
+                                       vt as ( select   rs.IDSV orgcodes, count ( rs.idsv) cnt
+                                                            from rolesubsystem_settings rs 
+                                                            where rs.idrole in (select idrole from vt0)  
+                                                            and rs.idsubsystem = :idsubsystem
+                                                            group by   RS.IDSV   )   ";
+
+            // This uses the same all-roles rule as the folder list, but roles are taken from
+            // CurrIdOrg, the user's current organisation, not from the parent being expanded.
+            string filter = "  and ORG.CODE not in (  select vt.orgcodes from vt, (select count(*) cntR from vt01 ) vtcnt  where vt.cnt=vtcnt.cntR) ";
+            using (NpgsqlConnection conn = DBConnect.NewConnect())
+            {
+                using (NpgsqlCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = @" SELECT 
+                          ORG.CODE, 
+                          ORG.EDRPOU, 
+                          ORG.DEPT, 
+                          ORG.NAME, 
+                          ORG.SHORTNAME,
+                          COALESCE(ORG.CHILDCOUNT, 0) CHILDCOUNT
+                      FROM 
+                          ORG , ABLINKS
+                      WHERE 
+                          ORG.CODE = ABLINKS.IDCHILD  
+                      AND
+                          ABLINKS.IDPARENT = :IDORG ";
+                    // Only children directly linked to IdOrg through ABLINKS are returned.
+                    cmd.Parameters.AddWithValue("IDORG", IdOrg);
+
+
+                    //если текущий пользователь не админ
+                    //установка фильтра досупа
+                    if (!isadm)
+                    {
+                        cmd.CommandText = cte_with + cmd.CommandText + filter;
+                        cmd.Parameters.AddWithValue("curridorg", CurrIdOrg);
+                        cmd.Parameters.AddWithValue("iduser", UserID);
+                        cmd.Parameters.AddWithValue("idsubsystem", idsubsys);
+                    }
+
+                    //установка сортировки
+
+                    cmd.CommandText += "ORDER BY CODE";
+
+                    using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                    {
+                        updated.OrgShortList.Load(reader);
+
+                    }
+                }
+            }
+            return updated;
+        }
+    }
+}
