@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using MELVILIA.Common;
+using MELVILIA.Config.ClassConfig;
 
 namespace MELVILIA.Config
 {

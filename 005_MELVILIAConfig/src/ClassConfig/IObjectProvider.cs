@@ -1,8 +1,7 @@
-using MELVILIA.Config.ClassConfig;
 using System.Collections.Generic;
 using System.Reflection;
 
-namespace BackupManager
+namespace MELVILIA.Config.ClassConfig
 {
 
     /// <summary>

@@ -1,6 +1,4 @@
-using MELVILIA.Config.ClassConfig;
-
-namespace BackupManager
+namespace MELVILIA.Config.ClassConfig
 {
 
     /// <summary>

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Text;
+using MELVILIA.Config;
+using Xunit;
+
+namespace Tests.MELVILIAConfig
+{
+    public class MivenoLoggerTests
+    {
+        [Fact]
+        public void WritesLinesUpToItsLevelIntoTheDailyFile()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "zvitlog" + Guid.NewGuid().ToString("N"));
+            var logger = new MivenoLogger { LogDir = dir, LogPrefix = "test", LogLevel = LogLevel.Warn };
+            logger.Start();
+            logger.LogError("Method", "broken");
+            logger.LogWarning("Method", "careful");
+            logger.LogInfo("Method", "hidden");
+            logger.Flush();
+            logger.Stop();
+
+            var file = Assert.Single(Directory.GetFiles(dir, "test=*.log"));
+            var text = File.ReadAllText(file, Encoding.GetEncoding(1251));
+            Assert.Contains("EXCEPTION Method broken", text);
+            Assert.Contains("EXCEPTION Method careful", text);
+            Assert.DoesNotContain("hidden", text);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void OffWritesNothingAndTheLevelIsKeptInLogConfig()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "zvitlog" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var logger = new MivenoLogger { LogDir = dir, LogLevel = LogLevel.OFF };
+            logger.SaveConfig();
+            logger.LogLevel = LogLevel.Trace;
+            logger.LoadConfig();
+            Assert.Equal(LogLevel.OFF, logger.LogLevel);
+
+            logger.Start();
+            logger.LogError("Method", "broken");
+            logger.Stop();
+            foreach (var file in Directory.GetFiles(dir, "*.log"))
+                Assert.Equal(0, new FileInfo(file).Length);
+            Directory.Delete(dir, true);
+        }
+    }
+}
