@@ -12,6 +12,7 @@ using CoreRemoting.Channels;
 using CoreRemoting.Channels.Tcp;
 using MELVILIA.Config;
 using MELVILIA.Transport.Channels.FleckChannel;
+using ClientConfig = CoreRemoting.ClientConfig;
 
 #pragma warning disable 8632
 

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests.MELVILIAConfig
 {
+    [Collection("CurrentConfig")]
     public class CurrentConfigTests
     {
         [Fact]

@@ -1,0 +1,75 @@
+// A stand-in for the CoreRemoting library (not served by a package registry): only the members the suite calls.
+using System;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace CoreRemoting.Channels.Websocket
+{
+    /// <summary>
+    /// Accepts clients over web sockets.
+    /// </summary>
+    public class WebsocketServerChannel : IServerChannel
+    {
+        private IRemotingServer _Server;
+        private TcpListener _Listener;
+
+        public void Init(IRemotingServer server)
+        {
+            _Server = server;
+        }
+
+        public void StartListening()
+        {
+            _Listener = new TcpListener(ChannelAddress.Resolve(_Server.Config.HostName), _Server.Config.NetworkPort);
+            _Listener.Start();
+            IsListening = true;
+            new Thread(AcceptLoop) { IsBackground = true, Name = "CoreRemoting web-socket listener" }.Start();
+        }
+
+        private void AcceptLoop()
+        {
+            while (IsListening)
+            {
+                TcpClient client;
+                try
+                {
+                    client = _Listener.AcceptTcpClient();
+                }
+                catch (SocketException)
+                {
+                    IsListening = false;
+                    return;
+                }
+
+                new Thread(() => Open(client)) { IsBackground = true }.Start();
+            }
+        }
+
+        private void Open(TcpClient client)
+        {
+            try
+            {
+                var connection = new WebsocketServerConnection(client);
+                _Server.SessionRepository.CreateSession(null, _Server, connection);
+                connection.StartReceiving();
+            }
+            catch (Exception)
+            {
+                client.Close();
+            }
+        }
+
+        public void StopListening()
+        {
+            IsListening = false;
+            _Listener?.Stop();
+        }
+
+        public bool IsListening { get; private set; }
+
+        public void Dispose()
+        {
+            StopListening();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// A stand-in for the CoreRemoting library (not served by a package registry): only the members the suite calls.
+namespace CoreRemoting
+{
+    public interface IRemotingClient
+    {
+        ClientConfig Config { get; }
+    }
+}

@@ -1,0 +1,38 @@
+// A stand-in for the CoreRemoting library (not served by a package registry): only the members the suite calls.
+using System;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+
+namespace CoreRemoting
+{
+    /// <summary>
+    /// Turns each call on the proxy of an interface into a remote call of its client.
+    /// </summary>
+    internal class RemotingProxy : RealProxy
+    {
+        private readonly RemotingClient _Client;
+        private readonly Type _ServiceInterfaceType;
+
+        public RemotingProxy(RemotingClient client, Type serviceInterfaceType)
+            : base(serviceInterfaceType)
+        {
+            _Client = client;
+            _ServiceInterfaceType = serviceInterfaceType;
+        }
+
+        public override IMessage Invoke(IMessage msg)
+        {
+            var call = (IMethodCallMessage) msg;
+            try
+            {
+                var result = _Client.InvokeRemoteMethod(_ServiceInterfaceType, (MethodInfo) call.MethodBase, call.Args);
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+            catch (Exception e)
+            {
+                return new ReturnMessage(e, call);
+            }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using MELVILIA.Config;
+using MELVILIA.Transport;
+using Xunit;
+
+namespace Tests.MELVILIATransport
+{
+    public interface IEchoService
+    {
+        string Echo(string text);
+    }
+
+    public class EchoService : IEchoService
+    {
+        public string Echo(string text)
+        {
+            if (text == null)
+                throw new ArgumentNullException(nameof(text));
+            return text + " from " + ClientCallContext.Current.PcName;
+        }
+    }
+
+    [Collection("CurrentConfig")]
+    public class TransportTests
+    {
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint) listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Theory]
+        [InlineData(1, false)]
+        [InlineData(2, false)]
+        [InlineData(3, false)]
+        [InlineData(3, true)]
+        public void CallPassesThroughTheChannelOnLoopback(int protocol, bool win7)
+        {
+            var ifaces = Path.GetTempFileName();
+            File.WriteAllText(ifaces,
+                "<configuration><MELVILIA><ObjectProvider><TYPE name=\"" + typeof(IEchoService).AssemblyQualifiedName +
+                "\" type=\"" + typeof(EchoService).AssemblyQualifiedName + "\"/></ObjectProvider></MELVILIA></configuration>");
+            CurrentConfig.LoadConfigFullPath(ifaces);
+            File.Delete(ifaces);
+
+            var port = FreePort();
+            var env = MELVILIAEnvironment.CurrEnvironment;
+            env["bindTo"] = "127.0.0.1";
+            env["Protocol"] = protocol.ToString();
+            MELVILIAEnvironment.ServicePort = port;
+            Server.Start();
+
+            env["host"] = "localhost";
+            env["port"] = port;
+            MELVILIAEnvironment.ChannelProtocol = protocol;
+            Client.isWin7 = win7;
+            Client.Start();
+
+            var echo = Client.GetProxy<IEchoService>();
+            Assert.Equal("hello from " + Environment.MachineName, echo.Echo("hello"));
+            Assert.Throws<ArgumentNullException>(() => echo.Echo(null));
+        }
+    }
+}
