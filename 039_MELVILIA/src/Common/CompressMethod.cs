@@ -1,0 +1,10 @@
+namespace MELVILIA.Common
+{
+	/// <summary>
+	/// The packing that Compressor uses.
+	/// </summary>
+	public enum CompressMethod
+	{
+		GZip
+	}
+}
