@@ -45,8 +45,8 @@ namespace MELVILIA.Config
     }
 
     /// <summary>
-    /// Sets the value attribute of the named item in the global file below dir, adding the file,
-    /// the item or the attribute where they are missing.
+    /// Sets the value of the named item in the global file below dir, as its value attribute and
+    /// its text, adding the file, the item or the attribute where they are missing.
     /// </summary>
     public static void SetGblValue(string dir, string name, string value)
     {
@@ -65,6 +65,8 @@ namespace MELVILIA.Config
       if (node == null)
         node = (XmlElement) items.AppendChild(doc.CreateElement(name));
       node.SetAttribute("value", value);
+      // The updater reads such items by their text, the other programs by the value attribute.
+      node.InnerText = value;
 
       var path = Path.Combine(dir, GblConfigFile);
       Directory.CreateDirectory(Path.GetDirectoryName(path));

@@ -10,6 +10,7 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Reflection;
 using ICSharpCode.SharpZipLib.Zip;
+using EvreTix.Planner;
 
 namespace update
 {
