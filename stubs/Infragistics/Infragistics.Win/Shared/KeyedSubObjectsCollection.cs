@@ -1,0 +1,68 @@
+// Stand-in for the Infragistics control suite (Infragistics.Shared.KeyedSubObjectsCollection): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Infragistics.Shared
+{
+    /// <summary>A typed list of keyed sub-objects.</summary>
+    public class KeyedSubObjectsCollection<T> : KeyedSubObjectsCollectionBase, IEnumerable<T> where T : class, IKeyedSubObject
+    {
+        public T this[int index]
+        {
+            get { return (T)GetItem(index); }
+        }
+
+        public T this[string key]
+        {
+            get { return (T)GetItem(key); }
+        }
+
+        public virtual int Add(T item)
+        {
+            return InternalAdd(item);
+        }
+
+        public void AddRange(T[] items)
+        {
+            foreach (T item in items)
+                Add(item);
+        }
+
+        public void Insert(int index, T item)
+        {
+            InternalInsert(index, item);
+        }
+
+        public void Remove(T item)
+        {
+            InternalRemove(item);
+        }
+
+        public void Remove(string key)
+        {
+            InternalRemove(IndexOf(key));
+        }
+
+        public void RemoveAt(int index)
+        {
+            InternalRemove(index);
+        }
+
+        public void Clear()
+        {
+            InternalClear();
+        }
+
+        public bool Contains(T item)
+        {
+            return base.Contains(item);
+        }
+
+        IEnumerator<T> IEnumerable<T>.GetEnumerator()
+        {
+            foreach (T item in this)
+                yield return item;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.Alpha): only the members the project calls.
+namespace Infragistics.Win
+{
+    public enum Alpha
+    {
+        Opaque,
+        Transparent,
+        UseAlphaLevel,
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.IValueList): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+
+namespace Infragistics.Win
+{
+    /// <summary>Anything that gives a column or editor values and their display texts.</summary>
+    public interface IValueList
+    {
+        string GetText(object dataValue);
+        object GetValue(string text);
+        IList Items { get; }
+    }
+}

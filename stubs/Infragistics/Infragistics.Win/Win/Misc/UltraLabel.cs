@@ -1,0 +1,50 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.Misc.UltraLabel): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>A label whose appearance sets its colours, font and alignment.</summary>
+    public class UltraLabel : Label
+    {
+        private Appearance appearance;
+
+        public Appearance Appearance
+        {
+            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
+            set
+            {
+                appearance = value;
+                if (value == null) return;
+                value.Changed += delegate { Apply(); };
+                Apply();
+            }
+        }
+
+        public Appearance HotTrackAppearance { get; set; } = new Appearance();
+        public bool UseAppStyling { get; set; } = true;
+        public bool UseOsThemes { get; set; }
+        public bool WrapText { get; set; } = true;
+        public UIElementBorderStyle BorderStyleOuter { get; set; }
+        public UIElementBorderStyle BorderStyleInner { get; set; }
+        public TextOrientationInfo TextOrientation { get; set; }
+
+        private void Apply()
+        {
+            appearance.ApplyTo(this);
+            TextAlign = ToContentAlignment(appearance.TextHAlign, appearance.TextVAlign);
+            Image image = appearance.GetImage(ImageList);
+            if (image != null) Image = image;
+        }
+
+        internal static ContentAlignment ToContentAlignment(HAlign h, VAlign v)
+        {
+            int column = h == HAlign.Center ? 1 : h == HAlign.Right ? 2 : 0;
+            int row = v == VAlign.Middle ? 1 : v == VAlign.Bottom ? 2 : 0;
+            return (ContentAlignment)(1 << (row * 4 + column));
+        }
+    }
+}

@@ -1,0 +1,39 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.Misc.UltraPanel): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>A panel whose children sit in its client area.</summary>
+    public class UltraPanel : Panel
+    {
+        private readonly Panel clientArea = new Panel { Dock = DockStyle.Fill };
+        private Appearance appearance;
+
+        public UltraPanel()
+        {
+            Controls.Add(clientArea);
+        }
+
+        public Panel ClientArea { get { return clientArea; } }
+
+        public Appearance Appearance
+        {
+            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
+            set
+            {
+                appearance = value;
+                if (value == null) return;
+                value.Changed += delegate { value.ApplyTo(this); };
+                value.ApplyTo(this);
+            }
+        }
+
+        public new UIElementBorderStyle BorderStyle { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public bool UseOsThemes { get; set; }
+    }
+}

@@ -1,0 +1,55 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.Misc.UltraPopupControlContainer): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>Shows a control as a pop-up under a point or another control.</summary>
+    public class UltraPopupControlContainer : Component
+    {
+        private ToolStripDropDown dropDown;
+
+        public UltraPopupControlContainer() { }
+
+        public UltraPopupControlContainer(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public Control PopupControl { get; set; }
+        public bool IsDisplayed { get { return dropDown != null && dropDown.Visible; } }
+
+        public event CancelEventHandler Opening;
+        public event EventHandler Closed;
+
+        public void Show()
+        {
+            Show(Cursor.Position);
+        }
+
+        public void Show(Control owner)
+        {
+            Show(owner.PointToScreen(new Point(0, owner.Height)));
+        }
+
+        public void Show(Point location)
+        {
+            if (PopupControl == null) return;
+            CancelEventArgs args = new CancelEventArgs();
+            Opening?.Invoke(this, args);
+            if (args.Cancel) return;
+            dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty };
+            dropDown.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size });
+            dropDown.Closed += delegate { Closed?.Invoke(this, EventArgs.Empty); };
+            dropDown.Show(location);
+        }
+
+        public void Close()
+        {
+            if (dropDown != null) dropDown.Close();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraControlBase): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+
+namespace Infragistics.Win
+{
+    /// <summary>The base of the suite's composite controls: the styling switches they share.</summary>
+    public abstract class UltraControlBase : Control
+    {
+        public bool UseAppStyling { get; set; } = true;
+        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public bool SupportThemes { get; set; }
+        public string StyleSetName { get; set; }
+        public string StyleLibraryName { get; set; }
+        public int NonAutoSizeHeight { get; set; }
+        public bool ShowHelp { get; set; }
+        public string HelpNavigator { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinEditors.BeforeCheckStateChangedEventArgs): only the members the project calls.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinMaskedEdit;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class BeforeCheckStateChangedEventArgs : CancelEventArgs
+    {
+        public BeforeCheckStateChangedEventArgs(CheckState currentCheckState, CheckState newCheckState)
+        {
+            CurrentCheckState = currentCheckState;
+            NewCheckState = newCheckState;
+        }
+
+        public CheckState CurrentCheckState { get; private set; }
+        public CheckState NewCheckState { get; private set; }
+    }
+}

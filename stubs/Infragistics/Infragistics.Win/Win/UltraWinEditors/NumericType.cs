@@ -1,0 +1,10 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinEditors.NumericType): only the members the project calls.
+namespace Infragistics.Win.UltraWinEditors
+{
+    public enum NumericType
+    {
+        Decimal,
+        Double,
+        Integer,
+    }
+}

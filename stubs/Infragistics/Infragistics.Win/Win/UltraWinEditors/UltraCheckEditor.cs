@@ -1,0 +1,62 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinEditors.UltraCheckEditor): only the members the project calls.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinMaskedEdit;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    /// <summary>A check box with a nullable value.</summary>
+    public class UltraCheckEditor : CheckBox
+    {
+        private Appearance appearance;
+
+        public UltraCheckEditor()
+        {
+            CheckStateChanged += delegate { CheckedValueChanged?.Invoke(this, EventArgs.Empty); };
+        }
+
+        public Appearance Appearance
+        {
+            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
+            set { appearance = value; if (value != null) { value.ApplyTo(this); value.Changed += delegate { value.ApplyTo(this); }; } }
+        }
+
+        public bool UseAppStyling { get; set; } = true;
+        public bool UseOsThemes { get; set; }
+        public EditCheckStyle Style { get; set; }
+        public UIElementButtonStyle ButtonStyle { get; set; }
+        public GlyphInfo GlyphInfo { get; set; }
+        public Appearance CheckedAppearance { get; set; }
+        public Appearance HotTrackAppearance { get; set; }
+
+        /// <summary>True, false, or null when indeterminate.</summary>
+        public object CheckedValue
+        {
+            get { return CheckState == CheckState.Indeterminate ? null : (object)Checked; }
+            set
+            {
+                if (value == null || value is DBNull) CheckState = CheckState.Indeterminate;
+                else Checked = Convert.ToBoolean(value);
+            }
+        }
+
+        public event EventHandler CheckedValueChanged;
+        public event BeforeCheckStateChangedEventHandler BeforeCheckStateChanged;
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (BeforeCheckStateChanged != null)
+            {
+                BeforeCheckStateChangedEventArgs args = new BeforeCheckStateChangedEventArgs(CheckState, Checked ? CheckState.Unchecked : CheckState.Checked);
+                BeforeCheckStateChanged(this, args);
+                if (args.Cancel) return;
+            }
+            base.OnClick(e);
+        }
+    }
+}

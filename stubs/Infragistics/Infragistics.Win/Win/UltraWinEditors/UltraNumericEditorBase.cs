@@ -1,0 +1,92 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinEditors.UltraNumericEditorBase): only the members the project calls.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinMaskedEdit;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    /// <summary>A number editor: parses its text as the numeric type, keeps it within the min and max.</summary>
+    public abstract class UltraNumericEditorBase : TextEditorControlBase
+    {
+        public delegate void ValidationErrorEventHandler(object sender, ValidationErrorEventArgs e);
+
+        private object minValue, maxValue;
+
+        protected UltraNumericEditorBase()
+        {
+            TextBox.TextAlign = HorizontalAlignment.Right;
+            TextBox.Leave += delegate { Reformat(); };
+        }
+
+        public NumericType NumericType { get; set; } = NumericType.Integer;
+        public string MaskInput { get; set; }
+        public string FormatString { get; set; }
+        public char PromptChar { get; set; }
+        public SpinButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
+        public object SpinIncrement { get; set; }
+        public bool SpinWrap { get; set; }
+        public MaskMode MaskClipMode { get; set; }
+        public MaskMode MaskDisplayMode { get; set; }
+        public MaskMode MaskDataMode { get; set; }
+
+        public object MinValue { get { return minValue; } set { minValue = value; } }
+        public object MaxValue { get { return maxValue; } set { maxValue = value; } }
+
+        public event ValidationErrorEventHandler ValidationError;
+
+        /// <summary>The number typed, as the numeric type; null when the text is empty.</summary>
+        public override object Value
+        {
+            get
+            {
+                decimal number;
+                string text = Text.Replace(" ", string.Empty).Replace(',', '.');
+                if (text.Length == 0 || !decimal.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out number))
+                    return Nullable ? null : (object)ToNumericType(0m);
+                return ToNumericType(number);
+            }
+            set
+            {
+                if (value == null || value is DBNull)
+                {
+                    Text = string.Empty;
+                    return;
+                }
+                decimal number = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+                if (minValue != null && number < Convert.ToDecimal(minValue)) number = Convert.ToDecimal(minValue);
+                if (maxValue != null && number > Convert.ToDecimal(maxValue)) number = Convert.ToDecimal(maxValue);
+                Text = Format(number);
+            }
+        }
+
+        public object ValueObject { get { return Value; } set { Value = value; } }
+
+        protected virtual object ToNumericType(decimal number)
+        {
+            switch (NumericType)
+            {
+                case NumericType.Integer: return (int)Math.Round(number);
+                case NumericType.Double: return (double)number;
+                default: return number;
+            }
+        }
+
+        protected virtual string Format(decimal number)
+        {
+            if (!string.IsNullOrEmpty(FormatString)) return number.ToString(FormatString);
+            return NumericType == NumericType.Integer ? Math.Round(number).ToString(CultureInfo.CurrentCulture) : number.ToString(CultureInfo.CurrentCulture);
+        }
+
+        private void Reformat()
+        {
+            object value = Value;
+            if (value == null && Text.Length > 0)
+                ValidationError?.Invoke(this, new ValidationErrorEventArgs(Text));
+        }
+    }
+}

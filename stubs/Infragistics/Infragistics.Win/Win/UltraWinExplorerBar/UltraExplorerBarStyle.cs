@@ -1,0 +1,10 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarStyle): only the members the project calls.
+namespace Infragistics.Win.UltraWinExplorerBar
+{
+    public enum UltraExplorerBarStyle
+    {
+        OutlookNavigationPane,
+        OutlookNavigator,
+        VisualStudio2005Toolbox,
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.BandsCollection): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>The bands of a layout: band 0 is the data source's list, the others its child lists.</summary>
+    public class BandsCollection : KeyedSubObjectsCollection<UltraGridBand>
+    {
+        private readonly UltraGridLayout layout;
+
+        internal BandsCollection(UltraGridLayout layout)
+        {
+            this.layout = layout;
+        }
+
+        public UltraGridLayout Layout { get { return layout; } }
+
+        public override int Add(UltraGridBand band)
+        {
+            band.Layout = layout;
+            int existing = IndexOf(band.Key);
+            if (existing >= 0)
+            {
+                RemoveAt(existing);
+                Insert(existing, band);
+                return existing;
+            }
+            return base.Add(band);
+        }
+    }
+}

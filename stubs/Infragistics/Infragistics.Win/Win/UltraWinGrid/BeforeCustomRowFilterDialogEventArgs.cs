@@ -1,0 +1,20 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.BeforeCustomRowFilterDialogEventArgs): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class BeforeCustomRowFilterDialogEventArgs : CancelEventArgs
+    {
+        public BeforeCustomRowFilterDialogEventArgs(UltraGridColumn column, RowsCollection rows)
+        {
+            Column = column;
+            Rows = rows;
+        }
+
+        public UltraGridColumn Column { get; private set; }
+        public RowsCollection Rows { get; private set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.EmptyRowSettings): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class EmptyRowSettings
+    {
+        public bool ShowEmptyRows { get; set; }
+        public EmptyRowStyle Style { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.RowSelectedEventHandler): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public delegate void RowSelectedEventHandler(object sender, RowSelectedEventArgs e);
+}

@@ -1,0 +1,14 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.SummaryType): only the members the project calls.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum SummaryType
+    {
+        Average,
+        Count,
+        Custom,
+        Formula,
+        Maximum,
+        Minimum,
+        Sum,
+    }
+}

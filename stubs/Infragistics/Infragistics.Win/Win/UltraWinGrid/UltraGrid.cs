@@ -1,0 +1,420 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.UltraGrid): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>A grid that shows its data source's rows, lets them be selected, sorted, filtered and edited, and raises the grid's events.</summary>
+    public class UltraGrid : UltraGridBase
+    {
+        private readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleCenter, Visible = false };
+        private UltraGridRow lastActiveRow;
+
+        public UltraGrid()
+        {
+            View.Dock = DockStyle.Fill;
+            Controls.Add(View);
+            Controls.Add(caption);
+            Size = new Size(300, 200);
+            View.CellDoubleClick += OnViewCellDoubleClick;
+            View.CellClick += OnViewCellClick;
+            View.CellContentClick += OnViewCellContentClick;
+            View.ColumnHeaderMouseClick += OnViewColumnHeaderMouseClick;
+            View.CurrentCellChanged += OnViewCurrentCellChanged;
+            View.SelectionChanged += OnViewSelectionChanged;
+            View.CellBeginEdit += OnViewCellBeginEdit;
+            View.CellEndEdit += delegate(object s, DataGridViewCellEventArgs e) { AfterExitEditMode?.Invoke(this, EventArgs.Empty); };
+            View.EditingControlShowing += OnViewEditingControlShowing;
+            View.CurrentCellDirtyStateChanged += OnViewCurrentCellDirtyStateChanged;
+            View.UserDeletingRow += OnViewUserDeletingRow;
+            View.ColumnWidthChanged += OnViewColumnWidthChanged;
+            View.ColumnDisplayIndexChanged += OnViewColumnDisplayIndexChanged;
+        }
+
+        public override string Text
+        {
+            get { return caption.Text; }
+            set { caption.Text = value; }
+        }
+
+        public event CellEventHandler AfterCellUpdate;
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+        public event CellEventHandler CellChange;
+        public event CellEventHandler ClickCellButton;
+        public event CellEventHandler AfterCellListCloseUp;
+        public event CancelableCellEventHandler BeforeCellListDropDown;
+        public event CancelableCellEventHandler BeforeCellActivate;
+        public event ClickCellEventHandler ClickCell;
+        public event DoubleClickCellEventHandler DoubleClickCell;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+        public event BeforeSelectChangeEventHandler BeforeSelectChange;
+        public event BandEventHandler AfterSortChange;
+        public event BeforeSortChangeEventHandler BeforeSortChange;
+        public event CellDataErrorEventHandler CellDataError;
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event EventHandler AfterRowsDeleted;
+        public event RowEventHandler AfterRowUpdate;
+        public event CancelableRowEventHandler BeforeRowUpdate;
+        public event RowEventHandler AfterRowInsert;
+        public event RowEventHandler AfterRowExpanded;
+        public event RowEventHandler AfterRowCollapsed;
+        public event RowEventHandler BeforeRowActivate;
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+        public event EventHandler AfterExitEditMode;
+        public event CancelEventHandler BeforeEnterEditMode;
+        public event EventHandler AfterEnterEditMode;
+        public event AfterColPosChangedEventHandler AfterColPosChanged;
+        public event AfterGroupPosChangedEventHandler AfterGroupPosChanged;
+        public event ColScrollRegionEventHandler AfterColRegionSize;
+        public event RowScrollRegionEventHandler AfterRowRegionScroll;
+        public event BeforeRowFilterChangedEventHandler BeforeRowFilterChanged;
+        public event AfterRowFilterChangedEventHandler AfterRowFilterChanged;
+        public event BeforeRowFilterDropDownEventHandler BeforeRowFilterDropDown;
+        public event BeforeRowFilterDropDownPopulateEventHandler BeforeRowFilterDropDownPopulate;
+        public event AfterRowFilterDropDownPopulateEventHandler AfterRowFilterDropDownPopulate;
+        public event BeforeCustomRowFilterDialogEventHandler BeforeCustomRowFilterDialog;
+        public event FilterCellValueChangedEventHandler FilterCellValueChanged;
+        public event FilterRowEventHandler FilterRow;
+        public event AfterHeaderCheckStateChangedEventHandler AfterHeaderCheckStateChanged;
+        public event SummaryValueChangedEventHandler SummaryValueChanged;
+        public event BeforeSummaryDialogEventHandler BeforeSummaryDialog;
+        public event AfterSummaryDialogEventHandler AfterSummaryDialog;
+        public event BeforeColumnChooserDisplayedEventHandler BeforeColumnChooserDisplayed;
+        public event UIElementEventHandler MouseEnterElement;
+        public event UIElementEventHandler MouseLeaveElement;
+
+        protected override void OnViewSynced()
+        {
+            caption.Visible = DisplayLayout.CaptionVisible == DefaultableBoolean.True && caption.Text.Length > 0;
+            if (FilterRow == null) return;
+            foreach (UltraGridRow row in Rows)
+                FilterRow(this, new FilterRowEventArgs(row, row.IsFilteredOut));
+        }
+
+        internal override bool RaiseBeforeCellUpdate(UltraGridCell cell, object newValue)
+        {
+            if (BeforeCellUpdate == null) return true;
+            BeforeCellUpdateEventArgs args = new BeforeCellUpdateEventArgs(cell, newValue);
+            BeforeCellUpdate(this, args);
+            return !args.Cancel;
+        }
+
+        internal override void RaiseAfterCellUpdate(UltraGridCell cell)
+        {
+            AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
+            if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
+                cell.Row.Update();
+        }
+
+        internal override void RaiseAfterRowUpdate(UltraGridRow row)
+        {
+            AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
+        }
+
+        internal override bool RaiseBeforeRowsDeleted(UltraGridRow[] rows, bool displayPrompt)
+        {
+            BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(rows) { DisplayPromptMsg = displayPrompt };
+            BeforeRowsDeleted?.Invoke(this, args);
+            if (args.Cancel) return false;
+            if (args.DisplayPromptMsg && MessageBox.Show(this, "Delete " + rows.Length + " row(s)?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return false;
+            return true;
+        }
+
+        protected override void OnCellDataError(UltraGridCell cell, Exception exception, object value)
+        {
+            CellDataErrorEventArgs args = new CellDataErrorEventArgs(false) { RaiseErrorEvent = true, RestoreOriginalValue = true };
+            CellDataError?.Invoke(this, args);
+            if (args.RaiseErrorEvent) base.OnCellDataError(cell, exception, value);
+        }
+
+        private void OnViewCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            UltraGridRow row = ViewRow(e.RowIndex);
+            if (row == null) return;
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null) DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell));
+            DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row, e.ColumnIndex < 0 ? RowArea.RowSelectorArea : RowArea.Cells));
+        }
+
+        private void OnViewCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+        }
+
+        private void OnViewCellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell != null && View.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+                ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        /// <summary>A header click sorts by the column (with Ctrl, by it as well, when multi-sort is on).</summary>
+        private void OnViewColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left) return;
+            UltraGridColumn column = View.Columns[e.ColumnIndex].Tag as UltraGridColumn;
+            if (column == null) return;
+            HeaderClickAction action = DisplayLayout.GetOverride(column.Band).HeaderClickAction;
+            if (action == HeaderClickAction.Select) return;
+            BeforeSortChangeEventArgs args = new BeforeSortChangeEventArgs(column.Band, column.Band.SortedColumns);
+            BeforeSortChange?.Invoke(this, args);
+            if (args.Cancel) return;
+            bool descending = column.SortIndicator == SortIndicator.Ascending;
+            if (action != HeaderClickAction.SortMulti || (ModifierKeys & Keys.Control) == 0)
+                foreach (UltraGridColumn other in column.Band.Columns)
+                    if (other != column && other.SortIndicator != SortIndicator.None) column.Band.SortedColumns.Remove(other);
+            column.SortIndicator = descending ? SortIndicator.Descending : SortIndicator.Ascending;
+            RefreshView();
+            EnsureSynced();
+            AfterSortChange?.Invoke(this, new BandEventArgs(column.Band));
+        }
+
+        private void OnViewCurrentCellChanged(object sender, EventArgs e)
+        {
+            UltraGridCell cell = ActiveCell;
+            UltraGridRow row = View.CurrentCell == null ? null : ViewRow(View.CurrentCell.RowIndex);
+            if (row != null && row != lastActiveRow)
+            {
+                BeforeRowActivate?.Invoke(this, new RowEventArgs(row));
+                if (lastActiveRow != null && lastActiveRow.DataChanged && UpdateMode != UpdateMode.OnUpdate) lastActiveRow.Update();
+            }
+            lastActiveRow = row;
+            if (row != null)
+            {
+                UltraGridCell newCell = View.CurrentCell == null ? null : ViewCell(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex);
+                if (newCell != null) BeforeCellActivate?.Invoke(this, new CancelableCellEventArgs(newCell));
+            }
+            SetActiveFromView();
+            RaiseAfterCellActivate();
+        }
+
+        private void OnViewSelectionChanged(object sender, EventArgs e)
+        {
+            SelectionFromView();
+            AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+        }
+
+        private void OnViewCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            if (cell.Activation != Activation.AllowEdit || DisplayLayout.GetOverride(cell.Band).AllowUpdate == DefaultableBoolean.False)
+            {
+                e.Cancel = true;
+                return;
+            }
+            CancelEventArgs args = new CancelEventArgs();
+            BeforeEnterEditMode?.Invoke(this, args);
+            e.Cancel = args.Cancel;
+            if (!e.Cancel) AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void OnViewEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.TextChanged -= OnEditingTextChanged;
+            e.Control.TextChanged += OnEditingTextChanged;
+        }
+
+        private void OnEditingTextChanged(object sender, EventArgs e)
+        {
+            UltraGridCell cell = ActiveCell;
+            if (cell != null && View.IsCurrentCellInEditMode) CellChange?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        private void OnViewCurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (View.IsCurrentCellDirty && View.CurrentCell is DataGridViewCheckBoxCell)
+            {
+                View.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                UltraGridCell cell = ActiveCell;
+                if (cell != null) CellChange?.Invoke(this, new CellEventArgs(cell));
+            }
+        }
+
+        private void OnViewUserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
+        {
+            e.Cancel = true;
+            List<UltraGridRow> doomed = new List<UltraGridRow>(Selected.Rows);
+            if (doomed.Count == 0 && ActiveRow != null) doomed.Add(ActiveRow);
+            DeleteRows(doomed.ToArray(), true);
+        }
+
+        private void DeleteRows(UltraGridRow[] doomed, bool displayPrompt)
+        {
+            if (doomed.Length == 0 || !RaiseBeforeRowsDeleted(doomed, displayPrompt)) return;
+            foreach (UltraGridRow row in doomed) row.ParentCollection.DeleteRow(row);
+            Selected.Rows.Set(new UltraGridRow[0]);
+            AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void OnViewColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            UltraGridColumn column = e.Column.Tag as UltraGridColumn;
+            if (column != null && column.Width != e.Column.Width)
+            {
+                column.SetWidthFromView(e.Column.Width);
+                AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Sized, new ColumnHeader[] { column.Header }));
+            }
+        }
+
+        private void OnViewColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            UltraGridColumn column = e.Column.Tag as UltraGridColumn;
+            if (column != null && column.Header.VisiblePosition != e.Column.DisplayIndex)
+            {
+                column.Header.VisiblePosition = e.Column.DisplayIndex;
+                AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Moved, new ColumnHeader[] { column.Header }));
+            }
+        }
+
+        /// <summary>Carries out a keyboard action of the grid.</summary>
+        public bool PerformAction(UltraGridAction action)
+        {
+            return PerformAction(action, false, false);
+        }
+
+        public bool PerformAction(UltraGridAction action, bool shift, bool control)
+        {
+            EnsureSynced();
+            List<UltraGridRow> shown = VisibleRowsList;
+            int index = ActiveRow == null ? -1 : shown.IndexOf(ActiveRow);
+            switch (action)
+            {
+                case UltraGridAction.ExitEditMode:
+                    return ExitEditMode();
+                case UltraGridAction.EnterEditMode:
+                case UltraGridAction.EnterEditModeAndDropdown:
+                    return View.BeginEdit(true);
+                case UltraGridAction.CommitRow:
+                    ExitEditMode();
+                    if (ActiveRow != null) ActiveRow.Update();
+                    return true;
+                case UltraGridAction.UndoRow:
+                case UltraGridAction.UndoCell:
+                    View.CancelEdit();
+                    if (ActiveRow != null) ActiveRow.CancelUpdate();
+                    return true;
+                case UltraGridAction.DeleteRows:
+                    DeleteRows(Selected.Rows.Count > 0 ? Selected.Rows.All : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0], true);
+                    return true;
+                case UltraGridAction.NextRow:
+                case UltraGridAction.BelowRow:
+                case UltraGridAction.BelowCell:
+                    return Go(shown, index + 1);
+                case UltraGridAction.PrevRow:
+                case UltraGridAction.AboveRow:
+                case UltraGridAction.AboveCell:
+                    return Go(shown, index - 1);
+                case UltraGridAction.FirstRowInBand:
+                case UltraGridAction.FirstRowInGrid:
+                    return Go(shown, 0);
+                case UltraGridAction.LastRowInBand:
+                case UltraGridAction.LastRowInGrid:
+                    return Go(shown, shown.Count - 1);
+                case UltraGridAction.ToggleRowSelection:
+                    if (ActiveRow != null) ActiveRow.Selected = !ActiveRow.Selected;
+                    return true;
+                case UltraGridAction.ToggleCheckSelectedRows:
+                    return true;
+                case UltraGridAction.ShowColumnChooser:
+                    ShowColumnChooser();
+                    return true;
+                case UltraGridAction.NextCell:
+                case UltraGridAction.NextCellByTab:
+                    return MoveCell(1);
+                case UltraGridAction.PrevCell:
+                case UltraGridAction.PrevCellByTab:
+                    return MoveCell(-1);
+                case UltraGridAction.ActivateCell:
+                    return true;
+                case UltraGridAction.ToggleCellSel:
+                    return true;
+            }
+            return false;
+        }
+
+        private bool Go(List<UltraGridRow> shown, int index)
+        {
+            if (index < 0 || index >= shown.Count) return false;
+            ActiveRow = shown[index];
+            return true;
+        }
+
+        private bool MoveCell(int step)
+        {
+            if (View.CurrentCell == null) return false;
+            int column = View.CurrentCell.ColumnIndex + step;
+            if (column < 0 || column >= View.Columns.Count) return false;
+            View.CurrentCell = View[column, View.CurrentCell.RowIndex];
+            return true;
+        }
+
+        private bool ExitEditMode()
+        {
+            if (!View.IsCurrentCellInEditMode) return true;
+            BeforeExitEditModeEventArgs args = new BeforeExitEditModeEventArgs(false, false);
+            BeforeExitEditMode?.Invoke(this, args);
+            if (args.Cancel) return false;
+            return View.EndEdit();
+        }
+
+        /// <summary>Writes pending edits of the active row to the data source.</summary>
+        public void UpdateData()
+        {
+            ExitEditMode();
+            foreach (UltraGridRow row in Rows)
+                if (row.DataChanged) row.Update();
+        }
+
+        /// <summary>Lets the user choose which columns of the first band show.</summary>
+        public void ShowColumnChooser()
+        {
+            if (Rows.Band == null) return;
+            BeforeColumnChooserDisplayedEventArgs args = new BeforeColumnChooserDisplayedEventArgs();
+            BeforeColumnChooserDisplayed?.Invoke(this, args);
+            if (args.Cancel) return;
+            using (Form form = new Form { Text = "Columns", FormBorderStyle = FormBorderStyle.SizableToolWindow, StartPosition = FormStartPosition.CenterParent, Size = new Size(250, 350) })
+            {
+                CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+                List<UltraGridColumn> columns = Rows.Band.OrderedColumns;
+                foreach (UltraGridColumn column in columns) list.Items.Add(column.Header.Caption, !column.Hidden);
+                list.ItemCheck += delegate(object s, ItemCheckEventArgs e) { columns[e.Index].Hidden = e.NewValue != CheckState.Checked; };
+                form.Controls.Add(list);
+                form.ShowDialog(this);
+            }
+        }
+
+        public void ShowColumnChooser(string caption)
+        {
+            ShowColumnChooser();
+        }
+
+        public void Print()
+        {
+            Print(null);
+        }
+
+        /// <summary>Prints the shown rows as a table.</summary>
+        public void Print(System.Drawing.Printing.PrintDocument document)
+        {
+            UltraGridPrintDocument print = new UltraGridPrintDocument { Grid = this };
+            print.Print();
+        }
+
+        public void PrintPreview()
+        {
+            using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = new UltraGridPrintDocument { Grid = this } })
+                dialog.ShowDialog(this);
+        }
+
+    }
+}

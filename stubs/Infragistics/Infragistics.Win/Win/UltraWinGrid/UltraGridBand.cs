@@ -1,0 +1,134 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.UltraGridBand): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>One level of a grid's data: its columns and the settings of its rows.</summary>
+    public class UltraGridBand : KeyedSubObjectBase
+    {
+        private readonly ColumnsCollection columns;
+        private readonly GroupsCollection groups;
+        private UltraGridOverride bandOverride;
+
+        public UltraGridBand(string key, int parentBandIndex)
+        {
+            Key = key;
+            ParentBandIndex = parentBandIndex;
+            columns = new ColumnsCollection(this);
+            groups = new GroupsCollection(this);
+            SortedColumns = new SortedColumnsCollection(this);
+            Summaries = new SummarySettingsCollection(this);
+            ColumnFilters = new ColumnFiltersCollection(this);
+            Header = new BandHeader(this);
+        }
+
+        internal int ParentBandIndex;
+        internal PropertyDescriptor ListProperty;
+
+        public UltraGridLayout Layout { get; internal set; }
+        public ColumnsCollection Columns { get { return columns; } }
+        public GroupsCollection Groups { get { return groups; } }
+        public SortedColumnsCollection SortedColumns { get; private set; }
+        public SummarySettingsCollection Summaries { get; private set; }
+        public ColumnFiltersCollection ColumnFilters { get; private set; }
+        public BandHeader Header { get; private set; }
+        public bool Hidden { get; set; }
+        public bool ColHeadersVisible { get; set; } = true;
+        public bool GroupHeadersVisible { get; set; } = true;
+        public bool HeaderVisible { get; set; }
+        public int ColHeaderLines { get; set; } = 1;
+        public RowLayoutStyle RowLayoutStyle { get; set; }
+        public bool UseRowLayout { get; set; }
+        public RowLayoutsCollection RowLayouts { get; } = new RowLayoutsCollection();
+        public string AddButtonCaption { get; set; }
+        public string AddButtonToolTipText { get; set; }
+        public bool CardView { get; set; }
+        public int Indentation { get; set; }
+        public bool AutoPreviewEnabled { get; set; }
+        public string SummaryFooterCaption { get; set; }
+        public int LevelCount { get; set; } = 1;
+        public bool Expandable { get; set; } = true;
+        public int RowLayoutLabelPosition { get; set; }
+        public DefaultableBoolean ExcludeFromColumnChooser { get; set; }
+        public int Index { get { return Layout == null ? 0 : Layout.Bands.IndexOf(this); } }
+
+        public bool HasOverride { get { return bandOverride != null; } }
+
+        public UltraGridOverride Override
+        {
+            get { return bandOverride ?? (bandOverride = new UltraGridOverride()); }
+            set { bandOverride = value; }
+        }
+
+        public UltraGridBand ParentBand
+        {
+            get { return Layout != null && ParentBandIndex >= 0 && ParentBandIndex < Layout.Bands.Count ? Layout.Bands[ParentBandIndex] : null; }
+        }
+
+        public UltraGridColumn ParentColumn { get { return null; } }
+
+        public bool IsDescendantOfBand(UltraGridBand band)
+        {
+            for (UltraGridBand parent = ParentBand; parent != null; parent = parent.ParentBand)
+                if (parent == band) return true;
+            return false;
+        }
+
+        /// <summary>The columns in the order shown.</summary>
+        public List<UltraGridColumn> OrderedColumns
+        {
+            get
+            {
+                List<UltraGridColumn> list = new List<UltraGridColumn>();
+                foreach (UltraGridColumn column in columns) list.Add(column);
+                list.Sort((a, b) =>
+                {
+                    int byGroup = (a.Group == null ? -1 : a.Group.Header.VisiblePosition).CompareTo(b.Group == null ? -1 : b.Group.Header.VisiblePosition);
+                    if (byGroup != 0) return byGroup;
+                    int byPosition = a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition);
+                    return byPosition != 0 ? byPosition : a.Index.CompareTo(b.Index);
+                });
+                return list;
+            }
+        }
+
+        public ColumnEnumerator GetColumnEnumerator()
+        {
+            return new ColumnEnumerator(OrderedColumns);
+        }
+
+        public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType type)
+        {
+            foreach (UltraGridColumn column in columns)
+                if (sizeHiddenColumns || !column.Hidden)
+                    column.PerformAutoResize(type);
+        }
+
+        public UltraGridColumn GetFirstVisibleCol(ColScrollRegion region, bool includeHidden)
+        {
+            foreach (UltraGridColumn column in OrderedColumns)
+                if (includeHidden || !column.Hidden)
+                    return column;
+            return null;
+        }
+
+        /// <summary>Clears the band's filters on every column.</summary>
+        public void ClearColumnFilters()
+        {
+            ColumnFilters.ClearAllFilters();
+        }
+
+        internal void RefreshGrid()
+        {
+            if (Layout != null && Layout.Grid != null) Layout.Grid.RefreshView();
+        }
+    }
+}

@@ -1,0 +1,604 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.UltraGridBase): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>What the grid, the combo and the drop down share: a layout of bands bound to a data source, and its rows.</summary>
+    public abstract class UltraGridBase : UltraControlBase, ISupportInitialize
+    {
+        internal readonly GridView View = new GridView();
+        private readonly UltraGridLayout layout;
+        private object dataSource;
+        private string dataMember = string.Empty;
+        private RowsCollection rows;
+        private IBindingList boundList;
+        private List<UltraGridRow> visibleRows = new List<UltraGridRow>();
+        private string columnSignature;
+        private bool dirty, posted, syncing;
+        private int updateLevel;
+        private UltraGridRow activeRow;
+
+        protected UltraGridBase()
+        {
+            layout = new UltraGridLayout(this);
+            Selected = new Selected(this);
+            View.CellValueNeeded += OnViewCellValueNeeded;
+            View.CellValuePushed += OnViewCellValuePushed;
+            View.CellFormatting += OnViewCellFormatting;
+            View.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            View.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
+            View.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); };
+            View.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            View.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
+            View.MouseUp += delegate(object s, MouseEventArgs e) { OnMouseUp(e); };
+            View.MouseMove += delegate(object s, MouseEventArgs e) { OnMouseMove(e); };
+            View.MouseClick += delegate(object s, MouseEventArgs e) { OnMouseClick(e); };
+            View.Click += delegate { OnClick(EventArgs.Empty); };
+            View.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };
+            View.Enter += delegate { OnEnter(EventArgs.Empty); };
+        }
+
+        public UltraGridLayout DisplayLayout { get { return layout; } }
+        public Selected Selected { get; private set; }
+        public ImageList ImageList { get; set; }
+        public UpdateMode UpdateMode { get; set; }
+        public bool SyncWithCurrencyManager { get; set; } = true;
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public bool IsUpdating { get { return updateLevel > 0; } }
+        public new UIElementBorderStyle BorderStyle { get; set; }
+
+        /// <summary>The rows of the first band.</summary>
+        public RowsCollection Rows
+        {
+            get
+            {
+                if (rows == null) rows = new RowsCollection(this, layout.Bands.Count > 0 ? layout.Bands[0] : EnsureBand(null), null);
+                return rows;
+            }
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { SetDataBinding(value, dataMember); }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { SetDataBinding(dataSource, value); }
+        }
+
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            SetDataBinding(dataSource, dataMember, false);
+        }
+
+        /// <summary>Binds the grid: makes the bands and columns of the list's schema, raises InitializeLayout, then InitializeRow for each row.</summary>
+        public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
+        {
+            this.dataSource = dataSource;
+            this.dataMember = dataMember ?? string.Empty;
+            if (boundList != null) boundList.ListChanged -= OnListChanged;
+            boundList = null;
+            Selected.Rows.Set(new UltraGridRow[0]);
+            Selected.Cells.Set(new UltraGridCell[0]);
+            activeRow = null;
+            if (dataSource == null)
+            {
+                rows = null;
+                RefreshView();
+                return;
+            }
+            IList list = ListBindingHelper.GetList(dataSource, this.dataMember) as IList;
+            PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(dataSource, this.dataMember, null);
+            string listName = list is ITypedList ? ((ITypedList)list).GetListName(null) : this.dataMember;
+            UltraGridBand band = EnsureBand(listName);
+            BindColumns(band, properties, hideNewColumns || layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
+            rows = new RowsCollection(this, band, null);
+            boundList = list as IBindingList;
+            if (boundList != null) boundList.ListChanged += OnListChanged;
+            OnInitializeLayout(new InitializeLayoutEventArgs(layout));
+            LoadRows(list);
+        }
+
+        private UltraGridBand EnsureBand(string key)
+        {
+            if (layout.Bands.Count == 0)
+                layout.Bands.Add(new UltraGridBand(string.IsNullOrEmpty(key) ? "Band 0" : key, -1));
+            return layout.Bands[0];
+        }
+
+        private void BindColumns(UltraGridBand band, PropertyDescriptorCollection properties, bool hideNew)
+        {
+            foreach (UltraGridColumn column in band.Columns) column.Property = null;
+            if (properties == null) return;
+            foreach (PropertyDescriptor property in properties)
+            {
+                if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[]))
+                {
+                    if (layout.MaxBandDepth <= 1 || layout.ViewStyle == ViewStyle.SingleBand) continue;
+                    int existing = layout.Bands.IndexOf(property.Name);
+                    UltraGridBand child = existing >= 0 ? layout.Bands[existing] : new UltraGridBand(property.Name, band.Index);
+                    child.ListProperty = property;
+                    if (existing < 0) layout.Bands.Add(child);
+                    PropertyDescriptorCollection childProperties = ListBindingHelper.GetListItemProperties(property.PropertyType);
+                    if (property.PropertyType == typeof(IBindingList) || childProperties.Count == 0)
+                    {
+                        IList sample = ListBindingHelper.GetList(dataSource, string.IsNullOrEmpty(dataMember) ? property.Name : dataMember + "." + property.Name) as IList;
+                        if (sample != null) childProperties = ListBindingHelper.GetListItemProperties(sample);
+                    }
+                    BindColumns(child, childProperties, hideNew);
+                    continue;
+                }
+                UltraGridColumn column;
+                if (band.Columns.Exists(property.Name)) column = band.Columns[property.Name];
+                else
+                {
+                    column = new UltraGridColumn(property.Name);
+                    column.Header.VisiblePosition = band.Columns.Count;
+                    column.Hidden = hideNew;
+                    band.Columns.Add(column);
+                }
+                column.Property = property;
+            }
+        }
+
+        private void LoadRows(IList list)
+        {
+            foreach (UltraGridRow row in Rows.Load(list))
+                RaiseInitializeRow(row, false);
+            RefreshView();
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged && rows != null && e.NewIndex >= 0 && e.NewIndex < boundList.Count)
+            {
+                UltraGridRow row = rows.GetRowWithListIndex(e.NewIndex);
+                if (row != null) RaiseInitializeRow(row, true);
+                RefreshView();
+                return;
+            }
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+            {
+                BindColumns(Rows.Band, ListBindingHelper.GetListItemProperties(dataSource, dataMember, null), false);
+            }
+            LoadRows(boundList);
+        }
+
+        /// <summary>Binds again to the same source, reloading bands and rows.</summary>
+        public void DataBind()
+        {
+            SetDataBinding(dataSource, dataMember);
+        }
+
+        public void ResetDisplayLayout()
+        {
+            layout.Bands.Clear();
+            RefreshView();
+        }
+
+        // ----- events shared by every grid
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public event ErrorEventHandler Error;
+        public event InitializeGroupByRowEventHandler InitializeGroupByRow;
+        public event InitializeRowsCollectionEventHandler InitializeRowsCollection;
+
+        protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e)
+        {
+            InitializeLayout?.Invoke(this, e);
+        }
+
+        internal void RaiseInitializeRow(UltraGridRow row, bool reInitialize)
+        {
+            InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+        }
+
+        internal bool RaiseError(ErrorEventArgs e)
+        {
+            Error?.Invoke(this, e);
+            return e.Cancel;
+        }
+
+        internal virtual bool RaiseBeforeCellUpdate(UltraGridCell cell, object newValue) { return true; }
+        internal virtual void RaiseAfterCellUpdate(UltraGridCell cell) { }
+        internal virtual void RaiseAfterRowUpdate(UltraGridRow row) { }
+        internal virtual bool RaiseBeforeRowsDeleted(UltraGridRow[] rows, bool displayPrompt) { return true; }
+
+        // ----- active row and cell
+
+        public UltraGridRow ActiveRow
+        {
+            get { return activeRow; }
+            set
+            {
+                if (value == activeRow) return;
+                EnsureSynced();
+                int index = visibleRows.IndexOf(value);
+                if (value == null || index < 0)
+                {
+                    activeRow = value;
+                    return;
+                }
+                int column = View.CurrentCell != null ? View.CurrentCell.ColumnIndex : FirstVisibleViewColumn();
+                if (column >= 0)
+                {
+                    try { View.CurrentCell = View[column, index]; }
+                    catch (InvalidOperationException) { }
+                }
+                activeRow = value;
+                OnAfterRowActivate(EventArgs.Empty);
+            }
+        }
+
+        public UltraGridCell ActiveCell
+        {
+            get
+            {
+                if (activeRow == null || View.CurrentCell == null) return null;
+                UltraGridColumn column = View.Columns[View.CurrentCell.ColumnIndex].Tag as UltraGridColumn;
+                return column == null || column.Band != activeRow.Band ? null : activeRow.Cells[column];
+            }
+            set
+            {
+                if (value == null) { View.CurrentCell = null; return; }
+                ActiveRow = value.Row;
+                EnsureSynced();
+                int index = visibleRows.IndexOf(value.Row);
+                foreach (DataGridViewColumn column in View.Columns)
+                    if (column.Tag == value.Column && index >= 0)
+                    {
+                        try { View.CurrentCell = View[column.Index, index]; }
+                        catch (InvalidOperationException) { }
+                    }
+            }
+        }
+
+        public event EventHandler AfterRowActivate;
+        public event EventHandler AfterCellActivate;
+
+        protected virtual void OnAfterRowActivate(EventArgs e)
+        {
+            AfterRowActivate?.Invoke(this, e);
+        }
+
+        protected void RaiseAfterCellActivate()
+        {
+            AfterCellActivate?.Invoke(this, EventArgs.Empty);
+        }
+
+        private int FirstVisibleViewColumn()
+        {
+            foreach (DataGridViewColumn column in View.Columns)
+                if (column.Visible) return column.Index;
+            return -1;
+        }
+
+        internal bool IsCellInEditMode(UltraGridCell cell)
+        {
+            return View.IsCurrentCellInEditMode && ActiveCell == cell;
+        }
+
+        // ----- the view
+
+        /// <summary>The rows shown, in order: the first band's rows that are neither hidden nor filtered out.</summary>
+        internal List<UltraGridRow> VisibleRowsList
+        {
+            get { EnsureSynced(); return visibleRows; }
+        }
+
+        public void BeginUpdate()
+        {
+            updateLevel++;
+        }
+
+        public void EndUpdate()
+        {
+            EndUpdate(true);
+        }
+
+        public void EndUpdate(bool invalidate)
+        {
+            if (updateLevel > 0) updateLevel--;
+            if (updateLevel == 0) RefreshView();
+        }
+
+        public void SuspendRowSynchronization() { BeginUpdate(); }
+        public void ResumeRowSynchronization() { EndUpdate(); }
+
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
+
+        /// <summary>Marks the view for rebuilding from the layout and rows; it rebuilds once the messages are done.</summary>
+        internal void RefreshView()
+        {
+            dirty = true;
+            if (updateLevel > 0 || posted || !IsHandleCreated) return;
+            posted = true;
+            BeginInvoke(new MethodInvoker(delegate { posted = false; EnsureSynced(); }));
+        }
+
+        internal void InvalidateRow(UltraGridRow row)
+        {
+            if (dirty) return;
+            int index = visibleRows.IndexOf(row);
+            if (index >= 0 && index < View.RowCount) View.InvalidateRow(index);
+        }
+
+        public override void Refresh()
+        {
+            RefreshView();
+            EnsureSynced();
+            base.Refresh();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            dirty = true;
+            EnsureSynced();
+        }
+
+        /// <summary>Rebuilds the view's columns and row count when the layout or rows changed.</summary>
+        internal void EnsureSynced()
+        {
+            if (!dirty || syncing || updateLevel > 0) return;
+            syncing = true;
+            try
+            {
+                dirty = false;
+                if (rows != null) rows.ApplySortAndFilter();
+                List<UltraGridRow> shown = new List<UltraGridRow>();
+                if (rows != null)
+                    foreach (UltraGridRow row in rows)
+                        if (!row.HiddenResolved) shown.Add(row);
+                visibleRows = shown;
+                SyncColumns();
+                UltraGridRow active = activeRow;
+                View.RowCount = 0;
+                View.RowCount = shown.Count;
+                if (active != null && shown.Contains(active) && View.Columns.Count > 0)
+                {
+                    int column = FirstVisibleViewColumn();
+                    if (column >= 0)
+                    {
+                        try { View.CurrentCell = View[column, shown.IndexOf(active)]; }
+                        catch (InvalidOperationException) { }
+                    }
+                }
+                else if (active != null && !shown.Contains(active)) activeRow = null;
+                SelectionToView();
+                View.Invalidate();
+                OnViewSynced();
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
+        protected virtual void OnViewSynced() { }
+
+        private void SyncColumns()
+        {
+            UltraGridBand band = rows != null ? rows.Band : layout.Bands.Count > 0 ? layout.Bands[0] : null;
+            List<UltraGridColumn> columns = new List<UltraGridColumn>();
+            System.Text.StringBuilder signature = new System.Text.StringBuilder();
+            if (band != null)
+                foreach (UltraGridColumn column in band.OrderedColumns)
+                {
+                    if (column.Hidden || (column.Group != null && column.Group.Hidden)) continue;
+                    columns.Add(column);
+                    signature.Append(column.Key).Append('|').Append(column.Header.Caption).Append('|').Append(column.Width).Append('|')
+                        .Append(IsReadOnly(column)).Append('|').Append(column.Style).Append('|').Append(column.SortIndicator).Append(';');
+                }
+            UltraGridOverride settings = layout.GetOverride(band);
+            View.RowHeadersVisible = settings.RowSelectors != DefaultableBoolean.False;
+            View.ColumnHeadersVisible = band == null || band.ColHeadersVisible;
+            View.SelectionMode = settings.CellClickAction == CellClickAction.RowSelect || settings.CellClickAction == CellClickAction.Default && settings.SelectTypeCell == SelectType.None
+                ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+            View.MultiSelect = settings.SelectTypeRow != SelectType.Single && settings.SelectTypeRow != SelectType.None;
+            View.AllowUserToDeleteRows = settings.AllowDelete != DefaultableBoolean.False;
+            View.ReadOnly = settings.AllowUpdate == DefaultableBoolean.False;
+            View.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            if (layout.Appearance != null && !layout.Appearance.BackColor.IsEmpty) View.BackgroundColor = layout.Appearance.BackColor;
+            if (signature.ToString() == columnSignature) return;
+            columnSignature = signature.ToString();
+            View.Columns.Clear();
+            foreach (UltraGridColumn column in columns)
+            {
+                DataGridViewColumn viewColumn;
+                if (column.Style == ColumnStyle.CheckBox || column.DataType == typeof(bool) && column.ValueList == null)
+                    viewColumn = new DataGridViewCheckBoxColumn { ThreeState = column.DataType != typeof(bool) };
+                else if (column.Style == ColumnStyle.Button)
+                    viewColumn = new DataGridViewButtonColumn();
+                else
+                    viewColumn = new DataGridViewTextBoxColumn();
+                viewColumn.Name = column.Key;
+                viewColumn.HeaderText = column.Header.Caption;
+                viewColumn.Width = Math.Max(column.Width, 5);
+                viewColumn.MinimumWidth = Math.Max(column.MinWidth, 5);
+                viewColumn.ReadOnly = IsReadOnly(column);
+                viewColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
+                viewColumn.Tag = column;
+                if (column.Header.Fixed) viewColumn.Frozen = true;
+                View.Columns.Add(viewColumn);
+                viewColumn.HeaderCell.SortGlyphDirection = column.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending
+                    : column.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+            }
+        }
+
+        private bool IsReadOnly(UltraGridColumn column)
+        {
+            return column.CellActivation != Activation.AllowEdit || column.CellClickAction == CellClickAction.RowSelect || column.CellClickAction == CellClickAction.CellSelect;
+        }
+
+        internal UltraGridRow ViewRow(int index)
+        {
+            return index >= 0 && index < visibleRows.Count ? visibleRows[index] : null;
+        }
+
+        internal UltraGridCell ViewCell(int rowIndex, int columnIndex)
+        {
+            UltraGridRow row = ViewRow(rowIndex);
+            if (row == null || columnIndex < 0 || columnIndex >= View.Columns.Count) return null;
+            UltraGridColumn column = View.Columns[columnIndex].Tag as UltraGridColumn;
+            return column == null ? null : row.Cells[column];
+        }
+
+        private void OnViewCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            if (View.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                object value = cell.Value;
+                e.Value = value == null || value is DBNull ? (object)CheckState.Indeterminate : (IsTrue(value) ? CheckState.Checked : CheckState.Unchecked);
+            }
+            else
+                e.Value = cell.Text;
+        }
+
+        private static bool IsTrue(object value)
+        {
+            if (value is bool) return (bool)value;
+            if (value is string) return ((string)value).Length > 0 && ((string)value) != "0" && !string.Equals((string)value, "false", StringComparison.OrdinalIgnoreCase);
+            try { return Convert.ToDecimal(value) != 0; }
+            catch (Exception) { return false; }
+        }
+
+        private void OnViewCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            object value = e.Value;
+            if (value is CheckState)
+            {
+                CheckState state = (CheckState)value;
+                Type type = cell.Column.DataType;
+                value = state == CheckState.Indeterminate ? null : (object)(state == CheckState.Checked);
+                if (value != null && type != typeof(bool) && type != typeof(object))
+                    value = Convert.ChangeType((bool)value ? 1 : 0, System.Nullable.GetUnderlyingType(type) ?? type);
+            }
+            else if (value is string)
+            {
+                IValueList list = cell.ValueList ?? cell.Column.ValueList;
+                if (list != null) value = list.GetValue((string)value);
+            }
+            try
+            {
+                cell.SetValue(value, true);
+            }
+            catch (Exception ex)
+            {
+                OnCellDataError(cell, ex, value);
+            }
+        }
+
+        /// <summary>Reports a value the data source refused: CellDataError first, then Error, then a message.</summary>
+        protected virtual void OnCellDataError(UltraGridCell cell, Exception exception, object value)
+        {
+            string text = "Unable to update the data value: " + exception.Message;
+            ErrorEventArgs args = new ErrorEventArgs(ErrorType.Data, new DataErrorInfo(exception, value, cell.Row, cell, text), exception);
+            args.ErrorText = text;
+            if (!RaiseError(args)) MessageBox.Show(this, args.ErrorText, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void OnViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            UltraGridOverride settings = layout.GetOverride(cell.Band);
+            Apply(e.CellStyle, settings.CellAppearance);
+            Apply(e.CellStyle, settings.RowAppearance);
+            if (e.RowIndex % 2 == 1) Apply(e.CellStyle, settings.RowAlternateAppearance);
+            Apply(e.CellStyle, cell.Column.CellAppearance);
+            if (cell.Row.HasAppearance) Apply(e.CellStyle, cell.Row.Appearance);
+            if (cell.HasAppearance) Apply(e.CellStyle, cell.Appearance);
+            if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
+            HAlign align = cell.HasAppearance && cell.Appearance.TextHAlign != HAlign.Default ? cell.Appearance.TextHAlign : cell.Column.CellAppearance.TextHAlign;
+            if (align == HAlign.Right) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            else if (align == HAlign.Center) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        }
+
+        private void Apply(DataGridViewCellStyle style, Appearance appearance)
+        {
+            if (appearance == null) return;
+            if (!appearance.BackColor.IsEmpty && appearance.BackColor.A == 255) style.BackColor = appearance.BackColor;
+            if (!appearance.ForeColor.IsEmpty) style.ForeColor = appearance.ForeColor;
+            if (appearance.FontData.ShouldApply) style.Font = appearance.FontData.CreateFont(style.Font ?? Font);
+        }
+
+        /// <summary>Shows the Selected collections in the view.</summary>
+        internal void SelectionToView()
+        {
+            if (syncing && !dirty) { }
+            for (int i = 0; i < visibleRows.Count && i < View.RowCount; i++)
+            {
+                bool selected = Selected.Rows.Contains(visibleRows[i]);
+                if (View.Rows[i].Selected != selected && (selected || View.SelectionMode == DataGridViewSelectionMode.FullRowSelect || View.Rows[i].Selected))
+                    View.Rows[i].Selected = selected;
+            }
+        }
+
+        /// <summary>Takes the view's selection into the Selected collections.</summary>
+        protected void SelectionFromView()
+        {
+            List<UltraGridRow> selectedRows = new List<UltraGridRow>();
+            foreach (DataGridViewRow viewRow in View.SelectedRows)
+            {
+                UltraGridRow row = ViewRow(viewRow.Index);
+                if (row != null) selectedRows.Add(row);
+            }
+            selectedRows.Sort((a, b) => visibleRows.IndexOf(a).CompareTo(visibleRows.IndexOf(b)));
+            Selected.Rows.Set(selectedRows);
+            List<UltraGridCell> selectedCells = new List<UltraGridCell>();
+            if (View.SelectionMode != DataGridViewSelectionMode.FullRowSelect)
+                foreach (DataGridViewCell viewCell in View.SelectedCells)
+                {
+                    UltraGridCell cell = ViewCell(viewCell.RowIndex, viewCell.ColumnIndex);
+                    if (cell != null) selectedCells.Add(cell);
+                }
+            Selected.Cells.Set(selectedCells);
+        }
+
+        internal void SetActiveFromView()
+        {
+            UltraGridRow row = View.CurrentCell == null ? null : ViewRow(View.CurrentCell.RowIndex);
+            if (row == activeRow) return;
+            activeRow = row;
+            OnAfterRowActivate(EventArgs.Empty);
+        }
+
+        internal UIElement BuildUIElement()
+        {
+            UIElement root = new UIElement(null) { Rect = ClientRectangle, Control = this, Context = this };
+            for (int i = 0; i < View.RowCount && i < visibleRows.Count; i++)
+            {
+                Rectangle rowRect = View.GetRowDisplayRectangle(i, true);
+                if (rowRect.IsEmpty) continue;
+                RowUIElement rowElement = new RowUIElement(root, visibleRows[i]) { Rect = rowRect, Control = this };
+                for (int c = 0; c < View.Columns.Count; c++)
+                {
+                    Rectangle cellRect = View.GetCellDisplayRectangle(c, i, true);
+                    if (cellRect.IsEmpty) continue;
+                    UltraGridCell cell = ViewCell(i, c);
+                    new CellUIElement(rowElement, cell) { Rect = cellRect, Control = this };
+                }
+            }
+            return root;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.UltraGridLayout): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>A grid's layout: its bands with their columns, and the settings every band inherits.</summary>
+    public class UltraGridLayout
+    {
+        private readonly BandsCollection bands;
+
+        internal UltraGridLayout(UltraGridBase grid)
+        {
+            Grid = grid;
+            bands = new BandsCollection(this);
+        }
+
+        public UltraGridBase Grid { get; private set; }
+        public BandsCollection Bands { get { return bands; } }
+
+        /// <summary>Bands that the designer lays out before the grid is bound.</summary>
+        public BandsCollection BandsSerializer { get { return bands; } }
+
+        public UltraGridOverride Override { get; set; } = new UltraGridOverride();
+        public ValueListsCollection ValueLists { get; } = new ValueListsCollection();
+        public AppearancesCollection Appearances { get; } = new AppearancesCollection();
+        public GroupByBox GroupByBox { get; } = new GroupByBox();
+        public AddNewBox AddNewBox { get; } = new AddNewBox();
+        public EmptyRowSettings EmptyRowSettings { get; } = new EmptyRowSettings();
+        public ColScrollRegionsCollection ColScrollRegions { get; } = new ColScrollRegionsCollection();
+        public Appearance Appearance { get; set; } = new Appearance();
+        public Appearance CaptionAppearance { get; set; } = new Appearance();
+        public DefaultableBoolean CaptionVisible { get; set; }
+        public int MaxRowScrollRegions { get; set; }
+        public int MaxColScrollRegions { get; set; }
+        public int MaxBandDepth { get; set; } = 100;
+        public ScrollBounds ScrollBounds { get; set; }
+        public ScrollStyle ScrollStyle { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public AutoFitStyle AutoFitStyle { get; set; }
+        public ViewStyle ViewStyle { get; set; }
+        public ViewStyleBand ViewStyleBand { get; set; }
+        public NewBandLoadStyle NewBandLoadStyle { get; set; }
+        public NewColumnLoadStyle NewColumnLoadStyle { get; set; }
+        public LoadStyle LoadStyle { get; set; }
+        public bool UseFixedHeaders { get; set; }
+        public Scrollbars Scrollbars { get; set; }
+        public DefaultableBoolean ColumnChooserEnabled { get; set; }
+        public int InterBandSpacing { get; set; }
+        public TabNavigation TabNavigation { get; set; }
+
+        public RowsCollection Rows { get { return Grid.Rows; } }
+
+        /// <summary>The element of the whole grid; hit tests run against it.</summary>
+        public UIElement UIElement { get { return Grid.BuildUIElement(); } }
+
+        public UltraGridBand SortedBand { get { return bands.Count > 0 ? bands[0] : null; } }
+
+        public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType autoSizeType)
+        {
+            foreach (UltraGridBand band in bands)
+                foreach (UltraGridColumn column in band.Columns)
+                    if (sizeHiddenColumns || !column.Hidden)
+                        column.PerformAutoResize(autoSizeType);
+        }
+
+        public void RefreshSummaries()
+        {
+            Grid.RefreshView();
+        }
+
+        public UltraGridOverride GetOverride(UltraGridBand band)
+        {
+            return band != null && band.HasOverride ? band.Override : Override;
+        }
+    }
+}

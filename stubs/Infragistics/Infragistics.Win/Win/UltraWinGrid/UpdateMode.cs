@@ -1,0 +1,12 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.UpdateMode): only the members the project calls.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum UpdateMode
+    {
+        OnCellChange,
+        OnCellChangeOrLostFocus,
+        OnRowChange,
+        OnRowChangeOrLostFocus,
+        OnUpdate,
+    }
+}

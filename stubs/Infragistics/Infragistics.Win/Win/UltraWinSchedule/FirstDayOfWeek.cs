@@ -1,0 +1,8 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinSchedule.FirstDayOfWeek): only the members the project calls.
+namespace Infragistics.Win.UltraWinSchedule
+{
+    public enum FirstDayOfWeek
+    {
+        Sunday,
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinStatusBar.PanelSizingMode): only the members the project calls.
+namespace Infragistics.Win.UltraWinStatusBar
+{
+    public enum PanelSizingMode
+    {
+        Spring,
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinTabs.TabOrientation): only the members the project calls.
+namespace Infragistics.Win.UltraWinTabs
+{
+    public enum TabOrientation
+    {
+        BottomLeft,
+        LeftTop,
+    }
+}

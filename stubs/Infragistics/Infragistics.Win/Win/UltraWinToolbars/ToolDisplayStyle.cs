@@ -1,0 +1,13 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinToolbars.ToolDisplayStyle): only the members the project calls.
+namespace Infragistics.Win.UltraWinToolbars
+{
+    public enum ToolDisplayStyle
+    {
+        ImageAndText,
+        ImageAndTextOnLeft,
+        ImageOnlyOnToolbars,
+        SmallImageOnlyWhenCurrentlyInMenu,
+        TextOnlyAlways,
+        TextOnlyInMenus,
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinTree.SortType): only the members the project calls.
+namespace Infragistics.Win.UltraWinTree
+{
+    public enum SortType
+    {
+        Ascending,
+        Descending,
+        None,
+    }
+}
