@@ -54,7 +54,7 @@ namespace Infragistics.Win
         public TextTrimming TextTrimming { get; set; }
         public Image ImageBackground { get; set; }
         public ImageBackgroundStyle ImageBackgroundStyle { get; set; }
-        public DefaultableBoolean ForceApplyResources { get; set; }
+        public string ForceApplyResources { get; set; }
         public System.Windows.Forms.Cursor Cursor { get; set; }
 
         public string TextHAlignAsString { get { return TextHAlign.ToString(); } set { TextHAlign = (HAlign)Enum.Parse(typeof(HAlign), value, true); } }
@@ -94,6 +94,23 @@ namespace Infragistics.Win
         {
             NotifyPropChange();
             Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        public Alpha ForegroundAlpha { get; set; }
+        public void ResetForeColor() { ForeColor = Color.Empty; }
+        public void ResetBackColor() { BackColor = Color.Empty; }
+        public void ResetImage() { Image = null; }
+        /// <summary>Whether a property was given a value.</summary>
+        public bool HasPropertyBeenSet(AppearancePropFlags property)
+        {
+        switch (property)
+        {
+        case AppearancePropFlags.BackColor: return !BackColor.IsEmpty;
+        case AppearancePropFlags.ForeColor: return !ForeColor.IsEmpty;
+        case AppearancePropFlags.Image: return Image != null;
+        case AppearancePropFlags.FontData: return FontData.ShouldApply;
+        }
+        return false;
         }
     }
 }

@@ -16,5 +16,7 @@ namespace Infragistics.Win
         public abstract Color ForeColor { get; set; }
         public abstract FontData FontData { get; }
         public abstract object Image { get; set; }
+
+        public string TextHAlignAsString { get { return ((Appearance)this).TextHAlignAsString; } set { ((Appearance)this).TextHAlignAsString = value; } }
     }
 }

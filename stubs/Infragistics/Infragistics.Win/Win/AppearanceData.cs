@@ -11,5 +11,7 @@ namespace Infragistics.Win
         public Color BackColor;
         public Color ForeColor;
         public Color BorderColor;
+
+        public FontData FontData;
     }
 }

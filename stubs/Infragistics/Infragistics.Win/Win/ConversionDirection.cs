@@ -4,5 +4,9 @@ namespace Infragistics.Win
     public enum ConversionDirection
     {
         ToEditor,
+        EditorToOwner,
+        OwnerToEditor,
+        EditorToDisplay,
+        DisplayToEditor,
     }
 }

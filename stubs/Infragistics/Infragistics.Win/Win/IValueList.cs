@@ -14,5 +14,7 @@ namespace Infragistics.Win
         string GetText(object dataValue);
         object GetValue(string text);
         IList Items { get; }
+
+        int SelectedItemIndex { get; set; }
     }
 }

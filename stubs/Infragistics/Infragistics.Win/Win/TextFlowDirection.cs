@@ -4,5 +4,6 @@ namespace Infragistics.Win
     public enum TextFlowDirection
     {
         Horizontal,
+        Vertical,
     }
 }

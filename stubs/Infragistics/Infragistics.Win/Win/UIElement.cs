@@ -73,5 +73,12 @@ namespace Infragistics.Win
         {
             if (Control != null) Control.Invalidate(Rect);
         }
+
+        /// <summary>The object the element lets the user select (a cell, row, item or node), if any.</summary>
+        public object SelectableItem { get { return Context; } }
+        public bool Enabled { get { return Control == null || Control.Enabled; } }
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public Rectangle RectInsideBorders { get { Rectangle r = Rect; r.Inflate(-1, -1); return r; } }
+        public UIElement ControlElement { get { UIElement e = this; while (e.Parent != null) e = e.Parent; return e; } }
     }
 }

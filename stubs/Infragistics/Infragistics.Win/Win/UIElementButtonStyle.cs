@@ -21,5 +21,7 @@ namespace Infragistics.Win
         WindowsVistaElement,
         WindowsXPButton,
         WindowsXPCommandButton,
+        Office2003,
+        WindowsVistaToolbarButton,
     }
 }

@@ -20,5 +20,18 @@ namespace Infragistics.Win
         public int NonAutoSizeHeight { get; set; }
         public bool ShowHelp { get; set; }
         public string HelpNavigator { get; set; }
+
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+        public Color ImageTransparentColor { get; set; }
+        public ShowInkButton ShowInkButton { get; set; }
+        public TextRenderingMode TextRenderingMode { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
+        /// <summary>The element of the whole control; hit tests run against it.</summary>
+        public UIElement UIElement { get { return new UIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
     }
 }

@@ -126,5 +126,7 @@ namespace Infragistics.Win
         }
 
         IList IValueList.Items { get { return items; } }
+
+        int IValueList.SelectedItemIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
     }
 }

@@ -46,5 +46,7 @@ namespace Infragistics.Win
         {
             return DisplayText ?? (DataValue == null ? string.Empty : DataValue.ToString());
         }
+
+        public string ForceApplyResources { get; set; }
     }
 }

@@ -106,5 +106,7 @@ namespace Infragistics.Win
         {
             Changed?.Invoke(this, EventArgs.Empty);
         }
+
+        public ValueList ValueList { get { return owner; } }
     }
 }

@@ -5,5 +5,6 @@ namespace Infragistics.Win.Misc
     {
         Rectangled,
         RoundedLight,
+        None,
     }
 }

@@ -9,5 +9,7 @@ namespace Infragistics.Win.Misc
 {
     public class SplitterDragCompletedEventArgs : EventArgs
     {
+
+        public Control TargetControl { get; internal set; }
     }
 }

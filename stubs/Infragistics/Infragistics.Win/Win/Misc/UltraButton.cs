@@ -44,5 +44,8 @@ namespace Infragistics.Win.Misc
                 TextAlign = UltraLabel.ToContentAlignment(appearance.TextHAlign == HAlign.Default ? HAlign.Center : appearance.TextHAlign, appearance.TextVAlign);
             if (image != null && Text.Length > 0) TextImageRelation = TextImageRelation.ImageBeforeText;
         }
+
+        public Color ImageTransparentColor { get; set; }
+        public DefaultableBoolean UseHotTracking { get; set; }
     }
 }

@@ -34,5 +34,11 @@ namespace Infragistics.Win.Misc
         public bool UseOsThemes { get; set; }
         public bool SupportThemes { get; set; }
         public HeaderBorderStyle HeaderBorderStyle { get; set; }
+
+        public ContentPadding ContentPadding { get; } = new ContentPadding();
+        public AlphaBlendMode AlphaBlendMode { get; set; }
+        public bool WrapText { get; set; } = true;
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

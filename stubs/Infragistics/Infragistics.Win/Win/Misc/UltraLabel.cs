@@ -46,5 +46,12 @@ namespace Infragistics.Win.Misc
             int row = v == VAlign.Middle ? 1 : v == VAlign.Bottom ? 2 : 0;
             return (ContentAlignment)(1 << (row * 4 + column));
         }
+
+        public Size ImageSize { get; set; }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public TextRenderingMode TextRenderingMode { get; set; }
+        public Color ImageTransparentColor { get; set; }
     }
 }

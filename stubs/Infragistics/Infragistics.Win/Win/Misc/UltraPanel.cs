@@ -35,5 +35,15 @@ namespace Infragistics.Win.Misc
         public new UIElementBorderStyle BorderStyle { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public bool UseOsThemes { get; set; }
+
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
+        public Infragistics.Win.ScrollProperties VerticalScrollProperties { get { return new Infragistics.Win.ScrollProperties(clientArea.VerticalScroll); } }
+        public Infragistics.Win.ScrollProperties HorizontalScrollProperties { get { return new Infragistics.Win.ScrollProperties(clientArea.HorizontalScroll); } }
+        public Infragistics.Win.UltraWinScrollBar.ScrollBarLook ScrollBarLook { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        /// <summary>Raised when the client area paints.</summary>
+        public event PaintEventHandler PaintClient { add { clientArea.Paint += value; } remove { clientArea.Paint -= value; } }
+        public event MouseEventHandler MouseClickClient { add { clientArea.MouseClick += value; } remove { clientArea.MouseClick -= value; } }
     }
 }

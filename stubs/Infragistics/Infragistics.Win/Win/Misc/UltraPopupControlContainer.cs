@@ -51,5 +51,7 @@ namespace Infragistics.Win.Misc
         {
             if (dropDown != null) dropDown.Close();
         }
+
+        public Size PreferredDropDownSize { get; set; }
     }
 }

@@ -21,7 +21,16 @@ namespace Infragistics.Win.Misc
         protected override void OnSplitterMoved(SplitterEventArgs sevent)
         {
             base.OnSplitterMoved(sevent);
-            SplitterDragCompleted?.Invoke(this, new SplitterDragCompletedEventArgs());
+            Control target = null;
+            if (Parent != null)
+            {
+                int index = Parent.Controls.GetChildIndex(this);
+                for (int i = index + 1; i < Parent.Controls.Count && target == null; i++)
+                    if (Parent.Controls[i].Dock == Dock) target = Parent.Controls[i];
+            }
+            SplitterDragCompleted?.Invoke(this, new SplitterDragCompletedEventArgs { TargetControl = target });
         }
+
+        public UIElementButtonStyle ButtonStyle { get; set; }
     }
 }

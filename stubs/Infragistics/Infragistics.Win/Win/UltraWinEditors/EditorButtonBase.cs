@@ -46,5 +46,13 @@ namespace Infragistics.Win.UltraWinEditors
             Control.Text = appearance != null && appearance.Image != null ? string.Empty : Caption;
             if (appearance != null) Control.Image = appearance.GetImage(null);
         }
+
+        public Appearance PressedAppearance { get; set; } = new Appearance();
+        public Appearance HotTrackAppearance { get; set; } = new Appearance();
+        public string AccessibleName { get; set; }
+        public string AccessibleDescription { get; set; }
+        /// <summary>Raised when this button is clicked, besides the editor's EditorButtonClick.</summary>
+        public event EditorButtonEventHandler Click;
+        internal void RaiseClick(EditorButtonEventArgs e) { Click?.Invoke(this, e); }
     }
 }

@@ -106,7 +106,11 @@ namespace Infragistics.Win.UltraWinEditors
             if (button is SpinEditorButton)
                 EditorSpinButtonClick?.Invoke(this, new SpinButtonClickEventArgs(SpinButtonItem.NextItem, this));
             else
-                EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(button, this));
+            {
+                EditorButtonEventArgs args = new EditorButtonEventArgs(button, this);
+                button.RaiseClick(args);
+                EditorButtonClick?.Invoke(this, args);
+            }
         }
 
         public void SelectAll()
@@ -153,6 +157,38 @@ namespace Infragistics.Win.UltraWinEditors
                 foreach (EditorButtonBase button in buttonsRight) kept |= button.Control == control;
                 if (!kept) Controls.Remove(control);
             }
+        }
+
+        public IEditorDataFilter DataFilter { get { return Editor.DataFilter; } set { Editor.DataFilter = value; } }
+        private EmbeddableEditorBase editor;
+        /// <summary>The editor that edits this control's value.</summary>
+        public EmbeddableEditorBase Editor { get { return editor ?? (editor = new EditorWithText(Inner)); } }
+        public bool IsInEditMode { get { return Inner.ContainsFocus; } }
+        public Appearance ButtonAppearance { get; set; } = new Appearance();
+        public UIElementButtonStyle ButtonStyle { get; set; }
+        public AppearancesCollection Appearances { get; } = new AppearancesCollection();
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+        public event EventHandler AfterExitEditMode;
+        public event CancelEventHandler BeforeEnterEditMode;
+        public event EventHandler AfterEnterEditMode;
+        protected override void OnEnter(EventArgs e)
+        {
+        base.OnEnter(e);
+        CancelEventArgs args = new CancelEventArgs();
+        BeforeEnterEditMode?.Invoke(this, args);
+        AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
+        }
+        protected override void OnValidating(CancelEventArgs e)
+        {
+        BeforeExitEditModeEventArgs args = new BeforeExitEditModeEventArgs(false, true);
+        BeforeExitEditMode?.Invoke(this, args);
+        e.Cancel = args.Cancel;
+        base.OnValidating(e);
+        }
+        protected override void OnLeave(EventArgs e)
+        {
+        base.OnLeave(e);
+        AfterExitEditMode?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -16,5 +16,8 @@ namespace Infragistics.Win.UltraWinEditors
         public SpinEditorButton(string key) : base(key) { }
 
         internal override string Caption { get { return "±"; } }
+
+        public int Interval { get; set; }
+        public Orientation Orientation { get; set; }
     }
 }

@@ -64,5 +64,8 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnTextChanged(e);
             OnValueChanged(e);
         }
+
+        public bool Modified { get { return TextBox.Modified; } set { TextBox.Modified = value; } }
+        public void Clear() { TextBox.Clear(); }
     }
 }

@@ -58,5 +58,16 @@ namespace Infragistics.Win.UltraWinEditors
             }
             base.OnClick(e);
         }
+
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+        public TextRenderingMode TextRenderingMode { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public event ToggleEditorBase.ValidateCheckStateHandler ValidateCheckState;
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
     }
 }

@@ -40,5 +40,7 @@ namespace Infragistics.Win.UltraWinEditors
         public override object Value { get { return color; } set { Color = value is Color ? (Color)value : Color.Empty; } }
 
         public event EventHandler ColorChanged;
+
+        public Color DefaultColor { get; set; }
     }
 }

@@ -40,7 +40,7 @@ namespace Infragistics.Win.UltraWinEditors
         public int MaxDropDownItems { get { return Combo.MaxDropDownItems; } set { if (value > 0) Combo.MaxDropDownItems = value; } }
         public int MaxLength { get { return Combo.MaxLength; } set { Combo.MaxLength = value; } }
         public bool LimitToList { get; set; }
-        public CheckStyle CheckedListSettings { get; set; }
+        public CheckedListSettings CheckedListSettings { get; } = new CheckedListSettings();
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public int DropDownListWidth { get { return Combo.DropDownWidth; } set { if (value > 0) Combo.DropDownWidth = value; } }
@@ -162,5 +162,17 @@ namespace Infragistics.Win.UltraWinEditors
                 syncing = false;
             }
         }
+
+        public bool ShowOverflowIndicator { get; set; }
+        public Appearance ItemAppearance { get; set; } = new Appearance();
+        public int MaxMRUItems { get; set; }
+        public string DataMember { get; set; }
+        public bool HideSelection { get; set; }
+        public DropDownListAlignment DropDownListAlignment { get; set; }
+        public string SelectedText { get { return Combo.SelectedText; } set { Combo.SelectedText = value; } }
+        public event EventHandler SelectionChangeCommitted { add { Combo.SelectionChangeCommitted += value; } remove { Combo.SelectionChangeCommitted -= value; } }
+        public event EventHandler AfterDropDown { add { Combo.DropDown += value; } remove { Combo.DropDown -= value; } }
+        /// <summary>Removes every item.</summary>
+        public void Clear() { Items.Clear(); }
     }
 }

@@ -89,5 +89,15 @@ namespace Infragistics.Win.UltraWinEditors
             if (string.IsNullOrEmpty(mask) || mask.StartsWith("{")) return null;
             return mask.Replace("mm", "MM").Replace("hh", "HH").Replace(":MM", ":mm").Replace("nn", "mm");
         }
+
+        public char PromptChar { get; set; }
+        /// <summary>Whether the text typed is a date.</summary>
+        public bool IsDateValid { get { return !isNull; } }
+        public int SelectionStart { get { return 0; } set { } }
+        public int SelectionLength { get { return 0; } set { } }
+        public string SelectedText { get { return string.Empty; } }
+        public void Copy() { Clipboard.SetText(Picker.Text); }
+        public void Cut() { Copy(); Value = null; }
+        public void Paste() { DateTime date; if (DateTime.TryParse(Clipboard.GetText(), out date)) Value = date; }
     }
 }

@@ -75,5 +75,18 @@ namespace Infragistics.Win.UltraWinEditors
                 Controls.Add(radio);
             }
         }
+
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public ValueList ValueList { get { return valueList; } }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+        public int TextIndentation { get; set; }
+        public int MaxColumnWidth { get; set; }
+        public int MinColumnWidth { get; set; }
+        public UIElement UIElement { get { return new UIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
     }
 }

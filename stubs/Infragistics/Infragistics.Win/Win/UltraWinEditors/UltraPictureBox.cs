@@ -18,5 +18,8 @@ namespace Infragistics.Win.UltraWinEditors
         public bool AutoSize { get; set; }
         public bool ScaleImage { get; set; }
         public HAlign ImageHAlign { get; set; }
+
+        public Color BorderShadowColor { get; set; }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
     }
 }

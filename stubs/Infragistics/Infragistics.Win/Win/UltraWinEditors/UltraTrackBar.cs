@@ -13,5 +13,18 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraTrackBar : TrackBar
     {
         public bool UseAppStyling { get; set; } = true;
+
+        public int MinValue { get { return Minimum; } set { Minimum = value; } }
+        public int MaxValue { get { return Maximum; } set { Maximum = value; } }
+        public object ValueObject { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); } }
+        public Color BackColorInternal { get { return BackColor; } set { if (value != Color.Transparent) BackColor = value; } }
+        public TrackBarButtonSettings ButtonSettings { get; } = new TrackBarButtonSettings();
+        public TrackBarMidpointSettings MidpointSettings { get; } = new TrackBarMidpointSettings();
+        public TrackBarTickmarkSettings TickmarkSettingsMajor { get; } = new TrackBarTickmarkSettings();
+        public TrackBarTickmarkSettings TickmarkSettingsMinor { get; } = new TrackBarTickmarkSettings();
+        public Appearance TrackAppearance { get; set; }
+        public Appearance ThumbAppearance { get; set; }
+        public Appearance ThumbHotTrackAppearance { get; set; }
+        public Appearance ThumbPressedAppearance { get; set; }
     }
 }

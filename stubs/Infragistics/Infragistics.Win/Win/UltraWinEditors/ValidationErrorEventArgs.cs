@@ -14,11 +14,14 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public ValidationErrorEventArgs(string text)
         {
+            InvalidText = text;
             ErrorMessage = "Invalid value: " + text;
         }
 
         public string ErrorMessage { get; set; }
         public bool RetainFocus { get; set; }
         public bool Beep { get; set; }
+
+        public string InvalidText { get; private set; }
     }
 }

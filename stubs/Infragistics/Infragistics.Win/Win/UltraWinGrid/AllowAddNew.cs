@@ -9,5 +9,6 @@ namespace Infragistics.Win.UltraWinGrid
         TabRepeat,
         TemplateOnBottom,
         Yes,
+        FixedAddRowOnTop,
     }
 }

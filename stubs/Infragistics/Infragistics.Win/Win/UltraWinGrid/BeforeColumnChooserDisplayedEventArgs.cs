@@ -9,5 +9,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class BeforeColumnChooserDisplayedEventArgs : CancelEventArgs
     {
         public BeforeColumnChooserDisplayedEventArgs() { }
+
+        public Form Dialog { get; set; } = new Form();
     }
 }

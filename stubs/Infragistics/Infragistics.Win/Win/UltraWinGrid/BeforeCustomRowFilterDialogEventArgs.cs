@@ -16,5 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn Column { get; private set; }
         public RowsCollection Rows { get; private set; }
+
+        public CustomRowFiltersDialog CustomRowFiltersDialog { get; set; } = new CustomRowFiltersDialog();
     }
 }

@@ -14,5 +14,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public ColumnFilter NewColumnFilter { get; private set; }
+
+        public ProcessMode ProcessMode { get; set; }
     }
 }

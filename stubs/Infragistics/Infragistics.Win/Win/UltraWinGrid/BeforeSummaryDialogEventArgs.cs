@@ -14,5 +14,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridColumn Column { get; private set; }
+
+        public Form SummaryDialog { get; set; } = new Form();
     }
 }

@@ -28,5 +28,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridChildBand this[string key] { get { return items.Find(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase)); } }
         public UltraGridChildBand this[UltraGridBand band] { get { return items.Find(b => b.Band == band); } }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+
+        public UltraGridRow FirstRow { get { return items.Count > 0 && items[0].Rows.Count > 0 ? items[0].Rows[0] : null; } }
+        public bool HasChildRows { get { return items.Exists(b => b.Rows.Count > 0); } }
     }
 }

@@ -56,5 +56,19 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public IEnumerator GetEnumerator() { return new List<ColumnFilter>(filters.Values).GetEnumerator(); }
+
+        public void CopyFrom(ColumnFiltersCollection source)
+        {
+        LogicalOperator = source.LogicalOperator;
+        foreach (ColumnFilter filter in source)
+        {
+        if (!band.Columns.Exists(filter.Column.Key)) continue;
+        ColumnFilter target = this[filter.Column.Key];
+        target.FilterConditions.Clear();
+        target.LogicalOperator = filter.LogicalOperator;
+        foreach (FilterCondition condition in filter.FilterConditions)
+        target.FilterConditions.Add(condition.ComparisionOperator, condition.CompareValue);
+        }
+        }
     }
 }

@@ -32,5 +32,7 @@ namespace Infragistics.Win.UltraWinGrid
         public HeaderCheckBoxAlignment CheckBoxAlignment { get; set; }
         public HeaderCheckBoxSynchronization CheckBoxSynchronization { get; set; }
         public UltraGridGroup Group { get { return Column.Group; } }
+
+        public int VisiblePositionWithinBand { get { return Column.Band == null ? VisiblePosition : Column.Band.OrderedColumns.IndexOf(Column); } }
     }
 }

@@ -23,5 +23,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow Row { get; private set; }
         public UltraGridCell Cell { get; private set; }
         public string ErrorText { get; set; }
+
+        public DataErrorSource Source { get; set; } = DataErrorSource.CellUpdate;
     }
 }

@@ -4,5 +4,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterComparisonStyle
     {
         CaseSensitive,
+        CaseInsensitive,
+        Combo,
     }
 }

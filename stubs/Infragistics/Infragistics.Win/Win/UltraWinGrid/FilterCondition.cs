@@ -63,5 +63,8 @@ namespace Infragistics.Win.UltraWinGrid
             try { return Convert.ChangeType(compare, value.GetType(), CultureInfo.CurrentCulture); }
             catch (Exception) { return compare; }
         }
+
+        public static readonly BlanksClass BlankCellValue = BlanksClass.Value;
+        public static readonly NonBlanksClass NonBlankCellValue = NonBlanksClass.Value;
     }
 }

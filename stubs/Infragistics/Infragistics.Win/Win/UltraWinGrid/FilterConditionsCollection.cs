@@ -37,5 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
             base.Clear();
             owner.Changed();
         }
+
+        public object[] All { get { return ToArray(); } }
     }
 }

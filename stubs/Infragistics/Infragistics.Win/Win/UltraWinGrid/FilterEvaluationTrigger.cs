@@ -6,5 +6,6 @@ namespace Infragistics.Win.UltraWinGrid
         OnCellValueChange,
         OnEditComplete,
         OnEnterKeyOrLeaveCell,
+        OnLeaveCell,
     }
 }

@@ -7,5 +7,6 @@ namespace Infragistics.Win.UltraWinGrid
         DropDownList,
         FilterUIProvider,
         UseColumnEditor,
+        Editor,
     }
 }

@@ -7,5 +7,6 @@ namespace Infragistics.Win.UltraWinGrid
         Equals,
         Like,
         NotEquals,
+        StartsWith,
     }
 }

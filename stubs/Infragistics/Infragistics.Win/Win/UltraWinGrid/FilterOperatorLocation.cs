@@ -6,5 +6,6 @@ namespace Infragistics.Win.UltraWinGrid
         Default,
         Hidden,
         WithOperand,
+        WithOperatorInDropDown,
     }
 }

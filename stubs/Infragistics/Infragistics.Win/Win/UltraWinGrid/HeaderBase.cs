@@ -43,5 +43,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (band != null && band.Layout != null && band.Layout.Grid != null)
                 band.Layout.Grid.RefreshView();
         }
+
+        public DefaultableBoolean FixOnRight { get; set; }
+        public FixedHeaderIndicator FixedHeaderIndicator { get; set; }
+        public bool Selected { get; set; }
+        public Size SizeResolved { get { return new Size(Band != null && Band.Layout != null && Band.Layout.Grid != null ? Band.Layout.Grid.View.ColumnHeadersHeight : 20, 20); } }
     }
 }

@@ -7,5 +7,6 @@ namespace Infragistics.Win.UltraWinGrid
         Null,
         Nothing,
         Disallow,
+        EmptyString,
     }
 }

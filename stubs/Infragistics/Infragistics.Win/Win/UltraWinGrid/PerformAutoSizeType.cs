@@ -4,5 +4,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum PerformAutoSizeType
     {
         VisibleRows,
+        AllRowsInBand,
+        None,
     }
 }

@@ -5,5 +5,6 @@ namespace Infragistics.Win.UltraWinGrid
     {
         FireInitializeRow,
         RefreshDisplay,
+        ReloadData,
     }
 }

@@ -4,5 +4,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum RowFilterAction
     {
         HideFilteredOutRows,
+        DisableFilteredOutRows,
     }
 }

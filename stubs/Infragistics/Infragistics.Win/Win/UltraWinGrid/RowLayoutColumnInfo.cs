@@ -26,7 +26,6 @@ namespace Infragistics.Win.UltraWinGrid
         public string Key { get; set; }
         public UltraGridColumn Column { get; internal set; }
         public bool AllowCellSizing { get; set; }
-        public bool AllowLabelSizing { get; set; }
         public bool Hidden { get; set; }
         public int SpanXResolved { get { return SpanX > 0 ? SpanX : 2; } }
 
@@ -37,5 +36,6 @@ namespace Infragistics.Win.UltraWinGrid
             SpanX = spanX;
             SpanY = spanY;
         }
+
     }
 }

@@ -26,5 +26,9 @@ namespace Infragistics.Win.UltraWinGrid
         public int WeightX { get; set; }
         public int WeightY { get; set; }
         public LabelPosition LabelSpan { get; set; }
+
+        public int ParentGroupIndex { get; set; } = -1;
+        public string ParentGroupKey { get; set; }
+        public RowLayoutSizing AllowLabelSizing { get; set; }
     }
 }

@@ -203,5 +203,16 @@ namespace Infragistics.Win.UltraWinGrid
 
         public IEnumerator<UltraGridRow> GetEnumerator() { return ((IEnumerable<UltraGridRow>)rows.ToArray()).GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return rows.ToArray().GetEnumerator(); }
+
+        public UltraGridRow GetItem(int index) { return rows[index]; }
+        public int FilteredInNonGroupByRowCount { get { return FilteredInRowCount; } }
+        public UltraGridRow FirstVisibleCardRow { get { return GetRowAtVisibleIndex(0); } }
+        /// <summary>Moves a row to another place in the collection.</summary>
+        public void Move(UltraGridRow row, int index)
+        {
+        rows.Remove(row);
+        rows.Insert(Math.Max(0, Math.Min(index, rows.Count)), row);
+        if (Grid != null) Grid.RefreshView();
+        }
     }
 }

@@ -52,5 +52,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public IEnumerator<UltraGridCell> GetEnumerator() { return ((IEnumerable<UltraGridCell>)cells.ToArray()).GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return cells.ToArray().GetEnumerator(); }
+
+        public UltraGridCell GetItem(int index) { return cells[index]; }
     }
 }

@@ -7,5 +7,6 @@ namespace Infragistics.Win.UltraWinGrid
         CheckOnDisplay,
         CheckOnExpand,
         Never,
+        Always,
     }
 }

@@ -10,5 +10,6 @@ namespace Infragistics.Win.UltraWinGrid
         InGroupByRows = 8,
         None = 0,
         TopFixed = 32,
+        Default = 64,
     }
 }

@@ -5,5 +5,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         Left,
         UseSummaryPositionColumn,
+        Right,
+        Center,
     }
 }

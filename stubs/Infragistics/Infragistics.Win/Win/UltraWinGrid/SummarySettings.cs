@@ -103,5 +103,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             return null;
         }
+
+        public Appearance GroupBySummaryValueAppearance { get; set; } = new Appearance();
     }
 }

@@ -3,6 +3,8 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum TipStyle
     {
+        Default,
         Hide,
+        Show,
     }
 }

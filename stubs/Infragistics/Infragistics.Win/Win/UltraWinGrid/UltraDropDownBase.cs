@@ -53,5 +53,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         IList IValueList.Items { get { return new List<UltraGridRow>(Rows); } }
+
+        public int SelectedItemIndex { get { return ActiveRow == null ? -1 : ActiveRow.Index; } set { ActiveRow = value >= 0 && value < Rows.Count ? Rows[value] : null; } }
+        public Size PreferredDropDownSize { get; set; }
+        public CheckedListSettings CheckedListSettings { get; } = new CheckedListSettings();
     }
 }

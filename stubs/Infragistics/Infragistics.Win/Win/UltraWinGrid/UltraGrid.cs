@@ -416,5 +416,10 @@ namespace Infragistics.Win.UltraWinGrid
                 dialog.ShowDialog(this);
         }
 
+        public event CancelEventHandler BeforeRowDeactivate;
+        public event CancelEventHandler SelectionDrag;
+        /// <summary>Deletes the selected rows.</summary>
+        public void DeleteSelectedRows(bool displayPrompt) { DeleteRows(Selected.Rows.All, displayPrompt); }
+        public void DeleteSelectedRows() { DeleteSelectedRows(true); }
     }
 }

@@ -29,5 +29,15 @@ namespace Infragistics.Win.UltraWinGrid
         PrevCellByTab,
         ActivateCell,
         ToggleCellSel,
+        AddNew,
+        AppendRow,
+        ClickCellButton,
+        EnterEditModeWithKey,
+        DeactivateCell,
+        Update,
+        UpdateData,
+        SaveRowCellUpdate,
+        ShowColumnFilters,
+        FirstCellInRow,
     }
 }

@@ -600,5 +600,26 @@ namespace Infragistics.Win.UltraWinGrid
             }
             return root;
         }
+
+        public RowScrollRegion ActiveRowScrollRegion { get { return new RowScrollRegion(this); } }
+        public ColScrollRegion ActiveColScrollRegion { get { return layout.ColScrollRegions.Count > 0 ? layout.ColScrollRegions[0] : new ColScrollRegion(Width); } }
+        public GridKeyActionMappings KeyActionMappings { get; } = new GridKeyActionMappings();
+        public RowLayoutsCollection Layouts { get; } = new RowLayoutsCollection();
+        /// <summary>The first or last row of the grid.</summary>
+        public UltraGridRow GetRow(ChildRow child)
+        {
+        RowsCollection all = Rows;
+        if (all.Count == 0) return null;
+        return child == ChildRow.Last ? all[all.Count - 1] : all[0];
+        }
+        internal void ScrollRowIntoView(UltraGridRow row)
+        {
+        EnsureSynced();
+        int index = visibleRows.IndexOf(row);
+        if (index < 0 || index >= View.RowCount) return;
+        int shown = View.DisplayedRowCount(false);
+        if (index < View.FirstDisplayedScrollingRowIndex || index >= View.FirstDisplayedScrollingRowIndex + shown)
+        View.FirstDisplayedScrollingRowIndex = index;
+        }
     }
 }

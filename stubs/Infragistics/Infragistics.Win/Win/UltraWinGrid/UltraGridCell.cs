@@ -127,5 +127,23 @@ namespace Infragistics.Win.UltraWinGrid
         {
             return Text;
         }
+
+        public bool IsDataCell { get { return Row.IsDataRow; } }
+        public IValueList ValueListResolved { get { return ValueList ?? Column.ValueList; } }
+        public EmbeddableEditorBase Editor { get { return Column.Editor; } }
+        public object EditorComponentResolved { get { return EditorComponent ?? Column.EditorComponent; } }
+        public int SelStart { get; set; }
+        public int SelLength { get; set; }
+        /// <summary>Applies the filter typed in a filter cell.</summary>
+        public void ApplyFilters() { Column.Band.RefreshGrid(); }
+        public UIElement GetUIElement(RowScrollRegion rowScrollRegion, ColScrollRegion colScrollRegion)
+        {
+        if (Row.Grid == null) return null;
+        UIElement root = Row.Grid.BuildUIElement();
+        foreach (UIElement row in root.ChildElements)
+        foreach (UIElement cell in row.ChildElements)
+        if (cell.Context == this) return cell;
+        return null;
+        }
     }
 }

@@ -220,5 +220,58 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (Band != null) Band.RefreshGrid();
         }
+
+        public string ForceApplyResources { get; set; }
+        public CellDisplayStyle CellDisplayStyle { get; set; }
+        public ShowInkButton ShowInkButton { get; set; }
+        public FilterOperatorLocation FilterOperatorLocation { get; set; }
+        public FilterEvaluationTrigger FilterEvaluationTrigger { get; set; }
+        public FilterComparisonStyle FilterComparisonStyle { get; set; }
+        public DefaultableBoolean FilterClearButtonVisible { get; set; }
+        public TipStyle TipStyleCell { get; set; }
+        public object MinValue { get; set; }
+        public object MaxValue { get; set; }
+        public int MinLength { get; set; }
+        public DefaultableBoolean AutoSizeEdit { get; set; }
+        public DefaultableBoolean SupportDataErrorInfo { get; set; }
+        public DefaultableBoolean IgnoreMultiCellOperation { get; set; }
+        public string Formula { get; set; }
+        public MergedCellStyle MergedCellStyle { get; set; }
+        public IMergedCellEvaluator MergedCellEvaluator { get; set; }
+        public bool UseEditorMaskSettings { get; set; }
+        public bool HasCellAppearance { get { return CellAppearance != null && (!CellAppearance.BackColor.IsEmpty || !CellAppearance.ForeColor.IsEmpty); } }
+        private EmbeddableEditorBase editor;
+        /// <summary>The editor of the column's cells.</summary>
+        public EmbeddableEditorBase Editor { get { return editor ?? (editor = new EditorWithText()); } }
+        public void ResetMinWidth() { MinWidth = 0; }
+        public void ResetMaxWidth() { MaxWidth = 0; }
+        public void ResetStyle() { Style = ColumnStyle.Default; }
+        public void ResetPromptChar() { PromptChar = '_'; }
+        public void ResetMaskInput() { MaskInput = null; }
+        public void ResetFormat() { Format = null; }
+        /// <summary>The width that fits the header and the values.</summary>
+        public int CalculateAutoResizeWidth(PerformAutoSizeType type, bool includeHeader)
+        {
+        int old = width;
+        PerformAutoResize(type);
+        int result = width;
+        width = old;
+        return result;
+        }
+        /// <summary>The shown column next to (or first/last of) this one's band.</summary>
+        public UltraGridColumn GetRelatedVisibleColumn(VisibleRelation relation)
+        {
+        if (Band == null) return null;
+        List<UltraGridColumn> shown = Band.OrderedColumns.FindAll(c => !c.Hidden);
+        int index = shown.IndexOf(this);
+        switch (relation)
+        {
+        case VisibleRelation.First: return shown.Count > 0 ? shown[0] : null;
+        case VisibleRelation.Last: return shown.Count > 0 ? shown[shown.Count - 1] : null;
+        case VisibleRelation.Next: return index >= 0 && index + 1 < shown.Count ? shown[index + 1] : null;
+        case VisibleRelation.Previous: return index > 0 ? shown[index - 1] : null;
+        }
+        return null;
+        }
     }
 }

@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>Prints a grid's shown rows as a table, page after page.</summary>
-    public class UltraGridPrintDocument : PrintDocument
+    public class UltraGridPrintDocument : Infragistics.Win.Printing.UltraPrintDocument
     {
         private int nextRow;
 
@@ -28,6 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             nextRow = 0;
+            PageNumber = 0;
             base.OnBeginPrint(e);
         }
 
@@ -35,6 +36,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnPrintPage(e);
             if (Grid == null) return;
+            Rectangle headerRect = new Rectangle(e.MarginBounds.Left, e.MarginBounds.Top - 60, e.MarginBounds.Width, 60);
+            OnPageHeaderPrinting(new Infragistics.Win.Printing.HeaderFooterPrintingEventArgs(e.Graphics, headerRect));
             List<UltraGridRow> rows = Grid.VisibleRowsList;
             List<UltraGridColumn> columns = new List<UltraGridColumn>();
             foreach (UltraGridColumn column in Grid.Rows.Band.OrderedColumns)
@@ -71,5 +74,6 @@ namespace Infragistics.Win.UltraWinGrid
                 x += rect.Width;
             }
         }
+
     }
 }

@@ -222,5 +222,11 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public void PerformAutoSize() { }
+
+        public ShowExpansionIndicator ExpansionIndicator { get; set; }
+        public int RowSpacingBefore { get; set; }
+        public int RowSpacingAfter { get; set; }
+        public bool IsExpandable { get { return ChildBands.Count > 0; } }
+        public bool HasCellAppearance { get { return CellAppearance != null && (!CellAppearance.BackColor.IsEmpty || !CellAppearance.ForeColor.IsEmpty); } }
     }
 }

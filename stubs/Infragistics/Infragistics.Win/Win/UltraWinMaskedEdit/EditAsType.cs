@@ -14,5 +14,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         Int32,
         Integer,
         String,
+        Text,
+        UseSpecifiedMask,
     }
 }

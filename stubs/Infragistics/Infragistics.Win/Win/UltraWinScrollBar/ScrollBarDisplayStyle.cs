@@ -3,6 +3,8 @@ namespace Infragistics.Win.UltraWinScrollBar
 {
     public enum ScrollBarDisplayStyle
     {
+        Default,
         Never,
+        Always,
     }
 }

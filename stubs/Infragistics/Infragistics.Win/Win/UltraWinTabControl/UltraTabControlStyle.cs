@@ -17,5 +17,6 @@ namespace Infragistics.Win.UltraWinTabControl
         VisualStudio2005,
         VisualStudio2005Toolbox,
         Wizard,
+        Office2016,
     }
 }

@@ -3,9 +3,10 @@ namespace Infragistics.Win.UltraWinToolbars
 {
     public enum DockedPosition
     {
+        Top,
         Bottom,
         Left,
         Right,
-        Top,
+        Floating,
     }
 }

@@ -4,5 +4,6 @@ namespace Infragistics.Win.UltraWinToolbars
     public enum GrabHandleStyle
     {
         None,
+        Office2000,
     }
 }

@@ -4,5 +4,7 @@ namespace Infragistics.Win.UltraWinToolbars
     public enum PopupStyle
     {
         Menu,
+        Flat,
+        Style2003,
     }
 }

@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinToolbars
 {
     public enum ToolDisplayStyle
     {
+        DefaultForToolType,
         ImageAndText,
         ImageAndTextOnLeft,
         ImageOnlyOnToolbars,

@@ -1,0 +1,15 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.EditorWithCombo): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win
+{
+    public class EditorWithCombo : EditorWithText
+    {
+        public EditorWithCombo() { }
+
+        public EditorWithCombo(Control owner) : base(owner) { }
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.EmbeddableEditorBase): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win
+{
+    /// <summary>The editor of a control or grid column: whether it is editing, the text being typed, and its data filter.</summary>
+    public class EmbeddableEditorBase
+    {
+        private readonly Control owner;
+
+        public EmbeddableEditorBase() { }
+
+        public EmbeddableEditorBase(Control owner)
+        {
+            this.owner = owner;
+        }
+
+        public IEditorDataFilter DataFilter { get; set; }
+        public bool IsInEditMode { get { return owner != null && owner.ContainsFocus; } }
+        public string CurrentEditText { get { return owner == null ? string.Empty : owner.Text; } }
+        public object Value { get { return owner == null ? null : owner.Text; } }
+        public bool SupportsSelectableText { get { return true; } }
+
+        /// <summary>Leaves editing: focus moves on to the next control.</summary>
+        public bool ExitEditMode(bool forceExit, bool applyChanges)
+        {
+            if (owner == null || !owner.ContainsFocus) return true;
+            Control parent = owner.Parent;
+            if (parent != null) parent.SelectNextControl(owner, true, true, true, true);
+            return true;
+        }
+
+        public bool EnterEditMode()
+        {
+            return owner != null && owner.Focus();
+        }
+    }
+}

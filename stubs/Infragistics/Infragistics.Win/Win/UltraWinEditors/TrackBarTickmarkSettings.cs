@@ -1,0 +1,20 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinEditors.TrackBarTickmarkSettings): only the members the project calls.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinMaskedEdit;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class TrackBarTickmarkSettings
+    {
+        public int TrackOffset { get; set; }
+        public int Frequency { get; set; }
+        public DefaultableBoolean Visible { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+    }
+}

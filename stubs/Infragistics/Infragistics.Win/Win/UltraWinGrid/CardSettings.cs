@@ -1,0 +1,18 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinGrid.CardSettings): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class CardSettings
+    {
+        public bool AutoFit { get; set; }
+        public int MaxCardAreaCols { get; set; }
+        public int Width { get; set; }
+    }
+}

@@ -1,0 +1,56 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+    /// <summary>The strip at one side of the container that holds the toolbars docked there.</summary>
+    public class UltraToolbarsDockArea : Panel
+    {
+        private UltraToolbarsManager manager;
+
+        public UltraToolbarsDockArea()
+        {
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        }
+
+        public UltraToolbarsManager ToolbarsManager
+        {
+            get { return manager; }
+            set
+            {
+                manager = value;
+                if (value != null) value.RegisterDockArea(this);
+            }
+        }
+
+        public DockedPosition DockedPosition { get; set; }
+
+        public override DockStyle Dock
+        {
+            get { return base.Dock; }
+            set { base.Dock = value; }
+        }
+
+        internal void Show(List<ToolStrip> strips)
+        {
+            SuspendLayout();
+            Controls.Clear();
+            bool vertical = DockedPosition == DockedPosition.Left || DockedPosition == DockedPosition.Right;
+            for (int i = strips.Count - 1; i >= 0; i--)
+            {
+                strips[i].Dock = vertical ? DockStyle.Left : DockStyle.Top;
+                if (vertical) strips[i].LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+                Controls.Add(strips[i]);
+            }
+            ResumeLayout(true);
+        }
+    }
+}
