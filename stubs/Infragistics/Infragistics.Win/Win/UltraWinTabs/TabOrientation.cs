@@ -3,7 +3,14 @@ namespace Infragistics.Win.UltraWinTabs
 {
     public enum TabOrientation
     {
+        Default,
         BottomLeft,
         LeftTop,
+        TopLeft,
+        TopRight,
+        BottomRight,
+        LeftBottom,
+        RightTop,
+        RightBottom,
     }
 }

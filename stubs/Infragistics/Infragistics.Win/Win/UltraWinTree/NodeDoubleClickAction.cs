@@ -3,6 +3,8 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum NodeDoubleClickAction
     {
+        Default,
         ToggleExpansion,
+        None,
     }
 }

@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum NodeStyle
     {
+        Default,
         CheckBox,
         OneColumn,
         Standard,

@@ -3,6 +3,9 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum ShowExpansionIndicator
     {
+        Default,
         CheckOnExpand,
+        Always,
+        Never,
     }
 }

@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum SortType
     {
+        Default,
         Ascending,
         Descending,
         None,

@@ -3,6 +3,8 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum TipStyleCell
     {
+        Default,
         Hide,
+        Show,
     }
 }

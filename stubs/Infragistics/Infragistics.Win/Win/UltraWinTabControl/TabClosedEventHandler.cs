@@ -1,0 +1,10 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinTabControl.TabClosedEventHandler): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinTabControl
+{
+    public delegate void TabClosedEventHandler(object sender, TabClosedEventArgs e);
+}

@@ -1,0 +1,18 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinTabControl.TabClosingEventArgs): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinTabControl
+{
+    public class TabClosingEventArgs : CancelEventArgs
+    {
+        public TabClosingEventArgs(UltraTab tab)
+        {
+            Tab = tab;
+        }
+
+        public UltraTab Tab { get; private set; }
+    }
+}

@@ -1,0 +1,233 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinTabControl.UltraTabControlBase): only the members the project calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinTabs;
+
+namespace Infragistics.Win.UltraWinTabControl
+{
+    /// <summary>A header of tabs over the selected tab's page.</summary>
+    public abstract class UltraTabControlBase : Control
+    {
+        private readonly TabControl header = new TabControl { Dock = DockStyle.Top, Height = 24 };
+        private readonly UltraTabsCollection tabs;
+        private UltraTab selected;
+        private bool refreshing;
+        private UltraTabSharedControlsPage sharedControlsPage;
+
+        protected UltraTabControlBase()
+        {
+            tabs = new UltraTabsCollection(this);
+            Controls.Add(header);
+            Size = new Size(300, 200);
+            header.Selecting += OnHeaderSelecting;
+            header.SelectedIndexChanged += delegate
+            {
+                if (refreshing || header.SelectedTab == null) return;
+                SelectedTab = (UltraTab)header.SelectedTab.Tag;
+            };
+            header.MouseUp += OnHeaderMouseUp;
+        }
+
+        public UltraTabsCollection Tabs { get { return tabs; } }
+        public UltraTabControlStyle Style { get; set; }
+        public ViewStyle ViewStyle { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public Appearance ActiveTabAppearance { get; set; } = new Appearance();
+        public Appearance SelectedTabAppearance { get; set; } = new Appearance();
+        public Appearance ClientAreaAppearance { get; set; } = new Appearance();
+        public Appearance TabHeaderAreaAppearance { get; set; } = new Appearance();
+        public Appearance HotTrackAppearance { get; set; } = new Appearance();
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public DefaultableBoolean ShowTabListButton { get; set; }
+        public DefaultableBoolean ShowPartialTabs { get; set; }
+        public bool AllowTabClosing { get; set; }
+        public TabCloseButtonLocation CloseButtonLocation { get; set; }
+        public TabCloseButtonVisibility TabCloseButtonVisibility { get; set; }
+        public TabCloseButtonAlignment TabCloseButtonAlignment { get; set; }
+        public TabLayoutStyle TabLayoutStyle { get; set; }
+        public TabStyle TabStyle { get; set; }
+        public ScrollButtonTypes ScrollButtonTypes { get; set; }
+        public TabScrollButtons ScrollButtons { get; set; }
+        public int TabsPerRow { get; set; }
+        public Size TabPageSize { get { return new Size(Width, Math.Max(0, Height - header.Height)); } }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public ImageList ImageList { get; set; }
+        public Size ImageSize { get; set; }
+        public bool HotTrack { get; set; }
+        public Padding TabPadding { get; set; }
+
+        /// <summary>Where the tab header sits: top (default) or bottom.</summary>
+        public TabOrientation TabOrientation
+        {
+            get { return header.Dock == DockStyle.Bottom ? TabOrientation.BottomLeft : TabOrientation.TopLeft; }
+            set
+            {
+                header.Dock = value == TabOrientation.BottomLeft || value == TabOrientation.BottomRight ? DockStyle.Bottom : DockStyle.Top;
+                header.Alignment = header.Dock == DockStyle.Bottom ? TabAlignment.Bottom : TabAlignment.Top;
+            }
+        }
+
+        public UltraTabSharedControlsPage SharedControlsPage
+        {
+            get { return sharedControlsPage; }
+            set
+            {
+                sharedControlsPage = value;
+                if (value != null) { value.Dock = DockStyle.Fill; ShowPage(); }
+            }
+        }
+
+        public Control.ControlCollection SharedControls { get { return sharedControlsPage == null ? null : sharedControlsPage.Controls; } }
+
+        public UltraTab SelectedTab
+        {
+            get { return selected; }
+            set
+            {
+                if (value == selected) return;
+                SelectedTabChangingEventArgs changing = new SelectedTabChangingEventArgs(value);
+                SelectedTabChanging?.Invoke(this, changing);
+                ActiveTabChangingEventArgs activeChanging = new ActiveTabChangingEventArgs(value);
+                ActiveTabChanging?.Invoke(this, activeChanging);
+                if (changing.Cancel || activeChanging.Cancel)
+                {
+                    RefreshHeader();
+                    return;
+                }
+                UltraTab previous = selected;
+                selected = value;
+                ShowPage();
+                RefreshHeader();
+                SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(value, previous));
+                ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs(value, previous));
+            }
+        }
+
+        public UltraTab ActiveTab
+        {
+            get { return selected; }
+            set { SelectedTab = value; }
+        }
+
+        public event SelectedTabChangedEventHandler SelectedTabChanged;
+        public event SelectedTabChangingEventHandler SelectedTabChanging;
+        public event ActiveTabChangedEventHandler ActiveTabChanged;
+        public event ActiveTabChangingEventHandler ActiveTabChanging;
+        public event TabClosingEventHandler TabClosing;
+        public event TabClosedEventHandler TabClosed;
+
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); RefreshHeader(); }
+
+        /// <summary>Closes a tab: TabClosing may cancel; the tab is hidden.</summary>
+        public void CloseTab(UltraTab tab)
+        {
+            TabClosingEventArgs closing = new TabClosingEventArgs(tab);
+            TabClosing?.Invoke(this, closing);
+            if (closing.Cancel) return;
+            tab.Visible = false;
+            TabClosed?.Invoke(this, new TabClosedEventArgs(tab));
+        }
+
+        public void PerformAction(UltraTabControlAction action)
+        {
+            int index = selected == null ? -1 : selected.Index;
+            int step = action == UltraTabControlAction.SelectNextTab ? 1 : action == UltraTabControlAction.SelectPreviousTab ? -1 : 0;
+            for (int i = index + step; step != 0 && i >= 0 && i < tabs.Count; i += step)
+                if (tabs[i].Visible && tabs[i].Enabled) { SelectedTab = tabs[i]; return; }
+        }
+
+        internal void AttachPage(UltraTab tab)
+        {
+            if (tab.TabPage != null && tab.TabPage.Parent != this) Controls.Add(tab.TabPage);
+            if (selected == null && tab.Visible && tabs.Contains(tab)) selected = tab;
+            ShowPage();
+            RefreshHeader();
+        }
+
+        private void ShowPage()
+        {
+            foreach (UltraTab tab in tabs)
+                if (tab.TabPage != null)
+                {
+                    tab.TabPage.Dock = DockStyle.Fill;
+                    tab.TabPage.Visible = tab == selected;
+                }
+            if (sharedControlsPage != null && selected != null && selected.TabPage != null)
+            {
+                sharedControlsPage.Parent = selected.TabPage;
+                sharedControlsPage.Dock = DockStyle.Fill;
+                sharedControlsPage.SendToBack();
+                sharedControlsPage.Visible = sharedControlsPage.Controls.Count > 0;
+            }
+            if (selected != null && selected.TabPage != null) selected.TabPage.BringToFront();
+        }
+
+        /// <summary>Shows the visible tabs in the header, the selected one chosen.</summary>
+        internal void RefreshHeader()
+        {
+            if (refreshing) return;
+            refreshing = true;
+            try
+            {
+                List<UltraTab> shown = new List<UltraTab>();
+                foreach (UltraTab tab in tabs) if (tab.Visible) shown.Add(tab);
+                bool same = header.TabPages.Count == shown.Count;
+                for (int i = 0; same && i < shown.Count; i++) same = header.TabPages[i].Tag == shown[i];
+                if (!same)
+                {
+                    header.TabPages.Clear();
+                    foreach (UltraTab tab in shown) header.TabPages.Add(new TabPage(tab.Text ?? tab.Key) { Tag = tab, ToolTipText = tab.ToolTipText });
+                }
+                foreach (TabPage page in header.TabPages)
+                {
+                    UltraTab tab = (UltraTab)page.Tag;
+                    page.Text = tab.Text ?? tab.Key;
+                }
+                if (selected != null && !selected.Visible)
+                {
+                    UltraTab next = shown.Count > 0 ? shown[0] : null;
+                    refreshing = false;
+                    SelectedTab = next;
+                    return;
+                }
+                int index = selected == null ? -1 : shown.IndexOf(selected);
+                if (index >= 0 && header.SelectedIndex != index) header.SelectedIndex = index;
+                header.Visible = shown.Count > 0;
+            }
+            finally
+            {
+                refreshing = false;
+            }
+        }
+
+        private void OnHeaderSelecting(object sender, TabControlCancelEventArgs e)
+        {
+            if (refreshing || e.TabPage == null) return;
+            UltraTab tab = (UltraTab)e.TabPage.Tag;
+            if (!tab.Enabled) e.Cancel = true;
+        }
+
+        private void OnHeaderMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Middle && AllowTabClosing)
+                for (int i = 0; i < header.TabPages.Count; i++)
+                    if (header.GetTabRect(i).Contains(e.Location)) CloseTab((UltraTab)header.TabPages[i].Tag);
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            header.Height = header.TabPages.Count > 0 ? header.ItemSize.Height + 4 : 0;
+            base.OnLayout(levent);
+        }
+    }
+}

@@ -1,0 +1,197 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinTree.UltraTree): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinTree
+{
+    /// <summary>A tree of nodes with an active node, selection, check boxes and the tree's events.</summary>
+    public class UltraTree : TreeView
+    {
+        private UltraTreeNode activeNode;
+        private bool syncingCheck;
+
+        public UltraTree()
+        {
+            Nodes = new TreeNodesCollection(this, null);
+            SelectedNodes = new SelectedNodesCollection(this);
+            HideSelection = false;
+        }
+
+        internal TreeNodeCollection ViewNodes { get { return base.Nodes; } }
+
+        public new TreeNodesCollection Nodes { get; private set; }
+        public SelectedNodesCollection SelectedNodes { get; private set; }
+        public Override Override { get; } = new Override();
+        public NodeLevelOverridesCollection NodeLevelOverrides { get; } = new NodeLevelOverridesCollection();
+        public ColumnSettings ColumnSettings { get; } = new ColumnSettings();
+        public ViewStyle ViewStyle { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public new UIElementBorderStyle BorderStyle { get; set; }
+        public Color NodeConnectorColor { get { return LineColor; } set { LineColor = value; } }
+        public Color ImageTransparentColor { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public ScrollBounds ScrollBounds { get; set; }
+        public Size LeftImagesSize { get; set; }
+        public Size RightImagesSize { get; set; }
+        public int ImagePadding { get; set; }
+        public bool ShowFocusRectangle { get; set; }
+        public NodeConnectorStyle NodeConnectorStyle { get; set; }
+
+        /// <summary>The node with focus; setting it raises BeforeActivate (cancellable) and AfterActivate.</summary>
+        public UltraTreeNode ActiveNode
+        {
+            get { return activeNode; }
+            set
+            {
+                if (activeNode == value) return;
+                CancelableNodeEventArgs before = new CancelableNodeEventArgs(value);
+                BeforeActivate?.Invoke(this, before);
+                if (before.Cancel) return;
+                activeNode = value;
+                if (value != null && SelectedNode != value.View) SelectedNode = value.View;
+                AfterActivate?.Invoke(this, new NodeEventArgs(value));
+            }
+        }
+
+        public event BeforeNodeChangedEventHandler BeforeActivate;
+        public event AfterNodeChangedEventHandler AfterActivate;
+        public event BeforeCheckEventHandler BeforeCheck;
+        public event AfterNodeChangedEventHandler AfterCheck;
+        public event BeforeNodeSelectEventHandler BeforeSelect;
+        public event AfterNodeSelectEventHandler AfterSelect;
+        public event BeforeNodeChangedEventHandler BeforeExpand;
+        public event AfterNodeChangedEventHandler AfterExpand;
+        public event BeforeNodeChangedEventHandler BeforeCollapse;
+        public event AfterNodeChangedEventHandler AfterCollapse;
+        public event InitializeDataNodeEventHandler InitializeDataNode;
+        public event NodeEventHandler NodeDoubleClick;
+
+        public new void BeginUpdate() { base.BeginUpdate(); }
+        public new void EndUpdate() { base.EndUpdate(); }
+        public void BeginInit() { }
+        public void EndInit() { Nodes.Sync(); }
+
+        /// <summary>The node with the key, anywhere in the tree, or null.</summary>
+        public UltraTreeNode GetNodeByKey(string key)
+        {
+            return Find(Nodes, key);
+        }
+
+        private static UltraTreeNode Find(TreeNodesCollection nodes, string key)
+        {
+            foreach (UltraTreeNode node in nodes)
+            {
+                if (string.Equals(node.Key, key, StringComparison.OrdinalIgnoreCase)) return node;
+                UltraTreeNode found = Find(node.Nodes, key);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        public UltraTreeNode GetNodeFromPoint(Point point)
+        {
+            TreeNode node = GetNodeAt(point);
+            return node == null ? null : (UltraTreeNode)node.Tag;
+        }
+
+        public UltraTreeNode GetNodeFromPoint(int x, int y)
+        {
+            return GetNodeFromPoint(new Point(x, y));
+        }
+
+        public void PerformAction(UltraTreeAction action) { }
+
+        internal bool RaiseBeforeCheck(UltraTreeNode node)
+        {
+            if (BeforeCheck == null) return true;
+            BeforeCheckEventArgs args = new BeforeCheckEventArgs(node, node.CheckedState, node.CheckedState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked);
+            BeforeCheck(this, args);
+            return !args.Cancel;
+        }
+
+        internal void RaiseAfterCheck(UltraTreeNode node)
+        {
+            AfterCheck?.Invoke(this, new NodeEventArgs(node));
+        }
+
+        internal void SetViewChecked(UltraTreeNode node, bool value)
+        {
+            syncingCheck = true;
+            try
+            {
+                if (!CheckBoxes && (Override.NodeStyle == NodeStyle.CheckBox || node.Override.NodeStyle == NodeStyle.CheckBox)) CheckBoxes = true;
+                node.View.Checked = value;
+            }
+            finally { syncingCheck = false; }
+        }
+
+        internal void SelectionChanged(UltraTreeNode node)
+        {
+            if (node != null) ActiveNode = node;
+            AfterSelect?.Invoke(this, new SelectEventArgs(SelectedNodes));
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Override.NodeStyle == NodeStyle.CheckBox) CheckBoxes = true;
+            Nodes.Sync();
+        }
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            UltraTreeNode node = e.Node == null ? null : (UltraTreeNode)e.Node.Tag;
+            if (node == null) return;
+            SelectedNodes.Set(node);
+            ActiveNode = node;
+            AfterSelect?.Invoke(this, new SelectEventArgs(SelectedNodes));
+        }
+
+        protected override void OnAfterCheck(TreeViewEventArgs e)
+        {
+            base.OnAfterCheck(e);
+            if (syncingCheck || e.Node == null) return;
+            UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
+            node.CheckedState = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
+        }
+
+        protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
+        {
+            base.OnBeforeExpand(e);
+            UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
+            CancelableNodeEventArgs args = new CancelableNodeEventArgs(node);
+            BeforeExpand?.Invoke(this, args);
+            e.Cancel = args.Cancel;
+        }
+
+        protected override void OnAfterExpand(TreeViewEventArgs e)
+        {
+            base.OnAfterExpand(e);
+            UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
+            AfterExpand?.Invoke(this, new NodeEventArgs(node));
+        }
+
+        protected override void OnAfterCollapse(TreeViewEventArgs e)
+        {
+            base.OnAfterCollapse(e);
+            UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
+            AfterCollapse?.Invoke(this, new NodeEventArgs(node));
+        }
+
+        protected override void OnNodeMouseDoubleClick(TreeNodeMouseClickEventArgs e)
+        {
+            base.OnNodeMouseDoubleClick(e);
+            NodeDoubleClick?.Invoke(this, new NodeEventArgs((UltraTreeNode)e.Node.Tag));
+        }
+    }
+}
