@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinListView
 {
     public enum CheckBoxStyle
     {
+        None,
         CheckBox,
     }
 }

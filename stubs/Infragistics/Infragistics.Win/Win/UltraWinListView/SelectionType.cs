@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinListView
 {
     public enum SelectionType
     {
+        Default,
         Extended,
         Multi,
         None,

@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinListView
 {
     public enum Sorting
     {
+        None,
         Ascending,
         Descending,
     }

@@ -7,5 +7,7 @@ namespace Infragistics.Win.UltraWinListView
         List,
         SmallIcon,
         Tile,
+        Icons,
+        Thumbnails,
     }
 }

@@ -3,7 +3,7 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum AutoFitColumns
     {
-        ResizeAllColumns,
         None,
+        ResizeAllColumns,
     }
 }

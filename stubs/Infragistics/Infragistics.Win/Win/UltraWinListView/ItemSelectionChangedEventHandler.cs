@@ -1,0 +1,10 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinListView.ItemSelectionChangedEventHandler): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinListView
+{
+    public delegate void ItemSelectionChangedEventHandler(object sender, ItemSelectionChangedEventArgs e);
+}

@@ -1,0 +1,198 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinListView.UltraListView): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinListView
+{
+    /// <summary>A list view of keyed items with sub-item columns, an active item and the list view's events.</summary>
+    public class UltraListView : ListView
+    {
+        private UltraListViewItem activeItem;
+        private UltraListViewStyle view = UltraListViewStyle.List;
+        private bool syncingCheck;
+        private readonly Dictionary<Image, string> imageKeys = new Dictionary<Image, string>();
+
+        public UltraListView()
+        {
+            Items = new UltraListViewItemsCollection(this);
+            SelectedItems = new UltraListViewSelectedItemsCollection(this);
+            SubItemColumns = new UltraListViewSubItemColumnsCollection(this);
+            base.View = System.Windows.Forms.View.List;
+            HideSelection = false;
+            FullRowSelect = true;
+            SmallImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+            RebuildColumns();
+        }
+
+        public new UltraListViewItemsCollection Items { get; private set; }
+        public new UltraListViewSelectedItemsCollection SelectedItems { get; private set; }
+        internal SelectedListViewItemCollection SelectedViewItems { get { return base.SelectedItems; } }
+        public UltraListViewSubItemColumnsCollection SubItemColumns { get; private set; }
+        public UltraListViewMainColumn MainColumn { get; } = new UltraListViewMainColumn();
+        public UltraListViewItemSettings ItemSettings { get; } = new UltraListViewItemSettings();
+        public UltraListViewListSettings ViewSettingsList { get; } = new UltraListViewListSettings();
+        public UltraListViewDetailsSettings ViewSettingsDetails { get; } = new UltraListViewDetailsSettings();
+        public UltraListViewDetailsSettings ViewSettingsIcons { get; } = new UltraListViewDetailsSettings();
+        public UltraListViewDetailsSettings ViewSettingsTiles { get; } = new UltraListViewDetailsSettings();
+        public Appearance Appearance { get; set; } = new Appearance();
+        public new UIElementBorderStyle BorderStyle { get; set; }
+        public Color ImageTransparentColor { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        /// <summary>The view style: list, details, icons or tiles.</summary>
+        public new UltraListViewStyle View
+        {
+            get { return view; }
+            set
+            {
+                view = value;
+                base.View = value == UltraListViewStyle.Details ? System.Windows.Forms.View.Details
+                    : value == UltraListViewStyle.List ? System.Windows.Forms.View.List
+                    : value == UltraListViewStyle.Tile ? System.Windows.Forms.View.Tile
+                    : value == UltraListViewStyle.SmallIcon ? System.Windows.Forms.View.SmallIcon : System.Windows.Forms.View.LargeIcon;
+            }
+        }
+
+        /// <summary>The item with focus; setting it raises ItemActivating (cancellable) and ItemActivated.</summary>
+        public UltraListViewItem ActiveItem
+        {
+            get { return activeItem; }
+            set
+            {
+                if (activeItem == value) return;
+                ItemActivatingEventArgs activating = new ItemActivatingEventArgs(value);
+                ItemActivating?.Invoke(this, activating);
+                if (activating.Cancel) return;
+                activeItem = value;
+                if (value != null && value.View.ListView == this)
+                {
+                    value.View.Focused = true;
+                    if (!value.View.Selected)
+                    {
+                        if (ItemSettings.SelectionType != SelectionType.Extended && ItemSettings.SelectionType != SelectionType.Multi) SelectedItems.Clear();
+                        value.View.Selected = true;
+                    }
+                }
+                ItemActivated?.Invoke(this, new ItemActivatedEventArgs(value));
+            }
+        }
+
+        public event ItemActivatedEventHandler ItemActivated;
+        public event ItemActivatingEventHandler ItemActivating;
+        public event ItemSelectionChangedEventHandler ItemSelectionChanged;
+        public event ItemSelectionChangingEventHandler ItemSelectionChanging;
+        public event ItemCheckStateChangedEventHandler ItemCheckStateChanged;
+        public event ItemCheckStateChangingEventHandler ItemCheckStateChanging;
+        public event ItemDoubleClickEventHandler ItemDoubleClick;
+        public event ItemEnteringEditModeEventHandler ItemEnteringEditMode;
+        public event ItemExitingEditModeEventHandler ItemExitingEditMode;
+        public event ItemExitedEditModeEventHandler ItemExitedEditMode;
+
+        public void BeginInit() { }
+        public void EndInit() { RebuildColumns(); RebuildItems(); }
+
+        public UltraListViewItem ItemFromPoint(Point point)
+        {
+            ListViewItem item = GetItemAt(point.X, point.Y);
+            return item == null ? null : (UltraListViewItem)item.Tag;
+        }
+
+        public UltraListViewItem ItemFromPoint(int x, int y)
+        {
+            return ItemFromPoint(new Point(x, y));
+        }
+
+        internal string ImageKeyFor(Image image)
+        {
+            string key;
+            if (!imageKeys.TryGetValue(image, out key))
+            {
+                key = "img" + imageKeys.Count;
+                imageKeys[image] = key;
+                SmallImageList.Images.Add(key, image);
+            }
+            return key;
+        }
+
+        internal void RebuildColumns()
+        {
+            Columns.Clear();
+            MainColumn.Header = Columns.Add(MainColumn.Text == "MainColumn" ? string.Empty : MainColumn.Text, MainColumn.Width);
+            foreach (UltraListViewSubItemColumn column in SubItemColumns)
+                column.Header = Columns.Add(column.Text, column.Width);
+            foreach (UltraListViewItem item in Items) item.Refresh();
+        }
+
+        /// <summary>Makes the view's items match the visible items.</summary>
+        internal void RebuildItems()
+        {
+            BeginUpdate();
+            base.Items.Clear();
+            foreach (UltraListViewItem item in Items)
+                if (item.Visible) base.Items.Add(item.View);
+            EndUpdate();
+            if (activeItem != null && !Items.Contains(activeItem)) activeItem = null;
+        }
+
+        internal bool RaiseCheckStateChanging(UltraListViewItem item, CheckState newValue)
+        {
+            ItemCheckStateChangingEventArgs args = new ItemCheckStateChangingEventArgs(item, newValue);
+            ItemCheckStateChanging?.Invoke(this, args);
+            return !args.Cancel;
+        }
+
+        internal void RaiseCheckStateChanged(UltraListViewItem item)
+        {
+            ItemCheckStateChanged?.Invoke(this, new ItemCheckStateChangedEventArgs(item));
+        }
+
+        internal void SetViewChecked(UltraListViewItem item, bool value)
+        {
+            syncingCheck = true;
+            try
+            {
+                if (!CheckBoxes) CheckBoxes = true;
+                item.View.Checked = value;
+            }
+            finally { syncingCheck = false; }
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (ViewSettingsList.CheckBoxStyle == CheckBoxStyle.CheckBox || ViewSettingsDetails.CheckBoxStyle == CheckBoxStyle.CheckBox) CheckBoxes = true;
+            RebuildItems();
+        }
+
+        protected override void OnItemChecked(ItemCheckedEventArgs e)
+        {
+            base.OnItemChecked(e);
+            if (syncingCheck) return;
+            UltraListViewItem item = (UltraListViewItem)e.Item.Tag;
+            item.CheckState = e.Item.Checked ? CheckState.Checked : CheckState.Unchecked;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
+            if (FocusedItem != null && FocusedItem.Selected) ActiveItem = (UltraListViewItem)FocusedItem.Tag;
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            UltraListViewItem item = ItemFromPoint(e.Location);
+            if (item != null) ItemDoubleClick?.Invoke(this, new ItemDoubleClickEventArgs(item));
+        }
+    }
+}

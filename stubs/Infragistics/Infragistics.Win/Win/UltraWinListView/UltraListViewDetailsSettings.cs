@@ -1,0 +1,23 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinListView.UltraListViewDetailsSettings): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinListView
+{
+    public class UltraListViewDetailsSettings
+    {
+        public Size ImageSize { get; set; }
+        public bool FullRowSelect { get; set; }
+        public AutoFitColumns AutoFitColumns { get; set; }
+        public CheckBoxStyle CheckBoxStyle { get; set; }
+        public bool AllowColumnMoving { get; set; }
+        public bool AllowColumnSorting { get; set; }
+        public ColumnHeaderStyle ColumnHeaderStyle { get; set; }
+    }
+}

@@ -1,0 +1,56 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinListView.UltraListViewItemsCollection): only the members the project calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinListView
+{
+    /// <summary>The items of a list view, by index or key.</summary>
+    public class UltraListViewItemsCollection : KeyedSubObjectsCollection<UltraListViewItem>
+    {
+        private readonly UltraListView owner;
+
+        internal UltraListViewItemsCollection(UltraListView owner)
+        {
+            this.owner = owner;
+        }
+
+        public override int Add(UltraListViewItem item)
+        {
+            item.Control = owner;
+            item.Refresh();
+            return base.Add(item);
+        }
+
+        /// <summary>Adds an item with the key and value.</summary>
+        public UltraListViewItem Add(string key, object value)
+        {
+            UltraListViewItem item = new UltraListViewItem(key, null, null);
+            item.Value = value;
+            Add(item);
+            return item;
+        }
+
+        public void AddRange(UltraListViewItem[] items)
+        {
+            owner.BeginUpdate();
+            foreach (UltraListViewItem item in items) Add(item);
+            owner.EndUpdate();
+        }
+
+        public UltraListViewItem[] All
+        {
+            get { List<UltraListViewItem> list = new List<UltraListViewItem>(this); return list.ToArray(); }
+        }
+
+        protected override void OnListChanged()
+        {
+            owner.RebuildItems();
+        }
+    }
+}
