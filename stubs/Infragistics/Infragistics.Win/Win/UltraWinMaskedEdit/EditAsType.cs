@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 {
     public enum EditAsType
     {
+        UseSpecifiedMask,
         AllASCII,
         Currency,
         Date,
@@ -15,6 +16,5 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         Integer,
         String,
         Text,
-        UseSpecifiedMask,
     }
 }

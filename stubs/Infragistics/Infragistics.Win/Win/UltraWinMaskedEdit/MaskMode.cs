@@ -6,5 +6,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         IncludeLiterals,
         IncludeLiteralsWithPadding,
         Raw,
+        IncludePromptChars,
+        IncludeBoth,
     }
 }
