@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 {
     public enum GroupStyle
     {
+        Default,
         ControlContainer,
         ExplorerBarView,
         Flat,

@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 {
     public enum ItemHotTrackStyle
     {
+        Default,
         Glow,
         HighlightEntireItem,
     }

@@ -3,8 +3,12 @@ namespace Infragistics.Win.UltraWinExplorerBar
 {
     public enum UltraExplorerBarStyle
     {
+        Default,
         OutlookNavigationPane,
         OutlookNavigator,
         VisualStudio2005Toolbox,
+        ExplorerBar,
+        Listbar,
+        Toolbox,
     }
 }

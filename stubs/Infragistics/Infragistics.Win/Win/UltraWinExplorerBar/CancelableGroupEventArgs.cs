@@ -1,0 +1,18 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinExplorerBar
+{
+    public class CancelableGroupEventArgs : CancelEventArgs
+    {
+        public CancelableGroupEventArgs(UltraExplorerBarGroup group)
+        {
+            Group = group;
+        }
+
+        public UltraExplorerBarGroup Group { get; private set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinExplorerBar.GroupEnteredEditModeEventHandler): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinExplorerBar
+{
+    public delegate void GroupEnteredEditModeEventHandler(object sender, GroupEventArgs e);
+}
