@@ -6,5 +6,8 @@ namespace Infragistics.Win
         Default,
         Info,
         Warning,
+        None,
+        Error,
+        Question,
     }
 }

@@ -3,6 +3,7 @@ namespace Infragistics.Win.FormattedLinkLabel
 {
     public enum TreatValueAs
     {
+        Auto,
         FormattedText,
         URL,
     }

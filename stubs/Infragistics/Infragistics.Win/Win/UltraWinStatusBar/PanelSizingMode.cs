@@ -3,6 +3,10 @@ namespace Infragistics.Win.UltraWinStatusBar
 {
     public enum PanelSizingMode
     {
+        Default,
         Spring,
+        Fixed,
+        Adjustable,
+        Automatic,
     }
 }

@@ -3,6 +3,9 @@ namespace Infragistics.Win.UltraWinStatusBar
 {
     public enum PanelStyle
     {
+        Default,
         Progress,
+        Text,
+        AutoStatusText,
     }
 }

@@ -1,0 +1,118 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.FormattedLinkLabel.FormattedTextControlBase): only the members the project calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.FormattedLinkLabel
+{
+    /// <summary>Shows formatted text (a small subset of HTML: links, line breaks, tags dropped) with clickable links.</summary>
+    public abstract class FormattedTextControlBase : LinkLabel
+    {
+        private static readonly Regex Markup = new Regex("<a\\s+[^>]*href\\s*=\\s*[\"']([^\"']*)[\"'][^>]*>(.*?)</a>|<br\\s*/?>|</p>|<[^>]+>|&nbsp;|&amp;|&lt;|&gt;|&quot;", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private object value;
+        private Appearance appearance;
+
+        protected FormattedTextControlBase()
+        {
+            LinkBehavior = LinkBehavior.HoverUnderline;
+        }
+
+        public TreatValueAs TreatValueAs { get; set; }
+        public Appearance LinkAppearance { get; set; } = new Appearance();
+        public Appearance VisitedLinkAppearance { get; set; } = new Appearance();
+        public Appearance ActiveLinkAppearance { get; set; } = new Appearance();
+        public Appearance HotTrackLinkAppearance { get; set; } = new Appearance();
+        public bool ShowFocusRect { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public new UIElementBorderStyle BorderStyle { get; set; }
+        public bool WrapText { get; set; } = true;
+        public DefaultableBoolean UnderlineLinks { get; set; }
+
+        public Appearance Appearance
+        {
+            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
+            set
+            {
+                appearance = value;
+                if (value == null) return;
+                value.Changed += delegate { value.ApplyTo(this); };
+                value.ApplyTo(this);
+            }
+        }
+
+        /// <summary>The formatted text; links become clickable, other tags are dropped.</summary>
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                this.value = value;
+                Render(value == null ? string.Empty : value.ToString());
+            }
+        }
+
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = value; }
+        }
+
+        /// <summary>Raised when a link is clicked; when OpenLink stays set, a web or mail link opens.</summary>
+        public new event LinkClickedEventHandler LinkClicked;
+
+        private void Render(string formatted)
+        {
+            if (TreatValueAs == TreatValueAs.URL)
+            {
+                base.Text = formatted;
+                Links.Clear();
+                Links.Add(0, formatted.Length, formatted);
+                return;
+            }
+            StringBuilder text = new StringBuilder();
+            List<LinkLabel.Link> links = new List<LinkLabel.Link>();
+            int last = 0;
+            foreach (Match match in Markup.Matches(formatted))
+            {
+                text.Append(formatted, last, match.Index - last);
+                last = match.Index + match.Length;
+                string tag = match.Value.ToLowerInvariant();
+                if (match.Groups[1].Success)
+                {
+                    string linkText = Regex.Replace(match.Groups[2].Value, "<[^>]+>", string.Empty);
+                    links.Add(new LinkLabel.Link(text.Length, linkText.Length, match.Groups[1].Value));
+                    text.Append(linkText);
+                }
+                else if (tag.StartsWith("<br") || tag == "</p>") text.Append(Environment.NewLine);
+                else if (tag == "&nbsp;") text.Append(' ');
+                else if (tag == "&amp;") text.Append('&');
+                else if (tag == "&lt;") text.Append('<');
+                else if (tag == "&gt;") text.Append('>');
+                else if (tag == "&quot;") text.Append('"');
+            }
+            text.Append(formatted, last, formatted.Length - last);
+            base.Text = text.ToString();
+            Links.Clear();
+            foreach (LinkLabel.Link link in links) Links.Add(link);
+        }
+
+        protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
+        {
+            base.OnLinkClicked(e);
+            string linkRef = e.Link.LinkData as string ?? string.Empty;
+            LinkClickedEventArgs args = new LinkClickedEventArgs(linkRef, base.Text.Substring(e.Link.Start, e.Link.Length));
+            LinkClicked?.Invoke(this, args);
+            e.Link.Visited = true;
+            if (args.OpenLink && (linkRef.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || linkRef.StartsWith("https://", StringComparison.OrdinalIgnoreCase) || linkRef.StartsWith("mailto:", StringComparison.OrdinalIgnoreCase)))
+            {
+                try { System.Diagnostics.Process.Start(linkRef); }
+                catch (Exception) { }
+            }
+        }
+    }
+}
