@@ -8,50 +8,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.Misc
 {
     /// <summary>A label whose appearance sets its colours, font and alignment.</summary>
-    public class UltraLabel : Label
+    public class UltraLabel : ControlBase
     {
-        private Appearance appearance;
-
-        public Appearance Appearance
-        {
-            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
-            set
-            {
-                appearance = value;
-                if (value == null) return;
-                value.Changed += delegate { Apply(); };
-                Apply();
-            }
-        }
-
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
-        public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
-        public bool WrapText { get; set; } = true;
-        public UIElementBorderStyle BorderStyleOuter { get; set; }
-        public UIElementBorderStyle BorderStyleInner { get; set; }
-        public TextOrientationInfo TextOrientation { get; set; }
-
-        private void Apply()
-        {
-            appearance.ApplyTo(this);
-            TextAlign = ToContentAlignment(appearance.TextHAlign, appearance.TextVAlign);
-            Image image = appearance.GetImage(ImageList);
-            if (image != null) Image = image;
-        }
-
-        internal static ContentAlignment ToContentAlignment(HAlign h, VAlign v)
-        {
-            int column = h == HAlign.Center ? 1 : h == HAlign.Right ? 2 : 0;
-            int row = v == VAlign.Middle ? 1 : v == VAlign.Bottom ? 2 : 0;
-            return (ContentAlignment)(1 << (row * 4 + column));
-        }
-
-        public Size ImageSize { get; set; }
-        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
-        public IUIElementDrawFilter DrawFilter { get; set; }
-        public IUIElementCreationFilter CreationFilter { get; set; }
-        public TextRenderingMode TextRenderingMode { get; set; }
-        public Color ImageTransparentColor { get; set; }
     }
 }

@@ -3,6 +3,13 @@ namespace Infragistics.Win.UltraWinSchedule
 {
     public enum FirstDayOfWeek
     {
+        Default,
         Sunday,
+        Monday,
+        Tuesday,
+        Wednesday,
+        Thursday,
+        Friday,
+        Saturday,
     }
 }

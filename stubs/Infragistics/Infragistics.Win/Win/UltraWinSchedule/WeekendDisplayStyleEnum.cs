@@ -4,5 +4,6 @@ namespace Infragistics.Win.UltraWinSchedule
     public enum WeekendDisplayStyleEnum
     {
         Full,
+        Compressed,
     }
 }

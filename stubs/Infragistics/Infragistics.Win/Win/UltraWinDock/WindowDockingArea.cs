@@ -1,0 +1,16 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinDock.WindowDockingArea): only the members the project calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinDock
+{
+    /// <summary>The strip at a side of the host where pinned panes dock.</summary>
+    public class WindowDockingArea : DockingAreaControlBase
+    {
+    }
+}

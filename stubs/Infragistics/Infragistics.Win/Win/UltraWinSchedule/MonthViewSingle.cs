@@ -1,0 +1,19 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinSchedule.MonthViewSingle): only the members the project calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinSchedule
+{
+    public static class MonthViewSingle
+    {
+        public class AppointmentUIElement : UIElement
+        {
+            public AppointmentUIElement(UIElement parent) : base(parent) { }
+        }
+    }
+}
