@@ -89,8 +89,9 @@ namespace Infragistics.Win
         public int IndexOf(ValueListItem item) { return items.IndexOf(item); }
         public ValueListItem[] All { get { return items.ToArray(); } }
 
-        public IEnumerator<ValueListItem> GetEnumerator() { return items.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
+        public ValueListItemEnumerator GetEnumerator() { return new ValueListItemEnumerator(items.ToArray()); }
+        IEnumerator<ValueListItem> IEnumerable<ValueListItem>.GetEnumerator() { return GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         int IList.Add(object value) { return Add(value as ValueListItem ?? new ValueListItem(value)); }
         bool IList.Contains(object value) { return items.Contains(value as ValueListItem); }
         int IList.IndexOf(object value) { return items.IndexOf(value as ValueListItem); }

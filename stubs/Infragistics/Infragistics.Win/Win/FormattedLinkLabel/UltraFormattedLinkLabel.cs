@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.FormattedLinkLabel
 {
     /// <summary>A label of formatted text with links.</summary>
-    public class UltraFormattedLinkLabel : FormattedTextControlBase
+    public class UltraFormattedLinkLabel : UltraFormattedTextEditorBase
     {
     }
 }

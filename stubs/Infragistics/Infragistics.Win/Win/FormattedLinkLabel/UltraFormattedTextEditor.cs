@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.FormattedLinkLabel
 {
     /// <summary>A read-only view of formatted text with links.</summary>
-    public class UltraFormattedTextEditor : FormattedTextControlBase
+    public class UltraFormattedTextEditor : UltraFormattedTextEditorBase
     {
         public bool ReadOnly { get; set; } = true;
         public ScrollBarDisplayStyle ScrollBarDisplayStyle { get; set; }

@@ -10,7 +10,7 @@ namespace Infragistics.Win.Misc
     /// <summary>A panel whose children sit in its client area.</summary>
     public class UltraPanel : Panel
     {
-        private readonly Panel clientArea = new Panel { Dock = DockStyle.Fill };
+        private readonly UltraPanelClientArea clientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
         private Appearance appearance;
 
         public UltraPanel()
@@ -18,7 +18,7 @@ namespace Infragistics.Win.Misc
             Controls.Add(clientArea);
         }
 
-        public Panel ClientArea { get { return clientArea; } }
+        public UltraPanelClientArea ClientArea { get { return clientArea; } }
 
         public Appearance Appearance
         {

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 namespace Infragistics.Win.UltraWinEditors
 {
     /// <summary>A check box with a nullable value.</summary>
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : UltraToggleEditorBase
     {
         private Appearance appearance;
 

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 namespace Infragistics.Win.UltraWinEditors
 {
     /// <summary>A date (and time) editor whose value may be empty.</summary>
-    public class UltraDateTimeEditor : EditorButtonControlBase
+    public class UltraDateTimeEditor : UltraWinEditorMaskedControlBase
     {
         private string maskInput, formatString;
 

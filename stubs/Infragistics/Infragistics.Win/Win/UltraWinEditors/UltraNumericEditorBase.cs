@@ -11,14 +11,22 @@ using Infragistics.Win.UltraWinMaskedEdit;
 namespace Infragistics.Win.UltraWinEditors
 {
     /// <summary>A number editor: parses its text as the numeric type, keeps it within the min and max.</summary>
-    public abstract class UltraNumericEditorBase : TextEditorControlBase
+    public abstract class UltraNumericEditorBase : UltraWinEditorMaskedControlBase
     {
         public delegate void ValidationErrorEventHandler(object sender, ValidationErrorEventArgs e);
 
         private object minValue, maxValue;
 
-        protected UltraNumericEditorBase()
+        protected TextBox TextBox { get { return (TextBox)Inner; } }
+        public int MaxLength { get { return TextBox.MaxLength; } set { TextBox.MaxLength = value; } }
+        public int SelectionStart { get { return TextBox.SelectionStart; } set { TextBox.SelectionStart = value; } }
+        public int SelectionLength { get { return TextBox.SelectionLength; } set { TextBox.SelectionLength = value; } }
+        public string SelectedText { get { return TextBox.SelectedText; } set { TextBox.SelectedText = value; } }
+        public HorizontalAlignment TextAlign { get { return TextBox.TextAlign; } set { TextBox.TextAlign = value; } }
+
+        protected UltraNumericEditorBase() : base(new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle })
         {
+            TextBox.TextChanged += delegate { OnValueChanged(EventArgs.Empty); };
             TextBox.TextAlign = HorizontalAlignment.Right;
             TextBox.Leave += delegate { Reformat(); };
         }

@@ -17,7 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
         private Appearance appearance;
         private Activation? activation;
 
-        internal UltraGridCell(UltraGridRow row, UltraGridColumn column)
+        internal protected UltraGridCell(UltraGridRow row, UltraGridColumn column)
         {
             Row = row;
             Column = column;

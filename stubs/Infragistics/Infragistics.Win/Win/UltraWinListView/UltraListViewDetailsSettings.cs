@@ -10,9 +10,8 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinListView
 {
-    public class UltraListViewDetailsSettings
+    public class UltraListViewDetailsSettings : UltraListViewSettingsBase
     {
-        public Size ImageSize { get; set; }
         public bool FullRowSelect { get; set; }
         public AutoFitColumns AutoFitColumns { get; set; }
         public CheckBoxStyle CheckBoxStyle { get; set; }

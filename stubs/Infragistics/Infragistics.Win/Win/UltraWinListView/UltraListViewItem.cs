@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinListView
 {
     /// <summary>An item of a list view: its key, value, sub-items, check state and look.</summary>
-    public class UltraListViewItem : KeyedSubObjectBase
+    public class UltraListViewItem : UltraListViewItemBase
     {
         private object value;
         private CheckState checkState;

@@ -10,10 +10,9 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinListView
 {
-    public class UltraListViewListSettings
+    public class UltraListViewListSettings : UltraListViewSettingsBase
     {
         public bool MultiColumn { get; set; } = true;
-        public Size ImageSize { get; set; }
         public CheckBoxStyle CheckBoxStyle { get; set; }
         public int ColumnWidth { get; set; }
         public DefaultableBoolean FullRowSelect { get; set; }

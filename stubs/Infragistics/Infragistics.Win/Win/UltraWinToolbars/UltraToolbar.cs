@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinToolbars
 {
     /// <summary>A toolbar (or the main menu bar) docked at one side of the manager's container.</summary>
-    public class UltraToolbar : KeyedSubObjectBase
+    public class UltraToolbar : UltraToolbarBase
     {
         private bool visible = true;
         private DockedPosition dockedPosition;
@@ -19,13 +19,12 @@ namespace Infragistics.Win.UltraWinToolbars
         public UltraToolbar(string key) : base(key)
         {
             Tools = new ToolsCollection(null, this);
-            NonInheritedTools = Tools;
         }
 
         public UltraToolbarsManager Manager { get; internal set; }
         public UltraToolbarsManager ToolbarsManager { get { return Manager; } }
         public ToolsCollection Tools { get; private set; }
-        public ToolsCollection NonInheritedTools { get; private set; }
+        public override ToolsCollection NonInheritedTools { get { return Tools; } }
         public string Text { get; set; }
         public bool IsMainMenuBar { get; set; }
         public int DockedRow { get; set; }

@@ -59,6 +59,13 @@ namespace Infragistics.Win.UltraWinTree
             foreach (UltraTreeNode node in nodes) Add(node);
         }
 
+        public new NodeEnumerator GetEnumerator()
+        {
+            List<UltraTreeNode> nodes = new List<UltraTreeNode>();
+            foreach (UltraTreeNode node in (KeyedSubObjectsCollectionBase)this) nodes.Add(node);
+            return new NodeEnumerator(nodes);
+        }
+
         public UltraTreeNode Insert(int index, string key, string text)
         {
             UltraTreeNode node = new UltraTreeNode(key, text);

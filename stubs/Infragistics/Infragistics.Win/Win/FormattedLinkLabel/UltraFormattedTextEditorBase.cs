@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite (Infragistics.Win.FormattedLinkLabel.FormattedTextControlBase): only the members the project calls.
+// Stand-in for the Infragistics control suite (Infragistics.Win.FormattedLinkLabel.UltraFormattedTextEditorBase): only the members the project calls.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,13 +11,13 @@ using Infragistics.Win;
 namespace Infragistics.Win.FormattedLinkLabel
 {
     /// <summary>Shows formatted text (a small subset of HTML: links, line breaks, tags dropped) with clickable links.</summary>
-    public abstract class FormattedTextControlBase : LinkLabel
+    public abstract class UltraFormattedTextEditorBase : LinkLabel
     {
         private static readonly Regex Markup = new Regex("<a\\s+[^>]*href\\s*=\\s*[\"']([^\"']*)[\"'][^>]*>(.*?)</a>|<br\\s*/?>|</p>|<[^>]+>|&nbsp;|&amp;|&lt;|&gt;|&quot;", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private object value;
         private Appearance appearance;
 
-        protected FormattedTextControlBase()
+        protected UltraFormattedTextEditorBase()
         {
             LinkBehavior = LinkBehavior.HoverUnderline;
         }

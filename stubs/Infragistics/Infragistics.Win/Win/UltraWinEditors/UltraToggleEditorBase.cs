@@ -1,0 +1,17 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinEditors.UltraToggleEditorBase): only the members the project calls.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinMaskedEdit;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    /// <summary>The base of the check editors.</summary>
+    public abstract class UltraToggleEditorBase : CheckBox
+    {
+    }
+}
