@@ -21,5 +21,7 @@ namespace Infragistics.Win
         public Rectangle Bounds { get; private set; }
         public ValueListItem ValueListItem { get; private set; }
         public bool DoDefaultDrawing { get; set; } = true;
+
+        public DrawItemEventArgs DrawItemEventArgs { get; set; }
     }
 }

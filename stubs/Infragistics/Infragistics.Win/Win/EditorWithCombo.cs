@@ -11,5 +11,8 @@ namespace Infragistics.Win
         public EditorWithCombo() { }
 
         public EditorWithCombo(Control owner) : base(owner) { }
+
+        public bool HasMRUList { get; set; }
+        public int MaxMRUItems { get; set; }
     }
 }

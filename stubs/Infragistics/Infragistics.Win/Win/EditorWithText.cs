@@ -11,5 +11,7 @@ namespace Infragistics.Win
         public EditorWithText() { }
 
         public EditorWithText(Control owner) : base(owner) { }
+
+        public TextBox TextBox { get { return Owner as TextBox; } }
     }
 }

@@ -11,6 +11,8 @@ namespace Infragistics.Win
     {
         private readonly Control owner;
 
+        internal Control Owner { get { return owner; } }
+
         public EmbeddableEditorBase() { }
 
         public EmbeddableEditorBase(Control owner)
@@ -37,5 +39,10 @@ namespace Infragistics.Win
         {
             return owner != null && owner.Focus();
         }
+
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+        public int SelectionStart { get { return owner is TextBoxBase ? ((TextBoxBase)owner).SelectionStart : 0; } set { if (owner is TextBoxBase) ((TextBoxBase)owner).SelectionStart = value; } }
+        public int TextLength { get { return owner == null ? 0 : owner.Text.Length; } }
+        public void SelectAll() { if (owner is TextBoxBase) ((TextBoxBase)owner).SelectAll(); }
     }
 }

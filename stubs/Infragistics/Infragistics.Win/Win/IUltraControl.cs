@@ -11,5 +11,7 @@ namespace Infragistics.Win
     /// <summary>A control of the suite.</summary>
     public interface IUltraControl
     {
+
+        IUIElementDrawFilter DrawFilter { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace Infragistics.Win
         AltShift = 16,
         CtrlShift = 32,
         All = 64,
+        None = 0,
+        Control = 256,
     }
 }

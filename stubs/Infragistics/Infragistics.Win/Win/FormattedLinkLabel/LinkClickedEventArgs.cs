@@ -21,5 +21,7 @@ namespace Infragistics.Win.FormattedLinkLabel
         public string LinkRef { get; private set; }
         public string LinkText { get; private set; }
         public bool OpenLink { get; set; } = true;
+
+        public bool AddToVisitedLinks { get; set; } = true;
     }
 }

@@ -4,5 +4,6 @@ namespace Infragistics.Win.Layout
     public enum GridBagLayoutAllowMoving
     {
         None,
+        AllowAll,
     }
 }

@@ -60,6 +60,14 @@ namespace Infragistics.Win.UltraWinDataSource
         /// <summary>Sets a value; the data source raises CellDataUpdated and the bound list changes.</summary>
         public void SetCellValue(string key, object value)
         {
+            UltraDataBand band = Band;
+            UltraDataSource owner = ParentCollection == null ? null : ParentCollection.Source;
+            if (owner != null && band != null && band.Columns.Exists(key))
+            {
+                CellDataUpdatingEventArgs args = new CellDataUpdatingEventArgs(this, band.Columns[key], value);
+                if (!owner.RaiseCellDataUpdating(args)) return;
+                value = args.NewValue;
+            }
             values[key] = value;
             if (ParentCollection != null) ParentCollection.RowChanged(this, key);
         }

@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinDataSource
         }
 
         public UltraDataBand Band { get; private set; }
+        internal UltraDataSource Source { get { return source; } }
         public int Count { get { return rows.Count; } }
         public UltraDataRow this[int index] { get { return rows[index]; } }
         public int IndexOf(UltraDataRow row) { return rows.IndexOf(row); }

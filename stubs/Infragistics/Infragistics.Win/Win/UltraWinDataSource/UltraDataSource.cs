@@ -38,9 +38,17 @@ namespace Infragistics.Win.UltraWinDataSource
         public void BeginInit() { }
         public void EndInit() { Rows.RaiseReset(); }
 
+        internal bool RaiseCellDataUpdating(CellDataUpdatingEventArgs e)
+        {
+            CellDataUpdating?.Invoke(this, e);
+            return !e.Cancel;
+        }
+
         internal void RaiseCellDataUpdated(UltraDataRow row, UltraDataColumn column)
         {
             CellDataUpdated?.Invoke(this, new CellDataUpdatedEventArgs(row, column));
         }
+
+        public event CellDataUpdatingEventHandler CellDataUpdating;
     }
 }

@@ -42,5 +42,9 @@ namespace Infragistics.Win.UltraWinDock
             Control host = window ?? Control;
             if (host != null) host.Visible = !Closed;
         }
+
+        public string TextTab { get; set; }
+        public void Pin() { Pinned = true; }
+        public void Unpin() { Pinned = false; }
     }
 }

@@ -12,5 +12,7 @@ namespace Infragistics.Win.UltraWinDock
     /// <summary>The window that holds one pane's control.</summary>
     public class DockableWindow : DockingAreaControlBase
     {
+
+        public DockableControlPane Pane { get; set; }
     }
 }

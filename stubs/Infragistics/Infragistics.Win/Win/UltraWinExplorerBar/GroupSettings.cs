@@ -19,5 +19,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public AppearancesSmall AppearancesLarge { get; } = new AppearancesSmall();
         public DefaultableBoolean AllowEdit { get; set; }
         public int ContainerHeight { get; set; }
+
+        public DefaultableBoolean HeaderVisible { get; set; }
     }
 }

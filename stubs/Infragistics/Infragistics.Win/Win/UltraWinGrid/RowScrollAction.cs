@@ -4,5 +4,10 @@ namespace Infragistics.Win.UltraWinGrid
     public enum RowScrollAction
     {
         LineUp,
+        LineDown,
+        PageUp,
+        PageDown,
+        Top,
+        Bottom,
     }
 }

@@ -421,5 +421,15 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Deletes the selected rows.</summary>
         public void DeleteSelectedRows(bool displayPrompt) { DeleteRows(Selected.Rows.All, displayPrompt); }
         public void DeleteSelectedRows() { DeleteSelectedRows(true); }
+
+        /// <summary>The data rows of the selected rows (or of the active row when none is selected).</summary>
+        public IEnumerable<DataRow> GetGridSelectedRows()
+        {
+        List<DataRow> result = new List<DataRow>();
+        IEnumerable<UltraGridRow> rows = Selected.Rows.Count > 0 ? (IEnumerable<UltraGridRow>)Selected.Rows : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0];
+        foreach (UltraGridRow row in rows)
+        if (row.ListObject is DataRowView) result.Add(((DataRowView)row.ListObject).Row);
+        return result;
+        }
     }
 }

@@ -10,5 +10,6 @@ namespace Infragistics.Win.UltraWinGrid
         CellCheckbox = 8,
         IsDroppedDown = 16,
         RowDirty = 32,
+        AddRow = 64,
     }
 }

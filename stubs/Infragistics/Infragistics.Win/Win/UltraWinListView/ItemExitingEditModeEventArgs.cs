@@ -15,5 +15,8 @@ namespace Infragistics.Win.UltraWinListView
 
         public UltraListViewItem Item { get; private set; }
         public object Value { get; set; }
+
+        public bool ApplyChanges { get; set; } = true;
+        public EmbeddableEditorBase Editor { get; set; } = new EmbeddableEditorBase();
     }
 }

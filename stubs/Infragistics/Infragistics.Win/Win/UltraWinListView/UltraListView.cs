@@ -194,5 +194,21 @@ namespace Infragistics.Win.UltraWinListView
             UltraListViewItem item = ItemFromPoint(e.Location);
             if (item != null) ItemDoubleClick?.Invoke(this, new ItemDoubleClickEventArgs(item));
         }
+
+        public Size ItemSizeResolved { get { return Items.Count > 0 ? Items[0].View.Bounds.Size : new Size(100, Font.Height + 4); } }
+        public void ResetActiveItem() { activeItem = null; }
+        /// <summary>Moves the active item.</summary>
+        public void PerformAction(UltraListViewAction action)
+        {
+        if (Items.Count == 0) return;
+        int index = activeItem == null ? -1 : Items.IndexOf(activeItem);
+        switch (action)
+        {
+        case UltraListViewAction.FirstItem: ActiveItem = Items[0]; break;
+        case UltraListViewAction.LastItem: ActiveItem = Items[Items.Count - 1]; break;
+        case UltraListViewAction.NextItem: if (index + 1 < Items.Count) ActiveItem = Items[index + 1]; break;
+        case UltraListViewAction.PreviousItem: if (index > 0) ActiveItem = Items[index - 1]; break;
+        }
+        }
     }
 }

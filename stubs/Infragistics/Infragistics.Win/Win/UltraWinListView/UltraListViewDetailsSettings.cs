@@ -18,5 +18,9 @@ namespace Infragistics.Win.UltraWinListView
         public bool AllowColumnMoving { get; set; }
         public bool AllowColumnSorting { get; set; }
         public ColumnHeaderStyle ColumnHeaderStyle { get; set; }
+
+        public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
+        public bool AllowColumnSizing { get; set; } = true;
+        public bool ColumnsShowSortIndicators { get; set; } = true;
     }
 }

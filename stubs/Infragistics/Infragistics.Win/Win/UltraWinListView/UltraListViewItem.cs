@@ -61,7 +61,7 @@ namespace Infragistics.Win.UltraWinListView
 
         public string Text { get { return value == null ? string.Empty : value.ToString(); } }
 
-        public Appearance Appearance
+        public override Appearance Appearance
         {
             get { if (appearance == null) Appearance = new Appearance(); return appearance; }
             set
@@ -97,7 +97,7 @@ namespace Infragistics.Win.UltraWinListView
             set { View.Selected = value; }
         }
 
-        public void Activate()
+        public override void Activate()
         {
             if (Control != null) Control.ActiveItem = this;
         }
@@ -127,5 +127,9 @@ namespace Infragistics.Win.UltraWinListView
         {
             return Text;
         }
+
+        public bool IsSelected { get { return View.Selected; } }
+        public bool Enabled { get; set; } = true;
+        public bool IsInEditMode { get { return View.ListView != null && View.ListView.LabelEdit && View.Focused; } }
     }
 }

@@ -13,5 +13,8 @@ namespace Infragistics.Win.UltraWinListView
     /// <summary>The base of list view items.</summary>
     public abstract class UltraListViewItemBase : KeyedSubObjectBase
     {
+
+        public abstract Appearance Appearance { get; set; }
+        public abstract void Activate();
     }
 }

@@ -21,5 +21,8 @@ namespace Infragistics.Win.UltraWinListView
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance HotTrackingAppearance { get; set; } = new Appearance();
         public DefaultableBoolean HotTracking { get; set; }
+
+        public bool HasActiveAppearance { get { return ActiveAppearance != null; } }
+        public bool SubItemsVisibleInToolTipByDefault { get; set; }
     }
 }

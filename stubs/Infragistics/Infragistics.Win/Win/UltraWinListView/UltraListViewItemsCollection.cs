@@ -52,5 +52,7 @@ namespace Infragistics.Win.UltraWinListView
         {
             owner.RebuildItems();
         }
+
+        public void RefreshSort(bool maintainActiveItem) { owner.RebuildItems(); }
     }
 }

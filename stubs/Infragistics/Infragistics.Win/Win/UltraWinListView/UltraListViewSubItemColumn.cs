@@ -44,5 +44,10 @@ namespace Infragistics.Win.UltraWinListView
         {
             if (Header != null) Header.Width = -2;
         }
+
+        public DefaultableBoolean VisibleInTilesView { get; set; }
+        public int VisiblePositionInTilesView { get; set; }
+        public object EditorComponent { get; set; }
+        public DefaultableBoolean AllowSorting { get; set; }
     }
 }

@@ -18,5 +18,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public string InvalidText { get; private set; }
         public bool RetainFocus { get; set; }
         public bool Beep { get; set; } = true;
+
+        public bool Revert { get; set; }
     }
 }

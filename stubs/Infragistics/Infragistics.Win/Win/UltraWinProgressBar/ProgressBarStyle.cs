@@ -4,5 +4,6 @@ namespace Infragistics.Win.UltraWinProgressBar
     public enum ProgressBarStyle
     {
         Continuous,
+        Segmented,
     }
 }

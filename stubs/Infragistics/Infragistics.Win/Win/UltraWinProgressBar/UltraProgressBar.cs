@@ -13,5 +13,9 @@ namespace Infragistics.Win.UltraWinProgressBar
         public Appearance FillAppearance { get; set; } = new Appearance();
         public new UIElementBorderStyle BorderStyle { get; set; }
         public bool UseAppStyling { get; set; } = true;
+
+        public string PercentFormat { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public void IncrementValue(int increment) { Value = Math.Min(Maximum, Math.Max(Minimum, Value + increment)); }
     }
 }

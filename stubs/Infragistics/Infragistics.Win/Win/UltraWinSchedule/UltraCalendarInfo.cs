@@ -54,5 +54,7 @@ namespace Infragistics.Win.UltraWinSchedule
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        public List<object> SelectedNotes { get; } = new List<object>();
     }
 }

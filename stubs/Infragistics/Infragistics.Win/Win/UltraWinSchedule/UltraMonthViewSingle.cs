@@ -50,5 +50,7 @@ namespace Infragistics.Win.UltraWinSchedule
             calendarInfo.SelectedDateRanges.Add(new DateRange(drevent.Start, drevent.End));
             calendarInfo.ActiveDay = calendarInfo.GetDay(drevent.Start, true);
         }
+
+        public UIElement UIElement { get { return new UIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
     }
 }

@@ -12,5 +12,7 @@ namespace Infragistics.Win.UltraWinSchedule
         public UltraCalendarLook CalendarLook { get; set; } = new UltraCalendarLook();
         public IUIElementCreationFilter CreationFilter { get; set; }
         public IUIElementDrawFilter DrawFilter { get; set; }
+
+        public UIElement UIElement { get { return new UIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
     }
 }

@@ -15,5 +15,7 @@ namespace Infragistics.Win.UltraWinScrollBar
         public Appearance TrackAppearance { get; set; } = new Appearance();
         public Appearance ButtonAppearance { get; set; } = new Appearance();
         public ScrollbarViewStyle ViewStyle { get; set; }
+
+        public int VerticalScrollBarWidth { get; set; }
     }
 }

@@ -32,5 +32,9 @@ namespace Infragistics.Win.UltraWinScrollBar
 
         public event EventHandler ValueChanged;
         public event ScrollEventHandler Scroll;
+
+        public ScrollBarInfo ScrollBarInfo { get; } = new ScrollBarInfo();
+        public Size NonAutoSize { get; set; }
+        public int MaximumDragValue { get { return bar.Maximum - bar.LargeChange + 1; } }
     }
 }

@@ -13,5 +13,8 @@ namespace Infragistics.Win.UltraWinStatusBar
         public int Value { get; set; }
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
+
+        public string Label { get; set; }
+        public Infragistics.Win.UltraWinProgressBar.ProgressBarStyle Style { get; set; }
     }
 }

@@ -27,5 +27,7 @@ namespace Infragistics.Win.UltraWinStatusBar
             get { return sizingMode; }
             set { sizingMode = value; Label.Spring = value == PanelSizingMode.Spring; }
         }
+
+        public int MinWidth { get; set; }
     }
 }

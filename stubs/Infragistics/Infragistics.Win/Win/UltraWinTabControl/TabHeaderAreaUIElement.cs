@@ -9,5 +9,7 @@ namespace Infragistics.Win.UltraWinTabControl
     public class TabHeaderAreaUIElement : UIElement
     {
         public TabHeaderAreaUIElement(UIElement parent) : base(parent) { }
+
+        public object TabManager { get { return Context; } }
     }
 }

@@ -85,5 +85,8 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             return text ?? Key;
         }
+
+        public DefaultableBoolean AllowMoving { get; set; }
+        public void Dispose() { if (TabControl != null) TabControl.Tabs.Remove(this); }
     }
 }

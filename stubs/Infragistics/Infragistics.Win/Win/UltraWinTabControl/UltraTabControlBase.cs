@@ -229,5 +229,18 @@ namespace Infragistics.Win.UltraWinTabControl
             header.Height = header.TabPages.Count > 0 ? header.ItemSize.Height + 4 : 0;
             base.OnLayout(levent);
         }
+
+        public UIElementButtonStyle TabButtonStyle { get; set; }
+        public int MaxVisibleTabRows { get; set; }
+        public bool ShowToolTips { get { return header.ShowToolTips; } set { header.ShowToolTips = value; } }
+        public Size TabSize { get { return header.ItemSize; } set { if (value.Width > 0 && value.Height > 0) { header.SizeMode = TabSizeMode.Fixed; header.ItemSize = value; } } }
+        public DefaultableInteger SpaceAfterTabs { get; set; }
+        public DefaultableInteger SpaceBeforeTabs { get; set; }
+        public DefaultableInteger InterTabSpacing { get; set; }
+        public ContentPadding TabPageMargins { get; } = new ContentPadding();
+        public int MinTabWidth { get; set; }
+        public Infragistics.Win.UltraWinTabs.TextOrientation TextOrientation { get; set; }
+        public bool ShowButtonSeparators { get; set; }
+        public UIElement UIElement { get { return new TabHeaderAreaUIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
     }
 }

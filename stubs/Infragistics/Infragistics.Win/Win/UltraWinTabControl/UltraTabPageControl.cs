@@ -14,5 +14,7 @@ namespace Infragistics.Win.UltraWinTabControl
     public class UltraTabPageControl : Panel
     {
         public UltraTab Tab { get; internal set; }
+
+        public UltraTabControlBase TabControl { get { return Parent as UltraTabControlBase ?? (Tab == null ? null : Tab.TabControl); } }
     }
 }

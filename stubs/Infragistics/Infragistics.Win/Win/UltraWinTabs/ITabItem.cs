@@ -8,5 +8,8 @@ namespace Infragistics.Win.UltraWinTabs
     public interface ITabItem
     {
         string Key { get; }
+
+        int Index { get; }
+        string Text { get; }
     }
 }

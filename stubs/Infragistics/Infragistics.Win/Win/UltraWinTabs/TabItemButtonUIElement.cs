@@ -7,5 +7,7 @@ namespace Infragistics.Win.UltraWinTabs
     public class TabItemButtonUIElement : UIElement
     {
         public TabItemButtonUIElement(UIElement parent) : base(parent) { }
+
+        public ITabItem TabItem { get { return Context as ITabItem; } }
     }
 }

@@ -63,5 +63,10 @@ namespace Infragistics.Win.UltraWinToolTip
         {
             foreach (Control control in infos.Keys) tip.Hide(control);
         }
+
+        public string ToolTipTitle { get { return tip.ToolTipTitle; } set { tip.ToolTipTitle = value ?? string.Empty; } }
+        public Appearance ToolTipTitleAppearance { get; set; } = new Appearance();
+        public ToolTipTextStyle ToolTipTextStyle { get; set; }
+        public bool IsToolTipVisible() { return tip.Active && infos.Count > 0; }
     }
 }

@@ -25,5 +25,7 @@ namespace Infragistics.Win.UltraWinToolbars
             Control control = RootTool.Control ?? Control;
             return control == null ? (ToolStripItem)new ToolStripLabel() : new ToolStripControlHost(control);
         }
+
+        public string ControlName { get; set; }
     }
 }

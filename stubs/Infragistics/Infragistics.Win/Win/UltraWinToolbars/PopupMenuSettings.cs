@@ -18,5 +18,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public Appearance ToolAppearance { get; set; } = new Appearance();
         public Appearance SideStripAppearance { get; set; } = new Appearance();
+
+        public DefaultableBoolean UseLargeImages { get; set; }
+        public ToolDisplayStyle ToolDisplayStyle { get; set; }
     }
 }

@@ -96,5 +96,14 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         internal abstract ToolStripItem CreateItem(bool inMenu);
+
+        public string ForceApplyResources { get; set; }
+        /// <summary>The object that owns this tool: its toolbar, menu or manager.</summary>
+        public object Owner { get { return (object)OwningToolbar ?? (object)OwningMenu ?? Manager; } }
+        /// <summary>Raised when this tool is clicked, besides the manager's ToolClick.</summary>
+        public event ToolClickEventHandler ToolClick;
+        public event BeforeToolDropdownEventHandler BeforeToolDropdown;
+        internal void RaiseOwnClick(ToolClickEventArgs e) { ToolClick?.Invoke(this, e); }
+        internal bool RaiseOwnDropdown(BeforeToolDropdownEventArgs e) { BeforeToolDropdown?.Invoke(this, e); return !e.Cancel; }
     }
 }

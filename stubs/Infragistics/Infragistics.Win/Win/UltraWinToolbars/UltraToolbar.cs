@@ -46,5 +46,8 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return visible; }
             set { visible = value; if (Manager != null) Manager.Rebuild(); }
         }
+
+        public bool IsStockToolbar { get; set; }
+        public string KeyTip { get; set; }
     }
 }

@@ -52,5 +52,8 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             ResumeLayout(true);
         }
+
+        public bool UseAppStyling { get; set; } = true;
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
     }
 }

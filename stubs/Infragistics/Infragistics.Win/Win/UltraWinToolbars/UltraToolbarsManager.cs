@@ -99,7 +99,10 @@ namespace Infragistics.Win.UltraWinToolbars
         internal void RaiseToolClick(ToolBase tool)
         {
             ActiveTool = tool;
-            ToolClick?.Invoke(this, new ToolClickEventArgs(tool, null));
+            ToolClickEventArgs args = new ToolClickEventArgs(tool, null);
+            tool.RaiseOwnClick(args);
+            if (tool.RootTool != tool) tool.RootTool.RaiseOwnClick(args);
+            ToolClick?.Invoke(this, args);
         }
 
         internal void RaiseToolValueChanged(ToolBase tool)
@@ -145,6 +148,7 @@ namespace Infragistics.Win.UltraWinToolbars
         internal bool FillMenu(PopupMenuTool menu, ToolStripItemCollection target)
         {
             BeforeToolDropdownEventArgs args = new BeforeToolDropdownEventArgs(menu);
+            if (!menu.RaiseOwnDropdown(args)) return false;
             BeforeToolDropdown?.Invoke(this, args);
             if (args.Cancel) return false;
             foreach (ToolBase tool in menu.Tools)
@@ -291,5 +295,32 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        public Appearance Appearance { get; set; } = new Appearance();
+        public string SettingsKey { get; set; }
+        public DefaultableBoolean RightAlignedMenus { get; set; }
+        public bool Office2007UICompatibility { get; set; }
+        public DefaultableBoolean ShowMenuShadows { get; set; }
+        public bool UseLargeImagesOnToolbar { get; set; }
+        public MiniToolbar MiniToolbar { get; } = new MiniToolbar();
+        public Ribbon Ribbon { get; } = new Ribbon();
+        private bool visible = true;
+        /// <summary>Whether the toolbars show.</summary>
+        public bool Visible
+        {
+        get { return visible; }
+        set { visible = value; foreach (UltraToolbarsDockArea area in dockAreas) area.Visible = value; }
+        }
+        public void BeginUpdate() { initLevel++; }
+        public void EndUpdate() { EndInit(); }
+        /// <summary>Shows the popup menu tool with the key at the mouse.</summary>
+        public void ShowPopup(string key)
+        {
+        PopupMenuTool menu = tools.Exists(key) ? tools[key] as PopupMenuTool : null;
+        if (menu != null) menu.ShowPopup();
+        }
+        public void ShowPopup(string key, Control owner)
+        {
+        ShowPopup(key);
+        }
     }
 }

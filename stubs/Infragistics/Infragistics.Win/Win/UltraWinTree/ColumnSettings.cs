@@ -23,5 +23,13 @@ namespace Infragistics.Win.UltraWinTree
         public ShowBandNodes ShowBandNodes { get; set; }
         public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
         public Appearance ColumnHeaderAppearance { get; set; } = new Appearance();
+
+        public NodeLayoutLabelPosition LabelPosition { get; set; }
+        public AllowCellEdit AllowCellEdit { get; set; }
+        public DefaultableBoolean CellWrapText { get; set; }
+        public LayoutSizing AllowCellSizing { get; set; }
+        public LayoutSizing AllowLabelSizing { get; set; }
+        public Infragistics.Win.Layout.GridBagLayoutAllowMoving AllowColMoving { get; set; }
+        public TipStyleCell TipStyleCell { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace Infragistics.Win.UltraWinTree
     public enum HideExpansionIndicators
     {
         All,
+        None,
     }
 }

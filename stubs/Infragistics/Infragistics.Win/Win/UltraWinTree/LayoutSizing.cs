@@ -4,5 +4,8 @@ namespace Infragistics.Win.UltraWinTree
     public enum LayoutSizing
     {
         Horizontal,
+        None,
+        Vertical,
+        Both,
     }
 }

@@ -33,5 +33,14 @@ namespace Infragistics.Win.UltraWinTree
         public bool HasActiveNodeAppearance { get { return ActiveNodeAppearance != null; } }
         public DefaultableBoolean LabelEdit { get; set; }
         public UltraTreeColumnSet ColumnSet { get; set; }
+
+        public DefaultableBoolean AllowDelete { get; set; }
+        public DefaultableBoolean AllowPaste { get; set; }
+        public DefaultableBoolean AllowCopy { get; set; }
+        public DefaultableBoolean AllowCut { get; set; }
+        public DefaultableBoolean ReserveCheckBoxSpace { get; set; }
+        public int NodeSpacingAfter { get; set; }
+        public int NodeSpacingBefore { get; set; }
+        public Size ImageSize { get; set; }
     }
 }

@@ -194,5 +194,10 @@ namespace Infragistics.Win.UltraWinTree
         {
             return Text;
         }
+
+        public UltraTreeNode RootNode { get { UltraTreeNode node = this; while (node.Parent != null) node = node.Parent; return node; } }
+        public void SetCellValue(UltraTreeNodeColumn column, object value) { Cells[column.Key].Value = value; }
+        public object GetCellValue(UltraTreeNodeColumn column) { return Cells[column.Key].Value; }
+        public void Dispose() { Remove(); }
     }
 }

@@ -26,5 +26,16 @@ namespace Infragistics.Win.UltraWinTree
         public Appearance Appearance { get; set; } = new Appearance();
         public AllowCellEdit AllowEdit { get; set; }
         public object Tag { get; set; }
+
+        /// <summary>The column of the cell, in the tree's root column set.</summary>
+        public UltraTreeNodeColumn Column
+        {
+        get
+        {
+        UltraTree tree = Node.Control;
+        UltraTreeColumnSet set = Node.ColumnSet ?? (tree == null ? null : tree.ColumnSettings.RootColumnSet);
+        return set != null && set.Columns.Exists(Key) ? set.Columns[Key] : new UltraTreeNodeColumn(Key);
+        }
+        }
     }
 }

@@ -33,5 +33,7 @@ namespace Infragistics.Win.UltraWinTree
         public UltraTreeNodeCell this[UltraTreeNodeColumn column] { get { return this[column.Key]; } }
         public int Count { get { return cells.Count; } }
         public IEnumerator GetEnumerator() { return new List<UltraTreeNodeCell>(cells.Values).GetEnumerator(); }
+
+        public bool Exists(string key) { return cells.ContainsKey(key); }
     }
 }

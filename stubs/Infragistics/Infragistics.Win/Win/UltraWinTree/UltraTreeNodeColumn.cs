@@ -40,5 +40,12 @@ namespace Infragistics.Win.UltraWinTree
         public int Index { get { return ColumnSet == null ? -1 : ColumnSet.Columns.IndexOf(this); } }
 
         public void PerformAutoResize(ColumnAutoSizeMode mode) { }
+
+        public LayoutInfo LayoutInfo { get; } = new LayoutInfo();
+        public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
+        public DefaultableBoolean CanShowExpansionIndicator { get; set; }
+        public TipStyleCell TipStyleCell { get; set; }
+        public int MaxLength { get; set; }
+        public Nullable Nullable { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace Infragistics.Win.UltraWinTree
     public enum UpdateMode
     {
         OnCellChange,
+        OnUpdate,
+        OnActiveNodeChange,
     }
 }

@@ -1,0 +1,19 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.UltraWinScrollBar.ScrollBarInfo): only the members the project calls.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinScrollBar
+{
+    /// <summary>The state of a scroll bar.</summary>
+    public class ScrollBarInfo
+    {
+        public bool Enabled { get; set; } = true;
+        public int Value { get; set; }
+        public int Minimum { get; set; }
+        public int Maximum { get; set; }
+        public int SmallChange { get; set; } = 1;
+        public int LargeChange { get; set; } = 10;
+    }
+}
