@@ -1,0 +1,12 @@
+// A stand-in for the DevExpress library (DevExpress.Utils): only what the suite calls.
+namespace DevExpress.Utils
+{
+    public enum GroupStyle
+    {
+        Default,
+        Light,
+        Title,
+        Card,
+        Inherited
+    }
+}

@@ -1,0 +1,5 @@
+// A stand-in for the DevExpress library (DevExpress.Utils): only what the suite calls.
+namespace DevExpress.Utils
+{
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+}

@@ -1,0 +1,11 @@
+// A stand-in for the DevExpress library (DevExpress.Utils): only what the suite calls.
+namespace DevExpress.Utils
+{
+    public enum VertAlignment
+    {
+        Default,
+        Top,
+        Center,
+        Bottom
+    }
+}

@@ -1,0 +1,12 @@
+// A stand-in for the DevExpress library (DevExpress.XtraBars.Navigation): only what the suite calls.
+namespace DevExpress.XtraBars.Navigation
+{
+    public enum ScrollBarMode
+    {
+        Default,
+        Auto,
+        Fluent,
+        Hidden,
+        Touch
+    }
+}

@@ -1,0 +1,5 @@
+// A stand-in for the DevExpress library (DevExpress.XtraBars.Navigation): only what the suite calls.
+namespace DevExpress.XtraBars.Navigation
+{
+    public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
+}

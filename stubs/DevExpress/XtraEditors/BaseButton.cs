@@ -1,0 +1,97 @@
+// A stand-in for the DevExpress library (DevExpress.XtraEditors): only what the suite calls.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A push button: draws its text, clicks on mouse or keyboard, and hands its DialogResult to the form.</summary>
+    public class BaseButton : BaseStyleControl, IButtonControl
+    {
+        private bool isDefault;
+        private bool pressed;
+
+        public BaseButton()
+        {
+            SetStyle(ControlStyles.Selectable | ControlStyles.StandardClick, true);
+            TabStop = true;
+        }
+
+        public DialogResult DialogResult { get; set; }
+
+        public void NotifyDefault(bool value)
+        {
+            isDefault = value;
+            Invalidate();
+        }
+
+        public void PerformClick()
+        {
+            if (CanSelect || Enabled)
+                OnClick(EventArgs.Empty);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            if (form != null && DialogResult != DialogResult.None)
+                form.DialogResult = DialogResult;
+            base.OnClick(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                pressed = true;
+                Focus();
+                Invalidate();
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            pressed = false;
+            Invalidate();
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter)
+                PerformClick();
+            base.OnKeyUp(e);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return keyData == Keys.Enter || base.IsInputKey(keyData);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            PushButtonState state = !Enabled ? PushButtonState.Disabled
+                : pressed ? PushButtonState.Pressed
+                : isDefault ? PushButtonState.Default : PushButtonState.Normal;
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Focused && ShowFocusCues, state);
+            Rectangle text = ClientRectangle;
+            Image image = GetImage();
+            if (image != null)
+            {
+                int x = string.IsNullOrEmpty(Text) ? (Width - image.Width) / 2 : 4;
+                e.Graphics.DrawImage(image, x, (Height - image.Height) / 2, image.Width, image.Height);
+                if (x == 4)
+                    text = new Rectangle(image.Width + 8, 0, Math.Max(0, Width - image.Width - 8), Height);
+            }
+            TextRenderer.DrawText(e.Graphics, Text, GetFont(), text, Enabled ? GetForeColor() : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+        }
+
+        protected virtual Image GetImage()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// A stand-in for the DevExpress library (DevExpress.XtraEditors): only what the suite calls.
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode
+    {
+        Default,
+        None,
+        Horizontal,
+        Vertical
+    }
+}

@@ -1,0 +1,63 @@
+// A stand-in for the DevExpress library (DevExpress.XtraEditors): only what the suite calls.
+using System.Drawing;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A push button with an optional image; it clicks and sets the form's DialogResult like a Windows Forms button.</summary>
+    public class SimpleButton : BaseButton
+    {
+        private readonly SimpleButtonImageOptions imageOptions = new SimpleButtonImageOptions();
+        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
+        private bool allowFocus = true;
+
+        public SimpleButton()
+        {
+            imageOptions.Changed += (sender, e) => Invalidate();
+        }
+
+        public bool AllowFocus
+        {
+            get { return allowFocus; }
+            set
+            {
+                allowFocus = value;
+                SetStyle(System.Windows.Forms.ControlStyles.Selectable, value);
+            }
+        }
+
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+
+        public bool AutoWidthInLayoutControl { get; set; }
+
+        public BorderStyles ButtonStyle { get; set; }
+
+        public SimpleButtonImageOptions ImageOptions
+        {
+            get { return imageOptions; }
+        }
+
+        public UserLookAndFeel LookAndFeel
+        {
+            get { return lookAndFeel; }
+        }
+
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+
+        protected override bool ShowFocusCues
+        {
+            get { return ShowFocusRectangle != DefaultBoolean.False && base.ShowFocusCues; }
+        }
+
+        protected override Image GetImage()
+        {
+            return imageOptions.Image;
+        }
+    }
+}

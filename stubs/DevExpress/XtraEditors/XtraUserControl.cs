@@ -1,0 +1,10 @@
+// A stand-in for the DevExpress library (DevExpress.XtraEditors): only what the suite calls.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A user control of the suite's look.</summary>
+    public class XtraUserControl : UserControl
+    {
+    }
+}

@@ -1,0 +1,5 @@
+// A stand-in for the DevExpress library (DevExpress.XtraPdfViewer): only what the suite calls.
+namespace DevExpress.XtraPdfViewer
+{
+    public delegate void PdfPopupMenuShowingEventHandler(object sender, PdfPopupMenuShowingEventArgs e);
+}

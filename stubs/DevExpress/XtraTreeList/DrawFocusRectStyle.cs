@@ -1,0 +1,11 @@
+// A stand-in for the DevExpress library (DevExpress.XtraTreeList): only what the suite calls.
+namespace DevExpress.XtraTreeList
+{
+    public enum DrawFocusRectStyle
+    {
+        None,
+        CellFocus,
+        RowFocus,
+        RowFullFocus
+    }
+}
