@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A push button with an optional image; it clicks and sets the form's DialogResult like a Windows Forms button.</summary>
     public class SimpleButton : BaseButton
     {
-        private readonly SimpleButtonImageOptions imageOptions = new SimpleButtonImageOptions();
+        private readonly ImageOptions imageOptions = new ImageOptions();
         private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
         private bool allowFocus = true;
 
@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors
 
         public BorderStyles ButtonStyle { get; set; }
 
-        public SimpleButtonImageOptions ImageOptions
+        public ImageOptions ImageOptions
         {
             get { return imageOptions; }
         }

@@ -1,11 +1,12 @@
 // A stand-in for the DevExpress library (DevExpress.XtraLayout): only what the suite calls.
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace DevExpress.XtraLayout
 {
+    /// <summary>A layout cell left empty.</summary>
     public class EmptySpaceItem : BaseLayoutItem
     {
+        public EmptySpaceItem()
+        {
+            TextVisible = false;
+        }
     }
 }

@@ -1,12 +1,12 @@
-// A stand-in for the DevExpress library (DevExpress.XtraEditors): only what the suite calls.
+// A stand-in for the DevExpress library (DevExpress.Utils): only what the suite calls.
 using System;
 using System.Drawing;
 using DevExpress.Utils.Svg;
 
-namespace DevExpress.XtraEditors
+namespace DevExpress.Utils
 {
-    /// <summary>The image a button shows beside its text.</summary>
-    public class SimpleButtonImageOptions
+    /// <summary>The image a button or an element shows beside its text.</summary>
+    public class ImageOptions
     {
         private Image image;
         private SvgImage svgImage;
