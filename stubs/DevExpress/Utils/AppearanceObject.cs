@@ -12,6 +12,7 @@ namespace DevExpress.Utils
         private Font font;
         private Color foreColor;
         private Color backColor;
+        private FontStyle fontStyleDelta;
 
         public event EventHandler Changed;
 
@@ -31,6 +32,13 @@ namespace DevExpress.Utils
         {
             get { return backColor; }
             set { backColor = value; options.UseBackColor = !value.IsEmpty; OnChanged(); }
+        }
+
+        /// <summary>A style added to the font in use, such as Bold.</summary>
+        public FontStyle FontStyleDelta
+        {
+            get { return fontStyleDelta; }
+            set { fontStyleDelta = value; OnChanged(); }
         }
 
         public AppearanceOptions Options

@@ -10,10 +10,15 @@ namespace DevExpress.XtraEditors
     public class BaseStyleControl : BaseControl
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
+        private Font styledFont;
 
         public BaseStyleControl()
         {
-            appearance.Changed += (sender, e) => Invalidate();
+            appearance.Changed += (sender, e) =>
+            {
+                styledFont = null;
+                Invalidate();
+            };
         }
 
         public AppearanceObject Appearance
@@ -21,9 +26,21 @@ namespace DevExpress.XtraEditors
             get { return appearance; }
         }
 
+        /// <summary>The appearance's font when it is in use, else the control's, with the appearance's style added.</summary>
         protected Font GetFont()
         {
-            return appearance.Options.UseFont ? appearance.Font : Font;
+            Font font = appearance.Options.UseFont ? appearance.Font : Font;
+            if (appearance.FontStyleDelta == FontStyle.Regular)
+                return font;
+            if (styledFont == null || styledFont.Style != (font.Style | appearance.FontStyleDelta))
+                styledFont = new Font(font, font.Style | appearance.FontStyleDelta);
+            return styledFont;
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            styledFont = null;
+            base.OnFontChanged(e);
         }
 
         protected Color GetForeColor()

@@ -1,11 +1,16 @@
 // A stand-in for the DevExpress library (DevExpress.XtraPdfViewer): only what the suite calls.
 using System;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace DevExpress.XtraPdfViewer
 {
+    /// <summary>The viewer's new zoom, in percent.</summary>
     public class PdfZoomChangedEventArgs : EventArgs
     {
+        public PdfZoomChangedEventArgs(float zoomFactor)
+        {
+            ZoomFactor = zoomFactor;
+        }
+
+        public float ZoomFactor { get; }
     }
 }
