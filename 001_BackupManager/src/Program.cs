@@ -1,7 +1,6 @@
 namespace BackupManager
 {
     using Common.UI;
-    using DevExpress.Skins;
     using MELVILIA.Config;
     using ICSharpCode.SharpZipLib.Tar;
     using Infragistics.Win.AppStyling;

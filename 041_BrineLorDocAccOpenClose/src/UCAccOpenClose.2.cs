@@ -1,5 +1,4 @@
 using Common.UI.Ultra;
-using DevExpress.Utils.Serializing;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Drawing;
 using MELVILIA.Config;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;

@@ -1,5 +1,4 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraPdfViewer.Menu;
 using MELVILIA.DocEngine;
 using MELVILIA.DocEngine.Model;
 using MELVILIA.Document;

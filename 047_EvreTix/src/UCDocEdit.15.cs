@@ -13,9 +13,6 @@ using Ultraschedule = Infragistics.Win.UltraWinSchedule;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -55,7 +52,6 @@ using XmlNode = System.Xml.XmlNode;
 using ZvitInterface.PreviewPage;
 using EvreTix.Infra.Dialog;
 using MELVILIA.Common;
-using DevExpress.Utils.CommonDialogs;
 
 namespace EvreTix
 {

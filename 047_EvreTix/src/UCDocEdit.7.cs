@@ -8,9 +8,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
 
-using DevExpress.Data.Filtering;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraSpreadsheet.Model;
 
 using MELVILIA.Document;
 using MELVILIA.Document.CustomAction;

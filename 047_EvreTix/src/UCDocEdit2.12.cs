@@ -49,8 +49,6 @@ using EvreTix.RTFDoc.PDRstUtils;
 using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Report.Designer;
 using MELVILIA.Report;
-using DevExpress.Data.Mask;
-using DevExpress.Utils.Filtering.Internal;
 using Infragistics.Shared;
 using ZvitClientInterface.ReportListView.Data;
 

@@ -1,8 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraSpreadsheet.Commands;
 using MELVILIA.Config;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.Schema;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using DevExpress.XtraSpreadsheet.Commands.Internal;
 using MELVILIA.DocEngine.Services;
 
 using Infragistics.Documents.Report;

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

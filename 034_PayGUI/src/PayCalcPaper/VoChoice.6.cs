@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Common.UI;
-using DevExpress.Utils.Drawing;
 using static PayGUI.PayTools.Vos.VoEdit;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

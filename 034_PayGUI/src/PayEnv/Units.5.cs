@@ -1,4 +1,3 @@
-using DevExpress.Utils.Menu;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using Common.UI;
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;

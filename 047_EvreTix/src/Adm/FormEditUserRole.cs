@@ -8,8 +8,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Common;
 using Common.UI;
-using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraEditors;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitClientInterface;

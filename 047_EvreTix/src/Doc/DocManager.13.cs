@@ -1,5 +1,4 @@
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;

@@ -20,7 +20,6 @@ using DevExpress.XtraEditors;
 using EvreTix.Doc.GovQry;
 using NPOI.POIFS.Properties;
 using EvreTix.Properties;
-using DevExpress.XtraSpreadsheet.Model;
 using System.Reflection.Emit;
 using NPOI.HPSF;
 using NPOI.Util;

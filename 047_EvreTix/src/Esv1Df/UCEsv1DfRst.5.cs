@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using ZvitInterface.ExeCryptor;
-using DevExpress.Data.Filtering;
 using Infragistics.Win.UltraWinListView;
 
 namespace EvreTix.Esv1Df

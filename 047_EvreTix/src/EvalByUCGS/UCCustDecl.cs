@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitInterface;
 using EvreTix.Properties;
-using DevExpress.Utils.Menu;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
 using Common.UI;

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;

@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinEditors;
 using Microsoft.Web.WebView2;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
-using DevExpress.XtraBars.FluentDesignSystem;
 
 using Finder;
 using Header;
@@ -38,10 +37,7 @@ using TXTextControl.Scripting;
 using System.Drawing.Printing;
 using TidyManaged;
 using MELVILIA.DocEngine;
-using DevExpress.XtraRichEdit.Commands;
 using ExportToExcelResult = ZvitInterface.ExportToExcelResult;
-using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using GmailAPI;
 using ZvitInterface.ObjHelper;
 using GmailApiResult = ZvitInterface.GmailApiResult;

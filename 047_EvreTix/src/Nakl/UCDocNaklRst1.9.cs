@@ -1,5 +1,3 @@
-using DevExpress.XtraRichEdit.API.Layout;
-using DevExpress.XtraSpreadsheet.Model;
 using EdsConvertCaller;
 using EdsFileSave;
 using Infragistics.Win;

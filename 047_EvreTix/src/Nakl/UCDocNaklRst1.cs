@@ -21,7 +21,6 @@ using ZvitClientInterface.Client;
 using DateTime = MELVILIA.Document.SpreadSheetDefinition.DateTime;
 using ZvitData;
 using System.ComponentModel;
-using DevExpress.XtraSpreadsheet.Commands;
 
 namespace EvreTix.Nakl {
     [ToolboxItem(false)]

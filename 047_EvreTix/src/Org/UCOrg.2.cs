@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Common.UI;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using MELVILIA.Config;
 using Infragistics.Win;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Common.Enums;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraSpreadsheet.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using EvreTix;

@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Popup;
 using Infragistics.Win.UltraWinTree;
 
 using ZvitClientInterface;

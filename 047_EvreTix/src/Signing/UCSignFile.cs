@@ -10,7 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Common.UI;
-using DevExpress.XtraBars.Docking2010;
 using MELVILIA.Common;
 using MELVILIA.Config;
 using MELVILIA.Common.Config;

@@ -1,4 +1,3 @@
-using DevExpress.XtraSplashScreen;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;

@@ -38,7 +38,6 @@ using ItemStatus = Infragistics.Win.Misc.ItemStatus;
 using ZvitSharedPublic.Constants;
 using ZvitShared.Helpers;
 using ZvitInterface.DFDoc;
-using DevExpress.Data.Mask;
 using ZvitCorpGUI.Hermes;
 using static EvreTix.Corp.CorpConsts;
 using Common.UI.Filter;

@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using MELVILIA.Config;
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Infragistics.Shared;

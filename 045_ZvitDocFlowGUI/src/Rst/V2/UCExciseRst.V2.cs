@@ -6,7 +6,6 @@ namespace ZvitDocFlowGUI.Rst.V2
 	using System.IO;
 	using System.Threading;
 	using System.Windows.Forms;
-	using DevExpress.Utils.Menu;
 	using MELVILIA.Document;
 	using Infragistics.Shared;
 	using Infragistics.Win;

@@ -1,5 +1,4 @@
 using System.Xml;
-using DevExpress.Utils.Extensions;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Report;

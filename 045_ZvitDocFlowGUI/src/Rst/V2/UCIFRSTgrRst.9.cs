@@ -5,7 +5,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Common.UI.Extensions;
-using DevExpress.Data;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using MELVILIA.Document;

@@ -30,7 +30,6 @@ using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinMaskEdit;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

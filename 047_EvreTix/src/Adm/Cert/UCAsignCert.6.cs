@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinTabControl;
 using ZvitData;
 using ZvitData.CertDSTableAdapters;
 using ZvitClientInterface.Filters;
-using DevExpress.XtraRichEdit.Import.OpenXml;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using EvreTix.ReportInterface;

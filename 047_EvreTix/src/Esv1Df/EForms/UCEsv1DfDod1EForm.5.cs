@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Infragistics.Shared;
 using System.Data;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using System.Linq;
 using ZvitClientInterface;
 using ZvitInterface;

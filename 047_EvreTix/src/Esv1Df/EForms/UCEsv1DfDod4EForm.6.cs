@@ -21,7 +21,6 @@ using ZvitDocFlowInterface;
 using System.Windows.Forms.Design;
 using ZvitShared;
 using EvreTix.OleDBCaller;
-using DevExpress.XtraSpreadsheet;
 using static EvreTix.Esv1Df.EForms.UCEsv1DfDod4EForm;
 using MELVILIA.Document.Table;
 using EvreTix.Frx;

@@ -1,6 +1,4 @@
 using DevExpress.Spreadsheet;
-using DevExpress.XtraEditors.Filtering.Templates;
-using DevExpress.XtraRichEdit.API.Layout;
 using MELVILIA.Common.DocEngine;
 using MELVILIA.Common.LogEngine;
 using MELVILIA.Config;

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Commands;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;

@@ -1,14 +1,8 @@
 namespace EvreTix.RTFDoc.RTFView
 {
-    using DevExpress.Data;
     using DevExpress.Pdf;
     using DevExpress.XtraBars;
-    using DevExpress.XtraRichEdit.Model;
     using DevExpress.XtraRichEdit;
-    using DevExpress.XtraSpreadsheet.Commands;
-    using DevExpress.XtraRichEdit.Printing;
-    using DevExpress.XtraSpreadsheet;
-    using DevExpress.XtraSpreadsheet.Model;
     using Google.Apis.Auth.OAuth2;
     using Google.Apis.Gmail.v1;
     using Google.Apis.Gmail.v1.Data;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using MELVILIA.Config;
 using ZvitInterface;
-using DevExpress.XtraEditors.DXErrorProvider;
 using ZvitClientInterface.Client;
 using ZvitClientInterface;
 using System.Text;

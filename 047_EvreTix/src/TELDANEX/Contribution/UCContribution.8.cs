@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinDataSource;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraPdfViewer;
-using DevExpress.XtraSpreadsheet;
 
 using ZvitInterface;
 using ZvitInterface.Adm;

@@ -13,8 +13,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Config;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraSpreadsheet;
-using DevExpress.Utils.Menu;
 
 using static ZvitData.PFUDS;
 using EvreTix.Doc;

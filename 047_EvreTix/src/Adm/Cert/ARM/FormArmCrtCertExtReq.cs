@@ -6,7 +6,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTabbedMdi;
 using EvreTix.Doc;
 using EvreTix.Doc.PerReesReg;
 using ZvitInterface;

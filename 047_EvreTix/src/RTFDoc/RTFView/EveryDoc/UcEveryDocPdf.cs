@@ -13,7 +13,6 @@ using DevExpress.Pdf;
 using DevExpress.Utils;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraPdfViewer;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.Spreadsheet;

@@ -1,4 +1,3 @@
-using DevExpress.Docs;
 using DevExpress.Drawing;
 using DevExpress.Drawing.Printing;
 using DevExpress.Pdf;

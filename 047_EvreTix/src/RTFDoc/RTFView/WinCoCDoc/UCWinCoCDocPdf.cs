@@ -1,4 +1,3 @@
-using DevExpress.Docs;
 using DevExpress.Pdf;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
@@ -7,7 +6,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraSpreadsheet;
 using MELVILIA;
 using MELVILIA.DocEngine.OnScreen;
 using Infragistics.Win.UltraWinEditors;

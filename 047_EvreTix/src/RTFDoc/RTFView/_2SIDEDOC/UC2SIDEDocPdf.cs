@@ -16,7 +16,6 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
     using System.Linq;
     using System.Drawing;
     using global::EvreTix.RTFDoc.RTFView.EveryDoc;
-    using DevExpress.XtraSpreadsheet.Layout.Internal;
     using Client = ZvitClientInterface.Client;
 
     public partial class UC2SIDEDocPdf : UserControl, IEveryDocZoom

@@ -1,4 +1,3 @@
-using DevExpress.Spreadsheet.Functions;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Helpers;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using DevExpress.Data.ExpressionEditor;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
