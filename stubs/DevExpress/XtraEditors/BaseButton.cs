@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors
     {
         private bool isDefault;
         private bool pressed;
+        private bool hovered;
 
         public BaseButton()
         {
@@ -58,6 +59,20 @@ namespace DevExpress.XtraEditors
             base.OnMouseUp(e);
         }
 
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            hovered = true;
+            Invalidate();
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            hovered = false;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
+
         protected override void OnKeyUp(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter)
@@ -75,7 +90,22 @@ namespace DevExpress.XtraEditors
             PushButtonState state = !Enabled ? PushButtonState.Disabled
                 : pressed ? PushButtonState.Pressed
                 : isDefault ? PushButtonState.Default : PushButtonState.Normal;
-            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Focused && ShowFocusCues, state);
+            Color back = GetBackColor(pressed, hovered);
+            if (back.IsEmpty)
+            {
+                ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Focused && ShowFocusCues, state);
+            }
+            else
+            {
+                if (back.A < 255 && Parent != null)
+                    e.Graphics.Clear(Parent.BackColor);
+                using (SolidBrush brush = new SolidBrush(back))
+                    e.Graphics.FillRectangle(brush, ClientRectangle);
+                if (HasBorder)
+                    ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+                if (Focused && ShowFocusCues)
+                    ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(ClientRectangle, -3, -3));
+            }
             Rectangle text = ClientRectangle;
             Image image = GetImage();
             if (image != null)
@@ -87,6 +117,17 @@ namespace DevExpress.XtraEditors
             }
             TextRenderer.DrawText(e.Graphics, Text, GetFont(), text, Enabled ? GetForeColor() : SystemColors.GrayText,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+        }
+
+        /// <summary>The colour the appearance of the present state asks for, or empty for the system look.</summary>
+        protected virtual Color GetBackColor(bool isPressed, bool isHovered)
+        {
+            return Appearance.Options.UseBackColor ? Appearance.BackColor : Color.Empty;
+        }
+
+        protected virtual bool HasBorder
+        {
+            get { return true; }
         }
 
         protected virtual Image GetImage()

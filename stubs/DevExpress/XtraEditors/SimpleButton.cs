@@ -55,6 +55,19 @@ namespace DevExpress.XtraEditors
             get { return ShowFocusRectangle != DefaultBoolean.False && base.ShowFocusCues; }
         }
 
+        protected override Color GetBackColor(bool isPressed, bool isHovered)
+        {
+            AppearanceObject state = !Enabled ? AppearanceDisabled : isPressed ? AppearancePressed : isHovered ? AppearanceHovered : null;
+            if (state != null && state.Options.UseBackColor)
+                return state.BackColor;
+            return base.GetBackColor(isPressed, isHovered);
+        }
+
+        protected override bool HasBorder
+        {
+            get { return ButtonStyle != BorderStyles.NoBorder; }
+        }
+
         protected override Image GetImage()
         {
             return imageOptions.Image;

@@ -64,8 +64,13 @@ namespace DevExpress.XtraEditors
             if (showing)
                 return;
             object value = ValueFromEditor();
-            if (!Equals(value, EditValue) && !SetEditValue(value))
-                ShowEditValue();
+            if (Equals(value, EditValue) || SetEditValue(value))
+                return;
+            TextBox textBox = editor as TextBox;
+            int caret = textBox == null ? 0 : textBox.SelectionStart - (textBox.TextLength - Convert.ToString(EditValue).Length);
+            ShowEditValue();
+            if (textBox != null)
+                textBox.SelectionStart = Math.Max(0, Math.Min(caret, textBox.TextLength));
         }
 
         protected override void OnEditValueChanged()
@@ -86,6 +91,13 @@ namespace DevExpress.XtraEditors
             {
                 showing = false;
             }
+        }
+
+        /// <summary>Hands the focus on to the editor inside, where the typing goes.</summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            editor.Focus();
         }
 
         protected override void OnPropertiesChanged()
