@@ -36,7 +36,6 @@ using MELVILIA.VbScript;
 using EvreTix.TELDANEX.Personification.iTikPersClasses;
 using EvreTix.TELDANEX.Personification.iTikPersClasses.PODATKOVA_DEKLARACIYA_20_21;
 using XSpreadsheet = global::DevExpress.Spreadsheet;
-using ExcelDocFormat = global::DevExpress.Spreadsheet.Model.DocumentFormat;
 using EvreTix.TELDANEX.Personification.RozPlat.SayLAComplex.SayLAComplex;
 using EvreTix.TELDANEX.Personification.RozPlat.SayLAComplex;
 using System.Net.Mail;
