@@ -1,0 +1,93 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Messaging;
+
+namespace MELVILIA.WcfChannel
+{
+    /// <summary>
+    /// The server side of a remoting channel whose transport is WCF: the WCF service
+    /// (IWcfRemotingProxy) hands every request it receives to Call, which runs it through the
+    /// channel's sink chain (formatter, then dispatch) and returns the packed response.
+    /// </summary>
+    public class WcfServerChannel : IChannelReceiver
+    {
+        private readonly string _ChannelName = "wcf";
+        private readonly int _ChannelPriority = 1;
+        private readonly ChannelDataStore _ChannelData;
+        private readonly IServerChannelSink _SinkChain;
+
+        public WcfServerChannel(IDictionary properties, IServerChannelSinkProvider sinkProvider)
+        {
+            if (properties != null)
+            {
+                if (properties["name"] != null)
+                    _ChannelName = properties["name"].ToString();
+                if (properties["priority"] != null)
+                    _ChannelPriority = Convert.ToInt32(properties["priority"]);
+            }
+            _ChannelData = new ChannelDataStore(null);
+            if (sinkProvider == null)
+                sinkProvider = new BinaryServerFormatterSinkProvider();
+            for (IServerChannelSinkProvider p = sinkProvider; p != null; p = p.Next)
+                p.GetChannelData(_ChannelData);
+            _SinkChain = ChannelServices.CreateServerChannelSinkChain(sinkProvider, this);
+        }
+
+        public string ChannelName { get { return _ChannelName; } }
+
+        public int ChannelPriority { get { return _ChannelPriority; } }
+
+        public object ChannelData { get { return _ChannelData; } }
+
+        /// <summary>
+        /// Runs one packed request through the sink chain and returns the packed response.
+        /// </summary>
+        public byte[] Call(byte[] request)
+        {
+            ITransportHeaders requestHeaders;
+            Stream requestStream;
+            WcfTransportMessage.Unpack(request, out requestHeaders, out requestStream);
+
+            ServerChannelSinkStack stack = new ServerChannelSinkStack();
+            IMessage responseMessage;
+            ITransportHeaders responseHeaders;
+            Stream responseStream;
+            ServerProcessing processing = _SinkChain.ProcessMessage(stack, null, requestHeaders, requestStream,
+                out responseMessage, out responseHeaders, out responseStream);
+            if (processing == ServerProcessing.OneWay)
+                return WcfTransportMessage.Pack(new TransportHeaders(), null);
+            return WcfTransportMessage.Pack(responseHeaders, responseStream);
+        }
+
+        public string Parse(string url, out string objectURI)
+        {
+            objectURI = null;
+            if (url == null)
+                return null;
+            int scheme = url.IndexOf("://", StringComparison.Ordinal);
+            if (scheme < 0)
+                return null;
+            int slash = url.IndexOf('/', scheme + 3);
+            if (slash < 0)
+                return url;
+            objectURI = url.Substring(slash);
+            return url.Substring(0, slash);
+        }
+
+        public string[] GetUrlsForUri(string objectURI)
+        {
+            return new string[0];
+        }
+
+        public void StartListening(object data)
+        {
+            // The WCF service host listens; the channel only processes what it is handed.
+        }
+
+        public void StopListening(object data)
+        {
+        }
+    }
+}
