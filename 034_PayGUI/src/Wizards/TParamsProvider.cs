@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using PayData;
 using dditools = MELVILIA.Common;
 using iniclass = MELVILIA.Common;
-using DopClasses;
 using PayInterface;
 
 namespace PayGUI.Wizards

@@ -10,7 +10,6 @@ using ZvitClientInterface;
 using MELVILIA.Common;
 using CfgClass = MELVILIA.Config;
 using iniclass = MELVILIA.Common;
-using DopClasses;
 
 
 namespace PayGUI.PayTools.Finder

@@ -2,7 +2,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinSchedule;
 
 using dditools=MELVILIA.Common;
-using DopClasses;
 using MELVILIA.Config;
 using PayInterface;
 

@@ -9,7 +9,6 @@ using MELVILIA.Config;
 using PayInterface;
 
 using dditools = MELVILIA.Common;
-using DopClasses;
 using iniclass = MELVILIA.Common;
 using CfgClass = MELVILIA.Config;
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MELVILIA.Config;
-using DopClasses;
 
 namespace PayGUI.Wizards.Init
 {
