@@ -22,7 +22,6 @@ using ZvitInterface.Adm;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using IRep = ZvitInterface.IRep;
-using WJPanel = Common.UI.WJPanel;
 using ZvitPlusClient = EvreTix.ZvitPlusClient;
 using ZvitShared.Client;
 using Common.UI;
