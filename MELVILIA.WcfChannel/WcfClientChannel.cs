@@ -22,7 +22,7 @@ namespace MELVILIA.WcfChannel
             _SinkProvider.Next = new WcfClientTransportSinkProvider(proxy);
         }
 
-        public string ChannelName { get { return "wcf"; } }
+        public string ChannelName { get { return "wcfclient"; } }
 
         public int ChannelPriority { get { return 1; } }
 

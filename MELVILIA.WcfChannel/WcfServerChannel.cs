@@ -13,7 +13,7 @@ namespace MELVILIA.WcfChannel
     /// </summary>
     public class WcfServerChannel : IChannelReceiver
     {
-        private readonly string _ChannelName = "wcf";
+        private readonly string _ChannelName = "wcfserver";
         private readonly int _ChannelPriority = 1;
         private readonly ChannelDataStore _ChannelData;
         private readonly IServerChannelSink _SinkChain;
