@@ -35,7 +35,6 @@ using EvreTix.Infra;
 using ZvitInterface;
 using ZvitInterface.Objects.DocFlow;
 using ZvitInterface.Tools;
-using ZvitOleDbCaller;
 using ZvitShared.Mechanics.Mailer;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.Serialization;
-using MELVILIA.VbScript;
 
 namespace MELVILIA.Document.MetaInfo
 {

@@ -8,7 +8,6 @@ using PayData;
 using PayServerData;
 using ZvitData;
 using System.Runtime.CompilerServices;
-using MELVILIA.VbScript;
 
 
 namespace PayPublishedObjects.Server

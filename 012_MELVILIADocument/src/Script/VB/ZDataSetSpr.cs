@@ -13,7 +13,6 @@ namespace MELVILIA.Document.Script.VB
 	using MELVILIA.Report.Impl;
 	using MELVILIA.Report.Rst;
 	using MELVILIA.Report.Rst.Impl;
-	using MELVILIA.VbScript;
 	using MELVILIA.Document.Misc;
 	using MELVILIA.Document.Config;
 	using MELVILIA.Document.Config.Impl;

@@ -10,7 +10,6 @@ using MELVILIA.Document.Telemetry.Impl;
 using MELVILIA.Document.Telemetry.Impl.DataSets;
 using MELVILIA.Report;
 using MELVILIA.Report.Impl;
-using MELVILIA.VbScript;
 
 namespace MELVILIA.Document.Script.VB
 {

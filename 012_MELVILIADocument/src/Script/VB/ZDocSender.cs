@@ -9,7 +9,6 @@ namespace MELVILIA.Document.Script.VB
 	using MELVILIA.Document.Telemetry.Impl;
 	using MELVILIA.Report;
 	using MELVILIA.Report.Rst;
-	using MELVILIA.VbScript;
 	using MELVILIA.Document.Media.Properties;
 	using MELVILIA.Document.Config;
 

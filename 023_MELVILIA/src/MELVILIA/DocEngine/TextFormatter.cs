@@ -10,7 +10,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.DocEngine;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
-using MELVILIA.VbScript;
 
 namespace MELVILIA.DocEngine
 {
