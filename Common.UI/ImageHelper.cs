@@ -8,10 +8,10 @@ namespace Common.UI
     /// <summary>
     /// Gives the images of the application's image sets ("ToolBar", "ToolBar1C", ...) by set and
     /// name, at the size asked. The images are resources of this assembly named
-    /// "&lt;set&gt;.&lt;name&gt;.png"; the first commit ships none, so a missing image comes back
+    /// "&lt;set&gt;.&lt;name&gt;.png" (the vector ones ".svg"); the first commit ships none, so a missing image comes back
     /// as null (the OrNull variant) or as an empty image of the size asked.
     /// </summary>
-    public static class ImageHelper
+    public static partial class ImageHelper
     {
         private const int DefaultSize = 16;
 
@@ -49,15 +49,24 @@ namespace Common.UI
 
         private static Bitmap Load(string imageSet, string name)
         {
+            using (Stream stream = OpenResource(imageSet, name, ".png"))
+            {
+                if (stream == null)
+                    return null;
+                using (Image image = Image.FromStream(stream))
+                    return new Bitmap(image);
+            }
+        }
+
+        private static Stream OpenResource(string imageSet, string name, string extension)
+        {
             Assembly assembly = typeof(ImageHelper).Assembly;
-            string suffix = "." + imageSet + "." + name + ".png";
+            string suffix = "." + imageSet + "." + name + extension;
             foreach (string resource in assembly.GetManifestResourceNames())
             {
                 if (!resource.EndsWith(suffix, StringComparison.OrdinalIgnoreCase))
                     continue;
-                using (Stream stream = assembly.GetManifestResourceStream(resource))
-                using (Image image = Image.FromStream(stream))
-                    return new Bitmap(image);
+                return assembly.GetManifestResourceStream(resource);
             }
             return null;
         }
