@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
 using System.Runtime.Remoting;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.Remoting.Channels;
+using System.ServiceModel;
 using MELVILIA.WcfChannel;
 using Xunit;
 
@@ -23,11 +26,12 @@ namespace Tests.WcfChannel
         }
 
         /// <summary>
-        /// Stands where the WCF service host is: hands the request bytes to the server channel.
+        /// The service the WCF host publishes, as the application server's WcfRemotingProxy:
+        /// hands the request bytes to the server channel.
         /// </summary>
-        private class DirectProxy : IWcfRemotingProxy
+        public class RemotingProxy : IWcfRemotingProxy
         {
-            public WcfServerChannel Server;
+            public static WcfServerChannel Server;
 
             public byte[] Call(byte[] request)
             {
@@ -37,6 +41,7 @@ namespace Tests.WcfChannel
 
         private static readonly object Sync = new object();
         private static string _Url;
+        private static ServiceHost _Host;
 
         private static Calculator Connect()
         {
@@ -44,20 +49,31 @@ namespace Tests.WcfChannel
             {
                 if (_Url == null)
                 {
-                    Hashtable props = new Hashtable();
-                    props["name"] = "wcf test server";
-                    WcfServerChannel server = new WcfServerChannel(props, null);
-                    ChannelServices.RegisterChannel(server, false);
-                    ChannelServices.RegisterChannel(new WcfClientChannel(new DirectProxy { Server = server }, "wcftest:9996"), false);
+                    TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                    free.Start();
+                    int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                    free.Stop();
+                    string server = "localhost:" + port;
+                    string address = "net.tcp://" + server + "/wcfremoteproxy";
+
+                    RemotingProxy.Server = new WcfServerChannel(new Hashtable(), null);
+                    ChannelServices.RegisterChannel(RemotingProxy.Server, false);
                     RemotingServices.Marshal(new Calculator(), "Calculator");
-                    _Url = "tcp://wcftest:9996/Calculator";
+                    _Host = new ServiceHost(typeof(RemotingProxy));
+                    _Host.AddServiceEndpoint(typeof(IWcfRemotingProxy), new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, new Uri(address));
+                    _Host.Open();
+
+                    RetryChannelFactory<IWcfRemotingProxy> factory = new RetryChannelFactory<IWcfRemotingProxy>(
+                        new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, address);
+                    ChannelServices.RegisterChannel(new WcfClientChannel(factory.CreateChannel(), server), false);
+                    _Url = "tcp://" + server + "/Calculator";
                 }
             }
             return (Calculator)Activator.GetObject(typeof(Calculator), _Url);
         }
 
         [Fact]
-        public void RemoteCallGoesThroughTheWcfProxyAndBack()
+        public void RemoteCallGoesThroughTheWcfServiceAndBack()
         {
             Calculator calc = Connect();
             Assert.True(RemotingServices.IsTransparentProxy(calc));
