@@ -27,8 +27,8 @@ namespace MELVILIA.WcfChannel
         public int ChannelPriority { get { return 1; } }
 
         /// <summary>
-        /// Takes the urls of the remote server (any scheme, the server's host and port) and
-        /// splits off the object's uri.
+        /// Takes the urls of the remote server (any scheme, the server's host and port) and those
+        /// of the WCF server channel (the objects it hands out), and splits off the object's uri.
         /// </summary>
         public string Parse(string url, out string objectURI)
         {
@@ -40,7 +40,8 @@ namespace MELVILIA.WcfChannel
                 return null;
             int slash = url.IndexOf('/', scheme + 3);
             string authority = slash < 0 ? url.Substring(scheme + 3) : url.Substring(scheme + 3, slash - scheme - 3);
-            if (!string.IsNullOrEmpty(_RemoteServer) && string.Compare(authority, _RemoteServer, StringComparison.OrdinalIgnoreCase) != 0)
+            bool wcfServer = url.StartsWith(WcfServerChannel.Scheme, StringComparison.OrdinalIgnoreCase);
+            if (!wcfServer && !string.IsNullOrEmpty(_RemoteServer) && string.Compare(authority, _RemoteServer, StringComparison.OrdinalIgnoreCase) != 0)
                 return null;
             if (slash < 0)
                 return url;

@@ -9,10 +9,14 @@ namespace MELVILIA.WcfChannel
     /// <summary>
     /// The server side of a remoting channel whose transport is WCF: the WCF service
     /// (IWcfRemotingProxy) hands every request it receives to Call, which runs it through the
-    /// channel's sink chain (formatter, then dispatch) and returns the packed response.
+    /// channel's sink chain (formatter, then dispatch) and returns the packed response. The
+    /// references to objects that the server hands out carry the channel uri
+    /// "wcf://&lt;machine&gt;:&lt;port&gt;", which WcfClientChannel sends back to its server.
     /// </summary>
     public class WcfServerChannel : IChannelReceiver
     {
+        internal const string Scheme = "wcf://";
+
         private readonly string _ChannelName = "wcfserver";
         private readonly int _ChannelPriority = 1;
         private readonly ChannelDataStore _ChannelData;
@@ -20,14 +24,17 @@ namespace MELVILIA.WcfChannel
 
         public WcfServerChannel(IDictionary properties, IServerChannelSinkProvider sinkProvider)
         {
+            string port = "0";
             if (properties != null)
             {
                 if (properties["name"] != null)
                     _ChannelName = properties["name"].ToString();
                 if (properties["priority"] != null)
                     _ChannelPriority = Convert.ToInt32(properties["priority"]);
+                if (properties["port"] != null)
+                    port = properties["port"].ToString();
             }
-            _ChannelData = new ChannelDataStore(null);
+            _ChannelData = new ChannelDataStore(new string[] { Scheme + Environment.MachineName + ":" + port });
             if (sinkProvider == null)
                 sinkProvider = new BinaryServerFormatterSinkProvider();
             for (IServerChannelSinkProvider p = sinkProvider; p != null; p = p.Next)
@@ -78,7 +85,9 @@ namespace MELVILIA.WcfChannel
 
         public string[] GetUrlsForUri(string objectURI)
         {
-            return new string[0];
+            if (!objectURI.StartsWith("/", StringComparison.Ordinal))
+                objectURI = "/" + objectURI;
+            return new string[] { _ChannelData.ChannelUris[0] + objectURI };
         }
 
         public void StartListening(object data)

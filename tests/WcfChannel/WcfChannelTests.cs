@@ -42,6 +42,7 @@ namespace Tests.WcfChannel
         private static readonly object Sync = new object();
         private static string _Url;
         private static ServiceHost _Host;
+        private static WcfClientChannel _Client;
 
         private static Calculator Connect()
         {
@@ -65,7 +66,8 @@ namespace Tests.WcfChannel
 
                     RetryChannelFactory<IWcfRemotingProxy> factory = new RetryChannelFactory<IWcfRemotingProxy>(
                         new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, address);
-                    ChannelServices.RegisterChannel(new WcfClientChannel(factory.CreateChannel(), server), false);
+                    _Client = new WcfClientChannel(factory.CreateChannel(), server);
+                    ChannelServices.RegisterChannel(_Client, false);
                     _Url = "tcp://" + server + "/Calculator";
                 }
             }
@@ -86,6 +88,28 @@ namespace Tests.WcfChannel
             Calculator calc = Connect();
             InvalidOperationException ex = Assert.Throws<InvalidOperationException>(() => calc.Fail("no such document"));
             Assert.Equal("no such document", ex.Message);
+        }
+    
+
+        /// <summary>
+        /// An object that a published object hands out is reached, from another process, through
+        /// the channel data of its reference: the client channel must take the server channel's.
+        /// </summary>
+        [Fact]
+        public void ReferenceHandedOutByTheServerLeadsBackThroughTheClientChannel()
+        {
+            Connect();
+            ObjRef reference = RemotingServices.Marshal(new Calculator());
+            IChannelDataStore wcfData = null;
+            foreach (object data in reference.ChannelInfo.ChannelData)
+            {
+                IChannelDataStore store = data as IChannelDataStore;
+                if (store != null && store.ChannelUris != null && store.ChannelUris.Length > 0 && store.ChannelUris[0].StartsWith("wcf://"))
+                    wcfData = store;
+            }
+            Assert.NotNull(wcfData);
+            string objectUri;
+            Assert.NotNull(_Client.CreateMessageSink(null, wcfData, out objectUri));
         }
     }
 }
