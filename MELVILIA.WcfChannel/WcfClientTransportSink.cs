@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Messaging;
 
@@ -41,6 +42,9 @@ namespace MELVILIA.WcfChannel
             ITransportHeaders responseHeaders;
             Stream responseStream;
             ProcessMessage(msg, headers, stream, out responseHeaders, out responseStream);
+            IMethodMessage mm = msg as IMethodMessage;
+            if (mm != null && RemotingServices.IsOneWay(mm.MethodBase))
+                return;
             sinkStack.AsyncProcessResponse(responseHeaders, responseStream);
         }
 
