@@ -12,7 +12,6 @@ using Infragistics.Win.Misc;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Utils;
 namespace EvreTix
 {
     /// <summary>

@@ -28,7 +28,6 @@ using ZvitInterface.CheckRule.Lib;
 using ZvitDocFlowInterface;
 using DevExpress.XtraEditors.Repository;
 using EvreTix.RTFDoc;
-using ZvitClientInterface.Utils;
 using EvreTix.NotifyRecipient;
 using EvreTix.RTFDoc.PDRstUtils;
 using System.Linq;

@@ -10,7 +10,6 @@ using EvreTix;
 using Common;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Utils;
 using Common.UI;
 using ZvitClientInterface.Security;
 using PayInterface;

@@ -15,7 +15,6 @@ using PayGUI.PayCalcPaper;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitClientInterface.Common;
-using ZvitClientInterface.Utils;
 using Infragistics.Shared;
 using Infragistics.Win;
 using PayData.Published;

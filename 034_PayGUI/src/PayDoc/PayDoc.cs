@@ -25,7 +25,6 @@ using PaySchems.EchoZvit.MedicalSheets;
 using PayGUI.PayTools.HandBook;
 using PayJournal;
 using static Infragistics.Win.UltraWinToolbars.FilterActionCollection;
-using ZvitClientInterface.Utils;
 using PayGUI.PayDpfu;
 using PayData;
 using PayData.Handbooks.Depart;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
-using ZvitClientInterface.Utils;
 using ZvitDocFlowInterface.Rst;
 
 namespace ZvitDocFlowGUI.Rst

@@ -1,6 +1,6 @@
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;
-using ZvitClientInterface.Utils;
+using ZvitClientInterface;
 
 namespace ZvitDocFlowGUI.Rst
 {

@@ -20,7 +20,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Utils;
 using ZvitData;
 using EvreTix.CorrespondenceJournal.Communication;
 using EvreTix.CorrespondenceJournal.Monitors;

@@ -3,7 +3,6 @@ namespace EvreTix.Doc {
     using EvreTix.Properties;
     using ZvitClientInterface;
     using ZvitClientInterface.Client;
-    using ZvitClientInterface.Utils;
     using ZvitInterface;
     using MELVILIA.Common;
     using System;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common.UI;
 using ZvitClientInterface;
-using ZvitClientInterface.Utils;
 using ZvitShared.Helpers;
 
 

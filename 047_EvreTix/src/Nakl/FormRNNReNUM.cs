@@ -5,7 +5,6 @@ using Infragistics.Win.AppStyling;
 using Infragistics.Win.AppStyling.Runtime;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Utils;
 using ZvitInterface;
 
 namespace EvreTix.Nakl

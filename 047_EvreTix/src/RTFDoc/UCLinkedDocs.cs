@@ -9,7 +9,6 @@ using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
 using MELVILIA.Common;
 using ZvitInterface;
-using ZvitClientInterface.Utils;
 
 namespace EvreTix.RTFDoc
 {

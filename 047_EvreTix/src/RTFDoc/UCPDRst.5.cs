@@ -21,7 +21,6 @@ using EvreTix.Doc.DocProps;
 using ZvitShared.RTFDoc;
 
 using ZvitClientInterface;
-using ZvitClientInterface.Utils;
 using Infragistics.Win.UltraWinTree;
 using ZvitInterface.Forms.DocFlow;
 using ZvitInterface.Sql;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.Win;
-using ZvitClientInterface.Utils;
+using ZvitClientInterface;
 using ZvitInterface.RstCommon;
 
 namespace ZvitDocFlowGUI.V2.HelperForms

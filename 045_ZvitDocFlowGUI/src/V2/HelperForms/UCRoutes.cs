@@ -13,7 +13,7 @@ using ZvitInterface.RTFDoc;
 
 using ZvitDocFlowInterface;
 
-using ZvitClientInterface.Utils;
+using ZvitClientInterface;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
 {

@@ -13,7 +13,6 @@ using System.Text;
 using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Utils;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Doc;

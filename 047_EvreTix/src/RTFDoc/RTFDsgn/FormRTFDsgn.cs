@@ -31,7 +31,6 @@ using MELVILIA.Document.Exceptions;
 using TXTextControl;
 using ZvitClientInterface.TxCommon;
 using ZvitData.DocProp;
-using ZvitClientInterface.Utils;
 using TXTextControl.DocumentServer;
 using ZvitData.Sprav.DocField_Sprav;
 

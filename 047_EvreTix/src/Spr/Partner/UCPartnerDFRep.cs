@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinToolbars;
 using TXTextControl;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Utils;
 using ZvitData;
 using ZvitInterface;
 using Infragistics.Win;

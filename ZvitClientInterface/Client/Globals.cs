@@ -1,0 +1,501 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Resources;
+using System.Windows.Forms;
+using ZvitInterface;
+
+namespace ZvitClientInterface.Client
+{
+    /// <summary>
+    /// The state of the client session: who works, with which organisation, in which mode and with
+    /// which settings. The log-in and the main window fill it; the subsystems read it.
+    /// </summary>
+    public static class Globals
+    {
+        /// <summary>
+        /// The main window of the client, set when it is created.
+        /// </summary>
+        public static IMainWindow MainWindow { get; set; }
+
+        /// <summary>
+        /// The main form, the owner of dialogs shown from background work.
+        /// </summary>
+        public static Form MainForm { get; set; }
+
+        /// <summary>
+        /// The code of the organisation the user works with.
+        /// </summary>
+        public static long CurrentFirm { get; set; }
+
+        /// <summary>
+        /// The code of the organisation whose documents are shown (the current one, or the one chosen in a merged register).
+        /// </summary>
+        public static long CurrentFirmResolved { get; set; }
+
+        /// <summary>
+        /// The EDRPOU code of the current organisation.
+        /// </summary>
+        public static string CurrentFirmEDRPOU { get; set; }
+
+        /// <summary>
+        /// The name of the current organisation.
+        /// </summary>
+        public static string CurrentFirmName { get; set; }
+
+        /// <summary>
+        /// The department code of the current organisation.
+        /// </summary>
+        public static string CurrentFirmDept { get; set; }
+
+        /// <summary>
+        /// True when the current organisation is a legal entity, false for a natural person.
+        /// </summary>
+        public static bool IsCurrFirmJur { get; set; }
+
+        /// <summary>
+        /// True when the current organisation is a sole proprietor.
+        /// </summary>
+        public static bool IsIndFOP { get; set; }
+
+        /// <summary>
+        /// True when the current organisation sends for several organisations.
+        /// </summary>
+        public static bool IsCurrFirmMultisend { get; set; }
+
+        /// <summary>
+        /// The code of the main organisation of the current one (0 when there is none).
+        /// </summary>
+        public static long MainOrg { get; set; }
+
+        /// <summary>
+        /// The mail address of the main organisation that reports are sent to (0 when there is none).
+        /// </summary>
+        public static long MainOrgMailAddr { get; set; }
+
+        /// <summary>
+        /// The codes of the main organisation and its child organisations.
+        /// </summary>
+        public static List<long> MainAndChildOrgCodes { get; set; }
+
+        /// <summary>
+        /// The code of the user who logged in.
+        /// </summary>
+        public static long UserID { get; set; }
+
+        /// <summary>
+        /// The code under which the user's running tasks lock shared resources.
+        /// </summary>
+        public static long BlockUserID { get; set; }
+
+        /// <summary>
+        /// The login of the user.
+        /// </summary>
+        public static string UserLogin { get; set; }
+
+        /// <summary>
+        /// The password of the user.
+        /// </summary>
+        public static string UserPwd { get; set; }
+
+        /// <summary>
+        /// How the program runs: as its own executable or inside another program.
+        /// </summary>
+        public static PrgInteropMode InteropMode { get; set; }
+
+        /// <summary>
+        /// The name of the program, the caption of its messages.
+        /// </summary>
+        public static string PrgName { get; set; }
+
+        /// <summary>
+        /// The version of the program.
+        /// </summary>
+        public static string PrgVersion { get; set; }
+
+        /// <summary>
+        /// The version of the program as the build wrote it.
+        /// </summary>
+        public static string PrgVersionRaw { get; set; }
+
+        /// <summary>
+        /// The context of the current organisation and user.
+        /// </summary>
+        public static Ctx Ctx { get; set; }
+
+        /// <summary>
+        /// True when the program runs as the reporting client.
+        /// </summary>
+        public static bool InZvit { get; set; }
+
+        /// <summary>
+        /// True when the modern look of the main window is on.
+        /// </summary>
+        public static bool ModernView { get; set; }
+
+        /// <summary>
+        /// True when the program runs without a licence, in demonstration mode.
+        /// </summary>
+        public static bool DemoMode { get; set; }
+
+        /// <summary>
+        /// True when the user may edit the forms of reports.
+        /// </summary>
+        public static bool EditForm { get; set; }
+
+        /// <summary>
+        /// True when the designer of templates is enabled.
+        /// </summary>
+        public static bool EnableDesign { get; set; }
+
+        /// <summary>
+        /// True when the user may edit print forms.
+        /// </summary>
+        public static bool EditFastReport { get; set; }
+
+        /// <summary>
+        /// True when the program runs as the TELDANEX workplace.
+        /// </summary>
+        public static bool TELDANEXArm { get; set; }
+
+        /// <summary>
+        /// True when reports go to the main organisation instead of the authorities.
+        /// </summary>
+        public static bool SendRepsToMain { get; set; }
+
+        /// <summary>
+        /// True when receipts go to the main organisation.
+        /// </summary>
+        public static bool SendKvtToMain { get; set; }
+
+        /// <summary>
+        /// True when the organisation receives reports from its child organisations.
+        /// </summary>
+        public static bool RcvRepsFromChild { get; set; }
+
+        /// <summary>
+        /// True when the workplace is the office that takes certificate requests.
+        /// </summary>
+        public static bool IsVALRERELCertReqOffice { get; set; }
+
+        /// <summary>
+        /// True when certificates are prolonged automatically.
+        /// </summary>
+        public static bool IsVALRERELCertAutoProlong { get; set; }
+
+        /// <summary>
+        /// True when certificates may be prolonged.
+        /// </summary>
+        public static bool CertExtAvailable { get; set; }
+
+        /// <summary>
+        /// The first date the organisation works with.
+        /// </summary>
+        public static DateTime WorkDateBeg { get; set; }
+
+        /// <summary>
+        /// The year the user works with.
+        /// </summary>
+        public static int CurrentYear { get; set; }
+
+        /// <summary>
+        /// True when the signers are written into printed documents.
+        /// </summary>
+        public static bool FillSigner { get; set; }
+
+        /// <summary>
+        /// True when the signers are shown on printed documents.
+        /// </summary>
+        public static bool ShowSigner { get; set; }
+
+        /// <summary>
+        /// True when document details are printed.
+        /// </summary>
+        public static bool PrintDocRek { get; set; }
+
+        /// <summary>
+        /// True when the images of signatures are printed.
+        /// </summary>
+        public static bool PrintSignImages { get; set; }
+
+        /// <summary>
+        /// True when the images of stamps are printed.
+        /// </summary>
+        public static bool PrintStampImages { get; set; }
+
+        /// <summary>
+        /// True when sums are shown in the short currency format.
+        /// </summary>
+        public static bool UseShortCurrency { get; set; }
+
+        /// <summary>
+        /// The tax number of the director of the current organisation.
+        /// </summary>
+        public static string GetDirINN { get; set; }
+
+        /// <summary>
+        /// The tax number of the chief accountant of the current organisation.
+        /// </summary>
+        public static string GetBuhINN { get; set; }
+
+        /// <summary>
+        /// True when documents of other organisations in a merged register may not be processed.
+        /// </summary>
+        public static bool MergedRstRestrictions { get; set; }
+
+        /// <summary>
+        /// True when automatic processing takes its folders from the application configuration.
+        /// </summary>
+        public static bool UseAutoProcPathsDefinedInAppConfig { get; set; }
+
+        /// <summary>
+        /// True when the electronic digital key has the low priority.
+        /// </summary>
+        public static bool LowEDKPriority { get; set; }
+
+        /// <summary>
+        /// True when the mail is received at start.
+        /// </summary>
+        public static bool StartRcvMail { get; set; }
+
+        /// <summary>
+        /// True while mail is being received.
+        /// </summary>
+        public static bool InRcvMail { get; set; }
+
+        /// <summary>
+        /// True while mail is being received automatically.
+        /// </summary>
+        public static bool InAutoRcvMail { get; set; }
+
+        /// <summary>
+        /// Set to stop the receiving of mail.
+        /// </summary>
+        public static bool NeedStopRcvMail { get; set; }
+
+        /// <summary>
+        /// Set to stop the automatic receiving of mail.
+        /// </summary>
+        public static bool NeedStopAutoRcvMail { get; set; }
+
+        /// <summary>
+        /// True when the new rules of document exchange apply.
+        /// </summary>
+        public static bool NewDocExchangeRules { get; set; }
+
+        /// <summary>
+        /// True when the new exchange of primary documents is on.
+        /// </summary>
+        public static bool NewPDocXchg { get; set; }
+
+        /// <summary>
+        /// True when documents may be rejected in groups.
+        /// </summary>
+        public static bool AllowGrpReject { get; set; }
+
+        /// <summary>
+        /// True when certificates are checked online and signatures get time stamps.
+        /// </summary>
+        public static bool UseOCSP_TSP { get; set; }
+
+        /// <summary>
+        /// True when the government time-stamp service is used.
+        /// </summary>
+        public static bool UseGovTSP { get; set; }
+
+        /// <summary>
+        /// True when the signers of free-form documents are checked.
+        /// </summary>
+        public static bool RTFCheckSigner { get; set; }
+
+        /// <summary>
+        /// True when the signers of cash-register documents are checked.
+        /// </summary>
+        public static bool RROCheckSigner { get; set; }
+
+        /// <summary>
+        /// True when the signers of tax invoices are checked.
+        /// </summary>
+        public static bool NNCheckSigner { get; set; }
+
+        /// <summary>
+        /// True when the password of the signing key is kept.
+        /// </summary>
+        public static bool SaveSignKeyPwd { get; set; }
+
+        /// <summary>
+        /// The folder of the signing keys.
+        /// </summary>
+        public static string SkeyPath { get; set; }
+
+        /// <summary>
+        /// The address of the proxy server.
+        /// </summary>
+        public static string ProxyUrl { get; set; }
+
+        /// <summary>
+        /// The login on the proxy server.
+        /// </summary>
+        public static string ProxyLogin { get; set; }
+
+        /// <summary>
+        /// The password on the proxy server.
+        /// </summary>
+        public static string ProxyPwd { get; set; }
+
+        /// <summary>
+        /// The domain of the proxy server's user.
+        /// </summary>
+        public static string ProxyDomain { get; set; }
+
+        /// <summary>
+        /// True when the proxy login is split into domain and user.
+        /// </summary>
+        public static bool IsSplitLogin { get; set; }
+
+        /// <summary>
+        /// True when the bank statements may be used.
+        /// </summary>
+        public static bool CanUseBankStatementsFeatures { get; set; }
+
+        /// <summary>
+        /// True when special operations are used.
+        /// </summary>
+        public static bool UseSpecOP { get; set; }
+
+        /// <summary>
+        /// True when the registration limit of tax invoices is shown.
+        /// </summary>
+        public static bool ShowRegLimit { get; set; }
+
+        /// <summary>
+        /// True when child documents are shown in packages.
+        /// </summary>
+        public static bool ShowChildInPacks { get; set; }
+
+        /// <summary>
+        /// True when the journal shows the events of all users.
+        /// </summary>
+        public static bool ShowAllUsersEventsInJournal { get; set; }
+
+        /// <summary>
+        /// True when new reports are shown in the register.
+        /// </summary>
+        public static bool ShowNewRepsInRst { get; set; }
+
+        /// <summary>
+        /// True when the excise panel is shown.
+        /// </summary>
+        public static bool ShowExciseSpoiler { get; set; }
+
+        /// <summary>
+        /// True when the history of the organisation has been received.
+        /// </summary>
+        public static bool OrgHistoryDataReceived { get; set; }
+
+        /// <summary>
+        /// The address of the document-flow service.
+        /// </summary>
+        public static string SDOAddr { get; set; }
+
+        /// <summary>
+        /// The tax number in the certificate for the document-flow service.
+        /// </summary>
+        public static string SDOCertInn { get; set; }
+
+        /// <summary>
+        /// The folder the user's files are opened from and saved to.
+        /// </summary>
+        public static string MyDocuments { get; set; }
+
+        /// <summary>
+        /// The folder of backups.
+        /// </summary>
+        public static string BackupDir { get; set; }
+
+        /// <summary>
+        /// True when a backup is made on exit.
+        /// </summary>
+        public static bool NeedSaveBackup { get; set; }
+
+        /// <summary>
+        /// True when new patches are looked for on a timer.
+        /// </summary>
+        public static bool HasUpdaterTimer { get; set; }
+
+        /// <summary>
+        /// The folder of templates.
+        /// </summary>
+        public static string TmplDir { get; set; }
+
+        /// <summary>
+        /// The folder of templates under version control.
+        /// </summary>
+        public static string SVNTmplDir { get; set; }
+
+        /// <summary>
+        /// True when the program runs as the client station.
+        /// </summary>
+        public static bool IsStation { get; set; }
+
+        /// <summary>
+        /// True once the payroll subsystem is initialised.
+        /// </summary>
+        public static bool IsZrpInit { get; set; }
+
+        /// <summary>
+        /// True when refreshing of the views is delayed.
+        /// </summary>
+        public static bool DelayedRefreshing { get; set; }
+
+        /// <summary>
+        /// The number of wait windows shown.
+        /// </summary>
+        public static int WaitCount { get; set; }
+
+        /// <summary>
+        /// The interval of updates of document states.
+        /// </summary>
+        public static int DocStateUpdateInterval { get; set; }
+
+        /// <summary>
+        /// The interval of switching the route of tax invoices.
+        /// </summary>
+        public static int SwitchNaklRouteInterval { get; set; }
+
+        /// <summary>
+        /// The number of rows fetched at once in the register of tax invoices.
+        /// </summary>
+        public static int FetchRowCntRNN { get; set; }
+
+        /// <summary>
+        /// The resolution of the screen in dots per inch.
+        /// </summary>
+        public static float GrpContextRes { get; set; }
+
+        /// <summary>
+        /// The resources of the client's texts.
+        /// </summary>
+        public static ResourceManager LocalRm { get; set; }
+
+        /// <summary>
+        /// The folder of the user's local settings; created when missing.
+        /// </summary>
+        public static string GetSettingsLocalPath()
+        {
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MELVILIA", "Settings");
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// The folder where the layouts of grids are kept; created when missing.
+        /// </summary>
+        public static string GetGridLocalPath()
+        {
+            string path = Path.Combine(GetSettingsLocalPath(), "Grid");
+            Directory.CreateDirectory(path);
+            return path;
+        }
+    }
+}

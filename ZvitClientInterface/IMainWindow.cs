@@ -1,0 +1,104 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ZvitInterface;
+
+namespace ZvitClientInterface
+{
+    /// <summary>
+    /// The main window of the client as the subsystems see it: its tabs, wait and progress windows,
+    /// colours of the subsystems, status line and safe calls from other threads.
+    /// </summary>
+    public interface IMainWindow
+    {
+        /// <summary>The main window as the owner of dialogs.</summary>
+        IWin32Window Win32Window { get; }
+
+        /// <summary>The controls open in the tabs of the main window.</summary>
+        UserControl[] TabUserControls { get; }
+
+        /// <summary>The width of the main window.</summary>
+        int MainWindowWidth { get; }
+
+        /// <summary>True when a hardware key is present.</summary>
+        bool HWKeyPresent { get; }
+
+        /// <summary>The contacts of the support service, shown in error messages.</summary>
+        string SuppText { get; }
+
+        /// <summary>The phone of the support service.</summary>
+        string SuppPhone { get; }
+
+        /// <summary>True while a drop-down of the toolbar is being processed.</summary>
+        bool InProcDropDown { get; }
+
+        /// <summary>Shows or hides the zoom of the toolbar.</summary>
+        bool tbZoomVisible { get; set; }
+
+        /// <summary>The zoom, in percent, shown on the toolbar.</summary>
+        int Percent { get; set; }
+
+        // Wait and progress windows: Show* returns the window, the other calls take it back.
+        object ShowWait(string text);
+        void HideWait(object wait);
+        object ShowWaitCanceled(string text, EventHandler cancel);
+        object ShowWaitScreen();
+        object ShowWindowWait(Control owner, string text);
+        void HideWindowWait(object wait);
+        void UpdateWaitCaption(object wait, string text);
+        void UpdateWaitCaptionVisibility(object wait, bool visible);
+        void LockWait(bool locked);
+        object ShowProgress(string text, int max);
+        object ShowProgressCanceled(string text, int max, EventHandler cancel);
+        object ShowProgressCanceled(string text, int max, string format, EventHandler cancel);
+        object ShowProgressCombined(string text, string format, int max);
+        void UpdateProgress(object progress, int max, int current);
+        void UpdateProgressSub(object progress, int max, int current);
+        void HideProgress(object progress);
+        void ShowWaitCursor();
+        void HideWaitCursor();
+
+        // The status line.
+        void SetStatusText(string text);
+        void ShowStatusProgress(string text);
+        void UpdateStatusProgress(int max, int current);
+        void UpdateStatusProgress(string text, int max, int current);
+        void HideStatusProgress();
+        void SetPercentTxt(int percent);
+
+        // Tabs and views.
+        void LinkControl(UserControl control);
+        void ActivateControl(UserControl control);
+        void CloseControl(UserControl control);
+        void MergeToolbar(UserControl control);
+        UserControl GetCurTab();
+        Type CurrentTabControlType();
+        void ReloadCurrentCaption();
+        void RefreshView(bool onlyCurrent);
+        void RefreshViewSpecial(RefreshEventKind kind);
+        void LockRefreshView();
+        void UnlockRefreshView();
+        void BeginMainUpdate();
+        void EndMainUpdate();
+        int GetLeftPartWidth();
+        void SetMenuItemCaption(string name, string caption);
+
+        // Colours of the subsystems.
+        Color GetSubSysColor(SubSystems subSystem);
+        Color GetSubSysSubColor(SubSystems subSystem);
+        void ApplySubSysSubColor(SubSystems subSystem, Control control);
+        void ApplySubSysSubColor(Color color, Control control);
+
+        // Forms and messages shown safely from any thread.
+        T CreateForm<T>(params object[] args) where T : Form;
+        DialogResult SafeShowDialog(Form form);
+        void SafeDispose(Form form);
+        DialogResult SafeMsgBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defButton);
+
+        /// <summary>Loads the type from the named assembly of the client.</summary>
+        Type RetrieveType(string assemblyName, string typeName);
+
+        /// <summary>Closes the program; false when the user or a check stops it.</summary>
+        bool ExitMain(bool check);
+    }
+}
