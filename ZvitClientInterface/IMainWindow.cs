@@ -29,6 +29,9 @@ namespace ZvitClientInterface
         /// <summary>The phone of the support service.</summary>
         string SuppPhone { get; }
 
+        /// <summary>True while the date of the licence is valid.</summary>
+        bool LicDateValid { get; }
+
         /// <summary>True while a drop-down of the toolbar is being processed.</summary>
         bool InProcDropDown { get; }
 
@@ -49,9 +52,11 @@ namespace ZvitClientInterface
         void UpdateWaitCaptionVisibility(object wait, bool visible);
         void LockWait(bool locked);
         object ShowProgress(string text, int max);
+        object ShowProgress(string text, string format, int max);
         object ShowProgressCanceled(string text, int max, EventHandler cancel);
         object ShowProgressCanceled(string text, int max, string format, EventHandler cancel);
         object ShowProgressCombined(string text, string format, int max);
+        object ShowProgressCombined(string text, string format, int max, EventHandler cancel);
         void UpdateProgress(object progress, int max, int current);
         void UpdateProgressSub(object progress, int max, int current);
         void HideProgress(object progress);
@@ -65,15 +70,32 @@ namespace ZvitClientInterface
         void UpdateStatusProgress(string text, int max, int current);
         void HideStatusProgress();
         void SetPercentTxt(int percent);
+        void SetPerName(string text);
+        void SetModernText(string text);
+        void SetToolTipText(Control control, string text);
+        void ShowGlobalToolTip(string title, string text);
+        void AddSubPanelWithText(string text);
+        void ShowExportStatusPanel(string text);
+        void HideExportStatusPanel();
+        void AddCustomControlToModernBar(Control control);
+        void DeleteCustomControlFromModernBar();
 
         // Tabs and views.
         void LinkControl(UserControl control);
         void ActivateControl(UserControl control);
         void CloseControl(UserControl control);
         void MergeToolbar(UserControl control);
+        void MergeMenu(UserControl control);
+        void SafeDisableMenu(Control owner, string message);
+        void EnableSafeDisabledMenu(Control owner);
         UserControl GetCurTab();
         Type CurrentTabControlType();
         void ReloadCurrentCaption();
+        void ReloadCurrentCaptionTab();
+        bool CheckIsDocOpen(long cardCode);
+        bool CloseAllExceptMainMenu();
+        void CloseAllExceptMainMenuAndCurrent();
+        void BringMainFormToFront();
         void RefreshView(bool onlyCurrent);
         void RefreshViewSpecial(RefreshEventKind kind);
         void LockRefreshView();
@@ -84,6 +106,7 @@ namespace ZvitClientInterface
         void SetMenuItemCaption(string name, string caption);
 
         // Colours of the subsystems.
+        SubSystems CurrentSubSystem();
         Color GetSubSysColor(SubSystems subSystem);
         Color GetSubSysSubColor(SubSystems subSystem);
         void ApplySubSysSubColor(SubSystems subSystem, Control control);
@@ -94,6 +117,24 @@ namespace ZvitClientInterface
         DialogResult SafeShowDialog(Form form);
         void SafeDispose(Form form);
         DialogResult SafeMsgBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defButton);
+
+        // Events about documents, handed to every listener.
+        void AddGlobalEventListener(IGlobalEventListener listener);
+        void RemoveGlobalEventListener(IGlobalEventListener listener);
+        void InvokeGlobalEvent(GlobalEventType eventType, GlobalEventArgs eventArgs);
+
+        // Jobs of the main window that the subsystems start.
+        void CheckUnread();
+        void CheckNewPatchesOffline();
+        void RefreshCertLicInfo();
+        void UpdateLicAndView(bool refreshView);
+        void ShowCertContBanner();
+        void ShowFormInfoSendOrg();
+        void EnablePDFExportTimer();
+        void RevertAutoprocTimer();
+        void HideDefProcQuery();
+        bool IsEDRSign();
+        bool ChangeCurUser();
 
         /// <summary>Loads the type from the named assembly of the client.</summary>
         Type RetrieveType(string assemblyName, string typeName);

@@ -14,6 +14,11 @@ namespace ZvitClientInterface.Client
     public static class Globals
     {
         /// <summary>
+        /// A call that reports whether it succeeded.
+        /// </summary>
+        public delegate bool FailableMethodInvoker();
+
+        /// <summary>
         /// The main window of the client, set when it is created.
         /// </summary>
         public static IMainWindow MainWindow { get; set; }
@@ -479,6 +484,51 @@ namespace ZvitClientInterface.Client
         public static ResourceManager LocalRm { get; set; }
 
         /// <summary>
+        /// True when the logins of users are checked before processes start.
+        /// </summary>
+        public static bool СheckUsrLoginProcess { get; set; }
+
+        /// <summary>
+        /// True when the images of signatures are shown in black and white.
+        /// </summary>
+        public static bool BinarizeSignImages { get; set; }
+
+        /// <summary>
+        /// True when the reports to the health authorities may be used.
+        /// </summary>
+        public static bool CanUseMOZ { get; set; }
+
+        /// <summary>
+        /// True when the reports of the insurance offices may be used.
+        /// </summary>
+        public static bool CanUseSevOvv { get; set; }
+
+        /// <summary>
+        /// True when the banner of the discount is to be shown.
+        /// </summary>
+        public static bool NeedBanner10p { get; set; }
+
+        /// <summary>
+        /// True when the second transport of the document-flow service is used.
+        /// </summary>
+        public static bool UseSdo2 { get; set; }
+
+        /// <summary>
+        /// True when documents are sent to partners that are registered.
+        /// </summary>
+        public static bool SendPartnerIfReg { get; set; }
+
+        /// <summary>
+        /// Called to end the program.
+        /// </summary>
+        public static MethodInvoker OnTerminate { get; set; }
+
+        /// <summary>
+        /// Called when the connection to the server is lost; true when the loss was reported.
+        /// </summary>
+        public static FailableMethodInvoker OnConnectionLost { get; set; }
+
+        /// <summary>
         /// The folder of the user's local settings; created when missing.
         /// </summary>
         public static string GetSettingsLocalPath()
@@ -486,6 +536,39 @@ namespace ZvitClientInterface.Client
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MELVILIA", "Settings");
             Directory.CreateDirectory(path);
             return path;
+        }
+
+        /// <summary>
+        /// The path of the help file of that name, in the help folder beside the program.
+        /// </summary>
+        public static string RequestHelpFile(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help", name);
+        }
+
+        /// <summary>
+        /// Shows a message with the program's message box.
+        /// </summary>
+        public static DialogResult ShowMessage(string caption, string text, MessageBoxIcon icon, MessageBoxButtons buttons)
+        {
+            return MsgBox.Show(text, caption, buttons, icon);
+        }
+
+        /// <summary>
+        /// Runs long work off the window's thread while a wait window shows the text.
+        /// </summary>
+        public static void showInfoInLongProcess(Action work, string text)
+        {
+            object wait = MainWindow != null ? MainWindow.ShowWait(text) : null;
+            try
+            {
+                Utils.RunInThread(() => work());
+            }
+            finally
+            {
+                if (wait != null)
+                    MainWindow.HideWait(wait);
+            }
         }
 
         /// <summary>

@@ -1,0 +1,12 @@
+namespace ZvitClientInterface.Printing
+{
+    /// <summary>
+    /// Which pages of the range are printed.
+    /// </summary>
+    public enum PrintingPages
+    {
+        AllPages,
+        Odd,
+        Even
+    }
+}
