@@ -9,7 +9,7 @@ namespace ZvitClientInterface
     /// The main window of the client as the subsystems see it: its tabs, wait and progress windows,
     /// colours of the subsystems, status line and safe calls from other threads.
     /// </summary>
-    public interface IMainWindow
+    public partial interface IMainWindow
     {
         /// <summary>The main window as the owner of dialogs.</summary>
         IWin32Window Win32Window { get; }

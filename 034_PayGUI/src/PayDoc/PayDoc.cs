@@ -157,7 +157,7 @@ namespace PayGUI.PayDoc
             ugDocEnter.DisplayLayout.Override.ActiveRowAppearance.BackColor = col;
             ugDocEnter.DisplayLayout.Override.SelectedRowAppearance.BackColor = col;
 
-            ugDocEnter.DrawFilter = new PayLicSchet.ZvitColorSelection2(ugDocEnter);
+            ugDocEnter.DrawFilter = new ZvitClientInterface.ZvitColorSelection(ugDocEnter);
 
             pBackGround.Padding = new Padding(0, 0, 0, 0);
             pPaper.Padding = new Padding(0, 5, 0, 0);

@@ -329,7 +329,7 @@ namespace PayGUI.PayLicSchet
 			this.ugSeniority.DisplayLayout.Override.SelectedRowAppearance.BackColor = color;
 			this.ugSeniority.DisplayLayout.Bands[0].Override.ActiveRowAppearance.BackColor = color;
 			this.ugSeniority.DisplayLayout.Bands[0].Override.SelectedRowAppearance.BackColor = color;
-			ugSeniority.DrawFilter = new ZvitColorSelection2(ugSeniority);
+			ugSeniority.DrawFilter = new ZvitClientInterface.ZvitColorSelection(ugSeniority);
 
 			w.ApplySubSysSubColor((ZvitInterface.SubSystems)LicSchetSubSystem, (Control)ugCalcPaper);
 
@@ -343,19 +343,19 @@ namespace PayGUI.PayLicSchet
 			ugPilgi.DisplayLayout.Override.SelectedRowAppearance.BackColor = color;
 			ugPilgi.DisplayLayout.Bands[0].Override.ActiveRowAppearance.BackColor   = color;
 			ugPilgi.DisplayLayout.Bands[0].Override.SelectedRowAppearance.BackColor = color;
-			ugPilgi.DrawFilter = new ZvitColorSelection2(ugPilgi);
+			ugPilgi.DrawFilter = new ZvitClientInterface.ZvitColorSelection(ugPilgi);
 
 			ugExp.DisplayLayout.Override.ActiveRowAppearance.BackColor = color;
 			ugExp.DisplayLayout.Override.SelectedRowAppearance.BackColor = color;
 			ugExp.DisplayLayout.Bands[0].Override.ActiveRowAppearance.BackColor = color;
 			ugExp.DisplayLayout.Bands[0].Override.SelectedRowAppearance.BackColor = color;
-			ugExp.DrawFilter = new ZvitColorSelection2(ugExp);
+			ugExp.DrawFilter = new ZvitClientInterface.ZvitColorSelection(ugExp);
 
 			ugIndex.DisplayLayout.Override.ActiveRowAppearance.BackColor = color;
 			ugIndex.DisplayLayout.Override.SelectedRowAppearance.BackColor = color;
 			ugIndex.DisplayLayout.Bands[0].Override.ActiveRowAppearance.BackColor = color;
 			ugIndex.DisplayLayout.Bands[0].Override.SelectedRowAppearance.BackColor = color;
-			ugIndex.DrawFilter = new ZvitColorSelection2(ugIndex);
+			ugIndex.DrawFilter = new ZvitClientInterface.ZvitColorSelection(ugIndex);
 
 			tsbLeavesCoeffAdd.Click += leavesCoeffAdd_Click;
 			tsbLeavesCoeffDel.Click += leavesCoeffDel_Click;

@@ -1,4 +1,4 @@
-namespace PayGUI.PayLicSchet
+namespace ZvitClientInterface
 {
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
@@ -13,11 +13,11 @@ namespace PayGUI.PayLicSchet
     /// the control's ActiveAppearance back colour. It then defers to the filter that was installed
     /// before it.
     /// </summary>
-    public class ZvitColorSelection2 : IUIElementDrawFilter
+    public class ZvitColorSelection : IUIElementDrawFilter
     {
         private IUIElementDrawFilter _Filter;
 
-        public ZvitColorSelection2(IUltraControl control)
+        public ZvitColorSelection(IUltraControl control)
         {
             // Captures the existing filter before this one replaces it, so that it can be chained.
             this._Filter = control.DrawFilter;

@@ -2,7 +2,7 @@ using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
-namespace ZvitDocFlowGUI.Helpers
+namespace ZvitClientInterface
 {
     /// <summary>
     /// Draw filter that keeps a row's or cell's own text colour visible when it is selected or
@@ -11,6 +11,12 @@ namespace ZvitDocFlowGUI.Helpers
     public class GridSelectionDrawFilter : IUIElementDrawFilter
     {
         private Color backColor;
+
+        /// <summary>Paints selected rows and cells in the client's colour of the selected row.</summary>
+        public GridSelectionDrawFilter()
+            : this(ZvitColors.SelectedRowColor)
+        {
+        }
 
         public GridSelectionDrawFilter(Color bColor)
         {
