@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -8,11 +9,18 @@ using ZvitClientInterface.Client;
 namespace ZvitClientInterface
 {
     /// <summary>
-    /// Helpers of the client's windows: long work off the window's thread, calls back onto it, and
-    /// the reading of saved values.
+    /// Helpers of the client's windows: long work off the window's thread, calls back onto it, the
+    /// reading of saved values and the filter buttons of a view's toolbar.
     /// </summary>
-    public class Utils
+    public partial class Utils
     {
+        private const string SETK_FILTER_ENABLED = "filter-enabled";
+        private const string SETK_FILTER_CONFIG = "filter-config";
+
+        public Utils()
+        {
+        }
+
         /// <summary>
         /// Runs the work on a background thread and waits for it while the window keeps answering;
         /// an exception of the work is thrown again here, as it was.
@@ -73,6 +81,35 @@ namespace ZvitClientInterface
                 || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
                 return date;
             return null;
+        }
+
+        /// <summary>
+        /// True when the saved settings of a view say its filter row is on.
+        /// </summary>
+        public static bool CheckFilterEnabled(Dictionary<string, string> config)
+        {
+            string value;
+            bool enabled;
+            return UserConfig.GetParam(config, SETK_FILTER_ENABLED, out value) && bool.TryParse(value, out enabled) && enabled;
+        }
+
+        public static void SetFilterEnabled(Dictionary<string, string> config, bool enabled)
+        {
+            UserConfig.SetParam(config, SETK_FILTER_ENABLED, enabled);
+        }
+
+        /// <summary>
+        /// The conditions of the filter saved in the settings of a view; null when none were saved.
+        /// </summary>
+        public static string GetFilterConfigString(Dictionary<string, string> config)
+        {
+            string value;
+            return UserConfig.GetParam(config, SETK_FILTER_CONFIG, out value) ? value : null;
+        }
+
+        public static void SetFilterConfigString(Dictionary<string, string> config, string filter)
+        {
+            UserConfig.SetParam(config, SETK_FILTER_CONFIG, filter ?? String.Empty);
         }
     }
 }

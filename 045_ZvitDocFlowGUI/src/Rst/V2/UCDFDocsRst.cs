@@ -33,7 +33,6 @@ using ZvitInterface.Period;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTF;
 using ZvitInterface.RTFDoc;
-using DateUtils = ZvitClientInterface.Utils.DateUtils;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {
