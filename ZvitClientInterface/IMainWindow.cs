@@ -29,6 +29,9 @@ namespace ZvitClientInterface
         /// <summary>The phone of the support service.</summary>
         string SuppPhone { get; }
 
+        /// <summary>The licence of the workplace.</summary>
+        ZvitInterface.ExeCryptor.LicInfo LicenseInfo { get; }
+
         /// <summary>True while the date of the licence is valid.</summary>
         bool LicDateValid { get; }
 

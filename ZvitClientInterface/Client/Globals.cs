@@ -539,6 +539,21 @@ namespace ZvitClientInterface.Client
         }
 
         /// <summary>
+        /// The transport the second copies of tax invoices are sent by.
+        /// </summary>
+        public static MailAddrType AddrTypeForNaklAdd2 { get; set; }
+
+        /// <summary>
+        /// Whether the client reaches the outside through the proxy server.
+        /// </summary>
+        public static ProxyUsageVariant UseProxy { get; set; }
+
+        /// <summary>
+        /// Checks the signers of documents of the current organisation.
+        /// </summary>
+        public static SignerChecker SignerChecker { get; set; }
+
+        /// <summary>
         /// The path of the help file of that name, in the help folder beside the program.
         /// </summary>
         public static string RequestHelpFile(string name)

@@ -1,0 +1,11 @@
+namespace ZvitInterface
+{
+    /// <summary>
+    /// Whether the client reaches the outside through a proxy server.
+    /// </summary>
+    public enum ProxyUsageVariant
+    {
+        NO_PROXY,
+        USE_PROXY
+    }
+}
