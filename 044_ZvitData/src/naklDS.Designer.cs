@@ -502,3 +502,6177 @@ namespace ZvitData {
         }
     }
 }
+
+namespace ZvitData {
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
+    [global::System.Xml.Serialization.XmlRootAttribute("NaklDS")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
+    public partial class NaklDS : global::System.Data.DataSet {
+
+        private FJ1201501_MAINDataTable tableFJ1201501_MAIN;
+
+        private FJ1201501_TAB1DataTable tableFJ1201501_TAB1;
+
+        private FJ1201501_TAB2DataTable tableFJ1201501_TAB2;
+
+        private NAKL_DEFAULTSDataTable tableNAKL_DEFAULTS;
+
+        private NaklAdditionDataTable tableNaklAddition;
+
+        private NaklRstDataTable tableNaklRst;
+
+        private NAKLRSTCNTDataTable tableNAKLRSTCNT;
+
+        private global::System.Data.SchemaSerializationMode _schemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public NaklDS() {
+            this.BeginInit();
+            this.InitClass();
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            base.Relations.CollectionChanged += schemaChangedHandler;
+            this.EndInit();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected NaklDS(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                base(info, context, false) {
+            if ((this.IsBinarySerialized(info, context) == true)) {
+                this.InitVars(false);
+                global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler1 = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+                this.Tables.CollectionChanged += schemaChangedHandler1;
+                this.Relations.CollectionChanged += schemaChangedHandler1;
+                return;
+            }
+            string strSchema = ((string)(info.GetValue("XmlSchema", typeof(string))));
+            if ((this.DetermineSchemaSerializationMode(info, context) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
+                global::System.Data.DataSet ds = new global::System.Data.DataSet();
+                ds.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
+                this.AddTypedTables(ds);
+                this.DataSetName = ds.DataSetName;
+                this.Prefix = ds.Prefix;
+                this.Namespace = ds.Namespace;
+                this.Locale = ds.Locale;
+                this.CaseSensitive = ds.CaseSensitive;
+                this.EnforceConstraints = ds.EnforceConstraints;
+                this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);
+                this.InitVars();
+            }
+            else {
+                this.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
+            }
+            this.GetSerializationData(info, context);
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            this.Relations.CollectionChanged += schemaChangedHandler;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FJ1201501_MAINDataTable FJ1201501_MAIN {
+            get {
+                return this.tableFJ1201501_MAIN;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FJ1201501_TAB1DataTable FJ1201501_TAB1 {
+            get {
+                return this.tableFJ1201501_TAB1;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FJ1201501_TAB2DataTable FJ1201501_TAB2 {
+            get {
+                return this.tableFJ1201501_TAB2;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public NAKL_DEFAULTSDataTable NAKL_DEFAULTS {
+            get {
+                return this.tableNAKL_DEFAULTS;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public NaklAdditionDataTable NaklAddition {
+            get {
+                return this.tableNaklAddition;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public NaklRstDataTable NaklRst {
+            get {
+                return this.tableNaklRst;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public NAKLRSTCNTDataTable NAKLRSTCNT {
+            get {
+                return this.tableNAKLRSTCNT;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.BrowsableAttribute(true)]
+        [global::System.ComponentModel.DesignerSerializationVisibilityAttribute(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
+        public override global::System.Data.SchemaSerializationMode SchemaSerializationMode {
+            get {
+                return this._schemaSerializationMode;
+            }
+            set {
+                this._schemaSerializationMode = value;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.DesignerSerializationVisibilityAttribute(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public new global::System.Data.DataTableCollection Tables {
+            get {
+                return base.Tables;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.DesignerSerializationVisibilityAttribute(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public new global::System.Data.DataRelationCollection Relations {
+            get {
+                return base.Relations;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override void InitializeDerivedDataSet() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public override global::System.Data.DataSet Clone() {
+            NaklDS cln = ((NaklDS)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override bool ShouldSerializeTables() {
+            return false;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override bool ShouldSerializeRelations() {
+            return false;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override void ReadXmlSerializable(global::System.Xml.XmlReader reader) {
+            if ((this.DetermineSchemaSerializationMode(reader) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
+                this.Reset();
+                global::System.Data.DataSet ds = new global::System.Data.DataSet();
+                ds.ReadXml(reader);
+                this.AddTypedTables(ds);
+                this.DataSetName = ds.DataSetName;
+                this.Prefix = ds.Prefix;
+                this.Namespace = ds.Namespace;
+                this.Locale = ds.Locale;
+                this.CaseSensitive = ds.CaseSensitive;
+                this.EnforceConstraints = ds.EnforceConstraints;
+                this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);
+                this.InitVars();
+            }
+            else {
+                this.ReadXml(reader);
+                this.InitVars();
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void AddTypedTables(global::System.Data.DataSet ds) {
+            if ((ds.Tables["FJ1201501_MAIN"] != null)) {
+                base.Tables.Add(new FJ1201501_MAINDataTable(ds.Tables["FJ1201501_MAIN"]));
+            }
+            if ((ds.Tables["FJ1201501_TAB1"] != null)) {
+                base.Tables.Add(new FJ1201501_TAB1DataTable(ds.Tables["FJ1201501_TAB1"]));
+            }
+            if ((ds.Tables["FJ1201501_TAB2"] != null)) {
+                base.Tables.Add(new FJ1201501_TAB2DataTable(ds.Tables["FJ1201501_TAB2"]));
+            }
+            if ((ds.Tables["NAKL_DEFAULTS"] != null)) {
+                base.Tables.Add(new NAKL_DEFAULTSDataTable(ds.Tables["NAKL_DEFAULTS"]));
+            }
+            if ((ds.Tables["NaklAddition"] != null)) {
+                base.Tables.Add(new NaklAdditionDataTable(ds.Tables["NaklAddition"]));
+            }
+            if ((ds.Tables["NaklRst"] != null)) {
+                base.Tables.Add(new NaklRstDataTable(ds.Tables["NaklRst"]));
+            }
+            if ((ds.Tables["NAKLRSTCNT"] != null)) {
+                base.Tables.Add(new NAKLRSTCNTDataTable(ds.Tables["NAKLRSTCNT"]));
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override global::System.Xml.Schema.XmlSchema GetSchemaSerializable() {
+            global::System.IO.MemoryStream stream = new global::System.IO.MemoryStream();
+            this.WriteXmlSchema(new global::System.Xml.XmlTextWriter(stream, null));
+            stream.Position = 0;
+            return global::System.Xml.Schema.XmlSchema.Read(new global::System.Xml.XmlTextReader(stream), null);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars() {
+            this.InitVars(true);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars(bool initTable) {
+            this.tableFJ1201501_MAIN = ((FJ1201501_MAINDataTable)(base.Tables["FJ1201501_MAIN"]));
+            if ((initTable == true)) {
+                if ((this.tableFJ1201501_MAIN != null)) {
+                    this.tableFJ1201501_MAIN.InitVars();
+                }
+            }
+            this.tableFJ1201501_TAB1 = ((FJ1201501_TAB1DataTable)(base.Tables["FJ1201501_TAB1"]));
+            if ((initTable == true)) {
+                if ((this.tableFJ1201501_TAB1 != null)) {
+                    this.tableFJ1201501_TAB1.InitVars();
+                }
+            }
+            this.tableFJ1201501_TAB2 = ((FJ1201501_TAB2DataTable)(base.Tables["FJ1201501_TAB2"]));
+            if ((initTable == true)) {
+                if ((this.tableFJ1201501_TAB2 != null)) {
+                    this.tableFJ1201501_TAB2.InitVars();
+                }
+            }
+            this.tableNAKL_DEFAULTS = ((NAKL_DEFAULTSDataTable)(base.Tables["NAKL_DEFAULTS"]));
+            if ((initTable == true)) {
+                if ((this.tableNAKL_DEFAULTS != null)) {
+                    this.tableNAKL_DEFAULTS.InitVars();
+                }
+            }
+            this.tableNaklAddition = ((NaklAdditionDataTable)(base.Tables["NaklAddition"]));
+            if ((initTable == true)) {
+                if ((this.tableNaklAddition != null)) {
+                    this.tableNaklAddition.InitVars();
+                }
+            }
+            this.tableNaklRst = ((NaklRstDataTable)(base.Tables["NaklRst"]));
+            if ((initTable == true)) {
+                if ((this.tableNaklRst != null)) {
+                    this.tableNaklRst.InitVars();
+                }
+            }
+            this.tableNAKLRSTCNT = ((NAKLRSTCNTDataTable)(base.Tables["NAKLRSTCNT"]));
+            if ((initTable == true)) {
+                if ((this.tableNAKLRSTCNT != null)) {
+                    this.tableNAKLRSTCNT.InitVars();
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitClass() {
+            this.DataSetName = "NaklDS";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/NaklDS.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableFJ1201501_MAIN = new FJ1201501_MAINDataTable();
+            base.Tables.Add(this.tableFJ1201501_MAIN);
+            this.tableFJ1201501_TAB1 = new FJ1201501_TAB1DataTable();
+            base.Tables.Add(this.tableFJ1201501_TAB1);
+            this.tableFJ1201501_TAB2 = new FJ1201501_TAB2DataTable();
+            base.Tables.Add(this.tableFJ1201501_TAB2);
+            this.tableNAKL_DEFAULTS = new NAKL_DEFAULTSDataTable();
+            base.Tables.Add(this.tableNAKL_DEFAULTS);
+            this.tableNaklAddition = new NaklAdditionDataTable();
+            base.Tables.Add(this.tableNaklAddition);
+            this.tableNaklRst = new NaklRstDataTable();
+            base.Tables.Add(this.tableNaklRst);
+            this.tableNAKLRSTCNT = new NAKLRSTCNTDataTable();
+            base.Tables.Add(this.tableNAKLRSTCNT);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedDataSetSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+            NaklDS ds = new NaklDS();
+            global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+            global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+            global::System.Xml.Schema.XmlSchemaAny any = new global::System.Xml.Schema.XmlSchemaAny();
+            any.Namespace = ds.Namespace;
+            sequence.Items.Add(any);
+            type.Particle = sequence;
+            global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+            if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                xs.Add(dsSchema);
+            }
+            return type;
+        }
+
+        public delegate void FJ1201501_MAINRowChangeEventHandler(object sender, FJ1201501_MAINRowChangeEvent e);
+
+        public delegate void FJ1201501_TAB1RowChangeEventHandler(object sender, FJ1201501_TAB1RowChangeEvent e);
+
+        public delegate void FJ1201501_TAB2RowChangeEventHandler(object sender, FJ1201501_TAB2RowChangeEvent e);
+
+        public delegate void NAKL_DEFAULTSRowChangeEventHandler(object sender, NAKL_DEFAULTSRowChangeEvent e);
+
+        public delegate void NaklAdditionRowChangeEventHandler(object sender, NaklAdditionRowChangeEvent e);
+
+        public delegate void NaklRstRowChangeEventHandler(object sender, NaklRstRowChangeEvent e);
+
+        public delegate void NAKLRSTCNTRowChangeEventHandler(object sender, NAKLRSTCNTRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class FJ1201501_MAINDataTable : global::System.Data.TypedTableBase<FJ1201501_MAINRow> {
+
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnRECNO;
+
+            private global::System.Data.DataColumn columnFIRM_NAME;
+
+            private global::System.Data.DataColumn columnFIRM_INN;
+
+            private global::System.Data.DataColumn columnFIRM_SRPNDS;
+
+            private global::System.Data.DataColumn columnN1;
+
+            private global::System.Data.DataColumn columnN2;
+
+            private global::System.Data.DataColumn columnN3;
+
+            private global::System.Data.DataColumn columnA1_6;
+
+            private global::System.Data.DataColumn columnA1_7;
+
+            private global::System.Data.DataColumn columnA1_8;
+
+            private global::System.Data.DataColumn columnA1_9;
+
+            private global::System.Data.DataColumn columnA1_10;
+
+            private global::System.Data.DataColumn columnA1_11;
+
+            private global::System.Data.DataColumn columnA1_12;
+
+            private global::System.Data.DataColumn columnA1_13;
+
+            private global::System.Data.DataColumn columnA1_14;
+
+            private global::System.Data.DataColumn columnA2_7;
+
+            private global::System.Data.DataColumn columnA2_8;
+
+            private global::System.Data.DataColumn columnA2_9;
+
+            private global::System.Data.DataColumn columnA2_10;
+
+            private global::System.Data.DataColumn columnA2_11;
+
+            private global::System.Data.DataColumn columnFIRM_EDRPOU;
+
+            private global::System.Data.DataColumn columnREP_KS;
+
+            private global::System.Data.DataColumn columnFIRM_STFOND;
+
+            private global::System.Data.DataColumn columnA2_6;
+
+            private global::System.Data.DataColumn columnREP_NYEAR;
+
+            private global::System.Data.DataColumn columnFIRM_ADR;
+
+            private global::System.Data.DataColumn columnKV;
+
+            private global::System.Data.DataColumn columnMN;
+
+            private global::System.Data.DataColumn columnNUMDOC;
+
+            private global::System.Data.DataColumn columnRSTTYPE;
+
+            private global::System.Data.DataColumn columnR0G1S;
+
+            private global::System.Data.DataColumn columnR0G2S;
+
+            private global::System.Data.DataColumn columnR0G3S;
+
+            private global::System.Data.DataColumn columnR0G4;
+
+            private global::System.Data.DataColumn columnR0G5;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnN4;
+
+            private global::System.Data.DataColumn columnA3_6;
+
+            private global::System.Data.DataColumn columnA3_7;
+
+            private global::System.Data.DataColumn columnA3_8;
+
+            private global::System.Data.DataColumn columnA3_9;
+
+            private global::System.Data.DataColumn columnA3_10;
+
+            private global::System.Data.DataColumn columnA3_11;
+
+            private global::System.Data.DataColumn columnA3_12;
+
+            private global::System.Data.DataColumn columnA3_13;
+
+            private global::System.Data.DataColumn columnA3_14;
+
+            private global::System.Data.DataColumn columnA4_6;
+
+            private global::System.Data.DataColumn columnA4_7;
+
+            private global::System.Data.DataColumn columnA4_8;
+
+            private global::System.Data.DataColumn columnA4_9;
+
+            private global::System.Data.DataColumn columnA4_10;
+
+            private global::System.Data.DataColumn columnA4_11;
+
+            private global::System.Data.DataColumn columnTAB1ROWCOUNT;
+
+            private global::System.Data.DataColumn columnTAB2ROWCOUNT;
+
+            private global::System.Data.DataColumn columnHZ;
+
+            private global::System.Data.DataColumn columnHZN;
+
+            private global::System.Data.DataColumn columnHNP;
+
+            private global::System.Data.DataColumn columnREP_DATE;
+
+            private global::System.Data.DataColumn columnRUK;
+
+            private global::System.Data.DataColumn columnBUH;
+
+            private global::System.Data.DataColumn columnFIZ;
+
+            private global::System.Data.DataColumn columnFIRM_RUKINN;
+
+            private global::System.Data.DataColumn columnFIRM_BUHINN;
+
+            private global::System.Data.DataColumn columnFIRM_RUK;
+
+            private global::System.Data.DataColumn columnFIRM_BUH;
+
+            private global::System.Data.DataColumn columnA2_13;
+
+            private global::System.Data.DataColumn columnA4_13;
+
+            private global::System.Data.DataColumn columnHKV;
+
+            private global::System.Data.DataColumn columnA2_71;
+
+            private global::System.Data.DataColumn columnA2_81;
+
+            private global::System.Data.DataColumn columnA2_14;
+
+            private global::System.Data.DataColumn columnA4_71;
+
+            private global::System.Data.DataColumn columnA4_81;
+
+            private global::System.Data.DataColumn columnA4_14;
+
+            private global::System.Data.DataColumn columnA1_61;
+
+            private global::System.Data.DataColumn columnA1_71;
+
+            private global::System.Data.DataColumn columnA1_81;
+
+            private global::System.Data.DataColumn columnA1_72;
+
+            private global::System.Data.DataColumn columnA1_82;
+
+            private global::System.Data.DataColumn columnA3_61;
+
+            private global::System.Data.DataColumn columnA3_71;
+
+            private global::System.Data.DataColumn columnA3_81;
+
+            private global::System.Data.DataColumn columnA3_72;
+
+            private global::System.Data.DataColumn columnA3_82;
+
+            private global::System.Data.DataColumn columnA1_91;
+
+            private global::System.Data.DataColumn columnA1_101;
+
+            private global::System.Data.DataColumn columnA1_111;
+
+            private global::System.Data.DataColumn columnA1_121;
+
+            private global::System.Data.DataColumn columnA3_91;
+
+            private global::System.Data.DataColumn columnA3_101;
+
+            private global::System.Data.DataColumn columnA3_111;
+
+            private global::System.Data.DataColumn columnA3_121;
+
+            private global::System.Data.DataColumn columnA1_90;
+
+            private global::System.Data.DataColumn columnA1_100;
+
+            private global::System.Data.DataColumn columnA1_110;
+
+            private global::System.Data.DataColumn columnA1_120;
+
+            private global::System.Data.DataColumn columnA3_90;
+
+            private global::System.Data.DataColumn columnA3_100;
+
+            private global::System.Data.DataColumn columnA3_110;
+
+            private global::System.Data.DataColumn columnA3_120;
+
+            private global::System.Data.DataColumn columnA1_73;
+
+            private global::System.Data.DataColumn columnA1_83;
+
+            private global::System.Data.DataColumn columnA2_73;
+
+            private global::System.Data.DataColumn columnA2_83;
+
+            private global::System.Data.DataColumn columnA3_73;
+
+            private global::System.Data.DataColumn columnA3_83;
+
+            private global::System.Data.DataColumn columnA4_73;
+
+            private global::System.Data.DataColumn columnA4_83;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_MAINDataTable() {
+                this.TableName = "FJ1201501_MAIN";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FJ1201501_MAINDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected FJ1201501_MAINDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RECNOColumn {
+                get {
+                    return this.columnRECNO;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_NAMEColumn {
+                get {
+                    return this.columnFIRM_NAME;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_INNColumn {
+                get {
+                    return this.columnFIRM_INN;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_SRPNDSColumn {
+                get {
+                    return this.columnFIRM_SRPNDS;
+                }
+            }
+
+            public global::System.Data.DataColumn N1Column {
+                get {
+                    return this.columnN1;
+                }
+            }
+
+            public global::System.Data.DataColumn N2Column {
+                get {
+                    return this.columnN2;
+                }
+            }
+
+            public global::System.Data.DataColumn N3Column {
+                get {
+                    return this.columnN3;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_6Column {
+                get {
+                    return this.columnA1_6;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_7Column {
+                get {
+                    return this.columnA1_7;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_8Column {
+                get {
+                    return this.columnA1_8;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_9Column {
+                get {
+                    return this.columnA1_9;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_10Column {
+                get {
+                    return this.columnA1_10;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_11Column {
+                get {
+                    return this.columnA1_11;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_12Column {
+                get {
+                    return this.columnA1_12;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_13Column {
+                get {
+                    return this.columnA1_13;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_14Column {
+                get {
+                    return this.columnA1_14;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_7Column {
+                get {
+                    return this.columnA2_7;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_8Column {
+                get {
+                    return this.columnA2_8;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_9Column {
+                get {
+                    return this.columnA2_9;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_10Column {
+                get {
+                    return this.columnA2_10;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_11Column {
+                get {
+                    return this.columnA2_11;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_EDRPOUColumn {
+                get {
+                    return this.columnFIRM_EDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn REP_KSColumn {
+                get {
+                    return this.columnREP_KS;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_STFONDColumn {
+                get {
+                    return this.columnFIRM_STFOND;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_6Column {
+                get {
+                    return this.columnA2_6;
+                }
+            }
+
+            public global::System.Data.DataColumn REP_NYEARColumn {
+                get {
+                    return this.columnREP_NYEAR;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_ADRColumn {
+                get {
+                    return this.columnFIRM_ADR;
+                }
+            }
+
+            public global::System.Data.DataColumn KVColumn {
+                get {
+                    return this.columnKV;
+                }
+            }
+
+            public global::System.Data.DataColumn MNColumn {
+                get {
+                    return this.columnMN;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMDOCColumn {
+                get {
+                    return this.columnNUMDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn RSTTYPEColumn {
+                get {
+                    return this.columnRSTTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn R0G1SColumn {
+                get {
+                    return this.columnR0G1S;
+                }
+            }
+
+            public global::System.Data.DataColumn R0G2SColumn {
+                get {
+                    return this.columnR0G2S;
+                }
+            }
+
+            public global::System.Data.DataColumn R0G3SColumn {
+                get {
+                    return this.columnR0G3S;
+                }
+            }
+
+            public global::System.Data.DataColumn R0G4Column {
+                get {
+                    return this.columnR0G4;
+                }
+            }
+
+            public global::System.Data.DataColumn R0G5Column {
+                get {
+                    return this.columnR0G5;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn N4Column {
+                get {
+                    return this.columnN4;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_6Column {
+                get {
+                    return this.columnA3_6;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_7Column {
+                get {
+                    return this.columnA3_7;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_8Column {
+                get {
+                    return this.columnA3_8;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_9Column {
+                get {
+                    return this.columnA3_9;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_10Column {
+                get {
+                    return this.columnA3_10;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_11Column {
+                get {
+                    return this.columnA3_11;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_12Column {
+                get {
+                    return this.columnA3_12;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_13Column {
+                get {
+                    return this.columnA3_13;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_14Column {
+                get {
+                    return this.columnA3_14;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_6Column {
+                get {
+                    return this.columnA4_6;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_7Column {
+                get {
+                    return this.columnA4_7;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_8Column {
+                get {
+                    return this.columnA4_8;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_9Column {
+                get {
+                    return this.columnA4_9;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_10Column {
+                get {
+                    return this.columnA4_10;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_11Column {
+                get {
+                    return this.columnA4_11;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1ROWCOUNTColumn {
+                get {
+                    return this.columnTAB1ROWCOUNT;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2ROWCOUNTColumn {
+                get {
+                    return this.columnTAB2ROWCOUNT;
+                }
+            }
+
+            public global::System.Data.DataColumn HZColumn {
+                get {
+                    return this.columnHZ;
+                }
+            }
+
+            public global::System.Data.DataColumn HZNColumn {
+                get {
+                    return this.columnHZN;
+                }
+            }
+
+            public global::System.Data.DataColumn HNPColumn {
+                get {
+                    return this.columnHNP;
+                }
+            }
+
+            public global::System.Data.DataColumn REP_DATEColumn {
+                get {
+                    return this.columnREP_DATE;
+                }
+            }
+
+            public global::System.Data.DataColumn RUKColumn {
+                get {
+                    return this.columnRUK;
+                }
+            }
+
+            public global::System.Data.DataColumn BUHColumn {
+                get {
+                    return this.columnBUH;
+                }
+            }
+
+            public global::System.Data.DataColumn FIZColumn {
+                get {
+                    return this.columnFIZ;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_RUKINNColumn {
+                get {
+                    return this.columnFIRM_RUKINN;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_BUHINNColumn {
+                get {
+                    return this.columnFIRM_BUHINN;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_RUKColumn {
+                get {
+                    return this.columnFIRM_RUK;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_BUHColumn {
+                get {
+                    return this.columnFIRM_BUH;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_13Column {
+                get {
+                    return this.columnA2_13;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_13Column {
+                get {
+                    return this.columnA4_13;
+                }
+            }
+
+            public global::System.Data.DataColumn HKVColumn {
+                get {
+                    return this.columnHKV;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_71Column {
+                get {
+                    return this.columnA2_71;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_81Column {
+                get {
+                    return this.columnA2_81;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_14Column {
+                get {
+                    return this.columnA2_14;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_71Column {
+                get {
+                    return this.columnA4_71;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_81Column {
+                get {
+                    return this.columnA4_81;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_14Column {
+                get {
+                    return this.columnA4_14;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_61Column {
+                get {
+                    return this.columnA1_61;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_71Column {
+                get {
+                    return this.columnA1_71;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_81Column {
+                get {
+                    return this.columnA1_81;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_72Column {
+                get {
+                    return this.columnA1_72;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_82Column {
+                get {
+                    return this.columnA1_82;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_61Column {
+                get {
+                    return this.columnA3_61;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_71Column {
+                get {
+                    return this.columnA3_71;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_81Column {
+                get {
+                    return this.columnA3_81;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_72Column {
+                get {
+                    return this.columnA3_72;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_82Column {
+                get {
+                    return this.columnA3_82;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_91Column {
+                get {
+                    return this.columnA1_91;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_101Column {
+                get {
+                    return this.columnA1_101;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_111Column {
+                get {
+                    return this.columnA1_111;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_121Column {
+                get {
+                    return this.columnA1_121;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_91Column {
+                get {
+                    return this.columnA3_91;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_101Column {
+                get {
+                    return this.columnA3_101;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_111Column {
+                get {
+                    return this.columnA3_111;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_121Column {
+                get {
+                    return this.columnA3_121;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_90Column {
+                get {
+                    return this.columnA1_90;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_100Column {
+                get {
+                    return this.columnA1_100;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_110Column {
+                get {
+                    return this.columnA1_110;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_120Column {
+                get {
+                    return this.columnA1_120;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_90Column {
+                get {
+                    return this.columnA3_90;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_100Column {
+                get {
+                    return this.columnA3_100;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_110Column {
+                get {
+                    return this.columnA3_110;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_120Column {
+                get {
+                    return this.columnA3_120;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_73Column {
+                get {
+                    return this.columnA1_73;
+                }
+            }
+
+            public global::System.Data.DataColumn A1_83Column {
+                get {
+                    return this.columnA1_83;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_73Column {
+                get {
+                    return this.columnA2_73;
+                }
+            }
+
+            public global::System.Data.DataColumn A2_83Column {
+                get {
+                    return this.columnA2_83;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_73Column {
+                get {
+                    return this.columnA3_73;
+                }
+            }
+
+            public global::System.Data.DataColumn A3_83Column {
+                get {
+                    return this.columnA3_83;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_73Column {
+                get {
+                    return this.columnA4_73;
+                }
+            }
+
+            public global::System.Data.DataColumn A4_83Column {
+                get {
+                    return this.columnA4_83;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public FJ1201501_MAINRow this[int index] {
+                get {
+                    return ((FJ1201501_MAINRow)(this.Rows[index]));
+                }
+            }
+
+            public event FJ1201501_MAINRowChangeEventHandler FJ1201501_MAINRowChanging;
+
+            public event FJ1201501_MAINRowChangeEventHandler FJ1201501_MAINRowChanged;
+
+            public event FJ1201501_MAINRowChangeEventHandler FJ1201501_MAINRowDeleting;
+
+            public event FJ1201501_MAINRowChangeEventHandler FJ1201501_MAINRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddFJ1201501_MAINRow(FJ1201501_MAINRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new FJ1201501_MAINRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(FJ1201501_MAINRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FJ1201501_MAINRowChanged != null)) {
+                    this.FJ1201501_MAINRowChanged(this, new FJ1201501_MAINRowChangeEvent(((FJ1201501_MAINRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FJ1201501_MAINRowChanging != null)) {
+                    this.FJ1201501_MAINRowChanging(this, new FJ1201501_MAINRowChangeEvent(((FJ1201501_MAINRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FJ1201501_MAINRowDeleted != null)) {
+                    this.FJ1201501_MAINRowDeleted(this, new FJ1201501_MAINRowChangeEvent(((FJ1201501_MAINRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FJ1201501_MAINRowDeleting != null)) {
+                    this.FJ1201501_MAINRowDeleting(this, new FJ1201501_MAINRowChangeEvent(((FJ1201501_MAINRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveFJ1201501_MAINRow(FJ1201501_MAINRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                NaklDS ds = new NaklDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "FJ1201501_MAINDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class FJ1201501_TAB1DataTable : global::System.Data.TypedTableBase<FJ1201501_TAB1Row> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB1DataTable() {
+                this.TableName = "FJ1201501_TAB1";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FJ1201501_TAB1DataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected FJ1201501_TAB1DataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public FJ1201501_TAB1Row this[int index] {
+                get {
+                    return ((FJ1201501_TAB1Row)(this.Rows[index]));
+                }
+            }
+
+            public event FJ1201501_TAB1RowChangeEventHandler FJ1201501_TAB1RowChanging;
+
+            public event FJ1201501_TAB1RowChangeEventHandler FJ1201501_TAB1RowChanged;
+
+            public event FJ1201501_TAB1RowChangeEventHandler FJ1201501_TAB1RowDeleting;
+
+            public event FJ1201501_TAB1RowChangeEventHandler FJ1201501_TAB1RowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddFJ1201501_TAB1Row(FJ1201501_TAB1Row row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB1Row AddFJ1201501_TAB1Row() {
+                FJ1201501_TAB1Row rowFJ1201501_TAB1Row = ((FJ1201501_TAB1Row)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowFJ1201501_TAB1Row.ItemArray = columnValuesArray;
+                this.Rows.Add(rowFJ1201501_TAB1Row);
+                return rowFJ1201501_TAB1Row;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                FJ1201501_TAB1DataTable cln = ((FJ1201501_TAB1DataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new FJ1201501_TAB1DataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB1Row NewFJ1201501_TAB1Row() {
+                return ((FJ1201501_TAB1Row)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new FJ1201501_TAB1Row(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(FJ1201501_TAB1Row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FJ1201501_TAB1RowChanged != null)) {
+                    this.FJ1201501_TAB1RowChanged(this, new FJ1201501_TAB1RowChangeEvent(((FJ1201501_TAB1Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FJ1201501_TAB1RowChanging != null)) {
+                    this.FJ1201501_TAB1RowChanging(this, new FJ1201501_TAB1RowChangeEvent(((FJ1201501_TAB1Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FJ1201501_TAB1RowDeleted != null)) {
+                    this.FJ1201501_TAB1RowDeleted(this, new FJ1201501_TAB1RowChangeEvent(((FJ1201501_TAB1Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FJ1201501_TAB1RowDeleting != null)) {
+                    this.FJ1201501_TAB1RowDeleting(this, new FJ1201501_TAB1RowChangeEvent(((FJ1201501_TAB1Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveFJ1201501_TAB1Row(FJ1201501_TAB1Row row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                NaklDS ds = new NaklDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "FJ1201501_TAB1DataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class FJ1201501_TAB2DataTable : global::System.Data.TypedTableBase<FJ1201501_TAB2Row> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB2DataTable() {
+                this.TableName = "FJ1201501_TAB2";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FJ1201501_TAB2DataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected FJ1201501_TAB2DataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public FJ1201501_TAB2Row this[int index] {
+                get {
+                    return ((FJ1201501_TAB2Row)(this.Rows[index]));
+                }
+            }
+
+            public event FJ1201501_TAB2RowChangeEventHandler FJ1201501_TAB2RowChanging;
+
+            public event FJ1201501_TAB2RowChangeEventHandler FJ1201501_TAB2RowChanged;
+
+            public event FJ1201501_TAB2RowChangeEventHandler FJ1201501_TAB2RowDeleting;
+
+            public event FJ1201501_TAB2RowChangeEventHandler FJ1201501_TAB2RowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddFJ1201501_TAB2Row(FJ1201501_TAB2Row row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB2Row AddFJ1201501_TAB2Row() {
+                FJ1201501_TAB2Row rowFJ1201501_TAB2Row = ((FJ1201501_TAB2Row)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowFJ1201501_TAB2Row.ItemArray = columnValuesArray;
+                this.Rows.Add(rowFJ1201501_TAB2Row);
+                return rowFJ1201501_TAB2Row;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                FJ1201501_TAB2DataTable cln = ((FJ1201501_TAB2DataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new FJ1201501_TAB2DataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB2Row NewFJ1201501_TAB2Row() {
+                return ((FJ1201501_TAB2Row)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new FJ1201501_TAB2Row(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(FJ1201501_TAB2Row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FJ1201501_TAB2RowChanged != null)) {
+                    this.FJ1201501_TAB2RowChanged(this, new FJ1201501_TAB2RowChangeEvent(((FJ1201501_TAB2Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FJ1201501_TAB2RowChanging != null)) {
+                    this.FJ1201501_TAB2RowChanging(this, new FJ1201501_TAB2RowChangeEvent(((FJ1201501_TAB2Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FJ1201501_TAB2RowDeleted != null)) {
+                    this.FJ1201501_TAB2RowDeleted(this, new FJ1201501_TAB2RowChangeEvent(((FJ1201501_TAB2Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FJ1201501_TAB2RowDeleting != null)) {
+                    this.FJ1201501_TAB2RowDeleting(this, new FJ1201501_TAB2RowChangeEvent(((FJ1201501_TAB2Row)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveFJ1201501_TAB2Row(FJ1201501_TAB2Row row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                NaklDS ds = new NaklDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "FJ1201501_TAB2DataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class NAKL_DEFAULTSDataTable : global::System.Data.TypedTableBase<NAKL_DEFAULTSRow> {
+
+            private global::System.Data.DataColumn columnADD2_ENABLED;
+
+            private global::System.Data.DataColumn columnADD2_INN;
+
+            private global::System.Data.DataColumn columnADD2_USE_SIGNER_CHECK;
+
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnINV_ENABLED;
+
+            private global::System.Data.DataColumn columnINV_INN;
+
+            private global::System.Data.DataColumn columnINV_USE_SIGNER_CHECK;
+
+            private global::System.Data.DataColumn columnONIMPORT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKL_DEFAULTSDataTable() {
+                this.TableName = "NAKL_DEFAULTS";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NAKL_DEFAULTSDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected NAKL_DEFAULTSDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn ADD2_ENABLEDColumn {
+                get {
+                    return this.columnADD2_ENABLED;
+                }
+            }
+
+            public global::System.Data.DataColumn ADD2_INNColumn {
+                get {
+                    return this.columnADD2_INN;
+                }
+            }
+
+            public global::System.Data.DataColumn ADD2_USE_SIGNER_CHECKColumn {
+                get {
+                    return this.columnADD2_USE_SIGNER_CHECK;
+                }
+            }
+
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn INV_ENABLEDColumn {
+                get {
+                    return this.columnINV_ENABLED;
+                }
+            }
+
+            public global::System.Data.DataColumn INV_INNColumn {
+                get {
+                    return this.columnINV_INN;
+                }
+            }
+
+            public global::System.Data.DataColumn INV_USE_SIGNER_CHECKColumn {
+                get {
+                    return this.columnINV_USE_SIGNER_CHECK;
+                }
+            }
+
+            public global::System.Data.DataColumn ONIMPORTColumn {
+                get {
+                    return this.columnONIMPORT;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public NAKL_DEFAULTSRow this[int index] {
+                get {
+                    return ((NAKL_DEFAULTSRow)(this.Rows[index]));
+                }
+            }
+
+            public event NAKL_DEFAULTSRowChangeEventHandler NAKL_DEFAULTSRowChanging;
+
+            public event NAKL_DEFAULTSRowChangeEventHandler NAKL_DEFAULTSRowChanged;
+
+            public event NAKL_DEFAULTSRowChangeEventHandler NAKL_DEFAULTSRowDeleting;
+
+            public event NAKL_DEFAULTSRowChangeEventHandler NAKL_DEFAULTSRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddNAKL_DEFAULTSRow(NAKL_DEFAULTSRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKL_DEFAULTSRow AddNAKL_DEFAULTSRow(int ADD2_ENABLED, string ADD2_INN, int ADD2_USE_SIGNER_CHECK, long IDORG, int INV_ENABLED, string INV_INN, int INV_USE_SIGNER_CHECK, int ONIMPORT) {
+                NAKL_DEFAULTSRow rowNAKL_DEFAULTSRow = ((NAKL_DEFAULTSRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        ADD2_ENABLED,
+                        ADD2_INN,
+                        ADD2_USE_SIGNER_CHECK,
+                        IDORG,
+                        INV_ENABLED,
+                        INV_INN,
+                        INV_USE_SIGNER_CHECK,
+                        ONIMPORT};
+                rowNAKL_DEFAULTSRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowNAKL_DEFAULTSRow);
+                return rowNAKL_DEFAULTSRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                NAKL_DEFAULTSDataTable cln = ((NAKL_DEFAULTSDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new NAKL_DEFAULTSDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnADD2_ENABLED = base.Columns["ADD2_ENABLED"];
+                this.columnADD2_INN = base.Columns["ADD2_INN"];
+                this.columnADD2_USE_SIGNER_CHECK = base.Columns["ADD2_USE_SIGNER_CHECK"];
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnINV_ENABLED = base.Columns["INV_ENABLED"];
+                this.columnINV_INN = base.Columns["INV_INN"];
+                this.columnINV_USE_SIGNER_CHECK = base.Columns["INV_USE_SIGNER_CHECK"];
+                this.columnONIMPORT = base.Columns["ONIMPORT"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnADD2_ENABLED = new global::System.Data.DataColumn("ADD2_ENABLED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADD2_ENABLED);
+                this.columnADD2_INN = new global::System.Data.DataColumn("ADD2_INN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADD2_INN);
+                this.columnADD2_USE_SIGNER_CHECK = new global::System.Data.DataColumn("ADD2_USE_SIGNER_CHECK", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADD2_USE_SIGNER_CHECK);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnINV_ENABLED = new global::System.Data.DataColumn("INV_ENABLED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINV_ENABLED);
+                this.columnINV_INN = new global::System.Data.DataColumn("INV_INN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINV_INN);
+                this.columnINV_USE_SIGNER_CHECK = new global::System.Data.DataColumn("INV_USE_SIGNER_CHECK", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINV_USE_SIGNER_CHECK);
+                this.columnONIMPORT = new global::System.Data.DataColumn("ONIMPORT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnONIMPORT);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKL_DEFAULTSRow NewNAKL_DEFAULTSRow() {
+                return ((NAKL_DEFAULTSRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new NAKL_DEFAULTSRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(NAKL_DEFAULTSRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.NAKL_DEFAULTSRowChanged != null)) {
+                    this.NAKL_DEFAULTSRowChanged(this, new NAKL_DEFAULTSRowChangeEvent(((NAKL_DEFAULTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.NAKL_DEFAULTSRowChanging != null)) {
+                    this.NAKL_DEFAULTSRowChanging(this, new NAKL_DEFAULTSRowChangeEvent(((NAKL_DEFAULTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.NAKL_DEFAULTSRowDeleted != null)) {
+                    this.NAKL_DEFAULTSRowDeleted(this, new NAKL_DEFAULTSRowChangeEvent(((NAKL_DEFAULTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.NAKL_DEFAULTSRowDeleting != null)) {
+                    this.NAKL_DEFAULTSRowDeleting(this, new NAKL_DEFAULTSRowChangeEvent(((NAKL_DEFAULTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveNAKL_DEFAULTSRow(NAKL_DEFAULTSRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                NaklDS ds = new NaklDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "NAKL_DEFAULTSDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class NaklAdditionDataTable : global::System.Data.TypedTableBase<NaklAdditionRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklAdditionDataTable() {
+                this.TableName = "NaklAddition";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NaklAdditionDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected NaklAdditionDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public NaklAdditionRow this[int index] {
+                get {
+                    return ((NaklAdditionRow)(this.Rows[index]));
+                }
+            }
+
+            public event NaklAdditionRowChangeEventHandler NaklAdditionRowChanging;
+
+            public event NaklAdditionRowChangeEventHandler NaklAdditionRowChanged;
+
+            public event NaklAdditionRowChangeEventHandler NaklAdditionRowDeleting;
+
+            public event NaklAdditionRowChangeEventHandler NaklAdditionRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddNaklAdditionRow(NaklAdditionRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklAdditionRow AddNaklAdditionRow() {
+                NaklAdditionRow rowNaklAdditionRow = ((NaklAdditionRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowNaklAdditionRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowNaklAdditionRow);
+                return rowNaklAdditionRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                NaklAdditionDataTable cln = ((NaklAdditionDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new NaklAdditionDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklAdditionRow NewNaklAdditionRow() {
+                return ((NaklAdditionRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new NaklAdditionRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(NaklAdditionRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.NaklAdditionRowChanged != null)) {
+                    this.NaklAdditionRowChanged(this, new NaklAdditionRowChangeEvent(((NaklAdditionRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.NaklAdditionRowChanging != null)) {
+                    this.NaklAdditionRowChanging(this, new NaklAdditionRowChangeEvent(((NaklAdditionRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.NaklAdditionRowDeleted != null)) {
+                    this.NaklAdditionRowDeleted(this, new NaklAdditionRowChangeEvent(((NaklAdditionRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.NaklAdditionRowDeleting != null)) {
+                    this.NaklAdditionRowDeleting(this, new NaklAdditionRowChangeEvent(((NaklAdditionRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveNaklAdditionRow(NaklAdditionRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                NaklDS ds = new NaklDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "NaklAdditionDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class NaklRstDataTable : global::System.Data.TypedTableBase<NaklRstRow> {
+
+            private global::System.Data.DataColumn columnSENDSTT;
+
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnStatusName;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklRstDataTable() {
+                this.TableName = "NaklRst";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NaklRstDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected NaklRstDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn SENDSTTColumn {
+                get {
+                    return this.columnSENDSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn StatusNameColumn {
+                get {
+                    return this.columnStatusName;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public NaklRstRow this[int index] {
+                get {
+                    return ((NaklRstRow)(this.Rows[index]));
+                }
+            }
+
+            public event NaklRstRowChangeEventHandler NaklRstRowChanging;
+
+            public event NaklRstRowChangeEventHandler NaklRstRowChanged;
+
+            public event NaklRstRowChangeEventHandler NaklRstRowDeleting;
+
+            public event NaklRstRowChangeEventHandler NaklRstRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddNaklRstRow(NaklRstRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklRstRow AddNaklRstRow(int SENDSTT, int STATUS, string StatusName) {
+                NaklRstRow rowNaklRstRow = ((NaklRstRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        SENDSTT,
+                        STATUS,
+                        StatusName};
+                rowNaklRstRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowNaklRstRow);
+                return rowNaklRstRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                NaklRstDataTable cln = ((NaklRstDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new NaklRstDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnSENDSTT = base.Columns["SENDSTT"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnStatusName = base.Columns["StatusName"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTT);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnStatusName = new global::System.Data.DataColumn("StatusName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStatusName);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklRstRow NewNaklRstRow() {
+                return ((NaklRstRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new NaklRstRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(NaklRstRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.NaklRstRowChanged != null)) {
+                    this.NaklRstRowChanged(this, new NaklRstRowChangeEvent(((NaklRstRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.NaklRstRowChanging != null)) {
+                    this.NaklRstRowChanging(this, new NaklRstRowChangeEvent(((NaklRstRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.NaklRstRowDeleted != null)) {
+                    this.NaklRstRowDeleted(this, new NaklRstRowChangeEvent(((NaklRstRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.NaklRstRowDeleting != null)) {
+                    this.NaklRstRowDeleting(this, new NaklRstRowChangeEvent(((NaklRstRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveNaklRstRow(NaklRstRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                NaklDS ds = new NaklDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "NaklRstDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class NAKLRSTCNTDataTable : global::System.Data.TypedTableBase<NAKLRSTCNTRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKLRSTCNTDataTable() {
+                this.TableName = "NAKLRSTCNT";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NAKLRSTCNTDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected NAKLRSTCNTDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public NAKLRSTCNTRow this[int index] {
+                get {
+                    return ((NAKLRSTCNTRow)(this.Rows[index]));
+                }
+            }
+
+            public event NAKLRSTCNTRowChangeEventHandler NAKLRSTCNTRowChanging;
+
+            public event NAKLRSTCNTRowChangeEventHandler NAKLRSTCNTRowChanged;
+
+            public event NAKLRSTCNTRowChangeEventHandler NAKLRSTCNTRowDeleting;
+
+            public event NAKLRSTCNTRowChangeEventHandler NAKLRSTCNTRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddNAKLRSTCNTRow(NAKLRSTCNTRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKLRSTCNTRow AddNAKLRSTCNTRow() {
+                NAKLRSTCNTRow rowNAKLRSTCNTRow = ((NAKLRSTCNTRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowNAKLRSTCNTRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowNAKLRSTCNTRow);
+                return rowNAKLRSTCNTRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                NAKLRSTCNTDataTable cln = ((NAKLRSTCNTDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new NAKLRSTCNTDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKLRSTCNTRow NewNAKLRSTCNTRow() {
+                return ((NAKLRSTCNTRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new NAKLRSTCNTRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(NAKLRSTCNTRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.NAKLRSTCNTRowChanged != null)) {
+                    this.NAKLRSTCNTRowChanged(this, new NAKLRSTCNTRowChangeEvent(((NAKLRSTCNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.NAKLRSTCNTRowChanging != null)) {
+                    this.NAKLRSTCNTRowChanging(this, new NAKLRSTCNTRowChangeEvent(((NAKLRSTCNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.NAKLRSTCNTRowDeleted != null)) {
+                    this.NAKLRSTCNTRowDeleted(this, new NAKLRSTCNTRowChangeEvent(((NAKLRSTCNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.NAKLRSTCNTRowDeleting != null)) {
+                    this.NAKLRSTCNTRowDeleting(this, new NAKLRSTCNTRowChangeEvent(((NAKLRSTCNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveNAKLRSTCNTRow(NAKLRSTCNTRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                NaklDS ds = new NaklDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "NAKLRSTCNTDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class FJ1201501_MAINRow : global::System.Data.DataRow {
+
+            private FJ1201501_MAINDataTable tableFJ1201501_MAIN;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FJ1201501_MAINRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableFJ1201501_MAIN = ((FJ1201501_MAINDataTable)(this.Table));
+            }
+
+            public decimal CARDCODE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.CARDCODEColumn] = value;
+                }
+            }
+
+            public decimal RECNO {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.RECNOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RECNO\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.RECNOColumn] = value;
+                }
+            }
+
+            public string FIRM_NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_NAME\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_NAMEColumn] = value;
+                }
+            }
+
+            public string FIRM_INN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_INNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_INN\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_INNColumn] = value;
+                }
+            }
+
+            public string FIRM_SRPNDS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_SRPNDSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_SRPNDS\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_SRPNDSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime N1 {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_MAIN.N1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'N1\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.N1Column] = value;
+                }
+            }
+
+            public global::System.DateTime N2 {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_MAIN.N2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'N2\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.N2Column] = value;
+                }
+            }
+
+            public string N3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.N3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'N3\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.N3Column] = value;
+                }
+            }
+
+            public decimal A1_6 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_6\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_6Column] = value;
+                }
+            }
+
+            public decimal A1_7 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_7\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_7Column] = value;
+                }
+            }
+
+            public decimal A1_8 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_8\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_8Column] = value;
+                }
+            }
+
+            public decimal A1_9 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_9\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_9Column] = value;
+                }
+            }
+
+            public decimal A1_10 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_10\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_10Column] = value;
+                }
+            }
+
+            public decimal A1_11 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_11\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_11Column] = value;
+                }
+            }
+
+            public decimal A1_12 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_12\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_12Column] = value;
+                }
+            }
+
+            public decimal A1_13 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_13\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_13Column] = value;
+                }
+            }
+
+            public decimal A1_14 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_14\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_14Column] = value;
+                }
+            }
+
+            public decimal A2_7 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_7\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_7Column] = value;
+                }
+            }
+
+            public decimal A2_8 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_8\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_8Column] = value;
+                }
+            }
+
+            public decimal A2_9 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_9\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_9Column] = value;
+                }
+            }
+
+            public decimal A2_10 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_10\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_10Column] = value;
+                }
+            }
+
+            public decimal A2_11 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_11\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_11Column] = value;
+                }
+            }
+
+            public string FIRM_EDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_EDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_EDRPOU\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_EDRPOUColumn] = value;
+                }
+            }
+
+            public string REP_KS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.REP_KSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REP_KS\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.REP_KSColumn] = value;
+                }
+            }
+
+            public decimal FIRM_STFOND {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.FIRM_STFONDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_STFOND\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_STFONDColumn] = value;
+                }
+            }
+
+            public decimal A2_6 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_6\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_6Column] = value;
+                }
+            }
+
+            public decimal REP_NYEAR {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.REP_NYEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REP_NYEAR\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.REP_NYEARColumn] = value;
+                }
+            }
+
+            public string FIRM_ADR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_ADRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_ADR\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_ADRColumn] = value;
+                }
+            }
+
+            public decimal KV {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.KVColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KV\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.KVColumn] = value;
+                }
+            }
+
+            public decimal MN {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.MNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MN\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.MNColumn] = value;
+                }
+            }
+
+            public string NUMDOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.NUMDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUMDOC\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.NUMDOCColumn] = value;
+                }
+            }
+
+            public decimal RSTTYPE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.RSTTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSTTYPE\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.RSTTYPEColumn] = value;
+                }
+            }
+
+            public decimal R0G1S {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.R0G1SColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'R0G1S\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.R0G1SColumn] = value;
+                }
+            }
+
+            public decimal R0G2S {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.R0G2SColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'R0G2S\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.R0G2SColumn] = value;
+                }
+            }
+
+            public decimal R0G3S {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.R0G3SColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'R0G3S\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.R0G3SColumn] = value;
+                }
+            }
+
+            public decimal R0G4 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.R0G4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'R0G4\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.R0G4Column] = value;
+                }
+            }
+
+            public decimal R0G5 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.R0G5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'R0G5\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.R0G5Column] = value;
+                }
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFJ1201501_MAIN.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.CODEColumn] = value;
+                }
+            }
+
+            public string N4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.N4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'N4\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.N4Column] = value;
+                }
+            }
+
+            public double A3_6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_6\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_6Column] = value;
+                }
+            }
+
+            public double A3_7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_7\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_7Column] = value;
+                }
+            }
+
+            public double A3_8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_8\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_8Column] = value;
+                }
+            }
+
+            public double A3_9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_9\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_9Column] = value;
+                }
+            }
+
+            public double A3_10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_10\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_10Column] = value;
+                }
+            }
+
+            public double A3_11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_11\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_11Column] = value;
+                }
+            }
+
+            public double A3_12 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_12\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_12Column] = value;
+                }
+            }
+
+            public double A3_13 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_13\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_13Column] = value;
+                }
+            }
+
+            public double A3_14 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_14\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_14Column] = value;
+                }
+            }
+
+            public double A4_6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_6\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_6Column] = value;
+                }
+            }
+
+            public double A4_7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_7\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_7Column] = value;
+                }
+            }
+
+            public double A4_8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_8\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_8Column] = value;
+                }
+            }
+
+            public double A4_9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_9\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_9Column] = value;
+                }
+            }
+
+            public double A4_10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_10\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_10Column] = value;
+                }
+            }
+
+            public double A4_11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_11\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_11Column] = value;
+                }
+            }
+
+            public int TAB1ROWCOUNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableFJ1201501_MAIN.TAB1ROWCOUNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1ROWCOUNT\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.TAB1ROWCOUNTColumn] = value;
+                }
+            }
+
+            public int TAB2ROWCOUNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableFJ1201501_MAIN.TAB2ROWCOUNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2ROWCOUNT\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.TAB2ROWCOUNTColumn] = value;
+                }
+            }
+
+            public int HZ {
+                get {
+                    try {
+                        return ((int)(this[this.tableFJ1201501_MAIN.HZColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HZ\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.HZColumn] = value;
+                }
+            }
+
+            public int HZN {
+                get {
+                    try {
+                        return ((int)(this[this.tableFJ1201501_MAIN.HZNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HZN\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.HZNColumn] = value;
+                }
+            }
+
+            public int HNP {
+                get {
+                    try {
+                        return ((int)(this[this.tableFJ1201501_MAIN.HNPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HNP\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.HNPColumn] = value;
+                }
+            }
+
+            public global::System.DateTime REP_DATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_MAIN.REP_DATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REP_DATE\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.REP_DATEColumn] = value;
+                }
+            }
+
+            public string RUK {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.RUKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RUK\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.RUKColumn] = value;
+                }
+            }
+
+            public string BUH {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.BUHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BUH\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.BUHColumn] = value;
+                }
+            }
+
+            public string FIZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIZColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIZ\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIZColumn] = value;
+                }
+            }
+
+            public string FIRM_RUKINN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_RUKINNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_RUKINN\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_RUKINNColumn] = value;
+                }
+            }
+
+            public string FIRM_BUHINN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_BUHINNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_BUHINN\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_BUHINNColumn] = value;
+                }
+            }
+
+            public string FIRM_RUK {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_RUKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_RUK\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_RUKColumn] = value;
+                }
+            }
+
+            public string FIRM_BUH {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_MAIN.FIRM_BUHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_BUH\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.FIRM_BUHColumn] = value;
+                }
+            }
+
+            public decimal A2_13 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_13\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_13Column] = value;
+                }
+            }
+
+            public double A4_13 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_13\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_13Column] = value;
+                }
+            }
+
+            public int HKV {
+                get {
+                    try {
+                        return ((int)(this[this.tableFJ1201501_MAIN.HKVColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HKV\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.HKVColumn] = value;
+                }
+            }
+
+            public decimal A2_71 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_71Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_71\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_71Column] = value;
+                }
+            }
+
+            public decimal A2_81 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_81Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_81\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_81Column] = value;
+                }
+            }
+
+            public decimal A2_14 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_14\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_14Column] = value;
+                }
+            }
+
+            public double A4_71 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_71Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_71\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_71Column] = value;
+                }
+            }
+
+            public double A4_81 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_81Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_81\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_81Column] = value;
+                }
+            }
+
+            public double A4_14 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_14\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_14Column] = value;
+                }
+            }
+
+            public double A1_61 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A1_61Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_61\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_61Column] = value;
+                }
+            }
+
+            public decimal A1_71 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_71Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_71\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_71Column] = value;
+                }
+            }
+
+            public decimal A1_81 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_81Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_81\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_81Column] = value;
+                }
+            }
+
+            public decimal A1_72 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_72Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_72\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_72Column] = value;
+                }
+            }
+
+            public decimal A1_82 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_82Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_82\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_82Column] = value;
+                }
+            }
+
+            public double A3_61 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_61Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_61\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_61Column] = value;
+                }
+            }
+
+            public double A3_71 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_71Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_71\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_71Column] = value;
+                }
+            }
+
+            public double A3_81 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_81Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_81\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_81Column] = value;
+                }
+            }
+
+            public double A3_72 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_72Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_72\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_72Column] = value;
+                }
+            }
+
+            public double A3_82 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_82Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_82\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_82Column] = value;
+                }
+            }
+
+            public decimal A1_91 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_91Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_91\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_91Column] = value;
+                }
+            }
+
+            public decimal A1_101 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_101Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_101\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_101Column] = value;
+                }
+            }
+
+            public decimal A1_111 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_111Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_111\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_111Column] = value;
+                }
+            }
+
+            public decimal A1_121 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_121Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_121\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_121Column] = value;
+                }
+            }
+
+            public double A3_91 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_91Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_91\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_91Column] = value;
+                }
+            }
+
+            public double A3_101 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_101Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_101\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_101Column] = value;
+                }
+            }
+
+            public double A3_111 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_111Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_111\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_111Column] = value;
+                }
+            }
+
+            public double A3_121 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_121Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_121\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_121Column] = value;
+                }
+            }
+
+            public double A1_90 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A1_90Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_90\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_90Column] = value;
+                }
+            }
+
+            public double A1_100 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A1_100Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_100\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_100Column] = value;
+                }
+            }
+
+            public double A1_110 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A1_110Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_110\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_110Column] = value;
+                }
+            }
+
+            public double A1_120 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A1_120Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_120\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_120Column] = value;
+                }
+            }
+
+            public double A3_90 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_90Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_90\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_90Column] = value;
+                }
+            }
+
+            public double A3_100 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_100Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_100\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_100Column] = value;
+                }
+            }
+
+            public double A3_110 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_110Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_110\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_110Column] = value;
+                }
+            }
+
+            public double A3_120 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_120Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_120\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_120Column] = value;
+                }
+            }
+
+            public decimal A1_73 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_73Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_73\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_73Column] = value;
+                }
+            }
+
+            public decimal A1_83 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A1_83Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A1_83\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A1_83Column] = value;
+                }
+            }
+
+            public decimal A2_73 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_73Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_73\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_73Column] = value;
+                }
+            }
+
+            public decimal A2_83 {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableFJ1201501_MAIN.A2_83Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A2_83\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A2_83Column] = value;
+                }
+            }
+
+            public double A3_73 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_73Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_73\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_73Column] = value;
+                }
+            }
+
+            public double A3_83 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A3_83Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A3_83\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A3_83Column] = value;
+                }
+            }
+
+            public double A4_73 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_73Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_73\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_73Column] = value;
+                }
+            }
+
+            public double A4_83 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_MAIN.A4_83Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A4_83\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_MAIN.A4_83Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFJ1201501_MAIN.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRECNONull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.RECNOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRECNONull() {
+                this[this.tableFJ1201501_MAIN.RECNOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_NAMENull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_NAMENull() {
+                this[this.tableFJ1201501_MAIN.FIRM_NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_INNNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_INNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_INNNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_INNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_SRPNDSNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_SRPNDSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_SRPNDSNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_SRPNDSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsN1Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.N1Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetN1Null() {
+                this[this.tableFJ1201501_MAIN.N1Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsN2Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.N2Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetN2Null() {
+                this[this.tableFJ1201501_MAIN.N2Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsN3Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.N3Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetN3Null() {
+                this[this.tableFJ1201501_MAIN.N3Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_6Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_6Null() {
+                this[this.tableFJ1201501_MAIN.A1_6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_7Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_7Null() {
+                this[this.tableFJ1201501_MAIN.A1_7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_8Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_8Null() {
+                this[this.tableFJ1201501_MAIN.A1_8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_9Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_9Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_9Null() {
+                this[this.tableFJ1201501_MAIN.A1_9Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_10Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_10Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_10Null() {
+                this[this.tableFJ1201501_MAIN.A1_10Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_11Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_11Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_11Null() {
+                this[this.tableFJ1201501_MAIN.A1_11Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_12Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_12Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_12Null() {
+                this[this.tableFJ1201501_MAIN.A1_12Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_13Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_13Null() {
+                this[this.tableFJ1201501_MAIN.A1_13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_14Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_14Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_14Null() {
+                this[this.tableFJ1201501_MAIN.A1_14Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_7Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_7Null() {
+                this[this.tableFJ1201501_MAIN.A2_7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_8Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_8Null() {
+                this[this.tableFJ1201501_MAIN.A2_8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_9Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_9Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_9Null() {
+                this[this.tableFJ1201501_MAIN.A2_9Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_10Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_10Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_10Null() {
+                this[this.tableFJ1201501_MAIN.A2_10Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_11Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_11Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_11Null() {
+                this[this.tableFJ1201501_MAIN.A2_11Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_EDRPOUNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_EDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_EDRPOUNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_EDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREP_KSNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.REP_KSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREP_KSNull() {
+                this[this.tableFJ1201501_MAIN.REP_KSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_STFONDNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_STFONDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_STFONDNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_STFONDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_6Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_6Null() {
+                this[this.tableFJ1201501_MAIN.A2_6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREP_NYEARNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.REP_NYEARColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREP_NYEARNull() {
+                this[this.tableFJ1201501_MAIN.REP_NYEARColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_ADRNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_ADRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_ADRNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_ADRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKVNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.KVColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKVNull() {
+                this[this.tableFJ1201501_MAIN.KVColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMNNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.MNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMNNull() {
+                this[this.tableFJ1201501_MAIN.MNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMDOCNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.NUMDOCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMDOCNull() {
+                this[this.tableFJ1201501_MAIN.NUMDOCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSTTYPENull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.RSTTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSTTYPENull() {
+                this[this.tableFJ1201501_MAIN.RSTTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsR0G1SNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.R0G1SColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetR0G1SNull() {
+                this[this.tableFJ1201501_MAIN.R0G1SColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsR0G2SNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.R0G2SColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetR0G2SNull() {
+                this[this.tableFJ1201501_MAIN.R0G2SColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsR0G3SNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.R0G3SColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetR0G3SNull() {
+                this[this.tableFJ1201501_MAIN.R0G3SColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsR0G4Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.R0G4Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetR0G4Null() {
+                this[this.tableFJ1201501_MAIN.R0G4Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsR0G5Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.R0G5Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetR0G5Null() {
+                this[this.tableFJ1201501_MAIN.R0G5Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableFJ1201501_MAIN.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsN4Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.N4Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetN4Null() {
+                this[this.tableFJ1201501_MAIN.N4Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_6Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_6Null() {
+                this[this.tableFJ1201501_MAIN.A3_6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_7Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_7Null() {
+                this[this.tableFJ1201501_MAIN.A3_7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_8Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_8Null() {
+                this[this.tableFJ1201501_MAIN.A3_8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_9Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_9Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_9Null() {
+                this[this.tableFJ1201501_MAIN.A3_9Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_10Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_10Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_10Null() {
+                this[this.tableFJ1201501_MAIN.A3_10Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_11Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_11Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_11Null() {
+                this[this.tableFJ1201501_MAIN.A3_11Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_12Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_12Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_12Null() {
+                this[this.tableFJ1201501_MAIN.A3_12Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_13Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_13Null() {
+                this[this.tableFJ1201501_MAIN.A3_13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_14Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_14Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_14Null() {
+                this[this.tableFJ1201501_MAIN.A3_14Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_6Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_6Null() {
+                this[this.tableFJ1201501_MAIN.A4_6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_7Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_7Null() {
+                this[this.tableFJ1201501_MAIN.A4_7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_8Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_8Null() {
+                this[this.tableFJ1201501_MAIN.A4_8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_9Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_9Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_9Null() {
+                this[this.tableFJ1201501_MAIN.A4_9Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_10Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_10Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_10Null() {
+                this[this.tableFJ1201501_MAIN.A4_10Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_11Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_11Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_11Null() {
+                this[this.tableFJ1201501_MAIN.A4_11Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1ROWCOUNTNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.TAB1ROWCOUNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1ROWCOUNTNull() {
+                this[this.tableFJ1201501_MAIN.TAB1ROWCOUNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2ROWCOUNTNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.TAB2ROWCOUNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2ROWCOUNTNull() {
+                this[this.tableFJ1201501_MAIN.TAB2ROWCOUNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHZNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.HZColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHZNull() {
+                this[this.tableFJ1201501_MAIN.HZColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHZNNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.HZNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHZNNull() {
+                this[this.tableFJ1201501_MAIN.HZNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHNPNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.HNPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHNPNull() {
+                this[this.tableFJ1201501_MAIN.HNPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREP_DATENull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.REP_DATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREP_DATENull() {
+                this[this.tableFJ1201501_MAIN.REP_DATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRUKNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.RUKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRUKNull() {
+                this[this.tableFJ1201501_MAIN.RUKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBUHNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.BUHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBUHNull() {
+                this[this.tableFJ1201501_MAIN.BUHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIZNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIZColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIZNull() {
+                this[this.tableFJ1201501_MAIN.FIZColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_RUKINNNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_RUKINNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_RUKINNNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_RUKINNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_BUHINNNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_BUHINNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_BUHINNNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_BUHINNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_RUKNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_RUKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_RUKNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_RUKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_BUHNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.FIRM_BUHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_BUHNull() {
+                this[this.tableFJ1201501_MAIN.FIRM_BUHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_13Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_13Null() {
+                this[this.tableFJ1201501_MAIN.A2_13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_13Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_13Null() {
+                this[this.tableFJ1201501_MAIN.A4_13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHKVNull() {
+                return this.IsNull(this.tableFJ1201501_MAIN.HKVColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHKVNull() {
+                this[this.tableFJ1201501_MAIN.HKVColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_71Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_71Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_71Null() {
+                this[this.tableFJ1201501_MAIN.A2_71Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_81Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_81Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_81Null() {
+                this[this.tableFJ1201501_MAIN.A2_81Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_14Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_14Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_14Null() {
+                this[this.tableFJ1201501_MAIN.A2_14Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_71Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_71Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_71Null() {
+                this[this.tableFJ1201501_MAIN.A4_71Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_81Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_81Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_81Null() {
+                this[this.tableFJ1201501_MAIN.A4_81Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_14Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_14Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_14Null() {
+                this[this.tableFJ1201501_MAIN.A4_14Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_61Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_61Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_61Null() {
+                this[this.tableFJ1201501_MAIN.A1_61Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_71Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_71Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_71Null() {
+                this[this.tableFJ1201501_MAIN.A1_71Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_81Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_81Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_81Null() {
+                this[this.tableFJ1201501_MAIN.A1_81Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_72Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_72Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_72Null() {
+                this[this.tableFJ1201501_MAIN.A1_72Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_82Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_82Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_82Null() {
+                this[this.tableFJ1201501_MAIN.A1_82Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_61Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_61Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_61Null() {
+                this[this.tableFJ1201501_MAIN.A3_61Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_71Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_71Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_71Null() {
+                this[this.tableFJ1201501_MAIN.A3_71Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_81Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_81Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_81Null() {
+                this[this.tableFJ1201501_MAIN.A3_81Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_72Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_72Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_72Null() {
+                this[this.tableFJ1201501_MAIN.A3_72Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_82Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_82Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_82Null() {
+                this[this.tableFJ1201501_MAIN.A3_82Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_91Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_91Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_91Null() {
+                this[this.tableFJ1201501_MAIN.A1_91Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_101Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_101Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_101Null() {
+                this[this.tableFJ1201501_MAIN.A1_101Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_111Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_111Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_111Null() {
+                this[this.tableFJ1201501_MAIN.A1_111Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_121Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_121Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_121Null() {
+                this[this.tableFJ1201501_MAIN.A1_121Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_91Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_91Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_91Null() {
+                this[this.tableFJ1201501_MAIN.A3_91Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_101Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_101Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_101Null() {
+                this[this.tableFJ1201501_MAIN.A3_101Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_111Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_111Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_111Null() {
+                this[this.tableFJ1201501_MAIN.A3_111Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_121Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_121Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_121Null() {
+                this[this.tableFJ1201501_MAIN.A3_121Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_90Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_90Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_90Null() {
+                this[this.tableFJ1201501_MAIN.A1_90Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_100Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_100Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_100Null() {
+                this[this.tableFJ1201501_MAIN.A1_100Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_110Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_110Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_110Null() {
+                this[this.tableFJ1201501_MAIN.A1_110Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_120Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_120Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_120Null() {
+                this[this.tableFJ1201501_MAIN.A1_120Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_90Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_90Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_90Null() {
+                this[this.tableFJ1201501_MAIN.A3_90Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_100Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_100Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_100Null() {
+                this[this.tableFJ1201501_MAIN.A3_100Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_110Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_110Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_110Null() {
+                this[this.tableFJ1201501_MAIN.A3_110Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_120Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_120Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_120Null() {
+                this[this.tableFJ1201501_MAIN.A3_120Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_73Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_73Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_73Null() {
+                this[this.tableFJ1201501_MAIN.A1_73Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA1_83Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A1_83Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA1_83Null() {
+                this[this.tableFJ1201501_MAIN.A1_83Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_73Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_73Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_73Null() {
+                this[this.tableFJ1201501_MAIN.A2_73Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA2_83Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A2_83Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA2_83Null() {
+                this[this.tableFJ1201501_MAIN.A2_83Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_73Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_73Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_73Null() {
+                this[this.tableFJ1201501_MAIN.A3_73Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA3_83Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A3_83Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA3_83Null() {
+                this[this.tableFJ1201501_MAIN.A3_83Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_73Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_73Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_73Null() {
+                this[this.tableFJ1201501_MAIN.A4_73Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA4_83Null() {
+                return this.IsNull(this.tableFJ1201501_MAIN.A4_83Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA4_83Null() {
+                this[this.tableFJ1201501_MAIN.A4_83Column] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class FJ1201501_TAB1Row : global::System.Data.DataRow {
+
+            private FJ1201501_TAB1DataTable tableFJ1201501_TAB1;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FJ1201501_TAB1Row(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableFJ1201501_TAB1 = ((FJ1201501_TAB1DataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class FJ1201501_TAB2Row : global::System.Data.DataRow {
+
+            private FJ1201501_TAB2DataTable tableFJ1201501_TAB2;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FJ1201501_TAB2Row(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableFJ1201501_TAB2 = ((FJ1201501_TAB2DataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class NAKL_DEFAULTSRow : global::System.Data.DataRow {
+
+            private NAKL_DEFAULTSDataTable tableNAKL_DEFAULTS;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NAKL_DEFAULTSRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableNAKL_DEFAULTS = ((NAKL_DEFAULTSDataTable)(this.Table));
+            }
+
+            public int ADD2_ENABLED {
+                get {
+                    try {
+                        return ((int)(this[this.tableNAKL_DEFAULTS.ADD2_ENABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADD2_ENABLED\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.ADD2_ENABLEDColumn] = value;
+                }
+            }
+
+            public string ADD2_INN {
+                get {
+                    try {
+                        return ((string)(this[this.tableNAKL_DEFAULTS.ADD2_INNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADD2_INN\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.ADD2_INNColumn] = value;
+                }
+            }
+
+            public int ADD2_USE_SIGNER_CHECK {
+                get {
+                    try {
+                        return ((int)(this[this.tableNAKL_DEFAULTS.ADD2_USE_SIGNER_CHECKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADD2_USE_SIGNER_CHECK\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.ADD2_USE_SIGNER_CHECKColumn] = value;
+                }
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableNAKL_DEFAULTS.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.IDORGColumn] = value;
+                }
+            }
+
+            public int INV_ENABLED {
+                get {
+                    try {
+                        return ((int)(this[this.tableNAKL_DEFAULTS.INV_ENABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INV_ENABLED\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.INV_ENABLEDColumn] = value;
+                }
+            }
+
+            public string INV_INN {
+                get {
+                    try {
+                        return ((string)(this[this.tableNAKL_DEFAULTS.INV_INNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INV_INN\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.INV_INNColumn] = value;
+                }
+            }
+
+            public int INV_USE_SIGNER_CHECK {
+                get {
+                    try {
+                        return ((int)(this[this.tableNAKL_DEFAULTS.INV_USE_SIGNER_CHECKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INV_USE_SIGNER_CHECK\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.INV_USE_SIGNER_CHECKColumn] = value;
+                }
+            }
+
+            public int ONIMPORT {
+                get {
+                    try {
+                        return ((int)(this[this.tableNAKL_DEFAULTS.ONIMPORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ONIMPORT\' в таблице \'NAKL_DEFAULTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNAKL_DEFAULTS.ONIMPORTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADD2_ENABLEDNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.ADD2_ENABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADD2_ENABLEDNull() {
+                this[this.tableNAKL_DEFAULTS.ADD2_ENABLEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADD2_INNNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.ADD2_INNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADD2_INNNull() {
+                this[this.tableNAKL_DEFAULTS.ADD2_INNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADD2_USE_SIGNER_CHECKNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.ADD2_USE_SIGNER_CHECKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADD2_USE_SIGNER_CHECKNull() {
+                this[this.tableNAKL_DEFAULTS.ADD2_USE_SIGNER_CHECKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableNAKL_DEFAULTS.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINV_ENABLEDNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.INV_ENABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINV_ENABLEDNull() {
+                this[this.tableNAKL_DEFAULTS.INV_ENABLEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINV_INNNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.INV_INNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINV_INNNull() {
+                this[this.tableNAKL_DEFAULTS.INV_INNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINV_USE_SIGNER_CHECKNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.INV_USE_SIGNER_CHECKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINV_USE_SIGNER_CHECKNull() {
+                this[this.tableNAKL_DEFAULTS.INV_USE_SIGNER_CHECKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsONIMPORTNull() {
+                return this.IsNull(this.tableNAKL_DEFAULTS.ONIMPORTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetONIMPORTNull() {
+                this[this.tableNAKL_DEFAULTS.ONIMPORTColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class NaklAdditionRow : global::System.Data.DataRow {
+
+            private NaklAdditionDataTable tableNaklAddition;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NaklAdditionRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableNaklAddition = ((NaklAdditionDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class NaklRstRow : global::System.Data.DataRow {
+
+            private NaklRstDataTable tableNaklRst;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NaklRstRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableNaklRst = ((NaklRstDataTable)(this.Table));
+            }
+
+            public int SENDSTT {
+                get {
+                    try {
+                        return ((int)(this[this.tableNaklRst.SENDSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'NaklRst\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNaklRst.SENDSTTColumn] = value;
+                }
+            }
+
+            public int STATUS {
+                get {
+                    try {
+                        return ((int)(this[this.tableNaklRst.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'NaklRst\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNaklRst.STATUSColumn] = value;
+                }
+            }
+
+            public string StatusName {
+                get {
+                    try {
+                        return ((string)(this[this.tableNaklRst.StatusNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'StatusName\' в таблице \'NaklRst\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNaklRst.StatusNameColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNull() {
+                return this.IsNull(this.tableNaklRst.SENDSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNull() {
+                this[this.tableNaklRst.SENDSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableNaklRst.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableNaklRst.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsStatusNameNull() {
+                return this.IsNull(this.tableNaklRst.StatusNameColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetStatusNameNull() {
+                this[this.tableNaklRst.StatusNameColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class NAKLRSTCNTRow : global::System.Data.DataRow {
+
+            private NAKLRSTCNTDataTable tableNAKLRSTCNT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal NAKLRSTCNTRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableNAKLRSTCNT = ((NAKLRSTCNTDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class FJ1201501_MAINRowChangeEvent : global::System.EventArgs {
+
+            private FJ1201501_MAINRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_MAINRowChangeEvent(FJ1201501_MAINRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public FJ1201501_MAINRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class FJ1201501_TAB1RowChangeEvent : global::System.EventArgs {
+
+            private FJ1201501_TAB1Row eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB1RowChangeEvent(FJ1201501_TAB1Row row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public FJ1201501_TAB1Row Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class FJ1201501_TAB2RowChangeEvent : global::System.EventArgs {
+
+            private FJ1201501_TAB2Row eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FJ1201501_TAB2RowChangeEvent(FJ1201501_TAB2Row row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public FJ1201501_TAB2Row Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class NAKL_DEFAULTSRowChangeEvent : global::System.EventArgs {
+
+            private NAKL_DEFAULTSRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKL_DEFAULTSRowChangeEvent(NAKL_DEFAULTSRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public NAKL_DEFAULTSRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class NaklAdditionRowChangeEvent : global::System.EventArgs {
+
+            private NaklAdditionRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklAdditionRowChangeEvent(NaklAdditionRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public NaklAdditionRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class NaklRstRowChangeEvent : global::System.EventArgs {
+
+            private NaklRstRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NaklRstRowChangeEvent(NaklRstRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public NaklRstRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class NAKLRSTCNTRowChangeEvent : global::System.EventArgs {
+
+            private NAKLRSTCNTRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public NAKLRSTCNTRowChangeEvent(NAKLRSTCNTRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public NAKLRSTCNTRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,5767 @@
+namespace ZvitData {
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
+    [global::System.Xml.Serialization.XmlRootAttribute("PartnerDS")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
+    public partial class PartnerDS : global::System.Data.DataSet {
+
+        private HBPARTNER_CHECKPOINTDataTable tableHBPARTNER_CHECKPOINT;
+
+        private HBPARTNERADRDataTable tableHBPARTNERADR;
+
+        private HBPARTNERADRTELDataTable tableHBPARTNERADRTEL;
+
+        private HBPARTNERBNKDataTable tableHBPARTNERBNK;
+
+        private HBPARTNERCONTACTSEMAILDataTable tableHBPARTNERCONTACTSEMAIL;
+
+        private HBPARTNERCONTACTSDataTable tableHBPARTNERCONTACTS;
+
+        private HBPARTNERCONTACTSTELDataTable tableHBPARTNERCONTACTSTEL;
+
+        private HBPARTNERDataTable tableHBPARTNER;
+
+        private HBPARTNERGRPDataTable tableHBPARTNERGRP;
+
+        private HBPARTNERHISTORYDataTable tableHBPARTNERHISTORY;
+
+        private HBPARTNERONEDataTable tableHBPARTNERONE;
+
+        private HBPARTNEREXTDataTable tableHBPARTNEREXT;
+
+        private PARTNDFHISTDataTable tablePARTNDFHIST;
+
+        private global::System.Data.SchemaSerializationMode _schemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public PartnerDS() {
+            this.BeginInit();
+            this.InitClass();
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            base.Relations.CollectionChanged += schemaChangedHandler;
+            this.EndInit();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected PartnerDS(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                base(info, context, false) {
+            if ((this.IsBinarySerialized(info, context) == true)) {
+                this.InitVars(false);
+                global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler1 = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+                this.Tables.CollectionChanged += schemaChangedHandler1;
+                this.Relations.CollectionChanged += schemaChangedHandler1;
+                return;
+            }
+            string strSchema = ((string)(info.GetValue("XmlSchema", typeof(string))));
+            if ((this.DetermineSchemaSerializationMode(info, context) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
+                global::System.Data.DataSet ds = new global::System.Data.DataSet();
+                ds.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
+                this.AddTypedTables(ds);
+                this.DataSetName = ds.DataSetName;
+                this.Prefix = ds.Prefix;
+                this.Namespace = ds.Namespace;
+                this.Locale = ds.Locale;
+                this.CaseSensitive = ds.CaseSensitive;
+                this.EnforceConstraints = ds.EnforceConstraints;
+                this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);
+                this.InitVars();
+            }
+            else {
+                this.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
+            }
+            this.GetSerializationData(info, context);
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            this.Relations.CollectionChanged += schemaChangedHandler;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNER_CHECKPOINTDataTable HBPARTNER_CHECKPOINT {
+            get {
+                return this.tableHBPARTNER_CHECKPOINT;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERADRDataTable HBPARTNERADR {
+            get {
+                return this.tableHBPARTNERADR;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERADRTELDataTable HBPARTNERADRTEL {
+            get {
+                return this.tableHBPARTNERADRTEL;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERBNKDataTable HBPARTNERBNK {
+            get {
+                return this.tableHBPARTNERBNK;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERCONTACTSEMAILDataTable HBPARTNERCONTACTSEMAIL {
+            get {
+                return this.tableHBPARTNERCONTACTSEMAIL;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERCONTACTSDataTable HBPARTNERCONTACTS {
+            get {
+                return this.tableHBPARTNERCONTACTS;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERCONTACTSTELDataTable HBPARTNERCONTACTSTEL {
+            get {
+                return this.tableHBPARTNERCONTACTSTEL;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERDataTable HBPARTNER {
+            get {
+                return this.tableHBPARTNER;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERGRPDataTable HBPARTNERGRP {
+            get {
+                return this.tableHBPARTNERGRP;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERHISTORYDataTable HBPARTNERHISTORY {
+            get {
+                return this.tableHBPARTNERHISTORY;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNERONEDataTable HBPARTNERONE {
+            get {
+                return this.tableHBPARTNERONE;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public HBPARTNEREXTDataTable HBPARTNEREXT {
+            get {
+                return this.tableHBPARTNEREXT;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public PARTNDFHISTDataTable PARTNDFHIST {
+            get {
+                return this.tablePARTNDFHIST;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.BrowsableAttribute(true)]
+        [global::System.ComponentModel.DesignerSerializationVisibilityAttribute(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
+        public override global::System.Data.SchemaSerializationMode SchemaSerializationMode {
+            get {
+                return this._schemaSerializationMode;
+            }
+            set {
+                this._schemaSerializationMode = value;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.DesignerSerializationVisibilityAttribute(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public new global::System.Data.DataTableCollection Tables {
+            get {
+                return base.Tables;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.DesignerSerializationVisibilityAttribute(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public new global::System.Data.DataRelationCollection Relations {
+            get {
+                return base.Relations;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override void InitializeDerivedDataSet() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public override global::System.Data.DataSet Clone() {
+            PartnerDS cln = ((PartnerDS)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override bool ShouldSerializeTables() {
+            return false;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override bool ShouldSerializeRelations() {
+            return false;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override void ReadXmlSerializable(global::System.Xml.XmlReader reader) {
+            if ((this.DetermineSchemaSerializationMode(reader) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
+                this.Reset();
+                global::System.Data.DataSet ds = new global::System.Data.DataSet();
+                ds.ReadXml(reader);
+                this.AddTypedTables(ds);
+                this.DataSetName = ds.DataSetName;
+                this.Prefix = ds.Prefix;
+                this.Namespace = ds.Namespace;
+                this.Locale = ds.Locale;
+                this.CaseSensitive = ds.CaseSensitive;
+                this.EnforceConstraints = ds.EnforceConstraints;
+                this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);
+                this.InitVars();
+            }
+            else {
+                this.ReadXml(reader);
+                this.InitVars();
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void AddTypedTables(global::System.Data.DataSet ds) {
+            if ((ds.Tables["HBPARTNER_CHECKPOINT"] != null)) {
+                base.Tables.Add(new HBPARTNER_CHECKPOINTDataTable(ds.Tables["HBPARTNER_CHECKPOINT"]));
+            }
+            if ((ds.Tables["HBPARTNERADR"] != null)) {
+                base.Tables.Add(new HBPARTNERADRDataTable(ds.Tables["HBPARTNERADR"]));
+            }
+            if ((ds.Tables["HBPARTNERADRTEL"] != null)) {
+                base.Tables.Add(new HBPARTNERADRTELDataTable(ds.Tables["HBPARTNERADRTEL"]));
+            }
+            if ((ds.Tables["HBPARTNERBNK"] != null)) {
+                base.Tables.Add(new HBPARTNERBNKDataTable(ds.Tables["HBPARTNERBNK"]));
+            }
+            if ((ds.Tables["HBPARTNERCONTACTSEMAIL"] != null)) {
+                base.Tables.Add(new HBPARTNERCONTACTSEMAILDataTable(ds.Tables["HBPARTNERCONTACTSEMAIL"]));
+            }
+            if ((ds.Tables["HBPARTNERCONTACTS"] != null)) {
+                base.Tables.Add(new HBPARTNERCONTACTSDataTable(ds.Tables["HBPARTNERCONTACTS"]));
+            }
+            if ((ds.Tables["HBPARTNERCONTACTSTEL"] != null)) {
+                base.Tables.Add(new HBPARTNERCONTACTSTELDataTable(ds.Tables["HBPARTNERCONTACTSTEL"]));
+            }
+            if ((ds.Tables["HBPARTNER"] != null)) {
+                base.Tables.Add(new HBPARTNERDataTable(ds.Tables["HBPARTNER"]));
+            }
+            if ((ds.Tables["HBPARTNERGRP"] != null)) {
+                base.Tables.Add(new HBPARTNERGRPDataTable(ds.Tables["HBPARTNERGRP"]));
+            }
+            if ((ds.Tables["HBPARTNERHISTORY"] != null)) {
+                base.Tables.Add(new HBPARTNERHISTORYDataTable(ds.Tables["HBPARTNERHISTORY"]));
+            }
+            if ((ds.Tables["HBPARTNERONE"] != null)) {
+                base.Tables.Add(new HBPARTNERONEDataTable(ds.Tables["HBPARTNERONE"]));
+            }
+            if ((ds.Tables["HBPARTNEREXT"] != null)) {
+                base.Tables.Add(new HBPARTNEREXTDataTable(ds.Tables["HBPARTNEREXT"]));
+            }
+            if ((ds.Tables["PARTNDFHIST"] != null)) {
+                base.Tables.Add(new PARTNDFHISTDataTable(ds.Tables["PARTNDFHIST"]));
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected override global::System.Xml.Schema.XmlSchema GetSchemaSerializable() {
+            global::System.IO.MemoryStream stream = new global::System.IO.MemoryStream();
+            this.WriteXmlSchema(new global::System.Xml.XmlTextWriter(stream, null));
+            stream.Position = 0;
+            return global::System.Xml.Schema.XmlSchema.Read(new global::System.Xml.XmlTextReader(stream), null);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars() {
+            this.InitVars(true);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal void InitVars(bool initTable) {
+            this.tableHBPARTNER_CHECKPOINT = ((HBPARTNER_CHECKPOINTDataTable)(base.Tables["HBPARTNER_CHECKPOINT"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNER_CHECKPOINT != null)) {
+                    this.tableHBPARTNER_CHECKPOINT.InitVars();
+                }
+            }
+            this.tableHBPARTNERADR = ((HBPARTNERADRDataTable)(base.Tables["HBPARTNERADR"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERADR != null)) {
+                    this.tableHBPARTNERADR.InitVars();
+                }
+            }
+            this.tableHBPARTNERADRTEL = ((HBPARTNERADRTELDataTable)(base.Tables["HBPARTNERADRTEL"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERADRTEL != null)) {
+                    this.tableHBPARTNERADRTEL.InitVars();
+                }
+            }
+            this.tableHBPARTNERBNK = ((HBPARTNERBNKDataTable)(base.Tables["HBPARTNERBNK"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERBNK != null)) {
+                    this.tableHBPARTNERBNK.InitVars();
+                }
+            }
+            this.tableHBPARTNERCONTACTSEMAIL = ((HBPARTNERCONTACTSEMAILDataTable)(base.Tables["HBPARTNERCONTACTSEMAIL"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERCONTACTSEMAIL != null)) {
+                    this.tableHBPARTNERCONTACTSEMAIL.InitVars();
+                }
+            }
+            this.tableHBPARTNERCONTACTS = ((HBPARTNERCONTACTSDataTable)(base.Tables["HBPARTNERCONTACTS"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERCONTACTS != null)) {
+                    this.tableHBPARTNERCONTACTS.InitVars();
+                }
+            }
+            this.tableHBPARTNERCONTACTSTEL = ((HBPARTNERCONTACTSTELDataTable)(base.Tables["HBPARTNERCONTACTSTEL"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERCONTACTSTEL != null)) {
+                    this.tableHBPARTNERCONTACTSTEL.InitVars();
+                }
+            }
+            this.tableHBPARTNER = ((HBPARTNERDataTable)(base.Tables["HBPARTNER"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNER != null)) {
+                    this.tableHBPARTNER.InitVars();
+                }
+            }
+            this.tableHBPARTNERGRP = ((HBPARTNERGRPDataTable)(base.Tables["HBPARTNERGRP"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERGRP != null)) {
+                    this.tableHBPARTNERGRP.InitVars();
+                }
+            }
+            this.tableHBPARTNERHISTORY = ((HBPARTNERHISTORYDataTable)(base.Tables["HBPARTNERHISTORY"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERHISTORY != null)) {
+                    this.tableHBPARTNERHISTORY.InitVars();
+                }
+            }
+            this.tableHBPARTNERONE = ((HBPARTNERONEDataTable)(base.Tables["HBPARTNERONE"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNERONE != null)) {
+                    this.tableHBPARTNERONE.InitVars();
+                }
+            }
+            this.tableHBPARTNEREXT = ((HBPARTNEREXTDataTable)(base.Tables["HBPARTNEREXT"]));
+            if ((initTable == true)) {
+                if ((this.tableHBPARTNEREXT != null)) {
+                    this.tableHBPARTNEREXT.InitVars();
+                }
+            }
+            this.tablePARTNDFHIST = ((PARTNDFHISTDataTable)(base.Tables["PARTNDFHIST"]));
+            if ((initTable == true)) {
+                if ((this.tablePARTNDFHIST != null)) {
+                    this.tablePARTNDFHIST.InitVars();
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitClass() {
+            this.DataSetName = "PartnerDS";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/PartnerDS.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableHBPARTNER_CHECKPOINT = new HBPARTNER_CHECKPOINTDataTable();
+            base.Tables.Add(this.tableHBPARTNER_CHECKPOINT);
+            this.tableHBPARTNERADR = new HBPARTNERADRDataTable();
+            base.Tables.Add(this.tableHBPARTNERADR);
+            this.tableHBPARTNERADRTEL = new HBPARTNERADRTELDataTable();
+            base.Tables.Add(this.tableHBPARTNERADRTEL);
+            this.tableHBPARTNERBNK = new HBPARTNERBNKDataTable();
+            base.Tables.Add(this.tableHBPARTNERBNK);
+            this.tableHBPARTNERCONTACTSEMAIL = new HBPARTNERCONTACTSEMAILDataTable();
+            base.Tables.Add(this.tableHBPARTNERCONTACTSEMAIL);
+            this.tableHBPARTNERCONTACTS = new HBPARTNERCONTACTSDataTable();
+            base.Tables.Add(this.tableHBPARTNERCONTACTS);
+            this.tableHBPARTNERCONTACTSTEL = new HBPARTNERCONTACTSTELDataTable();
+            base.Tables.Add(this.tableHBPARTNERCONTACTSTEL);
+            this.tableHBPARTNER = new HBPARTNERDataTable();
+            base.Tables.Add(this.tableHBPARTNER);
+            this.tableHBPARTNERGRP = new HBPARTNERGRPDataTable();
+            base.Tables.Add(this.tableHBPARTNERGRP);
+            this.tableHBPARTNERHISTORY = new HBPARTNERHISTORYDataTable();
+            base.Tables.Add(this.tableHBPARTNERHISTORY);
+            this.tableHBPARTNERONE = new HBPARTNERONEDataTable();
+            base.Tables.Add(this.tableHBPARTNERONE);
+            this.tableHBPARTNEREXT = new HBPARTNEREXTDataTable();
+            base.Tables.Add(this.tableHBPARTNEREXT);
+            this.tablePARTNDFHIST = new PARTNDFHISTDataTable();
+            base.Tables.Add(this.tablePARTNDFHIST);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedDataSetSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+            PartnerDS ds = new PartnerDS();
+            global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+            global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+            global::System.Xml.Schema.XmlSchemaAny any = new global::System.Xml.Schema.XmlSchemaAny();
+            any.Namespace = ds.Namespace;
+            sequence.Items.Add(any);
+            type.Particle = sequence;
+            global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+            if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                xs.Add(dsSchema);
+            }
+            return type;
+        }
+
+        public delegate void HBPARTNER_CHECKPOINTRowChangeEventHandler(object sender, HBPARTNER_CHECKPOINTRowChangeEvent e);
+
+        public delegate void HBPARTNERADRRowChangeEventHandler(object sender, HBPARTNERADRRowChangeEvent e);
+
+        public delegate void HBPARTNERADRTELRowChangeEventHandler(object sender, HBPARTNERADRTELRowChangeEvent e);
+
+        public delegate void HBPARTNERBNKRowChangeEventHandler(object sender, HBPARTNERBNKRowChangeEvent e);
+
+        public delegate void HBPARTNERCONTACTSEMAILRowChangeEventHandler(object sender, HBPARTNERCONTACTSEMAILRowChangeEvent e);
+
+        public delegate void HBPARTNERCONTACTSRowChangeEventHandler(object sender, HBPARTNERCONTACTSRowChangeEvent e);
+
+        public delegate void HBPARTNERCONTACTSTELRowChangeEventHandler(object sender, HBPARTNERCONTACTSTELRowChangeEvent e);
+
+        public delegate void HBPARTNERRowChangeEventHandler(object sender, HBPARTNERRowChangeEvent e);
+
+        public delegate void HBPARTNERGRPRowChangeEventHandler(object sender, HBPARTNERGRPRowChangeEvent e);
+
+        public delegate void HBPARTNERHISTORYRowChangeEventHandler(object sender, HBPARTNERHISTORYRowChangeEvent e);
+
+        public delegate void HBPARTNERONERowChangeEventHandler(object sender, HBPARTNERONERowChangeEvent e);
+
+        public delegate void HBPARTNEREXTRowChangeEventHandler(object sender, HBPARTNEREXTRowChangeEvent e);
+
+        public delegate void PARTNDFHISTRowChangeEventHandler(object sender, PARTNDFHISTRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNER_CHECKPOINTDataTable : global::System.Data.TypedTableBase<HBPARTNER_CHECKPOINTRow> {
+
+            private global::System.Data.DataColumn columnADDRESS;
+
+            private global::System.Data.DataColumn columnCHECKDATE;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnDATEFROM;
+
+            private global::System.Data.DataColumn columnDEPT;
+
+            private global::System.Data.DataColumn columnEDRPOU;
+
+            private global::System.Data.DataColumn columnIDPARTNER;
+
+            private global::System.Data.DataColumn columnINDTAXNUM;
+
+            private global::System.Data.DataColumn columnLONGNAME;
+
+            private global::System.Data.DataColumn columnPHONENUM;
+
+            private global::System.Data.DataColumn columnSHORTNAME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNER_CHECKPOINTDataTable() {
+                this.TableName = "HBPARTNER_CHECKPOINT";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNER_CHECKPOINTDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNER_CHECKPOINTDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn ADDRESSColumn {
+                get {
+                    return this.columnADDRESS;
+                }
+            }
+
+            public global::System.Data.DataColumn CHECKDATEColumn {
+                get {
+                    return this.columnCHECKDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEFROMColumn {
+                get {
+                    return this.columnDATEFROM;
+                }
+            }
+
+            public global::System.Data.DataColumn DEPTColumn {
+                get {
+                    return this.columnDEPT;
+                }
+            }
+
+            public global::System.Data.DataColumn EDRPOUColumn {
+                get {
+                    return this.columnEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERColumn {
+                get {
+                    return this.columnIDPARTNER;
+                }
+            }
+
+            public global::System.Data.DataColumn INDTAXNUMColumn {
+                get {
+                    return this.columnINDTAXNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn LONGNAMEColumn {
+                get {
+                    return this.columnLONGNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PHONENUMColumn {
+                get {
+                    return this.columnPHONENUM;
+                }
+            }
+
+            public global::System.Data.DataColumn SHORTNAMEColumn {
+                get {
+                    return this.columnSHORTNAME;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNER_CHECKPOINTRow this[int index] {
+                get {
+                    return ((HBPARTNER_CHECKPOINTRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNER_CHECKPOINTRowChangeEventHandler HBPARTNER_CHECKPOINTRowChanging;
+
+            public event HBPARTNER_CHECKPOINTRowChangeEventHandler HBPARTNER_CHECKPOINTRowChanged;
+
+            public event HBPARTNER_CHECKPOINTRowChangeEventHandler HBPARTNER_CHECKPOINTRowDeleting;
+
+            public event HBPARTNER_CHECKPOINTRowChangeEventHandler HBPARTNER_CHECKPOINTRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNER_CHECKPOINTRow(HBPARTNER_CHECKPOINTRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNER_CHECKPOINTRow AddHBPARTNER_CHECKPOINTRow(string ADDRESS, global::System.DateTime CHECKDATE, int CODE, global::System.DateTime DATEFROM, string DEPT, string EDRPOU, long IDPARTNER, string INDTAXNUM, string LONGNAME, string PHONENUM, string SHORTNAME) {
+                HBPARTNER_CHECKPOINTRow rowHBPARTNER_CHECKPOINTRow = ((HBPARTNER_CHECKPOINTRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        ADDRESS,
+                        CHECKDATE,
+                        CODE,
+                        DATEFROM,
+                        DEPT,
+                        EDRPOU,
+                        IDPARTNER,
+                        INDTAXNUM,
+                        LONGNAME,
+                        PHONENUM,
+                        SHORTNAME};
+                rowHBPARTNER_CHECKPOINTRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNER_CHECKPOINTRow);
+                return rowHBPARTNER_CHECKPOINTRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNER_CHECKPOINTDataTable cln = ((HBPARTNER_CHECKPOINTDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNER_CHECKPOINTDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnADDRESS = base.Columns["ADDRESS"];
+                this.columnCHECKDATE = base.Columns["CHECKDATE"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnDATEFROM = base.Columns["DATEFROM"];
+                this.columnDEPT = base.Columns["DEPT"];
+                this.columnEDRPOU = base.Columns["EDRPOU"];
+                this.columnIDPARTNER = base.Columns["IDPARTNER"];
+                this.columnINDTAXNUM = base.Columns["INDTAXNUM"];
+                this.columnLONGNAME = base.Columns["LONGNAME"];
+                this.columnPHONENUM = base.Columns["PHONENUM"];
+                this.columnSHORTNAME = base.Columns["SHORTNAME"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnADDRESS = new global::System.Data.DataColumn("ADDRESS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADDRESS);
+                this.columnCHECKDATE = new global::System.Data.DataColumn("CHECKDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKDATE);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnDATEFROM = new global::System.Data.DataColumn("DATEFROM", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEFROM);
+                this.columnDEPT = new global::System.Data.DataColumn("DEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEPT);
+                this.columnEDRPOU = new global::System.Data.DataColumn("EDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEDRPOU);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNER);
+                this.columnINDTAXNUM = new global::System.Data.DataColumn("INDTAXNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINDTAXNUM);
+                this.columnLONGNAME = new global::System.Data.DataColumn("LONGNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLONGNAME);
+                this.columnPHONENUM = new global::System.Data.DataColumn("PHONENUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPHONENUM);
+                this.columnSHORTNAME = new global::System.Data.DataColumn("SHORTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSHORTNAME);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNER_CHECKPOINTRow NewHBPARTNER_CHECKPOINTRow() {
+                return ((HBPARTNER_CHECKPOINTRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNER_CHECKPOINTRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNER_CHECKPOINTRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNER_CHECKPOINTRowChanged != null)) {
+                    this.HBPARTNER_CHECKPOINTRowChanged(this, new HBPARTNER_CHECKPOINTRowChangeEvent(((HBPARTNER_CHECKPOINTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNER_CHECKPOINTRowChanging != null)) {
+                    this.HBPARTNER_CHECKPOINTRowChanging(this, new HBPARTNER_CHECKPOINTRowChangeEvent(((HBPARTNER_CHECKPOINTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNER_CHECKPOINTRowDeleted != null)) {
+                    this.HBPARTNER_CHECKPOINTRowDeleted(this, new HBPARTNER_CHECKPOINTRowChangeEvent(((HBPARTNER_CHECKPOINTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNER_CHECKPOINTRowDeleting != null)) {
+                    this.HBPARTNER_CHECKPOINTRowDeleting(this, new HBPARTNER_CHECKPOINTRowChangeEvent(((HBPARTNER_CHECKPOINTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNER_CHECKPOINTRow(HBPARTNER_CHECKPOINTRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNER_CHECKPOINTDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERADRDataTable : global::System.Data.TypedTableBase<HBPARTNERADRRow> {
+
+            private global::System.Data.DataColumn columnADDADDRESS;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnEMAIL;
+
+            private global::System.Data.DataColumn columnIDPARTNER;
+
+            private global::System.Data.DataColumn columnJUR;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRDataTable() {
+                this.TableName = "HBPARTNERADR";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERADRDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERADRDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn ADDADDRESSColumn {
+                get {
+                    return this.columnADDADDRESS;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn EMAILColumn {
+                get {
+                    return this.columnEMAIL;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERColumn {
+                get {
+                    return this.columnIDPARTNER;
+                }
+            }
+
+            public global::System.Data.DataColumn JURColumn {
+                get {
+                    return this.columnJUR;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERADRRow this[int index] {
+                get {
+                    return ((HBPARTNERADRRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERADRRowChangeEventHandler HBPARTNERADRRowChanging;
+
+            public event HBPARTNERADRRowChangeEventHandler HBPARTNERADRRowChanged;
+
+            public event HBPARTNERADRRowChangeEventHandler HBPARTNERADRRowDeleting;
+
+            public event HBPARTNERADRRowChangeEventHandler HBPARTNERADRRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERADRRow(HBPARTNERADRRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, long IDPARTNER, int JUR) {
+                HBPARTNERADRRow rowHBPARTNERADRRow = ((HBPARTNERADRRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        ADDADDRESS,
+                        CODE,
+                        EMAIL,
+                        IDPARTNER,
+                        JUR};
+                rowHBPARTNERADRRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERADRRow);
+                return rowHBPARTNERADRRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERADRDataTable cln = ((HBPARTNERADRDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERADRDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnADDADDRESS = base.Columns["ADDADDRESS"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnEMAIL = base.Columns["EMAIL"];
+                this.columnIDPARTNER = base.Columns["IDPARTNER"];
+                this.columnJUR = base.Columns["JUR"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnADDADDRESS = new global::System.Data.DataColumn("ADDADDRESS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADDADDRESS);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEMAIL);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNER);
+                this.columnJUR = new global::System.Data.DataColumn("JUR", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnJUR);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRRow NewHBPARTNERADRRow() {
+                return ((HBPARTNERADRRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERADRRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERADRRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERADRRowChanged != null)) {
+                    this.HBPARTNERADRRowChanged(this, new HBPARTNERADRRowChangeEvent(((HBPARTNERADRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERADRRowChanging != null)) {
+                    this.HBPARTNERADRRowChanging(this, new HBPARTNERADRRowChangeEvent(((HBPARTNERADRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERADRRowDeleted != null)) {
+                    this.HBPARTNERADRRowDeleted(this, new HBPARTNERADRRowChangeEvent(((HBPARTNERADRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERADRRowDeleting != null)) {
+                    this.HBPARTNERADRRowDeleting(this, new HBPARTNERADRRowChangeEvent(((HBPARTNERADRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERADRRow(HBPARTNERADRRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERADRDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERADRTELDataTable : global::System.Data.TypedTableBase<HBPARTNERADRTELRow> {
+
+            private global::System.Data.DataColumn columnPARTNERADR;
+
+            private global::System.Data.DataColumn columnTELNUM;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRTELDataTable() {
+                this.TableName = "HBPARTNERADRTEL";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERADRTELDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERADRTELDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn PARTNERADRColumn {
+                get {
+                    return this.columnPARTNERADR;
+                }
+            }
+
+            public global::System.Data.DataColumn TELNUMColumn {
+                get {
+                    return this.columnTELNUM;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERADRTELRow this[int index] {
+                get {
+                    return ((HBPARTNERADRTELRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERADRTELRowChangeEventHandler HBPARTNERADRTELRowChanging;
+
+            public event HBPARTNERADRTELRowChangeEventHandler HBPARTNERADRTELRowChanged;
+
+            public event HBPARTNERADRTELRowChangeEventHandler HBPARTNERADRTELRowDeleting;
+
+            public event HBPARTNERADRTELRowChangeEventHandler HBPARTNERADRTELRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERADRTELRow(HBPARTNERADRTELRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRTELRow AddHBPARTNERADRTELRow(string PARTNERADR, string TELNUM) {
+                HBPARTNERADRTELRow rowHBPARTNERADRTELRow = ((HBPARTNERADRTELRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        PARTNERADR,
+                        TELNUM};
+                rowHBPARTNERADRTELRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERADRTELRow);
+                return rowHBPARTNERADRTELRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERADRTELDataTable cln = ((HBPARTNERADRTELDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERADRTELDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnPARTNERADR = base.Columns["PARTNERADR"];
+                this.columnTELNUM = base.Columns["TELNUM"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnPARTNERADR = new global::System.Data.DataColumn("PARTNERADR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTNERADR);
+                this.columnTELNUM = new global::System.Data.DataColumn("TELNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTELNUM);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRTELRow NewHBPARTNERADRTELRow() {
+                return ((HBPARTNERADRTELRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERADRTELRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERADRTELRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERADRTELRowChanged != null)) {
+                    this.HBPARTNERADRTELRowChanged(this, new HBPARTNERADRTELRowChangeEvent(((HBPARTNERADRTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERADRTELRowChanging != null)) {
+                    this.HBPARTNERADRTELRowChanging(this, new HBPARTNERADRTELRowChangeEvent(((HBPARTNERADRTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERADRTELRowDeleted != null)) {
+                    this.HBPARTNERADRTELRowDeleted(this, new HBPARTNERADRTELRowChangeEvent(((HBPARTNERADRTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERADRTELRowDeleting != null)) {
+                    this.HBPARTNERADRTELRowDeleting(this, new HBPARTNERADRTELRowChangeEvent(((HBPARTNERADRTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERADRTELRow(HBPARTNERADRTELRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERADRTELDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERBNKDataTable : global::System.Data.TypedTableBase<HBPARTNERBNKRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERBNKDataTable() {
+                this.TableName = "HBPARTNERBNK";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERBNKDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERBNKDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERBNKRow this[int index] {
+                get {
+                    return ((HBPARTNERBNKRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERBNKRowChangeEventHandler HBPARTNERBNKRowChanging;
+
+            public event HBPARTNERBNKRowChangeEventHandler HBPARTNERBNKRowChanged;
+
+            public event HBPARTNERBNKRowChangeEventHandler HBPARTNERBNKRowDeleting;
+
+            public event HBPARTNERBNKRowChangeEventHandler HBPARTNERBNKRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERBNKRow(HBPARTNERBNKRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERBNKRow AddHBPARTNERBNKRow() {
+                HBPARTNERBNKRow rowHBPARTNERBNKRow = ((HBPARTNERBNKRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowHBPARTNERBNKRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERBNKRow);
+                return rowHBPARTNERBNKRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERBNKDataTable cln = ((HBPARTNERBNKDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERBNKDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERBNKRow NewHBPARTNERBNKRow() {
+                return ((HBPARTNERBNKRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERBNKRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERBNKRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERBNKRowChanged != null)) {
+                    this.HBPARTNERBNKRowChanged(this, new HBPARTNERBNKRowChangeEvent(((HBPARTNERBNKRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERBNKRowChanging != null)) {
+                    this.HBPARTNERBNKRowChanging(this, new HBPARTNERBNKRowChangeEvent(((HBPARTNERBNKRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERBNKRowDeleted != null)) {
+                    this.HBPARTNERBNKRowDeleted(this, new HBPARTNERBNKRowChangeEvent(((HBPARTNERBNKRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERBNKRowDeleting != null)) {
+                    this.HBPARTNERBNKRowDeleting(this, new HBPARTNERBNKRowChangeEvent(((HBPARTNERBNKRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERBNKRow(HBPARTNERBNKRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERBNKDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERCONTACTSEMAILDataTable : global::System.Data.TypedTableBase<HBPARTNERCONTACTSEMAILRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnEMAIL;
+
+            private global::System.Data.DataColumn columnPARTNERCONTACT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSEMAILDataTable() {
+                this.TableName = "HBPARTNERCONTACTSEMAIL";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERCONTACTSEMAILDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERCONTACTSEMAILDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn EMAILColumn {
+                get {
+                    return this.columnEMAIL;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTNERCONTACTColumn {
+                get {
+                    return this.columnPARTNERCONTACT;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERCONTACTSEMAILRow this[int index] {
+                get {
+                    return ((HBPARTNERCONTACTSEMAILRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERCONTACTSEMAILRowChangeEventHandler HBPARTNERCONTACTSEMAILRowChanging;
+
+            public event HBPARTNERCONTACTSEMAILRowChangeEventHandler HBPARTNERCONTACTSEMAILRowChanged;
+
+            public event HBPARTNERCONTACTSEMAILRowChangeEventHandler HBPARTNERCONTACTSEMAILRowDeleting;
+
+            public event HBPARTNERCONTACTSEMAILRowChangeEventHandler HBPARTNERCONTACTSEMAILRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERCONTACTSEMAILRow(HBPARTNERCONTACTSEMAILRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSEMAILRow AddHBPARTNERCONTACTSEMAILRow(long CODE, string EMAIL, long PARTNERCONTACT) {
+                HBPARTNERCONTACTSEMAILRow rowHBPARTNERCONTACTSEMAILRow = ((HBPARTNERCONTACTSEMAILRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        EMAIL,
+                        PARTNERCONTACT};
+                rowHBPARTNERCONTACTSEMAILRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERCONTACTSEMAILRow);
+                return rowHBPARTNERCONTACTSEMAILRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERCONTACTSEMAILDataTable cln = ((HBPARTNERCONTACTSEMAILDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERCONTACTSEMAILDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnEMAIL = base.Columns["EMAIL"];
+                this.columnPARTNERCONTACT = base.Columns["PARTNERCONTACT"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEMAIL);
+                this.columnPARTNERCONTACT = new global::System.Data.DataColumn("PARTNERCONTACT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTNERCONTACT);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSEMAILRow NewHBPARTNERCONTACTSEMAILRow() {
+                return ((HBPARTNERCONTACTSEMAILRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERCONTACTSEMAILRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERCONTACTSEMAILRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERCONTACTSEMAILRowChanged != null)) {
+                    this.HBPARTNERCONTACTSEMAILRowChanged(this, new HBPARTNERCONTACTSEMAILRowChangeEvent(((HBPARTNERCONTACTSEMAILRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERCONTACTSEMAILRowChanging != null)) {
+                    this.HBPARTNERCONTACTSEMAILRowChanging(this, new HBPARTNERCONTACTSEMAILRowChangeEvent(((HBPARTNERCONTACTSEMAILRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERCONTACTSEMAILRowDeleted != null)) {
+                    this.HBPARTNERCONTACTSEMAILRowDeleted(this, new HBPARTNERCONTACTSEMAILRowChangeEvent(((HBPARTNERCONTACTSEMAILRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERCONTACTSEMAILRowDeleting != null)) {
+                    this.HBPARTNERCONTACTSEMAILRowDeleting(this, new HBPARTNERCONTACTSEMAILRowChangeEvent(((HBPARTNERCONTACTSEMAILRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERCONTACTSEMAILRow(HBPARTNERCONTACTSEMAILRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERCONTACTSEMAILDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERCONTACTSDataTable : global::System.Data.TypedTableBase<HBPARTNERCONTACTSRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnIDPARTNER;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSDataTable() {
+                this.TableName = "HBPARTNERCONTACTS";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERCONTACTSDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERCONTACTSDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERColumn {
+                get {
+                    return this.columnIDPARTNER;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERCONTACTSRow this[int index] {
+                get {
+                    return ((HBPARTNERCONTACTSRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERCONTACTSRowChangeEventHandler HBPARTNERCONTACTSRowChanging;
+
+            public event HBPARTNERCONTACTSRowChangeEventHandler HBPARTNERCONTACTSRowChanged;
+
+            public event HBPARTNERCONTACTSRowChangeEventHandler HBPARTNERCONTACTSRowDeleting;
+
+            public event HBPARTNERCONTACTSRowChangeEventHandler HBPARTNERCONTACTSRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERCONTACTSRow(HBPARTNERCONTACTSRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSRow AddHBPARTNERCONTACTSRow(long CODE, long IDPARTNER, string NAME) {
+                HBPARTNERCONTACTSRow rowHBPARTNERCONTACTSRow = ((HBPARTNERCONTACTSRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        IDPARTNER,
+                        NAME};
+                rowHBPARTNERCONTACTSRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERCONTACTSRow);
+                return rowHBPARTNERCONTACTSRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERCONTACTSDataTable cln = ((HBPARTNERCONTACTSDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERCONTACTSDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnIDPARTNER = base.Columns["IDPARTNER"];
+                this.columnNAME = base.Columns["NAME"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNER);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSRow NewHBPARTNERCONTACTSRow() {
+                return ((HBPARTNERCONTACTSRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERCONTACTSRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERCONTACTSRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERCONTACTSRowChanged != null)) {
+                    this.HBPARTNERCONTACTSRowChanged(this, new HBPARTNERCONTACTSRowChangeEvent(((HBPARTNERCONTACTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERCONTACTSRowChanging != null)) {
+                    this.HBPARTNERCONTACTSRowChanging(this, new HBPARTNERCONTACTSRowChangeEvent(((HBPARTNERCONTACTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERCONTACTSRowDeleted != null)) {
+                    this.HBPARTNERCONTACTSRowDeleted(this, new HBPARTNERCONTACTSRowChangeEvent(((HBPARTNERCONTACTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERCONTACTSRowDeleting != null)) {
+                    this.HBPARTNERCONTACTSRowDeleting(this, new HBPARTNERCONTACTSRowChangeEvent(((HBPARTNERCONTACTSRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERCONTACTSRow(HBPARTNERCONTACTSRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERCONTACTSDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERCONTACTSTELDataTable : global::System.Data.TypedTableBase<HBPARTNERCONTACTSTELRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnPARTNERCONTACT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSTELDataTable() {
+                this.TableName = "HBPARTNERCONTACTSTEL";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERCONTACTSTELDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERCONTACTSTELDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTNERCONTACTColumn {
+                get {
+                    return this.columnPARTNERCONTACT;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERCONTACTSTELRow this[int index] {
+                get {
+                    return ((HBPARTNERCONTACTSTELRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERCONTACTSTELRowChangeEventHandler HBPARTNERCONTACTSTELRowChanging;
+
+            public event HBPARTNERCONTACTSTELRowChangeEventHandler HBPARTNERCONTACTSTELRowChanged;
+
+            public event HBPARTNERCONTACTSTELRowChangeEventHandler HBPARTNERCONTACTSTELRowDeleting;
+
+            public event HBPARTNERCONTACTSTELRowChangeEventHandler HBPARTNERCONTACTSTELRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERCONTACTSTELRow(HBPARTNERCONTACTSTELRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSTELRow AddHBPARTNERCONTACTSTELRow(long CODE, long PARTNERCONTACT) {
+                HBPARTNERCONTACTSTELRow rowHBPARTNERCONTACTSTELRow = ((HBPARTNERCONTACTSTELRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        PARTNERCONTACT};
+                rowHBPARTNERCONTACTSTELRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERCONTACTSTELRow);
+                return rowHBPARTNERCONTACTSTELRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERCONTACTSTELDataTable cln = ((HBPARTNERCONTACTSTELDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERCONTACTSTELDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnPARTNERCONTACT = base.Columns["PARTNERCONTACT"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnPARTNERCONTACT = new global::System.Data.DataColumn("PARTNERCONTACT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTNERCONTACT);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSTELRow NewHBPARTNERCONTACTSTELRow() {
+                return ((HBPARTNERCONTACTSTELRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERCONTACTSTELRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERCONTACTSTELRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERCONTACTSTELRowChanged != null)) {
+                    this.HBPARTNERCONTACTSTELRowChanged(this, new HBPARTNERCONTACTSTELRowChangeEvent(((HBPARTNERCONTACTSTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERCONTACTSTELRowChanging != null)) {
+                    this.HBPARTNERCONTACTSTELRowChanging(this, new HBPARTNERCONTACTSTELRowChangeEvent(((HBPARTNERCONTACTSTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERCONTACTSTELRowDeleted != null)) {
+                    this.HBPARTNERCONTACTSTELRowDeleted(this, new HBPARTNERCONTACTSTELRowChangeEvent(((HBPARTNERCONTACTSTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERCONTACTSTELRowDeleting != null)) {
+                    this.HBPARTNERCONTACTSTELRowDeleting(this, new HBPARTNERCONTACTSTELRowChangeEvent(((HBPARTNERCONTACTSTELRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERCONTACTSTELRow(HBPARTNERCONTACTSTELRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERCONTACTSTELDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERDataTable : global::System.Data.TypedTableBase<HBPARTNERRow> {
+
+            private global::System.Data.DataColumn columnADR;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCODENDS;
+
+            private global::System.Data.DataColumn columnDEPT;
+
+            private global::System.Data.DataColumn columnDFDENIED;
+
+            private global::System.Data.DataColumn columnIDPARTNERGRP;
+
+            private global::System.Data.DataColumn columnINDTAXNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnSHORTNAME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERDataTable() {
+                this.TableName = "HBPARTNER";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn ADRColumn {
+                get {
+                    return this.columnADR;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CODENDSColumn {
+                get {
+                    return this.columnCODENDS;
+                }
+            }
+
+            public global::System.Data.DataColumn DEPTColumn {
+                get {
+                    return this.columnDEPT;
+                }
+            }
+
+            public global::System.Data.DataColumn DFDENIEDColumn {
+                get {
+                    return this.columnDFDENIED;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERGRPColumn {
+                get {
+                    return this.columnIDPARTNERGRP;
+                }
+            }
+
+            public global::System.Data.DataColumn INDTAXNUMColumn {
+                get {
+                    return this.columnINDTAXNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn SHORTNAMEColumn {
+                get {
+                    return this.columnSHORTNAME;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERRow this[int index] {
+                get {
+                    return ((HBPARTNERRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERRowChangeEventHandler HBPARTNERRowChanging;
+
+            public event HBPARTNERRowChangeEventHandler HBPARTNERRowChanged;
+
+            public event HBPARTNERRowChangeEventHandler HBPARTNERRowDeleting;
+
+            public event HBPARTNERRowChangeEventHandler HBPARTNERRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERRow(HBPARTNERRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERRow AddHBPARTNERRow(string ADR, long CODE, string CODENDS, string DEPT, int DFDENIED, long IDPARTNERGRP, string INDTAXNUM, string NAME, string NUM, string SHORTNAME) {
+                HBPARTNERRow rowHBPARTNERRow = ((HBPARTNERRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        ADR,
+                        CODE,
+                        CODENDS,
+                        DEPT,
+                        DFDENIED,
+                        IDPARTNERGRP,
+                        INDTAXNUM,
+                        NAME,
+                        NUM,
+                        SHORTNAME};
+                rowHBPARTNERRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERRow);
+                return rowHBPARTNERRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERDataTable cln = ((HBPARTNERDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnADR = base.Columns["ADR"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCODENDS = base.Columns["CODENDS"];
+                this.columnDEPT = base.Columns["DEPT"];
+                this.columnDFDENIED = base.Columns["DFDENIED"];
+                this.columnIDPARTNERGRP = base.Columns["IDPARTNERGRP"];
+                this.columnINDTAXNUM = base.Columns["INDTAXNUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnSHORTNAME = base.Columns["SHORTNAME"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnADR = new global::System.Data.DataColumn("ADR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADR);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCODENDS = new global::System.Data.DataColumn("CODENDS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODENDS);
+                this.columnDEPT = new global::System.Data.DataColumn("DEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEPT);
+                this.columnDFDENIED = new global::System.Data.DataColumn("DFDENIED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDFDENIED);
+                this.columnIDPARTNERGRP = new global::System.Data.DataColumn("IDPARTNERGRP", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNERGRP);
+                this.columnINDTAXNUM = new global::System.Data.DataColumn("INDTAXNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINDTAXNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnSHORTNAME = new global::System.Data.DataColumn("SHORTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSHORTNAME);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERRow NewHBPARTNERRow() {
+                return ((HBPARTNERRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERRowChanged != null)) {
+                    this.HBPARTNERRowChanged(this, new HBPARTNERRowChangeEvent(((HBPARTNERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERRowChanging != null)) {
+                    this.HBPARTNERRowChanging(this, new HBPARTNERRowChangeEvent(((HBPARTNERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERRowDeleted != null)) {
+                    this.HBPARTNERRowDeleted(this, new HBPARTNERRowChangeEvent(((HBPARTNERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERRowDeleting != null)) {
+                    this.HBPARTNERRowDeleting(this, new HBPARTNERRowChangeEvent(((HBPARTNERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERRow(HBPARTNERRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERGRPDataTable : global::System.Data.TypedTableBase<HBPARTNERGRPRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERGRPDataTable() {
+                this.TableName = "HBPARTNERGRP";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERGRPDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERGRPDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERGRPRow this[int index] {
+                get {
+                    return ((HBPARTNERGRPRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERGRPRowChangeEventHandler HBPARTNERGRPRowChanging;
+
+            public event HBPARTNERGRPRowChangeEventHandler HBPARTNERGRPRowChanged;
+
+            public event HBPARTNERGRPRowChangeEventHandler HBPARTNERGRPRowDeleting;
+
+            public event HBPARTNERGRPRowChangeEventHandler HBPARTNERGRPRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERGRPRow(HBPARTNERGRPRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERGRPRow AddHBPARTNERGRPRow(long CODE, long IDORG, string NAME, double NUM) {
+                HBPARTNERGRPRow rowHBPARTNERGRPRow = ((HBPARTNERGRPRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        IDORG,
+                        NAME,
+                        NUM};
+                rowHBPARTNERGRPRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERGRPRow);
+                return rowHBPARTNERGRPRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERGRPDataTable cln = ((HBPARTNERGRPDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERGRPDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnNUM = base.Columns["NUM"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERGRPRow NewHBPARTNERGRPRow() {
+                return ((HBPARTNERGRPRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERGRPRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERGRPRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERGRPRowChanged != null)) {
+                    this.HBPARTNERGRPRowChanged(this, new HBPARTNERGRPRowChangeEvent(((HBPARTNERGRPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERGRPRowChanging != null)) {
+                    this.HBPARTNERGRPRowChanging(this, new HBPARTNERGRPRowChangeEvent(((HBPARTNERGRPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERGRPRowDeleted != null)) {
+                    this.HBPARTNERGRPRowDeleted(this, new HBPARTNERGRPRowChangeEvent(((HBPARTNERGRPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERGRPRowDeleting != null)) {
+                    this.HBPARTNERGRPRowDeleting(this, new HBPARTNERGRPRowChangeEvent(((HBPARTNERGRPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERGRPRow(HBPARTNERGRPRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERGRPDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERHISTORYDataTable : global::System.Data.TypedTableBase<HBPARTNERHISTORYRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERHISTORYDataTable() {
+                this.TableName = "HBPARTNERHISTORY";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERHISTORYDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERHISTORYDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERHISTORYRow this[int index] {
+                get {
+                    return ((HBPARTNERHISTORYRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERHISTORYRowChangeEventHandler HBPARTNERHISTORYRowChanging;
+
+            public event HBPARTNERHISTORYRowChangeEventHandler HBPARTNERHISTORYRowChanged;
+
+            public event HBPARTNERHISTORYRowChangeEventHandler HBPARTNERHISTORYRowDeleting;
+
+            public event HBPARTNERHISTORYRowChangeEventHandler HBPARTNERHISTORYRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERHISTORYRow(HBPARTNERHISTORYRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERHISTORYRow AddHBPARTNERHISTORYRow() {
+                HBPARTNERHISTORYRow rowHBPARTNERHISTORYRow = ((HBPARTNERHISTORYRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowHBPARTNERHISTORYRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERHISTORYRow);
+                return rowHBPARTNERHISTORYRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERHISTORYDataTable cln = ((HBPARTNERHISTORYDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERHISTORYDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERHISTORYRow NewHBPARTNERHISTORYRow() {
+                return ((HBPARTNERHISTORYRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERHISTORYRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERHISTORYRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERHISTORYRowChanged != null)) {
+                    this.HBPARTNERHISTORYRowChanged(this, new HBPARTNERHISTORYRowChangeEvent(((HBPARTNERHISTORYRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERHISTORYRowChanging != null)) {
+                    this.HBPARTNERHISTORYRowChanging(this, new HBPARTNERHISTORYRowChangeEvent(((HBPARTNERHISTORYRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERHISTORYRowDeleted != null)) {
+                    this.HBPARTNERHISTORYRowDeleted(this, new HBPARTNERHISTORYRowChangeEvent(((HBPARTNERHISTORYRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERHISTORYRowDeleting != null)) {
+                    this.HBPARTNERHISTORYRowDeleting(this, new HBPARTNERHISTORYRowChangeEvent(((HBPARTNERHISTORYRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERHISTORYRow(HBPARTNERHISTORYRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERHISTORYDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNERONEDataTable : global::System.Data.TypedTableBase<HBPARTNERONERow> {
+
+            private global::System.Data.DataColumn columnADR;
+
+            private global::System.Data.DataColumn columnALTERED;
+
+            private global::System.Data.DataColumn columnCERTSTATE;
+
+            private global::System.Data.DataColumn columnCHECKSTATUS;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCODENDS;
+
+            private global::System.Data.DataColumn columnDEPT;
+
+            private global::System.Data.DataColumn columnDFDENIED;
+
+            private global::System.Data.DataColumn columnETALONDATE;
+
+            private global::System.Data.DataColumn columnIDPARTNERGRP;
+
+            private global::System.Data.DataColumn columnINDTAXNUM;
+
+            private global::System.Data.DataColumn columnSHORTNAME;
+
+            private global::System.Data.DataColumn columnLASTCH;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnQRYSTT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERONEDataTable() {
+                this.TableName = "HBPARTNERONE";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERONEDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNERONEDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn ADRColumn {
+                get {
+                    return this.columnADR;
+                }
+            }
+
+            public global::System.Data.DataColumn ALTEREDColumn {
+                get {
+                    return this.columnALTERED;
+                }
+            }
+
+            public global::System.Data.DataColumn CERTSTATEColumn {
+                get {
+                    return this.columnCERTSTATE;
+                }
+            }
+
+            public global::System.Data.DataColumn CHECKSTATUSColumn {
+                get {
+                    return this.columnCHECKSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CODENDSColumn {
+                get {
+                    return this.columnCODENDS;
+                }
+            }
+
+            public global::System.Data.DataColumn DEPTColumn {
+                get {
+                    return this.columnDEPT;
+                }
+            }
+
+            public global::System.Data.DataColumn DFDENIEDColumn {
+                get {
+                    return this.columnDFDENIED;
+                }
+            }
+
+            public global::System.Data.DataColumn ETALONDATEColumn {
+                get {
+                    return this.columnETALONDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERGRPColumn {
+                get {
+                    return this.columnIDPARTNERGRP;
+                }
+            }
+
+            public global::System.Data.DataColumn INDTAXNUMColumn {
+                get {
+                    return this.columnINDTAXNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn SHORTNAMEColumn {
+                get {
+                    return this.columnSHORTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTCHColumn {
+                get {
+                    return this.columnLASTCH;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn QRYSTTColumn {
+                get {
+                    return this.columnQRYSTT;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNERONERow this[int index] {
+                get {
+                    return ((HBPARTNERONERow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNERONERowChangeEventHandler HBPARTNERONERowChanging;
+
+            public event HBPARTNERONERowChangeEventHandler HBPARTNERONERowChanged;
+
+            public event HBPARTNERONERowChangeEventHandler HBPARTNERONERowDeleting;
+
+            public event HBPARTNERONERowChangeEventHandler HBPARTNERONERowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNERONERow(HBPARTNERONERow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERONERow AddHBPARTNERONERow(string ADR, int ALTERED, int CERTSTATE, short CHECKSTATUS, int CODE, long CODENDS, string DEPT, int DFDENIED, global::System.DateTime ETALONDATE, long IDPARTNERGRP, string INDTAXNUM, string SHORTNAME, global::System.DateTime LASTCH, string NAME, string NUM, short QRYSTT) {
+                HBPARTNERONERow rowHBPARTNERONERow = ((HBPARTNERONERow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        ADR,
+                        ALTERED,
+                        CERTSTATE,
+                        CHECKSTATUS,
+                        CODE,
+                        CODENDS,
+                        DEPT,
+                        DFDENIED,
+                        ETALONDATE,
+                        IDPARTNERGRP,
+                        INDTAXNUM,
+                        SHORTNAME,
+                        LASTCH,
+                        NAME,
+                        NUM,
+                        QRYSTT};
+                rowHBPARTNERONERow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNERONERow);
+                return rowHBPARTNERONERow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNERONEDataTable cln = ((HBPARTNERONEDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNERONEDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnADR = base.Columns["ADR"];
+                this.columnALTERED = base.Columns["ALTERED"];
+                this.columnCERTSTATE = base.Columns["CERTSTATE"];
+                this.columnCHECKSTATUS = base.Columns["CHECKSTATUS"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCODENDS = base.Columns["CODENDS"];
+                this.columnDEPT = base.Columns["DEPT"];
+                this.columnDFDENIED = base.Columns["DFDENIED"];
+                this.columnETALONDATE = base.Columns["ETALONDATE"];
+                this.columnIDPARTNERGRP = base.Columns["IDPARTNERGRP"];
+                this.columnINDTAXNUM = base.Columns["INDTAXNUM"];
+                this.columnSHORTNAME = base.Columns["SHORTNAME"];
+                this.columnLASTCH = base.Columns["LASTCH"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnQRYSTT = base.Columns["QRYSTT"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnADR = new global::System.Data.DataColumn("ADR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADR);
+                this.columnALTERED = new global::System.Data.DataColumn("ALTERED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnALTERED);
+                this.columnCERTSTATE = new global::System.Data.DataColumn("CERTSTATE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCERTSTATE);
+                this.columnCHECKSTATUS = new global::System.Data.DataColumn("CHECKSTATUS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKSTATUS);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCODENDS = new global::System.Data.DataColumn("CODENDS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODENDS);
+                this.columnDEPT = new global::System.Data.DataColumn("DEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEPT);
+                this.columnDFDENIED = new global::System.Data.DataColumn("DFDENIED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDFDENIED);
+                this.columnETALONDATE = new global::System.Data.DataColumn("ETALONDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnETALONDATE);
+                this.columnIDPARTNERGRP = new global::System.Data.DataColumn("IDPARTNERGRP", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNERGRP);
+                this.columnINDTAXNUM = new global::System.Data.DataColumn("INDTAXNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINDTAXNUM);
+                this.columnSHORTNAME = new global::System.Data.DataColumn("SHORTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSHORTNAME);
+                this.columnLASTCH = new global::System.Data.DataColumn("LASTCH", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTCH);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnQRYSTT = new global::System.Data.DataColumn("QRYSTT", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnQRYSTT);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERONERow NewHBPARTNERONERow() {
+                return ((HBPARTNERONERow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNERONERow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNERONERow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNERONERowChanged != null)) {
+                    this.HBPARTNERONERowChanged(this, new HBPARTNERONERowChangeEvent(((HBPARTNERONERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNERONERowChanging != null)) {
+                    this.HBPARTNERONERowChanging(this, new HBPARTNERONERowChangeEvent(((HBPARTNERONERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNERONERowDeleted != null)) {
+                    this.HBPARTNERONERowDeleted(this, new HBPARTNERONERowChangeEvent(((HBPARTNERONERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNERONERowDeleting != null)) {
+                    this.HBPARTNERONERowDeleting(this, new HBPARTNERONERowChangeEvent(((HBPARTNERONERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNERONERow(HBPARTNERONERow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNERONEDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class HBPARTNEREXTDataTable : global::System.Data.TypedTableBase<HBPARTNEREXTRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNEREXTDataTable() {
+                this.TableName = "HBPARTNEREXT";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNEREXTDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected HBPARTNEREXTDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public HBPARTNEREXTRow this[int index] {
+                get {
+                    return ((HBPARTNEREXTRow)(this.Rows[index]));
+                }
+            }
+
+            public event HBPARTNEREXTRowChangeEventHandler HBPARTNEREXTRowChanging;
+
+            public event HBPARTNEREXTRowChangeEventHandler HBPARTNEREXTRowChanged;
+
+            public event HBPARTNEREXTRowChangeEventHandler HBPARTNEREXTRowDeleting;
+
+            public event HBPARTNEREXTRowChangeEventHandler HBPARTNEREXTRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddHBPARTNEREXTRow(HBPARTNEREXTRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNEREXTRow AddHBPARTNEREXTRow() {
+                HBPARTNEREXTRow rowHBPARTNEREXTRow = ((HBPARTNEREXTRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowHBPARTNEREXTRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHBPARTNEREXTRow);
+                return rowHBPARTNEREXTRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                HBPARTNEREXTDataTable cln = ((HBPARTNEREXTDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new HBPARTNEREXTDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNEREXTRow NewHBPARTNEREXTRow() {
+                return ((HBPARTNEREXTRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new HBPARTNEREXTRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(HBPARTNEREXTRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.HBPARTNEREXTRowChanged != null)) {
+                    this.HBPARTNEREXTRowChanged(this, new HBPARTNEREXTRowChangeEvent(((HBPARTNEREXTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.HBPARTNEREXTRowChanging != null)) {
+                    this.HBPARTNEREXTRowChanging(this, new HBPARTNEREXTRowChangeEvent(((HBPARTNEREXTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.HBPARTNEREXTRowDeleted != null)) {
+                    this.HBPARTNEREXTRowDeleted(this, new HBPARTNEREXTRowChangeEvent(((HBPARTNEREXTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.HBPARTNEREXTRowDeleting != null)) {
+                    this.HBPARTNEREXTRowDeleting(this, new HBPARTNEREXTRowChangeEvent(((HBPARTNEREXTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveHBPARTNEREXTRow(HBPARTNEREXTRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "HBPARTNEREXTDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class PARTNDFHISTDataTable : global::System.Data.TypedTableBase<PARTNDFHISTRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public PARTNDFHISTDataTable() {
+                this.TableName = "PARTNDFHIST";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal PARTNDFHISTDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected PARTNDFHISTDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public PARTNDFHISTRow this[int index] {
+                get {
+                    return ((PARTNDFHISTRow)(this.Rows[index]));
+                }
+            }
+
+            public event PARTNDFHISTRowChangeEventHandler PARTNDFHISTRowChanging;
+
+            public event PARTNDFHISTRowChangeEventHandler PARTNDFHISTRowChanged;
+
+            public event PARTNDFHISTRowChangeEventHandler PARTNDFHISTRowDeleting;
+
+            public event PARTNDFHISTRowChangeEventHandler PARTNDFHISTRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddPARTNDFHISTRow(PARTNDFHISTRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public PARTNDFHISTRow AddPARTNDFHISTRow() {
+                PARTNDFHISTRow rowPARTNDFHISTRow = ((PARTNDFHISTRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+};
+                rowPARTNDFHISTRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowPARTNDFHISTRow);
+                return rowPARTNDFHISTRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                PARTNDFHISTDataTable cln = ((PARTNDFHISTDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new PARTNDFHISTDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public PARTNDFHISTRow NewPARTNDFHISTRow() {
+                return ((PARTNDFHISTRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new PARTNDFHISTRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(PARTNDFHISTRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.PARTNDFHISTRowChanged != null)) {
+                    this.PARTNDFHISTRowChanged(this, new PARTNDFHISTRowChangeEvent(((PARTNDFHISTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.PARTNDFHISTRowChanging != null)) {
+                    this.PARTNDFHISTRowChanging(this, new PARTNDFHISTRowChangeEvent(((PARTNDFHISTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.PARTNDFHISTRowDeleted != null)) {
+                    this.PARTNDFHISTRowDeleted(this, new PARTNDFHISTRowChangeEvent(((PARTNDFHISTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.PARTNDFHISTRowDeleting != null)) {
+                    this.PARTNDFHISTRowDeleting(this, new PARTNDFHISTRowChangeEvent(((PARTNDFHISTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemovePARTNDFHISTRow(PARTNDFHISTRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                PartnerDS ds = new PartnerDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "PARTNDFHISTDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNER_CHECKPOINTRow : global::System.Data.DataRow {
+
+            private HBPARTNER_CHECKPOINTDataTable tableHBPARTNER_CHECKPOINT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNER_CHECKPOINTRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNER_CHECKPOINT = ((HBPARTNER_CHECKPOINTDataTable)(this.Table));
+            }
+
+            public string ADDRESS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER_CHECKPOINT.ADDRESSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADDRESS\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.ADDRESSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime CHECKDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER_CHECKPOINT.CHECKDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKDATE\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.CHECKDATEColumn] = value;
+                }
+            }
+
+            public int CODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableHBPARTNER_CHECKPOINT.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.CODEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DATEFROM {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER_CHECKPOINT.DATEFROMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEFROM\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.DATEFROMColumn] = value;
+                }
+            }
+
+            public string DEPT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER_CHECKPOINT.DEPTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEPT\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.DEPTColumn] = value;
+                }
+            }
+
+            public string EDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER_CHECKPOINT.EDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EDRPOU\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.EDRPOUColumn] = value;
+                }
+            }
+
+            public long IDPARTNER {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNER_CHECKPOINT.IDPARTNERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.IDPARTNERColumn] = value;
+                }
+            }
+
+            public string INDTAXNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER_CHECKPOINT.INDTAXNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INDTAXNUM\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.INDTAXNUMColumn] = value;
+                }
+            }
+
+            public string LONGNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER_CHECKPOINT.LONGNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LONGNAME\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.LONGNAMEColumn] = value;
+                }
+            }
+
+            public string PHONENUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER_CHECKPOINT.PHONENUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PHONENUM\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.PHONENUMColumn] = value;
+                }
+            }
+
+            public string SHORTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER_CHECKPOINT.SHORTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTNAME\' в таблице \'HBPARTNER_CHECKPOINT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER_CHECKPOINT.SHORTNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADDRESSNull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.ADDRESSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADDRESSNull() {
+                this[this.tableHBPARTNER_CHECKPOINT.ADDRESSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKDATENull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.CHECKDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKDATENull() {
+                this[this.tableHBPARTNER_CHECKPOINT.CHECKDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNER_CHECKPOINT.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEFROMNull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.DATEFROMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEFROMNull() {
+                this[this.tableHBPARTNER_CHECKPOINT.DATEFROMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDEPTNull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.DEPTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDEPTNull() {
+                this[this.tableHBPARTNER_CHECKPOINT.DEPTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEDRPOUNull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.EDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEDRPOUNull() {
+                this[this.tableHBPARTNER_CHECKPOINT.EDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERNull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.IDPARTNERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERNull() {
+                this[this.tableHBPARTNER_CHECKPOINT.IDPARTNERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINDTAXNUMNull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.INDTAXNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINDTAXNUMNull() {
+                this[this.tableHBPARTNER_CHECKPOINT.INDTAXNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLONGNAMENull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.LONGNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLONGNAMENull() {
+                this[this.tableHBPARTNER_CHECKPOINT.LONGNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPHONENUMNull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.PHONENUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPHONENUMNull() {
+                this[this.tableHBPARTNER_CHECKPOINT.PHONENUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSHORTNAMENull() {
+                return this.IsNull(this.tableHBPARTNER_CHECKPOINT.SHORTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSHORTNAMENull() {
+                this[this.tableHBPARTNER_CHECKPOINT.SHORTNAMEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERADRRow : global::System.Data.DataRow {
+
+            private HBPARTNERADRDataTable tableHBPARTNERADR;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERADRRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERADR = ((HBPARTNERADRDataTable)(this.Table));
+            }
+
+            public string ADDADDRESS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.ADDADDRESSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADDADDRESS\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.ADDADDRESSColumn] = value;
+                }
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERADR.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.CODEColumn] = value;
+                }
+            }
+
+            public string EMAIL {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.EMAILColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EMAIL\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.EMAILColumn] = value;
+                }
+            }
+
+            public long IDPARTNER {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERADR.IDPARTNERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.IDPARTNERColumn] = value;
+                }
+            }
+
+            public int JUR {
+                get {
+                    try {
+                        return ((int)(this[this.tableHBPARTNERADR.JURColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'JUR\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.JURColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADDADDRESSNull() {
+                return this.IsNull(this.tableHBPARTNERADR.ADDADDRESSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADDADDRESSNull() {
+                this[this.tableHBPARTNERADR.ADDADDRESSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERADR.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERADR.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEMAILNull() {
+                return this.IsNull(this.tableHBPARTNERADR.EMAILColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEMAILNull() {
+                this[this.tableHBPARTNERADR.EMAILColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERNull() {
+                return this.IsNull(this.tableHBPARTNERADR.IDPARTNERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERNull() {
+                this[this.tableHBPARTNERADR.IDPARTNERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsJURNull() {
+                return this.IsNull(this.tableHBPARTNERADR.JURColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetJURNull() {
+                this[this.tableHBPARTNERADR.JURColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERADRTELRow : global::System.Data.DataRow {
+
+            private HBPARTNERADRTELDataTable tableHBPARTNERADRTEL;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERADRTELRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERADRTEL = ((HBPARTNERADRTELDataTable)(this.Table));
+            }
+
+            public string PARTNERADR {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADRTEL.PARTNERADRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNERADR\' в таблице \'HBPARTNERADRTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADRTEL.PARTNERADRColumn] = value;
+                }
+            }
+
+            public string TELNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADRTEL.TELNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TELNUM\' в таблице \'HBPARTNERADRTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADRTEL.TELNUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTNERADRNull() {
+                return this.IsNull(this.tableHBPARTNERADRTEL.PARTNERADRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTNERADRNull() {
+                this[this.tableHBPARTNERADRTEL.PARTNERADRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTELNUMNull() {
+                return this.IsNull(this.tableHBPARTNERADRTEL.TELNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTELNUMNull() {
+                this[this.tableHBPARTNERADRTEL.TELNUMColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERBNKRow : global::System.Data.DataRow {
+
+            private HBPARTNERBNKDataTable tableHBPARTNERBNK;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERBNKRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERBNK = ((HBPARTNERBNKDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERCONTACTSEMAILRow : global::System.Data.DataRow {
+
+            private HBPARTNERCONTACTSEMAILDataTable tableHBPARTNERCONTACTSEMAIL;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERCONTACTSEMAILRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERCONTACTSEMAIL = ((HBPARTNERCONTACTSEMAILDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERCONTACTSEMAIL.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERCONTACTSEMAIL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTSEMAIL.CODEColumn] = value;
+                }
+            }
+
+            public string EMAIL {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERCONTACTSEMAIL.EMAILColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EMAIL\' в таблице \'HBPARTNERCONTACTSEMAIL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTSEMAIL.EMAILColumn] = value;
+                }
+            }
+
+            public long PARTNERCONTACT {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERCONTACTSEMAIL.PARTNERCONTACTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNERCONTACT\' в таблице \'HBPARTNERCONTACTSEMAIL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTSEMAIL.PARTNERCONTACTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTSEMAIL.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERCONTACTSEMAIL.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEMAILNull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTSEMAIL.EMAILColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEMAILNull() {
+                this[this.tableHBPARTNERCONTACTSEMAIL.EMAILColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTNERCONTACTNull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTSEMAIL.PARTNERCONTACTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTNERCONTACTNull() {
+                this[this.tableHBPARTNERCONTACTSEMAIL.PARTNERCONTACTColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERCONTACTSRow : global::System.Data.DataRow {
+
+            private HBPARTNERCONTACTSDataTable tableHBPARTNERCONTACTS;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERCONTACTSRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERCONTACTS = ((HBPARTNERCONTACTSDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERCONTACTS.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERCONTACTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTS.CODEColumn] = value;
+                }
+            }
+
+            public long IDPARTNER {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERCONTACTS.IDPARTNERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNERCONTACTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTS.IDPARTNERColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERCONTACTS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'HBPARTNERCONTACTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTS.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTS.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERCONTACTS.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERNull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTS.IDPARTNERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERNull() {
+                this[this.tableHBPARTNERCONTACTS.IDPARTNERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTS.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableHBPARTNERCONTACTS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERCONTACTSTELRow : global::System.Data.DataRow {
+
+            private HBPARTNERCONTACTSTELDataTable tableHBPARTNERCONTACTSTEL;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERCONTACTSTELRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERCONTACTSTEL = ((HBPARTNERCONTACTSTELDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERCONTACTSTEL.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERCONTACTSTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTSTEL.CODEColumn] = value;
+                }
+            }
+
+            public long PARTNERCONTACT {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERCONTACTSTEL.PARTNERCONTACTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNERCONTACT\' в таблице \'HBPARTNERCONTACTSTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTSTEL.PARTNERCONTACTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTSTEL.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERCONTACTSTEL.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTNERCONTACTNull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTSTEL.PARTNERCONTACTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTNERCONTACTNull() {
+                this[this.tableHBPARTNERCONTACTSTEL.PARTNERCONTACTColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERRow : global::System.Data.DataRow {
+
+            private HBPARTNERDataTable tableHBPARTNER;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNER = ((HBPARTNERDataTable)(this.Table));
+            }
+
+            public string ADR {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.ADRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADR\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.ADRColumn] = value;
+                }
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNER.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.CODEColumn] = value;
+                }
+            }
+
+            public string CODENDS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.CODENDSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODENDS\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.CODENDSColumn] = value;
+                }
+            }
+
+            public string DEPT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.DEPTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEPT\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.DEPTColumn] = value;
+                }
+            }
+
+            public int DFDENIED {
+                get {
+                    try {
+                        return ((int)(this[this.tableHBPARTNER.DFDENIEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DFDENIED\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.DFDENIEDColumn] = value;
+                }
+            }
+
+            public long IDPARTNERGRP {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNER.IDPARTNERGRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNERGRP\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.IDPARTNERGRPColumn] = value;
+                }
+            }
+
+            public string INDTAXNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.INDTAXNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INDTAXNUM\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.INDTAXNUMColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.NAMEColumn] = value;
+                }
+            }
+
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.NUMColumn] = value;
+                }
+            }
+
+            public string SHORTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.SHORTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTNAME\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.SHORTNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADRNull() {
+                return this.IsNull(this.tableHBPARTNER.ADRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADRNull() {
+                this[this.tableHBPARTNER.ADRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNER.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNER.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENDSNull() {
+                return this.IsNull(this.tableHBPARTNER.CODENDSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENDSNull() {
+                this[this.tableHBPARTNER.CODENDSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDEPTNull() {
+                return this.IsNull(this.tableHBPARTNER.DEPTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDEPTNull() {
+                this[this.tableHBPARTNER.DEPTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDFDENIEDNull() {
+                return this.IsNull(this.tableHBPARTNER.DFDENIEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDFDENIEDNull() {
+                this[this.tableHBPARTNER.DFDENIEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERGRPNull() {
+                return this.IsNull(this.tableHBPARTNER.IDPARTNERGRPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERGRPNull() {
+                this[this.tableHBPARTNER.IDPARTNERGRPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINDTAXNUMNull() {
+                return this.IsNull(this.tableHBPARTNER.INDTAXNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINDTAXNUMNull() {
+                this[this.tableHBPARTNER.INDTAXNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableHBPARTNER.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableHBPARTNER.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableHBPARTNER.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableHBPARTNER.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSHORTNAMENull() {
+                return this.IsNull(this.tableHBPARTNER.SHORTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSHORTNAMENull() {
+                this[this.tableHBPARTNER.SHORTNAMEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERGRPRow : global::System.Data.DataRow {
+
+            private HBPARTNERGRPDataTable tableHBPARTNERGRP;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERGRPRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERGRP = ((HBPARTNERGRPDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERGRP.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERGRP.CODEColumn] = value;
+                }
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERGRP.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'HBPARTNERGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERGRP.IDORGColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERGRP.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'HBPARTNERGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERGRP.NAMEColumn] = value;
+                }
+            }
+
+            public double NUM {
+                get {
+                    try {
+                        return ((double)(this[this.tableHBPARTNERGRP.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBPARTNERGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERGRP.NUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERGRP.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERGRP.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableHBPARTNERGRP.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableHBPARTNERGRP.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableHBPARTNERGRP.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableHBPARTNERGRP.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableHBPARTNERGRP.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableHBPARTNERGRP.NUMColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERHISTORYRow : global::System.Data.DataRow {
+
+            private HBPARTNERHISTORYDataTable tableHBPARTNERHISTORY;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERHISTORYRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERHISTORY = ((HBPARTNERHISTORYDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNERONERow : global::System.Data.DataRow {
+
+            private HBPARTNERONEDataTable tableHBPARTNERONE;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNERONERow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNERONE = ((HBPARTNERONEDataTable)(this.Table));
+            }
+
+            public string ADR {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERONE.ADRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADR\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.ADRColumn] = value;
+                }
+            }
+
+            public int ALTERED {
+                get {
+                    try {
+                        return ((int)(this[this.tableHBPARTNERONE.ALTEREDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ALTERED\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.ALTEREDColumn] = value;
+                }
+            }
+
+            public int CERTSTATE {
+                get {
+                    try {
+                        return ((int)(this[this.tableHBPARTNERONE.CERTSTATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CERTSTATE\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.CERTSTATEColumn] = value;
+                }
+            }
+
+            public short CHECKSTATUS {
+                get {
+                    try {
+                        return ((short)(this[this.tableHBPARTNERONE.CHECKSTATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKSTATUS\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.CHECKSTATUSColumn] = value;
+                }
+            }
+
+            public int CODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableHBPARTNERONE.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.CODEColumn] = value;
+                }
+            }
+
+            public long CODENDS {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERONE.CODENDSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODENDS\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.CODENDSColumn] = value;
+                }
+            }
+
+            public string DEPT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERONE.DEPTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEPT\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.DEPTColumn] = value;
+                }
+            }
+
+            public int DFDENIED {
+                get {
+                    try {
+                        return ((int)(this[this.tableHBPARTNERONE.DFDENIEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DFDENIED\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.DFDENIEDColumn] = value;
+                }
+            }
+
+            public global::System.DateTime ETALONDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNERONE.ETALONDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ETALONDATE\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.ETALONDATEColumn] = value;
+                }
+            }
+
+            public long IDPARTNERGRP {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERONE.IDPARTNERGRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNERGRP\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.IDPARTNERGRPColumn] = value;
+                }
+            }
+
+            public string INDTAXNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERONE.INDTAXNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INDTAXNUM\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.INDTAXNUMColumn] = value;
+                }
+            }
+
+            public string SHORTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERONE.SHORTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTNAME\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.SHORTNAMEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime LASTCH {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNERONE.LASTCHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTCH\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.LASTCHColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERONE.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.NAMEColumn] = value;
+                }
+            }
+
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERONE.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.NUMColumn] = value;
+                }
+            }
+
+            public short QRYSTT {
+                get {
+                    try {
+                        return ((short)(this[this.tableHBPARTNERONE.QRYSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'QRYSTT\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERONE.QRYSTTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADRNull() {
+                return this.IsNull(this.tableHBPARTNERONE.ADRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADRNull() {
+                this[this.tableHBPARTNERONE.ADRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsALTEREDNull() {
+                return this.IsNull(this.tableHBPARTNERONE.ALTEREDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetALTEREDNull() {
+                this[this.tableHBPARTNERONE.ALTEREDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCERTSTATENull() {
+                return this.IsNull(this.tableHBPARTNERONE.CERTSTATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCERTSTATENull() {
+                this[this.tableHBPARTNERONE.CERTSTATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKSTATUSNull() {
+                return this.IsNull(this.tableHBPARTNERONE.CHECKSTATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKSTATUSNull() {
+                this[this.tableHBPARTNERONE.CHECKSTATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERONE.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERONE.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENDSNull() {
+                return this.IsNull(this.tableHBPARTNERONE.CODENDSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENDSNull() {
+                this[this.tableHBPARTNERONE.CODENDSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDEPTNull() {
+                return this.IsNull(this.tableHBPARTNERONE.DEPTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDEPTNull() {
+                this[this.tableHBPARTNERONE.DEPTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDFDENIEDNull() {
+                return this.IsNull(this.tableHBPARTNERONE.DFDENIEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDFDENIEDNull() {
+                this[this.tableHBPARTNERONE.DFDENIEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsETALONDATENull() {
+                return this.IsNull(this.tableHBPARTNERONE.ETALONDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetETALONDATENull() {
+                this[this.tableHBPARTNERONE.ETALONDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERGRPNull() {
+                return this.IsNull(this.tableHBPARTNERONE.IDPARTNERGRPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERGRPNull() {
+                this[this.tableHBPARTNERONE.IDPARTNERGRPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINDTAXNUMNull() {
+                return this.IsNull(this.tableHBPARTNERONE.INDTAXNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINDTAXNUMNull() {
+                this[this.tableHBPARTNERONE.INDTAXNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSHORTNAMENull() {
+                return this.IsNull(this.tableHBPARTNERONE.SHORTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSHORTNAMENull() {
+                this[this.tableHBPARTNERONE.SHORTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTCHNull() {
+                return this.IsNull(this.tableHBPARTNERONE.LASTCHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTCHNull() {
+                this[this.tableHBPARTNERONE.LASTCHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableHBPARTNERONE.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableHBPARTNERONE.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableHBPARTNERONE.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableHBPARTNERONE.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsQRYSTTNull() {
+                return this.IsNull(this.tableHBPARTNERONE.QRYSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetQRYSTTNull() {
+                this[this.tableHBPARTNERONE.QRYSTTColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class HBPARTNEREXTRow : global::System.Data.DataRow {
+
+            private HBPARTNEREXTDataTable tableHBPARTNEREXT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal HBPARTNEREXTRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableHBPARTNEREXT = ((HBPARTNEREXTDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class PARTNDFHISTRow : global::System.Data.DataRow {
+
+            private PARTNDFHISTDataTable tablePARTNDFHIST;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal PARTNDFHISTRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tablePARTNDFHIST = ((PARTNDFHISTDataTable)(this.Table));
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNER_CHECKPOINTRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNER_CHECKPOINTRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNER_CHECKPOINTRowChangeEvent(HBPARTNER_CHECKPOINTRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNER_CHECKPOINTRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERADRRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERADRRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRRowChangeEvent(HBPARTNERADRRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERADRRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERADRTELRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERADRTELRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERADRTELRowChangeEvent(HBPARTNERADRTELRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERADRTELRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERBNKRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERBNKRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERBNKRowChangeEvent(HBPARTNERBNKRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERBNKRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERCONTACTSEMAILRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERCONTACTSEMAILRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSEMAILRowChangeEvent(HBPARTNERCONTACTSEMAILRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERCONTACTSEMAILRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERCONTACTSRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERCONTACTSRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSRowChangeEvent(HBPARTNERCONTACTSRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERCONTACTSRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERCONTACTSTELRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERCONTACTSTELRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERCONTACTSTELRowChangeEvent(HBPARTNERCONTACTSTELRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERCONTACTSTELRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERRowChangeEvent(HBPARTNERRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERGRPRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERGRPRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERGRPRowChangeEvent(HBPARTNERGRPRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERGRPRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERHISTORYRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERHISTORYRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERHISTORYRowChangeEvent(HBPARTNERHISTORYRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERHISTORYRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNERONERowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNERONERow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNERONERowChangeEvent(HBPARTNERONERow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNERONERow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class HBPARTNEREXTRowChangeEvent : global::System.EventArgs {
+
+            private HBPARTNEREXTRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public HBPARTNEREXTRowChangeEvent(HBPARTNEREXTRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public HBPARTNEREXTRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class PARTNDFHISTRowChangeEvent : global::System.EventArgs {
+
+            private PARTNDFHISTRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public PARTNDFHISTRowChangeEvent(PARTNDFHISTRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public PARTNDFHISTRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+    }
+}
