@@ -431,7 +431,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCFUNDRow AddCALCFUNDRow(int CDFD, long CHARCODE, long CODE, global::System.DateTime DT_RP, global::System.DateTime DT_UP, decimal EXTSUM, string HAND, long IDPERS, string NAME, string RPERCENT1, string RPERCENT, string RSUM1, string RSUMCALC, double RSUM) {
+            public CALCFUNDRow AddCALCFUNDRow(int CDFD, long CHARCODE, long CODE, global::System.DateTime DT_RP, global::System.DateTime DT_UP, decimal EXTSUM, string HAND, long IDPERS, string NAME, string RPERCENT1, string RPERCENT, string RSUM1, int RSUMCALC, double RSUM) {
                 CALCFUNDRow rowCALCFUNDRow = ((CALCFUNDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CDFD,
@@ -513,7 +513,7 @@ namespace PayData {
                 base.Columns.Add(this.columnRPERCENT);
                 this.columnRSUM1 = new global::System.Data.DataColumn("RSUM1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM1);
-                this.columnRSUMCALC = new global::System.Data.DataColumn("RSUMCALC", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRSUMCALC = new global::System.Data.DataColumn("RSUMCALC", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUMCALC);
                 this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
@@ -1146,10 +1146,10 @@ namespace PayData {
                 }
             }
 
-            public string RSUMCALC {
+            public int RSUMCALC {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCFUND.RSUMCALCColumn]));
+                        return ((int)(this[this.tableCALCFUND.RSUMCALCColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUMCALC\' в таблице \'CALCFUND\' равно DBNull.", e);

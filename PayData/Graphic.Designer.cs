@@ -1763,7 +1763,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PLANTIMERow AddPLANTIMERow(double DAYS, global::System.DateTime DT_RP, double HOURS) {
+            public PLANTIMERow AddPLANTIMERow(int DAYS, global::System.DateTime DT_RP, double HOURS) {
                 PLANTIMERow rowPLANTIMERow = ((PLANTIMERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DAYS,
@@ -1799,7 +1799,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
                 this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_RP);
@@ -3341,10 +3341,10 @@ namespace PayData {
                 this.tablePLANTIME = ((PLANTIMEDataTable)(this.Table));
             }
 
-            public double DAYS {
+            public int DAYS {
                 get {
                     try {
-                        return ((double)(this[this.tablePLANTIME.DAYSColumn]));
+                        return ((int)(this[this.tablePLANTIME.DAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'PLANTIME\' равно DBNull.", e);

@@ -484,9 +484,9 @@ namespace PayData {
 
             private global::System.Data.DataColumn columnCODE;
 
-            private global::System.Data.DataColumn columnDT_BEG;
-
             private global::System.Data.DataColumn columnIDPERS;
+
+            private global::System.Data.DataColumn columnDT_BEG;
 
             private global::System.Data.DataColumn columnISCHANGE;
 
@@ -529,15 +529,15 @@ namespace PayData {
                 }
             }
 
-            public global::System.Data.DataColumn DT_BEGColumn {
-                get {
-                    return this.columnDT_BEG;
-                }
-            }
-
             public global::System.Data.DataColumn IDPERSColumn {
                 get {
                     return this.columnIDPERS;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_BEGColumn {
+                get {
+                    return this.columnDT_BEG;
                 }
             }
 
@@ -576,12 +576,12 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public INDPRICESRow AddINDPRICESRow(int CODE, global::System.DateTime DT_BEG, long IDPERS, short ISCHANGE) {
+            public INDPRICESRow AddINDPRICESRow(int CODE, long IDPERS, global::System.DateTime DT_BEG, short ISCHANGE) {
                 INDPRICESRow rowINDPRICESRow = ((INDPRICESRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
-                        DT_BEG,
                         IDPERS,
+                        DT_BEG,
                         ISCHANGE};
                 rowINDPRICESRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowINDPRICESRow);
@@ -606,8 +606,8 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
-                this.columnDT_BEG = base.Columns["DT_BEG"];
                 this.columnIDPERS = base.Columns["IDPERS"];
+                this.columnDT_BEG = base.Columns["DT_BEG"];
                 this.columnISCHANGE = base.Columns["ISCHANGE"];
             }
 
@@ -616,10 +616,10 @@ namespace PayData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDT_BEG);
                 this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPERS);
+                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_BEG);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
             }
@@ -1551,7 +1551,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public LICSCHETRow AddLICSCHETRow(int ACCEXPENSES, string ACCEXPENSESNAME, string ACCEXPENSESNUM, global::System.DateTime BIRTHDATE, string CDVOCHAR, int CDVO, string CDVONAME, long CODE, global::System.DateTime DATEADD, global::System.DateTime DATEEND, int DEPID, string DEPNAME, string DEPNUM, string DIFF, string DIFFNAME, string DIFFNUM, decimal DIFFSUM, long DOCCODE, string DOCNAME, string DRFO, global::System.DateTime DT_EDIT, string EDRPOU, string FIRSTNAME, int GRAPHIC, string GRAPHICNAME, int GRAPHICNUM, long IDORG, short INVALID, short ISCHANGE, string LASTNAME, string MIDDLENAME, string NAME, string NAMED, string NAMER, int NOTINDEXING, string NUM, int PAYNPP, string POSTNAME, string PROFY, string PROFYNAME, string PROFYNUM, decimal PROFYSUM, string QUALIF, string QUALIFNAME, string QUALIFNUM, decimal QUALIFSUM, string RANK, string RANKNAME, string RANKNUM, decimal RANKSUM, string REASONSZV, int RISEMINZP, string RNSTRAX, double SALARY, int SEX, string SEXNAME, int SPSOST, string SPSOSTNAME, int SPSOSTNUM, int SPSOSTTYPE, int STSTRAX, string TAXINSPNUM, string TITLE, string TITLENAME, string TITLENUM, decimal TITLESUM, int TN, bool CHECK, int POST, string POSTNUM, int PRIVCHRN) {
+            public LICSCHETRow AddLICSCHETRow(int ACCEXPENSES, string ACCEXPENSESNAME, string ACCEXPENSESNUM, global::System.DateTime BIRTHDATE, string CDVOCHAR, int CDVO, string CDVONAME, int CODE, global::System.DateTime DATEADD, global::System.DateTime DATEEND, int DEPID, string DEPNAME, string DEPNUM, string DIFF, string DIFFNAME, string DIFFNUM, decimal DIFFSUM, long DOCCODE, string DOCNAME, string DRFO, global::System.DateTime DT_EDIT, string EDRPOU, string FIRSTNAME, int GRAPHIC, string GRAPHICNAME, int GRAPHICNUM, long IDORG, short INVALID, short ISCHANGE, string LASTNAME, string MIDDLENAME, string NAME, string NAMED, string NAMER, int NOTINDEXING, string NUM, int PAYNPP, string POSTNAME, string PROFY, string PROFYNAME, string PROFYNUM, decimal PROFYSUM, string QUALIF, string QUALIFNAME, string QUALIFNUM, decimal QUALIFSUM, string RANK, string RANKNAME, string RANKNUM, decimal RANKSUM, string REASONSZV, int RISEMINZP, string RNSTRAX, double SALARY, int SEX, string SEXNAME, int SPSOST, string SPSOSTNAME, int SPSOSTNUM, int SPSOSTTYPE, int STSTRAX, string TAXINSPNUM, string TITLE, string TITLENAME, string TITLENUM, decimal TITLESUM, int TN, bool CHECK, int POST, string POSTNUM, int PRIVCHRN) {
                 LICSCHETRow rowLICSCHETRow = ((LICSCHETRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ACCEXPENSES,
@@ -1632,7 +1632,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public LICSCHETRow FindByCODE(long CODE) {
+            public LICSCHETRow FindByCODE(int CODE) {
                 return ((LICSCHETRow)(this.Rows.Find(new object[] {
                             CODE})));
             }
@@ -1744,7 +1744,7 @@ namespace PayData {
                 base.Columns.Add(this.columnCDVO);
                 this.columnCDVONAME = new global::System.Data.DataColumn("CDVONAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDVONAME);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnDATEADD = new global::System.Data.DataColumn("DATEADD", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDATEADD);
@@ -4520,20 +4520,6 @@ namespace PayData {
                 }
             }
 
-            public global::System.DateTime DT_BEG {
-                get {
-                    try {
-                        return ((global::System.DateTime)(this[this.tableINDPRICES.DT_BEGColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'INDPRICES\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableINDPRICES.DT_BEGColumn] = value;
-                }
-            }
-
             public long IDPERS {
                 get {
                     try {
@@ -4545,6 +4531,20 @@ namespace PayData {
                 }
                 set {
                     this[this.tableINDPRICES.IDPERSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_BEG {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableINDPRICES.DT_BEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'INDPRICES\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableINDPRICES.DT_BEGColumn] = value;
                 }
             }
 
@@ -4576,18 +4576,6 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDT_BEGNull() {
-                return this.IsNull(this.tableINDPRICES.DT_BEGColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDT_BEGNull() {
-                this[this.tableINDPRICES.DT_BEGColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsIDPERSNull() {
                 return this.IsNull(this.tableINDPRICES.IDPERSColumn);
             }
@@ -4596,6 +4584,18 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetIDPERSNull() {
                 this[this.tableINDPRICES.IDPERSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_BEGNull() {
+                return this.IsNull(this.tableINDPRICES.DT_BEGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_BEGNull() {
+                this[this.tableINDPRICES.DT_BEGColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4738,9 +4738,9 @@ namespace PayData {
                 }
             }
 
-            public long CODE {
+            public int CODE {
                 get {
-                    return ((long)(this[this.tableLICSCHET.CODEColumn]));
+                    return ((int)(this[this.tableLICSCHET.CODEColumn]));
                 }
                 set {
                     this[this.tableLICSCHET.CODEColumn] = value;

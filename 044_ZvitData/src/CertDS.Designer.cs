@@ -997,7 +997,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CERTREQRow AddCERTREQRow(short ACSKTYPE, string APIID, long CARDCODE, string CONTR_ADR, string CONTR_IPN, string CONTR_TEL, string DOCNUM, global::System.DateTime DT_END, global::System.DateTime DT_START, global::System.DateTime DTFILL, string EMAIL, int FROM_DOC, int ISGEN, int ISIMP, short ISKEYINDEVICE, string NAME, long REQTYPE, string NUM, string ORGEDRPOU, string SERIAL, string SERIAL2, short SMARTID, string TELORG) {
+            public CERTREQRow AddCERTREQRow(short ACSKTYPE, string APIID, long CARDCODE, string CONTR_ADR, string CONTR_IPN, string CONTR_TEL, string DOCNUM, global::System.DateTime DT_END, global::System.DateTime DT_START, global::System.DateTime DTFILL, string EMAIL, int FROM_DOC, int ISGEN, int ISIMP, short ISKEYINDEVICE, string NAME, int REQTYPE, string NUM, string ORGEDRPOU, string SERIAL, string SERIAL2, short SMARTID, string TELORG) {
                 CERTREQRow rowCERTREQRow = ((CERTREQRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ACSKTYPE,
@@ -1105,7 +1105,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnISKEYINDEVICE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
-                this.columnREQTYPE = new global::System.Data.DataColumn("REQTYPE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnREQTYPE = new global::System.Data.DataColumn("REQTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnREQTYPE);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
@@ -2075,10 +2075,10 @@ namespace ZvitData {
                 }
             }
 
-            public long REQTYPE {
+            public int REQTYPE {
                 get {
                     try {
-                        return ((long)(this[this.tableCERTREQ.REQTYPEColumn]));
+                        return ((int)(this[this.tableCERTREQ.REQTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'REQTYPE\' в таблице \'CERTREQ\' равно DBNull.", e);

@@ -530,7 +530,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDJOURNALOPERRow AddCARDJOURNALOPERRow(long CARDCODE, long CODE, byte[] DATAFILE, int EXCHANGEWAY, string FILENAME, int FILETYPE, string NOTES, global::System.DateTime OPERDATE, decimal OPERTYPE, string PDEPT, string PEDRPOU, string RCVCERTSERIAL, int RCVTYPE, string USERNAME, int KVTNUM, string REASON, global::System.DateTime RECEPTDATE) {
+            public CARDJOURNALOPERRow AddCARDJOURNALOPERRow(long CARDCODE, long CODE, byte[] DATAFILE, int EXCHANGEWAY, string FILENAME, int FILETYPE, string NOTES, global::System.DateTime OPERDATE, int OPERTYPE, string PDEPT, string PEDRPOU, string RCVCERTSERIAL, int RCVTYPE, string USERNAME, int KVTNUM, string REASON, global::System.DateTime RECEPTDATE) {
                 CARDJOURNALOPERRow rowCARDJOURNALOPERRow = ((CARDJOURNALOPERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CARDCODE,
@@ -610,7 +610,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNOTES);
                 this.columnOPERDATE = new global::System.Data.DataColumn("OPERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOPERDATE);
-                this.columnOPERTYPE = new global::System.Data.DataColumn("OPERTYPE", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnOPERTYPE = new global::System.Data.DataColumn("OPERTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOPERTYPE);
                 this.columnPDEPT = new global::System.Data.DataColumn("PDEPT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPDEPT);
@@ -1680,10 +1680,10 @@ namespace ZvitData {
                 }
             }
 
-            public decimal OPERTYPE {
+            public int OPERTYPE {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCARDJOURNALOPER.OPERTYPEColumn]));
+                        return ((int)(this[this.tableCARDJOURNALOPER.OPERTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'OPERTYPE\' в таблице \'CARDJOURNALOPER\' равно DBNull.", e);

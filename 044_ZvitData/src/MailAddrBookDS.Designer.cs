@@ -456,7 +456,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ADDRBOOKRow AddADDRBOOKRow(int CODE, string CERTSERIAL, global::System.DateTime DTEND, string RCVDEPT, string RCVEMAIL, string RCVNAME, string RCVPARENT, short USECRYPT, int USESPECOP, string WEBSERVICEADDR, int WEBSERVICE, string RCVORG, int RCVTYPE, short TESTADDR) {
+            public ADDRBOOKRow AddADDRBOOKRow(long CODE, string CERTSERIAL, global::System.DateTime DTEND, string RCVDEPT, string RCVEMAIL, string RCVNAME, string RCVPARENT, int USECRYPT, int USESPECOP, string WEBSERVICEADDR, int WEBSERVICE, string RCVORG, int RCVTYPE, short TESTADDR) {
                 ADDRBOOKRow rowADDRBOOKRow = ((ADDRBOOKRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -514,7 +514,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCERTSERIAL = new global::System.Data.DataColumn("CERTSERIAL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCERTSERIAL);
@@ -528,7 +528,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnRCVNAME);
                 this.columnRCVPARENT = new global::System.Data.DataColumn("RCVPARENT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRCVPARENT);
-                this.columnUSECRYPT = new global::System.Data.DataColumn("USECRYPT", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnUSECRYPT = new global::System.Data.DataColumn("USECRYPT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSECRYPT);
                 this.columnUSESPECOP = new global::System.Data.DataColumn("USESPECOP", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSESPECOP);
@@ -1403,10 +1403,10 @@ namespace ZvitData {
                 this.tableADDRBOOK = ((ADDRBOOKDataTable)(this.Table));
             }
 
-            public int CODE {
+            public long CODE {
                 get {
                     try {
-                        return ((int)(this[this.tableADDRBOOK.CODEColumn]));
+                        return ((long)(this[this.tableADDRBOOK.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'ADDRBOOK\' равно DBNull.", e);
@@ -1501,10 +1501,10 @@ namespace ZvitData {
                 }
             }
 
-            public short USECRYPT {
+            public int USECRYPT {
                 get {
                     try {
-                        return ((short)(this[this.tableADDRBOOK.USECRYPTColumn]));
+                        return ((int)(this[this.tableADDRBOOK.USECRYPTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'USECRYPT\' в таблице \'ADDRBOOK\' равно DBNull.", e);

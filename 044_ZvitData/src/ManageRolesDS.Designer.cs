@@ -548,7 +548,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnrcd = new global::System.Data.DataColumn("rcd", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnrcd = new global::System.Data.DataColumn("rcd", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnrcd);
             }
 
@@ -2682,10 +2682,10 @@ namespace ZvitData {
                 this.tableIUser = ((IUserDataTable)(this.Table));
             }
 
-            public string rcd {
+            public long rcd {
                 get {
                     try {
-                        return ((string)(this[this.tableIUser.rcdColumn]));
+                        return ((long)(this[this.tableIUser.rcdColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'rcd\' в таблице \'IUser\' равно DBNull.", e);

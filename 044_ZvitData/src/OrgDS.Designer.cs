@@ -5773,7 +5773,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ORGADRRow AddORGADRRow(string APARTNUM, int APARTTYPE, string APARTTYPENAME, string BUILDLETTER, string BUILDNUM, string CITYTYPE, string CITYTYPENAME, long CODE, string CORPSNUM, double COUNTRY, string COUNTRYNAME, string EMAIL, string FULLORGADR, int JUR, string LOCALITYNAME, double LOCALITY, string REGIONNAME, double REGION, string STREETCATNAME, string STREETNAME, string ZIP, long ORG, string REGIONNUM, double STREET, double STREETCAT) {
+            public ORGADRRow AddORGADRRow(string APARTNUM, int APARTTYPE, string APARTTYPENAME, string BUILDLETTER, string BUILDNUM, string CITYTYPE, string CITYTYPENAME, int CODE, string CORPSNUM, double COUNTRY, string COUNTRYNAME, string EMAIL, string FULLORGADR, int JUR, string LOCALITYNAME, double LOCALITY, string REGIONNAME, double REGION, string STREETCATNAME, string STREETNAME, string ZIP, long ORG, string REGIONNUM, double STREET, double STREETCAT) {
                 ORGADRRow rowORGADRRow = ((ORGADRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         APARTNUM,
@@ -5867,7 +5867,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCITYTYPE);
                 this.columnCITYTYPENAME = new global::System.Data.DataColumn("CITYTYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCITYTYPENAME);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCORPSNUM = new global::System.Data.DataColumn("CORPSNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCORPSNUM);
@@ -15180,10 +15180,10 @@ namespace ZvitData {
                 }
             }
 
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableORGADR.CODEColumn]));
+                        return ((int)(this[this.tableORGADR.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'ORGADR\' равно DBNull.", e);

@@ -961,7 +961,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, long IDPARTNER, int JUR) {
+            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, int IDPARTNER, int JUR) {
                 HBPARTNERADRRow rowHBPARTNERADRRow = ((HBPARTNERADRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADDADDRESS,
@@ -1007,7 +1007,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEMAIL);
-                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPARTNER);
                 this.columnJUR = new global::System.Data.DataColumn("JUR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnJUR);
@@ -4093,10 +4093,10 @@ namespace ZvitData {
                 }
             }
 
-            public long IDPARTNER {
+            public int IDPARTNER {
                 get {
                     try {
-                        return ((long)(this[this.tableHBPARTNERADR.IDPARTNERColumn]));
+                        return ((int)(this[this.tableHBPARTNERADR.IDPARTNERColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNERADR\' равно DBNull.", e);

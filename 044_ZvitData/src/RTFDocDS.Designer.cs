@@ -2066,7 +2066,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, int SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, double ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, string UREADCNT) {
+            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, string UREADCNT) {
                 RDRSTRow rowRDRSTRow = ((RDRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DOCTYPE,
@@ -2144,7 +2144,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNNSTAN);
                 this.columnPCTTYPE = new global::System.Data.DataColumn("PCTTYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPCTTYPE);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
                 this.columnSENDDPA = new global::System.Data.DataColumn("SENDDPA", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDDPA);
@@ -2170,7 +2170,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPARTNER_INN);
                 this.columnPEDRPOU = new global::System.Data.DataColumn("PEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPEDRPOU);
-                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnROUTE);
                 this.columnSUMPDV = new global::System.Data.DataColumn("SUMPDV", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSUMPDV);
@@ -3966,10 +3966,10 @@ namespace ZvitData {
                 }
             }
 
-            public int SDOCTYPE {
+            public short SDOCTYPE {
                 get {
                     try {
-                        return ((int)(this[this.tableRDRST.SDOCTYPEColumn]));
+                        return ((short)(this[this.tableRDRST.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'RDRST\' равно DBNull.", e);
@@ -4148,10 +4148,10 @@ namespace ZvitData {
                 }
             }
 
-            public double ROUTE {
+            public int ROUTE {
                 get {
                     try {
-                        return ((double)(this[this.tableRDRST.ROUTEColumn]));
+                        return ((int)(this[this.tableRDRST.ROUTEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'RDRST\' равно DBNull.", e);

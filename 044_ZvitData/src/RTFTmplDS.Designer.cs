@@ -1760,7 +1760,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDIMAGERow AddRDIMAGERow(int CARDCODE, int CODE, string DRFO, byte[] IMGDATA, int SIDE, int SIGNSTATE, short ROUTE, string SIGNERNAME, string SIGNERPOSNAME) {
+            public RDIMAGERow AddRDIMAGERow(int CARDCODE, int CODE, string DRFO, byte[] IMGDATA, int SIDE, int SIGNSTATE, int ROUTE, string SIGNERNAME, string SIGNERPOSNAME) {
                 RDIMAGERow rowRDIMAGERow = ((RDIMAGERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CARDCODE,
@@ -1820,7 +1820,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSIDE);
                 this.columnSIGNSTATE = new global::System.Data.DataColumn("SIGNSTATE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNSTATE);
-                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnROUTE);
                 this.columnSIGNERNAME = new global::System.Data.DataColumn("SIGNERNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNERNAME);
@@ -3462,7 +3462,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLOPERATIONSRow AddRDTMPLOPERATIONSRow(long CODE, long IDPARENT, int INTERVALTYPE, string PERINTERVALTYPE, long REFCODE, short TYPE) {
+            public RDTMPLOPERATIONSRow AddRDTMPLOPERATIONSRow(long CODE, long IDPARENT, int INTERVALTYPE, short PERINTERVALTYPE, long REFCODE, short TYPE) {
                 RDTMPLOPERATIONSRow rowRDTMPLOPERATIONSRow = ((RDTMPLOPERATIONSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -3510,7 +3510,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDPARENT);
                 this.columnINTERVALTYPE = new global::System.Data.DataColumn("INTERVALTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnINTERVALTYPE);
-                this.columnPERINTERVALTYPE = new global::System.Data.DataColumn("PERINTERVALTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPERINTERVALTYPE = new global::System.Data.DataColumn("PERINTERVALTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERINTERVALTYPE);
                 this.columnREFCODE = new global::System.Data.DataColumn("REFCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnREFCODE);
@@ -4929,10 +4929,10 @@ namespace ZvitData {
                 }
             }
 
-            public short ROUTE {
+            public int ROUTE {
                 get {
                     try {
-                        return ((short)(this[this.tableRDIMAGE.ROUTEColumn]));
+                        return ((int)(this[this.tableRDIMAGE.ROUTEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'RDIMAGE\' равно DBNull.", e);
@@ -5772,10 +5772,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PERINTERVALTYPE {
+            public short PERINTERVALTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableRDTMPLOPERATIONS.PERINTERVALTYPEColumn]));
+                        return ((short)(this[this.tableRDTMPLOPERATIONS.PERINTERVALTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PERINTERVALTYPE\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);

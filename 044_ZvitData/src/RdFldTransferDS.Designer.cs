@@ -650,7 +650,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDFLDTRANSFERRow AddRDFLDTRANSFERRow(string CHILDCHARCODE, string CHILDNAME, string CHILDOWNEDRPOU, short CHILDTGR, int CODE, string MAINOWNEDRPOU, long MAINCHARCODE, short MAINTGR) {
+            public RDFLDTRANSFERRow AddRDFLDTRANSFERRow(string CHILDCHARCODE, string CHILDNAME, string CHILDOWNEDRPOU, short CHILDTGR, int CODE, string MAINOWNEDRPOU, string MAINCHARCODE, short MAINTGR) {
                 RDFLDTRANSFERRow rowRDFLDTRANSFERRow = ((RDFLDTRANSFERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHILDCHARCODE,
@@ -708,7 +708,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnMAINOWNEDRPOU = new global::System.Data.DataColumn("MAINOWNEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMAINOWNEDRPOU);
-                this.columnMAINCHARCODE = new global::System.Data.DataColumn("MAINCHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnMAINCHARCODE = new global::System.Data.DataColumn("MAINCHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMAINCHARCODE);
                 this.columnMAINTGR = new global::System.Data.DataColumn("MAINTGR", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMAINTGR);
@@ -1077,10 +1077,10 @@ namespace ZvitData {
                 }
             }
 
-            public long MAINCHARCODE {
+            public string MAINCHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDFLDTRANSFER.MAINCHARCODEColumn]));
+                        return ((string)(this[this.tableRDFLDTRANSFER.MAINCHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'MAINCHARCODE\' в таблице \'RDFLDTRANSFER\' равно DBNull.", e);

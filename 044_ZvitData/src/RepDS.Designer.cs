@@ -614,7 +614,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDRow AddCARDRow(long CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, string FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, string PERTYPE, string SENDSTT) {
+            public CARDRow AddCARDRow(long CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, string PERTYPE, string SENDSTT) {
                 CARDRow rowCARDRow = ((CARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -682,7 +682,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCRTDATE);
                 this.columnFLAGS = new global::System.Data.DataColumn("FLAGS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFLAGS);
-                this.columnFORM = new global::System.Data.DataColumn("FORM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnFORM = new global::System.Data.DataColumn("FORM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFORM);
                 this.columnFORMNAME = new global::System.Data.DataColumn("FORMNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFORMNAME);
@@ -1739,7 +1739,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public DOCSIGNRow AddDOCSIGNRow(long CARDCODE, int CODE, string FILENAME, int FILETYPE, string GOVFILENM, byte[] SIGNFILE, int SIGNNUM, int STATE, int TSPOCSP, int SIGNTYPE) {
+            public DOCSIGNRow AddDOCSIGNRow(long CARDCODE, long CODE, string FILENAME, int FILETYPE, string GOVFILENM, byte[] SIGNFILE, int SIGNNUM, int STATE, int TSPOCSP, int SIGNTYPE) {
                 DOCSIGNRow rowDOCSIGNRow = ((DOCSIGNRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CARDCODE,
@@ -1791,7 +1791,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnFILENAME = new global::System.Data.DataColumn("FILENAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFILENAME);
@@ -2086,7 +2086,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPRST2Row AddREPRST2Row(string CHARCODE, string CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, string STATUS, string KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, string SIGN) {
+            public REPRST2Row AddREPRST2Row(string CHARCODE, string CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, string STATUS, int KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, int SIGN) {
                 REPRST2Row rowREPRST2Row = ((REPRST2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -2160,7 +2160,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSENDSTT);
                 this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTATUS);
-                this.columnKVT = new global::System.Data.DataColumn("KVT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnKVT = new global::System.Data.DataColumn("KVT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnKVT);
                 this.columnPERDATE = new global::System.Data.DataColumn("PERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERDATE);
@@ -2170,7 +2170,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSENDSTTIMG);
                 this.columnSENDSTTNAME = new global::System.Data.DataColumn("SENDSTTNAME", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTTNAME);
-                this.columnSIGN = new global::System.Data.DataColumn("SIGN", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSIGN = new global::System.Data.DataColumn("SIGN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGN);
             }
 
@@ -2769,7 +2769,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSSEXPRow AddFSSEXPRow(string CHARCODE, double CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED) {
+            public FSSEXPRow AddFSSEXPRow(string CHARCODE, int CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED) {
                 FSSEXPRow rowFSSEXPRow = ((FSSEXPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -2811,7 +2811,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMODDATE);
@@ -2985,10 +2985,10 @@ namespace ZvitData {
                 }
             }
 
-            public string FORM {
+            public int FORM {
                 get {
                     try {
-                        return ((string)(this[this.tableCARD.FORMColumn]));
+                        return ((int)(this[this.tableCARD.FORMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'FORM\' в таблице \'CARD\' равно DBNull.", e);
@@ -3835,10 +3835,10 @@ namespace ZvitData {
                 }
             }
 
-            public int CODE {
+            public long CODE {
                 get {
                     try {
-                        return ((int)(this[this.tableDOCSIGN.CODEColumn]));
+                        return ((long)(this[this.tableDOCSIGN.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'DOCSIGN\' равно DBNull.", e);
@@ -4208,10 +4208,10 @@ namespace ZvitData {
                 }
             }
 
-            public string KVT {
+            public int KVT {
                 get {
                     try {
-                        return ((string)(this[this.tableREPRST2.KVTColumn]));
+                        return ((int)(this[this.tableREPRST2.KVTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'KVT\' в таблице \'REPRST2\' равно DBNull.", e);
@@ -4278,10 +4278,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SIGN {
+            public int SIGN {
                 get {
                     try {
-                        return ((string)(this[this.tableREPRST2.SIGNColumn]));
+                        return ((int)(this[this.tableREPRST2.SIGNColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SIGN\' в таблице \'REPRST2\' равно DBNull.", e);
@@ -4519,10 +4519,10 @@ namespace ZvitData {
                 }
             }
 
-            public double CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((double)(this[this.tableFSSEXP.CODEColumn]));
+                        return ((int)(this[this.tableFSSEXP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FSSEXP\' равно DBNull.", e);

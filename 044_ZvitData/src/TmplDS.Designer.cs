@@ -1847,7 +1847,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FORMPACKAGERow AddFORMPACKAGERow(int CODE, string PRTNAME, string TBLNAME) {
+            public FORMPACKAGERow AddFORMPACKAGERow(double CODE, string PRTNAME, string TBLNAME) {
                 FORMPACKAGERow rowFORMPACKAGERow = ((FORMPACKAGERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1860,7 +1860,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FORMPACKAGERow FindByCODE(int CODE) {
+            public FORMPACKAGERow FindByCODE(double CODE) {
                 return ((FORMPACKAGERow)(this.Rows.Find(new object[] {
                             CODE})));
             }
@@ -1890,7 +1890,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnPRTNAME = new global::System.Data.DataColumn("PRTNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPRTNAME);
@@ -2643,7 +2643,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FormPRTRow AddFormPRTRow(int GROUPCODE, string GROUPNAME, long PARTCODE, string PARTNAME) {
+            public FormPRTRow AddFormPRTRow(int GROUPCODE, string GROUPNAME, int PARTCODE, long PARTNAME) {
                 FormPRTRow rowFormPRTRow = ((FormPRTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         GROUPCODE,
@@ -2685,9 +2685,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnGROUPCODE);
                 this.columnGROUPNAME = new global::System.Data.DataColumn("GROUPNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGROUPNAME);
-                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
-                this.columnPARTNAME = new global::System.Data.DataColumn("PARTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPARTNAME = new global::System.Data.DataColumn("PARTNAME", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTNAME);
             }
 
@@ -4397,9 +4397,9 @@ namespace ZvitData {
                 this.tableFORMPACKAGE = ((FORMPACKAGEDataTable)(this.Table));
             }
 
-            public int CODE {
+            public double CODE {
                 get {
-                    return ((int)(this[this.tableFORMPACKAGE.CODEColumn]));
+                    return ((double)(this[this.tableFORMPACKAGE.CODEColumn]));
                 }
                 set {
                     this[this.tableFORMPACKAGE.CODEColumn] = value;
@@ -4869,10 +4869,10 @@ namespace ZvitData {
                 }
             }
 
-            public long PARTCODE {
+            public int PARTCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableFormPRT.PARTCODEColumn]));
+                        return ((int)(this[this.tableFormPRT.PARTCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'FormPRT\' равно DBNull.", e);
@@ -4883,10 +4883,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PARTNAME {
+            public long PARTNAME {
                 get {
                     try {
-                        return ((string)(this[this.tableFormPRT.PARTNAMEColumn]));
+                        return ((long)(this[this.tableFormPRT.PARTNAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNAME\' в таблице \'FormPRT\' равно DBNull.", e);
