@@ -431,7 +431,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCFUNDRow AddCALCFUNDRow(int CDFD, long CHARCODE, long CODE, global::System.DateTime DT_RP, global::System.DateTime DT_UP, decimal EXTSUM, string HAND, long IDPERS, string NAME, string RPERCENT1, string RPERCENT, string RSUM1, int RSUMCALC, double RSUM) {
+            public CALCFUNDRow AddCALCFUNDRow(int CDFD, long CHARCODE, long CODE, global::System.DateTime DT_RP, global::System.DateTime DT_UP, decimal EXTSUM, string HAND, int IDPERS, string NAME, string RPERCENT1, string RPERCENT, string RSUM1, int RSUMCALC, double RSUM) {
                 CALCFUNDRow rowCALCFUNDRow = ((CALCFUNDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CDFD,
@@ -503,7 +503,7 @@ namespace PayData {
                 base.Columns.Add(this.columnEXTSUM);
                 this.columnHAND = new global::System.Data.DataColumn("HAND", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHAND);
-                this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPERS);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -786,7 +786,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FUNDSRow AddFUNDSRow(string CHARCODE, int CM_SYS, int CODE, global::System.DateTime DT_BEG, global::System.DateTime DT_END, short ISCHANGE, int METHOD, string NAME, long NUM, short PARAM1, short PARAM2, short TYPEPOSTING, short USECLASS8) {
+            public FUNDSRow AddFUNDSRow(string CHARCODE, int CM_SYS, int CODE, global::System.DateTime DT_BEG, global::System.DateTime DT_END, short ISCHANGE, int METHOD, string NAME, short NUM, short PARAM1, short PARAM2, short TYPEPOSTING, short USECLASS8) {
                 FUNDSRow rowFUNDSRow = ((FUNDSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -858,7 +858,7 @@ namespace PayData {
                 base.Columns.Add(this.columnMETHOD);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
-                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
                 this.columnPARAM1 = new global::System.Data.DataColumn("PARAM1", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARAM1);
@@ -1076,10 +1076,10 @@ namespace PayData {
                 }
             }
 
-            public long IDPERS {
+            public int IDPERS {
                 get {
                     try {
-                        return ((long)(this[this.tableCALCFUND.IDPERSColumn]));
+                        return ((int)(this[this.tableCALCFUND.IDPERSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPERS\' в таблице \'CALCFUND\' равно DBNull.", e);
@@ -1469,10 +1469,10 @@ namespace PayData {
                 }
             }
 
-            public long NUM {
+            public short NUM {
                 get {
                     try {
-                        return ((long)(this[this.tableFUNDS.NUMColumn]));
+                        return ((short)(this[this.tableFUNDS.NUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'FUNDS\' равно DBNull.", e);

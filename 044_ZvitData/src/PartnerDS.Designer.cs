@@ -961,7 +961,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, int IDPARTNER, int JUR) {
+            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, string CODE, string EMAIL, int IDPARTNER, int JUR) {
                 HBPARTNERADRRow rowHBPARTNERADRRow = ((HBPARTNERADRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADDADDRESS,
@@ -1003,7 +1003,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnADDADDRESS = new global::System.Data.DataColumn("ADDADDRESS", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnADDADDRESS);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEMAIL);
@@ -1192,7 +1192,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERADRTELRow AddHBPARTNERADRTELRow(string PARTNERADR, string TELNUM) {
+            public HBPARTNERADRTELRow AddHBPARTNERADRTELRow(long PARTNERADR, string TELNUM) {
                 HBPARTNERADRTELRow rowHBPARTNERADRTELRow = ((HBPARTNERADRTELRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         PARTNERADR,
@@ -1226,7 +1226,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnPARTNERADR = new global::System.Data.DataColumn("PARTNERADR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPARTNERADR = new global::System.Data.DataColumn("PARTNERADR", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTNERADR);
                 this.columnTELNUM = new global::System.Data.DataColumn("TELNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTELNUM);
@@ -4065,10 +4065,10 @@ namespace ZvitData {
                 }
             }
 
-            public long CODE {
+            public string CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableHBPARTNERADR.CODEColumn]));
+                        return ((string)(this[this.tableHBPARTNERADR.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
@@ -4196,10 +4196,10 @@ namespace ZvitData {
                 this.tableHBPARTNERADRTEL = ((HBPARTNERADRTELDataTable)(this.Table));
             }
 
-            public string PARTNERADR {
+            public long PARTNERADR {
                 get {
                     try {
-                        return ((string)(this[this.tableHBPARTNERADRTEL.PARTNERADRColumn]));
+                        return ((long)(this[this.tableHBPARTNERADRTEL.PARTNERADRColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNERADR\' в таблице \'HBPARTNERADRTEL\' равно DBNull.", e);

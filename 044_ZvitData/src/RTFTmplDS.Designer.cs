@@ -38,6 +38,8 @@ namespace ZvitData {
 
         private RDTEMPLATERSTDataTable tableRDTEMPLATERST;
 
+        private global::System.Data.DataRelation relationFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF;
+
         private global::System.Data.SchemaSerializationMode _schemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -457,6 +459,7 @@ namespace ZvitData {
                     this.tableRDTEMPLATERST.InitVars();
                 }
             }
+            this.relationFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF = this.Relations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"];
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -495,6 +498,10 @@ namespace ZvitData {
             base.Tables.Add(this.tableRDNote);
             this.tableRDTEMPLATERST = new RDTEMPLATERSTDataTable();
             base.Tables.Add(this.tableRDTEMPLATERST);
+            this.relationFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF = new global::System.Data.DataRelation("FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF", new global::System.Data.DataColumn[] {
+                        this.tableRDTMPLOPERATIONS.CODEColumn}, new global::System.Data.DataColumn[] {
+                        this.tableRDTMPLOPDOCTYPESREF.OPTMPLCODEColumn}, false);
+            this.Relations.Add(this.relationFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3211,11 +3218,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLOPDOCTYPESREFRow AddRDTMPLOPDOCTYPESREFRow(int SDOCCODE, long OPTMPLCODE) {
+            public RDTMPLOPDOCTYPESREFRow AddRDTMPLOPDOCTYPESREFRow(int SDOCCODE, RDTMPLOPERATIONSRow parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF) {
                 RDTMPLOPDOCTYPESREFRow rowRDTMPLOPDOCTYPESREFRow = ((RDTMPLOPDOCTYPESREFRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         SDOCCODE,
-                        OPTMPLCODE};
+                        null};
+                if ((parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF != null)) {
+                    columnValuesArray[1] = parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF[0];
+                }
                 rowRDTMPLOPDOCTYPESREFRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDTMPLOPDOCTYPESREFRow);
                 return rowRDTMPLOPDOCTYPESREFRow;
@@ -5691,6 +5701,15 @@ namespace ZvitData {
                 }
             }
 
+            public RDTMPLOPERATIONSRow RDTMPLOPERATIONSRow {
+                get {
+                    return ((RDTMPLOPERATIONSRow)(this.GetParentRow(this.Table.ParentRelations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"])));
+                }
+                set {
+                    this.SetParentRow(value, this.Table.ParentRelations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"]);
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSDOCCODENull() {
@@ -5884,6 +5903,17 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetTYPENull() {
                 this[this.tableRDTMPLOPERATIONS.TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public RDTMPLOPDOCTYPESREFRow[] GetRDTMPLOPDOCTYPESREFRows() {
+                if ((this.Table.ChildRelations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"] == null)) {
+                    return new RDTMPLOPDOCTYPESREFRow[0];
+                }
+                else {
+                    return ((RDTMPLOPDOCTYPESREFRow[])(base.GetChildRows(this.Table.ChildRelations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"])));
+                }
             }
         }
 
