@@ -1,0 +1,10 @@
+// A stand-in for Devart.Data.Oracle (dotConnect for Oracle): no Oracle server exists here, so a connection's Open fails
+// with an OracleException, as it does when the server cannot be reached; the rest is plain ADO.NET.
+namespace Devart.Data.Oracle
+{
+    public enum OracleLobOpenMode
+    {
+        ReadOnly = 1,
+        ReadWrite = 2
+    }
+}
