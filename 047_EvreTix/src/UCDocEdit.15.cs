@@ -48,7 +48,6 @@ using static ZvitInterface.PreviewPage.PreviewUserControl;
 using static ZvitShared.ShareHelper;
 using EmailSender = ZvitInterface.EmailSender;
 using EnumValueInfo = ZvitData.MELVILIAReport.EnumValueInfo;
-using FontStyle = TXTextControl.FontStyle;
 using Size = System.Drawing.Size;
 using TaskT = EvreTix.UCSelectUsers.TaskT;
 using XmlNode = System.Xml.XmlNode;

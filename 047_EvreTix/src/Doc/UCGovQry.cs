@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using TXTextControl.Document;
 using NPOI.HSSF.UserModel;
 using ZvitInterface;
 using ZvitInterface.Utl;

@@ -19,7 +19,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using TXTextControl.Windows.Forms;
 using Zvit;
 using ZvitClientInterface;
 using ZvitData;

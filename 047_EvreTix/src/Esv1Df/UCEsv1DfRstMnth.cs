@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 
 using TXTextControl;
-using TXTextControl.DocumentServer;
 
 using MELVILIA.Config;
 using MELVILIA.Document;

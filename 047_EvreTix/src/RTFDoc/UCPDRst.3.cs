@@ -32,7 +32,6 @@ using ZvitData.AdmDSTableAdapters;
 using ZvitShared.Resource;
 
 using TXTextControl;
-using TXTextControl.DocumentServer;
 using Color = System.Drawing.Color;
 using MELVILIA.Document;
 using ZvitDocFlowInterface;

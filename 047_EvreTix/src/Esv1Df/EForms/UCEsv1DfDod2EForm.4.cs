@@ -15,7 +15,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Shared;
 
 using TXTextControl;
-using TXTextControl.Windows.Forms;
 
 using MELVILIA.Common.Applications;
 using MELVILIA.Config;

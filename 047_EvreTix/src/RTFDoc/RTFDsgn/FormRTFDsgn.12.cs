@@ -32,7 +32,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TXTextControl;
-using TXTextControl.DocumentServer;
 using ZvitClientInterface;
 using ZvitData;
 using EvreTix.RTFDoc.RTFView;

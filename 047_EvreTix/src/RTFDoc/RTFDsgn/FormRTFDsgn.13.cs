@@ -18,7 +18,6 @@ using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using MELVILIA.Report;
 using TXTextControl;
-using TXTextControl.DocumentServer.Drawing;
 using MELVILIA.Utils;
 using MELVILIA.Data;
 using MELVILIA.Pivot;

@@ -8,7 +8,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using CodeErrorNameSpace;
 using TXTextControl;
-using TXTextControl.DocumentServer.PDF;
 using ZvitData;
 using ZvitShared;
 using ZvitData.Wait;

@@ -15,8 +15,6 @@ using Infragistics.Win.UltraWinEditors;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using TXTextControl;
-using TXTextControl.DocumentServer;
-using TXTextControl.DocumentServer.Text;
 
 using MELVILIA.Common;
 using MELVILIA.Common.Enums;

@@ -8,7 +8,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Setter;
 using Infragistics.Win.UltraWinTree;
 using TXTextControl;
-using TXTextControl.DocumentServer.ContentControls;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.RTFDoc.RTFView;

@@ -32,7 +32,6 @@ using TXTextControl;
 using ZvitClientInterface.TxCommon;
 using ZvitData.DocProp;
 using ZvitClientInterface.Utils;
-using TXTextControl.DocumentServer;
 using ZvitData.Sprav.DocField_Sprav;
 
 namespace EvreTix.RTFDoc.RTFDsgn

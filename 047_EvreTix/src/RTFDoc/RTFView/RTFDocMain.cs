@@ -29,7 +29,6 @@ using MELVILIA.Document.Script.VB;
 using MELVILIA.Document.Table;
 using MELVILIA.Document.TableMatrix;
 using MELVILIA.Document.RTF;
-using TXTextControl.DocumentServer.Fields;
 using EvreTix.RTFDoc.Print;
 using EvreTix.Utl;
 using ZvitShared.Helpers;

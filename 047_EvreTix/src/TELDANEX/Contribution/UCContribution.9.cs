@@ -41,7 +41,6 @@ using NPOI.XSSF.UserModel;
 using Microsoft.Web.WebView2.WinForms;
 using EvreTix.RemoteSignature;
 using MELVILIA.Document;
-using TXTextControl.DocumentServer.PDF;
 using ZvitClientInterface.ESVnew;
 using EvreTix.Doc.Edit;
 using EvreTix.Tools.DocumentExchange;

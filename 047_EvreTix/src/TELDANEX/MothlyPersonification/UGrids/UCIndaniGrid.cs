@@ -14,7 +14,6 @@ using System.Data;
 using System.Text;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using TXTextControl.DocumentServer;
 using MELVILIA.Report.Document;
 using Infragistics.Win;
 using MELVILIA.Document.Data;

@@ -1,0 +1,14 @@
+// A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+namespace TXTextControl
+{
+    public enum ImageInsertionMode
+    {
+        AsCharacter,
+        DisplaceText,
+        AboveTheText,
+        BelowTheText,
+        DisplaceCompleteLines,
+        MoveWithText,
+        FixedOnPage
+    }
+}

@@ -1,0 +1,12 @@
+// A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+namespace TXTextControl
+{
+    public enum NumberFormat
+    {
+        ArabicNumbers,
+        CapitalLetters,
+        Letters,
+        RomanNumbers,
+        SmallRomanNumbers
+    }
+}

@@ -1,0 +1,13 @@
+// A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+using System.Windows.Forms;
+
+namespace TXTextControl
+{
+    /// <summary>A bar that the control is joined to; it is shown as an empty panel.</summary>
+    public class RulerBar : Panel
+    {
+        public bool DisplayColors { get; set; }
+
+        public RulerBarAlignment Alignment { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+namespace TXTextControl
+{
+    public class SaveSettings
+    {
+        public string DocumentTitle { get; set; }
+
+        public string Author { get; set; }
+    }
+}

@@ -1,0 +1,269 @@
+// A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+using System;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace TXTextControl
+{
+    /// <summary>The word-processing control: a RichTextBox holding the document, with the collections of
+    /// fields, tables, sections and frames that the callers keep over it.</summary>
+    public class TextControl : RichTextBox
+    {
+        private EditMode _editMode = EditMode.Edit;
+
+        public TextControl()
+        {
+            TextFields = new TextFieldCollection(this);
+            Tables = new TableCollection(this);
+            Sections = new SectionCollection(this);
+            TextFrames = new TextFrameCollection(this);
+            HypertextLinks = new HypertextLinkCollection(this);
+            DocumentTargets = new DocumentTargetCollection(this);
+            Images = new ImageCollection(this);
+            Lines = new LineCollection(this);
+            Paragraphs = new ParagraphCollection(this);
+            HideSelection = false;
+            SelectionChanged += (s, e) => InputPositionChanged?.Invoke(this, EventArgs.Empty);
+            TextChanged += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        public static string DefaultFormattingPrinter { get; set; } = "";
+
+        public TextFieldCollection TextFields { get; private set; }
+
+        public TableCollection Tables { get; private set; }
+
+        public SectionCollection Sections { get; private set; }
+
+        public TextFrameCollection TextFrames { get; private set; }
+
+        public HypertextLinkCollection HypertextLinks { get; private set; }
+
+        public DocumentTargetCollection DocumentTargets { get; private set; }
+
+        public ImageCollection Images { get; private set; }
+
+        public new LineCollection Lines { get; private set; }
+
+        public ParagraphCollection Paragraphs { get; private set; }
+
+        /// <summary>The selection: reading it describes the current one, setting it selects that range.</summary>
+        public Selection Selection
+        {
+            get { return new Selection(this); }
+            set { if (value != null) Select(Math.Max(0, Math.Min(value.Start, TextLength)), Math.Max(0, value.Length)); }
+        }
+
+        public InputPosition InputPosition
+        {
+            get { return new InputPosition(SelectionStart); }
+            set { if (value != null) Select(Math.Max(0, Math.Min(value.TextPosition, TextLength)), 0); }
+        }
+
+        public Point ScrollLocation { get; set; }
+
+        public PageMargins PageMargins { get { return Sections.GetItem().Format.PageMargins; } set { Sections.GetItem().Format.PageMargins = value; } }
+
+        public PageSize PageSize { get { return Sections.GetItem().Format.PageSize; } set { Sections.GetItem().Format.PageSize = value; } }
+
+        public MeasuringUnit PageUnit { get; set; }
+
+        public ViewMode ViewMode { get; set; } = ViewMode.PageView;
+
+        public EditMode EditMode
+        {
+            get { return _editMode; }
+            set { _editMode = value; ReadOnly = value == EditMode.ReadOnly || value == EditMode.ReadAndSelect; }
+        }
+
+        public bool CanCopy { get { return SelectionLength > 0; } }
+
+        public bool DisplayColors { get; set; }
+
+        public bool AllowDrag { get; set; }
+
+        public Color TextBackColor { get; set; } = Color.White;
+
+        public string[] UserNames { get; set; }
+
+        public HeaderFooterActivationStyle HeaderFooterActivationStyle { get; set; }
+
+        public string FormattingPrinter { get; set; } = "";
+
+        public bool DocumentTargetMarkers { get; set; }
+
+        /// <summary>The number of pages.</summary>
+        public int Pages { get { return GetPages().Count; } }
+
+        internal HeaderFooter ActiveHeaderFooter { get; set; }
+
+        public StatusBar StatusBar { get; set; }
+
+        public RulerBar RulerBar { get; set; }
+
+        public RulerBar VerticalRulerBar { get; set; }
+
+        public ButtonBar ButtonBar { get; set; }
+
+        public event EventHandler InputPositionChanged;
+
+        public event EventHandler Changed;
+
+        public event EventHandler Zoomed;
+
+        public event TextFieldEventHandler TextFieldEntered;
+
+        public event TextFieldEventHandler TextFieldClicked;
+
+        public event TextFieldEventHandler TextFieldDoubleClicked;
+
+        public event HypertextLinkEventHandler HypertextLinkClicked;
+
+        public event TextFrameEventHandler TextFrameRightClicked;
+
+        public event ImageEventHandler ImageRightClicked;
+
+        public event HeaderFooterEventHandler HeaderFooterActivated;
+
+        public event HeaderFooterEventHandler HeaderFooterDeactivated;
+
+        /// <summary>Loads a document held in a string: RTF, HTML or plain text. The internal format of this stand-in is RTF.</summary>
+        public void Load(string text, StringStreamType type) { Load(text, type, null); }
+
+        public void Load(string text, StringStreamType type, LoadSettings settings)
+        {
+            Clear();
+            ResetCollections();
+            if (type == StringStreamType.PlainText || type == StringStreamType.HTMLFormat || text == null || !text.TrimStart().StartsWith("{\\rtf"))
+                Text = type == StringStreamType.HTMLFormat ? HtmlText.ToPlainText(text) : text ?? "";
+            else
+                Rtf = text;
+        }
+
+        public void Load(byte[] data, BinaryStreamType type) { Load(data, type, null); }
+
+        public void Load(byte[] data, BinaryStreamType type, LoadSettings settings)
+        {
+            if (type == BinaryStreamType.AdobePDF) throw new NotSupportedException("A PDF document cannot be loaded.");
+            Load(Encoding.UTF8.GetString(data ?? new byte[0]), StringStreamType.RichTextFormat, settings);
+        }
+
+        public void Load(string fileName, StreamType type) { Load(fileName, type, null); }
+
+        public void Load(string fileName, StreamType type, LoadSettings settings)
+        {
+            string text = File.ReadAllText(fileName, Encoding.Default);
+            Load(text, (type & StreamType.PlainText) != 0 ? StringStreamType.PlainText : (type & StreamType.HTMLFormat) != 0 ? StringStreamType.HTMLFormat : StringStreamType.RichTextFormat, settings);
+        }
+
+        public void Save(out string text, StringStreamType type) { Save(out text, type, null); }
+
+        public void Save(out string text, StringStreamType type, SaveSettings settings)
+        {
+            text = type == StringStreamType.PlainText ? Text : type == StringStreamType.HTMLFormat ? HtmlText.FromPlainText(Text) : Rtf;
+        }
+
+        public void Save(out byte[] data, BinaryStreamType type) { Save(out data, type, null); }
+
+        public void Save(out byte[] data, BinaryStreamType type, SaveSettings settings)
+        {
+            data = type == BinaryStreamType.AdobePDF ? PdfWriter.Write(Text, Sections.GetItem().Format) : Encoding.UTF8.GetBytes(Rtf);
+        }
+
+        public void Save(string fileName, StreamType type) { Save(fileName, type, null); }
+
+        public void Save(string fileName, StreamType type, SaveSettings settings)
+        {
+            if (type == StreamType.AdobePDF)
+            {
+                byte[] pdf;
+                Save(out pdf, BinaryStreamType.AdobePDF, settings);
+                File.WriteAllBytes(fileName, pdf);
+                return;
+            }
+            string text;
+            Save(out text, type == StreamType.PlainText ? StringStreamType.PlainText : type == StreamType.HTMLFormat ? StringStreamType.HTMLFormat : StringStreamType.RichTextFormat, settings);
+            File.WriteAllText(fileName, text, Encoding.Default);
+        }
+
+        /// <summary>Saves to a file that the user picks.</summary>
+        public void Save(StreamType type)
+        {
+            using (var dlg = new SaveFileDialog())
+            {
+                dlg.Filter = type == StreamType.AdobePDF ? "PDF (*.pdf)|*.pdf" : "RTF (*.rtf)|*.rtf";
+                if (dlg.ShowDialog(this) == DialogResult.OK) Save(dlg.FileName, type);
+            }
+        }
+
+        public void Print(string documentName) { }
+
+        public void PrintPreview(string documentName) { }
+
+        public DialogResult FontDialog()
+        {
+            using (var dlg = new FontDialog { Font = SelectionFont ?? Font })
+            {
+                var r = dlg.ShowDialog(this);
+                if (r == DialogResult.OK) SelectionFont = dlg.Font;
+                return r;
+            }
+        }
+
+        public DialogResult ParagraphFormatDialog() { return DialogResult.Cancel; }
+
+        public DialogResult ListFormatDialog() { return DialogResult.Cancel; }
+
+        public DialogResult SectionFormatDialog() { return DialogResult.Cancel; }
+
+        public DialogResult TableFormatDialog() { return DialogResult.Cancel; }
+
+        public DialogResult TextFrameAttributesDialog() { return DialogResult.Cancel; }
+
+        public DialogResult ImageAttributesDialog() { return DialogResult.Cancel; }
+
+        public DialogResult TabDialog() { return DialogResult.Cancel; }
+
+        public DialogResult FormattingStylesDialog() { return DialogResult.Cancel; }
+
+        /// <summary>The document is one page here: the whole text.</summary>
+        public PageCollection GetPages() { return new PageCollection(this); }
+
+        internal void RaiseTextFieldEntered(TextField field) { TextFieldEntered?.Invoke(this, new TextFieldEventArgs(field)); }
+
+        internal void RaiseHypertextLinkClicked(HypertextLink link) { HypertextLinkClicked?.Invoke(this, new HypertextLinkEventArgs(link)); }
+
+        /// <summary>Text was replaced at start: the fields and links after it move by delta.</summary>
+        internal void Shift(int start, int delta)
+        {
+            TextFields.Shift(start, delta);
+            HypertextLinks.Shift(start, delta);
+            Tables.Shift(start, delta);
+        }
+
+        private void ResetCollections()
+        {
+            TextFields.Clear();
+            HypertextLinks.Clear();
+            Tables.Clear();
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            TextField f = TextFields.GetItem();
+            if (f != null) TextFieldClicked?.Invoke(this, new TextFieldEventArgs(f));
+            HypertextLink l = HypertextLinks.GetItem();
+            if (l != null) RaiseHypertextLinkClicked(l);
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            TextField f = TextFields.GetItem();
+            if (f != null) TextFieldDoubleClicked?.Invoke(this, new TextFieldEventArgs(f));
+        }
+    }
+}

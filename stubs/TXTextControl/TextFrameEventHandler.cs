@@ -1,0 +1,5 @@
+// A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
+namespace TXTextControl
+{
+    public delegate void TextFrameEventHandler(object sender, TextFrameEventArgs e);
+}
