@@ -576,7 +576,7 @@ namespace EvreTix
 
 			// In Gemalto mode the server module must also be licensed. Otherwise the check is
 			// treated as a missing key.
-			if (procResult == KeyChkResult.NoErr
+			if (procResult == KeyChkResult.Ok
 				 && Globals.InteropMode == PrgInteropMode.Gemalto
 				 && !protector.CanRunModule(Globals.CurrentFirm, SubSystems.Server))
 			{
@@ -585,7 +585,7 @@ namespace EvreTix
 
 			// An expired date gets its own message; every other key error shows the general
 			// licence warning.
-			if (procResult != KeyChkResult.NoErr)
+			if (procResult != KeyChkResult.Ok)
 			{
 				if (procResult == KeyChkResult.ErrDateExpired)
 					MsgBox.Show(Properties.Resources.CmplInvalid, MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -314,13 +314,13 @@ namespace EvreTix
             KeyChkResult res = protect.CanProcessDocDate(ZvitClientInterface.Client.Globals.CurrentFirm, FDocData.FCardData.CHARCODE, FDocData.FCardData.PERDATE, FDocData.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, _SubSystem, ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Full);
             // The demo-mode override applies only to documents in dsReady that are neither nakl
             // nor excise forms; it lets them pass the period licence check.
-            if (res != KeyChkResult.UsagePeriodOk && DocManager.IsSubSysDemoMode(FDocData.FCardData.IDORG, FDocData.FormCode) &&
+            if (res != KeyChkResult.Ok && DocManager.IsSubSysDemoMode(FDocData.FCardData.IDORG, FDocData.FormCode) &&
                 !NaklFunction.IsNaklForm(FDocData.FormCode) && !NaklFunction.IsExciseForm(FDocData.FormCode) &&
                 FDocData.FStatus == DocStatus.dsReady)
             {
-                res = KeyChkResult.UsagePeriodOk;
+                res = KeyChkResult.Ok;
             }
-            if (res != KeyChkResult.UsagePeriodOk)
+            if (res != KeyChkResult.Ok)
             {
                 MsgBox.Show(((int)res == (int)KeyChkResult.UsedDocsTotalLimitExceded) ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

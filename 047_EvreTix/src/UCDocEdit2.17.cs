@@ -306,7 +306,7 @@ namespace EvreTix
             long docCode = Convert.ToInt64(this.FDocData.FCardCode);
             if (docCode > 0)
             {
-                ZvitInterface.ExeCryptor.KeyChkResult chk = ZvitInterface.ExeCryptor.KeyChkResult.Success;
+                ZvitInterface.ExeCryptor.KeyChkResult chk = ZvitInterface.ExeCryptor.KeyChkResult.Ok;
                 IProtect zprotect = MELVILIAEnvironment.GetObject<IProtect>();
 
                 ZvitInterface.ZDocumentImplData lookDoc = null;
@@ -329,7 +329,7 @@ namespace EvreTix
                 if (lookDoc != null)
                 {
                     if (lookDoc.FStatus == DocStatus.WasSigned && EvreTix.Doc.DocManager.IsSubSysDemoMode(lookDoc.FCardData.IDORG, lookDoc.FormCode))
-                        chk = KeyChkResult.Success;
+                        chk = KeyChkResult.Ok;
                     else
                         chk = CustomizedLicBehaviour.CanOperate(
                             DocActions.Operation25,
@@ -342,7 +342,7 @@ namespace EvreTix
                             Client.Globals.InteropMode == PrgInteropMode.COM);
                 }
 
-                if (chk != KeyChkResult.Success)
+                if (chk != KeyChkResult.Ok)
                 {
                     MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

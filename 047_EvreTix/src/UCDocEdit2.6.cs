@@ -68,7 +68,7 @@ namespace EvreTix
             // Any licence result other than Success stops the export; only CmplInvalid gets its
             // own message.
             KeyChkResult result = MELVILIAEnvironment.GetObject<IProtect>().CanProcessDocDate(Client.Globals.CurrentFirm, FDocData.FTmpl.FTmplData.CHARCODE, FDocData.FCardData.PERDATE, FDocData.FCardData.PERTYPE, ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization, subSystem, Client.Globals.InteropMode == PrgInteropMode.OleDBInf);
-            if (result != KeyChkResult.Success)
+            if (result != KeyChkResult.Ok)
             {
                 string msg;
                 if (result == KeyChkResult.CmplInvalid)

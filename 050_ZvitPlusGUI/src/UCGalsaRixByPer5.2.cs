@@ -364,7 +364,7 @@ namespace ZvitPlusGUI
 					return;
 			}
 
-			ZvitInterface.ExeCryptor.KeyChkResult res = ZvitInterface.ExeCryptor.KeyChkResult.OK;
+			ZvitInterface.ExeCryptor.KeyChkResult res = ZvitInterface.ExeCryptor.KeyChkResult.Ok;
 			ZvitInterface.ExeCryptor.IProtect progProtect = MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>();
 			RepDS.REPRST2DataTable tempRstDataTable = new RepDS.REPRST2DataTable();
 			foreach (UltraGridRow r in selectedRows)
@@ -406,17 +406,17 @@ namespace ZvitPlusGUI
 						// loop. Documents opened before the failure are still closed below.
 						res = progProtect.CanProcessDocDate(Client.Globals.CurrentFirm, doc.FTmpl.FTmplData.CHARCODE, doc.FCardData.PERDATE, doc.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, MenuSubSystem,
 							ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Additional);
-						if (res != ExeCryptor.KeyChkResult.OK)
+						if (res != ExeCryptor.KeyChkResult.Ok)
 							break;
 					}
 				}
 			}
 
 			// The blocked list is shown only when every license check passed.
-			if (res == ExeCryptor.KeyChkResult.OK && lockedDocs.Count > 0)
+			if (res == ExeCryptor.KeyChkResult.Ok && lockedDocs.Count > 0)
 				GalsaRixEng.ShowBlockingListMsg(EAccessTypeMess.Send, lockedDocs);
 
-			if (res == ExeCryptor.KeyChkResult.OK && docs.Count > 0)
+			if (res == ExeCryptor.KeyChkResult.Ok && docs.Count > 0)
 			{
 				DocSigner.BeginCryptoTrans(false);
 				try
@@ -435,7 +435,7 @@ namespace ZvitPlusGUI
 			{
 				repsDM.CloseDocument(doc.FCardCode);
 			}
-			if (res != ExeCryptor.KeyChkResult.OK)
+			if (res != ExeCryptor.KeyChkResult.Ok)
 			{
 				MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -450,7 +450,7 @@ namespace ZvitPlusGUI
 			ZvitInterface.IReps repsDM = MELVILIAEnvironment.GetObject<ZvitInterface.IReps>();
 
 			List<LockDocListItem> lockedDocs = new List<LockDocListItem>();
-			ZvitInterface.ExeCryptor.KeyChkResult res = ZvitInterface.ExeCryptor.KeyChkResult.OK;
+			ZvitInterface.ExeCryptor.KeyChkResult res = ZvitInterface.ExeCryptor.KeyChkResult.Ok;
 			ZvitInterface.ExeCryptor.IProtect progProtect = MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>();
 
 			RepDS.REPRST2DataTable tempRstDataTable = new RepDS.REPRST2DataTable();
@@ -487,9 +487,9 @@ namespace ZvitPlusGUI
 					{
 						res = progProtect.CanProcessDocDate(Client.Globals.CurrentFirm, doc.FTmpl.FTmplData.CHARCODE, doc.FCardData.PERDATE, doc.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, MenuSubSystem,
 							ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Additional);
-						if (res != ExeCryptor.KeyChkResult.OK)
+						if (res != ExeCryptor.KeyChkResult.Ok)
 							break;
-						if (res == ExeCryptor.KeyChkResult.OK)
+						if (res == ExeCryptor.KeyChkResult.Ok)
 						{
 							// The address is reset for each document so an earlier document's
 							// receiver is never reused.
@@ -543,7 +543,7 @@ namespace ZvitPlusGUI
 				}
 			}
 
-			if (res != ExeCryptor.KeyChkResult.OK)
+			if (res != ExeCryptor.KeyChkResult.Ok)
 			{
 				MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;

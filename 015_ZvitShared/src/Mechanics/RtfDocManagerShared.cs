@@ -149,7 +149,7 @@ namespace ZvitShared.Mechanics
             if (cardCodeList == null || cardCodeList.Count == 0)
                 return proto;
 
-            KeyChkResult kcres = KeyChkResult.Success;
+            KeyChkResult kcres = KeyChkResult.Ok;
             var protect = MELVILIAEnvironment.GetObject<IProtect>();
             // The non-short-circuit & evaluates both flags, which is harmless here. Because of it
             // the key check runs only for interactive calls that ask for it; background calls skip
@@ -162,12 +162,12 @@ namespace ZvitShared.Mechanics
             
             // The module check runs only when the key check passed, so a key failure keeps its own
             // error code.
-            if (kcres == KeyChkResult.Success && gCfg.InteropMode == ZvitInterface.PrgInteropMode.InteropASVPFZ && !protect.CanRunModule(_Ctx.FirmCode,
+            if (kcres == KeyChkResult.Ok && gCfg.InteropMode == ZvitInterface.PrgInteropMode.InteropASVPFZ && !protect.CanRunModule(_Ctx.FirmCode,
                 ZvitInterface.SubSystems.SubSystem_DocInteropData
                 ))
                 kcres = KeyChkResult.LicModuleMissing;
 
-            if (kcres != KeyChkResult.Success)
+            if (kcres != KeyChkResult.Ok)
             {
                 // Only KeyMissingOrDamaged3 gets its own text; every other failure shows the
                 // context's generic warning.

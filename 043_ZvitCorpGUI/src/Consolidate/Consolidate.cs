@@ -44,7 +44,7 @@ namespace ZvitCorpGUI.Consolidate
             //  Перевірка ліцензії продукту
             if (MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>().CanProcess(ZvitClientInterface.Client.Globals.CurrentFirm,
                     ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization)
-                != ZvitInterface.ExeCryptor.KeyChkResult.CheckSuccess)
+                != ZvitInterface.ExeCryptor.KeyChkResult.Ok)
             {
                 ZvitClientInterface.MsgBox.Show(ZvitClientInterface.LicenseMessage.GetWarnMessage(),
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);

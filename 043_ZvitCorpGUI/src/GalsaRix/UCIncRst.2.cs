@@ -482,7 +482,7 @@ namespace ZvitCorpGUI.GalsaRix
 				IProtect iface = MELVILIAEnvironment.GetObject<IProtect>();
 				// The chosen organisation must pass the license check and be allowed the
 				// CorpDesigner module; otherwise the command stops with a warning.
-				if (iface.CanProcess(idorg, false) != KeyChkResult.Success || !iface.CanRunModule(idorg, SubSystems.CorpDesigner))
+				if (iface.CanProcess(idorg, false) != KeyChkResult.Ok || !iface.CanRunModule(idorg, SubSystems.CorpDesigner))
 				{
 					MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 					return;

@@ -782,7 +782,7 @@ namespace ZvitCorpGUI.GalsaRix
                 }
             }
 
-            KeyChkResult keyChkResult = KeyChkResult.kcrNone;
+            KeyChkResult keyChkResult = KeyChkResult.Ok;
             IProtect fProtect = MELVILIAEnvironment.GetObject<IProtect>();
             foreach (UltraGridRow fRow in selectedRows)
             {
@@ -817,7 +817,7 @@ namespace ZvitCorpGUI.GalsaRix
                             keyChkResult = fProtect.CanProcessDocDate(ZvitClientInterface.Client.Globals.CurrentFirm,
                                 fDocImpl.FTmpl.FTmplData.CHARCODE, fDocImpl.FCardData.PERDATE, fDocImpl.FCardData.PERTYPE,
                                 ResourceLifeTimeManager.IsNetRealization, MenuSubSystem ,ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.pimWeb);
-                            if (keyChkResult != KeyChkResult.kcrNone)
+                            if (keyChkResult != KeyChkResult.Ok)
                             {
                                 break;
                             }
@@ -826,7 +826,7 @@ namespace ZvitCorpGUI.GalsaRix
                 }
             }
 
-            if (keyChkResult == KeyChkResult.kcrNone)
+            if (keyChkResult == KeyChkResult.Ok)
             {
                 if (docList.Count > 0)
                 {
@@ -850,7 +850,7 @@ namespace ZvitCorpGUI.GalsaRix
                 fReps.CloseDocument(docImpl.FCardCode);
             }
 
-            if (keyChkResult != KeyChkResult.kcrNone)
+            if (keyChkResult != KeyChkResult.Ok)
             {
                 MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -868,7 +868,7 @@ namespace ZvitCorpGUI.GalsaRix
 
             IReps fReps = MELVILIAEnvironment.GetObject<IReps>();
 
-            KeyChkResult keyChkResult = KeyChkResult.kcrNone;
+            KeyChkResult keyChkResult = KeyChkResult.Ok;
             IProtect fProtect = MELVILIAEnvironment.GetObject<IProtect>();
             foreach (UltraGridRow fRow in selectedRows)
             {
@@ -899,12 +899,12 @@ namespace ZvitCorpGUI.GalsaRix
                                 ResourceLifeTimeManager.IsNetRealization, MenuSubSystem, ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.pimWeb);
                             // A licence failure stops the loop and shows the warning. Reports
                             // handled before it have already been sent.
-                            if (keyChkResult != KeyChkResult.kcrNone)
+                            if (keyChkResult != KeyChkResult.Ok)
                             {
                                 break;
                             }
 
-                            if (keyChkResult == KeyChkResult.kcrNone)
+                            if (keyChkResult == KeyChkResult.Ok)
                             {
                                 rcv_code = 0;
 
@@ -962,7 +962,7 @@ namespace ZvitCorpGUI.GalsaRix
                 }
             }
 
-            if (keyChkResult != KeyChkResult.kcrNone)
+            if (keyChkResult != KeyChkResult.Ok)
             {
                 MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

@@ -636,7 +636,7 @@ namespace EvreTix.Adm
             if (rv)
             {
                 KeyChkResult res = iProtect.CanProcess(filialIdOrg, false);
-                if (res != KeyChkResult.Fine && res != KeyChkResult.Expired)
+                if (res != KeyChkResult.Ok && res != KeyChkResult.Expired)
                 {
                     rv = false;
                 }

@@ -134,7 +134,7 @@ public static partial class DocManager
                         {
                             // The free-form check runs only when the protection key answers OK.
                             // Any single non-free form blocks sending for the entire batch.
-                            if (prot.CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization) == KeyChkResult.OK) // мітка захисту
+                            if (prot.CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization) == KeyChkResult.Ok) // мітка захисту
                                 foreach (ZDocumentImplData docData in SLP2DataKV.Value)
                                     if (!prot.IsFreeForm(docData.FTmpl.FTmplData.CHARCODE))
                                     {

@@ -76,7 +76,7 @@ namespace EvreTix.Doc
 
 						// In DocFlow mode a passing key check is still turned into
 						// DocflowServiceBlocked when the export module is not licensed.
-						if (keyChkResult == KeyChkResult.Success && (Globals.InteropMode == PrgInteropMode.DocFlow) &&
+						if (keyChkResult == KeyChkResult.Ok && (Globals.InteropMode == PrgInteropMode.DocFlow) &&
                             !iprotect.CanRunModule(Globals.CurrentFirm,
                                       MELVILIA.Config.ResourceType.DocExport | ResourceStatus.OverDoc |
                                       ResourceStatus.PersonFiz))
@@ -94,7 +94,7 @@ namespace EvreTix.Doc
 
 						keyChkResult = iprotect.CanProcessDocDate(Globals.CurrentFirm, firmCode, Convert.ToDateTime(export_row_list[0]["PERDATE"]), Convert.ToInt32(export_row_list[0]["PERTYPE"]), ResourceLifeTimeManager.IsNetRealization, subSystem, Globals.InteropMode == PrgInteropMode.DocFlow);
 						
-                        if (keyChkResult == KeyChkResult.Success && (Globals.InteropMode == PrgInteropMode.DocFlow) &&
+                        if (keyChkResult == KeyChkResult.Ok && (Globals.InteropMode == PrgInteropMode.DocFlow) &&
                             !iprotect.CanRunModule(Globals.CurrentFirm, ResourceType.DocExport))
 						{
 							keyChkResult = KeyChkResult.DocflowServiceBlocked;
@@ -114,15 +114,15 @@ namespace EvreTix.Doc
 
 						// A certificate module licence can rescue a failed date check, but only
 						// outside demo mode.
-						if(keyChkResult != KeyChkResult.Success && hasCertificateForms && !Globals.DemoMode && iprotect.CanRunModule(Globals.CurrentFirm, ResourceType.Certificate))
+						if(keyChkResult != KeyChkResult.Ok && hasCertificateForms && !Globals.DemoMode && iprotect.CanRunModule(Globals.CurrentFirm, ResourceType.Certificate))
 						{
-							keyChkResult = KeyChkResult.Success;
+							keyChkResult = KeyChkResult.Ok;
 						}
 
 						// The reverse also holds: a passing check is blocked when certificate
 						// forms are present without the certificate licence. In DocFlow mode the
 						// user is told and the export stops at once.
-						if(keyChkResult == KeyChkResult.Success && hasCertificateForms && (!iprotect.CanRunModule(Globals.CurrentFirm, ResourceType.Certificate)))
+						if(keyChkResult == KeyChkResult.Ok && hasCertificateForms && (!iprotect.CanRunModule(Globals.CurrentFirm, ResourceType.Certificate)))
 						{
 							keyChkResult = KeyChkResult.DocflowServiceBlocked;
 
@@ -136,7 +136,7 @@ namespace EvreTix.Doc
 				}
 				else
 				{
-					keyChkResult = KeyChkResult.Success;
+					keyChkResult = KeyChkResult.Ok;
 				}
 				bool onlyRtfDocs;
 				long form = Convert.ToInt64(export_row_list[0]["FORM"]);
@@ -162,7 +162,7 @@ namespace EvreTix.Doc
 				// loop below.
 				if (keyChkResult == KeyChkResult.NetRepBlocked)
 				{
-					keyChkResult = KeyChkResult.Success;
+					keyChkResult = KeyChkResult.Ok;
 				}
 
 				// One J13910 row anywhere in the list forces the dialog that only allows export
@@ -177,7 +177,7 @@ namespace EvreTix.Doc
 				// For contribution reports, every document's EDRPOU must match the current firm.
 				// The first mismatch blocks the whole export, and the user's lock on that document
 				// is released so it is not left held.
-				if (subSystem == SubSystems.Contribution && keyChkResult == KeyChkResult.Success)
+				if (subSystem == SubSystems.Contribution && keyChkResult == KeyChkResult.Ok)
 				{
 					foreach (DataRow docRow in export_row_list)
 					{
@@ -213,7 +213,7 @@ namespace EvreTix.Doc
                 StringBuilder sbResMsg = new StringBuilder();
                 // The main export path runs only with a passing licence. Otherwise control falls
                 // through to the licence warning at the end.
-                if (keyChkResult == KeyChkResult.Success)
+                if (keyChkResult == KeyChkResult.Ok)
 				{
 					bool isProviderData = false;
 
@@ -440,7 +440,7 @@ namespace EvreTix.Doc
 
 					// Free-form restriction applies only to licensed, non-demo, non-DocFlow ZV
 					// exports where the file module is available.
-					if (((!isDemoSubSys || keyChkResult != 0) && Globals.InteropMode != PrgInteropMode.DocFlow && keyChkResult == KeyChkResult.Success && zdocExportKind == ZDocExportKind.ZVFile && iprotect.CanRunModule(Globals.CurrentFirm, ResourceType.File) && !isDemoSubSys))
+					if (((!isDemoSubSys || keyChkResult != 0) && Globals.InteropMode != PrgInteropMode.DocFlow && keyChkResult == KeyChkResult.Ok && zdocExportKind == ZDocExportKind.ZVFile && iprotect.CanRunModule(Globals.CurrentFirm, ResourceType.File) && !isDemoSubSys))
 					{
 						checkFreeForms = true;
 					}
@@ -458,7 +458,7 @@ namespace EvreTix.Doc
 						// The licence is checked again for each row, because each row has its own
 						// date and form. Once a row fails, the remaining rows skip the check and
 						// are not exported.
-						if (keyChkResult == KeyChkResult.Success)
+						if (keyChkResult == KeyChkResult.Ok)
 						{
 							isNakl = NaklFunction.IsNaklForm(form2);
 							if (!(Globals.InteropMode == PrgInteropMode.DocFlow) && checkFreeForms && expRow["CHARCODE"] != DBNull.Value && !iprotect.IsFreeForm(expRow["CHARCODE"].ToString()))
@@ -473,7 +473,7 @@ namespace EvreTix.Doc
 								{
 									keyChkResult = iprotect.CanProcess(Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
 
-									if (keyChkResult == KeyChkResult.Success && (Globals.InteropMode == PrgInteropMode.DocFlow)
+									if (keyChkResult == KeyChkResult.Ok && (Globals.InteropMode == PrgInteropMode.DocFlow)
                                         && !iprotect.CanRunModule(Globals.CurrentFirm, MELVILIA.Config.ResourceType.DocExport | ResourceStatus.OverDoc | ResourceStatus.PersonFiz))
 									{
 										keyChkResult = KeyChkResult.DocflowServiceBlocked;
@@ -481,7 +481,7 @@ namespace EvreTix.Doc
 								}
 								else if (subSystem == SubSystems.FSSByDemand)
 								{
-									keyChkResult = KeyChkResult.Success;
+									keyChkResult = KeyChkResult.Ok;
 								}
 								else
 								{
@@ -510,12 +510,12 @@ namespace EvreTix.Doc
 							}
 							else
 							{
-								keyChkResult = KeyChkResult.Success;
+								keyChkResult = KeyChkResult.Ok;
 							}
 
 							if (keyChkResult == KeyChkResult.NetRepBlocked)
 							{
-								keyChkResult = KeyChkResult.Success;
+								keyChkResult = KeyChkResult.Ok;
 							}
 						}
 
@@ -524,7 +524,7 @@ namespace EvreTix.Doc
 						if (zdocExportKind == ZDocExportKind.ZVFile && ContibutionFunc.IsContributionForm(form2) && !ContibutionFunc.IsContributionFormYrl(form2))
 							continue;
 
-						if (keyChkResult == KeyChkResult.Success)
+						if (keyChkResult == KeyChkResult.Ok)
 						{
                             long code = Convert.ToInt64(expRow["CODE"]);
                             if (zdocExportKind == ZDocExportKind.ZVFile || zdocExportKind == ZDocExportKind.XmlFile)
@@ -1009,7 +1009,7 @@ namespace EvreTix.Doc
 				}
 
 
-				if (keyChkResult != KeyChkResult.Success)
+				if (keyChkResult != KeyChkResult.Ok)
 				{
 					MsgBox.Show((keyChkResult == KeyChkResult.CmplInvalid) ? EvreTix.Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}

@@ -1336,7 +1336,7 @@ namespace EvreTix.Doc
                             {
                                 IProtect prt = MELVILIAEnvironment.GetObject<IProtect>();
                                 if (prt.CanProcess(ClientInterface.Client.Globals.CurrentFirm,
-                                                          ResourceLifeTimeManager.IsNetRealization) != KeyChkResult.Sucess ||
+                                                          ResourceLifeTimeManager.IsNetRealization) != KeyChkResult.Ok ||
                                        !prt.CanRunModule(ClientInterface.Client.Globals.CurrentFirm, SubSystems.FormsToSendCorpStructureGNAU))
                                 {
                                     ClientInterface.MsgBox.Show("Звіти призначено виключно для передачі у головну установу!");

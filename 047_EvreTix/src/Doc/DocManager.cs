@@ -317,7 +317,7 @@ namespace EvreTix.Doc
                 return false;
             }
 
-            KeyChkResult checkLicense = KeyChkResult.KeyCheckOk;
+            KeyChkResult checkLicense = KeyChkResult.Ok;
             IProtect ext = MELVILIAEnvironment.GetObject<IProtect>();
             foreach (ZDocumentImplData doc in doc_data_list)
             {
@@ -325,11 +325,11 @@ namespace EvreTix.Doc
                 {
                     if (!checkLisence || protEmptyList.Contains(doc.FCardCode) && IsSubSysDemoMode(doc.FCardData.IDORG, doc.FormCode))
                     {
-                        checkLicense = KeyChkResult.KeyCheckOk;
+                        checkLicense = KeyChkResult.Ok;
                     }
                     else if (subSystem == SubSystems.SubSystem_StatPack)
                     {
-                        checkLicense = KeyChkResult.KeyCheckOk;
+                        checkLicense = KeyChkResult.Ok;
                     }
                     else
                     {
@@ -347,7 +347,7 @@ namespace EvreTix.Doc
 
                     // The first licence failure stops the loop. The failure is reported once after
                     // the loop, and nothing in the group is sent.
-                    if (checkLicense != KeyChkResult.KeyCheckOk)
+                    if (checkLicense != KeyChkResult.Ok)
                     {
                         break;
                     }
@@ -361,7 +361,7 @@ namespace EvreTix.Doc
                 }
             }
 
-            if (checkLicense != KeyChkResult.KeyCheckOk)
+            if (checkLicense != KeyChkResult.Ok)
             {
                 if (!hideMessageBoxes)
                 {
@@ -416,7 +416,7 @@ namespace EvreTix.Doc
             List<ZDocumentImplData> tempList = new List<ZDocumentImplData>();
             int currPart = docsArray[0].FTmpl.FormPart;
             ZFormPartSubSys currSS = docsArray[0].FTmpl.SubSystemType;
-            KeyChkResult checkLicense = KeyChkResult.KeyCheckOk;
+            KeyChkResult checkLicense = KeyChkResult.Ok;
             IProtect ext = MELVILIAEnvironment.GetObject<IProtect>();
 
             foreach (ZDocumentImplData doc in docsArray)
@@ -432,11 +432,11 @@ namespace EvreTix.Doc
                 if (doc.FStatus == DocStatus.ExistMistakes && IsSubSysDemoMode(doc.FCardData.IDORG, doc.FormCode)
                     && (NaklFunction.IsNaklForm(doc.FormCode) || doc.FDocSendStt == DocSendStt.PrivSendMsg_RO_DodFindDP))
                 {
-                    checkLicense = KeyChkResult.KeyCheckOk;
+                    checkLicense = KeyChkResult.Ok;
                 }
                 else if (subSystem == SubSystems.SubSystem_StatPack)
                 {
-                    checkLicense = KeyChkResult.KeyCheckOk;
+                    checkLicense = KeyChkResult.Ok;
                 }
                 else
                 {
@@ -450,7 +450,7 @@ namespace EvreTix.Doc
 
                     // In network mode, a non-GUC document also needs the DSO module. Without it
                     // the result counts as KeyCheckNotFound.
-                    if (checkLicense == KeyChkResult.KeyCheckOk && Globals.InteropMode == PrgInteropMode.Network && tmpSubSys != SubSystems.SubSystem_GUC)
+                    if (checkLicense == KeyChkResult.Ok && Globals.InteropMode == PrgInteropMode.Network && tmpSubSys != SubSystems.SubSystem_GUC)
                     {
                         if (!ext.CanRunModule(Globals.CurrentFirm, SubSystems.SubSystem_DSO))
                         {
@@ -459,7 +459,7 @@ namespace EvreTix.Doc
                     }
                 }
 
-                if (checkLicense != KeyChkResult.KeyCheckOk)
+                if (checkLicense != KeyChkResult.Ok)
                 {
                     break;
                 }
@@ -489,7 +489,7 @@ namespace EvreTix.Doc
 
             // Parts sent before the licence failure are not undone. Only the collected remainder
             // is dropped.
-            if (checkLicense != KeyChkResult.KeyCheckOk)
+            if (checkLicense != KeyChkResult.Ok)
             {
                 MsgBox.Show(checkLicense == KeyChkResult.CmplInvalid ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 

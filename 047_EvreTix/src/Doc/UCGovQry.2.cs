@@ -405,7 +405,7 @@ namespace EvreTix.Doc
             ZvitInterface.ExeCryptor.KeyChkResult result = MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>().CanProcess(
                 Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
 
-            if (result != ZvitInterface.ExeCryptor.KeyChkResult.OK)
+            if (result != ZvitInterface.ExeCryptor.KeyChkResult.Ok)
             {
                 MsgBox.Show(result == ZvitInterface.ExeCryptor.KeyChkResult.CmplInvalid
                     ? Properties.Resources.CmplInvalid
@@ -621,7 +621,7 @@ namespace EvreTix.Doc
             // shown even when the export is refused.
             ZvitInterface.ExeCryptor.KeyChkResult result = MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>().CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
 
-            if (result != ZvitInterface.ExeCryptor.KeyChkResult.OK)
+            if (result != ZvitInterface.ExeCryptor.KeyChkResult.Ok)
             {
                 MsgBox.Show(result == ZvitInterface.ExeCryptor.KeyChkResult.CmplInvalid
                     ? Properties.Resources.CmplInvalid

@@ -527,7 +527,7 @@ namespace EvreTix.Doc
                     long docCode = Convert.ToInt64(Convert.ToInt64(gr.Cells["CARDCODE"].Value));
                     if (docCode > 0)
                     {
-                        KeyChkResult accCheck = KeyChkResult.OK;
+                        KeyChkResult accCheck = KeyChkResult.Ok;
 
                         var protector = MELVILIAEnvironment.GetObject<IProtect>();
 
@@ -561,7 +561,7 @@ namespace EvreTix.Doc
                             if (doc.FStatus == DocStatus.Registred
                                 && DocManager.IsSubSysDemoMode(doc.FCardData.IDORG, doc.FormCode))
                             {
-                                accCheck = KeyChkResult.OK;
+                                accCheck = KeyChkResult.Ok;
                             }
                             else
                             {
@@ -573,7 +573,7 @@ namespace EvreTix.Doc
                             }
                         }
 
-                        if (accCheck != KeyChkResult.OK)
+                        if (accCheck != KeyChkResult.Ok)
                         {
                             MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

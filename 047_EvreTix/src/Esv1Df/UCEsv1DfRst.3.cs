@@ -99,18 +99,18 @@ namespace EvreTix.Esv1Df {
             // In integrated interop mode a passing date/licence check is not enough. The firm must
             // also be allowed to run the reports-calculation module, or the result becomes
             // InvalidModuleForCrypt.
-            if (pr == KeyChkResult.NONE && Client.Globals.InteropMode == PrgInteropMode.Integrated && !crypto.CanRunModule(Client.Globals.CurrentFirm, SubSystems.ReportsCalculation))
+            if (pr == KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.Integrated && !crypto.CanRunModule(Client.Globals.CurrentFirm, SubSystems.ReportsCalculation))
                 pr = KeyChkResult.InvalidModuleForCrypt;
 
             // The receiver dialog is shown only after the licence check passes. If the user
             // cancels it, the method returns silently with no message.
-            if (pr == KeyChkResult.NONE)
+            if (pr == KeyChkResult.Ok)
                 if (!DocManager.SelectReceiver(doc.FTmpl.FormPart, doc.FTmpl.FormPrtGrp, true, out addr, out receiverName, out receiverId))
                     return;
 
             // CmplInvalid gets its own resource text. Every other failure code shows the generic
             // licence warning.
-            if (pr != KeyChkResult.NONE) {
+            if (pr != KeyChkResult.Ok) {
                 MsgBox.Show(pr == KeyChkResult.CmplInvalid ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -168,9 +168,9 @@ namespace EvreTix.Esv1Df {
                 ResourceLifeTimeManager.IsNetRealization,
                 SubSystems.Esv1Df,
                 Client.Globals.InteropMode == PrgInteropMode.Integrated);
-            if (pr == KeyChkResult.NONE && Client.Globals.InteropMode == PrgInteropMode.Integrated && !crypto.CanRunModule(Client.Globals.CurrentFirm, SubSystems.ReportsCalculation))
+            if (pr == KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.Integrated && !crypto.CanRunModule(Client.Globals.CurrentFirm, SubSystems.ReportsCalculation))
                 pr = KeyChkResult.InvalidModuleForCrypt;
-            if (pr == KeyChkResult.NONE) {
+            if (pr == KeyChkResult.Ok) {
                 // When reports are configured to go to the head organisation and its mail address
                 // is non-zero, that address is used directly and the receiver dialog is skipped. A
                 // failed address check aborts the send.
@@ -184,7 +184,7 @@ namespace EvreTix.Esv1Df {
                 }
             }
 
-            if (pr != KeyChkResult.NONE) {
+            if (pr != KeyChkResult.Ok) {
                 MsgBox.Show(pr == KeyChkResult.CmplInvalid ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

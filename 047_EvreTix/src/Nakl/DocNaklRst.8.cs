@@ -739,7 +739,7 @@ namespace EvreTix.Nakl {
                 // Any key result other than NONE stops the export before the folder dialog is
                 // shown. INVALID_COMPLECTATION gets its own message, and every other result gets
                 // the general license warning.
-                if (chk != ZvitInterface.ExeCryptor.KeyChkResult.NONE) {
+                if (chk != ZvitInterface.ExeCryptor.KeyChkResult.Ok) {
                     MsgBox.Show(
                         chk == ZvitInterface.ExeCryptor.KeyChkResult.INVALID_COMPLECTATION ? EvreTix.Properties.Resources.CmplInvalid
                         : ZvitClientInterface.LicenseMessage.GetWarnMessage()

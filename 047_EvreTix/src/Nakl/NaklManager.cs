@@ -726,7 +726,7 @@ namespace EvreTix.Nakl
 					                                   SubSystems.Nakl,
 					                                   Client.Globals.InteropMode ==
 					                                   ZvitInterface.PrgInteropMode.PrgInteropToWebAPI);
-					if (valid1 != KeyChkResult.ok)
+					if (valid1 != KeyChkResult.Ok)
 					{
 						MsgBox.Show((int)valid1 == (int)KeyChkResult.BadChecksum
 						            ? Resources.CmplInvalid
@@ -816,7 +816,7 @@ namespace EvreTix.Nakl
 					                                   SubSystems.Nakl,
 					                                   Client.Globals.InteropMode ==
 					                                   ZvitInterface.PrgInteropMode.PrgInteropToWebAPI);
-					if (valid1 != KeyChkResult.ok)
+					if (valid1 != KeyChkResult.Ok)
 					{
 						MsgBox.Show(valid1 == KeyChkResult.BadChecksum
 						            ? Resources.CmplInvalid
@@ -867,7 +867,7 @@ namespace EvreTix.Nakl
 						SubSystems.Nakl,
 						Client.Globals.InteropMode ==
 						ZvitInterface.PrgInteropMode.PrgInteropToWebAPI);
-					if (valid1 != KeyChkResult.ok) {
+					if (valid1 != KeyChkResult.Ok) {
 						MsgBox.Show(valid1 == KeyChkResult.BadChecksum
 							? Resources.CmplInvalid
 							: LicenseMessage.GetWarnMessage(),
@@ -998,7 +998,7 @@ namespace EvreTix.Nakl
 						subS,
 						Client.Globals.InteropMode ==
 						ZvitInterface.PrgInteropMode.PrgInteropToWebAPI);
-					if (valid1 != KeyChkResult.ok)
+					if (valid1 != KeyChkResult.Ok)
 					{
 						MsgBox.Show(valid1 == KeyChkResult.BadChecksum
 						            ? Resources.CmplInvalid

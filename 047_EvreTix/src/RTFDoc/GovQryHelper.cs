@@ -31,7 +31,7 @@ namespace EvreTix.RTFDoc {
         /// </summary>
         public static bool CanProcess() {
             KeyChkResult KeyState = MELVILIAEnvironment.GetObject<IProtect>().CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
-            if (KeyState == KeyChkResult._OK) {
+            if (KeyState == KeyChkResult.Ok) {
                 return true;
             }
             MsgBox.Show(KeyState == KeyChkResult.__CMPL_MD5_INCORRECT ? Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -467,7 +467,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 			this._PropsTabViewer.SubSystem = ZvitInterface.SubSystems.Zvit | ZvitInterface.SubSystems.Dov; // для типів присвоєння
 			this._PropsTabViewer.DisableCloseButtonForLinked = this._ShowLinkedDocsAlways;
 			ZvitInterface.ExeCryptor.KeyChkResult res = prot.CanProcess(Client.Globals.CurrentFirm, ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization);
-			this._isIFRS = res == ZvitInterface.ExeCryptor.KeyChkResult.OK && prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLAnl);
+			this._isIFRS = res == ZvitInterface.ExeCryptor.KeyChkResult.Ok && prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLAnl);
 			this._isCorp = prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLCorp_Main | ZvitInterface.SubSystems.XBRLCorp_ManagementReport | ZvitInterface.SubSystems.XBRLCorp_CSR);
 			this._isCoprDeptReps = prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLCorp_DeptReps);
 			this.ShowDocs();

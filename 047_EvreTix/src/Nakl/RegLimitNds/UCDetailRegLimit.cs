@@ -341,7 +341,7 @@ namespace EvreTix.Nakl.RegLimitNds
           if (MELVILIAEnvironment.GetObject<IProtect>().CanProcessDocDate(Client.Globals.CurrentFirm, doc.FTmpl.FTmplData.CHARCODE,
                                                      doc.FCardData.PERDATE, doc.FCardData.PERTYPE,
                                                      ResourceLifeTimeManager.IsNetRealization,
-                                                     SubSystems.Nakl, Client.Globals.InteropMode == PrgInteropMode.Interop) != KeyChkResult.CheckOK)
+                                                     SubSystems.Nakl, Client.Globals.InteropMode == PrgInteropMode.Interop) != KeyChkResult.Ok)
           {
             MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;

@@ -186,7 +186,7 @@ namespace EvreTix.RTFDoc.RTFView
             if (Client.Globals.InteropMode == ZvitInterface.PrgInteropMode.pimExtApp)
             {
                 ZvitInterface.ExeCryptor.KeyChkResult chkRes = protectObj.CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
-                if (chkRes != ZvitInterface.ExeCryptor.KeyChkResult.AllIsOk)
+                if (chkRes != ZvitInterface.ExeCryptor.KeyChkResult.Ok)
                 {
                     MsgBox.Show((chkRes == KeyChkResult.KeyNeedsUpdating) ?
                         Resources.CmplInvalid : LicenseMessage.GetWarnMessage(),

@@ -414,7 +414,7 @@ namespace EvreTix.RTFDoc.RTFView
       if (Client.Globals.InteropMode == PrgInteropMode.Self)
       {
         KeyChkResult kcw = protect.CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
-        if (kcw != KeyChkResult.Success)
+        if (kcw != KeyChkResult.Ok)
         {
           if (kcw == KeyChkResult.Invalid)
           {

@@ -866,7 +866,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 				// For plain export, the BuhCryptKeysParamsErr result is replaced with
 				// ClusterIsValid, because no encryption keys are used in this branch.
 				if (!isCrypted && keyCheckCode == ZvitInterface.ExeCryptor.KeyChkResult.BuhCryptKeysParamsErr) {
-					keyCheckCode = ZvitInterface.ExeCryptor.KeyChkResult.ClusterIsValid;
+					keyCheckCode = ZvitInterface.ExeCryptor.KeyChkResult.Ok;
 				}
 			}
 			if (cardCode > 0 && keyCheckCode == 0) {

@@ -745,13 +745,13 @@ namespace EvreTix.TELDANEX.Contribution
             // result is turned into WrongToken.
             res = iProtect.CanProcessDocDate(ZvitClientInterface.Client.Globals.CurrentFirm, DocYrl.FTmpl.FTmplData.CHARCODE, DocYrl.FCardData.PERDATE, DocYrl.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, SubSystems.Reports, ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Online);
 
-            if (res == KeyChkResult.NoError)
+            if (res == KeyChkResult.Ok)
             {
                 if (ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Online && !iProtect.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, SubSystems.FORM2))
                     res = KeyChkResult.WrongToken;
             }
 
-            if (res == KeyChkResult.NoError)
+            if (res == KeyChkResult.Ok)
             {
                 // Cancelling the receiver dialog ends the method quietly, before any crypto
                 // transaction is opened.
@@ -759,7 +759,7 @@ namespace EvreTix.TELDANEX.Contribution
                     return;
             }
 
-            if (res != KeyChkResult.NoError)
+            if (res != KeyChkResult.Ok)
             {
                 // EXEChanged gets its own integrity message. Every other failure shows the generic
                 // licence warning.
@@ -837,13 +837,13 @@ namespace EvreTix.TELDANEX.Contribution
             IProtect iProtect = MELVILIAEnvironment.GetObject<IProtect>();
             res = iProtect.CanProcessDocDate(ZvitClientInterface.Client.Globals.CurrentFirm, DocYrl.FTmpl.FTmplData.CHARCODE, DocYrl.FCardData.PERDATE, DocYrl.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, SubSystems.Reports, ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Online);
 
-            if (res == KeyChkResult.NoError)
+            if (res == KeyChkResult.Ok)
             {
                 if (ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Online && !iProtect.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, SubSystems.FORM2))
                     res = KeyChkResult.WrongToken;
             }
 
-            if (res == KeyChkResult.NoError)
+            if (res == KeyChkResult.Ok)
             {
                 if (ZvitClientInterface.Client.Globals.SendRepsToMain)
                 {
@@ -864,7 +864,7 @@ namespace EvreTix.TELDANEX.Contribution
                 }
             }
 
-            if (res != KeyChkResult.NoError)
+            if (res != KeyChkResult.Ok)
             {
                 bool corrupt = (res == KeyChkResult.EXEChanged);
 

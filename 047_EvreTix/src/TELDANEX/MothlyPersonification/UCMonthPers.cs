@@ -1240,7 +1240,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification
             // result other than Success shows a licence message. Afterwards the next-action panel
             // is still refreshed.
             ZvitInterface.ExeCryptor.KeyChkResult rResult = MELVILIA.Config.MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>().CanProcessDocDate(ZvitClientInterface.Client.Globals.CurrentFirm, "P0400B01", this.PerDate, 0, ResourceLifeTimeManager.IsNetRealization, SubSystems.Uppd, (Globals.InteropMode == PrgInteropMode.Mixed));
-            if (rResult == ZvitInterface.ExeCryptor.KeyChkResult.Success)
+            if (rResult == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
             {
                 if (this.ugDocTree.ActiveCell != null)
                 {
@@ -1386,10 +1386,10 @@ namespace EvreTix.TELDANEX.MothlyPersonification
             // export needs the licensed function.
             if (!isCrypted && rResult == ZvitInterface.ExeCryptor.KeyChkResult.FuncDisabled)
             {
-                rResult = ZvitInterface.ExeCryptor.KeyChkResult.Success;
+                rResult = ZvitInterface.ExeCryptor.KeyChkResult.Ok;
             }
             
-            if (rResult == ZvitInterface.ExeCryptor.KeyChkResult.Success)
+            if (rResult == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
             {
                 if (this.ugDocTree.ActiveCell != null)
                 {

@@ -946,10 +946,10 @@ namespace EvreTix.TELDANEX.Package
             // non-encrypted export. Sending or encrypting still requires a full OK.
             if( send == 0 && ! isCrypted && cr == ExeCryptor.KeyChkResult.NotCryptExport )
             {
-                cr = ExeCryptor.KeyChkResult.OK;
+                cr = ExeCryptor.KeyChkResult.Ok;
             }
 
-            if (cr == ExeCryptor.KeyChkResult.OK)
+            if (cr == ExeCryptor.KeyChkResult.Ok)
             {             
                 string TempPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), expPath);
 

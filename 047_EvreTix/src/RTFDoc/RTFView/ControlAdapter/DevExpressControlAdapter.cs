@@ -177,7 +177,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
             if (tmpl.TmplDS.RDCARD[0].ROUTE == 2)
             {
                 KeyChkResult res = protect.CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
-                if (res != KeyChkResult.SUCCESS && !RTFDocMain.CanProcInDemoMode(DocImplData, DemoExecAction.Print))
+                if (res != KeyChkResult.Ok && !RTFDocMain.CanProcInDemoMode(DocImplData, DemoExecAction.Print))
                 {
                     if (!fromBackground)
                         MsgBox.Show(res == KeyChkResult.CMPL_INVALID ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage()

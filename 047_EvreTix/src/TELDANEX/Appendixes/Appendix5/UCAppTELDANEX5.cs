@@ -306,19 +306,19 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             KeyChkResult keyChk = protect.CanProcessDocDate(Client.Globals.CurrentFirm, DocYrl.FTmpl.FTmplData.CHARCODE, DocYrl.FCardData.PERDATE, DocYrl.FCardData.PERTYPE, ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization, SubSystems.COR_DOC, Client.Globals.InteropMode == PrgInteropMode.AsioInterop);
             // In AsioInterop mode the document flow module is also required; without it the result
             // becomes NoPassDKFeature even when the other checks passed.
-            if (keyChk == KeyChkResult.AllChecksPassed && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
+            if (keyChk == KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
             {
                 keyChk = KeyChkResult.NoPassDKFeature;
             }
 
             // The receiver is asked only after the license checks pass. Cancelling the receiver
             // choice ends silently.
-            if (keyChk == KeyChkResult.AllChecksPassed && !DocManager.SelectReceiver(DocYrl.FTmpl.FormPart, DocYrl.FTmpl.FormPrtGrp, true, out sendMode, out orgAddr, out rcvId))
+            if (keyChk == KeyChkResult.Ok && !DocManager.SelectReceiver(DocYrl.FTmpl.FormPart, DocYrl.FTmpl.FormPrtGrp, true, out sendMode, out orgAddr, out rcvId))
             {
                 return;
             }
 
-            if (keyChk != KeyChkResult.AllChecksPassed)
+            if (keyChk != KeyChkResult.Ok)
             {
                 MsgBox.Show(keyChk == KeyChkResult.PassIsNotValid ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -2206,11 +2206,11 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
                             int attrCheckCode = 0;
                             var protect = MELVILIAEnvironment.GetObject<IProtect>();
                             attrCheckCode = (int)protect.CanProcessDocDate(Client.Globals.CurrentFirm, DocYrl.FTmpl.FTmplData.CHARCODE, DocYrl.FCardData.PERDATE, DocYrl.FCardData.PERTYPE, ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization, SubSystems.TELDANEX_DOC_APPENDIX_6, Client.Globals.InteropMode == PrgInteropMode.AsioInterop);
-                            if (attrCheckCode == (int)KeyChkResult.AllChecksPassed && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
+                            if (attrCheckCode == (int)KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
                             {
                                 attrCheckCode = (int)KeyChkResult.NoPassDKFeature;
                             }
-                            if (attrCheckCode != (int)KeyChkResult.AllChecksPassed)
+                            if (attrCheckCode != (int)KeyChkResult.Ok)
                             {
                                 MsgBox.Show(attrCheckCode == (int)KeyChkResult.PassIsExpired ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -2485,7 +2485,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             bool isErr = false;
             UltraGridRow yrlRow = null;
             string yrlCode = string.Empty;
-            KeyChkResult attrCheckCode = KeyChkResult.AllChecksPassed;
+            KeyChkResult attrCheckCode = KeyChkResult.Ok;
 
             var protect = MELVILIAEnvironment.GetObject<IProtect>();
             GetCurrYrlCardCode(ref short_cut_code, ref yrlRow);
@@ -2493,17 +2493,17 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             {
                 yrlCode = (yrlRow.Cells["CHARCODE"].Value).ToString();
                 attrCheckCode = protect.CanProcessDocDate(Client.Globals.CurrentFirm, yrlCode, PerDate, (int)PerType, ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization, SubSystems.COR_DOC, Client.Globals.InteropMode == PrgInteropMode.AsioInterop);
-                if (attrCheckCode == KeyChkResult.AllChecksPassed && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
+                if (attrCheckCode == KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
                 {
                     attrCheckCode = KeyChkResult.NoPassDKFeature;
                 }
                 // As in save(false), result code -8 from the license check is accepted as passed
                 // for export.
                 if ((int)attrCheckCode == -8)
-                    attrCheckCode = KeyChkResult.AllChecksPassed;
+                    attrCheckCode = KeyChkResult.Ok;
             }
 
-            if (short_cut_code > 0 && attrCheckCode == KeyChkResult.AllChecksPassed)
+            if (short_cut_code > 0 && attrCheckCode == KeyChkResult.Ok)
             {
                 if (isErr)
                 {
@@ -3095,7 +3095,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             bool isErr = false;
             UltraGridRow yrlRow = null;
             string yrlCode = string.Empty;
-            KeyChkResult attrCheckCode = KeyChkResult.AllChecksPassed;
+            KeyChkResult attrCheckCode = KeyChkResult.Ok;
 
             var protect = MELVILIAEnvironment.GetObject<IProtect>();
             GetCurrYrlCardCode(ref short_cut_code, ref yrlRow);
@@ -3103,17 +3103,17 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             {
                 yrlCode = (yrlRow.Cells["CHARCODE"].Value).ToString();
                 attrCheckCode = protect.CanProcessDocDate(Client.Globals.CurrentFirm, yrlCode, PerDate, (int)PerType, ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization, SubSystems.COR_DOC, Client.Globals.InteropMode == PrgInteropMode.AsioInterop);
-                if (attrCheckCode == KeyChkResult.AllChecksPassed && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
+                if (attrCheckCode == KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.AsioInterop && !protect.CanRunModule(Client.Globals.CurrentFirm, SubSystems.DOC_FLOW_GUI))
                 {
                     attrCheckCode = KeyChkResult.NoPassDKFeature;
                 }
                 // Result code -8 is accepted as passed only for the plain save. The encrypted save
                 // still needs AllChecksPassed.
                 if (!isCrypted && (int)attrCheckCode == -8)
-                    attrCheckCode = KeyChkResult.AllChecksPassed;
+                    attrCheckCode = KeyChkResult.Ok;
             }
 
-            if (short_cut_code > 0 && attrCheckCode == KeyChkResult.AllChecksPassed)
+            if (short_cut_code > 0 && attrCheckCode == KeyChkResult.Ok)
             {
                 if (isErr)
                 {
@@ -3263,7 +3263,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             }
             else
             {
-                if (attrCheckCode != KeyChkResult.AllChecksPassed)
+                if (attrCheckCode != KeyChkResult.Ok)
                 {
                     MsgBox.Show(attrCheckCode == KeyChkResult.PassIsNotValid ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

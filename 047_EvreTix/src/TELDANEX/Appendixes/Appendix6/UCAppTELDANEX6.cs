@@ -376,18 +376,18 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
             ExeCryptor.KeyChkResult _KeyChkResult;
             ExeCryptor.IProtect protectService = MELVILIAEnvironment.GetObject<ExeCryptor.IProtect>();
             _KeyChkResult = protectService.CanProcessDocDate(Client.Globals.CurrentFirm, DocYrl.FTmpl.FTmplData.CHARCODE, DocYrl.FCardData.PERDATE, DocYrl.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, SubSystems.AppTELDANEX5, Client.Globals.InteropMode == PrgInteropMode.Terminal);
-            if (_KeyChkResult == ExeCryptor.KeyChkResult.Valid && Client.Globals.InteropMode == PrgInteropMode.Terminal && !protectService.CanRunModule(Client.Globals.CurrentFirm, SubSystems.TELDANEX))
+            if (_KeyChkResult == ExeCryptor.KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.Terminal && !protectService.CanRunModule(Client.Globals.CurrentFirm, SubSystems.TELDANEX))
             {
                 _KeyChkResult = ExeCryptor.KeyChkResult.NotLic;
             }
 
-            if (_KeyChkResult == ExeCryptor.KeyChkResult.Valid && !DocManager.SelectReceiver(DocYrl.FTmpl.FormPart, DocYrl.FTmpl.FormPrtGrp, true, out at, out endAddrText, out rcv))
+            if (_KeyChkResult == ExeCryptor.KeyChkResult.Ok && !DocManager.SelectReceiver(DocYrl.FTmpl.FormPart, DocYrl.FTmpl.FormPrtGrp, true, out at, out endAddrText, out rcv))
             {
                 return;
             }
             #endregion
 
-            if (_KeyChkResult != ExeCryptor.KeyChkResult.Valid)
+            if (_KeyChkResult != ExeCryptor.KeyChkResult.Ok)
             {
                 MsgBox.Show(_KeyChkResult == ExeCryptor.KeyChkResult.CmplInvalid
                     ? Properties.Resources.CmplInvalid
@@ -2480,11 +2480,11 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                             // In terminal mode a valid key also needs the TELDANEX module right, else
                             // it is treated as NotLic.
                             _KeyChkResult = (int)protectService.CanProcessDocDate(Client.Globals.CurrentFirm, DocCikl.FTmpl.FTmplData.CHARCODE, DocCikl.FCardData.PERDATE, DocCikl.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, SubSystems.AppTELDANEX6SignReestr, Client.Globals.InteropMode == PrgInteropMode.Terminal);
-                            if (_KeyChkResult == (int)ExeCryptor.KeyChkResult.Valid && Client.Globals.InteropMode == PrgInteropMode.Terminal && !protectService.CanRunModule(Client.Globals.CurrentFirm, SubSystems.TELDANEX))
+                            if (_KeyChkResult == (int)ExeCryptor.KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.Terminal && !protectService.CanRunModule(Client.Globals.CurrentFirm, SubSystems.TELDANEX))
                             {
                                 _KeyChkResult = (int)ExeCryptor.KeyChkResult.NotLic;
                             }
-                            if (_KeyChkResult != (int)ExeCryptor.KeyChkResult.Valid)
+                            if (_KeyChkResult != (int)ExeCryptor.KeyChkResult.Ok)
                             {
                                 MsgBox.Show(_KeyChkResult == (int)ExeCryptor.KeyChkResult.CmplInvalid
                                     ? Properties.Resources.CmplInvalid
@@ -2625,10 +2625,10 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
             long short_cut_code = 0;
             bool hasErrors = false;
             UltraGridRow ugrMain = null;
-            ExeCryptor.KeyChkResult _KeyChkResult = ExeCryptor.KeyChkResult.Valid;
+            ExeCryptor.KeyChkResult _KeyChkResult = ExeCryptor.KeyChkResult.Ok;
             ExeCryptor.IProtect protectService = MELVILIAEnvironment.GetObject<ExeCryptor.IProtect>();
             GetCurrYrlCardCode(ref short_cut_code, ref ugrMain);
-            if (short_cut_code > 0 && _KeyChkResult == ExeCryptor.KeyChkResult.Valid)
+            if (short_cut_code > 0 && _KeyChkResult == ExeCryptor.KeyChkResult.Ok)
             {
                 if (hasErrors && MsgBox.Show(Properties.MonthPers.ErrorInPackage,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
@@ -2754,7 +2754,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                     }
                 }
             }
-            else if (_KeyChkResult != ExeCryptor.KeyChkResult.Valid)
+            else if (_KeyChkResult != ExeCryptor.KeyChkResult.Ok)
             {
                 MsgBox.Show(_KeyChkResult == ExeCryptor.KeyChkResult.CmplInvalid
                     ? Properties.Resources.CmplInvalid
@@ -2816,7 +2816,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
             bool hasErrors = false;
             UltraGridRow MainUgr = null;
             string ugrMainChrCode = string.Empty;
-            ExeCryptor.KeyChkResult _KeyChkResult = ExeCryptor.KeyChkResult.Valid;
+            ExeCryptor.KeyChkResult _KeyChkResult = ExeCryptor.KeyChkResult.Ok;
             ExeCryptor.IProtect protectService = MELVILIAEnvironment.GetObject<ExeCryptor.IProtect>();
             GetCurrYrlCardCode(ref _MainCardCode, ref MainUgr);
             if (MainUgr != null)
@@ -2830,7 +2830,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                         SubSystems.AppTELDANEX5,
                         Client.Globals.InteropMode
                         == PrgInteropMode.Terminal);
-                if (_KeyChkResult == ExeCryptor.KeyChkResult.Valid
+                if (_KeyChkResult == ExeCryptor.KeyChkResult.Ok
                     && Client.Globals.InteropMode == PrgInteropMode.Terminal
                     && !protectService.CanRunModule(Client.Globals.CurrentFirm,
                     SubSystems.TELDANEX))
@@ -2840,10 +2840,10 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
 
                 if (_KeyChkResult == ZvitInterface.ExeCryptor.KeyChkResult.NoRoyalties)
                 {
-                    _KeyChkResult = ExeCryptor.KeyChkResult.Valid;
+                    _KeyChkResult = ExeCryptor.KeyChkResult.Ok;
                 }
             }
-            if (_MainCardCode > 0 && _KeyChkResult == ExeCryptor.KeyChkResult.Valid)
+            if (_MainCardCode > 0 && _KeyChkResult == ExeCryptor.KeyChkResult.Ok)
             {
                 if (hasErrors && MsgBox.Show(Properties.MonthPers.ErrorInPackage,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
@@ -3330,7 +3330,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
             bool hasErrors = false;
             UltraGridRow MainUgr = null;
             string ugrMainChrCode = string.Empty;
-            ExeCryptor.KeyChkResult _KeyChkResult = ExeCryptor.KeyChkResult.Valid;
+            ExeCryptor.KeyChkResult _KeyChkResult = ExeCryptor.KeyChkResult.Ok;
             ExeCryptor.IProtect protectService = MELVILIAEnvironment.GetObject<ExeCryptor.IProtect>();
             GetCurrYrlCardCode(ref _MainCardCode, ref MainUgr);
 
@@ -3346,7 +3346,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                         Client.Globals.InteropMode
                         == PrgInteropMode.Terminal);
 
-                if (_KeyChkResult == ExeCryptor.KeyChkResult.Valid
+                if (_KeyChkResult == ExeCryptor.KeyChkResult.Ok
                     && Client.Globals.InteropMode == PrgInteropMode.Terminal
                     && !protectService.CanRunModule(Client.Globals.CurrentFirm,
                     SubSystems.TELDANEX))
@@ -3355,9 +3355,9 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                 }
 
                 if (!isCrypted && _KeyChkResult == ExeCryptor.KeyChkResult.NoRoyalties)
-                    _KeyChkResult = ExeCryptor.KeyChkResult.Valid;
+                    _KeyChkResult = ExeCryptor.KeyChkResult.Ok;
             }
-            if (_MainCardCode > 0 && _KeyChkResult == ExeCryptor.KeyChkResult.Valid)
+            if (_MainCardCode > 0 && _KeyChkResult == ExeCryptor.KeyChkResult.Ok)
             {
                 if (hasErrors && MsgBox.Show(Properties.MonthPers.ErrorInPackage,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
@@ -3547,7 +3547,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
 
 
             }
-            else if (_KeyChkResult != ExeCryptor.KeyChkResult.Valid)
+            else if (_KeyChkResult != ExeCryptor.KeyChkResult.Ok)
             {
                 MsgBox.Show(_KeyChkResult == ExeCryptor.KeyChkResult.CmplInvalid
                     ? Properties.Resources.CmplInvalid

@@ -731,13 +731,13 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 			// Same license gate as in send_Execute.
 			errId = protect.CanProcessDocDate(Client.Globals.CurrentFirm, "P0800B01",
 				this.PerDate, 0, ResourceLifeTimeManager.IsNetRealization, SubSystems.Teldanex, Client.Globals.InteropMode == PrgInteropMode.Fin);
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (Client.Globals.InteropMode == PrgInteropMode.Fin && !protect.CanRunModule(
 						Client.Globals.CurrentFirm, SubSystems.Tax))
 					errId = ZvitInterface.ExeCryptor.KeyChkResult.KeyProtectFormat;
 			}
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (!SubSystemAccess.IsAccess(SubSystems.Appendix8, SettingsType.Export))
 					return;
@@ -830,13 +830,13 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 			// shown.
 			errId = protect.CanProcessDocDate(Client.Globals.CurrentFirm, "P0800B01",
 				this.PerDate, 0, ResourceLifeTimeManager.IsNetRealization, SubSystems.Teldanex, Client.Globals.InteropMode == PrgInteropMode.Fin);
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (Client.Globals.InteropMode == PrgInteropMode.Fin && !protect.CanRunModule(
 						Client.Globals.CurrentFirm, SubSystems.Tax))
 					errId = ZvitInterface.ExeCryptor.KeyChkResult.KeyProtectFormat;
 			}
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (!SubSystemAccess.IsAccess(SubSystems.Appendix8, SettingsType.Export))
 					return;
@@ -952,14 +952,14 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 			errId = protect.CanProcessDocDate(Client.Globals.CurrentFirm, this._PropsTabViewer.DocData.FTmpl.FTmplData.CHARCODE,
 				this._PropsTabViewer.DocData.FCardData.PERDATE, this._PropsTabViewer.DocData.FCardData.PERTYPE,
 				ResourceLifeTimeManager.IsNetRealization, SubSystems.Teldanex, Client.Globals.InteropMode == PrgInteropMode.Fin);
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (Client.Globals.InteropMode == PrgInteropMode.Fin && !protect.CanRunModule(
 						Client.Globals.CurrentFirm, SubSystems.Tax))
 					errId = ZvitInterface.ExeCryptor.KeyChkResult.KeyProtectFormat;
 			}
 			bool returnStt;
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				// When forwarding to the main organisation is on and its address is set, that
 				// address is used without asking. Otherwise the user picks a receiver, and
@@ -978,7 +978,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 
 				}
 			}
-			if (errId != ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId != ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				MsgBox.Show(errId == ZvitInterface.ExeCryptor.KeyChkResult.Invalid ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(),
 					MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1021,18 +1021,18 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 			errId = protect.CanProcessDocDate(Client.Globals.CurrentFirm, this._PropsTabViewer.DocData.FTmpl.FTmplData.CHARCODE,
 				this._PropsTabViewer.DocData.FCardData.PERDATE, this._PropsTabViewer.DocData.FCardData.PERTYPE,
 				ResourceLifeTimeManager.IsNetRealization, SubSystems.Teldanex, Client.Globals.InteropMode == PrgInteropMode.Fin);
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (Client.Globals.InteropMode == PrgInteropMode.Fin && !protect.CanRunModule(
 						Client.Globals.CurrentFirm, SubSystems.Tax))
 					errId = ZvitInterface.ExeCryptor.KeyChkResult.KeyProtectFormat;
 			}
-			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (!DocManager.SelectReceiver(this._PropsTabViewer.DocData.FTmpl.FormPart, this._PropsTabViewer.DocData.FTmpl.FormPrtGrp, true, out destinationType, out queue, out orgCode))
 					return;
 			}
-			if (errId != ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (errId != ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				MsgBox.Show(errId == ZvitInterface.ExeCryptor.KeyChkResult.Invalid ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(),
 					MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2347,13 +2347,13 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 			ZvitInterface.ExeCryptor.IProtect protect = MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>();
 			accessRez = protect.CanProcessDocDate(Client.Globals.CurrentFirm, "P0800B01",
 				this.PerDate, 0, ResourceLifeTimeManager.IsNetRealization, SubSystems.Teldanex,ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Fin);
-			if (accessRez == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (accessRez == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (Client.Globals.InteropMode == PrgInteropMode.Fin && !protect.CanRunModule(
 						Client.Globals.CurrentFirm, SubSystems.Tax))
 					accessRez = ZvitInterface.ExeCryptor.KeyChkResult.KeyProtectFormat;
 			}
-			if (accessRez == ZvitInterface.ExeCryptor.KeyChkResult.FullAccess)
+			if (accessRez == ZvitInterface.ExeCryptor.KeyChkResult.Ok)
 			{
 				if (!SubSystemAccess.IsAccess(SubSystems.Appendix8, SettingsType.Export))
 					return;

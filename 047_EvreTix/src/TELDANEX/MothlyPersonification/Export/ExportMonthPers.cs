@@ -83,7 +83,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Export
                 bool useFoxFormat = false;
                 DataTable branches = Reps.GetCardCodesByIdParent(yrlCardCode);
 
-                var checkRes = KeyChkResult.OK;
+                var checkRes = KeyChkResult.Ok;
                 var protect = MELVILIAEnvironment.GetObject<IProtect>();
                 // The licence check is skipped for codes that IsYrlContribution4 accepts, so
                 // checkRes stays OK for them.
@@ -98,10 +98,10 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Export
                     // A year-period result still counts as licensed here, so an export for a
                     // period outside the licensed year is not blocked.
                     if (checkRes == KeyChkResult.YearPeriodUnavailable)
-                        checkRes = KeyChkResult.OK;
+                        checkRes = KeyChkResult.Ok;
                 }
 
-                if (checkRes == KeyChkResult.OK)
+                if (checkRes == KeyChkResult.Ok)
                 {
                     StringBuilder msg = new StringBuilder();
                     foreach (DataRow filRow in branches.Rows)

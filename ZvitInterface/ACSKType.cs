@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum ACSKType
+	{
+		ACSK_DT_HSM,
+		KH14,
+		UnDefined,
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.Adm
+{
+	public interface IAdmConsole
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Adm
+{
+	[Serializable]
+	public class SubSystemSettings
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.Adm
+{
+	public static class SubSystemSettingsProperty
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Archive
+{
+	[Serializable]
+	public class ArchiveTaskSettings
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.Backup
+{
+	public interface IBackup
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Backup
+{
+	[Serializable]
+	public class Table
+	{
+	}
+}

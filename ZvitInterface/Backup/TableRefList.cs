@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Backup
+{
+	public enum TableRefList
+	{
+		ERefType,
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Cert
+{
+	[Serializable]
+	public class CertCounts
+	{
+	}
+}

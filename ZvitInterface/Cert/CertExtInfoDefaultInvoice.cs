@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface.Cert
+{
+	public enum CertExtInfoDefaultInvoice
+	{
+		Collateral,
+		SmartId,
+		File,
+	}
+}

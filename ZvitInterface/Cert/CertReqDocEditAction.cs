@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.Cert
+{
+	public static class CertReqDocEditAction
+	{
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum CertReqACSKType
+	{
+		Default,
+		Fiz,
+		AcskTypeWindows,
+		AcskTypeFile,
+		PROTEC,
+		EsealKey,
+		VerificationACSK,
+		ACSK,
+	}
+}

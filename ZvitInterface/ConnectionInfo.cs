@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum ConnectionInfo
+	{
+		Cookies,
+	}
+}

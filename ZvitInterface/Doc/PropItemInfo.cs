@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Doc
+{
+	[Serializable]
+	public class PropItemInfo
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.Doc
+{
+	public class ProtoEventArgs : EventArgs
+	{
+	}
+}

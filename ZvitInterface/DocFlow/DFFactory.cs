@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.DocFlow
+{
+	public static class DFFactory
+	{
+	}
+}

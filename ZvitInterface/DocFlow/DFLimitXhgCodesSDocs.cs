@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.DocFlow
+{
+	[Serializable]
+	public class DFLimitXhgCodesSDocs
+	{
+	}
+}

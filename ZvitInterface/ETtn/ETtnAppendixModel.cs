@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.ETtn
+{
+	[Serializable]
+	public class ETtnAppendixModel
+	{
+	}
+}

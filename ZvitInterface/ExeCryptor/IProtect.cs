@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace ZvitInterface.ExeCryptor
+{
+	/// <summary>
+	/// The licence check that the server publishes: which modules a firm may run, which documents it may process,
+	/// and what its licence key holds.
+	/// </summary>
+	public interface IProtect
+	{
+		bool CanRunModule(long firm, SubSystems module);
+
+		KeyChkResult CanProcess(long firm, bool isNetRealization);
+
+		KeyChkResult CanProcessDocDate(long firm, string charCode, DateTime perDate, int perType, bool isNetRealization, SubSystems subSystem, bool interopMode);
+
+		bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out LicInfo licInfo);
+
+		bool GetLicenseInfo(string key, bool interopMode, out LicInfo licInfo);
+
+		LicInfo GetLicInfoCache(string key);
+
+		List<uint> GetInstalledHWKeys();
+
+		List<int> GetEnabledModules(long firm);
+
+		bool IsFreeForm(string charCode);
+
+		Dictionary<uint, string> GetAllPrices();
+	}
+}

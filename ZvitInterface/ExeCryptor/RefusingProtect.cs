@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+
+namespace ZvitInterface.ExeCryptor
+{
+	/// <summary>
+	/// A stand-in for the licence check (the protection module is not part of this source): it refuses.
+	/// No module may run, no document may be processed and no key is valid; it holds no key and knows no prices.
+	/// </summary>
+	public class RefusingProtect : IProtect
+	{
+		public bool CanRunModule(long firm, SubSystems module)
+		{
+			return false;
+		}
+
+		public KeyChkResult CanProcess(long firm, bool isNetRealization)
+		{
+			return KeyChkResult.ErrKeyAbsent;
+		}
+
+		public KeyChkResult CanProcessDocDate(long firm, string charCode, DateTime perDate, int perType, bool isNetRealization, SubSystems subSystem, bool interopMode)
+		{
+			return KeyChkResult.ErrKeyAbsent;
+		}
+
+		public bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out LicInfo licInfo)
+		{
+			licInfo = null;
+			return false;
+		}
+
+		public bool GetLicenseInfo(string key, bool interopMode, out LicInfo licInfo)
+		{
+			licInfo = null;
+			return false;
+		}
+
+		public LicInfo GetLicInfoCache(string key)
+		{
+			return null;
+		}
+
+		public List<uint> GetInstalledHWKeys()
+		{
+			return new List<uint>();
+		}
+
+		public List<int> GetEnabledModules(long firm)
+		{
+			return new List<int>();
+		}
+
+		public bool IsFreeForm(string charCode)
+		{
+			return false;
+		}
+
+		public Dictionary<uint, string> GetAllPrices()
+		{
+			return new Dictionary<uint, string>();
+		}
+	}
+}

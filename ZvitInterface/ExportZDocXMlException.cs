@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	public class ExportZDocXMlException : Exception
+	{
+		public ExportZDocXMlException() { }
+
+		public ExportZDocXMlException(string message) : base(message) { }
+
+		public ExportZDocXMlException(string message, Exception innerException) : base(message, innerException) { }
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.GovAPI
+{
+	[Serializable]
+	public class GovBudgetItem
+	{
+	}
+}

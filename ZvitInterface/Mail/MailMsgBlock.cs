@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Mail
+{
+	[Serializable]
+	public class MailMsgBlock
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.MessageParsingData
+{
+	[Serializable]
+	public class OpInfo
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Nakl
+{
+	[Serializable]
+	public class ReplacementRules
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum NaklCheckDuplicateOptions
+	{
+		SameActOrNumAndDates,
+		ModifyOnly,
+		Create,
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum NaklConstant
+	{
+		ThisOrgNonResident,
+		OtherOrgNonResident,
+		MOCK1,
+		OtherOrgNonResidentOld,
+	}
+}

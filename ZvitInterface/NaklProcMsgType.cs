@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum NaklProcMsgType
+	{
+		NotProcessedNDays,
+		Procreg,
+	}
+}

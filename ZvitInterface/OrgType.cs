@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum OrgType
+	{
+		Juridical,
+		Physical,
+		Jur,
+		Fiz,
+		AllOrg,
+	}
+}

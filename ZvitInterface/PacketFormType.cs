@@ -1,0 +1,47 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum PacketFormType
+	{
+		Packet,
+		Report,
+		OrgInfo,
+		Consolidation,
+		Reports,
+		IsPacket,
+		DPA,
+		Other,
+		pftMain,
+		MainForm,
+		Blanks,
+		pfLevelParent,
+		pfChild,
+		pfLevelChild,
+		Document,
+		Appendix,
+		CashFlow,
+		Declaration,
+		Main,
+		Attach,
+		PrimaryDoc,
+		PFT_MAIN,
+		PacketMain,
+		None,
+		RNN,
+		pft_Rst,
+		YRL,
+		Doc,
+		DeclarationAndOtherSignedByOther,
+		DpaRequest,
+		STATUS,
+		Outbox,
+		Secondary,
+		MainStat,
+		Data,
+		SENDDPA,
+		EXPORTDPA,
+		pftSndTax,
+		NotDefined,
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum PersonsType
+	{
+		Shareholders,
+		OtherPersons,
+		Default,
+		Others,
+		Other,
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.PreviewPage
+{
+	[Serializable]
+	public class PreviewUserControl
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Properties
+{
+	[Serializable]
+	public class Resources
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum RNNImpType
+	{
+		SearchEDRPOUinData,
+		Employee,
+		RNN,
+		UniImp,
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	public interface IRTFSignSettings
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	public enum OpInOutDirection
+	{
+		Input,
+		Output,
+	}
+}

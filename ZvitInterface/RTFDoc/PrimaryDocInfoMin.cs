@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	[Serializable]
+	public class PrimaryDocInfoMin
+	{
+	}
+}

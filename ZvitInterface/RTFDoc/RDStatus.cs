@@ -1,0 +1,48 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	public enum RDStatus
+	{
+		RDS_BuyerResign,
+		RDS_BuyerResignCancel,
+		RDS_Annul,
+		RDS_TaxObligGrntPending,
+		RDS_SendSetRecipientVerif,
+		RDS_ExciseRegPending,
+		RDS_FM_RegIsRejectedCheck,
+		RDS_FM_RegIsRejectedCheckFailed,
+		RDS_BuyerResignAdvice,
+		RDS_BuyerResignAdviceCancel,
+		RDS_Debug,
+		RDS_SendSetVerifCancel,
+		RDS_FM_SuppSigned,
+		RDS_OVV_CanceledForRetaiNRO,
+		RDS_OVV_Annulled,
+		RDS_LinkedInvoiceEditTry,
+		RDS_AdditionalReceivedMustBeResend,
+		RDS_BuyerRejected,
+		RDS_RegistrationSuspended,
+		RDS_RROProducedCrt,
+		RDS_RROFiscalNumGettingCrt,
+		RDS_RROConfirmetSaleMode,
+		RDS_TaxpayerIsNoResPrep,
+		RDS_TaxpayerIsNoResPrepAdviseSearching,
+		RDS_RROWaitingSaleMode,
+		RDS_RROWaitingReturnGoodMode,
+		RDS_SendSetVerif,
+		RDS_SendSetCorrect,
+		RDS_SendSetBuyerVerif,
+		RDS_FM_SuppPendingSign,
+		Delivered,
+		Signed,
+		Accepted,
+		Rejected,
+		Processed,
+		Preprocessed1,
+		Preprocessed2,
+		Preprocessed3,
+		ProcessingInDfs,
+		KvtAprooved,
+	}
+}

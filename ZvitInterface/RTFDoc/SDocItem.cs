@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	public enum SDocItem
+	{
+		AN_MD,
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	public static class ZVData
+	{
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum RTFDocumentSignersSide
+	{
+		Outbox,
+		RTFDocSignersSideDstn,
+		RTFDocSignersSideSrc,
+		Rd,
+		Counterpart,
+		Rst,
+		Sender,
+		Reciever,
+		Receiver,
+		Personal,
+		Counterparty,
+		OnPrint1,
+		Client,
+		Donor,
+		Unknown,
+		Taker,
+		e_ds_Client,
+		Service,
+		SenderSigners,
+		ReceiverSigners,
+	}
+}

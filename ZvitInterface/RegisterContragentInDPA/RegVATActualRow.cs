@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.RegisterContragentInDPA
+{
+	[Serializable]
+	public class RegVATActualRow
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum RepListCalCard
+	{
+		CalendarCard,
+		CalendarCardFormPrtUsr,
+		CalendarFormPrtUsr,
+		Insert,
+		All,
+	}
+}

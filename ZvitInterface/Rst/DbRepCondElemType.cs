@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Rst
+{
+	[Serializable]
+	public class DbRepCondElemType
+	{
+	}
+}

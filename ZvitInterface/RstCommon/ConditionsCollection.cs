@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.RstCommon
+{
+	[Serializable]
+	public class ConditionsCollection
+	{
+	}
+}

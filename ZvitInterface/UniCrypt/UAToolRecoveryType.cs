@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.UniCrypt
+{
+	public static class UAToolRecoveryType
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.UniCrypt
+{
+	public enum UCErrors
+	{
+		SC_ERR_NO_ERROR,
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.UniCrypt
+{
+	[Serializable]
+	public class UniCryptWrapper
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace ZvitInterface.UniCrypt
+{
+	public enum VerificationOfSignatures
+	{
+		VerifiedPositively,
+		VerifFalse,
+		NoSignatures,
+		Valid,
+		Invalid,
+		CannotVerify,
+		True,
+		False,
+		None,
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Utl
+{
+	[Serializable]
+	public class Var_Dump
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.WssDoc
+{
+	[Serializable]
+	public class WssDocErrDispFunc
+	{
+	}
+}

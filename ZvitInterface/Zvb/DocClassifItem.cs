@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Zvb
+{
+	[Serializable]
+	public class DocClassifItem
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.planner
+{
+	[Serializable]
+	public class PlannerItem
+	{
+	}
+}
