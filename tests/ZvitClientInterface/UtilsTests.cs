@@ -1,6 +1,5 @@
 using System;
 using Xunit;
-using ZvitClientInterface;
 
 namespace Tests.ZvitClientInterface
 {
@@ -11,11 +10,11 @@ namespace Tests.ZvitClientInterface
         {
             int caller = Environment.CurrentManagedThreadId;
             int worker = caller;
-            Utils.RunInThread(() => worker = Environment.CurrentManagedThreadId);
+            global::ZvitClientInterface.Utils.RunInThread(() => worker = Environment.CurrentManagedThreadId);
             Assert.NotEqual(caller, worker);
 
             InvalidOperationException error = Assert.Throws<InvalidOperationException>(
-                () => Utils.RunInThread(() => { throw new InvalidOperationException("stop"); }));
+                () => global::ZvitClientInterface.Utils.RunInThread(() => { throw new InvalidOperationException("stop"); }));
             Assert.Equal("stop", error.Message);
         }
 
@@ -23,9 +22,9 @@ namespace Tests.ZvitClientInterface
         public void SavedDatesAreReadBackAndOtherTextIsNone()
         {
             DateTime date = new DateTime(2024, 3, 31, 10, 15, 0);
-            Assert.Equal(date, Utils.ParseDate(date.ToString()));
-            Assert.Null(Utils.ParseDate("not a date"));
-            Assert.Null(Utils.ParseDate(null));
+            Assert.Equal(date, global::ZvitClientInterface.Utils.ParseDate(date.ToString()));
+            Assert.Null(global::ZvitClientInterface.Utils.ParseDate("not a date"));
+            Assert.Null(global::ZvitClientInterface.Utils.ParseDate(null));
         }
     }
 }
