@@ -14,11 +14,6 @@ namespace DevExpress.Spreadsheet
             this.sheet = sheet;
         }
 
-        public string Name
-        {
-            get { return sheet.SheetName; }
-        }
-
         /// <summary>The cells the sheet holds, row by row.</summary>
         public IEnumerable<Cell> GetExistingCells()
         {

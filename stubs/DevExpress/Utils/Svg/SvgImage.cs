@@ -16,10 +16,5 @@ namespace DevExpress.Utils.Svg
                 data = copy.ToArray();
             }
         }
-
-        public static SvgImage FromStream(Stream stream)
-        {
-            return new SvgImage(stream);
-        }
     }
 }

@@ -1,5 +1,4 @@
 // A stand-in for the DevExpress library (DevExpress.XtraBars.Navigation): only what the suite calls.
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,10 +1,7 @@
 // A stand-in for the DevExpress library (DevExpress.XtraBars.Navigation): only what the suite calls.
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace DevExpress.XtraBars.Navigation
 {
+    /// <summary>A gap between the elements of an accordion.</summary>
     public class AccordionControlSeparator : AccordionControlElement
     {
     }

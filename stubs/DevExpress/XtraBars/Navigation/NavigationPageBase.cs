@@ -17,7 +17,5 @@ namespace DevExpress.XtraBars.Navigation
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-
-        public string Caption { get; set; }
     }
 }
