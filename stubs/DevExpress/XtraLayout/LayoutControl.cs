@@ -44,6 +44,14 @@ namespace DevExpress.XtraLayout
             PerformLayout();
         }
 
+        /// <summary>An auto-sized layout control takes the height its root group was designed with.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (root == null || root.Size.IsEmpty)
+                return base.GetPreferredSize(proposedSize);
+            return new Size(Math.Max(Width, proposedSize.Width == int.MaxValue ? root.Size.Width : proposedSize.Width), root.Size.Height);
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);

@@ -40,7 +40,10 @@ namespace DevExpress.XtraRichEdit
             CreateNewDocument();
         }
 
-        /// <summary>Loads a document, its format told by its first bytes: RTF, a DOCX package, or else text.</summary>
+        /// <summary>
+        /// Loads a document, its format told by its first bytes: RTF, a DOCX package, or else text. The stand-in does not
+        /// read the binary Word format: such a document loads empty.
+        /// </summary>
         public void LoadDocument(byte[] data)
         {
             CreateNewDocument();
@@ -60,6 +63,8 @@ namespace DevExpress.XtraRichEdit
             }
             if (start.StartsWith("PK"))
                 return ReadDocx(data);
+            if (data.Length >= 4 && data[0] == 0xD0 && data[1] == 0xCF && data[2] == 0x11 && data[3] == 0xE0)
+                return string.Empty;
             return DecodeText(data);
         }
 
