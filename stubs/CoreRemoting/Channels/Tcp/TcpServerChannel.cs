@@ -1,4 +1,5 @@
 // A stand-in for the CoreRemoting library (not served by a package registry): only the members the suite calls.
+using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -33,7 +34,15 @@ namespace CoreRemoting.Channels.Tcp
                 while (IsListening)
                 {
                     var connection = new TcpConnection(_Listener.AcceptTcpClient());
-                    _Server.SessionRepository.CreateSession(null, _Server, connection);
+                    // The session, and with it the handshake, begins with the client's first message (its hello),
+                    // as the Fleck channel does, so that the handshake comes once the client listens.
+                    Action<byte[]> hello = null;
+                    hello = rawMessage =>
+                    {
+                        connection.ReceiveMessage -= hello;
+                        _Server.SessionRepository.CreateSession(null, _Server, connection);
+                    };
+                    connection.ReceiveMessage += hello;
                     connection.StartReceiving();
                 }
             }

@@ -50,7 +50,15 @@ namespace CoreRemoting.Channels.Websocket
             try
             {
                 var connection = new WebsocketServerConnection(client);
-                _Server.SessionRepository.CreateSession(null, _Server, connection);
+                // The session, and with it the handshake, begins with the client's first message (its hello),
+                // as the Fleck channel does, so that the handshake comes once the client listens.
+                Action<byte[]> hello = null;
+                hello = rawMessage =>
+                {
+                    connection.ReceiveMessage -= hello;
+                    _Server.SessionRepository.CreateSession(null, _Server, connection);
+                };
+                connection.ReceiveMessage += hello;
                 connection.StartReceiving();
             }
             catch (Exception)
