@@ -51,7 +51,11 @@ namespace CoreRemoting
                 return;
             }
 
-            if (message.MessageType == WireMessage.Rpc)
+            // The handshake sent when the session opened may come before the client listens, so
+            // its hello is answered with the handshake again.
+            if (message.MessageType == WireMessage.Hello)
+                SendHandshake();
+            else if (message.MessageType == WireMessage.Rpc)
                 Task.Run(() => Send(Invoke(message)));
         }
 

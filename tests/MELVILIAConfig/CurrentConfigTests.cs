@@ -21,6 +21,7 @@ namespace Tests.MELVILIAConfig
             Assert.Equal("9996", port[0].Attributes["value"].Value);
 
             Assert.NotNull(ZvitConfig.GetGblValue(ZvitConfig.GetGblConfig(), "ConnectionType"));
+            Assert.False(MELVILIAEnvironment.CheckIsLocalVersion());
         }
 
         [Fact]

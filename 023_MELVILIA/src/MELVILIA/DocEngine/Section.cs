@@ -1,4 +1,3 @@
-using MELVILIA.Common.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

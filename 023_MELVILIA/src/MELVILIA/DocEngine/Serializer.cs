@@ -1,4 +1,3 @@
-using MELVILIA.Common.Constants;
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;

@@ -64,7 +64,8 @@ namespace CoreRemoting.Channels.Tcp
                 while (true)
                 {
                     var length = BitConverter.ToInt32(ReadExactly(4), 0);
-                    ReceiveMessage?.Invoke(ReadExactly(length));
+                    var message = ReadExactly(length);
+                    ReceiveMessage?.Invoke(message);
                 }
             }
             catch (Exception e)
