@@ -23,6 +23,11 @@ namespace MELVILIA.Config
       return XmlReader.Create(stream, Settings());
     }
 
+    public static XmlTextReader CreateXmlTextReader(Stream stream)
+    {
+      return new XmlTextReader(stream) { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
+    }
+
     public static void Load(XmlDocument doc, TextReader reader)
     {
       doc.XmlResolver = null;
