@@ -65,6 +65,20 @@ namespace Tests.MELVILIATransport
             var echo = Client.GetProxy<IEchoService>();
             Assert.Equal("hello from " + Environment.MachineName, echo.Echo("hello"));
             Assert.Throws<ArgumentNullException>(() => echo.Echo(null));
+
+            // The program asks its environment's provider, which hands over to the transport.
+            env["remote_server"] = "localhost:" + port;
+            MELVILIAEnvironment.UseCoreProxy = true;
+            try
+            {
+                var viaProvider = (IEchoService) env.Provider.GetObject(typeof(IEchoService));
+                Assert.Equal("again from " + Environment.MachineName, viaProvider.Echo("again"));
+            }
+            finally
+            {
+                MELVILIAEnvironment.UseCoreProxy = false;
+                env.Remove("remote_server");
+            }
         }
     }
 }

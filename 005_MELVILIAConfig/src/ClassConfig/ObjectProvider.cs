@@ -30,6 +30,7 @@ namespace MELVILIA.Config.ClassConfig
     private readonly IDMFEnvironment _Env;
     private readonly Dictionary<Type, TypeEntry> _Types = new Dictionary<Type, TypeEntry>();
     private bool _ConfigRead;
+    private AppConfig _ConfigSource;
 
     public ObjectProvider(IDMFEnvironment env)
     {
@@ -114,14 +115,20 @@ namespace MELVILIA.Config.ClassConfig
 
     private void ReadConfig()
     {
+      // The program loads ifaces.config into CurrentConfig at start; before that it is read here.
+      // A configuration loaded later is read again for the types it adds.
+      if (CurrentConfig.Configured && CurrentConfig.Config != _ConfigSource)
+        _ConfigRead = false;
       if (_ConfigRead)
         return;
       _ConfigRead = true;
 
-      // The program loads ifaces.config into CurrentConfig at start; before that it is read here.
       XmlNodeList nodes;
       if (CurrentConfig.Configured)
-        nodes = CurrentConfig.Config.GetNode("ObjectProvider/TYPE");
+      {
+        _ConfigSource = CurrentConfig.Config;
+        nodes = _ConfigSource.GetNode("ObjectProvider/TYPE");
+      }
       else if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AppConfig.IFacesConfigFile)))
         nodes = new AppConfig(AppConfig.IFacesConfigFile).GetNode("ObjectProvider/TYPE");
       else
