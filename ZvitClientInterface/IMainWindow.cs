@@ -85,6 +85,7 @@ namespace ZvitClientInterface
 
         // Tabs and views.
         void LinkControl(UserControl control);
+        void LinkControlBeforeThis(UserControl control);
         void ActivateControl(UserControl control);
         void CloseControl(UserControl control);
         void MergeToolbar(UserControl control);

@@ -9,8 +9,16 @@ namespace ZvitClientInterface
     /// (so that it does not take the focus from another thread); before that, as a plain message box
     /// captioned with the program's name.
     /// </summary>
-    public static class MsgBox
+    public class MsgBox
     {
+        /// <summary>
+        /// Shows the message without an owner and without going through the main window.
+        /// </summary>
+        public DialogResult SafeShow(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defButton)
+        {
+            return MessageBox.Show(text, Caption(caption), buttons, icon, defButton);
+        }
+
         public static DialogResult Show(string text)
         {
             return Show(text, null, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);

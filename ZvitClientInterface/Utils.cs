@@ -49,6 +49,25 @@ namespace ZvitClientInterface
         }
 
         /// <summary>
+        /// Runs the work off the window's thread while the main window shows a wait window with the
+        /// message (and a cancel button when a handler of it is given).
+        /// </summary>
+        public static void RunInThreadWithMsg(Action work, string message, EventHandler cancel = null)
+        {
+            IMainWindow main = Globals.MainWindow;
+            object wait = main == null ? null : cancel != null ? main.ShowWaitCanceled(message, cancel) : main.ShowWait(message);
+            try
+            {
+                RunInThread(() => work());
+            }
+            finally
+            {
+                if (wait != null)
+                    main.HideWait(wait);
+            }
+        }
+
+        /// <summary>
         /// Runs the work on the thread of the main form, waiting for it; directly when already there
         /// or when there is no main form.
         /// </summary>

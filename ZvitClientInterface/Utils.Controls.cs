@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Data;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace ZvitClientInterface
@@ -32,6 +35,19 @@ namespace ZvitClientInterface
         {
             if (_Manager != null && !string.IsNullOrEmpty(key) && _Manager.Tools.Exists(key))
                 _Manager.Tools[key].SharedProps.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// The data rows behind all the rows of the grid's first band, filtered out or not.
+        /// </summary>
+        public static IEnumerable<DataRow> GetAllGridRows(UltraGrid grid)
+        {
+            foreach (UltraGridRow row in grid.Rows)
+            {
+                DataRowView view = row.ListObject as DataRowView;
+                if (view != null)
+                    yield return view.Row;
+            }
         }
     }
 }
