@@ -13,10 +13,21 @@ namespace ZvitClientInterface
     {
         private readonly SearchNextDelegate _SearchNext;
         private readonly DoSearchDelegate3 _DoSearch;
+        private readonly Action<int?> _DoSearchFrom;
         private readonly TextBox tbText;
         private readonly CheckBox cbMatchCase;
         private readonly CheckBox cbWholeMatch;
         private string _LastSearch;
+
+        /// <summary>
+        /// A search whose new start is asked of the view with the line to start from (null: the
+        /// first).
+        /// </summary>
+        public FormGridSearch(SearchNextDelegate searchNext, Action<int?> doSearch)
+            : this(searchNext, (DoSearchDelegate3)null)
+        {
+            _DoSearchFrom = doSearch;
+        }
 
         public FormGridSearch(SearchNextDelegate searchNext, DoSearchDelegate3 doSearch)
         {
@@ -69,6 +80,8 @@ namespace ZvitClientInterface
                 _LastSearch = search;
                 if (_DoSearch != null)
                     _DoSearch();
+                else if (_DoSearchFrom != null)
+                    _DoSearchFrom(null);
             }
             else if (_SearchNext != null)
                 _SearchNext();

@@ -24,7 +24,7 @@ namespace ZvitClientInterface
         private const string TOOL_FILTER_ON = "filter_on";
         private const string TOOL_FILTER_OFF = "filter_off";
 
-        private readonly UltraGrid _Grid;
+        private readonly UltraGridBase _Grid;
         private readonly Control _Owner;
         private readonly string[] _DefaultColumns;
         private bool _HideEmptyColumns;
@@ -32,7 +32,7 @@ namespace ZvitClientInterface
         private FormGridSearch _SearchForm;
         private UltraGridCell _LastFound;
 
-        public GridController(UltraGrid grid)
+        public GridController(UltraGridBase grid)
             : this(null, grid)
         {
         }
@@ -41,14 +41,14 @@ namespace ZvitClientInterface
         /// A grid whose listed columns are shown until the user saves a view of their own; the others
         /// are hidden.
         /// </summary>
-        public GridController(UltraGrid grid, params string[] defaultColumns)
+        public GridController(UltraGridBase grid, params string[] defaultColumns)
             : this(null, grid)
         {
             _DefaultColumns = defaultColumns;
         }
 
         /// <summary>A grid whose view is kept under the name of the view (owner) that holds it.</summary>
-        public GridController(Control owner, UltraGrid grid)
+        public GridController(Control owner, UltraGridBase grid)
         {
             _Owner = owner;
             _Grid = grid;
@@ -57,9 +57,10 @@ namespace ZvitClientInterface
             CanEnableMainWindowButtons = true;
         }
 
+        /// <summary>The grid looked after (null for a drop-down grid).</summary>
         public UltraGrid Grid
         {
-            get { return _Grid; }
+            get { return _Grid as UltraGrid; }
         }
 
         /// <summary>The columns of the first band the user may show or hide: Key, Caption, Visible.</summary>
@@ -579,9 +580,9 @@ namespace ZvitClientInterface
         /// The data rows the user selected, or the active one when none is; with child rows, the rows
         /// of the child bands of those too.
         /// </summary>
-        public static object[] GetSelectedRows(UltraGrid grid, bool withChildRows = false)
+        public static UltraGridRow[] GetSelectedRows(UltraGrid grid, bool withChildRows = false)
         {
-            List<object> rows = new List<object>();
+            List<UltraGridRow> rows = new List<UltraGridRow>();
             foreach (UltraGridRow row in grid.Selected.Rows)
                 AddRow(rows, row, withChildRows);
             if (rows.Count == 0 && grid.ActiveRow != null)
@@ -589,7 +590,7 @@ namespace ZvitClientInterface
             return rows.ToArray();
         }
 
-        private static void AddRow(List<object> rows, UltraGridRow row, bool withChildRows)
+        private static void AddRow(List<UltraGridRow> rows, UltraGridRow row, bool withChildRows)
         {
             if (row.IsDataRow && !rows.Contains(row))
                 rows.Add(row);

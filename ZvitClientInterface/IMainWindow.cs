@@ -61,6 +61,7 @@ namespace ZvitClientInterface
         object ShowProgressCombined(string text, string format, int max);
         object ShowProgressCombined(string text, string format, int max, EventHandler cancel);
         void UpdateProgress(object progress, int max, int current);
+        void UpdateProgress(object progress, int max, int current, string text);
         void UpdateProgressSub(object progress, int max, int current);
         void HideProgress(object progress);
         void ShowWaitCursor();

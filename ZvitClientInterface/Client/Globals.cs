@@ -89,9 +89,9 @@ namespace ZvitClientInterface.Client
         public static long UserID { get; set; }
 
         /// <summary>
-        /// The code under which the user's running tasks lock shared resources.
+        /// The identifier under which the user's running tasks lock shared resources.
         /// </summary>
-        public static long BlockUserID { get; set; }
+        public static Guid BlockUserID { get; set; }
 
         /// <summary>
         /// The login of the user.
@@ -552,6 +552,41 @@ namespace ZvitClientInterface.Client
         /// Checks the signers of documents of the current organisation.
         /// </summary>
         public static SignerChecker SignerChecker { get; set; }
+
+        /// <summary>
+        /// The code of the current department of the organisation.
+        /// </summary>
+        public static string CurDeptPdr { get; set; }
+
+        /// <summary>
+        /// The name of the current department of the organisation.
+        /// </summary>
+        public static string CurDeptPdrName { get; set; }
+
+        /// <summary>
+        /// The certificate the main organisation exchanges documents with.
+        /// </summary>
+        public static string MainOrgXchgCert { get; set; }
+
+        /// <summary>
+        /// True when the names of partners are printed.
+        /// </summary>
+        public static bool PrintNamePartner { get; set; }
+
+        /// <summary>
+        /// True when the messages of the tax service are processed.
+        /// </summary>
+        public static bool ProcPtaxMessages { get; set; }
+
+        /// <summary>
+        /// The port of the application server.
+        /// </summary>
+        public static int Port { get; set; }
+
+        /// <summary>
+        /// The identifier of this workplace, kept between starts.
+        /// </summary>
+        public static Guid PermanentStationId { get; set; }
 
         /// <summary>
         /// The path of the help file of that name, in the help folder beside the program.
