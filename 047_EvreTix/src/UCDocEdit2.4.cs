@@ -730,17 +730,17 @@ namespace EvreTix
             {
                 switch (det.Kind)
                 {
-                    case Detail1CKind.DetHeader:
+                    case Detail1CKind.Header:
                         sb.AppendFormat(ZvitInterface.Doc.DocEdit.Det1CRowHeader, (det as IDetail1CHeader).Caption);
                         break;
-                    case Detail1CKind.DetRow:
+                    case Detail1CKind.Row:
                         sb.AppendFormat(ZvitInterface.Doc.DocEdit.Det1CRow,
                             (det as IDetail1CRow).Id,
                             (det as IDetail1CRow).Caption,
                             (det as IDetail1CRow).Id,
                             (det as IDetail1CRow).Value);
                         break;
-                    case Detail1CKind.DetFooter:
+                    case Detail1CKind.Footer:
                         sb.AppendFormat(ZvitInterface.Doc.DocEdit.Det1CRowFooter, (det as IDetail1CFooter).Caption, (det as IDetail1CFooter).Value);
                         break;
                 }
