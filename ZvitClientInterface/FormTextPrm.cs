@@ -171,10 +171,13 @@ namespace ZvitClientInterface
 
         private void AppendLine(ReportText line)
         {
-            rtbText.SelectionStart = rtbText.TextLength;
+            string text = line.Text ?? String.Empty;
+            int start = rtbText.TextLength;
+            rtbText.AppendText(text + Environment.NewLine);
+            rtbText.Select(start, text.Length);
             rtbText.SelectionColor = LineColor(line.Type);
             rtbText.SelectionFont = new Font(rtbText.Font, line.Type == ReportTextType.Section || line.Type == ReportTextType.ImportantData1 ? FontStyle.Bold : FontStyle.Regular);
-            rtbText.AppendText((line.Text ?? String.Empty) + Environment.NewLine);
+            rtbText.Select(rtbText.TextLength, 0);
         }
 
         private static Color LineColor(ReportTextType type)
