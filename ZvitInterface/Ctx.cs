@@ -1,9 +1,9 @@
+using System;
+
 namespace ZvitInterface
 {
-    /// <summary>
-    /// The context of the current organisation and user that the client hands to the shared mechanics.
-    /// </summary>
-    public class Ctx
-    {
-    }
+	[Serializable]
+	public class Ctx
+	{
+	}
 }

@@ -1,9 +1,9 @@
+using System;
+
 namespace ZvitInterface
 {
-    /// <summary>
-    /// Checks the signers of documents against the signing settings of the organisation.
-    /// </summary>
-    public class SignerChecker
-    {
-    }
+	[Serializable]
+	public class SignerChecker
+	{
+	}
 }
