@@ -85,6 +85,8 @@ namespace ZvitClientInterface
         void DeleteCustomControlFromModernBar();
 
         // Tabs and views.
+        /// <summary>Opens the document in a tab of its own in the subsystem.</summary>
+        void OpenDocView(ZDocumentImplData doc, SubSystems subSystem);
         void LinkControl(UserControl control);
         void LinkControlBeforeThis(UserControl control);
         void ActivateControl(UserControl control);

@@ -589,6 +589,11 @@ namespace ZvitClientInterface.Client
         public static Guid PermanentStationId { get; set; }
 
         /// <summary>
+        /// How the signatures of documents are checked (online, by revocation lists).
+        /// </summary>
+        public static SignCheckParams SignCheckParams { get; set; }
+
+        /// <summary>
         /// The path of the help file of that name, in the help folder beside the program.
         /// </summary>
         public static string RequestHelpFile(string name)
