@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace ZvitClientInterface
@@ -48,6 +51,39 @@ namespace ZvitClientInterface
                 if (view != null)
                     yield return view.Row;
             }
+        }
+
+        /// <summary>The active item of the list, or else its first selected one; null when none.</summary>
+        public static UltraListViewItem GetListActiveItem(UltraListView list)
+        {
+            return list.ActiveItem ?? list.SelectedItems.Cast<UltraListViewItem>().FirstOrDefault();
+        }
+
+        /// <summary>Makes the item the only selected and the active one of the list.</summary>
+        public static void SetListSelection(UltraListView list, UltraListViewItem item)
+        {
+            list.SelectedItems.Clear();
+            if (item == null)
+                return;
+            item.Selected = true;
+            list.ActiveItem = item;
+        }
+
+        /// <summary>The active node of the tree, or else its first selected one; null when none.</summary>
+        public static UltraTreeNode GetTreeActiveNode(UltraTree tree)
+        {
+            return tree.ActiveNode ?? tree.SelectedNodes.Cast<UltraTreeNode>().FirstOrDefault();
+        }
+
+        /// <summary>Makes the node the only selected and the active one of the tree, and shows it.</summary>
+        public static void SetTreeSelection(UltraTree tree, UltraTreeNode node)
+        {
+            tree.SelectedNodes.Clear();
+            if (node == null)
+                return;
+            node.Selected = true;
+            tree.ActiveNode = node;
+            node.BringIntoView();
         }
     }
 }
