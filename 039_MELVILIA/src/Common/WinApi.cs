@@ -73,12 +73,6 @@ namespace MELVILIA.Common
 		[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
 		public static extern IntPtr LoadLibrary(string lpFileName);
 
-		[DllImport("kernel32.dll", SetLastError = true)]
-		public static extern bool AllocConsole();
-
-		[DllImport("kernel32.dll", SetLastError = true)]
-		public static extern bool FreeConsole();
-
 		[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
 		public static extern IntPtr GetProcAddress(IntPtr hModule, string procName);
 
