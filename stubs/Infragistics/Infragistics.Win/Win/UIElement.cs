@@ -80,5 +80,7 @@ namespace Infragistics.Win
         public UIElementBorderStyle BorderStyle { get; set; }
         public Rectangle RectInsideBorders { get { Rectangle r = Rect; r.Inflate(-1, -1); return r; } }
         public UIElement ControlElement { get { UIElement e = this; while (e.Parent != null) e = e.Parent; return e; } }
+
+        public void DirtyChildElements(bool invalidate) { if (invalidate) Invalidate(); }
     }
 }

@@ -14,7 +14,6 @@ namespace Infragistics.Win.FormattedLinkLabel
     public class UltraFormattedTextEditor : UltraFormattedTextEditorBase
     {
         public bool ReadOnly { get; set; } = true;
-        public ScrollBarDisplayStyle ScrollBarDisplayStyle { get; set; }
         public EmbeddableEditorBase Editor { get { return new EmbeddableEditorBase(this); } }
     }
 }

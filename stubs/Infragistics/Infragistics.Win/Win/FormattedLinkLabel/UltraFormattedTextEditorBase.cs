@@ -32,6 +32,7 @@ namespace Infragistics.Win.FormattedLinkLabel
         public new UIElementBorderStyle BorderStyle { get; set; }
         public bool WrapText { get; set; } = true;
         public DefaultableBoolean UnderlineLinks { get; set; }
+        public Infragistics.Win.UltraWinScrollBar.ScrollBarDisplayStyle ScrollBarDisplayStyle { get; set; }
 
         public Appearance Appearance
         {

@@ -48,5 +48,7 @@ namespace Infragistics.Win.UltraWinGrid
             public bool MoveNext() { return ++index < rows.Count; }
             public void Reset() { index = -1; }
         }
+
+        public bool Contains(UltraGridRow row) { return rows.Exists(r => r.Row == row); }
     }
 }

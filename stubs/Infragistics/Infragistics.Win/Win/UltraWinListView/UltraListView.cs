@@ -210,5 +210,7 @@ namespace Infragistics.Win.UltraWinListView
         case UltraListViewAction.PreviousItem: if (index > 0) ActiveItem = Items[index - 1]; break;
         }
         }
+
+        public void PerformAction(UltraListViewAction action, bool shift, bool control) { PerformAction(action); }
     }
 }

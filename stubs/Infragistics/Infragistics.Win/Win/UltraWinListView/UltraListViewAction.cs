@@ -7,5 +7,7 @@ namespace Infragistics.Win.UltraWinListView
         LastItem,
         NextItem,
         PreviousItem,
+        ExitEditMode,
+        EnterEditMode,
     }
 }

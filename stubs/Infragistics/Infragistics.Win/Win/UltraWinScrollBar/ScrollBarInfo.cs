@@ -15,5 +15,11 @@ namespace Infragistics.Win.UltraWinScrollBar
         public int Maximum { get; set; }
         public int SmallChange { get; set; } = 1;
         public int LargeChange { get; set; } = 10;
+
+        public System.Windows.Forms.Orientation Orientation { get { return orientation; } set { orientation = value; OrientationChanged?.Invoke(this, EventArgs.Empty); } }
+        private System.Windows.Forms.Orientation orientation = System.Windows.Forms.Orientation.Vertical;
+        internal event EventHandler OrientationChanged;
+        public bool SetFocusOnClick { get; set; }
+        public bool ScrollTipsEnabled { get; set; }
     }
 }

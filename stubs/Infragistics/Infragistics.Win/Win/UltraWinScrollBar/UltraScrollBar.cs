@@ -9,13 +9,33 @@ namespace Infragistics.Win.UltraWinScrollBar
     /// <summary>A scroll bar; vertical or horizontal by its orientation.</summary>
     public class UltraScrollBar : Control
     {
-        private readonly ScrollBar bar;
+        private ScrollBar bar;
 
         public UltraScrollBar() : this(Orientation.Vertical) { }
 
         public UltraScrollBar(Orientation orientation)
         {
+            ScrollBarInfo.Orientation = orientation;
+            MakeBar(orientation);
+            ScrollBarInfo.OrientationChanged += delegate { MakeBar(ScrollBarInfo.Orientation); };
+        }
+
+        /// <summary>Puts a vertical or horizontal bar in place, keeping its range and value.</summary>
+        private void MakeBar(Orientation orientation)
+        {
+            ScrollBar old = bar;
+            if (old != null && (old is VScrollBar) == (orientation == Orientation.Vertical)) return;
             bar = orientation == Orientation.Vertical ? (ScrollBar)new VScrollBar() : new HScrollBar();
+            if (old != null)
+            {
+                bar.Minimum = old.Minimum;
+                bar.Maximum = old.Maximum;
+                bar.SmallChange = old.SmallChange;
+                bar.LargeChange = old.LargeChange;
+                bar.Value = old.Value;
+                Controls.Remove(old);
+                old.Dispose();
+            }
             bar.Dock = DockStyle.Fill;
             bar.ValueChanged += delegate { ValueChanged?.Invoke(this, EventArgs.Empty); };
             bar.Scroll += delegate(object s, ScrollEventArgs e) { Scroll?.Invoke(this, e); };

@@ -24,5 +24,8 @@ namespace Infragistics.Win.UltraWinTree
         public NodeLayoutLabelPosition LabelPosition { get; set; }
         public int WeightX { get; set; }
         public int WeightY { get; set; }
+
+        public LayoutSizing AllowCellSizing { get; set; }
+        public LayoutSizing AllowLabelSizing { get; set; }
     }
 }

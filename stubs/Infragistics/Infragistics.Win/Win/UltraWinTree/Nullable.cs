@@ -5,5 +5,6 @@ namespace Infragistics.Win.UltraWinTree
     {
         Nothing,
         Automatic,
+        Null,
     }
 }
