@@ -59,6 +59,11 @@ namespace Infragistics.Shared
             return base.Contains(item);
         }
 
+        public bool Contains(string key)
+        {
+            return Exists(key);
+        }
+
         IEnumerator<T> IEnumerable<T>.GetEnumerator()
         {
             foreach (T item in this)

@@ -10,5 +10,7 @@ namespace Infragistics.Win
     {
         public Control ContainingControl { get; set; }
         public bool Enabled { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public virtual bool Visible { get; set; } = true;
     }
 }

@@ -12,7 +12,7 @@ namespace Infragistics.Win
     public abstract class UltraControlBase : Control
     {
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public bool SupportThemes { get; set; }
         public string StyleSetName { get; set; }

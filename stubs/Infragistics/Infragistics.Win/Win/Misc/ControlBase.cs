@@ -33,7 +33,7 @@ namespace Infragistics.Win.Misc
 
         public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public bool WrapText { get; set; } = true;
         public UIElementBorderStyle BorderStyleOuter { get; set; }
         public UIElementBorderStyle BorderStyleInner { get; set; }

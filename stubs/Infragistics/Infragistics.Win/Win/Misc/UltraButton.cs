@@ -27,7 +27,7 @@ namespace Infragistics.Win.Misc
         public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public Appearance PressedAppearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public UIElementButtonStyle ButtonStyle { get; set; }
         public bool ShowFocusRect { get; set; } = true;

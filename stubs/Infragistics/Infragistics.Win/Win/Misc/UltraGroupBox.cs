@@ -31,7 +31,7 @@ namespace Infragistics.Win.Misc
         public GroupBoxViewStyle ViewStyle { get; set; }
         public GroupBoxVerticalTextOrientation VerticalTextOrientation { get; set; }
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public bool SupportThemes { get; set; }
         public HeaderBorderStyle HeaderBorderStyle { get; set; }
 

@@ -34,7 +34,7 @@ namespace Infragistics.Win.Misc
 
         public new UIElementBorderStyle BorderStyle { get; set; }
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
 
         public void BeginUpdate() { SuspendLayout(); }
         public void EndUpdate() { ResumeLayout(); }

@@ -74,7 +74,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string NullText { get; set; }
         public Appearance NullTextAppearance { get; set; } = new Appearance();
         public ButtonDisplayStyle ButtonsDisplayStyle { get; set; }
-        public DropDownButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
+        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
 
         /// <summary>The value being edited.</summary>
         public abstract object Value { get; set; }

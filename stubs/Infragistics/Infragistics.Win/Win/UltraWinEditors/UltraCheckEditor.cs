@@ -13,21 +13,13 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>A check box with a nullable value.</summary>
     public class UltraCheckEditor : UltraToggleEditorBase
     {
-        private Appearance appearance;
-
         public UltraCheckEditor()
         {
             CheckStateChanged += delegate { CheckedValueChanged?.Invoke(this, EventArgs.Empty); };
         }
 
-        public Appearance Appearance
-        {
-            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
-            set { appearance = value; if (value != null) { value.ApplyTo(this); value.Changed += delegate { value.ApplyTo(this); }; } }
-        }
-
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public EditCheckStyle Style { get; set; }
         public UIElementButtonStyle ButtonStyle { get; set; }
         public GlyphInfo GlyphInfo { get; set; }

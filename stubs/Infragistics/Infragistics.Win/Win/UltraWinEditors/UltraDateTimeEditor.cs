@@ -57,7 +57,7 @@ namespace Infragistics.Win.UltraWinEditors
         public DateTime MaxDate { get { return Picker.MaxDate; } set { Picker.MaxDate = value; } }
         public Infragistics.Shared.DateTimeIncrement SpinIncrement { get; set; }
         public bool DropDownCalendarAlignment { get; set; }
-        public SpinButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
+        public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
 
         /// <summary>The edit mask: "dd.mm.yyyy", "mm.yyyy", "hh:mm" and the like.</summary>
         public string MaskInput

@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string MaskInput { get; set; }
         public string FormatString { get; set; }
         public char PromptChar { get; set; }
-        public SpinButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
+        public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         public object SpinIncrement { get; set; }
         public bool SpinWrap { get; set; }
         public MaskMode MaskClipMode { get; set; }

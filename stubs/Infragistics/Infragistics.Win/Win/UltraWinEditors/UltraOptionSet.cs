@@ -25,11 +25,11 @@ namespace Infragistics.Win.UltraWinEditors
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance ItemAppearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public new UIElementBorderStyle BorderStyle { get; set; }
         public int ItemSpacingVertical { get; set; }
         public int ItemSpacingHorizontal { get; set; }
-        public ItemOrigin ItemOrigin { get; set; }
+        public Point ItemOrigin { get; set; }
         public bool ReadOnly { get; set; }
         public EditCheckStyle Style { get; set; }
         public GlyphInfo GlyphInfo { get; set; }

@@ -14,6 +14,6 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public Appearance Appearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
     }
 }

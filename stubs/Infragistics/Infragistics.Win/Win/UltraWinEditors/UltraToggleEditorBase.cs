@@ -10,8 +10,15 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    /// <summary>The base of the check editors.</summary>
+    /// <summary>The base of the check editors: an appearance that sets colours and font.</summary>
     public abstract class UltraToggleEditorBase : CheckBox
     {
+        private Appearance appearance;
+
+        public Appearance Appearance
+        {
+            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
+            set { appearance = value; if (value != null) { value.ApplyTo(this); value.Changed += delegate { value.ApplyTo(this); }; } }
+        }
     }
 }

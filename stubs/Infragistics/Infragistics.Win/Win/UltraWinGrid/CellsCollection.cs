@@ -40,6 +40,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) { return row.Band.Columns.Exists(key); }
         public int IndexOf(UltraGridCell cell) { return cell.Column.Index; }
+        public int IndexOf(string key) { return row.Band.Columns.IndexOf(key); }
 
         internal bool Has(UltraGridColumn column) { return cells.ContainsKey(column); }
 

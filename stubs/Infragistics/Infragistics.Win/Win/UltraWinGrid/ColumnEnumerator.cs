@@ -11,8 +11,11 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class ColumnEnumerator : IEnumerator
+    public class ColumnEnumerator : IEnumerator<UltraGridColumn>
     {
+        UltraGridColumn IEnumerator<UltraGridColumn>.Current { get { return columns[index]; } }
+        public void Dispose() { }
+
         private readonly List<UltraGridColumn> columns;
         private int index = -1;
 
@@ -21,7 +24,8 @@ namespace Infragistics.Win.UltraWinGrid
             this.columns = columns;
         }
 
-        public object Current { get { return columns[index]; } }
+        public UltraGridColumn Current { get { return columns[index]; } }
+        object IEnumerator.Current { get { return Current; } }
 
         public bool MoveNext()
         {

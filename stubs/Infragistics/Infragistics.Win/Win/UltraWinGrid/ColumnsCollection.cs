@@ -57,6 +57,13 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        public new ColumnEnumerator GetEnumerator()
+        {
+            List<UltraGridColumn> list = new List<UltraGridColumn>();
+            foreach (UltraGridColumn column in (KeyedSubObjectsCollectionBase)this) list.Add(column);
+            return new ColumnEnumerator(list);
+        }
+
         public void ClearUnbound()
         {
             foreach (UltraGridColumn column in new List<UltraGridColumn>(this))

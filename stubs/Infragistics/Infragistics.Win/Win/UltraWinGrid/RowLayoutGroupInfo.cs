@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Size MinimumCellSize { get; set; }
         public int WeightX { get; set; }
         public int WeightY { get; set; }
-        public LabelPosition LabelSpan { get; set; }
+        public int LabelSpan { get; set; }
 
         public int ParentGroupIndex { get; set; } = -1;
         public string ParentGroupKey { get; set; }

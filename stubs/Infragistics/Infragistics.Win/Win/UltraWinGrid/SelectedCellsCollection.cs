@@ -23,7 +23,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int Count { get { return cells.Count; } }
         public UltraGridCell this[int index] { get { return cells[index]; } }
         public bool Contains(UltraGridCell cell) { return cells.Contains(cell); }
-        public UltraGridCell[] All { get { return cells.ToArray(); } }
+        public object[] All { get { return cells.ToArray(); } }
 
         public int Add(UltraGridCell cell)
         {

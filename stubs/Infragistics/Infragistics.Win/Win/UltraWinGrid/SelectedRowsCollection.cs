@@ -24,7 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow this[int index] { get { return rows[index]; } }
         public bool Contains(UltraGridRow row) { return rows.Contains(row); }
         public int IndexOf(UltraGridRow row) { return rows.IndexOf(row); }
-        public UltraGridRow[] All { get { return rows.ToArray(); } }
+        public object[] All { get { return rows.ToArray(); } }
 
         public int Add(UltraGridRow row)
         {

@@ -41,6 +41,11 @@ namespace Infragistics.Win.UltraWinGrid
             return Add(key, summaryType, null, sourceColumn, SummaryPosition.UseSummaryPositionColumn, null);
         }
 
+        public SummarySettings Add(SummaryType summaryType, ICustomSummaryCalculator calculator, UltraGridColumn sourceColumn, SummaryPosition position, UltraGridColumn positionColumn)
+        {
+            return Add(null, summaryType, calculator, sourceColumn, position, positionColumn);
+        }
+
         public SummarySettings Add(SummaryType summaryType, UltraGridColumn sourceColumn, SummaryPosition position)
         {
             return Add(null, summaryType, null, sourceColumn, position, null);

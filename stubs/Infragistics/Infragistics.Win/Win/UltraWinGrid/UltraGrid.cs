@@ -304,7 +304,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (ActiveRow != null) ActiveRow.CancelUpdate();
                     return true;
                 case UltraGridAction.DeleteRows:
-                    DeleteRows(Selected.Rows.Count > 0 ? Selected.Rows.All : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0], true);
+                    DeleteRows(Selected.Rows.Count > 0 ? new List<UltraGridRow>(Selected.Rows).ToArray() : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0], true);
                     return true;
                 case UltraGridAction.NextRow:
                 case UltraGridAction.BelowRow:
@@ -419,7 +419,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event CancelEventHandler BeforeRowDeactivate;
         public event CancelEventHandler SelectionDrag;
         /// <summary>Deletes the selected rows.</summary>
-        public void DeleteSelectedRows(bool displayPrompt) { DeleteRows(Selected.Rows.All, displayPrompt); }
+        public void DeleteSelectedRows(bool displayPrompt) { DeleteRows(new List<UltraGridRow>(Selected.Rows).ToArray(), displayPrompt); }
         public void DeleteSelectedRows() { DeleteSelectedRows(true); }
 
         /// <summary>The data rows of the selected rows (or of the active row when none is selected).</summary>

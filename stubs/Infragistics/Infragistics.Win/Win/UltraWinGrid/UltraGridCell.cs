@@ -102,7 +102,15 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public bool IsActiveCell { get { return Row.Grid != null && Row.Grid.ActiveCell == this; } }
-        public bool Activated { get { return IsActiveCell; } }
+        public bool Activated
+        {
+            get { return IsActiveCell; }
+            set
+            {
+                if (value) Activate();
+                else if (IsActiveCell && Row.Grid != null) Row.Grid.ActiveCell = null;
+            }
+        }
         public bool IsInEditMode { get { return Row.Grid != null && Row.Grid.IsCellInEditMode(this); } }
         public bool IsFilterRowCell { get { return false; } }
 
@@ -136,6 +144,11 @@ namespace Infragistics.Win.UltraWinGrid
         public int SelLength { get; set; }
         /// <summary>Applies the filter typed in a filter cell.</summary>
         public void ApplyFilters() { Column.Band.RefreshGrid(); }
+        public UIElement GetUIElement()
+        {
+            return GetUIElement(null, null);
+        }
+
         public UIElement GetUIElement(RowScrollRegion rowScrollRegion, ColScrollRegion colScrollRegion)
         {
         if (Row.Grid == null) return null;

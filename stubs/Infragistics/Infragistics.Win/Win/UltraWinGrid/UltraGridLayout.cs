@@ -14,6 +14,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly BandsCollection bands;
 
+        public UltraGridLayout() : this(null) { }
+
         internal UltraGridLayout(UltraGridBase grid)
         {
             Grid = grid;
@@ -71,7 +73,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void RefreshSummaries()
         {
-            Grid.RefreshView();
+            if (Grid != null) Grid.RefreshView();
         }
 
         public UltraGridOverride GetOverride(UltraGridBand band)
@@ -83,7 +85,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UIElementBorderStyle BorderStyleCaption { get; set; }
         public RowConnectorStyle RowConnectorStyle { get; set; }
         public Color SelectionOverlayBorderColor { get; set; }
-        public void RefreshFilters() { Grid.RefreshView(); }
+        public void RefreshFilters() { if (Grid != null) Grid.RefreshView(); }
         /// <summary>Copies another layout's settings and the columns' places, widths, captions and hidden state.</summary>
         public void CopyFrom(UltraGridLayout source)
         {
@@ -105,7 +107,7 @@ namespace Infragistics.Win.UltraWinGrid
         copy.Header.VisiblePosition = column.Header.VisiblePosition;
         }
         }
-        Grid.RefreshView();
+        if (Grid != null) Grid.RefreshView();
         }
         public void Dispose() { }
     }

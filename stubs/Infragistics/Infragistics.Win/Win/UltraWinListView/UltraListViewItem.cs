@@ -36,6 +36,8 @@ namespace Infragistics.Win.UltraWinListView
             Refresh();
         }
 
+        public UltraListViewItem(object value) : this(value, null) { }
+
         public UltraListViewItem(object value, object[] subItemValues) : this(value == null ? null : value.ToString(), subItemValues, null)
         {
             this.value = value;

@@ -36,6 +36,11 @@ namespace Infragistics.Win.UltraWinListView
             return item;
         }
 
+        public UltraListViewItem Add(string key)
+        {
+            return Add(key, key);
+        }
+
         public void AddRange(UltraListViewItem[] items)
         {
             owner.BeginUpdate();

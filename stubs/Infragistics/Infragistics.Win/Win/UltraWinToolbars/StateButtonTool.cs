@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinToolbars
 {
     /// <summary>A button that stays down; within an option set one stays checked.</summary>
-    public class StateButtonTool : ToolBase
+    public class StateButtonTool : ButtonTool
     {
         private bool isChecked;
 

@@ -11,14 +11,14 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinToolbars
 {
     /// <summary>Holds the tools by key and the toolbars, shows them as tool strips and menus in the dock areas, and raises ToolClick.</summary>
-    public class UltraToolbarsManager : Component, ISupportInitialize
+    public class UltraToolbarsManager : UltraComponentControlManagerBase, ISupportInitialize
     {
         private readonly ToolsCollection tools;
         private readonly UltraToolbarsCollection toolbars;
         private readonly List<UltraToolbarsDockArea> dockAreas = new List<UltraToolbarsDockArea>();
         private readonly Dictionary<string, List<ToolStripItem>> items = new Dictionary<string, List<ToolStripItem>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<Control, string> contextMenus = new Dictionary<Control, string>();
-        private ContainerControl container;
+        private Control container;
         private int initLevel;
         private bool rebuildPending;
 
@@ -54,17 +54,16 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolbarSettings ToolbarSettings { get; } = new ToolbarSettings();
         public PopupMenuSettings MenuSettings { get; } = new PopupMenuSettings();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public bool ShowShortcutsInToolTips { get; set; }
         public bool ShowToolTips { get; set; } = true;
         public IUIElementDrawFilter DrawFilter { get; set; }
         public IUIElementCreationFilter CreationFilter { get; set; }
         public ToolBase ActiveTool { get; private set; }
-        public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
 
         /// <summary>The form or control whose sides the toolbars dock to.</summary>
-        public ContainerControl DockWithinContainer
+        public Control DockWithinContainer
         {
             get { return container; }
             set
@@ -305,7 +304,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public Ribbon Ribbon { get; } = new Ribbon();
         private bool visible = true;
         /// <summary>Whether the toolbars show.</summary>
-        public bool Visible
+        public override bool Visible
         {
         get { return visible; }
         set { visible = value; foreach (UltraToolbarsDockArea area in dockAreas) area.Visible = value; }

@@ -27,7 +27,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public new TreeNodesCollection Nodes { get; private set; }
         public SelectedNodesCollection SelectedNodes { get; private set; }
-        public Override Override { get; } = new Override();
+        public Override Override { get; set; } = new Override();
         public NodeLevelOverridesCollection NodeLevelOverrides { get; } = new NodeLevelOverridesCollection();
         public ColumnSettings ColumnSettings { get; } = new ColumnSettings();
         public ViewStyle ViewStyle { get; set; }
