@@ -103,14 +103,14 @@ namespace Infragistics.Win
         /// <summary>Whether a property was given a value.</summary>
         public bool HasPropertyBeenSet(AppearancePropFlags property)
         {
-        switch (property)
-        {
-        case AppearancePropFlags.BackColor: return !BackColor.IsEmpty;
-        case AppearancePropFlags.ForeColor: return !ForeColor.IsEmpty;
-        case AppearancePropFlags.Image: return Image != null;
-        case AppearancePropFlags.FontData: return FontData.ShouldApply;
-        }
-        return false;
+            switch (property)
+            {
+                case AppearancePropFlags.BackColor: return !BackColor.IsEmpty;
+                case AppearancePropFlags.ForeColor: return !ForeColor.IsEmpty;
+                case AppearancePropFlags.Image: return Image != null;
+                case AppearancePropFlags.FontData: return FontData.ShouldApply;
+            }
+            return false;
         }
     }
 }

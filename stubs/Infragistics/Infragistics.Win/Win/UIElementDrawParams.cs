@@ -33,27 +33,27 @@ namespace Infragistics.Win
         public UIElement ControlElement { get { return Element == null ? null : Element.ControlElement; } }
         public void DrawString(Rectangle rect, string text, bool vertical, bool wrap)
         {
-        using (Brush brush = new SolidBrush(AppearanceData.ForeColor.IsEmpty ? SystemColors.ControlText : AppearanceData.ForeColor))
-        Graphics.DrawString(text, Font, brush, rect);
+            using (Brush brush = new SolidBrush(AppearanceData.ForeColor.IsEmpty ? SystemColors.ControlText : AppearanceData.ForeColor))
+                Graphics.DrawString(text, Font, brush, rect);
         }
         public void DrawBorders()
         {
-        DrawBorders(UIElementBorderStyle.Solid, System.Windows.Forms.Border3DSide.All);
+            DrawBorders(UIElementBorderStyle.Solid, System.Windows.Forms.Border3DSide.All);
         }
         public void DrawBorders(UIElementBorderStyle style, System.Windows.Forms.Border3DSide sides)
         {
-        using (Pen pen = new Pen(AppearanceData.BorderColor.IsEmpty ? SystemColors.ControlDark : AppearanceData.BorderColor))
-        {
-        Rectangle r = ElementDrawingRect;
-        if ((sides & System.Windows.Forms.Border3DSide.Top) != 0) Graphics.DrawLine(pen, r.Left, r.Top, r.Right - 1, r.Top);
-        if ((sides & System.Windows.Forms.Border3DSide.Bottom) != 0) Graphics.DrawLine(pen, r.Left, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
-        if ((sides & System.Windows.Forms.Border3DSide.Left) != 0) Graphics.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom - 1);
-        if ((sides & System.Windows.Forms.Border3DSide.Right) != 0) Graphics.DrawLine(pen, r.Right - 1, r.Top, r.Right - 1, r.Bottom - 1);
-        }
+            using (Pen pen = new Pen(AppearanceData.BorderColor.IsEmpty ? SystemColors.ControlDark : AppearanceData.BorderColor))
+            {
+                Rectangle r = ElementDrawingRect;
+                if ((sides & System.Windows.Forms.Border3DSide.Top) != 0) Graphics.DrawLine(pen, r.Left, r.Top, r.Right - 1, r.Top);
+                if ((sides & System.Windows.Forms.Border3DSide.Bottom) != 0) Graphics.DrawLine(pen, r.Left, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
+                if ((sides & System.Windows.Forms.Border3DSide.Left) != 0) Graphics.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom - 1);
+                if ((sides & System.Windows.Forms.Border3DSide.Right) != 0) Graphics.DrawLine(pen, r.Right - 1, r.Top, r.Right - 1, r.Bottom - 1);
+            }
         }
         public void DrawFocusRectangle()
         {
-        System.Windows.Forms.ControlPaint.DrawFocusRectangle(Graphics, ElementDrawingRect);
+            System.Windows.Forms.ControlPaint.DrawFocusRectangle(Graphics, ElementDrawingRect);
         }
     }
 }

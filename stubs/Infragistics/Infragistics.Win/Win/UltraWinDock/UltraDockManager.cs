@@ -71,25 +71,25 @@ namespace Infragistics.Win.UltraWinDock
         /// <summary>Writes the panes' keys with their pinned and closed states as XML.</summary>
         public void SaveAsXML(string fileName)
         {
-        System.Xml.Linq.XElement root = new System.Xml.Linq.XElement("DockManager");
-        foreach (DockAreaPane area in DockAreas)
-        foreach (DockablePaneBase pane in area.Panes)
-        if (pane is DockableControlPane)
-        root.Add(new System.Xml.Linq.XElement("Pane", new System.Xml.Linq.XAttribute("Key", pane.Key ?? string.Empty),
-        new System.Xml.Linq.XAttribute("Pinned", ((DockableControlPane)pane).Pinned), new System.Xml.Linq.XAttribute("Closed", pane.Closed)));
-        root.Save(fileName);
+            System.Xml.Linq.XElement root = new System.Xml.Linq.XElement("DockManager");
+            foreach (DockAreaPane area in DockAreas)
+                foreach (DockablePaneBase pane in area.Panes)
+                    if (pane is DockableControlPane)
+                        root.Add(new System.Xml.Linq.XElement("Pane", new System.Xml.Linq.XAttribute("Key", pane.Key ?? string.Empty),
+                        new System.Xml.Linq.XAttribute("Pinned", ((DockableControlPane)pane).Pinned), new System.Xml.Linq.XAttribute("Closed", pane.Closed)));
+            root.Save(fileName);
         }
         /// <summary>Reads the panes' states written by SaveAsXML.</summary>
         public void LoadFromXML(string fileName)
         {
-        System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Load(fileName);
-        foreach (System.Xml.Linq.XElement element in root.Elements("Pane"))
-        {
-        DockableControlPane pane = this[(string)element.Attribute("Key")];
-        if (pane == null) continue;
-        pane.Pinned = (bool)element.Attribute("Pinned");
-        pane.Closed = (bool)element.Attribute("Closed");
-        }
+            System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Load(fileName);
+            foreach (System.Xml.Linq.XElement element in root.Elements("Pane"))
+            {
+                DockableControlPane pane = this[(string)element.Attribute("Key")];
+                if (pane == null) continue;
+                pane.Pinned = (bool)element.Attribute("Pinned");
+                pane.Closed = (bool)element.Attribute("Closed");
+            }
         }
     }
 }

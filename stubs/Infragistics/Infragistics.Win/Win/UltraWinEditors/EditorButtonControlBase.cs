@@ -27,14 +27,14 @@ namespace Infragistics.Win.UltraWinEditors
             Controls.Add(inner);
             Size = new Size(100, 21);
             inner.TextChanged += delegate { OnTextChanged(EventArgs.Empty); };
-            inner.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
-            inner.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); };
-            inner.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            inner.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
+            inner.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            inner.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             inner.Click += delegate { OnClick(EventArgs.Empty); };
             inner.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };
-            inner.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
-            inner.MouseUp += delegate(object s, MouseEventArgs e) { OnMouseUp(e); };
-            inner.Validating += delegate(object s, CancelEventArgs e) { OnValidating(e); };
+            inner.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
+            inner.MouseUp += delegate (object s, MouseEventArgs e) { OnMouseUp(e); };
+            inner.Validating += delegate (object s, CancelEventArgs e) { OnValidating(e); };
         }
 
         public EditorButtonsCollection ButtonsLeft { get { return buttonsLeft; } }
@@ -173,22 +173,22 @@ namespace Infragistics.Win.UltraWinEditors
         public event EventHandler AfterEnterEditMode;
         protected override void OnEnter(EventArgs e)
         {
-        base.OnEnter(e);
-        CancelEventArgs args = new CancelEventArgs();
-        BeforeEnterEditMode?.Invoke(this, args);
-        AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
+            base.OnEnter(e);
+            CancelEventArgs args = new CancelEventArgs();
+            BeforeEnterEditMode?.Invoke(this, args);
+            AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
         }
         protected override void OnValidating(CancelEventArgs e)
         {
-        BeforeExitEditModeEventArgs args = new BeforeExitEditModeEventArgs(false, true);
-        BeforeExitEditMode?.Invoke(this, args);
-        e.Cancel = args.Cancel;
-        base.OnValidating(e);
+            BeforeExitEditModeEventArgs args = new BeforeExitEditModeEventArgs(false, true);
+            BeforeExitEditMode?.Invoke(this, args);
+            e.Cancel = args.Cancel;
+            base.OnValidating(e);
         }
         protected override void OnLeave(EventArgs e)
         {
-        base.OnLeave(e);
-        AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+            base.OnLeave(e);
+            AfterExitEditMode?.Invoke(this, EventArgs.Empty);
         }
     }
 }

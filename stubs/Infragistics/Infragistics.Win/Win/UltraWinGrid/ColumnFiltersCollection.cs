@@ -59,16 +59,16 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void CopyFrom(ColumnFiltersCollection source)
         {
-        LogicalOperator = source.LogicalOperator;
-        foreach (ColumnFilter filter in source)
-        {
-        if (!band.Columns.Exists(filter.Column.Key)) continue;
-        ColumnFilter target = this[filter.Column.Key];
-        target.FilterConditions.Clear();
-        target.LogicalOperator = filter.LogicalOperator;
-        foreach (FilterCondition condition in filter.FilterConditions)
-        target.FilterConditions.Add(condition.ComparisionOperator, condition.CompareValue);
-        }
+            LogicalOperator = source.LogicalOperator;
+            foreach (ColumnFilter filter in source)
+            {
+                if (!band.Columns.Exists(filter.Column.Key)) continue;
+                ColumnFilter target = this[filter.Column.Key];
+                target.FilterConditions.Clear();
+                target.LogicalOperator = filter.LogicalOperator;
+                foreach (FilterCondition condition in filter.FilterConditions)
+                    target.FilterConditions.Add(condition.ComparisionOperator, condition.CompareValue);
+            }
         }
     }
 }

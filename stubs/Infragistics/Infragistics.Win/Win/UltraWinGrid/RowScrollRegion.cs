@@ -42,13 +42,13 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Scrolls the rows by a line or a page.</summary>
         public void Scroll(RowScrollAction action)
         {
-        if (grid == null || grid.View.RowCount == 0) return;
-        int first = Math.Max(0, grid.View.FirstDisplayedScrollingRowIndex);
-        int step = action == RowScrollAction.LineUp ? -1 : action == RowScrollAction.LineDown ? 1 : action == RowScrollAction.PageUp ? -grid.View.DisplayedRowCount(false) : action == RowScrollAction.PageDown ? grid.View.DisplayedRowCount(false) : 0;
-        if (action == RowScrollAction.Top) first = 0;
-        else if (action == RowScrollAction.Bottom) first = grid.View.RowCount - 1;
-        else first += step;
-        grid.View.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(grid.View.RowCount - 1, first));
+            if (grid == null || grid.View.RowCount == 0) return;
+            int first = Math.Max(0, grid.View.FirstDisplayedScrollingRowIndex);
+            int step = action == RowScrollAction.LineUp ? -1 : action == RowScrollAction.LineDown ? 1 : action == RowScrollAction.PageUp ? -grid.View.DisplayedRowCount(false) : action == RowScrollAction.PageDown ? grid.View.DisplayedRowCount(false) : 0;
+            if (action == RowScrollAction.Top) first = 0;
+            else if (action == RowScrollAction.Bottom) first = grid.View.RowCount - 1;
+            else first += step;
+            grid.View.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(grid.View.RowCount - 1, first));
         }
     }
 }

@@ -210,9 +210,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Moves a row to another place in the collection.</summary>
         public void Move(UltraGridRow row, int index)
         {
-        rows.Remove(row);
-        rows.Insert(Math.Max(0, Math.Min(index, rows.Count)), row);
-        if (Grid != null) Grid.RefreshView();
+            rows.Remove(row);
+            rows.Insert(Math.Max(0, Math.Min(index, rows.Count)), row);
+            if (Grid != null) Grid.RefreshView();
         }
     }
 }

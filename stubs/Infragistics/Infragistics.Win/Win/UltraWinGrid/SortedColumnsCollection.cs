@@ -72,10 +72,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void Insert(int index, UltraGridColumn column, bool descending)
         {
-        columns.Remove(column);
-        columns.Insert(Math.Min(index, columns.Count), column);
-        column.SetSortIndicator(descending ? SortIndicator.Descending : SortIndicator.Ascending);
-        band.RefreshGrid();
+            columns.Remove(column);
+            columns.Insert(Math.Min(index, columns.Count), column);
+            column.SetSortIndicator(descending ? SortIndicator.Descending : SortIndicator.Ascending);
+            band.RefreshGrid();
         }
         public int IndexOf(UltraGridColumn column) { return columns.IndexOf(column); }
         public int IndexOf(string key) { return columns.FindIndex(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }

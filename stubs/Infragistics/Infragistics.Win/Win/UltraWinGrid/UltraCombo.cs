@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dropDown.Items.Add(new ToolStripControlHost(View) { AutoSize = false, Size = View.Size, Margin = Padding.Empty, Padding = Padding.Empty });
             dropButton.Click += delegate { ToggleDropdown(); };
-            View.CellClick += delegate(object s, DataGridViewCellEventArgs e)
+            View.CellClick += delegate (object s, DataGridViewCellEventArgs e)
             {
                 UltraGridRow row = ViewRow(e.RowIndex);
                 if (row == null) return;
@@ -37,7 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
             };
             dropDown.Closed += delegate { AfterCloseUp?.Invoke(this, EventArgs.Empty); };
             textBox.TextChanged += delegate { OnTextChanged(EventArgs.Empty); };
-            textBox.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
+            textBox.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
             textBox.Leave += delegate { MatchText(); };
         }
 

@@ -29,7 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.CurrentCellChanged += OnViewCurrentCellChanged;
             View.SelectionChanged += OnViewSelectionChanged;
             View.CellBeginEdit += OnViewCellBeginEdit;
-            View.CellEndEdit += delegate(object s, DataGridViewCellEventArgs e) { AfterExitEditMode?.Invoke(this, EventArgs.Empty); };
+            View.CellEndEdit += delegate (object s, DataGridViewCellEventArgs e) { AfterExitEditMode?.Invoke(this, EventArgs.Empty); };
             View.EditingControlShowing += OnViewEditingControlShowing;
             View.CurrentCellDirtyStateChanged += OnViewCurrentCellDirtyStateChanged;
             View.UserDeletingRow += OnViewUserDeletingRow;
@@ -387,7 +387,7 @@ namespace Infragistics.Win.UltraWinGrid
                 CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
                 List<UltraGridColumn> columns = Rows.Band.OrderedColumns;
                 foreach (UltraGridColumn column in columns) list.Items.Add(column.Header.Caption, !column.Hidden);
-                list.ItemCheck += delegate(object s, ItemCheckEventArgs e) { columns[e.Index].Hidden = e.NewValue != CheckState.Checked; };
+                list.ItemCheck += delegate (object s, ItemCheckEventArgs e) { columns[e.Index].Hidden = e.NewValue != CheckState.Checked; };
                 form.Controls.Add(list);
                 form.ShowDialog(this);
             }
@@ -425,11 +425,11 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The data rows of the selected rows (or of the active row when none is selected).</summary>
         public IEnumerable<DataRow> GetGridSelectedRows()
         {
-        List<DataRow> result = new List<DataRow>();
-        IEnumerable<UltraGridRow> rows = Selected.Rows.Count > 0 ? (IEnumerable<UltraGridRow>)Selected.Rows : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0];
-        foreach (UltraGridRow row in rows)
-        if (row.ListObject is DataRowView) result.Add(((DataRowView)row.ListObject).Row);
-        return result;
+            List<DataRow> result = new List<DataRow>();
+            IEnumerable<UltraGridRow> rows = Selected.Rows.Count > 0 ? (IEnumerable<UltraGridRow>)Selected.Rows : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0];
+            foreach (UltraGridRow row in rows)
+                if (row.ListObject is DataRowView) result.Add(((DataRowView)row.ListObject).Row);
+            return result;
         }
     }
 }

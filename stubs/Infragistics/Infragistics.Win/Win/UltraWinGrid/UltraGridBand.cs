@@ -137,18 +137,18 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The horizontal offset of a part of the band's rows.</summary>
         public int GetExtent(BandOrigin origin)
         {
-        int depth = 0;
-        for (UltraGridBand parent = ParentBand; parent != null; parent = parent.ParentBand) depth++;
-        int indent = depth * (Indentation > 0 ? Indentation : 20);
-        return origin == BandOrigin.RowCellArea ? indent + 24 : indent;
+            int depth = 0;
+            for (UltraGridBand parent = ParentBand; parent != null; parent = parent.ParentBand) depth++;
+            int indent = depth * (Indentation > 0 ? Indentation : 20);
+            return origin == BandOrigin.RowCellArea ? indent + 24 : indent;
         }
         public void ResetSortedColumns() { SortedColumns.Clear(); }
         public void ResetIndentation() { Indentation = 0; }
         /// <summary>The first (or last) row of this band in the grid.</summary>
         public UltraGridRow GetRow(ChildRow child)
         {
-        if (Layout == null || Layout.Grid == null || Layout.Grid.Rows.Band != this || Layout.Grid.Rows.Count == 0) return null;
-        return child == ChildRow.Last ? Layout.Grid.Rows[Layout.Grid.Rows.Count - 1] : Layout.Grid.Rows[0];
+            if (Layout == null || Layout.Grid == null || Layout.Grid.Rows.Band != this || Layout.Grid.Rows.Count == 0) return null;
+            return child == ChildRow.Last ? Layout.Grid.Rows[Layout.Grid.Rows.Count - 1] : Layout.Grid.Rows[0];
         }
     }
 }

@@ -33,14 +33,14 @@ namespace Infragistics.Win.UltraWinGrid
             View.CellValueNeeded += OnViewCellValueNeeded;
             View.CellValuePushed += OnViewCellValuePushed;
             View.CellFormatting += OnViewCellFormatting;
-            View.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
-            View.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
-            View.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); };
-            View.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
-            View.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
-            View.MouseUp += delegate(object s, MouseEventArgs e) { OnMouseUp(e); };
-            View.MouseMove += delegate(object s, MouseEventArgs e) { OnMouseMove(e); };
-            View.MouseClick += delegate(object s, MouseEventArgs e) { OnMouseClick(e); };
+            View.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            View.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
+            View.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            View.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            View.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
+            View.MouseUp += delegate (object s, MouseEventArgs e) { OnMouseUp(e); };
+            View.MouseMove += delegate (object s, MouseEventArgs e) { OnMouseMove(e); };
+            View.MouseClick += delegate (object s, MouseEventArgs e) { OnMouseClick(e); };
             View.Click += delegate { OnClick(EventArgs.Empty); };
             View.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };
             View.Enter += delegate { OnEnter(EventArgs.Empty); };
@@ -608,18 +608,18 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The first or last row of the grid.</summary>
         public UltraGridRow GetRow(ChildRow child)
         {
-        RowsCollection all = Rows;
-        if (all.Count == 0) return null;
-        return child == ChildRow.Last ? all[all.Count - 1] : all[0];
+            RowsCollection all = Rows;
+            if (all.Count == 0) return null;
+            return child == ChildRow.Last ? all[all.Count - 1] : all[0];
         }
         internal void ScrollRowIntoView(UltraGridRow row)
         {
-        EnsureSynced();
-        int index = visibleRows.IndexOf(row);
-        if (index < 0 || index >= View.RowCount) return;
-        int shown = View.DisplayedRowCount(false);
-        if (index < View.FirstDisplayedScrollingRowIndex || index >= View.FirstDisplayedScrollingRowIndex + shown)
-        View.FirstDisplayedScrollingRowIndex = index;
+            EnsureSynced();
+            int index = visibleRows.IndexOf(row);
+            if (index < 0 || index >= View.RowCount) return;
+            int shown = View.DisplayedRowCount(false);
+            if (index < View.FirstDisplayedScrollingRowIndex || index >= View.FirstDisplayedScrollingRowIndex + shown)
+                View.FirstDisplayedScrollingRowIndex = index;
         }
     }
 }

@@ -151,12 +151,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UIElement GetUIElement(RowScrollRegion rowScrollRegion, ColScrollRegion colScrollRegion)
         {
-        if (Row.Grid == null) return null;
-        UIElement root = Row.Grid.BuildUIElement();
-        foreach (UIElement row in root.ChildElements)
-        foreach (UIElement cell in row.ChildElements)
-        if (cell.Context == this) return cell;
-        return null;
+            if (Row.Grid == null) return null;
+            UIElement root = Row.Grid.BuildUIElement();
+            foreach (UIElement row in root.ChildElements)
+                foreach (UIElement cell in row.ChildElements)
+                    if (cell.Context == this) return cell;
+            return null;
         }
     }
 }

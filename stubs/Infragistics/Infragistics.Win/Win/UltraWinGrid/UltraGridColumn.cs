@@ -252,26 +252,26 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The width that fits the header and the values.</summary>
         public int CalculateAutoResizeWidth(PerformAutoSizeType type, bool includeHeader)
         {
-        int old = width;
-        PerformAutoResize(type);
-        int result = width;
-        width = old;
-        return result;
+            int old = width;
+            PerformAutoResize(type);
+            int result = width;
+            width = old;
+            return result;
         }
         /// <summary>The shown column next to (or first/last of) this one's band.</summary>
         public UltraGridColumn GetRelatedVisibleColumn(VisibleRelation relation)
         {
-        if (Band == null) return null;
-        List<UltraGridColumn> shown = Band.OrderedColumns.FindAll(c => !c.Hidden);
-        int index = shown.IndexOf(this);
-        switch (relation)
-        {
-        case VisibleRelation.First: return shown.Count > 0 ? shown[0] : null;
-        case VisibleRelation.Last: return shown.Count > 0 ? shown[shown.Count - 1] : null;
-        case VisibleRelation.Next: return index >= 0 && index + 1 < shown.Count ? shown[index + 1] : null;
-        case VisibleRelation.Previous: return index > 0 ? shown[index - 1] : null;
-        }
-        return null;
+            if (Band == null) return null;
+            List<UltraGridColumn> shown = Band.OrderedColumns.FindAll(c => !c.Hidden);
+            int index = shown.IndexOf(this);
+            switch (relation)
+            {
+                case VisibleRelation.First: return shown.Count > 0 ? shown[0] : null;
+                case VisibleRelation.Last: return shown.Count > 0 ? shown[shown.Count - 1] : null;
+                case VisibleRelation.Next: return index >= 0 && index + 1 < shown.Count ? shown[index + 1] : null;
+                case VisibleRelation.Previous: return index > 0 ? shown[index - 1] : null;
+            }
+            return null;
         }
     }
 }

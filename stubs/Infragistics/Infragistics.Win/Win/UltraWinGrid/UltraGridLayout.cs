@@ -89,25 +89,25 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Copies another layout's settings and the columns' places, widths, captions and hidden state.</summary>
         public void CopyFrom(UltraGridLayout source)
         {
-        Override = source.Override;
-        AutoFitStyle = source.AutoFitStyle;
-        ViewStyle = source.ViewStyle;
-        ViewStyleBand = source.ViewStyleBand;
-        foreach (UltraGridBand band in source.Bands)
-        {
-        if (!bands.Exists(band.Key)) continue;
-        UltraGridBand target = bands[band.Key];
-        foreach (UltraGridColumn column in band.Columns)
-        {
-        if (!target.Columns.Exists(column.Key)) continue;
-        UltraGridColumn copy = target.Columns[column.Key];
-        copy.Hidden = column.Hidden;
-        copy.Width = column.Width;
-        copy.Header.Caption = column.Header.Caption;
-        copy.Header.VisiblePosition = column.Header.VisiblePosition;
-        }
-        }
-        if (Grid != null) Grid.RefreshView();
+            Override = source.Override;
+            AutoFitStyle = source.AutoFitStyle;
+            ViewStyle = source.ViewStyle;
+            ViewStyleBand = source.ViewStyleBand;
+            foreach (UltraGridBand band in source.Bands)
+            {
+                if (!bands.Exists(band.Key)) continue;
+                UltraGridBand target = bands[band.Key];
+                foreach (UltraGridColumn column in band.Columns)
+                {
+                    if (!target.Columns.Exists(column.Key)) continue;
+                    UltraGridColumn copy = target.Columns[column.Key];
+                    copy.Hidden = column.Hidden;
+                    copy.Width = column.Width;
+                    copy.Header.Caption = column.Header.Caption;
+                    copy.Header.VisiblePosition = column.Header.VisiblePosition;
+                }
+            }
+            if (Grid != null) Grid.RefreshView();
         }
         public void Dispose() { }
     }

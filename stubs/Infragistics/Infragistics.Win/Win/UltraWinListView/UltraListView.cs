@@ -200,15 +200,15 @@ namespace Infragistics.Win.UltraWinListView
         /// <summary>Moves the active item.</summary>
         public void PerformAction(UltraListViewAction action)
         {
-        if (Items.Count == 0) return;
-        int index = activeItem == null ? -1 : Items.IndexOf(activeItem);
-        switch (action)
-        {
-        case UltraListViewAction.FirstItem: ActiveItem = Items[0]; break;
-        case UltraListViewAction.LastItem: ActiveItem = Items[Items.Count - 1]; break;
-        case UltraListViewAction.NextItem: if (index + 1 < Items.Count) ActiveItem = Items[index + 1]; break;
-        case UltraListViewAction.PreviousItem: if (index > 0) ActiveItem = Items[index - 1]; break;
-        }
+            if (Items.Count == 0) return;
+            int index = activeItem == null ? -1 : Items.IndexOf(activeItem);
+            switch (action)
+            {
+                case UltraListViewAction.FirstItem: ActiveItem = Items[0]; break;
+                case UltraListViewAction.LastItem: ActiveItem = Items[Items.Count - 1]; break;
+                case UltraListViewAction.NextItem: if (index + 1 < Items.Count) ActiveItem = Items[index + 1]; break;
+                case UltraListViewAction.PreviousItem: if (index > 0) ActiveItem = Items[index - 1]; break;
+            }
         }
 
         public void PerformAction(UltraListViewAction action, bool shift, bool control) { PerformAction(action); }

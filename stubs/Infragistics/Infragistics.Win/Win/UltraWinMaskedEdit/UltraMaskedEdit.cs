@@ -134,9 +134,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         /// <summary>The text, without prompt characters (and literals when raw).</summary>
         public string GetText(MaskMode mode)
         {
-        string text = Text.Replace(PromptChar.ToString(), string.Empty);
-        if (mode == MaskMode.Raw) text = new string(Array.FindAll(text.ToCharArray(), char.IsLetterOrDigit));
-        return text;
+            string text = Text.Replace(PromptChar.ToString(), string.Empty);
+            if (mode == MaskMode.Raw) text = new string(Array.FindAll(text.ToCharArray(), char.IsLetterOrDigit));
+            return text;
         }
     }
 }

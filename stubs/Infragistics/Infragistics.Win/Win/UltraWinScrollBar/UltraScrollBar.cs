@@ -38,7 +38,7 @@ namespace Infragistics.Win.UltraWinScrollBar
             }
             bar.Dock = DockStyle.Fill;
             bar.ValueChanged += delegate { ValueChanged?.Invoke(this, EventArgs.Empty); };
-            bar.Scroll += delegate(object s, ScrollEventArgs e) { Scroll?.Invoke(this, e); };
+            bar.Scroll += delegate (object s, ScrollEventArgs e) { Scroll?.Invoke(this, e); };
             Controls.Add(bar);
         }
 

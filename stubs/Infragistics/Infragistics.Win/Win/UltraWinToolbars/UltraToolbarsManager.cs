@@ -127,7 +127,7 @@ namespace Infragistics.Win.UltraWinToolbars
             contextMenus[control] = popupMenuKey;
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.Items.Add(new ToolStripMenuItem("..."));
-            menu.Opening += delegate(object sender, CancelEventArgs e)
+            menu.Opening += delegate (object sender, CancelEventArgs e)
             {
                 string key;
                 menu.Items.Clear();
@@ -306,20 +306,20 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Whether the toolbars show.</summary>
         public override bool Visible
         {
-        get { return visible; }
-        set { visible = value; foreach (UltraToolbarsDockArea area in dockAreas) area.Visible = value; }
+            get { return visible; }
+            set { visible = value; foreach (UltraToolbarsDockArea area in dockAreas) area.Visible = value; }
         }
         public void BeginUpdate() { initLevel++; }
         public void EndUpdate() { EndInit(); }
         /// <summary>Shows the popup menu tool with the key at the mouse.</summary>
         public void ShowPopup(string key)
         {
-        PopupMenuTool menu = tools.Exists(key) ? tools[key] as PopupMenuTool : null;
-        if (menu != null) menu.ShowPopup();
+            PopupMenuTool menu = tools.Exists(key) ? tools[key] as PopupMenuTool : null;
+            if (menu != null) menu.ShowPopup();
         }
         public void ShowPopup(string key, Control owner)
         {
-        ShowPopup(key);
+            ShowPopup(key);
         }
     }
 }

@@ -207,39 +207,39 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>Makes a node the only selected and the active one.</summary>
         public void SetTreeSelection(UltraTreeNode node)
         {
-        SelectedNodes.Clear();
-        if (node != null) { SelectedNodes.Add(node); ActiveNode = node; }
+            SelectedNodes.Clear();
+            if (node != null) { SelectedNodes.Add(node); ActiveNode = node; }
         }
         /// <summary>Writes the nodes' keys, texts and tags (when serializable) to a stream.</summary>
         public void SaveAsBinary(System.IO.Stream stream)
         {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        formatter.Serialize(stream, Snapshot(Nodes));
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.Serialize(stream, Snapshot(Nodes));
         }
         /// <summary>Reads nodes written by SaveAsBinary in place of the current ones.</summary>
         public void LoadFromBinary(System.IO.Stream stream)
         {
-        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-        ArrayList saved = (ArrayList)formatter.Deserialize(stream);
-        Nodes.Clear();
-        Restore(Nodes, saved);
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            ArrayList saved = (ArrayList)formatter.Deserialize(stream);
+            Nodes.Clear();
+            Restore(Nodes, saved);
         }
         private static ArrayList Snapshot(TreeNodesCollection nodes)
         {
-        ArrayList list = new ArrayList();
-        foreach (UltraTreeNode node in nodes)
-        list.Add(new object[] { node.Key, node.Text, node.Tag != null && node.Tag.GetType().IsSerializable ? node.Tag : null, node.Expanded, Snapshot(node.Nodes) });
-        return list;
+            ArrayList list = new ArrayList();
+            foreach (UltraTreeNode node in nodes)
+                list.Add(new object[] { node.Key, node.Text, node.Tag != null && node.Tag.GetType().IsSerializable ? node.Tag : null, node.Expanded, Snapshot(node.Nodes) });
+            return list;
         }
         private static void Restore(TreeNodesCollection nodes, ArrayList saved)
         {
-        foreach (object[] item in saved)
-        {
-        UltraTreeNode node = nodes.Add((string)item[0], (string)item[1]);
-        node.Tag = item[2];
-        Restore(node.Nodes, (ArrayList)item[4]);
-        node.Expanded = (bool)item[3];
-        }
+            foreach (object[] item in saved)
+            {
+                UltraTreeNode node = nodes.Add((string)item[0], (string)item[1]);
+                node.Tag = item[2];
+                Restore(node.Nodes, (ArrayList)item[4]);
+                node.Expanded = (bool)item[3];
+            }
         }
     }
 }

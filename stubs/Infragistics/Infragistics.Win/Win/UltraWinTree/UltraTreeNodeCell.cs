@@ -30,12 +30,12 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>The column of the cell, in the tree's root column set.</summary>
         public UltraTreeNodeColumn Column
         {
-        get
-        {
-        UltraTree tree = Node.Control;
-        UltraTreeColumnSet set = Node.ColumnSet ?? (tree == null ? null : tree.ColumnSettings.RootColumnSet);
-        return set != null && set.Columns.Exists(Key) ? set.Columns[Key] : new UltraTreeNodeColumn(Key);
-        }
+            get
+            {
+                UltraTree tree = Node.Control;
+                UltraTreeColumnSet set = Node.ColumnSet ?? (tree == null ? null : tree.ColumnSettings.RootColumnSet);
+                return set != null && set.Columns.Exists(Key) ? set.Columns[Key] : new UltraTreeNodeColumn(Key);
+            }
         }
     }
 }
