@@ -4,5 +4,6 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
     public enum AutoSize
     {
         None,
+        SizeColumnsToContent,
     }
 }

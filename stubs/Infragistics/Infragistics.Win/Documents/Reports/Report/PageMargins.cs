@@ -1,0 +1,28 @@
+// Stand-in for the Infragistics control suite (Infragistics.Documents.Reports.Report.PageMargins): only the members the project calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using Infragistics.Documents.Reports.Report.Section;
+using Infragistics.Documents.Reports.Report.Text;
+using Infragistics.Documents.Reports.Report.Projection;
+
+namespace Infragistics.Documents.Reports.Report
+{
+    /// <summary>Page margins in points.</summary>
+    public class PageMargins
+    {
+        public PageMargins(float left, float top, float right, float bottom)
+        {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
+        }
+
+        public float Left { get; set; }
+        public float Top { get; set; }
+        public float Right { get; set; }
+        public float Bottom { get; set; }
+    }
+}
