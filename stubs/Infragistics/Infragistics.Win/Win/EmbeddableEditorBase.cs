@@ -23,7 +23,16 @@ namespace Infragistics.Win
         public IEditorDataFilter DataFilter { get; set; }
         public bool IsInEditMode { get { return owner != null && owner.ContainsFocus; } }
         public string CurrentEditText { get { return owner == null ? string.Empty : owner.Text; } }
-        public object Value { get { return owner == null ? null : owner.Text; } }
+        /// <summary>The value being edited: the editor control's value, else the text.</summary>
+        public object Value
+        {
+            get
+            {
+                Infragistics.Win.UltraWinEditors.EditorButtonControlBase control = owner == null ? null : owner.Parent as Infragistics.Win.UltraWinEditors.EditorButtonControlBase;
+                if (control != null) return control.Value;
+                return owner == null ? null : owner.Text;
+            }
+        }
         public bool SupportsSelectableText { get { return true; } }
 
         /// <summary>Leaves editing: focus moves on to the next control.</summary>

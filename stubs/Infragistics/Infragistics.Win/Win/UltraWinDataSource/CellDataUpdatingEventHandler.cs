@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Shared;
+using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinDataSource
 {

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Shared;
+using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
@@ -22,7 +23,7 @@ namespace Infragistics.Win.UltraWinDataSource
         public UltraDataColumnsCollection Columns { get; private set; }
         public UltraDataBandsCollection ChildBands { get; private set; }
         public UltraDataBand ParentBand { get; internal set; }
-        public bool ReadOnly { get; set; }
+        public DefaultableBoolean ReadOnly { get; set; }
         public Infragistics.Win.DefaultableBoolean AllowAdd { get; set; }
         public Infragistics.Win.DefaultableBoolean AllowDelete { get; set; }
 

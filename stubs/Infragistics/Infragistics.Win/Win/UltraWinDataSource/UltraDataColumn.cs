@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Shared;
+using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
@@ -19,8 +20,8 @@ namespace Infragistics.Win.UltraWinDataSource
 
         public Type DataType { get; set; } = typeof(string);
         public object DefaultValue { get; set; }
-        public bool ReadOnly { get; set; }
-        public bool AllowDBNull { get; set; } = true;
+        public DefaultableBoolean ReadOnly { get; set; }
+        public DefaultableBoolean AllowDBNull { get; set; }
         public string Caption { get; set; }
         public UltraDataBand Band { get; internal set; }
         public int Index { get { return Band == null ? -1 : Band.Columns.IndexOf(this); } }

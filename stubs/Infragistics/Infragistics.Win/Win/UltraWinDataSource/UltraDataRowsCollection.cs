@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Shared;
+using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
@@ -127,7 +128,7 @@ namespace Infragistics.Win.UltraWinDataSource
             }
 
             public override Type ComponentType { get { return typeof(UltraDataRow); } }
-            public override bool IsReadOnly { get { return column.ReadOnly; } }
+            public override bool IsReadOnly { get { return column.ReadOnly == DefaultableBoolean.True; } }
             public override Type PropertyType { get { return column.DataType ?? typeof(object); } }
             public override bool CanResetValue(object component) { return false; }
             public override object GetValue(object component) { return ((UltraDataRow)component).GetCellValue(column.Key); }
@@ -149,9 +150,9 @@ namespace Infragistics.Win.UltraWinDataSource
         object ICollection.SyncRoot { get { return rows; } }
         public IEnumerator GetEnumerator() { return rows.ToArray().GetEnumerator(); }
         object IBindingList.AddNew() { return Add(); }
-        bool IBindingList.AllowNew { get { return Band == null || !Band.ReadOnly; } }
-        bool IBindingList.AllowEdit { get { return Band == null || !Band.ReadOnly; } }
-        bool IBindingList.AllowRemove { get { return Band == null || !Band.ReadOnly; } }
+        bool IBindingList.AllowNew { get { return Band == null || Band.ReadOnly != DefaultableBoolean.True; } }
+        bool IBindingList.AllowEdit { get { return Band == null || Band.ReadOnly != DefaultableBoolean.True; } }
+        bool IBindingList.AllowRemove { get { return Band == null || Band.ReadOnly != DefaultableBoolean.True; } }
         bool IBindingList.SupportsChangeNotification { get { return true; } }
         bool IBindingList.SupportsSearching { get { return false; } }
         bool IBindingList.SupportsSorting { get { return false; } }

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Infragistics.Shared;
+using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
@@ -24,7 +25,7 @@ namespace Infragistics.Win.UltraWinDataSource
         public UltraDataBand Band { get; private set; }
         public UltraDataRowsCollection Rows { get; private set; }
         public bool ContainsListCollection { get { return false; } }
-        public bool ReadOnly { get { return Band.ReadOnly; } set { Band.ReadOnly = value; } }
+        public DefaultableBoolean ReadOnly { get { return Band.ReadOnly; } set { Band.ReadOnly = value; } }
         public bool AllowAdd { get; set; } = true;
         public bool AllowDelete { get; set; } = true;
 

@@ -32,8 +32,11 @@ namespace Infragistics.Win.UltraWinEditors
         public int WidthResolved { get { return Control != null ? Control.Width : (width > 0 ? width : 20); } }
         public UIElementButtonStyle ButtonStyle { get; set; }
 
-        /// <summary>The editor the button is on.</summary>
-        public EditorButtonControlBase Editor { get; internal set; }
+        /// <summary>The editor control the button is on.</summary>
+        internal EditorButtonControlBase EditorControl { get; set; }
+
+        /// <summary>The editor of the control the button is on.</summary>
+        public EmbeddableEditorBase Editor { get { return EditorControl == null ? null : EditorControl.Editor; } }
 
         internal virtual string Caption { get { return "..."; } }
 

@@ -131,7 +131,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         internal void AttachButton(EditorButtonBase button, DockStyle side)
         {
-            button.Editor = this;
+            button.EditorControl = this;
             Button control = new Button();
             control.Dock = side;
             control.FlatStyle = FlatStyle.Flat;

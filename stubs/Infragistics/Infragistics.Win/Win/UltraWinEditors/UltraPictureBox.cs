@@ -16,7 +16,7 @@ namespace Infragistics.Win.UltraWinEditors
         public Appearance Appearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
         public bool AutoSize { get; set; }
-        public bool ScaleImage { get; set; }
+        public ScaleImage ScaleImage { get; set; }
         public HAlign ImageHAlign { get; set; }
 
         public Color BorderShadowColor { get; set; }

@@ -13,6 +13,11 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public class GroupColumnsCollection : List<UltraGridColumn>
     {
+        public bool Exists(string key)
+        {
+            return this[key] != null;
+        }
+
         public UltraGridColumn this[string key]
         {
             get { return Find(column => string.Equals(column.Key, key, StringComparison.OrdinalIgnoreCase)); }

@@ -47,6 +47,11 @@ namespace Infragistics.Win.UltraWinGrid
             return Add(band.Columns[key], descending);
         }
 
+        public int Add(string key, bool descending, bool groupBy)
+        {
+            return Add(band.Columns[key], descending, groupBy);
+        }
+
         public void Remove(UltraGridColumn column)
         {
             if (columns.Remove(column))

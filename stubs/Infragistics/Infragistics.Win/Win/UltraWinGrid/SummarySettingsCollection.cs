@@ -62,6 +62,11 @@ namespace Infragistics.Win.UltraWinGrid
             return Add(key, SummaryType.Formula, null, null, position, positionColumn);
         }
 
+        public SummarySettings Add(string key, string formula)
+        {
+            return Add(key, formula, SummaryPosition.UseSummaryPositionColumn, null);
+        }
+
         public SummarySettings Add(string key, string formula, SummaryPosition position, UltraGridColumn positionColumn)
         {
             SummarySettings summary = Add(key, SummaryType.Formula, null, null, position, positionColumn);

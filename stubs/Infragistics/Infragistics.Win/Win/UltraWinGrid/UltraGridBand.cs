@@ -56,7 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string SummaryFooterCaption { get; set; }
         public int LevelCount { get; set; } = 1;
         public bool Expandable { get; set; } = true;
-        public int RowLayoutLabelPosition { get; set; }
+        public LabelPosition RowLayoutLabelPosition { get; set; }
         public DefaultableBoolean ExcludeFromColumnChooser { get; set; }
         public int Index { get { return Layout == null ? 0 : Layout.Bands.IndexOf(this); } }
 

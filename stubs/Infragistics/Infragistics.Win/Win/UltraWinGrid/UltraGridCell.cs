@@ -32,7 +32,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string ToolTipText { get; set; }
         public IValueList ValueList { get; set; }
         public ColumnStyle Style { get; set; }
-        public Control EditorComponent { get; set; }
+        public System.ComponentModel.Component EditorComponent { get; set; }
         public bool IgnoreRowColActivation { get; set; }
         public bool Hidden { get; set; }
         public Appearance ButtonAppearance { get; set; } = new Appearance();

@@ -161,8 +161,8 @@ namespace Infragistics.Win.UltraWinGrid
         public IComparer SortComparer { get; set; }
         public IGroupByEvaluator GroupByEvaluator { get; set; }
         public bool LockedWidth { get; set; }
-        public Control EditorComponent { get; set; }
-        public Control EditorControl { get { return EditorComponent; } set { EditorComponent = value; } }
+        public Component EditorComponent { get; set; }
+        public Component EditorControl { get { return EditorComponent; } set { EditorComponent = value; } }
         public InvalidValueBehavior InvalidValueBehavior { get; set; }
         public bool IsGroupByColumn { get { return false; } }
         public bool IsVisibleInLayout { get { return !Hidden; } }

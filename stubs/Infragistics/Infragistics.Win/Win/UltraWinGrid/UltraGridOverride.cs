@@ -78,8 +78,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int SummaryFooterSpacingBefore { get; set; }
         public int SummaryFooterSpacingAfter { get; set; }
         public Color FixedCellSeparatorColor { get; set; }
-        public DefaultableBoolean AllowRowLayoutLabelSizing { get; set; }
-        public DefaultableBoolean AllowRowLayoutCellSizing { get; set; }
+        public RowLayoutSizing AllowRowLayoutLabelSizing { get; set; }
+        public RowLayoutSizing AllowRowLayoutCellSizing { get; set; }
         public AllowGroupSwapping AllowGroupSwapping { get; set; }
         public AllowGroupMoving AllowGroupMoving { get; set; }
         public DefaultableBoolean AlphaBlendEnabled { get; set; }

@@ -12,7 +12,7 @@ namespace Infragistics.Win.UltraWinListView
 {
     public class UltraListViewItemSettings
     {
-        public DefaultableBoolean HideSelection { get; set; }
+        public bool HideSelection { get; set; }
         public SelectionType SelectionType { get; set; }
         public Image DefaultImage { get; set; }
         public DefaultableBoolean AllowEdit { get; set; }

@@ -11,6 +11,7 @@ namespace Infragistics.Win.UltraWinProgressBar
     {
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance FillAppearance { get; set; } = new Appearance();
+        public new ProgressBarStyle Style { get; set; }
         public new UIElementBorderStyle BorderStyle { get; set; }
         public bool UseAppStyling { get; set; } = true;
 

@@ -47,7 +47,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public int ShowFullMenusDelay { get; set; }
         public bool ShowQuickCustomizeButton { get; set; }
         public bool LockToolbars { get; set; }
-        public bool AlwaysShowMenusExpanded { get; set; }
+        public DefaultableBoolean AlwaysShowMenusExpanded { get; set; }
         public RuntimeCustomizationOptions RuntimeCustomizationOptions { get; set; }
         public int DesignerFlags { get; set; }
         public Type DockWithinContainerBaseType { get; set; }
