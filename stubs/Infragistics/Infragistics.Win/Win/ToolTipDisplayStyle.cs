@@ -3,7 +3,7 @@ namespace Infragistics.Win
 {
     public enum ToolTipDisplayStyle
     {
-        BalloonTip,
         Standard,
+        BalloonTip,
     }
 }

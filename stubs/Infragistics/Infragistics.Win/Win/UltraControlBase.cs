@@ -9,7 +9,7 @@ using Infragistics.Shared;
 namespace Infragistics.Win
 {
     /// <summary>The base of the suite's composite controls: the styling switches they share.</summary>
-    public abstract class UltraControlBase : Control
+    public abstract class UltraControlBase : Control, System.ComponentModel.ISupportInitialize
     {
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }

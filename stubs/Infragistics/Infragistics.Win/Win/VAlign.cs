@@ -3,6 +3,7 @@ namespace Infragistics.Win
 {
     public enum VAlign
     {
+        Default,
         Bottom,
         Middle,
         Top,

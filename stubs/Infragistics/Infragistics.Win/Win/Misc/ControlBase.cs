@@ -50,7 +50,7 @@ namespace Infragistics.Win.Misc
         internal static ContentAlignment ToContentAlignment(HAlign h, VAlign v)
         {
             int column = h == HAlign.Center ? 1 : h == HAlign.Right ? 2 : 0;
-            int row = v == VAlign.Middle ? 1 : v == VAlign.Bottom ? 2 : 0;
+            int row = v == VAlign.Top ? 0 : v == VAlign.Bottom ? 2 : 1;
             return (ContentAlignment)(1 << (row * 4 + column));
         }
 

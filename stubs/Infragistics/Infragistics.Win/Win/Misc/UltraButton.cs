@@ -40,7 +40,7 @@ namespace Infragistics.Win.Misc
             appearance.ApplyTo(this);
             Image image = appearance.GetImage(ImageList);
             if (image != null) Image = image;
-            if (appearance.TextHAlign != HAlign.Default || appearance.TextVAlign != VAlign.Middle)
+            if (appearance.TextHAlign != HAlign.Default || appearance.TextVAlign != VAlign.Default)
                 TextAlign = UltraLabel.ToContentAlignment(appearance.TextHAlign == HAlign.Default ? HAlign.Center : appearance.TextHAlign, appearance.TextVAlign);
             if (image != null && Text.Length > 0) TextImageRelation = TextImageRelation.ImageBeforeText;
         }

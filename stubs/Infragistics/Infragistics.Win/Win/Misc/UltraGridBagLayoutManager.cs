@@ -8,8 +8,11 @@ using Infragistics.Win;
 namespace Infragistics.Win.Misc
 {
     /// <summary>Lays out the container's controls; Windows Forms' own anchoring stands in for the grid bag.</summary>
-    public class UltraGridBagLayoutManager : Component
+    public class UltraGridBagLayoutManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public UltraGridBagLayoutManager() { }
 
         public UltraGridBagLayoutManager(IContainer container)

@@ -8,7 +8,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.Misc
 {
     /// <summary>A group box whose appearance sets its colours and font.</summary>
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, ISupportInitialize
     {
         private Appearance appearance;
 

@@ -3,8 +3,8 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public enum NumericType
     {
+        Integer,
         Decimal,
         Double,
-        Integer,
     }
 }

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 namespace Infragistics.Win.UltraWinEditors
 {
     /// <summary>A check box with a nullable value.</summary>
-    public class UltraCheckEditor : UltraToggleEditorBase
+    public class UltraCheckEditor : UltraToggleEditorBase, ISupportInitialize
     {
         public UltraCheckEditor()
         {

@@ -63,7 +63,7 @@ namespace Infragistics.Win.UltraWinEditors
                 Items.Clear();
                 IList list = value is IListSource ? ((IListSource)value).GetList() : value as IList;
                 if (list == null) return;
-                PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(list);
+                PropertyDescriptorCollection props = BindingHelper.GetItemProperties(list);
                 PropertyDescriptor valueProp = string.IsNullOrEmpty(ValueMember) ? null : props.Find(ValueMember, true);
                 PropertyDescriptor textProp = string.IsNullOrEmpty(DisplayMember) ? null : props.Find(DisplayMember, true);
                 foreach (object row in list)

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 namespace Infragistics.Win.UltraWinEditors
 {
     /// <summary>A set of radio buttons, one per item; the value is the checked item's value.</summary>
-    public class UltraOptionSet : FlowLayoutPanel
+    public class UltraOptionSet : FlowLayoutPanel, ISupportInitialize
     {
         private readonly ValueList valueList = new ValueList();
         private int checkedIndex = -1;

@@ -10,8 +10,11 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraTrackBar : TrackBar
+    public class UltraTrackBar : TrackBar, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public bool UseAppStyling { get; set; } = true;
 
         public int MinValue { get { return Minimum; } set { Minimum = value; } }

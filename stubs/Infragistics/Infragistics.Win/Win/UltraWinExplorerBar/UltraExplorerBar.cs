@@ -10,7 +10,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinExplorerBar
 {
     /// <summary>A bar of groups with headers; the active group (or every expanded one) shows its items or controls.</summary>
-    public class UltraExplorerBar : Panel
+    public class UltraExplorerBar : Panel, ISupportInitialize
     {
         private UltraExplorerBarGroup activeGroup, selectedGroup;
         private UltraExplorerBarItem activeItem;

@@ -3,8 +3,8 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum AutoFitStyle
     {
-        ExtendLastColumn,
         None,
+        ExtendLastColumn,
         ResizeAllColumns,
     }
 }

@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum NewColumnLoadStyle
     {
+        Show,
         Hide,
     }
 }

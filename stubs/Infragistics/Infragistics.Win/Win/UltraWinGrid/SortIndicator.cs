@@ -3,8 +3,8 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum SortIndicator
     {
+        None,
         Ascending,
         Descending,
-        None,
     }
 }

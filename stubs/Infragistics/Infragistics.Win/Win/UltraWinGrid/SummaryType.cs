@@ -3,12 +3,12 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum SummaryType
     {
+        Sum,
         Average,
         Count,
         Custom,
         Formula,
         Maximum,
         Minimum,
-        Sum,
     }
 }

@@ -99,16 +99,30 @@ namespace Infragistics.Win.UltraWinGrid
                 RefreshView();
                 return;
             }
-            IList list = ListBindingHelper.GetList(dataSource, this.dataMember) as IList;
-            PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(dataSource, this.dataMember, null);
+            IList list = BindingHelper.GetList(dataSource, this.dataMember);
+            PropertyDescriptorCollection properties = BindingHelper.GetItemProperties(list);
             string listName = list is ITypedList ? ((ITypedList)list).GetListName(null) : this.dataMember;
             UltraGridBand band = EnsureBand(listName);
-            BindColumns(band, properties, hideNewColumns || layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
+            BindColumns(band, list, properties, hideNewColumns || layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
             rows = new RowsCollection(this, band, null);
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
-            OnInitializeLayout(new InitializeLayoutEventArgs(layout));
+            layoutInitialized = false;
+            InitializeLayoutOnce(band);
             LoadRows(list);
+        }
+
+        private bool layoutInitialized;
+
+        /// <summary>Raises InitializeLayout once the bound list has given the band its columns.</summary>
+        private void InitializeLayoutOnce(UltraGridBand band)
+        {
+            if (layoutInitialized) return;
+            bool bound = false;
+            foreach (UltraGridColumn column in band.Columns) bound |= column.IsBound;
+            if (!bound) return;
+            layoutInitialized = true;
+            OnInitializeLayout(new InitializeLayoutEventArgs(layout));
         }
 
         private UltraGridBand EnsureBand(string key)
@@ -118,7 +132,7 @@ namespace Infragistics.Win.UltraWinGrid
             return layout.Bands[0];
         }
 
-        private void BindColumns(UltraGridBand band, PropertyDescriptorCollection properties, bool hideNew)
+        private void BindColumns(UltraGridBand band, IList list, PropertyDescriptorCollection properties, bool hideNew)
         {
             foreach (UltraGridColumn column in band.Columns) column.Property = null;
             if (properties == null) return;
@@ -131,13 +145,7 @@ namespace Infragistics.Win.UltraWinGrid
                     UltraGridBand child = existing >= 0 ? layout.Bands[existing] : new UltraGridBand(property.Name, band.Index);
                     child.ListProperty = property;
                     if (existing < 0) layout.Bands.Add(child);
-                    PropertyDescriptorCollection childProperties = ListBindingHelper.GetListItemProperties(property.PropertyType);
-                    if (property.PropertyType == typeof(IBindingList) || childProperties.Count == 0)
-                    {
-                        IList sample = ListBindingHelper.GetList(dataSource, string.IsNullOrEmpty(dataMember) ? property.Name : dataMember + "." + property.Name) as IList;
-                        if (sample != null) childProperties = ListBindingHelper.GetListItemProperties(sample);
-                    }
-                    BindColumns(child, childProperties, hideNew);
+                    BindColumns(child, null, BindingHelper.GetChildItemProperties(list, property), hideNew);
                     continue;
                 }
                 UltraGridColumn column;
@@ -169,9 +177,10 @@ namespace Infragistics.Win.UltraWinGrid
                 RefreshView();
                 return;
             }
-            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
             {
-                BindColumns(Rows.Band, ListBindingHelper.GetListItemProperties(dataSource, dataMember, null), false);
+                BindColumns(Rows.Band, boundList, BindingHelper.GetItemProperties(boundList), layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
+                InitializeLayoutOnce(Rows.Band);
             }
             LoadRows(boundList);
         }
@@ -368,7 +377,7 @@ namespace Infragistics.Win.UltraWinGrid
                 SyncColumns();
                 UltraGridRow active = activeRow;
                 View.RowCount = 0;
-                View.RowCount = shown.Count;
+                if (View.Columns.Count > 0) View.RowCount = shown.Count;
                 if (active != null && shown.Contains(active) && View.Columns.Count > 0)
                 {
                     int column = FirstVisibleViewColumn();

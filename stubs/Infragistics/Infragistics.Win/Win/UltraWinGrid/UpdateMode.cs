@@ -3,10 +3,10 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum UpdateMode
     {
+        OnRowChangeOrLostFocus,
         OnCellChange,
         OnCellChangeOrLostFocus,
         OnRowChange,
-        OnRowChangeOrLostFocus,
         OnUpdate,
     }
 }

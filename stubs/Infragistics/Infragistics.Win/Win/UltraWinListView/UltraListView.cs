@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinListView
 {
     /// <summary>A list view of keyed items with sub-item columns, an active item and the list view's events.</summary>
-    public class UltraListView : ListView
+    public class UltraListView : ListView, ISupportInitialize
     {
         private UltraListViewItem activeItem;
         private UltraListViewStyle view = UltraListViewStyle.List;

@@ -10,8 +10,11 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinSchedule
 {
     /// <summary>A month of days; clicking one makes it the calendar info's active day.</summary>
-    public class UltraMonthViewSingle : MonthCalendar
+    public class UltraMonthViewSingle : MonthCalendar, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private UltraCalendarInfo calendarInfo = new UltraCalendarInfo();
 
         public UltraMonthViewSingle()

@@ -7,8 +7,11 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinScrollBar
 {
     /// <summary>A scroll bar; vertical or horizontal by its orientation.</summary>
-    public class UltraScrollBar : Control
+    public class UltraScrollBar : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private ScrollBar bar;
 
         public UltraScrollBar() : this(Orientation.Vertical) { }

@@ -9,8 +9,11 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinStatusBar
 {
     /// <summary>A status bar of keyed panels.</summary>
-    public class UltraStatusBar : StatusStrip
+    public class UltraStatusBar : StatusStrip, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public UltraStatusBar()
         {
             Panels = new StatusPanelsCollection(this);

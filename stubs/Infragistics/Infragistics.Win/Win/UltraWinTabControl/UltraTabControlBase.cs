@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinTabs;
 namespace Infragistics.Win.UltraWinTabControl
 {
     /// <summary>A header of tabs over the selected tab's page.</summary>
-    public abstract class UltraTabControlBase : Control
+    public abstract class UltraTabControlBase : Control, ISupportInitialize
     {
         private readonly TabControl header = new TabControl { Dock = DockStyle.Top, Height = 24 };
         private readonly UltraTabsCollection tabs;

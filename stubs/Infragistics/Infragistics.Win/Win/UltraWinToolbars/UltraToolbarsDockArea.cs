@@ -31,7 +31,18 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        public DockedPosition DockedPosition { get; set; }
+        private DockedPosition dockedPosition;
+
+        /// <summary>The side of the container the area docks to.</summary>
+        public DockedPosition DockedPosition
+        {
+            get { return dockedPosition; }
+            set
+            {
+                dockedPosition = value;
+                Dock = value == DockedPosition.Left ? DockStyle.Left : value == DockedPosition.Right ? DockStyle.Right : value == DockedPosition.Bottom ? DockStyle.Bottom : DockStyle.Top;
+            }
+        }
 
         public override DockStyle Dock
         {
@@ -50,6 +61,9 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (vertical) strips[i].LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
                 Controls.Add(strips[i]);
             }
+            int extent = 0;
+            foreach (ToolStrip strip in strips) extent += vertical ? strip.GetPreferredSize(Size.Empty).Width : strip.GetPreferredSize(Size.Empty).Height;
+            if (vertical) Width = extent; else Height = extent;
             ResumeLayout(true);
         }
 

@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinTree
 {
     /// <summary>A tree of nodes with an active node, selection, check boxes and the tree's events.</summary>
-    public class UltraTree : TreeView
+    public class UltraTree : TreeView, ISupportInitialize
     {
         private UltraTreeNode activeNode;
         private bool syncingCheck;
@@ -29,7 +29,9 @@ namespace Infragistics.Win.UltraWinTree
         public SelectedNodesCollection SelectedNodes { get; private set; }
         public Override Override { get; set; } = new Override();
         public NodeLevelOverridesCollection NodeLevelOverrides { get; } = new NodeLevelOverridesCollection();
-        public ColumnSettings ColumnSettings { get; } = new ColumnSettings();
+        private ColumnSettings columnSettings;
+
+        public ColumnSettings ColumnSettings { get { return columnSettings ?? (columnSettings = new ColumnSettings()); } }
         public ViewStyle ViewStyle { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
         public new UIElementBorderStyle BorderStyle { get; set; }
@@ -199,7 +201,68 @@ namespace Infragistics.Win.UltraWinTree
         public bool AllowKeyboardSearch { get; set; }
         public HideExpansionIndicators HideExpansionIndicators { get; set; }
         public UpdateMode UpdateMode { get; set; }
-        public object DataSource { get; set; }
+        private object dataSource;
+        private IBindingList boundList;
+
+        /// <summary>The list whose rows become the root nodes (their child lists, the child nodes).</summary>
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                if (boundList != null) boundList.ListChanged -= OnBoundListChanged;
+                dataSource = value;
+                boundList = value == null ? null : BindingHelper.GetList(value, DataMember ?? string.Empty) as IBindingList;
+                if (boundList != null) boundList.ListChanged += OnBoundListChanged;
+                LoadData();
+            }
+        }
+
+        public string DataMember { get; set; }
+
+        private void OnBoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            LoadData();
+        }
+
+        /// <summary>Makes a node for each row of the bound list (its values as cells, its first value as text), raising InitializeDataNode.</summary>
+        private void LoadData()
+        {
+            BeginUpdate();
+            Nodes.Clear();
+            if (dataSource != null)
+            {
+                IList list = BindingHelper.GetList(dataSource, DataMember ?? string.Empty);
+                if (list != null) LoadRows(Nodes, list);
+            }
+            EndUpdate();
+        }
+
+        private void LoadRows(TreeNodesCollection nodes, IList list)
+        {
+            PropertyDescriptorCollection properties = BindingHelper.GetItemProperties(list);
+            foreach (object row in list)
+            {
+                UltraTreeNode node = new UltraTreeNode();
+                node.ListObject = row;
+                List<PropertyDescriptor> children = new List<PropertyDescriptor>();
+                foreach (PropertyDescriptor property in properties)
+                {
+                    if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[])) { children.Add(property); continue; }
+                    object value = property.GetValue(row);
+                    node.Cells[property.Name].Value = value;
+                    if (node.Text.Length == 0 && value != null && !(value is DBNull)) node.Text = value.ToString();
+                }
+                nodes.Add(node);
+                InitializeDataNode?.Invoke(this, new InitializeDataNodeEventArgs(node, false));
+                foreach (PropertyDescriptor child in children)
+                {
+                    object value = child.GetValue(row);
+                    IList childList = value is IListSource ? ((IListSource)value).GetList() : value as IList;
+                    if (childList != null) LoadRows(node.Nodes, childList);
+                }
+            }
+        }
         public bool MaintainChildState { get; set; }
         public UIElement UIElement { get { return new UIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
         /// <summary>The active node (the one with focus).</summary>

@@ -34,6 +34,8 @@ namespace Infragistics.Win.UltraWinTree
 
         public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
         public Size ColumnHeaderImageSize { get; set; }
-        public ColumnSettings ColumnSettings { get; } = new ColumnSettings();
+        private ColumnSettings columnSettings;
+
+        public ColumnSettings ColumnSettings { get { return columnSettings ?? (columnSettings = new ColumnSettings()); } }
     }
 }

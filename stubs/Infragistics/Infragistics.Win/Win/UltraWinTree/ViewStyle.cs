@@ -3,9 +3,9 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum ViewStyle
     {
+        Standard,
         FreeForm,
         Grid,
         OutlookExpress,
-        Standard,
     }
 }

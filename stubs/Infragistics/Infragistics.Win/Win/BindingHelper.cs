@@ -1,0 +1,58 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.BindingHelper): only the members the project calls.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Reflection;
+
+namespace Infragistics.Win
+{
+    /// <summary>Resolves a data source and member to a list, and a list to its item properties.</summary>
+    internal static class BindingHelper
+    {
+        /// <summary>The list a data source and member stand for (a table of a data set, a child list, or the source itself).</summary>
+        public static IList GetList(object dataSource, string dataMember)
+        {
+            object current = dataSource;
+            if (current is IListSource) current = ((IListSource)current).GetList();
+            if (!string.IsNullOrEmpty(dataMember))
+                foreach (string part in dataMember.Split('.'))
+                {
+                    IList list = current as IList;
+                    if (list != null)
+                    {
+                        PropertyDescriptor child = GetItemProperties(list).Find(part, true);
+                        if (child == null || list.Count == 0) return null;
+                        current = child.GetValue(list[0]);
+                    }
+                    else if (current != null)
+                    {
+                        PropertyDescriptorCollection properties = current is ITypedList ? ((ITypedList)current).GetItemProperties(null) : TypeDescriptor.GetProperties(current);
+                        PropertyDescriptor property = properties.Find(part, true);
+                        if (property == null) return null;
+                        current = property.GetValue(current);
+                    }
+                    if (current is IListSource) current = ((IListSource)current).GetList();
+                }
+            return current as IList;
+        }
+
+        /// <summary>The properties of the items of a list's child list (a relation of a data view).</summary>
+        public static PropertyDescriptorCollection GetChildItemProperties(IList list, PropertyDescriptor childList)
+        {
+            if (list is ITypedList) return ((ITypedList)list).GetItemProperties(new[] { childList });
+            if (list != null && list.Count > 0) return GetItemProperties(childList.GetValue(list[0]) as IList);
+            return PropertyDescriptorCollection.Empty;
+        }
+
+        /// <summary>The properties of a list's items.</summary>
+        public static PropertyDescriptorCollection GetItemProperties(IList list)
+        {
+            if (list == null) return PropertyDescriptorCollection.Empty;
+            if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
+            if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
+            PropertyInfo indexer = list.GetType().GetProperty("Item", new[] { typeof(int) });
+            if (indexer != null && indexer.PropertyType != typeof(object)) return TypeDescriptor.GetProperties(indexer.PropertyType);
+            return PropertyDescriptorCollection.Empty;
+        }
+    }
+}
