@@ -13,9 +13,6 @@ using Ultraschedule = Infragistics.Win.UltraWinSchedule;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -35,7 +32,6 @@ using EvreTix.Infra;
 using ZvitInterface;
 using ZvitInterface.Objects.DocFlow;
 using ZvitInterface.Tools;
-using ZvitOleDbCaller;
 using ZvitShared.Mechanics.Mailer;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;
@@ -48,14 +44,12 @@ using static ZvitInterface.PreviewPage.PreviewUserControl;
 using static ZvitShared.ShareHelper;
 using EmailSender = ZvitInterface.EmailSender;
 using EnumValueInfo = ZvitData.MELVILIAReport.EnumValueInfo;
-using FontStyle = TXTextControl.FontStyle;
 using Size = System.Drawing.Size;
 using TaskT = EvreTix.UCSelectUsers.TaskT;
 using XmlNode = System.Xml.XmlNode;
 using ZvitInterface.PreviewPage;
 using EvreTix.Infra.Dialog;
 using MELVILIA.Common;
-using DevExpress.Utils.CommonDialogs;
 
 namespace EvreTix
 {

@@ -11,7 +11,6 @@ using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using DevExpress.Printing;
 using DevProps = EvreTix.Doc.DocProps.DevProps;
 using DevPropsForm = EvreTix.Doc.DocProps.DevPropsForm;
 
@@ -21,9 +20,6 @@ using MELVILIA.Atms.Models;
 using MELVILIA.Common;
 using MELVILIA.Common.Databinding.Filter;
 using MELVILIA.Config;
-using MELVILIA.Data;
-using MELVILIA.Data.OleDbCaller;
-using MELVILIA.Data.OleDbCaller.Service;
 using MELVILIA.Document;
 using MELVILIA.Document.Infrastructure.Data.EditAction;
 using MELVILIA.Document.Infrastructure.Documents.TreeStructure;
