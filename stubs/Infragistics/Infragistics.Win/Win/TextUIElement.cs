@@ -7,13 +7,8 @@ using System.Windows.Forms;
 namespace Infragistics.Win
 {
     /// <summary>An element that shows a text.</summary>
-    public class TextUIElement : UIElement
+    public class TextUIElement : TextUIElementBase
     {
-        public TextUIElement(UIElement parent, string text) : base(parent)
-        {
-            Text = text;
-        }
-
-        public string Text { get; set; }
+        public TextUIElement(UIElement parent, string text) : base(parent, text) { }
     }
 }

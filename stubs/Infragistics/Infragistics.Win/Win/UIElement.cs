@@ -75,7 +75,7 @@ namespace Infragistics.Win
         }
 
         /// <summary>The object the element lets the user select (a cell, row, item or node), if any.</summary>
-        public object SelectableItem { get { return Context; } }
+        public Infragistics.Shared.ISelectableItem SelectableItem { get { return Context as Infragistics.Shared.ISelectableItem; } }
         public bool Enabled { get { return Control == null || Control.Enabled; } }
         public UIElementBorderStyle BorderStyle { get; set; }
         public Rectangle RectInsideBorders { get { Rectangle r = Rect; r.Inflate(-1, -1); return r; } }

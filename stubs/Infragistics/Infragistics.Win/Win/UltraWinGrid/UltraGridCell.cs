@@ -12,8 +12,10 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A row's value in one column: read and written through the row's list object (or held, when unbound).</summary>
-    public class UltraGridCell
+    public class UltraGridCell : Infragistics.Shared.ISelectableItem
     {
+        public bool IsSelected { get { return Selected; } }
+
         private Appearance appearance;
         private Activation? activation;
 

@@ -12,8 +12,10 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A row of a band, standing for one object of the bound list.</summary>
-    public class UltraGridRow
+    public class UltraGridRow : Infragistics.Shared.ISelectableItem
     {
+        public bool IsSelected { get { return Selected; } }
+
         private readonly CellsCollection cells;
         private Appearance appearance;
         private bool hidden;

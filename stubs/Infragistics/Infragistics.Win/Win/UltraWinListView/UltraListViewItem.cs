@@ -130,7 +130,7 @@ namespace Infragistics.Win.UltraWinListView
             return Text;
         }
 
-        public bool IsSelected { get { return View.Selected; } }
+        public override bool IsSelected { get { return View.Selected; } }
         public bool Enabled { get; set; } = true;
         public bool IsInEditMode { get { return View.ListView != null && View.ListView.LabelEdit && View.Focused; } }
     }

@@ -11,8 +11,10 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinListView
 {
     /// <summary>The base of list view items.</summary>
-    public abstract class UltraListViewItemBase : KeyedSubObjectBase
+    public abstract class UltraListViewItemBase : KeyedSubObjectBase, ISelectableItem
     {
+        public abstract bool IsSelected { get; }
+
 
         public abstract Appearance Appearance { get; set; }
         public abstract void Activate();

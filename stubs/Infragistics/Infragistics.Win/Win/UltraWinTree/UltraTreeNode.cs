@@ -11,8 +11,10 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinTree
 {
     /// <summary>A node of a tree: its key, text, children, check state and cells.</summary>
-    public class UltraTreeNode : KeyedSubObjectBase
+    public class UltraTreeNode : KeyedSubObjectBase, ISelectableItem
     {
+        public bool IsSelected { get { return Selected; } }
+
         private string text;
         private bool expanded, visible = true, enabled = true;
         private CheckState checkedState;
