@@ -30,8 +30,16 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnFiltersCollection ColumnFilters { get { return Band.ColumnFilters; } }
         public bool IsGroupByRows { get { return false; } }
         public int Count { get { return rows.Count; } }
-        public UltraGridRow this[int index] { get { return rows[index]; } }
-        public int IndexOf(UltraGridRow row) { return rows.IndexOf(row); }
+        public UltraGridRow this[int index] { get { EnsureOrdered(); return rows[index]; } }
+        public int IndexOf(UltraGridRow row) { EnsureOrdered(); return rows.IndexOf(row); }
+
+        /// <summary>Set when the band's sort or filters changed; the rows are ordered again when next read.</summary>
+        internal bool OrderDirty;
+
+        private void EnsureOrdered()
+        {
+            if (OrderDirty) ApplySortAndFilter();
+        }
         public bool Contains(UltraGridRow row) { return rows.Contains(row); }
         public UltraGridFilterRow FilterRow { get { return null; } }
         public UltraGridRow TemplateAddRow { get { return null; } }
@@ -40,6 +48,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
+                EnsureOrdered();
                 int count = 0;
                 foreach (UltraGridRow row in rows) if (!row.IsFilteredOut) count++;
                 return count;
@@ -50,6 +59,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
+                EnsureOrdered();
                 int count = 0;
                 foreach (UltraGridRow row in rows) if (!row.HiddenResolved) count++;
                 return count;
@@ -90,6 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Orders the rows by the band's sorted columns and marks those the filters leave out.</summary>
         internal void ApplySortAndFilter()
         {
+            OrderDirty = false;
             List<UltraGridColumn> sorted = new List<UltraGridColumn>();
             foreach (UltraGridColumn column in Band.SortedColumns) sorted.Add(column);
             if (sorted.Count > 0)
@@ -158,6 +169,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow GetRowAtVisibleIndex(int visibleIndex)
         {
+            EnsureOrdered();
             int index = 0;
             foreach (UltraGridRow row in rows)
                 if (!row.HiddenResolved && index++ == visibleIndex) return row;
@@ -166,16 +178,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow[] GetFilteredInNonGroupByRows()
         {
+            EnsureOrdered();
             return rows.FindAll(r => !r.IsFilteredOut).ToArray();
         }
 
         public UltraGridRow[] GetFilteredOutNonGroupByRows()
         {
+            EnsureOrdered();
             return rows.FindAll(r => r.IsFilteredOut).ToArray();
         }
 
         public UltraGridRow[] GetAllNonGroupByRows()
         {
+            EnsureOrdered();
             return rows.ToArray();
         }
 
@@ -201,8 +216,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow[] All { get { return rows.ToArray(); } }
 
-        public IEnumerator<UltraGridRow> GetEnumerator() { return ((IEnumerable<UltraGridRow>)rows.ToArray()).GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return rows.ToArray().GetEnumerator(); }
+        public IEnumerator<UltraGridRow> GetEnumerator() { EnsureOrdered(); return ((IEnumerable<UltraGridRow>)rows.ToArray()).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { EnsureOrdered(); return rows.ToArray().GetEnumerator(); }
 
         public UltraGridRow GetItem(int index) { return rows[index]; }
         public int FilteredInNonGroupByRowCount { get { return FilteredInRowCount; } }

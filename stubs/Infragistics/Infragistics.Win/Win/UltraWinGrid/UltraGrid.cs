@@ -180,6 +180,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCurrentCellChanged(object sender, EventArgs e)
         {
+            // The view moves its current cell by itself when it is shown or refilled; only a move
+            // the user makes (the view has focus) changes the active row.
+            if (!View.ContainsFocus) return;
             UltraGridCell cell = ActiveCell;
             UltraGridRow row = View.CurrentCell == null ? null : ViewRow(View.CurrentCell.RowIndex);
             if (row != null && row != lastActiveRow)

@@ -334,6 +334,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal void RefreshView()
         {
             dirty = true;
+            if (rows != null) rows.OrderDirty = true;
             if (updateLevel > 0 || posted || !IsHandleCreated) return;
             posted = true;
             BeginInvoke(new MethodInvoker(delegate { posted = false; EnsureSynced(); }));
