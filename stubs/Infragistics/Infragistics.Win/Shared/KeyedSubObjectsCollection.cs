@@ -64,10 +64,17 @@ namespace Infragistics.Shared
             return Exists(key);
         }
 
+        /// <summary>Walks a copy of the items, so the collection may change meanwhile.</summary>
+        public new IEnumerator<T> GetEnumerator()
+        {
+            List<T> items = new List<T>();
+            foreach (object item in (KeyedSubObjectsCollectionBase)this) items.Add((T)item);
+            return items.GetEnumerator();
+        }
+
         IEnumerator<T> IEnumerable<T>.GetEnumerator()
         {
-            foreach (T item in this)
-                yield return item;
+            return GetEnumerator();
         }
     }
 }

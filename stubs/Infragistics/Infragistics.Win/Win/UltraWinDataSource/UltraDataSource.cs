@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinDataSource
         public UltraDataBand Band { get; private set; }
         public UltraDataRowsCollection Rows { get; private set; }
         public bool ContainsListCollection { get { return false; } }
-        public DefaultableBoolean ReadOnly { get { return Band.ReadOnly; } set { Band.ReadOnly = value; } }
+        public bool ReadOnly { get { return Band.ReadOnly == DefaultableBoolean.True; } set { Band.ReadOnly = value ? DefaultableBoolean.True : DefaultableBoolean.False; } }
         public bool AllowAdd { get; set; } = true;
         public bool AllowDelete { get; set; } = true;
 

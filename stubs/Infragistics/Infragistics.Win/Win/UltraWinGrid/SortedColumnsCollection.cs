@@ -52,6 +52,12 @@ namespace Infragistics.Win.UltraWinGrid
             return Add(band.Columns[key], descending, groupBy);
         }
 
+        public void Remove(string key)
+        {
+            UltraGridColumn column = this[key];
+            if (column != null) Remove(column);
+        }
+
         public void Remove(UltraGridColumn column)
         {
             if (columns.Remove(column))
