@@ -13,7 +13,18 @@ namespace Infragistics.Win
         public static IList GetList(object dataSource, string dataMember)
         {
             object current = dataSource;
-            if (current is IListSource) current = ((IListSource)current).GetList();
+            IListSource source = current as IListSource;
+            if (source != null)
+            {
+                current = source.GetList();
+                // A data set bound without a member shows its first table.
+                if (source.ContainsListCollection && string.IsNullOrEmpty(dataMember) && current is ITypedList)
+                {
+                    PropertyDescriptorCollection lists = ((ITypedList)current).GetItemProperties(null);
+                    IList holder = current as IList;
+                    if (lists.Count > 0 && holder != null && holder.Count > 0) return lists[0].GetValue(holder[0]) as IList;
+                }
+            }
             if (!string.IsNullOrEmpty(dataMember))
                 foreach (string part in dataMember.Split('.'))
                 {
