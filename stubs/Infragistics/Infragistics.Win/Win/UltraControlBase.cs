@@ -9,10 +9,10 @@ using Infragistics.Shared;
 namespace Infragistics.Win
 {
     /// <summary>The base of the suite's composite controls: the styling switches they share.</summary>
-    public abstract class UltraControlBase : Control
+    public abstract class UltraControlBase : Control, System.ComponentModel.ISupportInitialize
     {
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public bool SupportThemes { get; set; }
         public string StyleSetName { get; set; }

@@ -27,7 +27,7 @@ namespace Infragistics.Win.Misc
         public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public Appearance PressedAppearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public UIElementButtonStyle ButtonStyle { get; set; }
         public bool ShowFocusRect { get; set; } = true;
@@ -40,7 +40,7 @@ namespace Infragistics.Win.Misc
             appearance.ApplyTo(this);
             Image image = appearance.GetImage(ImageList);
             if (image != null) Image = image;
-            if (appearance.TextHAlign != HAlign.Default || appearance.TextVAlign != VAlign.Middle)
+            if (appearance.TextHAlign != HAlign.Default || appearance.TextVAlign != VAlign.Default)
                 TextAlign = UltraLabel.ToContentAlignment(appearance.TextHAlign == HAlign.Default ? HAlign.Center : appearance.TextHAlign, appearance.TextVAlign);
             if (image != null && Text.Length > 0) TextImageRelation = TextImageRelation.ImageBeforeText;
         }

@@ -47,6 +47,17 @@ namespace Infragistics.Win.UltraWinGrid
             return Add(band.Columns[key], descending);
         }
 
+        public int Add(string key, bool descending, bool groupBy)
+        {
+            return Add(band.Columns[key], descending, groupBy);
+        }
+
+        public void Remove(string key)
+        {
+            UltraGridColumn column = this[key];
+            if (column != null) Remove(column);
+        }
+
         public void Remove(UltraGridColumn column)
         {
             if (columns.Remove(column))
@@ -72,10 +83,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void Insert(int index, UltraGridColumn column, bool descending)
         {
-        columns.Remove(column);
-        columns.Insert(Math.Min(index, columns.Count), column);
-        column.SetSortIndicator(descending ? SortIndicator.Descending : SortIndicator.Ascending);
-        band.RefreshGrid();
+            columns.Remove(column);
+            columns.Insert(Math.Min(index, columns.Count), column);
+            column.SetSortIndicator(descending ? SortIndicator.Descending : SortIndicator.Ascending);
+            band.RefreshGrid();
         }
         public int IndexOf(UltraGridColumn column) { return columns.IndexOf(column); }
         public int IndexOf(string key) { return columns.FindIndex(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }

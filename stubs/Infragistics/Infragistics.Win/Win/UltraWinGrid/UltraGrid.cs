@@ -29,7 +29,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.CurrentCellChanged += OnViewCurrentCellChanged;
             View.SelectionChanged += OnViewSelectionChanged;
             View.CellBeginEdit += OnViewCellBeginEdit;
-            View.CellEndEdit += delegate(object s, DataGridViewCellEventArgs e) { AfterExitEditMode?.Invoke(this, EventArgs.Empty); };
+            View.CellEndEdit += delegate (object s, DataGridViewCellEventArgs e) { AfterExitEditMode?.Invoke(this, EventArgs.Empty); };
             View.EditingControlShowing += OnViewEditingControlShowing;
             View.CurrentCellDirtyStateChanged += OnViewCurrentCellDirtyStateChanged;
             View.UserDeletingRow += OnViewUserDeletingRow;
@@ -180,6 +180,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnViewCurrentCellChanged(object sender, EventArgs e)
         {
+            // The view moves its current cell by itself when it is shown or refilled; only a move
+            // the user makes (the view has focus) changes the active row.
+            if (!View.ContainsFocus) return;
             UltraGridCell cell = ActiveCell;
             UltraGridRow row = View.CurrentCell == null ? null : ViewRow(View.CurrentCell.RowIndex);
             if (row != null && row != lastActiveRow)
@@ -304,7 +307,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (ActiveRow != null) ActiveRow.CancelUpdate();
                     return true;
                 case UltraGridAction.DeleteRows:
-                    DeleteRows(Selected.Rows.Count > 0 ? Selected.Rows.All : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0], true);
+                    DeleteRows(Selected.Rows.Count > 0 ? new List<UltraGridRow>(Selected.Rows).ToArray() : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0], true);
                     return true;
                 case UltraGridAction.NextRow:
                 case UltraGridAction.BelowRow:
@@ -387,7 +390,7 @@ namespace Infragistics.Win.UltraWinGrid
                 CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
                 List<UltraGridColumn> columns = Rows.Band.OrderedColumns;
                 foreach (UltraGridColumn column in columns) list.Items.Add(column.Header.Caption, !column.Hidden);
-                list.ItemCheck += delegate(object s, ItemCheckEventArgs e) { columns[e.Index].Hidden = e.NewValue != CheckState.Checked; };
+                list.ItemCheck += delegate (object s, ItemCheckEventArgs e) { columns[e.Index].Hidden = e.NewValue != CheckState.Checked; };
                 form.Controls.Add(list);
                 form.ShowDialog(this);
             }
@@ -419,17 +422,17 @@ namespace Infragistics.Win.UltraWinGrid
         public event CancelEventHandler BeforeRowDeactivate;
         public event CancelEventHandler SelectionDrag;
         /// <summary>Deletes the selected rows.</summary>
-        public void DeleteSelectedRows(bool displayPrompt) { DeleteRows(Selected.Rows.All, displayPrompt); }
+        public void DeleteSelectedRows(bool displayPrompt) { DeleteRows(new List<UltraGridRow>(Selected.Rows).ToArray(), displayPrompt); }
         public void DeleteSelectedRows() { DeleteSelectedRows(true); }
 
         /// <summary>The data rows of the selected rows (or of the active row when none is selected).</summary>
         public IEnumerable<DataRow> GetGridSelectedRows()
         {
-        List<DataRow> result = new List<DataRow>();
-        IEnumerable<UltraGridRow> rows = Selected.Rows.Count > 0 ? (IEnumerable<UltraGridRow>)Selected.Rows : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0];
-        foreach (UltraGridRow row in rows)
-        if (row.ListObject is DataRowView) result.Add(((DataRowView)row.ListObject).Row);
-        return result;
+            List<DataRow> result = new List<DataRow>();
+            IEnumerable<UltraGridRow> rows = Selected.Rows.Count > 0 ? (IEnumerable<UltraGridRow>)Selected.Rows : ActiveRow != null ? new[] { ActiveRow } : new UltraGridRow[0];
+            foreach (UltraGridRow row in rows)
+                if (row.ListObject is DataRowView) result.Add(((DataRowView)row.ListObject).Row);
+            return result;
         }
     }
 }

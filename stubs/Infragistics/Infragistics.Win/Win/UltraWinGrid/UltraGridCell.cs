@@ -12,8 +12,10 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A row's value in one column: read and written through the row's list object (or held, when unbound).</summary>
-    public class UltraGridCell
+    public class UltraGridCell : Infragistics.Shared.ISelectableItem
     {
+        public bool IsSelected { get { return Selected; } }
+
         private Appearance appearance;
         private Activation? activation;
 
@@ -32,7 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string ToolTipText { get; set; }
         public IValueList ValueList { get; set; }
         public ColumnStyle Style { get; set; }
-        public Control EditorComponent { get; set; }
+        public System.ComponentModel.Component EditorComponent { get; set; }
         public bool IgnoreRowColActivation { get; set; }
         public bool Hidden { get; set; }
         public Appearance ButtonAppearance { get; set; } = new Appearance();
@@ -102,7 +104,15 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public bool IsActiveCell { get { return Row.Grid != null && Row.Grid.ActiveCell == this; } }
-        public bool Activated { get { return IsActiveCell; } }
+        public bool Activated
+        {
+            get { return IsActiveCell; }
+            set
+            {
+                if (value) Activate();
+                else if (IsActiveCell && Row.Grid != null) Row.Grid.ActiveCell = null;
+            }
+        }
         public bool IsInEditMode { get { return Row.Grid != null && Row.Grid.IsCellInEditMode(this); } }
         public bool IsFilterRowCell { get { return false; } }
 
@@ -136,14 +146,19 @@ namespace Infragistics.Win.UltraWinGrid
         public int SelLength { get; set; }
         /// <summary>Applies the filter typed in a filter cell.</summary>
         public void ApplyFilters() { Column.Band.RefreshGrid(); }
+        public UIElement GetUIElement()
+        {
+            return GetUIElement(null, null);
+        }
+
         public UIElement GetUIElement(RowScrollRegion rowScrollRegion, ColScrollRegion colScrollRegion)
         {
-        if (Row.Grid == null) return null;
-        UIElement root = Row.Grid.BuildUIElement();
-        foreach (UIElement row in root.ChildElements)
-        foreach (UIElement cell in row.ChildElements)
-        if (cell.Context == this) return cell;
-        return null;
+            if (Row.Grid == null) return null;
+            UIElement root = Row.Grid.BuildUIElement();
+            foreach (UIElement row in root.ChildElements)
+                foreach (UIElement cell in row.ChildElements)
+                    if (cell.Context == this) return cell;
+            return null;
         }
     }
 }

@@ -14,6 +14,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly BandsCollection bands;
 
+        public UltraGridLayout() : this(null) { }
+
         internal UltraGridLayout(UltraGridBase grid)
         {
             Grid = grid;
@@ -71,7 +73,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void RefreshSummaries()
         {
-            Grid.RefreshView();
+            if (Grid != null) Grid.RefreshView();
         }
 
         public UltraGridOverride GetOverride(UltraGridBand band)
@@ -83,29 +85,29 @@ namespace Infragistics.Win.UltraWinGrid
         public UIElementBorderStyle BorderStyleCaption { get; set; }
         public RowConnectorStyle RowConnectorStyle { get; set; }
         public Color SelectionOverlayBorderColor { get; set; }
-        public void RefreshFilters() { Grid.RefreshView(); }
+        public void RefreshFilters() { if (Grid != null) Grid.RefreshView(); }
         /// <summary>Copies another layout's settings and the columns' places, widths, captions and hidden state.</summary>
         public void CopyFrom(UltraGridLayout source)
         {
-        Override = source.Override;
-        AutoFitStyle = source.AutoFitStyle;
-        ViewStyle = source.ViewStyle;
-        ViewStyleBand = source.ViewStyleBand;
-        foreach (UltraGridBand band in source.Bands)
-        {
-        if (!bands.Exists(band.Key)) continue;
-        UltraGridBand target = bands[band.Key];
-        foreach (UltraGridColumn column in band.Columns)
-        {
-        if (!target.Columns.Exists(column.Key)) continue;
-        UltraGridColumn copy = target.Columns[column.Key];
-        copy.Hidden = column.Hidden;
-        copy.Width = column.Width;
-        copy.Header.Caption = column.Header.Caption;
-        copy.Header.VisiblePosition = column.Header.VisiblePosition;
-        }
-        }
-        Grid.RefreshView();
+            Override = source.Override;
+            AutoFitStyle = source.AutoFitStyle;
+            ViewStyle = source.ViewStyle;
+            ViewStyleBand = source.ViewStyleBand;
+            foreach (UltraGridBand band in source.Bands)
+            {
+                if (!bands.Exists(band.Key)) continue;
+                UltraGridBand target = bands[band.Key];
+                foreach (UltraGridColumn column in band.Columns)
+                {
+                    if (!target.Columns.Exists(column.Key)) continue;
+                    UltraGridColumn copy = target.Columns[column.Key];
+                    copy.Hidden = column.Hidden;
+                    copy.Width = column.Width;
+                    copy.Header.Caption = column.Header.Caption;
+                    copy.Header.VisiblePosition = column.Header.VisiblePosition;
+                }
+            }
+            if (Grid != null) Grid.RefreshView();
         }
         public void Dispose() { }
     }

@@ -11,14 +11,14 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinToolbars
 {
     /// <summary>Holds the tools by key and the toolbars, shows them as tool strips and menus in the dock areas, and raises ToolClick.</summary>
-    public class UltraToolbarsManager : Component, ISupportInitialize
+    public class UltraToolbarsManager : UltraComponentControlManagerBase, ISupportInitialize
     {
         private readonly ToolsCollection tools;
         private readonly UltraToolbarsCollection toolbars;
         private readonly List<UltraToolbarsDockArea> dockAreas = new List<UltraToolbarsDockArea>();
         private readonly Dictionary<string, List<ToolStripItem>> items = new Dictionary<string, List<ToolStripItem>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<Control, string> contextMenus = new Dictionary<Control, string>();
-        private ContainerControl container;
+        private Control container;
         private int initLevel;
         private bool rebuildPending;
 
@@ -47,24 +47,23 @@ namespace Infragistics.Win.UltraWinToolbars
         public int ShowFullMenusDelay { get; set; }
         public bool ShowQuickCustomizeButton { get; set; }
         public bool LockToolbars { get; set; }
-        public bool AlwaysShowMenusExpanded { get; set; }
+        public DefaultableBoolean AlwaysShowMenusExpanded { get; set; }
         public RuntimeCustomizationOptions RuntimeCustomizationOptions { get; set; }
         public int DesignerFlags { get; set; }
         public Type DockWithinContainerBaseType { get; set; }
         public ToolbarSettings ToolbarSettings { get; } = new ToolbarSettings();
         public PopupMenuSettings MenuSettings { get; } = new PopupMenuSettings();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public bool ShowShortcutsInToolTips { get; set; }
         public bool ShowToolTips { get; set; } = true;
         public IUIElementDrawFilter DrawFilter { get; set; }
         public IUIElementCreationFilter CreationFilter { get; set; }
         public ToolBase ActiveTool { get; private set; }
-        public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
 
         /// <summary>The form or control whose sides the toolbars dock to.</summary>
-        public ContainerControl DockWithinContainer
+        public Control DockWithinContainer
         {
             get { return container; }
             set
@@ -128,7 +127,7 @@ namespace Infragistics.Win.UltraWinToolbars
             contextMenus[control] = popupMenuKey;
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.Items.Add(new ToolStripMenuItem("..."));
-            menu.Opening += delegate(object sender, CancelEventArgs e)
+            menu.Opening += delegate (object sender, CancelEventArgs e)
             {
                 string key;
                 menu.Items.Clear();
@@ -305,22 +304,22 @@ namespace Infragistics.Win.UltraWinToolbars
         public Ribbon Ribbon { get; } = new Ribbon();
         private bool visible = true;
         /// <summary>Whether the toolbars show.</summary>
-        public bool Visible
+        public override bool Visible
         {
-        get { return visible; }
-        set { visible = value; foreach (UltraToolbarsDockArea area in dockAreas) area.Visible = value; }
+            get { return visible; }
+            set { visible = value; foreach (UltraToolbarsDockArea area in dockAreas) area.Visible = value; }
         }
         public void BeginUpdate() { initLevel++; }
         public void EndUpdate() { EndInit(); }
         /// <summary>Shows the popup menu tool with the key at the mouse.</summary>
         public void ShowPopup(string key)
         {
-        PopupMenuTool menu = tools.Exists(key) ? tools[key] as PopupMenuTool : null;
-        if (menu != null) menu.ShowPopup();
+            PopupMenuTool menu = tools.Exists(key) ? tools[key] as PopupMenuTool : null;
+            if (menu != null) menu.ShowPopup();
         }
         public void ShowPopup(string key, Control owner)
         {
-        ShowPopup(key);
+            ShowPopup(key);
         }
     }
 }
