@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MELVILIA.Config;
 using FastReport;
 using FastReport.Design;
-using FastReport.Design.StandardDesigner;
 using FastReport.Export.Pdf;
 using FastReport.Utils;
 using ICSharpCode.SharpZipLib.Zip;

@@ -21,7 +21,6 @@ using Infragistics.Win.UltraWinToolbars;
 using PayGUI.PayReestr;
 using PayGUI.PayEnv;
 using PayGUI.PayCalcPaper;
-using FastReport.Preview;
 using FastReport;
 using PayInterface.Constant;
 using PayData.Calculate;

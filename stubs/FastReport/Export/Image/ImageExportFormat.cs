@@ -1,0 +1,13 @@
+// A stand-in for FastReport .NET (FastReport): a report that loads an FRX template, fills it from the registered data and exports it.
+namespace FastReport.Export.Image
+{
+    public enum ImageExportFormat
+    {
+        Bmp,
+        Png,
+        Jpeg,
+        Gif,
+        Tiff,
+        Metafile
+    }
+}

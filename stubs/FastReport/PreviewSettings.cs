@@ -1,0 +1,8 @@
+// A stand-in for FastReport .NET (FastReport): a report that loads an FRX template, fills it from the registered data and exports it.
+namespace FastReport
+{
+    public class PreviewSettings
+    {
+        public bool ShowInTaskbar { get; set; }
+    }
+}
