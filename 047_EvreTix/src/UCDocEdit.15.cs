@@ -23,7 +23,6 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using ScintillaNET;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitData.MELVILIAReport;

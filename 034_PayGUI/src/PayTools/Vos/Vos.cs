@@ -26,7 +26,6 @@ using PayData.Deti;
 using PayData.Vos;
 using PayInterface;
 using PayInterface.Envr;
-using ScintillaNET;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using Globals = ZvitClientInterface.Client.Globals;

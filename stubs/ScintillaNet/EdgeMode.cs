@@ -1,0 +1,10 @@
+// A stand-in for ScintillaNET (ScintillaNet): a code editor over a text box.
+namespace ScintillaNet
+{
+    public enum EdgeMode
+    {
+        None,
+        Line,
+        Background
+    }
+}
