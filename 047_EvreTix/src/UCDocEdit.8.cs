@@ -39,7 +39,6 @@ using XchgCode.KeyCache;
 using XchgCode.KeyCache.XMLView;
 using static EvreTix.Doc.UCDocEditX;
 using EvreTix.Doc;
-using static Tidy.Interop.TidyInterop;
 using ZvitClientInterface.Properties;
 
 namespace EvreTix

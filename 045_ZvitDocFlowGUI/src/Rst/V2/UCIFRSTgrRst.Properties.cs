@@ -34,7 +34,6 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using TidyHTML5Managed;
 
 using Common.UI.Commands;
 using Common.UI.Services;

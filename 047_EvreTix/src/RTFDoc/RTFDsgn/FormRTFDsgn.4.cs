@@ -7,7 +7,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using TidyHTML5Managed;
 using System.Xml.Linq;
 
 using TXTextControl;
