@@ -5,5 +5,11 @@ namespace ZvitInterface
 	[Serializable]
 	public class ConsolidationForms
 	{
+		public ZvitInterface.SortableBindingList Sort;
+		public int Flags;
+		public long Code;
+		public long IdParent;
+		public string CharCode;
+		public string Name;
 	}
 }

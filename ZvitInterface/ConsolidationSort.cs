@@ -5,5 +5,9 @@ namespace ZvitInterface
 	[Serializable]
 	public class ConsolidationSort
 	{
+		public short SortNum;
+		public string TableName;
+		public string FieldCaption;
+		public string FieldName;
 	}
 }

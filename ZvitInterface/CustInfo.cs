@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class CustInfo
 	{
+		public ZvitInterface.DocSignState SignType;
 	}
 }

@@ -5,5 +5,20 @@ namespace ZvitInterface
 	[Serializable]
 	public class DocCrtParam
 	{
+		public ZvitInterface.DocMoveType MoveType;
+		public System.DateTime PerDate;
+		public ZvitInterface.EPeriodType PerType;
+		public bool CanDuplicate;
+		public decimal FormCode;
+		public decimal ModUserId;
+		public double CtrlSum;
+		public int CrtUserId;
+		public int Flags;
+		public long IDParent;
+		public long IDOrg;
+		public long RepCodeIden;
+		public string Comment;
+		public string DocId;
+		public string OrgEDRPOU;
 	}
 }

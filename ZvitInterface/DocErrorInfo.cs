@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class DocErrorInfo
 	{
+		public int line;
+		public long cardCode;
+		public string docName;
 	}
 }

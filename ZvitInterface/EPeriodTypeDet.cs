@@ -2,7 +2,13 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class EPeriodTypeDet
+	public enum EPeriodTypeDet
 	{
+		Quart1,
+		Quart2,
+		Quart3,
+		Quart4,
+		Half1,
+		Half2,
 	}
 }

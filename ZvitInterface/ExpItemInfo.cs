@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class ExpItemInfo
 	{
+		public byte[] Data;
+		public int CardCode;
 	}
 }

@@ -5,5 +5,9 @@ namespace ZvitInterface
 	[Serializable]
 	public class ExportFssParam
 	{
+		public double MAINDOCCODE;
+		public double DODDOCCODE;
+		public int FSSKIND;
+		public int FSSNUM;
 	}
 }

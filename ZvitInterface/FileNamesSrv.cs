@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class FileNamesSrv
 	{
+		public int UITableIndex;
+		public string serverFileName;
+		public string clientFileName;
 	}
 }

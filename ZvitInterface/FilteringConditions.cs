@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class FilteringConditions
 	{
+		public bool FilterChanged;
+		public int Count;
 	}
 }

@@ -5,5 +5,12 @@ namespace ZvitInterface
 	[Serializable]
 	public class GovQryRstParams
 	{
+		public System.DateTime PerDate;
+		public bool Period;
+		public bool IsNumber;
+		public bool Interval;
+		public int idOrg;
+		public int idUsr;
+		public ZvitInterface.ZFormPart partId;
 	}
 }

@@ -4,5 +4,16 @@ namespace ZvitInterface
 {
 	public interface IAppendixRD
 	{
+		long AddFile(long currentFirm, ZvitInterface.RtfAppendixe appendixe, int oK = default);
+		void DeleteAllApendixes(object fCardCode, bool p2);
+		void DeleteAllSigns(long cardCode);
+		bool DeleteAppendix(long code);
+		bool ExistsAppendixesForDoc(long cardCode, string fileName);
+		ZvitInterface.RtfAppendixe GetAppendixForCode(long code);
+		System.Collections.Generic.IEnumerable<ZvitInterface.RtfAppendixe> GetAppendixesForDoc(long fCardCode);
+		System.Collections.Generic.List<long> GetCardcodeByAppxs(object fCardCode);
+		System.Data.DataSet GetStatementsDS(object p);
+		void UpdateAppendixe(object code, System.Collections.Generic.Dictionary<string, object> p2);
+		void UpdateSignFile(object sign, object isPDF);
 	}
 }

@@ -4,5 +4,7 @@ namespace ZvitInterface
 {
 	public interface ICldr
 	{
+		object GetCalHoliday();
+		void UpdateCalHoliday(System.Data.DataTable p1);
 	}
 }

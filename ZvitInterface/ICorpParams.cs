@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public interface ICorpParams
 	{
+		ZvitInterface.CorpParams Params { get; set; }
 	}
 }

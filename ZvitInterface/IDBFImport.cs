@@ -4,5 +4,21 @@ namespace ZvitInterface
 {
 	public interface IDBFImport
 	{
+		(System.Data.DataTable, string) GetDBFTable(object serverFileName, ZvitInterface.CodePage currCodePage, ref string errors, bool p4);
+		string Import1DFDocumentList(System.Collections.Generic.List<ZvitInterface.FileNamesSrv> files, string currentFirmEDRPOU, long userId, long currentFirm, bool isCurrFirmJur, bool demoMode);
+		System.Data.DataTable Import5_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
+		System.Data.DataTable Import6_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
+		System.Data.DataTable Import7_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
+		System.Data.DataTable Import8_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
+		System.Data.DataTable Import9_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
+		void ImportGIOCAct(System.DateTime? p1, System.DateTime? p2, System.DateTime? p3, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid iD, System.IO.FileStream p6, System.IO.FileStream p7, object p8);
+		byte ImportPossibleMsg(object serverFileName, object currentFirmEDRPOU);
+		void ImportVodokanal(ZvitInterface.DocCrtParam p, System.Guid id, string fioBuch, string iPN, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, System.IO.FileStream p16, System.IO.FileStream p17, System.IO.FileStream p18, System.IO.FileStream p19, int edition, object @checked, object p22);
+		void ImportVodokanal2(ZvitInterface.DocCrtParam docParam, System.Guid iD, string fioBuch, string iPN, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, System.IO.FileStream p16, object p17, object @checked);
+		void ImportVodokanalAct(System.DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid iD, string fioBuch, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, object p16, object @checked, bool lim0, bool lim1, bool lim9);
+		void ImportVodokanalAct776(System.DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid iD, System.IO.FileStream[] all, string[] fileNames);
+		void ImportVodokanalPD802(System.DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid progressId, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9);
+		void ImportVodokanalRah(ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid id, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9);
+		(long CardCode, string Result_message) ImportRNN(string p1, string txtExtension, ZvitInterface.DocNaklRstParam prmNN, System.Guid at_id, object currentFirm, object currentFirmEDRPOU, object userID, object isCurrFirmJur, ZvitInterface.CodePage cP, ref long cardCode, ref string result_message, ZvitInterface.ImpRNNType impRnnType);
 	}
 }

@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public interface IDateComparer
 	{
+		byte[] Transfer(object currentFirm, object userID, byte[] file);
 	}
 }

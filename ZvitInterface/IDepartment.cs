@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public interface IDepartment
 	{
+		void UpdateDept(object t);
 	}
 }

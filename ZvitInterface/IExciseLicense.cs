@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public interface IExciseLicense
 	{
+		void SetPaymentReqProcessed(object cardCode);
 	}
 }

@@ -4,5 +4,15 @@ namespace ZvitInterface
 {
 	public interface IFRTmpl
 	{
+		int AddSystemTmpl(ZvitInterface.SubSystems subSys, string charCode, string name, int p4);
+		int AddTmpl(int idTmpl, string charCode, string name);
+		int CopyTmpl(int idTmpl, int system);
+		void DelTmpl(int idTmpl);
+		System.Data.DataTable GetRst(bool p1);
+		System.Data.DataTable GetTable(string selectCommand, System.Collections.Generic.Dictionary<string, object> dictionary);
+		System.Data.DataTable GetTableSchema(string selectCommand, System.Collections.Generic.Dictionary<string, object> dictionary);
+		System.Data.DataTable GetTmpl(int iDTmpl, int system);
+		void SaveTmpl(System.Data.DataTable dataTable);
+		void SaveTmplStan(int currentIDTmpl, bool p2, bool p3);
 	}
 }

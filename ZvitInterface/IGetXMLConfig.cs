@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public interface IGetXMLConfig
 	{
+		string GetXML(object adm);
 	}
 }

@@ -4,5 +4,7 @@ namespace ZvitInterface
 {
 	public interface IMailRcvModifiedItem
 	{
+		long CardCode { get; set; }
+		bool IsNew { get; set; }
 	}
 }

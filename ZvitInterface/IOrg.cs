@@ -4,5 +4,27 @@ namespace ZvitInterface
 {
 	public interface IOrg
 	{
+		bool CheckExistORG(string p1, object text);
+		bool CheckExistORGParams(string[] keys, string[] values, out long id);
+		object GetColValueByOrgID(string p1, long currentFirm);
+		void GetFirmData(long currentFirm, out string edrpou, out string dept, out byte[] logo, out string key);
+		object GetOrgByCode(long currentFirm);
+		long GetOrgCode(string edrpou, string dept);
+		System.DateTime GetOrgDateBeg(object currentFirm);
+		object[] GetOrgFieldsByCode(long currentFirm, object p2);
+		System.Data.DataTable GetOrgInfo(long currentFirm, string empty);
+		System.Data.DataSet GetRawOrgDataSet();
+		long? GetRegionInLocality(int p1);
+		bool IsUserImagesUsed(object firmCode);
+		void ResetOrgCache(object currentFirm);
+		void Set1CVersion(string empty);
+		void SetColValueByOrgID(string p1, long currentFirm, object text);
+		void SetOrgSEVOVVPrm(object sEVOVVPrm);
+		void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value);
+		void UpdateFDMU(object fdmuOneDS);
+		long UpdateOrg(object ds);
+		void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm);
+		void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm);
+		void UpdateRawOrg(System.Data.DataSet orgSetDS);
 	}
 }

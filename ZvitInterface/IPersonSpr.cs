@@ -4,5 +4,26 @@ namespace ZvitInterface
 {
 	public interface IPersonSpr
 	{
+		void CheckPersonByOrgCertif(object currentFirm);
+		void DeleteOtherPersonsByIdOrg(object currentFirm);
+		void DeleteShareholdersByIdOrg(object currentFirm);
+		bool ExistsPersonsByOrg(long code);
+		bool ExistsPersonsMin(int p1);
+		System.Data.DataTable GetOtherPersons(object currentFirm);
+		System.Data.DataTable GetPersonByINNAndIDORG(long currentFirm, string rnokpp);
+		byte[] GetPersonImage(int id1, bool p2);
+		System.Data.DataTable GetPersonsMin(long person);
+		System.Data.DataTable GetPhysPersonsSPFUIsNull(object currentFirm);
+		System.Data.DataTable GetShareholders(object currentFirm);
+		void ImportOtherPersons(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount);
+		void ImportShareholders(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount);
+		void SavePersonImg(int id1, byte[] imageData, byte[] imageDataBinarized);
+		void UpdateOtherPersons(System.Data.DataTable table);
+		object UpdatePerson(object p1);
+		void UpdatePersons(object mainDt);
+		void UpdatePersonsExp(object dt);
+		void UpdatePersonsMin(System.Data.DataTable persMin);
+		void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3);
+		object UpdateShareholder(System.Data.DataTable p1);
 	}
 }

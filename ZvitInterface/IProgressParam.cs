@@ -4,5 +4,13 @@ namespace ZvitInterface
 {
 	public interface IProgressParam
 	{
+		string Error { get; set; }
+		int ErrorCount { get; set; }
+		System.Guid Id { get; set; }
+		int ProgressCur { get; set; }
+		int ProgressMax { get; set; }
+		int Stage { get; set; }
+		bool StopProcess { get; set; }
+		string TextCur { get; set; }
 	}
 }

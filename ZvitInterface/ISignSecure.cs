@@ -4,5 +4,7 @@ namespace ZvitInterface
 {
 	public interface ISignSecure
 	{
+		ZvitInterface.SignSecureParams GetParams();
+		void SetParams(ZvitInterface.SignSecureParams param);
 	}
 }

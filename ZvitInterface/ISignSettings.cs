@@ -4,5 +4,11 @@ namespace ZvitInterface
 {
 	public interface ISignSettings
 	{
+		ZvitInterface.DefSignCmplList GetDefCmpl();
+		ZvitInterface.SignInfo[] GetSignInfoList(long currentFirm, ZvitInterface.ZFormPartSubSys subSystemType);
+		System.Collections.Generic.Dictionary<ZvitInterface.DocSignState, string> GetSignerDefNames();
+		bool IsSettingsEmpty(long idOrg);
+		void UpdateAllSettings(long currentFirm, object dt, bool isChange);
+		bool ValidateSettings(object signSettData, object isCurrFirmJur, out string result);
 	}
 }

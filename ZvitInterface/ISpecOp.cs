@@ -4,5 +4,7 @@ namespace ZvitInterface
 {
 	public interface ISpecOp
 	{
+		void CheckDbId(object userID, object sDOAddr);
+		void ResetDbId();
 	}
 }

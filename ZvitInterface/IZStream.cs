@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public interface IZStream
 	{
+		System.IO.Stream GetFileStream(string dir, string dataFileName);
 	}
 }

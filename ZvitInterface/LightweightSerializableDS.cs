@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class LightweightSerializableDS
 	{
+		public System.Data.DataSet DS;
 	}
 }

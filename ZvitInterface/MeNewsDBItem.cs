@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class MeNewsDBItem
 	{
+		public ZvitInterface.MeNewsItemFlag ItemFlag;
+		public string Title;
+		public string Description;
 	}
 }

@@ -5,5 +5,10 @@ namespace ZvitInterface
 	[Serializable]
 	public class MeNewsVBDBItem
 	{
+		public System.DateTime? Date;
+		public byte[] Image;
+		public ZvitInterface.MeNewsVBItemFlag ItemFlag;
+		public string Title;
+		public string Link;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class NaklInfo2
 	{
+		public ZvitInterface.IgnoreRouteType IgnoreRoute;
+		public int SendDPA;
 	}
 }

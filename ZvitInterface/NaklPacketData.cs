@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class NaklPacketData
 	{
+		public System.DateTime DocRegDate;
+		public ZvitInterface.DocFlags Flags;
+		public string DocRegNum;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class NaklRstTypeItem
 	{
+		public ZvitInterface.NaklGalsaRixType? ID;
 	}
 }

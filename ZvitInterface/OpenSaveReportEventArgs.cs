@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public class OpenSaveReportEventArgs : EventArgs
 	{
+		public string FileName;
 	}
 }

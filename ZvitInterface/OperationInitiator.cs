@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class OperationInitiator
 	{
+		public ZvitInterface.AutoProcState State;
 	}
 }

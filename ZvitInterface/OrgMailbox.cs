@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class OrgMailbox
 	{
+		public string Dept;
+		public string EDRPOU;
 	}
 }

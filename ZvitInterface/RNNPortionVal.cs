@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class RNNPortionVal
 	{
+		public ZvitInterface.RNNPortionType Type;
+		public int PortionNum;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class RegNaklStateItem
 	{
+		public ZvitInterface.RegNaklState regNaklState;
 	}
 }

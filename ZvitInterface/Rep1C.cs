@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class Rep1C
 	{
+		public System.DateTime PerDate;
+		public int PerType;
+		public string CharCode;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class Rep1CTab
 	{
+		public string Name;
 	}
 }

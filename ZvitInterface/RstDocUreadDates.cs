@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class RstDocUreadDates
 	{
+		public System.DateTime PerDate;
+		public ZvitInterface.EPeriodType PerType;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class SignCheckParams
 	{
+		public bool CheckByOCSP;
+		public bool CheckByCRL;
 	}
 }

@@ -5,5 +5,9 @@ namespace ZvitInterface
 	[Serializable]
 	public class SignInfo
 	{
+		public ZvitInterface.DocSignState SignState;
+		public string[] Signers;
+		public bool SendEmail;
+		public bool SaveNextStt;
 	}
 }

@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class SignSecureParams
 	{
+		public bool IsSecureSign;
+		public int MinLength;
+		public int PassExpire;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class SignerChecker
 	{
+		public bool HasAtLeastOneSignerError;
+		public bool FieldExists;
 	}
 }

@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class SpecOpWebDocContact
 	{
+		public string Phone;
+		public string EmailGuid;
+		public string EMail;
 	}
 }

@@ -5,5 +5,15 @@ namespace ZvitInterface
 	[Serializable]
 	public class UniversalImportDocPrms
 	{
+		public ZvitInterface.UIDBFCodePage CodePage;
+		public ZvitInterface.DocFlags Flags;
+		public System.Collections.Generic.List<ZvitInterface.FileNamesSrv> LstFileNames;
+		public bool IsUserTmpl;
+		public bool IsNeedExistAllFieldsInFile;
+		public bool IsError;
+		public int FormCode;
+		public int EncodeSelectedIndex;
+		public int ProtoInfoMode;
+		public short IMPTYPE;
 	}
 }

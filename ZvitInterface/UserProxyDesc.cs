@@ -5,5 +5,9 @@ namespace ZvitInterface
 	[Serializable]
 	public class UserProxyDesc
 	{
+		public bool SplitLoginDomainPair;
+		public int UseProxyVar;
+		public string Url;
+		public string Domain;
 	}
 }

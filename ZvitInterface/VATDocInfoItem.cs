@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class VATDocInfoItem
 	{
+		public long FormCode;
+		public long CardCode;
 	}
 }

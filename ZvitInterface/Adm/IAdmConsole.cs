@@ -4,5 +4,6 @@ namespace ZvitInterface.Adm
 {
 	public interface IAdmConsole
 	{
+		void SaveChanges(object ds, string[] p2);
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface.Adm
 	[Serializable]
 	public class SubSystemSettingsCollection
 	{
+		public int Count;
 	}
 }

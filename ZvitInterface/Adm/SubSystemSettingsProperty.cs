@@ -2,7 +2,33 @@ using System;
 
 namespace ZvitInterface.Adm
 {
-	public static class SubSystemSettingsProperty
+	public enum SubSystemSettingsProperty
 	{
+		UserId,
+		IdOrg,
+		FormCode,
+		UserID,
+		UserOrg,
+		SubSys,
+		IDORG,
+		CodeSubSys,
+		User,
+		Organization,
+		SubSystem,
+		Firm,
+		IdUser,
+		IdSubSystem,
+		IDUser,
+		IDOrg,
+		IDUSER,
+		SUBSYS,
+		FirmID,
+		SubSystemID,
+		Company,
+		SubsystemID,
+		OrgID,
+		IdSubSys,
+		Org,
+		OrgId,
 	}
 }

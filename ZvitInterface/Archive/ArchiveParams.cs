@@ -5,5 +5,9 @@ namespace ZvitInterface.Archive
 	[Serializable]
 	public class ArchiveParams
 	{
+		public System.DateTime CrtDate;
+		public System.DateTime Date_Beg;
+		public System.DateTime Date_End;
+		public bool ToDivide;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface.Archive
 	[Serializable]
 	public class ArchiveTaskSettings
 	{
+		public int ArchiveCount;
 	}
 }

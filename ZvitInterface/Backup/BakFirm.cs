@@ -5,5 +5,9 @@ namespace ZvitInterface.Backup
 	[Serializable]
 	public class BakFirm
 	{
+		public double? ORGCODE;
+		public object Name;
+		public string Dept;
+		public string EDRPOU;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface.Backup
 	[Serializable]
 	public class Header
 	{
+		public int TELDANEXArm;
 	}
 }

@@ -5,5 +5,9 @@ namespace ZvitInterface.Backup
 	[Serializable]
 	public class TableRef
 	{
+		public string SrcField;
+		public string DstTable;
+		public string DstField;
+		public string SDstTable;
 	}
 }

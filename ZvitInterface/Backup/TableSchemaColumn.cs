@@ -5,5 +5,6 @@ namespace ZvitInterface.Backup
 	[Serializable]
 	public class TableSchemaColumn
 	{
+		public System.Type DataType;
 	}
 }

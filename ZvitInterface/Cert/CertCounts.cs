@@ -5,5 +5,11 @@ namespace ZvitInterface.Cert
 	[Serializable]
 	public class CertCounts
 	{
+		public int certCntDir;
+		public int certCntEmp;
+		public int certCntEnciph;
+		public int certCntBuh;
+		public int certCnt;
+		public int certCntCrypt;
 	}
 }

@@ -5,5 +5,8 @@ namespace ZvitInterface.Doc
 	[Serializable]
 	public class PropMaxItemInfo
 	{
+		public float MaxCommentLength;
+		public float MaxCaptionLength;
+		public int MaxValLength;
 	}
 }

@@ -4,5 +4,8 @@ namespace ZvitInterface.Doc
 {
 	public class ProtoEventArgs : EventArgs
 	{
+		public ZvitInterface.DocSendStt SendStt;
+		public bool Performed;
+		public string ProtoText;
 	}
 }

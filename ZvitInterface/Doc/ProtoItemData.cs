@@ -5,5 +5,9 @@ namespace ZvitInterface.Doc
 	[Serializable]
 	public class ProtoItemData
 	{
+		public ZvitInterface.DocSendStt Status;
+		public bool IsUReaded;
+		public int OutdatedOperation;
+		public string FileName;
 	}
 }

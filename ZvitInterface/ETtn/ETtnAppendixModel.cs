@@ -5,5 +5,7 @@ namespace ZvitInterface.ETtn
 	[Serializable]
 	public class ETtnAppendixModel
 	{
+		public ZvitInterface.DocSendStt Status;
+		public string FileName;
 	}
 }

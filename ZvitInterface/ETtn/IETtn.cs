@@ -4,5 +4,7 @@ namespace ZvitInterface.ETtn
 {
 	public interface IETtn
 	{
+		void AddAppendix(object currentFirm, object fCardCode, ZvitInterface.ETtn.ETtnAppendixModel appendix, byte[] p4);
+		void DelAppendix(object code);
 	}
 }

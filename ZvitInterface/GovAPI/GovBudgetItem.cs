@@ -5,5 +5,8 @@ namespace ZvitInterface.GovAPI
 	[Serializable]
 	public class GovBudgetItem
 	{
+		public int VB;
+		public object BudgetAccountIban;
+		public object BudgetAccount;
 	}
 }

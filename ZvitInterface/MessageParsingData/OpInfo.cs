@@ -5,5 +5,7 @@ namespace ZvitInterface.MessageParsingData
 	[Serializable]
 	public class OpInfo
 	{
+		public byte[] SignedBlock;
+		public string Text;
 	}
 }

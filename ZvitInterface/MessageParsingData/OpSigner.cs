@@ -5,5 +5,8 @@ namespace ZvitInterface.MessageParsingData
 	[Serializable]
 	public class OpSigner
 	{
+		public ZvitInterface.DocSignState SignState;
+		public ZvitInterface.UniCrypt.VerificationOfSignatures Verif;
+		public string DRFO;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class HBMatrixSum
 	{
+		public int MatrixCode;
+		public int Code;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class PrimaryDocInfoMin
 	{
+		public long FormCode;
+		public long CardCode;
 	}
 }

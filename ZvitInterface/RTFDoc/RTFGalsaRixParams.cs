@@ -5,5 +5,14 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class RTFGalsaRixParams
 	{
+		public System.DateTime DateBeg;
+		public System.DateTime DateEnd;
+		public ZvitInterface.RTFDoc.RTFDocPart PartCode;
+		public ZvitInterface.RTFDoc.RTFDocRoute Route;
+		public bool IsJournalAutoProc;
+		public bool IsFromFB;
+		public bool InTrash;
+		public bool ExcludeWaitNNDocStan;
+		public int DocTypeCode;
 	}
 }

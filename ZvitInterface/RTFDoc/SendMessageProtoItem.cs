@@ -5,5 +5,9 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class SendMessageProtoItem
 	{
+		public bool Failed;
+		public long CardCode;
+		public string Message;
+		public string Charcode;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class SendProto
 	{
+		public bool AtLeastOneSucc;
+		public int Count;
 	}
 }

@@ -5,5 +5,8 @@ namespace ZvitInterface.RstCommon
 	[Serializable]
 	public class FieldDescription
 	{
+		public bool Visual;
+		public bool OnlyInSummaries;
+		public bool Excluded;
 	}
 }

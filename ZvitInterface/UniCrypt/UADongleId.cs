@@ -5,5 +5,6 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UADongleId
 	{
+		public bool UseNamedKeys;
 	}
 }

@@ -5,5 +5,8 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UADonglesTokenInfo
 	{
+		public ZvitInterface.UniCrypt.UADonglesTokenInfo Value;
+		public bool HasValue;
+		public string TokenManufacturerID;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UAOCSPCertInfo
 	{
+		public System.DateTime GetRevocationDate;
+		public int certStatus;
 	}
 }

@@ -4,5 +4,12 @@ namespace ZvitInterface.planner
 {
 	public interface IPlanner
 	{
+		bool CheckPathAccess(string sPath);
+		bool CheckProxy(object userID);
+		bool CheckService();
+		void GetBackupSett(out string backupPath, out int backupCount);
+		void SaveConfigParam(string p1, string selectedPath);
+		void SetBackupCount(int p1, bool enabled);
+		void SetBackupPath(string backupPath);
 	}
 }
