@@ -4,8 +4,15 @@ namespace ZvitInterface
 {
 	public interface IBlockResource
 	{
+		bool CheckProxyConnection(int proxyVar, string url, string login, string pass, object text, object @checked, out string message);
+		void CreateResourcesForManyDocs(object resources, out object blockedResources, out System.Collections.Generic.List<System.Guid> createdIds);
+		bool DocResourceBlocked(long cardcode);
+		System.Guid GetBackupBlocking(object file);
+		System.Guid GetDocResourceID(long crdCode);
 		System.Guid GetRnnResourceID(long naklDbCode);
+		bool IsResourceBlocking(long cARDCODE);
 		void ReconfigureProxy(object userID);
 		void ReleaseResource(System.Guid docResourceID);
+		void SetTask(object blockUserID, object communications);
 	}
 }

@@ -10,6 +10,7 @@ namespace ZvitInterface
 		void DeleteTab1ByCardCode(long fCardCode, int formCode);
 		void FillNewBSVDoc(long activeCardCode, long currOrgCode, System.DateTime perDate, System.DateTime p4, bool p5);
 		System.Data.DataTable FormatingDocTreeNodes(long firm_code, int p2, System.DateTime perDate, long cardCode, bool flag, int formCode, long p7);
+		long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT);
 		System.Data.DataTable GetDocByFormCode(long firm_code, int p2, System.DateTime perDate, object isCurrFirmJur);
 		System.Data.DataTable GetKvtPersonification(long cardCode);
 		long GetLastE05Yrl(object currentFirm, int p2, System.DateTime perDate, int formcode, int fORMCODE, int p6, System.DateTime lastPerDate);

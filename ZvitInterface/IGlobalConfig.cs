@@ -4,16 +4,34 @@ namespace ZvitInterface
 {
 	public interface IGlobalConfig
 	{
+		bool ApStoreKeys { get; set; }
+		string BratavexUrl { get; set; }
+		bool CheckEDKDisabled();
+		bool CheckPartnerBeforeSendPrimaryDoc { get; set; }
 		bool GetConnectionSettings(byte[] data, out string dbms, out string connection_str);
 		int GetContragentRequestCount();
+		bool GetLim1CUsr();
 		byte[] GetOvlFile(string fileNameExt);
+		string GetValue(string p1);
 		bool GovIgnoreTspError(object idUser);
 		ZvitInterface.PrgInteropMode InteropMode { get; set; }
+		bool IsEmbeddedFB { get; set; }
+		bool IsFB { get; set; }
+		bool IsNetVersion { get; set; }
 		int MailLogLvl { get; set; }
 		bool MailTestMode { get; set; }
 		string MailTestRcvAddr { get; set; }
 		bool MergedDocumentsEditAllow { get; set; }
 		bool ModernView { get; set; }
+		bool NewDocExchangeRules { get; set; }
+		bool NewSignSetting { get; set; }
 		ZvitInterface.GlobalCfgPrgSubType PrgSubType { get; set; }
+		bool RetPrimaryDocToWideRoute { get; set; }
+		void SaveLim1CUsr(object @checked);
+		void SaveSdo2(object p1);
+		void SaveUseDirectConnection(object @checked, object p2, ZvitInterface.MailAddrType ma2);
+		string ServiceName { get; set; }
+		bool UseDirectConnection { get; set; }
+		bool UsePostConnection { get; set; }
 	}
 }

@@ -5,22 +5,34 @@ namespace ZvitInterface
 	public interface IGovQry
 	{
 		void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME);
+		bool CheckGovQryReadDoc(long fCardCode);
+		void ClearFJ1400101_REGByCardCode(long cardCode);
 		void DeleteQry(int code);
+		void DeleteQryByCardcode(long crdCode);
 		void FillFOR1CFJ1310101(object cARDCODE);
 		long GetCurrentFormCodeForType(int p1, object isCurrFirmJur);
 		System.Data.DataTable GetData(long code);
+		int GetFormAnswerCode(long formCode);
+		long GetFormCode(long cardCode);
 		System.Collections.Generic.List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref object error);
 		System.Data.DataSet GetQrysDS(ZvitInterface.GovQryRstParams filter);
 		System.Data.DataTable GetQrysKindCurrent(object isCurrFirmJur, object userID, object currentFirm, int reqType);
 		void InsertQry(int p1, object decSec1, System.DateTime now, System.DateTime p4, object p5, object p6, long fCardCode, object p8, long formCode);
+		System.Text.StringBuilder ReplaceRequestAnswerCharcode(System.Text.StringBuilder session, long p2, int p3);
+		void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3);
 		void SaveGovQryEmptyReadDoc(long cardCode);
+		void SaveGovQryReadDoc(long fCardCode);
+		void SetQryInTrash(int code, bool p2, object userID);
 		void UpdateExciseAccDateReqInGovQry(long documNumber);
 		void UpdateFileNameByCardCode(long key, string fFile);
+		void UpdateFormTypeReqInGovQry(long documNumber, int formType);
 		void UpdateNaklAccDateInGovQryByCardCode(long documNumber, System.DateTime parsed);
 		void UpdateNaklAccDateReqInGovQry(long cCode);
 		void UpdateNaklAccDateReqInGovQryFOP(long documNumber);
 		void UpdateNaklAccDateReqInGovQrySMKOR(long documNumber);
 		void UpdateNewExciseAccDateReqInGovQry(long documNumber);
+		void UpdateParnerRst(object ps, object currentFirm);
+		void UpdateRcvDateByCardCode(long cardCode, System.DateTime now);
 		void UpdatecardcodeInGovQry(long code, long cardCode);
 	}
 }

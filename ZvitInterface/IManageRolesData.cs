@@ -5,9 +5,52 @@ namespace ZvitInterface
 	public interface IManageRolesData
 	{
 		void AddOrgInRoleInUser(long userCode, object idrole, long code);
+		long AddRole(string roleName);
+		void CacheViableCharcods(long rcd, long code, bool p3);
+		bool CheckIfUserIsInRole(long roleId, long userId);
+		bool CheckRoleIsExist(string roleName);
+		bool CopyFromRoleAccessToRros();
+		bool CopyFromRoleAccessToRros(out string script, bool p2);
+		bool CopyFromRrosToRoleAccess(out string script, bool p2);
+		void DeleteAllRolesForUser(long rcd);
+		int DeleteGroupFromRole(long code, long roleId);
+		void DeleteNonActualFormsForNewUser();
+		int DeleteOrgInRoleInUser(object userId, long roleId, object orgId);
+		void DeleteOrgTreeNode(string p1, object key);
+		int DeleteRole(long p1);
+		int DeleteRoleInUser(long userId, long roleId);
+		bool DeleteSubSystemSettingsRow(long roleId, long p2);
+		void DeleteUnusedOrgTreeNode(string p1, object key);
+		int DeleteUserFromRole(long userId, long roleId);
+		System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<long>> GetBannedSubSystems(object userID, object currentFirm);
+		int GetCntRolesCopy(string p1, bool p2);
+		long GetMaxUserCode();
+		object GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg);
+		object GetOrgByUserIdRoleId(long userId, long roleId);
+		System.Data.DataTable GetOrgs();
 		System.Data.DataTable GetRDGroups(object currentFirm);
+		long GetRoleCode(string roleName);
+		object GetRoleCust();
+		object GetRoles();
+		string GetSqlCodeForCopyFromRoleAccessToRros();
+		string GetSqlCodeForCopyFromRrosToRoleAccess();
 		ZvitInterface.Adm.SubSystemSettingsCollection GetSubSystemSettings(System.Collections.Generic.Dictionary<ZvitInterface.Adm.SubSystemSettingsProperty, object> p1);
+		ZvitInterface.Adm.SubSystemSettingsCollection GetSubSystemSettingsByUserId(object userID, object currentFirm, object module);
 		int GetTmplCntForGrpCode(string charCode);
+		object GetUsersByRoleId(long roleIdInRole);
+		object GetUsersByRoleIdInRel(long roleId);
+		object GetUsersPsevdoAdmin();
+		bool IsOldUsers();
+		int MoveGroupToRole(long code, long roleId);
+		int MoveUserToRole(long userId, long roleId);
 		void SaveBannedTemplates(object data, long roleId);
+		void SaveBlankAccessNode(object formAccess);
+		void SaveEmulatedViews(long role);
+		void SaveOrgTreeNode(string p1, object key, object p3);
+		void SaveRDPartnerAccessSettings(object partnAccChanges);
+		void SaveRole(string roleName);
+		void SaveStorageRoleSettings(object storageChanges);
+		void SaveUnusedOrgsNode(string p1, object key, object p3);
+		void SetRel_user_role_org(object relUserRoleOrg);
 	}
 }

@@ -6,8 +6,13 @@ namespace ZvitInterface
 	{
 		bool CheckExistORG(string p1, object text);
 		bool CheckExistORGParams(string[] keys, string[] values, out long id);
+		int CheckNeedSEND_EDC_INFO(long currOrg);
+		bool CheckNewSentOrgHistory(object currentFirm);
+		System.Guid CreateOrgResource(string eDRPOU, string dept, object edit);
+		System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm);
 		object GetColValueByOrgID(string p1, long currentFirm);
 		void GetFirmData(long currentFirm, out string edrpou, out string dept, out byte[] logo, out string key);
+		void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk);
 		object GetOrgByCode(long currentFirm);
 		long GetOrgCode(string edrpou, string dept);
 		System.DateTime GetOrgDateBeg(object currentFirm);
@@ -21,6 +26,9 @@ namespace ZvitInterface
 		void SetColValueByOrgID(string p1, long currentFirm, object text);
 		void SetOrgSEVOVVPrm(object sEVOVVPrm);
 		void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value);
+		void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd);
+		void SetShowChildInPacks(object currentFirm, object userID, object showChildInPacks);
+		bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter);
 		void UpdateFDMU(object fdmuOneDS);
 		long UpdateOrg(object ds);
 		void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm);

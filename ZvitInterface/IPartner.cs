@@ -5,16 +5,36 @@ namespace ZvitInterface
 	public interface IPartner
 	{
 		long CheckExistsPartnerGrp(long idOrg);
+		bool CheckIfGlobalGroupsExists();
 		void CheckPartner(string edrpou, string partnDept, string partnName, object currentFirm, object p5, object p6);
 		bool CheckPartnerDSByEDRPOU(string edrpou, string empty, long firm);
+		bool CheckPartnerDSByIPN(string p1, object currentFirm, string dept);
+		void ClearPartnerGroup(int currentGrpCode);
 		void CreateNewOrganizationPartnerGrp(long code);
+		void GetDFStatuses(object dic, object currentFirm);
 		string GetEdrpouByIPN(string strNum, object currentFirm, out string ipnReg);
+		long GetPartnerCodeByEDRPOU(string eDRPOU, string dept, object currentFirm);
 		System.Collections.Generic.List<long> GetPartnerCodesRgn(int length);
+		System.Collections.Generic.List<ZvitInterface.SpecOpWebDocContact> GetPartnerContacts(object currentFirm, object eDRPOU, object dept, bool p4);
+		ZvitInterface.PartnerIfrsInfo GetPartnerIfrsInfo(object ptnCode);
 		ZvitInterface.PartnerInfo[] GetPartnerInfo(object firmCode, object eDRPOU, string dept, object iPN);
+		System.Collections.Generic.Dictionary<string, System.DateTime> GetPartnerLicStates(long firmCode);
+		object GetPartnerNameByIPN(object currentFirm, string ipn);
+		System.Collections.Generic.List<ZvitInterface.PartnerInfo> GetPartnersInfoByCode(System.Collections.Generic.List<long> sprCodes);
+		ZvitInterface.PartnerInfo GetRecordForHistory(long partnerCode);
+		object GetShortNameFromHBPartnerByEDRPOU(string edrpou);
 		ZvitInterface.ZSprImpResult ImportSpr(object currentFirm, int currentGrpCode, byte[] fileBody, object userID, object canUseBankStatementsFeatures, object id);
 		void SavePartnerHistoryEvent(long cODE, object eventKind);
 		void SavePartnerIfrsKey(object ptnCode, object downlLicKey);
+		void SetPartnerCertActual(object currentFirm, string edrpou);
+		void SetPartnerCertNull(object currentFirm, string eDRPOU);
 		(ZvitInterface.RTFDoc.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr);
+		void UpdateAddressAndCertificate(string currentEdrpou, string adres, string certificate);
+		void UpdateAddressByIPN(string p1, string p2);
+		void UpdateCertificateByEdrpou(string p1, string p2);
+		void UpdateCertificateByIPN(string p1, string p2);
+		void UpdateParnerAdrInfo(System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>> resultData, object currentFirm);
 		void UpdatePartnerColumn(System.Collections.Generic.Dictionary<long, object> p1, string p2, System.Type p3);
+		System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatePartnerLicStatuses(System.Collections.Generic.List<ZvitInterface.PartnerInfo> lPtn, object userID, bool p3);
 	}
 }

@@ -4,6 +4,7 @@ namespace ZvitInterface
 {
 	public interface IPersonSpr
 	{
+		bool CheckExistsShareHolder(object currentFirm);
 		void CheckPersonByOrgCertif(object currentFirm);
 		void DeleteOtherPersonsByIdOrg(object currentFirm);
 		void DeleteShareholdersByIdOrg(object currentFirm);

@@ -4,6 +4,7 @@ namespace ZvitInterface
 {
 	public interface IProgress
 	{
+		System.Guid CreateEmptyServerFileStream();
 		void CreateTempFile(System.Guid fileStreamID);
 		void DelProgressParam(System.Guid id);
 		void DelTmpFileStream(System.IO.FileStream p1);

@@ -6,5 +6,6 @@ namespace ZvitInterface
 	{
 		void CheckDbId(object userID, object sDOAddr);
 		void ResetDbId();
+		void SetSdoUseSync(object currentFirm, object @checked);
 	}
 }

@@ -4,17 +4,36 @@ namespace ZvitInterface
 {
 	public interface IUser
 	{
+		void ChangeProxyForAllUsers(object @checked);
 		bool CheckLogin(string user, object text, out long userID);
 		bool CheckUserAdministrator(long userID);
 		bool CheckUserCanCreateBackupOrg(object userID, ZvitInterface.SubSystems p2);
+		bool DeleteWorkgroup(long idUser);
+		bool ExistAccessToModuleForRole(int codeRole);
+		ZvitInterface.DogAccessToTmpl GetAccessToTmplDogForRole(int value);
+		ZvitInterface.DogAccessToTmpl GetAccessToTmplDogForUser(object userID);
+		void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber);
+		object GetRoleInfo(int? user, bool invers);
 		ZvitInterface.Adm.SecureParams GetSecureParams();
+		object GetUserInfo(int? role, bool invers);
+		bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name);
 		ZvitInterface.UserProxyDesc GetUserProxy(object userID);
+		object GetWorkgroupInfo();
+		bool IsProxyForAllUsers();
+		void SetAccessToTmplDog(string codeRole, ZvitInterface.DogAccessToTmpl dogAccessToTmplCurrent);
 		void SetAskPwdOpt(int p1);
 		void SetPassDateChange(long userID, System.DateTime now);
 		void SetPassDateExpireToAll();
+		void SetRoleAccess(string codeRole, object getAccess);
+		void SetRoleOfTheUser(string p1, object codes);
 		void SetSecureParams(ZvitInterface.Adm.SecureParams param);
 		void SetSystemLogLevel(object lev);
 		void SetUserIDAsAdm(long p1);
+		void SetUserProxy(object userID, ZvitInterface.UserProxyDesc proxyDescr);
+		void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default);
 		void UpdateUser(object users);
+		void UpdateUserPhysPerson(long iDuser, object currentFirm, string p3);
+		string UpdateUserRole(System.Data.DataTable tmpl, System.Collections.Generic.List<int> codeUsers, bool modifyRoleUser);
+		object UpdateWorkgroup(System.Data.DataTable table);
 	}
 }

@@ -6,13 +6,20 @@ namespace ZvitInterface
 	{
 		bool CheckDomainMailAddress(string mail, ref string comment);
 		bool CheckExistsEdrpouInAddrBook(string edrpou, long currentFirm, ZvitInterface.MailAddrType fNS);
+		bool CheckIsGovEmail(object text);
 		bool CheckMailLocks(object currentFirm, object blockUserID);
 		void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID);
+		void ClearAddrbspecOpForOrg(object currentFirm, long[] p2);
+		void DeleteMailLog();
+		System.Collections.Generic.List<ZvitInterface.OrgMailbox> GetAllMailboxes();
 		byte[] GetGateCertByGovType(int iTempVal, string gateSender);
 		byte[] GetMailLog();
 		long GetPartnerRecCode(object firmCode, object eDRPOU, bool p3, object dept, bool p5);
 		bool LockRcvThreads(object c12, object currentFirm, object userID, object blockUserID);
+		ZvitInterface.Mail.MailHeader ParseDocOperHdr(long docCode, ZvitInterface.DocSendStt tmnSnd);
 		void ParseOpBlock(object cODE, bool p2, ZvitInterface.SignCheckParams checkparams, object userID, ref ZvitInterface.MessageParsingData.OpInfo opInfo, bool p6);
+		void SaveCacheToken(object gooole, string storeKey, object content, string appId, string tenantId);
+		void SaveCecheToken(object gmail, object key, object p3, object p4, object p5);
 		void SaveMailSettings(object dtbl);
 		void SaveNotDecrypted(object mf, object firmEDRPOU, object firmDept);
 		void SendEmail(object p1);

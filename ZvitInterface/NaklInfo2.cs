@@ -6,6 +6,8 @@ namespace ZvitInterface
 	public class NaklInfo2
 	{
 		public ZvitInterface.IgnoreRouteType IgnoreRoute;
+		public bool MinusDod2;
+		public bool RegisteringByBuyer;
 		public int SendDPA;
 	}
 }

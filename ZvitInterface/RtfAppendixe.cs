@@ -5,12 +5,13 @@ namespace ZvitInterface
 	[Serializable]
 	public class RtfAppendixe
 	{
-		public byte[] Data;
-		public System.DateTime ImpDate;
-		public bool CadesUsed;
-		public bool IsPDF;
+		public int AppendixType;
 		public long Batch;
+		public bool CadesUsed;
 		public long CardCode;
+		public byte[] Data;
 		public string FileName;
+		public System.DateTime ImpDate;
+		public bool IsPDF;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class SortableBindingList
 	{
+		public int Count;
 	}
 }

@@ -5,27 +5,29 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZDocImpItem
 	{
+		public string DocId;
+		public bool HasError;
 		public bool PacketSaved;
 		public bool WithKvt;
-		public bool pImpFilesIsErrorAccessDenied;
-		public bool pImpFileArchivedDuplicate;
-		public bool HasError;
-		public decimal pImpFilesCardCode;
-		public decimal pImpFilesIdForm;
-		public int pExistingCardCode;
-		public int pImpFlags;
-		public int pImpFilesIsError;
-		public int pImpFormType;
-		public int pImpFilesPerType;
-		public long pImpRepOrigDpaCD;
-		public long pImpFilesOrgCode;
-		public long pImpHNY;
 		public ZvitInterface.DocMoveType pDocMoveType;
+		public int pExistingCardCode;
+		public bool pImpFileArchivedDuplicate;
 		public ZvitInterface.DocImpCancelled pImpFilesCancelled;
-		public System.DateTime pImpFilesPerDate;
-		public string DocId;
-		public string pImpProtocol;
+		public decimal pImpFilesCardCode;
+		public System.DateTime pImpFilesCreateDate;
 		public string pImpFilesDocName;
 		public string pImpFilesFormCharCode;
+		public decimal pImpFilesIdForm;
+		public int pImpFilesIsError;
+		public bool pImpFilesIsErrorAccessDenied;
+		public long pImpFilesOrgCode;
+		public string pImpFilesOrgEDRPOU;
+		public System.DateTime pImpFilesPerDate;
+		public int pImpFilesPerType;
+		public int pImpFlags;
+		public int pImpFormType;
+		public long pImpHNY;
+		public string pImpProtocol;
+		public long pImpRepOrigDpaCD;
 	}
 }

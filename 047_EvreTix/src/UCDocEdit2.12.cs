@@ -25,7 +25,7 @@ using ZvitData.RepDS;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.SDS;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.Ws;
 using ZvitInterface.Adm;
 using ZvitInterface.RTFDoc;

@@ -21,7 +21,7 @@ using ZvitShared.Client;
 using EvreTix.Doc.DocProps;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using Infragistics.Win.UltraWinTabControl;
 using Utils = ZvitClientInterface.Utils;
 using RTFDocRoute = ZvitInterface.RTFDoc.RTFDocRoute;

@@ -19,7 +19,7 @@ using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using EvreTix.Doc;
 using ZvitInterface;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.Adm;
 using ZvitClientInterface;
 using ZvitShared.Resource;

@@ -3,7 +3,7 @@ using Npgsql;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using System.Data.Common;
 using ZvitData;
 

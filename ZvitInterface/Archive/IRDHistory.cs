@@ -7,8 +7,12 @@ namespace ZvitInterface.Archive
 		void CheckArchivesAndChangeStatuses(object currentFirm);
 		bool CheckAutoArchiveIsOn(object currentFirm);
 		void DelArchive(long p1);
+		void GetArchiveStatusAndPathByCode(long cardCode, ref string archivePath, ref int status);
 		string GetDOCIDFromCode(long cardCode);
+		string GetDocName(long p1);
 		System.Data.DataTable GetListArchives(object currentFirm);
+		void GetNaklSendStatuses(long fCardCode, long? formCode, ref int nStatusStampNakl, ref int nStatusStampPerson);
+		bool IsCardHistory(long curCardCode, out bool p2);
 		void SaveAutoArchiveParams(object currentFirm, object @checked, object p3, int period);
 		void SetArch_Status(string arch_IDENT, object con);
 		void SetNotation(System.Collections.Generic.List<long> archCardCodesList, string notation, object userLogin);

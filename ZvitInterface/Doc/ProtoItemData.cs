@@ -5,9 +5,14 @@ namespace ZvitInterface.Doc
 	[Serializable]
 	public class ProtoItemData
 	{
-		public ZvitInterface.DocSendStt Status;
+		public ZvitInterface.ExchangeMsgWay ExchangeWay;
+		public string FileName;
+		public long IdForm;
 		public bool IsUReaded;
 		public int OutdatedOperation;
-		public string FileName;
+		public int OutdatedOperationKind;
+		public ZvitInterface.MailAddrType RcvType;
+		public long RowCode;
+		public ZvitInterface.DocSendStt Status;
 	}
 }

@@ -7,5 +7,6 @@ namespace ZvitInterface.MessageParsingData
 	{
 		public byte[] SignedBlock;
 		public string Text;
+		public ZvitInterface.Mail.MailHeader TransHeader;
 	}
 }

@@ -5,21 +5,75 @@ namespace ZvitInterface.RTFDoc
 	public interface IRTFs
 	{
 		void AddRdcardLink(object cardCode, object fCardCode);
+		void BreakRdcardLink(object cardCode);
+		bool CheckCanArchiveDoc(long fCardCode);
+		void CheckDocForExistingLinks(long code, ref bool isCreateOk, ref bool isAccessed);
+		bool CheckDocHasNewRcvKvt(long fCardCode);
+		bool CheckDocumentApproved(long fCardCode);
 		bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode);
 		bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs);
 		bool CheckIsTemplateReadOnly(long initUser, string p2, object acts);
+		bool CheckLastVer(long cardCode);
+		void ClearImages(long cardCode);
 		void ClearSendStatuses(object fCardCode);
 		void ClearUncompletedReplies(long cardCode);
+		long CreateCancelationForDocument(long cardCode, string charCode, string guid, object currentFirm, object userID, object currentFirmEDRPOU, out string error, string reason = default);
+		long CreateDocProtocol(ZvitInterface.RTFDoc.RTFDocCrtParam param, long cODE, string cHARCODE, string docName, out string outFileName);
+		long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, ZvitInterface.RTFDoc.RTFDocLinks linkManager, object userLogin, object currentFirmResolved, object actualFormInfo, object isCurrFirmJur, object currentFirmEDRPOU, out System.Collections.Generic.List<string> blockedDocs);
+		void CreateOpEvents(int p1, string sEvent, long fCardCode);
+		long CreateProcuratory(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, object userLogin, object currentFirmResolved, out System.Collections.Generic.List<string> blockedDocs);
 		long CreateRTFDocument(ZvitInterface.RTFDoc.RTFDocCrtParam p, bool p2);
+		string DCardCodeForChapters { get; set; }
+		void DeleteFromTMPLSIGNMPL(object gUID);
+		long GeCardcodeByFilename(object p1, object firmCode);
+		System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode);
+		System.Data.DataTable GetBankAccounts(object currentFirm);
+		long GetCardCodeByOUTID(string docId, object firmCode);
+		ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode);
+		string GetCharcodeByCardcode(long newCardCode);
 		int GetCurrentPosition(long cardCode);
+		string GetDocName(decimal pImpFilesCardCode);
+		System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRoute(long cARDCODE);
+		ZvitInterface.RTFDoc.RTFDocRoute GetDocRouteByCardCode(long fCardCode);
+		long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default);
+		string GetNextDocNum(long fCardCode, object currentFirm);
+		string GetOrigFilenamePartner(long cARDCODE);
+		System.DateTime? GetPQStatusChangeTime(long fCardCode);
 		long GetPrimaryDocCardCodeFromJrnByFileName(object fileName, object p2);
 		ZvitInterface.RDRestrictionKind GetRTFDocumentStatus(long initUser, string p2, object currentFirm);
+		byte[] GetRTFPDFByGuid(object gUID);
+		ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID);
+		byte[] GetRTFXSDByGuid(object gUID);
+		System.Data.DataTable GetRegLimForms(object isCurrFirmJur);
+		(ZvitInterface.DocSendStt _NewPositionDocSendStt, long cachedNewPositionCardCode) GetRtfDocSendStt(long value, ref long cachedNewPositionCardCode);
 		void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType);
 		ZvitInterface.SDoc GetSDocType(long item);
 		void GetShortPartnerInfo(long cardCode, out string edrpou, out string email);
+		ZvitInterface.SignInfo[] GetSignQueueList(long fCardCode, object initIdOrg, ZvitInterface.RTFDocumentSignersSide side, out bool signQueueFlag);
+		object GetWaitOpRst(ZvitInterface.RTFDoc.RTFGalsaRixParams prms);
+		void ImportRtfDocument(ZvitInterface.RTFDoc.RTFDocCrtParam rtfParam, string fName, byte[] unpackedFileBuff, ref string firmEdrpou, ref ZvitInterface.ZDocImpItem impDocItem, bool add2R, bool msgReplaceNom);
+		ZvitInterface.UniversalImportDocPrms Import_ELSATEC(ZvitInterface.UniversalImportDocPrms impUnitPrm);
+		ZvitInterface.RTFDoc.SendMessageProtoItem Import_Norneno(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
+		string Import_Seltaro(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
+		bool IsCoveringForm(long formCode);
+		bool IsLastVersionDoc(long fCardCode);
+		bool IsRTFDoc(long fCardCode);
+		void LinkDocsTogether(object lDocLI, object currentFirm);
+		System.Collections.Generic.IEnumerable<ZvitInterface.RTFDoc.PrimaryDocInfo> ReadRTFDocData(System.Collections.Generic.List<long> cardCodeList, int idUser);
+		void ReturnRTFDocsToInProc(object currentFirm);
+		void RollbackDocNum(string docnum, long iDORG, ZvitInterface.SDoc docType);
+		void SaveAutoNumParams(object rDAUTONUM);
+		bool SaveMultisidedImagaes(object firmCode, long cardCode, object signs, System.Collections.Generic.List<ZvitInterface.UniCrypt.UAExtCertInfo> docCertInfo, int routePosition, ZvitInterface.RTFDoc.RTFDocRoute p6, bool isKvt);
+		void SaveNextSendStt(long cARDCODE, ZvitInterface.DocSendStt? docSendStt);
 		void SaveRDImages(object firmCode, object p2);
+		void SaveSysVals(object rtfSysVal);
+		void SetAutoprocThrdCnt(int curThrdCnt);
+		void SetDocRoute(long cODE);
 		void SetInitialDocStatusFromCancelationDoc(object navDocData, ZvitInterface.DocSendStt docSendStt, object currentFirm, object userLogin, object p5 = default, object p6 = default);
 		System.Collections.Generic.Dictionary<int, ZvitInterface.RTFDoc.RDStatusDescr> StatusNames { get; set; }
+		void UpdateCentralRefBookCheckFlag(long fCardCode, long formCode, ZvitInterface.PartnerCheckDocResult noConnection);
+		void UpdateRDCARDField(long cardCode, string sIDESIGN, object tipDoc);
+		void UpdateRTFRDCard(object cardTable);
 	}
 }

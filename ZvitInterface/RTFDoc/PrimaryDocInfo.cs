@@ -5,25 +5,26 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class PrimaryDocInfo
 	{
+		public string CharCode;
+		public int CheckPartnerResult;
+		public long Code;
+		public string ContactEmail;
+		public string Dept;
 		public System.DateTime? DocDate;
-		public ZvitInterface.RTFDoc.RTFDocRoute RtfRoute;
+		public string DocId;
+		public string DocName;
+		public string DocNum;
+		public string DocPtnName;
+		public string Edrpou;
 		public bool ExpressNotif;
+		public int FormCode;
+		public string GUID;
 		public bool HasInternalData;
 		public bool OnlyHref;
-		public int FormCode;
-		public int CheckPartnerResult;
-		public int SideSign;
-		public int SendStt;
-		public long Code;
-		public string DocPtnName;
-		public string ContactEmail;
-		public string DocId;
-		public string Edrpou;
-		public string Dept;
 		public string OutId;
-		public string GUID;
-		public string DocNum;
-		public string CharCode;
-		public string DocName;
+		public string PortalCode;
+		public ZvitInterface.RTFDoc.RTFDocRoute RtfRoute;
+		public int SendStt;
+		public int SideSign;
 	}
 }

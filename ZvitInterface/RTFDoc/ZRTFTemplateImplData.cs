@@ -5,27 +5,39 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class ZRTFTemplateImplData
 	{
+		public string AllNullFormatedValue;
+		public bool AllowSendWithError;
+		public string Caption;
+		public string CharCode;
+		public string Comment;
+		public object CrtDate;
+		public int CrtUser;
+		public bool DisableNegativeValues;
+		public string DocName;
+		public bool ExistsFileExt;
+		public bool ExistsHelpFields;
+		public System.Data.DataRow FTmplData;
+		public int FormPart;
+		public int FormPrtGrp;
+		public string GUID;
+		public bool HasImages;
+		public int IdGrp;
+		public bool Import;
 		public System.DateTime ModDate;
+		public int ModUser;
+		public string NullFormatedValue;
+		public string OwnerEDRPOU;
+		public object PartName;
+		public int PctOpType;
+		public int PctType;
+		public string PrevCharCode;
 		public ZvitInterface.RTFDoc.RTFDocPart RTFPart;
+		public ZvitInterface.RTFDoc.RTFDocRoute Route;
 		public int? RoutePosition;
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.ZRTFTemplateImplData> RtfDodTmplList;
-		public bool isCopied;
-		public bool Import;
-		public int PctType;
-		public int ModUser;
 		public int SDocType;
-		public int IdGrp;
-		public int CrtUser;
-		public int PctOpType;
-		public int FormPart;
-		public object PartName;
-		public object CrtDate;
+		public ZvitInterface.ZFormPartSubSys SubSystemType;
 		public object TmplDS;
-		public string PrevCharCode;
-		public string Comment;
-		public string Caption;
-		public string GUID;
-		public string CharCode;
-		public string DocName;
+		public bool isCopied;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface.RegisterContragentInDPA
 	[Serializable]
 	public class RegVATReqRow
 	{
+		public string EDRPOU;
+		public string INN;
 	}
 }

@@ -5,9 +5,10 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UACertInfo
 	{
-		public System.DateTime GetDateEnd;
-		public int Type;
-		public string SerialVALREREL;
 		public string DRFO;
+		public string EDRPOU;
+		public System.DateTime GetDateEnd;
+		public string SerialVALREREL;
+		public int Type;
 	}
 }

@@ -5,8 +5,11 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UADonglesTokenInfo
 	{
-		public ZvitInterface.UniCrypt.UADonglesTokenInfo Value;
 		public bool HasValue;
+		public int MaxPinLen;
+		public int MinPinLen;
+		public int TokenFlags;
 		public string TokenManufacturerID;
+		public ZvitInterface.UniCrypt.UADonglesTokenInfo Value;
 	}
 }

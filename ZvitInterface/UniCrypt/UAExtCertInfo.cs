@@ -5,21 +5,22 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UAExtCertInfo
 	{
+		public string DRFO;
+		public string EDDRU;
+		public string EDRPOU;
+		public int ExtKeyUsage;
+		public object GivenName;
 		public bool HasValue;
 		public bool IsKeyOnSmartId;
-		public int isQualified;
 		public int KeyUsage;
-		public int Type;
-		public int ExtKeyUsage;
-		public int isKeyInDevice;
-		public int hasLimitValue;
 		public object Name;
-		public object Surname;
-		public object GivenName;
-		public object Title;
-		public string subjectKeyIdentifier;
 		public string Rayon;
-		public string EDDRU;
-		public string DRFO;
+		public object Surname;
+		public object Title;
+		public int Type;
+		public int hasLimitValue;
+		public int isKeyInDevice;
+		public int isQualified;
+		public string subjectKeyIdentifier;
 	}
 }

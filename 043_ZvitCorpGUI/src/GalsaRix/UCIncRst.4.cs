@@ -18,7 +18,7 @@ using EvreTix.Mail;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.Mail.MailHeader;
+using static ZvitInterface.Mail.MailHeader;
 using ZvitShared.Client;
 using ZvitShared.Helpers;
 

@@ -21,7 +21,7 @@ using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.ExtObjects.LogEvents;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Reporting;
 using ZvitShared.RTF;

@@ -15,7 +15,7 @@ using EvreTix.Doc;
 using EvreTix.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using MELVILIA.Config;
 using Infragistics.Win;
 using EvreTix.Properties;

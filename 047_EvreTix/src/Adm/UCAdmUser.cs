@@ -9,7 +9,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 
 namespace EvreTix.Adm
 {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Backup;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using MELVILIA.Config;
 
 using ZvitClientInterface;

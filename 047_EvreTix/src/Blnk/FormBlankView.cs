@@ -13,7 +13,7 @@ using ZvitClientInterface.Client;
 using EvreTix.Doc;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitShared.Client;
 
 namespace EvreTix.Blnk

@@ -8,7 +8,7 @@ using ZvitInterface;
 
 using Common.Interfaces;
 using ZvitClientInterface.Client;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using Common.UI;
 
 namespace EvreTix.Blnk

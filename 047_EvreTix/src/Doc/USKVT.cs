@@ -12,7 +12,7 @@ using EvreTix.Doc.DocProps;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.MessageParsingData;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Helpers;
 using ZvitShared.MessageParsing;

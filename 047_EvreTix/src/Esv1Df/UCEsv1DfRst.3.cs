@@ -20,7 +20,7 @@ using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Forms;
 using ZvitInterface.FormsDtls;
-using ZvitInterface.Mail.MailHeader;
+using static ZvitInterface.Mail.MailHeader;
 using ZvitShared.Client;
 using ZvitClientInterface.Client;
 using EvreTix.Doc.Forms;

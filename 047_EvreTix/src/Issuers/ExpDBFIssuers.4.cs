@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using ZvitData;
 using ZvitInterface;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 
 namespace EvreTix.Issuers
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 
 namespace EvreTix.Issuers
 {

@@ -43,7 +43,7 @@ using ExportToExcelResult = ZvitInterface.ExportToExcelResult;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Commands;
 using GmailAPI;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using GmailApiResult = ZvitInterface.GmailApiResult;
 using MELVILIA.Common;
 

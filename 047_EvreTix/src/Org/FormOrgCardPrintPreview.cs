@@ -14,7 +14,7 @@ using ZvitInterface.Client.FunctionalSettings;
 using ZvitInterface.Client.Navigation;
 using ZvitInterface.Client.Observer;
 using ZvitInterface.DataStructs;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitShared;
 
 using FZ = ZvitData.FirmZDS;

@@ -18,7 +18,7 @@ namespace EvreTix.Org
     using ZvitInterface;
     using ZvitInterface.Adm;
     using ZvitInterface.bLic;
-    using ZvitInterface.ObjHelper;
+    using static ZvitInterface.ObjHelper;
     using ZvitShared.Client.src.App;
 
     public partial class UCOrg : UserControl, ITabUserControl2, ITabUserControl6

@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using MELVILIA.Config;
 using ZvitInterface.Extension;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
 using System.Threading;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;
 using System.Threading;

@@ -10,7 +10,7 @@ using static ZvitData.DocJournalDS;
 using ZvitInterface;
 using ZvitInterface.Mail;
 using ZvitInterface.MessageParsingData;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
 using ZvitShared;
 using ZvitShared.Helpers;

@@ -9,7 +9,7 @@ using static ZvitData.RTFDocDS;
 using ZvitInterface;
 using ZvitInterface.Mail;
 using ZvitInterface.MessageParsingData;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 using ZvitShared;

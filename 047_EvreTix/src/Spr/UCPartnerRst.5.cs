@@ -13,7 +13,7 @@ using MELVILIA.Config;
 
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 
 using ZvitClientInterface;
 

@@ -22,7 +22,7 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

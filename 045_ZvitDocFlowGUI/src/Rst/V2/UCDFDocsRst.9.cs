@@ -26,7 +26,7 @@ using EvreTix.RTFDoc.RTFView;
 using EvreTix.VALRERELDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -26,7 +26,7 @@ using EvreTix.Windows;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.ObjHelper.Deps.Torg12;
 using ZvitInterface.ObjHelper.TradeNet;
 using ZvitInterface.Period;

@@ -43,7 +43,7 @@ using ZvitInterface.DataAccess.Rev2.Invoke;
 using ZvitInterface.DataInterchange;
 using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.ObjHelper.V2;
 using ZvitInterface.ObjHelper.V2.DocRevExtStatus;
 using ZvitInterface.RstCommon;

@@ -10,7 +10,7 @@ using System.Data;
 using ZvitDocFlowInterface.UI;
 using ZvitShared.Resource;
 using ZvitInterface.RstCommon;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using MELVILIA.Config;
 using ZvitDocFlowInterface;
 

@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitDocFlowGUI;
 using ZvitInterface;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using EvreTix;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;

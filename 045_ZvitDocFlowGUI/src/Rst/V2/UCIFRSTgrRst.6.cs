@@ -17,7 +17,7 @@ using EvreTix.Doc.DocProps;
 using EvreTix.Ifrs;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Resource;
 

@@ -34,7 +34,7 @@ using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.ExeCryptor.LicInfo;
 using ZvitInterface.ExeCryptor.Protect;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitShared.Helpers;
 using SR = ZvitInterface.ObjHelper.GetCachedRolesManager;
 

@@ -26,7 +26,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.GridColumnFilters;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.ObjHelper.LastReceipt;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;

@@ -25,7 +25,7 @@ using ZvitInterface;
 using ZvitInterface.Cert;
 using ZvitInterface.Mail;
 using ZvitInterface.Mech;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Consts;
 using ZvitShared.Helpers;

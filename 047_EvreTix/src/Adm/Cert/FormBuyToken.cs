@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitInterface.Model;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitClientInterface;
 using EvreTix.Properties;
 

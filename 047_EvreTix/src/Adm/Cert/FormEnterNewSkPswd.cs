@@ -7,7 +7,7 @@ using ZvitClientInterface;
 using ZvitInterface;
 using Common.UI;
 using Infragistics.Win;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinEditors;
 

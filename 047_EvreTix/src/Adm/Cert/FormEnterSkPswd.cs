@@ -11,7 +11,7 @@ using ZvitInterface.UniCrypt;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using DevExpress.XtraEditors;
 using Common.UI;
 

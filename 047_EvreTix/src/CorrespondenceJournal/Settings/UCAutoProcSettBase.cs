@@ -2,7 +2,7 @@ using System;
 using ZvitData.AppData.AbstractDataObject;
 using ZvitData.Documents;
 using ZvitInterface;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;

@@ -19,7 +19,7 @@ using EvreTix.RTFDoc;
 using ZvitOleDbCaller;
 using EvreTix.Properties;
 using ZvitShared;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 
 using LinkClickedEventArgs = Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs;
 using LinkClickedEventHandler = Infragistics.Win.FormattedLinkLabel.LinkClickedEventHandler;

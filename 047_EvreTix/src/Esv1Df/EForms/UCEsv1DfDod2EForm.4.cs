@@ -34,7 +34,7 @@ using Globals = ZvitClientInterface.Client.Globals;
 using Infragistics.Win.UltraWinTree;
 using EvreTix.TELDANEX;
 using EvreTix.TELDANEX.MothlyPersonification;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 
 namespace EvreTix.Esv1Df.EForms {
     public partial class UCEsv1DfDod2EForm : DocEFormOperationEx {

@@ -19,7 +19,7 @@ namespace EvreTix.Esv1Df.EForms
     using ZvitClientInterface.Client;
     using EvreTix.TELDANEX;
     using ZvitInterface;
-    using ZvitInterface.ObjHelper;
+    using static ZvitInterface.ObjHelper;
     using ZvitShared.Classes;
     using ZvitShared.Events;
 

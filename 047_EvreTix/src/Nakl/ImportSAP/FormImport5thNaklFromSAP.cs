@@ -12,7 +12,7 @@ using DevExpress.XtraEditors;
 using ZvitClientInterface;
 using ZvitInterface.Doc;
 using Infragistics.Win.UltraWinEditors;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using System.Threading;
 using Infragistics.Win.Misc;
 using System.IO;

@@ -18,7 +18,7 @@ using MELVILIA.Config;
 using TXTextControl;
 using System.IO.Compression;
 using ZvitInterface.Utl.Msg;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.Utl.Exceptions;
 using ZvitData.DocRepsDS;
 using ZvitData.Utl;

@@ -24,7 +24,7 @@ using ZvitShared.TextControl;
 using del = ZvitInterface.WssDoc.WssDocErrDispFunc;
 using Document = MELVILIA.Document.Document;
 using SelectType = Infragistics.Win.UltraWinTree.SelectType;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 
 namespace EvreTix.RTFDoc.RTFView {

@@ -39,7 +39,7 @@ using ZvitInterface.Client;
 using ZvitInterface.Data;
 using ZvitInterface.Docflow;
 using ZvitInterface.DocFlowData;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.Receipt;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.RTFDoc.LINQDataContext;

@@ -8,7 +8,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.Common;
 using Infragistics.Win.UltraWinGrid;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 namespace EvreTix.TELDANEX.Contribution
 {
     /// <summary>

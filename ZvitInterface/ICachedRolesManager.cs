@@ -1,0 +1,15 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface ICachedRolesManager
+	{
+		void AddRole(object currentRole, out long roleId);
+		void AddRoleWithoutCache(object role, out long id);
+		void ClearCacheBlankAccess();
+		void DeleteRole(long p1);
+		void EditRole(object currentRole);
+		System.Collections.Generic.Dictionary<string, ZvitInterface.RDRestrictionKind> GetFormsRestriction(object userID, object currentFirm);
+		void ReplaceRole(object role);
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface ICorrespodenceJournal
+	{
+		System.Data.DataTable GetOrgsWithFolders(object userID, ZvitInterface.EPeriodType all, System.DateTime fromDate, System.DateTime toDate, ZvitInterface.MailAddrType mail_addr_type, bool p6);
+		System.Collections.Generic.List<int> GetPartListCardJournal(ZvitInterface.CorrespJrnlFilter filter);
+		int GetRowsCountCardJournal(ZvitInterface.CorrespJrnlFilter filter);
+		int GetRowsCountCardJournal1С(ZvitInterface.CorrespJrnlFilter filter);
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IDocFlowPostamt
+	{
+		bool CheckLoadCertificate(object userID, out string docFlowCheckMessage);
+		byte[] LoadCertificate(int idUser);
+	}
+}

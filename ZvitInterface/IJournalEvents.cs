@@ -1,0 +1,19 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IJournalEvents
+	{
+		bool CheckIsEmbeddedDBConnection();
+		void ClearUserEvents(int p1);
+		void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, int userID, string machineName, object currentFirm, long fCardCode = default);
+		void DeleteEventsByCode(long cc);
+		void DeleteOldEvent(bool p1);
+		int GetDaysSaveJournal();
+		object GetListLogOn();
+		object GetMergedJournalLogs(object lcr);
+		void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, int cardCode, int idAppendix, int docsSent, string machineName = default);
+		void SetDaysSaveJournal(int p1);
+		void SetLogsOn(System.Collections.Generic.List<string> currentEventsOnLog);
+	}
+}

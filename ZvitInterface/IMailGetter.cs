@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IMailGetter
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface ISubscribe
+	{
+		ZvitInterface.SubscribeParameters LoadParameters(object currentFirm);
+		void SaveParameters(object currentFirm, ZvitInterface.SubscribeParameters subscribeParams);
+		bool SendStuckedDocsInfo(long idOrg, object docSubscrList);
+		void SetLastStuckProc(long idOrg, System.DateTime now);
+		void UpdateSubscribers(object subScrDT);
+	}
+}

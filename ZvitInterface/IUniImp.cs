@@ -1,0 +1,19 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IUniImp
+	{
+		bool CheckExistsTmplCode(int codeTmpl);
+		void DeleteFiles(System.Collections.Generic.List<ZvitInterface.FileNamesSrv> lstFileNames);
+		bool ExistsUserPrimaryDocTmpl(object charCode, object globalTmplGUID, object currentFirm);
+		int GetDocTypeByFormcode(int fr);
+		System.Data.DataSet GetTemplateByCode(int codeTmpl);
+		ZvitInterface.UniversalImportDocPrms GetTemplateParams(ZvitInterface.UniversalImportDocPrms uidp);
+		System.Data.DataTable GetTmplFormCodeAndFileType(int tmplCode);
+		int GetTmplTabCnt(int tmplCode);
+		string ImportDoc(ZvitInterface.UniversalImportDocPrms importDocParams);
+		System.Collections.Generic.List<ZvitInterface.FileNamesSrv> SaveFile(string p1, byte[] fileBuffer, long readbyte, int firstLastFileNM, System.Collections.Generic.List<ZvitInterface.FileNamesSrv> lstFNs);
+		void UpdateTemplate(System.Data.DataSet dsTmpl);
+	}
+}

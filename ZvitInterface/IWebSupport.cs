@@ -1,0 +1,35 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IWebSupport
+	{
+		void BratavexApiImportSpr(object userID, string p2, string token, System.Collections.Generic.Dictionary<string, string> data);
+		void CloseChat(int value, int? phone, object text = default, int? p4 = default);
+		void ConnectChat(int value);
+		int? CreateWebChat(object userID, object userLogin, object currentFirmEDRPOU, object currentFirmDept, object currentFirmName);
+		void DownloadNews(object currentFirmEDRPOU, object userID);
+		void DownloadNewsText(object userID, out int total, out int uncahed);
+		void DownloadVBNews(object currentFirmEDRPOU, object userID);
+		void FindNews(string key, object userID, ref System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> foundNewsBB);
+		void FindVBNews(string key, object userID, ref System.Collections.Generic.List<ZvitInterface.MeNewsVBDBItem> foundNewsVB);
+		void GetNews(ZvitInterface.MeNewsItemFlag? itemFlag, ZvitInterface.MeNewsItemOrgType itemOrgType, out System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> allNews, out System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> hotNews);
+		ZvitInterface.MeNewsDBItem GetNewsItemByLocalUrlFromDb(string p1);
+		string GetSpecifiedLicInvoiceInfo(object currentFirmEDRPOU, object userID, int p3);
+		void GetVBNews(ZvitInterface.MeNewsVBItemFlag? filter, out System.Collections.Generic.List<ZvitInterface.MeNewsVBDBItem> allNews);
+		string GetVerDocking(object userID);
+		System.Net.IWebProxy GetWebProxy(string p1, object userID, out object p3);
+		bool LoadSIURData(object currentFirm, object userID, bool p3, object apiErrors);
+		bool MobiAccessAddPhone(object userID, byte[] buf);
+		byte[] MobiAccessAddPhoneSignData(string phone, string userName, object currentFirm);
+		bool MobiAccessDelPhone(object userID, byte[] buf);
+		byte[] MobiAccessDelPhoneSignData(object p1, object currentFirmEDRPOU, object currentFirmDept);
+		byte[] MobiAccessGetCert(object userID);
+		bool MobiAccessHasPhones(object userID, object currentFirmEDRPOU, object currentFirmDept);
+		void SendRequestToIsPro(string p1, object userID, object currentFirm, object p4, object p5);
+		bool SendToIsProIntegration(object userID, System.Collections.Generic.Dictionary<string, string> inputParams);
+		byte[] TransferToBratavex(object userID, string url, object p3);
+		void UpdateNewsBBStat(object userID, object currentFirmEDRPOU, long id);
+		void UpdateNewsVBStat(object userID, object currentFirmEDRPOU, long id);
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ZvitInterface.UniCrypt
+{
+	public interface IMobileId
+	{
+	}
+}
