@@ -5,11 +5,11 @@ namespace ZvitInterface
 	[Flags]
 	public enum DogAccessToTmpl
 	{
+		None = 0,
 		Create = 1,
 		Edit = 2,
 		Copy = 4,
 		Delete = 8,
-		None = 16,
-		No = 32,
+		No = 16,
 	}
 }

@@ -2,7 +2,10 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class EMonthPersType
+	public enum EMonthPersType
 	{
+		MonthPers,
+		DopMonthPers,
+		CancelMonthPers,
 	}
 }

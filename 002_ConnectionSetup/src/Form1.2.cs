@@ -27,8 +27,6 @@ using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Npgsql.PostgresTypes;
 using Infragistics.Win.UltraWinEditors;
-using ZvitInterface.ObjectType;
-using ZvitInterface.TaskObjects;
 using MELVILIA.Config;
 
 namespace ConnectionSetup

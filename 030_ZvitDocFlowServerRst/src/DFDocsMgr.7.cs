@@ -6,7 +6,6 @@ using System.Text;
 using ZvData;
 using ZvitData.Reference;
 using ZvitInterface;
-using ZvitInterface.Catalogs;
 using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;
 using ZvitServerData;

@@ -12,7 +12,6 @@ using ZvitDocFlowInterface.Common;
 using ZvitDocFlowInterface.TransferObjects;
 using ZvitServerData;
 using ZvitServerData.Adapters;
-using ZvitInterface.TransferObjects;
 using ZvitInterface.RTFDoc;
 using ZvitServerData.RTFDoc;
 using ZvitServerData.Common;

@@ -8,7 +8,6 @@ using ZvitDocFlowInterface;
 using ZvitDocFlowInterface.Rst.V2;
 using ZvitDocFlowServer;
 using ZvitInterface;
-using ZvitInterface.OpenXMLBuilder;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitServerData;

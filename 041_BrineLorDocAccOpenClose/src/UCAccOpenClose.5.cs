@@ -25,7 +25,6 @@ using EvreTix.Cls;
 using EvreTix.galsarix;
 using EvreTix.frm;
 using ZvitInterface;
-using ZvitInterface.ImportClasses;
 using V = Infragistics.Win.UltraWinGrid.Value;
 
 

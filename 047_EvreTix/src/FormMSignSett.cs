@@ -11,7 +11,6 @@ using ZvitClientInterface.Client;
 using ZvitData;
 
 using ZvitInterface;
-using ZvitInterface.Data.Rep;
 
 namespace EvreTix
 {

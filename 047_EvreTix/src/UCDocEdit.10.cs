@@ -26,7 +26,6 @@ using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
-using ZvitInterface.NaklEdit;
 using ZvitShared;
 using ZvitShared.Doc;
 using ZvitShared.Mechanics;

@@ -9,11 +9,9 @@ using EvreTix.Doc;
 using ZvitInterface;
 
 using MELVILIA.Document;
-using ZvitInterface.Code;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
-using ZvitInterface.Localization;
 using MELVILIA.Report.Document;
 using MELVILIA.Report.Control;
 using System.ComponentModel;

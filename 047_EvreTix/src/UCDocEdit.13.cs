@@ -15,7 +15,6 @@ using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Config;
-using ZvitInterface.Validating;
 using ZvitShared;
 using MELVILIA.Common;
 using MELVILIA.Config;

@@ -33,8 +33,6 @@ using EvreTix.Doc;
 using EvreTix.Globals;
 using EvreTix.Infra;
 using ZvitInterface;
-using ZvitInterface.Objects.DocFlow;
-using ZvitInterface.Tools;
 using ZvitOleDbCaller;
 using ZvitShared.Mechanics.Mailer;
 using static System.Net.Mime.MediaTypeNames;

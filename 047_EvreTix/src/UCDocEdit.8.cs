@@ -27,7 +27,6 @@ using ZvitShared.Resource;
 using ZvitClientInterface;
 using ZvitClientInterface.Adm;
 using ZvitClientInterface.Client;
-using ZvitInterface.COMBridge;
 using EvreTix.Rename;
 using EvreTix.SADL;
 using EvreTix.RTFDoc;

@@ -24,9 +24,7 @@ using ZvitData.RepDS;
 
 using ZvitInterface;
 using ZvitInterface.Doc;
-using ZvitInterface.SDS;
 using static ZvitInterface.ObjHelper;
-using ZvitInterface.Ws;
 using ZvitInterface.Adm;
 using ZvitInterface.RTFDoc;
 

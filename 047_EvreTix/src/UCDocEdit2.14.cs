@@ -24,7 +24,6 @@ using ZvitClientInterface.Client;
 using ZvitClientInterface.Dal;
 using ZvitForms.Forms.Notice;
 using ZvitClientInterface.Common;
-using ZvitInterface.CheckRule.Lib;
 using ZvitDocFlowInterface;
 using DevExpress.XtraEditors.Repository;
 using EvreTix.RTFDoc;

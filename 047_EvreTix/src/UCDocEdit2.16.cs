@@ -34,14 +34,12 @@ using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitShared.Mechanics;
 using ZvitShared.MailFiltering.Filters;
-using ZvitInterface.History;
 using ZvitInterface.Mail;
 using ZvitInterface.UniCrypt;
 using MELVILIA.Document;
 using MELVILIA.Common;
 using ZvitClientInterface;
 using System.Security.Cryptography;
-using ZvitInterface.Data50;
 
 namespace EvreTix
 {

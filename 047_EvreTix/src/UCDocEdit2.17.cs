@@ -28,10 +28,7 @@ using MELVILIA.Common;
 using ZvitClientInterface.Resource;
 using ZvitInterface.DBF;
 using System.Collections.Generic;
-using ZvitInterface.Rep;
-using ZvitInterface.TmplCommon;
 using ZvitInterface.Doc;
-using ZvitInterface.TmplParse;
 using TX.Windows.Forms;
 using EvreTix.Dialog;
 using MELVILIA.Config;
@@ -41,7 +38,6 @@ using EvreTix.RTFDoc;
 using ZvitDocFlowInterface;
 using EvreTix.BaseForms;
 using EvreTix.Doc.DocProps;
-using ZvitInterface.Lic;
 
 
 namespace EvreTix

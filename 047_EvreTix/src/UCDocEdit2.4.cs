@@ -24,8 +24,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Interop1C;
 
 using ZvitInterface;
-using ZvitInterface.ObjHelper.DocSign;
-using ZvitInterface.Tmpl;
 
 using ZvitData;
 using ZvitData.Tables;
@@ -57,7 +55,6 @@ using System.Linq;
 using EvreTix.Doc;
 using Microsoft.Identity.Client;
 using System.CodeDom;
-using ZvitInterface.Doc.DocFlow;
 using EvreTix.Conversion.Quarterly2025;
 using EvreTix.Common.FormBase;
 using EvreTix.Doc.Form3kv;

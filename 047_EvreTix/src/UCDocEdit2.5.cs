@@ -30,7 +30,6 @@ using TXTextControl;
 using static ZvitData.RepDS;
 using System.Security.Cryptography;
 using EvreTix.Doc.DocProps;
-using ZvitInterface.SubSys;
 using ZvitInterface.DocFlow;
 using MELVILIA.Designer.Control;
 using EvreTix.Doc.Assist;

@@ -50,7 +50,6 @@ using EvreTix.MForms.NaklF.Docs.Statute;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
-using ZvitInterface.Intf;
 using ZvitInterface.Utl;
 using EvreTix.MForms.NaklPFEU;
 

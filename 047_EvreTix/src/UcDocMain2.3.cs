@@ -23,13 +23,11 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using System.Drawing;
-using ZvitInterface.Resources.Consts;
 using MELVILIA.Report.Document;
 using UltraTab = Infragistics.Win.UltraWinTabControl.UltraTab;
 using UltraPanel = Infragistics.Win.Misc.UltraPanel;
 using CardJournalOperDataTable = ZvitData.DocJournalDS.CARDJOURNALOPERDataTable;
 using CardJournalOperRow = ZvitData.DocJournalDS.CARDJOURNALOPERRow;
-using ZvitInterface.Services.Consts;
 using EvreTix.Doc.DocProps;
 using MELVILIA.Report;
 using EvreTix.Properties;

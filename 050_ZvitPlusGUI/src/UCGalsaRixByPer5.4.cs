@@ -9,8 +9,6 @@ using ZvitData;
 using EvreTix.Rs;
 using EvreTix.CTbl;
 using ZvitInterface;
-using ZvitInterface.CTbl;
-using ZvitInterface.ZWRAPv70;
 using EvreTix.ArchiveMngr;
 using ZvitShared.Classes;
 using ZvitClientInterface;

@@ -15,7 +15,6 @@ using ZvitShared.Weblink;
 using ZvitPlusGUI.Properties;
 using ZvitInterface;
 using ZvitInterface.Doc;
-using ZvitInterface.Versioning;
 using ZvitInterface.Forms;
 
 using ZvitClientInterface;

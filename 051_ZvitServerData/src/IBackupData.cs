@@ -9,7 +9,6 @@ using System.Data.Common;
 using ZvitInterface.Backup;
 using System.IO;
 using ZvitInterface.Exceptions;
-using ZvitInterface.RichText;
 using ZvitInterface.Zvb;
 
 namespace ZvitServerData

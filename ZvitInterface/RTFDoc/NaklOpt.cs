@@ -2,8 +2,51 @@ using System;
 
 namespace ZvitInterface.RTFDoc
 {
-	[Serializable]
-	public class NaklOpt
+	[Flags]
+	public enum NaklOpt : long
 	{
+		None = 0,
+		Jur = 1L << 0,
+		Fiz = 1L << 1,
+		TemplateWithStruct = 1L << 2,
+		DocTypeJur = 1L << 3,
+		DocTypeFiz = 1L << 4,
+		Template = 1L << 5,
+		NoTemplate = 1L << 6,
+		TOVNakl = 1L << 7,
+		JurFirmUser = 1L << 8,
+		FizFirmUser = 1L << 9,
+		NaklOptMain = 1L << 10,
+		on = 1L << 11,
+		BuhPControl3V2_JurFirm = 1L << 12,
+		BuhPControl3V2_PhysFirm = 1L << 13,
+		IsJur = 1L << 14,
+		IsFiz = 1L << 15,
+		Acts = 1L << 16,
+		NaklonaActRSt = 1L << 17,
+		KnValidate = 1L << 18,
+		KppValidate = 1L << 19,
+		NaklOptAll = 1L << 20,
+		_Undefined = 1L << 21,
+		UT = 1L << 22,
+		UF = 1L << 23,
+		RegByJurId = 1L << 24,
+		RegByPerId = 1L << 25,
+		NaklOptNo = 1L << 26,
+		NaklOptJur = 1L << 27,
+		NaklOptFiz = 1L << 28,
+		PnReadOnly = 1L << 29,
+		Dod2ReadOnly = 1L << 30,
+		ExpProvisionPnReadOnly = 1L << 31,
+		ExpProvisionDod2ReadOnly = 1L << 32,
+		ExciseInvoiceForm = 1L << 33,
+		ExciseUpdateForm = 1L << 34,
+		AktInvForm = 1L << 35,
+		RefillRequestForm = 1L << 36,
+		VN = 1L << 37,
+		Phys = 1L << 38,
+		User = 1L << 39,
+		RSPT_1 = 1L << 40,
+		RSPT_2 = 1L << 41,
 	}
 }

@@ -19,7 +19,6 @@ using ZvitInterface;
 using ZvitInterface.Archive;
 using ZvitInterface.MessageParsingData;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Transport;
 using ZvitInterface.UniCrypt;
 using ZvitShared.MessageParsing;
 

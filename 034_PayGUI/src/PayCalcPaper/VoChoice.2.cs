@@ -31,8 +31,6 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix;
-using ZvitInterface.Franchise;
-using ZvitInterface.Rposview;
 
 namespace PayGUI.PayCalcPaper
 {

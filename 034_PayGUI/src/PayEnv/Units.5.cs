@@ -71,7 +71,6 @@ using System.Windows.Forms;
 using ZvitClientInterface.Client;
 using EvreTix;
 using ZvitInterface;
-using ZvitInterface.Zvit;
 using static Infragistics.Win.UltraWinTree.UltraTree;
 
 namespace PayGUI.PayEnv

@@ -13,7 +13,6 @@ using PayData.Graphic;
 
 using ZvitData;
 using ZvitInterface;
-using ZvitInterface.Core.Common;
 
 using PayPublishedObjects.Envr;
 

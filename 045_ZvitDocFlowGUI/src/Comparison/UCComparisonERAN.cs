@@ -20,7 +20,6 @@ using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ExtObjects.LogEvents;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Reporting;

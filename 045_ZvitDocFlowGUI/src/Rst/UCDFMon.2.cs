@@ -18,12 +18,10 @@ using Common.UI;
 
 using ZvitInterface;
 using ZvitInterface.Utils;
-using ZvitInterface.DocParams;
 using ZvitInterface.Doc;
 using ZvitInterface.Data;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Log;
-using ZvitInterface.PFUINTF;
 using ZvitInterface.Adm;
 using ZvitInterface.Rst;
 using ZvitData;

@@ -29,8 +29,6 @@ using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.DocFlow.AutomaticProcessing;
-using ZvitInterface.MessageInterface;
 using ZvitShared;
 using ZvitShared.AutomaticProcessing;
 using ZvitShared.AutomaticProcessing.Processors;
@@ -39,7 +37,6 @@ using MELVILIA.Common;
 using System.Xml.Linq;
 using MELVILIA.DocEngine;
 using MELVILIA.VbScript;
-using ZvitInterface.CallBacks;
 using ZvitShared.AutomaticProcessing.Settings;
 
 namespace EvreTix.CorrespondenceJournal

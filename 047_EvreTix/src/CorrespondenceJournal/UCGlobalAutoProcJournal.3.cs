@@ -11,8 +11,6 @@ using ZvitClientInterface;
 using EvreTix.CorrespondenceJournal.Settings;
 using ZvitInterface;
 using ZvitInterface.UniCrypt;
-using ZvitInterface.UniCrypt.BN;
-using ZvitInterface.UniCrypt.DSTU4145;
 using ZvitShared.AutoProc;
 using ZvitShared.AutomaticProcessing;
 using ZvitShared.AutomaticProcessing.Processors;

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface.Doc;
 using ZvitClientInterface.GUI.Doc;
 using ZvitInterface.Doc;
-using ZvitInterface.Rcv;
 using EvreTix.Doc.DocProps;
 using EvreTix.Doc.GovQry;
 using ZvitInterface.Adm;

@@ -31,7 +31,6 @@ using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.Cert;
 using ZvitInterface.Doc;
-using ZvitInterface.VatDoc;
 using ZvitShared.Resource;
 
 using ICSharpCode.SharpZipLib.Zip;

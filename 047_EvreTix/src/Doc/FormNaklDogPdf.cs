@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common.UI;
 using DevExpress.XtraEditors;
 using ZvitData.Common;
-using ZvitInterface.SignAsync;
 using Infragistics.Win.Misc;
 using ZvitClientInterface;
 using ZvitInterface;

@@ -34,7 +34,6 @@ using ZvitDocFlowInterface;
 using MELVILIA.VbScript.Method;
 using EvreTix.Properties;
 using ZvitShared.Helpers;
-using ZvitInterface.Request;
 using MELVILIA.Config;
 using MELVILIA.VbScript;
 using ZvitShared.Helpers.Collection;

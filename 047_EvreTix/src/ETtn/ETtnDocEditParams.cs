@@ -18,7 +18,6 @@ using ZvitInterface;
 using ZvitInterface.ETtn;
 using System.Windows.Forms;
 using System.Threading;
-using ZvitInterface.ETtn.Kvt;
 using ZvitShared.ETtn;
 using ZvitShared.ETtn.Kvt.Visitors;
 using EvreTix.Doc;

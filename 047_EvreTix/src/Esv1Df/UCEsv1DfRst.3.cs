@@ -19,13 +19,11 @@ using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Forms;
-using ZvitInterface.FormsDtls;
 using static ZvitInterface.Mail.MailHeader;
 using ZvitShared.Client;
 using ZvitClientInterface.Client;
 using EvreTix.Doc.Forms;
 using ZvitInterface.Classes;
-using ZvitInterface.Doc.Forms;
 using MsgBox = ZvitClientInterface.MsgBox;
 
 namespace EvreTix.Esv1Df {

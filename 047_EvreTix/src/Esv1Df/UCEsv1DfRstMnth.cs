@@ -39,7 +39,6 @@ using ZvitManaged.Obj;
 
 using Color = System.Drawing.Color;
 using MELVILIA.Document.Data;
-using ZvitInterface.DFiles.XML;
 
 namespace EvreTix.Esv1Df
 {

@@ -5,7 +5,6 @@ using System.IO;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitInterface.DBF;
-using ZvitInterface.Extentions;
 
 namespace EvreTix.Issuers
 {

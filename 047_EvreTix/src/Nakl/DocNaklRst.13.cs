@@ -19,7 +19,6 @@ using DevExpress.XtraBars.FluentDesignSystem;
 using Finder;
 using Header;
 using ZvitInterface;
-using ZvitInterface.DocRngBetween1C;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitClientInterface.DataItems;

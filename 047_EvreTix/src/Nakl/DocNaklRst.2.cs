@@ -31,7 +31,6 @@ namespace EvreTix.Nakl
     using EvreTix.UIEx;
     using ZvitInterface;
     using ZvitInterface.Adm;
-    using ZvitInterface.Workers;
     using ZvitShared.Resource;
 
     public partial class DocNaklRst : IDisposable

@@ -15,7 +15,6 @@ using MELVILIA.Vocabulary;
 using ZvitShared.Resource;
 using ZvitData.DocJournalDS;
 using ZvitData;
-using ZvitInterface.DeclarationHelper;
 
 namespace EvreTix.Nakl
 {

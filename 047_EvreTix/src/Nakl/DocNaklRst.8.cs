@@ -5,11 +5,6 @@ using System.Windows.Forms;
 using EvreTix.DocflowIntergration;
 
 using ZvitInterface;
-using ZvitInterface.DataInterface;
-using ZvitInterface.DocIntf;
-using ZvitInterface.NaklDegree;
-using ZvitInterface.Intf.Master;
-using ZvitInterface.Intf.Obosnov;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitShared;

@@ -1,5 +1,4 @@
 using ZvitClientInterface.Client;
-using ZvitInterface.Docs;
 using Common.Shared;
 using ZvitShared.Docs;
 using System;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.ZFileCommon;
 using ZvitData;
 using ZvitData.MailAddrBookDS;
 using ZvitData.NaklDS;
@@ -39,22 +38,15 @@ using EvreTix.APIEx;
 using ZvitData.ArchiveDS;
 using ZvitData.SpiderDS;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.Oper;
 using EvreTix.Properties;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using EvreTix.Scheduler;
-using ZvitInterface.Act;
 using ZvitInterface.DocFlow;
 using MELVILIA.Config;
 using ZvitInterface.Archive;
 using ZvitInterface.Log;
-using ZvitInterface.Setting;
-using ZvitInterface.Spider;
-using ZvitInterface.Exchange.ExportToERP;
-using ZvitInterface.StlFile;
-using ZvitInterface.Managers;
 
 namespace EvreTix.Nakl
 {

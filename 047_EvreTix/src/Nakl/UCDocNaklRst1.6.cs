@@ -15,7 +15,6 @@ using ZvitClientInterface.ZvitReportViewer.Configurations;
 using EvreTix.UCRepOpenClose;
 using TXTextControl;
 using ZvitClientInterface.ZvitReportViewer;
-using ZvitInterface.ApplicationInformation;
 using ZvitClientInterface.ZvitReportViewer.Configurations.Section;
 using ZvitInterface.Adm;
 

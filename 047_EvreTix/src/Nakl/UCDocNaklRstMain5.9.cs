@@ -34,22 +34,9 @@ using ZvitClientInterface.Caller;
 using ZvitShared.Handlers;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.RTFDoc.DocCommon;
-using ZvitInterface.Eds;
-using ZvitInterface.EDRPOU;
-using ZvitInterface.Exchange;
-using ZvitInterface.ServiceRequest;
-using ZvitInterface.Menu;
 using ZvitInterface.Reporting;
-using ZvitInterface.FiscalAcc;
-using ZvitInterface.Creation;
 using ZvitInterface.Adm;
-using ZvitInterface.Adm3;
 using ZvitInterface.Doc;
-using ZvitInterface.Arch;
-using ZvitInterface.Ref;
-using ZvitInterface.Ref2;
-using ZvitInterface.KazToLat;
 
 
 using ZvitShared.Resource;

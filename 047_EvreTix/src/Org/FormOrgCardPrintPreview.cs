@@ -10,10 +10,6 @@ using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Client;
-using ZvitInterface.Client.FunctionalSettings;
-using ZvitInterface.Client.Navigation;
-using ZvitInterface.Client.Observer;
-using ZvitInterface.DataStructs;
 using static ZvitInterface.ObjHelper;
 using ZvitShared;
 

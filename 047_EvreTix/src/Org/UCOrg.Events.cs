@@ -17,7 +17,6 @@ namespace EvreTix.Org
     using ZvitData;
     using ZvitInterface;
     using ZvitInterface.Adm;
-    using ZvitInterface.bLic;
     using static ZvitInterface.ObjHelper;
     using ZvitShared.Client.src.App;
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.ComponentModel;
-using ZvitInterface.db;
 using ZvitInterface;
 using MELVILIA.Config;
 using System.Windows.Forms;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.SDocExchange;
-using ZvitInterface.SDocStates;
 using ZvitClientInterface;
 using Common.UI;
 using ZvitInterface.Documents;

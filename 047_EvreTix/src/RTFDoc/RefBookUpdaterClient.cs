@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZvitData;
 using ZvitInterface;
-using ZvitInterface.DataRules;
 using ZvitInterface.DocFlow;
 using ZvitInterface.Utl;
 using ZvitClientInterface;

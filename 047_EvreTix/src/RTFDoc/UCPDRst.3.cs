@@ -18,7 +18,6 @@ using System.Data.Common;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Acc;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc.RTFView;
 

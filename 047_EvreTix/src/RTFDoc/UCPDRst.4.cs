@@ -18,11 +18,8 @@ using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
-using ZvitInterface.Galsarix;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.SAS.Security;
-using ZvitInterface.SignEngine;
 using ZvitShared.Helpers;
 using MELVILIA.Config.Options;
 

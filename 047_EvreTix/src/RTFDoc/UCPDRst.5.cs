@@ -11,10 +11,7 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.DocFlow;
-using ZvitInterface.Forms.PropEdit;
-using ZvitInterface.Grants;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Send;
 
 using EvreTix.Doc.DocProps;
 
@@ -23,8 +20,6 @@ using ZvitShared.RTFDoc;
 using ZvitClientInterface;
 using ZvitClientInterface.Utils;
 using Infragistics.Win.UltraWinTree;
-using ZvitInterface.Forms.DocFlow;
-using ZvitInterface.Sql;
 using ZvitData;
 using static ZvitData.RTFDocDS;
 using EvreTix.Commons;

@@ -13,7 +13,6 @@ using ZvitClientInterface.Print;
 using ZvitData;
 using ZvitData.RTFDocDS;
 using ZvitInterface;
-using ZvitInterface.RemoteWorkPlace;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Resource;
 

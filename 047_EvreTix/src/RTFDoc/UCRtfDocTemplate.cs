@@ -22,7 +22,6 @@ using MELVILIA.Config;
 
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.RTFDoc.Data;
 using ZvitInterface.UniCrypt;
 
 using ZvitClientInterface;

@@ -43,7 +43,6 @@ using ZvitShared.MessageParsing;
 using ZvitShared.Module;
 using ZvitShared.Resource;
 using ZvitClientInterface.Client;
-using ZvitInterface.Fields;
 using ZvitClientInterface.Doc.DocControls;
 using ClientGlobals = ZvitClientInterface.Client.Globals;
 

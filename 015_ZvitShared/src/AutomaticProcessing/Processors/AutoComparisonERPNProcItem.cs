@@ -24,7 +24,6 @@ using System.Security.Policy;
 using System.Xml.Xsl;
 using TXTextControl;
 using TXTextControl.Tables;
-using ZvitInterface.Collections.Generic;
 using ZvitInterface.RTFDoc;
 using ZvitInterface;
 using TXTextControl.DocumentServer.PDF;

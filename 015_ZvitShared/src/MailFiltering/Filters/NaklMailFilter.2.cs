@@ -19,28 +19,14 @@ using ZvitShared.ZAcc;
 using System.Data;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Rst;
-using ZvitInterface.Reports;
 using ZvitInterface.Nakl;
 using ZvitShared.Mechanics;
-using ZvitInterface.DocInfo.SdoDoc;
 using ZvitInterface.Doc;
 using ZvitInterface.DocFlow;
 using ZvitInterface.Helper;
-using ZvitInterface.ZBank.ZDeposit2;
 using ZvitShared.ZMail;
-using ZvitInterface.ZMail;
 using ZvitShared.ZSfsOrder;
-using ZvitInterface.ZOrders;
-using ZvitInterface.ZOrders.RptOrd;
-using ZvitInterface.ZOrders.RprOrd;
-using ZvitInterface.ZOrders.NlkOrd;
-using ZvitInterface.ZRegBashOrd;
-using ZvitInterface.ZOrders.AssOrd;
-using ZvitInterface.EppOrder;
-using ZvitInterface.OrderSend;
-using ZvitInterface.SFS.Orders;
 using ZvitShared.SFS;
-using ZvitInterface.OCSP;
 
 namespace ZvitShared.MailFiltering.Filters
 {

@@ -15,12 +15,10 @@ using ZvitShared.Mechanics;
 using ZvitShared.Nakl.Excise;
 using ZvitInterface.RTFDoc;
 using ZvitDocFlowInterface.Rst;
-using ZvitInterface.CrystalRoutines;
 using ZvitInterface.DocFlow;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.MessageParsingData;
 using ZvitShared.MessageParsing;
-using ZvitInterface.ServerLogicInterfaces;
 namespace ZvitShared.MailFiltering.Filters
 {
     public partial class NaklMailFilter : IMailProcessor

@@ -16,15 +16,11 @@ using ZvitShared.Mechanics;
 using ZvitShared.EDI;
 
 using ZvitInterface;
-using ZvitInterface.EZvit;
 using ZvitInterface.UniCrypt;
-using ZvitInterface.ZDocMan;
-using ZvitInterface.Rdoc;
 using ZvitInterface.Doc;
 using ZvitInterface.Files;
 using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.AttrEx;
 using ZvitInterface.MessageParsingData;
 
 using ZvitData;

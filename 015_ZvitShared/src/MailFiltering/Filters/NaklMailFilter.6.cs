@@ -12,7 +12,6 @@ using MELVILIA.Document.Data;
 using IsolatedProcessing;
 using ZvitData;
 using ZvitInterface;
-using ZvitInterface.DocFlow.SinkBus;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Security;

@@ -15,13 +15,10 @@ using PdfSharp.Pdf;
 using QRCoder;
 
 using ZvitInterface;
-using ZvitInterface.Datalists;
 using ZvitInterface.DocFlowPostamtSupport;
 using ZvitInterface.Mail;
-using ZvitInterface.Notif;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
-using ZvitInterface.ZBit;
 
 using ZvitShared.ExchgDispatchers;
 using ZvitShared.GUIDispatchers;

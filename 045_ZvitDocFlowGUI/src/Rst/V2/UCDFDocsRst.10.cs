@@ -28,8 +28,6 @@ using EvreTix.Rst;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Rst.V2;
-using ZvitInterface.Rst.V2.FilterConditions;
-using ZvitInterface.Rst.V2.ParametersCollector;
 using ZvitDocFlowInterface;
 using ZvitDocFlowInterface.Doc;
 using ZvitDocFlowInterface.Doc.FSD;

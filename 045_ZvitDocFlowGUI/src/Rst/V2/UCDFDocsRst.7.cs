@@ -29,8 +29,6 @@ using ZvitInterface.Doc;
 using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Rpt;
-using ZvitInterface.Rst.Adapter;
-using ZvitInterface.Rst.RTFDoc;
 using MELVILIA.Document;
 using ZvitData.V2;
 using ZvitData.V2.DFDocsDSTableAdapters;

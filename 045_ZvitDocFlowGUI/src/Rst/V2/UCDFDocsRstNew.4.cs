@@ -28,21 +28,15 @@ using EvreTix.GetObj.Dummies;
 using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.Consts.Client;
-using ZvitInterface.Interop.UPCH;
-using ZvitInterface.RTFTmpl;
 using ZvitInterface.Rst.V2;
-using ZvitInterface.UPCH.Admin;
 using ZvitShared.Mechanics;
 using ItemStatus = Infragistics.Win.Misc.ItemStatus;
 using ZvitSharedPublic.Constants;
 using ZvitShared.Helpers;
-using ZvitInterface.DFDoc;
 using DevExpress.Data.Mask;
 using ZvitCorpGUI.Hermes;
 using static EvreTix.Corp.CorpConsts;
 using Common.UI.Filter;
-using ZvitInterface.CorpServ;
 using RTFDoc = ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 
 using ZvitInterface;
-using ZvitInterface.InterfaceTypes;
 using ZvitInterface.RstCommon;
 using ZvitClientInterface;
 using ZvitClientInterface.Rst;

@@ -12,7 +12,6 @@ using ZvitDocFlowInterface.Rst.V2;
 using EvreTix;
 using ZvitInterface;
 using Infragistics.Win.UltraWinEditors;
-using ZvitInterface.FinActs;
 using ZvitInterface.Utils;
 using UITypeEditor = Infragistics.Win.UltraWinGrid.UITypeEditor;
 using System.Collections.Generic;

@@ -41,7 +41,6 @@ using EvreTix.Rules;
 using EvreTix.ZovSettings;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.Adm.PdrLocks;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitShared;

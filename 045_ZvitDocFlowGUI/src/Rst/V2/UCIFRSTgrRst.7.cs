@@ -43,7 +43,6 @@ using Infragistics.Win.UltraWinToolbars;
 
 using EvreTix.Doc.DocProps;
 
-using ZvitInterface.Sources;
 
 using ZvitDocFlowGUI.V2.HelperForms;
 

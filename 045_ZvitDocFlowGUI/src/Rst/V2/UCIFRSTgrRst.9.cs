@@ -32,8 +32,6 @@ using EvreTix.Doc.DocProps;
 using EvreTix.Ifrs;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ExeCryptor.LicInfo;
-using ZvitInterface.ExeCryptor.Protect;
 using static ZvitInterface.ObjHelper;
 using ZvitShared.Helpers;
 using SR = ZvitInterface.ObjHelper.GetCachedRolesManager;

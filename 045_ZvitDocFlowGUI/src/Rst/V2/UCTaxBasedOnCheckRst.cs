@@ -24,7 +24,6 @@ using ZvitInterface.ExeCryptor;
 using ZvitInterface.Extension;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.RstCommon;
-using ZvitInterface.SODApi;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;

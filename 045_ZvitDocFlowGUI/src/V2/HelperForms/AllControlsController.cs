@@ -9,7 +9,6 @@ using ZvitClientInterface.Client;
 using Infragistics.Win.UltraWinGrid;
 using EvreTix;
 using ZvitInterface;
-using ZvitInterface.HBTag;
 using ZvitClientInterface;
 using DocFlowInterface;
 

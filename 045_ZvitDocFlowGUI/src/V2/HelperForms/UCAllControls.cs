@@ -6,7 +6,6 @@ using EvreTix;
 using ZvitInterface;
 using ZvitInterface.Interfaces;
 using ZvitInterface.RstCommon;
-using ZvitInterface.RstFilter;
 using ZvitInterface.RTFDoc;
 using ZvitClientInterface.Client;
 using ZvitCorpGUI.ZvitDocFlowGUI.V2.HelperForms;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZvitInterface.RstCommon;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitInterface.Types;
 using ZvitInterface.RTFDoc;
 using Infragistics.Shared;
 using Infragistics.Win;

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using ZvitInterface.RstCommon;
 using Infragistics.Win.Misc;
 using ZvitDocFlowGUI.V2.Utilities;
-using ZvitInterface.Utilities;
 using System.Globalization;
 
 namespace ZvitDocFlowGUI.V2.HelperForms

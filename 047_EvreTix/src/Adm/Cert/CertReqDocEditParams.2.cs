@@ -23,7 +23,6 @@ using ZvitInterface.Cert;
 using ZvitInterface.Data;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
-using ZvitInterface.WebApi.Api.Cert;
 using static ZvitInterface.CertReqFunction;
 
 namespace EvreTix.Adm.Cert

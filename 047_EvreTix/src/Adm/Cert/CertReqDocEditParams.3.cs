@@ -24,7 +24,6 @@ using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.Cert;
 using ZvitInterface.Mail;
-using ZvitInterface.Mech;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Consts;

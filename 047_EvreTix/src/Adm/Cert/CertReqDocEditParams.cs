@@ -19,7 +19,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.Data;
 using ZvitInterface;
 using ZvitInterface.Cert;
-using ZvitInterface.DataObj;
 using EvreTix.Doc;
 using ZvitClientInterface;
 using ZvitInterface.Doc;

@@ -25,7 +25,6 @@ using MELVILIA.Document.Data;
 using ZvitInterface.Doc;
 using ZvitClientInterface.Logging;
 using ZvitInterface.Cert;
-using ZvitInterface.MessageStatuses;
 
 
 namespace EvreTix.Adm.Cert

@@ -11,8 +11,6 @@ namespace EvreTix.Adm.UserAcc {
     using ZvitData.UtilsDS;
     using ZvitInterface;
     using ZvitInterface.Adm;
-    using ZvitInterface.Can;
-    using ZvitInterface.ControlInterface;
     using EvreTix.Adm.UserAcc.Library.Classes;
     using EvreTix.Adm.UserAcc.Library.Delegates;
 

@@ -12,7 +12,6 @@ using System.IO;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.Admn;
 using ZvitClientInterface;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitData.ManageUsersDSTableAdapters;

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitData.Documents.Declaration;
 using ZvitData.Documents.Docflow;
 using ZvitData.AppData.СontractRelated;
-using ZvitInterface.Const;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;

@@ -7,8 +7,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZvitInterface.Doc;
-using ZvitInterface.Env;
-using ZvitInterface.ReportTemplates;
 using ZvitShared;
 
 namespace EvreTix.Doc.DocProps

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinTabControl;
 using ZvitInterface;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.Doc;
-using ZvitInterface.Doc.MainForms;
 using EvreTix.FormLoader;
 using MELVILIA.Report.Document;
 using System.Text.RegularExpressions;

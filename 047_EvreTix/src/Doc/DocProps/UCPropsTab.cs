@@ -20,7 +20,6 @@ using ZvitInterface.Archive;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Security;
-using ZvitInterface.Signature;
 using ZvitShared;
 using ZvitInterface.Docflow;
 using System.Windows.Forms.VisualStyles;

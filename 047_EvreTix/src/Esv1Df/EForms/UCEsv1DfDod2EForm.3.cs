@@ -13,7 +13,6 @@ using MELVILIA.Document.Data;
 using MELVILIA.Config;
 using MELVILIA.Report;
 using ZvitInterface;
-using ZvitInterface.Serialize;
 using ZvitClientInterface;
 using ZvitClientInterface.Events;
 using System.Reflection;

@@ -7,7 +7,6 @@ using ZvitDocFlowInterface.Rst.V2;
 using EvreTix.Common;
 using EvreTix.Doc;
 using ZvitInterface;
-using ZvitInterface.Error;
 
 namespace EvreTix.Excise.Spoiler
 {

@@ -13,7 +13,6 @@ using ZvitClientInterface.Client;
 
 using ZvitInterface;
 using ZvitInterface.CustomImport;
-using ZvitInterface.Interop;
 
 namespace EvreTix.RTFDoc.CustomImport
 {

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitInterface;
 using ZvitInterface.CustomImport;
-using ZvitInterface.CustomImport.Samsung;
 using ZvitShared.Helpers;
 using ZvitShared.Helpers.SamsungImport;
 

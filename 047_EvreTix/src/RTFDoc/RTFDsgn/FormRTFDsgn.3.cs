@@ -16,7 +16,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using ZvitInterface.ReportIG;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitShared.Resource;
 using ZvitInterface.RTFDoc;

@@ -19,7 +19,6 @@ using ZvitClientInterface.ImageHandler;
 using ZvitClientInterface;
 using ZvitClientInterface.DocFlow;
 using ZvitData.Documents;
-using ZvitInterface.ImageHandler;
 using DevExpress.XtraEditors;
 using ZvitImportExport;
 using ZvitData.CachedData;

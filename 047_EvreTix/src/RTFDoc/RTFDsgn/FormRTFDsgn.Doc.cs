@@ -13,7 +13,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;
-using ZvitInterface.CommonXMLDataFileNode;
 using ZvitInterface.RTFDoc;
 using ZvitShared;
 using ZvitShared.DocumentMetaInfo;

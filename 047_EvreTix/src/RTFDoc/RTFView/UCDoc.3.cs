@@ -49,7 +49,6 @@ namespace EvreTix.RTFDoc.RTFView
     using EvreTix.Doc.SignDoc;
     using System.Xml.Serialization;
     using EvreTix.RTFDoc.KVT;
-    using ZvitInterface.RTFDYNAMIC;
     using ZvitInterface;
     using ZvitInterface.Adm;
     using ZvitInterface.RTFDoc;

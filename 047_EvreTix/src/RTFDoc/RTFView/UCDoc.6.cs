@@ -15,7 +15,6 @@ using ZvitData.Helpers;
 using ZvitData.MailFilter;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.HyperlinkHelper;
 using ZvitInterface.RTFDoc;
 using EvreTix.Properties;
 using ZvitShared.Client;

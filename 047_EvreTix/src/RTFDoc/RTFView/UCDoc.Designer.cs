@@ -16,7 +16,6 @@ namespace EvreTix.RTFDoc.RTFView
     using EvreTix.Docx;
     using ZvitInterface;
     using ZvitInterface.Doc;
-    using ZvitInterface.Tests;
 
     public partial class UCDoc : UserControl, ITabUserControl2, ITabUserControl, ITabUserControl4, ITabUserClose, DocProps.ITabPropsDocEditAdapter, ITabUserPopUp
     {

@@ -12,7 +12,6 @@ using System.Threading;
 using System.Windows.Forms;
 using EvreTix.Properties;
 using ZvitInterface;
-using ZvitInterface.PortableFormatImport;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Config;

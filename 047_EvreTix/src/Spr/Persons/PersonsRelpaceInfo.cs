@@ -1,4 +1,3 @@
-using ZvitInterface.HelperClass;
 
 namespace EvreTix.Spr.Persons
 {

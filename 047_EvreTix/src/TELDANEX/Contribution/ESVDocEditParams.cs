@@ -2,7 +2,6 @@ using EvreTix.Doc;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitInterface;
-using ZvitInterface.Vars;
 using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;

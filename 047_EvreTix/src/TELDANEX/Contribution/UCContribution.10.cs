@@ -20,7 +20,6 @@ using ZvitClientInterface.Client;
 using ZvitCommonTypes;
 using ZvitControlLib;
 using EvreTix.Doc.DocProps;
-using ZvitInterface.ZvitTransferService;
 using ZvitObjHelpers;
 using ZvitPreprocessor;
 using ZvitData;

@@ -17,8 +17,6 @@ using EvreTix.Doc.DocProps;
 using EvreTix.TELDANEX.Personification;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.Xfa;
-using ZvitInterface.ZTeldanexOut.Msg;
 
 namespace EvreTix.TELDANEX.Contribution
 {

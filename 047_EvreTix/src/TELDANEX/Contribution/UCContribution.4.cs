@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using ZvitInterface;
-using ZvitInterface.RepParam;
-using ZvitInterface.Add;
 using ZvitInterface.Mail;
 using ZvitInterface.Adm;
 using ZvitClientInterface;

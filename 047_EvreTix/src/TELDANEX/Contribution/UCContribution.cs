@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinToolbars;
 
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.Tasks;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Mail;
 

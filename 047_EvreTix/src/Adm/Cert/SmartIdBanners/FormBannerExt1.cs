@@ -10,7 +10,6 @@ using EvreTix.Misc;
 using ZvitInterface;
 using ZvitInterface.Cert;
 using ZvitInterface.Data;
-using ZvitInterface.Service;
 using ZvitShared;
 using EvreTix.Properties;
 

@@ -5,7 +5,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitInterface.Cert;
-using ZvitInterface.DataClasses;
 
 namespace EvreTix.Adm.Cert.SmartIdBanners
 {

@@ -10,7 +10,6 @@ using EvreTix.Adm.UserAcc.Library.Const;
 using EvreTix.Adm.UserAcc.Library.Interfaces;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.ObjHelpers;
 using ZvitClientInterface;
 using EvreTix.Library.Classes;
 using Infragistics.Win.UltraWinGrid;

@@ -11,7 +11,6 @@ using ZvitShared.Properties;
 using EvreTix.TELDANEX.MothlyPersonification;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
-using ZvitInterface.SportZanaty;
 using MELVILIA.Document.Data;
 using EvreTix.Docs;
 using MELVILIA.Document;

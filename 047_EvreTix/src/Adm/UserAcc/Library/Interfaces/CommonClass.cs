@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using ZvitInterface.Adm;
 using ZvitInterface;
-using ZvitInterface.Base;
 using System.Linq;
 
 namespace EvreTix.Adm.UserAcc.Library.Interfaces
