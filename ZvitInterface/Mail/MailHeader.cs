@@ -1,14 +1,231 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
 
 namespace ZvitInterface.Mail
 {
 	/// <summary>
 	/// The header of a transport message: named values that travel in front of the body.
+	/// The block is text, one "NAME=VALUE" a line after the first line <see cref="BlockStart"/>, closed by an
+	/// empty line; the body follows it. The text is in code page 1251, or 866 for the old plain-text exchange.
 	/// </summary>
 	[Serializable]
 	public class MailHeader
 	{
+		public const string BlockStart = "TRANSPORT HEADER";
+
+		private const string LineEnd = "\r\n";
+
+		private const string KvtDocTypeName = "KVTDOCTYPE";
+
+		private const string StTypeName = "STTYPE";
+
+		private const string SdoDocVerName = "SDODOCVER";
+
+		private readonly Dictionary<string, string> _Values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+		private readonly List<string> _Order = new List<string>();
+
+		private readonly bool _IsAdmin;
+
+		private readonly bool _IsP2PMode;
+
+		private readonly int _CodePage;
+
+		public MailHeader()
+			: this(false, false)
+		{
+		}
+
+		/// <param name="isAdmin">the header is written by the administrator's tools</param>
+		/// <param name="isP2PMode">the message goes straight to the partner, not through the gateway</param>
+		/// <param name="codePageKind">0 writes the text in code page 1251, 1 in 866</param>
+		public MailHeader(bool isAdmin, bool isP2PMode, int codePageKind = 0)
+		{
+			_IsAdmin = isAdmin;
+			_IsP2PMode = isP2PMode;
+			_CodePage = codePageKind == 1 ? 866 : 1251;
+			Add(HeaderKeys.LOTUSCDOCUMENTID, Guid.NewGuid().ToString("N").ToUpperInvariant());
+		}
+
+		public bool IsAdmin
+		{
+			get { return _IsAdmin; }
+		}
+
+		public bool IsP2PMode
+		{
+			get { return _IsP2PMode; }
+		}
+
+		public KvtDocType HdrKvtDocType
+		{
+			get { return GetEnum(KvtDocTypeName, default(KvtDocType)); }
+			set { SetValue(KvtDocTypeName, value.ToString()); }
+		}
+
+		public StType HdrStType
+		{
+			get { return GetEnum(StTypeName, default(StType)); }
+			set { SetValue(StTypeName, value.ToString()); }
+		}
+
+		public long? SdoDocVer
+		{
+			get
+			{
+				long ver;
+				return long.TryParse(GetValue(SdoDocVerName), NumberStyles.Integer, CultureInfo.InvariantCulture, out ver) ? ver : (long?)null;
+			}
+			set { SetValue(SdoDocVerName, value.HasValue ? value.Value.ToString(CultureInfo.InvariantCulture) : null); }
+		}
+
+		public static string GetHeaderKeyName(HeaderKeys key)
+		{
+			return key.ToString();
+		}
+
+		public void Add(HeaderKeys key, string value)
+		{
+			Add(GetHeaderKeyName(key), value);
+		}
+
+		public void Add(HeaderKeys key, int value)
+		{
+			Add(GetHeaderKeyName(key), value.ToString(CultureInfo.InvariantCulture));
+		}
+
+		public void Add(string name, string value)
+		{
+			if (!_Values.ContainsKey(name))
+				_Order.Add(name);
+			_Values[name] = value ?? string.Empty;
+		}
+
+		public void SetValue(HeaderKeys key, string value)
+		{
+			SetValue(GetHeaderKeyName(key), value);
+		}
+
+		public void SetValue(string name, string value)
+		{
+			if (value == null)
+				Remove(name);
+			else
+				Add(name, value);
+		}
+
+		public string GetValue(HeaderKeys key)
+		{
+			return GetValue(GetHeaderKeyName(key), null);
+		}
+
+		public string GetValue(HeaderKeys key, string defaultValue)
+		{
+			return GetValue(GetHeaderKeyName(key), defaultValue);
+		}
+
+		public string GetValue(string name)
+		{
+			return GetValue(name, null);
+		}
+
+		public string GetValue(string name, string defaultValue)
+		{
+			string value;
+			return _Values.TryGetValue(name, out value) ? value : defaultValue;
+		}
+
+		public bool ContainsKey(HeaderKeys key)
+		{
+			return ContainsKey(GetHeaderKeyName(key));
+		}
+
+		public bool ContainsKey(string name)
+		{
+			return _Values.ContainsKey(name);
+		}
+
+		public void Remove(HeaderKeys key)
+		{
+			Remove(GetHeaderKeyName(key));
+		}
+
+		public void Remove(string name)
+		{
+			if (_Values.Remove(name))
+				_Order.RemoveAll(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>The header written as the block that goes in front of the body.</summary>
+		public byte[] GetBlock()
+		{
+			StringBuilder text = new StringBuilder(BlockStart).Append(LineEnd);
+			foreach (string name in _Order)
+				text.Append(name).Append('=').Append(_Values[name].Replace("\r", " ").Replace("\n", " ")).Append(LineEnd);
+			text.Append(LineEnd);
+			return Encoding.GetEncoding(_CodePage).GetBytes(text.ToString());
+		}
+
+		/// <summary>
+		/// Reads the header block at the start of <paramref name="data"/> into this header (its values replace the
+		/// ones held) and hands back the body that follows it; false, and the data unchanged, where no block stands there.
+		/// </summary>
+		public bool ParseBlock(byte[] data, out byte[] body)
+		{
+			body = data;
+			if (data == null)
+				return false;
+			Encoding encoding = Encoding.GetEncoding(_CodePage);
+			byte[] start = encoding.GetBytes(BlockStart + LineEnd);
+			if (data.Length < start.Length)
+				return false;
+			for (int i = 0; i < start.Length; i++)
+				if (data[i] != start[i])
+					return false;
+			int pos = start.Length;
+			List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
+			while (true)
+			{
+				int end = IndexOfLineEnd(data, pos);
+				if (end < 0)
+					return false;
+				if (end == pos)
+				{
+					pos += 2;
+					break;
+				}
+				string line = encoding.GetString(data, pos, end - pos);
+				int eq = line.IndexOf('=');
+				if (eq <= 0)
+					return false;
+				values.Add(new KeyValuePair<string, string>(line.Substring(0, eq), line.Substring(eq + 1)));
+				pos = end + 2;
+			}
+			_Values.Clear();
+			_Order.Clear();
+			foreach (KeyValuePair<string, string> value in values)
+				Add(value.Key, value.Value);
+			body = new byte[data.Length - pos];
+			Buffer.BlockCopy(data, pos, body, 0, body.Length);
+			return true;
+		}
+
+		private static int IndexOfLineEnd(byte[] data, int from)
+		{
+			for (int i = from; i + 1 < data.Length; i++)
+				if (data[i] == (byte)'\r' && data[i + 1] == (byte)'\n')
+					return i;
+			return -1;
+		}
+
+		private T GetEnum<T>(string name, T defaultValue) where T : struct
+		{
+			T value;
+			return Enum.TryParse(GetValue(name), out value) ? value : defaultValue;
+		}
+
 		public enum HeaderKeys
 		{
 			ReqType,
@@ -331,5 +548,15 @@ namespace ZvitInterface.Mail
 			ST_GOV_TICKET,
 		}
 
+
+		public enum IndexId
+		{
+			PersonLocalHost,
+		}
+
+		public enum MailTypeVs
+		{
+			ReesrtAttach,
+		}
 	}
 }
