@@ -10,6 +10,7 @@ namespace ZvitInterface
 		void DeleteRole(long p1);
 		void EditRole(object currentRole);
 		System.Collections.Generic.Dictionary<string, ZvitInterface.RDRestrictionKind> GetFormsRestriction(object userID, object currentFirm);
+		ZvitInterface.Adm.Role GetRole(long roleId);
 		void ReplaceRole(object role);
 	}
 }

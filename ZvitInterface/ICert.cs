@@ -21,6 +21,7 @@ namespace ZvitInterface
 		ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default);
 		string GetLastProxyError();
 		System.DateTime? GetPassDateChange(long certCode);
+		ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4);
 		void RefreshPassDateChange(object cODE);
 		void SaveCertReqReestr(object certDT);
 		void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4);

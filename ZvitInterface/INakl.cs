@@ -38,6 +38,7 @@ namespace ZvitInterface
 		int GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur);
 		System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6 = default);
 		long[] GetAllCorrespDod1(long fCardCode);
+		System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetArcTableDataList(System.Collections.Generic.List<long> docs);
 		System.Collections.Generic.Dictionary<long, int> GetCardCodesAndPortion_ASCByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur);
 		System.Collections.Generic.List<long> GetCardCodesByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long fRstType, object isCurrFirmJur);
 		long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, int rstType, object isCurrFirmJur, bool p6 = default);
@@ -54,6 +55,7 @@ namespace ZvitInterface
 		string GetIPN(long fCardCode, long formCode);
 		long GetImportedNakl(object currentFirm, object perDate, object perType, bool fakeRNN);
 		System.Data.DataTable GetInNaklKVTForExpDBF(object currentFirm, System.DateTime dateFrom, System.DateTime dateTo, object currentFirmEDRPOU, bool appendNull, bool isRegistered, bool isNotRegistered);
+		System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetMainTableDataList(System.Collections.Generic.List<long> cardCodes);
 		object GetNaklAddition(int pertype, System.DateTime perdate, object currentFirm, string naklNum, System.DateTime naklDate);
 		long GetNaklCardCodeBySignCode(long docSignId);
 		ZvitInterface.NaklPacketData GetNaklDataPacket(long fCardCode, object userID);
@@ -72,6 +74,7 @@ namespace ZvitInterface
 		int GetPortionByCardCodeRNN(long lastId);
 		int GetPortionCount(object currentFirm, System.DateTime pDate, ZvitInterface.EPeriodType pType, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6 = default);
 		System.Data.DataSet GetPrimaryReestr(object currentFirm, int docType, int moveType, System.DateTime dateFrom, System.DateTime dateTo);
+		ZvitInterface.NaklProcSpeciality GetProcSpeciality(long fCardCode);
 		ZvitInterface.RegNaklStateItem GetRegStateNakl(object currentCARDCODE, object mAX_SUM_PDV, bool p3);
 		long[] GetRegisteredDocCodes(System.DateTime dtRegDate, string sNum, object p3, object firmCode);
 		System.Data.DataTable GetRnnYrlInfo(long cardcode);

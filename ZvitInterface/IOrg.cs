@@ -18,6 +18,7 @@ namespace ZvitInterface
 		System.DateTime GetOrgDateBeg(object currentFirm);
 		object[] GetOrgFieldsByCode(long currentFirm, object p2);
 		System.Data.DataTable GetOrgInfo(long currentFirm, string empty);
+		string GetOrgShortName(object currentFirm);
 		System.Data.DataSet GetRawOrgDataSet();
 		long? GetRegionInLocality(int p1);
 		bool IsUserImagesUsed(object firmCode);

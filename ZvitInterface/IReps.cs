@@ -204,6 +204,7 @@ namespace ZvitInterface
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPABySuspKvt(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code);
 		System.Data.DataTable GetRevocation(object firmCode, object p2);
 		System.Collections.Generic.List<long> GetRiskAnswWithoutNakl(long currentFirm, System.DateTime date_beg, System.DateTime date_end);
+		ZvitInterface.RstDocPropInfo GetRstDocPropInfo(long crdCode, int p2);
 		int GetSignNum(long fCardCode);
 		System.Data.DataSet GetSysFields(long fCardCode);
 		object GetTableAutoProcessDocVALREREL(object currentFirm, System.DateTime perDate, System.DateTime p3, int p4, System.Collections.Generic.List<ZvitInterface.DocSendStt> p5);

@@ -14,6 +14,7 @@ namespace ZvitInterface
 		ZvitInterface.DogAccessToTmpl GetAccessToTmplDogForUser(object userID);
 		void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber);
 		object GetRoleInfo(int? user, bool invers);
+		ZvitInterface.Adm.RoleOfTheUser GetRoleOfTheUser(string idUser);
 		ZvitInterface.Adm.SecureParams GetSecureParams();
 		object GetUserInfo(int? role, bool invers);
 		bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name);

@@ -9,5 +9,15 @@ namespace ZvitInterface
 		public string[] Signers;
 		public bool SendEmail;
 		public bool SaveNextStt;
+
+		public SignInfo()
+		{
+		}
+
+		public SignInfo(DocSignState signState, string[] signers = null)
+		{
+			SignState = signState;
+			Signers = signers;
+		}
 	}
 }

@@ -6,5 +6,17 @@ namespace ZvitInterface.Backup
 	public class TableSchemaColumn
 	{
 		public System.Type DataType;
+
+		public string ColumnName;
+
+		public TableSchemaColumn()
+		{
+		}
+
+		public TableSchemaColumn(string columnName, System.Type dataType)
+		{
+			ColumnName = columnName;
+			DataType = dataType;
+		}
 	}
 }

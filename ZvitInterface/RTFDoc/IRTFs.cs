@@ -33,6 +33,7 @@ namespace ZvitInterface.RTFDoc
 		string GetCharcodeByCardcode(long newCardCode);
 		int GetCurrentPosition(long cardCode);
 		string GetDocName(decimal pImpFilesCardCode);
+		ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode);
 		System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRoute(long cARDCODE);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRouteByCardCode(long fCardCode);

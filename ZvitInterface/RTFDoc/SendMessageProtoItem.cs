@@ -9,5 +9,15 @@ namespace ZvitInterface.RTFDoc
 		public long CardCode;
 		public string Message;
 		public string Charcode;
+
+		public SendMessageProtoItem()
+		{
+		}
+
+		public SendMessageProtoItem(long cardCode, bool failed = false)
+		{
+			CardCode = cardCode;
+			Failed = failed;
+		}
 	}
 }

@@ -1,0 +1,12 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class AccountNDSItem
+	{
+		public object INNFieldName;
+		public object Line;
+		public object Tab;
+	}
+}

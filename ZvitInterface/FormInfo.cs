@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class FormInfo
+	{
+		public long Code;
+		public string Name;
+	}
+}

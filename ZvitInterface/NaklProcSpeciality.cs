@@ -1,0 +1,48 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum NaklProcSpeciality
+	{
+		OnlyClient,
+		BothSides,
+		NA,
+		OnlyGov,
+		NoExchange,
+		NoProc,
+		PartnerAfterDpa,
+		Dpa,
+		Signing,
+		RequestAfterDpa,
+		CommitteeNo2,
+		CommitteeNo3,
+		AlcoGoodsExchangAjst,
+		AlcoGoodsChangeAjst,
+		Proxy,
+		VatReturner,
+		ZvitFirm,
+		Advanced,
+		Basic,
+		Covering,
+		PN,
+		None,
+		Storno,
+		NewTransit,
+		NewRealizProtreb,
+		Security,
+		dtReturnTakeNakl,
+		dtCardEdit,
+		IsNaklExport1,
+		IsNaklExport21,
+		RegByBuyer,
+		NULL,
+		ExcSalers,
+		ExcBuyers,
+		ExcTransfered,
+		ExcReturned,
+		nrsBuyerIsAdditionalRegistrator,
+		SupplierFL1,
+		PayRecipient,
+		Supplier,
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class NaklRstTypeInfo
+	{
+		public int RstType;
+	}
+}

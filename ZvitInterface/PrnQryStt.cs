@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	public enum PrnQryStt
+	{
+		Unknown,
+		Sent,
+		Delivered,
+		InProcess,
+		Waiting,
+	}
+}

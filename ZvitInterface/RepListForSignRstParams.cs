@@ -1,0 +1,14 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class RepListForSignRstParams
+	{
+		public int PartCode;
+		public int PartSubSystem;
+		public System.DateTime PerDateBeg;
+		public System.DateTime PerDateEnd;
+		public ZvitInterface.EPeriodType PerType;
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class RstDocPropInfo
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface.UniCrypt
+{
+	[Serializable]
+	public class UADonglesKeyInfo
+	{
+		public string keyId;
+	}
+}
