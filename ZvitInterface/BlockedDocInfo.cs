@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class BlockedDocInfo
 	{
+		public string BlockingMessage;
+		public int CardCode;
 	}
 }

@@ -8,5 +8,14 @@ namespace ZvitInterface
 	[Serializable]
 	public abstract class CtxBase
 	{
+		public string BuhINN;
+		public bool CanAlterEDK;
+		public string DirINN;
+		public bool EDKChecksEnabled;
+		public bool FillSignerInfo;
+		public long FirmCode;
+		public string FirmEDRPOU;
+		public bool ShowSignersInQR;
+		public string UnitData_NextCheckTime;
 	}
 }

@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class Esv1DfDbfFile
 	{
+		public string ClientFileName;
+		public string FileName;
+		public int NMonth;
 	}
 }

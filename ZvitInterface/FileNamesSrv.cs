@@ -5,8 +5,9 @@ namespace ZvitInterface
 	[Serializable]
 	public class FileNamesSrv
 	{
+		public int FormCode;
 		public int UITableIndex;
-		public string serverFileName;
 		public string clientFileName;
+		public string serverFileName;
 	}
 }

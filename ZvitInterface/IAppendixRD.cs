@@ -11,6 +11,7 @@ namespace ZvitInterface
 		bool ExistsAppendixesForDoc(long cardCode, string fileName);
 		ZvitInterface.RtfAppendixe GetAppendixForCode(long code);
 		System.Collections.Generic.IEnumerable<ZvitInterface.RtfAppendixe> GetAppendixesForDoc(long fCardCode);
+		long GetAttachmentsSize(long cardcode);
 		System.Collections.Generic.List<long> GetCardcodeByAppxs(object fCardCode);
 		System.Data.DataSet GetStatementsDS(object p);
 		void UpdateAppendixe(object code, System.Collections.Generic.Dictionary<string, object> p2);

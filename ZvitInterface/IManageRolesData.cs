@@ -24,6 +24,7 @@ namespace ZvitInterface
 		int DeleteUserFromRole(long userId, long roleId);
 		System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<long>> GetBannedSubSystems(object userID, object currentFirm);
 		int GetCntRolesCopy(string p1, bool p2);
+		long GetLastRoleCode();
 		long GetMaxUserCode();
 		object GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg);
 		object GetOrgByUserIdRoleId(long userId, long roleId);

@@ -18,6 +18,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetDocByFormCode(long p1, long id_org, int p3, System.DateTime perDate);
 		System.Data.DataTable GetKvtPersonification(long cardcode);
 		long GetLastYrl(object currentFirm, int p2, System.DateTime perDate, long p4, System.DateTime crt_date);
+		int GetMaxRECNO(int p1, long cardCode);
 		void UpdateFP0405B01_MAIN(object fP0405B01_MAINTable);
 		void UpdateFP0405B01_TAB1(object fP0405B01_TAB1DataTable);
 		void UpdateFP0406B01_MAIN(object fP0406B01_MAINTable);

@@ -7,6 +7,7 @@ namespace ZvitInterface
 	{
 		public string CHARCODE;
 		public long CardCode;
+		public System.DateTime CorrPnDate;
 		public System.DateTime? DocDate;
 		public string DocName;
 		public int ErpnFlg;

@@ -6,7 +6,9 @@ namespace ZvitInterface
 	public class NaklPacketData
 	{
 		public System.DateTime DocRegDate;
-		public ZvitInterface.DocFlags Flags;
 		public string DocRegNum;
+		public ZvitInterface.DocFlags Flags;
+		public bool FromDPA;
+		public string GovFileName;
 	}
 }

@@ -6,5 +6,6 @@ namespace ZvitInterface
 	public class NaklRstTypeItem
 	{
 		public ZvitInterface.NaklGalsaRixType? ID;
+		public string Text;
 	}
 }

@@ -5,6 +5,11 @@ namespace ZvitInterface
 	[Serializable]
 	public class OperationInitiator
 	{
+		public string MachineName;
+		public System.DateTime? NextStart;
+		public System.DateTime OperTime;
 		public ZvitInterface.AutoProcState State;
+		public int UserId;
+		public string UserName;
 	}
 }

@@ -5,5 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class PartnerIfrsInfo
 	{
+		public int OrgType;
+		public int PtnCode;
+		public string PtnEdrpou;
 	}
 }

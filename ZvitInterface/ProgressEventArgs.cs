@@ -4,5 +4,7 @@ namespace ZvitInterface
 {
 	public class ProgressEventArgs : EventArgs
 	{
+		public int Cur;
+		public int Max;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class RstDocPropInfo
 	{
+		public bool IsBlocked;
 	}
 }

@@ -9,8 +9,10 @@ namespace ZvitInterface
 		public long Batch;
 		public bool CadesUsed;
 		public long CardCode;
+		public long Code;
 		public byte[] Data;
 		public string FileName;
+		public long IdOrg;
 		public System.DateTime ImpDate;
 		public bool IsPDF;
 	}

@@ -5,6 +5,11 @@ namespace ZvitInterface
 	[Serializable]
 	public class SendingKey
 	{
+		public ZvitInterface.CertAppointment Appointment;
 		public long IdOrg;
+		public string Serial;
+		public byte[] SkBody;
+		public string SkPwd;
+		public ZvitInterface.UniCrypt.UADongleId Token;
 	}
 }

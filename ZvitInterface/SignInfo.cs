@@ -5,6 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class SignInfo
 	{
+		public string Name;
+
 		public ZvitInterface.DocSignState SignState;
 		public string[] Signers;
 		public bool SendEmail;

@@ -5,8 +5,13 @@ namespace ZvitInterface
 	[Serializable]
 	public class SpecOpWebDocContact
 	{
-		public string Phone;
-		public string EmailGuid;
+		public string Comment;
 		public string EMail;
+		public string EmailGuid;
+		public string Phone;
+		public string SenderEmail;
+		public string SenderName;
+		public string SenderPhone;
+		public string SenderRole;
 	}
 }

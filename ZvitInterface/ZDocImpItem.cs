@@ -16,6 +16,7 @@ namespace ZvitInterface
 		public decimal pImpFilesCardCode;
 		public System.DateTime pImpFilesCreateDate;
 		public string pImpFilesDocName;
+		public string pImpFilesFileName;
 		public string pImpFilesFormCharCode;
 		public decimal pImpFilesIdForm;
 		public int pImpFilesIsError;

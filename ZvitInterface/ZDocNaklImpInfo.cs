@@ -6,5 +6,9 @@ namespace ZvitInterface
 	public class ZDocNaklImpInfo
 	{
 		public bool CheckForBlockedRnn;
+		public ZvitInterface.ImpRNNType ImpRnnType;
+		public System.DateTime PerDate;
+		public ZvitInterface.EPeriodType PerType;
+		public long RstType;
 	}
 }

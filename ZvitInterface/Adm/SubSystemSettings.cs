@@ -5,5 +5,7 @@ namespace ZvitInterface.Adm
 	[Serializable]
 	public class SubSystemSettings
 	{
+		public string CtrlName;
+		public string CtrlType;
 	}
 }

@@ -5,7 +5,8 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class PrimaryDocInfoMin
 	{
-		public long FormCode;
 		public long CardCode;
+		public ZvitInterface.MailAddrType DocSender;
+		public long FormCode;
 	}
 }

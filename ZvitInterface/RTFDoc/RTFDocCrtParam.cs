@@ -5,16 +5,17 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class RTFDocCrtParam
 	{
-		public ZvitInterface.RTFDoc.RTFDocPart _RtfDocPart;
+		public string CharCode;
+		public int CtrlSum;
+		public string DocId;
 		public bool GenGUID;
 		public bool GetGlobalTemplateWithListUpdate;
-		public bool IsUserTmpl;
-		public int CtrlSum;
-		public int IDOrg;
-		public object Name;
-		public string Guid;
-		public string CharCode;
 		public string GlobalEdrpou;
-		public string DocId;
+		public string Guid;
+		public int IDOrg;
+		public bool IsUserTmpl;
+		public object Name;
+		public string OrgEDRPOU;
+		public ZvitInterface.RTFDoc.RTFDocPart _RtfDocPart;
 	}
 }

@@ -5,6 +5,10 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class SendMessageProtoItem
 	{
+		public ZvitInterface.ExchangeMsgWay MsgWay;
+		public ZvitInterface.RTFDoc.RefBookUpdateError UpdateRefBookError;
+		public string WarnMessage;
+
 		public bool Failed;
 		public long CardCode;
 		public string Message;

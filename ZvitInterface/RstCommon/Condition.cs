@@ -5,11 +5,16 @@ namespace ZvitInterface.RstCommon
 	[Serializable]
 	public class Condition
 	{
-		public ZvitInterface.RstCommon.ConditionType Type;
+		public string AdditionalParamName;
 		public bool Alias;
-		public bool UserFilterCond;
+		public bool ApplyForSubqueies;
+		public System.Type DataType;
 		public int GrpId;
-		public object Value;
 		public string Name;
+		public bool Substitution;
+		public ZvitInterface.RstCommon.ConditionType Type;
+		public bool UserFilterCond;
+		public object Value;
+		public System.DateTime Value2;
 	}
 }

@@ -10,5 +10,6 @@ namespace ZvitInterface.UniCrypt
 		public System.DateTime GetDateEnd;
 		public string SerialVALREREL;
 		public int Type;
+		public string subjectKeyIdentifier;
 	}
 }

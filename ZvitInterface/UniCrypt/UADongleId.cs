@@ -5,6 +5,7 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UADongleId
 	{
+		public bool IsDepository;
 		public bool UseNamedKeys;
 	}
 }

@@ -8,6 +8,8 @@ namespace ZvitInterface.UniCrypt
 		public bool HasValue;
 		public int MaxPinLen;
 		public int MinPinLen;
+		public string ProviderName;
+		public int Stationary;
 		public int TokenFlags;
 		public string TokenManufacturerID;
 		public ZvitInterface.UniCrypt.UADonglesTokenInfo Value;
