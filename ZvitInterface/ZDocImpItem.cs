@@ -5,5 +5,30 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZDocImpItem
 	{
+		public string DocId;
+		public bool HasError;
+		public bool PacketSaved;
+		public bool WithKvt;
+		public ZvitInterface.DocMoveType pDocMoveType;
+		public int pExistingCardCode;
+		public bool pImpFileArchivedDuplicate;
+		public ZvitInterface.DocImpCancelled pImpFilesCancelled;
+		public decimal pImpFilesCardCode;
+		public System.DateTime pImpFilesCreateDate;
+		public string pImpFilesDocName;
+		public string pImpFilesFileName;
+		public string pImpFilesFormCharCode;
+		public decimal pImpFilesIdForm;
+		public int pImpFilesIsError;
+		public bool pImpFilesIsErrorAccessDenied;
+		public long pImpFilesOrgCode;
+		public string pImpFilesOrgEDRPOU;
+		public System.DateTime pImpFilesPerDate;
+		public int pImpFilesPerType;
+		public int pImpFlags;
+		public int pImpFormType;
+		public long pImpHNY;
+		public string pImpProtocol;
+		public long pImpRepOrigDpaCD;
 	}
 }

@@ -5,5 +5,10 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZDocNaklImpInfo
 	{
+		public bool CheckForBlockedRnn;
+		public ZvitInterface.ImpRNNType ImpRnnType;
+		public System.DateTime PerDate;
+		public ZvitInterface.EPeriodType PerType;
+		public long RstType;
 	}
 }

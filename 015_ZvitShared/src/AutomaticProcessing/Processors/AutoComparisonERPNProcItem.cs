@@ -23,7 +23,6 @@ using System.Security.Cryptography;
 using System.Security.Policy;
 using System.Xml.Xsl;
 using TXTextControl;
-using ZvitInterface.Collections.Generic;
 using ZvitInterface.RTFDoc;
 using ZvitInterface;
 using ZvitShared.Helpers;

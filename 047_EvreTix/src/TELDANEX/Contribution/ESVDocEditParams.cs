@@ -2,13 +2,12 @@ using EvreTix.Doc;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitInterface;
-using ZvitInterface.Vars;
 using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.Common;
 using Infragistics.Win.UltraWinGrid;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 namespace EvreTix.TELDANEX.Contribution
 {
     /// <summary>

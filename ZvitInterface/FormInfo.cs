@@ -3,7 +3,9 @@ using System;
 namespace ZvitInterface
 {
 	[Serializable]
-	public class Ctx
+	public class FormInfo
 	{
+		public long Code;
+		public string Name;
 	}
 }
