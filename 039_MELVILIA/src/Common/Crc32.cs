@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace Common
+namespace MELVILIA.Common
 {
     /// <summary>
     /// Table-driven CRC-32 with the reflected polynomial 0xEDB88320. The running value persists
