@@ -713,6 +713,58 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CALCPAPERDataTable : global::System.Data.TypedTableBase<CALCPAPERRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnIDPERS;
+
+            private global::System.Data.DataColumn columnDT_RP;
+
+            private global::System.Data.DataColumn columnDT_UP;
+
+            private global::System.Data.DataColumn columnCDVO;
+
+            private global::System.Data.DataColumn columnDT_BEG;
+
+            private global::System.Data.DataColumn columnDT_END;
+
+            private global::System.Data.DataColumn columnDAYS;
+
+            private global::System.Data.DataColumn columnHOURS;
+
+            private global::System.Data.DataColumn columnPLANDAYS;
+
+            private global::System.Data.DataColumn columnPLANHOURS;
+
+            private global::System.Data.DataColumn columnRPERCENT;
+
+            private global::System.Data.DataColumn columnRSUM;
+
+            private global::System.Data.DataColumn columnRSUMCALC;
+
+            private global::System.Data.DataColumn columnNEXTMONTH;
+
+            private global::System.Data.DataColumn columnDT_BEGNEXT;
+
+            private global::System.Data.DataColumn columnDT_ENDNEXT;
+
+            private global::System.Data.DataColumn columnHAND;
+
+            private global::System.Data.DataColumn columnASSOCIATED;
+
+            private global::System.Data.DataColumn columnCLASSVO;
+
+            private global::System.Data.DataColumn columnEXPLAN;
+
+            private global::System.Data.DataColumn columnTMPDAYS;
+
+            private global::System.Data.DataColumn columnTMPHOURS;
+
+            private global::System.Data.DataColumn columnSTATUSIMPORT;
+
+            private global::System.Data.DataColumn columnCODEPOSTVO;
+
+            private global::System.Data.DataColumn columnPLANREVENUE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CALCPAPERDataTable() {
@@ -746,6 +798,162 @@ namespace PayData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPERSColumn {
+                get {
+                    return this.columnIDPERS;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_UPColumn {
+                get {
+                    return this.columnDT_UP;
+                }
+            }
+
+            public global::System.Data.DataColumn CDVOColumn {
+                get {
+                    return this.columnCDVO;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_BEGColumn {
+                get {
+                    return this.columnDT_BEG;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_ENDColumn {
+                get {
+                    return this.columnDT_END;
+                }
+            }
+
+            public global::System.Data.DataColumn DAYSColumn {
+                get {
+                    return this.columnDAYS;
+                }
+            }
+
+            public global::System.Data.DataColumn HOURSColumn {
+                get {
+                    return this.columnHOURS;
+                }
+            }
+
+            public global::System.Data.DataColumn PLANDAYSColumn {
+                get {
+                    return this.columnPLANDAYS;
+                }
+            }
+
+            public global::System.Data.DataColumn PLANHOURSColumn {
+                get {
+                    return this.columnPLANHOURS;
+                }
+            }
+
+            public global::System.Data.DataColumn RPERCENTColumn {
+                get {
+                    return this.columnRPERCENT;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMColumn {
+                get {
+                    return this.columnRSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMCALCColumn {
+                get {
+                    return this.columnRSUMCALC;
+                }
+            }
+
+            public global::System.Data.DataColumn NEXTMONTHColumn {
+                get {
+                    return this.columnNEXTMONTH;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_BEGNEXTColumn {
+                get {
+                    return this.columnDT_BEGNEXT;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_ENDNEXTColumn {
+                get {
+                    return this.columnDT_ENDNEXT;
+                }
+            }
+
+            public global::System.Data.DataColumn HANDColumn {
+                get {
+                    return this.columnHAND;
+                }
+            }
+
+            public global::System.Data.DataColumn ASSOCIATEDColumn {
+                get {
+                    return this.columnASSOCIATED;
+                }
+            }
+
+            public global::System.Data.DataColumn CLASSVOColumn {
+                get {
+                    return this.columnCLASSVO;
+                }
+            }
+
+            public global::System.Data.DataColumn EXPLANColumn {
+                get {
+                    return this.columnEXPLAN;
+                }
+            }
+
+            public global::System.Data.DataColumn TMPDAYSColumn {
+                get {
+                    return this.columnTMPDAYS;
+                }
+            }
+
+            public global::System.Data.DataColumn TMPHOURSColumn {
+                get {
+                    return this.columnTMPHOURS;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSIMPORTColumn {
+                get {
+                    return this.columnSTATUSIMPORT;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEPOSTVOColumn {
+                get {
+                    return this.columnCODEPOSTVO;
+                }
+            }
+
+            public global::System.Data.DataColumn PLANREVENUEColumn {
+                get {
+                    return this.columnPLANREVENUE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -775,10 +983,35 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCPAPERRow AddCALCPAPERRow() {
+            public CALCPAPERRow AddCALCPAPERRow(long CODE, long IDPERS, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string CDVO, global::System.DateTime DT_BEG, global::System.DateTime DT_END, string DAYS, string HOURS, string PLANDAYS, string PLANHOURS, string RPERCENT, decimal RSUM, string RSUMCALC, string NEXTMONTH, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_ENDNEXT, string HAND, string ASSOCIATED, string CLASSVO, string EXPLAN, string TMPDAYS, string TMPHOURS, string STATUSIMPORT, long CODEPOSTVO, string PLANREVENUE) {
                 CALCPAPERRow rowCALCPAPERRow = ((CALCPAPERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        IDPERS,
+                        DT_RP,
+                        DT_UP,
+                        CDVO,
+                        DT_BEG,
+                        DT_END,
+                        DAYS,
+                        HOURS,
+                        PLANDAYS,
+                        PLANHOURS,
+                        RPERCENT,
+                        RSUM,
+                        RSUMCALC,
+                        NEXTMONTH,
+                        DT_BEGNEXT,
+                        DT_ENDNEXT,
+                        HAND,
+                        ASSOCIATED,
+                        CLASSVO,
+                        EXPLAN,
+                        TMPDAYS,
+                        TMPHOURS,
+                        STATUSIMPORT,
+                        CODEPOSTVO,
+                        PLANREVENUE};
                 rowCALCPAPERRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCALCPAPERRow);
                 return rowCALCPAPERRow;
@@ -801,11 +1034,89 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnIDPERS = base.Columns["IDPERS"];
+                this.columnDT_RP = base.Columns["DT_RP"];
+                this.columnDT_UP = base.Columns["DT_UP"];
+                this.columnCDVO = base.Columns["CDVO"];
+                this.columnDT_BEG = base.Columns["DT_BEG"];
+                this.columnDT_END = base.Columns["DT_END"];
+                this.columnDAYS = base.Columns["DAYS"];
+                this.columnHOURS = base.Columns["HOURS"];
+                this.columnPLANDAYS = base.Columns["PLANDAYS"];
+                this.columnPLANHOURS = base.Columns["PLANHOURS"];
+                this.columnRPERCENT = base.Columns["RPERCENT"];
+                this.columnRSUM = base.Columns["RSUM"];
+                this.columnRSUMCALC = base.Columns["RSUMCALC"];
+                this.columnNEXTMONTH = base.Columns["NEXTMONTH"];
+                this.columnDT_BEGNEXT = base.Columns["DT_BEGNEXT"];
+                this.columnDT_ENDNEXT = base.Columns["DT_ENDNEXT"];
+                this.columnHAND = base.Columns["HAND"];
+                this.columnASSOCIATED = base.Columns["ASSOCIATED"];
+                this.columnCLASSVO = base.Columns["CLASSVO"];
+                this.columnEXPLAN = base.Columns["EXPLAN"];
+                this.columnTMPDAYS = base.Columns["TMPDAYS"];
+                this.columnTMPHOURS = base.Columns["TMPHOURS"];
+                this.columnSTATUSIMPORT = base.Columns["STATUSIMPORT"];
+                this.columnCODEPOSTVO = base.Columns["CODEPOSTVO"];
+                this.columnPLANREVENUE = base.Columns["PLANREVENUE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPERS);
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
+                this.columnDT_UP = new global::System.Data.DataColumn("DT_UP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_UP);
+                this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCDVO);
+                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_BEG);
+                this.columnDT_END = new global::System.Data.DataColumn("DT_END", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_END);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYS);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHOURS);
+                this.columnPLANDAYS = new global::System.Data.DataColumn("PLANDAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPLANDAYS);
+                this.columnPLANHOURS = new global::System.Data.DataColumn("PLANHOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPLANHOURS);
+                this.columnRPERCENT = new global::System.Data.DataColumn("RPERCENT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRPERCENT);
+                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUM);
+                this.columnRSUMCALC = new global::System.Data.DataColumn("RSUMCALC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUMCALC);
+                this.columnNEXTMONTH = new global::System.Data.DataColumn("NEXTMONTH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNEXTMONTH);
+                this.columnDT_BEGNEXT = new global::System.Data.DataColumn("DT_BEGNEXT", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_BEGNEXT);
+                this.columnDT_ENDNEXT = new global::System.Data.DataColumn("DT_ENDNEXT", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_ENDNEXT);
+                this.columnHAND = new global::System.Data.DataColumn("HAND", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHAND);
+                this.columnASSOCIATED = new global::System.Data.DataColumn("ASSOCIATED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnASSOCIATED);
+                this.columnCLASSVO = new global::System.Data.DataColumn("CLASSVO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCLASSVO);
+                this.columnEXPLAN = new global::System.Data.DataColumn("EXPLAN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXPLAN);
+                this.columnTMPDAYS = new global::System.Data.DataColumn("TMPDAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTMPDAYS);
+                this.columnTMPHOURS = new global::System.Data.DataColumn("TMPHOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTMPHOURS);
+                this.columnSTATUSIMPORT = new global::System.Data.DataColumn("STATUSIMPORT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUSIMPORT);
+                this.columnCODEPOSTVO = new global::System.Data.DataColumn("CODEPOSTVO", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODEPOSTVO);
+                this.columnPLANREVENUE = new global::System.Data.DataColumn("PLANREVENUE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPLANREVENUE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2765,25 +3076,25 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class NOTPAYDataTable : global::System.Data.TypedTableBase<NOTPAYRow> {
 
-            private global::System.Data.DataColumn columnASSOCIATED;
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnDT_RP;
 
             private global::System.Data.DataColumn columnCDVO;
 
             private global::System.Data.DataColumn columnCHARCODE;
 
-            private global::System.Data.DataColumn columnCODE;
+            private global::System.Data.DataColumn columnNAME;
 
             private global::System.Data.DataColumn columnDAYS;
 
-            private global::System.Data.DataColumn columnDT_RP;
-
-            private global::System.Data.DataColumn columnGROUPPAY;
-
             private global::System.Data.DataColumn columnHOURS;
 
-            private global::System.Data.DataColumn columnNAME;
-
             private global::System.Data.DataColumn columnRSUM;
+
+            private global::System.Data.DataColumn columnASSOCIATED;
+
+            private global::System.Data.DataColumn columnGROUPPAY;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2818,9 +3129,15 @@ namespace PayData {
                 this.InitVars();
             }
 
-            public global::System.Data.DataColumn ASSOCIATEDColumn {
+            public global::System.Data.DataColumn CODEColumn {
                 get {
-                    return this.columnASSOCIATED;
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
                 }
             }
 
@@ -2836,9 +3153,9 @@ namespace PayData {
                 }
             }
 
-            public global::System.Data.DataColumn CODEColumn {
+            public global::System.Data.DataColumn NAMEColumn {
                 get {
-                    return this.columnCODE;
+                    return this.columnNAME;
                 }
             }
 
@@ -2848,33 +3165,27 @@ namespace PayData {
                 }
             }
 
-            public global::System.Data.DataColumn DT_RPColumn {
-                get {
-                    return this.columnDT_RP;
-                }
-            }
-
-            public global::System.Data.DataColumn GROUPPAYColumn {
-                get {
-                    return this.columnGROUPPAY;
-                }
-            }
-
             public global::System.Data.DataColumn HOURSColumn {
                 get {
                     return this.columnHOURS;
                 }
             }
 
-            public global::System.Data.DataColumn NAMEColumn {
-                get {
-                    return this.columnNAME;
-                }
-            }
-
             public global::System.Data.DataColumn RSUMColumn {
                 get {
                     return this.columnRSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn ASSOCIATEDColumn {
+                get {
+                    return this.columnASSOCIATED;
+                }
+            }
+
+            public global::System.Data.DataColumn GROUPPAYColumn {
+                get {
+                    return this.columnGROUPPAY;
                 }
             }
 
@@ -2907,19 +3218,19 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public NOTPAYRow AddNOTPAYRow(string ASSOCIATED, int CDVO, long CHARCODE, long CODE, int DAYS, global::System.DateTime DT_RP, string GROUPPAY, int HOURS, string NAME, int RSUM) {
+            public NOTPAYRow AddNOTPAYRow(long CODE, global::System.DateTime DT_RP, int CDVO, long CHARCODE, string NAME, int DAYS, int HOURS, int RSUM, string ASSOCIATED, string GROUPPAY) {
                 NOTPAYRow rowNOTPAYRow = ((NOTPAYRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        ASSOCIATED,
+                        CODE,
+                        DT_RP,
                         CDVO,
                         CHARCODE,
-                        CODE,
-                        DAYS,
-                        DT_RP,
-                        GROUPPAY,
-                        HOURS,
                         NAME,
-                        RSUM};
+                        DAYS,
+                        HOURS,
+                        RSUM,
+                        ASSOCIATED,
+                        GROUPPAY};
                 rowNOTPAYRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowNOTPAYRow);
                 return rowNOTPAYRow;
@@ -2942,41 +3253,41 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnASSOCIATED = base.Columns["ASSOCIATED"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnDT_RP = base.Columns["DT_RP"];
                 this.columnCDVO = base.Columns["CDVO"];
                 this.columnCHARCODE = base.Columns["CHARCODE"];
-                this.columnCODE = base.Columns["CODE"];
-                this.columnDAYS = base.Columns["DAYS"];
-                this.columnDT_RP = base.Columns["DT_RP"];
-                this.columnGROUPPAY = base.Columns["GROUPPAY"];
-                this.columnHOURS = base.Columns["HOURS"];
                 this.columnNAME = base.Columns["NAME"];
+                this.columnDAYS = base.Columns["DAYS"];
+                this.columnHOURS = base.Columns["HOURS"];
                 this.columnRSUM = base.Columns["RSUM"];
+                this.columnASSOCIATED = base.Columns["ASSOCIATED"];
+                this.columnGROUPPAY = base.Columns["GROUPPAY"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnASSOCIATED = new global::System.Data.DataColumn("ASSOCIATED", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnASSOCIATED);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
                 this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDVO);
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCODE);
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDAYS);
-                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDT_RP);
-                this.columnGROUPPAY = new global::System.Data.DataColumn("GROUPPAY", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnGROUPPAY);
-                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHOURS);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYS);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHOURS);
                 this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
+                this.columnASSOCIATED = new global::System.Data.DataColumn("ASSOCIATED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnASSOCIATED);
+                this.columnGROUPPAY = new global::System.Data.DataColumn("GROUPPAY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGROUPPAY);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3688,6 +3999,682 @@ namespace PayData {
             internal CALCPAPERRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableCALCPAPER = ((CALCPAPERDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableCALCPAPER.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.CODEColumn] = value;
+                }
+            }
+
+            public long IDPERS {
+                get {
+                    try {
+                        return ((long)(this[this.tableCALCPAPER.IDPERSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPERS\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.IDPERSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCALCPAPER.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.DT_RPColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_UP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCALCPAPER.DT_UPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_UP\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.DT_UPColumn] = value;
+                }
+            }
+
+            public string CDVO {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.CDVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CDVO\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.CDVOColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_BEG {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCALCPAPER.DT_BEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.DT_BEGColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_END {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCALCPAPER.DT_ENDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_END\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.DT_ENDColumn] = value;
+                }
+            }
+
+            public string DAYS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.DAYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.DAYSColumn] = value;
+                }
+            }
+
+            public string HOURS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.HOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.HOURSColumn] = value;
+                }
+            }
+
+            public string PLANDAYS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.PLANDAYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANDAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.PLANDAYSColumn] = value;
+                }
+            }
+
+            public string PLANHOURS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.PLANHOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANHOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.PLANHOURSColumn] = value;
+                }
+            }
+
+            public string RPERCENT {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.RPERCENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RPERCENT\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.RPERCENTColumn] = value;
+                }
+            }
+
+            public decimal RSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCALCPAPER.RSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.RSUMColumn] = value;
+                }
+            }
+
+            public string RSUMCALC {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.RSUMCALCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUMCALC\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.RSUMCALCColumn] = value;
+                }
+            }
+
+            public string NEXTMONTH {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.NEXTMONTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NEXTMONTH\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.NEXTMONTHColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_BEGNEXT {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCALCPAPER.DT_BEGNEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEGNEXT\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.DT_BEGNEXTColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_ENDNEXT {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCALCPAPER.DT_ENDNEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_ENDNEXT\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.DT_ENDNEXTColumn] = value;
+                }
+            }
+
+            public string HAND {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.HANDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HAND\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.HANDColumn] = value;
+                }
+            }
+
+            public string ASSOCIATED {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.ASSOCIATEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ASSOCIATED\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.ASSOCIATEDColumn] = value;
+                }
+            }
+
+            public string CLASSVO {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.CLASSVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CLASSVO\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.CLASSVOColumn] = value;
+                }
+            }
+
+            public string EXPLAN {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.EXPLANColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXPLAN\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.EXPLANColumn] = value;
+                }
+            }
+
+            public string TMPDAYS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.TMPDAYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPDAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.TMPDAYSColumn] = value;
+                }
+            }
+
+            public string TMPHOURS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.TMPHOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPHOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.TMPHOURSColumn] = value;
+                }
+            }
+
+            public string STATUSIMPORT {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.STATUSIMPORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUSIMPORT\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.STATUSIMPORTColumn] = value;
+                }
+            }
+
+            public long CODEPOSTVO {
+                get {
+                    try {
+                        return ((long)(this[this.tableCALCPAPER.CODEPOSTVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODEPOSTVO\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.CODEPOSTVOColumn] = value;
+                }
+            }
+
+            public string PLANREVENUE {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPAPER.PLANREVENUEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANREVENUE\' в таблице \'CALCPAPER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPAPER.PLANREVENUEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableCALCPAPER.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableCALCPAPER.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPERSNull() {
+                return this.IsNull(this.tableCALCPAPER.IDPERSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPERSNull() {
+                this[this.tableCALCPAPER.IDPERSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableCALCPAPER.DT_RPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_RPNull() {
+                this[this.tableCALCPAPER.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_UPNull() {
+                return this.IsNull(this.tableCALCPAPER.DT_UPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_UPNull() {
+                this[this.tableCALCPAPER.DT_UPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCDVONull() {
+                return this.IsNull(this.tableCALCPAPER.CDVOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCDVONull() {
+                this[this.tableCALCPAPER.CDVOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_BEGNull() {
+                return this.IsNull(this.tableCALCPAPER.DT_BEGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_BEGNull() {
+                this[this.tableCALCPAPER.DT_BEGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_ENDNull() {
+                return this.IsNull(this.tableCALCPAPER.DT_ENDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_ENDNull() {
+                this[this.tableCALCPAPER.DT_ENDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDAYSNull() {
+                return this.IsNull(this.tableCALCPAPER.DAYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDAYSNull() {
+                this[this.tableCALCPAPER.DAYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHOURSNull() {
+                return this.IsNull(this.tableCALCPAPER.HOURSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHOURSNull() {
+                this[this.tableCALCPAPER.HOURSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPLANDAYSNull() {
+                return this.IsNull(this.tableCALCPAPER.PLANDAYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPLANDAYSNull() {
+                this[this.tableCALCPAPER.PLANDAYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPLANHOURSNull() {
+                return this.IsNull(this.tableCALCPAPER.PLANHOURSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPLANHOURSNull() {
+                this[this.tableCALCPAPER.PLANHOURSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRPERCENTNull() {
+                return this.IsNull(this.tableCALCPAPER.RPERCENTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRPERCENTNull() {
+                this[this.tableCALCPAPER.RPERCENTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSUMNull() {
+                return this.IsNull(this.tableCALCPAPER.RSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSUMNull() {
+                this[this.tableCALCPAPER.RSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSUMCALCNull() {
+                return this.IsNull(this.tableCALCPAPER.RSUMCALCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSUMCALCNull() {
+                this[this.tableCALCPAPER.RSUMCALCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNEXTMONTHNull() {
+                return this.IsNull(this.tableCALCPAPER.NEXTMONTHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNEXTMONTHNull() {
+                this[this.tableCALCPAPER.NEXTMONTHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_BEGNEXTNull() {
+                return this.IsNull(this.tableCALCPAPER.DT_BEGNEXTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_BEGNEXTNull() {
+                this[this.tableCALCPAPER.DT_BEGNEXTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_ENDNEXTNull() {
+                return this.IsNull(this.tableCALCPAPER.DT_ENDNEXTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_ENDNEXTNull() {
+                this[this.tableCALCPAPER.DT_ENDNEXTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHANDNull() {
+                return this.IsNull(this.tableCALCPAPER.HANDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHANDNull() {
+                this[this.tableCALCPAPER.HANDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsASSOCIATEDNull() {
+                return this.IsNull(this.tableCALCPAPER.ASSOCIATEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetASSOCIATEDNull() {
+                this[this.tableCALCPAPER.ASSOCIATEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCLASSVONull() {
+                return this.IsNull(this.tableCALCPAPER.CLASSVOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCLASSVONull() {
+                this[this.tableCALCPAPER.CLASSVOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXPLANNull() {
+                return this.IsNull(this.tableCALCPAPER.EXPLANColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXPLANNull() {
+                this[this.tableCALCPAPER.EXPLANColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTMPDAYSNull() {
+                return this.IsNull(this.tableCALCPAPER.TMPDAYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTMPDAYSNull() {
+                this[this.tableCALCPAPER.TMPDAYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTMPHOURSNull() {
+                return this.IsNull(this.tableCALCPAPER.TMPHOURSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTMPHOURSNull() {
+                this[this.tableCALCPAPER.TMPHOURSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSIMPORTNull() {
+                return this.IsNull(this.tableCALCPAPER.STATUSIMPORTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSIMPORTNull() {
+                this[this.tableCALCPAPER.STATUSIMPORTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODEPOSTVONull() {
+                return this.IsNull(this.tableCALCPAPER.CODEPOSTVOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODEPOSTVONull() {
+                this[this.tableCALCPAPER.CODEPOSTVOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPLANREVENUENull() {
+                return this.IsNull(this.tableCALCPAPER.PLANREVENUEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPLANREVENUENull() {
+                this[this.tableCALCPAPER.PLANREVENUEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5303,17 +6290,31 @@ namespace PayData {
                 this.tableNOTPAY = ((NOTPAYDataTable)(this.Table));
             }
 
-            public string ASSOCIATED {
+            public long CODE {
                 get {
                     try {
-                        return ((string)(this[this.tableNOTPAY.ASSOCIATEDColumn]));
+                        return ((long)(this[this.tableNOTPAY.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ASSOCIATED\' в таблице \'NOTPAY\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'NOTPAY\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableNOTPAY.ASSOCIATEDColumn] = value;
+                    this[this.tableNOTPAY.CODEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableNOTPAY.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'NOTPAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNOTPAY.DT_RPColumn] = value;
                 }
             }
 
@@ -5345,17 +6346,17 @@ namespace PayData {
                 }
             }
 
-            public long CODE {
+            public string NAME {
                 get {
                     try {
-                        return ((long)(this[this.tableNOTPAY.CODEColumn]));
+                        return ((string)(this[this.tableNOTPAY.NAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'NOTPAY\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'NOTPAY\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableNOTPAY.CODEColumn] = value;
+                    this[this.tableNOTPAY.NAMEColumn] = value;
                 }
             }
 
@@ -5373,34 +6374,6 @@ namespace PayData {
                 }
             }
 
-            public global::System.DateTime DT_RP {
-                get {
-                    try {
-                        return ((global::System.DateTime)(this[this.tableNOTPAY.DT_RPColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'NOTPAY\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableNOTPAY.DT_RPColumn] = value;
-                }
-            }
-
-            public string GROUPPAY {
-                get {
-                    try {
-                        return ((string)(this[this.tableNOTPAY.GROUPPAYColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GROUPPAY\' в таблице \'NOTPAY\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableNOTPAY.GROUPPAYColumn] = value;
-                }
-            }
-
             public int HOURS {
                 get {
                     try {
@@ -5412,20 +6385,6 @@ namespace PayData {
                 }
                 set {
                     this[this.tableNOTPAY.HOURSColumn] = value;
-                }
-            }
-
-            public string NAME {
-                get {
-                    try {
-                        return ((string)(this[this.tableNOTPAY.NAMEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'NOTPAY\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableNOTPAY.NAMEColumn] = value;
                 }
             }
 
@@ -5443,16 +6402,56 @@ namespace PayData {
                 }
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsASSOCIATEDNull() {
-                return this.IsNull(this.tableNOTPAY.ASSOCIATEDColumn);
+            public string ASSOCIATED {
+                get {
+                    try {
+                        return ((string)(this[this.tableNOTPAY.ASSOCIATEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ASSOCIATED\' в таблице \'NOTPAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNOTPAY.ASSOCIATEDColumn] = value;
+                }
+            }
+
+            public string GROUPPAY {
+                get {
+                    try {
+                        return ((string)(this[this.tableNOTPAY.GROUPPAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GROUPPAY\' в таблице \'NOTPAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNOTPAY.GROUPPAYColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetASSOCIATEDNull() {
-                this[this.tableNOTPAY.ASSOCIATEDColumn] = global::System.Convert.DBNull;
+            public bool IsCODENull() {
+                return this.IsNull(this.tableNOTPAY.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableNOTPAY.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableNOTPAY.DT_RPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_RPNull() {
+                this[this.tableNOTPAY.DT_RPColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5481,14 +6480,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCODENull() {
-                return this.IsNull(this.tableNOTPAY.CODEColumn);
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableNOTPAY.NAMEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCODENull() {
-                this[this.tableNOTPAY.CODEColumn] = global::System.Convert.DBNull;
+            public void SetNAMENull() {
+                this[this.tableNOTPAY.NAMEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5505,30 +6504,6 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDT_RPNull() {
-                return this.IsNull(this.tableNOTPAY.DT_RPColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDT_RPNull() {
-                this[this.tableNOTPAY.DT_RPColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsGROUPPAYNull() {
-                return this.IsNull(this.tableNOTPAY.GROUPPAYColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetGROUPPAYNull() {
-                this[this.tableNOTPAY.GROUPPAYColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsHOURSNull() {
                 return this.IsNull(this.tableNOTPAY.HOURSColumn);
             }
@@ -5541,18 +6516,6 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsNAMENull() {
-                return this.IsNull(this.tableNOTPAY.NAMEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetNAMENull() {
-                this[this.tableNOTPAY.NAMEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsRSUMNull() {
                 return this.IsNull(this.tableNOTPAY.RSUMColumn);
             }
@@ -5561,6 +6524,30 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetRSUMNull() {
                 this[this.tableNOTPAY.RSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsASSOCIATEDNull() {
+                return this.IsNull(this.tableNOTPAY.ASSOCIATEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetASSOCIATEDNull() {
+                this[this.tableNOTPAY.ASSOCIATEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGROUPPAYNull() {
+                return this.IsNull(this.tableNOTPAY.GROUPPAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGROUPPAYNull() {
+                this[this.tableNOTPAY.GROUPPAYColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -648,27 +648,27 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CYCLEDataTable : global::System.Data.TypedTableBase<CYCLERow> {
 
-            private global::System.Data.DataColumn columnCNT_HOURS;
-
             private global::System.Data.DataColumn columnCODE;
-
-            private global::System.Data.DataColumn columnDAYLEN;
-
-            private global::System.Data.DataColumn columnDAYSWEEK;
-
-            private global::System.Data.DataColumn columnEVENING;
 
             private global::System.Data.DataColumn columnGRAPHIC;
 
-            private global::System.Data.DataColumn columnISCHANGE;
+            private global::System.Data.DataColumn columnDAYSWEEK;
+
+            private global::System.Data.DataColumn columnCNT_HOURS;
 
             private global::System.Data.DataColumn columnNIGHTBEG;
+
+            private global::System.Data.DataColumn columnDAYLEN;
+
+            private global::System.Data.DataColumn columnEVENING;
 
             private global::System.Data.DataColumn columnNIGHTEND;
 
             private global::System.Data.DataColumn columnTM_BEG;
 
             private global::System.Data.DataColumn columnTM_END;
+
+            private global::System.Data.DataColumn columnISCHANGE;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -703,33 +703,9 @@ namespace PayData {
                 this.InitVars();
             }
 
-            public global::System.Data.DataColumn CNT_HOURSColumn {
-                get {
-                    return this.columnCNT_HOURS;
-                }
-            }
-
             public global::System.Data.DataColumn CODEColumn {
                 get {
                     return this.columnCODE;
-                }
-            }
-
-            public global::System.Data.DataColumn DAYLENColumn {
-                get {
-                    return this.columnDAYLEN;
-                }
-            }
-
-            public global::System.Data.DataColumn DAYSWEEKColumn {
-                get {
-                    return this.columnDAYSWEEK;
-                }
-            }
-
-            public global::System.Data.DataColumn EVENINGColumn {
-                get {
-                    return this.columnEVENING;
                 }
             }
 
@@ -739,15 +715,33 @@ namespace PayData {
                 }
             }
 
-            public global::System.Data.DataColumn ISCHANGEColumn {
+            public global::System.Data.DataColumn DAYSWEEKColumn {
                 get {
-                    return this.columnISCHANGE;
+                    return this.columnDAYSWEEK;
+                }
+            }
+
+            public global::System.Data.DataColumn CNT_HOURSColumn {
+                get {
+                    return this.columnCNT_HOURS;
                 }
             }
 
             public global::System.Data.DataColumn NIGHTBEGColumn {
                 get {
                     return this.columnNIGHTBEG;
+                }
+            }
+
+            public global::System.Data.DataColumn DAYLENColumn {
+                get {
+                    return this.columnDAYLEN;
+                }
+            }
+
+            public global::System.Data.DataColumn EVENINGColumn {
+                get {
+                    return this.columnEVENING;
                 }
             }
 
@@ -766,6 +760,12 @@ namespace PayData {
             public global::System.Data.DataColumn TM_ENDColumn {
                 get {
                     return this.columnTM_END;
+                }
+            }
+
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
                 }
             }
 
@@ -798,20 +798,20 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CYCLERow AddCYCLERow(double CNT_HOURS, int CODE, double DAYLEN, short DAYSWEEK, double EVENING, int GRAPHIC, short ISCHANGE, double NIGHTBEG, double NIGHTEND, global::System.DateTime TM_BEG, global::System.DateTime TM_END) {
+            public CYCLERow AddCYCLERow(int CODE, int GRAPHIC, short DAYSWEEK, double CNT_HOURS, double NIGHTBEG, double DAYLEN, double EVENING, double NIGHTEND, global::System.DateTime TM_BEG, global::System.DateTime TM_END, short ISCHANGE) {
                 CYCLERow rowCYCLERow = ((CYCLERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CNT_HOURS,
                         CODE,
-                        DAYLEN,
-                        DAYSWEEK,
-                        EVENING,
                         GRAPHIC,
-                        ISCHANGE,
+                        DAYSWEEK,
+                        CNT_HOURS,
                         NIGHTBEG,
+                        DAYLEN,
+                        EVENING,
                         NIGHTEND,
                         TM_BEG,
-                        TM_END};
+                        TM_END,
+                        ISCHANGE};
                 rowCYCLERow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCYCLERow);
                 return rowCYCLERow;
@@ -834,44 +834,44 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnCNT_HOURS = base.Columns["CNT_HOURS"];
                 this.columnCODE = base.Columns["CODE"];
-                this.columnDAYLEN = base.Columns["DAYLEN"];
-                this.columnDAYSWEEK = base.Columns["DAYSWEEK"];
-                this.columnEVENING = base.Columns["EVENING"];
                 this.columnGRAPHIC = base.Columns["GRAPHIC"];
-                this.columnISCHANGE = base.Columns["ISCHANGE"];
+                this.columnDAYSWEEK = base.Columns["DAYSWEEK"];
+                this.columnCNT_HOURS = base.Columns["CNT_HOURS"];
                 this.columnNIGHTBEG = base.Columns["NIGHTBEG"];
+                this.columnDAYLEN = base.Columns["DAYLEN"];
+                this.columnEVENING = base.Columns["EVENING"];
                 this.columnNIGHTEND = base.Columns["NIGHTEND"];
                 this.columnTM_BEG = base.Columns["TM_BEG"];
                 this.columnTM_END = base.Columns["TM_END"];
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCNT_HOURS = new global::System.Data.DataColumn("CNT_HOURS", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCNT_HOURS);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnDAYLEN = new global::System.Data.DataColumn("DAYLEN", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDAYLEN);
-                this.columnDAYSWEEK = new global::System.Data.DataColumn("DAYSWEEK", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDAYSWEEK);
-                this.columnEVENING = new global::System.Data.DataColumn("EVENING", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnEVENING);
                 this.columnGRAPHIC = new global::System.Data.DataColumn("GRAPHIC", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGRAPHIC);
-                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnISCHANGE);
+                this.columnDAYSWEEK = new global::System.Data.DataColumn("DAYSWEEK", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYSWEEK);
+                this.columnCNT_HOURS = new global::System.Data.DataColumn("CNT_HOURS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT_HOURS);
                 this.columnNIGHTBEG = new global::System.Data.DataColumn("NIGHTBEG", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNIGHTBEG);
+                this.columnDAYLEN = new global::System.Data.DataColumn("DAYLEN", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYLEN);
+                this.columnEVENING = new global::System.Data.DataColumn("EVENING", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEVENING);
                 this.columnNIGHTEND = new global::System.Data.DataColumn("NIGHTEND", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNIGHTEND);
                 this.columnTM_BEG = new global::System.Data.DataColumn("TM_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTM_BEG);
                 this.columnTM_END = new global::System.Data.DataColumn("TM_END", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTM_END);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -975,39 +975,39 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GRAPHICDataTable : global::System.Data.TypedTableBase<GRAPHICRow> {
 
-            private global::System.Data.DataColumn columnDT_BEG;
-
             private global::System.Data.DataColumn columnCODE;
-
-            private global::System.Data.DataColumn columnDAYCALCULATION;
-
-            private global::System.Data.DataColumn columnGRAPHICPLAN;
-
-            private global::System.Data.DataColumn columnHOLISWORKDAY;
-
-            private global::System.Data.DataColumn columnISCHANGE;
-
-            private global::System.Data.DataColumn columnUSEDOPINMAIN;
-
-            private global::System.Data.DataColumn columnUSEDOP;
-
-            private global::System.Data.DataColumn columnLONGDAY;
-
-            private global::System.Data.DataColumn columnNAME;
-
-            private global::System.Data.DataColumn columnNOTUSEDPLAN;
 
             private global::System.Data.DataColumn columnNUM;
 
-            private global::System.Data.DataColumn columnSHORTENDAY;
-
-            private global::System.Data.DataColumn columnSHORTENLONGDAY;
+            private global::System.Data.DataColumn columnNAME;
 
             private global::System.Data.DataColumn columnSORTCODE;
 
+            private global::System.Data.DataColumn columnSHORTENDAY;
+
+            private global::System.Data.DataColumn columnLONGDAY;
+
+            private global::System.Data.DataColumn columnSHORTENLONGDAY;
+
+            private global::System.Data.DataColumn columnHOLISWORKDAY;
+
+            private global::System.Data.DataColumn columnDAYCALCULATION;
+
             private global::System.Data.DataColumn columnTRANSWEEKEND;
 
+            private global::System.Data.DataColumn columnNOTUSEDPLAN;
+
             private global::System.Data.DataColumn columnUSETRANSDAYS;
+
+            private global::System.Data.DataColumn columnUSEDOP;
+
+            private global::System.Data.DataColumn columnUSEDOPINMAIN;
+
+            private global::System.Data.DataColumn columnDT_BEG;
+
+            private global::System.Data.DataColumn columnISCHANGE;
+
+            private global::System.Data.DataColumn columnGRAPHICPLAN;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1042,69 +1042,9 @@ namespace PayData {
                 this.InitVars();
             }
 
-            public global::System.Data.DataColumn DT_BEGColumn {
-                get {
-                    return this.columnDT_BEG;
-                }
-            }
-
             public global::System.Data.DataColumn CODEColumn {
                 get {
                     return this.columnCODE;
-                }
-            }
-
-            public global::System.Data.DataColumn DAYCALCULATIONColumn {
-                get {
-                    return this.columnDAYCALCULATION;
-                }
-            }
-
-            public global::System.Data.DataColumn GRAPHICPLANColumn {
-                get {
-                    return this.columnGRAPHICPLAN;
-                }
-            }
-
-            public global::System.Data.DataColumn HOLISWORKDAYColumn {
-                get {
-                    return this.columnHOLISWORKDAY;
-                }
-            }
-
-            public global::System.Data.DataColumn ISCHANGEColumn {
-                get {
-                    return this.columnISCHANGE;
-                }
-            }
-
-            public global::System.Data.DataColumn USEDOPINMAINColumn {
-                get {
-                    return this.columnUSEDOPINMAIN;
-                }
-            }
-
-            public global::System.Data.DataColumn USEDOPColumn {
-                get {
-                    return this.columnUSEDOP;
-                }
-            }
-
-            public global::System.Data.DataColumn LONGDAYColumn {
-                get {
-                    return this.columnLONGDAY;
-                }
-            }
-
-            public global::System.Data.DataColumn NAMEColumn {
-                get {
-                    return this.columnNAME;
-                }
-            }
-
-            public global::System.Data.DataColumn NOTUSEDPLANColumn {
-                get {
-                    return this.columnNOTUSEDPLAN;
                 }
             }
 
@@ -1114,15 +1054,9 @@ namespace PayData {
                 }
             }
 
-            public global::System.Data.DataColumn SHORTENDAYColumn {
+            public global::System.Data.DataColumn NAMEColumn {
                 get {
-                    return this.columnSHORTENDAY;
-                }
-            }
-
-            public global::System.Data.DataColumn SHORTENLONGDAYColumn {
-                get {
-                    return this.columnSHORTENLONGDAY;
+                    return this.columnNAME;
                 }
             }
 
@@ -1132,15 +1066,81 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn SHORTENDAYColumn {
+                get {
+                    return this.columnSHORTENDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn LONGDAYColumn {
+                get {
+                    return this.columnLONGDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn SHORTENLONGDAYColumn {
+                get {
+                    return this.columnSHORTENLONGDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn HOLISWORKDAYColumn {
+                get {
+                    return this.columnHOLISWORKDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn DAYCALCULATIONColumn {
+                get {
+                    return this.columnDAYCALCULATION;
+                }
+            }
+
             public global::System.Data.DataColumn TRANSWEEKENDColumn {
                 get {
                     return this.columnTRANSWEEKEND;
                 }
             }
 
+            public global::System.Data.DataColumn NOTUSEDPLANColumn {
+                get {
+                    return this.columnNOTUSEDPLAN;
+                }
+            }
+
             public global::System.Data.DataColumn USETRANSDAYSColumn {
                 get {
                     return this.columnUSETRANSDAYS;
+                }
+            }
+
+            public global::System.Data.DataColumn USEDOPColumn {
+                get {
+                    return this.columnUSEDOP;
+                }
+            }
+
+            public global::System.Data.DataColumn USEDOPINMAINColumn {
+                get {
+                    return this.columnUSEDOPINMAIN;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_BEGColumn {
+                get {
+                    return this.columnDT_BEG;
+                }
+            }
+
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
+            public global::System.Data.DataColumn GRAPHICPLANColumn {
+                get {
+                    return this.columnGRAPHICPLAN;
                 }
             }
 
@@ -1173,26 +1173,26 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public GRAPHICRow AddGRAPHICRow(global::System.DateTime DT_BEG, int CODE, int DAYCALCULATION, int GRAPHICPLAN, short HOLISWORKDAY, short ISCHANGE, short USEDOPINMAIN, int USEDOP, double LONGDAY, string NAME, short NOTUSEDPLAN, int NUM, short SHORTENDAY, double SHORTENLONGDAY, int SORTCODE, short TRANSWEEKEND, short USETRANSDAYS) {
+            public GRAPHICRow AddGRAPHICRow(int CODE, int NUM, string NAME, int SORTCODE, short SHORTENDAY, double LONGDAY, double SHORTENLONGDAY, short HOLISWORKDAY, int DAYCALCULATION, short TRANSWEEKEND, short NOTUSEDPLAN, short USETRANSDAYS, int USEDOP, short USEDOPINMAIN, global::System.DateTime DT_BEG, short ISCHANGE, int GRAPHICPLAN) {
                 GRAPHICRow rowGRAPHICRow = ((GRAPHICRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        DT_BEG,
                         CODE,
-                        DAYCALCULATION,
-                        GRAPHICPLAN,
-                        HOLISWORKDAY,
-                        ISCHANGE,
-                        USEDOPINMAIN,
-                        USEDOP,
-                        LONGDAY,
-                        NAME,
-                        NOTUSEDPLAN,
                         NUM,
-                        SHORTENDAY,
-                        SHORTENLONGDAY,
+                        NAME,
                         SORTCODE,
+                        SHORTENDAY,
+                        LONGDAY,
+                        SHORTENLONGDAY,
+                        HOLISWORKDAY,
+                        DAYCALCULATION,
                         TRANSWEEKEND,
-                        USETRANSDAYS};
+                        NOTUSEDPLAN,
+                        USETRANSDAYS,
+                        USEDOP,
+                        USEDOPINMAIN,
+                        DT_BEG,
+                        ISCHANGE,
+                        GRAPHICPLAN};
                 rowGRAPHICRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowGRAPHICRow);
                 return rowGRAPHICRow;
@@ -1215,62 +1215,62 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnDT_BEG = base.Columns["DT_BEG"];
                 this.columnCODE = base.Columns["CODE"];
-                this.columnDAYCALCULATION = base.Columns["DAYCALCULATION"];
-                this.columnGRAPHICPLAN = base.Columns["GRAPHICPLAN"];
-                this.columnHOLISWORKDAY = base.Columns["HOLISWORKDAY"];
-                this.columnISCHANGE = base.Columns["ISCHANGE"];
-                this.columnUSEDOPINMAIN = base.Columns["USEDOPINMAIN"];
-                this.columnUSEDOP = base.Columns["USEDOP"];
-                this.columnLONGDAY = base.Columns["LONGDAY"];
-                this.columnNAME = base.Columns["NAME"];
-                this.columnNOTUSEDPLAN = base.Columns["NOTUSEDPLAN"];
                 this.columnNUM = base.Columns["NUM"];
-                this.columnSHORTENDAY = base.Columns["SHORTENDAY"];
-                this.columnSHORTENLONGDAY = base.Columns["SHORTENLONGDAY"];
+                this.columnNAME = base.Columns["NAME"];
                 this.columnSORTCODE = base.Columns["SORTCODE"];
+                this.columnSHORTENDAY = base.Columns["SHORTENDAY"];
+                this.columnLONGDAY = base.Columns["LONGDAY"];
+                this.columnSHORTENLONGDAY = base.Columns["SHORTENLONGDAY"];
+                this.columnHOLISWORKDAY = base.Columns["HOLISWORKDAY"];
+                this.columnDAYCALCULATION = base.Columns["DAYCALCULATION"];
                 this.columnTRANSWEEKEND = base.Columns["TRANSWEEKEND"];
+                this.columnNOTUSEDPLAN = base.Columns["NOTUSEDPLAN"];
                 this.columnUSETRANSDAYS = base.Columns["USETRANSDAYS"];
+                this.columnUSEDOP = base.Columns["USEDOP"];
+                this.columnUSEDOPINMAIN = base.Columns["USEDOPINMAIN"];
+                this.columnDT_BEG = base.Columns["DT_BEG"];
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
+                this.columnGRAPHICPLAN = base.Columns["GRAPHICPLAN"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDT_BEG);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnDAYCALCULATION = new global::System.Data.DataColumn("DAYCALCULATION", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDAYCALCULATION);
-                this.columnGRAPHICPLAN = new global::System.Data.DataColumn("GRAPHICPLAN", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnGRAPHICPLAN);
-                this.columnHOLISWORKDAY = new global::System.Data.DataColumn("HOLISWORKDAY", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHOLISWORKDAY);
-                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnISCHANGE);
-                this.columnUSEDOPINMAIN = new global::System.Data.DataColumn("USEDOPINMAIN", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnUSEDOPINMAIN);
-                this.columnUSEDOP = new global::System.Data.DataColumn("USEDOP", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnUSEDOP);
-                this.columnLONGDAY = new global::System.Data.DataColumn("LONGDAY", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLONGDAY);
-                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNAME);
-                this.columnNOTUSEDPLAN = new global::System.Data.DataColumn("NOTUSEDPLAN", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNOTUSEDPLAN);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
-                this.columnSHORTENDAY = new global::System.Data.DataColumn("SHORTENDAY", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSHORTENDAY);
-                this.columnSHORTENLONGDAY = new global::System.Data.DataColumn("SHORTENLONGDAY", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSHORTENLONGDAY);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
                 this.columnSORTCODE = new global::System.Data.DataColumn("SORTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSORTCODE);
+                this.columnSHORTENDAY = new global::System.Data.DataColumn("SHORTENDAY", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSHORTENDAY);
+                this.columnLONGDAY = new global::System.Data.DataColumn("LONGDAY", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLONGDAY);
+                this.columnSHORTENLONGDAY = new global::System.Data.DataColumn("SHORTENLONGDAY", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSHORTENLONGDAY);
+                this.columnHOLISWORKDAY = new global::System.Data.DataColumn("HOLISWORKDAY", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHOLISWORKDAY);
+                this.columnDAYCALCULATION = new global::System.Data.DataColumn("DAYCALCULATION", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYCALCULATION);
                 this.columnTRANSWEEKEND = new global::System.Data.DataColumn("TRANSWEEKEND", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTRANSWEEKEND);
+                this.columnNOTUSEDPLAN = new global::System.Data.DataColumn("NOTUSEDPLAN", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTUSEDPLAN);
                 this.columnUSETRANSDAYS = new global::System.Data.DataColumn("USETRANSDAYS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSETRANSDAYS);
+                this.columnUSEDOP = new global::System.Data.DataColumn("USEDOP", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUSEDOP);
+                this.columnUSEDOPINMAIN = new global::System.Data.DataColumn("USEDOPINMAIN", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUSEDOPINMAIN);
+                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_BEG);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
+                this.columnGRAPHICPLAN = new global::System.Data.DataColumn("GRAPHICPLAN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRAPHICPLAN);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1374,23 +1374,23 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GRAPHICHANDDataTable : global::System.Data.TypedTableBase<GRAPHICHANDRow> {
 
-            private global::System.Data.DataColumn columnCNT_HOURS;
-
             private global::System.Data.DataColumn columnCODE;
-
-            private global::System.Data.DataColumn columnDAYLEN;
-
-            private global::System.Data.DataColumn columnDT_RP;
-
-            private global::System.Data.DataColumn columnEVENING;
 
             private global::System.Data.DataColumn columnGRAPHIC;
 
-            private global::System.Data.DataColumn columnISCHANGE;
+            private global::System.Data.DataColumn columnDT_RP;
+
+            private global::System.Data.DataColumn columnCNT_HOURS;
 
             private global::System.Data.DataColumn columnNIGHTBEG;
 
+            private global::System.Data.DataColumn columnDAYLEN;
+
+            private global::System.Data.DataColumn columnEVENING;
+
             private global::System.Data.DataColumn columnNIGHTEND;
+
+            private global::System.Data.DataColumn columnISCHANGE;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1425,33 +1425,9 @@ namespace PayData {
                 this.InitVars();
             }
 
-            public global::System.Data.DataColumn CNT_HOURSColumn {
-                get {
-                    return this.columnCNT_HOURS;
-                }
-            }
-
             public global::System.Data.DataColumn CODEColumn {
                 get {
                     return this.columnCODE;
-                }
-            }
-
-            public global::System.Data.DataColumn DAYLENColumn {
-                get {
-                    return this.columnDAYLEN;
-                }
-            }
-
-            public global::System.Data.DataColumn DT_RPColumn {
-                get {
-                    return this.columnDT_RP;
-                }
-            }
-
-            public global::System.Data.DataColumn EVENINGColumn {
-                get {
-                    return this.columnEVENING;
                 }
             }
 
@@ -1461,9 +1437,15 @@ namespace PayData {
                 }
             }
 
-            public global::System.Data.DataColumn ISCHANGEColumn {
+            public global::System.Data.DataColumn DT_RPColumn {
                 get {
-                    return this.columnISCHANGE;
+                    return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn CNT_HOURSColumn {
+                get {
+                    return this.columnCNT_HOURS;
                 }
             }
 
@@ -1473,9 +1455,27 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn DAYLENColumn {
+                get {
+                    return this.columnDAYLEN;
+                }
+            }
+
+            public global::System.Data.DataColumn EVENINGColumn {
+                get {
+                    return this.columnEVENING;
+                }
+            }
+
             public global::System.Data.DataColumn NIGHTENDColumn {
                 get {
                     return this.columnNIGHTEND;
+                }
+            }
+
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
                 }
             }
 
@@ -1508,18 +1508,18 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public GRAPHICHANDRow AddGRAPHICHANDRow(double CNT_HOURS, int CODE, double DAYLEN, global::System.DateTime DT_RP, double EVENING, int GRAPHIC, short ISCHANGE, double NIGHTBEG, double NIGHTEND) {
+            public GRAPHICHANDRow AddGRAPHICHANDRow(int CODE, int GRAPHIC, global::System.DateTime DT_RP, double CNT_HOURS, double NIGHTBEG, double DAYLEN, double EVENING, double NIGHTEND, short ISCHANGE) {
                 GRAPHICHANDRow rowGRAPHICHANDRow = ((GRAPHICHANDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CNT_HOURS,
                         CODE,
-                        DAYLEN,
-                        DT_RP,
-                        EVENING,
                         GRAPHIC,
-                        ISCHANGE,
+                        DT_RP,
+                        CNT_HOURS,
                         NIGHTBEG,
-                        NIGHTEND};
+                        DAYLEN,
+                        EVENING,
+                        NIGHTEND,
+                        ISCHANGE};
                 rowGRAPHICHANDRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowGRAPHICHANDRow);
                 return rowGRAPHICHANDRow;
@@ -1542,38 +1542,38 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnCNT_HOURS = base.Columns["CNT_HOURS"];
                 this.columnCODE = base.Columns["CODE"];
-                this.columnDAYLEN = base.Columns["DAYLEN"];
-                this.columnDT_RP = base.Columns["DT_RP"];
-                this.columnEVENING = base.Columns["EVENING"];
                 this.columnGRAPHIC = base.Columns["GRAPHIC"];
-                this.columnISCHANGE = base.Columns["ISCHANGE"];
+                this.columnDT_RP = base.Columns["DT_RP"];
+                this.columnCNT_HOURS = base.Columns["CNT_HOURS"];
                 this.columnNIGHTBEG = base.Columns["NIGHTBEG"];
+                this.columnDAYLEN = base.Columns["DAYLEN"];
+                this.columnEVENING = base.Columns["EVENING"];
                 this.columnNIGHTEND = base.Columns["NIGHTEND"];
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCNT_HOURS = new global::System.Data.DataColumn("CNT_HOURS", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCNT_HOURS);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnDAYLEN = new global::System.Data.DataColumn("DAYLEN", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDAYLEN);
-                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDT_RP);
-                this.columnEVENING = new global::System.Data.DataColumn("EVENING", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnEVENING);
                 this.columnGRAPHIC = new global::System.Data.DataColumn("GRAPHIC", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGRAPHIC);
-                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnISCHANGE);
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
+                this.columnCNT_HOURS = new global::System.Data.DataColumn("CNT_HOURS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT_HOURS);
                 this.columnNIGHTBEG = new global::System.Data.DataColumn("NIGHTBEG", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNIGHTBEG);
+                this.columnDAYLEN = new global::System.Data.DataColumn("DAYLEN", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYLEN);
+                this.columnEVENING = new global::System.Data.DataColumn("EVENING", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEVENING);
                 this.columnNIGHTEND = new global::System.Data.DataColumn("NIGHTEND", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNIGHTEND);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1677,9 +1677,11 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PLANTIMEDataTable : global::System.Data.TypedTableBase<PLANTIMERow> {
 
-            private global::System.Data.DataColumn columnDAYS;
+            private global::System.Data.DataColumn columnGRAPHIC;
 
             private global::System.Data.DataColumn columnDT_RP;
+
+            private global::System.Data.DataColumn columnDAYS;
 
             private global::System.Data.DataColumn columnHOURS;
 
@@ -1716,15 +1718,21 @@ namespace PayData {
                 this.InitVars();
             }
 
-            public global::System.Data.DataColumn DAYSColumn {
+            public global::System.Data.DataColumn GRAPHICColumn {
                 get {
-                    return this.columnDAYS;
+                    return this.columnGRAPHIC;
                 }
             }
 
             public global::System.Data.DataColumn DT_RPColumn {
                 get {
                     return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn DAYSColumn {
+                get {
+                    return this.columnDAYS;
                 }
             }
 
@@ -1763,11 +1771,12 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PLANTIMERow AddPLANTIMERow(int DAYS, global::System.DateTime DT_RP, double HOURS) {
+            public PLANTIMERow AddPLANTIMERow(string GRAPHIC, global::System.DateTime DT_RP, int DAYS, double HOURS) {
                 PLANTIMERow rowPLANTIMERow = ((PLANTIMERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        DAYS,
+                        GRAPHIC,
                         DT_RP,
+                        DAYS,
                         HOURS};
                 rowPLANTIMERow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowPLANTIMERow);
@@ -1791,18 +1800,21 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnDAYS = base.Columns["DAYS"];
+                this.columnGRAPHIC = base.Columns["GRAPHIC"];
                 this.columnDT_RP = base.Columns["DT_RP"];
+                this.columnDAYS = base.Columns["DAYS"];
                 this.columnHOURS = base.Columns["HOURS"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDAYS);
+                this.columnGRAPHIC = new global::System.Data.DataColumn("GRAPHIC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRAPHIC);
                 this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_RP);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYS);
                 this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
             }
@@ -1908,6 +1920,18 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FACTTIMEDataTable : global::System.Data.TypedTableBase<FACTTIMERow> {
 
+            private global::System.Data.DataColumn columnIDPERS;
+
+            private global::System.Data.DataColumn columnDT_RP;
+
+            private global::System.Data.DataColumn columnDAYS;
+
+            private global::System.Data.DataColumn columnHOURS;
+
+            private global::System.Data.DataColumn columnHANDDAYS;
+
+            private global::System.Data.DataColumn columnHANDHOURS;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FACTTIMEDataTable() {
@@ -1941,6 +1965,42 @@ namespace PayData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn IDPERSColumn {
+                get {
+                    return this.columnIDPERS;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn DAYSColumn {
+                get {
+                    return this.columnDAYS;
+                }
+            }
+
+            public global::System.Data.DataColumn HOURSColumn {
+                get {
+                    return this.columnHOURS;
+                }
+            }
+
+            public global::System.Data.DataColumn HANDDAYSColumn {
+                get {
+                    return this.columnHANDDAYS;
+                }
+            }
+
+            public global::System.Data.DataColumn HANDHOURSColumn {
+                get {
+                    return this.columnHANDHOURS;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1970,10 +2030,15 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FACTTIMERow AddFACTTIMERow() {
+            public FACTTIMERow AddFACTTIMERow(long IDPERS, global::System.DateTime DT_RP, string DAYS, string HOURS, string HANDDAYS, string HANDHOURS) {
                 FACTTIMERow rowFACTTIMERow = ((FACTTIMERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        IDPERS,
+                        DT_RP,
+                        DAYS,
+                        HOURS,
+                        HANDDAYS,
+                        HANDHOURS};
                 rowFACTTIMERow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFACTTIMERow);
                 return rowFACTTIMERow;
@@ -1996,11 +2061,29 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnIDPERS = base.Columns["IDPERS"];
+                this.columnDT_RP = base.Columns["DT_RP"];
+                this.columnDAYS = base.Columns["DAYS"];
+                this.columnHOURS = base.Columns["HOURS"];
+                this.columnHANDDAYS = base.Columns["HANDDAYS"];
+                this.columnHANDHOURS = base.Columns["HANDHOURS"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPERS);
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYS);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHOURS);
+                this.columnHANDDAYS = new global::System.Data.DataColumn("HANDDAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHANDDAYS);
+                this.columnHANDHOURS = new global::System.Data.DataColumn("HANDHOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHANDHOURS);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2334,20 +2417,6 @@ namespace PayData {
                 this.tableCYCLE = ((CYCLEDataTable)(this.Table));
             }
 
-            public double CNT_HOURS {
-                get {
-                    try {
-                        return ((double)(this[this.tableCYCLE.CNT_HOURSColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT_HOURS\' в таблице \'CYCLE\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCYCLE.CNT_HOURSColumn] = value;
-                }
-            }
-
             public int CODE {
                 get {
                     try {
@@ -2359,48 +2428,6 @@ namespace PayData {
                 }
                 set {
                     this[this.tableCYCLE.CODEColumn] = value;
-                }
-            }
-
-            public double DAYLEN {
-                get {
-                    try {
-                        return ((double)(this[this.tableCYCLE.DAYLENColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYLEN\' в таблице \'CYCLE\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCYCLE.DAYLENColumn] = value;
-                }
-            }
-
-            public short DAYSWEEK {
-                get {
-                    try {
-                        return ((short)(this[this.tableCYCLE.DAYSWEEKColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYSWEEK\' в таблице \'CYCLE\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCYCLE.DAYSWEEKColumn] = value;
-                }
-            }
-
-            public double EVENING {
-                get {
-                    try {
-                        return ((double)(this[this.tableCYCLE.EVENINGColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVENING\' в таблице \'CYCLE\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCYCLE.EVENINGColumn] = value;
                 }
             }
 
@@ -2418,17 +2445,31 @@ namespace PayData {
                 }
             }
 
-            public short ISCHANGE {
+            public short DAYSWEEK {
                 get {
                     try {
-                        return ((short)(this[this.tableCYCLE.ISCHANGEColumn]));
+                        return ((short)(this[this.tableCYCLE.DAYSWEEKColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'CYCLE\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYSWEEK\' в таблице \'CYCLE\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCYCLE.ISCHANGEColumn] = value;
+                    this[this.tableCYCLE.DAYSWEEKColumn] = value;
+                }
+            }
+
+            public double CNT_HOURS {
+                get {
+                    try {
+                        return ((double)(this[this.tableCYCLE.CNT_HOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT_HOURS\' в таблице \'CYCLE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCYCLE.CNT_HOURSColumn] = value;
                 }
             }
 
@@ -2443,6 +2484,34 @@ namespace PayData {
                 }
                 set {
                     this[this.tableCYCLE.NIGHTBEGColumn] = value;
+                }
+            }
+
+            public double DAYLEN {
+                get {
+                    try {
+                        return ((double)(this[this.tableCYCLE.DAYLENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYLEN\' в таблице \'CYCLE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCYCLE.DAYLENColumn] = value;
+                }
+            }
+
+            public double EVENING {
+                get {
+                    try {
+                        return ((double)(this[this.tableCYCLE.EVENINGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVENING\' в таблице \'CYCLE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCYCLE.EVENINGColumn] = value;
                 }
             }
 
@@ -2488,16 +2557,18 @@ namespace PayData {
                 }
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCNT_HOURSNull() {
-                return this.IsNull(this.tableCYCLE.CNT_HOURSColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCNT_HOURSNull() {
-                this[this.tableCYCLE.CNT_HOURSColumn] = global::System.Convert.DBNull;
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableCYCLE.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'CYCLE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCYCLE.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2514,14 +2585,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDAYLENNull() {
-                return this.IsNull(this.tableCYCLE.DAYLENColumn);
+            public bool IsGRAPHICNull() {
+                return this.IsNull(this.tableCYCLE.GRAPHICColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDAYLENNull() {
-                this[this.tableCYCLE.DAYLENColumn] = global::System.Convert.DBNull;
+            public void SetGRAPHICNull() {
+                this[this.tableCYCLE.GRAPHICColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2538,38 +2609,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsEVENINGNull() {
-                return this.IsNull(this.tableCYCLE.EVENINGColumn);
+            public bool IsCNT_HOURSNull() {
+                return this.IsNull(this.tableCYCLE.CNT_HOURSColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetEVENINGNull() {
-                this[this.tableCYCLE.EVENINGColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsGRAPHICNull() {
-                return this.IsNull(this.tableCYCLE.GRAPHICColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetGRAPHICNull() {
-                this[this.tableCYCLE.GRAPHICColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsISCHANGENull() {
-                return this.IsNull(this.tableCYCLE.ISCHANGEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetISCHANGENull() {
-                this[this.tableCYCLE.ISCHANGEColumn] = global::System.Convert.DBNull;
+            public void SetCNT_HOURSNull() {
+                this[this.tableCYCLE.CNT_HOURSColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2582,6 +2629,30 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNIGHTBEGNull() {
                 this[this.tableCYCLE.NIGHTBEGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDAYLENNull() {
+                return this.IsNull(this.tableCYCLE.DAYLENColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDAYLENNull() {
+                this[this.tableCYCLE.DAYLENColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEVENINGNull() {
+                return this.IsNull(this.tableCYCLE.EVENINGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEVENINGNull() {
+                this[this.tableCYCLE.EVENINGColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2619,6 +2690,18 @@ namespace PayData {
             public void SetTM_ENDNull() {
                 this[this.tableCYCLE.TM_ENDColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISCHANGENull() {
+                return this.IsNull(this.tableCYCLE.ISCHANGEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISCHANGENull() {
+                this[this.tableCYCLE.ISCHANGEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -2635,20 +2718,6 @@ namespace PayData {
                 this.tableGRAPHIC = ((GRAPHICDataTable)(this.Table));
             }
 
-            public global::System.DateTime DT_BEG {
-                get {
-                    try {
-                        return ((global::System.DateTime)(this[this.tableGRAPHIC.DT_BEGColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.DT_BEGColumn] = value;
-                }
-            }
-
             public int CODE {
                 get {
                     try {
@@ -2660,132 +2729,6 @@ namespace PayData {
                 }
                 set {
                     this[this.tableGRAPHIC.CODEColumn] = value;
-                }
-            }
-
-            public int DAYCALCULATION {
-                get {
-                    try {
-                        return ((int)(this[this.tableGRAPHIC.DAYCALCULATIONColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYCALCULATION\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.DAYCALCULATIONColumn] = value;
-                }
-            }
-
-            public int GRAPHICPLAN {
-                get {
-                    try {
-                        return ((int)(this[this.tableGRAPHIC.GRAPHICPLANColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRAPHICPLAN\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.GRAPHICPLANColumn] = value;
-                }
-            }
-
-            public short HOLISWORKDAY {
-                get {
-                    try {
-                        return ((short)(this[this.tableGRAPHIC.HOLISWORKDAYColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HOLISWORKDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.HOLISWORKDAYColumn] = value;
-                }
-            }
-
-            public short ISCHANGE {
-                get {
-                    try {
-                        return ((short)(this[this.tableGRAPHIC.ISCHANGEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.ISCHANGEColumn] = value;
-                }
-            }
-
-            public short USEDOPINMAIN {
-                get {
-                    try {
-                        return ((short)(this[this.tableGRAPHIC.USEDOPINMAINColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'USEDOPINMAIN\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.USEDOPINMAINColumn] = value;
-                }
-            }
-
-            public int USEDOP {
-                get {
-                    try {
-                        return ((int)(this[this.tableGRAPHIC.USEDOPColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'USEDOP\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.USEDOPColumn] = value;
-                }
-            }
-
-            public double LONGDAY {
-                get {
-                    try {
-                        return ((double)(this[this.tableGRAPHIC.LONGDAYColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LONGDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.LONGDAYColumn] = value;
-                }
-            }
-
-            public string NAME {
-                get {
-                    try {
-                        return ((string)(this[this.tableGRAPHIC.NAMEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.NAMEColumn] = value;
-                }
-            }
-
-            public short NOTUSEDPLAN {
-                get {
-                    try {
-                        return ((short)(this[this.tableGRAPHIC.NOTUSEDPLANColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTUSEDPLAN\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.NOTUSEDPLANColumn] = value;
                 }
             }
 
@@ -2803,31 +2746,17 @@ namespace PayData {
                 }
             }
 
-            public short SHORTENDAY {
+            public string NAME {
                 get {
                     try {
-                        return ((short)(this[this.tableGRAPHIC.SHORTENDAYColumn]));
+                        return ((string)(this[this.tableGRAPHIC.NAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTENDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'GRAPHIC\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableGRAPHIC.SHORTENDAYColumn] = value;
-                }
-            }
-
-            public double SHORTENLONGDAY {
-                get {
-                    try {
-                        return ((double)(this[this.tableGRAPHIC.SHORTENLONGDAYColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTENLONGDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHIC.SHORTENLONGDAYColumn] = value;
+                    this[this.tableGRAPHIC.NAMEColumn] = value;
                 }
             }
 
@@ -2845,6 +2774,76 @@ namespace PayData {
                 }
             }
 
+            public short SHORTENDAY {
+                get {
+                    try {
+                        return ((short)(this[this.tableGRAPHIC.SHORTENDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTENDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.SHORTENDAYColumn] = value;
+                }
+            }
+
+            public double LONGDAY {
+                get {
+                    try {
+                        return ((double)(this[this.tableGRAPHIC.LONGDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LONGDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.LONGDAYColumn] = value;
+                }
+            }
+
+            public double SHORTENLONGDAY {
+                get {
+                    try {
+                        return ((double)(this[this.tableGRAPHIC.SHORTENLONGDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTENLONGDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.SHORTENLONGDAYColumn] = value;
+                }
+            }
+
+            public short HOLISWORKDAY {
+                get {
+                    try {
+                        return ((short)(this[this.tableGRAPHIC.HOLISWORKDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HOLISWORKDAY\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.HOLISWORKDAYColumn] = value;
+                }
+            }
+
+            public int DAYCALCULATION {
+                get {
+                    try {
+                        return ((int)(this[this.tableGRAPHIC.DAYCALCULATIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYCALCULATION\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.DAYCALCULATIONColumn] = value;
+                }
+            }
+
             public short TRANSWEEKEND {
                 get {
                     try {
@@ -2856,6 +2855,20 @@ namespace PayData {
                 }
                 set {
                     this[this.tableGRAPHIC.TRANSWEEKENDColumn] = value;
+                }
+            }
+
+            public short NOTUSEDPLAN {
+                get {
+                    try {
+                        return ((short)(this[this.tableGRAPHIC.NOTUSEDPLANColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTUSEDPLAN\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.NOTUSEDPLANColumn] = value;
                 }
             }
 
@@ -2873,16 +2886,74 @@ namespace PayData {
                 }
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDT_BEGNull() {
-                return this.IsNull(this.tableGRAPHIC.DT_BEGColumn);
+            public int USEDOP {
+                get {
+                    try {
+                        return ((int)(this[this.tableGRAPHIC.USEDOPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'USEDOP\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.USEDOPColumn] = value;
+                }
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDT_BEGNull() {
-                this[this.tableGRAPHIC.DT_BEGColumn] = global::System.Convert.DBNull;
+            public short USEDOPINMAIN {
+                get {
+                    try {
+                        return ((short)(this[this.tableGRAPHIC.USEDOPINMAINColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'USEDOPINMAIN\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.USEDOPINMAINColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_BEG {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableGRAPHIC.DT_BEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.DT_BEGColumn] = value;
+                }
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableGRAPHIC.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.ISCHANGEColumn] = value;
+                }
+            }
+
+            public int GRAPHICPLAN {
+                get {
+                    try {
+                        return ((int)(this[this.tableGRAPHIC.GRAPHICPLANColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRAPHICPLAN\' в таблице \'GRAPHIC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHIC.GRAPHICPLANColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2899,86 +2970,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDAYCALCULATIONNull() {
-                return this.IsNull(this.tableGRAPHIC.DAYCALCULATIONColumn);
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableGRAPHIC.NUMColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDAYCALCULATIONNull() {
-                this[this.tableGRAPHIC.DAYCALCULATIONColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsGRAPHICPLANNull() {
-                return this.IsNull(this.tableGRAPHIC.GRAPHICPLANColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetGRAPHICPLANNull() {
-                this[this.tableGRAPHIC.GRAPHICPLANColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsHOLISWORKDAYNull() {
-                return this.IsNull(this.tableGRAPHIC.HOLISWORKDAYColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetHOLISWORKDAYNull() {
-                this[this.tableGRAPHIC.HOLISWORKDAYColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsISCHANGENull() {
-                return this.IsNull(this.tableGRAPHIC.ISCHANGEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetISCHANGENull() {
-                this[this.tableGRAPHIC.ISCHANGEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsUSEDOPINMAINNull() {
-                return this.IsNull(this.tableGRAPHIC.USEDOPINMAINColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetUSEDOPINMAINNull() {
-                this[this.tableGRAPHIC.USEDOPINMAINColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsUSEDOPNull() {
-                return this.IsNull(this.tableGRAPHIC.USEDOPColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetUSEDOPNull() {
-                this[this.tableGRAPHIC.USEDOPColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsLONGDAYNull() {
-                return this.IsNull(this.tableGRAPHIC.LONGDAYColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetLONGDAYNull() {
-                this[this.tableGRAPHIC.LONGDAYColumn] = global::System.Convert.DBNull;
+            public void SetNUMNull() {
+                this[this.tableGRAPHIC.NUMColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2995,26 +2994,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsNOTUSEDPLANNull() {
-                return this.IsNull(this.tableGRAPHIC.NOTUSEDPLANColumn);
+            public bool IsSORTCODENull() {
+                return this.IsNull(this.tableGRAPHIC.SORTCODEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetNOTUSEDPLANNull() {
-                this[this.tableGRAPHIC.NOTUSEDPLANColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsNUMNull() {
-                return this.IsNull(this.tableGRAPHIC.NUMColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetNUMNull() {
-                this[this.tableGRAPHIC.NUMColumn] = global::System.Convert.DBNull;
+            public void SetSORTCODENull() {
+                this[this.tableGRAPHIC.SORTCODEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3031,6 +3018,18 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLONGDAYNull() {
+                return this.IsNull(this.tableGRAPHIC.LONGDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLONGDAYNull() {
+                this[this.tableGRAPHIC.LONGDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSHORTENLONGDAYNull() {
                 return this.IsNull(this.tableGRAPHIC.SHORTENLONGDAYColumn);
             }
@@ -3043,14 +3042,26 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsSORTCODENull() {
-                return this.IsNull(this.tableGRAPHIC.SORTCODEColumn);
+            public bool IsHOLISWORKDAYNull() {
+                return this.IsNull(this.tableGRAPHIC.HOLISWORKDAYColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetSORTCODENull() {
-                this[this.tableGRAPHIC.SORTCODEColumn] = global::System.Convert.DBNull;
+            public void SetHOLISWORKDAYNull() {
+                this[this.tableGRAPHIC.HOLISWORKDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDAYCALCULATIONNull() {
+                return this.IsNull(this.tableGRAPHIC.DAYCALCULATIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDAYCALCULATIONNull() {
+                this[this.tableGRAPHIC.DAYCALCULATIONColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3067,6 +3078,18 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNOTUSEDPLANNull() {
+                return this.IsNull(this.tableGRAPHIC.NOTUSEDPLANColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNOTUSEDPLANNull() {
+                this[this.tableGRAPHIC.NOTUSEDPLANColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsUSETRANSDAYSNull() {
                 return this.IsNull(this.tableGRAPHIC.USETRANSDAYSColumn);
             }
@@ -3075,6 +3098,66 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetUSETRANSDAYSNull() {
                 this[this.tableGRAPHIC.USETRANSDAYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsUSEDOPNull() {
+                return this.IsNull(this.tableGRAPHIC.USEDOPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetUSEDOPNull() {
+                this[this.tableGRAPHIC.USEDOPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsUSEDOPINMAINNull() {
+                return this.IsNull(this.tableGRAPHIC.USEDOPINMAINColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetUSEDOPINMAINNull() {
+                this[this.tableGRAPHIC.USEDOPINMAINColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_BEGNull() {
+                return this.IsNull(this.tableGRAPHIC.DT_BEGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_BEGNull() {
+                this[this.tableGRAPHIC.DT_BEGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISCHANGENull() {
+                return this.IsNull(this.tableGRAPHIC.ISCHANGEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISCHANGENull() {
+                this[this.tableGRAPHIC.ISCHANGEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRAPHICPLANNull() {
+                return this.IsNull(this.tableGRAPHIC.GRAPHICPLANColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRAPHICPLANNull() {
+                this[this.tableGRAPHIC.GRAPHICPLANColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3092,20 +3175,6 @@ namespace PayData {
                 this.tableGRAPHICHAND = ((GRAPHICHANDDataTable)(this.Table));
             }
 
-            public double CNT_HOURS {
-                get {
-                    try {
-                        return ((double)(this[this.tableGRAPHICHAND.CNT_HOURSColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT_HOURS\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHICHAND.CNT_HOURSColumn] = value;
-                }
-            }
-
             public int CODE {
                 get {
                     try {
@@ -3117,48 +3186,6 @@ namespace PayData {
                 }
                 set {
                     this[this.tableGRAPHICHAND.CODEColumn] = value;
-                }
-            }
-
-            public double DAYLEN {
-                get {
-                    try {
-                        return ((double)(this[this.tableGRAPHICHAND.DAYLENColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYLEN\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHICHAND.DAYLENColumn] = value;
-                }
-            }
-
-            public global::System.DateTime DT_RP {
-                get {
-                    try {
-                        return ((global::System.DateTime)(this[this.tableGRAPHICHAND.DT_RPColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHICHAND.DT_RPColumn] = value;
-                }
-            }
-
-            public double EVENING {
-                get {
-                    try {
-                        return ((double)(this[this.tableGRAPHICHAND.EVENINGColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVENING\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableGRAPHICHAND.EVENINGColumn] = value;
                 }
             }
 
@@ -3176,17 +3203,31 @@ namespace PayData {
                 }
             }
 
-            public short ISCHANGE {
+            public global::System.DateTime DT_RP {
                 get {
                     try {
-                        return ((short)(this[this.tableGRAPHICHAND.ISCHANGEColumn]));
+                        return ((global::System.DateTime)(this[this.tableGRAPHICHAND.DT_RPColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableGRAPHICHAND.ISCHANGEColumn] = value;
+                    this[this.tableGRAPHICHAND.DT_RPColumn] = value;
+                }
+            }
+
+            public double CNT_HOURS {
+                get {
+                    try {
+                        return ((double)(this[this.tableGRAPHICHAND.CNT_HOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT_HOURS\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHICHAND.CNT_HOURSColumn] = value;
                 }
             }
 
@@ -3204,6 +3245,34 @@ namespace PayData {
                 }
             }
 
+            public double DAYLEN {
+                get {
+                    try {
+                        return ((double)(this[this.tableGRAPHICHAND.DAYLENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYLEN\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHICHAND.DAYLENColumn] = value;
+                }
+            }
+
+            public double EVENING {
+                get {
+                    try {
+                        return ((double)(this[this.tableGRAPHICHAND.EVENINGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVENING\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHICHAND.EVENINGColumn] = value;
+                }
+            }
+
             public double NIGHTEND {
                 get {
                     try {
@@ -3218,16 +3287,18 @@ namespace PayData {
                 }
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCNT_HOURSNull() {
-                return this.IsNull(this.tableGRAPHICHAND.CNT_HOURSColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCNT_HOURSNull() {
-                this[this.tableGRAPHICHAND.CNT_HOURSColumn] = global::System.Convert.DBNull;
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableGRAPHICHAND.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'GRAPHICHAND\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGRAPHICHAND.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3244,14 +3315,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDAYLENNull() {
-                return this.IsNull(this.tableGRAPHICHAND.DAYLENColumn);
+            public bool IsGRAPHICNull() {
+                return this.IsNull(this.tableGRAPHICHAND.GRAPHICColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDAYLENNull() {
-                this[this.tableGRAPHICHAND.DAYLENColumn] = global::System.Convert.DBNull;
+            public void SetGRAPHICNull() {
+                this[this.tableGRAPHICHAND.GRAPHICColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3268,38 +3339,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsEVENINGNull() {
-                return this.IsNull(this.tableGRAPHICHAND.EVENINGColumn);
+            public bool IsCNT_HOURSNull() {
+                return this.IsNull(this.tableGRAPHICHAND.CNT_HOURSColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetEVENINGNull() {
-                this[this.tableGRAPHICHAND.EVENINGColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsGRAPHICNull() {
-                return this.IsNull(this.tableGRAPHICHAND.GRAPHICColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetGRAPHICNull() {
-                this[this.tableGRAPHICHAND.GRAPHICColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsISCHANGENull() {
-                return this.IsNull(this.tableGRAPHICHAND.ISCHANGEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetISCHANGENull() {
-                this[this.tableGRAPHICHAND.ISCHANGEColumn] = global::System.Convert.DBNull;
+            public void SetCNT_HOURSNull() {
+                this[this.tableGRAPHICHAND.CNT_HOURSColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3316,6 +3363,30 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDAYLENNull() {
+                return this.IsNull(this.tableGRAPHICHAND.DAYLENColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDAYLENNull() {
+                this[this.tableGRAPHICHAND.DAYLENColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEVENINGNull() {
+                return this.IsNull(this.tableGRAPHICHAND.EVENINGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEVENINGNull() {
+                this[this.tableGRAPHICHAND.EVENINGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsNIGHTENDNull() {
                 return this.IsNull(this.tableGRAPHICHAND.NIGHTENDColumn);
             }
@@ -3324,6 +3395,18 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNIGHTENDNull() {
                 this[this.tableGRAPHICHAND.NIGHTENDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISCHANGENull() {
+                return this.IsNull(this.tableGRAPHICHAND.ISCHANGEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISCHANGENull() {
+                this[this.tableGRAPHICHAND.ISCHANGEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3341,17 +3424,17 @@ namespace PayData {
                 this.tablePLANTIME = ((PLANTIMEDataTable)(this.Table));
             }
 
-            public int DAYS {
+            public string GRAPHIC {
                 get {
                     try {
-                        return ((int)(this[this.tablePLANTIME.DAYSColumn]));
+                        return ((string)(this[this.tablePLANTIME.GRAPHICColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'PLANTIME\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRAPHIC\' в таблице \'PLANTIME\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tablePLANTIME.DAYSColumn] = value;
+                    this[this.tablePLANTIME.GRAPHICColumn] = value;
                 }
             }
 
@@ -3366,6 +3449,20 @@ namespace PayData {
                 }
                 set {
                     this[this.tablePLANTIME.DT_RPColumn] = value;
+                }
+            }
+
+            public int DAYS {
+                get {
+                    try {
+                        return ((int)(this[this.tablePLANTIME.DAYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'PLANTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePLANTIME.DAYSColumn] = value;
                 }
             }
 
@@ -3385,14 +3482,14 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDAYSNull() {
-                return this.IsNull(this.tablePLANTIME.DAYSColumn);
+            public bool IsGRAPHICNull() {
+                return this.IsNull(this.tablePLANTIME.GRAPHICColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDAYSNull() {
-                this[this.tablePLANTIME.DAYSColumn] = global::System.Convert.DBNull;
+            public void SetGRAPHICNull() {
+                this[this.tablePLANTIME.GRAPHICColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3405,6 +3502,18 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetDT_RPNull() {
                 this[this.tablePLANTIME.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDAYSNull() {
+                return this.IsNull(this.tablePLANTIME.DAYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDAYSNull() {
+                this[this.tablePLANTIME.DAYSColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3432,6 +3541,162 @@ namespace PayData {
             internal FACTTIMERow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFACTTIME = ((FACTTIMEDataTable)(this.Table));
+            }
+
+            public long IDPERS {
+                get {
+                    try {
+                        return ((long)(this[this.tableFACTTIME.IDPERSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPERS\' в таблице \'FACTTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFACTTIME.IDPERSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFACTTIME.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'FACTTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFACTTIME.DT_RPColumn] = value;
+                }
+            }
+
+            public string DAYS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFACTTIME.DAYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'FACTTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFACTTIME.DAYSColumn] = value;
+                }
+            }
+
+            public string HOURS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFACTTIME.HOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'FACTTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFACTTIME.HOURSColumn] = value;
+                }
+            }
+
+            public string HANDDAYS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFACTTIME.HANDDAYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HANDDAYS\' в таблице \'FACTTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFACTTIME.HANDDAYSColumn] = value;
+                }
+            }
+
+            public string HANDHOURS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFACTTIME.HANDHOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HANDHOURS\' в таблице \'FACTTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFACTTIME.HANDHOURSColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPERSNull() {
+                return this.IsNull(this.tableFACTTIME.IDPERSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPERSNull() {
+                this[this.tableFACTTIME.IDPERSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableFACTTIME.DT_RPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_RPNull() {
+                this[this.tableFACTTIME.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDAYSNull() {
+                return this.IsNull(this.tableFACTTIME.DAYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDAYSNull() {
+                this[this.tableFACTTIME.DAYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHOURSNull() {
+                return this.IsNull(this.tableFACTTIME.HOURSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHOURSNull() {
+                this[this.tableFACTTIME.HOURSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHANDDAYSNull() {
+                return this.IsNull(this.tableFACTTIME.HANDDAYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHANDDAYSNull() {
+                this[this.tableFACTTIME.HANDDAYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHANDHOURSNull() {
+                return this.IsNull(this.tableFACTTIME.HANDHOURSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHANDHOURSNull() {
+                this[this.tableFACTTIME.HANDHOURSColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -674,6 +674,12 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ACDFU_TRIGGER_TYPEDataTable : global::System.Data.TypedTableBase<ACDFU_TRIGGER_TYPERow> {
 
+            private global::System.Data.DataColumn columncode;
+
+            private global::System.Data.DataColumn columnnum;
+
+            private global::System.Data.DataColumn columnname;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public ACDFU_TRIGGER_TYPEDataTable() {
@@ -707,6 +713,24 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn codeColumn {
+                get {
+                    return this.columncode;
+                }
+            }
+
+            public global::System.Data.DataColumn numColumn {
+                get {
+                    return this.columnnum;
+                }
+            }
+
+            public global::System.Data.DataColumn nameColumn {
+                get {
+                    return this.columnname;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -736,10 +760,12 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ACDFU_TRIGGER_TYPERow AddACDFU_TRIGGER_TYPERow() {
+            public ACDFU_TRIGGER_TYPERow AddACDFU_TRIGGER_TYPERow(long code, string num, string name) {
                 ACDFU_TRIGGER_TYPERow rowACDFU_TRIGGER_TYPERow = ((ACDFU_TRIGGER_TYPERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        code,
+                        num,
+                        name};
                 rowACDFU_TRIGGER_TYPERow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowACDFU_TRIGGER_TYPERow);
                 return rowACDFU_TRIGGER_TYPERow;
@@ -762,11 +788,20 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columncode = base.Columns["code"];
+                this.columnnum = base.Columns["num"];
+                this.columnname = base.Columns["name"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columncode = new global::System.Data.DataColumn("code", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncode);
+                this.columnnum = new global::System.Data.DataColumn("num", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnum);
+                this.columnname = new global::System.Data.DataColumn("name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnname);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -905,6 +940,84 @@ namespace ZvitData {
             internal ACDFU_TRIGGER_TYPERow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableACDFU_TRIGGER_TYPE = ((ACDFU_TRIGGER_TYPEDataTable)(this.Table));
+            }
+
+            public long code {
+                get {
+                    try {
+                        return ((long)(this[this.tableACDFU_TRIGGER_TYPE.codeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'code\' в таблице \'ACDFU_TRIGGER_TYPE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACDFU_TRIGGER_TYPE.codeColumn] = value;
+                }
+            }
+
+            public string num {
+                get {
+                    try {
+                        return ((string)(this[this.tableACDFU_TRIGGER_TYPE.numColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'num\' в таблице \'ACDFU_TRIGGER_TYPE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACDFU_TRIGGER_TYPE.numColumn] = value;
+                }
+            }
+
+            public string name {
+                get {
+                    try {
+                        return ((string)(this[this.tableACDFU_TRIGGER_TYPE.nameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'name\' в таблице \'ACDFU_TRIGGER_TYPE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACDFU_TRIGGER_TYPE.nameColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IscodeNull() {
+                return this.IsNull(this.tableACDFU_TRIGGER_TYPE.codeColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetcodeNull() {
+                this[this.tableACDFU_TRIGGER_TYPE.codeColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsnumNull() {
+                return this.IsNull(this.tableACDFU_TRIGGER_TYPE.numColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetnumNull() {
+                this[this.tableACDFU_TRIGGER_TYPE.numColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsnameNull() {
+                return this.IsNull(this.tableACDFU_TRIGGER_TYPE.nameColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetnameNull() {
+                this[this.tableACDFU_TRIGGER_TYPE.nameColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1547,15 +1547,15 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnCNT;
 
-            private global::System.Data.DataColumn columnERR;
-
-            private global::System.Data.DataColumn columnISINPROC;
+            private global::System.Data.DataColumn columnSDOCTYPE;
 
             private global::System.Data.DataColumn columnSTATE;
 
-            private global::System.Data.DataColumn columnROUTE;
+            private global::System.Data.DataColumn columnISINPROC;
 
-            private global::System.Data.DataColumn columnSDOCTYPE;
+            private global::System.Data.DataColumn columnERR;
+
+            private global::System.Data.DataColumn columnROUTE;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1596,15 +1596,9 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn ERRColumn {
+            public global::System.Data.DataColumn SDOCTYPEColumn {
                 get {
-                    return this.columnERR;
-                }
-            }
-
-            public global::System.Data.DataColumn ISINPROCColumn {
-                get {
-                    return this.columnISINPROC;
+                    return this.columnSDOCTYPE;
                 }
             }
 
@@ -1614,15 +1608,21 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn ROUTEColumn {
+            public global::System.Data.DataColumn ISINPROCColumn {
                 get {
-                    return this.columnROUTE;
+                    return this.columnISINPROC;
                 }
             }
 
-            public global::System.Data.DataColumn SDOCTYPEColumn {
+            public global::System.Data.DataColumn ERRColumn {
                 get {
-                    return this.columnSDOCTYPE;
+                    return this.columnERR;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
                 }
             }
 
@@ -1655,15 +1655,15 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, int ERR, int ISINPROC, string STATE, string ROUTE, int SDOCTYPE) {
+            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, int SDOCTYPE, string STATE, int ISINPROC, int ERR, string ROUTE) {
                 REPCOUNTSRow rowREPCOUNTSRow = ((REPCOUNTSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CNT,
-                        ERR,
-                        ISINPROC,
+                        SDOCTYPE,
                         STATE,
-                        ROUTE,
-                        SDOCTYPE};
+                        ISINPROC,
+                        ERR,
+                        ROUTE};
                 rowREPCOUNTSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowREPCOUNTSRow);
                 return rowREPCOUNTSRow;
@@ -1687,11 +1687,11 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnCNT = base.Columns["CNT"];
-                this.columnERR = base.Columns["ERR"];
-                this.columnISINPROC = base.Columns["ISINPROC"];
-                this.columnSTATE = base.Columns["STATE"];
-                this.columnROUTE = base.Columns["ROUTE"];
                 this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnSTATE = base.Columns["STATE"];
+                this.columnISINPROC = base.Columns["ISINPROC"];
+                this.columnERR = base.Columns["ERR"];
+                this.columnROUTE = base.Columns["ROUTE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1699,16 +1699,16 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCNT);
-                this.columnERR = new global::System.Data.DataColumn("ERR", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnERR);
-                this.columnISINPROC = new global::System.Data.DataColumn("ISINPROC", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnISINPROC);
-                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSTATE);
-                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnROUTE);
                 this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
+                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATE);
+                this.columnISINPROC = new global::System.Data.DataColumn("ISINPROC", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISINPROC);
+                this.columnERR = new global::System.Data.DataColumn("ERR", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnERR);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1812,6 +1812,16 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RSTCOUNTDataTable : global::System.Data.TypedTableBase<RSTCOUNTRow> {
 
+            private global::System.Data.DataColumn columnCNT;
+
+            private global::System.Data.DataColumn columnRSTSTT;
+
+            private global::System.Data.DataColumn columnROUTE;
+
+            private global::System.Data.DataColumn columnPDAY;
+
+            private global::System.Data.DataColumn columnPMONTH;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RSTCOUNTDataTable() {
@@ -1845,6 +1855,36 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CNTColumn {
+                get {
+                    return this.columnCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn RSTSTTColumn {
+                get {
+                    return this.columnRSTSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
+                }
+            }
+
+            public global::System.Data.DataColumn PDAYColumn {
+                get {
+                    return this.columnPDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn PMONTHColumn {
+                get {
+                    return this.columnPMONTH;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1874,10 +1914,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RSTCOUNTRow AddRSTCOUNTRow() {
+            public RSTCOUNTRow AddRSTCOUNTRow(string CNT, string RSTSTT, string ROUTE, string PDAY, string PMONTH) {
                 RSTCOUNTRow rowRSTCOUNTRow = ((RSTCOUNTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CNT,
+                        RSTSTT,
+                        ROUTE,
+                        PDAY,
+                        PMONTH};
                 rowRSTCOUNTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRSTCOUNTRow);
                 return rowRSTCOUNTRow;
@@ -1900,11 +1944,26 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCNT = base.Columns["CNT"];
+                this.columnRSTSTT = base.Columns["RSTSTT"];
+                this.columnROUTE = base.Columns["ROUTE"];
+                this.columnPDAY = base.Columns["PDAY"];
+                this.columnPMONTH = base.Columns["PMONTH"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT);
+                this.columnRSTSTT = new global::System.Data.DataColumn("RSTSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSTSTT);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
+                this.columnPDAY = new global::System.Data.DataColumn("PDAY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPDAY);
+                this.columnPMONTH = new global::System.Data.DataColumn("PMONTH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPMONTH);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2973,31 +3032,17 @@ namespace ZvitData {
                 }
             }
 
-            public int ERR {
+            public int SDOCTYPE {
                 get {
                     try {
-                        return ((int)(this[this.tableREPCOUNTS.ERRColumn]));
+                        return ((int)(this[this.tableREPCOUNTS.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ERR\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'REPCOUNTS\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableREPCOUNTS.ERRColumn] = value;
-                }
-            }
-
-            public int ISINPROC {
-                get {
-                    try {
-                        return ((int)(this[this.tableREPCOUNTS.ISINPROCColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISINPROC\' в таблице \'REPCOUNTS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableREPCOUNTS.ISINPROCColumn] = value;
+                    this[this.tableREPCOUNTS.SDOCTYPEColumn] = value;
                 }
             }
 
@@ -3015,6 +3060,34 @@ namespace ZvitData {
                 }
             }
 
+            public int ISINPROC {
+                get {
+                    try {
+                        return ((int)(this[this.tableREPCOUNTS.ISINPROCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISINPROC\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.ISINPROCColumn] = value;
+                }
+            }
+
+            public int ERR {
+                get {
+                    try {
+                        return ((int)(this[this.tableREPCOUNTS.ERRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ERR\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.ERRColumn] = value;
+                }
+            }
+
             public string ROUTE {
                 get {
                     try {
@@ -3026,20 +3099,6 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableREPCOUNTS.ROUTEColumn] = value;
-                }
-            }
-
-            public int SDOCTYPE {
-                get {
-                    try {
-                        return ((int)(this[this.tableREPCOUNTS.SDOCTYPEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'REPCOUNTS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableREPCOUNTS.SDOCTYPEColumn] = value;
                 }
             }
 
@@ -3057,26 +3116,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsERRNull() {
-                return this.IsNull(this.tableREPCOUNTS.ERRColumn);
+            public bool IsSDOCTYPENull() {
+                return this.IsNull(this.tableREPCOUNTS.SDOCTYPEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetERRNull() {
-                this[this.tableREPCOUNTS.ERRColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsISINPROCNull() {
-                return this.IsNull(this.tableREPCOUNTS.ISINPROCColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetISINPROCNull() {
-                this[this.tableREPCOUNTS.ISINPROCColumn] = global::System.Convert.DBNull;
+            public void SetSDOCTYPENull() {
+                this[this.tableREPCOUNTS.SDOCTYPEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3093,6 +3140,30 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISINPROCNull() {
+                return this.IsNull(this.tableREPCOUNTS.ISINPROCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISINPROCNull() {
+                this[this.tableREPCOUNTS.ISINPROCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsERRNull() {
+                return this.IsNull(this.tableREPCOUNTS.ERRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetERRNull() {
+                this[this.tableREPCOUNTS.ERRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsROUTENull() {
                 return this.IsNull(this.tableREPCOUNTS.ROUTEColumn);
             }
@@ -3101,18 +3172,6 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetROUTENull() {
                 this[this.tableREPCOUNTS.ROUTEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsSDOCTYPENull() {
-                return this.IsNull(this.tableREPCOUNTS.SDOCTYPEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetSDOCTYPENull() {
-                this[this.tableREPCOUNTS.SDOCTYPEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3128,6 +3187,136 @@ namespace ZvitData {
             internal RSTCOUNTRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRSTCOUNT = ((RSTCOUNTDataTable)(this.Table));
+            }
+
+            public string CNT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.CNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.CNTColumn] = value;
+                }
+            }
+
+            public string RSTSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.RSTSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSTSTT\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.RSTSTTColumn] = value;
+                }
+            }
+
+            public string ROUTE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.ROUTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.ROUTEColumn] = value;
+                }
+            }
+
+            public string PDAY {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.PDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PDAY\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.PDAYColumn] = value;
+                }
+            }
+
+            public string PMONTH {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.PMONTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PMONTH\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.PMONTHColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCNTNull() {
+                return this.IsNull(this.tableRSTCOUNT.CNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCNTNull() {
+                this[this.tableRSTCOUNT.CNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSTSTTNull() {
+                return this.IsNull(this.tableRSTCOUNT.RSTSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSTSTTNull() {
+                this[this.tableRSTCOUNT.RSTSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTENull() {
+                return this.IsNull(this.tableRSTCOUNT.ROUTEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetROUTENull() {
+                this[this.tableRSTCOUNT.ROUTEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPDAYNull() {
+                return this.IsNull(this.tableRSTCOUNT.PDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPDAYNull() {
+                this[this.tableRSTCOUNT.PDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPMONTHNull() {
+                return this.IsNull(this.tableRSTCOUNT.PMONTHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPMONTHNull() {
+                this[this.tableRSTCOUNT.PMONTHColumn] = global::System.Convert.DBNull;
             }
         }
 

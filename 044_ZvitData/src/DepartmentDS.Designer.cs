@@ -236,9 +236,13 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnDEPCODE;
 
+            private global::System.Data.DataColumn columnNUM;
+
             private global::System.Data.DataColumn columnNAME;
 
-            private global::System.Data.DataColumn columnNUM;
+            private global::System.Data.DataColumn columnCOMMENT;
+
+            private global::System.Data.DataColumn columnIDORG;
 
             private global::System.Data.DataColumn columnEXS;
 
@@ -287,15 +291,27 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
             public global::System.Data.DataColumn NAMEColumn {
                 get {
                     return this.columnNAME;
                 }
             }
 
-            public global::System.Data.DataColumn NUMColumn {
+            public global::System.Data.DataColumn COMMENTColumn {
                 get {
-                    return this.columnNUM;
+                    return this.columnCOMMENT;
+                }
+            }
+
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
                 }
             }
 
@@ -334,13 +350,15 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBDEPARTRow AddHBDEPARTRow(int CODE, int DEPCODE, string NAME, string NUM, string EXS) {
+            public HBDEPARTRow AddHBDEPARTRow(int CODE, int DEPCODE, string NUM, string NAME, string COMMENT, long IDORG, string EXS) {
                 HBDEPARTRow rowHBDEPARTRow = ((HBDEPARTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
                         DEPCODE,
-                        NAME,
                         NUM,
+                        NAME,
+                        COMMENT,
+                        IDORG,
                         EXS};
                 rowHBDEPARTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBDEPARTRow);
@@ -366,8 +384,10 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnDEPCODE = base.Columns["DEPCODE"];
-                this.columnNAME = base.Columns["NAME"];
                 this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnCOMMENT = base.Columns["COMMENT"];
+                this.columnIDORG = base.Columns["IDORG"];
                 this.columnEXS = base.Columns["EXS"];
             }
 
@@ -378,10 +398,14 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnDEPCODE = new global::System.Data.DataColumn("DEPCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDEPCODE);
-                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNAME);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnCOMMENT = new global::System.Data.DataColumn("COMMENT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOMMENT);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
                 this.columnEXS = new global::System.Data.DataColumn("EXS", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXS);
             }
@@ -522,6 +546,20 @@ namespace ZvitData {
                 }
             }
 
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBDEPART.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBDEPART\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBDEPART.NUMColumn] = value;
+                }
+            }
+
             public string NAME {
                 get {
                     try {
@@ -536,17 +574,31 @@ namespace ZvitData {
                 }
             }
 
-            public string NUM {
+            public string COMMENT {
                 get {
                     try {
-                        return ((string)(this[this.tableHBDEPART.NUMColumn]));
+                        return ((string)(this[this.tableHBDEPART.COMMENTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBDEPART\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COMMENT\' в таблице \'HBDEPART\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableHBDEPART.NUMColumn] = value;
+                    this[this.tableHBDEPART.COMMENTColumn] = value;
+                }
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBDEPART.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'HBDEPART\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBDEPART.IDORGColumn] = value;
                 }
             }
 
@@ -590,6 +642,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableHBDEPART.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableHBDEPART.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsNAMENull() {
                 return this.IsNull(this.tableHBDEPART.NAMEColumn);
             }
@@ -602,14 +666,26 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsNUMNull() {
-                return this.IsNull(this.tableHBDEPART.NUMColumn);
+            public bool IsCOMMENTNull() {
+                return this.IsNull(this.tableHBDEPART.COMMENTColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetNUMNull() {
-                this[this.tableHBDEPART.NUMColumn] = global::System.Convert.DBNull;
+            public void SetCOMMENTNull() {
+                this[this.tableHBDEPART.COMMENTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableHBDEPART.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableHBDEPART.IDORGColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

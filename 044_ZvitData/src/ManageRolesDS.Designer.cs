@@ -2385,8 +2385,6 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDAccessDataTable : global::System.Data.TypedTableBase<RDAccessRow> {
 
-            private global::System.Data.DataColumn columnCHARCODESDOCISSYSTMPL;
-
             private global::System.Data.DataColumn columnCHARCODE;
 
             private global::System.Data.DataColumn columnIDROLE;
@@ -2430,12 +2428,6 @@ namespace ZvitData {
             protected RDAccessDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
-            }
-
-            public global::System.Data.DataColumn CHARCODESDOCISSYSTMPLColumn {
-                get {
-                    return this.columnCHARCODESDOCISSYSTMPL;
-                }
             }
 
             public global::System.Data.DataColumn CHARCODEColumn {
@@ -2503,10 +2495,9 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDAccessRow AddRDAccessRow(string CHARCODESDOCISSYSTMPL, string CHARCODE, long IDROLE, short RESTRICTKIND, short ISSYSTMPL, short SDOC, int TMPLGRPCNT) {
+            public RDAccessRow AddRDAccessRow(string CHARCODE, long IDROLE, short RESTRICTKIND, short ISSYSTMPL, short SDOC, int TMPLGRPCNT) {
                 RDAccessRow rowRDAccessRow = ((RDAccessRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CHARCODESDOCISSYSTMPL,
                         CHARCODE,
                         IDROLE,
                         RESTRICTKIND,
@@ -2520,9 +2511,11 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDAccessRow FindByCHARCODESDOCISSYSTMPL(string CHARCODESDOCISSYSTMPL) {
+            public RDAccessRow FindByCHARCODE_SDOC_ISSYSTMPL(string CHARCODE, short SDOC, short ISSYSTMPL) {
                 return ((RDAccessRow)(this.Rows.Find(new object[] {
-                            CHARCODESDOCISSYSTMPL})));
+                            CHARCODE,
+                            SDOC,
+                            ISSYSTMPL})));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2542,7 +2535,6 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnCHARCODESDOCISSYSTMPL = base.Columns["CHARCODESDOCISSYSTMPL"];
                 this.columnCHARCODE = base.Columns["CHARCODE"];
                 this.columnIDROLE = base.Columns["IDROLE"];
                 this.columnRESTRICTKIND = base.Columns["RESTRICTKIND"];
@@ -2554,8 +2546,6 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCHARCODESDOCISSYSTMPL = new global::System.Data.DataColumn("CHARCODESDOCISSYSTMPL", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCHARCODESDOCISSYSTMPL);
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnIDROLE = new global::System.Data.DataColumn("IDROLE", typeof(long), null, global::System.Data.MappingType.Element);
@@ -2569,9 +2559,12 @@ namespace ZvitData {
                 this.columnTMPLGRPCNT = new global::System.Data.DataColumn("TMPLGRPCNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPLGRPCNT);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
-                                this.columnCHARCODESDOCISSYSTMPL}, true));
-                this.columnCHARCODESDOCISSYSTMPL.AllowDBNull = false;
-                this.columnCHARCODESDOCISSYSTMPL.Unique = true;
+                                this.columnCHARCODE,
+                                this.columnSDOC,
+                                this.columnISSYSTMPL}, true));
+                this.columnCHARCODE.AllowDBNull = false;
+                this.columnSDOC.AllowDBNull = false;
+                this.columnISSYSTMPL.AllowDBNull = false;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3259,23 +3252,9 @@ namespace ZvitData {
                 this.tableRDAccess = ((RDAccessDataTable)(this.Table));
             }
 
-            public string CHARCODESDOCISSYSTMPL {
-                get {
-                    return ((string)(this[this.tableRDAccess.CHARCODESDOCISSYSTMPLColumn]));
-                }
-                set {
-                    this[this.tableRDAccess.CHARCODESDOCISSYSTMPLColumn] = value;
-                }
-            }
-
             public string CHARCODE {
                 get {
-                    try {
-                        return ((string)(this[this.tableRDAccess.CHARCODEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'RDAccess\' равно DBNull.", e);
-                    }
+                    return ((string)(this[this.tableRDAccess.CHARCODEColumn]));
                 }
                 set {
                     this[this.tableRDAccess.CHARCODEColumn] = value;
@@ -3312,12 +3291,7 @@ namespace ZvitData {
 
             public short ISSYSTMPL {
                 get {
-                    try {
-                        return ((short)(this[this.tableRDAccess.ISSYSTMPLColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISSYSTMPL\' в таблице \'RDAccess\' равно DBNull.", e);
-                    }
+                    return ((short)(this[this.tableRDAccess.ISSYSTMPLColumn]));
                 }
                 set {
                     this[this.tableRDAccess.ISSYSTMPLColumn] = value;
@@ -3326,12 +3300,7 @@ namespace ZvitData {
 
             public short SDOC {
                 get {
-                    try {
-                        return ((short)(this[this.tableRDAccess.SDOCColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOC\' в таблице \'RDAccess\' равно DBNull.", e);
-                    }
+                    return ((short)(this[this.tableRDAccess.SDOCColumn]));
                 }
                 set {
                     this[this.tableRDAccess.SDOCColumn] = value;
@@ -3350,18 +3319,6 @@ namespace ZvitData {
                 set {
                     this[this.tableRDAccess.TMPLGRPCNTColumn] = value;
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCHARCODENull() {
-                return this.IsNull(this.tableRDAccess.CHARCODEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCHARCODENull() {
-                this[this.tableRDAccess.CHARCODEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3386,30 +3343,6 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetRESTRICTKINDNull() {
                 this[this.tableRDAccess.RESTRICTKINDColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsISSYSTMPLNull() {
-                return this.IsNull(this.tableRDAccess.ISSYSTMPLColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetISSYSTMPLNull() {
-                this[this.tableRDAccess.ISSYSTMPLColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsSDOCNull() {
-                return this.IsNull(this.tableRDAccess.SDOCColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetSDOCNull() {
-                this[this.tableRDAccess.SDOCColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -232,6 +232,16 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PARTGRPDataTable : global::System.Data.TypedTableBase<PARTGRPRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnGRPCODE;
+
+            private global::System.Data.DataColumn columnGRPPART;
+
+            private global::System.Data.DataColumn columnGRPNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public PARTGRPDataTable() {
@@ -265,6 +275,36 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn GRPCODEColumn {
+                get {
+                    return this.columnGRPCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn GRPPARTColumn {
+                get {
+                    return this.columnGRPPART;
+                }
+            }
+
+            public global::System.Data.DataColumn GRPNAMEColumn {
+                get {
+                    return this.columnGRPNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -294,10 +334,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PARTGRPRow AddPARTGRPRow() {
+            public PARTGRPRow AddPARTGRPRow(long CODE, string NAME, long GRPCODE, long GRPPART, string GRPNAME) {
                 PARTGRPRow rowPARTGRPRow = ((PARTGRPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        NAME,
+                        GRPCODE,
+                        GRPPART,
+                        GRPNAME};
                 rowPARTGRPRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowPARTGRPRow);
                 return rowPARTGRPRow;
@@ -320,11 +364,26 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnGRPCODE = base.Columns["GRPCODE"];
+                this.columnGRPPART = base.Columns["GRPPART"];
+                this.columnGRPNAME = base.Columns["GRPNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnGRPCODE = new global::System.Data.DataColumn("GRPCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRPCODE);
+                this.columnGRPPART = new global::System.Data.DataColumn("GRPPART", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRPPART);
+                this.columnGRPNAME = new global::System.Data.DataColumn("GRPNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRPNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -433,6 +492,136 @@ namespace ZvitData {
             internal PARTGRPRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tablePARTGRP = ((PARTGRPDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tablePARTGRP.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'PARTGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePARTGRP.CODEColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tablePARTGRP.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'PARTGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePARTGRP.NAMEColumn] = value;
+                }
+            }
+
+            public long GRPCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tablePARTGRP.GRPCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRPCODE\' в таблице \'PARTGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePARTGRP.GRPCODEColumn] = value;
+                }
+            }
+
+            public long GRPPART {
+                get {
+                    try {
+                        return ((long)(this[this.tablePARTGRP.GRPPARTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRPPART\' в таблице \'PARTGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePARTGRP.GRPPARTColumn] = value;
+                }
+            }
+
+            public string GRPNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tablePARTGRP.GRPNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRPNAME\' в таблице \'PARTGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePARTGRP.GRPNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tablePARTGRP.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tablePARTGRP.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tablePARTGRP.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tablePARTGRP.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRPCODENull() {
+                return this.IsNull(this.tablePARTGRP.GRPCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRPCODENull() {
+                this[this.tablePARTGRP.GRPCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRPPARTNull() {
+                return this.IsNull(this.tablePARTGRP.GRPPARTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRPPARTNull() {
+                this[this.tablePARTGRP.GRPPARTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRPNAMENull() {
+                return this.IsNull(this.tablePARTGRP.GRPNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRPNAMENull() {
+                this[this.tablePARTGRP.GRPNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

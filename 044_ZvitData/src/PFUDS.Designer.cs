@@ -1503,6 +1503,44 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FINDANI2DataTable : global::System.Data.TypedTableBase<FINDANI2Row> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnRECNO;
+
+            private global::System.Data.DataColumn columnREP_NYEAR;
+
+            private global::System.Data.DataColumn columnKPU_INN;
+
+            private global::System.Data.DataColumn columnKPU_FAM;
+
+            private global::System.Data.DataColumn columnKPU_IMJ;
+
+            private global::System.Data.DataColumn columnKPU_OTC;
+
+            private global::System.Data.DataColumn columnN12;
+
+            private global::System.Data.DataColumn columnN13;
+
+            private global::System.Data.DataColumn columnPN;
+
+            private global::System.Data.DataColumn columnA13;
+
+            private global::System.Data.DataColumn columnB13;
+
+            private global::System.Data.DataColumn columnC13;
+
+            private global::System.Data.DataColumn columnD13;
+
+            private global::System.Data.DataColumn columnE13;
+
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnFORMTYPENAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FINDANI2DataTable() {
@@ -1536,6 +1574,120 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RECNOColumn {
+                get {
+                    return this.columnRECNO;
+                }
+            }
+
+            public global::System.Data.DataColumn REP_NYEARColumn {
+                get {
+                    return this.columnREP_NYEAR;
+                }
+            }
+
+            public global::System.Data.DataColumn KPU_INNColumn {
+                get {
+                    return this.columnKPU_INN;
+                }
+            }
+
+            public global::System.Data.DataColumn KPU_FAMColumn {
+                get {
+                    return this.columnKPU_FAM;
+                }
+            }
+
+            public global::System.Data.DataColumn KPU_IMJColumn {
+                get {
+                    return this.columnKPU_IMJ;
+                }
+            }
+
+            public global::System.Data.DataColumn KPU_OTCColumn {
+                get {
+                    return this.columnKPU_OTC;
+                }
+            }
+
+            public global::System.Data.DataColumn N12Column {
+                get {
+                    return this.columnN12;
+                }
+            }
+
+            public global::System.Data.DataColumn N13Column {
+                get {
+                    return this.columnN13;
+                }
+            }
+
+            public global::System.Data.DataColumn PNColumn {
+                get {
+                    return this.columnPN;
+                }
+            }
+
+            public global::System.Data.DataColumn A13Column {
+                get {
+                    return this.columnA13;
+                }
+            }
+
+            public global::System.Data.DataColumn B13Column {
+                get {
+                    return this.columnB13;
+                }
+            }
+
+            public global::System.Data.DataColumn C13Column {
+                get {
+                    return this.columnC13;
+                }
+            }
+
+            public global::System.Data.DataColumn D13Column {
+                get {
+                    return this.columnD13;
+                }
+            }
+
+            public global::System.Data.DataColumn E13Column {
+                get {
+                    return this.columnE13;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn FORMTYPENAMEColumn {
+                get {
+                    return this.columnFORMTYPENAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1565,10 +1717,28 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FINDANI2Row AddFINDANI2Row() {
+            public FINDANI2Row AddFINDANI2Row(long CODE, long CARDCODE, string RECNO, string REP_NYEAR, string KPU_INN, string KPU_FAM, string KPU_IMJ, string KPU_OTC, string N12, string N13, string PN, string A13, string B13, string C13, string D13, string E13, string STATUS, global::System.DateTime MODDATE, string FORMTYPENAME) {
                 FINDANI2Row rowFINDANI2Row = ((FINDANI2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        CARDCODE,
+                        RECNO,
+                        REP_NYEAR,
+                        KPU_INN,
+                        KPU_FAM,
+                        KPU_IMJ,
+                        KPU_OTC,
+                        N12,
+                        N13,
+                        PN,
+                        A13,
+                        B13,
+                        C13,
+                        D13,
+                        E13,
+                        STATUS,
+                        MODDATE,
+                        FORMTYPENAME};
                 rowFINDANI2Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFINDANI2Row);
                 return rowFINDANI2Row;
@@ -1591,11 +1761,68 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnRECNO = base.Columns["RECNO"];
+                this.columnREP_NYEAR = base.Columns["REP_NYEAR"];
+                this.columnKPU_INN = base.Columns["KPU_INN"];
+                this.columnKPU_FAM = base.Columns["KPU_FAM"];
+                this.columnKPU_IMJ = base.Columns["KPU_IMJ"];
+                this.columnKPU_OTC = base.Columns["KPU_OTC"];
+                this.columnN12 = base.Columns["N12"];
+                this.columnN13 = base.Columns["N13"];
+                this.columnPN = base.Columns["PN"];
+                this.columnA13 = base.Columns["A13"];
+                this.columnB13 = base.Columns["B13"];
+                this.columnC13 = base.Columns["C13"];
+                this.columnD13 = base.Columns["D13"];
+                this.columnE13 = base.Columns["E13"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnFORMTYPENAME = base.Columns["FORMTYPENAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRECNO);
+                this.columnREP_NYEAR = new global::System.Data.DataColumn("REP_NYEAR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREP_NYEAR);
+                this.columnKPU_INN = new global::System.Data.DataColumn("KPU_INN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_INN);
+                this.columnKPU_FAM = new global::System.Data.DataColumn("KPU_FAM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_FAM);
+                this.columnKPU_IMJ = new global::System.Data.DataColumn("KPU_IMJ", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_IMJ);
+                this.columnKPU_OTC = new global::System.Data.DataColumn("KPU_OTC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_OTC);
+                this.columnN12 = new global::System.Data.DataColumn("N12", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnN12);
+                this.columnN13 = new global::System.Data.DataColumn("N13", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnN13);
+                this.columnPN = new global::System.Data.DataColumn("PN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPN);
+                this.columnA13 = new global::System.Data.DataColumn("A13", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA13);
+                this.columnB13 = new global::System.Data.DataColumn("B13", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnB13);
+                this.columnC13 = new global::System.Data.DataColumn("C13", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnC13);
+                this.columnD13 = new global::System.Data.DataColumn("D13", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnD13);
+                this.columnE13 = new global::System.Data.DataColumn("E13", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnE13);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnFORMTYPENAME = new global::System.Data.DataColumn("FORMTYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFORMTYPENAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4346,6 +4573,500 @@ namespace ZvitData {
             internal FINDANI2Row(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFINDANI2 = ((FINDANI2DataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFINDANI2.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.CODEColumn] = value;
+                }
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFINDANI2.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.CARDCODEColumn] = value;
+                }
+            }
+
+            public string RECNO {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.RECNOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RECNO\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.RECNOColumn] = value;
+                }
+            }
+
+            public string REP_NYEAR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.REP_NYEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REP_NYEAR\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.REP_NYEARColumn] = value;
+                }
+            }
+
+            public string KPU_INN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.KPU_INNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_INN\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.KPU_INNColumn] = value;
+                }
+            }
+
+            public string KPU_FAM {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.KPU_FAMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_FAM\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.KPU_FAMColumn] = value;
+                }
+            }
+
+            public string KPU_IMJ {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.KPU_IMJColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_IMJ\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.KPU_IMJColumn] = value;
+                }
+            }
+
+            public string KPU_OTC {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.KPU_OTCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_OTC\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.KPU_OTCColumn] = value;
+                }
+            }
+
+            public string N12 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.N12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'N12\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.N12Column] = value;
+                }
+            }
+
+            public string N13 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.N13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'N13\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.N13Column] = value;
+                }
+            }
+
+            public string PN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.PNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PN\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.PNColumn] = value;
+                }
+            }
+
+            public string A13 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.A13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'A13\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.A13Column] = value;
+                }
+            }
+
+            public string B13 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.B13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'B13\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.B13Column] = value;
+                }
+            }
+
+            public string C13 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.C13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'C13\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.C13Column] = value;
+                }
+            }
+
+            public string D13 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.D13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'D13\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.D13Column] = value;
+                }
+            }
+
+            public string E13 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.E13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'E13\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.E13Column] = value;
+                }
+            }
+
+            public string STATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.STATUSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFINDANI2.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.MODDATEColumn] = value;
+                }
+            }
+
+            public string FORMTYPENAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI2.FORMTYPENAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMTYPENAME\' в таблице \'FINDANI2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI2.FORMTYPENAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFINDANI2.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableFINDANI2.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFINDANI2.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFINDANI2.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRECNONull() {
+                return this.IsNull(this.tableFINDANI2.RECNOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRECNONull() {
+                this[this.tableFINDANI2.RECNOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREP_NYEARNull() {
+                return this.IsNull(this.tableFINDANI2.REP_NYEARColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREP_NYEARNull() {
+                this[this.tableFINDANI2.REP_NYEARColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_INNNull() {
+                return this.IsNull(this.tableFINDANI2.KPU_INNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_INNNull() {
+                this[this.tableFINDANI2.KPU_INNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_FAMNull() {
+                return this.IsNull(this.tableFINDANI2.KPU_FAMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_FAMNull() {
+                this[this.tableFINDANI2.KPU_FAMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_IMJNull() {
+                return this.IsNull(this.tableFINDANI2.KPU_IMJColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_IMJNull() {
+                this[this.tableFINDANI2.KPU_IMJColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_OTCNull() {
+                return this.IsNull(this.tableFINDANI2.KPU_OTCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_OTCNull() {
+                this[this.tableFINDANI2.KPU_OTCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsN12Null() {
+                return this.IsNull(this.tableFINDANI2.N12Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetN12Null() {
+                this[this.tableFINDANI2.N12Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsN13Null() {
+                return this.IsNull(this.tableFINDANI2.N13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetN13Null() {
+                this[this.tableFINDANI2.N13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNNull() {
+                return this.IsNull(this.tableFINDANI2.PNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNNull() {
+                this[this.tableFINDANI2.PNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsA13Null() {
+                return this.IsNull(this.tableFINDANI2.A13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetA13Null() {
+                this[this.tableFINDANI2.A13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsB13Null() {
+                return this.IsNull(this.tableFINDANI2.B13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetB13Null() {
+                this[this.tableFINDANI2.B13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsC13Null() {
+                return this.IsNull(this.tableFINDANI2.C13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetC13Null() {
+                this[this.tableFINDANI2.C13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsD13Null() {
+                return this.IsNull(this.tableFINDANI2.D13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetD13Null() {
+                this[this.tableFINDANI2.D13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsE13Null() {
+                return this.IsNull(this.tableFINDANI2.E13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetE13Null() {
+                this[this.tableFINDANI2.E13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableFINDANI2.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableFINDANI2.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableFINDANI2.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableFINDANI2.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFORMTYPENAMENull() {
+                return this.IsNull(this.tableFINDANI2.FORMTYPENAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFORMTYPENAMENull() {
+                this[this.tableFINDANI2.FORMTYPENAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

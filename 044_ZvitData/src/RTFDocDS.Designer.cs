@@ -534,9 +534,13 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnCODE;
 
-            private global::System.Data.DataColumn columnISUSER;
+            private global::System.Data.DataColumn columnPARTCODE;
 
             private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnPARENTCODE;
+
+            private global::System.Data.DataColumn columnISUSER;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -577,15 +581,27 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn ISUSERColumn {
+            public global::System.Data.DataColumn PARTCODEColumn {
                 get {
-                    return this.columnISUSER;
+                    return this.columnPARTCODE;
                 }
             }
 
             public global::System.Data.DataColumn NAMEColumn {
                 get {
                     return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PARENTCODEColumn {
+                get {
+                    return this.columnPARENTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISUSERColumn {
+                get {
+                    return this.columnISUSER;
                 }
             }
 
@@ -618,12 +634,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDGROUPRow AddRDGROUPRow(long CODE, bool ISUSER, string NAME) {
+            public RDGROUPRow AddRDGROUPRow(long CODE, long PARTCODE, string NAME, long PARENTCODE, bool ISUSER) {
                 RDGROUPRow rowRDGROUPRow = ((RDGROUPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
-                        ISUSER,
-                        NAME};
+                        PARTCODE,
+                        NAME,
+                        PARENTCODE,
+                        ISUSER};
                 rowRDGROUPRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDGROUPRow);
                 return rowRDGROUPRow;
@@ -647,8 +665,10 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
-                this.columnISUSER = base.Columns["ISUSER"];
+                this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnNAME = base.Columns["NAME"];
+                this.columnPARENTCODE = base.Columns["PARENTCODE"];
+                this.columnISUSER = base.Columns["ISUSER"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -656,10 +676,14 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnISUSER);
+                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnPARENTCODE = new global::System.Data.DataColumn("PARENTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARENTCODE);
+                this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISUSER);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -994,6 +1018,16 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDOPWAITRSTDataTable : global::System.Data.TypedTableBase<RDOPWAITRSTRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnDOCDATE;
+
+            private global::System.Data.DataColumn columnPOPEDRPOU;
+
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDOPWAITRSTDataTable() {
@@ -1027,6 +1061,36 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCDATEColumn {
+                get {
+                    return this.columnDOCDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn POPEDRPOUColumn {
+                get {
+                    return this.columnPOPEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1056,10 +1120,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDOPWAITRSTRow AddRDOPWAITRSTRow() {
+            public RDOPWAITRSTRow AddRDOPWAITRSTRow(long CODE, long CARDCODE, global::System.DateTime DOCDATE, string POPEDRPOU, string NAME) {
                 RDOPWAITRSTRow rowRDOPWAITRSTRow = ((RDOPWAITRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        CARDCODE,
+                        DOCDATE,
+                        POPEDRPOU,
+                        NAME};
                 rowRDOPWAITRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDOPWAITRSTRow);
                 return rowRDOPWAITRSTRow;
@@ -1082,11 +1150,26 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnDOCDATE = base.Columns["DOCDATE"];
+                this.columnPOPEDRPOU = base.Columns["POPEDRPOU"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnDOCDATE = new global::System.Data.DataColumn("DOCDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCDATE);
+                this.columnPOPEDRPOU = new global::System.Data.DataColumn("POPEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOPEDRPOU);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2479,15 +2562,39 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDTEMPLATEDataTable : global::System.Data.TypedTableBase<RDTEMPLATERow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
             private global::System.Data.DataColumn columnCHARCODE;
 
-            private global::System.Data.DataColumn columnGUID;
+            private global::System.Data.DataColumn columnNAME;
 
             private global::System.Data.DataColumn columnISUSER;
 
+            private global::System.Data.DataColumn columnPARTCODE;
+
+            private global::System.Data.DataColumn columnCRTUSER;
+
+            private global::System.Data.DataColumn columnCRTDATE;
+
+            private global::System.Data.DataColumn columnMODUSER;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnCOMMENT;
+
+            private global::System.Data.DataColumn columnSTATE;
+
             private global::System.Data.DataColumn columnSDOCTYPE;
 
-            private global::System.Data.DataColumn columnPARTCODE;
+            private global::System.Data.DataColumn columnPCTTYPE;
+
+            private global::System.Data.DataColumn columnOPTYPE;
+
+            private global::System.Data.DataColumn columnIDGRP;
+
+            private global::System.Data.DataColumn columnGUID;
+
+            private global::System.Data.DataColumn columnOWNEREDRPOU;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2522,15 +2629,21 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
             public global::System.Data.DataColumn CHARCODEColumn {
                 get {
                     return this.columnCHARCODE;
                 }
             }
 
-            public global::System.Data.DataColumn GUIDColumn {
+            public global::System.Data.DataColumn NAMEColumn {
                 get {
-                    return this.columnGUID;
+                    return this.columnNAME;
                 }
             }
 
@@ -2540,15 +2653,81 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn PARTCODEColumn {
+                get {
+                    return this.columnPARTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTUSERColumn {
+                get {
+                    return this.columnCRTUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTDATEColumn {
+                get {
+                    return this.columnCRTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn MODUSERColumn {
+                get {
+                    return this.columnMODUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn COMMENTColumn {
+                get {
+                    return this.columnCOMMENT;
+                }
+            }
+
+            public global::System.Data.DataColumn STATEColumn {
+                get {
+                    return this.columnSTATE;
+                }
+            }
+
             public global::System.Data.DataColumn SDOCTYPEColumn {
                 get {
                     return this.columnSDOCTYPE;
                 }
             }
 
-            public global::System.Data.DataColumn PARTCODEColumn {
+            public global::System.Data.DataColumn PCTTYPEColumn {
                 get {
-                    return this.columnPARTCODE;
+                    return this.columnPCTTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn OPTYPEColumn {
+                get {
+                    return this.columnOPTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDGRPColumn {
+                get {
+                    return this.columnIDGRP;
+                }
+            }
+
+            public global::System.Data.DataColumn GUIDColumn {
+                get {
+                    return this.columnGUID;
+                }
+            }
+
+            public global::System.Data.DataColumn OWNEREDRPOUColumn {
+                get {
+                    return this.columnOWNEREDRPOU;
                 }
             }
 
@@ -2581,14 +2760,26 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTEMPLATERow AddRDTEMPLATERow(long CHARCODE, string GUID, bool ISUSER, int SDOCTYPE, long PARTCODE) {
+            public RDTEMPLATERow AddRDTEMPLATERow(long CODE, long CHARCODE, string NAME, bool ISUSER, long PARTCODE, string CRTUSER, global::System.DateTime CRTDATE, string MODUSER, global::System.DateTime MODDATE, string COMMENT, string STATE, int SDOCTYPE, string PCTTYPE, string OPTYPE, long IDGRP, string GUID, string OWNEREDRPOU) {
                 RDTEMPLATERow rowRDTEMPLATERow = ((RDTEMPLATERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
+                        CODE,
                         CHARCODE,
-                        GUID,
+                        NAME,
                         ISUSER,
+                        PARTCODE,
+                        CRTUSER,
+                        CRTDATE,
+                        MODUSER,
+                        MODDATE,
+                        COMMENT,
+                        STATE,
                         SDOCTYPE,
-                        PARTCODE};
+                        PCTTYPE,
+                        OPTYPE,
+                        IDGRP,
+                        GUID,
+                        OWNEREDRPOU};
                 rowRDTEMPLATERow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDTEMPLATERow);
                 return rowRDTEMPLATERow;
@@ -2611,26 +2802,62 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
                 this.columnCHARCODE = base.Columns["CHARCODE"];
-                this.columnGUID = base.Columns["GUID"];
+                this.columnNAME = base.Columns["NAME"];
                 this.columnISUSER = base.Columns["ISUSER"];
-                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
+                this.columnCRTUSER = base.Columns["CRTUSER"];
+                this.columnCRTDATE = base.Columns["CRTDATE"];
+                this.columnMODUSER = base.Columns["MODUSER"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnCOMMENT = base.Columns["COMMENT"];
+                this.columnSTATE = base.Columns["STATE"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnPCTTYPE = base.Columns["PCTTYPE"];
+                this.columnOPTYPE = base.Columns["OPTYPE"];
+                this.columnIDGRP = base.Columns["IDGRP"];
+                this.columnGUID = base.Columns["GUID"];
+                this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnGUID = new global::System.Data.DataColumn("GUID", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnGUID);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
                 this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISUSER);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSDOCTYPE);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
+                this.columnCRTUSER = new global::System.Data.DataColumn("CRTUSER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTUSER);
+                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTDATE);
+                this.columnMODUSER = new global::System.Data.DataColumn("MODUSER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODUSER);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnCOMMENT = new global::System.Data.DataColumn("COMMENT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOMMENT);
+                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATE);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
+                this.columnPCTTYPE = new global::System.Data.DataColumn("PCTTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPCTTYPE);
+                this.columnOPTYPE = new global::System.Data.DataColumn("OPTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOPTYPE);
+                this.columnIDGRP = new global::System.Data.DataColumn("IDGRP", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDGRP);
+                this.columnGUID = new global::System.Data.DataColumn("GUID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGUID);
+                this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOWNEREDRPOU);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3562,17 +3789,17 @@ namespace ZvitData {
                 }
             }
 
-            public bool ISUSER {
+            public long PARTCODE {
                 get {
                     try {
-                        return ((bool)(this[this.tableRDGROUP.ISUSERColumn]));
+                        return ((long)(this[this.tableRDGROUP.PARTCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISUSER\' в таблице \'RDGROUP\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDGROUP\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRDGROUP.ISUSERColumn] = value;
+                    this[this.tableRDGROUP.PARTCODEColumn] = value;
                 }
             }
 
@@ -3590,6 +3817,34 @@ namespace ZvitData {
                 }
             }
 
+            public long PARENTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDGROUP.PARENTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARENTCODE\' в таблице \'RDGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDGROUP.PARENTCODEColumn] = value;
+                }
+            }
+
+            public bool ISUSER {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRDGROUP.ISUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISUSER\' в таблице \'RDGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDGROUP.ISUSERColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -3604,14 +3859,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsISUSERNull() {
-                return this.IsNull(this.tableRDGROUP.ISUSERColumn);
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableRDGROUP.PARTCODEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetISUSERNull() {
-                this[this.tableRDGROUP.ISUSERColumn] = global::System.Convert.DBNull;
+            public void SetPARTCODENull() {
+                this[this.tableRDGROUP.PARTCODEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3624,6 +3879,30 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNAMENull() {
                 this[this.tableRDGROUP.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARENTCODENull() {
+                return this.IsNull(this.tableRDGROUP.PARENTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARENTCODENull() {
+                this[this.tableRDGROUP.PARENTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISUSERNull() {
+                return this.IsNull(this.tableRDGROUP.ISUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISUSERNull() {
+                this[this.tableRDGROUP.ISUSERColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3732,6 +4011,136 @@ namespace ZvitData {
             internal RDOPWAITRSTRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDOPWAITRST = ((RDOPWAITRSTDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDOPWAITRST.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.CODEColumn] = value;
+                }
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDOPWAITRST.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.CARDCODEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DOCDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDOPWAITRST.DOCDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCDATE\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.DOCDATEColumn] = value;
+                }
+            }
+
+            public string POPEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPWAITRST.POPEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POPEDRPOU\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.POPEDRPOUColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPWAITRST.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableRDOPWAITRST.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableRDOPWAITRST.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableRDOPWAITRST.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableRDOPWAITRST.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCDATENull() {
+                return this.IsNull(this.tableRDOPWAITRST.DOCDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCDATENull() {
+                this[this.tableRDOPWAITRST.DOCDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPOPEDRPOUNull() {
+                return this.IsNull(this.tableRDOPWAITRST.POPEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPOPEDRPOUNull() {
+                this[this.tableRDOPWAITRST.POPEDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDOPWAITRST.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDOPWAITRST.NAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4526,6 +4935,20 @@ namespace ZvitData {
                 this.tableRDTEMPLATE = ((RDTEMPLATEDataTable)(this.Table));
             }
 
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDTEMPLATE.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.CODEColumn] = value;
+                }
+            }
+
             public long CHARCODE {
                 get {
                     try {
@@ -4540,17 +4963,17 @@ namespace ZvitData {
                 }
             }
 
-            public string GUID {
+            public string NAME {
                 get {
                     try {
-                        return ((string)(this[this.tableRDTEMPLATE.GUIDColumn]));
+                        return ((string)(this[this.tableRDTEMPLATE.NAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GUID\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRDTEMPLATE.GUIDColumn] = value;
+                    this[this.tableRDTEMPLATE.NAMEColumn] = value;
                 }
             }
 
@@ -4568,6 +4991,104 @@ namespace ZvitData {
                 }
             }
 
+            public long PARTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDTEMPLATE.PARTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.PARTCODEColumn] = value;
+                }
+            }
+
+            public string CRTUSER {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.CRTUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTUSER\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.CRTUSERColumn] = value;
+                }
+            }
+
+            public global::System.DateTime CRTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDTEMPLATE.CRTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.CRTDATEColumn] = value;
+                }
+            }
+
+            public string MODUSER {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.MODUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSER\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.MODUSERColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDTEMPLATE.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.MODDATEColumn] = value;
+                }
+            }
+
+            public string COMMENT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.COMMENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COMMENT\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.COMMENTColumn] = value;
+                }
+            }
+
+            public string STATE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.STATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.STATEColumn] = value;
+                }
+            }
+
             public int SDOCTYPE {
                 get {
                     try {
@@ -4582,18 +5103,86 @@ namespace ZvitData {
                 }
             }
 
-            public long PARTCODE {
+            public string PCTTYPE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDTEMPLATE.PARTCODEColumn]));
+                        return ((string)(this[this.tableRDTEMPLATE.PCTTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PCTTYPE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRDTEMPLATE.PARTCODEColumn] = value;
+                    this[this.tableRDTEMPLATE.PCTTYPEColumn] = value;
                 }
+            }
+
+            public string OPTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.OPTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPTYPE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.OPTYPEColumn] = value;
+                }
+            }
+
+            public long IDGRP {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDTEMPLATE.IDGRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDGRP\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.IDGRPColumn] = value;
+                }
+            }
+
+            public string GUID {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.GUIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GUID\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.GUIDColumn] = value;
+                }
+            }
+
+            public string OWNEREDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.OWNEREDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OWNEREDRPOU\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.OWNEREDRPOUColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableRDTEMPLATE.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableRDTEMPLATE.CODEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4610,14 +5199,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsGUIDNull() {
-                return this.IsNull(this.tableRDTEMPLATE.GUIDColumn);
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDTEMPLATE.NAMEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetGUIDNull() {
-                this[this.tableRDTEMPLATE.GUIDColumn] = global::System.Convert.DBNull;
+            public void SetNAMENull() {
+                this[this.tableRDTEMPLATE.NAMEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4634,6 +5223,90 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableRDTEMPLATE.PARTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTCODENull() {
+                this[this.tableRDTEMPLATE.PARTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTUSERNull() {
+                return this.IsNull(this.tableRDTEMPLATE.CRTUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTUSERNull() {
+                this[this.tableRDTEMPLATE.CRTUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTDATENull() {
+                return this.IsNull(this.tableRDTEMPLATE.CRTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTDATENull() {
+                this[this.tableRDTEMPLATE.CRTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODUSERNull() {
+                return this.IsNull(this.tableRDTEMPLATE.MODUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODUSERNull() {
+                this[this.tableRDTEMPLATE.MODUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableRDTEMPLATE.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableRDTEMPLATE.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOMMENTNull() {
+                return this.IsNull(this.tableRDTEMPLATE.COMMENTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOMMENTNull() {
+                this[this.tableRDTEMPLATE.COMMENTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATENull() {
+                return this.IsNull(this.tableRDTEMPLATE.STATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATENull() {
+                this[this.tableRDTEMPLATE.STATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSDOCTYPENull() {
                 return this.IsNull(this.tableRDTEMPLATE.SDOCTYPEColumn);
             }
@@ -4646,14 +5319,62 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsPARTCODENull() {
-                return this.IsNull(this.tableRDTEMPLATE.PARTCODEColumn);
+            public bool IsPCTTYPENull() {
+                return this.IsNull(this.tableRDTEMPLATE.PCTTYPEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetPARTCODENull() {
-                this[this.tableRDTEMPLATE.PARTCODEColumn] = global::System.Convert.DBNull;
+            public void SetPCTTYPENull() {
+                this[this.tableRDTEMPLATE.PCTTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOPTYPENull() {
+                return this.IsNull(this.tableRDTEMPLATE.OPTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOPTYPENull() {
+                this[this.tableRDTEMPLATE.OPTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDGRPNull() {
+                return this.IsNull(this.tableRDTEMPLATE.IDGRPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDGRPNull() {
+                this[this.tableRDTEMPLATE.IDGRPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGUIDNull() {
+                return this.IsNull(this.tableRDTEMPLATE.GUIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGUIDNull() {
+                this[this.tableRDTEMPLATE.GUIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOWNEREDRPOUNull() {
+                return this.IsNull(this.tableRDTEMPLATE.OWNEREDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOWNEREDRPOUNull() {
+                this[this.tableRDTEMPLATE.OWNEREDRPOUColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1344,19 +1344,21 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnCODE;
 
-            private global::System.Data.DataColumn columnCRTDATE;
-
-            private global::System.Data.DataColumn columnDSTCODE;
-
             private global::System.Data.DataColumn columnSRCCODE;
-
-            private global::System.Data.DataColumn columnRDATA;
 
             private global::System.Data.DataColumn columnRNAME;
 
             private global::System.Data.DataColumn columnRTYPE;
 
             private global::System.Data.DataColumn columnUSERID;
+
+            private global::System.Data.DataColumn columnCRTDATE;
+
+            private global::System.Data.DataColumn columnRDESC;
+
+            private global::System.Data.DataColumn columnRDATA;
+
+            private global::System.Data.DataColumn columnDSTCODE;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1397,27 +1399,9 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn CRTDATEColumn {
-                get {
-                    return this.columnCRTDATE;
-                }
-            }
-
-            public global::System.Data.DataColumn DSTCODEColumn {
-                get {
-                    return this.columnDSTCODE;
-                }
-            }
-
             public global::System.Data.DataColumn SRCCODEColumn {
                 get {
                     return this.columnSRCCODE;
-                }
-            }
-
-            public global::System.Data.DataColumn RDATAColumn {
-                get {
-                    return this.columnRDATA;
                 }
             }
 
@@ -1436,6 +1420,30 @@ namespace ZvitData {
             public global::System.Data.DataColumn USERIDColumn {
                 get {
                     return this.columnUSERID;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTDATEColumn {
+                get {
+                    return this.columnCRTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn RDESCColumn {
+                get {
+                    return this.columnRDESC;
+                }
+            }
+
+            public global::System.Data.DataColumn RDATAColumn {
+                get {
+                    return this.columnRDATA;
+                }
+            }
+
+            public global::System.Data.DataColumn DSTCODEColumn {
+                get {
+                    return this.columnDSTCODE;
                 }
             }
 
@@ -1468,17 +1476,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDCARDLINKSRow AddRDCARDLINKSRow(long CODE, global::System.DateTime CRTDATE, long DSTCODE, long SRCCODE, byte[] RDATA, string RNAME, int RTYPE, int USERID) {
+            public RDCARDLINKSRow AddRDCARDLINKSRow(long SRCCODE, string RNAME, int RTYPE, int USERID, global::System.DateTime CRTDATE, string RDESC, byte[] RDATA, long DSTCODE) {
                 RDCARDLINKSRow rowRDCARDLINKSRow = ((RDCARDLINKSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CODE,
-                        CRTDATE,
-                        DSTCODE,
+                        null,
                         SRCCODE,
-                        RDATA,
                         RNAME,
                         RTYPE,
-                        USERID};
+                        USERID,
+                        CRTDATE,
+                        RDESC,
+                        RDATA,
+                        DSTCODE};
                 rowRDCARDLINKSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDCARDLINKSRow);
                 return rowRDCARDLINKSRow;
@@ -1502,13 +1511,14 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
-                this.columnCRTDATE = base.Columns["CRTDATE"];
-                this.columnDSTCODE = base.Columns["DSTCODE"];
                 this.columnSRCCODE = base.Columns["SRCCODE"];
-                this.columnRDATA = base.Columns["RDATA"];
                 this.columnRNAME = base.Columns["RNAME"];
                 this.columnRTYPE = base.Columns["RTYPE"];
                 this.columnUSERID = base.Columns["USERID"];
+                this.columnCRTDATE = base.Columns["CRTDATE"];
+                this.columnRDESC = base.Columns["RDESC"];
+                this.columnRDATA = base.Columns["RDATA"];
+                this.columnDSTCODE = base.Columns["DSTCODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1516,20 +1526,25 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCRTDATE);
-                this.columnDSTCODE = new global::System.Data.DataColumn("DSTCODE", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDSTCODE);
                 this.columnSRCCODE = new global::System.Data.DataColumn("SRCCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSRCCODE);
-                this.columnRDATA = new global::System.Data.DataColumn("RDATA", typeof(byte[]), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRDATA);
                 this.columnRNAME = new global::System.Data.DataColumn("RNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRNAME);
                 this.columnRTYPE = new global::System.Data.DataColumn("RTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRTYPE);
                 this.columnUSERID = new global::System.Data.DataColumn("USERID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSERID);
+                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTDATE);
+                this.columnRDESC = new global::System.Data.DataColumn("RDESC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRDESC);
+                this.columnRDATA = new global::System.Data.DataColumn("RDATA", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRDATA);
+                this.columnDSTCODE = new global::System.Data.DataColumn("DSTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDSTCODE);
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4646,34 +4661,6 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.DateTime CRTDATE {
-                get {
-                    try {
-                        return ((global::System.DateTime)(this[this.tableRDCARDLINKS.CRTDATEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARDLINKS.CRTDATEColumn] = value;
-                }
-            }
-
-            public long DSTCODE {
-                get {
-                    try {
-                        return ((long)(this[this.tableRDCARDLINKS.DSTCODEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DSTCODE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARDLINKS.DSTCODEColumn] = value;
-                }
-            }
-
             public long SRCCODE {
                 get {
                     try {
@@ -4685,20 +4672,6 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableRDCARDLINKS.SRCCODEColumn] = value;
-                }
-            }
-
-            public byte[] RDATA {
-                get {
-                    try {
-                        return ((byte[])(this[this.tableRDCARDLINKS.RDATAColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDATA\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARDLINKS.RDATAColumn] = value;
                 }
             }
 
@@ -4744,6 +4717,62 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime CRTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDCARDLINKS.CRTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.CRTDATEColumn] = value;
+                }
+            }
+
+            public string RDESC {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDCARDLINKS.RDESCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDESC\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.RDESCColumn] = value;
+                }
+            }
+
+            public byte[] RDATA {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableRDCARDLINKS.RDATAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDATA\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.RDATAColumn] = value;
+                }
+            }
+
+            public long DSTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDCARDLINKS.DSTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DSTCODE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.DSTCODEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -4758,30 +4787,6 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCRTDATENull() {
-                return this.IsNull(this.tableRDCARDLINKS.CRTDATEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCRTDATENull() {
-                this[this.tableRDCARDLINKS.CRTDATEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDSTCODENull() {
-                return this.IsNull(this.tableRDCARDLINKS.DSTCODEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDSTCODENull() {
-                this[this.tableRDCARDLINKS.DSTCODEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSRCCODENull() {
                 return this.IsNull(this.tableRDCARDLINKS.SRCCODEColumn);
             }
@@ -4790,18 +4795,6 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSRCCODENull() {
                 this[this.tableRDCARDLINKS.SRCCODEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsRDATANull() {
-                return this.IsNull(this.tableRDCARDLINKS.RDATAColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetRDATANull() {
-                this[this.tableRDCARDLINKS.RDATAColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4838,6 +4831,54 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetUSERIDNull() {
                 this[this.tableRDCARDLINKS.USERIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTDATENull() {
+                return this.IsNull(this.tableRDCARDLINKS.CRTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTDATENull() {
+                this[this.tableRDCARDLINKS.CRTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRDESCNull() {
+                return this.IsNull(this.tableRDCARDLINKS.RDESCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRDESCNull() {
+                this[this.tableRDCARDLINKS.RDESCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRDATANull() {
+                return this.IsNull(this.tableRDCARDLINKS.RDATAColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRDATANull() {
+                this[this.tableRDCARDLINKS.RDATAColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDSTCODENull() {
+                return this.IsNull(this.tableRDCARDLINKS.DSTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDSTCODENull() {
+                this[this.tableRDCARDLINKS.DSTCODEColumn] = global::System.Convert.DBNull;
             }
         }
 

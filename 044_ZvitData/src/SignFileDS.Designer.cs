@@ -759,15 +759,17 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SignOperDataTable : global::System.Data.TypedTableBase<SignOperRow> {
 
-            private global::System.Data.DataColumn columnGUID_NAME;
+            private global::System.Data.DataColumn columnOPER_ID;
 
-            private global::System.Data.DataColumn columndoctype;
+            private global::System.Data.DataColumn columnSIGNFILE_M_ID;
+
+            private global::System.Data.DataColumn columnGUID_NAME;
 
             private global::System.Data.DataColumn columnMESS_OP;
 
-            private global::System.Data.DataColumn columnOPER_ID;
-
             private global::System.Data.DataColumn columnTEXT_OP;
+
+            private global::System.Data.DataColumn columndoctype;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -802,15 +804,21 @@ namespace ZvitData {
                 this.InitVars();
             }
 
-            public global::System.Data.DataColumn GUID_NAMEColumn {
+            public global::System.Data.DataColumn OPER_IDColumn {
                 get {
-                    return this.columnGUID_NAME;
+                    return this.columnOPER_ID;
                 }
             }
 
-            public global::System.Data.DataColumn doctypeColumn {
+            public global::System.Data.DataColumn SIGNFILE_M_IDColumn {
                 get {
-                    return this.columndoctype;
+                    return this.columnSIGNFILE_M_ID;
+                }
+            }
+
+            public global::System.Data.DataColumn GUID_NAMEColumn {
+                get {
+                    return this.columnGUID_NAME;
                 }
             }
 
@@ -820,15 +828,15 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn OPER_IDColumn {
-                get {
-                    return this.columnOPER_ID;
-                }
-            }
-
             public global::System.Data.DataColumn TEXT_OPColumn {
                 get {
                     return this.columnTEXT_OP;
+                }
+            }
+
+            public global::System.Data.DataColumn doctypeColumn {
+                get {
+                    return this.columndoctype;
                 }
             }
 
@@ -861,14 +869,15 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SignOperRow AddSignOperRow(string GUID_NAME, string doctype, int MESS_OP, long OPER_ID, string TEXT_OP) {
+            public SignOperRow AddSignOperRow(long OPER_ID, long SIGNFILE_M_ID, string GUID_NAME, int MESS_OP, string TEXT_OP, string doctype) {
                 SignOperRow rowSignOperRow = ((SignOperRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        GUID_NAME,
-                        doctype,
-                        MESS_OP,
                         OPER_ID,
-                        TEXT_OP};
+                        SIGNFILE_M_ID,
+                        GUID_NAME,
+                        MESS_OP,
+                        TEXT_OP,
+                        doctype};
                 rowSignOperRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowSignOperRow);
                 return rowSignOperRow;
@@ -891,26 +900,29 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnGUID_NAME = base.Columns["GUID_NAME"];
-                this.columndoctype = base.Columns["doctype"];
-                this.columnMESS_OP = base.Columns["MESS_OP"];
                 this.columnOPER_ID = base.Columns["OPER_ID"];
+                this.columnSIGNFILE_M_ID = base.Columns["SIGNFILE_M_ID"];
+                this.columnGUID_NAME = base.Columns["GUID_NAME"];
+                this.columnMESS_OP = base.Columns["MESS_OP"];
                 this.columnTEXT_OP = base.Columns["TEXT_OP"];
+                this.columndoctype = base.Columns["doctype"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnGUID_NAME = new global::System.Data.DataColumn("GUID_NAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnGUID_NAME);
-                this.columndoctype = new global::System.Data.DataColumn("doctype", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndoctype);
-                this.columnMESS_OP = new global::System.Data.DataColumn("MESS_OP", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMESS_OP);
                 this.columnOPER_ID = new global::System.Data.DataColumn("OPER_ID", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOPER_ID);
+                this.columnSIGNFILE_M_ID = new global::System.Data.DataColumn("SIGNFILE_M_ID", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSIGNFILE_M_ID);
+                this.columnGUID_NAME = new global::System.Data.DataColumn("GUID_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGUID_NAME);
+                this.columnMESS_OP = new global::System.Data.DataColumn("MESS_OP", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMESS_OP);
                 this.columnTEXT_OP = new global::System.Data.DataColumn("TEXT_OP", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTEXT_OP);
+                this.columndoctype = new global::System.Data.DataColumn("doctype", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndoctype);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1521,6 +1533,34 @@ namespace ZvitData {
                 this.tableSignOper = ((SignOperDataTable)(this.Table));
             }
 
+            public long OPER_ID {
+                get {
+                    try {
+                        return ((long)(this[this.tableSignOper.OPER_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPER_ID\' в таблице \'SignOper\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSignOper.OPER_IDColumn] = value;
+                }
+            }
+
+            public long SIGNFILE_M_ID {
+                get {
+                    try {
+                        return ((long)(this[this.tableSignOper.SIGNFILE_M_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SIGNFILE_M_ID\' в таблице \'SignOper\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSignOper.SIGNFILE_M_IDColumn] = value;
+                }
+            }
+
             public string GUID_NAME {
                 get {
                     try {
@@ -1532,20 +1572,6 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableSignOper.GUID_NAMEColumn] = value;
-                }
-            }
-
-            public string doctype {
-                get {
-                    try {
-                        return ((string)(this[this.tableSignOper.doctypeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'doctype\' в таблице \'SignOper\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableSignOper.doctypeColumn] = value;
                 }
             }
 
@@ -1563,20 +1589,6 @@ namespace ZvitData {
                 }
             }
 
-            public long OPER_ID {
-                get {
-                    try {
-                        return ((long)(this[this.tableSignOper.OPER_IDColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPER_ID\' в таблице \'SignOper\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableSignOper.OPER_IDColumn] = value;
-                }
-            }
-
             public string TEXT_OP {
                 get {
                     try {
@@ -1591,40 +1603,18 @@ namespace ZvitData {
                 }
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsGUID_NAMENull() {
-                return this.IsNull(this.tableSignOper.GUID_NAMEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetGUID_NAMENull() {
-                this[this.tableSignOper.GUID_NAMEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsdoctypeNull() {
-                return this.IsNull(this.tableSignOper.doctypeColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetdoctypeNull() {
-                this[this.tableSignOper.doctypeColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsMESS_OPNull() {
-                return this.IsNull(this.tableSignOper.MESS_OPColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetMESS_OPNull() {
-                this[this.tableSignOper.MESS_OPColumn] = global::System.Convert.DBNull;
+            public string doctype {
+                get {
+                    try {
+                        return ((string)(this[this.tableSignOper.doctypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'doctype\' в таблице \'SignOper\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSignOper.doctypeColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1641,6 +1631,42 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSIGNFILE_M_IDNull() {
+                return this.IsNull(this.tableSignOper.SIGNFILE_M_IDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSIGNFILE_M_IDNull() {
+                this[this.tableSignOper.SIGNFILE_M_IDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGUID_NAMENull() {
+                return this.IsNull(this.tableSignOper.GUID_NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGUID_NAMENull() {
+                this[this.tableSignOper.GUID_NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMESS_OPNull() {
+                return this.IsNull(this.tableSignOper.MESS_OPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMESS_OPNull() {
+                this[this.tableSignOper.MESS_OPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsTEXT_OPNull() {
                 return this.IsNull(this.tableSignOper.TEXT_OPColumn);
             }
@@ -1649,6 +1675,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetTEXT_OPNull() {
                 this[this.tableSignOper.TEXT_OPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsdoctypeNull() {
+                return this.IsNull(this.tableSignOper.doctypeColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetdoctypeNull() {
+                this[this.tableSignOper.doctypeColumn] = global::System.Convert.DBNull;
             }
         }
 

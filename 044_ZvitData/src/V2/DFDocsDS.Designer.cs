@@ -2229,6 +2229,10 @@ namespace ZvitData.V2 {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PTNOPERSDataTable : global::System.Data.TypedTableBase<PTNOPERSRow> {
 
+            private global::System.Data.DataColumn columnPTNEDRPOU;
+
+            private global::System.Data.DataColumn columnPTNNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public PTNOPERSDataTable() {
@@ -2262,6 +2266,18 @@ namespace ZvitData.V2 {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn PTNEDRPOUColumn {
+                get {
+                    return this.columnPTNEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn PTNNAMEColumn {
+                get {
+                    return this.columnPTNNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2291,10 +2307,11 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PTNOPERSRow AddPTNOPERSRow() {
+            public PTNOPERSRow AddPTNOPERSRow(string PTNEDRPOU, string PTNNAME) {
                 PTNOPERSRow rowPTNOPERSRow = ((PTNOPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        PTNEDRPOU,
+                        PTNNAME};
                 rowPTNOPERSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowPTNOPERSRow);
                 return rowPTNOPERSRow;
@@ -2317,11 +2334,17 @@ namespace ZvitData.V2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnPTNEDRPOU = base.Columns["PTNEDRPOU"];
+                this.columnPTNNAME = base.Columns["PTNNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnPTNEDRPOU = new global::System.Data.DataColumn("PTNEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPTNEDRPOU);
+                this.columnPTNNAME = new global::System.Data.DataColumn("PTNNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPTNNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2425,6 +2448,18 @@ namespace ZvitData.V2 {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class REPCOUNTSDataTable : global::System.Data.TypedTableBase<REPCOUNTSRow> {
 
+            private global::System.Data.DataColumn columnCNT;
+
+            private global::System.Data.DataColumn columnSDOCTYPE;
+
+            private global::System.Data.DataColumn columnSTATE;
+
+            private global::System.Data.DataColumn columnISINPROC;
+
+            private global::System.Data.DataColumn columnERR;
+
+            private global::System.Data.DataColumn columnROUTE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public REPCOUNTSDataTable() {
@@ -2458,6 +2493,42 @@ namespace ZvitData.V2 {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CNTColumn {
+                get {
+                    return this.columnCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCTYPEColumn {
+                get {
+                    return this.columnSDOCTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn STATEColumn {
+                get {
+                    return this.columnSTATE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISINPROCColumn {
+                get {
+                    return this.columnISINPROC;
+                }
+            }
+
+            public global::System.Data.DataColumn ERRColumn {
+                get {
+                    return this.columnERR;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2487,10 +2558,15 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPCOUNTSRow AddREPCOUNTSRow() {
+            public REPCOUNTSRow AddREPCOUNTSRow(string CNT, string SDOCTYPE, string STATE, short ISINPROC, string ERR, string ROUTE) {
                 REPCOUNTSRow rowREPCOUNTSRow = ((REPCOUNTSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CNT,
+                        SDOCTYPE,
+                        STATE,
+                        ISINPROC,
+                        ERR,
+                        ROUTE};
                 rowREPCOUNTSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowREPCOUNTSRow);
                 return rowREPCOUNTSRow;
@@ -2513,11 +2589,29 @@ namespace ZvitData.V2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCNT = base.Columns["CNT"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnSTATE = base.Columns["STATE"];
+                this.columnISINPROC = base.Columns["ISINPROC"];
+                this.columnERR = base.Columns["ERR"];
+                this.columnROUTE = base.Columns["ROUTE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
+                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATE);
+                this.columnISINPROC = new global::System.Data.DataColumn("ISINPROC", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISINPROC);
+                this.columnERR = new global::System.Data.DataColumn("ERR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnERR);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5480,6 +5574,58 @@ namespace ZvitData.V2 {
                     base(rb) {
                 this.tablePTNOPERS = ((PTNOPERSDataTable)(this.Table));
             }
+
+            public string PTNEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tablePTNOPERS.PTNEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PTNEDRPOU\' в таблице \'PTNOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePTNOPERS.PTNEDRPOUColumn] = value;
+                }
+            }
+
+            public string PTNNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tablePTNOPERS.PTNNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PTNNAME\' в таблице \'PTNOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePTNOPERS.PTNNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPTNEDRPOUNull() {
+                return this.IsNull(this.tablePTNOPERS.PTNEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPTNEDRPOUNull() {
+                this[this.tablePTNOPERS.PTNEDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPTNNAMENull() {
+                return this.IsNull(this.tablePTNOPERS.PTNNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPTNNAMENull() {
+                this[this.tablePTNOPERS.PTNNAMEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -5494,6 +5640,162 @@ namespace ZvitData.V2 {
             internal REPCOUNTSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableREPCOUNTS = ((REPCOUNTSDataTable)(this.Table));
+            }
+
+            public string CNT {
+                get {
+                    try {
+                        return ((string)(this[this.tableREPCOUNTS.CNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.CNTColumn] = value;
+                }
+            }
+
+            public string SDOCTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableREPCOUNTS.SDOCTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.SDOCTYPEColumn] = value;
+                }
+            }
+
+            public string STATE {
+                get {
+                    try {
+                        return ((string)(this[this.tableREPCOUNTS.STATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATE\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.STATEColumn] = value;
+                }
+            }
+
+            public short ISINPROC {
+                get {
+                    try {
+                        return ((short)(this[this.tableREPCOUNTS.ISINPROCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISINPROC\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.ISINPROCColumn] = value;
+                }
+            }
+
+            public string ERR {
+                get {
+                    try {
+                        return ((string)(this[this.tableREPCOUNTS.ERRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ERR\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.ERRColumn] = value;
+                }
+            }
+
+            public string ROUTE {
+                get {
+                    try {
+                        return ((string)(this[this.tableREPCOUNTS.ROUTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'REPCOUNTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPCOUNTS.ROUTEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCNTNull() {
+                return this.IsNull(this.tableREPCOUNTS.CNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCNTNull() {
+                this[this.tableREPCOUNTS.CNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCTYPENull() {
+                return this.IsNull(this.tableREPCOUNTS.SDOCTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCTYPENull() {
+                this[this.tableREPCOUNTS.SDOCTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATENull() {
+                return this.IsNull(this.tableREPCOUNTS.STATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATENull() {
+                this[this.tableREPCOUNTS.STATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISINPROCNull() {
+                return this.IsNull(this.tableREPCOUNTS.ISINPROCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISINPROCNull() {
+                this[this.tableREPCOUNTS.ISINPROCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsERRNull() {
+                return this.IsNull(this.tableREPCOUNTS.ERRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetERRNull() {
+                this[this.tableREPCOUNTS.ERRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTENull() {
+                return this.IsNull(this.tableREPCOUNTS.ROUTEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetROUTENull() {
+                this[this.tableREPCOUNTS.ROUTEColumn] = global::System.Convert.DBNull;
             }
         }
 
