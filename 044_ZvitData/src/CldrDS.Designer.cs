@@ -453,6 +453,18 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CALHOLIDAYDataTable : global::System.Data.TypedTableBase<CALHOLIDAYRow> {
 
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnDBEG;
+
+            private global::System.Data.DataColumn columnDEND;
+
+            private global::System.Data.DataColumn columnREPLY;
+
+            private global::System.Data.DataColumn columnFRDAY;
+
+            private global::System.Data.DataColumn columnCODE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CALHOLIDAYDataTable() {
@@ -486,6 +498,42 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DBEGColumn {
+                get {
+                    return this.columnDBEG;
+                }
+            }
+
+            public global::System.Data.DataColumn DENDColumn {
+                get {
+                    return this.columnDEND;
+                }
+            }
+
+            public global::System.Data.DataColumn REPLYColumn {
+                get {
+                    return this.columnREPLY;
+                }
+            }
+
+            public global::System.Data.DataColumn FRDAYColumn {
+                get {
+                    return this.columnFRDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -515,10 +563,15 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALHOLIDAYRow AddCALHOLIDAYRow() {
+            public CALHOLIDAYRow AddCALHOLIDAYRow(string NAME, string DBEG, string DEND, decimal REPLY, decimal FRDAY, decimal CODE) {
                 CALHOLIDAYRow rowCALHOLIDAYRow = ((CALHOLIDAYRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        NAME,
+                        DBEG,
+                        DEND,
+                        REPLY,
+                        FRDAY,
+                        CODE};
                 rowCALHOLIDAYRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCALHOLIDAYRow);
                 return rowCALHOLIDAYRow;
@@ -541,11 +594,29 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnNAME = base.Columns["NAME"];
+                this.columnDBEG = base.Columns["DBEG"];
+                this.columnDEND = base.Columns["DEND"];
+                this.columnREPLY = base.Columns["REPLY"];
+                this.columnFRDAY = base.Columns["FRDAY"];
+                this.columnCODE = base.Columns["CODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnDBEG = new global::System.Data.DataColumn("DBEG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDBEG);
+                this.columnDEND = new global::System.Data.DataColumn("DEND", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEND);
+                this.columnREPLY = new global::System.Data.DataColumn("REPLY", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREPLY);
+                this.columnFRDAY = new global::System.Data.DataColumn("FRDAY", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFRDAY);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -669,6 +740,162 @@ namespace ZvitData {
             internal CALHOLIDAYRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableCALHOLIDAY = ((CALHOLIDAYDataTable)(this.Table));
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALHOLIDAY.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'CALHOLIDAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALHOLIDAY.NAMEColumn] = value;
+                }
+            }
+
+            public string DBEG {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALHOLIDAY.DBEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DBEG\' в таблице \'CALHOLIDAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALHOLIDAY.DBEGColumn] = value;
+                }
+            }
+
+            public string DEND {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALHOLIDAY.DENDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEND\' в таблице \'CALHOLIDAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALHOLIDAY.DENDColumn] = value;
+                }
+            }
+
+            public decimal REPLY {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCALHOLIDAY.REPLYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REPLY\' в таблице \'CALHOLIDAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALHOLIDAY.REPLYColumn] = value;
+                }
+            }
+
+            public decimal FRDAY {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCALHOLIDAY.FRDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FRDAY\' в таблице \'CALHOLIDAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALHOLIDAY.FRDAYColumn] = value;
+                }
+            }
+
+            public decimal CODE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableCALHOLIDAY.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'CALHOLIDAY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALHOLIDAY.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableCALHOLIDAY.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableCALHOLIDAY.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDBEGNull() {
+                return this.IsNull(this.tableCALHOLIDAY.DBEGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDBEGNull() {
+                this[this.tableCALHOLIDAY.DBEGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDENDNull() {
+                return this.IsNull(this.tableCALHOLIDAY.DENDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDENDNull() {
+                this[this.tableCALHOLIDAY.DENDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREPLYNull() {
+                return this.IsNull(this.tableCALHOLIDAY.REPLYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREPLYNull() {
+                this[this.tableCALHOLIDAY.REPLYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFRDAYNull() {
+                return this.IsNull(this.tableCALHOLIDAY.FRDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFRDAYNull() {
+                this[this.tableCALHOLIDAY.FRDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableCALHOLIDAY.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableCALHOLIDAY.CODEColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -257,6 +257,22 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HBGOODSDataTable : global::System.Data.TypedTableBase<HBGOODSRow> {
 
+            private global::System.Data.DataColumn columnGRP;
+
+            private global::System.Data.DataColumn columnPRICE;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnNUMHBUMEASURE;
+
+            private global::System.Data.DataColumn columnGOODSTYPE;
+
+            private global::System.Data.DataColumn columnCHARCODE;
+
+            private global::System.Data.DataColumn columnCODE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBGOODSDataTable() {
@@ -290,6 +306,54 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn GRPColumn {
+                get {
+                    return this.columnGRP;
+                }
+            }
+
+            public global::System.Data.DataColumn PRICEColumn {
+                get {
+                    return this.columnPRICE;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMHBUMEASUREColumn {
+                get {
+                    return this.columnNUMHBUMEASURE;
+                }
+            }
+
+            public global::System.Data.DataColumn GOODSTYPEColumn {
+                get {
+                    return this.columnGOODSTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn CHARCODEColumn {
+                get {
+                    return this.columnCHARCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -319,10 +383,17 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBGOODSRow AddHBGOODSRow() {
+            public HBGOODSRow AddHBGOODSRow(decimal GRP, decimal PRICE, string NUM, string NAME, string NUMHBUMEASURE, decimal GOODSTYPE, string CHARCODE, decimal CODE) {
                 HBGOODSRow rowHBGOODSRow = ((HBGOODSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        GRP,
+                        PRICE,
+                        NUM,
+                        NAME,
+                        NUMHBUMEASURE,
+                        GOODSTYPE,
+                        CHARCODE,
+                        CODE};
                 rowHBGOODSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBGOODSRow);
                 return rowHBGOODSRow;
@@ -345,11 +416,35 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnGRP = base.Columns["GRP"];
+                this.columnPRICE = base.Columns["PRICE"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnNUMHBUMEASURE = base.Columns["NUMHBUMEASURE"];
+                this.columnGOODSTYPE = base.Columns["GOODSTYPE"];
+                this.columnCHARCODE = base.Columns["CHARCODE"];
+                this.columnCODE = base.Columns["CODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnGRP = new global::System.Data.DataColumn("GRP", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRP);
+                this.columnPRICE = new global::System.Data.DataColumn("PRICE", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPRICE);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnNUMHBUMEASURE = new global::System.Data.DataColumn("NUMHBUMEASURE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUMHBUMEASURE);
+                this.columnGOODSTYPE = new global::System.Data.DataColumn("GOODSTYPE", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGOODSTYPE);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHARCODE);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -453,6 +548,14 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HBGOODSGRPDataTable : global::System.Data.TypedTableBase<HBGOODSGRPRow> {
 
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnCODE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBGOODSGRPDataTable() {
@@ -486,6 +589,30 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -515,10 +642,13 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBGOODSGRPRow AddHBGOODSGRPRow() {
+            public HBGOODSGRPRow AddHBGOODSGRPRow(decimal IDORG, string NUM, string NAME, decimal CODE) {
                 HBGOODSGRPRow rowHBGOODSGRPRow = ((HBGOODSGRPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        IDORG,
+                        NUM,
+                        NAME,
+                        CODE};
                 rowHBGOODSGRPRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBGOODSGRPRow);
                 return rowHBGOODSGRPRow;
@@ -541,11 +671,23 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnCODE = base.Columns["CODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -655,6 +797,214 @@ namespace ZvitData {
                     base(rb) {
                 this.tableHBGOODS = ((HBGOODSDataTable)(this.Table));
             }
+
+            public decimal GRP {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableHBGOODS.GRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRP\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.GRPColumn] = value;
+                }
+            }
+
+            public decimal PRICE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableHBGOODS.PRICEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PRICE\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.PRICEColumn] = value;
+                }
+            }
+
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBGOODS.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.NUMColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBGOODS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.NAMEColumn] = value;
+                }
+            }
+
+            public string NUMHBUMEASURE {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBGOODS.NUMHBUMEASUREColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUMHBUMEASURE\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.NUMHBUMEASUREColumn] = value;
+                }
+            }
+
+            public decimal GOODSTYPE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableHBGOODS.GOODSTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GOODSTYPE\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.GOODSTYPEColumn] = value;
+                }
+            }
+
+            public string CHARCODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBGOODS.CHARCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.CHARCODEColumn] = value;
+                }
+            }
+
+            public decimal CODE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableHBGOODS.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBGOODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODS.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRPNull() {
+                return this.IsNull(this.tableHBGOODS.GRPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRPNull() {
+                this[this.tableHBGOODS.GRPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPRICENull() {
+                return this.IsNull(this.tableHBGOODS.PRICEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPRICENull() {
+                this[this.tableHBGOODS.PRICEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableHBGOODS.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableHBGOODS.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableHBGOODS.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableHBGOODS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMHBUMEASURENull() {
+                return this.IsNull(this.tableHBGOODS.NUMHBUMEASUREColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMHBUMEASURENull() {
+                this[this.tableHBGOODS.NUMHBUMEASUREColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGOODSTYPENull() {
+                return this.IsNull(this.tableHBGOODS.GOODSTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGOODSTYPENull() {
+                this[this.tableHBGOODS.GOODSTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHARCODENull() {
+                return this.IsNull(this.tableHBGOODS.CHARCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHARCODENull() {
+                this[this.tableHBGOODS.CHARCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBGOODS.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBGOODS.CODEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -669,6 +1019,110 @@ namespace ZvitData {
             internal HBGOODSGRPRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableHBGOODSGRP = ((HBGOODSGRPDataTable)(this.Table));
+            }
+
+            public decimal IDORG {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableHBGOODSGRP.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'HBGOODSGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODSGRP.IDORGColumn] = value;
+                }
+            }
+
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBGOODSGRP.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBGOODSGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODSGRP.NUMColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBGOODSGRP.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'HBGOODSGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODSGRP.NAMEColumn] = value;
+                }
+            }
+
+            public decimal CODE {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableHBGOODSGRP.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBGOODSGRP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBGOODSGRP.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableHBGOODSGRP.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableHBGOODSGRP.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableHBGOODSGRP.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableHBGOODSGRP.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableHBGOODSGRP.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableHBGOODSGRP.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBGOODSGRP.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBGOODSGRP.CODEColumn] = global::System.Convert.DBNull;
             }
         }
 
