@@ -1655,7 +1655,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, int SDOCTYPE, string STATE, int ISINPROC, int ERR, string ROUTE) {
+            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, int SDOCTYPE, int STATE, int ISINPROC, int ERR, string ROUTE) {
                 REPCOUNTSRow rowREPCOUNTSRow = ((REPCOUNTSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CNT,
@@ -1701,7 +1701,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCNT);
                 this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
-                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTATE);
                 this.columnISINPROC = new global::System.Data.DataColumn("ISINPROC", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISINPROC);
@@ -3046,10 +3046,10 @@ namespace ZvitData {
                 }
             }
 
-            public string STATE {
+            public int STATE {
                 get {
                     try {
-                        return ((string)(this[this.tableREPCOUNTS.STATEColumn]));
+                        return ((int)(this[this.tableREPCOUNTS.STATEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STATE\' в таблице \'REPCOUNTS\' равно DBNull.", e);

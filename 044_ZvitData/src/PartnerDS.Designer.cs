@@ -961,7 +961,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, string CODE, string EMAIL, int IDPARTNER, int JUR) {
+            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, int IDPARTNER, int JUR) {
                 HBPARTNERADRRow rowHBPARTNERADRRow = ((HBPARTNERADRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADDADDRESS,
@@ -1003,7 +1003,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnADDADDRESS = new global::System.Data.DataColumn("ADDADDRESS", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnADDADDRESS);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEMAIL);
@@ -4065,10 +4065,10 @@ namespace ZvitData {
                 }
             }
 
-            public string CODE {
+            public long CODE {
                 get {
                     try {
-                        return ((string)(this[this.tableHBPARTNERADR.CODEColumn]));
+                        return ((long)(this[this.tableHBPARTNERADR.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERADR\' равно DBNull.", e);

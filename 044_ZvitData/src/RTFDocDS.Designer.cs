@@ -2149,7 +2149,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, string UREADCNT) {
+            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT) {
                 RDRSTRow rowRDRSTRow = ((RDRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DOCTYPE,
@@ -2261,7 +2261,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSUMWITHOUTPDV);
                 this.columnXCHGCODE = new global::System.Data.DataColumn("XCHGCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnXCHGCODE);
-                this.columnUREADCNT = new global::System.Data.DataColumn("UREADCNT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnUREADCNT = new global::System.Data.DataColumn("UREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUREADCNT);
             }
 
@@ -4613,10 +4613,10 @@ namespace ZvitData {
                 }
             }
 
-            public string UREADCNT {
+            public int UREADCNT {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.UREADCNTColumn]));
+                        return ((int)(this[this.tableRDRST.UREADCNTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'UREADCNT\' в таблице \'RDRST\' равно DBNull.", e);

@@ -3998,7 +3998,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTEMPLATERSTRow AddRDTEMPLATERSTRow(string CHARCODE, int GB_ACCESS, int GRPCODE, int GRPPARENT, string GUID, bool ISUSER, string NAME, string OWNEREDRPOU, int PARTCODE, string PUBLISHED, string SDOCTYPE, long TMPLCODE) {
+            public RDTEMPLATERSTRow AddRDTEMPLATERSTRow(string CHARCODE, short GB_ACCESS, int GRPCODE, int GRPPARENT, string GUID, bool ISUSER, string NAME, string OWNEREDRPOU, int PARTCODE, int PUBLISHED, short SDOCTYPE, int TMPLCODE) {
                 RDTEMPLATERSTRow rowRDTEMPLATERSTRow = ((RDTEMPLATERSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -4054,7 +4054,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnGB_ACCESS = new global::System.Data.DataColumn("GB_ACCESS", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnGB_ACCESS = new global::System.Data.DataColumn("GB_ACCESS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGB_ACCESS);
                 this.columnGRPCODE = new global::System.Data.DataColumn("GRPCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGRPCODE);
@@ -4070,11 +4070,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnOWNEREDRPOU);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
-                this.columnPUBLISHED = new global::System.Data.DataColumn("PUBLISHED", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPUBLISHED = new global::System.Data.DataColumn("PUBLISHED", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPUBLISHED);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
-                this.columnTMPLCODE = new global::System.Data.DataColumn("TMPLCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnTMPLCODE = new global::System.Data.DataColumn("TMPLCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPLCODE);
             }
 
@@ -6001,10 +6001,10 @@ namespace ZvitData {
                 }
             }
 
-            public int GB_ACCESS {
+            public short GB_ACCESS {
                 get {
                     try {
-                        return ((int)(this[this.tableRDTEMPLATERST.GB_ACCESSColumn]));
+                        return ((short)(this[this.tableRDTEMPLATERST.GB_ACCESSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'GB_ACCESS\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);
@@ -6113,10 +6113,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PUBLISHED {
+            public int PUBLISHED {
                 get {
                     try {
-                        return ((string)(this[this.tableRDTEMPLATERST.PUBLISHEDColumn]));
+                        return ((int)(this[this.tableRDTEMPLATERST.PUBLISHEDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PUBLISHED\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);
@@ -6127,10 +6127,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SDOCTYPE {
+            public short SDOCTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableRDTEMPLATERST.SDOCTYPEColumn]));
+                        return ((short)(this[this.tableRDTEMPLATERST.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);
@@ -6141,10 +6141,10 @@ namespace ZvitData {
                 }
             }
 
-            public long TMPLCODE {
+            public int TMPLCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDTEMPLATERST.TMPLCODEColumn]));
+                        return ((int)(this[this.tableRDTEMPLATERST.TMPLCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPLCODE\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);

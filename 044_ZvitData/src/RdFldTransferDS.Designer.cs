@@ -650,7 +650,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDFLDTRANSFERRow AddRDFLDTRANSFERRow(string CHILDCHARCODE, string CHILDNAME, string CHILDOWNEDRPOU, short CHILDTGR, string CODE, string MAINOWNEDRPOU, string MAINCHARCODE, short MAINTGR) {
+            public RDFLDTRANSFERRow AddRDFLDTRANSFERRow(string CHILDCHARCODE, string CHILDNAME, string CHILDOWNEDRPOU, short CHILDTGR, int CODE, string MAINOWNEDRPOU, string MAINCHARCODE, short MAINTGR) {
                 RDFLDTRANSFERRow rowRDFLDTRANSFERRow = ((RDFLDTRANSFERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHILDCHARCODE,
@@ -704,7 +704,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCHILDOWNEDRPOU);
                 this.columnCHILDTGR = new global::System.Data.DataColumn("CHILDTGR", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHILDTGR);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnMAINOWNEDRPOU = new global::System.Data.DataColumn("MAINOWNEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMAINOWNEDRPOU);
@@ -1049,10 +1049,10 @@ namespace ZvitData {
                 }
             }
 
-            public string CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((string)(this[this.tableRDFLDTRANSFER.CODEColumn]));
+                        return ((int)(this[this.tableRDFLDTRANSFER.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDFLDTRANSFER\' равно DBNull.", e);

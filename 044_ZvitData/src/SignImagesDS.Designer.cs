@@ -323,7 +323,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnIMG = new global::System.Data.DataColumn("IMG", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnIMG = new global::System.Data.DataColumn("IMG", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIMG);
             }
 
@@ -435,10 +435,10 @@ namespace ZvitData {
                 this.tableCARDSIGNIMG = ((CARDSIGNIMGDataTable)(this.Table));
             }
 
-            public string IMG {
+            public int IMG {
                 get {
                     try {
-                        return ((string)(this[this.tableCARDSIGNIMG.IMGColumn]));
+                        return ((int)(this[this.tableCARDSIGNIMG.IMGColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'IMG\' в таблице \'CARDSIGNIMG\' равно DBNull.", e);

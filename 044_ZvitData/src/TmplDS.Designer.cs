@@ -2643,7 +2643,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FormPRTRow AddFormPRTRow(string GROUPCODE, string GROUPNAME, int PARTCODE, int PARTNAME) {
+            public FormPRTRow AddFormPRTRow(int GROUPCODE, string GROUPNAME, int PARTCODE, string PARTNAME) {
                 FormPRTRow rowFormPRTRow = ((FormPRTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         GROUPCODE,
@@ -2681,13 +2681,13 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnGROUPCODE = new global::System.Data.DataColumn("GROUPCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnGROUPCODE = new global::System.Data.DataColumn("GROUPCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGROUPCODE);
                 this.columnGROUPNAME = new global::System.Data.DataColumn("GROUPNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGROUPNAME);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
-                this.columnPARTNAME = new global::System.Data.DataColumn("PARTNAME", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnPARTNAME = new global::System.Data.DataColumn("PARTNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTNAME);
             }
 
@@ -4841,10 +4841,10 @@ namespace ZvitData {
                 this.tableFormPRT = ((FormPRTDataTable)(this.Table));
             }
 
-            public string GROUPCODE {
+            public int GROUPCODE {
                 get {
                     try {
-                        return ((string)(this[this.tableFormPRT.GROUPCODEColumn]));
+                        return ((int)(this[this.tableFormPRT.GROUPCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'GROUPCODE\' в таблице \'FormPRT\' равно DBNull.", e);
@@ -4883,10 +4883,10 @@ namespace ZvitData {
                 }
             }
 
-            public int PARTNAME {
+            public string PARTNAME {
                 get {
                     try {
-                        return ((int)(this[this.tableFormPRT.PARTNAMEColumn]));
+                        return ((string)(this[this.tableFormPRT.PARTNAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNAME\' в таблице \'FormPRT\' равно DBNull.", e);

@@ -261,7 +261,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
                 this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRECNO);
@@ -3235,10 +3235,10 @@ namespace ZvitData {
                 this.tableFJ1201501_MAIN = ((FJ1201501_MAINDataTable)(this.Table));
             }
 
-            public decimal CARDCODE {
+            public long CARDCODE {
                 get {
                     try {
-                        return ((decimal)(this[this.tableFJ1201501_MAIN.CARDCODEColumn]));
+                        return ((long)(this[this.tableFJ1201501_MAIN.CARDCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FJ1201501_MAIN\' равно DBNull.", e);
