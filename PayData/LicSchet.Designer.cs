@@ -1063,6 +1063,16 @@ namespace PayData {
 
             private global::System.Data.DataColumn columnPRIVCHRN;
 
+            private global::System.Data.DataColumn columnACCOUNT;
+
+            private global::System.Data.DataColumn columnIDACCOUNT;
+
+            private global::System.Data.DataColumn columnPROFKP;
+
+            private global::System.Data.DataColumn columnPROFNAME;
+
+            private global::System.Data.DataColumn columnPROFZKPP;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public LICSCHETDataTable() {
@@ -1522,6 +1532,36 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ACCOUNTColumn {
+                get {
+                    return this.columnACCOUNT;
+                }
+            }
+
+            public global::System.Data.DataColumn IDACCOUNTColumn {
+                get {
+                    return this.columnIDACCOUNT;
+                }
+            }
+
+            public global::System.Data.DataColumn PROFKPColumn {
+                get {
+                    return this.columnPROFKP;
+                }
+            }
+
+            public global::System.Data.DataColumn PROFNAMEColumn {
+                get {
+                    return this.columnPROFNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PROFZKPPColumn {
+                get {
+                    return this.columnPROFZKPP;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1551,7 +1591,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public LICSCHETRow AddLICSCHETRow(int ACCEXPENSES, string ACCEXPENSESNAME, string ACCEXPENSESNUM, global::System.DateTime BIRTHDATE, string CDVOCHAR, int CDVO, string CDVONAME, int CODE, global::System.DateTime DATEADD, global::System.DateTime DATEEND, int DEPID, string DEPNAME, string DEPNUM, string DIFF, string DIFFNAME, string DIFFNUM, decimal DIFFSUM, long DOCCODE, string DOCNAME, string DRFO, global::System.DateTime DT_EDIT, string EDRPOU, string FIRSTNAME, int GRAPHIC, string GRAPHICNAME, int GRAPHICNUM, long IDORG, short INVALID, short ISCHANGE, string LASTNAME, string MIDDLENAME, string NAME, string NAMED, string NAMER, int NOTINDEXING, string NUM, int PAYNPP, string POSTNAME, string PROFY, string PROFYNAME, string PROFYNUM, decimal PROFYSUM, string QUALIF, string QUALIFNAME, string QUALIFNUM, decimal QUALIFSUM, string RANK, string RANKNAME, string RANKNUM, decimal RANKSUM, string REASONSZV, int RISEMINZP, string RNSTRAX, double SALARY, int SEX, string SEXNAME, int SPSOST, string SPSOSTNAME, int SPSOSTNUM, int SPSOSTTYPE, int STSTRAX, string TAXINSPNUM, string TITLE, string TITLENAME, string TITLENUM, decimal TITLESUM, int TN, bool CHECK, int POST, string POSTNUM, int PRIVCHRN) {
+            public LICSCHETRow AddLICSCHETRow(int ACCEXPENSES, string ACCEXPENSESNAME, string ACCEXPENSESNUM, global::System.DateTime BIRTHDATE, string CDVOCHAR, int CDVO, string CDVONAME, int CODE, global::System.DateTime DATEADD, global::System.DateTime DATEEND, int DEPID, string DEPNAME, string DEPNUM, string DIFF, string DIFFNAME, string DIFFNUM, decimal DIFFSUM, long DOCCODE, string DOCNAME, string DRFO, global::System.DateTime DT_EDIT, string EDRPOU, string FIRSTNAME, int GRAPHIC, string GRAPHICNAME, int GRAPHICNUM, long IDORG, short INVALID, short ISCHANGE, string LASTNAME, string MIDDLENAME, string NAME, string NAMED, string NAMER, int NOTINDEXING, string NUM, int PAYNPP, string POSTNAME, string PROFY, string PROFYNAME, string PROFYNUM, decimal PROFYSUM, string QUALIF, string QUALIFNAME, string QUALIFNUM, decimal QUALIFSUM, string RANK, string RANKNAME, string RANKNUM, decimal RANKSUM, string REASONSZV, int RISEMINZP, string RNSTRAX, double SALARY, int SEX, string SEXNAME, int SPSOST, string SPSOSTNAME, int SPSOSTNUM, int SPSOSTTYPE, int STSTRAX, string TAXINSPNUM, string TITLE, string TITLENAME, string TITLENUM, decimal TITLESUM, int TN, bool CHECK, int POST, string POSTNUM, int PRIVCHRN, string ACCOUNT, int IDACCOUNT, string PROFKP, string PROFNAME, string PROFZKPP) {
                 LICSCHETRow rowLICSCHETRow = ((LICSCHETRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ACCEXPENSES,
@@ -1624,7 +1664,12 @@ namespace PayData {
                         CHECK,
                         POST,
                         POSTNUM,
-                        PRIVCHRN};
+                        PRIVCHRN,
+                        ACCOUNT,
+                        IDACCOUNT,
+                        PROFKP,
+                        PROFNAME,
+                        PROFZKPP};
                 rowLICSCHETRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowLICSCHETRow);
                 return rowLICSCHETRow;
@@ -1725,6 +1770,11 @@ namespace PayData {
                 this.columnPOST = base.Columns["POST"];
                 this.columnPOSTNUM = base.Columns["POSTNUM"];
                 this.columnPRIVCHRN = base.Columns["PRIVCHRN"];
+                this.columnACCOUNT = base.Columns["ACCOUNT"];
+                this.columnIDACCOUNT = base.Columns["IDACCOUNT"];
+                this.columnPROFKP = base.Columns["PROFKP"];
+                this.columnPROFNAME = base.Columns["PROFNAME"];
+                this.columnPROFZKPP = base.Columns["PROFZKPP"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1872,6 +1922,16 @@ namespace PayData {
                 base.Columns.Add(this.columnPOSTNUM);
                 this.columnPRIVCHRN = new global::System.Data.DataColumn("PRIVCHRN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPRIVCHRN);
+                this.columnACCOUNT = new global::System.Data.DataColumn("ACCOUNT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnACCOUNT);
+                this.columnIDACCOUNT = new global::System.Data.DataColumn("IDACCOUNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDACCOUNT);
+                this.columnPROFKP = new global::System.Data.DataColumn("PROFKP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPROFKP);
+                this.columnPROFNAME = new global::System.Data.DataColumn("PROFNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPROFNAME);
+                this.columnPROFZKPP = new global::System.Data.DataColumn("PROFZKPP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPROFZKPP);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnCODE}, true));
                 this.columnCODE.AllowDBNull = false;
@@ -5629,6 +5689,76 @@ namespace PayData {
                 }
             }
 
+            public string ACCOUNT {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.ACCOUNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ACCOUNT\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.ACCOUNTColumn] = value;
+                }
+            }
+
+            public int IDACCOUNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.IDACCOUNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDACCOUNT\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.IDACCOUNTColumn] = value;
+                }
+            }
+
+            public string PROFKP {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.PROFKPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PROFKP\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.PROFKPColumn] = value;
+                }
+            }
+
+            public string PROFNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.PROFNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PROFNAME\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.PROFNAMEColumn] = value;
+                }
+            }
+
+            public string PROFZKPP {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.PROFZKPPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PROFZKPP\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.PROFZKPPColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsACCEXPENSESNull() {
@@ -6467,6 +6597,66 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetPRIVCHRNNull() {
                 this[this.tableLICSCHET.PRIVCHRNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsACCOUNTNull() {
+                return this.IsNull(this.tableLICSCHET.ACCOUNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetACCOUNTNull() {
+                this[this.tableLICSCHET.ACCOUNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDACCOUNTNull() {
+                return this.IsNull(this.tableLICSCHET.IDACCOUNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDACCOUNTNull() {
+                this[this.tableLICSCHET.IDACCOUNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPROFKPNull() {
+                return this.IsNull(this.tableLICSCHET.PROFKPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPROFKPNull() {
+                this[this.tableLICSCHET.PROFKPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPROFNAMENull() {
+                return this.IsNull(this.tableLICSCHET.PROFNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPROFNAMENull() {
+                this[this.tableLICSCHET.PROFNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPROFZKPPNull() {
+                return this.IsNull(this.tableLICSCHET.PROFZKPPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPROFZKPPNull() {
+                this[this.tableLICSCHET.PROFZKPPColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -254,6 +254,8 @@ namespace PayData {
 
             private global::System.Data.DataColumn columnVAL;
 
+            private global::System.Data.DataColumn columnCDVO;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FILTERFLDDataTable() {
@@ -353,6 +355,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn CDVOColumn {
+                get {
+                    return this.columnCDVO;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -382,7 +390,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FILTERFLDRow AddFILTERFLDRow(long CODE, int COL_GROUP, string COL_SRC, short COL_TYPE, string COND_NAME, short COND, string NAME, int NUM, string OPERATION_NAME, short OPERATION, string VAL) {
+            public FILTERFLDRow AddFILTERFLDRow(long CODE, int COL_GROUP, string COL_SRC, short COL_TYPE, string COND_NAME, short COND, string NAME, int NUM, string OPERATION_NAME, short OPERATION, string VAL, string CDVO) {
                 FILTERFLDRow rowFILTERFLDRow = ((FILTERFLDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -395,7 +403,8 @@ namespace PayData {
                         NUM,
                         OPERATION_NAME,
                         OPERATION,
-                        VAL};
+                        VAL,
+                        CDVO};
                 rowFILTERFLDRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFILTERFLDRow);
                 return rowFILTERFLDRow;
@@ -429,6 +438,7 @@ namespace PayData {
                 this.columnOPERATION_NAME = base.Columns["OPERATION_NAME"];
                 this.columnOPERATION = base.Columns["OPERATION"];
                 this.columnVAL = base.Columns["VAL"];
+                this.columnCDVO = base.Columns["CDVO"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -456,6 +466,8 @@ namespace PayData {
                 base.Columns.Add(this.columnOPERATION);
                 this.columnVAL = new global::System.Data.DataColumn("VAL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVAL);
+                this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCDVO);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -720,6 +732,20 @@ namespace PayData {
                 }
             }
 
+            public string CDVO {
+                get {
+                    try {
+                        return ((string)(this[this.tableFILTERFLD.CDVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CDVO\' в таблице \'FILTERFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTERFLD.CDVOColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -850,6 +876,18 @@ namespace PayData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetVALNull() {
                 this[this.tableFILTERFLD.VALColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCDVONull() {
+                return this.IsNull(this.tableFILTERFLD.CDVOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCDVONull() {
+                this[this.tableFILTERFLD.CDVOColumn] = global::System.Convert.DBNull;
             }
         }
 

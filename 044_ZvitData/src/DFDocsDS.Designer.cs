@@ -365,6 +365,18 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnRSNAKCODE;
 
+            private global::System.Data.DataColumn columnAKTDATE;
+
+            private global::System.Data.DataColumn columnAKTNUM;
+
+            private global::System.Data.DataColumn columnNNDATE;
+
+            private global::System.Data.DataColumn columnNNNUM;
+
+            private global::System.Data.DataColumn columnRFDATE;
+
+            private global::System.Data.DataColumn columnRFNUM;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CMPLRSTDataTable() {
@@ -422,6 +434,42 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn AKTDATEColumn {
+                get {
+                    return this.columnAKTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn AKTNUMColumn {
+                get {
+                    return this.columnAKTNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NNDATEColumn {
+                get {
+                    return this.columnNNDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn NNNUMColumn {
+                get {
+                    return this.columnNNNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn RFDATEColumn {
+                get {
+                    return this.columnRFDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn RFNUMColumn {
+                get {
+                    return this.columnRFNUM;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -451,13 +499,19 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CMPLRSTRow AddCMPLRSTRow(long AKTCODE, long NNCODE, long RFCODE, long RSNAKCODE) {
+            public CMPLRSTRow AddCMPLRSTRow(long AKTCODE, long NNCODE, long RFCODE, long RSNAKCODE, global::System.DateTime AKTDATE, string AKTNUM, global::System.DateTime NNDATE, string NNNUM, global::System.DateTime RFDATE, string RFNUM) {
                 CMPLRSTRow rowCMPLRSTRow = ((CMPLRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         AKTCODE,
                         NNCODE,
                         RFCODE,
-                        RSNAKCODE};
+                        RSNAKCODE,
+                        AKTDATE,
+                        AKTNUM,
+                        NNDATE,
+                        NNNUM,
+                        RFDATE,
+                        RFNUM};
                 rowCMPLRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCMPLRSTRow);
                 return rowCMPLRSTRow;
@@ -484,6 +538,12 @@ namespace ZvitData {
                 this.columnNNCODE = base.Columns["NNCODE"];
                 this.columnRFCODE = base.Columns["RFCODE"];
                 this.columnRSNAKCODE = base.Columns["RSNAKCODE"];
+                this.columnAKTDATE = base.Columns["AKTDATE"];
+                this.columnAKTNUM = base.Columns["AKTNUM"];
+                this.columnNNDATE = base.Columns["NNDATE"];
+                this.columnNNNUM = base.Columns["NNNUM"];
+                this.columnRFDATE = base.Columns["RFDATE"];
+                this.columnRFNUM = base.Columns["RFNUM"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -497,6 +557,18 @@ namespace ZvitData {
                 base.Columns.Add(this.columnRFCODE);
                 this.columnRSNAKCODE = new global::System.Data.DataColumn("RSNAKCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSNAKCODE);
+                this.columnAKTDATE = new global::System.Data.DataColumn("AKTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAKTDATE);
+                this.columnAKTNUM = new global::System.Data.DataColumn("AKTNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAKTNUM);
+                this.columnNNDATE = new global::System.Data.DataColumn("NNDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNNDATE);
+                this.columnNNNUM = new global::System.Data.DataColumn("NNNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNNNUM);
+                this.columnRFDATE = new global::System.Data.DataColumn("RFDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRFDATE);
+                this.columnRFNUM = new global::System.Data.DataColumn("RFNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRFNUM);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2130,6 +2202,90 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime AKTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCMPLRST.AKTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AKTDATE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.AKTDATEColumn] = value;
+                }
+            }
+
+            public string AKTNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCMPLRST.AKTNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AKTNUM\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.AKTNUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime NNDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCMPLRST.NNDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NNDATE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.NNDATEColumn] = value;
+                }
+            }
+
+            public string NNNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCMPLRST.NNNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NNNUM\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.NNNUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime RFDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCMPLRST.RFDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RFDATE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.RFDATEColumn] = value;
+                }
+            }
+
+            public string RFNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCMPLRST.RFNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RFNUM\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.RFNUMColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsAKTCODENull() {
@@ -2176,6 +2332,78 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetRSNAKCODENull() {
                 this[this.tableCMPLRST.RSNAKCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAKTDATENull() {
+                return this.IsNull(this.tableCMPLRST.AKTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAKTDATENull() {
+                this[this.tableCMPLRST.AKTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAKTNUMNull() {
+                return this.IsNull(this.tableCMPLRST.AKTNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAKTNUMNull() {
+                this[this.tableCMPLRST.AKTNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNNDATENull() {
+                return this.IsNull(this.tableCMPLRST.NNDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNNDATENull() {
+                this[this.tableCMPLRST.NNDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNNNUMNull() {
+                return this.IsNull(this.tableCMPLRST.NNNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNNNUMNull() {
+                this[this.tableCMPLRST.NNNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRFDATENull() {
+                return this.IsNull(this.tableCMPLRST.RFDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRFDATENull() {
+                this[this.tableCMPLRST.RFDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRFNUMNull() {
+                return this.IsNull(this.tableCMPLRST.RFNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRFNUMNull() {
+                this[this.tableCMPLRST.RFNUMColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -6204,6 +6204,12 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnORGADR;
 
+            private global::System.Data.DataColumn columnCITYCODE;
+
+            private global::System.Data.DataColumn columnFAX;
+
+            private global::System.Data.DataColumn columnTELNUM;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public ORGADRTELDataTable() {
@@ -6243,6 +6249,24 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CITYCODEColumn {
+                get {
+                    return this.columnCITYCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn FAXColumn {
+                get {
+                    return this.columnFAX;
+                }
+            }
+
+            public global::System.Data.DataColumn TELNUMColumn {
+                get {
+                    return this.columnTELNUM;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6272,6 +6296,20 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORGADRTELRow AddORGADRTELRow(int ORGADR, long CITYCODE, string FAX, string TELNUM) {
+                ORGADRTELRow rowORGADRTELRow = ((ORGADRTELRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        ORGADR,
+                        CITYCODE,
+                        FAX,
+                        TELNUM};
+                rowORGADRTELRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowORGADRTELRow);
+                return rowORGADRTELRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public override global::System.Data.DataTable Clone() {
                 ORGADRTELDataTable cln = ((ORGADRTELDataTable)(base.Clone()));
                 cln.InitVars();
@@ -6288,6 +6326,9 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnORGADR = base.Columns["ORGADR"];
+                this.columnCITYCODE = base.Columns["CITYCODE"];
+                this.columnFAX = base.Columns["FAX"];
+                this.columnTELNUM = base.Columns["TELNUM"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6295,6 +6336,12 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnORGADR = new global::System.Data.DataColumn("ORGADR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnORGADR);
+                this.columnCITYCODE = new global::System.Data.DataColumn("CITYCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCITYCODE);
+                this.columnFAX = new global::System.Data.DataColumn("FAX", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFAX);
+                this.columnTELNUM = new global::System.Data.DataColumn("TELNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTELNUM);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6596,6 +6643,16 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnMAIN;
 
+            private global::System.Data.DataColumn columnACCNUM;
+
+            private global::System.Data.DataColumn columnBANK;
+
+            private global::System.Data.DataColumn columnBANKNAME;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnORG;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public ORGBNKDataTable() {
@@ -6635,6 +6692,36 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn ACCNUMColumn {
+                get {
+                    return this.columnACCNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKColumn {
+                get {
+                    return this.columnBANK;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKNAMEColumn {
+                get {
+                    return this.columnBANKNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ORGColumn {
+                get {
+                    return this.columnORG;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6664,6 +6751,22 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ORGBNKRow AddORGBNKRow(int MAIN, string ACCNUM, string BANK, string BANKNAME, int CODE, string ORG) {
+                ORGBNKRow rowORGBNKRow = ((ORGBNKRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        MAIN,
+                        ACCNUM,
+                        BANK,
+                        BANKNAME,
+                        CODE,
+                        ORG};
+                rowORGBNKRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowORGBNKRow);
+                return rowORGBNKRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public override global::System.Data.DataTable Clone() {
                 ORGBNKDataTable cln = ((ORGBNKDataTable)(base.Clone()));
                 cln.InitVars();
@@ -6680,6 +6783,11 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnMAIN = base.Columns["MAIN"];
+                this.columnACCNUM = base.Columns["ACCNUM"];
+                this.columnBANK = base.Columns["BANK"];
+                this.columnBANKNAME = base.Columns["BANKNAME"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnORG = base.Columns["ORG"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6687,6 +6795,16 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnMAIN = new global::System.Data.DataColumn("MAIN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMAIN);
+                this.columnACCNUM = new global::System.Data.DataColumn("ACCNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnACCNUM);
+                this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANK);
+                this.columnBANKNAME = new global::System.Data.DataColumn("BANKNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANKNAME);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnORG = new global::System.Data.DataColumn("ORG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnORG);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -15776,6 +15894,48 @@ namespace ZvitData {
                 }
             }
 
+            public long CITYCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableORGADRTEL.CITYCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CITYCODE\' в таблице \'ORGADRTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGADRTEL.CITYCODEColumn] = value;
+                }
+            }
+
+            public string FAX {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGADRTEL.FAXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FAX\' в таблице \'ORGADRTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGADRTEL.FAXColumn] = value;
+                }
+            }
+
+            public string TELNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGADRTEL.TELNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TELNUM\' в таблице \'ORGADRTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGADRTEL.TELNUMColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsORGADRNull() {
@@ -15786,6 +15946,42 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetORGADRNull() {
                 this[this.tableORGADRTEL.ORGADRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCITYCODENull() {
+                return this.IsNull(this.tableORGADRTEL.CITYCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCITYCODENull() {
+                this[this.tableORGADRTEL.CITYCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFAXNull() {
+                return this.IsNull(this.tableORGADRTEL.FAXColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFAXNull() {
+                this[this.tableORGADRTEL.FAXColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTELNUMNull() {
+                return this.IsNull(this.tableORGADRTEL.TELNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTELNUMNull() {
+                this[this.tableORGADRTEL.TELNUMColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -15832,6 +16028,76 @@ namespace ZvitData {
                 }
             }
 
+            public string ACCNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGBNK.ACCNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ACCNUM\' в таблице \'ORGBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGBNK.ACCNUMColumn] = value;
+                }
+            }
+
+            public string BANK {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGBNK.BANKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANK\' в таблице \'ORGBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGBNK.BANKColumn] = value;
+                }
+            }
+
+            public string BANKNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGBNK.BANKNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANKNAME\' в таблице \'ORGBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGBNK.BANKNAMEColumn] = value;
+                }
+            }
+
+            public int CODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableORGBNK.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'ORGBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGBNK.CODEColumn] = value;
+                }
+            }
+
+            public string ORG {
+                get {
+                    try {
+                        return ((string)(this[this.tableORGBNK.ORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ORG\' в таблице \'ORGBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableORGBNK.ORGColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsMAINNull() {
@@ -15842,6 +16108,66 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetMAINNull() {
                 this[this.tableORGBNK.MAINColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsACCNUMNull() {
+                return this.IsNull(this.tableORGBNK.ACCNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetACCNUMNull() {
+                this[this.tableORGBNK.ACCNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNull() {
+                return this.IsNull(this.tableORGBNK.BANKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNull() {
+                this[this.tableORGBNK.BANKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNAMENull() {
+                return this.IsNull(this.tableORGBNK.BANKNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNAMENull() {
+                this[this.tableORGBNK.BANKNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableORGBNK.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableORGBNK.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsORGNull() {
+                return this.IsNull(this.tableORGBNK.ORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetORGNull() {
+                this[this.tableORGBNK.ORGColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1307,6 +1307,24 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FFPEN6_TAB1DataTable : global::System.Data.TypedTableBase<FFPEN6_TAB1Row> {
 
+            private global::System.Data.DataColumn columnKPU_FAM;
+
+            private global::System.Data.DataColumn columnKPU_IMJ;
+
+            private global::System.Data.DataColumn columnKPU_INN;
+
+            private global::System.Data.DataColumn columnTAB1_A10;
+
+            private global::System.Data.DataColumn columnTAB1_A11;
+
+            private global::System.Data.DataColumn columnTAB1_A6;
+
+            private global::System.Data.DataColumn columnTAB1_A7;
+
+            private global::System.Data.DataColumn columnTAB1_A8;
+
+            private global::System.Data.DataColumn columnTAB1_A9;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FFPEN6_TAB1DataTable() {
@@ -1340,6 +1358,60 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn KPU_FAMColumn {
+                get {
+                    return this.columnKPU_FAM;
+                }
+            }
+
+            public global::System.Data.DataColumn KPU_IMJColumn {
+                get {
+                    return this.columnKPU_IMJ;
+                }
+            }
+
+            public global::System.Data.DataColumn KPU_INNColumn {
+                get {
+                    return this.columnKPU_INN;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A10Column {
+                get {
+                    return this.columnTAB1_A10;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A11Column {
+                get {
+                    return this.columnTAB1_A11;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A6Column {
+                get {
+                    return this.columnTAB1_A6;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A7Column {
+                get {
+                    return this.columnTAB1_A7;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A8Column {
+                get {
+                    return this.columnTAB1_A8;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A9Column {
+                get {
+                    return this.columnTAB1_A9;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1369,10 +1441,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FFPEN6_TAB1Row AddFFPEN6_TAB1Row() {
+            public FFPEN6_TAB1Row AddFFPEN6_TAB1Row(string KPU_FAM, string KPU_IMJ, string KPU_INN, string TAB1_A10, string TAB1_A11, string TAB1_A6, string TAB1_A7, string TAB1_A8, string TAB1_A9) {
                 FFPEN6_TAB1Row rowFFPEN6_TAB1Row = ((FFPEN6_TAB1Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        KPU_FAM,
+                        KPU_IMJ,
+                        KPU_INN,
+                        TAB1_A10,
+                        TAB1_A11,
+                        TAB1_A6,
+                        TAB1_A7,
+                        TAB1_A8,
+                        TAB1_A9};
                 rowFFPEN6_TAB1Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFFPEN6_TAB1Row);
                 return rowFFPEN6_TAB1Row;
@@ -1395,11 +1475,38 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnKPU_FAM = base.Columns["KPU_FAM"];
+                this.columnKPU_IMJ = base.Columns["KPU_IMJ"];
+                this.columnKPU_INN = base.Columns["KPU_INN"];
+                this.columnTAB1_A10 = base.Columns["TAB1_A10"];
+                this.columnTAB1_A11 = base.Columns["TAB1_A11"];
+                this.columnTAB1_A6 = base.Columns["TAB1_A6"];
+                this.columnTAB1_A7 = base.Columns["TAB1_A7"];
+                this.columnTAB1_A8 = base.Columns["TAB1_A8"];
+                this.columnTAB1_A9 = base.Columns["TAB1_A9"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnKPU_FAM = new global::System.Data.DataColumn("KPU_FAM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_FAM);
+                this.columnKPU_IMJ = new global::System.Data.DataColumn("KPU_IMJ", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_IMJ);
+                this.columnKPU_INN = new global::System.Data.DataColumn("KPU_INN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_INN);
+                this.columnTAB1_A10 = new global::System.Data.DataColumn("TAB1_A10", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A10);
+                this.columnTAB1_A11 = new global::System.Data.DataColumn("TAB1_A11", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A11);
+                this.columnTAB1_A6 = new global::System.Data.DataColumn("TAB1_A6", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A6);
+                this.columnTAB1_A7 = new global::System.Data.DataColumn("TAB1_A7", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A7);
+                this.columnTAB1_A8 = new global::System.Data.DataColumn("TAB1_A8", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A8);
+                this.columnTAB1_A9 = new global::System.Data.DataColumn("TAB1_A9", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A9);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2022,6 +2129,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnVD;
 
+            private global::System.Data.DataColumn columnD14;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FINDANIDataTable() {
@@ -2343,6 +2452,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn D14Column {
+                get {
+                    return this.columnD14;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2372,7 +2487,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FINDANIRow AddFINDANIRow(double A13, string A14, string A15, string A16, string A17, double B13, double C13, long CARDCODE, double D13, global::System.DateTime DATEADD, global::System.DateTime DATEEND, int E13, string FIRM_BUH, string FIRM_NAME, string FIRM_NM, int FIRM_PLTYPE, string FIRM_RUK, string KPU_FAM, string KPU_IMJ, string KPU_INN, string N11, double N13, double N14, string N15, string N16, string N18, string N19, string N21, string N22, string N5, string N6, string N7, string N8, string N9, int WOFEE, string KOD1, string KOD2, string KPU_OTC, int N10, string N12, string N17, string N20, int RECNO, global::System.DateTime REP_DATE, int REP_NYEAR, global::System.DateTime REP_PERDAT, int REP_PERTYP, string VD) {
+            public FINDANIRow AddFINDANIRow(double A13, string A14, string A15, string A16, string A17, double B13, double C13, long CARDCODE, double D13, global::System.DateTime DATEADD, global::System.DateTime DATEEND, int E13, string FIRM_BUH, string FIRM_NAME, string FIRM_NM, int FIRM_PLTYPE, string FIRM_RUK, string KPU_FAM, string KPU_IMJ, string KPU_INN, string N11, double N13, double N14, string N15, string N16, string N18, string N19, string N21, string N22, string N5, string N6, string N7, string N8, string N9, int WOFEE, string KOD1, string KOD2, string KPU_OTC, int N10, string N12, string N17, string N20, int RECNO, global::System.DateTime REP_DATE, int REP_NYEAR, global::System.DateTime REP_PERDAT, int REP_PERTYP, string VD, string D14) {
                 FINDANIRow rowFINDANIRow = ((FINDANIRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         A13,
@@ -2422,7 +2537,8 @@ namespace ZvitData {
                         REP_NYEAR,
                         REP_PERDAT,
                         REP_PERTYP,
-                        VD};
+                        VD,
+                        D14};
                 rowFINDANIRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFINDANIRow);
                 return rowFINDANIRow;
@@ -2493,6 +2609,7 @@ namespace ZvitData {
                 this.columnREP_PERDAT = base.Columns["REP_PERDAT"];
                 this.columnREP_PERTYP = base.Columns["REP_PERTYP"];
                 this.columnVD = base.Columns["VD"];
+                this.columnD14 = base.Columns["D14"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2594,6 +2711,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnREP_PERTYP);
                 this.columnVD = new global::System.Data.DataColumn("VD", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVD);
+                this.columnD14 = new global::System.Data.DataColumn("D14", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnD14);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2697,6 +2816,20 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FSPP_MAINDataTable : global::System.Data.TypedTableBase<FSPP_MAINRow> {
 
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnFIRM_EDRPOU;
+
+            private global::System.Data.DataColumn columnFIRM_NAME;
+
+            private global::System.Data.DataColumn columnFIRM_RUK;
+
+            private global::System.Data.DataColumn columnPN;
+
+            private global::System.Data.DataColumn columnREP_PERDAT;
+
+            private global::System.Data.DataColumn columnREP_PERTYP;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FSPP_MAINDataTable() {
@@ -2730,6 +2863,48 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_EDRPOUColumn {
+                get {
+                    return this.columnFIRM_EDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_NAMEColumn {
+                get {
+                    return this.columnFIRM_NAME;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRM_RUKColumn {
+                get {
+                    return this.columnFIRM_RUK;
+                }
+            }
+
+            public global::System.Data.DataColumn PNColumn {
+                get {
+                    return this.columnPN;
+                }
+            }
+
+            public global::System.Data.DataColumn REP_PERDATColumn {
+                get {
+                    return this.columnREP_PERDAT;
+                }
+            }
+
+            public global::System.Data.DataColumn REP_PERTYPColumn {
+                get {
+                    return this.columnREP_PERTYP;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2759,10 +2934,16 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSPP_MAINRow AddFSPP_MAINRow() {
+            public FSPP_MAINRow AddFSPP_MAINRow(long CARDCODE, string FIRM_EDRPOU, string FIRM_NAME, string FIRM_RUK, int PN, global::System.DateTime REP_PERDAT, int REP_PERTYP) {
                 FSPP_MAINRow rowFSPP_MAINRow = ((FSPP_MAINRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CARDCODE,
+                        FIRM_EDRPOU,
+                        FIRM_NAME,
+                        FIRM_RUK,
+                        PN,
+                        REP_PERDAT,
+                        REP_PERTYP};
                 rowFSPP_MAINRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFSPP_MAINRow);
                 return rowFSPP_MAINRow;
@@ -2785,11 +2966,32 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnFIRM_EDRPOU = base.Columns["FIRM_EDRPOU"];
+                this.columnFIRM_NAME = base.Columns["FIRM_NAME"];
+                this.columnFIRM_RUK = base.Columns["FIRM_RUK"];
+                this.columnPN = base.Columns["PN"];
+                this.columnREP_PERDAT = base.Columns["REP_PERDAT"];
+                this.columnREP_PERTYP = base.Columns["REP_PERTYP"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnFIRM_EDRPOU = new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFIRM_EDRPOU);
+                this.columnFIRM_NAME = new global::System.Data.DataColumn("FIRM_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFIRM_NAME);
+                this.columnFIRM_RUK = new global::System.Data.DataColumn("FIRM_RUK", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFIRM_RUK);
+                this.columnPN = new global::System.Data.DataColumn("PN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPN);
+                this.columnREP_PERDAT = new global::System.Data.DataColumn("REP_PERDAT", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREP_PERDAT);
+                this.columnREP_PERTYP = new global::System.Data.DataColumn("REP_PERTYP", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREP_PERTYP);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3089,6 +3291,24 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FSPP_TAB1DataTable : global::System.Data.TypedTableBase<FSPP_TAB1Row> {
 
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnTab1_A2;
+
+            private global::System.Data.DataColumn columnTab1_A3;
+
+            private global::System.Data.DataColumn columnTab1_A4;
+
+            private global::System.Data.DataColumn columnTab1_A5;
+
+            private global::System.Data.DataColumn columnTab1_A6;
+
+            private global::System.Data.DataColumn columnTab1_A7;
+
+            private global::System.Data.DataColumn columnTab1_A8;
+
+            private global::System.Data.DataColumn columnTAB1_SPRTYPE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FSPP_TAB1DataTable() {
@@ -3122,6 +3342,60 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn Tab1_A2Column {
+                get {
+                    return this.columnTab1_A2;
+                }
+            }
+
+            public global::System.Data.DataColumn Tab1_A3Column {
+                get {
+                    return this.columnTab1_A3;
+                }
+            }
+
+            public global::System.Data.DataColumn Tab1_A4Column {
+                get {
+                    return this.columnTab1_A4;
+                }
+            }
+
+            public global::System.Data.DataColumn Tab1_A5Column {
+                get {
+                    return this.columnTab1_A5;
+                }
+            }
+
+            public global::System.Data.DataColumn Tab1_A6Column {
+                get {
+                    return this.columnTab1_A6;
+                }
+            }
+
+            public global::System.Data.DataColumn Tab1_A7Column {
+                get {
+                    return this.columnTab1_A7;
+                }
+            }
+
+            public global::System.Data.DataColumn Tab1_A8Column {
+                get {
+                    return this.columnTab1_A8;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_SPRTYPEColumn {
+                get {
+                    return this.columnTAB1_SPRTYPE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3151,10 +3425,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSPP_TAB1Row AddFSPP_TAB1Row() {
+            public FSPP_TAB1Row AddFSPP_TAB1Row(long CARDCODE, string Tab1_A2, string Tab1_A3, string Tab1_A4, string Tab1_A5, string Tab1_A6, string Tab1_A7, string Tab1_A8, string TAB1_SPRTYPE) {
                 FSPP_TAB1Row rowFSPP_TAB1Row = ((FSPP_TAB1Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CARDCODE,
+                        Tab1_A2,
+                        Tab1_A3,
+                        Tab1_A4,
+                        Tab1_A5,
+                        Tab1_A6,
+                        Tab1_A7,
+                        Tab1_A8,
+                        TAB1_SPRTYPE};
                 rowFSPP_TAB1Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFSPP_TAB1Row);
                 return rowFSPP_TAB1Row;
@@ -3177,11 +3459,38 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnTab1_A2 = base.Columns["Tab1_A2"];
+                this.columnTab1_A3 = base.Columns["Tab1_A3"];
+                this.columnTab1_A4 = base.Columns["Tab1_A4"];
+                this.columnTab1_A5 = base.Columns["Tab1_A5"];
+                this.columnTab1_A6 = base.Columns["Tab1_A6"];
+                this.columnTab1_A7 = base.Columns["Tab1_A7"];
+                this.columnTab1_A8 = base.Columns["Tab1_A8"];
+                this.columnTAB1_SPRTYPE = base.Columns["TAB1_SPRTYPE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnTab1_A2 = new global::System.Data.DataColumn("Tab1_A2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTab1_A2);
+                this.columnTab1_A3 = new global::System.Data.DataColumn("Tab1_A3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTab1_A3);
+                this.columnTab1_A4 = new global::System.Data.DataColumn("Tab1_A4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTab1_A4);
+                this.columnTab1_A5 = new global::System.Data.DataColumn("Tab1_A5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTab1_A5);
+                this.columnTab1_A6 = new global::System.Data.DataColumn("Tab1_A6", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTab1_A6);
+                this.columnTab1_A7 = new global::System.Data.DataColumn("Tab1_A7", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTab1_A7);
+                this.columnTab1_A8 = new global::System.Data.DataColumn("Tab1_A8", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTab1_A8);
+                this.columnTAB1_SPRTYPE = new global::System.Data.DataColumn("TAB1_SPRTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_SPRTYPE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3336,6 +3645,8 @@ namespace ZvitData {
             private global::System.Data.DataColumn columnREP_PERTYP;
 
             private global::System.Data.DataColumn columnVD;
+
+            private global::System.Data.DataColumn columnCARDCODE;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -3526,6 +3837,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3555,7 +3872,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FYR_ROZ_MAINRow AddFYR_ROZ_MAINRow(string FIRM_BUH, string FIRM_BUHINN, string FIRM_EDRPOU, string FIRM_NAME, string FIRM_PFUDEPT, string FIRM_PFUNAME, string FIRM_PFUNUM, int FIRM_PFUOTV, double FIRM_PLTYPE, string FIRM_RUK, string FIRM_RUKINN, string FORMDATE, int IDFORM, string KPU_FAM, string KPU_INN, string N2, string N3, string N4, string N5, string N6, string NAME_DOC, string NUM_REG, global::System.DateTime REP_DATE, global::System.DateTime REP_PERDAT, int REP_PERTYP, string VD) {
+            public FYR_ROZ_MAINRow AddFYR_ROZ_MAINRow(string FIRM_BUH, string FIRM_BUHINN, string FIRM_EDRPOU, string FIRM_NAME, string FIRM_PFUDEPT, string FIRM_PFUNAME, string FIRM_PFUNUM, int FIRM_PFUOTV, double FIRM_PLTYPE, string FIRM_RUK, string FIRM_RUKINN, string FORMDATE, int IDFORM, string KPU_FAM, string KPU_INN, string N2, string N3, string N4, string N5, string N6, string NAME_DOC, string NUM_REG, global::System.DateTime REP_DATE, global::System.DateTime REP_PERDAT, int REP_PERTYP, string VD, long CARDCODE) {
                 FYR_ROZ_MAINRow rowFYR_ROZ_MAINRow = ((FYR_ROZ_MAINRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         FIRM_BUH,
@@ -3583,7 +3900,8 @@ namespace ZvitData {
                         REP_DATE,
                         REP_PERDAT,
                         REP_PERTYP,
-                        VD};
+                        VD,
+                        CARDCODE};
                 rowFYR_ROZ_MAINRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFYR_ROZ_MAINRow);
                 return rowFYR_ROZ_MAINRow;
@@ -3632,6 +3950,7 @@ namespace ZvitData {
                 this.columnREP_PERDAT = base.Columns["REP_PERDAT"];
                 this.columnREP_PERTYP = base.Columns["REP_PERTYP"];
                 this.columnVD = base.Columns["VD"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3689,6 +4008,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnREP_PERTYP);
                 this.columnVD = new global::System.Data.DataColumn("VD", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVD);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4558,6 +4879,240 @@ namespace ZvitData {
             internal FFPEN6_TAB1Row(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFFPEN6_TAB1 = ((FFPEN6_TAB1DataTable)(this.Table));
+            }
+
+            public string KPU_FAM {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.KPU_FAMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_FAM\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.KPU_FAMColumn] = value;
+                }
+            }
+
+            public string KPU_IMJ {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.KPU_IMJColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_IMJ\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.KPU_IMJColumn] = value;
+                }
+            }
+
+            public string KPU_INN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.KPU_INNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_INN\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.KPU_INNColumn] = value;
+                }
+            }
+
+            public string TAB1_A10 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.TAB1_A10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A10\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.TAB1_A10Column] = value;
+                }
+            }
+
+            public string TAB1_A11 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.TAB1_A11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A11\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.TAB1_A11Column] = value;
+                }
+            }
+
+            public string TAB1_A6 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.TAB1_A6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A6\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.TAB1_A6Column] = value;
+                }
+            }
+
+            public string TAB1_A7 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.TAB1_A7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A7\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.TAB1_A7Column] = value;
+                }
+            }
+
+            public string TAB1_A8 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.TAB1_A8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A8\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.TAB1_A8Column] = value;
+                }
+            }
+
+            public string TAB1_A9 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.TAB1_A9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A9\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.TAB1_A9Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_FAMNull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.KPU_FAMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_FAMNull() {
+                this[this.tableFFPEN6_TAB1.KPU_FAMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_IMJNull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.KPU_IMJColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_IMJNull() {
+                this[this.tableFFPEN6_TAB1.KPU_IMJColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_INNNull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.KPU_INNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_INNNull() {
+                this[this.tableFFPEN6_TAB1.KPU_INNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A10Null() {
+                return this.IsNull(this.tableFFPEN6_TAB1.TAB1_A10Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A10Null() {
+                this[this.tableFFPEN6_TAB1.TAB1_A10Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A11Null() {
+                return this.IsNull(this.tableFFPEN6_TAB1.TAB1_A11Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A11Null() {
+                this[this.tableFFPEN6_TAB1.TAB1_A11Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A6Null() {
+                return this.IsNull(this.tableFFPEN6_TAB1.TAB1_A6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A6Null() {
+                this[this.tableFFPEN6_TAB1.TAB1_A6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A7Null() {
+                return this.IsNull(this.tableFFPEN6_TAB1.TAB1_A7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A7Null() {
+                this[this.tableFFPEN6_TAB1.TAB1_A7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A8Null() {
+                return this.IsNull(this.tableFFPEN6_TAB1.TAB1_A8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A8Null() {
+                this[this.tableFFPEN6_TAB1.TAB1_A8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A9Null() {
+                return this.IsNull(this.tableFFPEN6_TAB1.TAB1_A9Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A9Null() {
+                this[this.tableFFPEN6_TAB1.TAB1_A9Column] = global::System.Convert.DBNull;
             }
         }
 
@@ -5756,6 +6311,20 @@ namespace ZvitData {
                 }
             }
 
+            public string D14 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFINDANI.D14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'D14\' в таблице \'FINDANI\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFINDANI.D14Column] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsA13Null() {
@@ -6331,6 +6900,18 @@ namespace ZvitData {
             public void SetVDNull() {
                 this[this.tableFINDANI.VDColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsD14Null() {
+                return this.IsNull(this.tableFINDANI.D14Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetD14Null() {
+                this[this.tableFINDANI.D14Column] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -6345,6 +6926,188 @@ namespace ZvitData {
             internal FSPP_MAINRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFSPP_MAIN = ((FSPP_MAINDataTable)(this.Table));
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFSPP_MAIN.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FSPP_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_MAIN.CARDCODEColumn] = value;
+                }
+            }
+
+            public string FIRM_EDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_MAIN.FIRM_EDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_EDRPOU\' в таблице \'FSPP_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_MAIN.FIRM_EDRPOUColumn] = value;
+                }
+            }
+
+            public string FIRM_NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_MAIN.FIRM_NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_NAME\' в таблице \'FSPP_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_MAIN.FIRM_NAMEColumn] = value;
+                }
+            }
+
+            public string FIRM_RUK {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_MAIN.FIRM_RUKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRM_RUK\' в таблице \'FSPP_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_MAIN.FIRM_RUKColumn] = value;
+                }
+            }
+
+            public int PN {
+                get {
+                    try {
+                        return ((int)(this[this.tableFSPP_MAIN.PNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PN\' в таблице \'FSPP_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_MAIN.PNColumn] = value;
+                }
+            }
+
+            public global::System.DateTime REP_PERDAT {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFSPP_MAIN.REP_PERDATColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REP_PERDAT\' в таблице \'FSPP_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_MAIN.REP_PERDATColumn] = value;
+                }
+            }
+
+            public int REP_PERTYP {
+                get {
+                    try {
+                        return ((int)(this[this.tableFSPP_MAIN.REP_PERTYPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REP_PERTYP\' в таблице \'FSPP_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_MAIN.REP_PERTYPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFSPP_MAIN.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFSPP_MAIN.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_EDRPOUNull() {
+                return this.IsNull(this.tableFSPP_MAIN.FIRM_EDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_EDRPOUNull() {
+                this[this.tableFSPP_MAIN.FIRM_EDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_NAMENull() {
+                return this.IsNull(this.tableFSPP_MAIN.FIRM_NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_NAMENull() {
+                this[this.tableFSPP_MAIN.FIRM_NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRM_RUKNull() {
+                return this.IsNull(this.tableFSPP_MAIN.FIRM_RUKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRM_RUKNull() {
+                this[this.tableFSPP_MAIN.FIRM_RUKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNNull() {
+                return this.IsNull(this.tableFSPP_MAIN.PNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNNull() {
+                this[this.tableFSPP_MAIN.PNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREP_PERDATNull() {
+                return this.IsNull(this.tableFSPP_MAIN.REP_PERDATColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREP_PERDATNull() {
+                this[this.tableFSPP_MAIN.REP_PERDATColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREP_PERTYPNull() {
+                return this.IsNull(this.tableFSPP_MAIN.REP_PERTYPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREP_PERTYPNull() {
+                this[this.tableFSPP_MAIN.REP_PERTYPColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -6375,6 +7138,240 @@ namespace ZvitData {
             internal FSPP_TAB1Row(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFSPP_TAB1 = ((FSPP_TAB1DataTable)(this.Table));
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFSPP_TAB1.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.CARDCODEColumn] = value;
+                }
+            }
+
+            public string Tab1_A2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A2\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.Tab1_A2Column] = value;
+                }
+            }
+
+            public string Tab1_A3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A3\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.Tab1_A3Column] = value;
+                }
+            }
+
+            public string Tab1_A4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A4\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.Tab1_A4Column] = value;
+                }
+            }
+
+            public string Tab1_A5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A5\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.Tab1_A5Column] = value;
+                }
+            }
+
+            public string Tab1_A6 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A6\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.Tab1_A6Column] = value;
+                }
+            }
+
+            public string Tab1_A7 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A7\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.Tab1_A7Column] = value;
+                }
+            }
+
+            public string Tab1_A8 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.Tab1_A8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'Tab1_A8\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.Tab1_A8Column] = value;
+                }
+            }
+
+            public string TAB1_SPRTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_TAB1.TAB1_SPRTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_SPRTYPE\' в таблице \'FSPP_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_TAB1.TAB1_SPRTYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFSPP_TAB1.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFSPP_TAB1.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTab1_A2Null() {
+                return this.IsNull(this.tableFSPP_TAB1.Tab1_A2Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTab1_A2Null() {
+                this[this.tableFSPP_TAB1.Tab1_A2Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTab1_A3Null() {
+                return this.IsNull(this.tableFSPP_TAB1.Tab1_A3Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTab1_A3Null() {
+                this[this.tableFSPP_TAB1.Tab1_A3Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTab1_A4Null() {
+                return this.IsNull(this.tableFSPP_TAB1.Tab1_A4Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTab1_A4Null() {
+                this[this.tableFSPP_TAB1.Tab1_A4Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTab1_A5Null() {
+                return this.IsNull(this.tableFSPP_TAB1.Tab1_A5Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTab1_A5Null() {
+                this[this.tableFSPP_TAB1.Tab1_A5Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTab1_A6Null() {
+                return this.IsNull(this.tableFSPP_TAB1.Tab1_A6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTab1_A6Null() {
+                this[this.tableFSPP_TAB1.Tab1_A6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTab1_A7Null() {
+                return this.IsNull(this.tableFSPP_TAB1.Tab1_A7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTab1_A7Null() {
+                this[this.tableFSPP_TAB1.Tab1_A7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTab1_A8Null() {
+                return this.IsNull(this.tableFSPP_TAB1.Tab1_A8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTab1_A8Null() {
+                this[this.tableFSPP_TAB1.Tab1_A8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_SPRTYPENull() {
+                return this.IsNull(this.tableFSPP_TAB1.TAB1_SPRTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_SPRTYPENull() {
+                this[this.tableFSPP_TAB1.TAB1_SPRTYPEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -6756,6 +7753,20 @@ namespace ZvitData {
                 }
             }
 
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFYR_ROZ_MAIN.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FYR_ROZ_MAIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFYR_ROZ_MAIN.CARDCODEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsFIRM_BUHNull() {
@@ -7066,6 +8077,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetVDNull() {
                 this[this.tableFYR_ROZ_MAIN.VDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFYR_ROZ_MAIN.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFYR_ROZ_MAIN.CARDCODEColumn] = global::System.Convert.DBNull;
             }
         }
 

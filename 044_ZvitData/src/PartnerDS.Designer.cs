@@ -1118,6 +1118,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTELNUM;
 
+            private global::System.Data.DataColumn columnCITYCODE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERADRTELDataTable() {
@@ -1163,6 +1165,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CITYCODEColumn {
+                get {
+                    return this.columnCITYCODE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1192,11 +1200,12 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERADRTELRow AddHBPARTNERADRTELRow(long PARTNERADR, string TELNUM) {
+            public HBPARTNERADRTELRow AddHBPARTNERADRTELRow(long PARTNERADR, string TELNUM, long CITYCODE) {
                 HBPARTNERADRTELRow rowHBPARTNERADRTELRow = ((HBPARTNERADRTELRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         PARTNERADR,
-                        TELNUM};
+                        TELNUM,
+                        CITYCODE};
                 rowHBPARTNERADRTELRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNERADRTELRow);
                 return rowHBPARTNERADRTELRow;
@@ -1221,6 +1230,7 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnPARTNERADR = base.Columns["PARTNERADR"];
                 this.columnTELNUM = base.Columns["TELNUM"];
+                this.columnCITYCODE = base.Columns["CITYCODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1230,6 +1240,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPARTNERADR);
                 this.columnTELNUM = new global::System.Data.DataColumn("TELNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTELNUM);
+                this.columnCITYCODE = new global::System.Data.DataColumn("CITYCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCITYCODE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4224,6 +4236,20 @@ namespace ZvitData {
                 }
             }
 
+            public long CITYCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERADRTEL.CITYCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CITYCODE\' в таблице \'HBPARTNERADRTEL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADRTEL.CITYCODEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsPARTNERADRNull() {
@@ -4246,6 +4272,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetTELNUMNull() {
                 this[this.tableHBPARTNERADRTEL.TELNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCITYCODENull() {
+                return this.IsNull(this.tableHBPARTNERADRTEL.CITYCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCITYCODENull() {
+                this[this.tableHBPARTNERADRTEL.CITYCODEColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -343,7 +343,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPCTTYPRow AddHBPCTTYPRow(long CODE, string NAME, int ISACTIVE) {
+            public HBPCTTYPRow AddHBPCTTYPRow(long CODE, string NAME, short ISACTIVE) {
                 HBPCTTYPRow rowHBPCTTYPRow = ((HBPCTTYPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -383,7 +383,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
-                this.columnISACTIVE = new global::System.Data.DataColumn("ISACTIVE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnISACTIVE = new global::System.Data.DataColumn("ISACTIVE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISACTIVE);
             }
 
@@ -492,6 +492,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNAME;
 
+            private global::System.Data.DataColumn columnISACTIVE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBOPTYPDataTable() {
@@ -537,6 +539,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn ISACTIVEColumn {
+                get {
+                    return this.columnISACTIVE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -566,11 +574,12 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBOPTYPRow AddHBOPTYPRow(long CODE, string NAME) {
+            public HBOPTYPRow AddHBOPTYPRow(long CODE, string NAME, short ISACTIVE) {
                 HBOPTYPRow rowHBOPTYPRow = ((HBOPTYPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
-                        NAME};
+                        NAME,
+                        ISACTIVE};
                 rowHBOPTYPRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBOPTYPRow);
                 return rowHBOPTYPRow;
@@ -595,6 +604,7 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnNAME = base.Columns["NAME"];
+                this.columnISACTIVE = base.Columns["ISACTIVE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -604,6 +614,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnISACTIVE = new global::System.Data.DataColumn("ISACTIVE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISACTIVE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -742,10 +754,10 @@ namespace ZvitData {
                 }
             }
 
-            public int ISACTIVE {
+            public short ISACTIVE {
                 get {
                     try {
-                        return ((int)(this[this.tableHBPCTTYP.ISACTIVEColumn]));
+                        return ((short)(this[this.tableHBPCTTYP.ISACTIVEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ISACTIVE\' в таблице \'HBPCTTYP\' равно DBNull.", e);
@@ -835,6 +847,20 @@ namespace ZvitData {
                 }
             }
 
+            public short ISACTIVE {
+                get {
+                    try {
+                        return ((short)(this[this.tableHBOPTYP.ISACTIVEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISACTIVE\' в таблице \'HBOPTYP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBOPTYP.ISACTIVEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -857,6 +883,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNAMENull() {
                 this[this.tableHBOPTYP.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISACTIVENull() {
+                return this.IsNull(this.tableHBOPTYP.ISACTIVEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISACTIVENull() {
+                this[this.tableHBOPTYP.ISACTIVEColumn] = global::System.Convert.DBNull;
             }
         }
 

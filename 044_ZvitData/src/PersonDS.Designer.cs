@@ -293,6 +293,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSPFU;
 
+            private global::System.Data.DataColumn columnBIRTHDATE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public PHYSPERSONSDataTable() {
@@ -434,6 +436,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn BIRTHDATEColumn {
+                get {
+                    return this.columnBIRTHDATE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -463,7 +471,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PHYSPERSONSRow AddPHYSPERSONSRow(global::System.DateTime DATEADD, global::System.DateTime DATEEND, string EMAIL, string FIRSTNAME, long IDORG, string LASTNAME, string MIDDLENAME, string NAME, string NRC, string NUM, string NUMTEL, int SEX, int SPD, int UKR_GROMAD, int WOFEE, int WORKBOOK, int NOTUSED, int SPFU) {
+            public PHYSPERSONSRow AddPHYSPERSONSRow(global::System.DateTime DATEADD, global::System.DateTime DATEEND, string EMAIL, string FIRSTNAME, long IDORG, string LASTNAME, string MIDDLENAME, string NAME, string NRC, string NUM, string NUMTEL, int SEX, int SPD, int UKR_GROMAD, int WOFEE, int WORKBOOK, int NOTUSED, int SPFU, global::System.DateTime BIRTHDATE) {
                 PHYSPERSONSRow rowPHYSPERSONSRow = ((PHYSPERSONSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DATEADD,
@@ -483,7 +491,8 @@ namespace ZvitData {
                         WOFEE,
                         WORKBOOK,
                         NOTUSED,
-                        SPFU};
+                        SPFU,
+                        BIRTHDATE};
                 rowPHYSPERSONSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowPHYSPERSONSRow);
                 return rowPHYSPERSONSRow;
@@ -524,6 +533,7 @@ namespace ZvitData {
                 this.columnWORKBOOK = base.Columns["WORKBOOK"];
                 this.columnNOTUSED = base.Columns["NOTUSED"];
                 this.columnSPFU = base.Columns["SPFU"];
+                this.columnBIRTHDATE = base.Columns["BIRTHDATE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -565,6 +575,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNOTUSED);
                 this.columnSPFU = new global::System.Data.DataColumn("SPFU", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSPFU);
+                this.columnBIRTHDATE = new global::System.Data.DataColumn("BIRTHDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBIRTHDATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1230,6 +1242,20 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime BIRTHDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tablePHYSPERSONS.BIRTHDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BIRTHDATE\' в таблице \'PHYSPERSONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePHYSPERSONS.BIRTHDATEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsDATEADDNull() {
@@ -1444,6 +1470,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSPFUNull() {
                 this[this.tablePHYSPERSONS.SPFUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBIRTHDATENull() {
+                return this.IsNull(this.tablePHYSPERSONS.BIRTHDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBIRTHDATENull() {
+                this[this.tablePHYSPERSONS.BIRTHDATEColumn] = global::System.Convert.DBNull;
             }
         }
 

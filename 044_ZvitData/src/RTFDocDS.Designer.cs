@@ -1492,6 +1492,8 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDPCTEVENTSDataTable : global::System.Data.TypedTableBase<RDPCTEVENTSRow> {
 
+            private global::System.Data.DataColumn columnDOCNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDPCTEVENTSDataTable() {
@@ -1525,6 +1527,12 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1554,17 +1562,6 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDPCTEVENTSRow AddRDPCTEVENTSRow() {
-                RDPCTEVENTSRow rowRDPCTEVENTSRow = ((RDPCTEVENTSRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-};
-                rowRDPCTEVENTSRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowRDPCTEVENTSRow);
-                return rowRDPCTEVENTSRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public override global::System.Data.DataTable Clone() {
                 RDPCTEVENTSDataTable cln = ((RDPCTEVENTSDataTable)(base.Clone()));
                 cln.InitVars();
@@ -1580,11 +1577,14 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDOCNAME = base.Columns["DOCNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1961,6 +1961,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnUREADCNT;
 
+            private global::System.Data.DataColumn columnDOCNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDRSTDataTable() {
@@ -2120,6 +2122,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2149,7 +2157,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT) {
+            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT, string DOCNAME) {
                 RDRSTRow rowRDRSTRow = ((RDRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DOCTYPE,
@@ -2172,7 +2180,8 @@ namespace ZvitData {
                         SUMPDV,
                         SUMWITHOUTPDV,
                         XCHGCODE,
-                        UREADCNT};
+                        UREADCNT,
+                        DOCNAME};
                 rowRDRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDRSTRow);
                 return rowRDRSTRow;
@@ -2216,6 +2225,7 @@ namespace ZvitData {
                 this.columnSUMWITHOUTPDV = base.Columns["SUMWITHOUTPDV"];
                 this.columnXCHGCODE = base.Columns["XCHGCODE"];
                 this.columnUREADCNT = base.Columns["UREADCNT"];
+                this.columnDOCNAME = base.Columns["DOCNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2263,6 +2273,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnXCHGCODE);
                 this.columnUREADCNT = new global::System.Data.DataColumn("UREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUREADCNT);
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4224,6 +4236,32 @@ namespace ZvitData {
                     base(rb) {
                 this.tableRDPCTEVENTS = ((RDPCTEVENTSDataTable)(this.Table));
             }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPCTEVENTS.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDPCTEVENTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPCTEVENTS.DOCNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDPCTEVENTS.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDPCTEVENTS.DOCNAMEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -4627,6 +4665,20 @@ namespace ZvitData {
                 }
             }
 
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DOCNAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsDOCTYPENull() {
@@ -4877,6 +4929,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetUREADCNTNull() {
                 this[this.tableRDRST.UREADCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDRST.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDRST.DOCNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

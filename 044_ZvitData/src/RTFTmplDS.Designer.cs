@@ -570,6 +570,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNUM;
 
+            private global::System.Data.DataColumn columnCHECKED;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBSDOCDataTable() {
@@ -621,6 +623,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CHECKEDColumn {
+                get {
+                    return this.columnCHECKED;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -650,12 +658,13 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBSDOCRow AddHBSDOCRow(int CODE, string NAME, string NUM) {
+            public HBSDOCRow AddHBSDOCRow(int CODE, string NAME, string NUM, bool CHECKED) {
                 HBSDOCRow rowHBSDOCRow = ((HBSDOCRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
                         NAME,
-                        NUM};
+                        NUM,
+                        CHECKED};
                 rowHBSDOCRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBSDOCRow);
                 return rowHBSDOCRow;
@@ -681,6 +690,7 @@ namespace ZvitData {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnNAME = base.Columns["NAME"];
                 this.columnNUM = base.Columns["NUM"];
+                this.columnCHECKED = base.Columns["CHECKED"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -692,6 +702,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNAME);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
+                this.columnCHECKED = new global::System.Data.DataColumn("CHECKED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -795,6 +807,8 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDAppointmentDataTable : global::System.Data.TypedTableBase<RDAppointmentRow> {
 
+            private global::System.Data.DataColumn columnDOCNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDAppointmentDataTable() {
@@ -828,6 +842,12 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -857,17 +877,6 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDAppointmentRow AddRDAppointmentRow() {
-                RDAppointmentRow rowRDAppointmentRow = ((RDAppointmentRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-};
-                rowRDAppointmentRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowRDAppointmentRow);
-                return rowRDAppointmentRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public override global::System.Data.DataTable Clone() {
                 RDAppointmentDataTable cln = ((RDAppointmentDataTable)(base.Clone()));
                 cln.InitVars();
@@ -883,11 +892,14 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDOCNAME = base.Columns["DOCNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1965,6 +1977,22 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSTT;
 
+            private global::System.Data.DataColumn columnDATEDAY;
+
+            private global::System.Data.DataColumn columnDATEEND;
+
+            private global::System.Data.DataColumn columnDESCRIPTION;
+
+            private global::System.Data.DataColumn columnINRVALDAY;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnOPSUM;
+
+            private global::System.Data.DataColumn columnPEDRPOU;
+
+            private global::System.Data.DataColumn columnPNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDOPERSDataTable() {
@@ -2040,6 +2068,54 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DATEDAYColumn {
+                get {
+                    return this.columnDATEDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEENDColumn {
+                get {
+                    return this.columnDATEEND;
+                }
+            }
+
+            public global::System.Data.DataColumn DESCRIPTIONColumn {
+                get {
+                    return this.columnDESCRIPTION;
+                }
+            }
+
+            public global::System.Data.DataColumn INRVALDAYColumn {
+                get {
+                    return this.columnINRVALDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn OPSUMColumn {
+                get {
+                    return this.columnOPSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn PEDRPOUColumn {
+                get {
+                    return this.columnPEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn PNAMEColumn {
+                get {
+                    return this.columnPNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2069,7 +2145,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDOPERSRow AddRDOPERSRow(long CODE, global::System.DateTime DATEBEG, global::System.Guid DOCID, long IDPARENT, short PERINTERVALTYPE, long RDCODE, short STT) {
+            public RDOPERSRow AddRDOPERSRow(long CODE, global::System.DateTime DATEBEG, global::System.Guid DOCID, long IDPARENT, short PERINTERVALTYPE, long RDCODE, short STT, global::System.DateTime DATEDAY, global::System.DateTime DATEEND, string DESCRIPTION, string INRVALDAY, string NAME, decimal OPSUM, string PEDRPOU, string PNAME) {
                 RDOPERSRow rowRDOPERSRow = ((RDOPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -2078,7 +2154,15 @@ namespace ZvitData {
                         IDPARENT,
                         PERINTERVALTYPE,
                         RDCODE,
-                        STT};
+                        STT,
+                        DATEDAY,
+                        DATEEND,
+                        DESCRIPTION,
+                        INRVALDAY,
+                        NAME,
+                        OPSUM,
+                        PEDRPOU,
+                        PNAME};
                 rowRDOPERSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDOPERSRow);
                 return rowRDOPERSRow;
@@ -2108,6 +2192,14 @@ namespace ZvitData {
                 this.columnPERINTERVALTYPE = base.Columns["PERINTERVALTYPE"];
                 this.columnRDCODE = base.Columns["RDCODE"];
                 this.columnSTT = base.Columns["STT"];
+                this.columnDATEDAY = base.Columns["DATEDAY"];
+                this.columnDATEEND = base.Columns["DATEEND"];
+                this.columnDESCRIPTION = base.Columns["DESCRIPTION"];
+                this.columnINRVALDAY = base.Columns["INRVALDAY"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnOPSUM = base.Columns["OPSUM"];
+                this.columnPEDRPOU = base.Columns["PEDRPOU"];
+                this.columnPNAME = base.Columns["PNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2127,6 +2219,22 @@ namespace ZvitData {
                 base.Columns.Add(this.columnRDCODE);
                 this.columnSTT = new global::System.Data.DataColumn("STT", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTT);
+                this.columnDATEDAY = new global::System.Data.DataColumn("DATEDAY", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEDAY);
+                this.columnDATEEND = new global::System.Data.DataColumn("DATEEND", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEEND);
+                this.columnDESCRIPTION = new global::System.Data.DataColumn("DESCRIPTION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDESCRIPTION);
+                this.columnINRVALDAY = new global::System.Data.DataColumn("INRVALDAY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINRVALDAY);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnOPSUM = new global::System.Data.DataColumn("OPSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOPSUM);
+                this.columnPEDRPOU = new global::System.Data.DataColumn("PEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPEDRPOU);
+                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3159,6 +3267,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnOPTMPLCODE;
 
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTMPLOPDOCTYPESREFDataTable() {
@@ -3204,6 +3314,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3233,11 +3349,12 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLOPDOCTYPESREFRow AddRDTMPLOPDOCTYPESREFRow(int SDOCCODE, RDTMPLOPERATIONSRow parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF) {
+            public RDTMPLOPDOCTYPESREFRow AddRDTMPLOPDOCTYPESREFRow(int SDOCCODE, RDTMPLOPERATIONSRow parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF, string NAME) {
                 RDTMPLOPDOCTYPESREFRow rowRDTMPLOPDOCTYPESREFRow = ((RDTMPLOPDOCTYPESREFRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         SDOCCODE,
-                        null};
+                        null,
+                        NAME};
                 if ((parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF != null)) {
                     columnValuesArray[1] = parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF[0];
                 }
@@ -3265,6 +3382,7 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnSDOCCODE = base.Columns["SDOCCODE"];
                 this.columnOPTMPLCODE = base.Columns["OPTMPLCODE"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3274,6 +3392,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSDOCCODE);
                 this.columnOPTMPLCODE = new global::System.Data.DataColumn("OPTMPLCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOPTMPLCODE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3389,6 +3509,14 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTYPE;
 
+            private global::System.Data.DataColumn columnDESCRIPTION;
+
+            private global::System.Data.DataColumn columnINOUTTYPE;
+
+            private global::System.Data.DataColumn columnISUSER;
+
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTMPLOPERATIONSDataTable() {
@@ -3458,6 +3586,30 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DESCRIPTIONColumn {
+                get {
+                    return this.columnDESCRIPTION;
+                }
+            }
+
+            public global::System.Data.DataColumn INOUTTYPEColumn {
+                get {
+                    return this.columnINOUTTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISUSERColumn {
+                get {
+                    return this.columnISUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3487,7 +3639,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLOPERATIONSRow AddRDTMPLOPERATIONSRow(long CODE, long IDPARENT, int INTERVALTYPE, short PERINTERVALTYPE, long REFCODE, short TYPE) {
+            public RDTMPLOPERATIONSRow AddRDTMPLOPERATIONSRow(long CODE, long IDPARENT, int INTERVALTYPE, short PERINTERVALTYPE, long REFCODE, short TYPE, string DESCRIPTION, string INOUTTYPE, short ISUSER, string NAME) {
                 RDTMPLOPERATIONSRow rowRDTMPLOPERATIONSRow = ((RDTMPLOPERATIONSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -3495,7 +3647,11 @@ namespace ZvitData {
                         INTERVALTYPE,
                         PERINTERVALTYPE,
                         REFCODE,
-                        TYPE};
+                        TYPE,
+                        DESCRIPTION,
+                        INOUTTYPE,
+                        ISUSER,
+                        NAME};
                 rowRDTMPLOPERATIONSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDTMPLOPERATIONSRow);
                 return rowRDTMPLOPERATIONSRow;
@@ -3524,6 +3680,10 @@ namespace ZvitData {
                 this.columnPERINTERVALTYPE = base.Columns["PERINTERVALTYPE"];
                 this.columnREFCODE = base.Columns["REFCODE"];
                 this.columnTYPE = base.Columns["TYPE"];
+                this.columnDESCRIPTION = base.Columns["DESCRIPTION"];
+                this.columnINOUTTYPE = base.Columns["INOUTTYPE"];
+                this.columnISUSER = base.Columns["ISUSER"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3541,6 +3701,14 @@ namespace ZvitData {
                 base.Columns.Add(this.columnREFCODE);
                 this.columnTYPE = new global::System.Data.DataColumn("TYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTYPE);
+                this.columnDESCRIPTION = new global::System.Data.DataColumn("DESCRIPTION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDESCRIPTION);
+                this.columnINOUTTYPE = new global::System.Data.DataColumn("INOUTTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINOUTTYPE);
+                this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISUSER);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4228,6 +4396,20 @@ namespace ZvitData {
                 }
             }
 
+            public bool CHECKED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableHBSDOC.CHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKED\' в таблице \'HBSDOC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBSDOC.CHECKEDColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -4263,6 +4445,18 @@ namespace ZvitData {
             public void SetNUMNull() {
                 this[this.tableHBSDOC.NUMColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKEDNull() {
+                return this.IsNull(this.tableHBSDOC.CHECKEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKEDNull() {
+                this[this.tableHBSDOC.CHECKEDColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -4277,6 +4471,32 @@ namespace ZvitData {
             internal RDAppointmentRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDAppointment = ((RDAppointmentDataTable)(this.Table));
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAppointment.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDAppointment\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAppointment.DOCNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDAppointment.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDAppointment.DOCNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5243,6 +5463,118 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime DATEDAY {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDOPERS.DATEDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEDAY\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.DATEDAYColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DATEEND {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDOPERS.DATEENDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEEND\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.DATEENDColumn] = value;
+                }
+            }
+
+            public string DESCRIPTION {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.DESCRIPTIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DESCRIPTION\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.DESCRIPTIONColumn] = value;
+                }
+            }
+
+            public string INRVALDAY {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.INRVALDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INRVALDAY\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.INRVALDAYColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.NAMEColumn] = value;
+                }
+            }
+
+            public decimal OPSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDOPERS.OPSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPSUM\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.OPSUMColumn] = value;
+                }
+            }
+
+            public string PEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.PEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PEDRPOU\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.PEDRPOUColumn] = value;
+                }
+            }
+
+            public string PNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.PNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.PNAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -5325,6 +5657,102 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSTTNull() {
                 this[this.tableRDOPERS.STTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEDAYNull() {
+                return this.IsNull(this.tableRDOPERS.DATEDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEDAYNull() {
+                this[this.tableRDOPERS.DATEDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEENDNull() {
+                return this.IsNull(this.tableRDOPERS.DATEENDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEENDNull() {
+                this[this.tableRDOPERS.DATEENDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDESCRIPTIONNull() {
+                return this.IsNull(this.tableRDOPERS.DESCRIPTIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDESCRIPTIONNull() {
+                this[this.tableRDOPERS.DESCRIPTIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINRVALDAYNull() {
+                return this.IsNull(this.tableRDOPERS.INRVALDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINRVALDAYNull() {
+                this[this.tableRDOPERS.INRVALDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDOPERS.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDOPERS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOPSUMNull() {
+                return this.IsNull(this.tableRDOPERS.OPSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOPSUMNull() {
+                this[this.tableRDOPERS.OPSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPEDRPOUNull() {
+                return this.IsNull(this.tableRDOPERS.PEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPEDRPOUNull() {
+                this[this.tableRDOPERS.PEDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNAMENull() {
+                return this.IsNull(this.tableRDOPERS.PNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNAMENull() {
+                this[this.tableRDOPERS.PNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5742,6 +6170,20 @@ namespace ZvitData {
                 }
             }
 
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPDOCTYPESREF.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDTMPLOPDOCTYPESREF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPDOCTYPESREF.NAMEColumn] = value;
+                }
+            }
+
             public RDTMPLOPERATIONSRow RDTMPLOPERATIONSRow {
                 get {
                     return ((RDTMPLOPERATIONSRow)(this.GetParentRow(this.Table.ParentRelations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"])));
@@ -5773,6 +6215,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetOPTMPLCODENull() {
                 this[this.tableRDTMPLOPDOCTYPESREF.OPTMPLCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDTMPLOPDOCTYPESREF.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDTMPLOPDOCTYPESREF.NAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5874,6 +6328,62 @@ namespace ZvitData {
                 }
             }
 
+            public string DESCRIPTION {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DESCRIPTION\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn] = value;
+                }
+            }
+
+            public string INOUTTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPERATIONS.INOUTTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INOUTTYPE\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.INOUTTYPEColumn] = value;
+                }
+            }
+
+            public short ISUSER {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDTMPLOPERATIONS.ISUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISUSER\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.ISUSERColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPERATIONS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.NAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -5944,6 +6454,54 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetTYPENull() {
                 this[this.tableRDTMPLOPERATIONS.TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDESCRIPTIONNull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDESCRIPTIONNull() {
+                this[this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINOUTTYPENull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.INOUTTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINOUTTYPENull() {
+                this[this.tableRDTMPLOPERATIONS.INOUTTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISUSERNull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.ISUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISUSERNull() {
+                this[this.tableRDTMPLOPERATIONS.ISUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDTMPLOPERATIONS.NAMEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

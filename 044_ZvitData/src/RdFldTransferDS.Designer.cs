@@ -257,15 +257,15 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDFLDTRANSFERFDataTable : global::System.Data.TypedTableBase<RDFLDTRANSFERFRow> {
 
-            private global::System.Data.DataColumn columnCHILDFLD;
-
-            private global::System.Data.DataColumn columnCHILDFLDDESC;
-
             private global::System.Data.DataColumn columnCODE;
 
             private global::System.Data.DataColumn columnMAINFLD;
 
             private global::System.Data.DataColumn columnMAINFLDDESC;
+
+            private global::System.Data.DataColumn columnCHILDFLD;
+
+            private global::System.Data.DataColumn columnCHILDFLDDESC;
 
             private global::System.Data.DataColumn columnPARENTID;
 
@@ -302,18 +302,6 @@ namespace ZvitData {
                 this.InitVars();
             }
 
-            public global::System.Data.DataColumn CHILDFLDColumn {
-                get {
-                    return this.columnCHILDFLD;
-                }
-            }
-
-            public global::System.Data.DataColumn CHILDFLDDESCColumn {
-                get {
-                    return this.columnCHILDFLDDESC;
-                }
-            }
-
             public global::System.Data.DataColumn CODEColumn {
                 get {
                     return this.columnCODE;
@@ -329,6 +317,18 @@ namespace ZvitData {
             public global::System.Data.DataColumn MAINFLDDESCColumn {
                 get {
                     return this.columnMAINFLDDESC;
+                }
+            }
+
+            public global::System.Data.DataColumn CHILDFLDColumn {
+                get {
+                    return this.columnCHILDFLD;
+                }
+            }
+
+            public global::System.Data.DataColumn CHILDFLDDESCColumn {
+                get {
+                    return this.columnCHILDFLDDESC;
                 }
             }
 
@@ -367,14 +367,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDFLDTRANSFERFRow AddRDFLDTRANSFERFRow(string CHILDFLD, string CHILDFLDDESC, int CODE, string MAINFLD, string MAINFLDDESC, int PARENTID) {
+            public RDFLDTRANSFERFRow AddRDFLDTRANSFERFRow(int CODE, string MAINFLD, string MAINFLDDESC, string CHILDFLD, string CHILDFLDDESC, int PARENTID) {
                 RDFLDTRANSFERFRow rowRDFLDTRANSFERFRow = ((RDFLDTRANSFERFRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CHILDFLD,
-                        CHILDFLDDESC,
                         CODE,
                         MAINFLD,
                         MAINFLDDESC,
+                        CHILDFLD,
+                        CHILDFLDDESC,
                         PARENTID};
                 rowRDFLDTRANSFERFRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDFLDTRANSFERFRow);
@@ -398,27 +398,27 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
-                this.columnCHILDFLD = base.Columns["CHILDFLD"];
-                this.columnCHILDFLDDESC = base.Columns["CHILDFLDDESC"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnMAINFLD = base.Columns["MAINFLD"];
                 this.columnMAINFLDDESC = base.Columns["MAINFLDDESC"];
+                this.columnCHILDFLD = base.Columns["CHILDFLD"];
+                this.columnCHILDFLDDESC = base.Columns["CHILDFLDDESC"];
                 this.columnPARENTID = base.Columns["PARENTID"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCHILDFLD = new global::System.Data.DataColumn("CHILDFLD", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCHILDFLD);
-                this.columnCHILDFLDDESC = new global::System.Data.DataColumn("CHILDFLDDESC", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCHILDFLDDESC);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnMAINFLD = new global::System.Data.DataColumn("MAINFLD", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMAINFLD);
                 this.columnMAINFLDDESC = new global::System.Data.DataColumn("MAINFLDDESC", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMAINFLDDESC);
+                this.columnCHILDFLD = new global::System.Data.DataColumn("CHILDFLD", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHILDFLD);
+                this.columnCHILDFLDDESC = new global::System.Data.DataColumn("CHILDFLDDESC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHILDFLDDESC);
                 this.columnPARENTID = new global::System.Data.DataColumn("PARENTID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARENTID);
             }
@@ -822,34 +822,6 @@ namespace ZvitData {
                 this.tableRDFLDTRANSFERF = ((RDFLDTRANSFERFDataTable)(this.Table));
             }
 
-            public string CHILDFLD {
-                get {
-                    try {
-                        return ((string)(this[this.tableRDFLDTRANSFERF.CHILDFLDColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHILDFLD\' в таблице \'RDFLDTRANSFERF\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDFLDTRANSFERF.CHILDFLDColumn] = value;
-                }
-            }
-
-            public string CHILDFLDDESC {
-                get {
-                    try {
-                        return ((string)(this[this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHILDFLDDESC\' в таблице \'RDFLDTRANSFERF\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn] = value;
-                }
-            }
-
             public int CODE {
                 get {
                     try {
@@ -892,6 +864,34 @@ namespace ZvitData {
                 }
             }
 
+            public string CHILDFLD {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDFLDTRANSFERF.CHILDFLDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHILDFLD\' в таблице \'RDFLDTRANSFERF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDFLDTRANSFERF.CHILDFLDColumn] = value;
+                }
+            }
+
+            public string CHILDFLDDESC {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHILDFLDDESC\' в таблице \'RDFLDTRANSFERF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn] = value;
+                }
+            }
+
             public int PARENTID {
                 get {
                     try {
@@ -904,30 +904,6 @@ namespace ZvitData {
                 set {
                     this[this.tableRDFLDTRANSFERF.PARENTIDColumn] = value;
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCHILDFLDNull() {
-                return this.IsNull(this.tableRDFLDTRANSFERF.CHILDFLDColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCHILDFLDNull() {
-                this[this.tableRDFLDTRANSFERF.CHILDFLDColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCHILDFLDDESCNull() {
-                return this.IsNull(this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCHILDFLDDESCNull() {
-                this[this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -964,6 +940,30 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetMAINFLDDESCNull() {
                 this[this.tableRDFLDTRANSFERF.MAINFLDDESCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHILDFLDNull() {
+                return this.IsNull(this.tableRDFLDTRANSFERF.CHILDFLDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHILDFLDNull() {
+                this[this.tableRDFLDTRANSFERF.CHILDFLDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHILDFLDDESCNull() {
+                return this.IsNull(this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHILDFLDDESCNull() {
+                this[this.tableRDFLDTRANSFERF.CHILDFLDDESCColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

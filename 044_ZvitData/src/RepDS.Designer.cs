@@ -1940,6 +1940,10 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSIGN;
 
+            private global::System.Data.DataColumn columnIDCLASSIF;
+
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public REPRST2DataTable() {
@@ -2057,6 +2061,18 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn IDCLASSIFColumn {
+                get {
+                    return this.columnIDCLASSIF;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2086,7 +2102,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPRST2Row AddREPRST2Row(string CHARCODE, string CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, string STATUS, int KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, int SIGN) {
+            public REPRST2Row AddREPRST2Row(string CHARCODE, string CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, string STATUS, int KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, int SIGN, long IDCLASSIF, string NAME) {
                 REPRST2Row rowREPRST2Row = ((REPRST2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -2102,7 +2118,9 @@ namespace ZvitData {
                         PERTYPE,
                         SENDSTTIMG,
                         SENDSTTNAME,
-                        SIGN};
+                        SIGN,
+                        IDCLASSIF,
+                        NAME};
                 rowREPRST2Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowREPRST2Row);
                 return rowREPRST2Row;
@@ -2139,6 +2157,8 @@ namespace ZvitData {
                 this.columnSENDSTTIMG = base.Columns["SENDSTTIMG"];
                 this.columnSENDSTTNAME = base.Columns["SENDSTTNAME"];
                 this.columnSIGN = base.Columns["SIGN"];
+                this.columnIDCLASSIF = base.Columns["IDCLASSIF"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2172,6 +2192,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSENDSTTNAME);
                 this.columnSIGN = new global::System.Data.DataColumn("SIGN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGN);
+                this.columnIDCLASSIF = new global::System.Data.DataColumn("IDCLASSIF", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDCLASSIF);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2769,7 +2793,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSSEXPRow AddFSSEXPRow(string CHARCODE, double CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED) {
+            public FSSEXPRow AddFSSEXPRow(string CHARCODE, int CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED) {
                 FSSEXPRow rowFSSEXPRow = ((FSSEXPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -2811,7 +2835,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMODDATE);
@@ -4292,6 +4316,34 @@ namespace ZvitData {
                 }
             }
 
+            public long IDCLASSIF {
+                get {
+                    try {
+                        return ((long)(this[this.tableREPRST2.IDCLASSIFColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDCLASSIF\' в таблице \'REPRST2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPRST2.IDCLASSIFColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableREPRST2.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'REPRST2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPRST2.NAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCHARCODENull() {
@@ -4459,6 +4511,30 @@ namespace ZvitData {
             public void SetSIGNNull() {
                 this[this.tableREPRST2.SIGNColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDCLASSIFNull() {
+                return this.IsNull(this.tableREPRST2.IDCLASSIFColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDCLASSIFNull() {
+                this[this.tableREPRST2.IDCLASSIFColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableREPRST2.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableREPRST2.NAMEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -4519,10 +4595,10 @@ namespace ZvitData {
                 }
             }
 
-            public double CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((double)(this[this.tableFSSEXP.CODEColumn]));
+                        return ((int)(this[this.tableFSSEXP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FSSEXP\' равно DBNull.", e);

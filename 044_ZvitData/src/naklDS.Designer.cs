@@ -1922,6 +1922,44 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FJ1201501_TAB1DataTable : global::System.Data.TypedTableBase<FJ1201501_TAB1Row> {
 
+            private global::System.Data.DataColumn columnTAB1_A10;
+
+            private global::System.Data.DataColumn columnTAB1_A101;
+
+            private global::System.Data.DataColumn columnTAB1_A11;
+
+            private global::System.Data.DataColumn columnTAB1_A111;
+
+            private global::System.Data.DataColumn columnTAB1_A12;
+
+            private global::System.Data.DataColumn columnTAB1_A121;
+
+            private global::System.Data.DataColumn columnTAB1_A13;
+
+            private global::System.Data.DataColumn columnTAB1_A14;
+
+            private global::System.Data.DataColumn columnTAB1_A6;
+
+            private global::System.Data.DataColumn columnTAB1_A7;
+
+            private global::System.Data.DataColumn columnTAB1_A71;
+
+            private global::System.Data.DataColumn columnTAB1_A72;
+
+            private global::System.Data.DataColumn columnTAB1_A73;
+
+            private global::System.Data.DataColumn columnTAB1_A8;
+
+            private global::System.Data.DataColumn columnTAB1_A81;
+
+            private global::System.Data.DataColumn columnTAB1_A82;
+
+            private global::System.Data.DataColumn columnTAB1_A83;
+
+            private global::System.Data.DataColumn columnTAB1_A9;
+
+            private global::System.Data.DataColumn columnTAB1_A91;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FJ1201501_TAB1DataTable() {
@@ -1955,6 +1993,120 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn TAB1_A10Column {
+                get {
+                    return this.columnTAB1_A10;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A101Column {
+                get {
+                    return this.columnTAB1_A101;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A11Column {
+                get {
+                    return this.columnTAB1_A11;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A111Column {
+                get {
+                    return this.columnTAB1_A111;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A12Column {
+                get {
+                    return this.columnTAB1_A12;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A121Column {
+                get {
+                    return this.columnTAB1_A121;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A13Column {
+                get {
+                    return this.columnTAB1_A13;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A14Column {
+                get {
+                    return this.columnTAB1_A14;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A6Column {
+                get {
+                    return this.columnTAB1_A6;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A7Column {
+                get {
+                    return this.columnTAB1_A7;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A71Column {
+                get {
+                    return this.columnTAB1_A71;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A72Column {
+                get {
+                    return this.columnTAB1_A72;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A73Column {
+                get {
+                    return this.columnTAB1_A73;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A8Column {
+                get {
+                    return this.columnTAB1_A8;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A81Column {
+                get {
+                    return this.columnTAB1_A81;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A82Column {
+                get {
+                    return this.columnTAB1_A82;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A83Column {
+                get {
+                    return this.columnTAB1_A83;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A9Column {
+                get {
+                    return this.columnTAB1_A9;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A91Column {
+                get {
+                    return this.columnTAB1_A91;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1984,10 +2136,28 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FJ1201501_TAB1Row AddFJ1201501_TAB1Row() {
+            public FJ1201501_TAB1Row AddFJ1201501_TAB1Row(double TAB1_A10, double TAB1_A101, double TAB1_A11, double TAB1_A111, double TAB1_A12, double TAB1_A121, double TAB1_A13, double TAB1_A14, double TAB1_A6, double TAB1_A7, double TAB1_A71, double TAB1_A72, double TAB1_A73, double TAB1_A8, double TAB1_A81, double TAB1_A82, double TAB1_A83, double TAB1_A9, double TAB1_A91) {
                 FJ1201501_TAB1Row rowFJ1201501_TAB1Row = ((FJ1201501_TAB1Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        TAB1_A10,
+                        TAB1_A101,
+                        TAB1_A11,
+                        TAB1_A111,
+                        TAB1_A12,
+                        TAB1_A121,
+                        TAB1_A13,
+                        TAB1_A14,
+                        TAB1_A6,
+                        TAB1_A7,
+                        TAB1_A71,
+                        TAB1_A72,
+                        TAB1_A73,
+                        TAB1_A8,
+                        TAB1_A81,
+                        TAB1_A82,
+                        TAB1_A83,
+                        TAB1_A9,
+                        TAB1_A91};
                 rowFJ1201501_TAB1Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFJ1201501_TAB1Row);
                 return rowFJ1201501_TAB1Row;
@@ -2010,11 +2180,68 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnTAB1_A10 = base.Columns["TAB1_A10"];
+                this.columnTAB1_A101 = base.Columns["TAB1_A101"];
+                this.columnTAB1_A11 = base.Columns["TAB1_A11"];
+                this.columnTAB1_A111 = base.Columns["TAB1_A111"];
+                this.columnTAB1_A12 = base.Columns["TAB1_A12"];
+                this.columnTAB1_A121 = base.Columns["TAB1_A121"];
+                this.columnTAB1_A13 = base.Columns["TAB1_A13"];
+                this.columnTAB1_A14 = base.Columns["TAB1_A14"];
+                this.columnTAB1_A6 = base.Columns["TAB1_A6"];
+                this.columnTAB1_A7 = base.Columns["TAB1_A7"];
+                this.columnTAB1_A71 = base.Columns["TAB1_A71"];
+                this.columnTAB1_A72 = base.Columns["TAB1_A72"];
+                this.columnTAB1_A73 = base.Columns["TAB1_A73"];
+                this.columnTAB1_A8 = base.Columns["TAB1_A8"];
+                this.columnTAB1_A81 = base.Columns["TAB1_A81"];
+                this.columnTAB1_A82 = base.Columns["TAB1_A82"];
+                this.columnTAB1_A83 = base.Columns["TAB1_A83"];
+                this.columnTAB1_A9 = base.Columns["TAB1_A9"];
+                this.columnTAB1_A91 = base.Columns["TAB1_A91"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnTAB1_A10 = new global::System.Data.DataColumn("TAB1_A10", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A10);
+                this.columnTAB1_A101 = new global::System.Data.DataColumn("TAB1_A101", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A101);
+                this.columnTAB1_A11 = new global::System.Data.DataColumn("TAB1_A11", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A11);
+                this.columnTAB1_A111 = new global::System.Data.DataColumn("TAB1_A111", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A111);
+                this.columnTAB1_A12 = new global::System.Data.DataColumn("TAB1_A12", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A12);
+                this.columnTAB1_A121 = new global::System.Data.DataColumn("TAB1_A121", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A121);
+                this.columnTAB1_A13 = new global::System.Data.DataColumn("TAB1_A13", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A13);
+                this.columnTAB1_A14 = new global::System.Data.DataColumn("TAB1_A14", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A14);
+                this.columnTAB1_A6 = new global::System.Data.DataColumn("TAB1_A6", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A6);
+                this.columnTAB1_A7 = new global::System.Data.DataColumn("TAB1_A7", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A7);
+                this.columnTAB1_A71 = new global::System.Data.DataColumn("TAB1_A71", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A71);
+                this.columnTAB1_A72 = new global::System.Data.DataColumn("TAB1_A72", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A72);
+                this.columnTAB1_A73 = new global::System.Data.DataColumn("TAB1_A73", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A73);
+                this.columnTAB1_A8 = new global::System.Data.DataColumn("TAB1_A8", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A8);
+                this.columnTAB1_A81 = new global::System.Data.DataColumn("TAB1_A81", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A81);
+                this.columnTAB1_A82 = new global::System.Data.DataColumn("TAB1_A82", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A82);
+                this.columnTAB1_A83 = new global::System.Data.DataColumn("TAB1_A83", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A83);
+                this.columnTAB1_A9 = new global::System.Data.DataColumn("TAB1_A9", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A9);
+                this.columnTAB1_A91 = new global::System.Data.DataColumn("TAB1_A91", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A91);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2118,6 +2345,30 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FJ1201501_TAB2DataTable : global::System.Data.TypedTableBase<FJ1201501_TAB2Row> {
 
+            private global::System.Data.DataColumn columnTAB2_A10;
+
+            private global::System.Data.DataColumn columnTAB2_A11;
+
+            private global::System.Data.DataColumn columnTAB2_A13;
+
+            private global::System.Data.DataColumn columnTAB2_A14;
+
+            private global::System.Data.DataColumn columnTAB2_A6;
+
+            private global::System.Data.DataColumn columnTAB2_A7;
+
+            private global::System.Data.DataColumn columnTAB2_A71;
+
+            private global::System.Data.DataColumn columnTAB2_A73;
+
+            private global::System.Data.DataColumn columnTAB2_A8;
+
+            private global::System.Data.DataColumn columnTAB2_A81;
+
+            private global::System.Data.DataColumn columnTAB2_A83;
+
+            private global::System.Data.DataColumn columnTAB2_A9;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FJ1201501_TAB2DataTable() {
@@ -2151,6 +2402,78 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn TAB2_A10Column {
+                get {
+                    return this.columnTAB2_A10;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A11Column {
+                get {
+                    return this.columnTAB2_A11;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A13Column {
+                get {
+                    return this.columnTAB2_A13;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A14Column {
+                get {
+                    return this.columnTAB2_A14;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A6Column {
+                get {
+                    return this.columnTAB2_A6;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A7Column {
+                get {
+                    return this.columnTAB2_A7;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A71Column {
+                get {
+                    return this.columnTAB2_A71;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A73Column {
+                get {
+                    return this.columnTAB2_A73;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A8Column {
+                get {
+                    return this.columnTAB2_A8;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A81Column {
+                get {
+                    return this.columnTAB2_A81;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A83Column {
+                get {
+                    return this.columnTAB2_A83;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A9Column {
+                get {
+                    return this.columnTAB2_A9;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2180,10 +2503,21 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FJ1201501_TAB2Row AddFJ1201501_TAB2Row() {
+            public FJ1201501_TAB2Row AddFJ1201501_TAB2Row(double TAB2_A10, double TAB2_A11, double TAB2_A13, double TAB2_A14, double TAB2_A6, double TAB2_A7, double TAB2_A71, double TAB2_A73, double TAB2_A8, double TAB2_A81, double TAB2_A83, double TAB2_A9) {
                 FJ1201501_TAB2Row rowFJ1201501_TAB2Row = ((FJ1201501_TAB2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        TAB2_A10,
+                        TAB2_A11,
+                        TAB2_A13,
+                        TAB2_A14,
+                        TAB2_A6,
+                        TAB2_A7,
+                        TAB2_A71,
+                        TAB2_A73,
+                        TAB2_A8,
+                        TAB2_A81,
+                        TAB2_A83,
+                        TAB2_A9};
                 rowFJ1201501_TAB2Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFJ1201501_TAB2Row);
                 return rowFJ1201501_TAB2Row;
@@ -2206,11 +2540,47 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnTAB2_A10 = base.Columns["TAB2_A10"];
+                this.columnTAB2_A11 = base.Columns["TAB2_A11"];
+                this.columnTAB2_A13 = base.Columns["TAB2_A13"];
+                this.columnTAB2_A14 = base.Columns["TAB2_A14"];
+                this.columnTAB2_A6 = base.Columns["TAB2_A6"];
+                this.columnTAB2_A7 = base.Columns["TAB2_A7"];
+                this.columnTAB2_A71 = base.Columns["TAB2_A71"];
+                this.columnTAB2_A73 = base.Columns["TAB2_A73"];
+                this.columnTAB2_A8 = base.Columns["TAB2_A8"];
+                this.columnTAB2_A81 = base.Columns["TAB2_A81"];
+                this.columnTAB2_A83 = base.Columns["TAB2_A83"];
+                this.columnTAB2_A9 = base.Columns["TAB2_A9"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnTAB2_A10 = new global::System.Data.DataColumn("TAB2_A10", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A10);
+                this.columnTAB2_A11 = new global::System.Data.DataColumn("TAB2_A11", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A11);
+                this.columnTAB2_A13 = new global::System.Data.DataColumn("TAB2_A13", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A13);
+                this.columnTAB2_A14 = new global::System.Data.DataColumn("TAB2_A14", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A14);
+                this.columnTAB2_A6 = new global::System.Data.DataColumn("TAB2_A6", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A6);
+                this.columnTAB2_A7 = new global::System.Data.DataColumn("TAB2_A7", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A7);
+                this.columnTAB2_A71 = new global::System.Data.DataColumn("TAB2_A71", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A71);
+                this.columnTAB2_A73 = new global::System.Data.DataColumn("TAB2_A73", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A73);
+                this.columnTAB2_A8 = new global::System.Data.DataColumn("TAB2_A8", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A8);
+                this.columnTAB2_A81 = new global::System.Data.DataColumn("TAB2_A81", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A81);
+                this.columnTAB2_A83 = new global::System.Data.DataColumn("TAB2_A83", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A83);
+                this.columnTAB2_A9 = new global::System.Data.DataColumn("TAB2_A9", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A9);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2807,6 +3177,10 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnStatusName;
 
+            private global::System.Data.DataColumn columnSTTCODE;
+
+            private global::System.Data.DataColumn columnSTTDPACODE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public NaklRstDataTable() {
@@ -2858,6 +3232,18 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn STTCODEColumn {
+                get {
+                    return this.columnSTTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn STTDPACODEColumn {
+                get {
+                    return this.columnSTTDPACODE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2887,12 +3273,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public NaklRstRow AddNaklRstRow(int SENDSTT, int STATUS, string StatusName) {
+            public NaklRstRow AddNaklRstRow(int SENDSTT, int STATUS, string StatusName, int STTCODE, int STTDPACODE) {
                 NaklRstRow rowNaklRstRow = ((NaklRstRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         SENDSTT,
                         STATUS,
-                        StatusName};
+                        StatusName,
+                        STTCODE,
+                        STTDPACODE};
                 rowNaklRstRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowNaklRstRow);
                 return rowNaklRstRow;
@@ -2918,6 +3306,8 @@ namespace ZvitData {
                 this.columnSENDSTT = base.Columns["SENDSTT"];
                 this.columnSTATUS = base.Columns["STATUS"];
                 this.columnStatusName = base.Columns["StatusName"];
+                this.columnSTTCODE = base.Columns["STTCODE"];
+                this.columnSTTDPACODE = base.Columns["STTDPACODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2929,6 +3319,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSTATUS);
                 this.columnStatusName = new global::System.Data.DataColumn("StatusName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnStatusName);
+                this.columnSTTCODE = new global::System.Data.DataColumn("STTCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTTCODE);
+                this.columnSTTDPACODE = new global::System.Data.DataColumn("STTDPACODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTTDPACODE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6109,6 +6503,500 @@ namespace ZvitData {
                     base(rb) {
                 this.tableFJ1201501_TAB1 = ((FJ1201501_TAB1DataTable)(this.Table));
             }
+
+            public double TAB1_A10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A10\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A10Column] = value;
+                }
+            }
+
+            public double TAB1_A101 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A101Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A101\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A101Column] = value;
+                }
+            }
+
+            public double TAB1_A11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A11\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A11Column] = value;
+                }
+            }
+
+            public double TAB1_A111 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A111Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A111\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A111Column] = value;
+                }
+            }
+
+            public double TAB1_A12 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A12\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A12Column] = value;
+                }
+            }
+
+            public double TAB1_A121 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A121Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A121\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A121Column] = value;
+                }
+            }
+
+            public double TAB1_A13 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A13\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A13Column] = value;
+                }
+            }
+
+            public double TAB1_A14 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A14\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A14Column] = value;
+                }
+            }
+
+            public double TAB1_A6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A6\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A6Column] = value;
+                }
+            }
+
+            public double TAB1_A7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A7\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A7Column] = value;
+                }
+            }
+
+            public double TAB1_A71 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A71Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A71\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A71Column] = value;
+                }
+            }
+
+            public double TAB1_A72 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A72Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A72\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A72Column] = value;
+                }
+            }
+
+            public double TAB1_A73 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A73Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A73\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A73Column] = value;
+                }
+            }
+
+            public double TAB1_A8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A8\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A8Column] = value;
+                }
+            }
+
+            public double TAB1_A81 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A81Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A81\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A81Column] = value;
+                }
+            }
+
+            public double TAB1_A82 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A82Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A82\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A82Column] = value;
+                }
+            }
+
+            public double TAB1_A83 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A83Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A83\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A83Column] = value;
+                }
+            }
+
+            public double TAB1_A9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A9\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A9Column] = value;
+                }
+            }
+
+            public double TAB1_A91 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A91Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A91\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A91Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A10Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A10Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A10Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A10Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A101Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A101Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A101Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A101Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A11Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A11Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A11Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A11Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A111Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A111Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A111Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A111Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A12Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A12Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A12Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A12Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A121Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A121Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A121Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A121Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A13Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A13Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A14Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A14Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A14Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A14Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A6Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A6Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A7Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A7Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A71Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A71Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A71Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A71Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A72Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A72Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A72Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A72Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A73Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A73Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A73Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A73Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A8Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A8Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A81Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A81Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A81Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A81Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A82Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A82Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A82Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A82Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A83Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A83Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A83Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A83Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A9Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A9Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A9Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A9Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A91Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A91Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A91Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A91Column] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -6123,6 +7011,318 @@ namespace ZvitData {
             internal FJ1201501_TAB2Row(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFJ1201501_TAB2 = ((FJ1201501_TAB2DataTable)(this.Table));
+            }
+
+            public double TAB2_A10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A10\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A10Column] = value;
+                }
+            }
+
+            public double TAB2_A11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A11\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A11Column] = value;
+                }
+            }
+
+            public double TAB2_A13 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A13Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A13\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A13Column] = value;
+                }
+            }
+
+            public double TAB2_A14 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A14Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A14\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A14Column] = value;
+                }
+            }
+
+            public double TAB2_A6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A6\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A6Column] = value;
+                }
+            }
+
+            public double TAB2_A7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A7\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A7Column] = value;
+                }
+            }
+
+            public double TAB2_A71 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A71Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A71\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A71Column] = value;
+                }
+            }
+
+            public double TAB2_A73 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A73Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A73\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A73Column] = value;
+                }
+            }
+
+            public double TAB2_A8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A8\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A8Column] = value;
+                }
+            }
+
+            public double TAB2_A81 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A81Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A81\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A81Column] = value;
+                }
+            }
+
+            public double TAB2_A83 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A83Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A83\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A83Column] = value;
+                }
+            }
+
+            public double TAB2_A9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableFJ1201501_TAB2.TAB2_A9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A9\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A9Column] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A10Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A10Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A10Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A10Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A11Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A11Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A11Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A11Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A13Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A13Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A13Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A13Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A14Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A14Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A14Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A14Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A6Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A6Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A7Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A7Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A71Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A71Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A71Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A71Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A73Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A73Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A73Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A73Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A8Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A8Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A81Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A81Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A81Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A81Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A83Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A83Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A83Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A83Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A9Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A9Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A9Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A9Column] = global::System.Convert.DBNull;
             }
         }
 
@@ -6420,6 +7620,34 @@ namespace ZvitData {
                 }
             }
 
+            public int STTCODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableNaklRst.STTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STTCODE\' в таблице \'NaklRst\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNaklRst.STTCODEColumn] = value;
+                }
+            }
+
+            public int STTDPACODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableNaklRst.STTDPACODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STTDPACODE\' в таблице \'NaklRst\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableNaklRst.STTDPACODEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSENDSTTNull() {
@@ -6454,6 +7682,30 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetStatusNameNull() {
                 this[this.tableNaklRst.StatusNameColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTTCODENull() {
+                return this.IsNull(this.tableNaklRst.STTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTTCODENull() {
+                this[this.tableNaklRst.STTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTTDPACODENull() {
+                return this.IsNull(this.tableNaklRst.STTDPACODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTTDPACODENull() {
+                this[this.tableNaklRst.STTDPACODEColumn] = global::System.Convert.DBNull;
             }
         }
 
