@@ -4,7 +4,6 @@ namespace MELVILIA.Report
     using System.Collections.Generic;
     using MELVILIA.Common;
     using MELVILIA.Report.Document;
-    using MELVILIA.Report.Fragment;
 
     public static class ReportBuilder
     {

@@ -1,5 +1,4 @@
 using System;
-using MELVILIA.Common.Classes;
 
 namespace MELVILIA.Report
 {

@@ -63,7 +63,8 @@ namespace MELVILIA.Report
 		PageFooter,
 		DocFooter,
         DetailedGroup,
-        DetailedGroupEnd
+        DetailedGroupEnd,
+        FragmentNone
 	}
     #endregion
 
@@ -78,7 +79,8 @@ namespace MELVILIA.Report
         Instead,
         Value,
         BeforeRow,
-        AfterRow
+        AfterRow,
+        Cell
     }
     #endregion
 

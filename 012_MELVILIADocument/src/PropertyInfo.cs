@@ -1,4 +1,3 @@
-using MELVILIA.Document.Scripting;
 
 namespace MELVILIA.Document
 {

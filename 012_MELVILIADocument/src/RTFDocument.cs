@@ -14,9 +14,7 @@ using MELVILIA.Common;
 using MELVILIA.Document.Script;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.Document.Document;
 using MELVILIA.Document.Script.VB;
-using MELVILIA.Document.Service;
 using MELVILIA.Config;
 using MELVILIA.Report;
 

@@ -8,9 +8,6 @@ using System.Xml;
 using System.Drawing;
 
 using MELVILIA.Document;
-using MELVILIA.Common.Classes;
-using MELVILIA.Config.Action;
-using MELVILIA.ErrorCode;
 using MELVILIA.Config;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;

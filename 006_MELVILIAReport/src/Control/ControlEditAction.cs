@@ -13,7 +13,8 @@ namespace MELVILIA.Report.Control
 		CopyAction	= 0,
 		CutAction	= 1,
 		PasteAction	= 2,
-		UndoAction	= 3
+		UndoAction	= 3,
+		NoAction	= 4
 	}
 	#endregion
 }

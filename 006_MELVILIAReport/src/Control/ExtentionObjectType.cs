@@ -8,7 +8,8 @@ namespace MELVILIA.Report.Control
 	{
 		AddTableRow		= 0,
 		RemoveTableRow	= 1,
-		Sort			= 2
+		Sort			= 2,
+		InsertTableRow	= 3
 	}
 	#endregion
 }

@@ -11,7 +11,11 @@ namespace MELVILIA.Report.Control
 		/// </summary>
 		Desc	= 0,
 		Asc		= 1,
-		None	= 2
+		None	= 2,
+		ASC	= Asc,
+		DESC	= Desc,
+		NONE	= None,
+		NoneSortType	= None
 	}
 	#endregion
 }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Xml;
 using MELVILIA.Config;
-using MELVILIA.Config.Core;
 using System.Collections.Generic;
 
 namespace MELVILIA.Report.Info

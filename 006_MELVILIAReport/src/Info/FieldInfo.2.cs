@@ -10,7 +10,11 @@ namespace MELVILIA.Report.Info
 		simple = 0,
 		period = 1,
 		formtype = 2,
-		undefined = 3
+		undefined = 3,
+		chkPeriod = period,
+		chkChangeTypeDoc = formtype,
+		CheckItemPrint = undefined,
+		efctAlways = undefined
 	}
 	#endregion
 	
@@ -26,7 +30,8 @@ namespace MELVILIA.Report.Info
 		Max		= 3,
 		Grp		= 4,
 		Count	= 5,
-		Current = 6
+		Current = 6,
+		efTable = None
 	}
 	#endregion
 
@@ -51,7 +56,12 @@ namespace MELVILIA.Report.Info
 	{
 		Undefined	 = 0,
 		Enabled		 = 1,
-		Disabled	 = 2
+		Disabled	 = 2,
+		Inherit		 = Undefined,
+		Allow		 = Enabled,
+		Forbid		 = Disabled,
+		No			 = Disabled,
+		NoEditable	 = Disabled
 	}
 	#endregion
 }

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Runtime.Serialization;
 
 using MELVILIA.Document.MetaInfo;

@@ -12,6 +12,8 @@ namespace MELVILIA.Document.Data
     /// </summary>
     public interface IDocumentTable : IList<IDocumentRow>, IBindingList
     {
+        new void Clear();
+
         string Name { get; }
 
         PropertyInfo[] Properties { get; }

@@ -109,6 +109,7 @@ namespace MELVILIA.Document.MetaInfo
     typeEvaluation = 9,
     typeVBDictionary = 10,
     typeDictionary = 11,
-    typeDecimalAsText = 12
+    typeDecimalAsText = 12,
+    typeNumber = typeFloat
   }
 }

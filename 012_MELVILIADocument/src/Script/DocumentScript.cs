@@ -6,15 +6,12 @@ using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Script;
 using MELVILIA.Document.Script.VB;
-using MELVILIA.Common.ADO;
 using System.Data.OleDb;
 using MELVILIA.Document;
 using MELVILIA.Report.Control;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
-using MELVILIA.Document.Data.DocumentDictionary;
 using ElreNor;
-using MELVILIA.Report.Info.Calculator;
 using MELVILIA.Common;
 
 namespace MELVILIA.Document.Script

@@ -4,7 +4,6 @@ using ElreNor;
 using MELVILIA.Document.Script.VB;
 using MELVILIA.Document.MetaInfo;
 
-using DeclarationType = ElreNor.Int.Analysis.DeclarationType;
 using System.Windows.Forms;
 
 namespace MELVILIA.Document.Script
@@ -305,7 +304,7 @@ namespace MELVILIA.Document.Script
 			// uses row 0.
 			_EnvImpl.ZDoc.InitPos.Add(_TableName, _TableName == "MAIN" ? 0 : _RowNum);
 
-			return _EnvImpl.ZDoc.DataSets(_TableName).FldVal[name];
+			return _EnvImpl.ZDoc.DataSets(_TableName).get_FldVal(name);
 		}
 
 		void IFieldScript.SetValue(object value)
@@ -314,7 +313,7 @@ namespace MELVILIA.Document.Script
 			_EnvImpl.ZDoc.InitPos.Clear();
 			_EnvImpl.ZDoc.InitPos.Add(_TableName, _TableName == "MAIN" ? 0 : _RowNum);
 
-			_EnvImpl.ZDoc.DataSets(_TableName).FldVal[name] = value;
+			_EnvImpl.ZDoc.DataSets(_TableName).put_FldVal(name, value);
 		}
 
 		#endregion //IFieldScript Members

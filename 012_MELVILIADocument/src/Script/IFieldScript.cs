@@ -7,7 +7,9 @@ namespace MELVILIA.Document.Script
   {
     checkField,
     calcField,
-    setDefField
+    setDefField,
+    calcShowOper,
+    editField
   }
 
   internal interface IFieldScript

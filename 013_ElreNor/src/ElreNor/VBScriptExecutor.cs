@@ -31,5 +31,16 @@ namespace ElreNor
         [return: MarshalAs(UnmanagedType.U1)]
         public bool IsRunLock() => run_lock;
         public void SetRunLock([MarshalAs(UnmanagedType.U1)] bool value) => run_lock = value;
+
+        /// <summary>
+        /// Runs the sub sub_name (or the script's top level when null) of script with the objects added.
+        /// Stand-in: the VBScript engine (Windows Active Scripting) that the native executor hosted is not
+        /// on this platform, so every run ends in a VBScriptException.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool RunSub(string script, string sub_name, [MarshalAs(UnmanagedType.U1)] bool debug)
+        {
+            throw new VBScriptException("No VBScript engine is available to run " + (sub_name ?? "the script") + ".");
+        }
     }
 }

@@ -40,13 +40,13 @@ namespace MELVILIA.Document.Script.VB
 
     bool GetSDOCSendStatuses(long orgId, string ExDocID, int SDoc, out int sendDPAStatus, out int sendPartnerStatus);
 
-    MELVILIA.Document.ZDataset GetDocKVT(string ExDocID, long cardCode);
+    MELVILIA.Document.Script.VB.ZDataset GetDocKVT(string ExDocID, long cardCode);
 
-    MELVILIA.Document.ZDataset GetPrimaryReestr(long idOrg, int docType, int docMove, DateTime dateBegin, DateTime dateEnd);
+    MELVILIA.Document.Script.VB.ZDataset GetPrimaryReestr(long idOrg, int docType, int docMove, DateTime dateBegin, DateTime dateEnd);
 
-    MELVILIA.Document.ZDataset GetPrimaryReestrEx(long idOrg, int docType, int docMove, DateTime dateBegin, DateTime dateEnd, string param);
+    MELVILIA.Document.Script.VB.ZDataset GetPrimaryReestrEx(long idOrg, int docType, int docMove, DateTime dateBegin, DateTime dateEnd, string param);
 
-    MELVILIA.Document.ZDataset SentGetNDSPLTSTT(long idOrg, DataSet filterDS);
+    MELVILIA.Document.Script.VB.ZDataset SentGetNDSPLTSTT(long idOrg, DataSet filterDS);
 
     DateTime GetNaklRegDate(string ExDocID);
 
@@ -59,7 +59,7 @@ namespace MELVILIA.Document.Script.VB
 
     long ExistRtfDoc(DateTime doc_date, string doc_num, double doc_sum, string partner_edrpou, DateTime datebeg, DateTime dateend);
 
-    MELVILIA.Document.ZDataset GetAppendixSign(long cardCode, string exDocID, bool typeapp, bool typesign);
+    MELVILIA.Document.Script.VB.ZDataset GetAppendixSign(long cardCode, string exDocID, bool typeapp, bool typesign);
 
     bool ClearAppendix (long cardCode, string exDocID);
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
 
-using VBScript;
 using MELVILIA.Report.Control;
 using MELVILIA.Report;
 using MELVILIA.Config;

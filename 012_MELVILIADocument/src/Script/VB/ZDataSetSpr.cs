@@ -8,18 +8,9 @@ namespace MELVILIA.Document.Script.VB
 	using System.Xml;
 	using MELVILIA.Config;
 	using MELVILIA.Document.Script.VB;
-	using MELVILIA.Document.Telemetry;
 	using MELVILIA.Report;
-	using MELVILIA.Report.Impl;
-	using MELVILIA.Report.Rst;
-	using MELVILIA.Report.Rst.Impl;
-	using MELVILIA.Document.Misc;
-	using MELVILIA.Document.Config;
-	using MELVILIA.Document.Config.Impl;
-	using MELVILIA.Document.Media.Properties;
 	using MELVILIA.Document.Script.VB.Interfaces;
 	using MELVILIA.Document.MetaInfo;
-	using MELVILIA.Common.Entities;
 
 	/// <summary>
 	/// Read-only, single-record dataset built from one dictionary value in XML. Navigation and

@@ -2,14 +2,8 @@ using System;
 using System.Linq;
 using System.Reflection;
 using MELVILIA.Config;
-using MELVILIA.Document.Config.Impl;
-using MELVILIA.Document.MetaInfo.Impl;
-using MELVILIA.Document.Misc;
 using MELVILIA.Document.Script.VB.Interfaces;
-using MELVILIA.Document.Telemetry.Impl;
-using MELVILIA.Document.Telemetry.Impl.DataSets;
 using MELVILIA.Report;
-using MELVILIA.Report.Impl;
 
 namespace MELVILIA.Document.Script.VB
 {

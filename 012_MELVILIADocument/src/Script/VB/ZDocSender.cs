@@ -4,13 +4,8 @@ namespace MELVILIA.Document.Script.VB
 	using System.Collections.Generic;
 	using System.Reflection;
 	using MELVILIA.Config;
-	using MELVILIA.Document.Misc;
 	using MELVILIA.Document.Script.VB.Interfaces;
-	using MELVILIA.Document.Telemetry.Impl;
 	using MELVILIA.Report;
-	using MELVILIA.Report.Rst;
-	using MELVILIA.Document.Media.Properties;
-	using MELVILIA.Document.Config;
 
 	/// <summary>
 	/// Queues documents for one shared send call. The queue is static, so all instances share it.

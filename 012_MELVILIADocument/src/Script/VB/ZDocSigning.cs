@@ -4,10 +4,7 @@ namespace MELVILIA.Document.Script.VB
 	using System.IO;
 	using System.Reflection;
 	using MELVILIA.Config;
-	using MELVILIA.Document.Misc;
 	using MELVILIA.Document.Script.VB.Interfaces;
-	using MELVILIA.Document.Media.Properties;
-	using MELVILIA.Document.Config;
 
 	[Serializable]
 	public class ZDocSigning

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MELVILIA.Document.SpreadSheet;
 using System.Data;
 using MELVILIA.Document.Setter;
 using MELVILIA.Document.MetaInfo;

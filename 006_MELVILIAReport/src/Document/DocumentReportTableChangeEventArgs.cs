@@ -1,0 +1,9 @@
+using System;
+
+namespace MELVILIA.Report.Document
+{
+    /// <summary>A document table's rows changed.</summary>
+    public class DocumentReportTableChangeEventArgs : EventArgs
+    {
+    }
+}
