@@ -1,4 +1,3 @@
-using MELVILIA.Common.Setting;
 using Infragistics.Win;
 
 

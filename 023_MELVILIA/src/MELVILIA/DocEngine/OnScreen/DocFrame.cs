@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MELVILIA.Common.Setting;
 using MELVILIA.DocEngine;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinScrollBar;
