@@ -17,6 +17,60 @@ namespace EDITransform.ECOM
     /// </summary>
     abstract class ECOMTransformBase
     {
+        #region Element names of the messages (each constant is the element name after its prefix)
+        protected const String FIELD_ACCEPTEDQUANTITY = "ACCEPTEDQUANTITY";
+        protected const String FIELD_AMOUNT = "AMOUNT";
+        protected const String FIELD_BUYER = "BUYER";
+        protected const String FIELD_BUYERPARTNUMBER = "BUYERPARTNUMBER";
+        protected const String FIELD_CAMPAIGNNUMBER = "CAMPAIGNNUMBER";
+        protected const String FIELD_CONDITIONSTATUS = "CONDITIONSTATUS";
+        protected const String FIELD_DATE = "DATE";
+        protected const String FIELD_DELIVERQUANTITY = "DELIVERQUANTITY";
+        protected const String FIELD_DELIVERYNOTEDATE = "DELIVERYNOTEDATE";
+        protected const String FIELD_DELIVERYNOTENUMBER = "DELIVERYNOTENUMBER";
+        protected const String FIELD_DELIVERYPLACE = "DELIVERYPLACE";
+        protected const String FIELD_DELTAQUANTITY = "DELTAQUANTITY";
+        protected const String FIELD_DESADVDATE = "DESADVDATE";
+        protected const String FIELD_DESADVNUMBER = "DESADVNUMBER";
+        protected const String FIELD_DESCRIPTION = "DESCRIPTION";
+        protected const String FIELD_DOCTYPE = "DOCTYPE";
+        protected const String FIELD_EDIINTERCHANGEID = "EDIINTERCHANGEID";
+        protected const String FIELD_FINALRECIPIENT = "FINALRECIPIENT";
+        protected const String FIELD_INFO = "INFO";
+        protected const String FIELD_NUMBER = "NUMBER";
+        protected const String FIELD_ORDERDATE = "ORDERDATE";
+        protected const String FIELD_ORDERNUMBER = "ORDERNUMBER";
+        protected const String FIELD_ORDERQUANTITY = "ORDERQUANTITY";
+        protected const String FIELD_PACKAGEID = "PACKAGEID";
+        protected const String FIELD_PRICE = "PRICE";
+        protected const String FIELD_PRODUCT = "PRODUCT";
+        protected const String FIELD_PRODUCTIDBUYER = "PRODUCTIDBUYER";
+        protected const String FIELD_PRODUCTIDSUPPLIER = "PRODUCTIDSUPPLIER";
+        protected const String FIELD_RECIPIENT = "RECIPIENT";
+        protected const String FIELD_RECIPIENTADRESS = "RECIPIENTADRESS";
+        protected const String FIELD_RECIPIENTCITY = "RECIPIENTCITY";
+        protected const String FIELD_RECIPIENTCODE = "RECIPIENTCODE";
+        protected const String FIELD_RECIPIENTCONTACTFACE = "RECIPIENTCONTACTFACE";
+        protected const String FIELD_RECIPIENTNAME = "RECIPIENTNAME";
+        protected const String FIELD_RECIPIENTPHONE = "RECIPIENTPHONE";
+        protected const String FIELD_SENDER = "SENDER";
+        protected const String FIELD_SENDERADRESS = "SENDERADRESS";
+        protected const String FIELD_SENDERCITY = "SENDERCITY";
+        protected const String FIELD_SENDERNAME = "SENDERNAME";
+        protected const String FIELD_SENDERPHONE = "SENDERPHONE";
+        protected const String FIELD_SUPPLIER = "SUPPLIER";
+        protected const String FIELD_SUPPLIERNAME = "SUPPLIERNAME";
+        protected const String FIELD_SUPPLIERORDERDATE = "SUPPLIERORDERDATE";
+        protected const String FIELD_TRANSPORTID = "TRANSPORTID";
+        protected const String TABLENAME_HEAD = "HEAD";
+        protected const String TABLENAME_PACKINGSEQUENCE = "PACKINGSEQUENCE";
+        protected const String TABLENAME_POSITION = "POSITION";
+        protected const String TAG_HEAD = "HEAD";
+        protected const String TAG_HIERARCHICALID = "HIERARCHICALID";
+        protected const String TAG_PACKINGSEQUENCE = "PACKINGSEQUENCE";
+        protected const String TAG_POSITION = "POSITION";
+        #endregion
+
         protected XmlWriter BeginWriteToXml(RTFDocument doc, Stream xml, String docType, out EDITransformDoc trnSet)
         {
             // The document must already carry an ECOM mapping whose name equals docType; otherwise

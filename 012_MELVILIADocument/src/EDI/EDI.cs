@@ -12,7 +12,13 @@ namespace MELVILIA.Document.EDI
         String,
         Date,
         Time,
-        Bool
+        Bool,
+        Int64 = Int,
+        @decimal = Number,
+        @string = String,
+        date = Date,
+        time = Time,
+        @bool = Bool
     }
 
     public interface IEDITransform
