@@ -1,0 +1,52 @@
+using MELVILIA.Document;
+using MELVILIA.Document.MetaInfo;
+using MELVILIA.Document.Setter;
+using Xunit;
+
+namespace Tests.MELVILIADocument
+{
+    public class RTFDocumentTests
+    {
+        private static PropertyXInfo Field(string name, TypeProperty type)
+        {
+            var pInfo = new PropertyXInfo { Description = name };
+            SetterPropertyInfo.SetParam(pInfo, "name", name);
+            SetterPropertyInfo.SetParam(pInfo, "type", type);
+            return pInfo;
+        }
+
+        /// <summary>A description made as the designer makes it, stored and loaded again, then filled through the report's calls.</summary>
+        internal static RTFDocument LoadedDocument()
+        {
+            var design = new RTFDocument(true);
+            SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
+            SetterVisualDocument.SetParam(design, "rtfreport", null);
+            SetterClassInfo.AddPropertyInfo(design.Class, Field("NUMBER", TypeProperty.typeText));
+            SetterClassInfo.AddPropertyInfo(design.Class, Field("SUMA", TypeProperty.typeFloat));
+            var table = Field("POSITIONS", TypeProperty.typeTable);
+            SetterPropertyInfo.AddPropertyInfo(table, Field("PRODUCT", TypeProperty.typeText));
+            SetterPropertyInfo.AddPropertyInfo(table, Field("QUANTITY", TypeProperty.typeFloat));
+            SetterClassInfo.AddPropertyInfo(design.Class, table);
+            design.InitNewDoc();
+
+            return RTFDocument.FromBinaryRTFString(design.ToBinaryString());
+        }
+
+        [Fact]
+        public void DescriptionLoadsAndFieldsFill()
+        {
+            RTFDocument doc = LoadedDocument();
+            Assert.NotNull(doc.Class.GetPropertyByName("SUMA"));
+
+            doc.SetTableField("MAIN", 0, "NUMBER", "17");
+            // Text comes in as the program's culture writes numbers.
+            doc.SetTableField("MAIN", 0, "SUMA", 12.5.ToString(MELVILIA.Config.MELVILIAEnvironment.AppCulture));
+            doc.GetTable("POSITIONS").NewRow();
+            doc.SetTableField("POSITIONS", 0, "PRODUCT", "Milk");
+
+            Assert.Equal("17", doc.GetTableField("MAIN", 0, "NUMBER", false));
+            Assert.Equal(12.5m, System.Convert.ToDecimal(doc.GetValue("SUMA")));
+            Assert.Equal("Milk", doc.GetTable("POSITIONS").GetRow(0).GetValue("PRODUCT"));
+        }
+    }
+}
