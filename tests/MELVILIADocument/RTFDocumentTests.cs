@@ -41,7 +41,6 @@ namespace Tests.MELVILIADocument
             doc.SetTableField("MAIN", 0, "NUMBER", "17");
             // Text comes in as the program's culture writes numbers.
             doc.SetTableField("MAIN", 0, "SUMA", 12.5.ToString(MELVILIA.Config.MELVILIAEnvironment.AppCulture));
-            doc.GetTable("POSITIONS").NewRow();
             doc.SetTableField("POSITIONS", 0, "PRODUCT", "Milk");
 
             Assert.Equal("17", doc.GetTableField("MAIN", 0, "NUMBER", false));
