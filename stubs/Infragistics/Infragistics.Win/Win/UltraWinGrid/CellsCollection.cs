@@ -30,7 +30,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 UltraGridCell cell;
                 if (!cells.TryGetValue(column, out cell))
-                    cells[column] = cell = new UltraGridCell(row, column);
+                    cells[column] = cell = row.CreateCell(column);
                 return cell;
             }
         }

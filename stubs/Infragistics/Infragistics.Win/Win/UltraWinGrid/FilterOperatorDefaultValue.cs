@@ -3,6 +3,7 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum FilterOperatorDefaultValue
     {
+        Default,
         Contains,
         Equals,
         Like,

@@ -41,7 +41,17 @@ namespace Infragistics.Win.UltraWinGrid
             if (OrderDirty) ApplySortAndFilter();
         }
         public bool Contains(UltraGridRow row) { return rows.Contains(row); }
-        public UltraGridFilterRow FilterRow { get { return null; } }
+        private UltraGridFilterRow filterRow;
+
+        /// <summary>The band's filter row, when the layout shows one; else null.</summary>
+        public UltraGridFilterRow FilterRow
+        {
+            get
+            {
+                if (Grid == null || Grid.DisplayLayout.GetOverride(Band).FilterUIType != FilterUIType.FilterRow) return null;
+                return filterRow ?? (filterRow = new UltraGridFilterRow(this));
+            }
+        }
         public UltraGridRow TemplateAddRow { get { return null; } }
 
         public int FilteredInRowCount

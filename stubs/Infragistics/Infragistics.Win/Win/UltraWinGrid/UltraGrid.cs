@@ -14,13 +14,17 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : UltraGridBase
     {
         private readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleCenter, Visible = false };
+        private readonly Panel filterStrip = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
+        private bool fillingStrip;
         private UltraGridRow lastActiveRow;
 
         public UltraGrid()
         {
             View.Dock = DockStyle.Fill;
             Controls.Add(View);
+            Controls.Add(filterStrip);
             Controls.Add(caption);
+            View.Scroll += delegate { LayoutFilterStrip(); };
             Size = new Size(300, 200);
             View.CellDoubleClick += OnViewCellDoubleClick;
             View.CellClick += OnViewCellClick;
@@ -90,8 +94,71 @@ namespace Infragistics.Win.UltraWinGrid
         public event UIElementEventHandler MouseEnterElement;
         public event UIElementEventHandler MouseLeaveElement;
 
+        /// <summary>Shows a text box over each column's header for the filter row's values, when the filter row is on.</summary>
+        private void LayoutFilterStrip()
+        {
+            UltraGridFilterRow filterRow = Rows.Band == null ? null : Rows.FilterRow;
+            bool show = filterRow != null && !filterRow.Hidden && DisplayLayout.GetOverride(Rows.Band).AllowRowFiltering != DefaultableBoolean.False;
+            filterStrip.Visible = show;
+            if (!show) return;
+            Dictionary<UltraGridColumn, TextBox> boxes = new Dictionary<UltraGridColumn, TextBox>();
+            foreach (Control control in filterStrip.Controls) boxes[(UltraGridColumn)control.Tag] = (TextBox)control;
+            List<DataGridViewColumn> shown = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in View.Columns) if (column.Visible) shown.Add(column);
+            shown.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            int x = (View.RowHeadersVisible ? View.RowHeadersWidth : 0) - View.HorizontalScrollingOffset;
+            List<TextBox> kept = new List<TextBox>();
+            foreach (DataGridViewColumn viewColumn in shown)
+            {
+                UltraGridColumn column = viewColumn.Tag as UltraGridColumn;
+                if (column == null) continue;
+                TextBox box;
+                if (!boxes.TryGetValue(column, out box))
+                {
+                    box = new TextBox { Tag = column, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+                    object value = filterRow.GetCellValue(column);
+                    box.Text = value == null ? string.Empty : value.ToString();
+                    box.TextChanged += delegate { if (!fillingStrip) OnFilterTyped(column, box.Text); };
+                    filterStrip.Controls.Add(box);
+                }
+                if (!box.Focused)
+                {
+                    object value = filterRow.GetCellValue(column);
+                    fillingStrip = true;
+                    box.Text = value == null ? string.Empty : value.ToString();
+                    fillingStrip = false;
+                }
+                box.SetBounds(x, 0, viewColumn.Width, filterStrip.Height);
+                kept.Add(box);
+                x += viewColumn.Width;
+            }
+            foreach (TextBox box in boxes.Values)
+                if (!kept.Contains(box)) { filterStrip.Controls.Remove(box); box.Dispose(); }
+        }
+
+        /// <summary>A value typed in the filter row filters the rows by its column.</summary>
+        private void OnFilterTyped(UltraGridColumn column, string text)
+        {
+            UltraGridFilterRow filterRow = Rows.FilterRow;
+            if (filterRow == null) return;
+            ColumnFilter filter = column.Band.ColumnFilters[column];
+            BeforeRowFilterChangedEventArgs before = new BeforeRowFilterChangedEventArgs(filter);
+            BeforeRowFilterChanged?.Invoke(this, before);
+            if (before.Cancel) return;
+            filterRow.Cells[column].SetValue(text.Length == 0 ? null : text, false);
+            FilterCellValueChanged?.Invoke(this, new FilterCellValueChangedEventArgs(filterRow.Cells[column]));
+            AfterRowFilterChanged?.Invoke(this, new AfterRowFilterChangedEventArgs(filter));
+        }
+
+        internal override void FilterRowChanged()
+        {
+            base.FilterRowChanged();
+            LayoutFilterStrip();
+        }
+
         protected override void OnViewSynced()
         {
+            LayoutFilterStrip();
             caption.Visible = DisplayLayout.CaptionVisible == DefaultableBoolean.True && caption.Text.Length > 0;
             if (FilterRow == null) return;
             foreach (UltraGridRow row in Rows)
@@ -264,6 +331,7 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridColumn column = e.Column.Tag as UltraGridColumn;
             if (column != null && column.Width != e.Column.Width)
             {
+                LayoutFilterStrip();
                 column.SetWidthFromView(e.Column.Width);
                 AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Sized, new ColumnHeader[] { column.Header }));
             }

@@ -401,6 +401,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected virtual void OnViewSynced() { }
 
+        /// <summary>Called when the filter row's values or visibility change.</summary>
+        internal virtual void FilterRowChanged()
+        {
+            RefreshView();
+        }
+
         private void SyncColumns()
         {
             UltraGridBand band = rows != null ? rows.Band : layout.Bands.Count > 0 ? layout.Bands[0] : null;

@@ -88,7 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
         public virtual bool IsDataRow { get { return ListObject != null; } }
         public bool IsAddRow { get; internal set; }
         public bool IsTemplateAddRow { get { return false; } }
-        public bool IsFilterRow { get { return false; } }
+        public virtual bool IsFilterRow { get { return false; } }
         public bool IsSummaryRow { get { return false; } }
         public bool IsUnmodifiedTemplateAddRow { get { return false; } }
         public bool IsEmptyRow { get { return false; } }
@@ -141,7 +141,12 @@ namespace Infragistics.Win.UltraWinGrid
             return cells[column].Text;
         }
 
-        internal void SetCellValue(UltraGridColumn column, object value)
+        internal virtual UltraGridCell CreateCell(UltraGridColumn column)
+        {
+            return new UltraGridCell(this, column);
+        }
+
+        internal virtual void SetCellValue(UltraGridColumn column, object value)
         {
             if (column.Property != null && ListObject != null)
             {
