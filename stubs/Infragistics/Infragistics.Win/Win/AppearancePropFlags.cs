@@ -4,6 +4,7 @@ namespace Infragistics.Win
     [System.Flags]
     public enum AppearancePropFlags
     {
+        None = 0,
         BackColor = 1,
         ForeColor = 2,
         Image = 4,

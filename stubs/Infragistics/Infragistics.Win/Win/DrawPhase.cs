@@ -4,17 +4,17 @@ namespace Infragistics.Win
     [System.Flags]
     public enum DrawPhase
     {
+        None = 0,
         BeforeDrawElement = 1,
         BeforeDrawText = 2,
-        None = 0,
-        AfterDrawElement = 8,
-        BeforeDrawFocus = 16,
-        BeforeDrawBorders = 32,
-        BeforeDrawBackColor = 64,
-        BeforeDrawForeground = 128,
-        BeforeDrawImageBackground = 256,
-        AfterDrawAppearance = 512,
-        AfterDrawBorders = 1024,
-        BeforeDrawChildElements = 2048,
+        AfterDrawElement = 4,
+        BeforeDrawFocus = 8,
+        BeforeDrawBorders = 16,
+        BeforeDrawBackColor = 32,
+        BeforeDrawForeground = 64,
+        BeforeDrawImageBackground = 128,
+        AfterDrawAppearance = 256,
+        AfterDrawBorders = 512,
+        BeforeDrawChildElements = 1024,
     }
 }

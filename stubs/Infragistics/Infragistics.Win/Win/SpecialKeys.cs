@@ -4,6 +4,7 @@ namespace Infragistics.Win
     [System.Flags]
     public enum SpecialKeys
     {
+        None = 0,
         Alt = 1,
         Ctrl = 2,
         Shift = 4,
@@ -11,7 +12,6 @@ namespace Infragistics.Win
         AltShift = 16,
         CtrlShift = 32,
         All = 64,
-        None = 0,
-        Control = 256,
+        Control = 128,
     }
 }

@@ -4,7 +4,7 @@ namespace Infragistics.Win.UltraWinGrid
     [System.Flags]
     public enum AllowMultiCellOperation
     {
-        Copy = 1,
         None = 0,
+        Copy = 1,
     }
 }

@@ -4,12 +4,12 @@ namespace Infragistics.Win.UltraWinGrid
     [System.Flags]
     public enum SummaryDisplayAreas
     {
+        Default = 0,
         Bottom = 1,
         BottomFixed = 2,
         GroupByRowsFooter = 4,
         InGroupByRows = 8,
-        None = 0,
+        None = 16,
         TopFixed = 32,
-        Default = 64,
     }
 }

@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleCenter, Visible = false };
         private readonly Panel filterStrip = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
         private bool fillingStrip;
+        private readonly Panel summaryStrip = new Panel { Dock = DockStyle.Bottom, Height = 20, Visible = false };
         private UltraGridRow lastActiveRow;
 
         public UltraGrid()
@@ -23,8 +24,9 @@ namespace Infragistics.Win.UltraWinGrid
             View.Dock = DockStyle.Fill;
             Controls.Add(View);
             Controls.Add(filterStrip);
+            Controls.Add(summaryStrip);
             Controls.Add(caption);
-            View.Scroll += delegate { LayoutFilterStrip(); };
+            View.Scroll += delegate { LayoutFilterStrip(); LayoutSummaryStrip(); };
             Size = new Size(300, 200);
             View.CellDoubleClick += OnViewCellDoubleClick;
             View.CellClick += OnViewCellClick;
@@ -156,8 +158,39 @@ namespace Infragistics.Win.UltraWinGrid
             LayoutFilterStrip();
         }
 
+        /// <summary>Shows the band's summaries under the columns they are placed at.</summary>
+        private void LayoutSummaryStrip()
+        {
+            UltraGridBand band = Rows.Band;
+            bool show = band != null && band.Summaries.Count > 0 && DisplayLayout.GetOverride(band).SummaryDisplayArea != SummaryDisplayAreas.None;
+            summaryStrip.Visible = show;
+            if (!show) return;
+            summaryStrip.SuspendLayout();
+            summaryStrip.Controls.Clear();
+            int x = (View.RowHeadersVisible ? View.RowHeadersWidth : 0) - View.HorizontalScrollingOffset;
+            List<DataGridViewColumn> shown = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in View.Columns) if (column.Visible) shown.Add(column);
+            shown.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            foreach (DataGridViewColumn viewColumn in shown)
+            {
+                UltraGridColumn column = viewColumn.Tag as UltraGridColumn;
+                List<string> texts = new List<string>();
+                foreach (SummarySettings summary in band.Summaries)
+                    if (!summary.Hidden && summary.SummaryPositionColumn == column)
+                    {
+                        try { texts.Add(Rows.SummaryValues[summary].SummaryText); }
+                        catch (FormatException) { texts.Add(Convert.ToString(Rows.SummaryValues[summary].Value)); }
+                    }
+                if (texts.Count > 0)
+                    summaryStrip.Controls.Add(new Label { Text = string.Join(" ", texts.ToArray()), Bounds = new Rectangle(x, 0, viewColumn.Width, summaryStrip.Height), TextAlign = ContentAlignment.MiddleRight, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle });
+                x += viewColumn.Width;
+            }
+            summaryStrip.ResumeLayout();
+        }
+
         protected override void OnViewSynced()
         {
+            LayoutSummaryStrip();
             LayoutFilterStrip();
             caption.Visible = DisplayLayout.CaptionVisible == DefaultableBoolean.True && caption.Text.Length > 0;
             if (FilterRow == null) return;
@@ -175,6 +208,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal override void RaiseAfterCellUpdate(UltraGridCell cell)
         {
+            RefreshView();
             AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
                 cell.Row.Update();
@@ -332,6 +366,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (column != null && column.Width != e.Column.Width)
             {
                 LayoutFilterStrip();
+                LayoutSummaryStrip();
                 column.SetWidthFromView(e.Column.Width);
                 AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Sized, new ColumnHeader[] { column.Header }));
             }

@@ -4,6 +4,7 @@ namespace Infragistics.Win.UltraWinGrid
     [System.Flags]
     public enum UltraGridState
     {
+        None = 0,
         InEdit = 1,
         Row = 2,
         Cell = 4,

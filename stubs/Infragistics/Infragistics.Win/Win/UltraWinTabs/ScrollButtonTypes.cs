@@ -4,6 +4,7 @@ namespace Infragistics.Win.UltraWinTabs
     [System.Flags]
     public enum ScrollButtonTypes
     {
+        None = 0,
         FirstLast = 1,
         LeftRightButtons = 2,
         NextPrevious = 4,
