@@ -61,6 +61,7 @@ namespace ZvitClientInterface
         object ShowProgressCombined(string text, string format, int max);
         object ShowProgressCombined(string text, string format, int max, EventHandler cancel);
         void UpdateProgress(object progress, int max, int current);
+        void UpdateProgress(object progress, int max, int current, string text);
         void UpdateProgressSub(object progress, int max, int current);
         void HideProgress(object progress);
         void ShowWaitCursor();
@@ -84,7 +85,10 @@ namespace ZvitClientInterface
         void DeleteCustomControlFromModernBar();
 
         // Tabs and views.
+        /// <summary>Opens the document in a tab of its own in the subsystem.</summary>
+        void OpenDocView(ZDocumentImplData doc, SubSystems subSystem);
         void LinkControl(UserControl control);
+        void LinkControlBeforeThis(UserControl control);
         void ActivateControl(UserControl control);
         void CloseControl(UserControl control);
         void MergeToolbar(UserControl control);

@@ -5,5 +5,8 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class PrimaryDocInfoMin
 	{
+		public long CardCode;
+		public ZvitInterface.MailAddrType DocSender;
+		public long FormCode;
 	}
 }

@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinToolbars;
+
+namespace ZvitClientInterface
+{
+    public partial class Utils
+    {
+        private readonly UltraToolbarsManager _Manager;
+        private readonly string _FilterOnKey;
+        private readonly string _FilterOffKey;
+
+        /// <summary>
+        /// Helpers of a view whose toolbar has buttons to turn the filter on and off (keys may be
+        /// null when the toolbar has no such button).
+        /// </summary>
+        public Utils(UltraToolbarsManager manager, string filterOnKey = null, string filterOffKey = null)
+        {
+            _Manager = manager;
+            _FilterOnKey = filterOnKey;
+            _FilterOffKey = filterOffKey;
+        }
+
+        /// <summary>
+        /// Enables the buttons that turn the filter on and off.
+        /// </summary>
+        public void SwitchPanelFilterButtons(bool filterOnEnabled, bool filterOffEnabled)
+        {
+            EnableTool(_FilterOnKey, filterOnEnabled);
+            EnableTool(_FilterOffKey, filterOffEnabled);
+        }
+
+        private void EnableTool(string key, bool enabled)
+        {
+            if (_Manager != null && !string.IsNullOrEmpty(key) && _Manager.Tools.Exists(key))
+                _Manager.Tools[key].SharedProps.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// The data rows behind all the rows of the grid's first band, filtered out or not.
+        /// </summary>
+        public static IEnumerable<DataRow> GetAllGridRows(UltraGrid grid)
+        {
+            foreach (UltraGridRow row in grid.Rows)
+            {
+                DataRowView view = row.ListObject as DataRowView;
+                if (view != null)
+                    yield return view.Row;
+            }
+        }
+
+        /// <summary>The active item of the list, or else its first selected one; null when none.</summary>
+        public static UltraListViewItem GetListActiveItem(UltraListView list)
+        {
+            return list.ActiveItem ?? list.SelectedItems.Cast<UltraListViewItem>().FirstOrDefault();
+        }
+
+        /// <summary>Makes the item the only selected and the active one of the list.</summary>
+        public static void SetListSelection(UltraListView list, UltraListViewItem item)
+        {
+            list.SelectedItems.Clear();
+            if (item == null)
+                return;
+            item.Selected = true;
+            list.ActiveItem = item;
+        }
+
+        /// <summary>The active node of the tree, or else its first selected one; null when none.</summary>
+        public static UltraTreeNode GetTreeActiveNode(UltraTree tree)
+        {
+            return tree.ActiveNode ?? tree.SelectedNodes.Cast<UltraTreeNode>().FirstOrDefault();
+        }
+
+        /// <summary>Makes the node the only selected and the active one of the tree, and shows it.</summary>
+        public static void SetTreeSelection(UltraTree tree, UltraTreeNode node)
+        {
+            tree.SelectedNodes.Clear();
+            if (node == null)
+                return;
+            node.Selected = true;
+            tree.ActiveNode = node;
+            node.BringIntoView();
+        }
+    }
+}
