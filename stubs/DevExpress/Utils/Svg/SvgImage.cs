@@ -16,5 +16,10 @@ namespace DevExpress.Utils.Svg
                 data = copy.ToArray();
             }
         }
+
+        public static SvgImage FromStream(Stream stream)
+        {
+            return new SvgImage(stream);
+        }
     }
 }
