@@ -13,9 +13,6 @@ using Ultraschedule = Infragistics.Win.UltraWinSchedule;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -32,9 +29,6 @@ using EvreTix.Doc;
 using EvreTix.Globals;
 using EvreTix.Infra;
 using ZvitInterface;
-using ZvitInterface.Objects.DocFlow;
-using ZvitInterface.Tools;
-using ZvitOleDbCaller;
 using ZvitShared.Mechanics.Mailer;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;
@@ -53,7 +47,6 @@ using XmlNode = System.Xml.XmlNode;
 using ZvitInterface.PreviewPage;
 using EvreTix.Infra.Dialog;
 using MELVILIA.Common;
-using DevExpress.Utils.CommonDialogs;
 
 namespace EvreTix
 {

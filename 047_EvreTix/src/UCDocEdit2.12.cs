@@ -24,9 +24,7 @@ using ZvitData.RepDS;
 
 using ZvitInterface;
 using ZvitInterface.Doc;
-using ZvitInterface.SDS;
-using ZvitInterface.ObjHelper;
-using ZvitInterface.Ws;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.Adm;
 using ZvitInterface.RTFDoc;
 
@@ -49,8 +47,6 @@ using EvreTix.RTFDoc.PDRstUtils;
 using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Report.Designer;
 using MELVILIA.Report;
-using DevExpress.Data.Mask;
-using DevExpress.Utils.Filtering.Internal;
 using Infragistics.Shared;
 using ZvitClientInterface.ReportListView.Data;
 

@@ -11,9 +11,7 @@ using TXTextControl;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Adm;
-using ZvitInterface.RST;
 using ZvitInterface.Doc;
-using ZvitInterface.Consolidate;
 using ZvitInterface.DocFlow;
 using ZvitClientInterface.Client;
 using ZvitData;
@@ -21,7 +19,7 @@ using ZvitShared.Client;
 using EvreTix.Doc.DocProps;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using Infragistics.Win.UltraWinTabControl;
 using Utils = ZvitClientInterface.Utils;
 using RTFDocRoute = ZvitInterface.RTFDoc.RTFDocRoute;
@@ -32,7 +30,6 @@ using EvreTix.RTFDoc;
 using ZvitShared.Mechanics;
 using ZvitDocFlowInterface.Rst;
 using ZvitClientInterface;
-using ZvitInterface.Misc;
 using EvreTix.Doc;
 using EvreTix.Doc.Compare;
 using EvreTix.Properties;
@@ -314,13 +311,13 @@ namespace EvreTix
             KeyChkResult res = protect.CanProcessDocDate(ZvitClientInterface.Client.Globals.CurrentFirm, FDocData.FCardData.CHARCODE, FDocData.FCardData.PERDATE, FDocData.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, _SubSystem, ZvitClientInterface.Client.Globals.InteropMode == PrgInteropMode.Full);
             // The demo-mode override applies only to documents in dsReady that are neither nakl
             // nor excise forms; it lets them pass the period licence check.
-            if (res != KeyChkResult.UsagePeriodOk && DocManager.IsSubSysDemoMode(FDocData.FCardData.IDORG, FDocData.FormCode) &&
+            if (res != KeyChkResult.Ok && DocManager.IsSubSysDemoMode(FDocData.FCardData.IDORG, FDocData.FormCode) &&
                 !NaklFunction.IsNaklForm(FDocData.FormCode) && !NaklFunction.IsExciseForm(FDocData.FormCode) &&
                 FDocData.FStatus == DocStatus.dsReady)
             {
-                res = KeyChkResult.UsagePeriodOk;
+                res = KeyChkResult.Ok;
             }
-            if (res != KeyChkResult.UsagePeriodOk)
+            if (res != KeyChkResult.Ok)
             {
                 MsgBox.Show(((int)res == (int)KeyChkResult.UsedDocsTotalLimitExceded) ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

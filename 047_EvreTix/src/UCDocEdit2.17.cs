@@ -19,7 +19,7 @@ using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using EvreTix.Doc;
 using ZvitInterface;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.Adm;
 using ZvitClientInterface;
 using ZvitShared.Resource;
@@ -28,10 +28,7 @@ using MELVILIA.Common;
 using ZvitClientInterface.Resource;
 using ZvitInterface.DBF;
 using System.Collections.Generic;
-using ZvitInterface.Rep;
-using ZvitInterface.TmplCommon;
 using ZvitInterface.Doc;
-using ZvitInterface.TmplParse;
 using TX.Windows.Forms;
 using EvreTix.Dialog;
 using MELVILIA.Config;
@@ -41,7 +38,6 @@ using EvreTix.RTFDoc;
 using ZvitDocFlowInterface;
 using EvreTix.BaseForms;
 using EvreTix.Doc.DocProps;
-using ZvitInterface.Lic;
 
 
 namespace EvreTix
@@ -306,7 +302,7 @@ namespace EvreTix
             long docCode = Convert.ToInt64(this.FDocData.FCardCode);
             if (docCode > 0)
             {
-                ZvitInterface.ExeCryptor.KeyChkResult chk = ZvitInterface.ExeCryptor.KeyChkResult.Success;
+                ZvitInterface.ExeCryptor.KeyChkResult chk = ZvitInterface.ExeCryptor.KeyChkResult.Ok;
                 IProtect zprotect = MELVILIAEnvironment.GetObject<IProtect>();
 
                 ZvitInterface.ZDocumentImplData lookDoc = null;
@@ -329,7 +325,7 @@ namespace EvreTix
                 if (lookDoc != null)
                 {
                     if (lookDoc.FStatus == DocStatus.WasSigned && EvreTix.Doc.DocManager.IsSubSysDemoMode(lookDoc.FCardData.IDORG, lookDoc.FormCode))
-                        chk = KeyChkResult.Success;
+                        chk = KeyChkResult.Ok;
                     else
                         chk = CustomizedLicBehaviour.CanOperate(
                             DocActions.Operation25,
@@ -342,7 +338,7 @@ namespace EvreTix
                             Client.Globals.InteropMode == PrgInteropMode.COM);
                 }
 
-                if (chk != KeyChkResult.Success)
+                if (chk != KeyChkResult.Ok)
                 {
                     MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

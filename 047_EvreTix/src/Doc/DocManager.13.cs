@@ -1,5 +1,4 @@
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
@@ -31,7 +30,6 @@ using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.Cert;
 using ZvitInterface.Doc;
-using ZvitInterface.VatDoc;
 using ZvitShared.Resource;
 
 using ICSharpCode.SharpZipLib.Zip;

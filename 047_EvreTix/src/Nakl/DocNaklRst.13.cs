@@ -14,12 +14,10 @@ using Infragistics.Win.UltraWinEditors;
 using Microsoft.Web.WebView2;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
-using DevExpress.XtraBars.FluentDesignSystem;
 
 using Finder;
 using Header;
 using ZvitInterface;
-using ZvitInterface.DocRngBetween1C;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitClientInterface.DataItems;
@@ -35,12 +33,9 @@ using TXTextControl;
 using System.Drawing.Printing;
 using TidyManaged;
 using MELVILIA.DocEngine;
-using DevExpress.XtraRichEdit.Commands;
 using ExportToExcelResult = ZvitInterface.ExportToExcelResult;
-using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 using GmailAPI;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using GmailApiResult = ZvitInterface.GmailApiResult;
 using MELVILIA.Common;
 

@@ -22,7 +22,6 @@ namespace EvreTix.Nakl
     using System.Linq;
     using System.Windows.Forms;
     using ZvitClientInterface;
-    using ZvitClientInterface.Utils;
     using ZvitClientInterface.Workers;
     using ZvitData;
     using EvreTix;
@@ -31,7 +30,6 @@ namespace EvreTix.Nakl
     using EvreTix.UIEx;
     using ZvitInterface;
     using ZvitInterface.Adm;
-    using ZvitInterface.Workers;
     using ZvitShared.Resource;
 
     public partial class DocNaklRst : IDisposable

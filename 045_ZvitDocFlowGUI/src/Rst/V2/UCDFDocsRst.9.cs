@@ -1,4 +1,3 @@
-using DevExpress.XtraSplashScreen;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
@@ -26,7 +25,7 @@ using EvreTix.RTFDoc.RTFView;
 using EvreTix.VALRERELDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -26,14 +26,10 @@ using EvreTix.Windows;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ObjHelper;
-using ZvitInterface.ObjHelper.Deps.Torg12;
-using ZvitInterface.ObjHelper.TradeNet;
-using ZvitInterface.Period;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTF;
 using ZvitInterface.RTFDoc;
-using DateUtils = ZvitClientInterface.Utils.DateUtils;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

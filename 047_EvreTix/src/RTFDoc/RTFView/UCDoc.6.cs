@@ -15,7 +15,6 @@ using ZvitData.Helpers;
 using ZvitData.MailFilter;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.HyperlinkHelper;
 using ZvitInterface.RTFDoc;
 using EvreTix.Properties;
 using ZvitShared.Client;
@@ -186,7 +185,7 @@ namespace EvreTix.RTFDoc.RTFView
             if (Client.Globals.InteropMode == ZvitInterface.PrgInteropMode.pimExtApp)
             {
                 ZvitInterface.ExeCryptor.KeyChkResult chkRes = protectObj.CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
-                if (chkRes != ZvitInterface.ExeCryptor.KeyChkResult.AllIsOk)
+                if (chkRes != ZvitInterface.ExeCryptor.KeyChkResult.Ok)
                 {
                     MsgBox.Show((chkRes == KeyChkResult.KeyNeedsUpdating) ?
                         Resources.CmplInvalid : LicenseMessage.GetWarnMessage(),

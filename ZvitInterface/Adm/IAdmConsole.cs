@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface.Adm
+{
+	public interface IAdmConsole
+	{
+		void SaveChanges(object ds, string[] p2);
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface.Adm
+{
+	[Serializable]
+	public class SubSystemSettingsCollection
+	{
+		public int Count;
+	}
+}

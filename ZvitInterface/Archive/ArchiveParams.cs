@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface.Archive
+{
+	[Serializable]
+	public class ArchiveParams
+	{
+		public System.DateTime CrtDate;
+		public System.DateTime Date_Beg;
+		public System.DateTime Date_End;
+		public bool ToDivide;
+	}
+}

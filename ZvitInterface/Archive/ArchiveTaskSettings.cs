@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface.Archive
+{
+	[Serializable]
+	public class ArchiveTaskSettings
+	{
+		public int ArchiveCount;
+	}
+}

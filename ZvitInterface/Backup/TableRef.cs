@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface.Backup
+{
+	[Serializable]
+	public class TableRef
+	{
+		public string SrcField;
+		public string DstTable;
+		public string DstField;
+		public string SDstTable;
+	}
+}

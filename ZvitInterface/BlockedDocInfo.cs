@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class BlockedDocInfo
+	{
+		public string BlockingMessage;
+		public int CardCode;
+	}
+}

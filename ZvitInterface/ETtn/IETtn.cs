@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface.ETtn
+{
+	public interface IETtn
+	{
+		void AddAppendix(object currentFirm, object fCardCode, ZvitInterface.ETtn.ETtnAppendixModel appendix, byte[] p4);
+		void DelAppendix(object code);
+	}
+}

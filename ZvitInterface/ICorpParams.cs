@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface ICorpParams
+	{
+		ZvitInterface.CorpParams Params { get; set; }
+	}
+}

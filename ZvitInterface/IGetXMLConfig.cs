@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IGetXMLConfig
+	{
+		string GetXML(object adm);
+	}
+}

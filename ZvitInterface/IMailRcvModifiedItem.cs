@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IMailRcvModifiedItem
+	{
+		long CardCode { get; set; }
+		bool IsNew { get; set; }
+	}
+}

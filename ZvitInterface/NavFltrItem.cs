@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class NavFltrItem
+	{
+		public string NameOne;
+	}
+}

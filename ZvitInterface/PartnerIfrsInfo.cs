@@ -1,0 +1,12 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class PartnerIfrsInfo
+	{
+		public int OrgType;
+		public int PtnCode;
+		public string PtnEdrpou;
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class RNNPortionVal
+	{
+		public ZvitInterface.RNNPortionType Type;
+		public int PortionNum;
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	[Serializable]
+	public class MatrixCondition
+	{
+		public string Value;
+	}
+}

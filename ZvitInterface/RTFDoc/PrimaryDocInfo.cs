@@ -1,0 +1,30 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	[Serializable]
+	public class PrimaryDocInfo
+	{
+		public string CharCode;
+		public int CheckPartnerResult;
+		public long Code;
+		public string ContactEmail;
+		public string Dept;
+		public System.DateTime? DocDate;
+		public string DocId;
+		public string DocName;
+		public string DocNum;
+		public string DocPtnName;
+		public string Edrpou;
+		public bool ExpressNotif;
+		public int FormCode;
+		public string GUID;
+		public bool HasInternalData;
+		public bool OnlyHref;
+		public string OutId;
+		public string PortalCode;
+		public ZvitInterface.RTFDoc.RTFDocRoute RtfRoute;
+		public int SendStt;
+		public int SideSign;
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	[Serializable]
+	public class RTFDocCrtParam
+	{
+		public string CharCode;
+		public int CtrlSum;
+		public string DocId;
+		public bool GenGUID;
+		public bool GetGlobalTemplateWithListUpdate;
+		public string GlobalEdrpou;
+		public string Guid;
+		public int IDOrg;
+		public bool IsUserTmpl;
+		public object Name;
+		public string OrgEDRPOU;
+		public ZvitInterface.RTFDoc.RTFDocPart _RtfDocPart;
+	}
+}

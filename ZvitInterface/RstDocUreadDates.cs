@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class RstDocUreadDates
+	{
+		public System.DateTime PerDate;
+		public ZvitInterface.EPeriodType PerType;
+	}
+}
