@@ -28,7 +28,8 @@ namespace ZvitInterface
 		void SetRoleAccess(string codeRole, object getAccess);
 		void SetRoleOfTheUser(string p1, object codes);
 		void SetSecureParams(ZvitInterface.Adm.SecureParams param);
-		void SetSystemLogLevel(object lev);
+		MELVILIA.Config.LogLevel GetSystemLogLevel();
+		void SetSystemLogLevel(MELVILIA.Config.LogLevel lev);
 		void SetUserIDAsAdm(long p1);
 		void SetUserProxy(object userID, ZvitInterface.UserProxyDesc proxyDescr);
 		void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default);

@@ -18,11 +18,368 @@ using ConnectionSetup.Properties;
 using System.Data.Odbc;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors;
+using System.Collections.Generic;
+using RestApiInterface.JsonConfig;
 
 namespace ConnectionSetup
 {
   public partial class Form1 : Form
   {
+    // The program's keys in the registry (HKLM), one BusinessDoc* subkey an installation, found by
+    // its PATH; these values are named as the installer writes them.
+    const string REG_INTELLECT = "software\\RenroDor";
+    const string REG_BUSINESSDOC = "BUSINESSDOC";
+    const string REG_PORT = "Port";
+    const string REG_FBPORT = "fbPort";
+
+    readonly bool is1C = Is1CZvit();
+    bool _AskSave;
+    bool _ShowRestartWnd = true;
+    bool _ParamsLoading;
+    bool _LockServerChanged;
+    bool _LockClientChanged;
+    string regName;
+    string fbPath;
+    List<TNSEntry> TNS = new List<TNSEntry>();
+    readonly List<string> oraClientsPath = new List<string>();
+    FireBirdSetting _firebirdSetting;
+    PostgreSqlSetting _postgreSqlSetting;
+    OracleSetting _oracleSetting;
+    APSettings _APSettings;
+    readonly WebAPIConfig WebApiConfig = WebAPIConfig.Load();
+
+    public Form1()
+    {
+      InitializeComponent();
+      fbPath = FindRegistryFBConf();
+      _ParamsLoading = true;
+      try
+      {
+        LoadParams();
+      }
+      finally
+      {
+        _ParamsLoading = false;
+      }
+      LoadLogLevel();
+      Program.usedLogLevel = GetLogLevel();
+      // Wired once the stored values stand in the controls, so that loading them marks nothing.
+      this.barLogLevel.ValueChanged += new EventHandler(this.barLogLevel_ValueChanged);
+      this.uteWURL.ValueChanged += (s, a) => { WebApiConfig.ServerUrl = uteWURL.Text; _AskSave = true; };
+      this.uteWCert.ValueChanged += (s, a) => { WebApiConfig.ServerCertSSL = uteWCert.Text; _AskSave = true; };
+      this.tbAP.Enabled = _APSettings != null;
+      _AskSave = false;
+    }
+
+    /// <summary>
+    /// A station has no application server of its own beside it.
+    /// </summary>
+    bool IsStation
+    {
+      get { return !File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MELVILIA.AppServer.exe")); }
+    }
+
+    /// <summary>
+    /// The installation that runs inside 1C (INTEROPMODE 1C in the global settings).
+    /// </summary>
+    public static bool Is1CZvit()
+    {
+      return MELVILIA.Config.ZvitConfig.GetGblValue(MELVILIA.Config.ZvitConfig.GetGblConfig(), "INTEROPMODE") == "1C";
+    }
+
+    void GetLicenseKey()
+    {
+      GetLicenseKey(MELVILIA.Config.ZvitConfig.GetGblConfig());
+    }
+
+    /// <summary>
+    /// The Oracle provider's key of the global settings, as the connection string's part.
+    /// </summary>
+    void GetLicenseKey(XmlDocument gblConfig)
+    {
+      string key = MELVILIA.Config.ZvitConfig.GetGblValue(gblConfig, "LicenseKey");
+      LicKey = string.IsNullOrEmpty(key) ? string.Empty : ";License Key=" + key;
+    }
+
+    static string ConfigPath(string name)
+    {
+      return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config"), name + ".client.config");
+    }
+
+    static XmlElement ServerParam(XmlDocument doc, string name)
+    {
+      return doc.SelectSingleNode("/configuration/MELVILIA/Server/Channel/Params/Param[@name='" + name + "']") as XmlElement;
+    }
+
+    static XmlElement ClientSetting(XmlDocument doc, string exeName, string name, bool create)
+    {
+      string path = "/configuration/applicationSettings/" + exeName + ".Properties.Settings";
+      XmlElement settings = doc.SelectSingleNode(path) as XmlElement;
+      if (settings == null && create)
+      {
+        XmlNode parent = doc.SelectSingleNode("/configuration/applicationSettings")
+          ?? (doc.DocumentElement ?? doc.AppendChild(doc.CreateElement("configuration"))).AppendChild(doc.CreateElement("applicationSettings"));
+        settings = (XmlElement)parent.AppendChild(doc.CreateElement(exeName + ".Properties.Settings"));
+      }
+      XmlElement setting = settings == null ? null : settings.SelectSingleNode("setting[@name='" + name + "']") as XmlElement;
+      if (setting == null && create)
+      {
+        setting = (XmlElement)settings.AppendChild(doc.CreateElement("setting"));
+        setting.SetAttribute("name", name);
+        setting.SetAttribute("serializeAs", "String");
+        setting.AppendChild(doc.CreateElement("value"));
+      }
+      return setting == null ? null : setting["value"];
+    }
+
+    static string HostOf(string address)
+    {
+      int colon = address.LastIndexOf(':');
+      return colon < 0 ? address : address.Substring(0, colon);
+    }
+
+    static decimal PortOf(string address, decimal defaultPort)
+    {
+      int colon = address.LastIndexOf(':'), port;
+      return colon >= 0 && int.TryParse(address.Substring(colon + 1), out port) ? port : defaultPort;
+    }
+
+    /// <summary>
+    /// Puts the stored settings into the controls: the database of the global settings, the
+    /// server's channel, the client's server address, the web API and the automatic processing.
+    /// </summary>
+    void LoadParams()
+    {
+      XmlDocument gblConfig = MELVILIA.Config.ZvitConfig.GetGblConfig();
+      string conType = MELVILIA.Config.ZvitConfig.GetGblValue(gblConfig, "ConnectionType");
+      string conString = MELVILIA.Config.ZvitConfig.GetGblValue(gblConfig, "ConnectionString") ?? string.Empty;
+
+      _firebirdSetting = new FireBirdSetting(conType == "FB" ? conString : string.Empty);
+      this.tb_db_SERVER.Text = _firebirdSetting.Server;
+      this.nUD_db_PORT.Value = _firebirdSetting.Port > 0 ? _firebirdSetting.Port : FormFBParams.FB_DEFAULTPORT;
+      this.tb_db_USER.Text = _firebirdSetting.User;
+      this.tb_db_PASSWORD.Text = _firebirdSetting.Password;
+      this.tb_db_DATABASE.Text = _firebirdSetting.Database;
+      this.uceFBServOn.Checked = conType == "FB";
+      this.tb_db_SERVER.Enabled = this.nUD_db_PORT.Enabled = this.tb_db_DATABASE.Enabled = this.btShowFBSettings.Enabled = this.uceFBServOn.Checked;
+
+      _postgreSqlSetting = new PostgreSqlSetting(conType == "PG" ? conString : string.Empty);
+      this.tb_pg_SERVER.Text = _postgreSqlSetting.Host;
+      this.nUD_pg_PORT.Value = _postgreSqlSetting.Port;
+      this.tb_pg_USER.Text = _postgreSqlSetting.UserName;
+      this.tb_pg_PASSWORD.Text = _postgreSqlSetting.Password;
+      this.tb_pg_DATABASE.Text = _postgreSqlSetting.DataBase;
+
+      if (conType == "ORA")
+      {
+        _oracleSetting = new OracleSetting(conString);
+        GetOraClients();
+        this.tbOraServer.Text = _oracleSetting.Srv;
+        this.tbOraUser.Text = _oracleSetting.UserId;
+        this.tbPassword.Text = _oracleSetting.Pass;
+        this.tbSID.Text = _oracleSetting.SidValue;
+        int port;
+        if (int.TryParse(_oracleSetting.DirectPort, out port))
+          this.uneDirectPort.Value = port;
+        this.maxPooSizeORA.Value = Math.Max(this.maxPooSizeORA.Minimum, Math.Min(this.maxPooSizeORA.Maximum, _oracleSetting.MaxPoolSize));
+        this.ucbOraClient.Text = _oracleSetting.ClientHome;
+        this.rbClient.Checked = !string.IsNullOrEmpty(_oracleSetting.ClientHome);
+        this.rbDirect.Checked = !this.rbClient.Checked;
+      }
+      this.tbOra.Enabled = this.ucbOraClient.Enabled = _oracleSetting != null;
+
+      if (File.Exists(ConfigPath("MELVILIA.AppServer")))
+      {
+        XmlDocument srvConfig = MELVILIA.Config.XmlUtils.Load(ConfigPath("MELVILIA.AppServer"));
+        XmlElement port = ServerParam(srvConfig, "port"), bindTo = ServerParam(srvConfig, "bindTo");
+        XmlElement sslCert = ServerParam(srvConfig, "sslCert"), sslPwd = ServerParam(srvConfig, "sslPwd");
+        if (port != null)
+          this.edSrvPort.Value = Convert.ToDecimal(port.GetAttribute("value"));
+        if (bindTo != null)
+          this.utMsSrvIP.Text = bindTo.GetAttribute("value");
+        this.cbUseSsl.Checked = sslCert != null;
+        this.utSslCert.Text = sslCert == null ? string.Empty : sslCert.GetAttribute("value");
+        this.utSslPwd.Text = sslPwd == null ? string.Empty : DecSsl(sslPwd.GetAttribute("value"));
+      }
+      this.utSslCert.Enabled = this.utSslPwd.Enabled = this.cbUseSsl.Checked;
+
+      string remoteServer = null;
+      if (File.Exists(ConfigPath("station")))
+      {
+        XmlElement value = ClientSetting(MELVILIA.Config.XmlUtils.Load(ConfigPath("station")), "station", "RemoteServer", false);
+        remoteServer = value == null ? null : value.InnerText;
+      }
+      if (string.IsNullOrEmpty(remoteServer))
+        remoteServer = (string.IsNullOrEmpty(this.utMsSrvIP.Text) ? "localhost" : this.utMsSrvIP.Text) + ":" + this.edSrvPort.Value;
+      this.edClientIP.Text = HostOf(remoteServer);
+      this.edClientPort.Value = PortOf(remoteServer, this.edSrvPort.Value);
+
+      this.uteWURL.Text = WebApiConfig.ServerUrl;
+      this.uteWCert.Text = WebApiConfig.ServerCertSSL;
+
+      if (!IsStation && !is1C)
+      {
+        try
+        {
+          _APSettings = new APSettings();
+          this.neAPPort.Value = _APSettings.AutoProcPort;
+          this.uteAPKeysPath.Text = _APSettings.SKeysPath;
+          this.cbAPJournal.Checked = _APSettings.WriteFileJournal;
+          this.cbSendMessageIfFailed.Checked = _APSettings.InformAboutErrors;
+          this.teRcvEMail.Text = _APSettings.RcvEMail;
+          if (_APSettings.OrgMailbox != null)
+          {
+            this.cbMailbox.Items.Add(_APSettings.OrgMailbox.EDRPOU);
+            this.cbMailbox.SelectedIndex = 0;
+          }
+        }
+        catch (Exception)
+        {
+          // No settings files of the automatic processing beside the program.
+          _APSettings = null;
+        }
+      }
+      cbSendMessageIfFailed_CheckedChanged(this, EventArgs.Empty);
+    }
+
+    /// <summary>
+    /// The connection string of the chosen database, from its fields, into the global settings.
+    /// </summary>
+    void SaveGlobalXml()
+    {
+      XmlDocument gblConfig = MELVILIA.Config.ZvitConfig.GetGblConfig();
+      string conType = MELVILIA.Config.ZvitConfig.GetGblValue(gblConfig, "ConnectionType");
+      string conString;
+      if (conType == "FB")
+      {
+        _firebirdSetting.Server = this.tb_db_SERVER.Text;
+        _firebirdSetting.Port = Decimal.ToInt32(this.nUD_db_PORT.Value);
+        _firebirdSetting.User = this.tb_db_USER.Text;
+        _firebirdSetting.Password = this.tb_db_PASSWORD.Text;
+        _firebirdSetting.Database = this.tb_db_DATABASE.Text;
+        conString = _firebirdSetting.ToString();
+      }
+      else if (conType == "PG")
+      {
+        _postgreSqlSetting.Host = this.tb_pg_SERVER.Text;
+        _postgreSqlSetting.Port = Decimal.ToInt32(this.nUD_pg_PORT.Value);
+        _postgreSqlSetting.UserName = this.tb_pg_USER.Text;
+        _postgreSqlSetting.Password = this.tb_pg_PASSWORD.Text;
+        _postgreSqlSetting.DataBase = this.tb_pg_DATABASE.Text;
+        conString = _postgreSqlSetting.ToString();
+      }
+      else if (_oracleSetting != null)
+      {
+        _oracleSetting.MaxPoolSize = Decimal.ToInt32(this.maxPooSizeORA.Value);
+        conString = _oracleSetting.ToString();
+      }
+      else
+        return;
+      MELVILIA.Config.ZvitConfig.SetGblValue(AppDomain.CurrentDomain.BaseDirectory, "ConnectionString", conString);
+    }
+
+    /// <summary>
+    /// The server's channel (port, address, SSL certificate) into its settings file.
+    /// </summary>
+    void SaveSrvConfig()
+    {
+      if (IsStation)
+        return;
+      SaveGlobalXml();
+      if (!File.Exists(ConfigPath("MELVILIA.AppServer")))
+        return;
+      XmlDocument doc = MELVILIA.Config.XmlUtils.Load(ConfigPath("MELVILIA.AppServer"));
+      XmlNode prms = doc.SelectSingleNode("/configuration/MELVILIA/Server/Channel/Params");
+      SetServerParam(doc, prms, "port", this.edSrvPort.Value.ToString());
+      SetServerParam(doc, prms, "bindTo", string.IsNullOrWhiteSpace(this.utMsSrvIP.Text) ? null : this.utMsSrvIP.Text.Trim());
+      SetServerParam(doc, prms, "sslCert", this.cbUseSsl.Checked ? this.utSslCert.Text : null);
+      SetServerParam(doc, prms, "sslPwd", this.cbUseSsl.Checked ? EncSsl(this.utSslPwd.Text) : null);
+      doc.Save(ConfigPath("MELVILIA.AppServer"));
+    }
+
+    static void SetServerParam(XmlDocument doc, XmlNode prms, string name, string value)
+    {
+      XmlElement param = ServerParam(doc, name);
+      if (value == null)
+      {
+        if (param != null)
+          param.ParentNode.RemoveChild(param);
+        return;
+      }
+      if (param == null)
+      {
+        param = (XmlElement)prms.AppendChild(doc.CreateElement("Param"));
+        param.SetAttribute("name", name);
+      }
+      param.SetAttribute("value", value);
+    }
+
+    /// <summary>
+    /// The server address that a program of this folder connects to, into its settings file.
+    /// </summary>
+    void SaveClientConfig(string exeName)
+    {
+      string path = ConfigPath(exeName);
+      XmlDocument doc;
+      if (File.Exists(path))
+        doc = MELVILIA.Config.XmlUtils.Load(path);
+      else
+      {
+        doc = new XmlDocument();
+        doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
+      }
+      ClientSetting(doc, exeName, "RemoteServer", true).InnerText = this.edClientIP.Text.Trim() + ":" + this.edClientPort.Value;
+      Directory.CreateDirectory(Path.GetDirectoryName(path));
+      doc.Save(path);
+    }
+
+    /// <summary>
+    /// The server address for the stations that are set up from this folder.
+    /// </summary>
+    void SaveClientIni()
+    {
+      File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "client.ini"),
+        "[Connection]" + Environment.NewLine + "RemoteServer=" + this.edClientIP.Text.Trim() + ":" + this.edClientPort.Value + Environment.NewLine);
+    }
+
+    /// <summary>
+    /// The network client reads the same server address as the others.
+    /// </summary>
+    void SaveEzvitnetConfig()
+    {
+      if (File.Exists(ConfigPath("ezvitnet")))
+        SaveClientConfig("ezvitnet");
+    }
+
+    /// <summary>
+    /// The automatic processing's settings from the tab; false keeps the window open.
+    /// </summary>
+    bool SaveAPSettings()
+    {
+      if (_APSettings == null)
+        return true;
+      if (this.cbSendMessageIfFailed.Checked && string.IsNullOrWhiteSpace(this.teRcvEMail.Text))
+      {
+        ZvitClientInterface.MsgBox.Show("Не заповнено поле E-mail!", "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return false;
+      }
+      _APSettings.AutoProcPort = Decimal.ToInt32(this.neAPPort.Value);
+      _APSettings.SKeysPath = this.uteAPKeysPath.Text;
+      _APSettings.WriteFileJournal = this.cbAPJournal.Checked;
+      _APSettings.InformAboutErrors = this.cbSendMessageIfFailed.Checked;
+      _APSettings.RcvEMail = this.teRcvEMail.Text;
+      try
+      {
+        _APSettings.Save();
+      }
+      catch (Exception ex)
+      {
+        ZvitClientInterface.MsgBox.Show(ex.Message, "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return false;
+      }
+      return true;
+    }
+
     private void Form1_FormClosing(object sender, FormClosingEventArgs e)
     {
       // For a service install (not local, not station), test the stored global connection on every
