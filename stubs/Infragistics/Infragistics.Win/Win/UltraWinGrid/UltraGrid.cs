@@ -192,7 +192,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             LayoutSummaryStrip();
             LayoutFilterStrip();
-            caption.Visible = DisplayLayout.CaptionVisible == DefaultableBoolean.True && caption.Text.Length > 0;
+            caption.Visible = DisplayLayout.CaptionVisible != DefaultableBoolean.False && caption.Text.Length > 0;
             if (FilterRow == null) return;
             foreach (UltraGridRow row in Rows)
                 FilterRow(this, new FilterRowEventArgs(row, row.IsFilteredOut));
