@@ -226,7 +226,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            header.Height = header.TabPages.Count > 0 ? header.ItemSize.Height + 4 : 0;
+            header.Height = header.TabPages.Count > 0 ? Math.Max(header.ItemSize.Height, Font.Height + 8) + 4 : 0;
             base.OnLayout(levent);
         }
 
