@@ -304,5 +304,12 @@ namespace Infragistics.Win.UltraWinTree
                 node.Expanded = (bool)item[3];
             }
         }
+
+        /// <summary>The node shown at the top of the tree.</summary>
+        public new UltraTreeNode TopNode
+        {
+            get { return base.TopNode == null ? null : (UltraTreeNode)base.TopNode.Tag; }
+            set { if (value != null && value.View.TreeView == this) base.TopNode = value.View; }
+        }
     }
 }
