@@ -11,8 +11,11 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinListView
 {
     /// <summary>A list view of keyed items with sub-item columns, an active item and the list view's events.</summary>
-    public class UltraListView : ListView, ISupportInitialize
+    public class UltraListView : UltraControlBase, ISupportInitialize
     {
+        /// <summary>The Windows Forms list view that shows the items.</summary>
+        internal readonly ListViewHost Host;
+
         private UltraListViewItem activeItem;
         private UltraListViewStyle view = UltraListViewStyle.List;
         private bool syncingCheck;
@@ -23,16 +26,48 @@ namespace Infragistics.Win.UltraWinListView
             Items = new UltraListViewItemsCollection(this);
             SelectedItems = new UltraListViewSelectedItemsCollection(this);
             SubItemColumns = new UltraListViewSubItemColumnsCollection(this);
-            base.View = System.Windows.Forms.View.List;
-            HideSelection = false;
-            FullRowSelect = true;
-            SmallImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+            Host = new ListViewHost(this) { Dock = DockStyle.Fill, View = System.Windows.Forms.View.List, HideSelection = false, FullRowSelect = true };
+            Host.SmallImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+            Controls.Add(Host);
+            Size = new Size(150, 150);
+            Host.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
+            Host.MouseUp += delegate (object s, MouseEventArgs e) { OnMouseUp(e); };
+            Host.MouseMove += delegate (object s, MouseEventArgs e) { OnMouseMove(e); };
+            Host.MouseClick += delegate (object s, MouseEventArgs e) { OnMouseClick(e); };
+            Host.Click += delegate { OnClick(EventArgs.Empty); };
+            Host.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };
+            Host.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
+            Host.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            Host.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            Host.DragDrop += delegate (object s, DragEventArgs e) { OnDragDrop(e); };
+            Host.DragOver += delegate (object s, DragEventArgs e) { OnDragOver(e); };
+            Host.DragEnter += delegate (object s, DragEventArgs e) { OnDragEnter(e); };
             RebuildColumns();
         }
 
-        public new UltraListViewItemsCollection Items { get; private set; }
-        public new UltraListViewSelectedItemsCollection SelectedItems { get; private set; }
-        internal SelectedListViewItemCollection SelectedViewItems { get { return base.SelectedItems; } }
+        public UltraListViewItemsCollection Items { get; private set; }
+        public UltraListViewSelectedItemsCollection SelectedItems { get; private set; }
+        internal ListView.SelectedListViewItemCollection SelectedViewItems { get { return Host.SelectedItems; } }
+        public bool ShowGroups { get { return Host.ShowGroups; } set { Host.ShowGroups = value; } }
+
+        public new void BeginUpdate() { Host.BeginUpdate(); }
+        public new void EndUpdate() { Host.EndUpdate(); }
+
+        /// <summary>Removes every item and sub-item column.</summary>
+        public void Clear()
+        {
+            Items.Clear();
+            SubItemColumns.Clear();
+            RebuildColumns();
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            Host.ContextMenuStrip = ContextMenuStrip;
+        }
+
+        public override bool Focused { get { return base.Focused || Host.Focused; } }
         public UltraListViewSubItemColumnsCollection SubItemColumns { get; private set; }
         public UltraListViewMainColumn MainColumn { get; } = new UltraListViewMainColumn();
         public UltraListViewItemSettings ItemSettings { get; } = new UltraListViewItemSettings();
@@ -49,13 +84,13 @@ namespace Infragistics.Win.UltraWinListView
         public DefaultableBoolean UseOsThemes { get; set; }
 
         /// <summary>The view style: list, details, icons or tiles.</summary>
-        public new UltraListViewStyle View
+        public UltraListViewStyle View
         {
             get { return view; }
             set
             {
                 view = value;
-                base.View = value == UltraListViewStyle.Details ? System.Windows.Forms.View.Details
+                Host.View = value == UltraListViewStyle.Details ? System.Windows.Forms.View.Details
                     : value == UltraListViewStyle.List ? System.Windows.Forms.View.List
                     : value == UltraListViewStyle.Tile ? System.Windows.Forms.View.Tile
                     : value == UltraListViewStyle.SmallIcon ? System.Windows.Forms.View.SmallIcon : System.Windows.Forms.View.LargeIcon;
@@ -73,7 +108,7 @@ namespace Infragistics.Win.UltraWinListView
                 ItemActivating?.Invoke(this, activating);
                 if (activating.Cancel) return;
                 activeItem = value;
-                if (value != null && value.View.ListView == this)
+                if (value != null && value.View.ListView == Host)
                 {
                     value.View.Focused = true;
                     if (!value.View.Selected)
@@ -97,12 +132,12 @@ namespace Infragistics.Win.UltraWinListView
         public event ItemExitingEditModeEventHandler ItemExitingEditMode;
         public event ItemExitedEditModeEventHandler ItemExitedEditMode;
 
-        public void BeginInit() { }
-        public void EndInit() { RebuildColumns(); RebuildItems(); }
+        public new void BeginInit() { }
+        public new void EndInit() { RebuildColumns(); RebuildItems(); }
 
         public UltraListViewItem ItemFromPoint(Point point)
         {
-            ListViewItem item = GetItemAt(point.X, point.Y);
+            ListViewItem item = Host.GetItemAt(point.X, point.Y);
             return item == null ? null : (UltraListViewItem)item.Tag;
         }
 
@@ -118,28 +153,28 @@ namespace Infragistics.Win.UltraWinListView
             {
                 key = "img" + imageKeys.Count;
                 imageKeys[image] = key;
-                SmallImageList.Images.Add(key, image);
+                Host.SmallImageList.Images.Add(key, image);
             }
             return key;
         }
 
         internal void RebuildColumns()
         {
-            Columns.Clear();
-            MainColumn.Header = Columns.Add(MainColumn.Text == "MainColumn" ? string.Empty : MainColumn.Text, MainColumn.Width);
+            Host.Columns.Clear();
+            MainColumn.Header = Host.Columns.Add(MainColumn.Text == "MainColumn" ? string.Empty : MainColumn.Text, MainColumn.Width);
             foreach (UltraListViewSubItemColumn column in SubItemColumns)
-                column.Header = Columns.Add(column.Text, column.Width);
+                column.Header = Host.Columns.Add(column.Text, column.Width);
             foreach (UltraListViewItem item in Items) item.Refresh();
         }
 
         /// <summary>Makes the view's items match the visible items.</summary>
         internal void RebuildItems()
         {
-            BeginUpdate();
-            base.Items.Clear();
+            Host.BeginUpdate();
+            Host.Items.Clear();
             foreach (UltraListViewItem item in Items)
-                if (item.Visible) base.Items.Add(item.View);
-            EndUpdate();
+                if (item.Visible) Host.Items.Add(item.View);
+            Host.EndUpdate();
             if (activeItem != null && !Items.Contains(activeItem)) activeItem = null;
         }
 
@@ -160,7 +195,7 @@ namespace Infragistics.Win.UltraWinListView
             syncingCheck = true;
             try
             {
-                if (!CheckBoxes) CheckBoxes = true;
+                if (!Host.CheckBoxes) Host.CheckBoxes = true;
                 item.View.Checked = value;
             }
             finally { syncingCheck = false; }
@@ -169,28 +204,25 @@ namespace Infragistics.Win.UltraWinListView
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (ViewSettingsList.CheckBoxStyle == CheckBoxStyle.CheckBox || ViewSettingsDetails.CheckBoxStyle == CheckBoxStyle.CheckBox) CheckBoxes = true;
+            if (ViewSettingsList.CheckBoxStyle == CheckBoxStyle.CheckBox || ViewSettingsDetails.CheckBoxStyle == CheckBoxStyle.CheckBox) Host.CheckBoxes = true;
             RebuildItems();
         }
 
-        protected override void OnItemChecked(ItemCheckedEventArgs e)
+        internal void HostItemChecked(ItemCheckedEventArgs e)
         {
-            base.OnItemChecked(e);
             if (syncingCheck) return;
             UltraListViewItem item = (UltraListViewItem)e.Item.Tag;
             item.CheckState = e.Item.Checked ? CheckState.Checked : CheckState.Unchecked;
         }
 
-        protected override void OnSelectedIndexChanged(EventArgs e)
+        internal void HostSelectedIndexChanged(EventArgs e)
         {
-            base.OnSelectedIndexChanged(e);
             ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
-            if (FocusedItem != null && FocusedItem.Selected) ActiveItem = (UltraListViewItem)FocusedItem.Tag;
+            if (Host.FocusedItem != null && Host.FocusedItem.Selected) ActiveItem = (UltraListViewItem)Host.FocusedItem.Tag;
         }
 
-        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        internal void HostMouseDoubleClick(MouseEventArgs e)
         {
-            base.OnMouseDoubleClick(e);
             UltraListViewItem item = ItemFromPoint(e.Location);
             if (item != null) ItemDoubleClick?.Invoke(this, new ItemDoubleClickEventArgs(item));
         }

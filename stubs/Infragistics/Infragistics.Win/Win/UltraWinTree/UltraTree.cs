@@ -11,8 +11,11 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinTree
 {
     /// <summary>A tree of nodes with an active node, selection, check boxes and the tree's events.</summary>
-    public class UltraTree : TreeView, ISupportInitialize
+    public class UltraTree : UltraControlBase, ISupportInitialize
     {
+        /// <summary>The Windows Forms tree that shows the nodes.</summary>
+        internal readonly TreeViewHost View;
+
         private UltraTreeNode activeNode;
         private bool syncingCheck;
 
@@ -20,12 +23,53 @@ namespace Infragistics.Win.UltraWinTree
         {
             Nodes = new TreeNodesCollection(this, null);
             SelectedNodes = new SelectedNodesCollection(this);
-            HideSelection = false;
+            View = new TreeViewHost(this) { Dock = DockStyle.Fill, HideSelection = false };
+            Controls.Add(View);
+            Size = new Size(150, 150);
+            View.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
+            View.MouseUp += delegate (object s, MouseEventArgs e) { OnMouseUp(e); };
+            View.MouseMove += delegate (object s, MouseEventArgs e) { OnMouseMove(e); };
+            View.MouseClick += delegate (object s, MouseEventArgs e) { OnMouseClick(e); };
+            View.MouseDoubleClick += delegate (object s, MouseEventArgs e) { OnMouseDoubleClick(e); };
+            View.Click += delegate { OnClick(EventArgs.Empty); };
+            View.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };
+            View.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
+            View.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
+            View.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            View.DragDrop += delegate (object s, DragEventArgs e) { OnDragDrop(e); };
+            View.DragOver += delegate (object s, DragEventArgs e) { OnDragOver(e); };
+            View.DragEnter += delegate (object s, DragEventArgs e) { OnDragEnter(e); };
+            View.ItemDrag += delegate (object s, ItemDragEventArgs e) { SelectionDragStart?.Invoke(this, new CancelEventArgs()); };
         }
 
-        internal TreeNodeCollection ViewNodes { get { return base.Nodes; } }
+        public bool HideSelection { get { return View.HideSelection; } set { View.HideSelection = value; } }
+        public bool FullRowSelect { get { return View.FullRowSelect; } set { View.FullRowSelect = value; } }
+        public bool ShowLines { get { return View.ShowLines; } set { View.ShowLines = value; } }
+        public bool ShowRootLines { get { return View.ShowRootLines; } set { View.ShowRootLines = value; } }
+        public int Indent { get { return View.Indent; } set { View.Indent = value; } }
+        public ImageList ImageList { get { return View.ImageList; } set { View.ImageList = value; } }
+        public bool Scrollable { get { return View.Scrollable; } set { View.Scrollable = value; } }
 
-        public new TreeNodesCollection Nodes { get; private set; }
+        public void ExpandAll() { View.ExpandAll(); }
+        public void CollapseAll() { View.CollapseAll(); }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            View.ContextMenuStrip = ContextMenuStrip;
+        }
+
+        public override bool Focused { get { return base.Focused || View.Focused; } }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            View.Focus();
+        }
+
+        internal TreeNodeCollection ViewNodes { get { return View.Nodes; } }
+
+        public TreeNodesCollection Nodes { get; private set; }
         public SelectedNodesCollection SelectedNodes { get; private set; }
         public Override Override { get; set; } = new Override();
         public NodeLevelOverridesCollection NodeLevelOverrides { get; } = new NodeLevelOverridesCollection();
@@ -35,7 +79,7 @@ namespace Infragistics.Win.UltraWinTree
         public ViewStyle ViewStyle { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
         public new UIElementBorderStyle BorderStyle { get; set; }
-        public Color NodeConnectorColor { get { return LineColor; } set { LineColor = value; } }
+        public Color NodeConnectorColor { get { return View.LineColor; } set { View.LineColor = value; } }
         public Color ImageTransparentColor { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
@@ -59,7 +103,7 @@ namespace Infragistics.Win.UltraWinTree
                 BeforeActivate?.Invoke(this, before);
                 if (before.Cancel) return;
                 activeNode = value;
-                if (value != null && SelectedNode != value.View) SelectedNode = value.View;
+                if (value != null && View.SelectedNode != value.View) View.SelectedNode = value.View;
                 AfterActivate?.Invoke(this, new NodeEventArgs(value));
             }
         }
@@ -77,10 +121,10 @@ namespace Infragistics.Win.UltraWinTree
         public event InitializeDataNodeEventHandler InitializeDataNode;
         public event NodeEventHandler NodeDoubleClick;
 
-        public new void BeginUpdate() { base.BeginUpdate(); }
-        public new void EndUpdate() { base.EndUpdate(); }
-        public void BeginInit() { }
-        public void EndInit() { Nodes.Sync(); }
+        public new void BeginUpdate() { View.BeginUpdate(); }
+        public new void EndUpdate() { View.EndUpdate(); }
+        public new void BeginInit() { }
+        public new void EndInit() { Nodes.Sync(); }
 
         /// <summary>The node with the key, anywhere in the tree, or null.</summary>
         public UltraTreeNode GetNodeByKey(string key)
@@ -101,7 +145,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public UltraTreeNode GetNodeFromPoint(Point point)
         {
-            TreeNode node = GetNodeAt(point);
+            TreeNode node = View.GetNodeAt(point);
             return node == null ? null : (UltraTreeNode)node.Tag;
         }
 
@@ -130,7 +174,7 @@ namespace Infragistics.Win.UltraWinTree
             syncingCheck = true;
             try
             {
-                if (!CheckBoxes && (Override.NodeStyle == NodeStyle.CheckBox || node.Override.NodeStyle == NodeStyle.CheckBox)) CheckBoxes = true;
+                if (!View.CheckBoxes && (Override.NodeStyle == NodeStyle.CheckBox || node.Override.NodeStyle == NodeStyle.CheckBox)) View.CheckBoxes = true;
                 node.View.Checked = value;
             }
             finally { syncingCheck = false; }
@@ -145,13 +189,12 @@ namespace Infragistics.Win.UltraWinTree
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (Override.NodeStyle == NodeStyle.CheckBox) CheckBoxes = true;
+            if (Override.NodeStyle == NodeStyle.CheckBox) View.CheckBoxes = true;
             Nodes.Sync();
         }
 
-        protected override void OnAfterSelect(TreeViewEventArgs e)
+        internal void ViewAfterSelect(TreeViewEventArgs e)
         {
-            base.OnAfterSelect(e);
             UltraTreeNode node = e.Node == null ? null : (UltraTreeNode)e.Node.Tag;
             if (node == null) return;
             SelectedNodes.Set(node);
@@ -159,40 +202,35 @@ namespace Infragistics.Win.UltraWinTree
             AfterSelect?.Invoke(this, new SelectEventArgs(SelectedNodes));
         }
 
-        protected override void OnAfterCheck(TreeViewEventArgs e)
+        internal void ViewAfterCheck(TreeViewEventArgs e)
         {
-            base.OnAfterCheck(e);
             if (syncingCheck || e.Node == null) return;
             UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
             node.CheckedState = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
         }
 
-        protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
+        internal void ViewBeforeExpand(TreeViewCancelEventArgs e)
         {
-            base.OnBeforeExpand(e);
             UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
             CancelableNodeEventArgs args = new CancelableNodeEventArgs(node);
             BeforeExpand?.Invoke(this, args);
             e.Cancel = args.Cancel;
         }
 
-        protected override void OnAfterExpand(TreeViewEventArgs e)
+        internal void ViewAfterExpand(TreeViewEventArgs e)
         {
-            base.OnAfterExpand(e);
             UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
             AfterExpand?.Invoke(this, new NodeEventArgs(node));
         }
 
-        protected override void OnAfterCollapse(TreeViewEventArgs e)
+        internal void ViewAfterCollapse(TreeViewEventArgs e)
         {
-            base.OnAfterCollapse(e);
             UltraTreeNode node = (UltraTreeNode)e.Node.Tag;
             AfterCollapse?.Invoke(this, new NodeEventArgs(node));
         }
 
-        protected override void OnNodeMouseDoubleClick(TreeNodeMouseClickEventArgs e)
+        internal void ViewNodeMouseDoubleClick(TreeNodeMouseClickEventArgs e)
         {
-            base.OnNodeMouseDoubleClick(e);
             NodeDoubleClick?.Invoke(this, new NodeEventArgs((UltraTreeNode)e.Node.Tag));
         }
 
@@ -264,7 +302,6 @@ namespace Infragistics.Win.UltraWinTree
             }
         }
         public bool MaintainChildState { get; set; }
-        public UIElement UIElement { get { return new UIElement(null) { Rect = ClientRectangle, Control = this, Context = this }; } }
         /// <summary>The active node (the one with focus).</summary>
         public UltraTreeNode GetTreeActiveNode() { return ActiveNode; }
         /// <summary>Makes a node the only selected and the active one.</summary>
@@ -306,10 +343,10 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         /// <summary>The node shown at the top of the tree.</summary>
-        public new UltraTreeNode TopNode
+        public UltraTreeNode TopNode
         {
-            get { return base.TopNode == null ? null : (UltraTreeNode)base.TopNode.Tag; }
-            set { if (value != null && value.View.TreeView == this) base.TopNode = value.View; }
+            get { return View.TopNode == null ? null : (UltraTreeNode)View.TopNode.Tag; }
+            set { if (value != null && value.View.TreeView == View) View.TopNode = value.View; }
         }
     }
 }
