@@ -27,7 +27,6 @@ using ZvitClientInterface.Common;
 using ZvitDocFlowInterface;
 using DevExpress.XtraEditors.Repository;
 using EvreTix.RTFDoc;
-using ZvitClientInterface.Utils;
 using EvreTix.NotifyRecipient;
 using EvreTix.RTFDoc.PDRstUtils;
 using System.Linq;

@@ -18,7 +18,6 @@ using EvreTix.Doc.DocProps;
 using ZvitShared.RTFDoc;
 
 using ZvitClientInterface;
-using ZvitClientInterface.Utils;
 using Infragistics.Win.UltraWinTree;
 using ZvitData;
 using static ZvitData.RTFDocDS;

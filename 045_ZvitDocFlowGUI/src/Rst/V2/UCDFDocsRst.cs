@@ -30,7 +30,6 @@ using static ZvitInterface.ObjHelper;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTF;
 using ZvitInterface.RTFDoc;
-using DateUtils = ZvitClientInterface.Utils.DateUtils;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

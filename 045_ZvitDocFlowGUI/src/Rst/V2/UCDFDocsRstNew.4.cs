@@ -33,7 +33,6 @@ using ZvitShared.Mechanics;
 using ItemStatus = Infragistics.Win.Misc.ItemStatus;
 using ZvitSharedPublic.Constants;
 using ZvitShared.Helpers;
-using DevExpress.Data.Mask;
 using ZvitCorpGUI.Hermes;
 using static EvreTix.Corp.CorpConsts;
 using Common.UI.Filter;

@@ -30,11 +30,9 @@ using Infragistics.Win.UltraWinProgressBar;
 using Infragistics.Win.UltraWinMaskEdit;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using TidyHTML5Managed;
 
 using Common.UI.Commands;
 using Common.UI.Services;

@@ -1,0 +1,12 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.Resources): only the members the project calls.
+using Infragistics.Shared;
+
+namespace Infragistics.Win
+{
+    /// <summary>The display strings of the library's base. Internal: a public Resources in each imported
+    /// namespace would make the project's own Resources ambiguous.</summary>
+    internal static class Resources
+    {
+        public static readonly ResourceCustomizer Customizer = new ResourceCustomizer();
+    }
+}
