@@ -5,11 +5,13 @@ namespace ZvitInterface
 	[Serializable]
 	public class ConsolidationForms
 	{
-		public ZvitInterface.SortableBindingList Sort;
-		public int Flags;
-		public long Code;
-		public long IdParent;
 		public string CharCode;
+		public long Code;
+		public object Filters;
+		public int Flags;
+		public long IdParent;
 		public string Name;
+		public object Sections;
+		public ZvitInterface.SortableBindingList Sort;
 	}
 }

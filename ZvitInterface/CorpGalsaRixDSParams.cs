@@ -6,10 +6,13 @@ namespace ZvitInterface
 	public class CorpGalsaRixDSParams
 	{
 		public long? code;
+		public long currentorg;
 		public bool isAdm;
 		public bool isFolder;
 		public System.DateTime perDate;
 		public ZvitInterface.EPeriodType perType;
+		public bool showchildinpacks;
 		public ZvitInterface.ZFormPartSubSys subSys;
+		public long userId;
 	}
 }

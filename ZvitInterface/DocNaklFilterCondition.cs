@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class DocNaklFilterCondition
 	{
+		public string CompareName;
+		public object CompareValue;
 	}
 }

@@ -5,23 +5,25 @@ namespace ZvitInterface
 	[Serializable]
 	public class DocNaklRstParam
 	{
+		public bool AllRows;
 		public long? CardCode;
+		public decimal FetchRowCount;
+		public bool FillFirstTable;
 		public System.Collections.Generic.List<ZvitInterface.DocNaklFilterCondition> FilterConditionCollection;
+		public long IDOrg;
+		public bool IsJur;
 		public ZvitInterface.NaklMoveType? MoveType;
+		public bool OnlyVATAmounts;
+		public int Page;
 		public System.DateTime PerDate;
 		public ZvitInterface.EPeriodType PerType;
 		public ZvitInterface.RNNPortionVal PortionRNN;
-		public ZvitInterface.NaklGalsaRixType RstType;
-		public bool FillFirstTable;
-		public bool AllRows;
-		public bool OnlyVATAmounts;
-		public decimal FetchRowCount;
-		public int VATAmountsTable;
-		public int VATAmountsLine;
-		public int Page;
 		public long RNNCardCode;
-		public long VATDocCardCode;
+		public ZvitInterface.NaklGalsaRixType RstType;
 		public string SortFiled;
 		public string VATAmountsFieldName;
+		public int VATAmountsLine;
+		public int VATAmountsTable;
+		public long VATDocCardCode;
 	}
 }

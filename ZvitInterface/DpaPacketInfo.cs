@@ -5,7 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class DpaPacketInfo
 	{
-		public System.Data.DataTable ParentFormsTable;
 		public decimal MainForm;
+		public System.Data.DataTable ParentFormsTable;
 	}
 }

@@ -7,6 +7,7 @@ namespace ZvitInterface
 	{
 		public string ClientFileName;
 		public string FileName;
+		public int FormCode;
 		public int NMonth;
 	}
 }

@@ -6,12 +6,13 @@ namespace ZvitInterface
 	public class Esv1DfRstReport
 	{
 		public long? CardCode;
+		public string CharCode;
+		public int Consoled;
+		public long FormCode;
+		public bool IsVirtual;
 		public ZvitInterface.EPeriodType PerType;
 		public ZvitInterface.DocFlags RepType;
 		public ZvitInterface.DocSendStt SendStt;
-		public bool IsVirtual;
 		public int Status;
-		public int Consoled;
-		public long FormCode;
 	}
 }

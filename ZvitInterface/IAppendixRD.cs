@@ -10,6 +10,7 @@ namespace ZvitInterface
 		bool DeleteAppendix(long code);
 		bool ExistsAppendixesForDoc(long cardCode, string fileName);
 		ZvitInterface.RtfAppendixe GetAppendixForCode(long code);
+		object GetAppendixesDataTableForDoc(long cardCode);
 		System.Collections.Generic.IEnumerable<ZvitInterface.RtfAppendixe> GetAppendixesForDoc(long fCardCode);
 		long GetAttachmentsSize(long cardcode);
 		System.Collections.Generic.List<long> GetCardcodeByAppxs(object fCardCode);

@@ -9,9 +9,14 @@ namespace ZvitInterface
 		ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models);
 		void DeleteCertByCode(int p1);
 		System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default);
+		ZvitData.CertDS.CERTIFDataTable GetCertByCode(long certCode);
 		void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin);
+		ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign);
 		byte[] GetCertData(long cODE);
-		System.Data.DataTable GetCertReestr(string cERTSERIAL, string currentFirmEDRPOU, object certsign, bool onlyLast, ZvitInterface.CertAppointment cadEcrypt = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default);
+		ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign);
+		ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel, bool onlyLast, ZvitInterface.CertAppointment sign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default);
+		ZvitData.CertDS.CERTREQDataTable GetCertReqReestrByCardCode(long fCardCode);
+		ZvitData.CertDS.CERTIFDataTable GetCertifForSignInfo(string currentFirmEDRPOU, ZvitInterface.SignInfo p2, ZvitInterface.CertAppointment document);
 		string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO);
 		void GetCertsSumReissue(object userID, out double cost, out double vAT);
 		System.Data.DataTable GetDTEndCertInfo(object currentFirmEDRPOU, System.DateTime iSmartIdEndCert, bool p3);
@@ -20,9 +25,12 @@ namespace ZvitInterface
 		object[] GetInfoBySerial(object keyId);
 		ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default);
 		string GetLastProxyError();
+		ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default);
 		System.DateTime? GetPassDateChange(long certCode);
+		ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default);
 		ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4);
 		void RefreshPassDateChange(object cODE);
+		ZvitData.CertDS.CERTIFDataTable SaveCertReestr(ZvitData.CertDS.CERTIFDataTable cERTIF);
 		void SaveCertReqReestr(object certDT);
 		void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4);
 		void UpdateIsGenCertReq(long fCardCode);

@@ -19,6 +19,6 @@ namespace ZvitInterface
 		void SortTAB6(long shortCut);
 		void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, System.DateTime prevPerDate, object isCurrFirmJur, object currentFirm);
 		void UpdateShortCutForPerson(long activeDocCardCode, bool autoCalcTab1, bool autoCalcTab2, bool autoCalcTab3, object currentFirm, bool recalTab1, bool recalTab2, bool recalTab3);
-		System.Data.DataTable UpdateTable(long fCardCode, System.Data.DataTable tablechx, string p3, bool p4);
+		System.Data.DataTable UpdateTable(long fCardCode, System.Data.DataTable tablechx, string tABName_FJ0510106_TAB1, bool p4);
 	}
 }

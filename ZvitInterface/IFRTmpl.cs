@@ -14,6 +14,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetTableSchema(string selectCommand, System.Collections.Generic.Dictionary<string, object> dictionary);
 		System.Data.DataTable GetTmpl(int iDTmpl, int system);
 		ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(string charcode, object currentFirm, string templateGuid, object userID, string ownerEDRPOU);
+		ZvitData.RdFldTransferDS SaveFldTransferSettinsg(ZvitData.RdFldTransferDS ds);
 		void SaveRTFTemplate(ZvitInterface.RTFDoc.ZRTFTemplateImplData tmplData);
 		void SaveTmpl(System.Data.DataTable dataTable);
 		void SaveTmplStan(int currentIDTmpl, bool p2, bool p3);

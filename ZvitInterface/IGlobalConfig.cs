@@ -4,6 +4,11 @@ namespace ZvitInterface
 {
 	public interface IGlobalConfig
 	{
+		string SDOCertInn { get; set; }
+		string SDOEMail { get; set; }
+		bool SaveDuplicatesForArchivedNakl { get; set; }
+		bool UseOcspTsp { get; set; }
+
 		bool ApStoreKeys { get; set; }
 		string BratavexUrl { get; set; }
 		bool CheckEDKDisabled();

@@ -15,8 +15,11 @@ namespace ZvitInterface
 		int GetFormAnswerCode(long formCode);
 		long GetFormCode(long cardCode);
 		System.Collections.Generic.List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref object error);
+		ZvitData.GovQryDS.GOVQRYDataTable GetQrysByChildCardcode(long fCardCode);
+		ZvitData.GovQryDS.GOVQRYDataTable GetQrysByParentCardcode(long fCardCode);
 		System.Data.DataSet GetQrysDS(ZvitInterface.GovQryRstParams filter);
-		System.Data.DataTable GetQrysKindCurrent(object isCurrFirmJur, object userID, object currentFirm, int reqType);
+		System.Data.DataTable GetQrysKindCurrent(bool isCurrFirmJur, long userID, long currentFirm, int reqType);
+		ZvitData.GovQryDS.GOVQRYDataTable GetQrysNotInCARD(long currentFirm);
 		void InsertQry(int p1, object decSec1, System.DateTime now, System.DateTime p4, object p5, object p6, long fCardCode, object p8, long formCode);
 		System.Text.StringBuilder ReplaceRequestAnswerCharcode(System.Text.StringBuilder session, long p2, int p3);
 		void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3);

@@ -4,6 +4,6 @@ namespace ZvitInterface
 {
 	public interface IIssuers
 	{
-		System.Data.DataTable GetIssuersData(string formCd, object currentFirm, System.DateTime perDate, int p4);
+		System.Data.DataTable GetIssuersData(string formCd, long currentFirm, System.DateTime perDate, int p4);
 	}
 }

@@ -11,7 +11,9 @@ namespace ZvitInterface
 		void DeleteOldEvent(bool p1);
 		int GetDaysSaveJournal();
 		object GetListLogOn();
+		ZvitData.JournalEventsDS.LogsDataTable GetLogInfo();
 		object GetMergedJournalLogs(object lcr);
+		ZvitData.JournalEventsDS.JournalLogsExtDataTable GetUserJournalLogsExt(object p1);
 		void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, int cardCode, int idAppendix, int docsSent, string machineName = default);
 		void SetDaysSaveJournal(int p1);
 		void SetLogsOn(System.Collections.Generic.List<string> currentEventsOnLog);

@@ -17,9 +17,12 @@ namespace ZvitInterface
 		System.Data.DataTable FindFSPPQuery(int formCode, System.DateTime rep_date, long docCode, string aStr3, string aStr4, string aStr2, string aspp, System.DateTime p8, System.DateTime p9);
 		System.Data.DataTable FindIndQuery(int formCode, System.DateTime rep_date, long docCode, string pInn, string kEKV, string kPLG);
 		System.Data.DataTable GETFSSPP_MAINByPN(int currentPeriodType, System.DateTime currentPeriod, object currentFirm, int num_Reg);
+		ZvitData.PFUDS.FFPEN5_MAINDataTable GetFFPEN5_MAINByCardcode(long cardcode);
 		System.Data.DataTable GetFFPEN5_TAB1PNIsNull(int perType, System.DateTime currentPeriod, object currentFirm);
-		System.Data.DataTable GetFFPEN6_MAINByCode(long docCd);
+		ZvitData.PFUDS.FFPEN6_MAINDataTable GetFFPEN6_MAINByCode(long docCd);
+		ZvitData.PFUDS.FFPEN6_TAB1DataTable GetFFPEN6_TAB1ByCode(int docCd);
 		System.Data.DataTable GetFFPEN6_TAB1PNIsNull(int perType, System.DateTime currentPeriod, object currentFirm);
+		ZvitData.PFUDS.FINDANIDataTable GetFINDANIByCardCode(long tmpMainCode);
 		System.Data.DataTable GetFINDANIByPN(int currentPeriodType, System.DateTime currentPeriod, object currentFirm, int num_Reg);
 		System.Data.DataTable GetFINDANIPNIsNotNull(int perType, System.DateTime currentPeriod, object currentFirm);
 		System.Data.DataTable GetFPEN5_TAB1(object currentFirm, int currentPerType, System.DateTime p3, int pn);
@@ -28,8 +31,8 @@ namespace ZvitInterface
 		System.Data.DataTable GetFSPP_MAINByCardCode(long x);
 		System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYear(object currentFirm, int yyyy);
 		System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYearAndPNIsNull(object currentFirm, int currentYear);
-		System.Data.DataTable GetFSPP_SRCByType(object currentFirm, int repPerYear, System.Collections.Generic.List<int> p3);
-		System.Data.DataTable GetFSPP_TAB1ByCardCode(int docCd);
+		System.Data.DataTable GetFSPP_SRCByType(long currentFirm, int repPerYear, System.Collections.Generic.List<int> p3);
+		ZvitData.PFUDS.FSPP_TAB1DataTable GetFSPP_TAB1ByCardCode(int sPPCode);
 		System.Data.DataTable GetFyr_Roz_MainPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod);
 		System.Data.DataTable GetKvtPersonification(string filename);
 		int GetMaxPNFSPP(int perType, object currentFirm);

@@ -11,11 +11,18 @@ namespace ZvitInterface
 		bool CheckPartnerDSByIPN(string p1, object currentFirm, string dept);
 		void ClearPartnerGroup(int currentGrpCode);
 		void CreateNewOrganizationPartnerGrp(long code);
+		ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS);
 		void GetDFStatuses(object dic, object currentFirm);
 		string GetEdrpouByIPN(string strNum, object currentFirm, out string ipnReg);
+		ZvitData.PartnerDS.HBPARTNERDataTable GetPartnerByCodes(System.Collections.Generic.List<long> p1);
 		long GetPartnerCodeByEDRPOU(string eDRPOU, string dept, object currentFirm);
 		System.Collections.Generic.List<long> GetPartnerCodesRgn(int length);
 		System.Collections.Generic.List<ZvitInterface.SpecOpWebDocContact> GetPartnerContacts(object currentFirm, object eDRPOU, object dept, bool p4);
+		ZvitData.PartnerDS GetPartnerDS(long currentFirm);
+		ZvitData.PartnerDS GetPartnerDSByCode(long partnerId, bool p2 = default);
+		ZvitData.PartnerDS GetPartnerDSByEDRPOU(string sndrEdrpou, string dept, object firmCode);
+		ZvitData.PartnerDS GetPartnerDSByGrp(long grp, object filterHelper);
+		ZvitData.PartnerDS.HBPARTNERGRPDataTable GetPartnerGroupsForOrg(long currentFirm);
 		ZvitInterface.PartnerIfrsInfo GetPartnerIfrsInfo(object ptnCode);
 		ZvitInterface.PartnerInfo[] GetPartnerInfo(object firmCode, object eDRPOU, string dept, object iPN);
 		System.Collections.Generic.Dictionary<string, System.DateTime> GetPartnerLicStates(long firmCode);

@@ -10,12 +10,14 @@ namespace ZvitInterface
 		void DeleteShareholdersByIdOrg(object currentFirm);
 		bool ExistsPersonsByOrg(long code);
 		bool ExistsPersonsMin(int p1);
-		System.Data.DataTable GetOtherPersons(object currentFirm);
-		System.Data.DataTable GetPersonByINNAndIDORG(long currentFirm, string rnokpp);
+		System.Data.DataTable GetOtherPersons(long currentFirm);
+		ZvitData.PersonDS.PHYSPERSONSDataTable GetPersonByINNAndIDORG(long currentFirm, string signerDrfo);
 		byte[] GetPersonImage(int id1, bool p2);
+		ZvitData.PersonDS.PHYSPERSONSDataTable GetPersons(long currentFirm, bool p2 = default);
+		ZvitData.PersonDS.PHYSPERSONSEXPDataTable GetPersonsExp(long person);
 		System.Data.DataTable GetPersonsMin(long person);
 		System.Data.DataTable GetPhysPersonsSPFUIsNull(object currentFirm);
-		System.Data.DataTable GetShareholders(object currentFirm);
+		System.Data.DataTable GetShareholders(long currentFirm);
 		void ImportOtherPersons(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount);
 		void ImportShareholders(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount);
 		void SavePersonImg(int id1, byte[] imageData, byte[] imageDataBinarized);

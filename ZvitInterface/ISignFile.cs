@@ -12,7 +12,10 @@ namespace ZvitInterface
 		void DelFolder(long id);
 		void Delete(int idm);
 		System.Data.DataTable GetP7S(int id);
+		ZvitData.SignFileDS GetSIGNFILE_LOAD(long currentFirm, long userID, long? id);
 		int GetSignFileFolderCount(long key, object currentFirm);
+		ZvitData.SignFileDS GetSignFileFolders(long currentFirm);
+		ZvitData.SignFileDS.SignOperDataTable GetSignOper(int id, long userID);
 		byte[] LoadByteFile(int id);
 		void MoveToFolder(int objid, long? id);
 		bool NameDocExists(object text, long? idFolder, object currentFirm);

@@ -4,6 +4,9 @@ namespace ZvitInterface
 {
 	public interface ISignSettings
 	{
+		ZvitData.SignSetDS.AllSettingsDataTable AutoLoadSigners(object idOrg, bool isOrgJur = default);
+		ZvitData.SignSetDS.AllSettingsDataTable AutoSetSign(ZvitData.CertDS.CERTIFDataTable certif, long idOrg);
+		ZvitData.SignSetDS.AllSettingsDataTable GetAllSettings(long currentFirm);
 		ZvitInterface.DefSignCmplList GetDefCmpl();
 		ZvitInterface.SignInfo[] GetSignInfoList(long currentFirm, ZvitInterface.ZFormPartSubSys subSystemType);
 		System.Collections.Generic.Dictionary<ZvitInterface.DocSignState, string> GetSignerDefNames();

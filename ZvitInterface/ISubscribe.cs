@@ -4,6 +4,7 @@ namespace ZvitInterface
 {
 	public interface ISubscribe
 	{
+		ZvitData.JournalEventsDS.JRNSUBSCRDataTable GetSubscribers(object currentFirm);
 		ZvitInterface.SubscribeParameters LoadParameters(object currentFirm);
 		void SaveParameters(object currentFirm, ZvitInterface.SubscribeParameters subscribeParams);
 		bool SendStuckedDocsInfo(long idOrg, object docSubscrList);

@@ -7,7 +7,9 @@ namespace ZvitInterface
 		bool CheckExistsTmplCode(int codeTmpl);
 		void DeleteFiles(System.Collections.Generic.List<ZvitInterface.FileNamesSrv> lstFileNames);
 		bool ExistsUserPrimaryDocTmpl(object charCode, object globalTmplGUID, object currentFirm);
+		object GetDocTypToImport();
 		int GetDocTypeByFormcode(int fr);
+		object GetDocsToImport(int docType, object currentFirm, object currentFirmEDRPOU);
 		System.Data.DataSet GetTemplateByCode(int codeTmpl);
 		ZvitInterface.UniversalImportDocPrms GetTemplateParams(ZvitInterface.UniversalImportDocPrms uidp);
 		System.Data.DataTable GetTmplFormCodeAndFileType(int tmplCode);

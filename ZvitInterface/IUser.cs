@@ -12,10 +12,13 @@ namespace ZvitInterface
 		bool ExistAccessToModuleForRole(int codeRole);
 		ZvitInterface.DogAccessToTmpl GetAccessToTmplDogForRole(int value);
 		ZvitInterface.DogAccessToTmpl GetAccessToTmplDogForUser(object userID);
+		ZvitData.UsersDS.UserDataTable GetAllUsers();
 		void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber);
+		ZvitData.UsersDS.RoleAccessDataTable GetRoleAccess(int? role);
 		object GetRoleInfo(int? user, bool invers);
 		ZvitInterface.Adm.RoleOfTheUser GetRoleOfTheUser(string idUser);
 		ZvitInterface.Adm.SecureParams GetSecureParams();
+		ZvitData.UsersDS.UserDataTable GetUserData(int cRTUSER);
 		object GetUserInfo(int? role, bool invers);
 		bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name);
 		ZvitInterface.UserProxyDesc GetUserProxy(object userID);

@@ -5,6 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class NaklRstParam
 	{
+		public long IDOrg;
+		public long UserID;
 		public System.DateTime naklPerDate;
 		public ZvitInterface.NaklStatus naklStatus;
 		public ZvitInterface.NaklType naklType;

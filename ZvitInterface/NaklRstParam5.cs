@@ -5,8 +5,10 @@ namespace ZvitInterface
 	[Serializable]
 	public class NaklRstParam5
 	{
-		public int nakl_type;
+		public long IDOrg;
+		public long UserID;
 		public System.DateTime naklPerDate;
 		public ZvitInterface.NaklType naklType;
+		public int nakl_type;
 	}
 }

@@ -5,9 +5,10 @@ namespace ZvitInterface
 	[Serializable]
 	public class PeriodInfo
 	{
-		public ZvitInterface.EPeriodType PerType;
+		public string PerDesc;
 		public int PerMonth;
 		public int PerMonthBeg;
 		public string PerName;
+		public ZvitInterface.EPeriodType PerType;
 	}
 }

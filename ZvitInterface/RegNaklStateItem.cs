@@ -5,6 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class RegNaklStateItem
 	{
+		public string ErrorInfo;
+		public object dtData;
 		public ZvitInterface.RegNaklState regNaklState;
 	}
 }

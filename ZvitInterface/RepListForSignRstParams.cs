@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class RepListForSignRstParams
 	{
+		public long IDOrg;
 		public int PartCode;
 		public int PartSubSystem;
 		public System.DateTime PerDateBeg;

@@ -5,6 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class SubscribeParameters
 	{
+		public string Email;
+		public bool Enabled;
 		public int Options;
 	}
 }

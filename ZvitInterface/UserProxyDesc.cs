@@ -5,9 +5,12 @@ namespace ZvitInterface
 	[Serializable]
 	public class UserProxyDesc
 	{
-		public bool SplitLoginDomainPair;
-		public int UseProxyVar;
-		public string Url;
 		public string Domain;
+		public string Login;
+		public string Pass;
+		public bool SharedAdminParams;
+		public bool SplitLoginDomainPair;
+		public string Url;
+		public int UseProxyVar;
 	}
 }

@@ -14,12 +14,12 @@ namespace ZvitInterface
 		public ZvitInterface.DocErrorInfoList ErrorInfo;
 		public string ExchangeDocID;
 		public long FCardCode;
-		public System.Data.DataRow FCardData;
+		public ZvitData.RepDS.CARDRow FCardData;
 		public decimal FCtrlSum;
 		public int FDocFlowStt;
 		public int FDocPrnQryStt;
 		public ZvitInterface.DocSendStt FDocSendStt;
-		public System.Data.DataRow FDocSignData;
+		public ZvitData.RepDS.DOCSIGNRow FDocSignData;
 		public ZvitInterface.DocState FDocState;
 		public string FDocumentName;
 		public ZvitInterface.DocStatus FStatus;

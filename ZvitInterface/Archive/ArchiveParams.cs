@@ -8,6 +8,7 @@ namespace ZvitInterface.Archive
 		public System.DateTime CrtDate;
 		public System.DateTime Date_Beg;
 		public System.DateTime Date_End;
+		public string Directory;
 		public bool ToDivide;
 	}
 }

@@ -6,5 +6,6 @@ namespace ZvitInterface.Archive
 	public class ArchiveTaskSettings
 	{
 		public int ArchiveCount;
+		public string ArchivePath;
 	}
 }

@@ -4,6 +4,9 @@ namespace ZvitInterface.Archive
 {
 	public interface IArchive
 	{
+		ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalOper(object xMLArchive, long fCardCode, bool p3);
+		ZvitData.RTFTmplDS.RDIMAGEDataTable GetDocImagesPD(long fCardCode);
+
 		bool CheckArchiveAccess(string fileName);
 		bool CheckWriteAccess(string path);
 		System.Guid ExportDocument(string docID);

@@ -8,10 +8,13 @@ namespace ZvitInterface.Archive
 		bool CheckAutoArchiveIsOn(object currentFirm);
 		void DelArchive(long p1);
 		void GetArchiveStatusAndPathByCode(long cardCode, ref string archivePath, ref int status);
+		string GetAutoArchivePath(object currentFirm);
 		string GetDOCIDFromCode(long cardCode);
 		string GetDocName(long p1);
+		ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> p1, System.DateTime? dtStart, System.DateTime? dtEnd);
 		System.Data.DataTable GetListArchives(object currentFirm);
 		void GetNaklSendStatuses(long fCardCode, long? formCode, ref int nStatusStampNakl, ref int nStatusStampPerson);
+		ZvitData.RTFTmplDS.RDCARDDataTable GetRDCard(long code);
 		bool IsCardHistory(long curCardCode, out bool p2);
 		void SaveAutoArchiveParams(object currentFirm, object @checked, object p3, int period);
 		void SetArch_Status(string arch_IDENT, object con);

@@ -5,6 +5,7 @@ namespace ZvitInterface.Doc
 	[Serializable]
 	public class ProtoItemData
 	{
+		public System.DateTime Date;
 		public ZvitInterface.ExchangeMsgWay ExchangeWay;
 		public string FileName;
 		public long IdForm;

@@ -6,8 +6,10 @@ namespace ZvitInterface.MessageParsingData
 	public class OpSigner
 	{
 		public string DRFO;
+		public string EDRPOU;
 		public string Name;
 		public ZvitInterface.DocSignState SignState;
+		public string Title;
 		public ZvitInterface.UniCrypt.VerificationOfSignatures Verif;
 	}
 }

@@ -4,6 +4,18 @@ namespace ZvitInterface.RTFDoc
 {
 	public interface IRTFs
 	{
+		ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetActualPublicTemplates();
+		ZvitData.RTFDocDS.AutoProcRstDataTable GetAutoProcRst(System.DateTime dtStart, System.DateTime dtEnd, ZvitInterface.DocFlow.DFXchgCode rEP, long currentFirm);
+		System.Data.DataTable GetBankAccounts(object currentFirm);
+		ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1);
+		ZvitData.RTFTmplDS.RDIMAGEDataTable GetDocImages(long cardCode);
+		System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode);
+		ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default);
+		ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default);
+		System.Data.DataTable GetRegLimForms(object isCurrFirmJur);
+		ZvitData.RTFDocDS.RDSYSVALSDataTable GetSysVals(long currentFirm);
+		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL);
+
 		void AddRdcardLink(object cardCode, object fCardCode);
 		void BreakRdcardLink(object cardCode);
 		bool CheckCanArchiveDoc(long fCardCode);
@@ -27,14 +39,12 @@ namespace ZvitInterface.RTFDoc
 		void DeleteFromTMPLSIGNMPL(object gUID);
 		long GeCardcodeByFilename(object p1, object firmCode);
 		System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode);
-		System.Data.DataTable GetBankAccounts(object currentFirm);
 		long GetCardCodeByOUTID(string docId, object firmCode);
 		ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode);
 		string GetCharcodeByCardcode(long newCardCode);
 		int GetCurrentPosition(long cardCode);
 		string GetDocName(decimal pImpFilesCardCode);
 		ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode);
-		System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRoute(long cARDCODE);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRouteByCardCode(long fCardCode);
 		long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default);
@@ -46,7 +56,6 @@ namespace ZvitInterface.RTFDoc
 		byte[] GetRTFPDFByGuid(object gUID);
 		ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID);
 		byte[] GetRTFXSDByGuid(object gUID);
-		System.Data.DataTable GetRegLimForms(object isCurrFirmJur);
 		(ZvitInterface.DocSendStt _NewPositionDocSendStt, long cachedNewPositionCardCode) GetRtfDocSendStt(long value, ref long cachedNewPositionCardCode);
 		void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType);
 		ZvitInterface.SDoc GetSDocType(long item);

@@ -20,10 +20,12 @@ namespace ZvitInterface.RTFDoc
 		public int FormCode;
 		public string GUID;
 		public bool HasInternalData;
+		public string OWNEREDRPOU;
 		public bool OnlyHref;
 		public string OutId;
 		public string PortalCode;
 		public ZvitInterface.RTFDoc.RTFDocRoute RtfRoute;
+		public string SDoc;
 		public int SendStt;
 		public int SideSign;
 	}

@@ -6,6 +6,7 @@ namespace ZvitInterface.RTFDoc
 	public class RTFDocCrtParam
 	{
 		public string CharCode;
+		public long CrtUserId;
 		public int CtrlSum;
 		public string DocId;
 		public bool GenGUID;

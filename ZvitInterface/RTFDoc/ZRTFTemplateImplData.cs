@@ -38,6 +38,7 @@ namespace ZvitInterface.RTFDoc
 		public int SDocType;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;
 		public object TmplDS;
+		public ZvitData.RTFTmplDS.RDTMPLLINKSRow TmplLinkRow;
 		public bool isCopied;
 	}
 }

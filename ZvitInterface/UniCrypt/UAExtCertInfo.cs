@@ -5,22 +5,32 @@ namespace ZvitInterface.UniCrypt
 	[Serializable]
 	public class UAExtCertInfo
 	{
+		public string Adres;
 		public string DRFO;
 		public string EDDRU;
 		public string EDRPOU;
+		public string Email;
 		public int ExtKeyUsage;
+		public System.DateTime GetDateBeg;
+		public System.DateTime GetDateEnd;
 		public object GivenName;
 		public bool HasValue;
 		public bool IsKeyOnSmartId;
 		public int KeyUsage;
 		public object Name;
+		public string Obl;
+		public string OrganizationName;
+		public string PostalCode;
 		public string Rayon;
 		public object Surname;
 		public object Title;
 		public int Type;
+		public string UserSerialNumber;
 		public int hasLimitValue;
 		public int isKeyInDevice;
 		public int isQualified;
+		public short issuer;
+		public string serialNumber;
 		public string subjectKeyIdentifier;
 	}
 }

@@ -8,6 +8,7 @@ namespace ZvitInterface.planner
 		bool CheckProxy(object userID);
 		bool CheckService();
 		void GetBackupSett(out string backupPath, out int backupCount);
+		ZvitData.OrgDS GetOrgTable(long userID);
 		void SaveConfigParam(string p1, string selectedPath);
 		void SetBackupCount(int p1, bool enabled);
 		void SetBackupPath(string backupPath);
