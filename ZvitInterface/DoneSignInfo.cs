@@ -6,6 +6,8 @@ namespace ZvitInterface
 	public class DoneSignInfo
 	{
 		public string Drfo;
+		public string EDRPOU;
+		public string PosName;
 		public ZvitInterface.DocSignState SignState;
 		public string SignerName;
 	}

@@ -21,5 +21,22 @@ namespace ZvitInterface
 			SignState = signState;
 			Signers = signers;
 		}
+
+		/// <summary>Whether this sign stage is the given state.</summary>
+		public bool ContainsState(DocSignState state)
+		{
+			return SignState == state;
+		}
+
+		/// <summary>Whether any stage of the sign queue is the given state.</summary>
+		public static bool ContainsState(System.Collections.Generic.IEnumerable<SignInfo> queue, DocSignState state)
+		{
+			if (queue == null)
+				return false;
+			foreach (SignInfo info in queue)
+				if (info != null && info.ContainsState(state))
+					return true;
+			return false;
+		}
 	}
 }

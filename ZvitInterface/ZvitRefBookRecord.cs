@@ -5,6 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZvitRefBookRecord
 	{
+		public string BindingFieldName;
 		public bool IsUnbind;
+		public object Num;
 	}
 }

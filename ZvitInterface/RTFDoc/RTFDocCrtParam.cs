@@ -17,6 +17,7 @@ namespace ZvitInterface.RTFDoc
 		public bool IsUserTmpl;
 		public object Name;
 		public string OrgEDRPOU;
+		public System.DateTime PerDate;
 		public ZvitInterface.RTFDoc.RTFDocPart _RtfDocPart;
 	}
 }
