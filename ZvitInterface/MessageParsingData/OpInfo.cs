@@ -5,6 +5,7 @@ namespace ZvitInterface.MessageParsingData
 	[Serializable]
 	public class OpInfo
 	{
+		public System.Collections.Generic.List<ZvitInterface.MessageParsingData.OpSigner> Signers = new System.Collections.Generic.List<ZvitInterface.MessageParsingData.OpSigner>();
 		public byte[] SignedBlock;
 		public string Text;
 		public ZvitInterface.Mail.MailHeader TransHeader;

@@ -5,6 +5,9 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class RTFGalsaRixParams
 	{
+		public ZvitInterface.DocSendStt[] DocSendStts;
+		public ZvitInterface.DocStatus[] DocStatuses;
+		public ZvitInterface.NaklSendDpaStatus[] NaklSendDpaStatuses;
 		public System.DateTime DateBeg;
 		public System.DateTime DateEnd;
 		public ZvitInterface.RTFDoc.RTFDocPart PartCode;

@@ -33,6 +33,13 @@ namespace ZvitInterface.RstCommon
 			}
 		}
 
+		/// <summary>Removes the condition of that name; false where none stands.</summary>
+		public bool Remove(string name)
+		{
+			Condition condition = this[name];
+			return condition != null && Remove(condition);
+		}
+
 		/// <summary>Builds the index of the conditions by name anew, after the list has changed.</summary>
 		public void Renew()
 		{
