@@ -3,7 +3,7 @@ using System;
 namespace ZvitInterface
 {
 	[Serializable]
-	public class ZDocumentImplData
+	public class ZDocumentImplData : IDisposable
 	{
 		public bool AskBeforeSave;
 		public bool BasicDisabled;
@@ -44,5 +44,16 @@ namespace ZvitInterface
 		public int SrcAdrrType;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;
 		public bool TemplateOwner;
+
+		/// <summary>Lets go of what the open document holds; the data stays readable, marked disposed.</summary>
+		public void Dispose()
+		{
+			if (IsDisposed)
+				return;
+			IsDisposed = true;
+			HelpFileBuff = null;
+			if (GlobalVar != null)
+				GlobalVar.Clear();
+		}
 	}
 }

@@ -5,6 +5,7 @@ namespace ZvitInterface.MessageParsingData
 	[Serializable]
 	public class OpSigner
 	{
+		public byte[] Cert;
 		public string DRFO;
 		public string EDRPOU;
 		public string Name;
