@@ -11,11 +11,15 @@ namespace ZvitInterface.ExeCryptor
 	{
 		bool CanRunModule(long firm, SubSystems module);
 
+		bool CanRunModule(long firm, ResourceType resource);
+
 		KeyChkResult CanProcess(long firm, bool isNetRealization);
 
 		KeyChkResult CanProcessDocDate(long firm, string charCode, DateTime perDate, int perType, bool isNetRealization, SubSystems subSystem, bool interopMode);
 
 		bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out LicInfo licInfo);
+
+		bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out DateTime licFisDate, out DateTime licJurDate, out bool orgNeedCertSign, out int period);
 
 		bool GetLicenseInfo(string key, bool interopMode, out LicInfo licInfo);
 

@@ -10,6 +10,8 @@ namespace ZvitInterface.ExeCryptor
 	public class LicInfo
 	{
 		public string EKeyID;
+		public string Dept;
+		public bool IsDateValid;
 		public bool IsEKey;
 		public bool IsNet;
 		public bool AcceptFreeSK;
@@ -23,16 +25,23 @@ namespace ZvitInterface.ExeCryptor
 		[Serializable]
 		public class CorpKey
 		{
+			public int ID;
+			public string EDRPOU;
+			public string Name;
 		}
 
 		[Serializable]
 		public class ModuleItem
 		{
+			public SubSystems SubSystem;
+			public DateTime Expiry;
 		}
 
 		[Serializable]
 		public class PriceItem
 		{
+			public int Num;
+			public DateTime Expiry;
 		}
 	}
 }

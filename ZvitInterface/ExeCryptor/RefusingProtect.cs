@@ -5,11 +5,16 @@ namespace ZvitInterface.ExeCryptor
 {
 	/// <summary>
 	/// A stand-in for the licence check (the protection module is not part of this source): it refuses.
-	/// No module may run, no document may be processed and no key is valid; it holds no key and knows no prices.
+	/// No module or licensed use may run, no document may be processed and no key is valid (every date it gives is past); it holds no key and knows no prices.
 	/// </summary>
 	public class RefusingProtect : IProtect
 	{
 		public bool CanRunModule(long firm, SubSystems module)
+		{
+			return false;
+		}
+
+		public bool CanRunModule(long firm, ResourceType resource)
 		{
 			return false;
 		}
@@ -27,6 +32,15 @@ namespace ZvitInterface.ExeCryptor
 		public bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out LicInfo licInfo)
 		{
 			licInfo = null;
+			return false;
+		}
+
+		public bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out DateTime licFisDate, out DateTime licJurDate, out bool orgNeedCertSign, out int period)
+		{
+			licFisDate = DateTime.MinValue;
+			licJurDate = DateTime.MinValue;
+			orgNeedCertSign = false;
+			period = 0;
 			return false;
 		}
 
