@@ -6,6 +6,7 @@ namespace ZvitInterface.RTFDoc
 	public class RTFDocCrtParam
 	{
 		public string CharCode;
+		public long CrtUserId;
 		public int CtrlSum;
 		public string DocId;
 		public bool GenGUID;
@@ -16,6 +17,7 @@ namespace ZvitInterface.RTFDoc
 		public bool IsUserTmpl;
 		public object Name;
 		public string OrgEDRPOU;
+		public System.DateTime PerDate;
 		public ZvitInterface.RTFDoc.RTFDocPart _RtfDocPart;
 	}
 }
