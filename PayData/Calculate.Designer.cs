@@ -983,7 +983,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCPAPERRow AddCALCPAPERRow(long CODE, long IDPERS, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string CDVO, global::System.DateTime DT_BEG, global::System.DateTime DT_END, string DAYS, string HOURS, string PLANDAYS, string PLANHOURS, string RPERCENT, decimal RSUM, string RSUMCALC, string NEXTMONTH, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_ENDNEXT, string HAND, string ASSOCIATED, string CLASSVO, string EXPLAN, string TMPDAYS, string TMPHOURS, string STATUSIMPORT, long CODEPOSTVO, string PLANREVENUE) {
+            public CALCPAPERRow AddCALCPAPERRow(long CODE, long IDPERS, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string CDVO, global::System.DateTime DT_BEG, global::System.DateTime DT_END, decimal DAYS, decimal HOURS, decimal PLANDAYS, decimal PLANHOURS, string RPERCENT, decimal RSUM, string RSUMCALC, string NEXTMONTH, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_ENDNEXT, string HAND, string ASSOCIATED, string CLASSVO, string EXPLAN, decimal TMPDAYS, decimal TMPHOURS, string STATUSIMPORT, long CODEPOSTVO, string PLANREVENUE) {
                 CALCPAPERRow rowCALCPAPERRow = ((CALCPAPERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1079,13 +1079,13 @@ namespace PayData {
                 base.Columns.Add(this.columnDT_BEG);
                 this.columnDT_END = new global::System.Data.DataColumn("DT_END", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_END);
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
-                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
-                this.columnPLANDAYS = new global::System.Data.DataColumn("PLANDAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPLANDAYS = new global::System.Data.DataColumn("PLANDAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLANDAYS);
-                this.columnPLANHOURS = new global::System.Data.DataColumn("PLANHOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPLANHOURS = new global::System.Data.DataColumn("PLANHOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLANHOURS);
                 this.columnRPERCENT = new global::System.Data.DataColumn("RPERCENT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRPERCENT);
@@ -1107,9 +1107,9 @@ namespace PayData {
                 base.Columns.Add(this.columnCLASSVO);
                 this.columnEXPLAN = new global::System.Data.DataColumn("EXPLAN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXPLAN);
-                this.columnTMPDAYS = new global::System.Data.DataColumn("TMPDAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTMPDAYS = new global::System.Data.DataColumn("TMPDAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPDAYS);
-                this.columnTMPHOURS = new global::System.Data.DataColumn("TMPHOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTMPHOURS = new global::System.Data.DataColumn("TMPHOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPHOURS);
                 this.columnSTATUSIMPORT = new global::System.Data.DataColumn("STATUSIMPORT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTATUSIMPORT);
@@ -1594,7 +1594,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, long CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, int DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, string TMPDAYS, string TMPHOURS) {
+            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, int DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, double HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
                 CALCPAPEREXTRow rowCALCPAPEREXTRow = ((CALCPAPEREXTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ASSOCIATED,
@@ -1708,7 +1708,7 @@ namespace PayData {
                 base.Columns.Add(this.columnBOARD);
                 this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDVO);
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnCLASSVO = new global::System.Data.DataColumn("CLASSVO", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCLASSVO);
@@ -1740,7 +1740,7 @@ namespace PayData {
                 base.Columns.Add(this.columnGROUPPAY);
                 this.columnHAND = new global::System.Data.DataColumn("HAND", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHAND);
-                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
                 this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPERS);
@@ -1776,9 +1776,9 @@ namespace PayData {
                 base.Columns.Add(this.columnSTATUSIMPORT);
                 this.columnSTORNOREC = new global::System.Data.DataColumn("STORNOREC", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTORNOREC);
-                this.columnTMPDAYS = new global::System.Data.DataColumn("TMPDAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTMPDAYS = new global::System.Data.DataColumn("TMPDAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPDAYS);
-                this.columnTMPHOURS = new global::System.Data.DataColumn("TMPHOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTMPHOURS = new global::System.Data.DataColumn("TMPHOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPHOURS);
             }
 
@@ -3218,7 +3218,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public NOTPAYRow AddNOTPAYRow(long CODE, global::System.DateTime DT_RP, int CDVO, long CHARCODE, string NAME, int DAYS, int HOURS, int RSUM, string ASSOCIATED, string GROUPPAY) {
+            public NOTPAYRow AddNOTPAYRow(long CODE, global::System.DateTime DT_RP, int CDVO, string CHARCODE, string NAME, int DAYS, int HOURS, int RSUM, string ASSOCIATED, string GROUPPAY) {
                 NOTPAYRow rowNOTPAYRow = ((NOTPAYRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -3274,7 +3274,7 @@ namespace PayData {
                 base.Columns.Add(this.columnDT_RP);
                 this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDVO);
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -4099,10 +4099,10 @@ namespace PayData {
                 }
             }
 
-            public string DAYS {
+            public decimal DAYS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.DAYSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPER.DAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4113,10 +4113,10 @@ namespace PayData {
                 }
             }
 
-            public string HOURS {
+            public decimal HOURS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.HOURSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPER.HOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4127,10 +4127,10 @@ namespace PayData {
                 }
             }
 
-            public string PLANDAYS {
+            public decimal PLANDAYS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.PLANDAYSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPER.PLANDAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANDAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4141,10 +4141,10 @@ namespace PayData {
                 }
             }
 
-            public string PLANHOURS {
+            public decimal PLANHOURS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.PLANHOURSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPER.PLANHOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANHOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4295,10 +4295,10 @@ namespace PayData {
                 }
             }
 
-            public string TMPDAYS {
+            public decimal TMPDAYS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.TMPDAYSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPER.TMPDAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPDAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4309,10 +4309,10 @@ namespace PayData {
                 }
             }
 
-            public string TMPHOURS {
+            public decimal TMPHOURS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.TMPHOURSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPER.TMPHOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPHOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4734,10 +4734,10 @@ namespace PayData {
                 }
             }
 
-            public long CHARCODE {
+            public string CHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableCALCPAPEREXT.CHARCODEColumn]));
+                        return ((string)(this[this.tableCALCPAPEREXT.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);
@@ -4958,10 +4958,10 @@ namespace PayData {
                 }
             }
 
-            public int HOURS {
+            public double HOURS {
                 get {
                     try {
-                        return ((int)(this[this.tableCALCPAPEREXT.HOURSColumn]));
+                        return ((double)(this[this.tableCALCPAPEREXT.HOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);
@@ -5210,10 +5210,10 @@ namespace PayData {
                 }
             }
 
-            public string TMPDAYS {
+            public decimal TMPDAYS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPEREXT.TMPDAYSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPEREXT.TMPDAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPDAYS\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);
@@ -5224,10 +5224,10 @@ namespace PayData {
                 }
             }
 
-            public string TMPHOURS {
+            public decimal TMPHOURS {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPEREXT.TMPHOURSColumn]));
+                        return ((decimal)(this[this.tableCALCPAPEREXT.TMPHOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPHOURS\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);
@@ -6332,10 +6332,10 @@ namespace PayData {
                 }
             }
 
-            public long CHARCODE {
+            public string CHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableNOTPAY.CHARCODEColumn]));
+                        return ((string)(this[this.tableNOTPAY.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'NOTPAY\' равно DBNull.", e);

@@ -431,7 +431,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCFUNDRow AddCALCFUNDRow(int CDFD, long CHARCODE, long CODE, global::System.DateTime DT_RP, global::System.DateTime DT_UP, decimal EXTSUM, string HAND, int IDPERS, string NAME, string RPERCENT1, string RPERCENT, string RSUM1, int RSUMCALC, double RSUM) {
+            public CALCFUNDRow AddCALCFUNDRow(int CDFD, string CHARCODE, long CODE, global::System.DateTime DT_RP, global::System.DateTime DT_UP, decimal EXTSUM, string HAND, int IDPERS, string NAME, string RPERCENT1, string RPERCENT, string RSUM1, int RSUMCALC, double RSUM) {
                 CALCFUNDRow rowCALCFUNDRow = ((CALCFUNDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CDFD,
@@ -491,7 +491,7 @@ namespace PayData {
             private void InitClass() {
                 this.columnCDFD = new global::System.Data.DataColumn("CDFD", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDFD);
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
@@ -992,10 +992,10 @@ namespace PayData {
                 }
             }
 
-            public long CHARCODE {
+            public string CHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableCALCFUND.CHARCODEColumn]));
+                        return ((string)(this[this.tableCALCFUND.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'CALCFUND\' равно DBNull.", e);

@@ -2030,7 +2030,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FACTTIMERow AddFACTTIMERow(long IDPERS, global::System.DateTime DT_RP, string DAYS, string HOURS, string HANDDAYS, string HANDHOURS) {
+            public FACTTIMERow AddFACTTIMERow(long IDPERS, global::System.DateTime DT_RP, decimal DAYS, decimal HOURS, decimal HANDDAYS, decimal HANDHOURS) {
                 FACTTIMERow rowFACTTIMERow = ((FACTTIMERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         IDPERS,
@@ -2076,13 +2076,13 @@ namespace PayData {
                 base.Columns.Add(this.columnIDPERS);
                 this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_RP);
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
-                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
-                this.columnHANDDAYS = new global::System.Data.DataColumn("HANDDAYS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnHANDDAYS = new global::System.Data.DataColumn("HANDDAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHANDDAYS);
-                this.columnHANDHOURS = new global::System.Data.DataColumn("HANDHOURS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnHANDHOURS = new global::System.Data.DataColumn("HANDHOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHANDHOURS);
             }
 
@@ -3571,10 +3571,10 @@ namespace PayData {
                 }
             }
 
-            public string DAYS {
+            public decimal DAYS {
                 get {
                     try {
-                        return ((string)(this[this.tableFACTTIME.DAYSColumn]));
+                        return ((decimal)(this[this.tableFACTTIME.DAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'FACTTIME\' равно DBNull.", e);
@@ -3585,10 +3585,10 @@ namespace PayData {
                 }
             }
 
-            public string HOURS {
+            public decimal HOURS {
                 get {
                     try {
-                        return ((string)(this[this.tableFACTTIME.HOURSColumn]));
+                        return ((decimal)(this[this.tableFACTTIME.HOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'FACTTIME\' равно DBNull.", e);
@@ -3599,10 +3599,10 @@ namespace PayData {
                 }
             }
 
-            public string HANDDAYS {
+            public decimal HANDDAYS {
                 get {
                     try {
-                        return ((string)(this[this.tableFACTTIME.HANDDAYSColumn]));
+                        return ((decimal)(this[this.tableFACTTIME.HANDDAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HANDDAYS\' в таблице \'FACTTIME\' равно DBNull.", e);
@@ -3613,10 +3613,10 @@ namespace PayData {
                 }
             }
 
-            public string HANDHOURS {
+            public decimal HANDHOURS {
                 get {
                     try {
-                        return ((string)(this[this.tableFACTTIME.HANDHOURSColumn]));
+                        return ((decimal)(this[this.tableFACTTIME.HANDHOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HANDHOURS\' в таблице \'FACTTIME\' равно DBNull.", e);

@@ -305,6 +305,26 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnUSEDCRT;
 
+            private global::System.Data.DataColumn columnCTYPE;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnISSUERTYPE;
+
+            private global::System.Data.DataColumn columnDISABLED;
+
+            private global::System.Data.DataColumn columnID_ORG;
+
+            private global::System.Data.DataColumn columnMODUSER;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnCERTINFO;
+
+            private global::System.Data.DataColumn columnCHECKED;
+
+            private global::System.Data.DataColumn columnNUMTEL;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CERTIFDataTable() {
@@ -482,6 +502,66 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CTYPEColumn {
+                get {
+                    return this.columnCTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn ISSUERTYPEColumn {
+                get {
+                    return this.columnISSUERTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn DISABLEDColumn {
+                get {
+                    return this.columnDISABLED;
+                }
+            }
+
+            public global::System.Data.DataColumn ID_ORGColumn {
+                get {
+                    return this.columnID_ORG;
+                }
+            }
+
+            public global::System.Data.DataColumn MODUSERColumn {
+                get {
+                    return this.columnMODUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn CERTINFOColumn {
+                get {
+                    return this.columnCERTINFO;
+                }
+            }
+
+            public global::System.Data.DataColumn CHECKEDColumn {
+                get {
+                    return this.columnCHECKED;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMTELColumn {
+                get {
+                    return this.columnNUMTEL;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -511,7 +591,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CERTIFRow AddCERTIFRow(long CODE, int CERTBLOCK, byte[] CERTDATA, int CERTTYPE, string DEPT, string DRFO, global::System.DateTime DTEND, global::System.DateTime DTFROM, global::System.DateTime DTIMP, string EDRPOU, string EMAIL, int FORCRYPT, int FORSIGN, int ISGOV, short ISKEYINDEVICE, string ISNAME, short ISSMARTID, string NAME, string SERIAL, int SIGNLEVEL, string SN, short ISSUERNAME, int NEEDSEND, int USEDCRT) {
+            public CERTIFRow AddCERTIFRow(long CODE, int CERTBLOCK, byte[] CERTDATA, int CERTTYPE, string DEPT, string DRFO, global::System.DateTime DTEND, global::System.DateTime DTFROM, global::System.DateTime DTIMP, string EDRPOU, string EMAIL, int FORCRYPT, int FORSIGN, int ISGOV, short ISKEYINDEVICE, string ISNAME, short ISSMARTID, string NAME, string SERIAL, int SIGNLEVEL, string SN, string ISSUERNAME, int NEEDSEND, int USEDCRT, string CTYPE, string NUM, short ISSUERTYPE, string DISABLED, long ID_ORG, string MODUSER, global::System.DateTime MODDATE, string CERTINFO, string CHECKED, string NUMTEL) {
                 CERTIFRow rowCERTIFRow = ((CERTIFRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -537,7 +617,17 @@ namespace ZvitData {
                         SN,
                         ISSUERNAME,
                         NEEDSEND,
-                        USEDCRT};
+                        USEDCRT,
+                        CTYPE,
+                        NUM,
+                        ISSUERTYPE,
+                        DISABLED,
+                        ID_ORG,
+                        MODUSER,
+                        MODDATE,
+                        CERTINFO,
+                        CHECKED,
+                        NUMTEL};
                 rowCERTIFRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCERTIFRow);
                 return rowCERTIFRow;
@@ -591,6 +681,16 @@ namespace ZvitData {
                 this.columnISSUERNAME = base.Columns["ISSUERNAME"];
                 this.columnNEEDSEND = base.Columns["NEEDSEND"];
                 this.columnUSEDCRT = base.Columns["USEDCRT"];
+                this.columnCTYPE = base.Columns["CTYPE"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnISSUERTYPE = base.Columns["ISSUERTYPE"];
+                this.columnDISABLED = base.Columns["DISABLED"];
+                this.columnID_ORG = base.Columns["ID_ORG"];
+                this.columnMODUSER = base.Columns["MODUSER"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnCERTINFO = base.Columns["CERTINFO"];
+                this.columnCHECKED = base.Columns["CHECKED"];
+                this.columnNUMTEL = base.Columns["NUMTEL"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -638,12 +738,32 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSIGNLEVEL);
                 this.columnSN = new global::System.Data.DataColumn("SN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSN);
-                this.columnISSUERNAME = new global::System.Data.DataColumn("ISSUERNAME", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnISSUERNAME = new global::System.Data.DataColumn("ISSUERNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISSUERNAME);
                 this.columnNEEDSEND = new global::System.Data.DataColumn("NEEDSEND", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNEEDSEND);
                 this.columnUSEDCRT = new global::System.Data.DataColumn("USEDCRT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSEDCRT);
+                this.columnCTYPE = new global::System.Data.DataColumn("CTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCTYPE);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnISSUERTYPE = new global::System.Data.DataColumn("ISSUERTYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISSUERTYPE);
+                this.columnDISABLED = new global::System.Data.DataColumn("DISABLED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDISABLED);
+                this.columnID_ORG = new global::System.Data.DataColumn("ID_ORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID_ORG);
+                this.columnMODUSER = new global::System.Data.DataColumn("MODUSER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODUSER);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnCERTINFO = new global::System.Data.DataColumn("CERTINFO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCERTINFO);
+                this.columnCHECKED = new global::System.Data.DataColumn("CHECKED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKED);
+                this.columnNUMTEL = new global::System.Data.DataColumn("NUMTEL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUMTEL);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnCODE}, true));
                 this.columnCODE.AllowDBNull = false;
@@ -796,6 +916,28 @@ namespace ZvitData {
             private global::System.Data.DataColumn columnSMARTID;
 
             private global::System.Data.DataColumn columnTELORG;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnSENDSTT;
+
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnADMREGNOTES;
+
+            private global::System.Data.DataColumn columnFORMCODE;
+
+            private global::System.Data.DataColumn columnDEALER_INF;
+
+            private global::System.Data.DataColumn columnCHECKED;
+
+            private global::System.Data.DataColumn columnSIGN;
+
+            private global::System.Data.DataColumn columnKVT;
+
+            private global::System.Data.DataColumn columnACSKNAME;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -968,6 +1110,72 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDSTTColumn {
+                get {
+                    return this.columnSENDSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn ADMREGNOTESColumn {
+                get {
+                    return this.columnADMREGNOTES;
+                }
+            }
+
+            public global::System.Data.DataColumn FORMCODEColumn {
+                get {
+                    return this.columnFORMCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn DEALER_INFColumn {
+                get {
+                    return this.columnDEALER_INF;
+                }
+            }
+
+            public global::System.Data.DataColumn CHECKEDColumn {
+                get {
+                    return this.columnCHECKED;
+                }
+            }
+
+            public global::System.Data.DataColumn SIGNColumn {
+                get {
+                    return this.columnSIGN;
+                }
+            }
+
+            public global::System.Data.DataColumn KVTColumn {
+                get {
+                    return this.columnKVT;
+                }
+            }
+
+            public global::System.Data.DataColumn ACSKNAMEColumn {
+                get {
+                    return this.columnACSKNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -997,7 +1205,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CERTREQRow AddCERTREQRow(short ACSKTYPE, string APIID, long CARDCODE, string CONTR_ADR, string CONTR_IPN, string CONTR_TEL, string DOCNUM, global::System.DateTime DT_END, global::System.DateTime DT_START, global::System.DateTime DTFILL, string EMAIL, int FROM_DOC, int ISGEN, int ISIMP, short ISKEYINDEVICE, string NAME, int REQTYPE, string NUM, string ORGEDRPOU, string SERIAL, string SERIAL2, short SMARTID, string TELORG) {
+            public CERTREQRow AddCERTREQRow(short ACSKTYPE, string APIID, long CARDCODE, string CONTR_ADR, string CONTR_IPN, string CONTR_TEL, string DOCNUM, global::System.DateTime DT_END, global::System.DateTime DT_START, global::System.DateTime DTFILL, string EMAIL, int FROM_DOC, int ISGEN, int ISIMP, short ISKEYINDEVICE, string NAME, int REQTYPE, string NUM, string ORGEDRPOU, string SERIAL, string SERIAL2, short SMARTID, string TELORG, long CODE, string STATUS, string SENDSTT, long IDORG, string ADMREGNOTES, long FORMCODE, string DEALER_INF, string CHECKED, string SIGN, string KVT, string ACSKNAME) {
                 CERTREQRow rowCERTREQRow = ((CERTREQRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ACSKTYPE,
@@ -1022,7 +1230,18 @@ namespace ZvitData {
                         SERIAL,
                         SERIAL2,
                         SMARTID,
-                        TELORG};
+                        TELORG,
+                        CODE,
+                        STATUS,
+                        SENDSTT,
+                        IDORG,
+                        ADMREGNOTES,
+                        FORMCODE,
+                        DEALER_INF,
+                        CHECKED,
+                        SIGN,
+                        KVT,
+                        ACSKNAME};
                 rowCERTREQRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCERTREQRow);
                 return rowCERTREQRow;
@@ -1068,6 +1287,17 @@ namespace ZvitData {
                 this.columnSERIAL2 = base.Columns["SERIAL2"];
                 this.columnSMARTID = base.Columns["SMARTID"];
                 this.columnTELORG = base.Columns["TELORG"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnSENDSTT = base.Columns["SENDSTT"];
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnADMREGNOTES = base.Columns["ADMREGNOTES"];
+                this.columnFORMCODE = base.Columns["FORMCODE"];
+                this.columnDEALER_INF = base.Columns["DEALER_INF"];
+                this.columnCHECKED = base.Columns["CHECKED"];
+                this.columnSIGN = base.Columns["SIGN"];
+                this.columnKVT = base.Columns["KVT"];
+                this.columnACSKNAME = base.Columns["ACSKNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1119,6 +1349,28 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSMARTID);
                 this.columnTELORG = new global::System.Data.DataColumn("TELORG", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTELORG);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTT);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnADMREGNOTES = new global::System.Data.DataColumn("ADMREGNOTES", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADMREGNOTES);
+                this.columnFORMCODE = new global::System.Data.DataColumn("FORMCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFORMCODE);
+                this.columnDEALER_INF = new global::System.Data.DataColumn("DEALER_INF", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEALER_INF);
+                this.columnCHECKED = new global::System.Data.DataColumn("CHECKED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKED);
+                this.columnSIGN = new global::System.Data.DataColumn("SIGN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSIGN);
+                this.columnKVT = new global::System.Data.DataColumn("KVT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKVT);
+                this.columnACSKNAME = new global::System.Data.DataColumn("ACSKNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnACSKNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1518,10 +1770,10 @@ namespace ZvitData {
                 }
             }
 
-            public short ISSUERNAME {
+            public string ISSUERNAME {
                 get {
                     try {
-                        return ((short)(this[this.tableCERTIF.ISSUERNAMEColumn]));
+                        return ((string)(this[this.tableCERTIF.ISSUERNAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ISSUERNAME\' в таблице \'CERTIF\' равно DBNull.", e);
@@ -1557,6 +1809,146 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableCERTIF.USEDCRTColumn] = value;
+                }
+            }
+
+            public string CTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTIF.CTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CTYPE\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.CTYPEColumn] = value;
+                }
+            }
+
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTIF.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.NUMColumn] = value;
+                }
+            }
+
+            public short ISSUERTYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableCERTIF.ISSUERTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISSUERTYPE\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.ISSUERTYPEColumn] = value;
+                }
+            }
+
+            public string DISABLED {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTIF.DISABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DISABLED\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.DISABLEDColumn] = value;
+                }
+            }
+
+            public long ID_ORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableCERTIF.ID_ORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ID_ORG\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.ID_ORGColumn] = value;
+                }
+            }
+
+            public string MODUSER {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTIF.MODUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSER\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.MODUSERColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCERTIF.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.MODDATEColumn] = value;
+                }
+            }
+
+            public string CERTINFO {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTIF.CERTINFOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CERTINFO\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.CERTINFOColumn] = value;
+                }
+            }
+
+            public string CHECKED {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTIF.CHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKED\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.CHECKEDColumn] = value;
+                }
+            }
+
+            public string NUMTEL {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTIF.NUMTELColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUMTEL\' в таблице \'CERTIF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTIF.NUMTELColumn] = value;
                 }
             }
 
@@ -1834,6 +2226,126 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetUSEDCRTNull() {
                 this[this.tableCERTIF.USEDCRTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCTYPENull() {
+                return this.IsNull(this.tableCERTIF.CTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCTYPENull() {
+                this[this.tableCERTIF.CTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableCERTIF.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableCERTIF.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISSUERTYPENull() {
+                return this.IsNull(this.tableCERTIF.ISSUERTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISSUERTYPENull() {
+                this[this.tableCERTIF.ISSUERTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDISABLEDNull() {
+                return this.IsNull(this.tableCERTIF.DISABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDISABLEDNull() {
+                this[this.tableCERTIF.DISABLEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsID_ORGNull() {
+                return this.IsNull(this.tableCERTIF.ID_ORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetID_ORGNull() {
+                this[this.tableCERTIF.ID_ORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODUSERNull() {
+                return this.IsNull(this.tableCERTIF.MODUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODUSERNull() {
+                this[this.tableCERTIF.MODUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableCERTIF.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableCERTIF.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCERTINFONull() {
+                return this.IsNull(this.tableCERTIF.CERTINFOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCERTINFONull() {
+                this[this.tableCERTIF.CERTINFOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKEDNull() {
+                return this.IsNull(this.tableCERTIF.CHECKEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKEDNull() {
+                this[this.tableCERTIF.CHECKEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMTELNull() {
+                return this.IsNull(this.tableCERTIF.NUMTELColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMTELNull() {
+                this[this.tableCERTIF.NUMTELColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -2173,6 +2685,160 @@ namespace ZvitData {
                 }
             }
 
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableCERTREQ.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.CODEColumn] = value;
+                }
+            }
+
+            public string STATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.STATUSColumn] = value;
+                }
+            }
+
+            public string SENDSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.SENDSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.SENDSTTColumn] = value;
+                }
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableCERTREQ.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.IDORGColumn] = value;
+                }
+            }
+
+            public string ADMREGNOTES {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.ADMREGNOTESColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADMREGNOTES\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.ADMREGNOTESColumn] = value;
+                }
+            }
+
+            public long FORMCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableCERTREQ.FORMCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMCODE\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.FORMCODEColumn] = value;
+                }
+            }
+
+            public string DEALER_INF {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.DEALER_INFColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEALER_INF\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.DEALER_INFColumn] = value;
+                }
+            }
+
+            public string CHECKED {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.CHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKED\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.CHECKEDColumn] = value;
+                }
+            }
+
+            public string SIGN {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.SIGNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SIGN\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.SIGNColumn] = value;
+                }
+            }
+
+            public string KVT {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.KVTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KVT\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.KVTColumn] = value;
+                }
+            }
+
+            public string ACSKNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableCERTREQ.ACSKNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ACSKNAME\' в таблице \'CERTREQ\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCERTREQ.ACSKNAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsACSKTYPENull() {
@@ -2447,6 +3113,138 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetTELORGNull() {
                 this[this.tableCERTREQ.TELORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableCERTREQ.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableCERTREQ.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableCERTREQ.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableCERTREQ.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNull() {
+                return this.IsNull(this.tableCERTREQ.SENDSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNull() {
+                this[this.tableCERTREQ.SENDSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableCERTREQ.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableCERTREQ.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADMREGNOTESNull() {
+                return this.IsNull(this.tableCERTREQ.ADMREGNOTESColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADMREGNOTESNull() {
+                this[this.tableCERTREQ.ADMREGNOTESColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFORMCODENull() {
+                return this.IsNull(this.tableCERTREQ.FORMCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFORMCODENull() {
+                this[this.tableCERTREQ.FORMCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDEALER_INFNull() {
+                return this.IsNull(this.tableCERTREQ.DEALER_INFColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDEALER_INFNull() {
+                this[this.tableCERTREQ.DEALER_INFColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKEDNull() {
+                return this.IsNull(this.tableCERTREQ.CHECKEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKEDNull() {
+                this[this.tableCERTREQ.CHECKEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSIGNNull() {
+                return this.IsNull(this.tableCERTREQ.SIGNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSIGNNull() {
+                this[this.tableCERTREQ.SIGNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKVTNull() {
+                return this.IsNull(this.tableCERTREQ.KVTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKVTNull() {
+                this[this.tableCERTREQ.KVTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsACSKNAMENull() {
+                return this.IsNull(this.tableCERTREQ.ACSKNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetACSKNAMENull() {
+                this[this.tableCERTREQ.ACSKNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1986,7 +1986,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RSTCOUNTRow AddRSTCOUNTRow(string CNT, string RSTSTT, string ROUTE, string PDAY, string PMONTH) {
+            public RSTCOUNTRow AddRSTCOUNTRow(int CNT, string RSTSTT, string ROUTE, string PDAY, string PMONTH) {
                 RSTCOUNTRow rowRSTCOUNTRow = ((RSTCOUNTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CNT,
@@ -2026,7 +2026,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCNT);
                 this.columnRSTSTT = new global::System.Data.DataColumn("RSTSTT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSTSTT);
@@ -3417,10 +3417,10 @@ namespace ZvitData {
                 this.tableRSTCOUNT = ((RSTCOUNTDataTable)(this.Table));
             }
 
-            public string CNT {
+            public int CNT {
                 get {
                     try {
-                        return ((string)(this[this.tableRSTCOUNT.CNTColumn]));
+                        return ((int)(this[this.tableRSTCOUNT.CNTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'RSTCOUNT\' равно DBNull.", e);

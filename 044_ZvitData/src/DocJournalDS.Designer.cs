@@ -929,6 +929,30 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnCODE;
 
+            private global::System.Data.DataColumn columnDOCNAME;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnSENDSTT;
+
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnCRTDATE;
+
+            private global::System.Data.DataColumn columnSENDSTTNAME;
+
+            private global::System.Data.DataColumn columnFIRSTOPERDATE;
+
+            private global::System.Data.DataColumn columnLASTOPERDATE;
+
+            private global::System.Data.DataColumn columnUREAD;
+
+            private global::System.Data.DataColumn columnCARDNAME_CARDJOURNALOPER1;
+
+            private global::System.Data.DataColumn columnCHARCODE;
+
+            private global::System.Data.DataColumn columnIDQRY;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CARDDataTable() {
@@ -968,6 +992,78 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDSTTColumn {
+                get {
+                    return this.columnSENDSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTDATEColumn {
+                get {
+                    return this.columnCRTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDSTTNAMEColumn {
+                get {
+                    return this.columnSENDSTTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn FIRSTOPERDATEColumn {
+                get {
+                    return this.columnFIRSTOPERDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTOPERDATEColumn {
+                get {
+                    return this.columnLASTOPERDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn UREADColumn {
+                get {
+                    return this.columnUREAD;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDNAME_CARDJOURNALOPER1Column {
+                get {
+                    return this.columnCARDNAME_CARDJOURNALOPER1;
+                }
+            }
+
+            public global::System.Data.DataColumn CHARCODEColumn {
+                get {
+                    return this.columnCHARCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDQRYColumn {
+                get {
+                    return this.columnIDQRY;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -997,6 +1093,29 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public CARDRow AddCARDRow(long CODE, string DOCNAME, global::System.DateTime MODDATE, string SENDSTT, string STATUS, global::System.DateTime CRTDATE, string SENDSTTNAME, global::System.DateTime FIRSTOPERDATE, global::System.DateTime LASTOPERDATE, string UREAD, string CARDNAME_CARDJOURNALOPER1, string CHARCODE, long IDQRY) {
+                CARDRow rowCARDRow = ((CARDRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        DOCNAME,
+                        MODDATE,
+                        SENDSTT,
+                        STATUS,
+                        CRTDATE,
+                        SENDSTTNAME,
+                        FIRSTOPERDATE,
+                        LASTOPERDATE,
+                        UREAD,
+                        CARDNAME_CARDJOURNALOPER1,
+                        CHARCODE,
+                        IDQRY};
+                rowCARDRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowCARDRow);
+                return rowCARDRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public override global::System.Data.DataTable Clone() {
                 CARDDataTable cln = ((CARDDataTable)(base.Clone()));
                 cln.InitVars();
@@ -1013,6 +1132,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
+                this.columnDOCNAME = base.Columns["DOCNAME"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnSENDSTT = base.Columns["SENDSTT"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnCRTDATE = base.Columns["CRTDATE"];
+                this.columnSENDSTTNAME = base.Columns["SENDSTTNAME"];
+                this.columnFIRSTOPERDATE = base.Columns["FIRSTOPERDATE"];
+                this.columnLASTOPERDATE = base.Columns["LASTOPERDATE"];
+                this.columnUREAD = base.Columns["UREAD"];
+                this.columnCARDNAME_CARDJOURNALOPER1 = base.Columns["CARDNAME_CARDJOURNALOPER1"];
+                this.columnCHARCODE = base.Columns["CHARCODE"];
+                this.columnIDQRY = base.Columns["IDQRY"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1020,6 +1151,30 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTT);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTDATE);
+                this.columnSENDSTTNAME = new global::System.Data.DataColumn("SENDSTTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTTNAME);
+                this.columnFIRSTOPERDATE = new global::System.Data.DataColumn("FIRSTOPERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFIRSTOPERDATE);
+                this.columnLASTOPERDATE = new global::System.Data.DataColumn("LASTOPERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTOPERDATE);
+                this.columnUREAD = new global::System.Data.DataColumn("UREAD", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUREAD);
+                this.columnCARDNAME_CARDJOURNALOPER1 = new global::System.Data.DataColumn("CARDNAME_CARDJOURNALOPER1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDNAME_CARDJOURNALOPER1);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHARCODE);
+                this.columnIDQRY = new global::System.Data.DataColumn("IDQRY", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDQRY);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2054,6 +2209,174 @@ namespace ZvitData {
                 }
             }
 
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.DOCNAMEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCARD.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.MODDATEColumn] = value;
+                }
+            }
+
+            public string SENDSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.SENDSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.SENDSTTColumn] = value;
+                }
+            }
+
+            public string STATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.STATUSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime CRTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCARD.CRTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.CRTDATEColumn] = value;
+                }
+            }
+
+            public string SENDSTTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.SENDSTTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTTNAME\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.SENDSTTNAMEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime FIRSTOPERDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCARD.FIRSTOPERDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIRSTOPERDATE\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.FIRSTOPERDATEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime LASTOPERDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCARD.LASTOPERDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTOPERDATE\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.LASTOPERDATEColumn] = value;
+                }
+            }
+
+            public string UREAD {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.UREADColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'UREAD\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.UREADColumn] = value;
+                }
+            }
+
+            public string CARDNAME_CARDJOURNALOPER1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.CARDNAME_CARDJOURNALOPER1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDNAME_CARDJOURNALOPER1\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.CARDNAME_CARDJOURNALOPER1Column] = value;
+                }
+            }
+
+            public string CHARCODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.CHARCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.CHARCODEColumn] = value;
+                }
+            }
+
+            public long IDQRY {
+                get {
+                    try {
+                        return ((long)(this[this.tableCARD.IDQRYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDQRY\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.IDQRYColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -2064,6 +2387,150 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetCODENull() {
                 this[this.tableCARD.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableCARD.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableCARD.DOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableCARD.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableCARD.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNull() {
+                return this.IsNull(this.tableCARD.SENDSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNull() {
+                this[this.tableCARD.SENDSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableCARD.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableCARD.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTDATENull() {
+                return this.IsNull(this.tableCARD.CRTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTDATENull() {
+                this[this.tableCARD.CRTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNAMENull() {
+                return this.IsNull(this.tableCARD.SENDSTTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNAMENull() {
+                this[this.tableCARD.SENDSTTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIRSTOPERDATENull() {
+                return this.IsNull(this.tableCARD.FIRSTOPERDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIRSTOPERDATENull() {
+                this[this.tableCARD.FIRSTOPERDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTOPERDATENull() {
+                return this.IsNull(this.tableCARD.LASTOPERDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTOPERDATENull() {
+                this[this.tableCARD.LASTOPERDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsUREADNull() {
+                return this.IsNull(this.tableCARD.UREADColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetUREADNull() {
+                this[this.tableCARD.UREADColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDNAME_CARDJOURNALOPER1Null() {
+                return this.IsNull(this.tableCARD.CARDNAME_CARDJOURNALOPER1Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDNAME_CARDJOURNALOPER1Null() {
+                this[this.tableCARD.CARDNAME_CARDJOURNALOPER1Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHARCODENull() {
+                return this.IsNull(this.tableCARD.CHARCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHARCODENull() {
+                this[this.tableCARD.CHARCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDQRYNull() {
+                return this.IsNull(this.tableCARD.IDQRYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDQRYNull() {
+                this[this.tableCARD.IDQRYColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -732,6 +732,12 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnORGID;
 
+            private global::System.Data.DataColumn columnLASTPROCDT;
+
+            private global::System.Data.DataColumn columnCONTNAME;
+
+            private global::System.Data.DataColumn columnCONTEMAIL;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public JRNSUBSCRDataTable() {
@@ -789,6 +795,24 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn LASTPROCDTColumn {
+                get {
+                    return this.columnLASTPROCDT;
+                }
+            }
+
+            public global::System.Data.DataColumn CONTNAMEColumn {
+                get {
+                    return this.columnCONTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn CONTEMAILColumn {
+                get {
+                    return this.columnCONTEMAIL;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -818,13 +842,16 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public JRNSUBSCRRow AddJRNSUBSCRRow(long CODE, int ADDRBOOKID, int ENABLED, int ORGID) {
+            public JRNSUBSCRRow AddJRNSUBSCRRow(long CODE, int ADDRBOOKID, int ENABLED, int ORGID, global::System.DateTime LASTPROCDT, string CONTNAME, string CONTEMAIL) {
                 JRNSUBSCRRow rowJRNSUBSCRRow = ((JRNSUBSCRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
                         ADDRBOOKID,
                         ENABLED,
-                        ORGID};
+                        ORGID,
+                        LASTPROCDT,
+                        CONTNAME,
+                        CONTEMAIL};
                 rowJRNSUBSCRRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowJRNSUBSCRRow);
                 return rowJRNSUBSCRRow;
@@ -851,6 +878,9 @@ namespace ZvitData {
                 this.columnADDRBOOKID = base.Columns["ADDRBOOKID"];
                 this.columnENABLED = base.Columns["ENABLED"];
                 this.columnORGID = base.Columns["ORGID"];
+                this.columnLASTPROCDT = base.Columns["LASTPROCDT"];
+                this.columnCONTNAME = base.Columns["CONTNAME"];
+                this.columnCONTEMAIL = base.Columns["CONTEMAIL"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -864,6 +894,12 @@ namespace ZvitData {
                 base.Columns.Add(this.columnENABLED);
                 this.columnORGID = new global::System.Data.DataColumn("ORGID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnORGID);
+                this.columnLASTPROCDT = new global::System.Data.DataColumn("LASTPROCDT", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTPROCDT);
+                this.columnCONTNAME = new global::System.Data.DataColumn("CONTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCONTNAME);
+                this.columnCONTEMAIL = new global::System.Data.DataColumn("CONTEMAIL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCONTEMAIL);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1513,6 +1549,48 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime LASTPROCDT {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableJRNSUBSCR.LASTPROCDTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTPROCDT\' в таблице \'JRNSUBSCR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJRNSUBSCR.LASTPROCDTColumn] = value;
+                }
+            }
+
+            public string CONTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableJRNSUBSCR.CONTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CONTNAME\' в таблице \'JRNSUBSCR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJRNSUBSCR.CONTNAMEColumn] = value;
+                }
+            }
+
+            public string CONTEMAIL {
+                get {
+                    try {
+                        return ((string)(this[this.tableJRNSUBSCR.CONTEMAILColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CONTEMAIL\' в таблице \'JRNSUBSCR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJRNSUBSCR.CONTEMAILColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -1559,6 +1637,42 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetORGIDNull() {
                 this[this.tableJRNSUBSCR.ORGIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTPROCDTNull() {
+                return this.IsNull(this.tableJRNSUBSCR.LASTPROCDTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTPROCDTNull() {
+                this[this.tableJRNSUBSCR.LASTPROCDTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCONTNAMENull() {
+                return this.IsNull(this.tableJRNSUBSCR.CONTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCONTNAMENull() {
+                this[this.tableJRNSUBSCR.CONTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCONTEMAILNull() {
+                return this.IsNull(this.tableJRNSUBSCR.CONTEMAILColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCONTEMAILNull() {
+                this[this.tableJRNSUBSCR.CONTEMAILColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -661,6 +661,26 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnshortname;
 
+            private global::System.Data.DataColumn columnname;
+
+            private global::System.Data.DataColumn columnshortlat;
+
+            private global::System.Data.DataColumn columnOrgAccess;
+
+            private global::System.Data.DataColumn columnOrgUcType;
+
+            private global::System.Data.DataColumn columnPFUPILG;
+
+            private global::System.Data.DataColumn columnDATEBEG;
+
+            private global::System.Data.DataColumn columnjur;
+
+            private global::System.Data.DataColumn columnGOVREGDATE;
+
+            private global::System.Data.DataColumn columnFK_Org_ParentTable;
+
+            private global::System.Data.DataColumn columnOrgName;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public OrgDataTable() {
@@ -718,6 +738,66 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn nameColumn {
+                get {
+                    return this.columnname;
+                }
+            }
+
+            public global::System.Data.DataColumn shortlatColumn {
+                get {
+                    return this.columnshortlat;
+                }
+            }
+
+            public global::System.Data.DataColumn OrgAccessColumn {
+                get {
+                    return this.columnOrgAccess;
+                }
+            }
+
+            public global::System.Data.DataColumn OrgUcTypeColumn {
+                get {
+                    return this.columnOrgUcType;
+                }
+            }
+
+            public global::System.Data.DataColumn PFUPILGColumn {
+                get {
+                    return this.columnPFUPILG;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEBEGColumn {
+                get {
+                    return this.columnDATEBEG;
+                }
+            }
+
+            public global::System.Data.DataColumn jurColumn {
+                get {
+                    return this.columnjur;
+                }
+            }
+
+            public global::System.Data.DataColumn GOVREGDATEColumn {
+                get {
+                    return this.columnGOVREGDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn FK_Org_ParentTableColumn {
+                get {
+                    return this.columnFK_Org_ParentTable;
+                }
+            }
+
+            public global::System.Data.DataColumn OrgNameColumn {
+                get {
+                    return this.columnOrgName;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -747,13 +827,23 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public OrgRow AddOrgRow(long code, string dept, string edrpou, string shortname) {
+            public OrgRow AddOrgRow(long code, string dept, string edrpou, string shortname, string name, string shortlat, string OrgAccess, string OrgUcType, string PFUPILG, global::System.DateTime DATEBEG, string jur, global::System.DateTime GOVREGDATE, string FK_Org_ParentTable, string OrgName) {
                 OrgRow rowOrgRow = ((OrgRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         code,
                         dept,
                         edrpou,
-                        shortname};
+                        shortname,
+                        name,
+                        shortlat,
+                        OrgAccess,
+                        OrgUcType,
+                        PFUPILG,
+                        DATEBEG,
+                        jur,
+                        GOVREGDATE,
+                        FK_Org_ParentTable,
+                        OrgName};
                 rowOrgRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowOrgRow);
                 return rowOrgRow;
@@ -780,6 +870,16 @@ namespace ZvitData {
                 this.columndept = base.Columns["dept"];
                 this.columnedrpou = base.Columns["edrpou"];
                 this.columnshortname = base.Columns["shortname"];
+                this.columnname = base.Columns["name"];
+                this.columnshortlat = base.Columns["shortlat"];
+                this.columnOrgAccess = base.Columns["OrgAccess"];
+                this.columnOrgUcType = base.Columns["OrgUcType"];
+                this.columnPFUPILG = base.Columns["PFUPILG"];
+                this.columnDATEBEG = base.Columns["DATEBEG"];
+                this.columnjur = base.Columns["jur"];
+                this.columnGOVREGDATE = base.Columns["GOVREGDATE"];
+                this.columnFK_Org_ParentTable = base.Columns["FK_Org_ParentTable"];
+                this.columnOrgName = base.Columns["OrgName"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -793,6 +893,26 @@ namespace ZvitData {
                 base.Columns.Add(this.columnedrpou);
                 this.columnshortname = new global::System.Data.DataColumn("shortname", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnshortname);
+                this.columnname = new global::System.Data.DataColumn("name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnname);
+                this.columnshortlat = new global::System.Data.DataColumn("shortlat", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnshortlat);
+                this.columnOrgAccess = new global::System.Data.DataColumn("OrgAccess", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOrgAccess);
+                this.columnOrgUcType = new global::System.Data.DataColumn("OrgUcType", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOrgUcType);
+                this.columnPFUPILG = new global::System.Data.DataColumn("PFUPILG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPFUPILG);
+                this.columnDATEBEG = new global::System.Data.DataColumn("DATEBEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEBEG);
+                this.columnjur = new global::System.Data.DataColumn("jur", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnjur);
+                this.columnGOVREGDATE = new global::System.Data.DataColumn("GOVREGDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGOVREGDATE);
+                this.columnFK_Org_ParentTable = new global::System.Data.DataColumn("FK_Org_ParentTable", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFK_Org_ParentTable);
+                this.columnOrgName = new global::System.Data.DataColumn("OrgName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOrgName);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -896,6 +1016,24 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDPARTNACCExDataTable : global::System.Data.TypedTableBase<RDPARTNACCExRow> {
 
+            private global::System.Data.DataColumn columnEDRPOU;
+
+            private global::System.Data.DataColumn columnDEPT;
+
+            private global::System.Data.DataColumn columnIDPARTNER;
+
+            private global::System.Data.DataColumn columnIDROLE;
+
+            private global::System.Data.DataColumn columnENABLED;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnEXISTENTRY;
+
+            private global::System.Data.DataColumn columnIPN;
+
+            private global::System.Data.DataColumn columnRSTINDEX;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDPARTNACCExDataTable() {
@@ -929,6 +1067,60 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn EDRPOUColumn {
+                get {
+                    return this.columnEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn DEPTColumn {
+                get {
+                    return this.columnDEPT;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERColumn {
+                get {
+                    return this.columnIDPARTNER;
+                }
+            }
+
+            public global::System.Data.DataColumn IDROLEColumn {
+                get {
+                    return this.columnIDROLE;
+                }
+            }
+
+            public global::System.Data.DataColumn ENABLEDColumn {
+                get {
+                    return this.columnENABLED;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn EXISTENTRYColumn {
+                get {
+                    return this.columnEXISTENTRY;
+                }
+            }
+
+            public global::System.Data.DataColumn IPNColumn {
+                get {
+                    return this.columnIPN;
+                }
+            }
+
+            public global::System.Data.DataColumn RSTINDEXColumn {
+                get {
+                    return this.columnRSTINDEX;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -958,10 +1150,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDPARTNACCExRow AddRDPARTNACCExRow() {
+            public RDPARTNACCExRow AddRDPARTNACCExRow(string EDRPOU, string DEPT, long IDPARTNER, long IDROLE, string ENABLED, string NAME, string EXISTENTRY, string IPN, string RSTINDEX) {
                 RDPARTNACCExRow rowRDPARTNACCExRow = ((RDPARTNACCExRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        EDRPOU,
+                        DEPT,
+                        IDPARTNER,
+                        IDROLE,
+                        ENABLED,
+                        NAME,
+                        EXISTENTRY,
+                        IPN,
+                        RSTINDEX};
                 rowRDPARTNACCExRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDPARTNACCExRow);
                 return rowRDPARTNACCExRow;
@@ -984,11 +1184,38 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnEDRPOU = base.Columns["EDRPOU"];
+                this.columnDEPT = base.Columns["DEPT"];
+                this.columnIDPARTNER = base.Columns["IDPARTNER"];
+                this.columnIDROLE = base.Columns["IDROLE"];
+                this.columnENABLED = base.Columns["ENABLED"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnEXISTENTRY = base.Columns["EXISTENTRY"];
+                this.columnIPN = base.Columns["IPN"];
+                this.columnRSTINDEX = base.Columns["RSTINDEX"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnEDRPOU = new global::System.Data.DataColumn("EDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEDRPOU);
+                this.columnDEPT = new global::System.Data.DataColumn("DEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEPT);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNER);
+                this.columnIDROLE = new global::System.Data.DataColumn("IDROLE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDROLE);
+                this.columnENABLED = new global::System.Data.DataColumn("ENABLED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnENABLED);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnEXISTENTRY = new global::System.Data.DataColumn("EXISTENTRY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXISTENTRY);
+                this.columnIPN = new global::System.Data.DataColumn("IPN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIPN);
+                this.columnRSTINDEX = new global::System.Data.DataColumn("RSTINDEX", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSTINDEX);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1934,6 +2161,16 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class STORAGE_ACCDataTable : global::System.Data.TypedTableBase<STORAGE_ACCRow> {
 
+            private global::System.Data.DataColumn columnIDROLE;
+
+            private global::System.Data.DataColumn columnENABLED;
+
+            private global::System.Data.DataColumn columnSTORAGE_NUM;
+
+            private global::System.Data.DataColumn columnSTORAGE_NAME;
+
+            private global::System.Data.DataColumn columnEXISTENTRY;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public STORAGE_ACCDataTable() {
@@ -1967,6 +2204,36 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn IDROLEColumn {
+                get {
+                    return this.columnIDROLE;
+                }
+            }
+
+            public global::System.Data.DataColumn ENABLEDColumn {
+                get {
+                    return this.columnENABLED;
+                }
+            }
+
+            public global::System.Data.DataColumn STORAGE_NUMColumn {
+                get {
+                    return this.columnSTORAGE_NUM;
+                }
+            }
+
+            public global::System.Data.DataColumn STORAGE_NAMEColumn {
+                get {
+                    return this.columnSTORAGE_NAME;
+                }
+            }
+
+            public global::System.Data.DataColumn EXISTENTRYColumn {
+                get {
+                    return this.columnEXISTENTRY;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1996,10 +2263,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public STORAGE_ACCRow AddSTORAGE_ACCRow() {
+            public STORAGE_ACCRow AddSTORAGE_ACCRow(long IDROLE, string ENABLED, string STORAGE_NUM, string STORAGE_NAME, string EXISTENTRY) {
                 STORAGE_ACCRow rowSTORAGE_ACCRow = ((STORAGE_ACCRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        IDROLE,
+                        ENABLED,
+                        STORAGE_NUM,
+                        STORAGE_NAME,
+                        EXISTENTRY};
                 rowSTORAGE_ACCRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowSTORAGE_ACCRow);
                 return rowSTORAGE_ACCRow;
@@ -2022,11 +2293,26 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnIDROLE = base.Columns["IDROLE"];
+                this.columnENABLED = base.Columns["ENABLED"];
+                this.columnSTORAGE_NUM = base.Columns["STORAGE_NUM"];
+                this.columnSTORAGE_NAME = base.Columns["STORAGE_NAME"];
+                this.columnEXISTENTRY = base.Columns["EXISTENTRY"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnIDROLE = new global::System.Data.DataColumn("IDROLE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDROLE);
+                this.columnENABLED = new global::System.Data.DataColumn("ENABLED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnENABLED);
+                this.columnSTORAGE_NUM = new global::System.Data.DataColumn("STORAGE_NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTORAGE_NUM);
+                this.columnSTORAGE_NAME = new global::System.Data.DataColumn("STORAGE_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTORAGE_NAME);
+                this.columnEXISTENTRY = new global::System.Data.DataColumn("EXISTENTRY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXISTENTRY);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2772,6 +3058,146 @@ namespace ZvitData {
                 }
             }
 
+            public string name {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.nameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'name\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.nameColumn] = value;
+                }
+            }
+
+            public string shortlat {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.shortlatColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'shortlat\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.shortlatColumn] = value;
+                }
+            }
+
+            public string OrgAccess {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.OrgAccessColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OrgAccess\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.OrgAccessColumn] = value;
+                }
+            }
+
+            public string OrgUcType {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.OrgUcTypeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OrgUcType\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.OrgUcTypeColumn] = value;
+                }
+            }
+
+            public string PFUPILG {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.PFUPILGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PFUPILG\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.PFUPILGColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DATEBEG {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableOrg.DATEBEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEBEG\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.DATEBEGColumn] = value;
+                }
+            }
+
+            public string jur {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.jurColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'jur\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.jurColumn] = value;
+                }
+            }
+
+            public global::System.DateTime GOVREGDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableOrg.GOVREGDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GOVREGDATE\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.GOVREGDATEColumn] = value;
+                }
+            }
+
+            public string FK_Org_ParentTable {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.FK_Org_ParentTableColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FK_Org_ParentTable\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.FK_Org_ParentTableColumn] = value;
+                }
+            }
+
+            public string OrgName {
+                get {
+                    try {
+                        return ((string)(this[this.tableOrg.OrgNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OrgName\' в таблице \'Org\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableOrg.OrgNameColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IscodeNull() {
@@ -2819,6 +3245,126 @@ namespace ZvitData {
             public void SetshortnameNull() {
                 this[this.tableOrg.shortnameColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsnameNull() {
+                return this.IsNull(this.tableOrg.nameColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetnameNull() {
+                this[this.tableOrg.nameColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsshortlatNull() {
+                return this.IsNull(this.tableOrg.shortlatColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetshortlatNull() {
+                this[this.tableOrg.shortlatColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOrgAccessNull() {
+                return this.IsNull(this.tableOrg.OrgAccessColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOrgAccessNull() {
+                this[this.tableOrg.OrgAccessColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOrgUcTypeNull() {
+                return this.IsNull(this.tableOrg.OrgUcTypeColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOrgUcTypeNull() {
+                this[this.tableOrg.OrgUcTypeColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPFUPILGNull() {
+                return this.IsNull(this.tableOrg.PFUPILGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPFUPILGNull() {
+                this[this.tableOrg.PFUPILGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEBEGNull() {
+                return this.IsNull(this.tableOrg.DATEBEGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEBEGNull() {
+                this[this.tableOrg.DATEBEGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsjurNull() {
+                return this.IsNull(this.tableOrg.jurColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetjurNull() {
+                this[this.tableOrg.jurColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGOVREGDATENull() {
+                return this.IsNull(this.tableOrg.GOVREGDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGOVREGDATENull() {
+                this[this.tableOrg.GOVREGDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFK_Org_ParentTableNull() {
+                return this.IsNull(this.tableOrg.FK_Org_ParentTableColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFK_Org_ParentTableNull() {
+                this[this.tableOrg.FK_Org_ParentTableColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOrgNameNull() {
+                return this.IsNull(this.tableOrg.OrgNameColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOrgNameNull() {
+                this[this.tableOrg.OrgNameColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -2833,6 +3379,240 @@ namespace ZvitData {
             internal RDPARTNACCExRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDPARTNACCEx = ((RDPARTNACCExDataTable)(this.Table));
+            }
+
+            public string EDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPARTNACCEx.EDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EDRPOU\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.EDRPOUColumn] = value;
+                }
+            }
+
+            public string DEPT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPARTNACCEx.DEPTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEPT\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.DEPTColumn] = value;
+                }
+            }
+
+            public long IDPARTNER {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDPARTNACCEx.IDPARTNERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.IDPARTNERColumn] = value;
+                }
+            }
+
+            public long IDROLE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDPARTNACCEx.IDROLEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDROLE\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.IDROLEColumn] = value;
+                }
+            }
+
+            public string ENABLED {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPARTNACCEx.ENABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ENABLED\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.ENABLEDColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPARTNACCEx.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.NAMEColumn] = value;
+                }
+            }
+
+            public string EXISTENTRY {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPARTNACCEx.EXISTENTRYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXISTENTRY\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.EXISTENTRYColumn] = value;
+                }
+            }
+
+            public string IPN {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPARTNACCEx.IPNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IPN\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.IPNColumn] = value;
+                }
+            }
+
+            public string RSTINDEX {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPARTNACCEx.RSTINDEXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSTINDEX\' в таблице \'RDPARTNACCEx\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPARTNACCEx.RSTINDEXColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEDRPOUNull() {
+                return this.IsNull(this.tableRDPARTNACCEx.EDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEDRPOUNull() {
+                this[this.tableRDPARTNACCEx.EDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDEPTNull() {
+                return this.IsNull(this.tableRDPARTNACCEx.DEPTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDEPTNull() {
+                this[this.tableRDPARTNACCEx.DEPTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERNull() {
+                return this.IsNull(this.tableRDPARTNACCEx.IDPARTNERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERNull() {
+                this[this.tableRDPARTNACCEx.IDPARTNERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDROLENull() {
+                return this.IsNull(this.tableRDPARTNACCEx.IDROLEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDROLENull() {
+                this[this.tableRDPARTNACCEx.IDROLEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsENABLEDNull() {
+                return this.IsNull(this.tableRDPARTNACCEx.ENABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetENABLEDNull() {
+                this[this.tableRDPARTNACCEx.ENABLEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDPARTNACCEx.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDPARTNACCEx.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXISTENTRYNull() {
+                return this.IsNull(this.tableRDPARTNACCEx.EXISTENTRYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXISTENTRYNull() {
+                this[this.tableRDPARTNACCEx.EXISTENTRYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIPNNull() {
+                return this.IsNull(this.tableRDPARTNACCEx.IPNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIPNNull() {
+                this[this.tableRDPARTNACCEx.IPNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSTINDEXNull() {
+                return this.IsNull(this.tableRDPARTNACCEx.RSTINDEXColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSTINDEXNull() {
+                this[this.tableRDPARTNACCEx.RSTINDEXColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3090,6 +3870,136 @@ namespace ZvitData {
             internal STORAGE_ACCRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSTORAGE_ACC = ((STORAGE_ACCDataTable)(this.Table));
+            }
+
+            public long IDROLE {
+                get {
+                    try {
+                        return ((long)(this[this.tableSTORAGE_ACC.IDROLEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDROLE\' в таблице \'STORAGE_ACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSTORAGE_ACC.IDROLEColumn] = value;
+                }
+            }
+
+            public string ENABLED {
+                get {
+                    try {
+                        return ((string)(this[this.tableSTORAGE_ACC.ENABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ENABLED\' в таблице \'STORAGE_ACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSTORAGE_ACC.ENABLEDColumn] = value;
+                }
+            }
+
+            public string STORAGE_NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableSTORAGE_ACC.STORAGE_NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STORAGE_NUM\' в таблице \'STORAGE_ACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSTORAGE_ACC.STORAGE_NUMColumn] = value;
+                }
+            }
+
+            public string STORAGE_NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableSTORAGE_ACC.STORAGE_NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STORAGE_NAME\' в таблице \'STORAGE_ACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSTORAGE_ACC.STORAGE_NAMEColumn] = value;
+                }
+            }
+
+            public string EXISTENTRY {
+                get {
+                    try {
+                        return ((string)(this[this.tableSTORAGE_ACC.EXISTENTRYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXISTENTRY\' в таблице \'STORAGE_ACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSTORAGE_ACC.EXISTENTRYColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDROLENull() {
+                return this.IsNull(this.tableSTORAGE_ACC.IDROLEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDROLENull() {
+                this[this.tableSTORAGE_ACC.IDROLEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsENABLEDNull() {
+                return this.IsNull(this.tableSTORAGE_ACC.ENABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetENABLEDNull() {
+                this[this.tableSTORAGE_ACC.ENABLEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTORAGE_NUMNull() {
+                return this.IsNull(this.tableSTORAGE_ACC.STORAGE_NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTORAGE_NUMNull() {
+                this[this.tableSTORAGE_ACC.STORAGE_NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTORAGE_NAMENull() {
+                return this.IsNull(this.tableSTORAGE_ACC.STORAGE_NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTORAGE_NAMENull() {
+                this[this.tableSTORAGE_ACC.STORAGE_NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXISTENTRYNull() {
+                return this.IsNull(this.tableSTORAGE_ACC.EXISTENTRYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXISTENTRYNull() {
+                this[this.tableSTORAGE_ACC.EXISTENTRYColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1162,6 +1162,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnname;
 
+            private global::System.Data.DataColumn columncomment;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public WorkgroupsDataTable() {
@@ -1213,6 +1215,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn commentColumn {
+                get {
+                    return this.columncomment;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1242,12 +1250,13 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public WorkgroupsRow AddWorkgroupsRow(long code, long idparent, string name) {
+            public WorkgroupsRow AddWorkgroupsRow(long code, long idparent, string name, string comment) {
                 WorkgroupsRow rowWorkgroupsRow = ((WorkgroupsRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         code,
                         idparent,
-                        name};
+                        name,
+                        comment};
                 rowWorkgroupsRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowWorkgroupsRow);
                 return rowWorkgroupsRow;
@@ -1273,6 +1282,7 @@ namespace ZvitData {
                 this.columncode = base.Columns["code"];
                 this.columnidparent = base.Columns["idparent"];
                 this.columnname = base.Columns["name"];
+                this.columncomment = base.Columns["comment"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1284,6 +1294,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnidparent);
                 this.columnname = new global::System.Data.DataColumn("name", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnname);
+                this.columncomment = new global::System.Data.DataColumn("comment", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncomment);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2053,6 +2065,20 @@ namespace ZvitData {
                 }
             }
 
+            public string comment {
+                get {
+                    try {
+                        return ((string)(this[this.tableWorkgroups.commentColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'comment\' в таблице \'Workgroups\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkgroups.commentColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IscodeNull() {
@@ -2087,6 +2113,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetnameNull() {
                 this[this.tableWorkgroups.nameColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IscommentNull() {
+                return this.IsNull(this.tableWorkgroups.commentColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetcommentNull() {
+                this[this.tableWorkgroups.commentColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -6751,7 +6751,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ORGBNKRow AddORGBNKRow(int MAIN, string ACCNUM, string BANK, string BANKNAME, int CODE, string ORG) {
+            public ORGBNKRow AddORGBNKRow(int MAIN, string ACCNUM, string BANK, string BANKNAME, int CODE, long ORG) {
                 ORGBNKRow rowORGBNKRow = ((ORGBNKRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         MAIN,
@@ -6803,7 +6803,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnBANKNAME);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnORG = new global::System.Data.DataColumn("ORG", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnORG = new global::System.Data.DataColumn("ORG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnORG);
             }
 
@@ -7573,6 +7573,12 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSPLITPARTNFOLDERS;
 
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnSUBSYS;
+
+            private global::System.Data.DataColumn columnENABLED;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public PDFEXPORTPARAMSDataTable() {
@@ -7624,6 +7630,24 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn SUBSYSColumn {
+                get {
+                    return this.columnSUBSYS;
+                }
+            }
+
+            public global::System.Data.DataColumn ENABLEDColumn {
+                get {
+                    return this.columnENABLED;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -7653,12 +7677,15 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PDFEXPORTPARAMSRow AddPDFEXPORTPARAMSRow(short ADDPARTNID, short ADDSELLERINN, short SPLITPARTNFOLDERS) {
+            public PDFEXPORTPARAMSRow AddPDFEXPORTPARAMSRow(short ADDPARTNID, short ADDSELLERINN, short SPLITPARTNFOLDERS, long IDORG, string SUBSYS, string ENABLED) {
                 PDFEXPORTPARAMSRow rowPDFEXPORTPARAMSRow = ((PDFEXPORTPARAMSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADDPARTNID,
                         ADDSELLERINN,
-                        SPLITPARTNFOLDERS};
+                        SPLITPARTNFOLDERS,
+                        IDORG,
+                        SUBSYS,
+                        ENABLED};
                 rowPDFEXPORTPARAMSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowPDFEXPORTPARAMSRow);
                 return rowPDFEXPORTPARAMSRow;
@@ -7684,6 +7711,9 @@ namespace ZvitData {
                 this.columnADDPARTNID = base.Columns["ADDPARTNID"];
                 this.columnADDSELLERINN = base.Columns["ADDSELLERINN"];
                 this.columnSPLITPARTNFOLDERS = base.Columns["SPLITPARTNFOLDERS"];
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnSUBSYS = base.Columns["SUBSYS"];
+                this.columnENABLED = base.Columns["ENABLED"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7695,6 +7725,12 @@ namespace ZvitData {
                 base.Columns.Add(this.columnADDSELLERINN);
                 this.columnSPLITPARTNFOLDERS = new global::System.Data.DataColumn("SPLITPARTNFOLDERS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSPLITPARTNFOLDERS);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnSUBSYS = new global::System.Data.DataColumn("SUBSYS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSUBSYS);
+                this.columnENABLED = new global::System.Data.DataColumn("ENABLED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnENABLED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -16084,10 +16120,10 @@ namespace ZvitData {
                 }
             }
 
-            public string ORG {
+            public long ORG {
                 get {
                     try {
-                        return ((string)(this[this.tableORGBNK.ORGColumn]));
+                        return ((long)(this[this.tableORGBNK.ORGColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ORG\' в таблице \'ORGBNK\' равно DBNull.", e);
@@ -16454,6 +16490,48 @@ namespace ZvitData {
                 }
             }
 
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tablePDFEXPORTPARAMS.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'PDFEXPORTPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePDFEXPORTPARAMS.IDORGColumn] = value;
+                }
+            }
+
+            public string SUBSYS {
+                get {
+                    try {
+                        return ((string)(this[this.tablePDFEXPORTPARAMS.SUBSYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SUBSYS\' в таблице \'PDFEXPORTPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePDFEXPORTPARAMS.SUBSYSColumn] = value;
+                }
+            }
+
+            public string ENABLED {
+                get {
+                    try {
+                        return ((string)(this[this.tablePDFEXPORTPARAMS.ENABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ENABLED\' в таблице \'PDFEXPORTPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePDFEXPORTPARAMS.ENABLEDColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsADDPARTNIDNull() {
@@ -16488,6 +16566,42 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSPLITPARTNFOLDERSNull() {
                 this[this.tablePDFEXPORTPARAMS.SPLITPARTNFOLDERSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tablePDFEXPORTPARAMS.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tablePDFEXPORTPARAMS.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSUBSYSNull() {
+                return this.IsNull(this.tablePDFEXPORTPARAMS.SUBSYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSUBSYSNull() {
+                this[this.tablePDFEXPORTPARAMS.SUBSYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsENABLEDNull() {
+                return this.IsNull(this.tablePDFEXPORTPARAMS.ENABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetENABLEDNull() {
+                this[this.tablePDFEXPORTPARAMS.ENABLEDColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1325,6 +1325,20 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTAB1_A9;
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnRECNO;
+
+            private global::System.Data.DataColumn columnTAB1_A1;
+
+            private global::System.Data.DataColumn columnKPU_OTC;
+
+            private global::System.Data.DataColumn columnREPYEAR;
+
+            private global::System.Data.DataColumn columnPN;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FFPEN6_TAB1DataTable() {
@@ -1412,6 +1426,48 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RECNOColumn {
+                get {
+                    return this.columnRECNO;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A1Column {
+                get {
+                    return this.columnTAB1_A1;
+                }
+            }
+
+            public global::System.Data.DataColumn KPU_OTCColumn {
+                get {
+                    return this.columnKPU_OTC;
+                }
+            }
+
+            public global::System.Data.DataColumn REPYEARColumn {
+                get {
+                    return this.columnREPYEAR;
+                }
+            }
+
+            public global::System.Data.DataColumn PNColumn {
+                get {
+                    return this.columnPN;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1441,7 +1497,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FFPEN6_TAB1Row AddFFPEN6_TAB1Row(string KPU_FAM, string KPU_IMJ, string KPU_INN, string TAB1_A10, string TAB1_A11, string TAB1_A6, string TAB1_A7, string TAB1_A8, string TAB1_A9) {
+            public FFPEN6_TAB1Row AddFFPEN6_TAB1Row(string KPU_FAM, string KPU_IMJ, string KPU_INN, string TAB1_A10, string TAB1_A11, string TAB1_A6, string TAB1_A7, string TAB1_A8, string TAB1_A9, long CODE, long CARDCODE, string RECNO, string TAB1_A1, string KPU_OTC, string REPYEAR, string PN) {
                 FFPEN6_TAB1Row rowFFPEN6_TAB1Row = ((FFPEN6_TAB1Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         KPU_FAM,
@@ -1452,7 +1508,14 @@ namespace ZvitData {
                         TAB1_A6,
                         TAB1_A7,
                         TAB1_A8,
-                        TAB1_A9};
+                        TAB1_A9,
+                        CODE,
+                        CARDCODE,
+                        RECNO,
+                        TAB1_A1,
+                        KPU_OTC,
+                        REPYEAR,
+                        PN};
                 rowFFPEN6_TAB1Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFFPEN6_TAB1Row);
                 return rowFFPEN6_TAB1Row;
@@ -1484,6 +1547,13 @@ namespace ZvitData {
                 this.columnTAB1_A7 = base.Columns["TAB1_A7"];
                 this.columnTAB1_A8 = base.Columns["TAB1_A8"];
                 this.columnTAB1_A9 = base.Columns["TAB1_A9"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnRECNO = base.Columns["RECNO"];
+                this.columnTAB1_A1 = base.Columns["TAB1_A1"];
+                this.columnKPU_OTC = base.Columns["KPU_OTC"];
+                this.columnREPYEAR = base.Columns["REPYEAR"];
+                this.columnPN = base.Columns["PN"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1507,6 +1577,20 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB1_A8);
                 this.columnTAB1_A9 = new global::System.Data.DataColumn("TAB1_A9", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A9);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRECNO);
+                this.columnTAB1_A1 = new global::System.Data.DataColumn("TAB1_A1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A1);
+                this.columnKPU_OTC = new global::System.Data.DataColumn("KPU_OTC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKPU_OTC);
+                this.columnREPYEAR = new global::System.Data.DataColumn("REPYEAR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREPYEAR);
+                this.columnPN = new global::System.Data.DataColumn("PN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPN);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3095,6 +3179,30 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FSPP_SRCDataTable : global::System.Data.TypedTableBase<FSPP_SRCRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnREPYEAR;
+
+            private global::System.Data.DataColumn columnPN;
+
+            private global::System.Data.DataColumn columnTAB1_A2;
+
+            private global::System.Data.DataColumn columnTAB1_A3;
+
+            private global::System.Data.DataColumn columnTAB1_A4;
+
+            private global::System.Data.DataColumn columnTAB1_A5;
+
+            private global::System.Data.DataColumn columnTAB1_A6;
+
+            private global::System.Data.DataColumn columnTAB1_A7;
+
+            private global::System.Data.DataColumn columnTAB1_A8;
+
+            private global::System.Data.DataColumn columnTAB1_SPRTYPE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FSPP_SRCDataTable() {
@@ -3128,6 +3236,78 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn REPYEARColumn {
+                get {
+                    return this.columnREPYEAR;
+                }
+            }
+
+            public global::System.Data.DataColumn PNColumn {
+                get {
+                    return this.columnPN;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A2Column {
+                get {
+                    return this.columnTAB1_A2;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A3Column {
+                get {
+                    return this.columnTAB1_A3;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A4Column {
+                get {
+                    return this.columnTAB1_A4;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A5Column {
+                get {
+                    return this.columnTAB1_A5;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A6Column {
+                get {
+                    return this.columnTAB1_A6;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A7Column {
+                get {
+                    return this.columnTAB1_A7;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A8Column {
+                get {
+                    return this.columnTAB1_A8;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_SPRTYPEColumn {
+                get {
+                    return this.columnTAB1_SPRTYPE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3157,10 +3337,21 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSPP_SRCRow AddFSPP_SRCRow() {
+            public FSPP_SRCRow AddFSPP_SRCRow(long CODE, long IDORG, string REPYEAR, string PN, string TAB1_A2, string TAB1_A3, string TAB1_A4, string TAB1_A5, string TAB1_A6, string TAB1_A7, string TAB1_A8, string TAB1_SPRTYPE) {
                 FSPP_SRCRow rowFSPP_SRCRow = ((FSPP_SRCRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        IDORG,
+                        REPYEAR,
+                        PN,
+                        TAB1_A2,
+                        TAB1_A3,
+                        TAB1_A4,
+                        TAB1_A5,
+                        TAB1_A6,
+                        TAB1_A7,
+                        TAB1_A8,
+                        TAB1_SPRTYPE};
                 rowFSPP_SRCRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFSPP_SRCRow);
                 return rowFSPP_SRCRow;
@@ -3183,11 +3374,47 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnREPYEAR = base.Columns["REPYEAR"];
+                this.columnPN = base.Columns["PN"];
+                this.columnTAB1_A2 = base.Columns["TAB1_A2"];
+                this.columnTAB1_A3 = base.Columns["TAB1_A3"];
+                this.columnTAB1_A4 = base.Columns["TAB1_A4"];
+                this.columnTAB1_A5 = base.Columns["TAB1_A5"];
+                this.columnTAB1_A6 = base.Columns["TAB1_A6"];
+                this.columnTAB1_A7 = base.Columns["TAB1_A7"];
+                this.columnTAB1_A8 = base.Columns["TAB1_A8"];
+                this.columnTAB1_SPRTYPE = base.Columns["TAB1_SPRTYPE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnREPYEAR = new global::System.Data.DataColumn("REPYEAR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREPYEAR);
+                this.columnPN = new global::System.Data.DataColumn("PN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPN);
+                this.columnTAB1_A2 = new global::System.Data.DataColumn("TAB1_A2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A2);
+                this.columnTAB1_A3 = new global::System.Data.DataColumn("TAB1_A3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A3);
+                this.columnTAB1_A4 = new global::System.Data.DataColumn("TAB1_A4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A4);
+                this.columnTAB1_A5 = new global::System.Data.DataColumn("TAB1_A5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A5);
+                this.columnTAB1_A6 = new global::System.Data.DataColumn("TAB1_A6", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A6);
+                this.columnTAB1_A7 = new global::System.Data.DataColumn("TAB1_A7", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A7);
+                this.columnTAB1_A8 = new global::System.Data.DataColumn("TAB1_A8", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A8);
+                this.columnTAB1_SPRTYPE = new global::System.Data.DataColumn("TAB1_SPRTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_SPRTYPE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4113,6 +4340,16 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PHYSPERSDataTable : global::System.Data.TypedTableBase<PHYSPERSRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnPN;
+
+            private global::System.Data.DataColumn columnSPFU;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public PHYSPERSDataTable() {
@@ -4146,6 +4383,36 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PNColumn {
+                get {
+                    return this.columnPN;
+                }
+            }
+
+            public global::System.Data.DataColumn SPFUColumn {
+                get {
+                    return this.columnSPFU;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4175,10 +4442,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PHYSPERSRow AddPHYSPERSRow() {
+            public PHYSPERSRow AddPHYSPERSRow(long CODE, string NUM, string NAME, string PN, string SPFU) {
                 PHYSPERSRow rowPHYSPERSRow = ((PHYSPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        NUM,
+                        NAME,
+                        PN,
+                        SPFU};
                 rowPHYSPERSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowPHYSPERSRow);
                 return rowPHYSPERSRow;
@@ -4201,11 +4472,26 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnPN = base.Columns["PN"];
+                this.columnSPFU = base.Columns["SPFU"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnPN = new global::System.Data.DataColumn("PN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPN);
+                this.columnSPFU = new global::System.Data.DataColumn("SPFU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSPFU);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5007,6 +5293,104 @@ namespace ZvitData {
                 }
             }
 
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFFPEN6_TAB1.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.CODEColumn] = value;
+                }
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFFPEN6_TAB1.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.CARDCODEColumn] = value;
+                }
+            }
+
+            public string RECNO {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.RECNOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RECNO\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.RECNOColumn] = value;
+                }
+            }
+
+            public string TAB1_A1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.TAB1_A1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A1\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.TAB1_A1Column] = value;
+                }
+            }
+
+            public string KPU_OTC {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.KPU_OTCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KPU_OTC\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.KPU_OTCColumn] = value;
+                }
+            }
+
+            public string REPYEAR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.REPYEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REPYEAR\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.REPYEARColumn] = value;
+                }
+            }
+
+            public string PN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFFPEN6_TAB1.PNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PN\' в таблице \'FFPEN6_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFFPEN6_TAB1.PNColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsKPU_FAMNull() {
@@ -5113,6 +5497,90 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetTAB1_A9Null() {
                 this[this.tableFFPEN6_TAB1.TAB1_A9Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableFFPEN6_TAB1.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFFPEN6_TAB1.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRECNONull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.RECNOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRECNONull() {
+                this[this.tableFFPEN6_TAB1.RECNOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A1Null() {
+                return this.IsNull(this.tableFFPEN6_TAB1.TAB1_A1Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A1Null() {
+                this[this.tableFFPEN6_TAB1.TAB1_A1Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKPU_OTCNull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.KPU_OTCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKPU_OTCNull() {
+                this[this.tableFFPEN6_TAB1.KPU_OTCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREPYEARNull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.REPYEARColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREPYEARNull() {
+                this[this.tableFFPEN6_TAB1.REPYEARColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNNull() {
+                return this.IsNull(this.tableFFPEN6_TAB1.PNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNNull() {
+                this[this.tableFFPEN6_TAB1.PNColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -7124,6 +7592,318 @@ namespace ZvitData {
                     base(rb) {
                 this.tableFSPP_SRC = ((FSPP_SRCDataTable)(this.Table));
             }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFSPP_SRC.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.CODEColumn] = value;
+                }
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableFSPP_SRC.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.IDORGColumn] = value;
+                }
+            }
+
+            public string REPYEAR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.REPYEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REPYEAR\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.REPYEARColumn] = value;
+                }
+            }
+
+            public string PN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.PNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PN\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.PNColumn] = value;
+                }
+            }
+
+            public string TAB1_A2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_A2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A2\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_A2Column] = value;
+                }
+            }
+
+            public string TAB1_A3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_A3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A3\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_A3Column] = value;
+                }
+            }
+
+            public string TAB1_A4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_A4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A4\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_A4Column] = value;
+                }
+            }
+
+            public string TAB1_A5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_A5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A5\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_A5Column] = value;
+                }
+            }
+
+            public string TAB1_A6 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_A6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A6\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_A6Column] = value;
+                }
+            }
+
+            public string TAB1_A7 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_A7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A7\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_A7Column] = value;
+                }
+            }
+
+            public string TAB1_A8 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_A8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A8\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_A8Column] = value;
+                }
+            }
+
+            public string TAB1_SPRTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSPP_SRC.TAB1_SPRTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_SPRTYPE\' в таблице \'FSPP_SRC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSPP_SRC.TAB1_SPRTYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFSPP_SRC.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableFSPP_SRC.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableFSPP_SRC.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableFSPP_SRC.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREPYEARNull() {
+                return this.IsNull(this.tableFSPP_SRC.REPYEARColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREPYEARNull() {
+                this[this.tableFSPP_SRC.REPYEARColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNNull() {
+                return this.IsNull(this.tableFSPP_SRC.PNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNNull() {
+                this[this.tableFSPP_SRC.PNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A2Null() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_A2Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A2Null() {
+                this[this.tableFSPP_SRC.TAB1_A2Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A3Null() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_A3Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A3Null() {
+                this[this.tableFSPP_SRC.TAB1_A3Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A4Null() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_A4Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A4Null() {
+                this[this.tableFSPP_SRC.TAB1_A4Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A5Null() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_A5Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A5Null() {
+                this[this.tableFSPP_SRC.TAB1_A5Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A6Null() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_A6Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A6Null() {
+                this[this.tableFSPP_SRC.TAB1_A6Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A7Null() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_A7Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A7Null() {
+                this[this.tableFSPP_SRC.TAB1_A7Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A8Null() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_A8Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A8Null() {
+                this[this.tableFSPP_SRC.TAB1_A8Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_SPRTYPENull() {
+                return this.IsNull(this.tableFSPP_SRC.TAB1_SPRTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_SPRTYPENull() {
+                this[this.tableFSPP_SRC.TAB1_SPRTYPEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -8104,6 +8884,136 @@ namespace ZvitData {
             internal PHYSPERSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tablePHYSPERS = ((PHYSPERSDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tablePHYSPERS.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'PHYSPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePHYSPERS.CODEColumn] = value;
+                }
+            }
+
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tablePHYSPERS.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'PHYSPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePHYSPERS.NUMColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tablePHYSPERS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'PHYSPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePHYSPERS.NAMEColumn] = value;
+                }
+            }
+
+            public string PN {
+                get {
+                    try {
+                        return ((string)(this[this.tablePHYSPERS.PNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PN\' в таблице \'PHYSPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePHYSPERS.PNColumn] = value;
+                }
+            }
+
+            public string SPFU {
+                get {
+                    try {
+                        return ((string)(this[this.tablePHYSPERS.SPFUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SPFU\' в таблице \'PHYSPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePHYSPERS.SPFUColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tablePHYSPERS.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tablePHYSPERS.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tablePHYSPERS.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tablePHYSPERS.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tablePHYSPERS.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tablePHYSPERS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNNull() {
+                return this.IsNull(this.tablePHYSPERS.PNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNNull() {
+                this[this.tablePHYSPERS.PNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSPFUNull() {
+                return this.IsNull(this.tablePHYSPERS.SPFUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSPFUNull() {
+                this[this.tablePHYSPERS.SPFUColumn] = global::System.Convert.DBNull;
             }
         }
 

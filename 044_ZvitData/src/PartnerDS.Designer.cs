@@ -869,6 +869,56 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnJUR;
 
+            private global::System.Data.DataColumn columnCOUNTRY;
+
+            private global::System.Data.DataColumn columnREGION;
+
+            private global::System.Data.DataColumn columnZIP;
+
+            private global::System.Data.DataColumn columnWWW;
+
+            private global::System.Data.DataColumn columnCOMMENTS;
+
+            private global::System.Data.DataColumn columnCOUNTRYNAME;
+
+            private global::System.Data.DataColumn columnREGIONNAME;
+
+            private global::System.Data.DataColumn columnAREA;
+
+            private global::System.Data.DataColumn columnAREANAME;
+
+            private global::System.Data.DataColumn columnLOCALITY;
+
+            private global::System.Data.DataColumn columnLOCALITYNAME;
+
+            private global::System.Data.DataColumn columnSTREET;
+
+            private global::System.Data.DataColumn columnSTREETNAME;
+
+            private global::System.Data.DataColumn columnSTREETCAT;
+
+            private global::System.Data.DataColumn columnSTREETCATNAME;
+
+            private global::System.Data.DataColumn columnBUILDNUM;
+
+            private global::System.Data.DataColumn columnBUILDLETTER;
+
+            private global::System.Data.DataColumn columnCORPSNUM;
+
+            private global::System.Data.DataColumn columnAPARTNUM;
+
+            private global::System.Data.DataColumn columnCITYTYPE;
+
+            private global::System.Data.DataColumn columnCITYTYPENAME;
+
+            private global::System.Data.DataColumn columnAPARTTYPE;
+
+            private global::System.Data.DataColumn columnAPARTTYPENAME;
+
+            private global::System.Data.DataColumn columnDISTRICT;
+
+            private global::System.Data.DataColumn columnDISTRICTNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERADRDataTable() {
@@ -932,6 +982,156 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn COUNTRYColumn {
+                get {
+                    return this.columnCOUNTRY;
+                }
+            }
+
+            public global::System.Data.DataColumn REGIONColumn {
+                get {
+                    return this.columnREGION;
+                }
+            }
+
+            public global::System.Data.DataColumn ZIPColumn {
+                get {
+                    return this.columnZIP;
+                }
+            }
+
+            public global::System.Data.DataColumn WWWColumn {
+                get {
+                    return this.columnWWW;
+                }
+            }
+
+            public global::System.Data.DataColumn COMMENTSColumn {
+                get {
+                    return this.columnCOMMENTS;
+                }
+            }
+
+            public global::System.Data.DataColumn COUNTRYNAMEColumn {
+                get {
+                    return this.columnCOUNTRYNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn REGIONNAMEColumn {
+                get {
+                    return this.columnREGIONNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn AREAColumn {
+                get {
+                    return this.columnAREA;
+                }
+            }
+
+            public global::System.Data.DataColumn AREANAMEColumn {
+                get {
+                    return this.columnAREANAME;
+                }
+            }
+
+            public global::System.Data.DataColumn LOCALITYColumn {
+                get {
+                    return this.columnLOCALITY;
+                }
+            }
+
+            public global::System.Data.DataColumn LOCALITYNAMEColumn {
+                get {
+                    return this.columnLOCALITYNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETColumn {
+                get {
+                    return this.columnSTREET;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETNAMEColumn {
+                get {
+                    return this.columnSTREETNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETCATColumn {
+                get {
+                    return this.columnSTREETCAT;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETCATNAMEColumn {
+                get {
+                    return this.columnSTREETCATNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn BUILDNUMColumn {
+                get {
+                    return this.columnBUILDNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn BUILDLETTERColumn {
+                get {
+                    return this.columnBUILDLETTER;
+                }
+            }
+
+            public global::System.Data.DataColumn CORPSNUMColumn {
+                get {
+                    return this.columnCORPSNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn APARTNUMColumn {
+                get {
+                    return this.columnAPARTNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn CITYTYPEColumn {
+                get {
+                    return this.columnCITYTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn CITYTYPENAMEColumn {
+                get {
+                    return this.columnCITYTYPENAME;
+                }
+            }
+
+            public global::System.Data.DataColumn APARTTYPEColumn {
+                get {
+                    return this.columnAPARTTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn APARTTYPENAMEColumn {
+                get {
+                    return this.columnAPARTTYPENAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DISTRICTColumn {
+                get {
+                    return this.columnDISTRICT;
+                }
+            }
+
+            public global::System.Data.DataColumn DISTRICTNAMEColumn {
+                get {
+                    return this.columnDISTRICTNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -961,14 +1161,39 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, int IDPARTNER, int JUR) {
+            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, int IDPARTNER, int JUR, string COUNTRY, string REGION, string ZIP, string WWW, string COMMENTS, string COUNTRYNAME, string REGIONNAME, string AREA, string AREANAME, string LOCALITY, string LOCALITYNAME, string STREET, string STREETNAME, string STREETCAT, string STREETCATNAME, string BUILDNUM, string BUILDLETTER, string CORPSNUM, string APARTNUM, string CITYTYPE, string CITYTYPENAME, string APARTTYPE, string APARTTYPENAME, string DISTRICT, string DISTRICTNAME) {
                 HBPARTNERADRRow rowHBPARTNERADRRow = ((HBPARTNERADRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADDADDRESS,
                         CODE,
                         EMAIL,
                         IDPARTNER,
-                        JUR};
+                        JUR,
+                        COUNTRY,
+                        REGION,
+                        ZIP,
+                        WWW,
+                        COMMENTS,
+                        COUNTRYNAME,
+                        REGIONNAME,
+                        AREA,
+                        AREANAME,
+                        LOCALITY,
+                        LOCALITYNAME,
+                        STREET,
+                        STREETNAME,
+                        STREETCAT,
+                        STREETCATNAME,
+                        BUILDNUM,
+                        BUILDLETTER,
+                        CORPSNUM,
+                        APARTNUM,
+                        CITYTYPE,
+                        CITYTYPENAME,
+                        APARTTYPE,
+                        APARTTYPENAME,
+                        DISTRICT,
+                        DISTRICTNAME};
                 rowHBPARTNERADRRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNERADRRow);
                 return rowHBPARTNERADRRow;
@@ -996,6 +1221,31 @@ namespace ZvitData {
                 this.columnEMAIL = base.Columns["EMAIL"];
                 this.columnIDPARTNER = base.Columns["IDPARTNER"];
                 this.columnJUR = base.Columns["JUR"];
+                this.columnCOUNTRY = base.Columns["COUNTRY"];
+                this.columnREGION = base.Columns["REGION"];
+                this.columnZIP = base.Columns["ZIP"];
+                this.columnWWW = base.Columns["WWW"];
+                this.columnCOMMENTS = base.Columns["COMMENTS"];
+                this.columnCOUNTRYNAME = base.Columns["COUNTRYNAME"];
+                this.columnREGIONNAME = base.Columns["REGIONNAME"];
+                this.columnAREA = base.Columns["AREA"];
+                this.columnAREANAME = base.Columns["AREANAME"];
+                this.columnLOCALITY = base.Columns["LOCALITY"];
+                this.columnLOCALITYNAME = base.Columns["LOCALITYNAME"];
+                this.columnSTREET = base.Columns["STREET"];
+                this.columnSTREETNAME = base.Columns["STREETNAME"];
+                this.columnSTREETCAT = base.Columns["STREETCAT"];
+                this.columnSTREETCATNAME = base.Columns["STREETCATNAME"];
+                this.columnBUILDNUM = base.Columns["BUILDNUM"];
+                this.columnBUILDLETTER = base.Columns["BUILDLETTER"];
+                this.columnCORPSNUM = base.Columns["CORPSNUM"];
+                this.columnAPARTNUM = base.Columns["APARTNUM"];
+                this.columnCITYTYPE = base.Columns["CITYTYPE"];
+                this.columnCITYTYPENAME = base.Columns["CITYTYPENAME"];
+                this.columnAPARTTYPE = base.Columns["APARTTYPE"];
+                this.columnAPARTTYPENAME = base.Columns["APARTTYPENAME"];
+                this.columnDISTRICT = base.Columns["DISTRICT"];
+                this.columnDISTRICTNAME = base.Columns["DISTRICTNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1011,6 +1261,56 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDPARTNER);
                 this.columnJUR = new global::System.Data.DataColumn("JUR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnJUR);
+                this.columnCOUNTRY = new global::System.Data.DataColumn("COUNTRY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOUNTRY);
+                this.columnREGION = new global::System.Data.DataColumn("REGION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREGION);
+                this.columnZIP = new global::System.Data.DataColumn("ZIP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnZIP);
+                this.columnWWW = new global::System.Data.DataColumn("WWW", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWWW);
+                this.columnCOMMENTS = new global::System.Data.DataColumn("COMMENTS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOMMENTS);
+                this.columnCOUNTRYNAME = new global::System.Data.DataColumn("COUNTRYNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOUNTRYNAME);
+                this.columnREGIONNAME = new global::System.Data.DataColumn("REGIONNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREGIONNAME);
+                this.columnAREA = new global::System.Data.DataColumn("AREA", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAREA);
+                this.columnAREANAME = new global::System.Data.DataColumn("AREANAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAREANAME);
+                this.columnLOCALITY = new global::System.Data.DataColumn("LOCALITY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLOCALITY);
+                this.columnLOCALITYNAME = new global::System.Data.DataColumn("LOCALITYNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLOCALITYNAME);
+                this.columnSTREET = new global::System.Data.DataColumn("STREET", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREET);
+                this.columnSTREETNAME = new global::System.Data.DataColumn("STREETNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREETNAME);
+                this.columnSTREETCAT = new global::System.Data.DataColumn("STREETCAT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREETCAT);
+                this.columnSTREETCATNAME = new global::System.Data.DataColumn("STREETCATNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREETCATNAME);
+                this.columnBUILDNUM = new global::System.Data.DataColumn("BUILDNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBUILDNUM);
+                this.columnBUILDLETTER = new global::System.Data.DataColumn("BUILDLETTER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBUILDLETTER);
+                this.columnCORPSNUM = new global::System.Data.DataColumn("CORPSNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCORPSNUM);
+                this.columnAPARTNUM = new global::System.Data.DataColumn("APARTNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAPARTNUM);
+                this.columnCITYTYPE = new global::System.Data.DataColumn("CITYTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCITYTYPE);
+                this.columnCITYTYPENAME = new global::System.Data.DataColumn("CITYTYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCITYTYPENAME);
+                this.columnAPARTTYPE = new global::System.Data.DataColumn("APARTTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAPARTTYPE);
+                this.columnAPARTTYPENAME = new global::System.Data.DataColumn("APARTTYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAPARTTYPENAME);
+                this.columnDISTRICT = new global::System.Data.DataColumn("DISTRICT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDISTRICT);
+                this.columnDISTRICTNAME = new global::System.Data.DataColumn("DISTRICTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDISTRICTNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1345,6 +1645,28 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HBPARTNERBNKDataTable : global::System.Data.TypedTableBase<HBPARTNERBNKRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnIDPARTNER;
+
+            private global::System.Data.DataColumn columnMAIN;
+
+            private global::System.Data.DataColumn columnBANK;
+
+            private global::System.Data.DataColumn columnACCNUM;
+
+            private global::System.Data.DataColumn columnACCTYPE;
+
+            private global::System.Data.DataColumn columnCURR;
+
+            private global::System.Data.DataColumn columnBANKNAME;
+
+            private global::System.Data.DataColumn columnACCTYPENAME;
+
+            private global::System.Data.DataColumn columnCURRNAME;
+
+            private global::System.Data.DataColumn columnBankMFO;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERBNKDataTable() {
@@ -1378,6 +1700,72 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERColumn {
+                get {
+                    return this.columnIDPARTNER;
+                }
+            }
+
+            public global::System.Data.DataColumn MAINColumn {
+                get {
+                    return this.columnMAIN;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKColumn {
+                get {
+                    return this.columnBANK;
+                }
+            }
+
+            public global::System.Data.DataColumn ACCNUMColumn {
+                get {
+                    return this.columnACCNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn ACCTYPEColumn {
+                get {
+                    return this.columnACCTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn CURRColumn {
+                get {
+                    return this.columnCURR;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKNAMEColumn {
+                get {
+                    return this.columnBANKNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn ACCTYPENAMEColumn {
+                get {
+                    return this.columnACCTYPENAME;
+                }
+            }
+
+            public global::System.Data.DataColumn CURRNAMEColumn {
+                get {
+                    return this.columnCURRNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn BankMFOColumn {
+                get {
+                    return this.columnBankMFO;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1407,10 +1795,20 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERBNKRow AddHBPARTNERBNKRow() {
+            public HBPARTNERBNKRow AddHBPARTNERBNKRow(long CODE, long IDPARTNER, string MAIN, string BANK, string ACCNUM, string ACCTYPE, string CURR, string BANKNAME, string ACCTYPENAME, string CURRNAME, string BankMFO) {
                 HBPARTNERBNKRow rowHBPARTNERBNKRow = ((HBPARTNERBNKRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        IDPARTNER,
+                        MAIN,
+                        BANK,
+                        ACCNUM,
+                        ACCTYPE,
+                        CURR,
+                        BANKNAME,
+                        ACCTYPENAME,
+                        CURRNAME,
+                        BankMFO};
                 rowHBPARTNERBNKRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNERBNKRow);
                 return rowHBPARTNERBNKRow;
@@ -1433,11 +1831,44 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnIDPARTNER = base.Columns["IDPARTNER"];
+                this.columnMAIN = base.Columns["MAIN"];
+                this.columnBANK = base.Columns["BANK"];
+                this.columnACCNUM = base.Columns["ACCNUM"];
+                this.columnACCTYPE = base.Columns["ACCTYPE"];
+                this.columnCURR = base.Columns["CURR"];
+                this.columnBANKNAME = base.Columns["BANKNAME"];
+                this.columnACCTYPENAME = base.Columns["ACCTYPENAME"];
+                this.columnCURRNAME = base.Columns["CURRNAME"];
+                this.columnBankMFO = base.Columns["BankMFO"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNER);
+                this.columnMAIN = new global::System.Data.DataColumn("MAIN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMAIN);
+                this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANK);
+                this.columnACCNUM = new global::System.Data.DataColumn("ACCNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnACCNUM);
+                this.columnACCTYPE = new global::System.Data.DataColumn("ACCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnACCTYPE);
+                this.columnCURR = new global::System.Data.DataColumn("CURR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCURR);
+                this.columnBANKNAME = new global::System.Data.DataColumn("BANKNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANKNAME);
+                this.columnACCTYPENAME = new global::System.Data.DataColumn("ACCTYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnACCTYPENAME);
+                this.columnCURRNAME = new global::System.Data.DataColumn("CURRNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCURRNAME);
+                this.columnBankMFO = new global::System.Data.DataColumn("BankMFO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBankMFO);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1778,6 +2209,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNAME;
 
+            private global::System.Data.DataColumn columnDESCRIPTION;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERCONTACTSDataTable() {
@@ -1829,6 +2262,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DESCRIPTIONColumn {
+                get {
+                    return this.columnDESCRIPTION;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1858,12 +2297,13 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERCONTACTSRow AddHBPARTNERCONTACTSRow(long CODE, long IDPARTNER, string NAME) {
+            public HBPARTNERCONTACTSRow AddHBPARTNERCONTACTSRow(long CODE, long IDPARTNER, string NAME, string DESCRIPTION) {
                 HBPARTNERCONTACTSRow rowHBPARTNERCONTACTSRow = ((HBPARTNERCONTACTSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
                         IDPARTNER,
-                        NAME};
+                        NAME,
+                        DESCRIPTION};
                 rowHBPARTNERCONTACTSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNERCONTACTSRow);
                 return rowHBPARTNERCONTACTSRow;
@@ -1889,6 +2329,7 @@ namespace ZvitData {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnIDPARTNER = base.Columns["IDPARTNER"];
                 this.columnNAME = base.Columns["NAME"];
+                this.columnDESCRIPTION = base.Columns["DESCRIPTION"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1900,6 +2341,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDPARTNER);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnDESCRIPTION = new global::System.Data.DataColumn("DESCRIPTION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDESCRIPTION);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2242,6 +2685,74 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSHORTNAME;
 
+            private global::System.Data.DataColumn columnBANK;
+
+            private global::System.Data.DataColumn columnACCNUM;
+
+            private global::System.Data.DataColumn columnMFO;
+
+            private global::System.Data.DataColumn columnNREZ;
+
+            private global::System.Data.DataColumn columnDRAGMET;
+
+            private global::System.Data.DataColumn columnCALCCONTROL;
+
+            private global::System.Data.DataColumn columnLASTLICDATE;
+
+            private global::System.Data.DataColumn columnCERTSTATE;
+
+            private global::System.Data.DataColumn columnLASTCH;
+
+            private global::System.Data.DataColumn columnMAXCERTDATE;
+
+            private global::System.Data.DataColumn columnLASTCERTCHECK;
+
+            private global::System.Data.DataColumn columnLEADFIO;
+
+            private global::System.Data.DataColumn columnRESPPERS;
+
+            private global::System.Data.DataColumn columnQRYSTT;
+
+            private global::System.Data.DataColumn columnNDSQRYSENT;
+
+            private global::System.Data.DataColumn columnNDSQRYSNDDATE;
+
+            private global::System.Data.DataColumn columnPTNQRYSNDDATE;
+
+            private global::System.Data.DataColumn columnCHECKDATE;
+
+            private global::System.Data.DataColumn columnCHECKSTATUS;
+
+            private global::System.Data.DataColumn columnETALONDATE;
+
+            private global::System.Data.DataColumn columnLICBANK;
+
+            private global::System.Data.DataColumn columnLICBANKDATE;
+
+            private global::System.Data.DataColumn columnALTERED;
+
+            private global::System.Data.DataColumn columnPARTNERTXTID;
+
+            private global::System.Data.DataColumn columnSENDDOCURL;
+
+            private global::System.Data.DataColumn columnLEADPOS;
+
+            private global::System.Data.DataColumn columnRESPPERSPOS;
+
+            private global::System.Data.DataColumn columnKB;
+
+            private global::System.Data.DataColumn columnNUM_NREZ;
+
+            private global::System.Data.DataColumn columnLASTLICDATE_DISP;
+
+            private global::System.Data.DataColumn columnDOCFLOWAB;
+
+            private global::System.Data.DataColumn columnCERTSTT_DISP;
+
+            private global::System.Data.DataColumn columnDFDENIED_DISP;
+
+            private global::System.Data.DataColumn columnUCHECKED;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERDataTable() {
@@ -2335,6 +2846,210 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn BANKColumn {
+                get {
+                    return this.columnBANK;
+                }
+            }
+
+            public global::System.Data.DataColumn ACCNUMColumn {
+                get {
+                    return this.columnACCNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn MFOColumn {
+                get {
+                    return this.columnMFO;
+                }
+            }
+
+            public global::System.Data.DataColumn NREZColumn {
+                get {
+                    return this.columnNREZ;
+                }
+            }
+
+            public global::System.Data.DataColumn DRAGMETColumn {
+                get {
+                    return this.columnDRAGMET;
+                }
+            }
+
+            public global::System.Data.DataColumn CALCCONTROLColumn {
+                get {
+                    return this.columnCALCCONTROL;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTLICDATEColumn {
+                get {
+                    return this.columnLASTLICDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn CERTSTATEColumn {
+                get {
+                    return this.columnCERTSTATE;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTCHColumn {
+                get {
+                    return this.columnLASTCH;
+                }
+            }
+
+            public global::System.Data.DataColumn MAXCERTDATEColumn {
+                get {
+                    return this.columnMAXCERTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTCERTCHECKColumn {
+                get {
+                    return this.columnLASTCERTCHECK;
+                }
+            }
+
+            public global::System.Data.DataColumn LEADFIOColumn {
+                get {
+                    return this.columnLEADFIO;
+                }
+            }
+
+            public global::System.Data.DataColumn RESPPERSColumn {
+                get {
+                    return this.columnRESPPERS;
+                }
+            }
+
+            public global::System.Data.DataColumn QRYSTTColumn {
+                get {
+                    return this.columnQRYSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn NDSQRYSENTColumn {
+                get {
+                    return this.columnNDSQRYSENT;
+                }
+            }
+
+            public global::System.Data.DataColumn NDSQRYSNDDATEColumn {
+                get {
+                    return this.columnNDSQRYSNDDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn PTNQRYSNDDATEColumn {
+                get {
+                    return this.columnPTNQRYSNDDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn CHECKDATEColumn {
+                get {
+                    return this.columnCHECKDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn CHECKSTATUSColumn {
+                get {
+                    return this.columnCHECKSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn ETALONDATEColumn {
+                get {
+                    return this.columnETALONDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn LICBANKColumn {
+                get {
+                    return this.columnLICBANK;
+                }
+            }
+
+            public global::System.Data.DataColumn LICBANKDATEColumn {
+                get {
+                    return this.columnLICBANKDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn ALTEREDColumn {
+                get {
+                    return this.columnALTERED;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTNERTXTIDColumn {
+                get {
+                    return this.columnPARTNERTXTID;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDDOCURLColumn {
+                get {
+                    return this.columnSENDDOCURL;
+                }
+            }
+
+            public global::System.Data.DataColumn LEADPOSColumn {
+                get {
+                    return this.columnLEADPOS;
+                }
+            }
+
+            public global::System.Data.DataColumn RESPPERSPOSColumn {
+                get {
+                    return this.columnRESPPERSPOS;
+                }
+            }
+
+            public global::System.Data.DataColumn KBColumn {
+                get {
+                    return this.columnKB;
+                }
+            }
+
+            public global::System.Data.DataColumn NUM_NREZColumn {
+                get {
+                    return this.columnNUM_NREZ;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTLICDATE_DISPColumn {
+                get {
+                    return this.columnLASTLICDATE_DISP;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCFLOWABColumn {
+                get {
+                    return this.columnDOCFLOWAB;
+                }
+            }
+
+            public global::System.Data.DataColumn CERTSTT_DISPColumn {
+                get {
+                    return this.columnCERTSTT_DISP;
+                }
+            }
+
+            public global::System.Data.DataColumn DFDENIED_DISPColumn {
+                get {
+                    return this.columnDFDENIED_DISP;
+                }
+            }
+
+            public global::System.Data.DataColumn UCHECKEDColumn {
+                get {
+                    return this.columnUCHECKED;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2364,7 +3079,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERRow AddHBPARTNERRow(string ADR, long CODE, string CODENDS, string DEPT, int DFDENIED, long IDPARTNERGRP, string INDTAXNUM, string NAME, string NUM, string SHORTNAME) {
+            public HBPARTNERRow AddHBPARTNERRow(string ADR, long CODE, string CODENDS, string DEPT, int DFDENIED, long IDPARTNERGRP, string INDTAXNUM, string NAME, string NUM, string SHORTNAME, string BANK, string ACCNUM, string MFO, string NREZ, string DRAGMET, string CALCCONTROL, global::System.DateTime LASTLICDATE, string CERTSTATE, string LASTCH, global::System.DateTime MAXCERTDATE, string LASTCERTCHECK, string LEADFIO, string RESPPERS, string QRYSTT, string NDSQRYSENT, global::System.DateTime NDSQRYSNDDATE, global::System.DateTime PTNQRYSNDDATE, global::System.DateTime CHECKDATE, string CHECKSTATUS, global::System.DateTime ETALONDATE, string LICBANK, global::System.DateTime LICBANKDATE, string ALTERED, string PARTNERTXTID, string SENDDOCURL, string LEADPOS, string RESPPERSPOS, string KB, string NUM_NREZ, global::System.DateTime LASTLICDATE_DISP, string DOCFLOWAB, string CERTSTT_DISP, string DFDENIED_DISP, string UCHECKED) {
                 HBPARTNERRow rowHBPARTNERRow = ((HBPARTNERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADR,
@@ -2376,7 +3091,41 @@ namespace ZvitData {
                         INDTAXNUM,
                         NAME,
                         NUM,
-                        SHORTNAME};
+                        SHORTNAME,
+                        BANK,
+                        ACCNUM,
+                        MFO,
+                        NREZ,
+                        DRAGMET,
+                        CALCCONTROL,
+                        LASTLICDATE,
+                        CERTSTATE,
+                        LASTCH,
+                        MAXCERTDATE,
+                        LASTCERTCHECK,
+                        LEADFIO,
+                        RESPPERS,
+                        QRYSTT,
+                        NDSQRYSENT,
+                        NDSQRYSNDDATE,
+                        PTNQRYSNDDATE,
+                        CHECKDATE,
+                        CHECKSTATUS,
+                        ETALONDATE,
+                        LICBANK,
+                        LICBANKDATE,
+                        ALTERED,
+                        PARTNERTXTID,
+                        SENDDOCURL,
+                        LEADPOS,
+                        RESPPERSPOS,
+                        KB,
+                        NUM_NREZ,
+                        LASTLICDATE_DISP,
+                        DOCFLOWAB,
+                        CERTSTT_DISP,
+                        DFDENIED_DISP,
+                        UCHECKED};
                 rowHBPARTNERRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNERRow);
                 return rowHBPARTNERRow;
@@ -2409,6 +3158,40 @@ namespace ZvitData {
                 this.columnNAME = base.Columns["NAME"];
                 this.columnNUM = base.Columns["NUM"];
                 this.columnSHORTNAME = base.Columns["SHORTNAME"];
+                this.columnBANK = base.Columns["BANK"];
+                this.columnACCNUM = base.Columns["ACCNUM"];
+                this.columnMFO = base.Columns["MFO"];
+                this.columnNREZ = base.Columns["NREZ"];
+                this.columnDRAGMET = base.Columns["DRAGMET"];
+                this.columnCALCCONTROL = base.Columns["CALCCONTROL"];
+                this.columnLASTLICDATE = base.Columns["LASTLICDATE"];
+                this.columnCERTSTATE = base.Columns["CERTSTATE"];
+                this.columnLASTCH = base.Columns["LASTCH"];
+                this.columnMAXCERTDATE = base.Columns["MAXCERTDATE"];
+                this.columnLASTCERTCHECK = base.Columns["LASTCERTCHECK"];
+                this.columnLEADFIO = base.Columns["LEADFIO"];
+                this.columnRESPPERS = base.Columns["RESPPERS"];
+                this.columnQRYSTT = base.Columns["QRYSTT"];
+                this.columnNDSQRYSENT = base.Columns["NDSQRYSENT"];
+                this.columnNDSQRYSNDDATE = base.Columns["NDSQRYSNDDATE"];
+                this.columnPTNQRYSNDDATE = base.Columns["PTNQRYSNDDATE"];
+                this.columnCHECKDATE = base.Columns["CHECKDATE"];
+                this.columnCHECKSTATUS = base.Columns["CHECKSTATUS"];
+                this.columnETALONDATE = base.Columns["ETALONDATE"];
+                this.columnLICBANK = base.Columns["LICBANK"];
+                this.columnLICBANKDATE = base.Columns["LICBANKDATE"];
+                this.columnALTERED = base.Columns["ALTERED"];
+                this.columnPARTNERTXTID = base.Columns["PARTNERTXTID"];
+                this.columnSENDDOCURL = base.Columns["SENDDOCURL"];
+                this.columnLEADPOS = base.Columns["LEADPOS"];
+                this.columnRESPPERSPOS = base.Columns["RESPPERSPOS"];
+                this.columnKB = base.Columns["KB"];
+                this.columnNUM_NREZ = base.Columns["NUM_NREZ"];
+                this.columnLASTLICDATE_DISP = base.Columns["LASTLICDATE_DISP"];
+                this.columnDOCFLOWAB = base.Columns["DOCFLOWAB"];
+                this.columnCERTSTT_DISP = base.Columns["CERTSTT_DISP"];
+                this.columnDFDENIED_DISP = base.Columns["DFDENIED_DISP"];
+                this.columnUCHECKED = base.Columns["UCHECKED"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2434,6 +3217,74 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNUM);
                 this.columnSHORTNAME = new global::System.Data.DataColumn("SHORTNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSHORTNAME);
+                this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANK);
+                this.columnACCNUM = new global::System.Data.DataColumn("ACCNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnACCNUM);
+                this.columnMFO = new global::System.Data.DataColumn("MFO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMFO);
+                this.columnNREZ = new global::System.Data.DataColumn("NREZ", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNREZ);
+                this.columnDRAGMET = new global::System.Data.DataColumn("DRAGMET", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDRAGMET);
+                this.columnCALCCONTROL = new global::System.Data.DataColumn("CALCCONTROL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCALCCONTROL);
+                this.columnLASTLICDATE = new global::System.Data.DataColumn("LASTLICDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTLICDATE);
+                this.columnCERTSTATE = new global::System.Data.DataColumn("CERTSTATE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCERTSTATE);
+                this.columnLASTCH = new global::System.Data.DataColumn("LASTCH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTCH);
+                this.columnMAXCERTDATE = new global::System.Data.DataColumn("MAXCERTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMAXCERTDATE);
+                this.columnLASTCERTCHECK = new global::System.Data.DataColumn("LASTCERTCHECK", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTCERTCHECK);
+                this.columnLEADFIO = new global::System.Data.DataColumn("LEADFIO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLEADFIO);
+                this.columnRESPPERS = new global::System.Data.DataColumn("RESPPERS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRESPPERS);
+                this.columnQRYSTT = new global::System.Data.DataColumn("QRYSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnQRYSTT);
+                this.columnNDSQRYSENT = new global::System.Data.DataColumn("NDSQRYSENT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNDSQRYSENT);
+                this.columnNDSQRYSNDDATE = new global::System.Data.DataColumn("NDSQRYSNDDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNDSQRYSNDDATE);
+                this.columnPTNQRYSNDDATE = new global::System.Data.DataColumn("PTNQRYSNDDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPTNQRYSNDDATE);
+                this.columnCHECKDATE = new global::System.Data.DataColumn("CHECKDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKDATE);
+                this.columnCHECKSTATUS = new global::System.Data.DataColumn("CHECKSTATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKSTATUS);
+                this.columnETALONDATE = new global::System.Data.DataColumn("ETALONDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnETALONDATE);
+                this.columnLICBANK = new global::System.Data.DataColumn("LICBANK", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLICBANK);
+                this.columnLICBANKDATE = new global::System.Data.DataColumn("LICBANKDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLICBANKDATE);
+                this.columnALTERED = new global::System.Data.DataColumn("ALTERED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnALTERED);
+                this.columnPARTNERTXTID = new global::System.Data.DataColumn("PARTNERTXTID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTNERTXTID);
+                this.columnSENDDOCURL = new global::System.Data.DataColumn("SENDDOCURL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDDOCURL);
+                this.columnLEADPOS = new global::System.Data.DataColumn("LEADPOS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLEADPOS);
+                this.columnRESPPERSPOS = new global::System.Data.DataColumn("RESPPERSPOS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRESPPERSPOS);
+                this.columnKB = new global::System.Data.DataColumn("KB", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKB);
+                this.columnNUM_NREZ = new global::System.Data.DataColumn("NUM_NREZ", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM_NREZ);
+                this.columnLASTLICDATE_DISP = new global::System.Data.DataColumn("LASTLICDATE_DISP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTLICDATE_DISP);
+                this.columnDOCFLOWAB = new global::System.Data.DataColumn("DOCFLOWAB", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCFLOWAB);
+                this.columnCERTSTT_DISP = new global::System.Data.DataColumn("CERTSTT_DISP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCERTSTT_DISP);
+                this.columnDFDENIED_DISP = new global::System.Data.DataColumn("DFDENIED_DISP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDFDENIED_DISP);
+                this.columnUCHECKED = new global::System.Data.DataColumn("UCHECKED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUCHECKED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2780,6 +3631,20 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HBPARTNERHISTORYDataTable : global::System.Data.TypedTableBase<HBPARTNERHISTORYRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnIDPARTNER;
+
+            private global::System.Data.DataColumn columnHISTORYTEXT;
+
+            private global::System.Data.DataColumn columnCOMMENTS;
+
+            private global::System.Data.DataColumn columnHISTORYDATE;
+
+            private global::System.Data.DataColumn columnEVENTKIND;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERHISTORYDataTable() {
@@ -2813,6 +3678,48 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERColumn {
+                get {
+                    return this.columnIDPARTNER;
+                }
+            }
+
+            public global::System.Data.DataColumn HISTORYTEXTColumn {
+                get {
+                    return this.columnHISTORYTEXT;
+                }
+            }
+
+            public global::System.Data.DataColumn COMMENTSColumn {
+                get {
+                    return this.columnCOMMENTS;
+                }
+            }
+
+            public global::System.Data.DataColumn HISTORYDATEColumn {
+                get {
+                    return this.columnHISTORYDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn EVENTKINDColumn {
+                get {
+                    return this.columnEVENTKIND;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2842,10 +3749,16 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERHISTORYRow AddHBPARTNERHISTORYRow() {
+            public HBPARTNERHISTORYRow AddHBPARTNERHISTORYRow(long CODE, string NUM, long IDPARTNER, string HISTORYTEXT, string COMMENTS, global::System.DateTime HISTORYDATE, string EVENTKIND) {
                 HBPARTNERHISTORYRow rowHBPARTNERHISTORYRow = ((HBPARTNERHISTORYRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        NUM,
+                        IDPARTNER,
+                        HISTORYTEXT,
+                        COMMENTS,
+                        HISTORYDATE,
+                        EVENTKIND};
                 rowHBPARTNERHISTORYRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNERHISTORYRow);
                 return rowHBPARTNERHISTORYRow;
@@ -2868,11 +3781,32 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnIDPARTNER = base.Columns["IDPARTNER"];
+                this.columnHISTORYTEXT = base.Columns["HISTORYTEXT"];
+                this.columnCOMMENTS = base.Columns["COMMENTS"];
+                this.columnHISTORYDATE = base.Columns["HISTORYDATE"];
+                this.columnEVENTKIND = base.Columns["EVENTKIND"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNER);
+                this.columnHISTORYTEXT = new global::System.Data.DataColumn("HISTORYTEXT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHISTORYTEXT);
+                this.columnCOMMENTS = new global::System.Data.DataColumn("COMMENTS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOMMENTS);
+                this.columnHISTORYDATE = new global::System.Data.DataColumn("HISTORYDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHISTORYDATE);
+                this.columnEVENTKIND = new global::System.Data.DataColumn("EVENTKIND", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEVENTKIND);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3363,6 +4297,18 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class HBPARTNEREXTDataTable : global::System.Data.TypedTableBase<HBPARTNEREXTRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnIDPARTNER;
+
+            private global::System.Data.DataColumn columnDOG_DATE;
+
+            private global::System.Data.DataColumn columnDOG_NUM;
+
+            private global::System.Data.DataColumn columnCHECKED;
+
+            private global::System.Data.DataColumn columnDOG_NAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNEREXTDataTable() {
@@ -3396,6 +4342,42 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARTNERColumn {
+                get {
+                    return this.columnIDPARTNER;
+                }
+            }
+
+            public global::System.Data.DataColumn DOG_DATEColumn {
+                get {
+                    return this.columnDOG_DATE;
+                }
+            }
+
+            public global::System.Data.DataColumn DOG_NUMColumn {
+                get {
+                    return this.columnDOG_NUM;
+                }
+            }
+
+            public global::System.Data.DataColumn CHECKEDColumn {
+                get {
+                    return this.columnCHECKED;
+                }
+            }
+
+            public global::System.Data.DataColumn DOG_NAMEColumn {
+                get {
+                    return this.columnDOG_NAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3425,10 +4407,15 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNEREXTRow AddHBPARTNEREXTRow() {
+            public HBPARTNEREXTRow AddHBPARTNEREXTRow(long CODE, long IDPARTNER, global::System.DateTime DOG_DATE, string DOG_NUM, string CHECKED, string DOG_NAME) {
                 HBPARTNEREXTRow rowHBPARTNEREXTRow = ((HBPARTNEREXTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        IDPARTNER,
+                        DOG_DATE,
+                        DOG_NUM,
+                        CHECKED,
+                        DOG_NAME};
                 rowHBPARTNEREXTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBPARTNEREXTRow);
                 return rowHBPARTNEREXTRow;
@@ -3451,11 +4438,29 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnIDPARTNER = base.Columns["IDPARTNER"];
+                this.columnDOG_DATE = base.Columns["DOG_DATE"];
+                this.columnDOG_NUM = base.Columns["DOG_NUM"];
+                this.columnCHECKED = base.Columns["CHECKED"];
+                this.columnDOG_NAME = base.Columns["DOG_NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARTNER);
+                this.columnDOG_DATE = new global::System.Data.DataColumn("DOG_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOG_DATE);
+                this.columnDOG_NUM = new global::System.Data.DataColumn("DOG_NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOG_NUM);
+                this.columnCHECKED = new global::System.Data.DataColumn("CHECKED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKED);
+                this.columnDOG_NAME = new global::System.Data.DataColumn("DOG_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOG_NAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4133,6 +5138,356 @@ namespace ZvitData {
                 }
             }
 
+            public string COUNTRY {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.COUNTRYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COUNTRY\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.COUNTRYColumn] = value;
+                }
+            }
+
+            public string REGION {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.REGIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REGION\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.REGIONColumn] = value;
+                }
+            }
+
+            public string ZIP {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.ZIPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ZIP\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.ZIPColumn] = value;
+                }
+            }
+
+            public string WWW {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.WWWColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'WWW\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.WWWColumn] = value;
+                }
+            }
+
+            public string COMMENTS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.COMMENTSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COMMENTS\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.COMMENTSColumn] = value;
+                }
+            }
+
+            public string COUNTRYNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.COUNTRYNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COUNTRYNAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.COUNTRYNAMEColumn] = value;
+                }
+            }
+
+            public string REGIONNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.REGIONNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REGIONNAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.REGIONNAMEColumn] = value;
+                }
+            }
+
+            public string AREA {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.AREAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AREA\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.AREAColumn] = value;
+                }
+            }
+
+            public string AREANAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.AREANAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AREANAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.AREANAMEColumn] = value;
+                }
+            }
+
+            public string LOCALITY {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.LOCALITYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LOCALITY\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.LOCALITYColumn] = value;
+                }
+            }
+
+            public string LOCALITYNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.LOCALITYNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LOCALITYNAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.LOCALITYNAMEColumn] = value;
+                }
+            }
+
+            public string STREET {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.STREETColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREET\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.STREETColumn] = value;
+                }
+            }
+
+            public string STREETNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.STREETNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREETNAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.STREETNAMEColumn] = value;
+                }
+            }
+
+            public string STREETCAT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.STREETCATColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREETCAT\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.STREETCATColumn] = value;
+                }
+            }
+
+            public string STREETCATNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.STREETCATNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREETCATNAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.STREETCATNAMEColumn] = value;
+                }
+            }
+
+            public string BUILDNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.BUILDNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BUILDNUM\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.BUILDNUMColumn] = value;
+                }
+            }
+
+            public string BUILDLETTER {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.BUILDLETTERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BUILDLETTER\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.BUILDLETTERColumn] = value;
+                }
+            }
+
+            public string CORPSNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.CORPSNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CORPSNUM\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.CORPSNUMColumn] = value;
+                }
+            }
+
+            public string APARTNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.APARTNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'APARTNUM\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.APARTNUMColumn] = value;
+                }
+            }
+
+            public string CITYTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.CITYTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CITYTYPE\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.CITYTYPEColumn] = value;
+                }
+            }
+
+            public string CITYTYPENAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.CITYTYPENAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CITYTYPENAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.CITYTYPENAMEColumn] = value;
+                }
+            }
+
+            public string APARTTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.APARTTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'APARTTYPE\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.APARTTYPEColumn] = value;
+                }
+            }
+
+            public string APARTTYPENAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.APARTTYPENAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'APARTTYPENAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.APARTTYPENAMEColumn] = value;
+                }
+            }
+
+            public string DISTRICT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.DISTRICTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DISTRICT\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.DISTRICTColumn] = value;
+                }
+            }
+
+            public string DISTRICTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERADR.DISTRICTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DISTRICTNAME\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERADR.DISTRICTNAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsADDADDRESSNull() {
@@ -4191,6 +5546,306 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetJURNull() {
                 this[this.tableHBPARTNERADR.JURColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOUNTRYNull() {
+                return this.IsNull(this.tableHBPARTNERADR.COUNTRYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOUNTRYNull() {
+                this[this.tableHBPARTNERADR.COUNTRYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREGIONNull() {
+                return this.IsNull(this.tableHBPARTNERADR.REGIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREGIONNull() {
+                this[this.tableHBPARTNERADR.REGIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsZIPNull() {
+                return this.IsNull(this.tableHBPARTNERADR.ZIPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetZIPNull() {
+                this[this.tableHBPARTNERADR.ZIPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsWWWNull() {
+                return this.IsNull(this.tableHBPARTNERADR.WWWColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetWWWNull() {
+                this[this.tableHBPARTNERADR.WWWColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOMMENTSNull() {
+                return this.IsNull(this.tableHBPARTNERADR.COMMENTSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOMMENTSNull() {
+                this[this.tableHBPARTNERADR.COMMENTSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOUNTRYNAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.COUNTRYNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOUNTRYNAMENull() {
+                this[this.tableHBPARTNERADR.COUNTRYNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREGIONNAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.REGIONNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREGIONNAMENull() {
+                this[this.tableHBPARTNERADR.REGIONNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAREANull() {
+                return this.IsNull(this.tableHBPARTNERADR.AREAColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAREANull() {
+                this[this.tableHBPARTNERADR.AREAColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAREANAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.AREANAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAREANAMENull() {
+                this[this.tableHBPARTNERADR.AREANAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLOCALITYNull() {
+                return this.IsNull(this.tableHBPARTNERADR.LOCALITYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLOCALITYNull() {
+                this[this.tableHBPARTNERADR.LOCALITYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLOCALITYNAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.LOCALITYNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLOCALITYNAMENull() {
+                this[this.tableHBPARTNERADR.LOCALITYNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTREETNull() {
+                return this.IsNull(this.tableHBPARTNERADR.STREETColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTREETNull() {
+                this[this.tableHBPARTNERADR.STREETColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTREETNAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.STREETNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTREETNAMENull() {
+                this[this.tableHBPARTNERADR.STREETNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTREETCATNull() {
+                return this.IsNull(this.tableHBPARTNERADR.STREETCATColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTREETCATNull() {
+                this[this.tableHBPARTNERADR.STREETCATColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTREETCATNAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.STREETCATNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTREETCATNAMENull() {
+                this[this.tableHBPARTNERADR.STREETCATNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBUILDNUMNull() {
+                return this.IsNull(this.tableHBPARTNERADR.BUILDNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBUILDNUMNull() {
+                this[this.tableHBPARTNERADR.BUILDNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBUILDLETTERNull() {
+                return this.IsNull(this.tableHBPARTNERADR.BUILDLETTERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBUILDLETTERNull() {
+                this[this.tableHBPARTNERADR.BUILDLETTERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCORPSNUMNull() {
+                return this.IsNull(this.tableHBPARTNERADR.CORPSNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCORPSNUMNull() {
+                this[this.tableHBPARTNERADR.CORPSNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAPARTNUMNull() {
+                return this.IsNull(this.tableHBPARTNERADR.APARTNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAPARTNUMNull() {
+                this[this.tableHBPARTNERADR.APARTNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCITYTYPENull() {
+                return this.IsNull(this.tableHBPARTNERADR.CITYTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCITYTYPENull() {
+                this[this.tableHBPARTNERADR.CITYTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCITYTYPENAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.CITYTYPENAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCITYTYPENAMENull() {
+                this[this.tableHBPARTNERADR.CITYTYPENAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAPARTTYPENull() {
+                return this.IsNull(this.tableHBPARTNERADR.APARTTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAPARTTYPENull() {
+                this[this.tableHBPARTNERADR.APARTTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAPARTTYPENAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.APARTTYPENAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAPARTTYPENAMENull() {
+                this[this.tableHBPARTNERADR.APARTTYPENAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDISTRICTNull() {
+                return this.IsNull(this.tableHBPARTNERADR.DISTRICTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDISTRICTNull() {
+                this[this.tableHBPARTNERADR.DISTRICTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDISTRICTNAMENull() {
+                return this.IsNull(this.tableHBPARTNERADR.DISTRICTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDISTRICTNAMENull() {
+                this[this.tableHBPARTNERADR.DISTRICTNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4299,6 +5954,292 @@ namespace ZvitData {
             internal HBPARTNERBNKRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableHBPARTNERBNK = ((HBPARTNERBNKDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERBNK.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.CODEColumn] = value;
+                }
+            }
+
+            public long IDPARTNER {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERBNK.IDPARTNERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.IDPARTNERColumn] = value;
+                }
+            }
+
+            public string MAIN {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.MAINColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MAIN\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.MAINColumn] = value;
+                }
+            }
+
+            public string BANK {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.BANKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANK\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.BANKColumn] = value;
+                }
+            }
+
+            public string ACCNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.ACCNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ACCNUM\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.ACCNUMColumn] = value;
+                }
+            }
+
+            public string ACCTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.ACCTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ACCTYPE\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.ACCTYPEColumn] = value;
+                }
+            }
+
+            public string CURR {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.CURRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CURR\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.CURRColumn] = value;
+                }
+            }
+
+            public string BANKNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.BANKNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANKNAME\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.BANKNAMEColumn] = value;
+                }
+            }
+
+            public string ACCTYPENAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.ACCTYPENAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ACCTYPENAME\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.ACCTYPENAMEColumn] = value;
+                }
+            }
+
+            public string CURRNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.CURRNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CURRNAME\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.CURRNAMEColumn] = value;
+                }
+            }
+
+            public string BankMFO {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERBNK.BankMFOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BankMFO\' в таблице \'HBPARTNERBNK\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERBNK.BankMFOColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERBNK.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERBNK.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERNull() {
+                return this.IsNull(this.tableHBPARTNERBNK.IDPARTNERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERNull() {
+                this[this.tableHBPARTNERBNK.IDPARTNERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMAINNull() {
+                return this.IsNull(this.tableHBPARTNERBNK.MAINColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMAINNull() {
+                this[this.tableHBPARTNERBNK.MAINColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNull() {
+                return this.IsNull(this.tableHBPARTNERBNK.BANKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNull() {
+                this[this.tableHBPARTNERBNK.BANKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsACCNUMNull() {
+                return this.IsNull(this.tableHBPARTNERBNK.ACCNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetACCNUMNull() {
+                this[this.tableHBPARTNERBNK.ACCNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsACCTYPENull() {
+                return this.IsNull(this.tableHBPARTNERBNK.ACCTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetACCTYPENull() {
+                this[this.tableHBPARTNERBNK.ACCTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCURRNull() {
+                return this.IsNull(this.tableHBPARTNERBNK.CURRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCURRNull() {
+                this[this.tableHBPARTNERBNK.CURRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNAMENull() {
+                return this.IsNull(this.tableHBPARTNERBNK.BANKNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNAMENull() {
+                this[this.tableHBPARTNERBNK.BANKNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsACCTYPENAMENull() {
+                return this.IsNull(this.tableHBPARTNERBNK.ACCTYPENAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetACCTYPENAMENull() {
+                this[this.tableHBPARTNERBNK.ACCTYPENAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCURRNAMENull() {
+                return this.IsNull(this.tableHBPARTNERBNK.CURRNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCURRNAMENull() {
+                this[this.tableHBPARTNERBNK.CURRNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBankMFONull() {
+                return this.IsNull(this.tableHBPARTNERBNK.BankMFOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBankMFONull() {
+                this[this.tableHBPARTNERBNK.BankMFOColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4451,6 +6392,20 @@ namespace ZvitData {
                 }
             }
 
+            public string DESCRIPTION {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERCONTACTS.DESCRIPTIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DESCRIPTION\' в таблице \'HBPARTNERCONTACTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERCONTACTS.DESCRIPTIONColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -4485,6 +6440,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNAMENull() {
                 this[this.tableHBPARTNERCONTACTS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDESCRIPTIONNull() {
+                return this.IsNull(this.tableHBPARTNERCONTACTS.DESCRIPTIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDESCRIPTIONNull() {
+                this[this.tableHBPARTNERCONTACTS.DESCRIPTIONColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4709,6 +6676,482 @@ namespace ZvitData {
                 }
             }
 
+            public string BANK {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.BANKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANK\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.BANKColumn] = value;
+                }
+            }
+
+            public string ACCNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.ACCNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ACCNUM\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.ACCNUMColumn] = value;
+                }
+            }
+
+            public string MFO {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.MFOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MFO\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.MFOColumn] = value;
+                }
+            }
+
+            public string NREZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.NREZColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NREZ\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.NREZColumn] = value;
+                }
+            }
+
+            public string DRAGMET {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.DRAGMETColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DRAGMET\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.DRAGMETColumn] = value;
+                }
+            }
+
+            public string CALCCONTROL {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.CALCCONTROLColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CALCCONTROL\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.CALCCONTROLColumn] = value;
+                }
+            }
+
+            public global::System.DateTime LASTLICDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.LASTLICDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTLICDATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LASTLICDATEColumn] = value;
+                }
+            }
+
+            public string CERTSTATE {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.CERTSTATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CERTSTATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.CERTSTATEColumn] = value;
+                }
+            }
+
+            public string LASTCH {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.LASTCHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTCH\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LASTCHColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MAXCERTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.MAXCERTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MAXCERTDATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.MAXCERTDATEColumn] = value;
+                }
+            }
+
+            public string LASTCERTCHECK {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.LASTCERTCHECKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTCERTCHECK\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LASTCERTCHECKColumn] = value;
+                }
+            }
+
+            public string LEADFIO {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.LEADFIOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LEADFIO\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LEADFIOColumn] = value;
+                }
+            }
+
+            public string RESPPERS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.RESPPERSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RESPPERS\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.RESPPERSColumn] = value;
+                }
+            }
+
+            public string QRYSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.QRYSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'QRYSTT\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.QRYSTTColumn] = value;
+                }
+            }
+
+            public string NDSQRYSENT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.NDSQRYSENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NDSQRYSENT\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.NDSQRYSENTColumn] = value;
+                }
+            }
+
+            public global::System.DateTime NDSQRYSNDDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.NDSQRYSNDDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NDSQRYSNDDATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.NDSQRYSNDDATEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime PTNQRYSNDDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.PTNQRYSNDDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PTNQRYSNDDATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.PTNQRYSNDDATEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime CHECKDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.CHECKDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKDATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.CHECKDATEColumn] = value;
+                }
+            }
+
+            public string CHECKSTATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.CHECKSTATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKSTATUS\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.CHECKSTATUSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime ETALONDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.ETALONDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ETALONDATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.ETALONDATEColumn] = value;
+                }
+            }
+
+            public string LICBANK {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.LICBANKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LICBANK\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LICBANKColumn] = value;
+                }
+            }
+
+            public global::System.DateTime LICBANKDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.LICBANKDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LICBANKDATE\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LICBANKDATEColumn] = value;
+                }
+            }
+
+            public string ALTERED {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.ALTEREDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ALTERED\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.ALTEREDColumn] = value;
+                }
+            }
+
+            public string PARTNERTXTID {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.PARTNERTXTIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNERTXTID\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.PARTNERTXTIDColumn] = value;
+                }
+            }
+
+            public string SENDDOCURL {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.SENDDOCURLColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDDOCURL\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.SENDDOCURLColumn] = value;
+                }
+            }
+
+            public string LEADPOS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.LEADPOSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LEADPOS\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LEADPOSColumn] = value;
+                }
+            }
+
+            public string RESPPERSPOS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.RESPPERSPOSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RESPPERSPOS\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.RESPPERSPOSColumn] = value;
+                }
+            }
+
+            public string KB {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.KBColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KB\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.KBColumn] = value;
+                }
+            }
+
+            public string NUM_NREZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.NUM_NREZColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM_NREZ\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.NUM_NREZColumn] = value;
+                }
+            }
+
+            public global::System.DateTime LASTLICDATE_DISP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNER.LASTLICDATE_DISPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTLICDATE_DISP\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.LASTLICDATE_DISPColumn] = value;
+                }
+            }
+
+            public string DOCFLOWAB {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.DOCFLOWABColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCFLOWAB\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.DOCFLOWABColumn] = value;
+                }
+            }
+
+            public string CERTSTT_DISP {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.CERTSTT_DISPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CERTSTT_DISP\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.CERTSTT_DISPColumn] = value;
+                }
+            }
+
+            public string DFDENIED_DISP {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.DFDENIED_DISPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DFDENIED_DISP\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.DFDENIED_DISPColumn] = value;
+                }
+            }
+
+            public string UCHECKED {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNER.UCHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'UCHECKED\' в таблице \'HBPARTNER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNER.UCHECKEDColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsADRNull() {
@@ -4827,6 +7270,414 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSHORTNAMENull() {
                 this[this.tableHBPARTNER.SHORTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNull() {
+                return this.IsNull(this.tableHBPARTNER.BANKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNull() {
+                this[this.tableHBPARTNER.BANKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsACCNUMNull() {
+                return this.IsNull(this.tableHBPARTNER.ACCNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetACCNUMNull() {
+                this[this.tableHBPARTNER.ACCNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMFONull() {
+                return this.IsNull(this.tableHBPARTNER.MFOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMFONull() {
+                this[this.tableHBPARTNER.MFOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNREZNull() {
+                return this.IsNull(this.tableHBPARTNER.NREZColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNREZNull() {
+                this[this.tableHBPARTNER.NREZColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDRAGMETNull() {
+                return this.IsNull(this.tableHBPARTNER.DRAGMETColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDRAGMETNull() {
+                this[this.tableHBPARTNER.DRAGMETColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCALCCONTROLNull() {
+                return this.IsNull(this.tableHBPARTNER.CALCCONTROLColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCALCCONTROLNull() {
+                this[this.tableHBPARTNER.CALCCONTROLColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTLICDATENull() {
+                return this.IsNull(this.tableHBPARTNER.LASTLICDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTLICDATENull() {
+                this[this.tableHBPARTNER.LASTLICDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCERTSTATENull() {
+                return this.IsNull(this.tableHBPARTNER.CERTSTATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCERTSTATENull() {
+                this[this.tableHBPARTNER.CERTSTATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTCHNull() {
+                return this.IsNull(this.tableHBPARTNER.LASTCHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTCHNull() {
+                this[this.tableHBPARTNER.LASTCHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMAXCERTDATENull() {
+                return this.IsNull(this.tableHBPARTNER.MAXCERTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMAXCERTDATENull() {
+                this[this.tableHBPARTNER.MAXCERTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTCERTCHECKNull() {
+                return this.IsNull(this.tableHBPARTNER.LASTCERTCHECKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTCERTCHECKNull() {
+                this[this.tableHBPARTNER.LASTCERTCHECKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLEADFIONull() {
+                return this.IsNull(this.tableHBPARTNER.LEADFIOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLEADFIONull() {
+                this[this.tableHBPARTNER.LEADFIOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRESPPERSNull() {
+                return this.IsNull(this.tableHBPARTNER.RESPPERSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRESPPERSNull() {
+                this[this.tableHBPARTNER.RESPPERSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsQRYSTTNull() {
+                return this.IsNull(this.tableHBPARTNER.QRYSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetQRYSTTNull() {
+                this[this.tableHBPARTNER.QRYSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNDSQRYSENTNull() {
+                return this.IsNull(this.tableHBPARTNER.NDSQRYSENTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNDSQRYSENTNull() {
+                this[this.tableHBPARTNER.NDSQRYSENTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNDSQRYSNDDATENull() {
+                return this.IsNull(this.tableHBPARTNER.NDSQRYSNDDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNDSQRYSNDDATENull() {
+                this[this.tableHBPARTNER.NDSQRYSNDDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPTNQRYSNDDATENull() {
+                return this.IsNull(this.tableHBPARTNER.PTNQRYSNDDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPTNQRYSNDDATENull() {
+                this[this.tableHBPARTNER.PTNQRYSNDDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKDATENull() {
+                return this.IsNull(this.tableHBPARTNER.CHECKDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKDATENull() {
+                this[this.tableHBPARTNER.CHECKDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKSTATUSNull() {
+                return this.IsNull(this.tableHBPARTNER.CHECKSTATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKSTATUSNull() {
+                this[this.tableHBPARTNER.CHECKSTATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsETALONDATENull() {
+                return this.IsNull(this.tableHBPARTNER.ETALONDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetETALONDATENull() {
+                this[this.tableHBPARTNER.ETALONDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLICBANKNull() {
+                return this.IsNull(this.tableHBPARTNER.LICBANKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLICBANKNull() {
+                this[this.tableHBPARTNER.LICBANKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLICBANKDATENull() {
+                return this.IsNull(this.tableHBPARTNER.LICBANKDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLICBANKDATENull() {
+                this[this.tableHBPARTNER.LICBANKDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsALTEREDNull() {
+                return this.IsNull(this.tableHBPARTNER.ALTEREDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetALTEREDNull() {
+                this[this.tableHBPARTNER.ALTEREDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTNERTXTIDNull() {
+                return this.IsNull(this.tableHBPARTNER.PARTNERTXTIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTNERTXTIDNull() {
+                this[this.tableHBPARTNER.PARTNERTXTIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDDOCURLNull() {
+                return this.IsNull(this.tableHBPARTNER.SENDDOCURLColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDDOCURLNull() {
+                this[this.tableHBPARTNER.SENDDOCURLColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLEADPOSNull() {
+                return this.IsNull(this.tableHBPARTNER.LEADPOSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLEADPOSNull() {
+                this[this.tableHBPARTNER.LEADPOSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRESPPERSPOSNull() {
+                return this.IsNull(this.tableHBPARTNER.RESPPERSPOSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRESPPERSPOSNull() {
+                this[this.tableHBPARTNER.RESPPERSPOSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKBNull() {
+                return this.IsNull(this.tableHBPARTNER.KBColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKBNull() {
+                this[this.tableHBPARTNER.KBColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUM_NREZNull() {
+                return this.IsNull(this.tableHBPARTNER.NUM_NREZColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUM_NREZNull() {
+                this[this.tableHBPARTNER.NUM_NREZColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTLICDATE_DISPNull() {
+                return this.IsNull(this.tableHBPARTNER.LASTLICDATE_DISPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTLICDATE_DISPNull() {
+                this[this.tableHBPARTNER.LASTLICDATE_DISPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCFLOWABNull() {
+                return this.IsNull(this.tableHBPARTNER.DOCFLOWABColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCFLOWABNull() {
+                this[this.tableHBPARTNER.DOCFLOWABColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCERTSTT_DISPNull() {
+                return this.IsNull(this.tableHBPARTNER.CERTSTT_DISPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCERTSTT_DISPNull() {
+                this[this.tableHBPARTNER.CERTSTT_DISPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDFDENIED_DISPNull() {
+                return this.IsNull(this.tableHBPARTNER.DFDENIED_DISPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDFDENIED_DISPNull() {
+                this[this.tableHBPARTNER.DFDENIED_DISPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsUCHECKEDNull() {
+                return this.IsNull(this.tableHBPARTNER.UCHECKEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetUCHECKEDNull() {
+                this[this.tableHBPARTNER.UCHECKEDColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4961,6 +7812,188 @@ namespace ZvitData {
             internal HBPARTNERHISTORYRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableHBPARTNERHISTORY = ((HBPARTNERHISTORYDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERHISTORY.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERHISTORY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERHISTORY.CODEColumn] = value;
+                }
+            }
+
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERHISTORY.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'HBPARTNERHISTORY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERHISTORY.NUMColumn] = value;
+                }
+            }
+
+            public long IDPARTNER {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNERHISTORY.IDPARTNERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNERHISTORY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERHISTORY.IDPARTNERColumn] = value;
+                }
+            }
+
+            public string HISTORYTEXT {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERHISTORY.HISTORYTEXTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HISTORYTEXT\' в таблице \'HBPARTNERHISTORY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERHISTORY.HISTORYTEXTColumn] = value;
+                }
+            }
+
+            public string COMMENTS {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERHISTORY.COMMENTSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COMMENTS\' в таблице \'HBPARTNERHISTORY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERHISTORY.COMMENTSColumn] = value;
+                }
+            }
+
+            public global::System.DateTime HISTORYDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNERHISTORY.HISTORYDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HISTORYDATE\' в таблице \'HBPARTNERHISTORY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERHISTORY.HISTORYDATEColumn] = value;
+                }
+            }
+
+            public string EVENTKIND {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNERHISTORY.EVENTKINDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVENTKIND\' в таблице \'HBPARTNERHISTORY\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNERHISTORY.EVENTKINDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNERHISTORY.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNERHISTORY.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableHBPARTNERHISTORY.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableHBPARTNERHISTORY.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERNull() {
+                return this.IsNull(this.tableHBPARTNERHISTORY.IDPARTNERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERNull() {
+                this[this.tableHBPARTNERHISTORY.IDPARTNERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHISTORYTEXTNull() {
+                return this.IsNull(this.tableHBPARTNERHISTORY.HISTORYTEXTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHISTORYTEXTNull() {
+                this[this.tableHBPARTNERHISTORY.HISTORYTEXTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOMMENTSNull() {
+                return this.IsNull(this.tableHBPARTNERHISTORY.COMMENTSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOMMENTSNull() {
+                this[this.tableHBPARTNERHISTORY.COMMENTSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHISTORYDATENull() {
+                return this.IsNull(this.tableHBPARTNERHISTORY.HISTORYDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHISTORYDATENull() {
+                this[this.tableHBPARTNERHISTORY.HISTORYDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEVENTKINDNull() {
+                return this.IsNull(this.tableHBPARTNERHISTORY.EVENTKINDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEVENTKINDNull() {
+                this[this.tableHBPARTNERHISTORY.EVENTKINDColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5407,6 +8440,162 @@ namespace ZvitData {
             internal HBPARTNEREXTRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableHBPARTNEREXT = ((HBPARTNEREXTDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNEREXT.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNEREXT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNEREXT.CODEColumn] = value;
+                }
+            }
+
+            public long IDPARTNER {
+                get {
+                    try {
+                        return ((long)(this[this.tableHBPARTNEREXT.IDPARTNERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNEREXT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNEREXT.IDPARTNERColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DOG_DATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableHBPARTNEREXT.DOG_DATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOG_DATE\' в таблице \'HBPARTNEREXT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNEREXT.DOG_DATEColumn] = value;
+                }
+            }
+
+            public string DOG_NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNEREXT.DOG_NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOG_NUM\' в таблице \'HBPARTNEREXT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNEREXT.DOG_NUMColumn] = value;
+                }
+            }
+
+            public string CHECKED {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNEREXT.CHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKED\' в таблице \'HBPARTNEREXT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNEREXT.CHECKEDColumn] = value;
+                }
+            }
+
+            public string DOG_NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableHBPARTNEREXT.DOG_NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOG_NAME\' в таблице \'HBPARTNEREXT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBPARTNEREXT.DOG_NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableHBPARTNEREXT.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableHBPARTNEREXT.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARTNERNull() {
+                return this.IsNull(this.tableHBPARTNEREXT.IDPARTNERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARTNERNull() {
+                this[this.tableHBPARTNEREXT.IDPARTNERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOG_DATENull() {
+                return this.IsNull(this.tableHBPARTNEREXT.DOG_DATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOG_DATENull() {
+                this[this.tableHBPARTNEREXT.DOG_DATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOG_NUMNull() {
+                return this.IsNull(this.tableHBPARTNEREXT.DOG_NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOG_NUMNull() {
+                this[this.tableHBPARTNEREXT.DOG_NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKEDNull() {
+                return this.IsNull(this.tableHBPARTNEREXT.CHECKEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKEDNull() {
+                this[this.tableHBPARTNEREXT.CHECKEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOG_NAMENull() {
+                return this.IsNull(this.tableHBPARTNEREXT.DOG_NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOG_NAMENull() {
+                this[this.tableHBPARTNEREXT.DOG_NAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

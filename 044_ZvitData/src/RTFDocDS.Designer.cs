@@ -793,6 +793,54 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnISCARD;
 
+            private global::System.Data.DataColumn columnDOGDATE;
+
+            private global::System.Data.DataColumn columnDOGNUM;
+
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnSENDSTT;
+
+            private global::System.Data.DataColumn columnDOCNAME;
+
+            private global::System.Data.DataColumn columnSENDSTTNAME;
+
+            private global::System.Data.DataColumn columnDOCNUM;
+
+            private global::System.Data.DataColumn columnDOCDATE;
+
+            private global::System.Data.DataColumn columnGRPID;
+
+            private global::System.Data.DataColumn columnDOCSUM;
+
+            private global::System.Data.DataColumn columnXCHGCODE;
+
+            private global::System.Data.DataColumn columnSENDDPA;
+
+            private global::System.Data.DataColumn columnSENDPERSON;
+
+            private global::System.Data.DataColumn columnKVTSTT;
+
+            private global::System.Data.DataColumn columnNEXTSTT;
+
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnROUTE;
+
+            private global::System.Data.DataColumn columnSDOCTYPE;
+
+            private global::System.Data.DataColumn columnCHARCODE;
+
+            private global::System.Data.DataColumn columnISMAINDOC;
+
+            private global::System.Data.DataColumn columnTAG;
+
+            private global::System.Data.DataColumn columnNOTATION;
+
+            private global::System.Data.DataColumn columnTYPENAME;
+
+            private global::System.Data.DataColumn columnRDLINKSRST_RDLINKSRST_CHILD;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDLINKSRSTDataTable() {
@@ -844,6 +892,150 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DOGDATEColumn {
+                get {
+                    return this.columnDOGDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn DOGNUMColumn {
+                get {
+                    return this.columnDOGNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDSTTColumn {
+                get {
+                    return this.columnSENDSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDSTTNAMEColumn {
+                get {
+                    return this.columnSENDSTTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCNUMColumn {
+                get {
+                    return this.columnDOCNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCDATEColumn {
+                get {
+                    return this.columnDOCDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn GRPIDColumn {
+                get {
+                    return this.columnGRPID;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCSUMColumn {
+                get {
+                    return this.columnDOCSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn XCHGCODEColumn {
+                get {
+                    return this.columnXCHGCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDDPAColumn {
+                get {
+                    return this.columnSENDDPA;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDPERSONColumn {
+                get {
+                    return this.columnSENDPERSON;
+                }
+            }
+
+            public global::System.Data.DataColumn KVTSTTColumn {
+                get {
+                    return this.columnKVTSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn NEXTSTTColumn {
+                get {
+                    return this.columnNEXTSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCTYPEColumn {
+                get {
+                    return this.columnSDOCTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn CHARCODEColumn {
+                get {
+                    return this.columnCHARCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISMAINDOCColumn {
+                get {
+                    return this.columnISMAINDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn TAGColumn {
+                get {
+                    return this.columnTAG;
+                }
+            }
+
+            public global::System.Data.DataColumn NOTATIONColumn {
+                get {
+                    return this.columnNOTATION;
+                }
+            }
+
+            public global::System.Data.DataColumn TYPENAMEColumn {
+                get {
+                    return this.columnTYPENAME;
+                }
+            }
+
+            public global::System.Data.DataColumn RDLINKSRST_RDLINKSRST_CHILDColumn {
+                get {
+                    return this.columnRDLINKSRST_RDLINKSRST_CHILD;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -873,12 +1065,36 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDLINKSRSTRow AddRDLINKSRSTRow(long CODE, long IDPARENT, long ISCARD) {
+            public RDLINKSRSTRow AddRDLINKSRSTRow(long CODE, long IDPARENT, long ISCARD, global::System.DateTime DOGDATE, string DOGNUM, string STATUS, string SENDSTT, string DOCNAME, string SENDSTTNAME, string DOCNUM, global::System.DateTime DOCDATE, string GRPID, decimal DOCSUM, long XCHGCODE, string SENDDPA, string SENDPERSON, string KVTSTT, string NEXTSTT, long IDORG, string ROUTE, string SDOCTYPE, string CHARCODE, short ISMAINDOC, string TAG, string NOTATION, string TYPENAME, string RDLINKSRST_RDLINKSRST_CHILD) {
                 RDLINKSRSTRow rowRDLINKSRSTRow = ((RDLINKSRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
                         IDPARENT,
-                        ISCARD};
+                        ISCARD,
+                        DOGDATE,
+                        DOGNUM,
+                        STATUS,
+                        SENDSTT,
+                        DOCNAME,
+                        SENDSTTNAME,
+                        DOCNUM,
+                        DOCDATE,
+                        GRPID,
+                        DOCSUM,
+                        XCHGCODE,
+                        SENDDPA,
+                        SENDPERSON,
+                        KVTSTT,
+                        NEXTSTT,
+                        IDORG,
+                        ROUTE,
+                        SDOCTYPE,
+                        CHARCODE,
+                        ISMAINDOC,
+                        TAG,
+                        NOTATION,
+                        TYPENAME,
+                        RDLINKSRST_RDLINKSRST_CHILD};
                 rowRDLINKSRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDLINKSRSTRow);
                 return rowRDLINKSRSTRow;
@@ -904,6 +1120,30 @@ namespace ZvitData {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnIDPARENT = base.Columns["IDPARENT"];
                 this.columnISCARD = base.Columns["ISCARD"];
+                this.columnDOGDATE = base.Columns["DOGDATE"];
+                this.columnDOGNUM = base.Columns["DOGNUM"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnSENDSTT = base.Columns["SENDSTT"];
+                this.columnDOCNAME = base.Columns["DOCNAME"];
+                this.columnSENDSTTNAME = base.Columns["SENDSTTNAME"];
+                this.columnDOCNUM = base.Columns["DOCNUM"];
+                this.columnDOCDATE = base.Columns["DOCDATE"];
+                this.columnGRPID = base.Columns["GRPID"];
+                this.columnDOCSUM = base.Columns["DOCSUM"];
+                this.columnXCHGCODE = base.Columns["XCHGCODE"];
+                this.columnSENDDPA = base.Columns["SENDDPA"];
+                this.columnSENDPERSON = base.Columns["SENDPERSON"];
+                this.columnKVTSTT = base.Columns["KVTSTT"];
+                this.columnNEXTSTT = base.Columns["NEXTSTT"];
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnROUTE = base.Columns["ROUTE"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnCHARCODE = base.Columns["CHARCODE"];
+                this.columnISMAINDOC = base.Columns["ISMAINDOC"];
+                this.columnTAG = base.Columns["TAG"];
+                this.columnNOTATION = base.Columns["NOTATION"];
+                this.columnTYPENAME = base.Columns["TYPENAME"];
+                this.columnRDLINKSRST_RDLINKSRST_CHILD = base.Columns["RDLINKSRST_RDLINKSRST_CHILD"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -915,6 +1155,54 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDPARENT);
                 this.columnISCARD = new global::System.Data.DataColumn("ISCARD", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCARD);
+                this.columnDOGDATE = new global::System.Data.DataColumn("DOGDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOGDATE);
+                this.columnDOGNUM = new global::System.Data.DataColumn("DOGNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOGNUM);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTT);
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
+                this.columnSENDSTTNAME = new global::System.Data.DataColumn("SENDSTTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTTNAME);
+                this.columnDOCNUM = new global::System.Data.DataColumn("DOCNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNUM);
+                this.columnDOCDATE = new global::System.Data.DataColumn("DOCDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCDATE);
+                this.columnGRPID = new global::System.Data.DataColumn("GRPID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRPID);
+                this.columnDOCSUM = new global::System.Data.DataColumn("DOCSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCSUM);
+                this.columnXCHGCODE = new global::System.Data.DataColumn("XCHGCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXCHGCODE);
+                this.columnSENDDPA = new global::System.Data.DataColumn("SENDDPA", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDDPA);
+                this.columnSENDPERSON = new global::System.Data.DataColumn("SENDPERSON", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDPERSON);
+                this.columnKVTSTT = new global::System.Data.DataColumn("KVTSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKVTSTT);
+                this.columnNEXTSTT = new global::System.Data.DataColumn("NEXTSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNEXTSTT);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHARCODE);
+                this.columnISMAINDOC = new global::System.Data.DataColumn("ISMAINDOC", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISMAINDOC);
+                this.columnTAG = new global::System.Data.DataColumn("TAG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAG);
+                this.columnNOTATION = new global::System.Data.DataColumn("NOTATION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTATION);
+                this.columnTYPENAME = new global::System.Data.DataColumn("TYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTYPENAME);
+                this.columnRDLINKSRST_RDLINKSRST_CHILD = new global::System.Data.DataColumn("RDLINKSRST_RDLINKSRST_CHILD", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRDLINKSRST_RDLINKSRST_CHILD);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1963,6 +2251,50 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnDOCNAME;
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnPNAME;
+
+            private global::System.Data.DataColumn columnPARTCODE;
+
+            private global::System.Data.DataColumn columnOPUREADCNT;
+
+            private global::System.Data.DataColumn columnAPPUREADCNT;
+
+            private global::System.Data.DataColumn columnNTUREADCNT;
+
+            private global::System.Data.DataColumn columnINSUMFACT;
+
+            private global::System.Data.DataColumn columnINSUM;
+
+            private global::System.Data.DataColumn columnOUTSUMFACT;
+
+            private global::System.Data.DataColumn columnOUTSUM;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnDPARNN;
+
+            private global::System.Data.DataColumn columnMODUSERNAME;
+
+            private global::System.Data.DataColumn columnDPADATE;
+
+            private global::System.Data.DataColumn columnDOGNUM;
+
+            private global::System.Data.DataColumn columnUREAD;
+
+            private global::System.Data.DataColumn columnLASTSNDTIME;
+
+            private global::System.Data.DataColumn columnCODENDS;
+
+            private global::System.Data.DataColumn columnOSSKL;
+
+            private global::System.Data.DataColumn columnFLAGS;
+
+            private global::System.Data.DataColumn columnPDVSTT;
+
+            private global::System.Data.DataColumn columnNAKLDATE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDRSTDataTable() {
@@ -2128,6 +2460,138 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn PNAMEColumn {
+                get {
+                    return this.columnPNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTCODEColumn {
+                get {
+                    return this.columnPARTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn OPUREADCNTColumn {
+                get {
+                    return this.columnOPUREADCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn APPUREADCNTColumn {
+                get {
+                    return this.columnAPPUREADCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn NTUREADCNTColumn {
+                get {
+                    return this.columnNTUREADCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn INSUMFACTColumn {
+                get {
+                    return this.columnINSUMFACT;
+                }
+            }
+
+            public global::System.Data.DataColumn INSUMColumn {
+                get {
+                    return this.columnINSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn OUTSUMFACTColumn {
+                get {
+                    return this.columnOUTSUMFACT;
+                }
+            }
+
+            public global::System.Data.DataColumn OUTSUMColumn {
+                get {
+                    return this.columnOUTSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn DPARNNColumn {
+                get {
+                    return this.columnDPARNN;
+                }
+            }
+
+            public global::System.Data.DataColumn MODUSERNAMEColumn {
+                get {
+                    return this.columnMODUSERNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DPADATEColumn {
+                get {
+                    return this.columnDPADATE;
+                }
+            }
+
+            public global::System.Data.DataColumn DOGNUMColumn {
+                get {
+                    return this.columnDOGNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn UREADColumn {
+                get {
+                    return this.columnUREAD;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTSNDTIMEColumn {
+                get {
+                    return this.columnLASTSNDTIME;
+                }
+            }
+
+            public global::System.Data.DataColumn CODENDSColumn {
+                get {
+                    return this.columnCODENDS;
+                }
+            }
+
+            public global::System.Data.DataColumn OSSKLColumn {
+                get {
+                    return this.columnOSSKL;
+                }
+            }
+
+            public global::System.Data.DataColumn FLAGSColumn {
+                get {
+                    return this.columnFLAGS;
+                }
+            }
+
+            public global::System.Data.DataColumn PDVSTTColumn {
+                get {
+                    return this.columnPDVSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKLDATEColumn {
+                get {
+                    return this.columnNAKLDATE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2157,7 +2621,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT, string DOCNAME) {
+            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT, string DOCNAME, long CODE, string PNAME, long PARTCODE, int OPUREADCNT, int APPUREADCNT, int NTUREADCNT, string INSUMFACT, decimal INSUM, string OUTSUMFACT, decimal OUTSUM, global::System.DateTime MODDATE, string DPARNN, string MODUSERNAME, global::System.DateTime DPADATE, string DOGNUM, string UREAD, global::System.DateTime LASTSNDTIME, long CODENDS, string OSSKL, string FLAGS, string PDVSTT, global::System.DateTime NAKLDATE) {
                 RDRSTRow rowRDRSTRow = ((RDRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DOCTYPE,
@@ -2181,7 +2645,29 @@ namespace ZvitData {
                         SUMWITHOUTPDV,
                         XCHGCODE,
                         UREADCNT,
-                        DOCNAME};
+                        DOCNAME,
+                        CODE,
+                        PNAME,
+                        PARTCODE,
+                        OPUREADCNT,
+                        APPUREADCNT,
+                        NTUREADCNT,
+                        INSUMFACT,
+                        INSUM,
+                        OUTSUMFACT,
+                        OUTSUM,
+                        MODDATE,
+                        DPARNN,
+                        MODUSERNAME,
+                        DPADATE,
+                        DOGNUM,
+                        UREAD,
+                        LASTSNDTIME,
+                        CODENDS,
+                        OSSKL,
+                        FLAGS,
+                        PDVSTT,
+                        NAKLDATE};
                 rowRDRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDRSTRow);
                 return rowRDRSTRow;
@@ -2226,6 +2712,28 @@ namespace ZvitData {
                 this.columnXCHGCODE = base.Columns["XCHGCODE"];
                 this.columnUREADCNT = base.Columns["UREADCNT"];
                 this.columnDOCNAME = base.Columns["DOCNAME"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnPNAME = base.Columns["PNAME"];
+                this.columnPARTCODE = base.Columns["PARTCODE"];
+                this.columnOPUREADCNT = base.Columns["OPUREADCNT"];
+                this.columnAPPUREADCNT = base.Columns["APPUREADCNT"];
+                this.columnNTUREADCNT = base.Columns["NTUREADCNT"];
+                this.columnINSUMFACT = base.Columns["INSUMFACT"];
+                this.columnINSUM = base.Columns["INSUM"];
+                this.columnOUTSUMFACT = base.Columns["OUTSUMFACT"];
+                this.columnOUTSUM = base.Columns["OUTSUM"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnDPARNN = base.Columns["DPARNN"];
+                this.columnMODUSERNAME = base.Columns["MODUSERNAME"];
+                this.columnDPADATE = base.Columns["DPADATE"];
+                this.columnDOGNUM = base.Columns["DOGNUM"];
+                this.columnUREAD = base.Columns["UREAD"];
+                this.columnLASTSNDTIME = base.Columns["LASTSNDTIME"];
+                this.columnCODENDS = base.Columns["CODENDS"];
+                this.columnOSSKL = base.Columns["OSSKL"];
+                this.columnFLAGS = base.Columns["FLAGS"];
+                this.columnPDVSTT = base.Columns["PDVSTT"];
+                this.columnNAKLDATE = base.Columns["NAKLDATE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2275,6 +2783,50 @@ namespace ZvitData {
                 base.Columns.Add(this.columnUREADCNT);
                 this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDOCNAME);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPNAME);
+                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTCODE);
+                this.columnOPUREADCNT = new global::System.Data.DataColumn("OPUREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOPUREADCNT);
+                this.columnAPPUREADCNT = new global::System.Data.DataColumn("APPUREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAPPUREADCNT);
+                this.columnNTUREADCNT = new global::System.Data.DataColumn("NTUREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNTUREADCNT);
+                this.columnINSUMFACT = new global::System.Data.DataColumn("INSUMFACT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINSUMFACT);
+                this.columnINSUM = new global::System.Data.DataColumn("INSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINSUM);
+                this.columnOUTSUMFACT = new global::System.Data.DataColumn("OUTSUMFACT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOUTSUMFACT);
+                this.columnOUTSUM = new global::System.Data.DataColumn("OUTSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOUTSUM);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnDPARNN = new global::System.Data.DataColumn("DPARNN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDPARNN);
+                this.columnMODUSERNAME = new global::System.Data.DataColumn("MODUSERNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODUSERNAME);
+                this.columnDPADATE = new global::System.Data.DataColumn("DPADATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDPADATE);
+                this.columnDOGNUM = new global::System.Data.DataColumn("DOGNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOGNUM);
+                this.columnUREAD = new global::System.Data.DataColumn("UREAD", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUREAD);
+                this.columnLASTSNDTIME = new global::System.Data.DataColumn("LASTSNDTIME", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTSNDTIME);
+                this.columnCODENDS = new global::System.Data.DataColumn("CODENDS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODENDS);
+                this.columnOSSKL = new global::System.Data.DataColumn("OSSKL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOSSKL);
+                this.columnFLAGS = new global::System.Data.DataColumn("FLAGS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFLAGS);
+                this.columnPDVSTT = new global::System.Data.DataColumn("PDVSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPDVSTT);
+                this.columnNAKLDATE = new global::System.Data.DataColumn("NAKLDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKLDATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2772,7 +3324,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTEMPLATERow AddRDTEMPLATERow(long CODE, long CHARCODE, string NAME, bool ISUSER, long PARTCODE, string CRTUSER, global::System.DateTime CRTDATE, string MODUSER, global::System.DateTime MODDATE, string COMMENT, string STATE, int SDOCTYPE, string PCTTYPE, string OPTYPE, long IDGRP, string GUID, string OWNEREDRPOU) {
+            public RDTEMPLATERow AddRDTEMPLATERow(long CODE, string CHARCODE, string NAME, bool ISUSER, long PARTCODE, string CRTUSER, global::System.DateTime CRTDATE, string MODUSER, global::System.DateTime MODDATE, string COMMENT, string STATE, int SDOCTYPE, string PCTTYPE, string OPTYPE, long IDGRP, string GUID, string OWNEREDRPOU) {
                 RDTEMPLATERow rowRDTEMPLATERow = ((RDTEMPLATERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -2838,7 +3390,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -3169,6 +3721,36 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDAUTONUMDataTable : global::System.Data.TypedTableBase<RDAUTONUMRow> {
 
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnSDOCCODE;
+
+            private global::System.Data.DataColumn columnNMSUFFIX;
+
+            private global::System.Data.DataColumn columnNMPREFIX;
+
+            private global::System.Data.DataColumn columnSTARTVAL;
+
+            private global::System.Data.DataColumn columnPADZEROES;
+
+            private global::System.Data.DataColumn columnENABLED;
+
+            private global::System.Data.DataColumn columnSDOCNAME;
+
+            private global::System.Data.DataColumn columnPERTYPE;
+
+            private global::System.Data.DataColumn columnSETONIMPORT;
+
+            private global::System.Data.DataColumn columnPERYEAR;
+
+            private global::System.Data.DataColumn columnPERMONTH;
+
+            private global::System.Data.DataColumn columnPERTYPEYCNT;
+
+            private global::System.Data.DataColumn columnPERTYPEMCNT;
+
+            private global::System.Data.DataColumn columnMAXNUMLEN;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDAUTONUMDataTable() {
@@ -3202,6 +3784,96 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCCODEColumn {
+                get {
+                    return this.columnSDOCCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NMSUFFIXColumn {
+                get {
+                    return this.columnNMSUFFIX;
+                }
+            }
+
+            public global::System.Data.DataColumn NMPREFIXColumn {
+                get {
+                    return this.columnNMPREFIX;
+                }
+            }
+
+            public global::System.Data.DataColumn STARTVALColumn {
+                get {
+                    return this.columnSTARTVAL;
+                }
+            }
+
+            public global::System.Data.DataColumn PADZEROESColumn {
+                get {
+                    return this.columnPADZEROES;
+                }
+            }
+
+            public global::System.Data.DataColumn ENABLEDColumn {
+                get {
+                    return this.columnENABLED;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCNAMEColumn {
+                get {
+                    return this.columnSDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PERTYPEColumn {
+                get {
+                    return this.columnPERTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn SETONIMPORTColumn {
+                get {
+                    return this.columnSETONIMPORT;
+                }
+            }
+
+            public global::System.Data.DataColumn PERYEARColumn {
+                get {
+                    return this.columnPERYEAR;
+                }
+            }
+
+            public global::System.Data.DataColumn PERMONTHColumn {
+                get {
+                    return this.columnPERMONTH;
+                }
+            }
+
+            public global::System.Data.DataColumn PERTYPEYCNTColumn {
+                get {
+                    return this.columnPERTYPEYCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn PERTYPEMCNTColumn {
+                get {
+                    return this.columnPERTYPEMCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn MAXNUMLENColumn {
+                get {
+                    return this.columnMAXNUMLEN;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3231,10 +3903,24 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDAUTONUMRow AddRDAUTONUMRow() {
+            public RDAUTONUMRow AddRDAUTONUMRow(long IDORG, long SDOCCODE, string NMSUFFIX, string NMPREFIX, string STARTVAL, string PADZEROES, string ENABLED, string SDOCNAME, string PERTYPE, string SETONIMPORT, string PERYEAR, string PERMONTH, int PERTYPEYCNT, int PERTYPEMCNT, string MAXNUMLEN) {
                 RDAUTONUMRow rowRDAUTONUMRow = ((RDAUTONUMRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        IDORG,
+                        SDOCCODE,
+                        NMSUFFIX,
+                        NMPREFIX,
+                        STARTVAL,
+                        PADZEROES,
+                        ENABLED,
+                        SDOCNAME,
+                        PERTYPE,
+                        SETONIMPORT,
+                        PERYEAR,
+                        PERMONTH,
+                        PERTYPEYCNT,
+                        PERTYPEMCNT,
+                        MAXNUMLEN};
                 rowRDAUTONUMRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDAUTONUMRow);
                 return rowRDAUTONUMRow;
@@ -3257,11 +3943,56 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnSDOCCODE = base.Columns["SDOCCODE"];
+                this.columnNMSUFFIX = base.Columns["NMSUFFIX"];
+                this.columnNMPREFIX = base.Columns["NMPREFIX"];
+                this.columnSTARTVAL = base.Columns["STARTVAL"];
+                this.columnPADZEROES = base.Columns["PADZEROES"];
+                this.columnENABLED = base.Columns["ENABLED"];
+                this.columnSDOCNAME = base.Columns["SDOCNAME"];
+                this.columnPERTYPE = base.Columns["PERTYPE"];
+                this.columnSETONIMPORT = base.Columns["SETONIMPORT"];
+                this.columnPERYEAR = base.Columns["PERYEAR"];
+                this.columnPERMONTH = base.Columns["PERMONTH"];
+                this.columnPERTYPEYCNT = base.Columns["PERTYPEYCNT"];
+                this.columnPERTYPEMCNT = base.Columns["PERTYPEMCNT"];
+                this.columnMAXNUMLEN = base.Columns["MAXNUMLEN"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnSDOCCODE = new global::System.Data.DataColumn("SDOCCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCCODE);
+                this.columnNMSUFFIX = new global::System.Data.DataColumn("NMSUFFIX", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNMSUFFIX);
+                this.columnNMPREFIX = new global::System.Data.DataColumn("NMPREFIX", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNMPREFIX);
+                this.columnSTARTVAL = new global::System.Data.DataColumn("STARTVAL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTARTVAL);
+                this.columnPADZEROES = new global::System.Data.DataColumn("PADZEROES", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPADZEROES);
+                this.columnENABLED = new global::System.Data.DataColumn("ENABLED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnENABLED);
+                this.columnSDOCNAME = new global::System.Data.DataColumn("SDOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCNAME);
+                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERTYPE);
+                this.columnSETONIMPORT = new global::System.Data.DataColumn("SETONIMPORT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSETONIMPORT);
+                this.columnPERYEAR = new global::System.Data.DataColumn("PERYEAR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERYEAR);
+                this.columnPERMONTH = new global::System.Data.DataColumn("PERMONTH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERMONTH);
+                this.columnPERTYPEYCNT = new global::System.Data.DataColumn("PERTYPEYCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERTYPEYCNT);
+                this.columnPERTYPEMCNT = new global::System.Data.DataColumn("PERTYPEMCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERTYPEMCNT);
+                this.columnMAXNUMLEN = new global::System.Data.DataColumn("MAXNUMLEN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMAXNUMLEN);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3974,6 +4705,342 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime DOGDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDLINKSRST.DOGDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOGDATE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOGDATEColumn] = value;
+                }
+            }
+
+            public string DOGNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.DOGNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOGNUM\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOGNUMColumn] = value;
+                }
+            }
+
+            public string STATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.STATUSColumn] = value;
+                }
+            }
+
+            public string SENDSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDSTTColumn] = value;
+                }
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCNAMEColumn] = value;
+                }
+            }
+
+            public string SENDSTTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDSTTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTTNAME\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDSTTNAMEColumn] = value;
+                }
+            }
+
+            public string DOCNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.DOCNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNUM\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCNUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DOCDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDLINKSRST.DOCDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCDATE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCDATEColumn] = value;
+                }
+            }
+
+            public string GRPID {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.GRPIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRPID\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.GRPIDColumn] = value;
+                }
+            }
+
+            public decimal DOCSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDLINKSRST.DOCSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCSUM\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCSUMColumn] = value;
+                }
+            }
+
+            public long XCHGCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDLINKSRST.XCHGCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'XCHGCODE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.XCHGCODEColumn] = value;
+                }
+            }
+
+            public string SENDDPA {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDDPAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDDPA\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDDPAColumn] = value;
+                }
+            }
+
+            public string SENDPERSON {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDPERSONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDPERSON\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDPERSONColumn] = value;
+                }
+            }
+
+            public string KVTSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.KVTSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KVTSTT\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.KVTSTTColumn] = value;
+                }
+            }
+
+            public string NEXTSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.NEXTSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NEXTSTT\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.NEXTSTTColumn] = value;
+                }
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDLINKSRST.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.IDORGColumn] = value;
+                }
+            }
+
+            public string ROUTE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.ROUTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.ROUTEColumn] = value;
+                }
+            }
+
+            public string SDOCTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SDOCTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SDOCTYPEColumn] = value;
+                }
+            }
+
+            public string CHARCODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.CHARCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.CHARCODEColumn] = value;
+                }
+            }
+
+            public short ISMAINDOC {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDLINKSRST.ISMAINDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISMAINDOC\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.ISMAINDOCColumn] = value;
+                }
+            }
+
+            public string TAG {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.TAGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAG\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.TAGColumn] = value;
+                }
+            }
+
+            public string NOTATION {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.NOTATIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTATION\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.NOTATIONColumn] = value;
+                }
+            }
+
+            public string TYPENAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.TYPENAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TYPENAME\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.TYPENAMEColumn] = value;
+                }
+            }
+
+            public string RDLINKSRST_RDLINKSRST_CHILD {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDLINKSRST_RDLINKSRST_CHILD\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -4008,6 +5075,294 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetISCARDNull() {
                 this[this.tableRDLINKSRST.ISCARDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOGDATENull() {
+                return this.IsNull(this.tableRDLINKSRST.DOGDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOGDATENull() {
+                this[this.tableRDLINKSRST.DOGDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOGNUMNull() {
+                return this.IsNull(this.tableRDLINKSRST.DOGNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOGNUMNull() {
+                this[this.tableRDLINKSRST.DOGNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableRDLINKSRST.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableRDLINKSRST.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNull() {
+                this[this.tableRDLINKSRST.SENDSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDLINKSRST.DOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNAMENull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDSTTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNAMENull() {
+                this[this.tableRDLINKSRST.SENDSTTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNUMNull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNUMNull() {
+                this[this.tableRDLINKSRST.DOCNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCDATENull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCDATENull() {
+                this[this.tableRDLINKSRST.DOCDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRPIDNull() {
+                return this.IsNull(this.tableRDLINKSRST.GRPIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRPIDNull() {
+                this[this.tableRDLINKSRST.GRPIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCSUMNull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCSUMNull() {
+                this[this.tableRDLINKSRST.DOCSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsXCHGCODENull() {
+                return this.IsNull(this.tableRDLINKSRST.XCHGCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetXCHGCODENull() {
+                this[this.tableRDLINKSRST.XCHGCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDDPANull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDDPAColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDDPANull() {
+                this[this.tableRDLINKSRST.SENDDPAColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDPERSONNull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDPERSONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDPERSONNull() {
+                this[this.tableRDLINKSRST.SENDPERSONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKVTSTTNull() {
+                return this.IsNull(this.tableRDLINKSRST.KVTSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKVTSTTNull() {
+                this[this.tableRDLINKSRST.KVTSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNEXTSTTNull() {
+                return this.IsNull(this.tableRDLINKSRST.NEXTSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNEXTSTTNull() {
+                this[this.tableRDLINKSRST.NEXTSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableRDLINKSRST.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableRDLINKSRST.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTENull() {
+                return this.IsNull(this.tableRDLINKSRST.ROUTEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetROUTENull() {
+                this[this.tableRDLINKSRST.ROUTEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCTYPENull() {
+                return this.IsNull(this.tableRDLINKSRST.SDOCTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCTYPENull() {
+                this[this.tableRDLINKSRST.SDOCTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHARCODENull() {
+                return this.IsNull(this.tableRDLINKSRST.CHARCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHARCODENull() {
+                this[this.tableRDLINKSRST.CHARCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISMAINDOCNull() {
+                return this.IsNull(this.tableRDLINKSRST.ISMAINDOCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISMAINDOCNull() {
+                this[this.tableRDLINKSRST.ISMAINDOCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAGNull() {
+                return this.IsNull(this.tableRDLINKSRST.TAGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAGNull() {
+                this[this.tableRDLINKSRST.TAGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNOTATIONNull() {
+                return this.IsNull(this.tableRDLINKSRST.NOTATIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNOTATIONNull() {
+                this[this.tableRDLINKSRST.NOTATIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTYPENAMENull() {
+                return this.IsNull(this.tableRDLINKSRST.TYPENAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTYPENAMENull() {
+                this[this.tableRDLINKSRST.TYPENAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRDLINKSRST_RDLINKSRST_CHILDNull() {
+                return this.IsNull(this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRDLINKSRST_RDLINKSRST_CHILDNull() {
+                this[this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4679,6 +6034,314 @@ namespace ZvitData {
                 }
             }
 
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDRST.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.CODEColumn] = value;
+                }
+            }
+
+            public string PNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.PNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.PNAMEColumn] = value;
+                }
+            }
+
+            public long PARTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDRST.PARTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.PARTCODEColumn] = value;
+                }
+            }
+
+            public int OPUREADCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRST.OPUREADCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPUREADCNT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OPUREADCNTColumn] = value;
+                }
+            }
+
+            public int APPUREADCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRST.APPUREADCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'APPUREADCNT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.APPUREADCNTColumn] = value;
+                }
+            }
+
+            public int NTUREADCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRST.NTUREADCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NTUREADCNT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.NTUREADCNTColumn] = value;
+                }
+            }
+
+            public string INSUMFACT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.INSUMFACTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INSUMFACT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.INSUMFACTColumn] = value;
+                }
+            }
+
+            public decimal INSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDRST.INSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INSUM\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.INSUMColumn] = value;
+                }
+            }
+
+            public string OUTSUMFACT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.OUTSUMFACTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OUTSUMFACT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OUTSUMFACTColumn] = value;
+                }
+            }
+
+            public decimal OUTSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDRST.OUTSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OUTSUM\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OUTSUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.MODDATEColumn] = value;
+                }
+            }
+
+            public string DPARNN {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.DPARNNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DPARNN\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DPARNNColumn] = value;
+                }
+            }
+
+            public string MODUSERNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.MODUSERNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSERNAME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.MODUSERNAMEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DPADATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.DPADATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DPADATE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DPADATEColumn] = value;
+                }
+            }
+
+            public string DOGNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.DOGNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOGNUM\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DOGNUMColumn] = value;
+                }
+            }
+
+            public string UREAD {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.UREADColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'UREAD\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.UREADColumn] = value;
+                }
+            }
+
+            public global::System.DateTime LASTSNDTIME {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.LASTSNDTIMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTSNDTIME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.LASTSNDTIMEColumn] = value;
+                }
+            }
+
+            public long CODENDS {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDRST.CODENDSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODENDS\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.CODENDSColumn] = value;
+                }
+            }
+
+            public string OSSKL {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.OSSKLColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OSSKL\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OSSKLColumn] = value;
+                }
+            }
+
+            public string FLAGS {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.FLAGSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FLAGS\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.FLAGSColumn] = value;
+                }
+            }
+
+            public string PDVSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.PDVSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PDVSTT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.PDVSTTColumn] = value;
+                }
+            }
+
+            public global::System.DateTime NAKLDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.NAKLDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLDATE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.NAKLDATEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsDOCTYPENull() {
@@ -4942,6 +6605,270 @@ namespace ZvitData {
             public void SetDOCNAMENull() {
                 this[this.tableRDRST.DOCNAMEColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableRDRST.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableRDRST.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNAMENull() {
+                return this.IsNull(this.tableRDRST.PNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNAMENull() {
+                this[this.tableRDRST.PNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableRDRST.PARTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTCODENull() {
+                this[this.tableRDRST.PARTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOPUREADCNTNull() {
+                return this.IsNull(this.tableRDRST.OPUREADCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOPUREADCNTNull() {
+                this[this.tableRDRST.OPUREADCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAPPUREADCNTNull() {
+                return this.IsNull(this.tableRDRST.APPUREADCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAPPUREADCNTNull() {
+                this[this.tableRDRST.APPUREADCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNTUREADCNTNull() {
+                return this.IsNull(this.tableRDRST.NTUREADCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNTUREADCNTNull() {
+                this[this.tableRDRST.NTUREADCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINSUMFACTNull() {
+                return this.IsNull(this.tableRDRST.INSUMFACTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINSUMFACTNull() {
+                this[this.tableRDRST.INSUMFACTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINSUMNull() {
+                return this.IsNull(this.tableRDRST.INSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINSUMNull() {
+                this[this.tableRDRST.INSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOUTSUMFACTNull() {
+                return this.IsNull(this.tableRDRST.OUTSUMFACTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOUTSUMFACTNull() {
+                this[this.tableRDRST.OUTSUMFACTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOUTSUMNull() {
+                return this.IsNull(this.tableRDRST.OUTSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOUTSUMNull() {
+                this[this.tableRDRST.OUTSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableRDRST.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableRDRST.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDPARNNNull() {
+                return this.IsNull(this.tableRDRST.DPARNNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDPARNNNull() {
+                this[this.tableRDRST.DPARNNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODUSERNAMENull() {
+                return this.IsNull(this.tableRDRST.MODUSERNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODUSERNAMENull() {
+                this[this.tableRDRST.MODUSERNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDPADATENull() {
+                return this.IsNull(this.tableRDRST.DPADATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDPADATENull() {
+                this[this.tableRDRST.DPADATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOGNUMNull() {
+                return this.IsNull(this.tableRDRST.DOGNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOGNUMNull() {
+                this[this.tableRDRST.DOGNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsUREADNull() {
+                return this.IsNull(this.tableRDRST.UREADColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetUREADNull() {
+                this[this.tableRDRST.UREADColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTSNDTIMENull() {
+                return this.IsNull(this.tableRDRST.LASTSNDTIMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTSNDTIMENull() {
+                this[this.tableRDRST.LASTSNDTIMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENDSNull() {
+                return this.IsNull(this.tableRDRST.CODENDSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENDSNull() {
+                this[this.tableRDRST.CODENDSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOSSKLNull() {
+                return this.IsNull(this.tableRDRST.OSSKLColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOSSKLNull() {
+                this[this.tableRDRST.OSSKLColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFLAGSNull() {
+                return this.IsNull(this.tableRDRST.FLAGSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFLAGSNull() {
+                this[this.tableRDRST.FLAGSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPDVSTTNull() {
+                return this.IsNull(this.tableRDRST.PDVSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPDVSTTNull() {
+                this[this.tableRDRST.PDVSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAKLDATENull() {
+                return this.IsNull(this.tableRDRST.NAKLDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAKLDATENull() {
+                this[this.tableRDRST.NAKLDATEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -5013,10 +6940,10 @@ namespace ZvitData {
                 }
             }
 
-            public long CHARCODE {
+            public string CHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDTEMPLATE.CHARCODEColumn]));
+                        return ((string)(this[this.tableRDTEMPLATE.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
@@ -5469,6 +7396,396 @@ namespace ZvitData {
             internal RDAUTONUMRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDAUTONUM = ((RDAUTONUMDataTable)(this.Table));
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDAUTONUM.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.IDORGColumn] = value;
+                }
+            }
+
+            public long SDOCCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDAUTONUM.SDOCCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCCODE\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.SDOCCODEColumn] = value;
+                }
+            }
+
+            public string NMSUFFIX {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.NMSUFFIXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NMSUFFIX\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.NMSUFFIXColumn] = value;
+                }
+            }
+
+            public string NMPREFIX {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.NMPREFIXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NMPREFIX\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.NMPREFIXColumn] = value;
+                }
+            }
+
+            public string STARTVAL {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.STARTVALColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STARTVAL\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.STARTVALColumn] = value;
+                }
+            }
+
+            public string PADZEROES {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PADZEROESColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PADZEROES\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PADZEROESColumn] = value;
+                }
+            }
+
+            public string ENABLED {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.ENABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ENABLED\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.ENABLEDColumn] = value;
+                }
+            }
+
+            public string SDOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.SDOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCNAME\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.SDOCNAMEColumn] = value;
+                }
+            }
+
+            public string PERTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PERTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPE\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERTYPEColumn] = value;
+                }
+            }
+
+            public string SETONIMPORT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.SETONIMPORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SETONIMPORT\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.SETONIMPORTColumn] = value;
+                }
+            }
+
+            public string PERYEAR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PERYEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERYEAR\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERYEARColumn] = value;
+                }
+            }
+
+            public string PERMONTH {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PERMONTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERMONTH\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERMONTHColumn] = value;
+                }
+            }
+
+            public int PERTYPEYCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDAUTONUM.PERTYPEYCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPEYCNT\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERTYPEYCNTColumn] = value;
+                }
+            }
+
+            public int PERTYPEMCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDAUTONUM.PERTYPEMCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPEMCNT\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERTYPEMCNTColumn] = value;
+                }
+            }
+
+            public string MAXNUMLEN {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.MAXNUMLENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MAXNUMLEN\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.MAXNUMLENColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableRDAUTONUM.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableRDAUTONUM.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCCODENull() {
+                return this.IsNull(this.tableRDAUTONUM.SDOCCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCCODENull() {
+                this[this.tableRDAUTONUM.SDOCCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNMSUFFIXNull() {
+                return this.IsNull(this.tableRDAUTONUM.NMSUFFIXColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNMSUFFIXNull() {
+                this[this.tableRDAUTONUM.NMSUFFIXColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNMPREFIXNull() {
+                return this.IsNull(this.tableRDAUTONUM.NMPREFIXColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNMPREFIXNull() {
+                this[this.tableRDAUTONUM.NMPREFIXColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTARTVALNull() {
+                return this.IsNull(this.tableRDAUTONUM.STARTVALColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTARTVALNull() {
+                this[this.tableRDAUTONUM.STARTVALColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPADZEROESNull() {
+                return this.IsNull(this.tableRDAUTONUM.PADZEROESColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPADZEROESNull() {
+                this[this.tableRDAUTONUM.PADZEROESColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsENABLEDNull() {
+                return this.IsNull(this.tableRDAUTONUM.ENABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetENABLEDNull() {
+                this[this.tableRDAUTONUM.ENABLEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCNAMENull() {
+                return this.IsNull(this.tableRDAUTONUM.SDOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCNAMENull() {
+                this[this.tableRDAUTONUM.SDOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERTYPENull() {
+                return this.IsNull(this.tableRDAUTONUM.PERTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERTYPENull() {
+                this[this.tableRDAUTONUM.PERTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSETONIMPORTNull() {
+                return this.IsNull(this.tableRDAUTONUM.SETONIMPORTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSETONIMPORTNull() {
+                this[this.tableRDAUTONUM.SETONIMPORTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERYEARNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERYEARColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERYEARNull() {
+                this[this.tableRDAUTONUM.PERYEARColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERMONTHNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERMONTHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERMONTHNull() {
+                this[this.tableRDAUTONUM.PERMONTHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERTYPEYCNTNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERTYPEYCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERTYPEYCNTNull() {
+                this[this.tableRDAUTONUM.PERTYPEYCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERTYPEMCNTNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERTYPEMCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERTYPEMCNTNull() {
+                this[this.tableRDAUTONUM.PERTYPEMCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMAXNUMLENNull() {
+                return this.IsNull(this.tableRDAUTONUM.MAXNUMLENColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMAXNUMLENNull() {
+                this[this.tableRDAUTONUM.MAXNUMLENColumn] = global::System.Convert.DBNull;
             }
         }
 

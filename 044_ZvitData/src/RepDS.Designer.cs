@@ -614,7 +614,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDRow AddCARDRow(long CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, string PERTYPE, string SENDSTT) {
+            public CARDRow AddCARDRow(string CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, string PERTYPE, string SENDSTT) {
                 CARDRow rowCARDRow = ((CARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -674,7 +674,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
@@ -2701,6 +2701,10 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSELECTED;
 
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnDOCNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FSSEXPDataTable() {
@@ -2764,6 +2768,18 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2793,14 +2809,16 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSSEXPRow AddFSSEXPRow(string CHARCODE, int CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED) {
+            public FSSEXPRow AddFSSEXPRow(string CHARCODE, double CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED, string STATUS, string DOCNAME) {
                 FSSEXPRow rowFSSEXPRow = ((FSSEXPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
                         CODE,
                         MODDATE,
                         PERIODNAME,
-                        SELECTED};
+                        SELECTED,
+                        STATUS,
+                        DOCNAME};
                 rowFSSEXPRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFSSEXPRow);
                 return rowFSSEXPRow;
@@ -2828,6 +2846,8 @@ namespace ZvitData {
                 this.columnMODDATE = base.Columns["MODDATE"];
                 this.columnPERIODNAME = base.Columns["PERIODNAME"];
                 this.columnSELECTED = base.Columns["SELECTED"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnDOCNAME = base.Columns["DOCNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2835,7 +2855,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMODDATE);
@@ -2843,6 +2863,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPERIODNAME);
                 this.columnSELECTED = new global::System.Data.DataColumn("SELECTED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSELECTED);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2953,10 +2977,10 @@ namespace ZvitData {
                 this.tableCARD = ((CARDDataTable)(this.Table));
             }
 
-            public long CHARCODE {
+            public string CHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableCARD.CHARCODEColumn]));
+                        return ((string)(this[this.tableCARD.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'CARD\' равно DBNull.", e);
@@ -4595,10 +4619,10 @@ namespace ZvitData {
                 }
             }
 
-            public int CODE {
+            public double CODE {
                 get {
                     try {
-                        return ((int)(this[this.tableFSSEXP.CODEColumn]));
+                        return ((double)(this[this.tableFSSEXP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FSSEXP\' равно DBNull.", e);
@@ -4648,6 +4672,34 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableFSSEXP.SELECTEDColumn] = value;
+                }
+            }
+
+            public string STATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSSEXP.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'FSSEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSSEXP.STATUSColumn] = value;
+                }
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSSEXP.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'FSSEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSSEXP.DOCNAMEColumn] = value;
                 }
             }
 
@@ -4709,6 +4761,30 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSELECTEDNull() {
                 this[this.tableFSSEXP.SELECTEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableFSSEXP.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableFSSEXP.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableFSSEXP.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableFSSEXP.DOCNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -761,6 +761,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSELECTED;
 
+            private global::System.Data.DataColumn columnCREATED;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FORMCMPLDataTable() {
@@ -818,6 +820,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CREATEDColumn {
+                get {
+                    return this.columnCREATED;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -847,13 +855,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FORMCMPLRow AddFORMCMPLRow(string CHARCODE, long FORMCODE, string NAME, bool SELECTED) {
+            public FORMCMPLRow AddFORMCMPLRow(string CHARCODE, long FORMCODE, string NAME, bool SELECTED, string CREATED) {
                 FORMCMPLRow rowFORMCMPLRow = ((FORMCMPLRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
                         FORMCODE,
                         NAME,
-                        SELECTED};
+                        SELECTED,
+                        CREATED};
                 rowFORMCMPLRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFORMCMPLRow);
                 return rowFORMCMPLRow;
@@ -880,6 +889,7 @@ namespace ZvitData {
                 this.columnFORMCODE = base.Columns["FORMCODE"];
                 this.columnNAME = base.Columns["NAME"];
                 this.columnSELECTED = base.Columns["SELECTED"];
+                this.columnCREATED = base.Columns["CREATED"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -893,6 +903,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNAME);
                 this.columnSELECTED = new global::System.Data.DataColumn("SELECTED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSELECTED);
+                this.columnCREATED = new global::System.Data.DataColumn("CREATED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCREATED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1257,6 +1269,18 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNAME;
 
+            private global::System.Data.DataColumn columnIDCLASSIF;
+
+            private global::System.Data.DataColumn columnPARTNAME;
+
+            private global::System.Data.DataColumn columnDATEBEG;
+
+            private global::System.Data.DataColumn columnDATEEND;
+
+            private global::System.Data.DataColumn columnEMAILABLE;
+
+            private global::System.Data.DataColumn columnCANDUPLICATE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FORMCODESDataTable() {
@@ -1308,6 +1332,42 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn IDCLASSIFColumn {
+                get {
+                    return this.columnIDCLASSIF;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTNAMEColumn {
+                get {
+                    return this.columnPARTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEBEGColumn {
+                get {
+                    return this.columnDATEBEG;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEENDColumn {
+                get {
+                    return this.columnDATEEND;
+                }
+            }
+
+            public global::System.Data.DataColumn EMAILABLEColumn {
+                get {
+                    return this.columnEMAILABLE;
+                }
+            }
+
+            public global::System.Data.DataColumn CANDUPLICATEColumn {
+                get {
+                    return this.columnCANDUPLICATE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1337,12 +1397,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FORMCODESRow AddFORMCODESRow(long CHARCODE, long CODE, string NAME) {
+            public FORMCODESRow AddFORMCODESRow(string CHARCODE, long CODE, string NAME, long IDCLASSIF, string PARTNAME, global::System.DateTime DATEBEG, global::System.DateTime DATEEND, string EMAILABLE, string CANDUPLICATE) {
                 FORMCODESRow rowFORMCODESRow = ((FORMCODESRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
                         CODE,
-                        NAME};
+                        NAME,
+                        IDCLASSIF,
+                        PARTNAME,
+                        DATEBEG,
+                        DATEEND,
+                        EMAILABLE,
+                        CANDUPLICATE};
                 rowFORMCODESRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFORMCODESRow);
                 return rowFORMCODESRow;
@@ -1368,17 +1434,35 @@ namespace ZvitData {
                 this.columnCHARCODE = base.Columns["CHARCODE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnNAME = base.Columns["NAME"];
+                this.columnIDCLASSIF = base.Columns["IDCLASSIF"];
+                this.columnPARTNAME = base.Columns["PARTNAME"];
+                this.columnDATEBEG = base.Columns["DATEBEG"];
+                this.columnDATEEND = base.Columns["DATEEND"];
+                this.columnEMAILABLE = base.Columns["EMAILABLE"];
+                this.columnCANDUPLICATE = base.Columns["CANDUPLICATE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnIDCLASSIF = new global::System.Data.DataColumn("IDCLASSIF", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDCLASSIF);
+                this.columnPARTNAME = new global::System.Data.DataColumn("PARTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTNAME);
+                this.columnDATEBEG = new global::System.Data.DataColumn("DATEBEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEBEG);
+                this.columnDATEEND = new global::System.Data.DataColumn("DATEEND", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEEND);
+                this.columnEMAILABLE = new global::System.Data.DataColumn("EMAILABLE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEMAILABLE);
+                this.columnCANDUPLICATE = new global::System.Data.DataColumn("CANDUPLICATE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCANDUPLICATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3899,6 +3983,20 @@ namespace ZvitData {
                 }
             }
 
+            public string CREATED {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMCMPL.CREATEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CREATED\' в таблице \'FORMCMPL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMCMPL.CREATEDColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCHARCODENull() {
@@ -3945,6 +4043,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSELECTEDNull() {
                 this[this.tableFORMCMPL.SELECTEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCREATEDNull() {
+                return this.IsNull(this.tableFORMCMPL.CREATEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCREATEDNull() {
+                this[this.tableFORMCMPL.CREATEDColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4107,10 +4217,10 @@ namespace ZvitData {
                 this.tableFORMCODES = ((FORMCODESDataTable)(this.Table));
             }
 
-            public long CHARCODE {
+            public string CHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableFORMCODES.CHARCODEColumn]));
+                        return ((string)(this[this.tableFORMCODES.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'FORMCODES\' равно DBNull.", e);
@@ -4149,6 +4259,90 @@ namespace ZvitData {
                 }
             }
 
+            public long IDCLASSIF {
+                get {
+                    try {
+                        return ((long)(this[this.tableFORMCODES.IDCLASSIFColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDCLASSIF\' в таблице \'FORMCODES\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMCODES.IDCLASSIFColumn] = value;
+                }
+            }
+
+            public string PARTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMCODES.PARTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNAME\' в таблице \'FORMCODES\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMCODES.PARTNAMEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DATEBEG {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFORMCODES.DATEBEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEBEG\' в таблице \'FORMCODES\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMCODES.DATEBEGColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DATEEND {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableFORMCODES.DATEENDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEEND\' в таблице \'FORMCODES\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMCODES.DATEENDColumn] = value;
+                }
+            }
+
+            public string EMAILABLE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMCODES.EMAILABLEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EMAILABLE\' в таблице \'FORMCODES\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMCODES.EMAILABLEColumn] = value;
+                }
+            }
+
+            public string CANDUPLICATE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMCODES.CANDUPLICATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CANDUPLICATE\' в таблице \'FORMCODES\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMCODES.CANDUPLICATEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCHARCODENull() {
@@ -4183,6 +4377,78 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNAMENull() {
                 this[this.tableFORMCODES.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDCLASSIFNull() {
+                return this.IsNull(this.tableFORMCODES.IDCLASSIFColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDCLASSIFNull() {
+                this[this.tableFORMCODES.IDCLASSIFColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTNAMENull() {
+                return this.IsNull(this.tableFORMCODES.PARTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTNAMENull() {
+                this[this.tableFORMCODES.PARTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEBEGNull() {
+                return this.IsNull(this.tableFORMCODES.DATEBEGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEBEGNull() {
+                this[this.tableFORMCODES.DATEBEGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEENDNull() {
+                return this.IsNull(this.tableFORMCODES.DATEENDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEENDNull() {
+                this[this.tableFORMCODES.DATEENDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEMAILABLENull() {
+                return this.IsNull(this.tableFORMCODES.EMAILABLEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEMAILABLENull() {
+                this[this.tableFORMCODES.EMAILABLEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCANDUPLICATENull() {
+                return this.IsNull(this.tableFORMCODES.CANDUPLICATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCANDUPLICATENull() {
+                this[this.tableFORMCODES.CANDUPLICATEColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1960,6 +1960,84 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTAB1_A91;
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnRECNO;
+
+            private global::System.Data.DataColumn columnTAB1_A1;
+
+            private global::System.Data.DataColumn columnTAB1_A2;
+
+            private global::System.Data.DataColumn columnTAB1_A3;
+
+            private global::System.Data.DataColumn columnTAB1_A4;
+
+            private global::System.Data.DataColumn columnTAB1_A5;
+
+            private global::System.Data.DataColumn columnNAKLCODE;
+
+            private global::System.Data.DataColumn columnNAKLTYPE;
+
+            private global::System.Data.DataColumn columnPKRED;
+
+            private global::System.Data.DataColumn columnTAB1_WMDTYPE_STR;
+
+            private global::System.Data.DataColumn columnTAB1_WMDTYPE;
+
+            private global::System.Data.DataColumn columnTAB1_KOR;
+
+            private global::System.Data.DataColumn columnTAB1_NREZ;
+
+            private global::System.Data.DataColumn columnTAB1_DTVP;
+
+            private global::System.Data.DataColumn columnTAB1_A5U;
+
+            private global::System.Data.DataColumn columnTAB1_ZAGSTT;
+
+            private global::System.Data.DataColumn columnTAB1_DTVN;
+
+            private global::System.Data.DataColumn columnTAB1_DEPT;
+
+            private global::System.Data.DataColumn columnHNP;
+
+            private global::System.Data.DataColumn columnTAB1_ABLDEPT;
+
+            private global::System.Data.DataColumn columnTAB1_ABLEDRPOU;
+
+            private global::System.Data.DataColumn columnTAB1_LIT1;
+
+            private global::System.Data.DataColumn columnTAB1_LIT2;
+
+            private global::System.Data.DataColumn columnTAB1_A1I;
+
+            private global::System.Data.DataColumn columnTAB1_A31;
+
+            private global::System.Data.DataColumn columnTAB1_D1_DKOR;
+
+            private global::System.Data.DataColumn columnTAB1_D1_NUM;
+
+            private global::System.Data.DataColumn columnTAB1_D1_PID;
+
+            private global::System.Data.DataColumn columnTAB1_A61;
+
+            private global::System.Data.DataColumn columnTAB1_LIT3;
+
+            private global::System.Data.DataColumn columnTAB1_A90;
+
+            private global::System.Data.DataColumn columnTAB1_A100;
+
+            private global::System.Data.DataColumn columnTAB1_A110;
+
+            private global::System.Data.DataColumn columnTAB1_A120;
+
+            private global::System.Data.DataColumn columnTAB1_KM;
+
+            private global::System.Data.DataColumn columnTAB1_D2;
+
+            private global::System.Data.DataColumn columnTAB1_NA;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FJ1201501_TAB1DataTable() {
@@ -2107,6 +2185,240 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RECNOColumn {
+                get {
+                    return this.columnRECNO;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A1Column {
+                get {
+                    return this.columnTAB1_A1;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A2Column {
+                get {
+                    return this.columnTAB1_A2;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A3Column {
+                get {
+                    return this.columnTAB1_A3;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A4Column {
+                get {
+                    return this.columnTAB1_A4;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A5Column {
+                get {
+                    return this.columnTAB1_A5;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKLCODEColumn {
+                get {
+                    return this.columnNAKLCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKLTYPEColumn {
+                get {
+                    return this.columnNAKLTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn PKREDColumn {
+                get {
+                    return this.columnPKRED;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_WMDTYPE_STRColumn {
+                get {
+                    return this.columnTAB1_WMDTYPE_STR;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_WMDTYPEColumn {
+                get {
+                    return this.columnTAB1_WMDTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_KORColumn {
+                get {
+                    return this.columnTAB1_KOR;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_NREZColumn {
+                get {
+                    return this.columnTAB1_NREZ;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_DTVPColumn {
+                get {
+                    return this.columnTAB1_DTVP;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A5UColumn {
+                get {
+                    return this.columnTAB1_A5U;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_ZAGSTTColumn {
+                get {
+                    return this.columnTAB1_ZAGSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_DTVNColumn {
+                get {
+                    return this.columnTAB1_DTVN;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_DEPTColumn {
+                get {
+                    return this.columnTAB1_DEPT;
+                }
+            }
+
+            public global::System.Data.DataColumn HNPColumn {
+                get {
+                    return this.columnHNP;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_ABLDEPTColumn {
+                get {
+                    return this.columnTAB1_ABLDEPT;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_ABLEDRPOUColumn {
+                get {
+                    return this.columnTAB1_ABLEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_LIT1Column {
+                get {
+                    return this.columnTAB1_LIT1;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_LIT2Column {
+                get {
+                    return this.columnTAB1_LIT2;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A1IColumn {
+                get {
+                    return this.columnTAB1_A1I;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A31Column {
+                get {
+                    return this.columnTAB1_A31;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_D1_DKORColumn {
+                get {
+                    return this.columnTAB1_D1_DKOR;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_D1_NUMColumn {
+                get {
+                    return this.columnTAB1_D1_NUM;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_D1_PIDColumn {
+                get {
+                    return this.columnTAB1_D1_PID;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A61Column {
+                get {
+                    return this.columnTAB1_A61;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_LIT3Column {
+                get {
+                    return this.columnTAB1_LIT3;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A90Column {
+                get {
+                    return this.columnTAB1_A90;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A100Column {
+                get {
+                    return this.columnTAB1_A100;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A110Column {
+                get {
+                    return this.columnTAB1_A110;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_A120Column {
+                get {
+                    return this.columnTAB1_A120;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_KMColumn {
+                get {
+                    return this.columnTAB1_KM;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_D2Column {
+                get {
+                    return this.columnTAB1_D2;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB1_NAColumn {
+                get {
+                    return this.columnTAB1_NA;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2136,7 +2448,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FJ1201501_TAB1Row AddFJ1201501_TAB1Row(double TAB1_A10, double TAB1_A101, double TAB1_A11, double TAB1_A111, double TAB1_A12, double TAB1_A121, double TAB1_A13, double TAB1_A14, double TAB1_A6, double TAB1_A7, double TAB1_A71, double TAB1_A72, double TAB1_A73, double TAB1_A8, double TAB1_A81, double TAB1_A82, double TAB1_A83, double TAB1_A9, double TAB1_A91) {
+            public FJ1201501_TAB1Row AddFJ1201501_TAB1Row(double TAB1_A10, double TAB1_A101, double TAB1_A11, double TAB1_A111, double TAB1_A12, double TAB1_A121, double TAB1_A13, double TAB1_A14, double TAB1_A6, double TAB1_A7, double TAB1_A71, double TAB1_A72, double TAB1_A73, double TAB1_A8, double TAB1_A81, double TAB1_A82, double TAB1_A83, double TAB1_A9, double TAB1_A91, long CODE, long CARDCODE, string RECNO, string TAB1_A1, string TAB1_A2, string TAB1_A3, string TAB1_A4, string TAB1_A5, long NAKLCODE, string NAKLTYPE, string PKRED, string TAB1_WMDTYPE_STR, string TAB1_WMDTYPE, string TAB1_KOR, string TAB1_NREZ, string TAB1_DTVP, string TAB1_A5U, string TAB1_ZAGSTT, string TAB1_DTVN, string TAB1_DEPT, string HNP, string TAB1_ABLDEPT, string TAB1_ABLEDRPOU, string TAB1_LIT1, string TAB1_LIT2, string TAB1_A1I, string TAB1_A31, string TAB1_D1_DKOR, string TAB1_D1_NUM, string TAB1_D1_PID, string TAB1_A61, string TAB1_LIT3, string TAB1_A90, string TAB1_A100, string TAB1_A110, string TAB1_A120, string TAB1_KM, string TAB1_D2, string TAB1_NA) {
                 FJ1201501_TAB1Row rowFJ1201501_TAB1Row = ((FJ1201501_TAB1Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         TAB1_A10,
@@ -2157,7 +2469,46 @@ namespace ZvitData {
                         TAB1_A82,
                         TAB1_A83,
                         TAB1_A9,
-                        TAB1_A91};
+                        TAB1_A91,
+                        CODE,
+                        CARDCODE,
+                        RECNO,
+                        TAB1_A1,
+                        TAB1_A2,
+                        TAB1_A3,
+                        TAB1_A4,
+                        TAB1_A5,
+                        NAKLCODE,
+                        NAKLTYPE,
+                        PKRED,
+                        TAB1_WMDTYPE_STR,
+                        TAB1_WMDTYPE,
+                        TAB1_KOR,
+                        TAB1_NREZ,
+                        TAB1_DTVP,
+                        TAB1_A5U,
+                        TAB1_ZAGSTT,
+                        TAB1_DTVN,
+                        TAB1_DEPT,
+                        HNP,
+                        TAB1_ABLDEPT,
+                        TAB1_ABLEDRPOU,
+                        TAB1_LIT1,
+                        TAB1_LIT2,
+                        TAB1_A1I,
+                        TAB1_A31,
+                        TAB1_D1_DKOR,
+                        TAB1_D1_NUM,
+                        TAB1_D1_PID,
+                        TAB1_A61,
+                        TAB1_LIT3,
+                        TAB1_A90,
+                        TAB1_A100,
+                        TAB1_A110,
+                        TAB1_A120,
+                        TAB1_KM,
+                        TAB1_D2,
+                        TAB1_NA};
                 rowFJ1201501_TAB1Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFJ1201501_TAB1Row);
                 return rowFJ1201501_TAB1Row;
@@ -2199,6 +2550,45 @@ namespace ZvitData {
                 this.columnTAB1_A83 = base.Columns["TAB1_A83"];
                 this.columnTAB1_A9 = base.Columns["TAB1_A9"];
                 this.columnTAB1_A91 = base.Columns["TAB1_A91"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnRECNO = base.Columns["RECNO"];
+                this.columnTAB1_A1 = base.Columns["TAB1_A1"];
+                this.columnTAB1_A2 = base.Columns["TAB1_A2"];
+                this.columnTAB1_A3 = base.Columns["TAB1_A3"];
+                this.columnTAB1_A4 = base.Columns["TAB1_A4"];
+                this.columnTAB1_A5 = base.Columns["TAB1_A5"];
+                this.columnNAKLCODE = base.Columns["NAKLCODE"];
+                this.columnNAKLTYPE = base.Columns["NAKLTYPE"];
+                this.columnPKRED = base.Columns["PKRED"];
+                this.columnTAB1_WMDTYPE_STR = base.Columns["TAB1_WMDTYPE_STR"];
+                this.columnTAB1_WMDTYPE = base.Columns["TAB1_WMDTYPE"];
+                this.columnTAB1_KOR = base.Columns["TAB1_KOR"];
+                this.columnTAB1_NREZ = base.Columns["TAB1_NREZ"];
+                this.columnTAB1_DTVP = base.Columns["TAB1_DTVP"];
+                this.columnTAB1_A5U = base.Columns["TAB1_A5U"];
+                this.columnTAB1_ZAGSTT = base.Columns["TAB1_ZAGSTT"];
+                this.columnTAB1_DTVN = base.Columns["TAB1_DTVN"];
+                this.columnTAB1_DEPT = base.Columns["TAB1_DEPT"];
+                this.columnHNP = base.Columns["HNP"];
+                this.columnTAB1_ABLDEPT = base.Columns["TAB1_ABLDEPT"];
+                this.columnTAB1_ABLEDRPOU = base.Columns["TAB1_ABLEDRPOU"];
+                this.columnTAB1_LIT1 = base.Columns["TAB1_LIT1"];
+                this.columnTAB1_LIT2 = base.Columns["TAB1_LIT2"];
+                this.columnTAB1_A1I = base.Columns["TAB1_A1I"];
+                this.columnTAB1_A31 = base.Columns["TAB1_A31"];
+                this.columnTAB1_D1_DKOR = base.Columns["TAB1_D1_DKOR"];
+                this.columnTAB1_D1_NUM = base.Columns["TAB1_D1_NUM"];
+                this.columnTAB1_D1_PID = base.Columns["TAB1_D1_PID"];
+                this.columnTAB1_A61 = base.Columns["TAB1_A61"];
+                this.columnTAB1_LIT3 = base.Columns["TAB1_LIT3"];
+                this.columnTAB1_A90 = base.Columns["TAB1_A90"];
+                this.columnTAB1_A100 = base.Columns["TAB1_A100"];
+                this.columnTAB1_A110 = base.Columns["TAB1_A110"];
+                this.columnTAB1_A120 = base.Columns["TAB1_A120"];
+                this.columnTAB1_KM = base.Columns["TAB1_KM"];
+                this.columnTAB1_D2 = base.Columns["TAB1_D2"];
+                this.columnTAB1_NA = base.Columns["TAB1_NA"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2242,6 +2632,84 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB1_A9);
                 this.columnTAB1_A91 = new global::System.Data.DataColumn("TAB1_A91", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A91);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRECNO);
+                this.columnTAB1_A1 = new global::System.Data.DataColumn("TAB1_A1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A1);
+                this.columnTAB1_A2 = new global::System.Data.DataColumn("TAB1_A2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A2);
+                this.columnTAB1_A3 = new global::System.Data.DataColumn("TAB1_A3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A3);
+                this.columnTAB1_A4 = new global::System.Data.DataColumn("TAB1_A4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A4);
+                this.columnTAB1_A5 = new global::System.Data.DataColumn("TAB1_A5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A5);
+                this.columnNAKLCODE = new global::System.Data.DataColumn("NAKLCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKLCODE);
+                this.columnNAKLTYPE = new global::System.Data.DataColumn("NAKLTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKLTYPE);
+                this.columnPKRED = new global::System.Data.DataColumn("PKRED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPKRED);
+                this.columnTAB1_WMDTYPE_STR = new global::System.Data.DataColumn("TAB1_WMDTYPE_STR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_WMDTYPE_STR);
+                this.columnTAB1_WMDTYPE = new global::System.Data.DataColumn("TAB1_WMDTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_WMDTYPE);
+                this.columnTAB1_KOR = new global::System.Data.DataColumn("TAB1_KOR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_KOR);
+                this.columnTAB1_NREZ = new global::System.Data.DataColumn("TAB1_NREZ", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_NREZ);
+                this.columnTAB1_DTVP = new global::System.Data.DataColumn("TAB1_DTVP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_DTVP);
+                this.columnTAB1_A5U = new global::System.Data.DataColumn("TAB1_A5U", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A5U);
+                this.columnTAB1_ZAGSTT = new global::System.Data.DataColumn("TAB1_ZAGSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_ZAGSTT);
+                this.columnTAB1_DTVN = new global::System.Data.DataColumn("TAB1_DTVN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_DTVN);
+                this.columnTAB1_DEPT = new global::System.Data.DataColumn("TAB1_DEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_DEPT);
+                this.columnHNP = new global::System.Data.DataColumn("HNP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHNP);
+                this.columnTAB1_ABLDEPT = new global::System.Data.DataColumn("TAB1_ABLDEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_ABLDEPT);
+                this.columnTAB1_ABLEDRPOU = new global::System.Data.DataColumn("TAB1_ABLEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_ABLEDRPOU);
+                this.columnTAB1_LIT1 = new global::System.Data.DataColumn("TAB1_LIT1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_LIT1);
+                this.columnTAB1_LIT2 = new global::System.Data.DataColumn("TAB1_LIT2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_LIT2);
+                this.columnTAB1_A1I = new global::System.Data.DataColumn("TAB1_A1I", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A1I);
+                this.columnTAB1_A31 = new global::System.Data.DataColumn("TAB1_A31", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A31);
+                this.columnTAB1_D1_DKOR = new global::System.Data.DataColumn("TAB1_D1_DKOR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_D1_DKOR);
+                this.columnTAB1_D1_NUM = new global::System.Data.DataColumn("TAB1_D1_NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_D1_NUM);
+                this.columnTAB1_D1_PID = new global::System.Data.DataColumn("TAB1_D1_PID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_D1_PID);
+                this.columnTAB1_A61 = new global::System.Data.DataColumn("TAB1_A61", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A61);
+                this.columnTAB1_LIT3 = new global::System.Data.DataColumn("TAB1_LIT3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_LIT3);
+                this.columnTAB1_A90 = new global::System.Data.DataColumn("TAB1_A90", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A90);
+                this.columnTAB1_A100 = new global::System.Data.DataColumn("TAB1_A100", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A100);
+                this.columnTAB1_A110 = new global::System.Data.DataColumn("TAB1_A110", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A110);
+                this.columnTAB1_A120 = new global::System.Data.DataColumn("TAB1_A120", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_A120);
+                this.columnTAB1_KM = new global::System.Data.DataColumn("TAB1_KM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_KM);
+                this.columnTAB1_D2 = new global::System.Data.DataColumn("TAB1_D2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_D2);
+                this.columnTAB1_NA = new global::System.Data.DataColumn("TAB1_NA", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB1_NA);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2369,6 +2837,72 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTAB2_A9;
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnRECNO;
+
+            private global::System.Data.DataColumn columnTAB2_A1;
+
+            private global::System.Data.DataColumn columnTAB2_A2;
+
+            private global::System.Data.DataColumn columnTAB2_A3;
+
+            private global::System.Data.DataColumn columnTAB2_A4;
+
+            private global::System.Data.DataColumn columnTAB2_A5;
+
+            private global::System.Data.DataColumn columnTAB2_A3I;
+
+            private global::System.Data.DataColumn columnNAKLCODE;
+
+            private global::System.Data.DataColumn columnNAKLTYPE;
+
+            private global::System.Data.DataColumn columnPZOB;
+
+            private global::System.Data.DataColumn columnTAB2_A1I;
+
+            private global::System.Data.DataColumn columnTAB2_WMDTYPE_STR;
+
+            private global::System.Data.DataColumn columnTAB2_WMDTYPE;
+
+            private global::System.Data.DataColumn columnTAB2_KOR;
+
+            private global::System.Data.DataColumn columnTAB2_NREZ;
+
+            private global::System.Data.DataColumn columnTAB2_A5U;
+
+            private global::System.Data.DataColumn columnNAKLREG;
+
+            private global::System.Data.DataColumn columnHNP;
+
+            private global::System.Data.DataColumn columnTAB2_ABLEDRPOU;
+
+            private global::System.Data.DataColumn columnTAB2_ABLDEPT;
+
+            private global::System.Data.DataColumn columnTAB2_TP;
+
+            private global::System.Data.DataColumn columnTAB2_LIT;
+
+            private global::System.Data.DataColumn columnTAB2_A31;
+
+            private global::System.Data.DataColumn columnTAB2_D1_DKOR;
+
+            private global::System.Data.DataColumn columnTAB2_D1_NUM;
+
+            private global::System.Data.DataColumn columnTAB2_D1_DOTR;
+
+            private global::System.Data.DataColumn columnTAB2_D1_PID;
+
+            private global::System.Data.DataColumn columnTAB2_CX;
+
+            private global::System.Data.DataColumn columnTAB2_LGOT;
+
+            private global::System.Data.DataColumn columnTAB2_Z;
+
+            private global::System.Data.DataColumn columnTAB2_CUSTDECDTR;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FJ1201501_TAB2DataTable() {
@@ -2474,6 +3008,204 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RECNOColumn {
+                get {
+                    return this.columnRECNO;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A1Column {
+                get {
+                    return this.columnTAB2_A1;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A2Column {
+                get {
+                    return this.columnTAB2_A2;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A3Column {
+                get {
+                    return this.columnTAB2_A3;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A4Column {
+                get {
+                    return this.columnTAB2_A4;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A5Column {
+                get {
+                    return this.columnTAB2_A5;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A3IColumn {
+                get {
+                    return this.columnTAB2_A3I;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKLCODEColumn {
+                get {
+                    return this.columnNAKLCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKLTYPEColumn {
+                get {
+                    return this.columnNAKLTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn PZOBColumn {
+                get {
+                    return this.columnPZOB;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A1IColumn {
+                get {
+                    return this.columnTAB2_A1I;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_WMDTYPE_STRColumn {
+                get {
+                    return this.columnTAB2_WMDTYPE_STR;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_WMDTYPEColumn {
+                get {
+                    return this.columnTAB2_WMDTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_KORColumn {
+                get {
+                    return this.columnTAB2_KOR;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_NREZColumn {
+                get {
+                    return this.columnTAB2_NREZ;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A5UColumn {
+                get {
+                    return this.columnTAB2_A5U;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKLREGColumn {
+                get {
+                    return this.columnNAKLREG;
+                }
+            }
+
+            public global::System.Data.DataColumn HNPColumn {
+                get {
+                    return this.columnHNP;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_ABLEDRPOUColumn {
+                get {
+                    return this.columnTAB2_ABLEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_ABLDEPTColumn {
+                get {
+                    return this.columnTAB2_ABLDEPT;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_TPColumn {
+                get {
+                    return this.columnTAB2_TP;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_LITColumn {
+                get {
+                    return this.columnTAB2_LIT;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_A31Column {
+                get {
+                    return this.columnTAB2_A31;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_D1_DKORColumn {
+                get {
+                    return this.columnTAB2_D1_DKOR;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_D1_NUMColumn {
+                get {
+                    return this.columnTAB2_D1_NUM;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_D1_DOTRColumn {
+                get {
+                    return this.columnTAB2_D1_DOTR;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_D1_PIDColumn {
+                get {
+                    return this.columnTAB2_D1_PID;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_CXColumn {
+                get {
+                    return this.columnTAB2_CX;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_LGOTColumn {
+                get {
+                    return this.columnTAB2_LGOT;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_ZColumn {
+                get {
+                    return this.columnTAB2_Z;
+                }
+            }
+
+            public global::System.Data.DataColumn TAB2_CUSTDECDTRColumn {
+                get {
+                    return this.columnTAB2_CUSTDECDTR;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2503,7 +3235,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FJ1201501_TAB2Row AddFJ1201501_TAB2Row(double TAB2_A10, double TAB2_A11, double TAB2_A13, double TAB2_A14, double TAB2_A6, double TAB2_A7, double TAB2_A71, double TAB2_A73, double TAB2_A8, double TAB2_A81, double TAB2_A83, double TAB2_A9) {
+            public FJ1201501_TAB2Row AddFJ1201501_TAB2Row(double TAB2_A10, double TAB2_A11, double TAB2_A13, double TAB2_A14, double TAB2_A6, double TAB2_A7, double TAB2_A71, double TAB2_A73, double TAB2_A8, double TAB2_A81, double TAB2_A83, double TAB2_A9, long CODE, long CARDCODE, string RECNO, string TAB2_A1, string TAB2_A2, string TAB2_A3, string TAB2_A4, string TAB2_A5, string TAB2_A3I, long NAKLCODE, string NAKLTYPE, string PZOB, string TAB2_A1I, string TAB2_WMDTYPE_STR, string TAB2_WMDTYPE, string TAB2_KOR, string TAB2_NREZ, string TAB2_A5U, string NAKLREG, string HNP, string TAB2_ABLEDRPOU, string TAB2_ABLDEPT, string TAB2_TP, string TAB2_LIT, string TAB2_A31, string TAB2_D1_DKOR, string TAB2_D1_NUM, string TAB2_D1_DOTR, string TAB2_D1_PID, string TAB2_CX, string TAB2_LGOT, string TAB2_Z, string TAB2_CUSTDECDTR) {
                 FJ1201501_TAB2Row rowFJ1201501_TAB2Row = ((FJ1201501_TAB2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         TAB2_A10,
@@ -2517,7 +3249,40 @@ namespace ZvitData {
                         TAB2_A8,
                         TAB2_A81,
                         TAB2_A83,
-                        TAB2_A9};
+                        TAB2_A9,
+                        CODE,
+                        CARDCODE,
+                        RECNO,
+                        TAB2_A1,
+                        TAB2_A2,
+                        TAB2_A3,
+                        TAB2_A4,
+                        TAB2_A5,
+                        TAB2_A3I,
+                        NAKLCODE,
+                        NAKLTYPE,
+                        PZOB,
+                        TAB2_A1I,
+                        TAB2_WMDTYPE_STR,
+                        TAB2_WMDTYPE,
+                        TAB2_KOR,
+                        TAB2_NREZ,
+                        TAB2_A5U,
+                        NAKLREG,
+                        HNP,
+                        TAB2_ABLEDRPOU,
+                        TAB2_ABLDEPT,
+                        TAB2_TP,
+                        TAB2_LIT,
+                        TAB2_A31,
+                        TAB2_D1_DKOR,
+                        TAB2_D1_NUM,
+                        TAB2_D1_DOTR,
+                        TAB2_D1_PID,
+                        TAB2_CX,
+                        TAB2_LGOT,
+                        TAB2_Z,
+                        TAB2_CUSTDECDTR};
                 rowFJ1201501_TAB2Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFJ1201501_TAB2Row);
                 return rowFJ1201501_TAB2Row;
@@ -2552,6 +3317,39 @@ namespace ZvitData {
                 this.columnTAB2_A81 = base.Columns["TAB2_A81"];
                 this.columnTAB2_A83 = base.Columns["TAB2_A83"];
                 this.columnTAB2_A9 = base.Columns["TAB2_A9"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnRECNO = base.Columns["RECNO"];
+                this.columnTAB2_A1 = base.Columns["TAB2_A1"];
+                this.columnTAB2_A2 = base.Columns["TAB2_A2"];
+                this.columnTAB2_A3 = base.Columns["TAB2_A3"];
+                this.columnTAB2_A4 = base.Columns["TAB2_A4"];
+                this.columnTAB2_A5 = base.Columns["TAB2_A5"];
+                this.columnTAB2_A3I = base.Columns["TAB2_A3I"];
+                this.columnNAKLCODE = base.Columns["NAKLCODE"];
+                this.columnNAKLTYPE = base.Columns["NAKLTYPE"];
+                this.columnPZOB = base.Columns["PZOB"];
+                this.columnTAB2_A1I = base.Columns["TAB2_A1I"];
+                this.columnTAB2_WMDTYPE_STR = base.Columns["TAB2_WMDTYPE_STR"];
+                this.columnTAB2_WMDTYPE = base.Columns["TAB2_WMDTYPE"];
+                this.columnTAB2_KOR = base.Columns["TAB2_KOR"];
+                this.columnTAB2_NREZ = base.Columns["TAB2_NREZ"];
+                this.columnTAB2_A5U = base.Columns["TAB2_A5U"];
+                this.columnNAKLREG = base.Columns["NAKLREG"];
+                this.columnHNP = base.Columns["HNP"];
+                this.columnTAB2_ABLEDRPOU = base.Columns["TAB2_ABLEDRPOU"];
+                this.columnTAB2_ABLDEPT = base.Columns["TAB2_ABLDEPT"];
+                this.columnTAB2_TP = base.Columns["TAB2_TP"];
+                this.columnTAB2_LIT = base.Columns["TAB2_LIT"];
+                this.columnTAB2_A31 = base.Columns["TAB2_A31"];
+                this.columnTAB2_D1_DKOR = base.Columns["TAB2_D1_DKOR"];
+                this.columnTAB2_D1_NUM = base.Columns["TAB2_D1_NUM"];
+                this.columnTAB2_D1_DOTR = base.Columns["TAB2_D1_DOTR"];
+                this.columnTAB2_D1_PID = base.Columns["TAB2_D1_PID"];
+                this.columnTAB2_CX = base.Columns["TAB2_CX"];
+                this.columnTAB2_LGOT = base.Columns["TAB2_LGOT"];
+                this.columnTAB2_Z = base.Columns["TAB2_Z"];
+                this.columnTAB2_CUSTDECDTR = base.Columns["TAB2_CUSTDECDTR"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2581,6 +3379,72 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB2_A83);
                 this.columnTAB2_A9 = new global::System.Data.DataColumn("TAB2_A9", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A9);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRECNO);
+                this.columnTAB2_A1 = new global::System.Data.DataColumn("TAB2_A1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A1);
+                this.columnTAB2_A2 = new global::System.Data.DataColumn("TAB2_A2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A2);
+                this.columnTAB2_A3 = new global::System.Data.DataColumn("TAB2_A3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A3);
+                this.columnTAB2_A4 = new global::System.Data.DataColumn("TAB2_A4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A4);
+                this.columnTAB2_A5 = new global::System.Data.DataColumn("TAB2_A5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A5);
+                this.columnTAB2_A3I = new global::System.Data.DataColumn("TAB2_A3I", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A3I);
+                this.columnNAKLCODE = new global::System.Data.DataColumn("NAKLCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKLCODE);
+                this.columnNAKLTYPE = new global::System.Data.DataColumn("NAKLTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKLTYPE);
+                this.columnPZOB = new global::System.Data.DataColumn("PZOB", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPZOB);
+                this.columnTAB2_A1I = new global::System.Data.DataColumn("TAB2_A1I", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A1I);
+                this.columnTAB2_WMDTYPE_STR = new global::System.Data.DataColumn("TAB2_WMDTYPE_STR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_WMDTYPE_STR);
+                this.columnTAB2_WMDTYPE = new global::System.Data.DataColumn("TAB2_WMDTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_WMDTYPE);
+                this.columnTAB2_KOR = new global::System.Data.DataColumn("TAB2_KOR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_KOR);
+                this.columnTAB2_NREZ = new global::System.Data.DataColumn("TAB2_NREZ", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_NREZ);
+                this.columnTAB2_A5U = new global::System.Data.DataColumn("TAB2_A5U", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A5U);
+                this.columnNAKLREG = new global::System.Data.DataColumn("NAKLREG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKLREG);
+                this.columnHNP = new global::System.Data.DataColumn("HNP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHNP);
+                this.columnTAB2_ABLEDRPOU = new global::System.Data.DataColumn("TAB2_ABLEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_ABLEDRPOU);
+                this.columnTAB2_ABLDEPT = new global::System.Data.DataColumn("TAB2_ABLDEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_ABLDEPT);
+                this.columnTAB2_TP = new global::System.Data.DataColumn("TAB2_TP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_TP);
+                this.columnTAB2_LIT = new global::System.Data.DataColumn("TAB2_LIT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_LIT);
+                this.columnTAB2_A31 = new global::System.Data.DataColumn("TAB2_A31", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_A31);
+                this.columnTAB2_D1_DKOR = new global::System.Data.DataColumn("TAB2_D1_DKOR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_D1_DKOR);
+                this.columnTAB2_D1_NUM = new global::System.Data.DataColumn("TAB2_D1_NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_D1_NUM);
+                this.columnTAB2_D1_DOTR = new global::System.Data.DataColumn("TAB2_D1_DOTR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_D1_DOTR);
+                this.columnTAB2_D1_PID = new global::System.Data.DataColumn("TAB2_D1_PID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_D1_PID);
+                this.columnTAB2_CX = new global::System.Data.DataColumn("TAB2_CX", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_CX);
+                this.columnTAB2_LGOT = new global::System.Data.DataColumn("TAB2_LGOT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_LGOT);
+                this.columnTAB2_Z = new global::System.Data.DataColumn("TAB2_Z", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_Z);
+                this.columnTAB2_CUSTDECDTR = new global::System.Data.DataColumn("TAB2_CUSTDECDTR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB2_CUSTDECDTR);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6770,6 +7634,552 @@ namespace ZvitData {
                 }
             }
 
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFJ1201501_TAB1.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.CODEColumn] = value;
+                }
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFJ1201501_TAB1.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.CARDCODEColumn] = value;
+                }
+            }
+
+            public string RECNO {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.RECNOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RECNO\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.RECNOColumn] = value;
+                }
+            }
+
+            public string TAB1_A1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A1\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A1Column] = value;
+                }
+            }
+
+            public string TAB1_A2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A2\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A2Column] = value;
+                }
+            }
+
+            public string TAB1_A3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A3\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A3Column] = value;
+                }
+            }
+
+            public string TAB1_A4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A4\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A4Column] = value;
+                }
+            }
+
+            public string TAB1_A5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A5\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A5Column] = value;
+                }
+            }
+
+            public long NAKLCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFJ1201501_TAB1.NAKLCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLCODE\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.NAKLCODEColumn] = value;
+                }
+            }
+
+            public string NAKLTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.NAKLTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLTYPE\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.NAKLTYPEColumn] = value;
+                }
+            }
+
+            public string PKRED {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.PKREDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PKRED\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.PKREDColumn] = value;
+                }
+            }
+
+            public string TAB1_WMDTYPE_STR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_WMDTYPE_STRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_WMDTYPE_STR\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_WMDTYPE_STRColumn] = value;
+                }
+            }
+
+            public string TAB1_WMDTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_WMDTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_WMDTYPE\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_WMDTYPEColumn] = value;
+                }
+            }
+
+            public string TAB1_KOR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_KORColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_KOR\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_KORColumn] = value;
+                }
+            }
+
+            public string TAB1_NREZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_NREZColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_NREZ\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_NREZColumn] = value;
+                }
+            }
+
+            public string TAB1_DTVP {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_DTVPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_DTVP\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_DTVPColumn] = value;
+                }
+            }
+
+            public string TAB1_A5U {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A5UColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A5U\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A5UColumn] = value;
+                }
+            }
+
+            public string TAB1_ZAGSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_ZAGSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_ZAGSTT\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_ZAGSTTColumn] = value;
+                }
+            }
+
+            public string TAB1_DTVN {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_DTVNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_DTVN\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_DTVNColumn] = value;
+                }
+            }
+
+            public string TAB1_DEPT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_DEPTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_DEPT\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_DEPTColumn] = value;
+                }
+            }
+
+            public string HNP {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.HNPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HNP\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.HNPColumn] = value;
+                }
+            }
+
+            public string TAB1_ABLDEPT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_ABLDEPTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_ABLDEPT\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_ABLDEPTColumn] = value;
+                }
+            }
+
+            public string TAB1_ABLEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_ABLEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_ABLEDRPOU\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_ABLEDRPOUColumn] = value;
+                }
+            }
+
+            public string TAB1_LIT1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_LIT1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_LIT1\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_LIT1Column] = value;
+                }
+            }
+
+            public string TAB1_LIT2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_LIT2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_LIT2\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_LIT2Column] = value;
+                }
+            }
+
+            public string TAB1_A1I {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A1IColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A1I\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A1IColumn] = value;
+                }
+            }
+
+            public string TAB1_A31 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A31Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A31\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A31Column] = value;
+                }
+            }
+
+            public string TAB1_D1_DKOR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_D1_DKORColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_D1_DKOR\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_D1_DKORColumn] = value;
+                }
+            }
+
+            public string TAB1_D1_NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_D1_NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_D1_NUM\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_D1_NUMColumn] = value;
+                }
+            }
+
+            public string TAB1_D1_PID {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_D1_PIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_D1_PID\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_D1_PIDColumn] = value;
+                }
+            }
+
+            public string TAB1_A61 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A61Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A61\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A61Column] = value;
+                }
+            }
+
+            public string TAB1_LIT3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_LIT3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_LIT3\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_LIT3Column] = value;
+                }
+            }
+
+            public string TAB1_A90 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A90Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A90\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A90Column] = value;
+                }
+            }
+
+            public string TAB1_A100 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A100Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A100\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A100Column] = value;
+                }
+            }
+
+            public string TAB1_A110 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A110Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A110\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A110Column] = value;
+                }
+            }
+
+            public string TAB1_A120 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A120Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A120\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_A120Column] = value;
+                }
+            }
+
+            public string TAB1_KM {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_KMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_KM\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_KMColumn] = value;
+                }
+            }
+
+            public string TAB1_D2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_D2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_D2\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_D2Column] = value;
+                }
+            }
+
+            public string TAB1_NA {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_NAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_NA\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB1.TAB1_NAColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsTAB1_A10Null() {
@@ -6997,6 +8407,474 @@ namespace ZvitData {
             public void SetTAB1_A91Null() {
                 this[this.tableFJ1201501_TAB1.TAB1_A91Column] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableFJ1201501_TAB1.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFJ1201501_TAB1.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRECNONull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.RECNOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRECNONull() {
+                this[this.tableFJ1201501_TAB1.RECNOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A1Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A1Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A1Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A1Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A2Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A2Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A2Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A2Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A3Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A3Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A3Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A3Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A4Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A4Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A4Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A4Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A5Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A5Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A5Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A5Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAKLCODENull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.NAKLCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAKLCODENull() {
+                this[this.tableFJ1201501_TAB1.NAKLCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAKLTYPENull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.NAKLTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAKLTYPENull() {
+                this[this.tableFJ1201501_TAB1.NAKLTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPKREDNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.PKREDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPKREDNull() {
+                this[this.tableFJ1201501_TAB1.PKREDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_WMDTYPE_STRNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_WMDTYPE_STRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_WMDTYPE_STRNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_WMDTYPE_STRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_WMDTYPENull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_WMDTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_WMDTYPENull() {
+                this[this.tableFJ1201501_TAB1.TAB1_WMDTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_KORNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_KORColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_KORNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_KORColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_NREZNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_NREZColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_NREZNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_NREZColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_DTVPNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_DTVPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_DTVPNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_DTVPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A5UNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A5UColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A5UNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_A5UColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_ZAGSTTNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_ZAGSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_ZAGSTTNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_ZAGSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_DTVNNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_DTVNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_DTVNNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_DTVNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_DEPTNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_DEPTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_DEPTNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_DEPTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHNPNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.HNPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHNPNull() {
+                this[this.tableFJ1201501_TAB1.HNPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_ABLDEPTNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_ABLDEPTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_ABLDEPTNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_ABLDEPTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_ABLEDRPOUNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_ABLEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_ABLEDRPOUNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_ABLEDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_LIT1Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_LIT1Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_LIT1Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_LIT1Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_LIT2Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_LIT2Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_LIT2Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_LIT2Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A1INull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A1IColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A1INull() {
+                this[this.tableFJ1201501_TAB1.TAB1_A1IColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A31Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A31Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A31Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A31Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_D1_DKORNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_D1_DKORColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_D1_DKORNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_D1_DKORColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_D1_NUMNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_D1_NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_D1_NUMNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_D1_NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_D1_PIDNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_D1_PIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_D1_PIDNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_D1_PIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A61Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A61Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A61Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A61Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_LIT3Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_LIT3Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_LIT3Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_LIT3Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A90Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A90Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A90Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A90Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A100Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A100Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A100Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A100Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A110Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A110Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A110Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A110Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_A120Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_A120Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_A120Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_A120Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_KMNull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_KMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_KMNull() {
+                this[this.tableFJ1201501_TAB1.TAB1_KMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_D2Null() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_D2Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_D2Null() {
+                this[this.tableFJ1201501_TAB1.TAB1_D2Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB1_NANull() {
+                return this.IsNull(this.tableFJ1201501_TAB1.TAB1_NAColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB1_NANull() {
+                this[this.tableFJ1201501_TAB1.TAB1_NAColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -7181,6 +9059,468 @@ namespace ZvitData {
                 }
             }
 
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFJ1201501_TAB2.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.CODEColumn] = value;
+                }
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFJ1201501_TAB2.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.CARDCODEColumn] = value;
+                }
+            }
+
+            public string RECNO {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.RECNOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RECNO\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.RECNOColumn] = value;
+                }
+            }
+
+            public string TAB2_A1 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A1\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A1Column] = value;
+                }
+            }
+
+            public string TAB2_A2 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A2\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A2Column] = value;
+                }
+            }
+
+            public string TAB2_A3 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A3\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A3Column] = value;
+                }
+            }
+
+            public string TAB2_A4 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A4\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A4Column] = value;
+                }
+            }
+
+            public string TAB2_A5 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A5\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A5Column] = value;
+                }
+            }
+
+            public string TAB2_A3I {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A3IColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A3I\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A3IColumn] = value;
+                }
+            }
+
+            public long NAKLCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFJ1201501_TAB2.NAKLCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLCODE\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.NAKLCODEColumn] = value;
+                }
+            }
+
+            public string NAKLTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.NAKLTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLTYPE\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.NAKLTYPEColumn] = value;
+                }
+            }
+
+            public string PZOB {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.PZOBColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PZOB\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.PZOBColumn] = value;
+                }
+            }
+
+            public string TAB2_A1I {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A1IColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A1I\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A1IColumn] = value;
+                }
+            }
+
+            public string TAB2_WMDTYPE_STR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_WMDTYPE_STRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_WMDTYPE_STR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_WMDTYPE_STRColumn] = value;
+                }
+            }
+
+            public string TAB2_WMDTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_WMDTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_WMDTYPE\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_WMDTYPEColumn] = value;
+                }
+            }
+
+            public string TAB2_KOR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_KORColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_KOR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_KORColumn] = value;
+                }
+            }
+
+            public string TAB2_NREZ {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_NREZColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_NREZ\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_NREZColumn] = value;
+                }
+            }
+
+            public string TAB2_A5U {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A5UColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A5U\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A5UColumn] = value;
+                }
+            }
+
+            public string NAKLREG {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.NAKLREGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLREG\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.NAKLREGColumn] = value;
+                }
+            }
+
+            public string HNP {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.HNPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HNP\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.HNPColumn] = value;
+                }
+            }
+
+            public string TAB2_ABLEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_ABLEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_ABLEDRPOU\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_ABLEDRPOUColumn] = value;
+                }
+            }
+
+            public string TAB2_ABLDEPT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_ABLDEPTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_ABLDEPT\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_ABLDEPTColumn] = value;
+                }
+            }
+
+            public string TAB2_TP {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_TPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_TP\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_TPColumn] = value;
+                }
+            }
+
+            public string TAB2_LIT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_LITColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_LIT\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_LITColumn] = value;
+                }
+            }
+
+            public string TAB2_A31 {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A31Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A31\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_A31Column] = value;
+                }
+            }
+
+            public string TAB2_D1_DKOR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_D1_DKORColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_D1_DKOR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_D1_DKORColumn] = value;
+                }
+            }
+
+            public string TAB2_D1_NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_D1_NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_D1_NUM\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_D1_NUMColumn] = value;
+                }
+            }
+
+            public string TAB2_D1_DOTR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_D1_DOTRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_D1_DOTR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_D1_DOTRColumn] = value;
+                }
+            }
+
+            public string TAB2_D1_PID {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_D1_PIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_D1_PID\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_D1_PIDColumn] = value;
+                }
+            }
+
+            public string TAB2_CX {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_CXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_CX\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_CXColumn] = value;
+                }
+            }
+
+            public string TAB2_LGOT {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_LGOTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_LGOT\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_LGOTColumn] = value;
+                }
+            }
+
+            public string TAB2_Z {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_ZColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_Z\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_ZColumn] = value;
+                }
+            }
+
+            public string TAB2_CUSTDECDTR {
+                get {
+                    try {
+                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_CUSTDECDTRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_CUSTDECDTR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFJ1201501_TAB2.TAB2_CUSTDECDTRColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsTAB2_A10Null() {
@@ -7323,6 +9663,402 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetTAB2_A9Null() {
                 this[this.tableFJ1201501_TAB2.TAB2_A9Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableFJ1201501_TAB2.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableFJ1201501_TAB2.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRECNONull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.RECNOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRECNONull() {
+                this[this.tableFJ1201501_TAB2.RECNOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A1Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A1Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A1Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A1Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A2Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A2Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A2Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A2Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A3Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A3Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A3Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A3Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A4Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A4Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A4Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A4Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A5Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A5Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A5Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A5Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A3INull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A3IColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A3INull() {
+                this[this.tableFJ1201501_TAB2.TAB2_A3IColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAKLCODENull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.NAKLCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAKLCODENull() {
+                this[this.tableFJ1201501_TAB2.NAKLCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAKLTYPENull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.NAKLTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAKLTYPENull() {
+                this[this.tableFJ1201501_TAB2.NAKLTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPZOBNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.PZOBColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPZOBNull() {
+                this[this.tableFJ1201501_TAB2.PZOBColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A1INull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A1IColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A1INull() {
+                this[this.tableFJ1201501_TAB2.TAB2_A1IColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_WMDTYPE_STRNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_WMDTYPE_STRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_WMDTYPE_STRNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_WMDTYPE_STRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_WMDTYPENull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_WMDTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_WMDTYPENull() {
+                this[this.tableFJ1201501_TAB2.TAB2_WMDTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_KORNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_KORColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_KORNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_KORColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_NREZNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_NREZColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_NREZNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_NREZColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A5UNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A5UColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A5UNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_A5UColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAKLREGNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.NAKLREGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAKLREGNull() {
+                this[this.tableFJ1201501_TAB2.NAKLREGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsHNPNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.HNPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetHNPNull() {
+                this[this.tableFJ1201501_TAB2.HNPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_ABLEDRPOUNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_ABLEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_ABLEDRPOUNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_ABLEDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_ABLDEPTNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_ABLDEPTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_ABLDEPTNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_ABLDEPTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_TPNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_TPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_TPNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_TPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_LITNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_LITColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_LITNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_LITColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_A31Null() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_A31Column);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_A31Null() {
+                this[this.tableFJ1201501_TAB2.TAB2_A31Column] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_D1_DKORNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_D1_DKORColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_D1_DKORNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_D1_DKORColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_D1_NUMNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_D1_NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_D1_NUMNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_D1_NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_D1_DOTRNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_D1_DOTRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_D1_DOTRNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_D1_DOTRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_D1_PIDNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_D1_PIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_D1_PIDNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_D1_PIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_CXNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_CXColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_CXNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_CXColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_LGOTNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_LGOTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_LGOTNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_LGOTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_ZNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_ZColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_ZNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_ZColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAB2_CUSTDECDTRNull() {
+                return this.IsNull(this.tableFJ1201501_TAB2.TAB2_CUSTDECDTRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAB2_CUSTDECDTRNull() {
+                this[this.tableFJ1201501_TAB2.TAB2_CUSTDECDTRColumn] = global::System.Convert.DBNull;
             }
         }
 

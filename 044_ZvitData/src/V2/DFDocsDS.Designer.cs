@@ -2558,7 +2558,7 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPCOUNTSRow AddREPCOUNTSRow(string CNT, string SDOCTYPE, string STATE, short ISINPROC, string ERR, string ROUTE) {
+            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, string SDOCTYPE, string STATE, short ISINPROC, string ERR, string ROUTE) {
                 REPCOUNTSRow rowREPCOUNTSRow = ((REPCOUNTSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CNT,
@@ -2600,7 +2600,7 @@ namespace ZvitData.V2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCNT);
                 this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
@@ -5642,10 +5642,10 @@ namespace ZvitData.V2 {
                 this.tableREPCOUNTS = ((REPCOUNTSDataTable)(this.Table));
             }
 
-            public string CNT {
+            public int CNT {
                 get {
                     try {
-                        return ((string)(this[this.tableREPCOUNTS.CNTColumn]));
+                        return ((int)(this[this.tableREPCOUNTS.CNTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'REPCOUNTS\' равно DBNull.", e);
