@@ -1594,7 +1594,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, int DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, double HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
+            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, int DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
                 CALCPAPEREXTRow rowCALCPAPEREXTRow = ((CALCPAPEREXTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ASSOCIATED,
@@ -1740,7 +1740,7 @@ namespace PayData {
                 base.Columns.Add(this.columnGROUPPAY);
                 this.columnHAND = new global::System.Data.DataColumn("HAND", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHAND);
-                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
                 this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPERS);
@@ -4958,10 +4958,10 @@ namespace PayData {
                 }
             }
 
-            public double HOURS {
+            public int HOURS {
                 get {
                     try {
-                        return ((double)(this[this.tableCALCPAPEREXT.HOURSColumn]));
+                        return ((int)(this[this.tableCALCPAPEREXT.HOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);

@@ -363,9 +363,9 @@ namespace ZvitDocFlowServer.Rst
         /// whose branches are added only when the user may see those forms. Any query error leaves
         /// the returned table empty.
         /// </summary>
-        public ZvitData.DFDocsDS.MONOPERSDataTable GetMonOpers(long idOrg, long idUser, List<List<ZvitDocFlowInterface.Rst.DFCondition>> conditions )
+        public ZvitData.V2.DFDocsDS.MONOPERSDataTable GetMonOpers(long idOrg, long idUser, List<List<ZvitDocFlowInterface.Rst.DFCondition>> conditions )
         {
-            ZvitData.DFDocsDS.MONOPERSDataTable dt = new ZvitData.DFDocsDS.MONOPERSDataTable();
+            ZvitData.V2.DFDocsDS.MONOPERSDataTable dt = new ZvitData.V2.DFDocsDS.MONOPERSDataTable();
             MELVILIA.Config.MELVILIAEnvironment.GetObject<ZvitInterface.DocFlow.IDFDocParams>();
             // xLimPrmIdx is shared by all three GetXLimInWhenClauses calls. This keeps the TL_PRM
             // names unique across the union branches, which all land in one dynDtFilterParams.

@@ -7,7 +7,7 @@ using MELVILIA.Config;
 using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;
 using System.Text;
-using DS = ZvitData;
+using DS = ZvitData.V2;
 
 namespace ZvitDocFlowServer.Rst
 {

@@ -23,8 +23,8 @@ using ZvitServerData;
 using ZvitServerData.Rec;
 using ZvitServerData.Reports;
 using RDStatusGroup = ZvitInterface.RTFDoc.RDStatusGroup;
-using GALSARIXRow = ZvitData.DFDocsDS.GALSARIXRow;
-using GALSARIXDataTable = ZvitData.DFDocsDS.GALSARIXDataTable;
+using GALSARIXRow = ZvitData.V2.DFDocsDS.GALSARIXRow;
+using GALSARIXDataTable = ZvitData.V2.DFDocsDS.GALSARIXDataTable;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

@@ -2809,7 +2809,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSSEXPRow AddFSSEXPRow(string CHARCODE, double CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED, string STATUS, string DOCNAME) {
+            public FSSEXPRow AddFSSEXPRow(string CHARCODE, int CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED, string STATUS, string DOCNAME) {
                 FSSEXPRow rowFSSEXPRow = ((FSSEXPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -2855,7 +2855,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMODDATE);
@@ -4619,10 +4619,10 @@ namespace ZvitData {
                 }
             }
 
-            public double CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((double)(this[this.tableFSSEXP.CODEColumn]));
+                        return ((int)(this[this.tableFSSEXP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FSSEXP\' равно DBNull.", e);

@@ -428,6 +428,8 @@ namespace ZvitData.V2 {
 
         private REPCOUNTSDataTable tableREPCOUNTS;
 
+        private RSTCOUNTDataTable tableRSTCOUNT;
+
         private global::System.Data.SchemaSerializationMode _schemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -522,6 +524,16 @@ namespace ZvitData.V2 {
         public REPCOUNTSDataTable REPCOUNTS {
             get {
                 return this.tableREPCOUNTS;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public RSTCOUNTDataTable RSTCOUNT {
+            get {
+                return this.tableRSTCOUNT;
             }
         }
 
@@ -626,6 +638,9 @@ namespace ZvitData.V2 {
             if ((ds.Tables["REPCOUNTS"] != null)) {
                 base.Tables.Add(new REPCOUNTSDataTable(ds.Tables["REPCOUNTS"]));
             }
+            if ((ds.Tables["RSTCOUNT"] != null)) {
+                base.Tables.Add(new RSTCOUNTDataTable(ds.Tables["RSTCOUNT"]));
+            }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -676,6 +691,12 @@ namespace ZvitData.V2 {
                     this.tableREPCOUNTS.InitVars();
                 }
             }
+            this.tableRSTCOUNT = ((RSTCOUNTDataTable)(base.Tables["RSTCOUNT"]));
+            if ((initTable == true)) {
+                if ((this.tableRSTCOUNT != null)) {
+                    this.tableRSTCOUNT.InitVars();
+                }
+            }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -696,6 +717,8 @@ namespace ZvitData.V2 {
             base.Tables.Add(this.tablePTNOPERS);
             this.tableREPCOUNTS = new REPCOUNTSDataTable();
             base.Tables.Add(this.tableREPCOUNTS);
+            this.tableRSTCOUNT = new RSTCOUNTDataTable();
+            base.Tables.Add(this.tableRSTCOUNT);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -732,6 +755,8 @@ namespace ZvitData.V2 {
         public delegate void PTNOPERSRowChangeEventHandler(object sender, PTNOPERSRowChangeEvent e);
 
         public delegate void REPCOUNTSRowChangeEventHandler(object sender, REPCOUNTSRowChangeEvent e);
+
+        public delegate void RSTCOUNTRowChangeEventHandler(object sender, RSTCOUNTRowChangeEvent e);
 
         /// <summary>
         ///Represents the strongly named DataTable class.
@@ -955,6 +980,8 @@ namespace ZvitData.V2 {
             private global::System.Data.DataColumn columnSIDESIGN;
 
             private global::System.Data.DataColumn columnPN_SIGNE;
+
+            private global::System.Data.DataColumn columnPTNEDRPOU;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1637,6 +1664,12 @@ namespace ZvitData.V2 {
                 }
             }
 
+            public global::System.Data.DataColumn PTNEDRPOUColumn {
+                get {
+                    return this.columnPTNEDRPOU;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1666,7 +1699,7 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public GALSARIXRow AddGALSARIXRow(long CODE, int SDOCTYPE, int SENDSTT, global::System.DateTime DOCDATE, string DOCNUM, double DOCSUM, string PEDRPOU, string PNAME, string DOCNAME, string SENDSTTNAME, int XCHGCODE, int ISCARD, global::System.DateTime CRTDATE, global::System.DateTime LASTOPERDATE, int ROUTE, string ROUTENAME, int STATUS, int SENDPERSON, int SENDDPA, int INTRASH, int ERR, string XCHGNAME, short HASUREAD, string DPARNN, global::System.DateTime DPADATE, double SUMPDV, double SUMWITHOUTPDV, string OSSKL, string UKTZED, string NDOG, global::System.DateTime INTRASHDATE, string CHARCODE, short RISTT, short EFORM, string GRPID, short READONLYTMPL, string CORRRSN, global::System.DateTime NNCORRDATE, string NNCORRNUM, short ISARCHIVE, string PDEPT, string PINDTAXNUM, string UNAME, string CORRCMPL, string RJRSN, global::System.DateTime EXPDATE, string SIGNERNAME, string SNDNAME, short SENDER, global::System.DateTime MAX_REGDATE, int DELAY_REGDATE, short HASGOVQRY, short PDVSTT, short CHECKCONTR, short PROCSPEC, string BNUM, global::System.DateTime BDATE, short ROUTEEND, short CHECKRVS, int KVTSTT, string TYPENAME, short INREGLIM, string DOCID, string REASONTP, int NEXTSTT, long IDORG, string EDRPOU, string DEPT, string DEPTNAME, short PKRED, short PZOB, string RNNPER, string NOTATION, global::System.DateTime DPAREGTM, global::System.DateTime DOGDATE, string DOGTYPE, short HASLINKED_DISP, string GOVQRYDISP, string ARCHIVE, short SENDER_VISIBLE, double SUM_20PERECENT, double SUM_14PERECENT, double SUM_7PERECENT, double SUM_CODE901, double SUM_CODE902, double SUM_CODE903, double PDV_14PERECENT, double PDV_7PERECENT, double PDV_20PERECENT, string FCODE, string WARRANT, string TTNNUM, string SDEPT, string SERVICECODE, string GUID, string OWNEREDRPOU, string BDEPT, string HASATTACH, string FINE_ACC, string SMKOR_N1, global::System.DateTime SMKOR_DATE, string HBTAG_CODE, string HBTAG_NAME, string SIGNNUM, string STORAGE_NUM, string STORAGE_NAME, int SIDESIGN, string PN_SIGNE) {
+            public GALSARIXRow AddGALSARIXRow(long CODE, int SDOCTYPE, int SENDSTT, global::System.DateTime DOCDATE, string DOCNUM, double DOCSUM, string PEDRPOU, string PNAME, string DOCNAME, string SENDSTTNAME, int XCHGCODE, int ISCARD, global::System.DateTime CRTDATE, global::System.DateTime LASTOPERDATE, int ROUTE, string ROUTENAME, int STATUS, int SENDPERSON, int SENDDPA, int INTRASH, int ERR, string XCHGNAME, short HASUREAD, string DPARNN, global::System.DateTime DPADATE, double SUMPDV, double SUMWITHOUTPDV, string OSSKL, string UKTZED, string NDOG, global::System.DateTime INTRASHDATE, string CHARCODE, short RISTT, short EFORM, string GRPID, short READONLYTMPL, string CORRRSN, global::System.DateTime NNCORRDATE, string NNCORRNUM, short ISARCHIVE, string PDEPT, string PINDTAXNUM, string UNAME, string CORRCMPL, string RJRSN, global::System.DateTime EXPDATE, string SIGNERNAME, string SNDNAME, short SENDER, global::System.DateTime MAX_REGDATE, int DELAY_REGDATE, short HASGOVQRY, short PDVSTT, short CHECKCONTR, short PROCSPEC, string BNUM, global::System.DateTime BDATE, short ROUTEEND, short CHECKRVS, int KVTSTT, string TYPENAME, short INREGLIM, string DOCID, string REASONTP, int NEXTSTT, long IDORG, string EDRPOU, string DEPT, string DEPTNAME, short PKRED, short PZOB, string RNNPER, string NOTATION, global::System.DateTime DPAREGTM, global::System.DateTime DOGDATE, string DOGTYPE, short HASLINKED_DISP, string GOVQRYDISP, string ARCHIVE, short SENDER_VISIBLE, double SUM_20PERECENT, double SUM_14PERECENT, double SUM_7PERECENT, double SUM_CODE901, double SUM_CODE902, double SUM_CODE903, double PDV_14PERECENT, double PDV_7PERECENT, double PDV_20PERECENT, string FCODE, string WARRANT, string TTNNUM, string SDEPT, string SERVICECODE, string GUID, string OWNEREDRPOU, string BDEPT, string HASATTACH, string FINE_ACC, string SMKOR_N1, global::System.DateTime SMKOR_DATE, string HBTAG_CODE, string HBTAG_NAME, string SIGNNUM, string STORAGE_NUM, string STORAGE_NAME, int SIDESIGN, string PN_SIGNE, string PTNEDRPOU) {
                 GALSARIXRow rowGALSARIXRow = ((GALSARIXRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1776,7 +1809,8 @@ namespace ZvitData.V2 {
                         STORAGE_NUM,
                         STORAGE_NAME,
                         SIDESIGN,
-                        PN_SIGNE};
+                        PN_SIGNE,
+                        PTNEDRPOU};
                 rowGALSARIXRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowGALSARIXRow);
                 return rowGALSARIXRow;
@@ -1837,6 +1871,26 @@ namespace ZvitData.V2 {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CMPLRSTDataTable : global::System.Data.TypedTableBase<CMPLRSTRow> {
 
+            private global::System.Data.DataColumn columnAKTCODE;
+
+            private global::System.Data.DataColumn columnNNCODE;
+
+            private global::System.Data.DataColumn columnRFCODE;
+
+            private global::System.Data.DataColumn columnRSNAKCODE;
+
+            private global::System.Data.DataColumn columnAKTDATE;
+
+            private global::System.Data.DataColumn columnAKTNUM;
+
+            private global::System.Data.DataColumn columnNNDATE;
+
+            private global::System.Data.DataColumn columnNNNUM;
+
+            private global::System.Data.DataColumn columnRFDATE;
+
+            private global::System.Data.DataColumn columnRFNUM;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CMPLRSTDataTable() {
@@ -1870,6 +1924,66 @@ namespace ZvitData.V2 {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn AKTCODEColumn {
+                get {
+                    return this.columnAKTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NNCODEColumn {
+                get {
+                    return this.columnNNCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RFCODEColumn {
+                get {
+                    return this.columnRFCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RSNAKCODEColumn {
+                get {
+                    return this.columnRSNAKCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn AKTDATEColumn {
+                get {
+                    return this.columnAKTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn AKTNUMColumn {
+                get {
+                    return this.columnAKTNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NNDATEColumn {
+                get {
+                    return this.columnNNDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn NNNUMColumn {
+                get {
+                    return this.columnNNNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn RFDATEColumn {
+                get {
+                    return this.columnRFDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn RFNUMColumn {
+                get {
+                    return this.columnRFNUM;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1899,10 +2013,19 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CMPLRSTRow AddCMPLRSTRow() {
+            public CMPLRSTRow AddCMPLRSTRow(long AKTCODE, long NNCODE, long RFCODE, long RSNAKCODE, global::System.DateTime AKTDATE, string AKTNUM, global::System.DateTime NNDATE, string NNNUM, global::System.DateTime RFDATE, string RFNUM) {
                 CMPLRSTRow rowCMPLRSTRow = ((CMPLRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        AKTCODE,
+                        NNCODE,
+                        RFCODE,
+                        RSNAKCODE,
+                        AKTDATE,
+                        AKTNUM,
+                        NNDATE,
+                        NNNUM,
+                        RFDATE,
+                        RFNUM};
                 rowCMPLRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCMPLRSTRow);
                 return rowCMPLRSTRow;
@@ -1925,11 +2048,41 @@ namespace ZvitData.V2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnAKTCODE = base.Columns["AKTCODE"];
+                this.columnNNCODE = base.Columns["NNCODE"];
+                this.columnRFCODE = base.Columns["RFCODE"];
+                this.columnRSNAKCODE = base.Columns["RSNAKCODE"];
+                this.columnAKTDATE = base.Columns["AKTDATE"];
+                this.columnAKTNUM = base.Columns["AKTNUM"];
+                this.columnNNDATE = base.Columns["NNDATE"];
+                this.columnNNNUM = base.Columns["NNNUM"];
+                this.columnRFDATE = base.Columns["RFDATE"];
+                this.columnRFNUM = base.Columns["RFNUM"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnAKTCODE = new global::System.Data.DataColumn("AKTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAKTCODE);
+                this.columnNNCODE = new global::System.Data.DataColumn("NNCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNNCODE);
+                this.columnRFCODE = new global::System.Data.DataColumn("RFCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRFCODE);
+                this.columnRSNAKCODE = new global::System.Data.DataColumn("RSNAKCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSNAKCODE);
+                this.columnAKTDATE = new global::System.Data.DataColumn("AKTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAKTDATE);
+                this.columnAKTNUM = new global::System.Data.DataColumn("AKTNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAKTNUM);
+                this.columnNNDATE = new global::System.Data.DataColumn("NNDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNNDATE);
+                this.columnNNNUM = new global::System.Data.DataColumn("NNNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNNNUM);
+                this.columnRFDATE = new global::System.Data.DataColumn("RFDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRFDATE);
+                this.columnRFNUM = new global::System.Data.DataColumn("RFNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRFNUM);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2033,6 +2186,20 @@ namespace ZvitData.V2 {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class MONOPERSDataTable : global::System.Data.TypedTableBase<MONOPERSRow> {
 
+            private global::System.Data.DataColumn columnCNT;
+
+            private global::System.Data.DataColumn columnSDOCNAME;
+
+            private global::System.Data.DataColumn columnRISTTCODE;
+
+            private global::System.Data.DataColumn columnROUTE;
+
+            private global::System.Data.DataColumn columnSDOCTYPE;
+
+            private global::System.Data.DataColumn columnXCHGCODE;
+
+            private global::System.Data.DataColumn columnXCHGNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public MONOPERSDataTable() {
@@ -2066,6 +2233,48 @@ namespace ZvitData.V2 {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CNTColumn {
+                get {
+                    return this.columnCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCNAMEColumn {
+                get {
+                    return this.columnSDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn RISTTCODEColumn {
+                get {
+                    return this.columnRISTTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCTYPEColumn {
+                get {
+                    return this.columnSDOCTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn XCHGCODEColumn {
+                get {
+                    return this.columnXCHGCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn XCHGNAMEColumn {
+                get {
+                    return this.columnXCHGNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2095,10 +2304,16 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public MONOPERSRow AddMONOPERSRow() {
+            public MONOPERSRow AddMONOPERSRow(int CNT, string SDOCNAME, long RISTTCODE, string ROUTE, string SDOCTYPE, long XCHGCODE, string XCHGNAME) {
                 MONOPERSRow rowMONOPERSRow = ((MONOPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CNT,
+                        SDOCNAME,
+                        RISTTCODE,
+                        ROUTE,
+                        SDOCTYPE,
+                        XCHGCODE,
+                        XCHGNAME};
                 rowMONOPERSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowMONOPERSRow);
                 return rowMONOPERSRow;
@@ -2121,11 +2336,32 @@ namespace ZvitData.V2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCNT = base.Columns["CNT"];
+                this.columnSDOCNAME = base.Columns["SDOCNAME"];
+                this.columnRISTTCODE = base.Columns["RISTTCODE"];
+                this.columnROUTE = base.Columns["ROUTE"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnXCHGCODE = base.Columns["XCHGCODE"];
+                this.columnXCHGNAME = base.Columns["XCHGNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT);
+                this.columnSDOCNAME = new global::System.Data.DataColumn("SDOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCNAME);
+                this.columnRISTTCODE = new global::System.Data.DataColumn("RISTTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRISTTCODE);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
+                this.columnXCHGCODE = new global::System.Data.DataColumn("XCHGCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXCHGCODE);
+                this.columnXCHGNAME = new global::System.Data.DataColumn("XCHGNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXCHGNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2233,6 +2469,14 @@ namespace ZvitData.V2 {
 
             private global::System.Data.DataColumn columnPTNNAME;
 
+            private global::System.Data.DataColumn columnCNT;
+
+            private global::System.Data.DataColumn columnROUTE;
+
+            private global::System.Data.DataColumn columnSDOCNAME;
+
+            private global::System.Data.DataColumn columnSDOCTYPE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public PTNOPERSDataTable() {
@@ -2278,6 +2522,30 @@ namespace ZvitData.V2 {
                 }
             }
 
+            public global::System.Data.DataColumn CNTColumn {
+                get {
+                    return this.columnCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCNAMEColumn {
+                get {
+                    return this.columnSDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCTYPEColumn {
+                get {
+                    return this.columnSDOCTYPE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2307,11 +2575,15 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PTNOPERSRow AddPTNOPERSRow(string PTNEDRPOU, string PTNNAME) {
+            public PTNOPERSRow AddPTNOPERSRow(string PTNEDRPOU, string PTNNAME, int CNT, string ROUTE, string SDOCNAME, string SDOCTYPE) {
                 PTNOPERSRow rowPTNOPERSRow = ((PTNOPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         PTNEDRPOU,
-                        PTNNAME};
+                        PTNNAME,
+                        CNT,
+                        ROUTE,
+                        SDOCNAME,
+                        SDOCTYPE};
                 rowPTNOPERSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowPTNOPERSRow);
                 return rowPTNOPERSRow;
@@ -2336,6 +2608,10 @@ namespace ZvitData.V2 {
             internal void InitVars() {
                 this.columnPTNEDRPOU = base.Columns["PTNEDRPOU"];
                 this.columnPTNNAME = base.Columns["PTNNAME"];
+                this.columnCNT = base.Columns["CNT"];
+                this.columnROUTE = base.Columns["ROUTE"];
+                this.columnSDOCNAME = base.Columns["SDOCNAME"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2345,6 +2621,14 @@ namespace ZvitData.V2 {
                 base.Columns.Add(this.columnPTNEDRPOU);
                 this.columnPTNNAME = new global::System.Data.DataColumn("PTNNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPTNNAME);
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
+                this.columnSDOCNAME = new global::System.Data.DataColumn("SDOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCNAME);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2558,7 +2842,7 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, string SDOCTYPE, string STATE, short ISINPROC, string ERR, string ROUTE) {
+            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, string SDOCTYPE, int STATE, short ISINPROC, string ERR, string ROUTE) {
                 REPCOUNTSRow rowREPCOUNTSRow = ((REPCOUNTSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CNT,
@@ -2604,7 +2888,7 @@ namespace ZvitData.V2 {
                 base.Columns.Add(this.columnCNT);
                 this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
-                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTATE);
                 this.columnISINPROC = new global::System.Data.DataColumn("ISINPROC", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISINPROC);
@@ -2698,6 +2982,261 @@ namespace ZvitData.V2 {
                 global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
                 attribute2.Name = "tableTypeName";
                 attribute2.FixedValue = "REPCOUNTSDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class RSTCOUNTDataTable : global::System.Data.TypedTableBase<RSTCOUNTRow> {
+
+            private global::System.Data.DataColumn columnCNT;
+
+            private global::System.Data.DataColumn columnRSTSTT;
+
+            private global::System.Data.DataColumn columnROUTE;
+
+            private global::System.Data.DataColumn columnPDAY;
+
+            private global::System.Data.DataColumn columnPMONTH;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public RSTCOUNTDataTable() {
+                this.TableName = "RSTCOUNT";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal RSTCOUNTDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected RSTCOUNTDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CNTColumn {
+                get {
+                    return this.columnCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn RSTSTTColumn {
+                get {
+                    return this.columnRSTSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
+                }
+            }
+
+            public global::System.Data.DataColumn PDAYColumn {
+                get {
+                    return this.columnPDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn PMONTHColumn {
+                get {
+                    return this.columnPMONTH;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public RSTCOUNTRow this[int index] {
+                get {
+                    return ((RSTCOUNTRow)(this.Rows[index]));
+                }
+            }
+
+            public event RSTCOUNTRowChangeEventHandler RSTCOUNTRowChanging;
+
+            public event RSTCOUNTRowChangeEventHandler RSTCOUNTRowChanged;
+
+            public event RSTCOUNTRowChangeEventHandler RSTCOUNTRowDeleting;
+
+            public event RSTCOUNTRowChangeEventHandler RSTCOUNTRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddRSTCOUNTRow(RSTCOUNTRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public RSTCOUNTRow AddRSTCOUNTRow(int CNT, string RSTSTT, string ROUTE, string PDAY, string PMONTH) {
+                RSTCOUNTRow rowRSTCOUNTRow = ((RSTCOUNTRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CNT,
+                        RSTSTT,
+                        ROUTE,
+                        PDAY,
+                        PMONTH};
+                rowRSTCOUNTRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowRSTCOUNTRow);
+                return rowRSTCOUNTRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                RSTCOUNTDataTable cln = ((RSTCOUNTDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new RSTCOUNTDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCNT = base.Columns["CNT"];
+                this.columnRSTSTT = base.Columns["RSTSTT"];
+                this.columnROUTE = base.Columns["ROUTE"];
+                this.columnPDAY = base.Columns["PDAY"];
+                this.columnPMONTH = base.Columns["PMONTH"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT);
+                this.columnRSTSTT = new global::System.Data.DataColumn("RSTSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSTSTT);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
+                this.columnPDAY = new global::System.Data.DataColumn("PDAY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPDAY);
+                this.columnPMONTH = new global::System.Data.DataColumn("PMONTH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPMONTH);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public RSTCOUNTRow NewRSTCOUNTRow() {
+                return ((RSTCOUNTRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new RSTCOUNTRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(RSTCOUNTRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.RSTCOUNTRowChanged != null)) {
+                    this.RSTCOUNTRowChanged(this, new RSTCOUNTRowChangeEvent(((RSTCOUNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.RSTCOUNTRowChanging != null)) {
+                    this.RSTCOUNTRowChanging(this, new RSTCOUNTRowChangeEvent(((RSTCOUNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.RSTCOUNTRowDeleted != null)) {
+                    this.RSTCOUNTRowDeleted(this, new RSTCOUNTRowChangeEvent(((RSTCOUNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.RSTCOUNTRowDeleting != null)) {
+                    this.RSTCOUNTRowDeleting(this, new RSTCOUNTRowChangeEvent(((RSTCOUNTRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveRSTCOUNTRow(RSTCOUNTRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                DFDocsDS ds = new DFDocsDS();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "RSTCOUNTDataTable";
                 type.Attributes.Add(attribute2);
                 type.Particle = sequence;
                 global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
@@ -4234,6 +4773,20 @@ namespace ZvitData.V2 {
                 }
             }
 
+            public string PTNEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableGALSARIX.PTNEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PTNEDRPOU\' в таблице \'GALSARIX\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableGALSARIX.PTNEDRPOUColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -5529,6 +6082,18 @@ namespace ZvitData.V2 {
             public void SetPN_SIGNENull() {
                 this[this.tableGALSARIX.PN_SIGNEColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPTNEDRPOUNull() {
+                return this.IsNull(this.tableGALSARIX.PTNEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPTNEDRPOUNull() {
+                this[this.tableGALSARIX.PTNEDRPOUColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -5544,6 +6109,266 @@ namespace ZvitData.V2 {
                     base(rb) {
                 this.tableCMPLRST = ((CMPLRSTDataTable)(this.Table));
             }
+
+            public long AKTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableCMPLRST.AKTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AKTCODE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.AKTCODEColumn] = value;
+                }
+            }
+
+            public long NNCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableCMPLRST.NNCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NNCODE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.NNCODEColumn] = value;
+                }
+            }
+
+            public long RFCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableCMPLRST.RFCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RFCODE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.RFCODEColumn] = value;
+                }
+            }
+
+            public long RSNAKCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableCMPLRST.RSNAKCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSNAKCODE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.RSNAKCODEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime AKTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCMPLRST.AKTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AKTDATE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.AKTDATEColumn] = value;
+                }
+            }
+
+            public string AKTNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCMPLRST.AKTNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AKTNUM\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.AKTNUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime NNDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCMPLRST.NNDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NNDATE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.NNDATEColumn] = value;
+                }
+            }
+
+            public string NNNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCMPLRST.NNNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NNNUM\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.NNNUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime RFDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCMPLRST.RFDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RFDATE\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.RFDATEColumn] = value;
+                }
+            }
+
+            public string RFNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCMPLRST.RFNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RFNUM\' в таблице \'CMPLRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCMPLRST.RFNUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAKTCODENull() {
+                return this.IsNull(this.tableCMPLRST.AKTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAKTCODENull() {
+                this[this.tableCMPLRST.AKTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNNCODENull() {
+                return this.IsNull(this.tableCMPLRST.NNCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNNCODENull() {
+                this[this.tableCMPLRST.NNCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRFCODENull() {
+                return this.IsNull(this.tableCMPLRST.RFCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRFCODENull() {
+                this[this.tableCMPLRST.RFCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSNAKCODENull() {
+                return this.IsNull(this.tableCMPLRST.RSNAKCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSNAKCODENull() {
+                this[this.tableCMPLRST.RSNAKCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAKTDATENull() {
+                return this.IsNull(this.tableCMPLRST.AKTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAKTDATENull() {
+                this[this.tableCMPLRST.AKTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAKTNUMNull() {
+                return this.IsNull(this.tableCMPLRST.AKTNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAKTNUMNull() {
+                this[this.tableCMPLRST.AKTNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNNDATENull() {
+                return this.IsNull(this.tableCMPLRST.NNDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNNDATENull() {
+                this[this.tableCMPLRST.NNDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNNNUMNull() {
+                return this.IsNull(this.tableCMPLRST.NNNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNNNUMNull() {
+                this[this.tableCMPLRST.NNNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRFDATENull() {
+                return this.IsNull(this.tableCMPLRST.RFDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRFDATENull() {
+                this[this.tableCMPLRST.RFDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRFNUMNull() {
+                return this.IsNull(this.tableCMPLRST.RFNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRFNUMNull() {
+                this[this.tableCMPLRST.RFNUMColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -5558,6 +6383,188 @@ namespace ZvitData.V2 {
             internal MONOPERSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableMONOPERS = ((MONOPERSDataTable)(this.Table));
+            }
+
+            public int CNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableMONOPERS.CNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'MONOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMONOPERS.CNTColumn] = value;
+                }
+            }
+
+            public string SDOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableMONOPERS.SDOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCNAME\' в таблице \'MONOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMONOPERS.SDOCNAMEColumn] = value;
+                }
+            }
+
+            public long RISTTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableMONOPERS.RISTTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RISTTCODE\' в таблице \'MONOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMONOPERS.RISTTCODEColumn] = value;
+                }
+            }
+
+            public string ROUTE {
+                get {
+                    try {
+                        return ((string)(this[this.tableMONOPERS.ROUTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'MONOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMONOPERS.ROUTEColumn] = value;
+                }
+            }
+
+            public string SDOCTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableMONOPERS.SDOCTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'MONOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMONOPERS.SDOCTYPEColumn] = value;
+                }
+            }
+
+            public long XCHGCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableMONOPERS.XCHGCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'XCHGCODE\' в таблице \'MONOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMONOPERS.XCHGCODEColumn] = value;
+                }
+            }
+
+            public string XCHGNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableMONOPERS.XCHGNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'XCHGNAME\' в таблице \'MONOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMONOPERS.XCHGNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCNTNull() {
+                return this.IsNull(this.tableMONOPERS.CNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCNTNull() {
+                this[this.tableMONOPERS.CNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCNAMENull() {
+                return this.IsNull(this.tableMONOPERS.SDOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCNAMENull() {
+                this[this.tableMONOPERS.SDOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRISTTCODENull() {
+                return this.IsNull(this.tableMONOPERS.RISTTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRISTTCODENull() {
+                this[this.tableMONOPERS.RISTTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTENull() {
+                return this.IsNull(this.tableMONOPERS.ROUTEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetROUTENull() {
+                this[this.tableMONOPERS.ROUTEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCTYPENull() {
+                return this.IsNull(this.tableMONOPERS.SDOCTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCTYPENull() {
+                this[this.tableMONOPERS.SDOCTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsXCHGCODENull() {
+                return this.IsNull(this.tableMONOPERS.XCHGCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetXCHGCODENull() {
+                this[this.tableMONOPERS.XCHGCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsXCHGNAMENull() {
+                return this.IsNull(this.tableMONOPERS.XCHGNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetXCHGNAMENull() {
+                this[this.tableMONOPERS.XCHGNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5603,6 +6610,62 @@ namespace ZvitData.V2 {
                 }
             }
 
+            public int CNT {
+                get {
+                    try {
+                        return ((int)(this[this.tablePTNOPERS.CNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'PTNOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePTNOPERS.CNTColumn] = value;
+                }
+            }
+
+            public string ROUTE {
+                get {
+                    try {
+                        return ((string)(this[this.tablePTNOPERS.ROUTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'PTNOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePTNOPERS.ROUTEColumn] = value;
+                }
+            }
+
+            public string SDOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tablePTNOPERS.SDOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCNAME\' в таблице \'PTNOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePTNOPERS.SDOCNAMEColumn] = value;
+                }
+            }
+
+            public string SDOCTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tablePTNOPERS.SDOCTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'PTNOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePTNOPERS.SDOCTYPEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsPTNEDRPOUNull() {
@@ -5625,6 +6688,54 @@ namespace ZvitData.V2 {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetPTNNAMENull() {
                 this[this.tablePTNOPERS.PTNNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCNTNull() {
+                return this.IsNull(this.tablePTNOPERS.CNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCNTNull() {
+                this[this.tablePTNOPERS.CNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTENull() {
+                return this.IsNull(this.tablePTNOPERS.ROUTEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetROUTENull() {
+                this[this.tablePTNOPERS.ROUTEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCNAMENull() {
+                return this.IsNull(this.tablePTNOPERS.SDOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCNAMENull() {
+                this[this.tablePTNOPERS.SDOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCTYPENull() {
+                return this.IsNull(this.tablePTNOPERS.SDOCTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCTYPENull() {
+                this[this.tablePTNOPERS.SDOCTYPEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5670,10 +6781,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string STATE {
+            public int STATE {
                 get {
                     try {
-                        return ((string)(this[this.tableREPCOUNTS.STATEColumn]));
+                        return ((int)(this[this.tableREPCOUNTS.STATEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STATE\' в таблице \'REPCOUNTS\' равно DBNull.", e);
@@ -5796,6 +6907,151 @@ namespace ZvitData.V2 {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetROUTENull() {
                 this[this.tableREPCOUNTS.ROUTEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class RSTCOUNTRow : global::System.Data.DataRow {
+
+            private RSTCOUNTDataTable tableRSTCOUNT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal RSTCOUNTRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableRSTCOUNT = ((RSTCOUNTDataTable)(this.Table));
+            }
+
+            public int CNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRSTCOUNT.CNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.CNTColumn] = value;
+                }
+            }
+
+            public string RSTSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.RSTSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSTSTT\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.RSTSTTColumn] = value;
+                }
+            }
+
+            public string ROUTE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.ROUTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.ROUTEColumn] = value;
+                }
+            }
+
+            public string PDAY {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.PDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PDAY\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.PDAYColumn] = value;
+                }
+            }
+
+            public string PMONTH {
+                get {
+                    try {
+                        return ((string)(this[this.tableRSTCOUNT.PMONTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PMONTH\' в таблице \'RSTCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRSTCOUNT.PMONTHColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCNTNull() {
+                return this.IsNull(this.tableRSTCOUNT.CNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCNTNull() {
+                this[this.tableRSTCOUNT.CNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSTSTTNull() {
+                return this.IsNull(this.tableRSTCOUNT.RSTSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSTSTTNull() {
+                this[this.tableRSTCOUNT.RSTSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTENull() {
+                return this.IsNull(this.tableRSTCOUNT.ROUTEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetROUTENull() {
+                this[this.tableRSTCOUNT.ROUTEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPDAYNull() {
+                return this.IsNull(this.tableRSTCOUNT.PDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPDAYNull() {
+                this[this.tableRSTCOUNT.PDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPMONTHNull() {
+                return this.IsNull(this.tableRSTCOUNT.PMONTHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPMONTHNull() {
+                this[this.tableRSTCOUNT.PMONTHColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5932,6 +7188,35 @@ namespace ZvitData.V2 {
             }
 
             public REPCOUNTSRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        public class RSTCOUNTRowChangeEvent : global::System.EventArgs {
+
+            private RSTCOUNTRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public RSTCOUNTRowChangeEvent(RSTCOUNTRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            public RSTCOUNTRow Row {
                 get {
                     return this.eventRow;
                 }

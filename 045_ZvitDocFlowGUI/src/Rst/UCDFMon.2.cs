@@ -76,7 +76,7 @@ namespace ZvitDocFlowGUI.Rst
         {
             IDFDocs idf = MELVILIAEnvironment.GetObject<IDFDocs>();
 
-            ZvitData.DFDocsDS.PTNOPERSDataTable ptnTable =
+            ZvitData.V2.DFDocsDS.PTNOPERSDataTable ptnTable =
                 idf.GetMonCmplPtns(Globals.CurrentFirm, Globals.UserID);
 
             FilterCmplData SelData = null;
@@ -92,7 +92,7 @@ namespace ZvitDocFlowGUI.Rst
             try
             {
                 twCmpl.Nodes.Clear();
-                foreach (ZvitData.DFDocsDS.PTNOPERSRow row in ptnTable)
+                foreach (ZvitData.V2.DFDocsDS.PTNOPERSRow row in ptnTable)
                 {
                     // Rows without a partner code are not shown. A missing name becomes an empty
                     // string, so the match against the previous selection can still compare names.
@@ -185,7 +185,7 @@ namespace ZvitDocFlowGUI.Rst
         {
             IDFDocs idf = MELVILIAEnvironment.GetObject<IDFDocs>();
 
-            ZvitData.DFDocsDS.GALSARIXDataTable rstTable;
+            ZvitData.V2.DFDocsDS.GALSARIXDataTable rstTable;
             DFDocMonRstParams p = new DFDocMonRstParams();
 
             // Raised while the grid is rebound and rows are selected, presumably so selection
@@ -256,7 +256,7 @@ namespace ZvitDocFlowGUI.Rst
         {
             IDFDocs idf = MELVILIAEnvironment.GetObject<IDFDocs>();
 
-            ZvitData.DFDocsDS.GALSARIXDataTable rstTable;
+            ZvitData.V2.DFDocsDS.GALSARIXDataTable rstTable;
             DFDocMonRstParams p = new DFDocMonRstParams();
 
             FilterPtnData filter = this.GetPtnFilter();
@@ -300,7 +300,7 @@ namespace ZvitDocFlowGUI.Rst
         {
             IDFDocs idf = MELVILIAEnvironment.GetObject<IDFDocs>();
 
-            ZvitData.DFDocsDS.CMPLRSTDataTable rstTable;
+            ZvitData.V2.DFDocsDS.CMPLRSTDataTable rstTable;
 
             DFDocMonRstParams p = new DFDocMonRstParams();
 

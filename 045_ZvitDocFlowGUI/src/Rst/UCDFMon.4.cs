@@ -673,7 +673,7 @@ namespace ZvitDocFlowGUI.Rst
 			// 
 			// bsOperDocs
 			// 
-			this.bsOperDocs.DataSource = typeof(ZvitData.DFDocsDS.GALSARIXDataTable);
+			this.bsOperDocs.DataSource = typeof(ZvitData.V2.DFDocsDS.GALSARIXDataTable);
 			this.bsOperDocs.CurrentChanged += new System.EventHandler(this.bsOperDocs_CurrentChanged);
 			// 
 			// ultraTabPageControl5
@@ -865,7 +865,7 @@ namespace ZvitDocFlowGUI.Rst
 			// 
 			// bsPtnDocs
 			// 
-			this.bsPtnDocs.DataSource = typeof(ZvitData.DFDocsDS.GALSARIXDataTable);
+			this.bsPtnDocs.DataSource = typeof(ZvitData.V2.DFDocsDS.GALSARIXDataTable);
 			this.bsPtnDocs.CurrentChanged += new System.EventHandler(this.bsPtnDocs_CurrentChanged);
 			// 
 			// ultraTabPageControl6
@@ -1052,7 +1052,7 @@ namespace ZvitDocFlowGUI.Rst
 			// 
 			// bsCmplDocs
 			// 
-			this.bsCmplDocs.DataSource = typeof(ZvitData.DFDocsDS.CMPLRSTDataTable);
+			this.bsCmplDocs.DataSource = typeof(ZvitData.V2.DFDocsDS.CMPLRSTDataTable);
 			this.bsCmplDocs.CurrentChanged += new System.EventHandler(this.bsCmplDocs_CurrentChanged);
 			// 
 			// pnlProps
