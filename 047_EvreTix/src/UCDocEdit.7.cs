@@ -8,9 +8,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
 
-using DevExpress.Data.Filtering;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraSpreadsheet.Model;
 
 using MELVILIA.Document;
 using MELVILIA.Document.CustomAction;
@@ -37,9 +35,7 @@ using EvreTix.Doc;
 using LifeCycle;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface;
-using ZvitInterface.CmdExecutor;
 using ZvitInterface.DocFlow;
-using ZvitInterface.DogToken;
 using ZvitInterface.Sign;
 using ZvitOleDbCaller.CrystalOleDb;
 using ZvitData;

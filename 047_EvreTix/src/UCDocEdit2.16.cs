@@ -1,8 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraSpreadsheet.Commands;
 using MELVILIA.Config;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.Schema;
@@ -34,14 +31,12 @@ using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitShared.Mechanics;
 using ZvitShared.MailFiltering.Filters;
-using ZvitInterface.History;
 using ZvitInterface.Mail;
 using ZvitInterface.UniCrypt;
 using MELVILIA.Document;
 using MELVILIA.Common;
 using ZvitClientInterface;
 using System.Security.Cryptography;
-using ZvitInterface.Data50;
 
 namespace EvreTix
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using DevExpress.XtraSpreadsheet.Commands.Internal;
 using MELVILIA.DocEngine.Services;
 
 using Infragistics.Documents.Report;
@@ -50,7 +49,6 @@ using EvreTix.MForms.NaklF.Docs.Statute;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
-using ZvitInterface.Intf;
 using ZvitInterface.Utl;
 using EvreTix.MForms.NaklPFEU;
 

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Menu;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
@@ -71,7 +70,6 @@ using System.Windows.Forms;
 using ZvitClientInterface.Client;
 using EvreTix;
 using ZvitInterface;
-using ZvitInterface.Zvit;
 using static Infragistics.Win.UltraWinTree.UltraTree;
 
 namespace PayGUI.PayEnv

@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 
 using TXTextControl;
-using TXTextControl.DocumentServer;
 
 using MELVILIA.Config;
 using MELVILIA.Document;
@@ -39,7 +38,6 @@ using ZvitManaged.Obj;
 
 using Color = System.Drawing.Color;
 using MELVILIA.Document.Data;
-using ZvitInterface.DFiles.XML;
 
 namespace EvreTix.Esv1Df
 {

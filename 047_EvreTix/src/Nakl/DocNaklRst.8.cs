@@ -5,11 +5,6 @@ using System.Windows.Forms;
 using EvreTix.DocflowIntergration;
 
 using ZvitInterface;
-using ZvitInterface.DataInterface;
-using ZvitInterface.DocIntf;
-using ZvitInterface.NaklDegree;
-using ZvitInterface.Intf.Master;
-using ZvitInterface.Intf.Obosnov;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitShared;
@@ -739,7 +734,7 @@ namespace EvreTix.Nakl {
                 // Any key result other than NONE stops the export before the folder dialog is
                 // shown. INVALID_COMPLECTATION gets its own message, and every other result gets
                 // the general license warning.
-                if (chk != ZvitInterface.ExeCryptor.KeyChkResult.NONE) {
+                if (chk != ZvitInterface.ExeCryptor.KeyChkResult.Ok) {
                     MsgBox.Show(
                         chk == ZvitInterface.ExeCryptor.KeyChkResult.INVALID_COMPLECTATION ? EvreTix.Properties.Resources.CmplInvalid
                         : ZvitClientInterface.LicenseMessage.GetWarnMessage()

@@ -10,11 +10,7 @@ using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Client;
-using ZvitInterface.Client.FunctionalSettings;
-using ZvitInterface.Client.Navigation;
-using ZvitInterface.Client.Observer;
-using ZvitInterface.DataStructs;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitShared;
 
 using FZ = ZvitData.FirmZDS;

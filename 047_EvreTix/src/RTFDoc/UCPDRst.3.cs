@@ -18,7 +18,6 @@ using System.Data.Common;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Acc;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc.RTFView;
 
@@ -32,7 +31,6 @@ using ZvitData.AdmDSTableAdapters;
 using ZvitShared.Resource;
 
 using TXTextControl;
-using TXTextControl.DocumentServer;
 using Color = System.Drawing.Color;
 using MELVILIA.Document;
 using ZvitDocFlowInterface;

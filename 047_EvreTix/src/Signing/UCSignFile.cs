@@ -10,7 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Common.UI;
-using DevExpress.XtraBars.Docking2010;
 using MELVILIA.Common;
 using MELVILIA.Config;
 using MELVILIA.Common.Config;
@@ -43,7 +42,6 @@ using ZvitShared.MessageParsing;
 using ZvitShared.Module;
 using ZvitShared.Resource;
 using ZvitClientInterface.Client;
-using ZvitInterface.Fields;
 using ZvitClientInterface.Doc.DocControls;
 using ClientGlobals = ZvitClientInterface.Client.Globals;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Common.UI.Extensions;
-using DevExpress.Data;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using MELVILIA.Document;
@@ -32,9 +31,7 @@ using EvreTix.Doc.DocProps;
 using EvreTix.Ifrs;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ExeCryptor.LicInfo;
-using ZvitInterface.ExeCryptor.Protect;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using ZvitShared.Helpers;
 using SR = ZvitInterface.ObjHelper.GetCachedRolesManager;
 

@@ -19,15 +19,13 @@ using System.Text;
 using System.Windows.Forms;
 using ZvitDocFlowGUI.V2.DFrame;
 using ZvitDocFlowGUI.V2.HelperForms;
-using ZvitInterface.LinkedDocs;
 using ZvitDocFlowInterface.Rst.V2;
 using ZvitShared.Helpers;
 using ZvitClientInterface;
 using ZvitClientInterface.GridColumnFilters;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.ObjHelper;
-using ZvitInterface.ObjHelper.LastReceipt;
+using static ZvitInterface.ObjHelper;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Utl;
@@ -467,7 +465,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 			this._PropsTabViewer.SubSystem = ZvitInterface.SubSystems.Zvit | ZvitInterface.SubSystems.Dov; // для типів присвоєння
 			this._PropsTabViewer.DisableCloseButtonForLinked = this._ShowLinkedDocsAlways;
 			ZvitInterface.ExeCryptor.KeyChkResult res = prot.CanProcess(Client.Globals.CurrentFirm, ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization);
-			this._isIFRS = res == ZvitInterface.ExeCryptor.KeyChkResult.OK && prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLAnl);
+			this._isIFRS = res == ZvitInterface.ExeCryptor.KeyChkResult.Ok && prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLAnl);
 			this._isCorp = prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLCorp_Main | ZvitInterface.SubSystems.XBRLCorp_ManagementReport | ZvitInterface.SubSystems.XBRLCorp_CSR);
 			this._isCoprDeptReps = prot.CanRunModule(ZvitClientInterface.Client.Globals.CurrentFirm, ZvitInterface.SubSystems.XBRLCorp_DeptReps);
 			this.ShowDocs();

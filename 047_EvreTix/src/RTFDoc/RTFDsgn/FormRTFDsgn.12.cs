@@ -1,6 +1,4 @@
 using DevExpress.Spreadsheet;
-using DevExpress.XtraEditors.Filtering.Templates;
-using DevExpress.XtraRichEdit.API.Layout;
 using MELVILIA.Common.DocEngine;
 using MELVILIA.Common.LogEngine;
 using MELVILIA.Config;
@@ -32,7 +30,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TXTextControl;
-using TXTextControl.DocumentServer;
 using ZvitClientInterface;
 using ZvitData;
 using EvreTix.RTFDoc.RTFView;

@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface.Backup
+{
+	[Serializable]
+	public class BakFirm
+	{
+		public double? ORGCODE;
+		public object Name;
+		public string Dept;
+		public string EDRPOU;
+	}
+}

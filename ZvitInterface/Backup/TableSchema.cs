@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface.Backup
+{
+	[Serializable]
+	public class TableSchema
+	{
+		public int Count;
+	}
+}

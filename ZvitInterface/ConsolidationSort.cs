@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class ConsolidationSort
+	{
+		public short SortNum;
+		public string TableName;
+		public string FieldCaption;
+		public string FieldName;
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class CustInfo
+	{
+		public ZvitInterface.DocSignState SignType;
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace ZvitInterface.Doc
+{
+	[Serializable]
+	public class ProtoItemData
+	{
+		public ZvitInterface.ExchangeMsgWay ExchangeWay;
+		public string FileName;
+		public long IdForm;
+		public bool IsUReaded;
+		public int OutdatedOperation;
+		public int OutdatedOperationKind;
+		public ZvitInterface.MailAddrType RcvType;
+		public long RowCode;
+		public ZvitInterface.DocSendStt Status;
+	}
+}

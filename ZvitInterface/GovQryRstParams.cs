@@ -1,0 +1,16 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class GovQryRstParams
+	{
+		public System.DateTime PerDate;
+		public bool Period;
+		public bool IsNumber;
+		public bool Interval;
+		public int idOrg;
+		public int idUsr;
+		public ZvitInterface.ZFormPart partId;
+	}
+}

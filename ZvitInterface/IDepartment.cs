@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface IDepartment
+	{
+		void UpdateDept(object t);
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class MeNewsVBDBItem
+	{
+		public System.DateTime? Date;
+		public byte[] Image;
+		public ZvitInterface.MeNewsVBItemFlag ItemFlag;
+		public string Title;
+		public string Link;
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZvitInterface
+{
+	public class OpenSaveReportEventArgs : EventArgs
+	{
+		public string FileName;
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	[Serializable]
+	public class RTFGalsaRixParams
+	{
+		public System.DateTime DateBeg;
+		public System.DateTime DateEnd;
+		public ZvitInterface.RTFDoc.RTFDocPart PartCode;
+		public ZvitInterface.RTFDoc.RTFDocRoute Route;
+		public bool IsJournalAutoProc;
+		public bool IsFromFB;
+		public bool InTrash;
+		public bool ExcludeWaitNNDocStan;
+		public int DocTypeCode;
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ZvitInterface.RstCommon
+{
+	[Serializable]
+	public class FieldDescription
+	{
+		public bool Visual;
+		public bool OnlyInSummaries;
+		public bool Excluded;
+	}
+}

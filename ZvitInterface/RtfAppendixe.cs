@@ -1,0 +1,19 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class RtfAppendixe
+	{
+		public int AppendixType;
+		public long Batch;
+		public bool CadesUsed;
+		public long CardCode;
+		public long Code;
+		public byte[] Data;
+		public string FileName;
+		public long IdOrg;
+		public System.DateTime ImpDate;
+		public bool IsPDF;
+	}
+}

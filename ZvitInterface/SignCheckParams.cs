@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class SignCheckParams
+	{
+		public bool CheckByOCSP;
+		public bool CheckByCRL;
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class SignSecureParams
+	{
+		public bool IsSecureSign;
+		public int MinLength;
+		public int PassExpire;
+	}
+}

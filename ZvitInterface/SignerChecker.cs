@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class SignerChecker
+	{
+		public bool HasAtLeastOneSignerError;
+		public bool FieldExists;
+	}
+}

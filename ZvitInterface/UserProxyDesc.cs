@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class UserProxyDesc
+	{
+		public bool SplitLoginDomainPair;
+		public int UseProxyVar;
+		public string Url;
+		public string Domain;
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class VATDocInfoItem
+	{
+		public long FormCode;
+		public long CardCode;
+	}
+}

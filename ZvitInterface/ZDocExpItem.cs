@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class ZDocExpItem
+	{
+		public byte[] FileBody;
+		public long CardCode;
+		public string FileName;
+		public ZvitInterface.ZFormPart xmlPart;
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class ZvitSprDesc
+	{
+		public ZvitInterface.SubSysType AppType;
+		public string ConnectionNameDictionary;
+		public string CtxCodeName;
+		public string Field_Child;
+		public string Field_ORG;
+		public string Field_Parent;
+		public string Group;
+		public string GroupName;
+		public long HBMixType;
+		public int IdDictionary;
+		public int IdParentDictionary;
+		public int LevelCount;
+		public string NameDictionary;
+		public bool NoDelete;
+		public bool PreferRows;
+		public string PreferRowsColName;
+		public string PrimaryKeyField;
+		public bool ReadOnly;
+		public string TableNameDictionary;
+		public string field_DataBegin;
+		public string field_DataEnd;
+		public string field_Filter;
+		public string nameClass;
+		public string nameLibrary;
+	}
+}

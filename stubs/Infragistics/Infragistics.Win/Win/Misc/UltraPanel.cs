@@ -1,0 +1,49 @@
+// Stand-in for the Infragistics control suite (Infragistics.Win.Misc.UltraPanel): only the members the project calls.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>A panel whose children sit in its client area.</summary>
+    public class UltraPanel : Panel
+    {
+        private readonly UltraPanelClientArea clientArea = new UltraPanelClientArea { Dock = DockStyle.Fill };
+        private Appearance appearance;
+
+        public UltraPanel()
+        {
+            Controls.Add(clientArea);
+        }
+
+        public UltraPanelClientArea ClientArea { get { return clientArea; } }
+
+        public Appearance Appearance
+        {
+            get { if (appearance == null) Appearance = new Appearance(); return appearance; }
+            set
+            {
+                appearance = value;
+                if (value == null) return;
+                value.Changed += delegate { value.ApplyTo(this); };
+                value.ApplyTo(this);
+            }
+        }
+
+        public new UIElementBorderStyle BorderStyle { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
+        public Infragistics.Win.ScrollProperties VerticalScrollProperties { get { return new Infragistics.Win.ScrollProperties(clientArea.VerticalScroll); } }
+        public Infragistics.Win.ScrollProperties HorizontalScrollProperties { get { return new Infragistics.Win.ScrollProperties(clientArea.HorizontalScroll); } }
+        public Infragistics.Win.UltraWinScrollBar.ScrollBarLook ScrollBarLook { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        /// <summary>Raised when the client area paints.</summary>
+        public event PaintEventHandler PaintClient { add { clientArea.Paint += value; } remove { clientArea.Paint -= value; } }
+        public event MouseEventHandler MouseClickClient { add { clientArea.MouseClick += value; } remove { clientArea.MouseClick -= value; } }
+    }
+}
