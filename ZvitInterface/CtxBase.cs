@@ -8,14 +8,16 @@ namespace ZvitInterface
 	[Serializable]
 	public abstract class CtxBase
 	{
-		public string BuhINN;
-		public bool CanAlterEDK;
-		public string DirINN;
-		public bool EDKChecksEnabled;
-		public bool FillSignerInfo;
-		public long FirmCode;
-		public string FirmEDRPOU;
-		public bool ShowSignersInQR;
-		public string UnitData_NextCheckTime;
+		public abstract string BuhINN { get; set; }
+		public abstract bool CanAlterEDK { get; set; }
+		public abstract string DirINN { get; set; }
+		public abstract bool EDKChecksEnabled { get; set; }
+		public abstract bool FillSignerInfo { get; }
+		public abstract long FirmCode { get; set; }
+		public abstract string FirmDept { get; set; }
+		public abstract string FirmEDRPOU { get; set; }
+		public abstract long IdUser { get; set; }
+		public abstract bool ShowSignersInQR { get; }
+		public abstract string UnitData_NextCheckTime { get; set; }
 	}
 }

@@ -14,6 +14,26 @@ namespace MELVILIA.Transport
         /// </summary>
         public static string GetLocalIp()
         {
+            return GetLocalIp(null);
+        }
+
+        /// <summary>
+        /// The IPv4 address of this machine through which it reaches remoteHost; without remoteHost, as GetLocalIp().
+        /// </summary>
+        public static string GetLocalIp(string remoteHost)
+        {
+            if (!string.IsNullOrEmpty(remoteHost))
+                try
+                {
+                    using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                    {
+                        socket.Connect(remoteHost, 9);
+                        return ((IPEndPoint) socket.LocalEndPoint).Address.ToString();
+                    }
+                }
+                catch (SocketException)
+                {
+                }
             try
             {
                 var address = Dns.GetHostAddresses(Dns.GetHostName())

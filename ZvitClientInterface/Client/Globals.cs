@@ -124,6 +124,11 @@ namespace ZvitClientInterface.Client
         public static string PrgVersionRaw { get; set; }
 
         /// <summary>
+        /// The context of the current organisation and user.
+        /// </summary>
+        public static ZvitShared.Helpers.Ctx Ctx { get; set; }
+
+        /// <summary>
         /// True when the program runs as the reporting client.
         /// </summary>
         public static bool InZvit { get; set; }

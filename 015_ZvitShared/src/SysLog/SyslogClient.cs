@@ -1,4 +1,5 @@
 using MELVILIA.Config;
+using MELVILIA.Transport;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;

@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+using MELVILIA.Config;
+
+namespace ZvitShared.GUIDispatchers
+{
+	/// <summary>
+	/// The message box of the shared mechanics: shown where a user works; where the code runs without
+	/// one (the service's automatic processing), the message goes to the log and no button is taken.
+	/// </summary>
+	public static class MsgBox
+	{
+		public static DialogResult Show(string text)
+		{
+			return Show(text, null, MessageBoxButtons.OK, MessageBoxIcon.None);
+		}
+
+		public static DialogResult Show(string text, MessageBoxIcon icon)
+		{
+			return Show(text, null, MessageBoxButtons.OK, icon);
+		}
+
+		public static DialogResult Show(string text, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			return Show(text, null, buttons, icon);
+		}
+
+		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			if (!MELVILIAEnvironment.IsUserInteractiveEnv)
+			{
+				Logger.LogWarning("MsgBox.Show", text);
+				return DialogResult.None;
+			}
+			return MessageBox.Show(text, caption ?? string.Empty, buttons, icon);
+		}
+	}
+}

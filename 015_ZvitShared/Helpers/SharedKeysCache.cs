@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZvitInterface;
+
+namespace ZvitShared.Helpers
+{
+	/// <summary>
+	/// The secret keys loaded for one organisation, found again by certificate serial and appointment;
+	/// a sessional key stays only until ClearTempKeys.
+	/// </summary>
+	[Serializable]
+	public class SharedKeysCache
+	{
+		private readonly List<CertSk> _Keys = new List<CertSk>();
+
+		/// <summary>
+		/// The key of the certificate with this serial whose appointment shares a flag with the one asked; null when none.
+		/// </summary>
+		public CertSk Get(string serial, CertAppointment appointment)
+		{
+			lock (_Keys)
+				return _Keys.FirstOrDefault(k => string.Equals(k.Serial, serial, StringComparison.OrdinalIgnoreCase) &&
+					(k.CertAppointment & appointment) != 0);
+		}
+
+		/// <summary>
+		/// Keeps the key, in place of an earlier one of the same certificate and appointment.
+		/// </summary>
+		public void Put(CertSk certSk)
+		{
+			lock (_Keys)
+			{
+				_Keys.RemoveAll(k => string.Equals(k.Serial, certSk.Serial, StringComparison.OrdinalIgnoreCase) &&
+					k.CertAppointment == certSk.CertAppointment);
+				_Keys.Add(certSk);
+			}
+		}
+
+		public void ClearTempKeys()
+		{
+			lock (_Keys)
+				_Keys.RemoveAll(k => k.Sessional);
+		}
+	}
+}
