@@ -11,6 +11,28 @@ namespace ZvitShared.Helpers
 	[Serializable]
 	public abstract class Ctx : CtxBase
 	{
+		/// <summary>
+		/// Shows a text with a running indicator in the host's status line.
+		/// </summary>
+		public Action<string> ShowStatusProgressHandler;
+
+		/// <summary>
+		/// Hides the indicator of ShowStatusProgress.
+		/// </summary>
+		public Action HideStatusProgressHandler;
+
+		public void ShowStatusProgress(string text)
+		{
+			if (ShowStatusProgressHandler != null)
+				ShowStatusProgressHandler(text);
+		}
+
+		public void HideStatusProgress()
+		{
+			if (HideStatusProgressHandler != null)
+				HideStatusProgressHandler();
+		}
+
 		public abstract string FirmName { get; set; }
 		public abstract List<long> BundledOrgCodes { get; set; }
 		public abstract List<long> ChildOrgCodes { get; set; }

@@ -24,7 +24,6 @@ using Converter = ZvitShared.DocumentEngine.Converter;
 using ZvitData.RTFTmplDS;
 using ZvitShared.Resource;
 using ZvitData.RepDS;
-using ZvitShared.DocPartnerCodesSelection_UI.Forms;
 
 namespace ZvitShared.Mechanics
 {

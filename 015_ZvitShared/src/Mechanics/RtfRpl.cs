@@ -13,12 +13,9 @@ using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Utl;
 using ZvitShared.EDI;
-using ZvitShared.Exchange;
-using ZvitShared.Exchange.EDIClient;
 using ZvitShared.GUIDispatchers;
 using ZvitShared.Helpers;
 using ZvitShared.MessageParsing;
-using ZvitShared.Packer;
 using ZvitShared.Resource;
 using RTFDoc = ZvitInterface.RTFDoc;
 

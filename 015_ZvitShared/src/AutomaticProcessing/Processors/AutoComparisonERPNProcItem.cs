@@ -27,8 +27,6 @@ using ZvitInterface.RTFDoc;
 using ZvitInterface;
 using ZvitShared.Helpers;
 using System.Drawing.Imaging;
-using ZvitShared.Specialized;
-using ZvitShared.SendReceive;
 using System.Data.SqlClient;
 using ZvitShared.Mechanics;
 using MELVILIA.Config.Serialization;

@@ -5,28 +5,15 @@ using System.Globalization;
 using System.Linq;
 using ZvitInterface;
 using ZvitInterface.Mail;
-using ZvitShared.FormsHelper.Interface;
-using ZvitShared.MailFiltering.MailHelper;
 using ZvitShared.MessageParsing;
-using ZvitShared.Nakl._Temp;
 using ZvitShared.EDI;
-using ZvitShared.Prototypes;
-using ZvitShared.ZNptr;
-using ZvitShared.ZRst;
-using ZvitShared.ZSvm;
-using ZvitShared.ZEP;
-using ZvitShared.ZAcc;
 using System.Data;
 using ZvitInterface.UniCrypt;
-using ZvitShared.Rst;
 using ZvitInterface.Nakl;
 using ZvitShared.Mechanics;
 using ZvitInterface.Doc;
 using ZvitInterface.DocFlow;
 using ZvitInterface.Helper;
-using ZvitShared.ZMail;
-using ZvitShared.ZSfsOrder;
-using ZvitShared.SFS;
 
 namespace ZvitShared.MailFiltering.Filters
 {

@@ -12,7 +12,6 @@ using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Mail;
 using ZvitShared.Mechanics;
-using ZvitShared.Nakl.Excise;
 using ZvitInterface.RTFDoc;
 using ZvitDocFlowInterface.Rst;
 using ZvitInterface.DocFlow;

@@ -15,7 +15,6 @@ using ZvitInterface.Nakl;
 using ZvitDocFlowInterface.Rst;
 using ZvitShared.Helpers;
 using MELVILIA.Config;
-using ZvitShared.Nakl;
 using MELVILIA.Common.Contracts;
 using System.Security.Cryptography.X509Certificates;
 using System.Linq.Expressions;

@@ -20,13 +20,9 @@ using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 
-using ZvitShared.ExchgDispatchers;
 using ZvitShared.GUIDispatchers;
 using ZvitShared.Helpers;
-using ZvitShared.MailFiltering.Notif;
-using ZvitShared.MailFiltering.Util;
 using ZvitShared.Mechanics;
-using ZvitShared.PdfUtils;
 using ZvitShared.Resource;
 
 namespace ZvitShared.MailFiltering.Filters {

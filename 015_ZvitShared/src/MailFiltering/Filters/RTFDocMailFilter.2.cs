@@ -7,7 +7,6 @@ using ZvitInterface.RTFDoc;
 using ZvitInterface.Mail;
 using ZvitShared.Mechanics;
 using ZvitShared.Helpers;
-using ZvitShared.EDI.EDIMessage;
 using ZvitShared.MessageParsing;
 using ZvitInterface.UniCrypt;
 using System.IO;
