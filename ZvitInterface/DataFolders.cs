@@ -1,17 +1,21 @@
 using System;
-using System.IO;
 
 namespace ZvitInterface
 {
 	public static class DataFolders
 	{
 		/// <summary>
-		/// The program's own data on this machine (its CONFIG, TEMP and db subfolders), in the user's local
-		/// application data, apart from the settings the program ships beside itself.
+		/// The folder of the program's data: APPDATA of the global settings, else the program's folder.
 		/// </summary>
 		public static string AppData
 		{
-			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MELVILIA"); }
+			get
+			{
+				string dir = AppDomain.CurrentDomain.BaseDirectory;
+				var node = MELVILIA.Config.ZvitConfig.GetGblConfig(dir)?.SelectSingleNode("//items/APPDATA");
+				string value = node == null ? null : node.Attributes?["value"]?.Value ?? node.InnerText;
+				return string.IsNullOrEmpty(value) ? dir : value;
+			}
 		}
 	}
 }

@@ -14,13 +14,19 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : UltraGridBase
     {
         private readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleCenter, Visible = false };
+        private readonly Panel filterStrip = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
+        private bool fillingStrip;
+        private readonly Panel summaryStrip = new Panel { Dock = DockStyle.Bottom, Height = 20, Visible = false };
         private UltraGridRow lastActiveRow;
 
         public UltraGrid()
         {
             View.Dock = DockStyle.Fill;
             Controls.Add(View);
+            Controls.Add(filterStrip);
+            Controls.Add(summaryStrip);
             Controls.Add(caption);
+            View.Scroll += delegate { LayoutFilterStrip(); LayoutSummaryStrip(); };
             Size = new Size(300, 200);
             View.CellDoubleClick += OnViewCellDoubleClick;
             View.CellClick += OnViewCellClick;
@@ -90,8 +96,102 @@ namespace Infragistics.Win.UltraWinGrid
         public event UIElementEventHandler MouseEnterElement;
         public event UIElementEventHandler MouseLeaveElement;
 
+        /// <summary>Shows a text box over each column's header for the filter row's values, when the filter row is on.</summary>
+        private void LayoutFilterStrip()
+        {
+            UltraGridFilterRow filterRow = Rows.Band == null ? null : Rows.FilterRow;
+            bool show = filterRow != null && !filterRow.Hidden && DisplayLayout.GetOverride(Rows.Band).AllowRowFiltering != DefaultableBoolean.False;
+            filterStrip.Visible = show;
+            if (!show) return;
+            Dictionary<UltraGridColumn, TextBox> boxes = new Dictionary<UltraGridColumn, TextBox>();
+            foreach (Control control in filterStrip.Controls) boxes[(UltraGridColumn)control.Tag] = (TextBox)control;
+            List<DataGridViewColumn> shown = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in View.Columns) if (column.Visible) shown.Add(column);
+            shown.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            int x = (View.RowHeadersVisible ? View.RowHeadersWidth : 0) - View.HorizontalScrollingOffset;
+            List<TextBox> kept = new List<TextBox>();
+            foreach (DataGridViewColumn viewColumn in shown)
+            {
+                UltraGridColumn column = viewColumn.Tag as UltraGridColumn;
+                if (column == null) continue;
+                TextBox box;
+                if (!boxes.TryGetValue(column, out box))
+                {
+                    box = new TextBox { Tag = column, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+                    object value = filterRow.GetCellValue(column);
+                    box.Text = value == null ? string.Empty : value.ToString();
+                    box.TextChanged += delegate { if (!fillingStrip) OnFilterTyped(column, box.Text); };
+                    filterStrip.Controls.Add(box);
+                }
+                if (!box.Focused)
+                {
+                    object value = filterRow.GetCellValue(column);
+                    fillingStrip = true;
+                    box.Text = value == null ? string.Empty : value.ToString();
+                    fillingStrip = false;
+                }
+                box.SetBounds(x, 0, viewColumn.Width, filterStrip.Height);
+                kept.Add(box);
+                x += viewColumn.Width;
+            }
+            foreach (TextBox box in boxes.Values)
+                if (!kept.Contains(box)) { filterStrip.Controls.Remove(box); box.Dispose(); }
+        }
+
+        /// <summary>A value typed in the filter row filters the rows by its column.</summary>
+        private void OnFilterTyped(UltraGridColumn column, string text)
+        {
+            UltraGridFilterRow filterRow = Rows.FilterRow;
+            if (filterRow == null) return;
+            ColumnFilter filter = column.Band.ColumnFilters[column];
+            BeforeRowFilterChangedEventArgs before = new BeforeRowFilterChangedEventArgs(filter);
+            BeforeRowFilterChanged?.Invoke(this, before);
+            if (before.Cancel) return;
+            filterRow.Cells[column].SetValue(text.Length == 0 ? null : text, false);
+            FilterCellValueChanged?.Invoke(this, new FilterCellValueChangedEventArgs(filterRow.Cells[column]));
+            AfterRowFilterChanged?.Invoke(this, new AfterRowFilterChangedEventArgs(filter));
+        }
+
+        internal override void FilterRowChanged()
+        {
+            base.FilterRowChanged();
+            LayoutFilterStrip();
+        }
+
+        /// <summary>Shows the band's summaries under the columns they are placed at.</summary>
+        private void LayoutSummaryStrip()
+        {
+            UltraGridBand band = Rows.Band;
+            bool show = band != null && band.Summaries.Count > 0 && DisplayLayout.GetOverride(band).SummaryDisplayArea != SummaryDisplayAreas.None;
+            summaryStrip.Visible = show;
+            if (!show) return;
+            summaryStrip.SuspendLayout();
+            summaryStrip.Controls.Clear();
+            int x = (View.RowHeadersVisible ? View.RowHeadersWidth : 0) - View.HorizontalScrollingOffset;
+            List<DataGridViewColumn> shown = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in View.Columns) if (column.Visible) shown.Add(column);
+            shown.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            foreach (DataGridViewColumn viewColumn in shown)
+            {
+                UltraGridColumn column = viewColumn.Tag as UltraGridColumn;
+                List<string> texts = new List<string>();
+                foreach (SummarySettings summary in band.Summaries)
+                    if (!summary.Hidden && summary.SummaryPositionColumn == column)
+                    {
+                        try { texts.Add(Rows.SummaryValues[summary].SummaryText); }
+                        catch (FormatException) { texts.Add(Convert.ToString(Rows.SummaryValues[summary].Value)); }
+                    }
+                if (texts.Count > 0)
+                    summaryStrip.Controls.Add(new Label { Text = string.Join(" ", texts.ToArray()), Bounds = new Rectangle(x, 0, viewColumn.Width, summaryStrip.Height), TextAlign = ContentAlignment.MiddleRight, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle });
+                x += viewColumn.Width;
+            }
+            summaryStrip.ResumeLayout();
+        }
+
         protected override void OnViewSynced()
         {
+            LayoutSummaryStrip();
+            LayoutFilterStrip();
             caption.Visible = DisplayLayout.CaptionVisible == DefaultableBoolean.True && caption.Text.Length > 0;
             if (FilterRow == null) return;
             foreach (UltraGridRow row in Rows)
@@ -108,6 +208,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal override void RaiseAfterCellUpdate(UltraGridCell cell)
         {
+            RefreshView();
             AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
                 cell.Row.Update();
@@ -264,6 +365,8 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridColumn column = e.Column.Tag as UltraGridColumn;
             if (column != null && column.Width != e.Column.Width)
             {
+                LayoutFilterStrip();
+                LayoutSummaryStrip();
                 column.SetWidthFromView(e.Column.Width);
                 AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(PosChanged.Sized, new ColumnHeader[] { column.Header }));
             }
