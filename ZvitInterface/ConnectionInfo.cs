@@ -2,8 +2,14 @@ using System;
 
 namespace ZvitInterface
 {
-	public enum ConnectionInfo
+	/// <summary>
+	/// One database connection of a multi-database server: its kind (FB, PG, ORA) and its
+	/// connection string.
+	/// </summary>
+	[Serializable]
+	public class ConnectionInfo
 	{
-		Cookies,
+		public string ConnectionType;
+		public string ConnectionString;
 	}
 }

@@ -9,5 +9,6 @@ namespace ZvitInterface
 		bool Connected { get; set; }
 		bool IsMultiDB { get; set; }
 		bool isGlobalFB { get; set; }
+		ConnectionInfo CurrentConnect { get; }
 	}
 }

@@ -6,10 +6,10 @@ namespace ZvitInterface
 	{
 		void DeleteRow(long idOrg, string selectedRowNumber, ZvitInterface.ZvitSprDesc sprDesc);
 		System.Data.DataTable GetDictionaryFromDB(ZvitInterface.ZvitSprDesc sprDesc, System.Collections.Generic.List<ZvitInterface.ZvitSprDesc> refDicts, System.Collections.ArrayList filter, long idOrg, bool isAllRows, bool ignoreIDOrg, bool onlyShema);
-		System.Data.DataTable GetRecordDirect(object tableNameDictionary, string colNumName, string num);
-		System.Data.DataTable GetRecordDirectByParams(object tableNameDictionary, System.Collections.Generic.Dictionary<string, object> param);
+		System.Data.DataTable GetRecordDirect(string tableNameDictionary, string colNumName, string num);
+		System.Data.DataTable GetRecordDirectByParams(string tableNameDictionary, System.Collections.Generic.Dictionary<string, object> param);
 		long InsertRow(ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt, long idOrg);
-		bool IsColumnExsit(object tableNameDictionary, string preferRows);
+		bool IsColumnExsit(string tableNameDictionary, string preferRows);
 		long UpdateRow(long idOrg, string selectedRowNumber, ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt);
 	}
 }

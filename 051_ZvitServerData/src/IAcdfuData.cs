@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using ZvitData;
 using ZvitServerData;
-using ZvitData.AcdfuDSTableAdapters;
 using System.Data.Common;
-using ZvitInterface.Exceptions;
 using ZvitInterface;
 
 namespace ZvitServerData

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZvitData;
-using ZvitData.AppendixPFUDSTableAdapters;
 using ZvitInterface;
 using ZvitServerData.Spr;
 using System.Data;

@@ -8,7 +8,6 @@ using ZvitServerData;
 using System.Data.Common;
 using ZvitInterface.Backup;
 using System.IO;
-using ZvitInterface.Exceptions;
 using ZvitInterface.Zvb;
 
 namespace ZvitServerData

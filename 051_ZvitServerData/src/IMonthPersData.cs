@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using ZvitData;
-using ZvitData.MonthPersTableAdapters;
 
 namespace ZvitServerData
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using ZvitData;
-using ZvitData.PFUDSTableAdapters;
 using ZvitInterface;
 
 namespace ZvitServerData

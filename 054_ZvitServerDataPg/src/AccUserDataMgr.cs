@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Npgsql;
-using ZvitData.AccUserDS;
+using static ZvitData.AccUserDS;
 using ZvitServerData;
 
 namespace ZvitServerDataPg

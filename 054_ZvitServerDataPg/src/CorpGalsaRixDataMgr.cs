@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using Npgsql;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitInterface;
 using ZvitServerData;
 

@@ -5,7 +5,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Npgsql;
-using ZvitData.MonthPers;
+using static ZvitData.MonthPers;
 using ZvitInterface;
 using ZvitServerData;
 

@@ -4,8 +4,7 @@ using System.Data.SqlTypes;
 using System.Data.Common;
 
 using ZvitServerData;
-using ZvitData.PFUDS;
-using ZvitData.ServiceDS;
+using static ZvitData.PFUDS;
 
 using System.Security.Cryptography;
 using Npgsql;

@@ -4,7 +4,6 @@ using Npgsql;
 using NpgsqlTypes;
 using ZvitServerData;
 using ZvData;
-using ZvitData.PFUDSTableAdapters;
 
 namespace ZvitServerDataPg
 {

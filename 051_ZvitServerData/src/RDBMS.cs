@@ -1,0 +1,22 @@
+namespace ZvitServerData
+{
+    /// <summary>
+    /// The kind of database a data layer works with (IZvData.DbKind); the callers name each kind
+    /// under more than one name, which are the same value.
+    /// </summary>
+    public enum RDBMS
+    {
+        NONE = 0,
+        FB = 1,
+        Firebird = FB,
+        FireBird = FB,
+        ORA = 2,
+        ORACLE = ORA,
+        Oracle = ORA,
+        PG = 3,
+        PgSQL = PG,
+        PostgreSQL = PG,
+        MSSQL = 4,
+        MS_SQLServer = MSSQL
+    }
+}

@@ -1,0 +1,25 @@
+#!/usr/bin/env bash
+# Creates a fresh database "zvit" (user zvit, password zvit) on the PostgreSQL at localhost:5432 that
+# config/global.xml names, with the tables of schema.sql. When nothing answers there, a cluster of
+# the machine's PostgreSQL 15 is made under $ZVIT_PGDATA (default /tmp/zvit-pg) and started.
+# Runs as root (the server runs as the user postgres).
+set -euo pipefail
+here="$(cd "$(dirname "$0")" && pwd)"
+bin="${PG_BIN:-/usr/lib/postgresql/15/bin}"
+data="${ZVIT_PGDATA:-/tmp/zvit-pg}"
+as_pg() { runuser -u postgres -- "$@"; }
+
+if ! "$bin/pg_isready" -q -h localhost -p 5432; then
+  if [ ! -f "$data/PG_VERSION" ]; then
+    mkdir -p "$data" && chown postgres "$data"
+    as_pg "$bin/initdb" -D "$data" -U postgres -A trust -E UTF8 --locale=C.UTF-8 >/dev/null
+  fi
+  as_pg "$bin/pg_ctl" -D "$data" -l "$data/server.log" -o "-p 5432 -k /tmp" -w start >/dev/null
+fi
+
+psql_admin() { as_pg "$bin/psql" -h localhost -p 5432 -U postgres -v ON_ERROR_STOP=1 -q "$@"; }
+psql_admin -d postgres -c "DO \$\$BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'zvit') THEN CREATE ROLE zvit LOGIN PASSWORD 'zvit'; END IF; END\$\$;"
+psql_admin -d postgres -c "DROP DATABASE IF EXISTS zvit WITH (FORCE);"
+psql_admin -d postgres -c "CREATE DATABASE zvit OWNER zvit ENCODING 'UTF8';"
+PGPASSWORD=zvit "$bin/psql" -h localhost -p 5432 -U zvit -d zvit -v ON_ERROR_STOP=1 -q -f "$here/schema.sql"
+echo "PostgreSQL database zvit created on localhost:5432"

@@ -1,0 +1,358 @@
+-- The database of the server's PostgreSQL data layer (ZvitServerDataPg), in its plainest working form:
+-- the tables and columns that the layer's SQL reads and writes. Keys come from the sequences
+-- GEN_<TABLE>_ID, as the layer's UpdatePrepare and ZvData.DB.Update draw them.
+-- Names are unquoted, so PostgreSQL keeps them in lower case, as the layer's unquoted SQL reads them.
+
+-- Organisations (the columns of ZvitData's OrgDS.ORG, which the layer fills and writes back).
+CREATE TABLE ORG (
+  CODE bigint PRIMARY KEY,
+  IDSPR double precision,
+  FIRM double precision,
+  EDRPOU varchar,
+  SHORTNAME varchar,
+  NAME varchar,
+  SHORTLAT varchar,
+  JUR integer,
+  DELETED integer,
+  REGTAXNUM varchar,
+  INDTAXNUM varchar,
+  CODENDS varchar,
+  TAXINSPNUM varchar,
+  OLDTAXINSP double precision,
+  GOVREG double precision,
+  GOVREGNUM varchar,
+  PROPERTY integer,
+  ORGLEGAL bigint,
+  ACTIVITY double precision,
+  SUBORD varchar,
+  HIGHEREDRPOU varchar,
+  FINANC double precision,
+  ADMIN varchar,
+  STATFUND numeric,
+  ENTQTY varchar,
+  INSURNUM varchar,
+  INSURFNDNUM varchar,
+  ISSUES double precision,
+  WATER varchar,
+  UNEMPNUM varchar,
+  KOATYY varchar,
+  LEADINDTAX varchar,
+  LEADFIO varchar,
+  LEADTELW varchar,
+  LEADTELH varchar,
+  LEADTELADD varchar,
+  CHIEFACCINDTAX varchar,
+  CHIEFACCFIO varchar,
+  CHIEFACCTELW varchar,
+  CHIEFACCTELH varchar,
+  CHIEFACCTELADD varchar,
+  INSURFNDACCNUM varchar,
+  KEY varchar,
+  FORMPART double precision,
+  OKONX double precision,
+  NOTPR integer,
+  PLATPHISPRED integer,
+  PLATPHISSOVM integer,
+  PLATSP integer,
+  PLATSG1 integer,
+  PLATSG2 integer,
+  NOTPLATNDS integer,
+  MONTHNDS integer,
+  KVARTNDS integer,
+  PLATMM integer,
+  PLATT integer,
+  PLATEN integer,
+  DEFREKV1 integer,
+  DEFREKV2 integer,
+  IDFOLDER double precision,
+  TAXER varchar,
+  NOTES varchar,
+  REGION double precision,
+  NUM double precision,
+  KVK varchar,
+  KTVK varchar,
+  DKUD varchar,
+  LEADPOS varchar,
+  CHIEFACCPOS varchar,
+  GOVPART varchar,
+  KVED double precision,
+  SECRET integer,
+  IND_N double precision,
+  KAZ integer,
+  NAUKA double precision,
+  PRIKAZ varchar,
+  PROW numeric,
+  REG integer,
+  REGN varchar,
+  SECR integer,
+  SOB1 varchar,
+  STRAT integer,
+  UPR varchar,
+  MPDEP varchar,
+  MPDIR varchar,
+  MPBRANCH varchar,
+  DKU varchar,
+  ORGSTATUS varchar,
+  ZVITCATEGORY varchar,
+  FULLADDRES varchar,
+  KMPLCODE double precision,
+  DEPT varchar,
+  KNTYPE integer,
+  STATUTE bytea,
+  AVENUMBERS double precision,
+  FILENAMESTATUTE varchar,
+  SRK integer,
+  HIGHERDEPT varchar,
+  FREE double precision,
+  CODE_HBMPDEP double precision,
+  CODE_HBMPDIR double precision,
+  CODE_HBMPBRANCH double precision,
+  FLAGTRANSM double precision,
+  CONTRSIGN integer,
+  DUMMY_CODE double precision,
+  GOVREGNAME varchar,
+  PROPERTYNAME varchar,
+  ORGLEGALNAME varchar,
+  ACTIVITYNAME varchar,
+  FINANCNAME varchar,
+  KVKNAME varchar,
+  KTVKNAME varchar,
+  ADMINNAME varchar,
+  TAXINSPNAME varchar,
+  KVEDNAME varchar,
+  ISSUENAME varchar,
+  TCDNUM varchar,
+  DCZNUM varchar,
+  CATPLATNUM smallint,
+  OSONUM bigint,
+  PFUDEPT varchar,
+  PFUPILG integer,
+  PFUNUM varchar,
+  TCDNAME varchar,
+  DCZNAME varchar,
+  PFUNAME varchar,
+  PLATNAME varchar,
+  OSONAME varchar,
+  PFURESP bigint,
+  KVEDNUM varchar,
+  TAXINSP integer,
+  ORGLEGALNUM integer,
+  FSSNUM varchar,
+  FSSNAME varchar,
+  KOATUUNAME varchar,
+  PFUOTVINN varchar,
+  PFUOTVFIO varchar,
+  TAXINSPEDRPOU varchar,
+  IMGPREDSTAMP bytea,
+  IMGBUHSIGN bytea,
+  IMGDIRSIGN bytea,
+  BROSPNUM varchar,
+  MULTISEND smallint,
+  ORG_TYPE_TELDANEX integer,
+  PROF_RISK_PCT double precision,
+  PROF_RISK varchar,
+  MAINORGSEND smallint,
+  MAINORGMAIL integer,
+  MAINORGXCHGSERT varchar,
+  DEPTPDR varchar,
+  CHILDORGSEND smallint,
+  BANKFINID varchar,
+  ISGOVORG integer,
+  GOVTYPE integer,
+  GOVDEPT varchar,
+  USESDOMAIL integer,
+  PROCPTAX integer,
+  DCZADR varchar,
+  USESHORTCURRENCY smallint,
+  HIGHERORGNAME varchar,
+  ISDEPT integer,
+  BANKFINTYPE smallint,
+  PFUOGU varchar,
+  PFUOGUNAME varchar,
+  RESIDENT smallint,
+  VUPL_ZP1 integer,
+  VUPL_ZP2 integer,
+  TAXINSPNUMFIN varchar,
+  TAXINSPNAMEFIN varchar,
+  PRINTIMGSIGN smallint,
+  DFCHECK smallint,
+  INDFOP integer,
+  ORGMAIN bigint,
+  MAINORGSHORTNAME varchar,
+  MFOFSS integer,
+  ACCFSS varchar,
+  NNSIGNERCHECK smallint,
+  AUTOEXPORTPDF smallint,
+  PDFEXPPATH varchar,
+  PDFEXPORTINTERVAL smallint,
+  IMGNNSTAMP bytea,
+  IMGNNSTAMPBZ bytea,
+  IMGBUHSIGNBZ bytea,
+  IMGDIRSIGNBZ bytea,
+  IMGPREDSTAMPBZ bytea,
+  BINARIZEIMG smallint,
+  CDOCCNTUSR smallint,
+  ACCNUM_NDS varchar,
+  REGLIMITHIDE smallint,
+  SINGLETAX_GRP integer,
+  FSSTVPNUM varchar,
+  USE_MAIN_NAME smallint,
+  EXCISESPOILERHIDE smallint,
+  ACCNUM integer,
+  ACTUALPACT smallint,
+  ACTUALREPORT smallint,
+  ALLOWGRPREJECT smallint,
+  APTHRD smallint,
+  ARCHIVEPATH varchar,
+  ARCHIVEPER smallint,
+  ARCHIVESAVE integer,
+  CHILDCOUNT integer,
+  DFDENIED smallint,
+  DFINVITESHOWN smallint,
+  DFINVITETASK smallint,
+  DRAGMET varchar,
+  EXPNUM integer,
+  KISE varchar,
+  KVKMB varchar,
+  LASTFOLDER integer,
+  LOWEDKPRIORITY smallint,
+  LPERTYPE smallint,
+  MOBISIGN smallint,
+  NNSWITCHIT smallint,
+  NNSWITCHRT smallint,
+  PFUOTV smallint,
+  PLATNUM integer,
+  REQACCOUNTANT integer,
+  REQSEALCOMPANY integer,
+  ROWCNTRNN integer,
+  RTFTMPLAUTOIMP smallint,
+  SEND_EDC_INFO smallint,
+  SEND_PARTNER_IFREG smallint,
+  SENDPFUTODPS smallint,
+  SIGNBUH smallint,
+  SIGNKEYTYPE integer,
+  SIGNPRED smallint,
+  SINGLETAX integer,
+  STATCD varchar,
+  SYNC smallint,
+  FLAGS integer,
+  DATA bytea,
+  ALLOWSWINEDUSRCONF varchar,
+  PRINTIMGSTAMP smallint,
+  RTFSIGNERCHECK integer,
+  SIGNSTAMPSTRONG smallint,
+  FSSUACCNUM varchar,
+  FSSUNUM varchar,
+  FSSUACC varchar,
+  FSSUMFO integer,
+  FSSUBANKNAME varchar,
+  FSSUNAME varchar,
+  EXCISENUM varchar,
+  EXCISENAME varchar,
+  LEADLASTNAME varchar,
+  LEADNAME varchar,
+  LEADPATRONYM varchar,
+  CHIEFACCLASTNAME varchar,
+  CHIEFACCNAME varchar,
+  CHIEFACCPATRONYM varchar,
+  RROSIGNERCHECK integer,
+  PRINTNAMEPARTNER smallint,
+  ISRATEVAT smallint,
+  ISRATEEXCISE smallint,
+  RATEVAT varchar,
+  RATEEXCISE varchar,
+  LEI varchar,
+  IMGCOMPLOGO bytea,
+  IMGCOMPLOGOBASE64 bytea,
+  KS integer,
+  ACTSONBASIS varchar,
+  KATOTTG varchar,
+  KATOTTGNAME varchar,
+  OZNKODIF smallint,
+  OZNKOAT smallint,
+  USEUSERIMAGES smallint
+);
+CREATE SEQUENCE GEN_ORG_ID;
+
+-- Links of an organisation to its subordinate ones.
+CREATE TABLE ABLINKS (
+  IDPARENT bigint NOT NULL,
+  IDCHILD bigint NOT NULL,
+  PRIMARY KEY (IDPARENT, IDCHILD)
+);
+
+-- Users, their work groups and their organisations.
+CREATE TABLE WORKGROUPS (
+  CODE bigint PRIMARY KEY,
+  NAME varchar
+);
+CREATE SEQUENCE GEN_WORKGROUPS_ID;
+
+CREATE TABLE IUSER (
+  RCD bigint PRIMARY KEY,
+  CD bigint,
+  NAME varchar,
+  FIO varchar,
+  IDWG bigint REFERENCES WORKGROUPS (CODE),
+  VALUE varchar
+);
+CREATE SEQUENCE GEN_IUSER_ID;
+
+CREATE TABLE IUSERORG (
+  IDIUSER bigint NOT NULL,
+  IDORG bigint NOT NULL,
+  PRIMARY KEY (IDIUSER, IDORG)
+);
+
+-- Roles, the roles of a user (over all organisations and in one organisation), what a role may open.
+CREATE TABLE ROLES (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+CREATE SEQUENCE GEN_ROLES_ID;
+CREATE VIEW VW_ROLE AS SELECT CODE, NAME FROM ROLES;
+
+CREATE TABLE RELATIONS_ROLEUSER (
+  IDUSER bigint NOT NULL,
+  IDROLE integer NOT NULL,
+  PRIMARY KEY (IDUSER, IDROLE)
+);
+
+CREATE TABLE REL_USER_ROLE_ORG (
+  IDUSER bigint NOT NULL,
+  IDROLE integer NOT NULL,
+  IDORG bigint NOT NULL,
+  PRIMARY KEY (IDUSER, IDROLE, IDORG)
+);
+
+-- The subsystems a role may open, and the organisations a role's setting of a subsystem hides (IDSV).
+CREATE TABLE REL_ROLE_SUBSYSTEM (
+  IDROLE integer NOT NULL,
+  SUBSYSTEM integer NOT NULL,
+  PRIMARY KEY (IDROLE, SUBSYSTEM)
+);
+
+CREATE TABLE ROLESUBSYSTEM_SETTINGS (
+  IDROLE integer NOT NULL,
+  IDSUBSYSTEM integer NOT NULL,
+  IDSV bigint NOT NULL
+);
+
+-- Modules of an organisation (EDRPOU and department) that a role may open.
+CREATE TABLE ROLEACCESS (
+  IDROLE integer NOT NULL,
+  EDRPOUDEPT_ORG varchar(14) NOT NULL,
+  IDMODULE varchar(50) NOT NULL
+);
+
+-- A role's access to the templates of contracts.
+CREATE TABLE DOGTMPLACCESS (
+  IDROLE integer NOT NULL,
+  ACCESS integer
+);
+
+-- Server-wide options: NPT, whether a user is told of an authorisation request.
+CREATE TABLE KCPFR (
+  NPT integer
+);
+INSERT INTO KCPFR (NPT) VALUES (0);

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using MELVILIA.Config;
+using Xunit;
+using ZvitData;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>
+    /// The server's single-database start as DataFactory asks for it (IsMultiDB false).
+    /// </summary>
+    public class SingleDbStartupConnect : IStartupConnect
+    {
+        public bool AvoidReadConnections { get; set; }
+        public bool Connected { get; set; }
+        public bool IsMultiDB { get; set; }
+        public bool isGlobalFB { get; set; }
+        public ConnectionInfo CurrentConnect { get { return null; } }
+        public void Connect(object selected) { Connected = true; }
+    }
+
+    /// <summary>
+    /// The data layer that global.xml names (ConnectionType PG, database zvit on localhost, made by
+    /// db/pg/create.sh), reached through DataFactory as the server reaches it.
+    /// </summary>
+    public class PgDataLayerTests
+    {
+        // Codes of this test's rows, far above what the sequences hand out.
+        private const long User = 900000001, Folder = 900000002, SubSys = 7;
+
+        static PgDataLayerTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        private static IZvData Db()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            Assert.Equal(RDBMS.PG, db.DbKind);
+            return db;
+        }
+
+        [Fact]
+        public void OrganisationsAreSavedWithKeysAndListedByFolderAndRoleSettings()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ORG WHERE IDFOLDER = @folder", "folder", (double)Folder);
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @user", "user", User);
+                db.Execute(con, "DELETE FROM ROLESUBSYSTEM_SETTINGS WHERE IDSUBSYSTEM = @subsys", "subsys", SubSys);
+
+                var ds = new OrgDS();
+                foreach (var name in new[] { "Beta", "Alpha" })
+                {
+                    var row = ds.ORG.NewORGRow();
+                    row.NAME = name;
+                    row.EDRPOU = "1234567" + name.Length;
+                    row.IDFOLDER = Folder;
+                    ds.ORG.Rows.Add(row);
+                }
+                Assert.True(db.Update(con, ds.ORG));
+                long first = ds.ORG[0].CODE, second = ds.ORG[1].CODE;
+                Assert.True(first > 0 && second == first + 1);
+
+                var orgs = DataFactory.GetZInterface<IOrgData>();
+                var all = orgs.GetFolderOrgsList(Folder, User, first, SubSys, true).OrgShortList;
+                Assert.Equal(new[] { first, second }, new[] { all[0].CODE, all[1].CODE });
+                Assert.Equal("Alpha", all[1].SHORTNAME);
+
+                // A user whose only role in the organisation hides the second one sees the first alone.
+                db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@user, 5, @org)", "user", User, "org", first);
+                db.Execute(con, "INSERT INTO ROLESUBSYSTEM_SETTINGS (IDROLE, IDSUBSYSTEM, IDSV) VALUES (5, @subsys, @org)", "subsys", SubSys, "org", second);
+                var seen = orgs.GetFolderOrgsList(Folder, User, first, SubSys, false).OrgShortList;
+                Assert.Single(seen);
+                Assert.Equal(first, seen[0].CODE);
+            }
+        }
+
+        [Fact]
+        public void AdministratorRoleOpensItsSubsystemsAndOptionsAreKept()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @user", "user", User + 1);
+                db.Execute(con, "DELETE FROM REL_ROLE_SUBSYSTEM WHERE IDROLE = 1000000001");
+                db.Execute(con, "INSERT INTO REL_ROLE_SUBSYSTEM (IDROLE, SUBSYSTEM) VALUES (1000000001, 3), (1000000001, 4)");
+            }
+
+            var users = DataFactory.GetZInterface<IUserData>();
+            Assert.Empty(users.GetMainMenuByLogin(User + 1, 77));
+            users.SetUserIDAsAdm(User + 1, 77);
+            var menu = users.GetMainMenuByLogin(User + 1, 77);
+            menu.Sort();
+            Assert.Equal(new List<string> { "3", "4" }, menu);
+
+            users.SetAskPwdOpt(1);
+            Assert.Equal(1, users.GetAskPwdOpt());
+            users.SetAskPwdOpt(0);
+            Assert.Equal(0, users.GetAskPwdOpt());
+        }
+    }
+}
