@@ -37,8 +37,10 @@ namespace Tests.ConnectionSetup
 
         public void Dispose()
         {
-            foreach (string file in Directory.GetFiles(Config).Where(f => !_Saved.ContainsKey(f)))
-                File.Delete(file);
+            // The files that an OK close makes where there were none.
+            foreach (string file in new[] { Path.Combine(Config, "WebAPI.Config.json"), Path.Combine(Bin, "client.ini") })
+                if (!_Saved.ContainsKey(file))
+                    File.Delete(file);
             foreach (var saved in _Saved)
                 File.WriteAllBytes(saved.Key, saved.Value);
             if (_MadeServerExe)
