@@ -150,5 +150,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (Layout == null || Layout.Grid == null || Layout.Grid.Rows.Band != this || Layout.Grid.Rows.Count == 0) return null;
             return child == ChildRow.Last ? Layout.Grid.Rows[Layout.Grid.Rows.Count - 1] : Layout.Grid.Rows[0];
         }
+
+        /// <summary>The row of this band standing for the list object at a position of the bound list.</summary>
+        public UltraGridRow GetRow(int listIndex)
+        {
+            if (Layout == null || Layout.Grid == null || Layout.Grid.Rows.Band != this) return null;
+            return Layout.Grid.Rows.GetRowWithListIndex(listIndex);
+        }
     }
 }
