@@ -402,9 +402,9 @@ namespace EvreTix
 
             // With an undefined previous period type, Undefined is passed as an allowed type so
             // the combo can show it.
-            if (_PrevPerType == EPeriodType.Undefined)
+            if (_PrevPerType == EPeriodType.None)
             {
-                per_combo.InitCombos(_PrevPerDate, _PrevPerType, ultraComboEditorPerType, ultraComboEditorPerYear, new List<EPeriodType>() { EPeriodType.Undefined });
+                per_combo.InitCombos(_PrevPerDate, _PrevPerType, ultraComboEditorPerType, ultraComboEditorPerYear, new List<EPeriodType>() { EPeriodType.None });
             }
             else
             {

@@ -265,12 +265,12 @@ namespace EvreTix
         // is required whenever periodTypeToFill is null. The short-circuit above already covers
         // that case.
         if (periodTypeToFill == null || periodTypeToFill.Contains(perinf.PerType) 
-          || (periodTypeDetToFill != null && ((!periodTypeToFill.Contains(EPeriodType.Quart) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart1) && perinf.PerName == "Quart1")
-                                           || (!periodTypeToFill.Contains(EPeriodType.Quart) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart2) && perinf.PerName == "Quart2")
-                                           || (!periodTypeToFill.Contains(EPeriodType.Quart) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart3) && perinf.PerName == "Quart3")
-                                           || (!periodTypeToFill.Contains(EPeriodType.Quart) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart4) && perinf.PerName == "Quart4")
-                                           || (!periodTypeToFill.Contains(EPeriodType.Half) && periodTypeDetToFill.Contains(EPeriodTypeDet.Half1) && perinf.PerName == "Half1")
-                                           || (!periodTypeToFill.Contains(EPeriodType.Half) && periodTypeDetToFill.Contains(EPeriodTypeDet.Half2) && perinf.PerName == "Half2")
+          || (periodTypeDetToFill != null && ((!periodTypeToFill.Contains(EPeriodType.Quarter) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart1) && perinf.PerName == "Quart1")
+                                           || (!periodTypeToFill.Contains(EPeriodType.Quarter) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart2) && perinf.PerName == "Quart2")
+                                           || (!periodTypeToFill.Contains(EPeriodType.Quarter) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart3) && perinf.PerName == "Quart3")
+                                           || (!periodTypeToFill.Contains(EPeriodType.Quarter) && periodTypeDetToFill.Contains(EPeriodTypeDet.Quart4) && perinf.PerName == "Quart4")
+                                           || (!periodTypeToFill.Contains(EPeriodType.HalfYear) && periodTypeDetToFill.Contains(EPeriodTypeDet.Half1) && perinf.PerName == "Half1")
+                                           || (!periodTypeToFill.Contains(EPeriodType.HalfYear) && periodTypeDetToFill.Contains(EPeriodTypeDet.Half2) && perinf.PerName == "Half2")
                                             )))
         {
           // Remembers the description of the last added period of the requested type. It is the
@@ -439,12 +439,12 @@ namespace EvreTix
             {
               switch (perInf.PerType)
               {
-                case EPeriodType._BAD:
-                case EPeriodType.Quart:
+                case EPeriodType.None:
+                case EPeriodType.Quarter:
                   vil.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                   break;
-                case EPeriodType.Half:
-                case EPeriodType.Tenth:
+                case EPeriodType.HalfYear:
+                case EPeriodType.Decade:
                   vil.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                   vil.Appearance.ForeColor = Color.Navy;
                   break;
@@ -483,12 +483,12 @@ namespace EvreTix
             {
               switch (perInf.PerType)
               {
-                case EPeriodType._BAD:
-                case EPeriodType.Quart:
+                case EPeriodType.None:
+                case EPeriodType.Quarter:
                   vil.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                   break;
-                case EPeriodType.Half:
-                case EPeriodType.Tenth:
+                case EPeriodType.HalfYear:
+                case EPeriodType.Decade:
                   vil.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                   vil.Appearance.ForeColor = Color.Navy;
                   break;
@@ -621,7 +621,7 @@ namespace EvreTix
           if (perInf.PerDesc.Trim() == FcmbPer.Text.Trim())
             return perInf.PerType;
         }
-        return EPeriodType._BAD;
+        return EPeriodType.None;
       }
     }
 
@@ -658,7 +658,7 @@ namespace EvreTix
           if (perInf.PerDesc.Trim() == FcmbUPer.Text.Trim())
             return perInf.PerType;
         }
-        return EPeriodType._BAD;
+        return EPeriodType.None;
       }
     }
 

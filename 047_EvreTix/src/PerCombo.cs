@@ -62,7 +62,7 @@ namespace EvreTix
 
             // Falls back to the first period of the full list, which may be one excluded by
             // periodTypeToFill. An empty list would throw here.
-            if (PerType == EPeriodType.Undefined && string.IsNullOrEmpty(cmbPer.Text))
+            if (PerType == EPeriodType.None && string.IsNullOrEmpty(cmbPer.Text))
             {
                 cmbPer.Text = PerList[0].ToString();
             }
@@ -85,7 +85,7 @@ namespace EvreTix
             cmbPer.BeginUpdate();
             foreach (PeriodInfo p in this.PerList)
             {
-                if (p.PerType == EPeriodType.month)
+                if (p.PerType == EPeriodType.Month)
                 {
                     cmbPer.Items.Add(p);
                     if ((p.PerMonth == Mon && p.PerType == PerType))
@@ -95,7 +95,7 @@ namespace EvreTix
                 }
             }
 
-            if (PerType == EPeriodType.Undefined && string.IsNullOrEmpty(cmbPer.Text))
+            if (PerType == EPeriodType.None && string.IsNullOrEmpty(cmbPer.Text))
             {
                 cmbPer.Text = PerList[0].ToString();
             }
@@ -131,7 +131,7 @@ namespace EvreTix
             int Qw = ((PerDate.Month - 1) / 3 + 1) * 3;
             // PerList holds only quarters here, so PerDate and PerType can resolve only quarter
             // descriptions.
-            this.PerList = (reps.GetPeriodList(bAll).Where(p => p.PerType == EPeriodType.quarter)).ToList();
+            this.PerList = (reps.GetPeriodList(bAll).Where(p => p.PerType == EPeriodType.Quarter)).ToList();
             cmbPer.BeginUpdate();
             foreach (PeriodInfo p in this.PerList)
             {
@@ -143,7 +143,7 @@ namespace EvreTix
             }
 
             // PerType here is the property, which reads the combo text, not a parameter.
-            if (PerType == EPeriodType.Undefined && string.IsNullOrEmpty(cmbPer.Text))
+            if (PerType == EPeriodType.None && string.IsNullOrEmpty(cmbPer.Text))
             {
                 cmbPer.Text = PerList[0].ToString();
             }
@@ -195,7 +195,7 @@ namespace EvreTix
                 }
             }
 
-            if ((PerType == EPeriodType.Undefined) && string.IsNullOrEmpty(cmbMonth.Text))
+            if ((PerType == EPeriodType.None) && string.IsNullOrEmpty(cmbMonth.Text))
             {
                 cmbMonth.Text = periodsMonth[0].ToString();
             }
@@ -252,18 +252,18 @@ namespace EvreTix
                         {
                             switch (pi.PerType)
                             {
-                                case EPeriodType.Undefined:
+                                case EPeriodType.None:
                                     li.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                                     break;
-                                case EPeriodType.quarter:
+                                case EPeriodType.Quarter:
                                     li.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                                     break;
-                                case EPeriodType.year:
+                                case EPeriodType.Year:
                                     li.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                                     li.Appearance.ForeColor = System.Drawing.Color.Blue;
                                     break;
-                                case EPeriodType.half_year:
-                                case EPeriodType.nine_months:
+                                case EPeriodType.HalfYear:
+                                case EPeriodType.NineMonths:
                                     li.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                                     li.Appearance.ForeColor = System.Drawing.Color.Navy;
                                     break;
@@ -370,7 +370,7 @@ namespace EvreTix
                     }
                 }
 
-                return EPeriodType.Undefined;
+                return EPeriodType.None;
             }
         }
 

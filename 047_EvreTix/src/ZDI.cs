@@ -165,7 +165,7 @@ namespace EvreTix
             Fcodepage = 1251;
             FCardCode = 0;
             FPerDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            FPerType = EPeriodType.MONTH;
+            FPerType = EPeriodType.Month;
             // Register type 5 applies from 2010 on, otherwise 0. The user's choice in OpenDoc can
             // replace it.
             FRstType = FPerDate.Year >= 2010 ? 5 : 0;
@@ -325,35 +325,35 @@ namespace EvreTix
                 i++;
                 if (sPERTYPE[i] == 'M')
                 {
-                    FPerType = EPeriodType.MONTH;
+                    FPerType = EPeriodType.Month;
                 }
                 else if (sPERTYPE[i] == 'Q')
                 {
-                    FPerType = EPeriodType.QUARTER;
+                    FPerType = EPeriodType.Quarter;
                 }
                 else if (sPERTYPE[i] == 'H')
                 {
-                    FPerType = EPeriodType.HALF_YEAR;
+                    FPerType = EPeriodType.HalfYear;
                 }
                 else if (sPERTYPE[i] == 'N')
                 {
-                    FPerType = EPeriodType.NINE_MONTH;
+                    FPerType = EPeriodType.NineMonths;
                 }
                 else if (sPERTYPE[i] == 'Y')
                 {
-                    FPerType = EPeriodType.YEAR;
+                    FPerType = EPeriodType.Year;
                 }
                 else if (sPERTYPE[i] == 'D')
                 {
-                    FPerType = EPeriodType.DAY;
+                    FPerType = EPeriodType.Day;
                 }
                 else if (sPERTYPE[i] == 'W')
                 {
-                    FPerType = EPeriodType.WEEK;
+                    FPerType = EPeriodType.Week;
                 }
                 else if (sPERTYPE[i] == 'T')
                 {
-                    FPerType = EPeriodType.TEN_DAY;
+                    FPerType = EPeriodType.Decade;
                 }
                 else
                 {
@@ -376,7 +376,7 @@ namespace EvreTix
 
                 switch (FPerType)
                 {
-                    case EPeriodType.MONTH:
+                    case EPeriodType.Month:
                         // Worked numbers: "PERTYPE=M3" gives month 3. "M12" reads 1 and then the
                         // next digit, giving 10 + 2 = 12. A single letter such as 'B' gives 66 -
                         // 55 = 11.
@@ -391,7 +391,7 @@ namespace EvreTix
                             }
                         }
                         break;
-                    case EPeriodType.QUARTER:
+                    case EPeriodType.Quarter:
                         // The period date is the first day of the last month of the quarter, so Q2
                         // gives month 6. An unrecognised digit leaves month at 1.
                         switch (sPERTYPE[i])
@@ -410,7 +410,7 @@ namespace EvreTix
                                 break;
                         }
                         break;
-                    case EPeriodType.HALF_YEAR:
+                    case EPeriodType.HalfYear:
                         switch (sPERTYPE[i])
                         {
                             case '1':
@@ -421,10 +421,10 @@ namespace EvreTix
                                 break;
                         }
                         break;
-                    case EPeriodType.NINE_MONTH:
+                    case EPeriodType.NineMonths:
                         month = 9;
                         break;
-                    case EPeriodType.YEAR:
+                    case EPeriodType.Year:
                         month = 12;
                         break;
                 }

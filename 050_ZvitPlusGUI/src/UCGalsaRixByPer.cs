@@ -71,7 +71,7 @@ namespace ZvitPlusGUI
         private void RefreshLblPeriod()
         {
             // An undefined period type shows all reports for the year of PerDate.
-            if (PerCombos.PerType == EPeriodType.NotDefined)
+            if (PerCombos.PerType == EPeriodType.None)
             {
                 ultraLabel2.Text = " Всі, " + PerCombos.PerDate.Year;
             }
@@ -128,7 +128,7 @@ namespace ZvitPlusGUI
                             if (objData != null && objData != DBNull.Value)
                                 oPerDate = Convert.ToDateTime(objData);
 
-                            oPerType = EPeriodType.NotDefined;
+                            oPerType = EPeriodType.None;
                             objData = CurRow["PERTYPE"];
                             // Enum.Parse accepts either the member name or its numeric value as
                             // text.
@@ -139,7 +139,7 @@ namespace ZvitPlusGUI
                             {
                                 // new DateTime() equals DateTime.MinValue, so this test requires
                                 // PERDATE to be present.
-                                if (oPerDate > DateTime.MinValue && oPerType != EPeriodType.NotDefined)
+                                if (oPerDate > DateTime.MinValue && oPerType != EPeriodType.None)
                                 {
                                     if (ZvitClientInterface.FormPacketsList.CallFormPacketsList(blnkForm, blnkCode, ZvitClientInterface.Client.Globals.CurrentFirm, oPerDate, oPerType, out CodePacket, out CodeDPA, DocMoveType.Manual, ZvitClientInterface.DocPacketOperType.UnpackDoc))
                                     {

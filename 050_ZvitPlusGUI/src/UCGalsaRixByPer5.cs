@@ -284,7 +284,7 @@ namespace ZvitPlusGUI
                 DateTime newDate = PerDate;
                 // An unknown period type falls back to yearly, so CopyChild always receives a
                 // concrete type.
-                EPeriodType newPerType = PerType == EPeriodType.ptUnknown ? EPeriodType.ptYears : PerType;
+                EPeriodType newPerType = PerType == EPeriodType.None ? EPeriodType.Year : PerType;
                 if (this.ultraGrid1.Selected.Cells.Count > 0)
                 {
                     // Sorting the selected cells first keeps the rows in grid order, so selRows[0]

@@ -408,17 +408,17 @@ namespace ZvitServerDataFB
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 5, 1)),
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 6, 1)),
 				new PerDesc(EPeriodType.Quarter, new DateTime(2011, 6, 1)),
-				new PerDesc(EPeriodType.Half, new DateTime(2011, 6, 1)),
+				new PerDesc(EPeriodType.HalfYear, new DateTime(2011, 6, 1)),
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 7, 1)),
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 8, 1)),
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 9, 1)),
 				new PerDesc(EPeriodType.Quarter, new DateTime(2011, 9, 1)),
-				new PerDesc(EPeriodType.Nine, new DateTime(2011, 9, 1)),
+				new PerDesc(EPeriodType.NineMonths, new DateTime(2011, 9, 1)),
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 10, 1)),
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 11, 1)),
 				new PerDesc(EPeriodType.Month, new DateTime(2011, 12, 1)),
 				new PerDesc(EPeriodType.Quarter, new DateTime(2011, 12, 1)),
-				new PerDesc(EPeriodType.Half, new DateTime(2011, 12, 1)),
+				new PerDesc(EPeriodType.HalfYear, new DateTime(2011, 12, 1)),
 				new PerDesc(EPeriodType.Year, new DateTime(2011, 12, 1))
 			};
 		#endregion	// Описание периодов

@@ -291,7 +291,7 @@ namespace ZvitServerDataPg
       /*11*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 8, 1 ) ),
       /*12*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 9, 1 ) ),
       /*13*/ new PerDesc( EPeriodType.Second,  new DateTime( 2011, 9, 1 ) ),
-      /*14*/ new PerDesc( EPeriodType.Half,    new DateTime( 2011, 9, 1 ) ),
+      /*14*/ new PerDesc( EPeriodType.HalfYear,    new DateTime( 2011, 9, 1 ) ),
       /*15*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 10, 1 ) ),
       /*16*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 11, 1 ) ),
       /*17*/ new PerDesc( EPeriodType.Month,    new DateTime( 2011, 12, 1 ) ),

@@ -126,7 +126,7 @@ namespace ZvitServerDataPg
                     // ALL means the whole calendar year of perDate. Example: perDate 2015-05-10
                     // gives 2015-01-01 inclusive to 2016-01-01 exclusive. Each branch also closes
                     // the exists( opened in both halves.
-                    if (perType == EPeriodType.ALL)
+                    if (perType == EPeriodType.All)
                     {
                         sqlBegin.Append(" and C1.PERDATE >= :DTBEG and C1.PERDATE < :DTEND ) ");
                         sqlEnd.Append(" and C2.PERDATE >= :DTBEG and C2.PERDATE < :DTEND ) ");
@@ -493,7 +493,7 @@ namespace ZvitServerDataPg
                 cmd.Parameters.AddWithValue("pFORM", formcode);
                 cmd.Parameters.AddWithValue("pIDORG", idOrg);
 
-                if (perType == EPeriodType.ALL)
+                if (perType == EPeriodType.All)
                 {
                     sqlBegin.Append(" AND C.PERDATE >= :DTBEG AND C.PERDATE < :DTEND ");
                     cmd.Parameters.AddWithValue("DTBEG", new DateTime(perDate.Year, 1, 1));

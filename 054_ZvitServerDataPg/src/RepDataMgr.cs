@@ -1321,7 +1321,7 @@ order by o.code";
 								}
 								else
 								{
-									newDate.PerType = EPeriodType.NotDefined;
+									newDate.PerType = EPeriodType.None;
 									newDate.PerDate = dr.GetDateTime( 0 );
 
 									// получить первый день месяца 

@@ -299,10 +299,10 @@ namespace ZvitCorpGUI.Consolidate
 					}
 					catch 
 					{
-						perType = EPeriodType.Annual;
+						perType = EPeriodType.Year;
 					}
 				}
-				else perType = EPeriodType.Annual;
+				else perType = EPeriodType.Year;
 				
 				if (UserConfig.GetParam(confg, SETK_PERDATE, out s))
 				{
@@ -313,7 +313,7 @@ namespace ZvitCorpGUI.Consolidate
 				}
 				else perDate = DateTime.Now.Date;
 			}
-			catch { perType = EPeriodType.Annual; perDate = DateTime.Now.Date; }
+			catch { perType = EPeriodType.Year; perDate = DateTime.Now.Date; }
 		}
 
         private void SaveSettings()

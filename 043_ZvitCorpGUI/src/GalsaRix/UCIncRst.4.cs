@@ -148,7 +148,7 @@ namespace ZvitCorpGUI.GalsaRix
 
             // The dialog opens on the first day of the current month with a monthly period type.
             // For example, a date of 17 March gives 1 March.
-            FormSelectCopyPeriod fForm = new FormSelectCopyPeriod(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), EPeriodType.ptMonth, "Переміщення звіту");
+            FormSelectCopyPeriod fForm = new FormSelectCopyPeriod(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), EPeriodType.Month, "Переміщення звіту");
             if (fForm.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -289,7 +289,7 @@ namespace ZvitCorpGUI.GalsaRix
                                 perdate = Convert.ToDateTime(obj);
                             }
 
-                            EPeriodType pertype = EPeriodType.ptUndef;
+                            EPeriodType pertype = EPeriodType.None;
                             obj = DR["PERTYPE"];
                             if (obj != null && obj != DBNull.Value)
                             {
@@ -311,7 +311,7 @@ namespace ZvitCorpGUI.GalsaRix
                             {
                                 // A missing form code, period date or period type skips the packet
                                 // step, but the report is still restored.
-                                if (formcode > 0 && perdate > new DateTime() && pertype != EPeriodType.ptUndef)
+                                if (formcode > 0 && perdate > new DateTime() && pertype != EPeriodType.None)
                                 {
                                     long MainDocCardCode;
                                     long frmCode;

@@ -153,7 +153,7 @@ namespace ZvitDocFlowGUI.V2
             this.dtSelect.PeriodTypes.Add(ZvitInterface.EPeriodType.Share);
             this.dtSelect.PeriodTypes.Add(ZvitInterface.EPeriodType.Interval);
             this.dtSelect.PeriodTypes.Add(ZvitInterface.EPeriodType.Period);
-            this.dtSelect.PeriodTypes.Add(ZvitInterface.EPeriodType.Mounth);
+            this.dtSelect.PeriodTypes.Add(ZvitInterface.EPeriodType.Month);
             this.dtSelect.RstPerMode = RstPerType.Period;
             this.dtSelect.Size = new System.Drawing.Size(278, 202);
             this.dtSelect.TabIndex = 0;

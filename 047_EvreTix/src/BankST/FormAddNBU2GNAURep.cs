@@ -166,7 +166,7 @@ namespace EvreTix.BankST
             crtParam.ModUserId = Client.Globals.UserID;
             crtParam.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
             // With no period type given, the document gets a Day period.
-            if (_PerType != ZvitInterface.EPeriodType.Null)
+            if (_PerType != ZvitInterface.EPeriodType.None)
             {
                 crtParam.PerType = _PerType;
                 crtParam.PerDate = _PerDate;

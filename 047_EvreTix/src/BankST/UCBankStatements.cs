@@ -100,7 +100,7 @@ namespace EvreTix.BankST
             // период
             ultraOptionSet1.CheckedIndex = 1;
             PerCombo.InitYearCombo(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), uCmbYear);
-            PerCombo.InitMonthCombo(_PerDate, EPeriodType.mNone, uCmbMonth, new List<EPeriodType>() { EPeriodType.mNone });
+            PerCombo.InitMonthCombo(_PerDate, EPeriodType.None, uCmbMonth, new List<EPeriodType>() { EPeriodType.None });
             uDTEditorBegin.Value = DateTime.Today.AddDays(-1);
             uDTEditorEnd.Value = DateTime.Today;
 

@@ -1101,7 +1101,7 @@ namespace EvreTix.Blnk
 				par.IDOrg = Globals.CurrentFirm;
 				par.ModUserId = Globals.UserID;
 				par.OrgEDRPOU = Globals.CurrentFirmEDRPOU;
-				par.PerType = EPeriodType.peMonth;
+				par.PerType = EPeriodType.Month;
 				// Moves back to the first day of the current month. On the 17th, AddDays(-16)
 				// gives the 1st.
 				par.PerDate = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);

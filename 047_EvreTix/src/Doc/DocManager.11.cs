@@ -29,7 +29,7 @@ namespace EvreTix.Doc
         /// <returns>Повертає список Кодів доуменетів які успішно завантажено і внесено в базу даних</returns>
         public static List<long> LoadDocumentsFromArchive(List<long> archivedlist)
         {
-            EPeriodType perType = EPeriodType.PerMount;
+            EPeriodType perType = EPeriodType.Month;
             DateTime perDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             return LoadDocumentsFromArchive(archivedlist, perType, perDate, null);
         }

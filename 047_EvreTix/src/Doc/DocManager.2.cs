@@ -703,7 +703,7 @@ namespace EvreTix.Doc
                                         return;
                                     }
                                 }
-                                if (doc_data.FCardData.PERTYPE == (int)EPeriodType.Quartal)
+                                if (doc_data.FCardData.PERTYPE == (int)EPeriodType.Quarter)
                                 {
                                     // Quarterly RNN forms need a confirmation. No cancels the
                                     // whole batch, not just this document.

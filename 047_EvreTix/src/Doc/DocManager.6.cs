@@ -241,7 +241,7 @@ namespace EvreTix.Doc
 					// A monthly RNN export asks the user first. Answering No cancels it before any
 					// dialog is shown.
 					if (NaklFunction.IsRNNForm(Convert.ToInt32(export_row_list[0]["FORM"])) &&
-					    Convert.ToInt32(export_row_list[0]["PERTYPE"]) == (int)ZvitInterface.EPeriodType.Montly)
+					    Convert.ToInt32(export_row_list[0]["PERTYPE"]) == (int)ZvitInterface.EPeriodType.Month)
 					{
 						if (MsgBox.Show(
 								ZvitShared.Resource.NaklResource.RNNKvWarning + Environment.NewLine + "Продовжити?",

@@ -1404,22 +1404,22 @@ namespace EvreTix.Doc
                                         switch (perType)
                                         {
                                             case 1:
-                                                perType = (int)EPeriodType.ptMonth;
+                                                perType = (int)EPeriodType.Month;
                                                 break;
                                             case 2:
-                                                perType = (int)EPeriodType.ptQuarter;
+                                                perType = (int)EPeriodType.Quarter;
                                                 break;
                                             case 3:
-                                                perType = (int)EPeriodType.ptYear;
+                                                perType = (int)EPeriodType.Year;
                                                 break;
                                             case 4:
-                                                perType = (int)EPeriodType.ptHalfYear;
+                                                perType = (int)EPeriodType.HalfYear;
                                                 break;
                                             case 5:
-                                                perType = (int)EPeriodType.ptNinemonths;
+                                                perType = (int)EPeriodType.NineMonths;
                                                 break;
                                             default:
-                                                perType = (int)EPeriodType.ptMonth;
+                                                perType = (int)EPeriodType.Month;
                                                 break;
                                         }
                                         // The period date is the first day of the declared month.
@@ -1603,7 +1603,7 @@ namespace EvreTix.Doc
                                         }
                                     }
 
-                                    if (Esv1DfFunctions.IsEsv1DfForm((int)lstimport_items[0].pImpFilesIdForm) && lstimport_items[0].pImpFilesPerType == (int)EPeriodType.ptQuarter
+                                    if (Esv1DfFunctions.IsEsv1DfForm((int)lstimport_items[0].pImpFilesIdForm) && lstimport_items[0].pImpFilesPerType == (int)EPeriodType.Quarter
                                         && Esv1DfFunctions.GetActualFormCode((int)lstimport_items[0].pImpFilesIdForm, ClientInterface.Client.Globals.IsCurrFirmJur, (EPeriodType)lstimport_items[0].pImpFilesPerType) != (int)lstimport_items[0].pImpFilesIdForm)
                                     {
                                         ClientInterface.MsgBox.Show("Увага! Відповідно до наказу МФУ №113 від 02.03.2023 р. затверджено нову форму звіту (09 версія). Імпортуйте звіт за новою формою або скопіюйте його для конвертації у нову форму", ClientInterface.Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1691,7 +1691,7 @@ namespace EvreTix.Doc
                                                 }
 
                                                 if (Esv1DfFunctions.IsEsv1DfForm((int)lstimport_items[0].pImpFilesIdForm)
-                                                    && lstimport_items[0].pImpFilesPerType == (int)EPeriodType.ptQuarter
+                                                    && lstimport_items[0].pImpFilesPerType == (int)EPeriodType.Quarter
                                                     && Esv1DfFunctions.GetActualFormCode((int)lstimport_items[0].pImpFilesIdForm, ClientInterface.Client.Globals.IsCurrFirmJur, (EPeriodType)lstimport_items[0].pImpFilesPerType) !=
                                                        (int)lstimport_items[0].pImpFilesIdForm)
                                                 {

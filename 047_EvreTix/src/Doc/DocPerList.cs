@@ -304,7 +304,7 @@ namespace EvreTix.Doc
 
             if (perDate >= PerDate_01_2012)
             {
-                if (perType == EPeriodType.MONTH)
+                if (perType == EPeriodType.Month)
                 {
                     // The nested check at 292 is always true here, because the December 2014 date
                     // already lies past December 2013. Month periods from December 2014 on
@@ -359,7 +359,7 @@ namespace EvreTix.Doc
             }
             else // до 01.01.2012г.
             {
-                if (perType == EPeriodType.MONTH)
+                if (perType == EPeriodType.Month)
                 {
                     if (perDate >= perDate_12_2011)
                         _CmplCharCodeList[0] = new string[] { "S0100109", "S0100208", "S0100305", "S0104003", "S0105004" };

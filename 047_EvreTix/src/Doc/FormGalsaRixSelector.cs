@@ -51,7 +51,7 @@ namespace EvreTix.Doc
             
             // Handlers are attached after InitCombos, so filling the combos does not trigger a
             // load before OnLoad.
-            _PerCombos.InitCombos(perDate, EPeriodType.none, tsPeriod /*кмбПериод*/,  tsYear /*кмбГод*/,  true, beginYear, null);
+            _PerCombos.InitCombos(perDate, EPeriodType.None, tsPeriod /*кмбПериод*/,  tsYear /*кмбГод*/,  true, beginYear, null);
             tsPeriod.SelectedIndexChanged += tsPeriod_SelectedIndexChanged;
             tsYear.SelectedIndexChanged += tsYear_SelectedIndexChanged;
         }
@@ -96,7 +96,7 @@ namespace EvreTix.Doc
 
                         if (_PerCombos == null)
                         {
-                            rep5Params.PerType = EPeriodType.none;
+                            rep5Params.PerType = EPeriodType.None;
                             rep5Params.PerDateBeg = DateTime.Now;
                             rep5Params.PerDateEnd = new DateTime(DateTime.Now.Year, 12, 31);
 
@@ -105,9 +105,9 @@ namespace EvreTix.Doc
                         {
                             rep5Params.PerType = _PerCombos.PerType;
                             rep5Params.PerDateBeg = _PerCombos.PerDate;
-                            // For EPeriodType.none the range is widened to the end of the chosen
+                            // For EPeriodType.None the range is widened to the end of the chosen
                             // year, e.g. a period date in 2023 gives an end of 31.12.2023.
-                            if (_PerCombos.PerType == EPeriodType.none)
+                            if (_PerCombos.PerType == EPeriodType.None)
                                 rep5Params.PerDateEnd = new DateTime(_PerCombos.PerDate.Year, 12, 31);
                         }
 

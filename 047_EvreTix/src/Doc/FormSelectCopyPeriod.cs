@@ -218,8 +218,8 @@ namespace EvreTix.Doc
         /// </summary>
         public static ZDocumentImplData CopyDocument(DateTime _PrevPerDate, EPeriodType _PrevPerType, long doc_code)
         {
-            if (_PrevPerType == EPeriodType.NONE)
-                _PrevPerType = EPeriodType.MONTH;
+            if (_PrevPerType == EPeriodType.None)
+                _PrevPerType = EPeriodType.Month;
 
             List<EPeriodType> lstPeriodType;
             List<EPeriodTypeDet> lstPeriodTypeDet;
@@ -239,8 +239,8 @@ namespace EvreTix.Doc
         /// </summary>
         public static ZDocumentImplData CopyDocument(DateTime _PrevPerDate, EPeriodType _PrevPerType, List<long> doc_codes)
         {
-            if (_PrevPerType == EPeriodType.NONE)
-                _PrevPerType = EPeriodType.MONTH;
+            if (_PrevPerType == EPeriodType.None)
+                _PrevPerType = EPeriodType.Month;
 
             List<ZvitInterface.EPeriodType> lstPeriodType = null;
             List<ZvitInterface.EPeriodTypeDet> lstPeriodTypeDet = null;
@@ -257,8 +257,8 @@ namespace EvreTix.Doc
 
         public static ZDocumentImplData CopyDocument(DateTime _PrevPerDate, EPeriodType _PrevPerType, List<long> doc_codes, List<EPeriodType> periodTypes, bool skipChildren)
         {
-            if (_PrevPerType == EPeriodType.NONE)
-                _PrevPerType = EPeriodType.MONTH;
+            if (_PrevPerType == EPeriodType.None)
+                _PrevPerType = EPeriodType.Month;
 
             FormSelectCopyPeriod frmCopy = Client.Globals.MainWindow.CreateForm<FormSelectCopyPeriod>(
                 _PrevPerDate, _PrevPerType, doc_codes, periodTypes);
@@ -270,8 +270,8 @@ namespace EvreTix.Doc
         public static ZDocumentImplData CopyDocument(DateTime _PrevPerDate, EPeriodType _PrevPerType, List<long> doc_codes, 
                                                      List<EPeriodType> periodTypes, List<EPeriodTypeDet> periodDetTypes, bool skipChildren)
         {
-            if (_PrevPerType == EPeriodType.NONE)
-                _PrevPerType = EPeriodType.MONTH;
+            if (_PrevPerType == EPeriodType.None)
+                _PrevPerType = EPeriodType.Month;
 
             FormSelectCopyPeriod frmCopy = Client.Globals.MainWindow.CreateForm<FormSelectCopyPeriod>(
                 _PrevPerDate, _PrevPerType, doc_codes, periodTypes, periodDetTypes);
@@ -282,8 +282,8 @@ namespace EvreTix.Doc
 
         public static ZDocumentImplData CopyDocument(DateTime _PrevPerDate, EPeriodType _PrevPerType , List<long> doc_codes, out List<long> copied_codes)
         {
-            if (_PrevPerType == EPeriodType.NONE)
-                _PrevPerType = EPeriodType.MONTH;
+            if (_PrevPerType == EPeriodType.None)
+                _PrevPerType = EPeriodType.Month;
             FormSelectCopyPeriod frmCopy = Client.Globals.MainWindow.CreateForm<FormSelectCopyPeriod>(
                 _PrevPerDate, _PrevPerType, doc_codes);
             frmCopy.showMsgDuplicate = false;
@@ -294,8 +294,8 @@ namespace EvreTix.Doc
 
         public static ZDocumentImplData CopyAllDocuments(DateTime _PrevPerDate, EPeriodType _PrevPerType, long parentCode, List<EPeriodType> periodTypeToFill)
         {
-            if (_PrevPerType == EPeriodType.NONE)
-                _PrevPerType = EPeriodType.MONTH;
+            if (_PrevPerType == EPeriodType.None)
+                _PrevPerType = EPeriodType.Month;
 
             FormSelectCopyPeriod frmCopy = Client.Globals.MainWindow.CreateForm<FormSelectCopyPeriod>(_PrevPerDate, _PrevPerType, parentCode, periodTypeToFill);
             frmCopy.copyAllDocuments = true;
@@ -343,22 +343,22 @@ namespace EvreTix.Doc
 
                     switch (PerType)
                     {
-                        case EPeriodType.MONTH:
+                        case EPeriodType.Month:
                             bAskCopy = true;
                             break;
-                        case EPeriodType.QUARTER:
+                        case EPeriodType.Quarter:
                             if (formPropsRow.DATEEND < PerDate.AddMonths(-2))
                                 bAskCopy = true;
                             break;
-                        case EPeriodType.HALFYEAR:
+                        case EPeriodType.HalfYear:
                             if (formPropsRow.DATEEND < PerDate.AddMonths(-5))
                                 bAskCopy = true;
                             break;
-                        case EPeriodType.NINEMONTHS:
+                        case EPeriodType.NineMonths:
                             if (formPropsRow.DATEEND < PerDate.AddMonths(-8))
                                 bAskCopy = true;
                             break;
-                        case EPeriodType.ANNUAL:
+                        case EPeriodType.Year:
                             if (formPropsRow.DATEEND < PerDate.AddMonths(-11))
                                 bAskCopy = true;
                             break;
@@ -389,7 +389,7 @@ namespace EvreTix.Doc
                     formPropsRow.CHARCODE == "J0500104" || formPropsRow.CHARCODE == "F0500104"))
                 {
                     //при переходе на новый год, если есть учредители, то вопрос - копировать или нет
-                    if (_PrevPerDate.Month == 12 && _PrevPerType == EPeriodType.QUARTER &&
+                    if (_PrevPerDate.Month == 12 && _PrevPerType == EPeriodType.Quarter &&
                                 PerDate > _PrevPerDate && ObjHelper.GetPersons.CheckExistsShareHolder(Client.Globals.CurrentFirm)
                                     && MsgBox.Show(MonthPers.ContainsShareholder, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) != DialogResult.OK)
                     {
@@ -409,7 +409,7 @@ namespace EvreTix.Doc
                 if (ContibutionFunc.IsYrlContribution5(formPropsRow.CHARCODE) ||
                     ContibutionFunc.IsYrlContribution6(formPropsRow.CHARCODE))
                 {
-                    if (PerType != ZvitInterface.EPeriodType.ANNUAL)
+                    if (PerType != ZvitInterface.EPeriodType.Year)
                     {
                         MsgBox.Show(GalsaRix.CopyDod5WrongPeriod, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         DialogResult = DialogResult.None;

@@ -202,18 +202,18 @@ namespace EvreTix.Doc
                 DateTime per_dt = new DateTime(curr_year, quarter[i], 1);
                 foreach (string form_charcode in ZvitInterface.NaklFunction.lstFssDod)
                 {
-                    AddFormData(form_charcode, ZvitInterface.EPeriodType.PER_QUARTER, per_dt);
+                    AddFormData(form_charcode, ZvitInterface.EPeriodType.Quarter, per_dt);
                 }
                 foreach (string form_charcode in ZvitInterface.NaklFunction.lstFSSMain)
                 {
-                    AddFormData(form_charcode, ZvitInterface.EPeriodType.PER_QUARTER, per_dt);
+                    AddFormData(form_charcode, ZvitInterface.EPeriodType.Quarter, per_dt);
                 }
                 // i = 1 and i = 3 are June and December, the two half-year ends.
                 if (i % 2 == 1)
                 {
                     foreach (string form_charcode in ZvitInterface.NaklFunction.lstFSSMain)
                     {
-                        AddFormData(form_charcode, ZvitInterface.EPeriodType.PER_HALFYEAR, per_dt);
+                        AddFormData(form_charcode, ZvitInterface.EPeriodType.HalfYear, per_dt);
                     }
                 }
                 // September closes the nine-month period; i == 3 below is December, closing the
@@ -222,14 +222,14 @@ namespace EvreTix.Doc
                 {
                     foreach (string form_charcode in ZvitInterface.NaklFunction.lstFSSMain)
                     {
-                        AddFormData(form_charcode, ZvitInterface.EPeriodType.PER_9MONTHS, per_dt);
+                        AddFormData(form_charcode, ZvitInterface.EPeriodType.NineMonths, per_dt);
                     }
                 }
                 if (i == 3)
                 {
                     foreach (string form_charcode in ZvitInterface.NaklFunction.lstFSSMain)
                     {
-                        AddFormData(form_charcode, ZvitInterface.EPeriodType.PER_YEAR, per_dt);
+                        AddFormData(form_charcode, ZvitInterface.EPeriodType.Year, per_dt);
                     }
                 }
             }

@@ -100,7 +100,7 @@ namespace EvreTix.Doc
             DateTime now = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 
             PerCombo.InitYearCombo(now, this.cmbYear);
-            PerCombo.InitMonthCombo(now, EPeriodType.Month, this.cmbMonth, new List<EPeriodType>() { EPeriodType.Month, EPeriodType.Decade, EPeriodType.TenDays,
+            PerCombo.InitMonthCombo(now, EPeriodType.Month, this.cmbMonth, new List<EPeriodType>() { EPeriodType.Month, EPeriodType.Decade, EPeriodType.Decade,
                                                                                                     EPeriodType.Week, EPeriodType.Day });
             // The combos start disabled because the dialog opens in date-range mode.
             // uosPerSwitch_ValueChanged enables them.

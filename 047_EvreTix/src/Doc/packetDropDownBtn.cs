@@ -265,7 +265,7 @@ namespace EvreTix.Doc
                     // A packet opened with no period takes its period from the parent card. If
                     // that card has no row, no document is created, and the finally block still
                     // restores the cursor.
-                    if (doc_crt_info.PerType == EPeriodType.VoidType)
+                    if (doc_crt_info.PerType == EPeriodType.None)
                     {
                         using (System.Data.DataTable table = rm.GetCardInfoByCardCode(idParent))
                         {

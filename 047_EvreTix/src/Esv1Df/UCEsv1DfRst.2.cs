@@ -630,12 +630,12 @@ namespace EvreTix.Esv1Df
             if (Recycle)
             {
                 bsRst.DataSource = ESV1DF?.GetRstInTrash(Client.Globals.CurrentFirm, Client.Globals.IsCurrFirmJur, _PerCombos?.PerDate ?? DateTime.Now,
-                    _PerCombos?.PerType ?? EPeriodType.KVART, false, Client.Globals.UserID);
+                    _PerCombos?.PerType ?? EPeriodType.Quarter, false, Client.Globals.UserID);
             }
             else
             {
                 bsRst.DataSource = ESV1DF?.GetRst(Client.Globals.CurrentFirm, Client.Globals.IsCurrFirmJur, _PerCombos?.PerDate ?? DateTime.Now,
-                    _PerCombos?.PerType ?? EPeriodType.KVART, false, Client.Globals.UserID);
+                    _PerCombos?.PerType ?? EPeriodType.Quarter, false, Client.Globals.UserID);
             }
             // The binding source is assigned to the grid only once, and later refreshes change
             // only its DataSource.
@@ -688,8 +688,8 @@ namespace EvreTix.Esv1Df
             {
                 // A missing or unparsable period type, or ALL, falls back to MONTH. ALL is never
                 // restored as a starting period.
-                if (!cfg.TryGetValue(SETK_PERTYPE, out s) || !Enum.TryParse(s, out _PrevPerType) || _PrevPerType == EPeriodType.ALL)
-                    _PrevPerType = EPeriodType.MONTH;
+                if (!cfg.TryGetValue(SETK_PERTYPE, out s) || !Enum.TryParse(s, out _PrevPerType) || _PrevPerType == EPeriodType.All)
+                    _PrevPerType = EPeriodType.Month;
                 // The date is stored as yyyy-MM-dd in the invariant culture. When it is missing or
                 // invalid, the first day of the current month is used.
                 if (!cfg.TryGetValue(SETK_PERDATE, out s) || !DateTime.TryParseExact(s, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out _PrevPerDate))
@@ -697,7 +697,7 @@ namespace EvreTix.Esv1Df
 
                 // A quarterly period is moved to the first day of the quarter's last month. For
                 // example, 2 May becomes 1 June and 15 October becomes 1 December.
-                if (_PrevPerType == EPeriodType.KVART)
+                if (_PrevPerType == EPeriodType.Quarter)
                 {
                     if (_PrevPerDate.Month <= 3) _PrevPerDate = new DateTime(_PrevPerDate.Year, 3, 1);
                     else if (_PrevPerDate.Month <= 6) _PrevPerDate = new DateTime(_PrevPerDate.Year, 6, 1);

@@ -91,37 +91,37 @@ namespace EvreTix.Esv1Df
                     if (nDod1 > 3)
                         formCodes.Add( ZvitInterface.Esv1DfFunctions.GetActualDod1FomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer)
+                            ZvitInterface.EPeriodType.Month)
                             );
                 
                     if (nDod2 > 3)
                         formCodes.Add(ZvitInterface.Esv1DfFunctions.GetActualDod2FomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer)
+                            ZvitInterface.EPeriodType.Month)
                     );
                     
                     if (nDod3 > 3)
                         formCodes.Add(ZvitInterface.Esv1DfFunctions.GetActualDod3FomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer)
+                            ZvitInterface.EPeriodType.Month)
                             );
                     
                     if (nDod4 > 3)
                         formCodes.Add(ZvitInterface.Esv1DfFunctions.GetActualDod4FomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer)
+                            ZvitInterface.EPeriodType.Month)
                         );
                     
                     if (nDod5 > 1)
                         formCodes.Add(ZvitInterface.Esv1DfFunctions.GetActualDod5FomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer)
+                            ZvitInterface.EPeriodType.Month)
                             );
 
                     if (nDod6 > 3)
                         formCodes.Add(ZvitInterface.Esv1DfFunctions.GetActualDod6FomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer)
+                            ZvitInterface.EPeriodType.Month)
                             );
 
                     // Joins the codes with ", ", so two codes show as "A, B" in the message.
@@ -218,7 +218,7 @@ namespace EvreTix.Esv1Df
                             {
                                 FormCode = (long)ZvitInterface.Esv1DfFunctions.GetActualYrFomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer),
+                            ZvitInterface.EPeriodType.Month),
                             PerDate = perDate,
                                 PerType = _PerCombos.PerType,
                                 IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm,
@@ -247,7 +247,7 @@ namespace EvreTix.Esv1Df
                         // the firm type, whatever form the new document was created with.
                         yrFormcode = (int)ZvitInterface.Esv1DfFunctions.GetActualYrFomCode(
                             ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                            ZvitInterface.EPeriodType.eMonthPer);
+                            ZvitInterface.EPeriodType.Month);
 
 
                         foreach (ZvitInterface.Esv1DfRstReport r in reports)
@@ -275,7 +275,7 @@ namespace EvreTix.Esv1Df
                                         SetDocCopyData(implData, flags, num, _PerCombos.PerType);
                                         reps.SaveDocParent(implData.FCardCode, newYrCode);
                                         reps.SaveConsStatus(newStatus, implData.FCardCode);
-                                        implData.FormCode = (int)ZvitInterface.Esv1DfFunctions.GetActualFormCode(implData.FormCode, ZvitClientInterface.Client.Globals.IsCurrFirmJur, ZvitInterface.EPeriodType.eMonthPer);
+                                        implData.FormCode = (int)ZvitInterface.Esv1DfFunctions.GetActualFormCode(implData.FormCode, ZvitClientInterface.Client.Globals.IsCurrFirmJur, ZvitInterface.EPeriodType.Month);
 
                                         implData.Dispose();
                                         // Flag value 16 is tested as a raw number here. When it is
@@ -447,7 +447,7 @@ namespace EvreTix.Esv1Df
         /// set first, because the Dod2, Dod3 and annual checks below test the already normalised
         /// code.
         /// </summary>
-        private void SetDocCopyData(ZvitInterface.ZDocumentImplData doc, ZvitInterface.DocFlags docFlags, long? pNum, ZvitInterface.EPeriodType perType = ZvitInterface.EPeriodType.eMonthPer)
+        private void SetDocCopyData(ZvitInterface.ZDocumentImplData doc, ZvitInterface.DocFlags docFlags, long? pNum, ZvitInterface.EPeriodType perType = ZvitInterface.EPeriodType.Month)
         {
 
             doc.FormCode = ZvitInterface.Esv1DfFunctions.GetActualFormCode(doc.FormCode, ZvitClientInterface.Client.Globals.IsCurrFirmJur, perType);
@@ -504,7 +504,7 @@ namespace EvreTix.Esv1Df
                 doci.SetValue("PNUM", pNum);
 
             // PNUM1 is cleared only for monthly periods, and only when the form has that field.
-            if (perType == ZvitInterface.EPeriodType.eMonthPer &&
+            if (perType == ZvitInterface.EPeriodType.Month &&
                 doci.GetPropertyInfo("PNUM1") != null)
                 doci.SetValue("PNUM1", null);
 
@@ -639,24 +639,24 @@ namespace EvreTix.Esv1Df
             var files = new List<ZvitInterface.FileNamesSrv>();
             AddDfbFile(files, prms.Dod1M1Path, 1, ZvitInterface.Esv1DfFunctions.GetActualDod1FomCode(
                 ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                ZvitInterface.EPeriodType.eMonthPer));
+                ZvitInterface.EPeriodType.Month));
             
             // Appendices 2-4 are imported only when the target is not a YrCopyZero report.
             if ((prms.NewFlags & ZvitInterface.DocFlags.YrCopyZero) == 0)
             {
                 AddDfbFile(files, prms.Dod2M1Path, 1, ZvitInterface.Esv1DfFunctions.GetActualDod2FomCode(
                            ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                           ZvitInterface.EPeriodType.eMonthPer)
+                           ZvitInterface.EPeriodType.Month)
                     );
 
                 AddDfbFile(files, prms.Dod3M1Path, 1, ZvitInterface.Esv1DfFunctions.GetActualDod3FomCode(
                           ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                          ZvitInterface.EPeriodType.eMonthPer)
+                          ZvitInterface.EPeriodType.Month)
                     );
 
                 AddDfbFile(files, prms.Dod4M1Path, 1, ZvitInterface.Esv1DfFunctions.GetActualDod4FomCode(
                           ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                          ZvitInterface.EPeriodType.eMonthPer));
+                          ZvitInterface.EPeriodType.Month));
             }
 
             // Appendix 5 is not imported when the existing annual report already has one.
@@ -664,16 +664,16 @@ namespace EvreTix.Esv1Df
             if (prms.ExistingYrCode != null && ZvitInterface.ObjHelper.GetReps.IsChildExist(
                 prms.ExistingYrCode.Value, ZvitInterface.Esv1DfFunctions.GetActualDod5FomCode(
                 ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                ZvitInterface.EPeriodType.eMonthPer).ToString()))
+                ZvitInterface.EPeriodType.Month).ToString()))
                 prms.dod5ImportError = true;
             else
                 AddDfbFile(files, prms.Dod5Path, 1, ZvitInterface.Esv1DfFunctions.GetActualDod5FomCode(
                           ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                          ZvitInterface.EPeriodType.eMonthPer));
+                          ZvitInterface.EPeriodType.Month));
 
             AddDfbFile(files, prms.Dod6M1Path, 1, ZvitInterface.Esv1DfFunctions.GetActualDod6FomCode(
                           ZvitClientInterface.Client.Globals.IsCurrFirmJur,
-                          ZvitInterface.EPeriodType.eMonthPer));
+                          ZvitInterface.EPeriodType.Month));
 
             // After the upload only the files that reached the server remain. If none remain, the
             // import returns without any message.

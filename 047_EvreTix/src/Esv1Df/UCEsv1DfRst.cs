@@ -16,7 +16,7 @@ namespace EvreTix.Esv1Df
     private const ZvitInterface.SubSystems _SubSystem = ZvitInterface.SubSystems.ZDFO;
     private ZvitClientInterface.GridController _GridController;
     private System.DateTime _PrevPerDate;
-    private ZvitInterface.EPeriodType _PrevPerType = ZvitInterface.EPeriodType.M;
+    private ZvitInterface.EPeriodType _PrevPerType = ZvitInterface.EPeriodType.Month;
     private PerComboInfragistics _PerCombos = new PerComboInfragistics();
     private ZvitInterface.GalsaRixNavParams _NAV_PARAMS = new ZvitInterface.GalsaRixNavParams();
     private Doc.DocProps.IPropsTabViewer _PropsTabViewer;
@@ -128,7 +128,7 @@ namespace EvreTix.Esv1Df
       {
         _GridController = new ZvitClientInterface.GridController(ugRst);
         LoadConfig();
-        _PerCombos.InitCombos(_PrevPerDate, _PrevPerType, ucComboPeriod, ucComboYear, new System.Collections.Generic.List<ZvitInterface.EPeriodType> { ZvitInterface.EPeriodType.M, ZvitInterface.EPeriodType.K });
+        _PerCombos.InitCombos(_PrevPerDate, _PrevPerType, ucComboPeriod, ucComboYear, new System.Collections.Generic.List<ZvitInterface.EPeriodType> { ZvitInterface.EPeriodType.Month, ZvitInterface.EPeriodType.Quarter });
 
         _PropsTabViewer = new Doc.DocProps.UCPropsTab(null, propsSplitter, this);
         ((Control)_PropsTabViewer).Dock = DockStyle.Fill;
@@ -489,7 +489,7 @@ namespace EvreTix.Esv1Df
     {
       // Quarterly packages are refused before any other check, because each added card code would
       // otherwise be sent.
-      if (_PerCombos.PerType == ZvitInterface.EPeriodType.K)
+      if (_PerCombos.PerType == ZvitInterface.EPeriodType.Quarter)
       {
         ZvitClientInterface.MsgBox.Show("Заборонена відправка пакету квартальних форм\r\n (з 01.01.2025 подається щомісячна звітність). \r\nСкопіюйте необхідні додатки у потрібний місяць", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         return;

@@ -577,7 +577,7 @@ namespace EvreTix.Esv1Df
         /// <param name="newFlags"></param>
         /// <param name="perType">Тип периода</param>
         /// <returns>Если пользователь не отменил запрос, возвращает код нового документа, иначе null</returns>
-        private long? CreateYr(DateTime perDate, int copyFormCode, bool forCopy, out DocFlags newFlags, EPeriodType perType = EPeriodType.Yearly)
+        private long? CreateYr(DateTime perDate, int copyFormCode, bool forCopy, out DocFlags newFlags, EPeriodType perType = EPeriodType.Year)
         {
             newFlags = DocFlags.NoFlags;
             object form = null;

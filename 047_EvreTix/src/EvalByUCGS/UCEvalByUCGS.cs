@@ -822,7 +822,7 @@ namespace EvreTix.EvalByUCGS {
                 // period is the first day of the current month, monthly.
                 crtParam.FormCode = reps.GetFormCodeByGrpCode(ZvitClientInterface.Client.Globals.IsCurrFirmJur ? "J13123" : "F13123", false, false, today);
                 crtParam.PerDate = today;
-                crtParam.PerType = EPeriodType.M;
+                crtParam.PerType = EPeriodType.Month;
                 crtParam.IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm;
                 crtParam.OrgEDRPOU = ZvitClientInterface.Client.Globals.CurrentFirmEDRPOU;
                 crtParam.CrtUserId = ZvitClientInterface.Client.Globals.UserID;

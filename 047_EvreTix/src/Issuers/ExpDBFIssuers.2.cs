@@ -536,7 +536,7 @@ namespace EvreTix.Issuers
                 // ZVIT_KV is filled only for quarterly periods; for any other period type it stays
                 // DBNull in every row. Month / 3 uses integer division, so month 3 gives 1, month
                 // 6 gives 2, month 9 gives 3 and month 12 gives 4.
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
                 // A DBNull name skips the lookup and leaves KODU as DBNull. The name is trimmed
                 // first, because the reference-book match is on the exact NAME text and padding
@@ -556,7 +556,7 @@ namespace EvreTix.Issuers
                 // The file set must follow the same test as ZVIT_KV above. Then the _KV files
                 // always receive a quarter number, and the _YR files always receive DBNull in that
                 // column.
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                 {
                     ExportDBF(Dir, DS, "S0110007_1_KV.ext");
                     ExportDBF(Dir, DS, "S0110007_2_KV.ext");
@@ -611,7 +611,7 @@ namespace EvreTix.Issuers
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
                 // For quarterly periods, integer division maps the period month to its quarter: 3
                 // gives 1 and 12 gives 4. For other periods the column is left DBNull.
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
                 if (mainRow["FIRM_OGU"] != DBNull.Value)
                 {
@@ -625,7 +625,7 @@ namespace EvreTix.Issuers
             {
                 // This branch must stay in step with the ZVIT_KV condition, so that the quarterly
                 // files are the only ones that carry a quarter value.
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                 {
                     ExportDBF(Dir, DS, "S0110008_1_KV.ext");
                     ExportDBF(Dir, DS, "S0110008_2_KV.ext");
@@ -677,7 +677,7 @@ namespace EvreTix.Issuers
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
                 mainRow[DATE_COLUMN] = Doc.FCardData.MODDATE;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 
@@ -719,7 +719,7 @@ namespace EvreTix.Issuers
             {
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 
@@ -764,7 +764,7 @@ namespace EvreTix.Issuers
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
                 mainRow[DATE_COLUMN] = Doc.FCardData.MODDATE;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 
@@ -772,7 +772,7 @@ namespace EvreTix.Issuers
             {
                 // The choice between _KV and _YR uses the same test as the ZVIT_KV fill. Only the
                 // quarterly file receives a quarter number.
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     ExportDBF(Dir, DS, "S0100207_KV.ext");
                 else
                     ExportDBF(Dir, DS, "S0100207_YR.ext");
@@ -814,13 +814,13 @@ namespace EvreTix.Issuers
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
                 mainRow[DATE_COLUMN] = Doc.FCardData.MODDATE;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 
             try
             {
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     ExportDBF(Dir, DS, "S0100208_KV.ext");
                 else
                     ExportDBF(Dir, DS, "S0100208_YR.ext");
@@ -861,13 +861,13 @@ namespace EvreTix.Issuers
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
                 mainRow[DATE_COLUMN] = Doc.FCardData.MODDATE;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 
             try
             {
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     ExportDBF(Dir, DS, "S0100209_KV.ext");
                 else
                     ExportDBF(Dir, DS, "S0100209_YR.ext");
@@ -909,13 +909,13 @@ namespace EvreTix.Issuers
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
                 mainRow[DATE_COLUMN] = Doc.FCardData.MODDATE;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 
             try
             {
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                 {
                     ExportDBF(Dir, DS, "S0100109_1_KV.ext");
                     ExportDBF(Dir, DS, "S0100109_2_KV.ext");
@@ -963,13 +963,13 @@ namespace EvreTix.Issuers
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
                 mainRow[DATE_COLUMN] = Doc.FCardData.MODDATE;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 
             try
             {
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                 {
                     ExportDBF(Dir, DS, "S0100110_1_KV.ext");
                     ExportDBF(Dir, DS, "S0100110_2_KV.ext");
@@ -1014,7 +1014,7 @@ namespace EvreTix.Issuers
             {
                 mainRow[EDRPOU_COLUMN] = Edrpou;
                 mainRow[PERDATE_COLUMN] = PerDate.Year;
-                if (PerType == EPeriodType.QUART)
+                if (PerType == EPeriodType.Quarter)
                     mainRow[ZVIT_KV_COLUMN] = PerDate.Month / 3;
             }
 

@@ -40,7 +40,7 @@ namespace EvreTix.Issuers
                 // DBNull. The value is the month divided by 3, rounded down: March gives 1, June
                 // 2, September 3 and December 4, while a month that is not a multiple of 3 rounds
                 // down, so May gives 1 and January gives 0.
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int)Math.Floor((double)PerDate.Month / 3d);
             }
 
@@ -83,7 +83,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -124,7 +124,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -162,7 +162,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -199,7 +199,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -236,7 +236,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -273,7 +273,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -310,7 +310,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -347,7 +347,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -384,7 +384,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -421,7 +421,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -460,7 +460,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -474,7 +474,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int)Math.Floor((double)PerDate.Month / 3d);
             }
 
@@ -486,7 +486,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int)Math.Floor((double)PerDate.Month / 3d);
             }
 
@@ -498,7 +498,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -510,7 +510,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -522,7 +522,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -534,7 +534,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int)Math.Floor((double)PerDate.Month / 3d);
             }
 
@@ -546,7 +546,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -558,7 +558,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int)Math.Floor((double)PerDate.Month / 3d);
             }
 
@@ -607,7 +607,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -619,7 +619,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -633,7 +633,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -645,7 +645,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -687,7 +687,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -725,7 +725,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -762,7 +762,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 
@@ -796,7 +796,7 @@ namespace EvreTix.Issuers
             {
                 dr["EDRPOU"] = Edrpou;
                 dr["PERDATE"] = PerDate.Year;
-                if (PerType == EPeriodType.Квартал)
+                if (PerType == EPeriodType.Quarter)
                     dr["ZVIT_KV"] = (int) Math.Floor((double) PerDate.Month/3d);
             }
 

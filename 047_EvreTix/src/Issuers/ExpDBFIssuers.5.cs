@@ -361,7 +361,7 @@ namespace EvreTix.Issuers
                 Row["PERDATE"] = PerDate.Year;
                 Row["DATE"] = E0100107.FCardData.MODDATE;
                 
-                if (PerType == EPeriodType.Q)
+                if (PerType == EPeriodType.Quarter)
                 {
                     // The quarter comes from integer division of the period month by 3. For
                     // example, month 6 gives 2 and month 12 gives 4, while month 5 gives 1 and
@@ -530,7 +530,7 @@ namespace EvreTix.Issuers
                 Row["PERDATE"] = PerDate.Year;
                 Row["DATE"] = E0100205.FCardData.MODDATE;
 
-                if (PerType == EPeriodType.Q)
+                if (PerType == EPeriodType.Quarter)
                 {
                     // The quarter is month / 3 with integer division. For example, month 9 gives
                     // 3.

@@ -433,7 +433,7 @@ namespace EvreTix.Issuers
 			ucePeriod.Items.Clear();
 			foreach (ZvitInterface.PeriodInfo info in ZvitInterface.ObjHelper.GetReps.GetPeriodList(false))
 			{
-                if (info.PerType == ZvitInterface.EPeriodType.pdyer)
+                if (info.PerType == ZvitInterface.EPeriodType.Year)
 					ucePeriod.Items.Add(info);
 			}
 			// This relies on GetPeriodList returning at least one year period; setting the text
@@ -446,7 +446,7 @@ namespace EvreTix.Issuers
 			ucePeriod.Items.Clear();
 			foreach (ZvitInterface.PeriodInfo info in ZvitInterface.ObjHelper.GetReps.GetPeriodList(false))
 			{
-				if (info.PerType == ZvitInterface.EPeriodType.pdqrt) 
+				if (info.PerType == ZvitInterface.EPeriodType.Quarter) 
 					ucePeriod.Items.Add(info);
 			}
 			// This relies on at least one quarter period being present. The first entry becomes
@@ -459,7 +459,7 @@ namespace EvreTix.Issuers
 			ucePeriod.Items.Clear();
 			foreach (ZvitInterface.PeriodInfo info in ZvitInterface.ObjHelper.GetReps.GetPeriodList(false))
 			{
-                if (info.PerType == ZvitInterface.EPeriodType.pdmon)
+                if (info.PerType == ZvitInterface.EPeriodType.Month)
 					ucePeriod.Items.Add(info);
 			}
 			// This relies on at least one month period being present. The selected index is later
@@ -502,19 +502,19 @@ namespace EvreTix.Issuers
 			{		
                 case 0://м ЭмитСвед - Звітність емітентів (місяць)
                 case 3://м ЭмитСвед (не банку)
-					_perType = ZvitInterface.EPeriodType.pdmon;
+					_perType = ZvitInterface.EPeriodType.Month;
                     // The month list is taken in calendar order, so index 0 gives January 1 of the
                     // chosen year, and the date is always the first of the month.
                     _perDate = new DateTime(Convert.ToInt32(uceYear.Text), ucePeriod.SelectedIndex + 1, 1);
 					break;
                 case 1://к ЭмитСвед - Звітність емітентів (квартал)
-					_perType = ZvitInterface.EPeriodType.pdqrt;
+					_perType = ZvitInterface.EPeriodType.Quarter;
                     // A quarter is stored as the first day of its last month. Index 1 gives (1 +
                     // 1) * 3 = 6, so the second quarter becomes June 1.
                     _perDate = new DateTime(Convert.ToInt32(uceYear.Text), ((ucePeriod.SelectedIndex + 1) * 3), 1);
 					break;
                 case 2://Г ЭмитСвед - Звітність емітентів (рік)
-					_perType = ZvitInterface.EPeriodType.pdyer;
+					_perType = ZvitInterface.EPeriodType.Year;
                     // A year period is always stored as December 1 of the chosen year.
                     _perDate = new DateTime(Convert.ToInt32(uceYear.Text), 12, 1);
 					break;

@@ -85,7 +85,7 @@ namespace EvreTix.Mail
 
                 // The card period is the first day of the current month, with no period type.
                 DateTime date = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-                ZvitInterface.EPeriodType perType = ZvitInterface.EPeriodType.NotDefined;
+                ZvitInterface.EPeriodType perType = ZvitInterface.EPeriodType.None;
 
                 ZvitInterface.DocCrtParam docCrtPar = new ZvitInterface.DocCrtParam();
                 docCrtPar.FormCode = FormCode;

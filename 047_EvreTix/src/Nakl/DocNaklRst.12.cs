@@ -655,7 +655,7 @@ namespace EvreTix.Nakl
         /// </summary>
         internal void ConsolidateKV_RNN()
         {
-            if(PerType != EPeriodType.Quarterly)
+            if(PerType != EPeriodType.Quarter)
             {
                 ZvitClientInterface.MsgBox.Show(ZvitShared.Resource.NaklResource.NoQuarterlyRNN,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);

@@ -407,7 +407,7 @@ namespace EvreTix.Nakl
                         long naklCode = Convert.ToInt64(tab2Row["NAKLCODE", DataRowVersion.Original]);
                         DateTime date = ObjHelper.GetNakl.GetNaklAdd2Date(naklCode) ?? perDate;
                         date = new DateTime(date.Year, date.Month, 1);
-                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.NoPeriod, date);
+                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.None, date);
                     }
                 }
 
@@ -424,7 +424,7 @@ namespace EvreTix.Nakl
                         long naklCode = Convert.ToInt64(tab1Row["NAKLCODE", DataRowVersion.Original]);
                         DateTime naklDate = ObjHelper.GetNakl.GetNaklAdd2Date(naklCode) ?? perDate;
                         naklDate = new DateTime(naklDate.Year, naklDate.Month, 1);
-                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.NoPeriod, naklDate);
+                        ObjHelper.GetNakl.SetNaklPer(naklCode, Client.Globals.CurrentFirm, EPeriodType.None, naklDate);
                     }
                 }
             }
@@ -550,7 +550,7 @@ namespace EvreTix.Nakl
             int month = PeriodInfo.GetLastPeriod(perDate, (int)perType).Month;
 
             //60212 Улучшения 55852 выставление отчетного периода
-            if (perType == EPeriodType.NoPeriod)
+            if (perType == EPeriodType.None)
             {
                 this.FDS.FJ1201501_MAIN[0].MN = (decimal)month;
                 this.FDS.FJ1201501_MAIN[0].SetKVNull();
@@ -561,7 +561,7 @@ namespace EvreTix.Nakl
                 {
                     case EPeriodType.Year:
                     case EPeriodType.Dec:
-                    case EPeriodType.TenDays:
+                    case EPeriodType.Decade:
                         this.FDS.FJ1201501_MAIN[0].SetMNNull();
 
                         switch (month)

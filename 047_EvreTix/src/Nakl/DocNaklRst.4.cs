@@ -70,7 +70,7 @@ namespace EvreTix.Nakl
 					PerDateTemp = subCrtDate1;
 				}
 
-				p.PerType = EPeriodType.PT_MONTH;
+				p.PerType = EPeriodType.Month;
 				p.IDOrg = Client.Globals.CurrentFirm;
 				p.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;
 				p.CrtUserId = Client.Globals.UserID;

@@ -1075,7 +1075,7 @@ namespace EvreTix.Nakl
 					ZvitInterface.ZDocumentImplData curDoc = new ZvitInterface.ZDocumentImplData();
 					curDoc.FCardCode = naklDocMainData.CardCode;
 					curDoc.FormCode = Convert.ToInt32(naklDocMainData.FormCode);
-					ZDocumentImplData newDoc = ObjHelper.GetReps.CopyAllDocuments(curDoc, null, docDateTime, EPeriodType.periodTypeMonth, Convert.ToInt32(Client.Globals.UserID));
+					ZDocumentImplData newDoc = ObjHelper.GetReps.CopyAllDocuments(curDoc, null, docDateTime, EPeriodType.Month, Convert.ToInt32(Client.Globals.UserID));
 					MELVILIA.Document.VisualDocument newDocVisualDoc = newDoc.GetDocumentInstance();
 					if (newDocVisualDoc != null)
 					{

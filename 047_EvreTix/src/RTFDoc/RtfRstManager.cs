@@ -428,7 +428,7 @@ namespace EvreTix.RTFDoc
                     }
 
                     ZDocumentImplData impData = _CurrNav.DicDocNavControl[RTFDocNavEnum.PrintForm].DocImplData;
-                    EPeriodType perType = EPeriodType.pMonth;
+                    EPeriodType perType = EPeriodType.Month;
 
                     // The copy always goes into the first day of the current month. For example,
                     // running on the 17th of March files the copy under 1 March of that year.
@@ -1342,7 +1342,7 @@ namespace EvreTix.RTFDoc
         private void copy_Execute(ToolBase tool)
         {
             ZDocumentImplData impData = _CurrNav.DicDocNavControl[RTFDocNavEnum.PrintForm].DocImplData;
-            EPeriodType perType = EPeriodType.pMonth;
+            EPeriodType perType = EPeriodType.Month;
             DateTime period = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 
             object objDocDate = impData.GetDocumentInstance().GetValue("DOCDATE");
@@ -1447,7 +1447,7 @@ namespace EvreTix.RTFDoc
                 }
 
 
-                EPeriodType perType = EPeriodType.pMonth;
+                EPeriodType perType = EPeriodType.Month;
 
                 DateTime period = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 using (ZDocumentImplData copydoc = ObjHelper.GetReps.CopyDocument(new ZDocumentImplData() { FCardCode = impData.FCardCode }, null, period, perType, (int)Client.Globals.UserID))

@@ -326,7 +326,7 @@ namespace EvreTix.RTFDoc {
                 param.FormCode = EvreTix.RTFDoc.RTFView.RTFDocMain.GetNewFormCodeForNakl(false);
             if (param.FormCode <= 0) return;
             param.PerDate = _params.PerDate;
-            param.PerType = EPeriodType.ptGod;
+            param.PerType = EPeriodType.Year;
             param.IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm;
             param.OrgEDRPOU = ZvitClientInterface.Client.Globals.CurrentFirmEDRPOU;
             param.CrtUserId = ZvitClientInterface.Client.Globals.UserID;
@@ -341,7 +341,7 @@ namespace EvreTix.RTFDoc {
                 param.FormCode = EvreTix.RTFDoc.RTFView.RTFDocMain.GetNewFormCodeForNakl(true);
             if (param.FormCode <= 0) return;
             param.PerDate = _params.PerDate;
-            param.PerType = EPeriodType.ptGod;
+            param.PerType = EPeriodType.Year;
             param.IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm;
             param.OrgEDRPOU = ZvitClientInterface.Client.Globals.CurrentFirmEDRPOU;
             param.CrtUserId = ZvitClientInterface.Client.Globals.UserID;
@@ -375,7 +375,7 @@ namespace EvreTix.RTFDoc {
             param.FormCode = EvreTix.RTFDoc.RTFView.RTFDocMain.GetNewFormCodeForNakl((System.DateTime)(docData.FCardData.PERDATE), true);
             if (param.FormCode <= 0) return;
             param.PerDate = tmpDate;
-            param.PerType = EPeriodType.ptGod;
+            param.PerType = EPeriodType.Year;
             param.IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm;
             param.OrgEDRPOU = ZvitClientInterface.Client.Globals.CurrentFirmEDRPOU;
             param.CrtUserId = ZvitClientInterface.Client.Globals.UserID;

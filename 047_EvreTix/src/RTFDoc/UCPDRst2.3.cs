@@ -70,7 +70,7 @@ namespace EvreTix.RTFDoc {
                 this.ShowBlockingListMsg("Copy", lst);
                 long newCCode = 0L;
                 foreach (long naklCode in docs) {
-                    EPeriodType periodType = EPeriodType.NONPER;
+                    EPeriodType periodType = EPeriodType.None;
                     // The copy's period starts on the first day of the current month. Running on
                     // the 17th of a month gives the 1st of that same month.
                     DateTime nstDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);

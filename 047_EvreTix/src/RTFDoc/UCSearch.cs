@@ -129,7 +129,7 @@ namespace EvreTix.RTFDoc
             // First day of the previous month; in January, AddMonths(-1) rolls back to December of
             // the year before.
             this._PrevPerDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
-            _PrevPerType = EPeriodType.MONTH;
+            _PrevPerType = EPeriodType.Month;
             _PerCombo = new PerComboInfragistics();
             _PerCombo.InitCombos(_PrevPerDate, _PrevPerType, uCbEd_PerType, uCbEd_PerYear, false);
             _PerCombo.ColorPerCombo(uCbEd_PerType);

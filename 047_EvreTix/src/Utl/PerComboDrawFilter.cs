@@ -39,23 +39,23 @@ namespace EvreTix.Utl {
                 // the item shows no text.
                 if (pi.PerDesc == e.ValueListItem.DisplayText.TrimStart()) {
                     switch (pi.PerType) {
-                        case EPeriodType.acYear:
+                        case EPeriodType.Year:
                             Font f5 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f5, Brushes.Blue, textBounds);
                             break;
-                        case EPeriodType.acSemi:
+                        case EPeriodType.HalfYear:
                             Font f4 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f4, Brushes.Navy, textBounds);
                             break;
-                        case EPeriodType.acQuater:
+                        case EPeriodType.Quarter:
                             Font f3 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f3, Brushes.Navy, textBounds);
                             break;
-                        case EPeriodType.acMonth:
+                        case EPeriodType.Month:
                             Font f2 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f2, Brushes.Black, textBounds);
                             break;
-                        case EPeriodType.acNone:
+                        case EPeriodType.None:
                             Font f1 = new Font(drawArgs.Font, FontStyle.Bold);
                             e.DrawItemEventArgs.Graphics.DrawString(e.ValueListItem.DisplayText, f1, Brushes.Black, textBounds);
                             break;

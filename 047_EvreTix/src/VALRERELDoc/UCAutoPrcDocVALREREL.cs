@@ -251,7 +251,7 @@ namespace EvreTix.VALRERELDoc
                         ucePeriod.Text = p.ToString();
                 }
             }
-            if (_PerType == EPeriodType.Unknown && string.IsNullOrEmpty(ucePeriod.Text))
+            if (_PerType == EPeriodType.None && string.IsNullOrEmpty(ucePeriod.Text))
                 ucePeriod.Text = lst[0].ToString();
 
             // Shows every month without scrolling.

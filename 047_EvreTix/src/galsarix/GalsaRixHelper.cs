@@ -26,7 +26,7 @@ namespace EvreTix.galsarix
 		{
 			formInfo = null;
 			rstDocPropInfo = new RstDocPropInfo();
-			perType = EPeriodType.NULL;
+			perType = EPeriodType.None;
 			perDate = DateTime.MinValue;
 			emailable = true;
 

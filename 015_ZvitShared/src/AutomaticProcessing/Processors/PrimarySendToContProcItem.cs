@@ -982,7 +982,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
             List<ZvitInterface.BlockedResource.BlockDocResource> resources = new List<ZvitInterface.BlockedResource.BlockDocResource>();
             foreach (RTFDoc.PrimaryDocInfo docInfo in autoProcDocs)
             {
-                resources.Add(new ZvitInterface.BlockedResource.BlockDocResource(docInfo.Code, docInfo.DocName, docInfo.DocDate ?? DateTime.Today, EPeriodType.MONTHLY));
+                resources.Add(new ZvitInterface.BlockedResource.BlockDocResource(docInfo.Code, docInfo.DocName, docInfo.DocDate ?? DateTime.Today, EPeriodType.Month));
             }
             ObjHelper.GetBlockedResource.CreateResourcesForManyDocs(resources, out List<ZvitInterface.BlockedResource.BlockDocResource> blockedResources, out createdIds);
 
@@ -1402,7 +1402,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                                 Logger.LogTrace(PRIMARY_LOG_NAME + ": ProcessSendPrimaryToContractorThr", "Відправлено успішно");
                                 Interlocked.Increment(ref _SentDocCnt);
                                 string text = String.Format(_BaseTextTemplate, (string)(docInfo.CharCode + " " + docInfo.FullName),
-                    PeriodInfo.GetPeriodAnsiName(perDate, EPeriodType.MONTHLY, true)) +
+                    PeriodInfo.GetPeriodAnsiName(perDate, EPeriodType.Month, true)) +
                       $"відправлено {(docInfo.OnlyHref ? "у вигляді посилання" : "")} контрагенту - {ptnTaxCode} {ptnName}";
                                 if (doc.Count > 0 && !string.IsNullOrEmpty(doc[0].WarnMessage))
                                 {
@@ -1419,7 +1419,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                                 {
                                     sendErrText = doc[0].Message;
                                     sb.AppendLine(String.Format(_BaseTextTemplate, (string)(docInfo.CharCode + " " + docInfo.FullName),
-                    PeriodInfo.GetPeriodAnsiName(perDate, EPeriodType.MONTHLY, true)) +
+                    PeriodInfo.GetPeriodAnsiName(perDate, EPeriodType.Month, true)) +
                     $" не відправлено контрагенту - {ptnTaxCode} {ptnName}.\r\n  Причина:" + doc[0].Message);
                                 }
                             }
@@ -1445,7 +1445,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                             string ptnTaxCode = docInfo.Edrpou;
                             string ptnName = docInfo.DocPtnName;
                             string text = String.Format(_BaseTextTemplate, (string)(docInfo.CharCode + " " + docInfo.FullName),
-                                PeriodInfo.GetPeriodAnsiName(perDate, EPeriodType.MONTHLY, true)) +
+                                PeriodInfo.GetPeriodAnsiName(perDate, EPeriodType.Month, true)) +
                                 $"не відправлено контрагенту  - {ptnTaxCode} {ptnName}.\r\n  Під час відправки виникла помилка: " +
                                 ex.GetBaseException().Message;
                             // This generic mail-send prefix is removed, so the cause that follows

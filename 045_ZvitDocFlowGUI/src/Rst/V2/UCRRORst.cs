@@ -1440,7 +1440,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                         // period type.
                         doc_data_res = EvreTix.Doc.FormSelectCopyPeriod.CopyDocument(
                             new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), 
-                            EPeriodType.PeriodDay, card_code_list);
+                            EPeriodType.Day, card_code_list);
                     }
                     catch { }
 
@@ -1489,7 +1489,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             dcp.IDOrg = Globals.CurrentFirm;
             dcp.ModUserId = Globals.UserID;
             dcp.OrgEDRPOU = Globals.CurrentFirmEDRPOU;
-            dcp.PerType = EPeriodType.PeriodDay;
+            dcp.PerType = EPeriodType.Day;
             // When no period has been set up yet (_PerDate is MinValue), the date comes straight
             // from the parameter control.
             dcp.PerDate = _PerDate == DateTime.MinValue ? ParamsControl.PerDate : _PerDate;
@@ -1538,7 +1538,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             // DOCDATE.
             valP.FormCode = ObjHelper.GetReps.GetFormCodeByGrpCode(frmCode, false, false, DateTime.Today);
             valP.PerDate = Convert.ToDateTime(CurMainRow[DOCDATE]);
-            valP.PerType = EPeriodType.PeriodDay;
+            valP.PerType = EPeriodType.Day;
             valP.IDOrg = Globals.CurrentFirm;
             valP.OrgEDRPOU = Globals.CurrentFirmEDRPOU;
             valP.CrtUserId = Globals.UserID;
@@ -1684,7 +1684,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 DocCrtParam dcp = new DocCrtParam();
                 dcp.FormCode = Convert.ToInt64(drv.Row["FCODE"]);
                 dcp.PerDate = Convert.ToDateTime(drv.Row[DOCDATE]);
-                dcp.PerType = EPeriodType.PeriodDay;
+                dcp.PerType = EPeriodType.Day;
                 dcp.IDOrg = Globals.CurrentFirm;
                 dcp.OrgEDRPOU = Globals.CurrentFirmEDRPOU;
                 dcp.CrtUserId = Globals.UserID;

@@ -99,7 +99,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             {
                 if (dtSelect.Visible)
                     return dtSelect.PerType;
-                return EPeriodType.Undefined;
+                return EPeriodType.None;
             }
         }
 

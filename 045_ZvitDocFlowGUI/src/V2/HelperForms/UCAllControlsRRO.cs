@@ -74,7 +74,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
 
         public EPeriodType PerType
         {
-            get { return dtSelect.Visible ? dtSelect.PerType : EPeriodType.ptNone; }
+            get { return dtSelect.Visible ? dtSelect.PerType : EPeriodType.None; }
         }
 
         public DateTime? Period

@@ -98,7 +98,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
                 {
                     return dtSelect.PerType;
                 }
-                return EPeriodType.Undefined;
+                return EPeriodType.None;
             }
         }
 

@@ -529,7 +529,7 @@ namespace EvreTix.Adm.Cert
             dcp.IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm;
             dcp.ModUserId = ZvitClientInterface.Client.Globals.UserID;
             dcp.OrgEDRPOU = ZvitClientInterface.Client.Globals.CurrentFirmEDRPOU;
-            dcp.PerType = EPeriodType.D;
+            dcp.PerType = EPeriodType.Day;
             // This is the first day of the current month. On the 17th it subtracts 16 days, which
             // gives the 1st.
             dcp.PerDate = DateTime.Now.Date.AddDays(-DateTime.Now.Day + 1);

@@ -208,14 +208,14 @@ namespace EvreTix.Adm.Cert
 			else 
 				DT_Period = DateTime.Now;
 
-			// Only the stored text "day" restores EPeriodType.day. Any other value gives undef.
+			// Only the stored text "day" restores EPeriodType.Day. Any other value gives undef.
 			if (GetConfigValue(SETK_PERIOD_TYPE, out value))
-				if (EPeriodType.day.ToString() == value) 
-					perType = EPeriodType.day;
-				else perType = EPeriodType.undef;
-			else perType = EPeriodType.undef;
+				if (EPeriodType.Day.ToString() == value) 
+					perType = EPeriodType.Day;
+				else perType = EPeriodType.None;
+			else perType = EPeriodType.None;
 
-			PerCombo.InitMonthCombo(DT_Period, perType, cbMon, new List<EPeriodType>() { EPeriodType.undef, EPeriodType.day });
+			PerCombo.InitMonthCombo(DT_Period, perType, cbMon, new List<EPeriodType>() { EPeriodType.None, EPeriodType.Day });
 			PerCombo.InitYearCombo(DT_Period, cbYear);
 
 			// The handlers are attached before Checked is set, so restoring the saved mode also
@@ -2090,7 +2090,7 @@ namespace EvreTix.Adm.Cert
 						// With perType undef the year choice maps to January 1; otherwise the
 						// month of DT_Period is kept. Non-numeric year text falls back to the
 						// current year.
-						if (perType == EPeriodType.undef)
+						if (perType == EPeriodType.None)
 						{
 							dt = new DateTime(int.Parse(cmb.Text), 1, 1);
 						}
@@ -2101,7 +2101,7 @@ namespace EvreTix.Adm.Cert
 					}
 					else
 					{
-						if (perType == EPeriodType.undef)
+						if (perType == EPeriodType.None)
 						{
 							dt = new DateTime(DateTime.Today.Year, 1, 1);
 						}
@@ -2116,7 +2116,7 @@ namespace EvreTix.Adm.Cert
 					PeriodInfo pi = (PeriodInfo)cmb.SelectedItem.DataValue;
 					// The assignment inside the condition also stores the month combo's period
 					// type in perType.
-					if ((perType = pi.PerType) == EPeriodType.undef)
+					if ((perType = pi.PerType) == EPeriodType.None)
 					{
 						dt = new DateTime(DT_Period.Year, 1, 1);
 					}
@@ -2474,7 +2474,7 @@ namespace EvreTix.Adm.Cert
 			{
 				// Each copy is created for the Period month with day type, and its new card is
 				// opened in an editor.
-				ZDocumentImplData copiedDocImplData = ObjHelper.GetReps.CopyDocument(new ZDocumentImplData { FCardCode = cardCode }, null, Period, EPeriodType.day, (int)Client.Globals.UserID);
+				ZDocumentImplData copiedDocImplData = ObjHelper.GetReps.CopyDocument(new ZDocumentImplData { FCardCode = cardCode }, null, Period, EPeriodType.Day, (int)Client.Globals.UserID);
 				if (copiedDocImplData != null)
 				{
 					long newCardCode = copiedDocImplData.FCardCode;
@@ -2495,7 +2495,7 @@ namespace EvreTix.Adm.Cert
 			get
 			{
 				// Defaults to day when the month combo holds no PeriodInfo.
-				return (cbMon.Value as PeriodInfo)?.PerType ?? EPeriodType.day;
+				return (cbMon.Value as PeriodInfo)?.PerType ?? EPeriodType.Day;
 			}
 		}
 
@@ -2513,7 +2513,7 @@ namespace EvreTix.Adm.Cert
 				{
 					var perInfo = cbMon.Value as PeriodInfo;
 					var year = Convert.ToInt32(cbYear.Value);
-					if (perInfo != null && year > 0 && this.PerType == EPeriodType.day)
+					if (perInfo != null && year > 0 && this.PerType == EPeriodType.Day)
 					{
 						return new DateTime(year, (int)perInfo.PerMonth, 1);
 					}

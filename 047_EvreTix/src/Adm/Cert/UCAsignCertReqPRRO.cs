@@ -276,16 +276,16 @@ namespace EvreTix.Adm.Cert
             {
                 // Only EPT_MONTHLY is restored from config. Any other stored text reverts to
                 // ALLPeriods.
-                if (EPeriodType.EPT_MONTHLY.ToString() == value)
-                    perType = EPeriodType.EPT_MONTHLY;
+                if (EPeriodType.Month.ToString() == value)
+                    perType = EPeriodType.Month;
                 else
-                    perType = EPeriodType.ALLPeriods;
+                    perType = EPeriodType.All;
             }
             else
-                perType = EPeriodType.ALLPeriods;
+                perType = EPeriodType.All;
             // ініціалізує комбо за мiсяцем.
             PerCombo.InitMonthCombo(DT_Period, perType, cbMon,
-                new List<EPeriodType>() { EPeriodType.ALLPeriods, EPeriodType.EPT_MONTHLY });
+                new List<EPeriodType>() { EPeriodType.All, EPeriodType.Month });
             // ініціалізує комбо за роком.
             PerCombo.InitYearCombo(DT_Period, cbYear);
             // подієві обробники, необхідно знаходитись після ініціалізації програми,
@@ -2199,14 +2199,14 @@ namespace EvreTix.Adm.Cert
                         // ALLPeriods uses 1 January of the chosen year. The monthly type keeps the
                         // current DT_Period month. Year text that cannot be parsed falls back to
                         // the current year.
-                        if (perType == EPeriodType.ALLPeriods)
+                        if (perType == EPeriodType.All)
                             per = new DateTime(Int32.Parse(editor.Text), 1, 1);
                         else
                             per = new DateTime(Int32.Parse(editor.Text), DT_Period.Month, 1);
                     }
                     else
                     {
-                        if (perType == EPeriodType.ALLPeriods)
+                        if (perType == EPeriodType.All)
                             per = new DateTime(DateTime.Today.Year, 1, 1);
                         else
                             per = new DateTime(DateTime.Today.Year, DT_Period.Month, 1);
@@ -2218,7 +2218,7 @@ namespace EvreTix.Adm.Cert
                     // Choosing a month also switches perType to the chosen item's type, which
                     // later affects how the year combo builds the period.
                     perType = info.PerType;
-                    if (perType == EPeriodType.ALLPeriods)
+                    if (perType == EPeriodType.All)
                         per = new DateTime(DT_Period.Year, 1, 1);
                     else
                         per = new DateTime(DT_Period.Year, (int)info.PerMonth, 1);
@@ -2528,7 +2528,7 @@ namespace EvreTix.Adm.Cert
                 // editor is opened.
                 ZDocumentImplData copied = ObjHelper.GetReps.CopyDocument(
                     new ZDocumentImplData { FCardCode = cardCode },
-                    null, Period, EPeriodType.EPT_MONTHLY, (int)Client.Globals.UserID);
+                    null, Period, EPeriodType.Month, (int)Client.Globals.UserID);
                 if (copied != null)
                 {
                     long copiedCode = copied.FCardCode;
@@ -2550,7 +2550,7 @@ namespace EvreTix.Adm.Cert
             {
                 PeriodInfo pi = cbMon.Value as PeriodInfo;
                 if (pi != null) return pi.PerType;
-                else return EPeriodType.EPT_MONTHLY;
+                else return EPeriodType.Month;
             }
         }
 
@@ -2569,7 +2569,7 @@ namespace EvreTix.Adm.Cert
                 {
                     PeriodInfo perMonth = cbMon.Value as PeriodInfo;
                     int year = Convert.ToInt32(cbYear.Value);
-                    if (perMonth != null && year > 0 && PerType == EPeriodType.EPT_MONTHLY)
+                    if (perMonth != null && year > 0 && PerType == EPeriodType.Month)
                         return new DateTime(year, (int)perMonth.PerMonth, 1);
                 }
                 else if (DT_FROM.Year == DT_TO.Year && DT_FROM.Month == DT_TO.Month)

@@ -231,7 +231,7 @@ namespace EvreTix.Esv1Df.EForms
 
       // For an annual period the month panel is hidden and NMONTHKV is forced to 3, so the month
       // always has a value even though the user cannot edit it.
-      if (editor.FDocData.FCardData != null && editor.FDocData.FCardData.PERTYPE == (int)EPeriodType.Annual)
+      if (editor.FDocData.FCardData != null && editor.FDocData.FCardData.PERTYPE == (int)EPeriodType.Year)
       {
         editor.Controls.Find("panel1", true).FirstOrDefault().Visible = false;
         editor.MAIN.NMONTHKV = 3;

@@ -199,7 +199,7 @@ namespace EvreTix.Nakl.FiscalAcc
             {
                 if (_Doc == null)
                 {
-                    return EPeriodType.MONTH;
+                    return EPeriodType.Month;
                 }
 
                 return (EPeriodType)_Doc.FCardData.PERTYPE;
@@ -592,7 +592,7 @@ namespace EvreTix.Nakl.FiscalAcc
             // First day of this month minus one month. The same value is passed as both the period
             // date and the register-type date.
             DateTime dateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(-1);
-            Run(w, form, EPeriodType.MONTH, dateTime, dateTime);
+            Run(w, form, EPeriodType.Month, dateTime, dateTime);
         }
 
         /// <summary>

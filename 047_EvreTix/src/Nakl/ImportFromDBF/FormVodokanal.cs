@@ -165,7 +165,7 @@ namespace EvreTix.Nakl.ImportFromDBF
                 p.CrtUserId = Client.Globals.UserID;
                 p.MoveType = DocMoveType.None;
                 p.Flags = 0;
-                p.PerType = EPeriodType.PerMonth;
+                p.PerType = EPeriodType.Month;
                 p.PerDate = PerDate;
 
                 p.FormCode = 16271;

@@ -283,7 +283,7 @@ namespace EvreTix.Nakl.ImportSAP
             {
                 //создание накладной на основе полученных данных
                 ObjHelper.GetNakl.ImpNaklFromSAP(respPersIPN, N10, N8, N9, N14, TAB1_A14, ht,
-                    lstPN, lstDod2, lstRah, lstTNMetro, lstTN, new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), EPeriodType.ptNone, Client.Globals.CurrentFirm, Client.Globals.UserID, Client.Globals.CurrentFirmEDRPOU);
+                    lstPN, lstDod2, lstRah, lstTNMetro, lstTN, new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), EPeriodType.None, Client.Globals.CurrentFirm, Client.Globals.UserID, Client.Globals.CurrentFirmEDRPOU);
             }
         }
         /// <summary>

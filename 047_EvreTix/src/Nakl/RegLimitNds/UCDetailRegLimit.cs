@@ -304,7 +304,7 @@ namespace EvreTix.Nakl.RegLimitNds
         {
           FormCode = formCode,
           PerDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1),
-          PerType = EPeriodType.Monthly,
+          PerType = EPeriodType.Month,
           IDOrg = Client.Globals.CurrentFirm,
           CrtUserId = Client.Globals.UserID                    
         };

@@ -48,7 +48,7 @@ namespace EvreTix.Spr.HBSIURSpr
                     OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU,
                     IDOrg = Client.Globals.CurrentFirm,
                     PerDate = perDate,
-                    PerType = EPeriodType.PERIOD_MONTH,
+                    PerType = EPeriodType.Month,
                 };
 
                 long did = repObj.CreateDocument(dcp);
@@ -69,9 +69,9 @@ namespace EvreTix.Spr.HBSIURSpr
                     // before anything is saved, but the finally block still closes the created
                     // document.
                     var last = rows.Length != 0 ? rows[rows.Length - 1].DTCLIENT.Date : hBPUMPSTATERows[hBPUMPSTATERows.Length - 1].DTCLIENT.Date;
-                    document.SetValue("N1", perType == EPeriodType.PERIOD_DAY ? last.ToString("dd.MM.yyy") : date.ToString("dd.MM.yyy"));
+                    document.SetValue("N1", perType == EPeriodType.Day ? last.ToString("dd.MM.yyy") : date.ToString("dd.MM.yyy"));
                     document.SetValue("N2", "00:00:00");
-                    document.SetValue("N3", perType == EPeriodType.PERIOD_DAY ? last.ToString("dd.MM.yyy") : (new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month)).ToString("dd.MM.yyy")));
+                    document.SetValue("N3", perType == EPeriodType.Day ? last.ToString("dd.MM.yyy") : (new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month)).ToString("dd.MM.yyy")));
                     document.SetValue("N4", "23:59:59");
 
                     document.SetValue("REL1", item);
@@ -184,7 +184,7 @@ namespace EvreTix.Spr.HBSIURSpr
                                 pumpstate.SetValue("TAB3_A2", hBPUMPSTATERows[i].PDUIDNTS);
                                 // For a monthly report the name is looked up by code alone. For
                                 // other periods the recorded product name is also passed.
-                                pumpstate.SetValue("TAB3_A3", SIURSummary.GetUKTZEDName(hBPUMPSTATERows[i].PDUIDNTS, perType == EPeriodType.PERIOD_MONTH ? "" : hBPUMPSTATERows[i].PRNMNTS));
+                                pumpstate.SetValue("TAB3_A3", SIURSummary.GetUKTZEDName(hBPUMPSTATERows[i].PDUIDNTS, perType == EPeriodType.Month ? "" : hBPUMPSTATERows[i].PRNMNTS));
                                 pumpstate.SetValue("TAB3_A4", hBPUMPSTATERows[i].PUMPSERIAL);
                             }
                             else
@@ -194,7 +194,7 @@ namespace EvreTix.Spr.HBSIURSpr
                             // Outside monthly reports only pump states from the last day count.
                             // Earlier days still create the row with its identity columns, so such
                             // a row can stay without volumes.
-                            if (perType != EPeriodType.PERIOD_MONTH && hBPUMPSTATERows[i].DTCLIENT.Date != last)
+                            if (perType != EPeriodType.Month && hBPUMPSTATERows[i].DTCLIENT.Date != last)
                             {
                                 continue;
                             }
@@ -211,7 +211,7 @@ namespace EvreTix.Spr.HBSIURSpr
                         // all requested warehouses. The names are copied so the summary call gets
                         // its own strings.
                         var itms = new List<string>();
-                        if (perType == EPeriodType.PERIOD_DAY)
+                        if (perType == EPeriodType.Day)
                         {
                             itms.Add(string.Copy(item));
                         }
@@ -250,7 +250,7 @@ namespace EvreTix.Spr.HBSIURSpr
                             r4 = tab4.GetRow(i4);
                             var n4 = r4.GetValue("TAB4_A2")?.ToString();
                             var isNew = true;
-                            if (perType == EPeriodType.PERIOD_MONTH)
+                            if (perType == EPeriodType.Month)
                             {
                                 // In monthly reports TAB3 rows are given a name from TAB4 when
                                 // their own name is blank, matching on fuel code.

@@ -121,7 +121,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification
             {
                 perDate = new DateTime(2010, 1, 1);
             }
-            perType = EPeriodType.perMonth;
+            perType = EPeriodType.Month;
 
             // The handlers are detached while the combos are filled, and re-attached after. The
             // designer also attached them once, and this pair keeps a single subscription per
@@ -1906,7 +1906,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification
             }
             if (cardcode > 0)
             {
-                ZvitInterface.ZDocumentImplData doc = EvreTix.Doc.FormSelectCopyPeriod.CopyAllDocuments(this.PerDate, this.PerType, cardcode, new List<EPeriodType>() { EPeriodType.perMonth });
+                ZvitInterface.ZDocumentImplData doc = EvreTix.Doc.FormSelectCopyPeriod.CopyAllDocuments(this.PerDate, this.PerType, cardcode, new List<EPeriodType>() { EPeriodType.Month });
                 if (doc != null)
                 {
                     doc.Dispose();

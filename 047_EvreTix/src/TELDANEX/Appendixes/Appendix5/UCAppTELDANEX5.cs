@@ -1732,7 +1732,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             GetCurrYrlCardCode(ref short_cut_code, ref row);
             if (short_cut_code > 0)
             {
-                List<EPeriodType> perTypes = new List<EPeriodType>() { EPeriodType.Mounth };
+                List<EPeriodType> perTypes = new List<EPeriodType>() { EPeriodType.Month };
                 // Only monthly periods are offered as copy targets. The returned document is used
                 // only as a success signal and is disposed at once.
                 ZDocumentImplData rstDoc = FormSelectCopyPeriod.CopyAllDocuments(PerDate, PerType, short_cut_code, perTypes);
@@ -3275,7 +3275,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
         private EPeriodType PerType
         {
             // The period type is always monthly, pointing at the December of the selected year.
-            get { return EPeriodType.Mounth; }
+            get { return EPeriodType.Month; }
         }
 
         private DateTime PerDate
