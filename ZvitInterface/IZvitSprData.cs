@@ -9,7 +9,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetRecordDirect(string tableNameDictionary, string colNumName, string num);
 		System.Data.DataTable GetRecordDirectByParams(string tableNameDictionary, System.Collections.Generic.Dictionary<string, object> param);
 		long InsertRow(ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt, long idOrg);
-		bool IsColumnExsit(object tableNameDictionary, string preferRows);
+		bool IsColumnExsit(string tableNameDictionary, string preferRows);
 		long UpdateRow(long idOrg, string selectedRowNumber, ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt);
 	}
 }
