@@ -20,7 +20,7 @@ namespace EvreTix
             
             if (Globals.InteropMode != PrgInteropMode.ActiveX)
             {
-                EvreTix.Common.UI.CustomControls.SetButtonsStyle(ubtnCancel);
+                Common.UI.CustomControls.SetButtonsStyle(ubtnCancel);
             }
         }
         #region Methods

@@ -26,6 +26,14 @@ namespace Common.UI.Ultra
             _Editor.KeyDown += Editor_KeyDown;
         }
 
+        /// <summary>
+        /// Empties the search text, as when the tree has been filled anew.
+        /// </summary>
+        public void Clear()
+        {
+            _Editor.Text = string.Empty;
+        }
+
         public void Dispose()
         {
             _Editor.EditorButtonClick -= Editor_EditorButtonClick;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Runtime.Remoting;
-using System.Net;
-using System.Net.Sockets;
 using System.Runtime.Remoting.Channels;
 using System.ServiceModel;
 using MELVILIA.WcfChannel;
@@ -10,68 +8,89 @@ using Xunit;
 
 namespace Tests.WcfChannel
 {
-    public class WcfChannelTests
+    public class Calculator : MarshalByRefObject
     {
-        public class Calculator : MarshalByRefObject
+        public int Add(int a, int b)
         {
-            public int Add(int a, int b)
-            {
-                return a + b;
-            }
-
-            public void Fail(string message)
-            {
-                throw new InvalidOperationException(message);
-            }
+            return a + b;
         }
 
-        /// <summary>
-        /// The service the WCF host publishes, as the application server's WcfRemotingProxy:
-        /// hands the request bytes to the server channel.
-        /// </summary>
-        public class RemotingProxy : IWcfRemotingProxy
+        public void Fail(string message)
         {
-            public static WcfServerChannel Server;
+            throw new InvalidOperationException(message);
+        }
+    }
 
-            public byte[] Call(byte[] request)
-            {
-                return Server.Call(request);
-            }
+    /// <summary>
+    /// The service the WCF host publishes, as the application server's WcfRemotingProxy:
+    /// hands the request bytes to the server channel.
+    /// </summary>
+    public class RemotingProxy : IWcfRemotingProxy
+    {
+        public static WcfServerChannel Server;
+
+        public byte[] Call(byte[] request)
+        {
+            return Server.Call(request);
+        }
+    }
+
+    /// <summary>
+    /// A WCF proxy set up as the application server and its client do: the server channel with a
+    /// published object behind a net.tcp service host, the client channel over a retrying
+    /// channel factory. The channels are the process's, so they go away after the tests.
+    /// </summary>
+    public class WcfProxyFixture : IDisposable
+    {
+        // A port below the ephemeral range, so that no other test's free-port pick takes it.
+        private const string ServerAddress = "localhost:29996";
+
+        private readonly ServiceHost _Host;
+        private readonly Calculator _Published = new Calculator();
+
+        public WcfProxyFixture()
+        {
+            string address = "net.tcp://" + ServerAddress + "/wcfremoteproxy";
+            RemotingProxy.Server = new WcfServerChannel(new Hashtable(), null);
+            ChannelServices.RegisterChannel(RemotingProxy.Server, false);
+            RemotingServices.Marshal(_Published, "Calculator");
+            _Host = new ServiceHost(typeof(RemotingProxy));
+            _Host.AddServiceEndpoint(typeof(IWcfRemotingProxy), new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, new Uri(address));
+            _Host.Open();
+
+            RetryChannelFactory<IWcfRemotingProxy> factory = new RetryChannelFactory<IWcfRemotingProxy>(
+                new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, address);
+            Client = new WcfClientChannel(factory.CreateChannel(), ServerAddress);
+            ChannelServices.RegisterChannel(Client, false);
+            Url = "tcp://" + ServerAddress + "/Calculator";
         }
 
-        private static readonly object Sync = new object();
-        private static string _Url;
-        private static ServiceHost _Host;
-        private static WcfClientChannel _Client;
+        public WcfClientChannel Client { get; private set; }
 
-        private static Calculator Connect()
+        public string Url { get; private set; }
+
+        public void Dispose()
         {
-            lock (Sync)
-            {
-                if (_Url == null)
-                {
-                    TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                    free.Start();
-                    int port = ((IPEndPoint)free.LocalEndpoint).Port;
-                    free.Stop();
-                    string server = "localhost:" + port;
-                    string address = "net.tcp://" + server + "/wcfremoteproxy";
+            ChannelServices.UnregisterChannel(Client);
+            RemotingServices.Disconnect(_Published);
+            _Host.Close();
+            ChannelServices.UnregisterChannel(RemotingProxy.Server);
+        }
+    }
 
-                    RemotingProxy.Server = new WcfServerChannel(new Hashtable(), null);
-                    ChannelServices.RegisterChannel(RemotingProxy.Server, false);
-                    RemotingServices.Marshal(new Calculator(), "Calculator");
-                    _Host = new ServiceHost(typeof(RemotingProxy));
-                    _Host.AddServiceEndpoint(typeof(IWcfRemotingProxy), new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, new Uri(address));
-                    _Host.Open();
+    [Collection("CurrentConfig")]
+    public class WcfChannelTests : IClassFixture<WcfProxyFixture>
+    {
+        private readonly WcfProxyFixture _Proxy;
 
-                    RetryChannelFactory<IWcfRemotingProxy> factory = new RetryChannelFactory<IWcfRemotingProxy>(
-                        new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, address);
-                    _Client = new WcfClientChannel(factory.CreateChannel(), server);
-                    ChannelServices.RegisterChannel(_Client, false);
-                    _Url = "tcp://" + server + "/Calculator";
-                }
-            }
-            return (Calculator)Activator.GetObject(typeof(Calculator), _Url);
+        public WcfChannelTests(WcfProxyFixture proxy)
+        {
+            _Proxy = proxy;
+        }
+
+        private Calculator Connect()
+        {
+            return (Calculator)Activator.GetObject(typeof(Calculator), _Proxy.Url);
         }
 
         [Fact]
@@ -89,7 +108,6 @@ namespace Tests.WcfChannel
             InvalidOperationException ex = Assert.Throws<InvalidOperationException>(() => calc.Fail("no such document"));
             Assert.Equal("no such document", ex.Message);
         }
-    
 
         /// <summary>
         /// An object that a published object hands out is reached, from another process, through
@@ -98,18 +116,25 @@ namespace Tests.WcfChannel
         [Fact]
         public void ReferenceHandedOutByTheServerLeadsBackThroughTheClientChannel()
         {
-            Connect();
-            ObjRef reference = RemotingServices.Marshal(new Calculator());
-            IChannelDataStore wcfData = null;
-            foreach (object data in reference.ChannelInfo.ChannelData)
+            Calculator handedOut = new Calculator();
+            ObjRef reference = RemotingServices.Marshal(handedOut);
+            try
             {
-                IChannelDataStore store = data as IChannelDataStore;
-                if (store != null && store.ChannelUris != null && store.ChannelUris.Length > 0 && store.ChannelUris[0].StartsWith("wcf://"))
-                    wcfData = store;
+                IChannelDataStore wcfData = null;
+                foreach (object data in reference.ChannelInfo.ChannelData)
+                {
+                    IChannelDataStore store = data as IChannelDataStore;
+                    if (store != null && store.ChannelUris != null && store.ChannelUris.Length > 0 && store.ChannelUris[0].StartsWith("wcf://"))
+                        wcfData = store;
+                }
+                Assert.NotNull(wcfData);
+                string objectUri;
+                Assert.NotNull(_Proxy.Client.CreateMessageSink(null, wcfData, out objectUri));
             }
-            Assert.NotNull(wcfData);
-            string objectUri;
-            Assert.NotNull(_Client.CreateMessageSink(null, wcfData, out objectUri));
+            finally
+            {
+                RemotingServices.Disconnect(handedOut);
+            }
         }
     }
 }

@@ -5,7 +5,7 @@ using Infragistics.Win.UltraWinGrid;
 using System.Data;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using Common.UI.CustomControls;
+using Common.UI;
 using Infragistics.Win.AppStyling;
 using Infragistics.Win.Misc;
 using DevExpress.XtraEditors;

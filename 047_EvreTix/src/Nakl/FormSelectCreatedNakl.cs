@@ -38,7 +38,7 @@ namespace EvreTix.Nakl
             // In DriveDoc interop mode the cancel button keeps its default look.
             if (ZvitClientInterface.Client.Globals.InteropMode != ZvitInterface.PrgInteropMode.DriveDoc)
             {
-                UI.CustomControls.SetButtonsStyle(btnCancel);
+                Common.UI.CustomControls.SetButtonsStyle(btnCancel);
             }
         }
 
@@ -300,7 +300,7 @@ namespace EvreTix.Nakl
             // In DriveDoc interop mode the cancel button keeps its default look.
             if (ZvitClientInterface.Client.Globals.InteropMode != ZvitInterface.PrgInteropMode.DriveDoc)
             {
-                UI.CustomControls.SetButtonsStyle(btnCancel);
+                Common.UI.CustomControls.SetButtonsStyle(btnCancel);
             }
         }
 

@@ -8,7 +8,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using EvreTix.Common.UI;
+using Common.UI;
 using ZvitInterface;
 using ZvitShared.Resource;
 

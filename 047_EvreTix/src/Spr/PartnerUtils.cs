@@ -516,7 +516,7 @@ namespace EvreTix.Spr
                 {
                     portions.Add(new List<PartnerInfo>());
                 }
-                Crc32 crc32 = new Crc32();
+                MELVILIA.Common.Crc32 crc32 = new MELVILIA.Common.Crc32();
                 // Each partner is assigned to a portion by the CRC32 of its EDRPOU modulo the
                 // thread count. Equal codes always go to the same thread, so no two threads touch
                 // one EDRPOU. Partners without an EDRPOU are not processed for certificates.

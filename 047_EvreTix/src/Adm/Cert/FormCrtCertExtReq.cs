@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolTip;
 using ZvitClientInterface;
-using EvreTix.Common.UI;
+using Common.UI;
 using ZvitInterface;
 using ZvitData;
 using ZvitInterface.Doc;

@@ -701,7 +701,7 @@ namespace EvreTix.Org.Wizard
 		{
 			// The settings file is named after a checksum of the list's control name, so every
 			// control with that name shares one layout file.
-			Crc32 crc = new Crc32();
+			MELVILIA.Common.Crc32 crc = new MELVILIA.Common.Crc32();
 			string crcStr = crc.ComputeChecksum(UTF8Encoding.ASCII.GetBytes(this.lwCopies.Name)).ToString();
 			return Path.Combine(ZvitClientInterface.Client.Globals.GetGridLocalPath(), (crcStr + ".xml"));
 		}

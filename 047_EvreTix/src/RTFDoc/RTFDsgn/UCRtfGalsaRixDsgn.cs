@@ -21,6 +21,7 @@ using Infragistics.Win;
 using ZvitShared.TextControl;
 using ZvitShared;
 using ZvitClientInterface;
+using TreeNodeFindHandler = Common.UI.Ultra.TreeNodeFindHandler;
 using Infragistics.Win.UltraWinListView;
 using MELVILIA.Common;
 using EvreTix.RTFDoc.RTFView;
