@@ -456,7 +456,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ADDRBOOKRow AddADDRBOOKRow(long CODE, string CERTSERIAL, global::System.DateTime DTEND, string RCVDEPT, string RCVEMAIL, string RCVNAME, string RCVPARENT, int USECRYPT, int USESPECOP, string WEBSERVICEADDR, int WEBSERVICE, string RCVORG, int RCVTYPE, short TESTADDR) {
+            public ADDRBOOKRow AddADDRBOOKRow(long CODE, string CERTSERIAL, global::System.DateTime DTEND, string RCVDEPT, string RCVEMAIL, string RCVNAME, string RCVPARENT, int USECRYPT, int USESPECOP, string WEBSERVICEADDR, int WEBSERVICE, long RCVORG, int RCVTYPE, short TESTADDR) {
                 ADDRBOOKRow rowADDRBOOKRow = ((ADDRBOOKRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -536,7 +536,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnWEBSERVICEADDR);
                 this.columnWEBSERVICE = new global::System.Data.DataColumn("WEBSERVICE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWEBSERVICE);
-                this.columnRCVORG = new global::System.Data.DataColumn("RCVORG", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRCVORG = new global::System.Data.DataColumn("RCVORG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRCVORG);
                 this.columnRCVTYPE = new global::System.Data.DataColumn("RCVTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRCVTYPE);
@@ -1557,10 +1557,10 @@ namespace ZvitData {
                 }
             }
 
-            public string RCVORG {
+            public long RCVORG {
                 get {
                     try {
-                        return ((string)(this[this.tableADDRBOOK.RCVORGColumn]));
+                        return ((long)(this[this.tableADDRBOOK.RCVORGColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RCVORG\' в таблице \'ADDRBOOK\' равно DBNull.", e);

@@ -1161,7 +1161,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, int IDPARTNER, int JUR, string COUNTRY, string REGION, string ZIP, string WWW, string COMMENTS, string COUNTRYNAME, string REGIONNAME, string AREA, string AREANAME, string LOCALITY, string LOCALITYNAME, string STREET, string STREETNAME, string STREETCAT, string STREETCATNAME, string BUILDNUM, string BUILDLETTER, string CORPSNUM, string APARTNUM, string CITYTYPE, string CITYTYPENAME, string APARTTYPE, string APARTTYPENAME, string DISTRICT, string DISTRICTNAME) {
+            public HBPARTNERADRRow AddHBPARTNERADRRow(string ADDADDRESS, long CODE, string EMAIL, long IDPARTNER, int JUR, string COUNTRY, string REGION, string ZIP, string WWW, string COMMENTS, string COUNTRYNAME, string REGIONNAME, string AREA, string AREANAME, string LOCALITY, string LOCALITYNAME, string STREET, string STREETNAME, string STREETCAT, string STREETCATNAME, string BUILDNUM, string BUILDLETTER, string CORPSNUM, string APARTNUM, string CITYTYPE, string CITYTYPENAME, string APARTTYPE, string APARTTYPENAME, string DISTRICT, string DISTRICTNAME) {
                 HBPARTNERADRRow rowHBPARTNERADRRow = ((HBPARTNERADRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADDADDRESS,
@@ -1257,7 +1257,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEMAIL);
-                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnIDPARTNER = new global::System.Data.DataColumn("IDPARTNER", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPARTNER);
                 this.columnJUR = new global::System.Data.DataColumn("JUR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnJUR);
@@ -4100,7 +4100,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPARTNERONERow AddHBPARTNERONERow(string ADR, int ALTERED, int CERTSTATE, short CHECKSTATUS, int CODE, long CODENDS, string DEPT, int DFDENIED, global::System.DateTime ETALONDATE, long IDPARTNERGRP, string INDTAXNUM, string SHORTNAME, global::System.DateTime LASTCH, string NAME, string NUM, short QRYSTT) {
+            public HBPARTNERONERow AddHBPARTNERONERow(string ADR, int ALTERED, int CERTSTATE, short CHECKSTATUS, long CODE, string CODENDS, string DEPT, int DFDENIED, global::System.DateTime ETALONDATE, long IDPARTNERGRP, string INDTAXNUM, string SHORTNAME, global::System.DateTime LASTCH, string NAME, string NUM, short QRYSTT) {
                 HBPARTNERONERow rowHBPARTNERONERow = ((HBPARTNERONERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ADR,
@@ -4170,9 +4170,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCERTSTATE);
                 this.columnCHECKSTATUS = new global::System.Data.DataColumn("CHECKSTATUS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHECKSTATUS);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnCODENDS = new global::System.Data.DataColumn("CODENDS", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODENDS = new global::System.Data.DataColumn("CODENDS", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODENDS);
                 this.columnDEPT = new global::System.Data.DataColumn("DEPT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDEPT);
@@ -5110,10 +5110,10 @@ namespace ZvitData {
                 }
             }
 
-            public int IDPARTNER {
+            public long IDPARTNER {
                 get {
                     try {
-                        return ((int)(this[this.tableHBPARTNERADR.IDPARTNERColumn]));
+                        return ((long)(this[this.tableHBPARTNERADR.IDPARTNERColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARTNER\' в таблице \'HBPARTNERADR\' равно DBNull.", e);
@@ -8067,10 +8067,10 @@ namespace ZvitData {
                 }
             }
 
-            public int CODE {
+            public long CODE {
                 get {
                     try {
-                        return ((int)(this[this.tableHBPARTNERONE.CODEColumn]));
+                        return ((long)(this[this.tableHBPARTNERONE.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPARTNERONE\' равно DBNull.", e);
@@ -8081,10 +8081,10 @@ namespace ZvitData {
                 }
             }
 
-            public long CODENDS {
+            public string CODENDS {
                 get {
                     try {
-                        return ((long)(this[this.tableHBPARTNERONE.CODENDSColumn]));
+                        return ((string)(this[this.tableHBPARTNERONE.CODENDSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODENDS\' в таблице \'HBPARTNERONE\' равно DBNull.", e);

@@ -343,7 +343,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBPCTTYPRow AddHBPCTTYPRow(long CODE, string NAME, short ISACTIVE) {
+            public HBPCTTYPRow AddHBPCTTYPRow(int CODE, string NAME, short ISACTIVE) {
                 HBPCTTYPRow rowHBPCTTYPRow = ((HBPCTTYPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -379,7 +379,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -574,7 +574,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBOPTYPRow AddHBOPTYPRow(long CODE, string NAME, short ISACTIVE) {
+            public HBOPTYPRow AddHBOPTYPRow(int CODE, string NAME, short ISACTIVE) {
                 HBOPTYPRow rowHBOPTYPRow = ((HBOPTYPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -610,7 +610,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -726,10 +726,10 @@ namespace ZvitData {
                 this.tableHBPCTTYP = ((HBPCTTYPDataTable)(this.Table));
             }
 
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableHBPCTTYP.CODEColumn]));
+                        return ((int)(this[this.tableHBPCTTYP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBPCTTYP\' равно DBNull.", e);
@@ -819,10 +819,10 @@ namespace ZvitData {
                 this.tableHBOPTYP = ((HBOPTYPDataTable)(this.Table));
             }
 
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableHBOPTYP.CODEColumn]));
+                        return ((int)(this[this.tableHBOPTYP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'HBOPTYP\' равно DBNull.", e);

@@ -2621,7 +2621,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT, string DOCNAME, long CODE, string PNAME, long PARTCODE, int OPUREADCNT, int APPUREADCNT, int NTUREADCNT, string INSUMFACT, decimal INSUM, string OUTSUMFACT, decimal OUTSUM, global::System.DateTime MODDATE, string DPARNN, string MODUSERNAME, global::System.DateTime DPADATE, string DOGNUM, string UREAD, global::System.DateTime LASTSNDTIME, long CODENDS, string OSSKL, string FLAGS, string PDVSTT, global::System.DateTime NAKLDATE) {
+            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, int SENDDPA, int SENDPERSON, int SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT, string DOCNAME, long CODE, string PNAME, long PARTCODE, int OPUREADCNT, int APPUREADCNT, int NTUREADCNT, string INSUMFACT, decimal INSUM, string OUTSUMFACT, decimal OUTSUM, global::System.DateTime MODDATE, string DPARNN, string MODUSERNAME, global::System.DateTime DPADATE, string DOGNUM, string UREAD, global::System.DateTime LASTSNDTIME, long CODENDS, string OSSKL, string FLAGS, string PDVSTT, global::System.DateTime NAKLDATE) {
                 RDRSTRow rowRDRSTRow = ((RDRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DOCTYPE,
@@ -2747,11 +2747,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPCTTYPE);
                 this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
-                this.columnSENDDPA = new global::System.Data.DataColumn("SENDDPA", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDDPA = new global::System.Data.DataColumn("SENDDPA", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDDPA);
-                this.columnSENDPERSON = new global::System.Data.DataColumn("SENDPERSON", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDPERSON = new global::System.Data.DataColumn("SENDPERSON", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDPERSON);
-                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
                 this.columnSTAN = new global::System.Data.DataColumn("STAN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTAN);
@@ -5782,10 +5782,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDDPA {
+            public int SENDDPA {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.SENDDPAColumn]));
+                        return ((int)(this[this.tableRDRST.SENDDPAColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDDPA\' в таблице \'RDRST\' равно DBNull.", e);
@@ -5796,10 +5796,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDPERSON {
+            public int SENDPERSON {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.SENDPERSONColumn]));
+                        return ((int)(this[this.tableRDRST.SENDPERSONColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDPERSON\' в таблице \'RDRST\' равно DBNull.", e);
@@ -5810,10 +5810,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDSTT {
+            public int SENDSTT {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.SENDSTTColumn]));
+                        return ((int)(this[this.tableRDRST.SENDSTTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'RDRST\' равно DBNull.", e);

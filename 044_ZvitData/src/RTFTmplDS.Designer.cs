@@ -1169,7 +1169,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, string SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, string SDOCTYPE) {
+            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, int SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, string SDOCTYPE) {
                 RDCARDRow rowRDCARDRow = ((RDCARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -1239,7 +1239,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnOUTID);
                 this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOWNEREDRPOU);
-                this.columnSIDESIGN = new global::System.Data.DataColumn("SIDESIGN", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSIDESIGN = new global::System.Data.DataColumn("SIDESIGN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIDESIGN);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
@@ -4612,10 +4612,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SIDESIGN {
+            public int SIDESIGN {
                 get {
                     try {
-                        return ((string)(this[this.tableRDCARD.SIDESIGNColumn]));
+                        return ((int)(this[this.tableRDCARD.SIDESIGNColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SIDESIGN\' в таблице \'RDCARD\' равно DBNull.", e);

@@ -614,7 +614,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDRow AddCARDRow(string CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, string PERTYPE, string SENDSTT) {
+            public CARDRow AddCARDRow(string CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, int PERTYPE, int SENDSTT) {
                 CARDRow rowCARDRow = ((CARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -700,9 +700,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnMOVETYPE);
                 this.columnPERDATE = new global::System.Data.DataColumn("PERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERDATE);
-                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERTYPE);
-                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
             }
 
@@ -989,7 +989,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDFULLRow AddCARDFULLRow(long CODE, global::System.DateTime CRTDATE, string CRTUSER, string DOCID, string DOCNAME, byte FLAGS, long FORM, long IDPARENT, string MODUSER, int PACKPRNT, global::System.DateTime PERDATE, string PERTYPE, int SENDSTT, global::System.DateTime MODDATE, int STATUS) {
+            public CARDFULLRow AddCARDFULLRow(long CODE, global::System.DateTime CRTDATE, string CRTUSER, string DOCID, string DOCNAME, byte FLAGS, long FORM, long IDPARENT, string MODUSER, int PACKPRNT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTT, global::System.DateTime MODDATE, int STATUS) {
                 CARDFULLRow rowCARDFULLRow = ((CARDFULLRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1071,7 +1071,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPACKPRNT);
                 this.columnPERDATE = new global::System.Data.DataColumn("PERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERDATE);
-                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERTYPE);
                 this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
@@ -3159,10 +3159,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PERTYPE {
+            public int PERTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableCARD.PERTYPEColumn]));
+                        return ((int)(this[this.tableCARD.PERTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPE\' в таблице \'CARD\' равно DBNull.", e);
@@ -3173,10 +3173,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDSTT {
+            public int SENDSTT {
                 get {
                     try {
-                        return ((string)(this[this.tableCARD.SENDSTTColumn]));
+                        return ((int)(this[this.tableCARD.SENDSTTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'CARD\' равно DBNull.", e);
@@ -3536,10 +3536,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PERTYPE {
+            public int PERTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableCARDFULL.PERTYPEColumn]));
+                        return ((int)(this[this.tableCARDFULL.PERTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPE\' в таблице \'CARDFULL\' равно DBNull.", e);
