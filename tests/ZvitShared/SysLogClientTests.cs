@@ -66,8 +66,13 @@ namespace Tests.ZvitShared
             var oldLogDir = Logger.LogDir;
             var logDir = Path.Combine(Path.GetTempPath(), "syslog-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(logDir);
+            // The uploader keeps its progress in the program's data folder, which the global settings name.
+            var bin = AppDomain.CurrentDomain.BaseDirectory;
+            var globalXml = Path.Combine(bin, "config", "global.xml");
+            var oldGlobal = File.ReadAllText(globalXml);
             try
             {
+                ZvitConfig.SetGblValue(bin, "APPDATA", logDir);
                 var env = new MELVILIAEnvironment();
                 env.Provider.OnlyLocal = true;
                 env.Provider.AddSimpleType(typeof(ISysLog), typeof(SysLogServerSide).AssemblyQualifiedName, null, null, true);
@@ -89,11 +94,13 @@ namespace Tests.ZvitShared
                 File.AppendAllText(clientLog, "12:05:00 Вихід\r\n", Encoding.GetEncoding(1251));
                 var second = RunOnePass();
                 Assert.Equal("12:05:00 Вихід\r\n", Encoding.GetEncoding(1251).GetString(second.Data));
+                Assert.True(File.Exists(Path.Combine(logDir, "CONFIG", "logsync.json")));
             }
             finally
             {
                 MELVILIAEnvironment.CurrEnvironment = oldEnv;
                 Logger.LogDir = oldLogDir;
+                File.WriteAllText(globalXml, oldGlobal);
                 Directory.Delete(logDir, true);
             }
         }
