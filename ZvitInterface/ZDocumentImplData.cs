@@ -3,7 +3,7 @@ using System;
 namespace ZvitInterface
 {
 	[Serializable]
-	public class ZDocumentImplData
+	public class ZDocumentImplData : IDisposable
 	{
 		public bool AskBeforeSave;
 		public bool BasicDisabled;
@@ -14,12 +14,12 @@ namespace ZvitInterface
 		public ZvitInterface.DocErrorInfoList ErrorInfo;
 		public string ExchangeDocID;
 		public long FCardCode;
-		public System.Data.DataRow FCardData;
+		public ZvitData.RepDS.CARDRow FCardData;
 		public decimal FCtrlSum;
 		public int FDocFlowStt;
 		public int FDocPrnQryStt;
 		public ZvitInterface.DocSendStt FDocSendStt;
-		public System.Data.DataRow FDocSignData;
+		public ZvitData.RepDS.DOCSIGNRow FDocSignData;
 		public ZvitInterface.DocState FDocState;
 		public string FDocumentName;
 		public ZvitInterface.DocStatus FStatus;
@@ -44,5 +44,16 @@ namespace ZvitInterface
 		public int SrcAdrrType;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;
 		public bool TemplateOwner;
+
+		/// <summary>Lets go of what the open document holds; the data stays readable, marked disposed.</summary>
+		public void Dispose()
+		{
+			if (IsDisposed)
+				return;
+			IsDisposed = true;
+			HelpFileBuff = null;
+			if (GlobalVar != null)
+				GlobalVar.Clear();
+		}
 	}
 }
