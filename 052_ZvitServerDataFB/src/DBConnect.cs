@@ -29,16 +29,48 @@ namespace ZvitServerDataFB
         private class PoolItem
         {
             public int State = (int)ConState.Free;
-            public FbConnection Connection;
+            public ZFbReadConnection Connection;
             public FbTransaction Transaction;
         }
 
-        private class ZFbReadConnection : FbConnection
+        /// <summary>
+        /// A pooled read connection. FbConnection is sealed in the served client, so the pooled
+        /// connection holds its FbConnection (Inner) and passes the work on to it.
+        /// </summary>
+        private class ZFbReadConnection : DbConnection
         {
             private PoolItem _PoolItem;
-            public ZFbReadConnection(string connectionString, PoolItem poolItem) : base(connectionString)
+            public readonly FbConnection Inner;
+            public ZFbReadConnection(string connectionString, PoolItem poolItem)
             {
+                Inner = new FbConnection(connectionString);
                 _PoolItem = poolItem;
+            }
+
+            public override string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value; } }
+            public override string Database { get { return Inner.Database; } }
+            public override string DataSource { get { return Inner.DataSource; } }
+            public override string ServerVersion { get { return Inner.ServerVersion; } }
+            public override ConnectionState State { get { return Inner.State; } }
+            public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
+            public override void Open() { Inner.Open(); }
+
+            public FbTransaction BeginTransaction(FbTransactionOptions options)
+            {
+                return Inner.BeginTransaction(options);
+            }
+
+            protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
+            {
+                return Inner.BeginTransaction(isolationLevel);
+            }
+
+            /// <summary>
+            /// The connection still answers the server.
+            /// </summary>
+            public bool Verify()
+            {
+                return Inner.State == ConnectionState.Open;
             }
 
             /// <summary>
@@ -67,7 +99,7 @@ namespace ZvitServerDataFB
             /// </summary>
             protected override DbCommand CreateDbCommand()
             {
-                DbCommand result = base.CreateDbCommand();
+                DbCommand result = Inner.CreateCommand();
                 result.Transaction = _PoolItem.Transaction;
                 return result;
             }
@@ -610,7 +642,7 @@ namespace ZvitServerDataFB
         /// When read connections are avoided, an ordinary connection is opened instead of a pooled
         /// one. Callers must close or dispose either kind.
         /// </summary>
-        public static FbConnection NewReadConnect()
+        public static DbConnection NewReadConnect()
         {
             if (DBConnect.Instance._AvoidReadConnections)
             {
@@ -741,9 +773,9 @@ namespace ZvitServerDataFB
             return result;
         }
 
-        private FbConnection OpenReadConnect()
+        private DbConnection OpenReadConnect()
         {
-            FbConnection result;
+            DbConnection result;
             try
             {
                 PoolItem pitem = GetPoolItem();

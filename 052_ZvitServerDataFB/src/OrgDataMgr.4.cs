@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZvitServerData;
 using ZvitData;
-using ZvitData.Common;
-using ZvitData.Common.Interface;
 using FirebirdSql.Data.FirebirdClient;
 using System.Data.Common;
 using MELVILIA.Config;

@@ -1,4 +1,4 @@
-using ZvitData.SearchDS;
+using static ZvitData.SearchDS;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using FireBirdData;
 using MELVILIA.Config;
 using FirebirdSql.Data.FirebirdClient;
 

@@ -2,8 +2,6 @@ namespace ZvitServerDataFB {
     using System;
     
     
-    [global::System.ComponentModel.ToolboxItem(false)]
-    [global::System.ComponentModel.DesignTimeVisible(false)]
     public partial class TELDANEXDataMgr : global::ZvitServerData.DisposeBaseControl, global::ZvitServerData.IPFUData, System.IDisposable {
         private global::System.ComponentModel.IContainer components;
         

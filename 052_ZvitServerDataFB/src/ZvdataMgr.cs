@@ -280,6 +280,23 @@ namespace ZvitServerDataFB
             adapter.DeleteCommand.UpdatedRowSource = UpdateRowSource.None;
         }
 
+        /// <summary>
+        /// Firebird has no schemas: the name is empty.
+        /// </summary>
+        public string GetCurrentSchema(DbConnection con)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// The name in double quotes, upper-cased as Firebird keeps unquoted names, so that a
+        /// reserved word may stand as a field or table name.
+        /// </summary>
+        public string QuoteItent(string name)
+        {
+            return "\"" + name.ToUpper() + "\"";
+        }
+
         #endregion IZvData Members
     }
 }

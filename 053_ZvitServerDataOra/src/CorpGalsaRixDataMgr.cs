@@ -5,7 +5,7 @@ using System.Data.Common;
 using ZvitServerData;
 using Devart.Data.Oracle;
 using System.Data;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitInterface;
 
 namespace ZvitServerDataOra

@@ -4,7 +4,7 @@ using System.Text;
 using System.Data.Common;
 using ZvitServerData;
 using Devart.Data.Oracle;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitInterface;
 
 namespace ZvitServerDataOra

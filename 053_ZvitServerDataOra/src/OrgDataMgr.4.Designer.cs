@@ -1,8 +1,6 @@
 namespace ZvitServerDataOra {
     
     
-    [global::System.ComponentModel.ToolboxItem(false)]
-    [global::System.ComponentModel.DesignTimeVisibleAttribute(false)]
     public partial class OrgDataMgr : global::ZvitServerData.DisposeBaseControl, ZvitServerData.IOrgData {
 
         /// <summary>

@@ -7,7 +7,6 @@ using Devart.Data.Oracle;
 
 namespace ZvitServerDataOra
 {
-  [ToolboxItem(false), DesignTimeVisible(false)]
   public partial class OrgDataMgr : ZvitServerData.DisposeBaseControl, ZvitServerData.IOrgData
   {
     #region Component Designer generated code

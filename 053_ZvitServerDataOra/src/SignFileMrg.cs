@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Text.RegularExpressions;
-using ZvitCr;
 using ZvitData;
 using Devart.Data.Oracle;
 using ZvitServerData;

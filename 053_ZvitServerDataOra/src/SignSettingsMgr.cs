@@ -1,4 +1,3 @@
-using ZvitCr;
 using ZvitData;
 using Devart.Data.Oracle;
 using ZvitServerData;

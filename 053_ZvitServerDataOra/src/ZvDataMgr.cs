@@ -322,6 +322,27 @@ namespace ZvitServerDataOra
             return DBConnect.NewConnectByName(connectionName);
         }
 
+        /// <summary>
+        /// The schema the session works in.
+        /// </summary>
+        public string GetCurrentSchema(DbConnection con)
+        {
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT SYS_CONTEXT('USERENV', 'CURRENT_SCHEMA') FROM DUAL";
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// The name in double quotes, upper-cased as Oracle keeps unquoted names, so that a
+        /// reserved word may stand as a field or table name.
+        /// </summary>
+        public string QuoteItent(string name)
+        {
+            return "\"" + name.ToUpper() + "\"";
+        }
+
         #endregion
     }
 }
