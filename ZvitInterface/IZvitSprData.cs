@@ -10,6 +10,8 @@ namespace ZvitInterface
 		System.Data.DataTable GetRecordDirectByParams(string tableNameDictionary, System.Collections.Generic.Dictionary<string, object> param);
 		long InsertRow(ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt, long idOrg);
 		bool IsColumnExsit(string tableNameDictionary, string preferRows);
+		bool CheckCreateHBDEPART(long idorg, string num, string name);
+		System.Data.DataTable GetDictionaryRowHBDEPART(long idorg, string num);
 		long UpdateRow(long idOrg, string selectedRowNumber, ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt);
 	}
 }

@@ -29,5 +29,25 @@ namespace ZvitInterface
 		public string field_Filter;
 		public string nameClass;
 		public string nameLibrary;
+		/// <summary>
+		/// The fields of the reference book, in the order of its description.
+		/// </summary>
+		public System.Collections.Generic.List<ZvitSprField> FieldList = new System.Collections.Generic.List<ZvitSprField>();
+
+		public ZvitSprDesc()
+		{
+		}
+
+		/// <summary>
+		/// A reference book as its description names it: id, name, table, fields and key field.
+		/// </summary>
+		public ZvitSprDesc(int idDictionary, string nameDictionary, string tableNameDictionary, System.Collections.Generic.List<ZvitSprField> fieldList, string primaryKeyField)
+		{
+			IdDictionary = idDictionary;
+			NameDictionary = nameDictionary;
+			TableNameDictionary = tableNameDictionary;
+			FieldList = fieldList;
+			PrimaryKeyField = primaryKeyField;
+		}
 	}
 }

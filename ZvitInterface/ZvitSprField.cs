@@ -22,5 +22,38 @@ namespace ZvitInterface
 		public string RegExpMsg;
 		public bool isVisible_as_checkbox;
 		public bool isVisible_in_grid;
+		public string Caption;
+		/// <summary>
+		/// The field may stay empty.
+		/// </summary>
+		public bool Dont_req;
+		/// <summary>
+		/// The field takes its value from another reference book.
+		/// </summary>
+		public ZvitSprRef DictionaryRef;
+		/// <summary>
+		/// The field's values come from a group of another reference book.
+		/// </summary>
+		public ZvitSprSource DictionarySource;
+
+		public ZvitSprField()
+		{
+		}
+
+		/// <summary>
+		/// A field as the description gives it; dont_req and visible_in_grid read "1" or "true" for yes.
+		/// </summary>
+		public ZvitSprField(string name, string caption, string dontReq, string visibleInGrid)
+		{
+			Name = name;
+			Caption = caption;
+			Dont_req = IsYes(dontReq);
+			isVisible_in_grid = IsYes(visibleInGrid);
+		}
+
+		private static bool IsYes(string value)
+		{
+			return value == "1" || string.Equals(value, "true", StringComparison.OrdinalIgnoreCase);
+		}
 	}
 }

@@ -356,3 +356,13 @@ CREATE TABLE KCPFR (
   NPT integer
 );
 INSERT INTO KCPFR (NPT) VALUES (0);
+
+-- Reference book of an organisation's departments; a row added without a key takes the next one.
+CREATE SEQUENCE GEN_HBDEPART_ID;
+CREATE TABLE HBDEPART (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBDEPART_ID'),
+  IDORG bigint NOT NULL,
+  NUM varchar(20) NOT NULL,
+  "name" varchar,
+  "comment" varchar
+);

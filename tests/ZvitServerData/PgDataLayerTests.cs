@@ -103,5 +103,26 @@ namespace Tests.ZvitServerData
             users.SetAskPwdOpt(0);
             Assert.Equal(0, users.GetAskPwdOpt());
         }
+    
+        [Fact]
+        public void DepartmentIsCreatedOnceAndFoundByItsNumber()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBDEPART WHERE IDORG = @org", "org", Folder);
+            }
+
+            var spr = DataFactory.GetZInterface<IZvitSprData>();
+            Assert.False(spr.CheckCreateHBDEPART(Folder, "12", "Бухгалтерія"));
+            Assert.True(spr.CheckCreateHBDEPART(Folder, "12", "Інша назва"));
+            var rows = spr.GetDictionaryRowHBDEPART(Folder, "12");
+            Assert.Single(rows.Rows);
+            Assert.Equal("Бухгалтерія", rows.Rows[0]["name"]);
+
+            var found = spr.GetRecordDirect("HBDEPART", "NUM", "12");
+            Assert.Equal("Створено автоматично", found.Rows[0]["COMMENT"]);
+            Assert.Null(spr.GetRecordDirect("HBDEPART", "NUM", "13"));
+        }
     }
 }
