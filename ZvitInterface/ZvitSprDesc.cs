@@ -5,7 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZvitSprDesc
 	{
-		public System.Collections.Generic.List<ZvitInterface.ZvitSprField> FieldList = new System.Collections.Generic.List<ZvitInterface.ZvitSprField>();
 		public ZvitInterface.SubSysType AppType;
 		public string ConnectionNameDictionary;
 		public string CtxCodeName;

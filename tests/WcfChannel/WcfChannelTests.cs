@@ -42,8 +42,17 @@ namespace Tests.WcfChannel
     /// </summary>
     public class WcfProxyFixture : IDisposable
     {
-        // A port below the ephemeral range, so that no other test's free-port pick takes it.
-        private const string ServerAddress = "localhost:29996";
+        // A port that is free on this machine now.
+        private static readonly string ServerAddress = "localhost:" + FreePort();
+
+        private static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
 
         private readonly ServiceHost _Host;
         private readonly Calculator _Published = new Calculator();
