@@ -41,7 +41,7 @@ namespace Tests.MELVILIAConfig
             Assert.Equal("127.0.0.1:9996", env["remote_server"]);
             Assert.Equal(1, ((ICounter) provider.GetObject(typeof(ICounter))).Next());
 
-            Assert.Throws<InvalidOperationException>(() => provider.GetObject(typeof(IDisposable)));
+            Assert.Null(provider.GetObject(typeof(IDisposable)));
         }
     }
 }

@@ -74,8 +74,9 @@ namespace MELVILIA.Config.ClassConfig
 
       if (entry == null)
       {
+        // Nothing stands for an interface that no configuration names: the callers check for null.
         if (object_type.IsInterface || object_type.IsAbstract)
-          throw new InvalidOperationException("No type is registered for " + object_type.FullName);
+          return null;
         entry = new TypeEntry { ForActive = object_type.AssemblyQualifiedName };
       }
 

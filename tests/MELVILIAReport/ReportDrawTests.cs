@@ -1,0 +1,62 @@
+using System.Drawing;
+using System.IO;
+using System.Text;
+using MELVILIA.Document;
+using MELVILIA.Report;
+using Tests.MELVILIADocument;
+using Xunit;
+
+namespace Tests.MELVILIAReport
+{
+    public class ReportDrawTests
+    {
+        /// <summary>An A5 page (inches) with one row: a caption and the document's NUMBER field in a bordered cell.</summary>
+        private static ReportShema Layout()
+        {
+            var shema = new ReportShema(new SizeF(5.83f, 8.27f));
+            shema.Margin.Left = 0.5f;
+            shema.Margin.Top = 0.5f;
+            var row = new ReportRow { Table = "MAIN", Height = 0.5f };
+            var caption = new ReportTextCell { Text = "Number", Width = 1.5f, Height = 0.5f, isPrinted = true };
+            caption.SetFontData("Arial", 0.2f, FontStyle.Regular, GraphicsUnit.Inch);
+            row.Add(caption);
+            var number = new ReportDBCell { Table = "MAIN", FieldName = "NUMBER", Width = 2f, Height = 0.5f, OffsetX = 1.5f, Digits = -1, isPrinted = true };
+            number.SetFontData("Arial", 0.2f, FontStyle.Bold, GraphicsUnit.Inch);
+            number.BorderLeftWidth = number.BorderRigthWidth = number.BorderTopWidth = number.BorderBottomWidth = 15;
+            row.Add(number);
+            shema.Add(row);
+            return shema;
+        }
+
+        /// <summary>The report as the document view makes it: the document's layout, then the document.</summary>
+        private static Report Built()
+        {
+            RTFDocument doc = RTFDocumentTests.LoadedDocument();
+            MELVILIA.Document.Setter.SetterVisualDocument.SetParam(doc, "report", Layout());
+            doc.SetTableField("MAIN", 0, "NUMBER", "17");
+            return new Report(doc.Report) { Document = doc };
+        }
+
+        [Fact]
+        public void PageDrawsToAnImageAndToPdf()
+        {
+            Report report = Built();
+            Assert.Equal(1, report.AllPageCount);
+
+            // The page image is made at the layout's size; its cells are drawn by the native renderer, here a stand-in.
+            using (Bitmap page = ReportDraw.Draw(report, 1, 96, null, null, null, null, false))
+            {
+                Assert.Equal((int)(5.83f * 96), page.Width);
+                Assert.Equal((int)(8.27f * 96), page.Height);
+            }
+
+            var pdf = new MemoryStream();
+            ReportDraw.DrawAllToPdf(report, null, null, pdf);
+            string text = Encoding.ASCII.GetString(pdf.ToArray());
+            Assert.StartsWith("%PDF", text);
+            Assert.Contains("/Count 1", text);
+            // The page draws the cells' text (a font in its resources) and their borders.
+            Assert.Contains("/Font <<", text);
+        }
+    }
+}
