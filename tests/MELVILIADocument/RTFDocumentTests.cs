@@ -21,7 +21,9 @@ namespace Tests.MELVILIADocument
             var design = new RTFDocument(true);
             SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
             SetterVisualDocument.SetParam(design, "rtfreport", null);
-            SetterClassInfo.AddPropertyInfo(design.Class, Field("NUMBER", TypeProperty.typeText));
+            PropertyXInfo number = Field("NUMBER", TypeProperty.typeText);
+            number.Required = true;
+            SetterClassInfo.AddPropertyInfo(design.Class, number);
             SetterClassInfo.AddPropertyInfo(design.Class, Field("SUMA", TypeProperty.typeFloat));
             var table = Field("POSITIONS", TypeProperty.typeTable);
             SetterPropertyInfo.AddPropertyInfo(table, Field("PRODUCT", TypeProperty.typeText));
@@ -46,6 +48,21 @@ namespace Tests.MELVILIADocument
             Assert.Equal("17", doc.GetTableField("MAIN", 0, "NUMBER", false));
             Assert.Equal(12.5m, System.Convert.ToDecimal(doc.GetValue("SUMA")));
             Assert.Equal("Milk", doc.GetTable("POSITIONS").GetRow(0).GetValue("PRODUCT"));
+        }
+    
+        /// <summary>A document without scripts checks its required fields.</summary>
+        [Fact]
+        public void CheckReportsAnEmptyRequiredField()
+        {
+            RTFDocument doc = LoadedDocument();
+            // The document editor allows the script once the document is open.
+            doc.Script.isScriptAllow = true;
+            doc.Check();
+            Assert.Contains(doc.ErrorInfoList, e => e.filedName == "NUMBER");
+
+            doc.SetTableField("MAIN", 0, "NUMBER", "17");
+            doc.Check();
+            Assert.Empty(doc.ErrorInfoList);
         }
     }
 }
