@@ -61,7 +61,8 @@ namespace MELVILIA.Report.Info
 		Allow		 = Enabled,
 		Forbid		 = Disabled,
 		No			 = Disabled,
-		NoEditable	 = Disabled
+		NoEditable	 = Disabled,
+		LIST		 = 3
 	}
 	#endregion
 }

@@ -110,6 +110,17 @@ namespace MELVILIA.Document.MetaInfo
     typeVBDictionary = 10,
     typeDictionary = 11,
     typeDecimalAsText = 12,
-    typeNumber = typeFloat
+    typeNumber = typeFloat,
+    Int = typeLong,
+    Numeric = typeFloat,
+    String = typeText,
+    Boolean = typeBool,
+    Date = typeDate,
+    Time = typeTime,
+    DateTime = typeDateTime,
+    SmallDateTime = typeDateTime,
+    Table = typeTable,
+    Reference = typeVBDictionary,
+    Dictionary = typeDictionary
   }
 }

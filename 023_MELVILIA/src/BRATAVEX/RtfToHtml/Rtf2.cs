@@ -29,7 +29,7 @@ namespace BRATAVEX.RtfToHtml
 		listoverridetable, list, listtemplateid, levelnfc, leveltext, levelnumbers, listid, listoverride, listlevel,
 		pntext, levelstartat, smult, sb, sa, colsx, cols, pngblip, jpegblip, dibitmap, shpz, nestcell, nestrow,
 		nesttableprops, nonesttables, itap, trpaddl, clpadl, trpaddr, clpadr, trpaddt, clpadt, trpaddb, clpadb, acf,
-		sect, listname, fldinst, fldrslt, trhdr, brdrnone, bkmkstart, column
+		sect, listname, fldinst, fldrslt, trhdr, brdrnone, bkmkstart, column, shprslt
     };
 
     internal enum ImageTextWrap

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using MELVILIA.Document.Data;
-using MELVILIA.VB;
-using MELVILIA.Document.Designer;
 
 namespace MELVILIA.DocEngine
 {

@@ -18,7 +18,7 @@ namespace MELVILIA.DocEngine
         /// <summary>
         /// IsDefined throws when val is null or of a type that does not match the enum.
         /// </summary>
-        public static bool TryParseEnum<T>(object val, out T t)
+        public static bool TryParseEnum<T>(this object val, out T t)
         {
             t = default(T);
             if (!System.Enum.IsDefined(typeof(T), val))

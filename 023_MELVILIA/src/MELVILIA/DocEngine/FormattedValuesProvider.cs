@@ -138,7 +138,7 @@ namespace MELVILIA.DocEngine
         /// <summary>
         /// Отображение последнего вложенного в печатную форму изображения QR кода.
         /// </summary>
-        public List<Image> SignQRImageList { get; set; }
+        public List<System.Drawing.Image> SignQRImageList { get; set; }
         /// <summary>
         /// Количество вывода свойства типа ReportImageField.
         /// 2-7 это проставление подписей от визируюших

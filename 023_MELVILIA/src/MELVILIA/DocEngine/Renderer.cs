@@ -14,6 +14,8 @@ namespace MELVILIA.DocEngine
     {
         #region Fields
         private List<Image> _FixedPageImages = new List<Image>();
+        /// <summary>The fonts registered for this document's text and drawn with.</summary>
+        private readonly MELVILIA.Report.SkiaSharpFonts _SkiaSharpFonts = new MELVILIA.Report.SkiaSharpFonts();
         private Page _RenderingPage = new Page();
         private RenderedItem RenderedRoot;
         private Style DefaultStyle;
@@ -740,7 +742,7 @@ namespace MELVILIA.DocEngine
             if (st == null)
                 st = DefaultStyle;
 
-            return MELVILIA.Report.ReportDraw.GetPdfFont(
+            return MELVILIA.Report.ReportDraw.GetPdfFont(_SkiaSharpFonts,
                 st.FontName ?? DefaultStyle.FontName,
                 st.FontSize > 0 ? st.FontSize : DefaultStyle.FontSize,
                 st.Bold, st.Italic,
@@ -1900,7 +1902,7 @@ namespace MELVILIA.DocEngine
             }
 
 
-            MELVILIA.Report.SkiaSharpFonts.RegisterFontWithCustomName(cellText);
+            _SkiaSharpFonts.RegisterFontWithCustomName(cellText);
             DrawR(this.RenderedRoot, 0, 0, false, false);
 
             //for pdf documents

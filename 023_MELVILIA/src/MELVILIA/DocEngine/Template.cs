@@ -8,15 +8,12 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Net.Sgoliver.NRtfTree.Core;
 using BRATAVEX.RtfToHtml;
-using MELVILIA.Common.Entities;
-using MELVILIA.Common.Entities.Report;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.DocEngine;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
-using MELVILIA.VbScript;
 using Image = MELVILIA.DocEngine.Image;
 
 namespace MELVILIA.DocEngine;
@@ -77,7 +74,7 @@ public class Template : IDisposable
         Root.Style = new Style();
         Root.ChildItems = new List<ContentItem>();
 
-        using (Converter converter = new Converter(val, Root, _Images, isEditableForm: false, resolution))
+        using (Converter converter = new Converter(val, Root, _Images, forDesigner: false, resolution))
         {
             converter.Convert();
             Resolution = resolution;

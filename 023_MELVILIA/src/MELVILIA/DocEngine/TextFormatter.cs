@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using MELVILIA.Common;
-using MELVILIA.Common.Entities;
-using MELVILIA.Common.Entities.Report;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;

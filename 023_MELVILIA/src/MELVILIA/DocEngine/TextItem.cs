@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MELVILIA.Common;
-using MELVILIA.Common.Entities;
-using MELVILIA.Common.Entities.Report;
 using MELVILIA.Document;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;

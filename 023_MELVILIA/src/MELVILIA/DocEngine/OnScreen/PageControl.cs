@@ -1,5 +1,4 @@
 using MELVILIA.Common;
-using MELVILIA.DocEngine.DocFile;
 using MELVILIA.Report;
 using System;
 using System.Drawing;
@@ -21,7 +20,7 @@ namespace MELVILIA.DocEngine.OnScreen
             Pg = renderedPage;
         }
 
-        public Image PageImage
+        public System.Drawing.Image PageImage
         {
             get
             {

@@ -51,7 +51,7 @@ namespace MELVILIA.DocEngine.OnScreen
         /// <param name="signerInfo"></param>
         /// <param name="images"></param>
         /// <param name="lstSignQRImage"></param>
-        public void UpdateSigners(string signerInfo, List<ReportSignerItem> images, List<Image> lstSignQRImage)
+        public void UpdateSigners(string signerInfo, List<ReportSignerItem> images, List<System.Drawing.Image> lstSignQRImage)
         {
             _DataProvider.SignsDescription = signerInfo;
             _DataProvider.SignerImages = images;

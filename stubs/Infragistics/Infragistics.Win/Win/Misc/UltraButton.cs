@@ -10,6 +10,8 @@ namespace Infragistics.Win.Misc
     /// <summary>A push button whose appearance sets its colours, font and image.</summary>
     public class UltraButton : Button
     {
+        public TextRenderingMode TextRenderingMode { get; set; }
+
         private Appearance appearance;
 
         public Appearance Appearance

@@ -17,6 +17,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         public bool UseAppStyling { get; set; } = true;
 
+        /// <summary>The space around the track, as a width and a height.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Horizontal / 2, base.Padding.Vertical / 2); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
+
         public int MinValue { get { return Minimum; } set { Minimum = value; } }
         public int MaxValue { get { return Maximum; } set { Maximum = value; } }
         public object ValueObject { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); } }
