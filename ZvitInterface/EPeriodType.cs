@@ -1,20 +1,22 @@
 namespace ZvitInterface
 {
 	/// <summary>
-	/// The kind of a report's period. The callers name each value once: Month, Quarter, HalfYear, NineMonths, Year,
-	/// Day, Decade, Week; None where no period is set.
+	/// The kind of a report's period, as the database stores it (PERTYPE): the values are those of the document
+	/// engine's ZPeriodType (MELVILIA.Document). The callers name each value once: Month, Quarter, HalfYear,
+	/// NineMonths, Year, Day, Week, Decade; None where no period is set; ptCustom for a period of chosen dates.
 	/// </summary>
 	public enum EPeriodType
 	{
-		None,
-		Month,
-		Quarter,
-		HalfYear,
-		NineMonths,
-		Year,
-		Day,
-		Decade,
-		Week,
+		None = -1,
+		Month = 0,
+		Quarter = 10,
+		HalfYear = 20,
+		NineMonths = 25,
+		Year = 30,
+		Day = 40,
+		Week = 50,
+		Decade = 60,
+		ptCustom = 100,
 		All,
 		Trimester,
 		Calendarily,
@@ -31,7 +33,6 @@ namespace ZvitInterface
 		Other,
 		PERTYPE,
 		PlusKv,
-		ptCustom,
 		eptPeriod,
 		EPT_June,
 		period0112,
