@@ -3,7 +3,6 @@ using MELVILIA.Document;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
 using MELVILIA.SecurityService;
-using MELVILIA.VbScript;
 using MELVILIA.WorkPlace;
 using MELVILIA.DocEngine;
 using DocHandlerExternalClient;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using EvreTix.Doc;
 using ZvitInterface;
 using ZvitInterface.Utl;
-using Common.Data.DataStore;
 using ZvitInterface.Adm;
 using MELVILIA.Document;
 using MELVILIA.Document.Script;

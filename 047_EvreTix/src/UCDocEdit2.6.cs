@@ -10,7 +10,6 @@ using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
-using MELVILIA.VbScript;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;

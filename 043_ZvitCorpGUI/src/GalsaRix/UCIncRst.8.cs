@@ -33,7 +33,6 @@ using ZvitInterface;
 using ZvitInterface.Enums;
 using ZvitInterface.Forms;
 using ZvitInterface.Doc;
-using Common.UI.GUIHelpers;
 using EvreTix.ControlWrap;
 using EvreTix.UserControlHelpers;
 using EvreTix.DocAcc;

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 
 using ZvitInterface;
 
-using Common.Interfaces;
 using ZvitClientInterface.Client;
 using ZvitInterface.ObjHelper;
 using Common.UI;

@@ -9,7 +9,6 @@ using MELVILIA.Report.Control;
 using MELVILIA.Designer.Control;
 using System;
 using System.ComponentModel;
-using MELVILIA.VbScript;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using System.Drawing;

@@ -9,7 +9,6 @@ using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.DocEngine;
 using MELVILIA.Report;
-using MELVILIA.VbScript;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDock;

@@ -5,10 +5,8 @@ using System.Collections.Generic;
 using Infragistics.Win.UltraWinGrid;
 using DevExpress.XtraEditors;
 using ZvitClientInterface.Client;
-using Common.Data.GridLayouts;
 using Common.UI;
 using Infragistics.Win;
-using Common.Data.GridPreferences;
 
 
 namespace EvreTix.Issuers

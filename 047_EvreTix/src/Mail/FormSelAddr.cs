@@ -8,7 +8,6 @@ using ZvitClientInterface.GlobalObj;
 using Common.UI;
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinToolbars;
-using Common.Localization;
 using ZvitData;
 using ZvitShared.Resource;
 using Infragistics.Win.Misc;

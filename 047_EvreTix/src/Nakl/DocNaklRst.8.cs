@@ -17,7 +17,6 @@ using ZvitShared.NaklDegree.Class;
 using ZvitShared.WebSrv;
 using ZvitShared.WebSrv.NaklDegree;
 using ZvitShared.Client.Caller;
-using ZvitOleDbCaller;
 
 using MELVILIA.Config;
 using MELVILIA.Document;

@@ -1,6 +1,5 @@
 using ZvitClientInterface.Client;
 using ZvitInterface.Docs;
-using Common.Shared;
 using ZvitShared.Docs;
 using System;
 using System.Collections.Generic;

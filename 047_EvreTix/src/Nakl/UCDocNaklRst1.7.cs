@@ -21,7 +21,6 @@ using EvreTix.Nakl;
 using MELVILIA.Common;
 using EvreTix.Business.Reporting;
 using MELVILIA.Document;
-using MELVILIA.VbScript;
 using MELVILIA.DocEngine;
 using ICSharpCode.SharpZipLib.Zip;
 using MELVILIA.Report;

@@ -5,7 +5,6 @@ using System;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Shared;
-using MELVILIA.VbScript;
 using MELVILIA.Win10.Forms.Shared;
 
 using Infragistics.Shared;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.Enums;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Infragistics.Win.Misc;

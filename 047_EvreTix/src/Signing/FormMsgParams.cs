@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using MELVILIA.VbScript;
 using ZvitInterface;
 
 namespace EvreTix.Signing

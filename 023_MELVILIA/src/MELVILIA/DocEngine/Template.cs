@@ -16,7 +16,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.DocEngine;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
-using MELVILIA.VbScript;
 using Image = MELVILIA.DocEngine.Image;
 
 namespace MELVILIA.DocEngine;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.Localization;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinToolbars;

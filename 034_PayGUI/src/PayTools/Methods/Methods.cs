@@ -19,7 +19,6 @@ using Infragistics.Win.UltraWinEditors;
 using DevExpress.XtraEditors;
 
 using Common.UI;
-using Common.Base;
 using MELVILIA.Config;
 using MELVILIA.Common;
 using PayData;

@@ -15,7 +15,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
-using Common.DB.DocClasses;
 using Common.UI;
 using MELVILIA.Common;
 using MELVILIA.Common.ClassLibrary;

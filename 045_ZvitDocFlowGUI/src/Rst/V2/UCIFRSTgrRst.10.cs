@@ -11,7 +11,6 @@ using MELVILIA.Document.Generator;
 using MELVILIA.Document.Structures;
 
 using MELVILIA.Report;
-using MELVILIA.Report.Data;
 
 using MELVILIA.Config;
 using MELVILIA.Gui.Interfaces;

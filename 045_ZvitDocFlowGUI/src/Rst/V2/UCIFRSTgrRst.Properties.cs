@@ -35,20 +35,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using TidyHTML5Managed;
 
-using Common.UI.Commands;
-using Common.UI.Services;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Data.Common;
-using Common.UI.Extensions;
 using ZvitShared.Client.Services;
-using Common.UI.Forms.DataBonds;
-using Common.UI.Forms.DataFilters.Contracts;
-using Common.UI.Forms.DataFilters.Contracts.Converters;
-using Common.UI.Forms.DataFilters.Contracts.Filters;
-using Common.UI.Forms.DataFilters.Contracts.Models;
-using Common.UI.Forms.DataFilters.Controls;
-using Common.UI.Forms.DataFilters.Services;
 using ZvitCorpGUI;
 
 namespace ZvitDocFlowGUI.Rst.V2 {

@@ -16,7 +16,6 @@ using MELVILIA.Report.Info;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.Data;
 using ZvitInterface;
 using ZvitInterface.Cert;
 using ZvitInterface.DataObj;

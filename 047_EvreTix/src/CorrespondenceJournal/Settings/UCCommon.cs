@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common.UI;
 using DevExpress.XtraEditors;
-using Common.Logger;
 using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.DialogsAndForms;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZvitClientInterface;
 using ZvitInterface;
-using ZvitOleDbCaller;
 
 namespace EvreTix.Esv1Df.Migration
 {

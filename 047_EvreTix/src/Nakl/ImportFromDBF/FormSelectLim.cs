@@ -12,7 +12,6 @@ using EvreTix.Forms.Sprav;
 using Client = ZvitClientInterface.Client;
 using Common;
 using Common.UI;
-using Common.TextSearch;
 
 using Infragistics.Win.UltraWinListView;
 

@@ -1,5 +1,4 @@
 using MELVILIA.Config;
-using MELVILIA.VbScript;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitInterface;
 using ZvitInterface.Backup;
-using ZvitOleDbCaller;
 
 namespace EvreTix.Org.Wizard
 {

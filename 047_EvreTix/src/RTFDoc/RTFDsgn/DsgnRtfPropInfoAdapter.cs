@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitOleDbCaller;
 using ZvitShared.Resource;
 using ZvitShared.TextControl;
 using System;

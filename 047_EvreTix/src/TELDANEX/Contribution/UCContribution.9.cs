@@ -61,7 +61,6 @@ using EvreTix.Classes.SEDO;
 using SharpVectors.Scripting;
 using static ZvitInterface.XnProtocol;
 using MELVILIA.Common;
-using MELVILIA.VbScript;
 using EvreTix;
 using OsbbUfTransitory;
 

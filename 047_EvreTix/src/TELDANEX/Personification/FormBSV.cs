@@ -16,7 +16,6 @@ using ZvitInterface;
 using Utility;
 using MELVILIA.Config;
 using ZvitData;
-using Common.Document;
 using DevExpress.XtraEditors;
 
 namespace EvreTix.TELDANEX.Personification

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
-using Common.Funcs;
 using Common.UI;
 using ZvitInterface;
 

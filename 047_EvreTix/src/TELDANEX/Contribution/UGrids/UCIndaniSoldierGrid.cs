@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitOleDbCaller;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;

@@ -13,7 +13,6 @@ using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.DocEngine;
-using MELVILIA.Report.Data;
 using MELVILIA.Config;
 
 using ZvitInterface;
