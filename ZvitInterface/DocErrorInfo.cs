@@ -5,5 +5,10 @@ namespace ZvitInterface
 	[Serializable]
 	public class DocErrorInfo
 	{
+		public string errorMessage;
+		public string docFieldName;
+		public int line;
+		public long cardCode;
+		public string docName;
 	}
 }

@@ -5,5 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class DpaPacketInfo
 	{
+		public decimal MainForm;
+		public System.Data.DataTable ParentFormsTable;
 	}
 }

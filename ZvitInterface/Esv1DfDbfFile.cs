@@ -5,5 +5,9 @@ namespace ZvitInterface
 	[Serializable]
 	public class Esv1DfDbfFile
 	{
+		public string ClientFileName;
+		public string FileName;
+		public int FormCode;
+		public int NMonth;
 	}
 }

@@ -4,5 +4,6 @@ namespace ZvitInterface
 {
 	public interface IIssuers
 	{
+		System.Data.DataTable GetIssuersData(string formCd, long currentFirm, System.DateTime perDate, int p4);
 	}
 }

@@ -4,5 +4,14 @@ namespace ZvitInterface
 {
 	public interface ISignSettings
 	{
+		ZvitData.SignSetDS.AllSettingsDataTable AutoLoadSigners(object idOrg, bool isOrgJur = default);
+		ZvitData.SignSetDS.AllSettingsDataTable AutoSetSign(ZvitData.CertDS.CERTIFDataTable certif, long idOrg);
+		ZvitData.SignSetDS.AllSettingsDataTable GetAllSettings(long currentFirm);
+		ZvitInterface.DefSignCmplList GetDefCmpl();
+		ZvitInterface.SignInfo[] GetSignInfoList(long currentFirm, ZvitInterface.ZFormPartSubSys subSystemType);
+		System.Collections.Generic.Dictionary<ZvitInterface.DocSignState, string> GetSignerDefNames();
+		bool IsSettingsEmpty(long idOrg);
+		void UpdateAllSettings(long currentFirm, object dt, bool isChange);
+		bool ValidateSettings(object signSettData, object isCurrFirmJur, out string result);
 	}
 }

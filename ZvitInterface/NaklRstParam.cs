@@ -5,5 +5,10 @@ namespace ZvitInterface
 	[Serializable]
 	public class NaklRstParam
 	{
+		public long IDOrg;
+		public long UserID;
+		public System.DateTime naklPerDate;
+		public ZvitInterface.NaklStatus naklStatus;
+		public ZvitInterface.NaklType naklType;
 	}
 }

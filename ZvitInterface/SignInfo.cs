@@ -5,5 +5,38 @@ namespace ZvitInterface
 	[Serializable]
 	public class SignInfo
 	{
+		public string Name;
+
+		public ZvitInterface.DocSignState SignState;
+		public string[] Signers;
+		public bool SendEmail;
+		public bool SaveNextStt;
+
+		public SignInfo()
+		{
+		}
+
+		public SignInfo(DocSignState signState, string[] signers = null)
+		{
+			SignState = signState;
+			Signers = signers;
+		}
+
+		/// <summary>Whether this sign stage is the given state.</summary>
+		public bool ContainsState(DocSignState state)
+		{
+			return SignState == state;
+		}
+
+		/// <summary>Whether any stage of the sign queue is the given state.</summary>
+		public static bool ContainsState(System.Collections.Generic.IEnumerable<SignInfo> queue, DocSignState state)
+		{
+			if (queue == null)
+				return false;
+			foreach (SignInfo info in queue)
+				if (info != null && info.ContainsState(state))
+					return true;
+			return false;
+		}
 	}
 }

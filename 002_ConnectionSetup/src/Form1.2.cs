@@ -16,19 +16,14 @@ using System.Reflection;
 using System.Xml;
 using System.Diagnostics;
 using System.Runtime.Remoting.Contexts;
-using Zvit;
 using Infragistics.Win.Misc;
 using Npgsql;
 using ZvitInterface;
 using ZvitClientInterface;
-using EvreTix;
-using ZvitClientInterface.Attributes;
 using FirebirdSql.Data.FirebirdClient;
 using Infragistics.Win;
 using Npgsql.PostgresTypes;
 using Infragistics.Win.UltraWinEditors;
-using ZvitInterface.ObjectType;
-using ZvitInterface.TaskObjects;
 using MELVILIA.Config;
 
 namespace ConnectionSetup

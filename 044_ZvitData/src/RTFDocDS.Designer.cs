@@ -534,9 +534,13 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnCODE;
 
-            private global::System.Data.DataColumn columnISUSER;
+            private global::System.Data.DataColumn columnPARTCODE;
 
             private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnPARENTCODE;
+
+            private global::System.Data.DataColumn columnISUSER;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -577,15 +581,27 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn ISUSERColumn {
+            public global::System.Data.DataColumn PARTCODEColumn {
                 get {
-                    return this.columnISUSER;
+                    return this.columnPARTCODE;
                 }
             }
 
             public global::System.Data.DataColumn NAMEColumn {
                 get {
                     return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PARENTCODEColumn {
+                get {
+                    return this.columnPARENTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISUSERColumn {
+                get {
+                    return this.columnISUSER;
                 }
             }
 
@@ -618,12 +634,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDGROUPRow AddRDGROUPRow(long CODE, bool ISUSER, string NAME) {
+            public RDGROUPRow AddRDGROUPRow(long CODE, long PARTCODE, string NAME, long PARENTCODE, bool ISUSER) {
                 RDGROUPRow rowRDGROUPRow = ((RDGROUPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
-                        ISUSER,
-                        NAME};
+                        PARTCODE,
+                        NAME,
+                        PARENTCODE,
+                        ISUSER};
                 rowRDGROUPRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDGROUPRow);
                 return rowRDGROUPRow;
@@ -647,8 +665,10 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
-                this.columnISUSER = base.Columns["ISUSER"];
+                this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnNAME = base.Columns["NAME"];
+                this.columnPARENTCODE = base.Columns["PARENTCODE"];
+                this.columnISUSER = base.Columns["ISUSER"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -656,10 +676,14 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnISUSER);
+                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnPARENTCODE = new global::System.Data.DataColumn("PARENTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARENTCODE);
+                this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISUSER);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -769,6 +793,54 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnISCARD;
 
+            private global::System.Data.DataColumn columnDOGDATE;
+
+            private global::System.Data.DataColumn columnDOGNUM;
+
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnSENDSTT;
+
+            private global::System.Data.DataColumn columnDOCNAME;
+
+            private global::System.Data.DataColumn columnSENDSTTNAME;
+
+            private global::System.Data.DataColumn columnDOCNUM;
+
+            private global::System.Data.DataColumn columnDOCDATE;
+
+            private global::System.Data.DataColumn columnGRPID;
+
+            private global::System.Data.DataColumn columnDOCSUM;
+
+            private global::System.Data.DataColumn columnXCHGCODE;
+
+            private global::System.Data.DataColumn columnSENDDPA;
+
+            private global::System.Data.DataColumn columnSENDPERSON;
+
+            private global::System.Data.DataColumn columnKVTSTT;
+
+            private global::System.Data.DataColumn columnNEXTSTT;
+
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnROUTE;
+
+            private global::System.Data.DataColumn columnSDOCTYPE;
+
+            private global::System.Data.DataColumn columnCHARCODE;
+
+            private global::System.Data.DataColumn columnISMAINDOC;
+
+            private global::System.Data.DataColumn columnTAG;
+
+            private global::System.Data.DataColumn columnNOTATION;
+
+            private global::System.Data.DataColumn columnTYPENAME;
+
+            private global::System.Data.DataColumn columnRDLINKSRST_RDLINKSRST_CHILD;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDLINKSRSTDataTable() {
@@ -820,6 +892,150 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DOGDATEColumn {
+                get {
+                    return this.columnDOGDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn DOGNUMColumn {
+                get {
+                    return this.columnDOGNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDSTTColumn {
+                get {
+                    return this.columnSENDSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDSTTNAMEColumn {
+                get {
+                    return this.columnSENDSTTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCNUMColumn {
+                get {
+                    return this.columnDOCNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCDATEColumn {
+                get {
+                    return this.columnDOCDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn GRPIDColumn {
+                get {
+                    return this.columnGRPID;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCSUMColumn {
+                get {
+                    return this.columnDOCSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn XCHGCODEColumn {
+                get {
+                    return this.columnXCHGCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDDPAColumn {
+                get {
+                    return this.columnSENDDPA;
+                }
+            }
+
+            public global::System.Data.DataColumn SENDPERSONColumn {
+                get {
+                    return this.columnSENDPERSON;
+                }
+            }
+
+            public global::System.Data.DataColumn KVTSTTColumn {
+                get {
+                    return this.columnKVTSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn NEXTSTTColumn {
+                get {
+                    return this.columnNEXTSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUTEColumn {
+                get {
+                    return this.columnROUTE;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCTYPEColumn {
+                get {
+                    return this.columnSDOCTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn CHARCODEColumn {
+                get {
+                    return this.columnCHARCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISMAINDOCColumn {
+                get {
+                    return this.columnISMAINDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn TAGColumn {
+                get {
+                    return this.columnTAG;
+                }
+            }
+
+            public global::System.Data.DataColumn NOTATIONColumn {
+                get {
+                    return this.columnNOTATION;
+                }
+            }
+
+            public global::System.Data.DataColumn TYPENAMEColumn {
+                get {
+                    return this.columnTYPENAME;
+                }
+            }
+
+            public global::System.Data.DataColumn RDLINKSRST_RDLINKSRST_CHILDColumn {
+                get {
+                    return this.columnRDLINKSRST_RDLINKSRST_CHILD;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -849,12 +1065,36 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDLINKSRSTRow AddRDLINKSRSTRow(long CODE, long IDPARENT, long ISCARD) {
+            public RDLINKSRSTRow AddRDLINKSRSTRow(long CODE, long IDPARENT, long ISCARD, global::System.DateTime DOGDATE, string DOGNUM, string STATUS, string SENDSTT, string DOCNAME, string SENDSTTNAME, string DOCNUM, global::System.DateTime DOCDATE, string GRPID, decimal DOCSUM, long XCHGCODE, string SENDDPA, string SENDPERSON, string KVTSTT, string NEXTSTT, long IDORG, string ROUTE, string SDOCTYPE, string CHARCODE, short ISMAINDOC, string TAG, string NOTATION, string TYPENAME, string RDLINKSRST_RDLINKSRST_CHILD) {
                 RDLINKSRSTRow rowRDLINKSRSTRow = ((RDLINKSRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
                         IDPARENT,
-                        ISCARD};
+                        ISCARD,
+                        DOGDATE,
+                        DOGNUM,
+                        STATUS,
+                        SENDSTT,
+                        DOCNAME,
+                        SENDSTTNAME,
+                        DOCNUM,
+                        DOCDATE,
+                        GRPID,
+                        DOCSUM,
+                        XCHGCODE,
+                        SENDDPA,
+                        SENDPERSON,
+                        KVTSTT,
+                        NEXTSTT,
+                        IDORG,
+                        ROUTE,
+                        SDOCTYPE,
+                        CHARCODE,
+                        ISMAINDOC,
+                        TAG,
+                        NOTATION,
+                        TYPENAME,
+                        RDLINKSRST_RDLINKSRST_CHILD};
                 rowRDLINKSRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDLINKSRSTRow);
                 return rowRDLINKSRSTRow;
@@ -880,6 +1120,30 @@ namespace ZvitData {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnIDPARENT = base.Columns["IDPARENT"];
                 this.columnISCARD = base.Columns["ISCARD"];
+                this.columnDOGDATE = base.Columns["DOGDATE"];
+                this.columnDOGNUM = base.Columns["DOGNUM"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnSENDSTT = base.Columns["SENDSTT"];
+                this.columnDOCNAME = base.Columns["DOCNAME"];
+                this.columnSENDSTTNAME = base.Columns["SENDSTTNAME"];
+                this.columnDOCNUM = base.Columns["DOCNUM"];
+                this.columnDOCDATE = base.Columns["DOCDATE"];
+                this.columnGRPID = base.Columns["GRPID"];
+                this.columnDOCSUM = base.Columns["DOCSUM"];
+                this.columnXCHGCODE = base.Columns["XCHGCODE"];
+                this.columnSENDDPA = base.Columns["SENDDPA"];
+                this.columnSENDPERSON = base.Columns["SENDPERSON"];
+                this.columnKVTSTT = base.Columns["KVTSTT"];
+                this.columnNEXTSTT = base.Columns["NEXTSTT"];
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnROUTE = base.Columns["ROUTE"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnCHARCODE = base.Columns["CHARCODE"];
+                this.columnISMAINDOC = base.Columns["ISMAINDOC"];
+                this.columnTAG = base.Columns["TAG"];
+                this.columnNOTATION = base.Columns["NOTATION"];
+                this.columnTYPENAME = base.Columns["TYPENAME"];
+                this.columnRDLINKSRST_RDLINKSRST_CHILD = base.Columns["RDLINKSRST_RDLINKSRST_CHILD"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -891,6 +1155,54 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDPARENT);
                 this.columnISCARD = new global::System.Data.DataColumn("ISCARD", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCARD);
+                this.columnDOGDATE = new global::System.Data.DataColumn("DOGDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOGDATE);
+                this.columnDOGNUM = new global::System.Data.DataColumn("DOGNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOGNUM);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTT);
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
+                this.columnSENDSTTNAME = new global::System.Data.DataColumn("SENDSTTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTTNAME);
+                this.columnDOCNUM = new global::System.Data.DataColumn("DOCNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNUM);
+                this.columnDOCDATE = new global::System.Data.DataColumn("DOCDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCDATE);
+                this.columnGRPID = new global::System.Data.DataColumn("GRPID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRPID);
+                this.columnDOCSUM = new global::System.Data.DataColumn("DOCSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCSUM);
+                this.columnXCHGCODE = new global::System.Data.DataColumn("XCHGCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnXCHGCODE);
+                this.columnSENDDPA = new global::System.Data.DataColumn("SENDDPA", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDDPA);
+                this.columnSENDPERSON = new global::System.Data.DataColumn("SENDPERSON", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDPERSON);
+                this.columnKVTSTT = new global::System.Data.DataColumn("KVTSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKVTSTT);
+                this.columnNEXTSTT = new global::System.Data.DataColumn("NEXTSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNEXTSTT);
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTE);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHARCODE);
+                this.columnISMAINDOC = new global::System.Data.DataColumn("ISMAINDOC", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISMAINDOC);
+                this.columnTAG = new global::System.Data.DataColumn("TAG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAG);
+                this.columnNOTATION = new global::System.Data.DataColumn("NOTATION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTATION);
+                this.columnTYPENAME = new global::System.Data.DataColumn("TYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTYPENAME);
+                this.columnRDLINKSRST_RDLINKSRST_CHILD = new global::System.Data.DataColumn("RDLINKSRST_RDLINKSRST_CHILD", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRDLINKSRST_RDLINKSRST_CHILD);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -994,6 +1306,16 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDOPWAITRSTDataTable : global::System.Data.TypedTableBase<RDOPWAITRSTRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnCARDCODE;
+
+            private global::System.Data.DataColumn columnDOCDATE;
+
+            private global::System.Data.DataColumn columnPOPEDRPOU;
+
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDOPWAITRSTDataTable() {
@@ -1027,6 +1349,36 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCDATEColumn {
+                get {
+                    return this.columnDOCDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn POPEDRPOUColumn {
+                get {
+                    return this.columnPOPEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1056,10 +1408,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDOPWAITRSTRow AddRDOPWAITRSTRow() {
+            public RDOPWAITRSTRow AddRDOPWAITRSTRow(long CODE, long CARDCODE, global::System.DateTime DOCDATE, string POPEDRPOU, string NAME) {
                 RDOPWAITRSTRow rowRDOPWAITRSTRow = ((RDOPWAITRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        CARDCODE,
+                        DOCDATE,
+                        POPEDRPOU,
+                        NAME};
                 rowRDOPWAITRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDOPWAITRSTRow);
                 return rowRDOPWAITRSTRow;
@@ -1082,11 +1438,26 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnDOCDATE = base.Columns["DOCDATE"];
+                this.columnPOPEDRPOU = base.Columns["POPEDRPOU"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnDOCDATE = new global::System.Data.DataColumn("DOCDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCDATE);
+                this.columnPOPEDRPOU = new global::System.Data.DataColumn("POPEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOPEDRPOU);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1409,6 +1780,8 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDPCTEVENTSDataTable : global::System.Data.TypedTableBase<RDPCTEVENTSRow> {
 
+            private global::System.Data.DataColumn columnDOCNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDPCTEVENTSDataTable() {
@@ -1442,6 +1815,12 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1471,17 +1850,6 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDPCTEVENTSRow AddRDPCTEVENTSRow() {
-                RDPCTEVENTSRow rowRDPCTEVENTSRow = ((RDPCTEVENTSRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-};
-                rowRDPCTEVENTSRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowRDPCTEVENTSRow);
-                return rowRDPCTEVENTSRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public override global::System.Data.DataTable Clone() {
                 RDPCTEVENTSDataTable cln = ((RDPCTEVENTSDataTable)(base.Clone()));
                 cln.InitVars();
@@ -1497,11 +1865,14 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDOCNAME = base.Columns["DOCNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1878,6 +2249,52 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnUREADCNT;
 
+            private global::System.Data.DataColumn columnDOCNAME;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnPNAME;
+
+            private global::System.Data.DataColumn columnPARTCODE;
+
+            private global::System.Data.DataColumn columnOPUREADCNT;
+
+            private global::System.Data.DataColumn columnAPPUREADCNT;
+
+            private global::System.Data.DataColumn columnNTUREADCNT;
+
+            private global::System.Data.DataColumn columnINSUMFACT;
+
+            private global::System.Data.DataColumn columnINSUM;
+
+            private global::System.Data.DataColumn columnOUTSUMFACT;
+
+            private global::System.Data.DataColumn columnOUTSUM;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnDPARNN;
+
+            private global::System.Data.DataColumn columnMODUSERNAME;
+
+            private global::System.Data.DataColumn columnDPADATE;
+
+            private global::System.Data.DataColumn columnDOGNUM;
+
+            private global::System.Data.DataColumn columnUREAD;
+
+            private global::System.Data.DataColumn columnLASTSNDTIME;
+
+            private global::System.Data.DataColumn columnCODENDS;
+
+            private global::System.Data.DataColumn columnOSSKL;
+
+            private global::System.Data.DataColumn columnFLAGS;
+
+            private global::System.Data.DataColumn columnPDVSTT;
+
+            private global::System.Data.DataColumn columnNAKLDATE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDRSTDataTable() {
@@ -2037,6 +2454,144 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn PNAMEColumn {
+                get {
+                    return this.columnPNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTCODEColumn {
+                get {
+                    return this.columnPARTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn OPUREADCNTColumn {
+                get {
+                    return this.columnOPUREADCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn APPUREADCNTColumn {
+                get {
+                    return this.columnAPPUREADCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn NTUREADCNTColumn {
+                get {
+                    return this.columnNTUREADCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn INSUMFACTColumn {
+                get {
+                    return this.columnINSUMFACT;
+                }
+            }
+
+            public global::System.Data.DataColumn INSUMColumn {
+                get {
+                    return this.columnINSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn OUTSUMFACTColumn {
+                get {
+                    return this.columnOUTSUMFACT;
+                }
+            }
+
+            public global::System.Data.DataColumn OUTSUMColumn {
+                get {
+                    return this.columnOUTSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn DPARNNColumn {
+                get {
+                    return this.columnDPARNN;
+                }
+            }
+
+            public global::System.Data.DataColumn MODUSERNAMEColumn {
+                get {
+                    return this.columnMODUSERNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DPADATEColumn {
+                get {
+                    return this.columnDPADATE;
+                }
+            }
+
+            public global::System.Data.DataColumn DOGNUMColumn {
+                get {
+                    return this.columnDOGNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn UREADColumn {
+                get {
+                    return this.columnUREAD;
+                }
+            }
+
+            public global::System.Data.DataColumn LASTSNDTIMEColumn {
+                get {
+                    return this.columnLASTSNDTIME;
+                }
+            }
+
+            public global::System.Data.DataColumn CODENDSColumn {
+                get {
+                    return this.columnCODENDS;
+                }
+            }
+
+            public global::System.Data.DataColumn OSSKLColumn {
+                get {
+                    return this.columnOSSKL;
+                }
+            }
+
+            public global::System.Data.DataColumn FLAGSColumn {
+                get {
+                    return this.columnFLAGS;
+                }
+            }
+
+            public global::System.Data.DataColumn PDVSTTColumn {
+                get {
+                    return this.columnPDVSTT;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKLDATEColumn {
+                get {
+                    return this.columnNAKLDATE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2066,7 +2621,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, string SENDDPA, string SENDPERSON, string SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, string UREADCNT) {
+            public RDRSTRow AddRDRSTRow(string DOCTYPE, string NNSTAN, string PCTTYPE, short SDOCTYPE, int SENDDPA, int SENDPERSON, int SENDSTT, string STAN, int STATUS, long CARDCODE, global::System.DateTime DOCDATE, decimal DOCSUM, string FIRM_INN, string NUM, string PARTNER_INN, string PEDRPOU, int ROUTE, double SUMPDV, decimal SUMWITHOUTPDV, long XCHGCODE, int UREADCNT, string DOCNAME, long CODE, string PNAME, long PARTCODE, int OPUREADCNT, int APPUREADCNT, int NTUREADCNT, string INSUMFACT, decimal INSUM, string OUTSUMFACT, decimal OUTSUM, global::System.DateTime MODDATE, string DPARNN, string MODUSERNAME, global::System.DateTime DPADATE, string DOGNUM, string UREAD, global::System.DateTime LASTSNDTIME, long CODENDS, string OSSKL, string FLAGS, string PDVSTT, global::System.DateTime NAKLDATE) {
                 RDRSTRow rowRDRSTRow = ((RDRSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         DOCTYPE,
@@ -2089,7 +2644,30 @@ namespace ZvitData {
                         SUMPDV,
                         SUMWITHOUTPDV,
                         XCHGCODE,
-                        UREADCNT};
+                        UREADCNT,
+                        DOCNAME,
+                        CODE,
+                        PNAME,
+                        PARTCODE,
+                        OPUREADCNT,
+                        APPUREADCNT,
+                        NTUREADCNT,
+                        INSUMFACT,
+                        INSUM,
+                        OUTSUMFACT,
+                        OUTSUM,
+                        MODDATE,
+                        DPARNN,
+                        MODUSERNAME,
+                        DPADATE,
+                        DOGNUM,
+                        UREAD,
+                        LASTSNDTIME,
+                        CODENDS,
+                        OSSKL,
+                        FLAGS,
+                        PDVSTT,
+                        NAKLDATE};
                 rowRDRSTRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDRSTRow);
                 return rowRDRSTRow;
@@ -2133,6 +2711,29 @@ namespace ZvitData {
                 this.columnSUMWITHOUTPDV = base.Columns["SUMWITHOUTPDV"];
                 this.columnXCHGCODE = base.Columns["XCHGCODE"];
                 this.columnUREADCNT = base.Columns["UREADCNT"];
+                this.columnDOCNAME = base.Columns["DOCNAME"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnPNAME = base.Columns["PNAME"];
+                this.columnPARTCODE = base.Columns["PARTCODE"];
+                this.columnOPUREADCNT = base.Columns["OPUREADCNT"];
+                this.columnAPPUREADCNT = base.Columns["APPUREADCNT"];
+                this.columnNTUREADCNT = base.Columns["NTUREADCNT"];
+                this.columnINSUMFACT = base.Columns["INSUMFACT"];
+                this.columnINSUM = base.Columns["INSUM"];
+                this.columnOUTSUMFACT = base.Columns["OUTSUMFACT"];
+                this.columnOUTSUM = base.Columns["OUTSUM"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnDPARNN = base.Columns["DPARNN"];
+                this.columnMODUSERNAME = base.Columns["MODUSERNAME"];
+                this.columnDPADATE = base.Columns["DPADATE"];
+                this.columnDOGNUM = base.Columns["DOGNUM"];
+                this.columnUREAD = base.Columns["UREAD"];
+                this.columnLASTSNDTIME = base.Columns["LASTSNDTIME"];
+                this.columnCODENDS = base.Columns["CODENDS"];
+                this.columnOSSKL = base.Columns["OSSKL"];
+                this.columnFLAGS = base.Columns["FLAGS"];
+                this.columnPDVSTT = base.Columns["PDVSTT"];
+                this.columnNAKLDATE = base.Columns["NAKLDATE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2146,11 +2747,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPCTTYPE);
                 this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
-                this.columnSENDDPA = new global::System.Data.DataColumn("SENDDPA", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDDPA = new global::System.Data.DataColumn("SENDDPA", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDDPA);
-                this.columnSENDPERSON = new global::System.Data.DataColumn("SENDPERSON", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDPERSON = new global::System.Data.DataColumn("SENDPERSON", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDPERSON);
-                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
                 this.columnSTAN = new global::System.Data.DataColumn("STAN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTAN);
@@ -2178,8 +2779,54 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSUMWITHOUTPDV);
                 this.columnXCHGCODE = new global::System.Data.DataColumn("XCHGCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnXCHGCODE);
-                this.columnUREADCNT = new global::System.Data.DataColumn("UREADCNT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnUREADCNT = new global::System.Data.DataColumn("UREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUREADCNT);
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPNAME);
+                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTCODE);
+                this.columnOPUREADCNT = new global::System.Data.DataColumn("OPUREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOPUREADCNT);
+                this.columnAPPUREADCNT = new global::System.Data.DataColumn("APPUREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAPPUREADCNT);
+                this.columnNTUREADCNT = new global::System.Data.DataColumn("NTUREADCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNTUREADCNT);
+                this.columnINSUMFACT = new global::System.Data.DataColumn("INSUMFACT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINSUMFACT);
+                this.columnINSUM = new global::System.Data.DataColumn("INSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINSUM);
+                this.columnOUTSUMFACT = new global::System.Data.DataColumn("OUTSUMFACT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOUTSUMFACT);
+                this.columnOUTSUM = new global::System.Data.DataColumn("OUTSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOUTSUM);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnDPARNN = new global::System.Data.DataColumn("DPARNN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDPARNN);
+                this.columnMODUSERNAME = new global::System.Data.DataColumn("MODUSERNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODUSERNAME);
+                this.columnDPADATE = new global::System.Data.DataColumn("DPADATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDPADATE);
+                this.columnDOGNUM = new global::System.Data.DataColumn("DOGNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOGNUM);
+                this.columnUREAD = new global::System.Data.DataColumn("UREAD", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUREAD);
+                this.columnLASTSNDTIME = new global::System.Data.DataColumn("LASTSNDTIME", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLASTSNDTIME);
+                this.columnCODENDS = new global::System.Data.DataColumn("CODENDS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODENDS);
+                this.columnOSSKL = new global::System.Data.DataColumn("OSSKL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOSSKL);
+                this.columnFLAGS = new global::System.Data.DataColumn("FLAGS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFLAGS);
+                this.columnPDVSTT = new global::System.Data.DataColumn("PDVSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPDVSTT);
+                this.columnNAKLDATE = new global::System.Data.DataColumn("NAKLDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKLDATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2479,15 +3126,39 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDTEMPLATEDataTable : global::System.Data.TypedTableBase<RDTEMPLATERow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
             private global::System.Data.DataColumn columnCHARCODE;
 
-            private global::System.Data.DataColumn columnGUID;
+            private global::System.Data.DataColumn columnNAME;
 
             private global::System.Data.DataColumn columnISUSER;
 
+            private global::System.Data.DataColumn columnPARTCODE;
+
+            private global::System.Data.DataColumn columnCRTUSER;
+
+            private global::System.Data.DataColumn columnCRTDATE;
+
+            private global::System.Data.DataColumn columnMODUSER;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnCOMMENT;
+
+            private global::System.Data.DataColumn columnSTATE;
+
             private global::System.Data.DataColumn columnSDOCTYPE;
 
-            private global::System.Data.DataColumn columnPARTCODE;
+            private global::System.Data.DataColumn columnPCTTYPE;
+
+            private global::System.Data.DataColumn columnOPTYPE;
+
+            private global::System.Data.DataColumn columnIDGRP;
+
+            private global::System.Data.DataColumn columnGUID;
+
+            private global::System.Data.DataColumn columnOWNEREDRPOU;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2522,15 +3193,21 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
             public global::System.Data.DataColumn CHARCODEColumn {
                 get {
                     return this.columnCHARCODE;
                 }
             }
 
-            public global::System.Data.DataColumn GUIDColumn {
+            public global::System.Data.DataColumn NAMEColumn {
                 get {
-                    return this.columnGUID;
+                    return this.columnNAME;
                 }
             }
 
@@ -2540,15 +3217,81 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn PARTCODEColumn {
+                get {
+                    return this.columnPARTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTUSERColumn {
+                get {
+                    return this.columnCRTUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTDATEColumn {
+                get {
+                    return this.columnCRTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn MODUSERColumn {
+                get {
+                    return this.columnMODUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn COMMENTColumn {
+                get {
+                    return this.columnCOMMENT;
+                }
+            }
+
+            public global::System.Data.DataColumn STATEColumn {
+                get {
+                    return this.columnSTATE;
+                }
+            }
+
             public global::System.Data.DataColumn SDOCTYPEColumn {
                 get {
                     return this.columnSDOCTYPE;
                 }
             }
 
-            public global::System.Data.DataColumn PARTCODEColumn {
+            public global::System.Data.DataColumn PCTTYPEColumn {
                 get {
-                    return this.columnPARTCODE;
+                    return this.columnPCTTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn OPTYPEColumn {
+                get {
+                    return this.columnOPTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDGRPColumn {
+                get {
+                    return this.columnIDGRP;
+                }
+            }
+
+            public global::System.Data.DataColumn GUIDColumn {
+                get {
+                    return this.columnGUID;
+                }
+            }
+
+            public global::System.Data.DataColumn OWNEREDRPOUColumn {
+                get {
+                    return this.columnOWNEREDRPOU;
                 }
             }
 
@@ -2581,14 +3324,26 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTEMPLATERow AddRDTEMPLATERow(long CHARCODE, string GUID, bool ISUSER, int SDOCTYPE, long PARTCODE) {
+            public RDTEMPLATERow AddRDTEMPLATERow(long CODE, string CHARCODE, string NAME, bool ISUSER, long PARTCODE, string CRTUSER, global::System.DateTime CRTDATE, string MODUSER, global::System.DateTime MODDATE, string COMMENT, string STATE, int SDOCTYPE, string PCTTYPE, string OPTYPE, long IDGRP, string GUID, string OWNEREDRPOU) {
                 RDTEMPLATERow rowRDTEMPLATERow = ((RDTEMPLATERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
+                        CODE,
                         CHARCODE,
-                        GUID,
+                        NAME,
                         ISUSER,
+                        PARTCODE,
+                        CRTUSER,
+                        CRTDATE,
+                        MODUSER,
+                        MODDATE,
+                        COMMENT,
+                        STATE,
                         SDOCTYPE,
-                        PARTCODE};
+                        PCTTYPE,
+                        OPTYPE,
+                        IDGRP,
+                        GUID,
+                        OWNEREDRPOU};
                 rowRDTEMPLATERow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDTEMPLATERow);
                 return rowRDTEMPLATERow;
@@ -2611,26 +3366,62 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
                 this.columnCHARCODE = base.Columns["CHARCODE"];
-                this.columnGUID = base.Columns["GUID"];
+                this.columnNAME = base.Columns["NAME"];
                 this.columnISUSER = base.Columns["ISUSER"];
-                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
+                this.columnCRTUSER = base.Columns["CRTUSER"];
+                this.columnCRTDATE = base.Columns["CRTDATE"];
+                this.columnMODUSER = base.Columns["MODUSER"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnCOMMENT = base.Columns["COMMENT"];
+                this.columnSTATE = base.Columns["STATE"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnPCTTYPE = base.Columns["PCTTYPE"];
+                this.columnOPTYPE = base.Columns["OPTYPE"];
+                this.columnIDGRP = base.Columns["IDGRP"];
+                this.columnGUID = base.Columns["GUID"];
+                this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnGUID = new global::System.Data.DataColumn("GUID", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnGUID);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
                 this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISUSER);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSDOCTYPE);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
+                this.columnCRTUSER = new global::System.Data.DataColumn("CRTUSER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTUSER);
+                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTDATE);
+                this.columnMODUSER = new global::System.Data.DataColumn("MODUSER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODUSER);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnCOMMENT = new global::System.Data.DataColumn("COMMENT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOMMENT);
+                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATE);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
+                this.columnPCTTYPE = new global::System.Data.DataColumn("PCTTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPCTTYPE);
+                this.columnOPTYPE = new global::System.Data.DataColumn("OPTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOPTYPE);
+                this.columnIDGRP = new global::System.Data.DataColumn("IDGRP", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDGRP);
+                this.columnGUID = new global::System.Data.DataColumn("GUID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGUID);
+                this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOWNEREDRPOU);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2930,6 +3721,36 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDAUTONUMDataTable : global::System.Data.TypedTableBase<RDAUTONUMRow> {
 
+            private global::System.Data.DataColumn columnIDORG;
+
+            private global::System.Data.DataColumn columnSDOCCODE;
+
+            private global::System.Data.DataColumn columnNMSUFFIX;
+
+            private global::System.Data.DataColumn columnNMPREFIX;
+
+            private global::System.Data.DataColumn columnSTARTVAL;
+
+            private global::System.Data.DataColumn columnPADZEROES;
+
+            private global::System.Data.DataColumn columnENABLED;
+
+            private global::System.Data.DataColumn columnSDOCNAME;
+
+            private global::System.Data.DataColumn columnPERTYPE;
+
+            private global::System.Data.DataColumn columnSETONIMPORT;
+
+            private global::System.Data.DataColumn columnPERYEAR;
+
+            private global::System.Data.DataColumn columnPERMONTH;
+
+            private global::System.Data.DataColumn columnPERTYPEYCNT;
+
+            private global::System.Data.DataColumn columnPERTYPEMCNT;
+
+            private global::System.Data.DataColumn columnMAXNUMLEN;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDAUTONUMDataTable() {
@@ -2963,6 +3784,96 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn IDORGColumn {
+                get {
+                    return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCCODEColumn {
+                get {
+                    return this.columnSDOCCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NMSUFFIXColumn {
+                get {
+                    return this.columnNMSUFFIX;
+                }
+            }
+
+            public global::System.Data.DataColumn NMPREFIXColumn {
+                get {
+                    return this.columnNMPREFIX;
+                }
+            }
+
+            public global::System.Data.DataColumn STARTVALColumn {
+                get {
+                    return this.columnSTARTVAL;
+                }
+            }
+
+            public global::System.Data.DataColumn PADZEROESColumn {
+                get {
+                    return this.columnPADZEROES;
+                }
+            }
+
+            public global::System.Data.DataColumn ENABLEDColumn {
+                get {
+                    return this.columnENABLED;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCNAMEColumn {
+                get {
+                    return this.columnSDOCNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PERTYPEColumn {
+                get {
+                    return this.columnPERTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn SETONIMPORTColumn {
+                get {
+                    return this.columnSETONIMPORT;
+                }
+            }
+
+            public global::System.Data.DataColumn PERYEARColumn {
+                get {
+                    return this.columnPERYEAR;
+                }
+            }
+
+            public global::System.Data.DataColumn PERMONTHColumn {
+                get {
+                    return this.columnPERMONTH;
+                }
+            }
+
+            public global::System.Data.DataColumn PERTYPEYCNTColumn {
+                get {
+                    return this.columnPERTYPEYCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn PERTYPEMCNTColumn {
+                get {
+                    return this.columnPERTYPEMCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn MAXNUMLENColumn {
+                get {
+                    return this.columnMAXNUMLEN;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2992,10 +3903,24 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDAUTONUMRow AddRDAUTONUMRow() {
+            public RDAUTONUMRow AddRDAUTONUMRow(long IDORG, long SDOCCODE, string NMSUFFIX, string NMPREFIX, string STARTVAL, string PADZEROES, string ENABLED, string SDOCNAME, string PERTYPE, string SETONIMPORT, string PERYEAR, string PERMONTH, int PERTYPEYCNT, int PERTYPEMCNT, string MAXNUMLEN) {
                 RDAUTONUMRow rowRDAUTONUMRow = ((RDAUTONUMRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        IDORG,
+                        SDOCCODE,
+                        NMSUFFIX,
+                        NMPREFIX,
+                        STARTVAL,
+                        PADZEROES,
+                        ENABLED,
+                        SDOCNAME,
+                        PERTYPE,
+                        SETONIMPORT,
+                        PERYEAR,
+                        PERMONTH,
+                        PERTYPEYCNT,
+                        PERTYPEMCNT,
+                        MAXNUMLEN};
                 rowRDAUTONUMRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDAUTONUMRow);
                 return rowRDAUTONUMRow;
@@ -3018,11 +3943,56 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnIDORG = base.Columns["IDORG"];
+                this.columnSDOCCODE = base.Columns["SDOCCODE"];
+                this.columnNMSUFFIX = base.Columns["NMSUFFIX"];
+                this.columnNMPREFIX = base.Columns["NMPREFIX"];
+                this.columnSTARTVAL = base.Columns["STARTVAL"];
+                this.columnPADZEROES = base.Columns["PADZEROES"];
+                this.columnENABLED = base.Columns["ENABLED"];
+                this.columnSDOCNAME = base.Columns["SDOCNAME"];
+                this.columnPERTYPE = base.Columns["PERTYPE"];
+                this.columnSETONIMPORT = base.Columns["SETONIMPORT"];
+                this.columnPERYEAR = base.Columns["PERYEAR"];
+                this.columnPERMONTH = base.Columns["PERMONTH"];
+                this.columnPERTYPEYCNT = base.Columns["PERTYPEYCNT"];
+                this.columnPERTYPEMCNT = base.Columns["PERTYPEMCNT"];
+                this.columnMAXNUMLEN = base.Columns["MAXNUMLEN"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDORG);
+                this.columnSDOCCODE = new global::System.Data.DataColumn("SDOCCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCCODE);
+                this.columnNMSUFFIX = new global::System.Data.DataColumn("NMSUFFIX", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNMSUFFIX);
+                this.columnNMPREFIX = new global::System.Data.DataColumn("NMPREFIX", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNMPREFIX);
+                this.columnSTARTVAL = new global::System.Data.DataColumn("STARTVAL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTARTVAL);
+                this.columnPADZEROES = new global::System.Data.DataColumn("PADZEROES", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPADZEROES);
+                this.columnENABLED = new global::System.Data.DataColumn("ENABLED", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnENABLED);
+                this.columnSDOCNAME = new global::System.Data.DataColumn("SDOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCNAME);
+                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERTYPE);
+                this.columnSETONIMPORT = new global::System.Data.DataColumn("SETONIMPORT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSETONIMPORT);
+                this.columnPERYEAR = new global::System.Data.DataColumn("PERYEAR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERYEAR);
+                this.columnPERMONTH = new global::System.Data.DataColumn("PERMONTH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERMONTH);
+                this.columnPERTYPEYCNT = new global::System.Data.DataColumn("PERTYPEYCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERTYPEYCNT);
+                this.columnPERTYPEMCNT = new global::System.Data.DataColumn("PERTYPEMCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERTYPEMCNT);
+                this.columnMAXNUMLEN = new global::System.Data.DataColumn("MAXNUMLEN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMAXNUMLEN);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3562,17 +4532,17 @@ namespace ZvitData {
                 }
             }
 
-            public bool ISUSER {
+            public long PARTCODE {
                 get {
                     try {
-                        return ((bool)(this[this.tableRDGROUP.ISUSERColumn]));
+                        return ((long)(this[this.tableRDGROUP.PARTCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISUSER\' в таблице \'RDGROUP\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDGROUP\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRDGROUP.ISUSERColumn] = value;
+                    this[this.tableRDGROUP.PARTCODEColumn] = value;
                 }
             }
 
@@ -3590,6 +4560,34 @@ namespace ZvitData {
                 }
             }
 
+            public long PARENTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDGROUP.PARENTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARENTCODE\' в таблице \'RDGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDGROUP.PARENTCODEColumn] = value;
+                }
+            }
+
+            public bool ISUSER {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRDGROUP.ISUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISUSER\' в таблице \'RDGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDGROUP.ISUSERColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -3604,14 +4602,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsISUSERNull() {
-                return this.IsNull(this.tableRDGROUP.ISUSERColumn);
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableRDGROUP.PARTCODEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetISUSERNull() {
-                this[this.tableRDGROUP.ISUSERColumn] = global::System.Convert.DBNull;
+            public void SetPARTCODENull() {
+                this[this.tableRDGROUP.PARTCODEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3624,6 +4622,30 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNAMENull() {
                 this[this.tableRDGROUP.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARENTCODENull() {
+                return this.IsNull(this.tableRDGROUP.PARENTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARENTCODENull() {
+                this[this.tableRDGROUP.PARENTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISUSERNull() {
+                return this.IsNull(this.tableRDGROUP.ISUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISUSERNull() {
+                this[this.tableRDGROUP.ISUSERColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3683,6 +4705,342 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime DOGDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDLINKSRST.DOGDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOGDATE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOGDATEColumn] = value;
+                }
+            }
+
+            public string DOGNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.DOGNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOGNUM\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOGNUMColumn] = value;
+                }
+            }
+
+            public string STATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.STATUSColumn] = value;
+                }
+            }
+
+            public string SENDSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDSTTColumn] = value;
+                }
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCNAMEColumn] = value;
+                }
+            }
+
+            public string SENDSTTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDSTTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTTNAME\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDSTTNAMEColumn] = value;
+                }
+            }
+
+            public string DOCNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.DOCNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNUM\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCNUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DOCDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDLINKSRST.DOCDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCDATE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCDATEColumn] = value;
+                }
+            }
+
+            public string GRPID {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.GRPIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRPID\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.GRPIDColumn] = value;
+                }
+            }
+
+            public decimal DOCSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDLINKSRST.DOCSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCSUM\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.DOCSUMColumn] = value;
+                }
+            }
+
+            public long XCHGCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDLINKSRST.XCHGCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'XCHGCODE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.XCHGCODEColumn] = value;
+                }
+            }
+
+            public string SENDDPA {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDDPAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDDPA\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDDPAColumn] = value;
+                }
+            }
+
+            public string SENDPERSON {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SENDPERSONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDPERSON\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SENDPERSONColumn] = value;
+                }
+            }
+
+            public string KVTSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.KVTSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KVTSTT\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.KVTSTTColumn] = value;
+                }
+            }
+
+            public string NEXTSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.NEXTSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NEXTSTT\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.NEXTSTTColumn] = value;
+                }
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDLINKSRST.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.IDORGColumn] = value;
+                }
+            }
+
+            public string ROUTE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.ROUTEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.ROUTEColumn] = value;
+                }
+            }
+
+            public string SDOCTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.SDOCTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.SDOCTYPEColumn] = value;
+                }
+            }
+
+            public string CHARCODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.CHARCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.CHARCODEColumn] = value;
+                }
+            }
+
+            public short ISMAINDOC {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDLINKSRST.ISMAINDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISMAINDOC\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.ISMAINDOCColumn] = value;
+                }
+            }
+
+            public string TAG {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.TAGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAG\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.TAGColumn] = value;
+                }
+            }
+
+            public string NOTATION {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.NOTATIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTATION\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.NOTATIONColumn] = value;
+                }
+            }
+
+            public string TYPENAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.TYPENAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TYPENAME\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.TYPENAMEColumn] = value;
+                }
+            }
+
+            public string RDLINKSRST_RDLINKSRST_CHILD {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDLINKSRST_RDLINKSRST_CHILD\' в таблице \'RDLINKSRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -3718,6 +5076,294 @@ namespace ZvitData {
             public void SetISCARDNull() {
                 this[this.tableRDLINKSRST.ISCARDColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOGDATENull() {
+                return this.IsNull(this.tableRDLINKSRST.DOGDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOGDATENull() {
+                this[this.tableRDLINKSRST.DOGDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOGNUMNull() {
+                return this.IsNull(this.tableRDLINKSRST.DOGNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOGNUMNull() {
+                this[this.tableRDLINKSRST.DOGNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableRDLINKSRST.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableRDLINKSRST.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNull() {
+                this[this.tableRDLINKSRST.SENDSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDLINKSRST.DOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDSTTNAMENull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDSTTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDSTTNAMENull() {
+                this[this.tableRDLINKSRST.SENDSTTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNUMNull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNUMNull() {
+                this[this.tableRDLINKSRST.DOCNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCDATENull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCDATENull() {
+                this[this.tableRDLINKSRST.DOCDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRPIDNull() {
+                return this.IsNull(this.tableRDLINKSRST.GRPIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRPIDNull() {
+                this[this.tableRDLINKSRST.GRPIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCSUMNull() {
+                return this.IsNull(this.tableRDLINKSRST.DOCSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCSUMNull() {
+                this[this.tableRDLINKSRST.DOCSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsXCHGCODENull() {
+                return this.IsNull(this.tableRDLINKSRST.XCHGCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetXCHGCODENull() {
+                this[this.tableRDLINKSRST.XCHGCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDDPANull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDDPAColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDDPANull() {
+                this[this.tableRDLINKSRST.SENDDPAColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSENDPERSONNull() {
+                return this.IsNull(this.tableRDLINKSRST.SENDPERSONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSENDPERSONNull() {
+                this[this.tableRDLINKSRST.SENDPERSONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsKVTSTTNull() {
+                return this.IsNull(this.tableRDLINKSRST.KVTSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetKVTSTTNull() {
+                this[this.tableRDLINKSRST.KVTSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNEXTSTTNull() {
+                return this.IsNull(this.tableRDLINKSRST.NEXTSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNEXTSTTNull() {
+                this[this.tableRDLINKSRST.NEXTSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableRDLINKSRST.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableRDLINKSRST.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTENull() {
+                return this.IsNull(this.tableRDLINKSRST.ROUTEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetROUTENull() {
+                this[this.tableRDLINKSRST.ROUTEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCTYPENull() {
+                return this.IsNull(this.tableRDLINKSRST.SDOCTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCTYPENull() {
+                this[this.tableRDLINKSRST.SDOCTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHARCODENull() {
+                return this.IsNull(this.tableRDLINKSRST.CHARCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHARCODENull() {
+                this[this.tableRDLINKSRST.CHARCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISMAINDOCNull() {
+                return this.IsNull(this.tableRDLINKSRST.ISMAINDOCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISMAINDOCNull() {
+                this[this.tableRDLINKSRST.ISMAINDOCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTAGNull() {
+                return this.IsNull(this.tableRDLINKSRST.TAGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTAGNull() {
+                this[this.tableRDLINKSRST.TAGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNOTATIONNull() {
+                return this.IsNull(this.tableRDLINKSRST.NOTATIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNOTATIONNull() {
+                this[this.tableRDLINKSRST.NOTATIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTYPENAMENull() {
+                return this.IsNull(this.tableRDLINKSRST.TYPENAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTYPENAMENull() {
+                this[this.tableRDLINKSRST.TYPENAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRDLINKSRST_RDLINKSRST_CHILDNull() {
+                return this.IsNull(this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRDLINKSRST_RDLINKSRST_CHILDNull() {
+                this[this.tableRDLINKSRST.RDLINKSRST_RDLINKSRST_CHILDColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -3732,6 +5378,136 @@ namespace ZvitData {
             internal RDOPWAITRSTRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDOPWAITRST = ((RDOPWAITRSTDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDOPWAITRST.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.CODEColumn] = value;
+                }
+            }
+
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDOPWAITRST.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.CARDCODEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DOCDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDOPWAITRST.DOCDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCDATE\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.DOCDATEColumn] = value;
+                }
+            }
+
+            public string POPEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPWAITRST.POPEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POPEDRPOU\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.POPEDRPOUColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPWAITRST.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDOPWAITRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPWAITRST.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableRDOPWAITRST.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableRDOPWAITRST.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableRDOPWAITRST.CARDCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCARDCODENull() {
+                this[this.tableRDOPWAITRST.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCDATENull() {
+                return this.IsNull(this.tableRDOPWAITRST.DOCDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCDATENull() {
+                this[this.tableRDOPWAITRST.DOCDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPOPEDRPOUNull() {
+                return this.IsNull(this.tableRDOPWAITRST.POPEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPOPEDRPOUNull() {
+                this[this.tableRDOPWAITRST.POPEDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDOPWAITRST.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDOPWAITRST.NAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3814,6 +5590,32 @@ namespace ZvitData {
             internal RDPCTEVENTSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDPCTEVENTS = ((RDPCTEVENTSDataTable)(this.Table));
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDPCTEVENTS.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDPCTEVENTS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDPCTEVENTS.DOCNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDPCTEVENTS.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDPCTEVENTS.DOCNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3980,10 +5782,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDDPA {
+            public int SENDDPA {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.SENDDPAColumn]));
+                        return ((int)(this[this.tableRDRST.SENDDPAColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDDPA\' в таблице \'RDRST\' равно DBNull.", e);
@@ -3994,10 +5796,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDPERSON {
+            public int SENDPERSON {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.SENDPERSONColumn]));
+                        return ((int)(this[this.tableRDRST.SENDPERSONColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDPERSON\' в таблице \'RDRST\' равно DBNull.", e);
@@ -4008,10 +5810,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDSTT {
+            public int SENDSTT {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.SENDSTTColumn]));
+                        return ((int)(this[this.tableRDRST.SENDSTTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'RDRST\' равно DBNull.", e);
@@ -4204,10 +6006,10 @@ namespace ZvitData {
                 }
             }
 
-            public string UREADCNT {
+            public int UREADCNT {
                 get {
                     try {
-                        return ((string)(this[this.tableRDRST.UREADCNTColumn]));
+                        return ((int)(this[this.tableRDRST.UREADCNTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'UREADCNT\' в таблице \'RDRST\' равно DBNull.", e);
@@ -4215,6 +6017,328 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableRDRST.UREADCNTColumn] = value;
+                }
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DOCNAMEColumn] = value;
+                }
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDRST.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.CODEColumn] = value;
+                }
+            }
+
+            public string PNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.PNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.PNAMEColumn] = value;
+                }
+            }
+
+            public long PARTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDRST.PARTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.PARTCODEColumn] = value;
+                }
+            }
+
+            public int OPUREADCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRST.OPUREADCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPUREADCNT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OPUREADCNTColumn] = value;
+                }
+            }
+
+            public int APPUREADCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRST.APPUREADCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'APPUREADCNT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.APPUREADCNTColumn] = value;
+                }
+            }
+
+            public int NTUREADCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRST.NTUREADCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NTUREADCNT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.NTUREADCNTColumn] = value;
+                }
+            }
+
+            public string INSUMFACT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.INSUMFACTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INSUMFACT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.INSUMFACTColumn] = value;
+                }
+            }
+
+            public decimal INSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDRST.INSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INSUM\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.INSUMColumn] = value;
+                }
+            }
+
+            public string OUTSUMFACT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.OUTSUMFACTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OUTSUMFACT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OUTSUMFACTColumn] = value;
+                }
+            }
+
+            public decimal OUTSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDRST.OUTSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OUTSUM\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OUTSUMColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.MODDATEColumn] = value;
+                }
+            }
+
+            public string DPARNN {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.DPARNNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DPARNN\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DPARNNColumn] = value;
+                }
+            }
+
+            public string MODUSERNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.MODUSERNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSERNAME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.MODUSERNAMEColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DPADATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.DPADATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DPADATE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DPADATEColumn] = value;
+                }
+            }
+
+            public string DOGNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.DOGNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOGNUM\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.DOGNUMColumn] = value;
+                }
+            }
+
+            public string UREAD {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.UREADColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'UREAD\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.UREADColumn] = value;
+                }
+            }
+
+            public global::System.DateTime LASTSNDTIME {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.LASTSNDTIMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LASTSNDTIME\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.LASTSNDTIMEColumn] = value;
+                }
+            }
+
+            public long CODENDS {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDRST.CODENDSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODENDS\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.CODENDSColumn] = value;
+                }
+            }
+
+            public string OSSKL {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.OSSKLColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OSSKL\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.OSSKLColumn] = value;
+                }
+            }
+
+            public string FLAGS {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.FLAGSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FLAGS\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.FLAGSColumn] = value;
+                }
+            }
+
+            public string PDVSTT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDRST.PDVSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PDVSTT\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.PDVSTTColumn] = value;
+                }
+            }
+
+            public global::System.DateTime NAKLDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDRST.NAKLDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLDATE\' в таблице \'RDRST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRST.NAKLDATEColumn] = value;
                 }
             }
 
@@ -4469,6 +6593,282 @@ namespace ZvitData {
             public void SetUREADCNTNull() {
                 this[this.tableRDRST.UREADCNTColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDRST.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDRST.DOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableRDRST.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableRDRST.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNAMENull() {
+                return this.IsNull(this.tableRDRST.PNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNAMENull() {
+                this[this.tableRDRST.PNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableRDRST.PARTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTCODENull() {
+                this[this.tableRDRST.PARTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOPUREADCNTNull() {
+                return this.IsNull(this.tableRDRST.OPUREADCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOPUREADCNTNull() {
+                this[this.tableRDRST.OPUREADCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAPPUREADCNTNull() {
+                return this.IsNull(this.tableRDRST.APPUREADCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAPPUREADCNTNull() {
+                this[this.tableRDRST.APPUREADCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNTUREADCNTNull() {
+                return this.IsNull(this.tableRDRST.NTUREADCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNTUREADCNTNull() {
+                this[this.tableRDRST.NTUREADCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINSUMFACTNull() {
+                return this.IsNull(this.tableRDRST.INSUMFACTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINSUMFACTNull() {
+                this[this.tableRDRST.INSUMFACTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINSUMNull() {
+                return this.IsNull(this.tableRDRST.INSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINSUMNull() {
+                this[this.tableRDRST.INSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOUTSUMFACTNull() {
+                return this.IsNull(this.tableRDRST.OUTSUMFACTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOUTSUMFACTNull() {
+                this[this.tableRDRST.OUTSUMFACTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOUTSUMNull() {
+                return this.IsNull(this.tableRDRST.OUTSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOUTSUMNull() {
+                this[this.tableRDRST.OUTSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableRDRST.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableRDRST.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDPARNNNull() {
+                return this.IsNull(this.tableRDRST.DPARNNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDPARNNNull() {
+                this[this.tableRDRST.DPARNNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODUSERNAMENull() {
+                return this.IsNull(this.tableRDRST.MODUSERNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODUSERNAMENull() {
+                this[this.tableRDRST.MODUSERNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDPADATENull() {
+                return this.IsNull(this.tableRDRST.DPADATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDPADATENull() {
+                this[this.tableRDRST.DPADATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOGNUMNull() {
+                return this.IsNull(this.tableRDRST.DOGNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOGNUMNull() {
+                this[this.tableRDRST.DOGNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsUREADNull() {
+                return this.IsNull(this.tableRDRST.UREADColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetUREADNull() {
+                this[this.tableRDRST.UREADColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLASTSNDTIMENull() {
+                return this.IsNull(this.tableRDRST.LASTSNDTIMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLASTSNDTIMENull() {
+                this[this.tableRDRST.LASTSNDTIMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENDSNull() {
+                return this.IsNull(this.tableRDRST.CODENDSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENDSNull() {
+                this[this.tableRDRST.CODENDSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOSSKLNull() {
+                return this.IsNull(this.tableRDRST.OSSKLColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOSSKLNull() {
+                this[this.tableRDRST.OSSKLColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFLAGSNull() {
+                return this.IsNull(this.tableRDRST.FLAGSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFLAGSNull() {
+                this[this.tableRDRST.FLAGSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPDVSTTNull() {
+                return this.IsNull(this.tableRDRST.PDVSTTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPDVSTTNull() {
+                this[this.tableRDRST.PDVSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAKLDATENull() {
+                return this.IsNull(this.tableRDRST.NAKLDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAKLDATENull() {
+                this[this.tableRDRST.NAKLDATEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -4526,10 +6926,24 @@ namespace ZvitData {
                 this.tableRDTEMPLATE = ((RDTEMPLATEDataTable)(this.Table));
             }
 
-            public long CHARCODE {
+            public long CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDTEMPLATE.CHARCODEColumn]));
+                        return ((long)(this[this.tableRDTEMPLATE.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.CODEColumn] = value;
+                }
+            }
+
+            public string CHARCODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
@@ -4540,17 +6954,17 @@ namespace ZvitData {
                 }
             }
 
-            public string GUID {
+            public string NAME {
                 get {
                     try {
-                        return ((string)(this[this.tableRDTEMPLATE.GUIDColumn]));
+                        return ((string)(this[this.tableRDTEMPLATE.NAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GUID\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRDTEMPLATE.GUIDColumn] = value;
+                    this[this.tableRDTEMPLATE.NAMEColumn] = value;
                 }
             }
 
@@ -4568,6 +6982,104 @@ namespace ZvitData {
                 }
             }
 
+            public long PARTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDTEMPLATE.PARTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.PARTCODEColumn] = value;
+                }
+            }
+
+            public string CRTUSER {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.CRTUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTUSER\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.CRTUSERColumn] = value;
+                }
+            }
+
+            public global::System.DateTime CRTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDTEMPLATE.CRTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.CRTDATEColumn] = value;
+                }
+            }
+
+            public string MODUSER {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.MODUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSER\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.MODUSERColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDTEMPLATE.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.MODDATEColumn] = value;
+                }
+            }
+
+            public string COMMENT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.COMMENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COMMENT\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.COMMENTColumn] = value;
+                }
+            }
+
+            public string STATE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.STATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.STATEColumn] = value;
+                }
+            }
+
             public int SDOCTYPE {
                 get {
                     try {
@@ -4582,18 +7094,86 @@ namespace ZvitData {
                 }
             }
 
-            public long PARTCODE {
+            public string PCTTYPE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDTEMPLATE.PARTCODEColumn]));
+                        return ((string)(this[this.tableRDTEMPLATE.PCTTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PCTTYPE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRDTEMPLATE.PARTCODEColumn] = value;
+                    this[this.tableRDTEMPLATE.PCTTYPEColumn] = value;
                 }
+            }
+
+            public string OPTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.OPTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPTYPE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.OPTYPEColumn] = value;
+                }
+            }
+
+            public long IDGRP {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDTEMPLATE.IDGRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDGRP\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.IDGRPColumn] = value;
+                }
+            }
+
+            public string GUID {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.GUIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GUID\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.GUIDColumn] = value;
+                }
+            }
+
+            public string OWNEREDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTEMPLATE.OWNEREDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OWNEREDRPOU\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.OWNEREDRPOUColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableRDTEMPLATE.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableRDTEMPLATE.CODEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4610,14 +7190,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsGUIDNull() {
-                return this.IsNull(this.tableRDTEMPLATE.GUIDColumn);
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDTEMPLATE.NAMEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetGUIDNull() {
-                this[this.tableRDTEMPLATE.GUIDColumn] = global::System.Convert.DBNull;
+            public void SetNAMENull() {
+                this[this.tableRDTEMPLATE.NAMEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4634,6 +7214,90 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableRDTEMPLATE.PARTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPARTCODENull() {
+                this[this.tableRDTEMPLATE.PARTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTUSERNull() {
+                return this.IsNull(this.tableRDTEMPLATE.CRTUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTUSERNull() {
+                this[this.tableRDTEMPLATE.CRTUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTDATENull() {
+                return this.IsNull(this.tableRDTEMPLATE.CRTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTDATENull() {
+                this[this.tableRDTEMPLATE.CRTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODUSERNull() {
+                return this.IsNull(this.tableRDTEMPLATE.MODUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODUSERNull() {
+                this[this.tableRDTEMPLATE.MODUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableRDTEMPLATE.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableRDTEMPLATE.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOMMENTNull() {
+                return this.IsNull(this.tableRDTEMPLATE.COMMENTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOMMENTNull() {
+                this[this.tableRDTEMPLATE.COMMENTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATENull() {
+                return this.IsNull(this.tableRDTEMPLATE.STATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATENull() {
+                this[this.tableRDTEMPLATE.STATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSDOCTYPENull() {
                 return this.IsNull(this.tableRDTEMPLATE.SDOCTYPEColumn);
             }
@@ -4646,14 +7310,62 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsPARTCODENull() {
-                return this.IsNull(this.tableRDTEMPLATE.PARTCODEColumn);
+            public bool IsPCTTYPENull() {
+                return this.IsNull(this.tableRDTEMPLATE.PCTTYPEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetPARTCODENull() {
-                this[this.tableRDTEMPLATE.PARTCODEColumn] = global::System.Convert.DBNull;
+            public void SetPCTTYPENull() {
+                this[this.tableRDTEMPLATE.PCTTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOPTYPENull() {
+                return this.IsNull(this.tableRDTEMPLATE.OPTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOPTYPENull() {
+                this[this.tableRDTEMPLATE.OPTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDGRPNull() {
+                return this.IsNull(this.tableRDTEMPLATE.IDGRPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDGRPNull() {
+                this[this.tableRDTEMPLATE.IDGRPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGUIDNull() {
+                return this.IsNull(this.tableRDTEMPLATE.GUIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGUIDNull() {
+                this[this.tableRDTEMPLATE.GUIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOWNEREDRPOUNull() {
+                return this.IsNull(this.tableRDTEMPLATE.OWNEREDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOWNEREDRPOUNull() {
+                this[this.tableRDTEMPLATE.OWNEREDRPOUColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4684,6 +7396,396 @@ namespace ZvitData {
             internal RDAUTONUMRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDAUTONUM = ((RDAUTONUMDataTable)(this.Table));
+            }
+
+            public long IDORG {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDAUTONUM.IDORGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDORG\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.IDORGColumn] = value;
+                }
+            }
+
+            public long SDOCCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDAUTONUM.SDOCCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCCODE\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.SDOCCODEColumn] = value;
+                }
+            }
+
+            public string NMSUFFIX {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.NMSUFFIXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NMSUFFIX\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.NMSUFFIXColumn] = value;
+                }
+            }
+
+            public string NMPREFIX {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.NMPREFIXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NMPREFIX\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.NMPREFIXColumn] = value;
+                }
+            }
+
+            public string STARTVAL {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.STARTVALColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STARTVAL\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.STARTVALColumn] = value;
+                }
+            }
+
+            public string PADZEROES {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PADZEROESColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PADZEROES\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PADZEROESColumn] = value;
+                }
+            }
+
+            public string ENABLED {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.ENABLEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ENABLED\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.ENABLEDColumn] = value;
+                }
+            }
+
+            public string SDOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.SDOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCNAME\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.SDOCNAMEColumn] = value;
+                }
+            }
+
+            public string PERTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PERTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPE\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERTYPEColumn] = value;
+                }
+            }
+
+            public string SETONIMPORT {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.SETONIMPORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SETONIMPORT\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.SETONIMPORTColumn] = value;
+                }
+            }
+
+            public string PERYEAR {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PERYEARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERYEAR\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERYEARColumn] = value;
+                }
+            }
+
+            public string PERMONTH {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.PERMONTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERMONTH\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERMONTHColumn] = value;
+                }
+            }
+
+            public int PERTYPEYCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDAUTONUM.PERTYPEYCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPEYCNT\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERTYPEYCNTColumn] = value;
+                }
+            }
+
+            public int PERTYPEMCNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDAUTONUM.PERTYPEMCNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPEMCNT\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.PERTYPEMCNTColumn] = value;
+                }
+            }
+
+            public string MAXNUMLEN {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAUTONUM.MAXNUMLENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MAXNUMLEN\' в таблице \'RDAUTONUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAUTONUM.MAXNUMLENColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDORGNull() {
+                return this.IsNull(this.tableRDAUTONUM.IDORGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDORGNull() {
+                this[this.tableRDAUTONUM.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCCODENull() {
+                return this.IsNull(this.tableRDAUTONUM.SDOCCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCCODENull() {
+                this[this.tableRDAUTONUM.SDOCCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNMSUFFIXNull() {
+                return this.IsNull(this.tableRDAUTONUM.NMSUFFIXColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNMSUFFIXNull() {
+                this[this.tableRDAUTONUM.NMSUFFIXColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNMPREFIXNull() {
+                return this.IsNull(this.tableRDAUTONUM.NMPREFIXColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNMPREFIXNull() {
+                this[this.tableRDAUTONUM.NMPREFIXColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTARTVALNull() {
+                return this.IsNull(this.tableRDAUTONUM.STARTVALColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTARTVALNull() {
+                this[this.tableRDAUTONUM.STARTVALColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPADZEROESNull() {
+                return this.IsNull(this.tableRDAUTONUM.PADZEROESColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPADZEROESNull() {
+                this[this.tableRDAUTONUM.PADZEROESColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsENABLEDNull() {
+                return this.IsNull(this.tableRDAUTONUM.ENABLEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetENABLEDNull() {
+                this[this.tableRDAUTONUM.ENABLEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSDOCNAMENull() {
+                return this.IsNull(this.tableRDAUTONUM.SDOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSDOCNAMENull() {
+                this[this.tableRDAUTONUM.SDOCNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERTYPENull() {
+                return this.IsNull(this.tableRDAUTONUM.PERTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERTYPENull() {
+                this[this.tableRDAUTONUM.PERTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSETONIMPORTNull() {
+                return this.IsNull(this.tableRDAUTONUM.SETONIMPORTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSETONIMPORTNull() {
+                this[this.tableRDAUTONUM.SETONIMPORTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERYEARNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERYEARColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERYEARNull() {
+                this[this.tableRDAUTONUM.PERYEARColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERMONTHNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERMONTHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERMONTHNull() {
+                this[this.tableRDAUTONUM.PERMONTHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERTYPEYCNTNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERTYPEYCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERTYPEYCNTNull() {
+                this[this.tableRDAUTONUM.PERTYPEYCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPERTYPEMCNTNull() {
+                return this.IsNull(this.tableRDAUTONUM.PERTYPEMCNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPERTYPEMCNTNull() {
+                this[this.tableRDAUTONUM.PERTYPEMCNTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMAXNUMLENNull() {
+                return this.IsNull(this.tableRDAUTONUM.MAXNUMLENColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMAXNUMLENNull() {
+                this[this.tableRDAUTONUM.MAXNUMLENColumn] = global::System.Convert.DBNull;
             }
         }
 

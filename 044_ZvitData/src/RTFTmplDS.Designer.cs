@@ -570,6 +570,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNUM;
 
+            private global::System.Data.DataColumn columnCHECKED;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBSDOCDataTable() {
@@ -621,6 +623,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CHECKEDColumn {
+                get {
+                    return this.columnCHECKED;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -650,12 +658,13 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public HBSDOCRow AddHBSDOCRow(int CODE, string NAME, string NUM) {
+            public HBSDOCRow AddHBSDOCRow(int CODE, string NAME, string NUM, bool CHECKED) {
                 HBSDOCRow rowHBSDOCRow = ((HBSDOCRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
                         NAME,
-                        NUM};
+                        NUM,
+                        CHECKED};
                 rowHBSDOCRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowHBSDOCRow);
                 return rowHBSDOCRow;
@@ -681,6 +690,7 @@ namespace ZvitData {
                 this.columnCODE = base.Columns["CODE"];
                 this.columnNAME = base.Columns["NAME"];
                 this.columnNUM = base.Columns["NUM"];
+                this.columnCHECKED = base.Columns["CHECKED"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -692,6 +702,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNAME);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
+                this.columnCHECKED = new global::System.Data.DataColumn("CHECKED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECKED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -795,6 +807,8 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RDAppointmentDataTable : global::System.Data.TypedTableBase<RDAppointmentRow> {
 
+            private global::System.Data.DataColumn columnDOCNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDAppointmentDataTable() {
@@ -828,6 +842,12 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -857,17 +877,6 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDAppointmentRow AddRDAppointmentRow() {
-                RDAppointmentRow rowRDAppointmentRow = ((RDAppointmentRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-};
-                rowRDAppointmentRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowRDAppointmentRow);
-                return rowRDAppointmentRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public override global::System.Data.DataTable Clone() {
                 RDAppointmentDataTable cln = ((RDAppointmentDataTable)(base.Clone()));
                 cln.InitVars();
@@ -883,11 +892,14 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDOCNAME = base.Columns["DOCNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1157,7 +1169,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, string SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, string SDOCTYPE) {
+            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, int SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, string SDOCTYPE) {
                 RDCARDRow rowRDCARDRow = ((RDCARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -1227,7 +1239,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnOUTID);
                 this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOWNEREDRPOU);
-                this.columnSIDESIGN = new global::System.Data.DataColumn("SIDESIGN", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSIDESIGN = new global::System.Data.DataColumn("SIDESIGN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIDESIGN);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
@@ -1344,19 +1356,21 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnCODE;
 
-            private global::System.Data.DataColumn columnCRTDATE;
-
-            private global::System.Data.DataColumn columnDSTCODE;
-
             private global::System.Data.DataColumn columnSRCCODE;
-
-            private global::System.Data.DataColumn columnRDATA;
 
             private global::System.Data.DataColumn columnRNAME;
 
             private global::System.Data.DataColumn columnRTYPE;
 
             private global::System.Data.DataColumn columnUSERID;
+
+            private global::System.Data.DataColumn columnCRTDATE;
+
+            private global::System.Data.DataColumn columnRDESC;
+
+            private global::System.Data.DataColumn columnRDATA;
+
+            private global::System.Data.DataColumn columnDSTCODE;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1397,27 +1411,9 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.Data.DataColumn CRTDATEColumn {
-                get {
-                    return this.columnCRTDATE;
-                }
-            }
-
-            public global::System.Data.DataColumn DSTCODEColumn {
-                get {
-                    return this.columnDSTCODE;
-                }
-            }
-
             public global::System.Data.DataColumn SRCCODEColumn {
                 get {
                     return this.columnSRCCODE;
-                }
-            }
-
-            public global::System.Data.DataColumn RDATAColumn {
-                get {
-                    return this.columnRDATA;
                 }
             }
 
@@ -1436,6 +1432,30 @@ namespace ZvitData {
             public global::System.Data.DataColumn USERIDColumn {
                 get {
                     return this.columnUSERID;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTDATEColumn {
+                get {
+                    return this.columnCRTDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn RDESCColumn {
+                get {
+                    return this.columnRDESC;
+                }
+            }
+
+            public global::System.Data.DataColumn RDATAColumn {
+                get {
+                    return this.columnRDATA;
+                }
+            }
+
+            public global::System.Data.DataColumn DSTCODEColumn {
+                get {
+                    return this.columnDSTCODE;
                 }
             }
 
@@ -1468,17 +1488,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDCARDLINKSRow AddRDCARDLINKSRow(long CODE, global::System.DateTime CRTDATE, long DSTCODE, long SRCCODE, byte[] RDATA, string RNAME, int RTYPE, int USERID) {
+            public RDCARDLINKSRow AddRDCARDLINKSRow(long SRCCODE, string RNAME, int RTYPE, int USERID, global::System.DateTime CRTDATE, string RDESC, byte[] RDATA, long DSTCODE) {
                 RDCARDLINKSRow rowRDCARDLINKSRow = ((RDCARDLINKSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CODE,
-                        CRTDATE,
-                        DSTCODE,
+                        null,
                         SRCCODE,
-                        RDATA,
                         RNAME,
                         RTYPE,
-                        USERID};
+                        USERID,
+                        CRTDATE,
+                        RDESC,
+                        RDATA,
+                        DSTCODE};
                 rowRDCARDLINKSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDCARDLINKSRow);
                 return rowRDCARDLINKSRow;
@@ -1502,13 +1523,14 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnCODE = base.Columns["CODE"];
-                this.columnCRTDATE = base.Columns["CRTDATE"];
-                this.columnDSTCODE = base.Columns["DSTCODE"];
                 this.columnSRCCODE = base.Columns["SRCCODE"];
-                this.columnRDATA = base.Columns["RDATA"];
                 this.columnRNAME = base.Columns["RNAME"];
                 this.columnRTYPE = base.Columns["RTYPE"];
                 this.columnUSERID = base.Columns["USERID"];
+                this.columnCRTDATE = base.Columns["CRTDATE"];
+                this.columnRDESC = base.Columns["RDESC"];
+                this.columnRDATA = base.Columns["RDATA"];
+                this.columnDSTCODE = base.Columns["DSTCODE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1516,20 +1538,25 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCRTDATE);
-                this.columnDSTCODE = new global::System.Data.DataColumn("DSTCODE", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDSTCODE);
                 this.columnSRCCODE = new global::System.Data.DataColumn("SRCCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSRCCODE);
-                this.columnRDATA = new global::System.Data.DataColumn("RDATA", typeof(byte[]), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRDATA);
                 this.columnRNAME = new global::System.Data.DataColumn("RNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRNAME);
                 this.columnRTYPE = new global::System.Data.DataColumn("RTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRTYPE);
                 this.columnUSERID = new global::System.Data.DataColumn("USERID", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSERID);
+                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTDATE);
+                this.columnRDESC = new global::System.Data.DataColumn("RDESC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRDESC);
+                this.columnRDATA = new global::System.Data.DataColumn("RDATA", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRDATA);
+                this.columnDSTCODE = new global::System.Data.DataColumn("DSTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDSTCODE);
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1950,6 +1977,22 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSTT;
 
+            private global::System.Data.DataColumn columnDATEDAY;
+
+            private global::System.Data.DataColumn columnDATEEND;
+
+            private global::System.Data.DataColumn columnDESCRIPTION;
+
+            private global::System.Data.DataColumn columnINRVALDAY;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnOPSUM;
+
+            private global::System.Data.DataColumn columnPEDRPOU;
+
+            private global::System.Data.DataColumn columnPNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDOPERSDataTable() {
@@ -2025,6 +2068,54 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DATEDAYColumn {
+                get {
+                    return this.columnDATEDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEENDColumn {
+                get {
+                    return this.columnDATEEND;
+                }
+            }
+
+            public global::System.Data.DataColumn DESCRIPTIONColumn {
+                get {
+                    return this.columnDESCRIPTION;
+                }
+            }
+
+            public global::System.Data.DataColumn INRVALDAYColumn {
+                get {
+                    return this.columnINRVALDAY;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn OPSUMColumn {
+                get {
+                    return this.columnOPSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn PEDRPOUColumn {
+                get {
+                    return this.columnPEDRPOU;
+                }
+            }
+
+            public global::System.Data.DataColumn PNAMEColumn {
+                get {
+                    return this.columnPNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2054,7 +2145,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDOPERSRow AddRDOPERSRow(long CODE, global::System.DateTime DATEBEG, global::System.Guid DOCID, long IDPARENT, short PERINTERVALTYPE, long RDCODE, short STT) {
+            public RDOPERSRow AddRDOPERSRow(long CODE, global::System.DateTime DATEBEG, global::System.Guid DOCID, long IDPARENT, short PERINTERVALTYPE, long RDCODE, short STT, global::System.DateTime DATEDAY, global::System.DateTime DATEEND, string DESCRIPTION, string INRVALDAY, string NAME, decimal OPSUM, string PEDRPOU, string PNAME) {
                 RDOPERSRow rowRDOPERSRow = ((RDOPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -2063,7 +2154,15 @@ namespace ZvitData {
                         IDPARENT,
                         PERINTERVALTYPE,
                         RDCODE,
-                        STT};
+                        STT,
+                        DATEDAY,
+                        DATEEND,
+                        DESCRIPTION,
+                        INRVALDAY,
+                        NAME,
+                        OPSUM,
+                        PEDRPOU,
+                        PNAME};
                 rowRDOPERSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDOPERSRow);
                 return rowRDOPERSRow;
@@ -2093,6 +2192,14 @@ namespace ZvitData {
                 this.columnPERINTERVALTYPE = base.Columns["PERINTERVALTYPE"];
                 this.columnRDCODE = base.Columns["RDCODE"];
                 this.columnSTT = base.Columns["STT"];
+                this.columnDATEDAY = base.Columns["DATEDAY"];
+                this.columnDATEEND = base.Columns["DATEEND"];
+                this.columnDESCRIPTION = base.Columns["DESCRIPTION"];
+                this.columnINRVALDAY = base.Columns["INRVALDAY"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnOPSUM = base.Columns["OPSUM"];
+                this.columnPEDRPOU = base.Columns["PEDRPOU"];
+                this.columnPNAME = base.Columns["PNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2112,6 +2219,22 @@ namespace ZvitData {
                 base.Columns.Add(this.columnRDCODE);
                 this.columnSTT = new global::System.Data.DataColumn("STT", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTT);
+                this.columnDATEDAY = new global::System.Data.DataColumn("DATEDAY", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEDAY);
+                this.columnDATEEND = new global::System.Data.DataColumn("DATEEND", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEEND);
+                this.columnDESCRIPTION = new global::System.Data.DataColumn("DESCRIPTION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDESCRIPTION);
+                this.columnINRVALDAY = new global::System.Data.DataColumn("INRVALDAY", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINRVALDAY);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnOPSUM = new global::System.Data.DataColumn("OPSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOPSUM);
+                this.columnPEDRPOU = new global::System.Data.DataColumn("PEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPEDRPOU);
+                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3144,6 +3267,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnOPTMPLCODE;
 
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTMPLOPDOCTYPESREFDataTable() {
@@ -3189,6 +3314,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3218,11 +3349,12 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLOPDOCTYPESREFRow AddRDTMPLOPDOCTYPESREFRow(int SDOCCODE, RDTMPLOPERATIONSRow parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF) {
+            public RDTMPLOPDOCTYPESREFRow AddRDTMPLOPDOCTYPESREFRow(int SDOCCODE, RDTMPLOPERATIONSRow parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF, string NAME) {
                 RDTMPLOPDOCTYPESREFRow rowRDTMPLOPDOCTYPESREFRow = ((RDTMPLOPDOCTYPESREFRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         SDOCCODE,
-                        null};
+                        null,
+                        NAME};
                 if ((parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF != null)) {
                     columnValuesArray[1] = parentRDTMPLOPERATIONSRowByFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF[0];
                 }
@@ -3250,6 +3382,7 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnSDOCCODE = base.Columns["SDOCCODE"];
                 this.columnOPTMPLCODE = base.Columns["OPTMPLCODE"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3259,6 +3392,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSDOCCODE);
                 this.columnOPTMPLCODE = new global::System.Data.DataColumn("OPTMPLCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOPTMPLCODE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3374,6 +3509,14 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTYPE;
 
+            private global::System.Data.DataColumn columnDESCRIPTION;
+
+            private global::System.Data.DataColumn columnINOUTTYPE;
+
+            private global::System.Data.DataColumn columnISUSER;
+
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTMPLOPERATIONSDataTable() {
@@ -3443,6 +3586,30 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn DESCRIPTIONColumn {
+                get {
+                    return this.columnDESCRIPTION;
+                }
+            }
+
+            public global::System.Data.DataColumn INOUTTYPEColumn {
+                get {
+                    return this.columnINOUTTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISUSERColumn {
+                get {
+                    return this.columnISUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3472,7 +3639,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLOPERATIONSRow AddRDTMPLOPERATIONSRow(long CODE, long IDPARENT, int INTERVALTYPE, short PERINTERVALTYPE, long REFCODE, short TYPE) {
+            public RDTMPLOPERATIONSRow AddRDTMPLOPERATIONSRow(long CODE, long IDPARENT, int INTERVALTYPE, short PERINTERVALTYPE, long REFCODE, short TYPE, string DESCRIPTION, string INOUTTYPE, short ISUSER, string NAME) {
                 RDTMPLOPERATIONSRow rowRDTMPLOPERATIONSRow = ((RDTMPLOPERATIONSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -3480,7 +3647,11 @@ namespace ZvitData {
                         INTERVALTYPE,
                         PERINTERVALTYPE,
                         REFCODE,
-                        TYPE};
+                        TYPE,
+                        DESCRIPTION,
+                        INOUTTYPE,
+                        ISUSER,
+                        NAME};
                 rowRDTMPLOPERATIONSRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDTMPLOPERATIONSRow);
                 return rowRDTMPLOPERATIONSRow;
@@ -3509,6 +3680,10 @@ namespace ZvitData {
                 this.columnPERINTERVALTYPE = base.Columns["PERINTERVALTYPE"];
                 this.columnREFCODE = base.Columns["REFCODE"];
                 this.columnTYPE = base.Columns["TYPE"];
+                this.columnDESCRIPTION = base.Columns["DESCRIPTION"];
+                this.columnINOUTTYPE = base.Columns["INOUTTYPE"];
+                this.columnISUSER = base.Columns["ISUSER"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3526,6 +3701,14 @@ namespace ZvitData {
                 base.Columns.Add(this.columnREFCODE);
                 this.columnTYPE = new global::System.Data.DataColumn("TYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTYPE);
+                this.columnDESCRIPTION = new global::System.Data.DataColumn("DESCRIPTION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDESCRIPTION);
+                this.columnINOUTTYPE = new global::System.Data.DataColumn("INOUTTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnINOUTTYPE);
+                this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISUSER);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3983,7 +4166,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTEMPLATERSTRow AddRDTEMPLATERSTRow(string CHARCODE, int GB_ACCESS, int GRPCODE, int GRPPARENT, string GUID, bool ISUSER, string NAME, string OWNEREDRPOU, int PARTCODE, string PUBLISHED, string SDOCTYPE, long TMPLCODE) {
+            public RDTEMPLATERSTRow AddRDTEMPLATERSTRow(string CHARCODE, short GB_ACCESS, int GRPCODE, int GRPPARENT, string GUID, bool ISUSER, string NAME, string OWNEREDRPOU, int PARTCODE, int PUBLISHED, short SDOCTYPE, int TMPLCODE) {
                 RDTEMPLATERSTRow rowRDTEMPLATERSTRow = ((RDTEMPLATERSTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -4039,7 +4222,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnGB_ACCESS = new global::System.Data.DataColumn("GB_ACCESS", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnGB_ACCESS = new global::System.Data.DataColumn("GB_ACCESS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGB_ACCESS);
                 this.columnGRPCODE = new global::System.Data.DataColumn("GRPCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGRPCODE);
@@ -4055,11 +4238,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnOWNEREDRPOU);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
-                this.columnPUBLISHED = new global::System.Data.DataColumn("PUBLISHED", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPUBLISHED = new global::System.Data.DataColumn("PUBLISHED", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPUBLISHED);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
-                this.columnTMPLCODE = new global::System.Data.DataColumn("TMPLCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnTMPLCODE = new global::System.Data.DataColumn("TMPLCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPLCODE);
             }
 
@@ -4213,6 +4396,20 @@ namespace ZvitData {
                 }
             }
 
+            public bool CHECKED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableHBSDOC.CHECKEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKED\' в таблице \'HBSDOC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHBSDOC.CHECKEDColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -4248,6 +4445,18 @@ namespace ZvitData {
             public void SetNUMNull() {
                 this[this.tableHBSDOC.NUMColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCHECKEDNull() {
+                return this.IsNull(this.tableHBSDOC.CHECKEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCHECKEDNull() {
+                this[this.tableHBSDOC.CHECKEDColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -4262,6 +4471,32 @@ namespace ZvitData {
             internal RDAppointmentRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableRDAppointment = ((RDAppointmentDataTable)(this.Table));
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDAppointment.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'RDAppointment\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDAppointment.DOCNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableRDAppointment.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableRDAppointment.DOCNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -4377,10 +4612,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SIDESIGN {
+            public int SIDESIGN {
                 get {
                     try {
-                        return ((string)(this[this.tableRDCARD.SIDESIGNColumn]));
+                        return ((int)(this[this.tableRDCARD.SIDESIGNColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SIDESIGN\' в таблице \'RDCARD\' равно DBNull.", e);
@@ -4646,34 +4881,6 @@ namespace ZvitData {
                 }
             }
 
-            public global::System.DateTime CRTDATE {
-                get {
-                    try {
-                        return ((global::System.DateTime)(this[this.tableRDCARDLINKS.CRTDATEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARDLINKS.CRTDATEColumn] = value;
-                }
-            }
-
-            public long DSTCODE {
-                get {
-                    try {
-                        return ((long)(this[this.tableRDCARDLINKS.DSTCODEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DSTCODE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARDLINKS.DSTCODEColumn] = value;
-                }
-            }
-
             public long SRCCODE {
                 get {
                     try {
@@ -4685,20 +4892,6 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableRDCARDLINKS.SRCCODEColumn] = value;
-                }
-            }
-
-            public byte[] RDATA {
-                get {
-                    try {
-                        return ((byte[])(this[this.tableRDCARDLINKS.RDATAColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDATA\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARDLINKS.RDATAColumn] = value;
                 }
             }
 
@@ -4744,6 +4937,62 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime CRTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDCARDLINKS.CRTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.CRTDATEColumn] = value;
+                }
+            }
+
+            public string RDESC {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDCARDLINKS.RDESCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDESC\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.RDESCColumn] = value;
+                }
+            }
+
+            public byte[] RDATA {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableRDCARDLINKS.RDATAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RDATA\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.RDATAColumn] = value;
+                }
+            }
+
+            public long DSTCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDCARDLINKS.DSTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DSTCODE\' в таблице \'RDCARDLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARDLINKS.DSTCODEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -4758,30 +5007,6 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsCRTDATENull() {
-                return this.IsNull(this.tableRDCARDLINKS.CRTDATEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetCRTDATENull() {
-                this[this.tableRDCARDLINKS.CRTDATEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsDSTCODENull() {
-                return this.IsNull(this.tableRDCARDLINKS.DSTCODEColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetDSTCODENull() {
-                this[this.tableRDCARDLINKS.DSTCODEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSRCCODENull() {
                 return this.IsNull(this.tableRDCARDLINKS.SRCCODEColumn);
             }
@@ -4790,18 +5015,6 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSRCCODENull() {
                 this[this.tableRDCARDLINKS.SRCCODEColumn] = global::System.Convert.DBNull;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public bool IsRDATANull() {
-                return this.IsNull(this.tableRDCARDLINKS.RDATAColumn);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public void SetRDATANull() {
-                this[this.tableRDCARDLINKS.RDATAColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4838,6 +5051,54 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetUSERIDNull() {
                 this[this.tableRDCARDLINKS.USERIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTDATENull() {
+                return this.IsNull(this.tableRDCARDLINKS.CRTDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTDATENull() {
+                this[this.tableRDCARDLINKS.CRTDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRDESCNull() {
+                return this.IsNull(this.tableRDCARDLINKS.RDESCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRDESCNull() {
+                this[this.tableRDCARDLINKS.RDESCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRDATANull() {
+                return this.IsNull(this.tableRDCARDLINKS.RDATAColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRDATANull() {
+                this[this.tableRDCARDLINKS.RDATAColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDSTCODENull() {
+                return this.IsNull(this.tableRDCARDLINKS.DSTCODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDSTCODENull() {
+                this[this.tableRDCARDLINKS.DSTCODEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5202,6 +5463,118 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.DateTime DATEDAY {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDOPERS.DATEDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEDAY\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.DATEDAYColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DATEEND {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDOPERS.DATEENDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEEND\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.DATEENDColumn] = value;
+                }
+            }
+
+            public string DESCRIPTION {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.DESCRIPTIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DESCRIPTION\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.DESCRIPTIONColumn] = value;
+                }
+            }
+
+            public string INRVALDAY {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.INRVALDAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INRVALDAY\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.INRVALDAYColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.NAMEColumn] = value;
+                }
+            }
+
+            public decimal OPSUM {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableRDOPERS.OPSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OPSUM\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.OPSUMColumn] = value;
+                }
+            }
+
+            public string PEDRPOU {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.PEDRPOUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PEDRPOU\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.PEDRPOUColumn] = value;
+                }
+            }
+
+            public string PNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDOPERS.PNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDOPERS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDOPERS.PNAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -5284,6 +5657,102 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSTTNull() {
                 this[this.tableRDOPERS.STTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEDAYNull() {
+                return this.IsNull(this.tableRDOPERS.DATEDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEDAYNull() {
+                this[this.tableRDOPERS.DATEDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDATEENDNull() {
+                return this.IsNull(this.tableRDOPERS.DATEENDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDATEENDNull() {
+                this[this.tableRDOPERS.DATEENDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDESCRIPTIONNull() {
+                return this.IsNull(this.tableRDOPERS.DESCRIPTIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDESCRIPTIONNull() {
+                this[this.tableRDOPERS.DESCRIPTIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINRVALDAYNull() {
+                return this.IsNull(this.tableRDOPERS.INRVALDAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINRVALDAYNull() {
+                this[this.tableRDOPERS.INRVALDAYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDOPERS.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDOPERS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsOPSUMNull() {
+                return this.IsNull(this.tableRDOPERS.OPSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetOPSUMNull() {
+                this[this.tableRDOPERS.OPSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPEDRPOUNull() {
+                return this.IsNull(this.tableRDOPERS.PEDRPOUColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPEDRPOUNull() {
+                this[this.tableRDOPERS.PEDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNAMENull() {
+                return this.IsNull(this.tableRDOPERS.PNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNAMENull() {
+                this[this.tableRDOPERS.PNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5701,6 +6170,20 @@ namespace ZvitData {
                 }
             }
 
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPDOCTYPESREF.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDTMPLOPDOCTYPESREF\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPDOCTYPESREF.NAMEColumn] = value;
+                }
+            }
+
             public RDTMPLOPERATIONSRow RDTMPLOPERATIONSRow {
                 get {
                     return ((RDTMPLOPERATIONSRow)(this.GetParentRow(this.Table.ParentRelations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"])));
@@ -5732,6 +6215,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetOPTMPLCODENull() {
                 this[this.tableRDTMPLOPDOCTYPESREF.OPTMPLCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDTMPLOPDOCTYPESREF.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDTMPLOPDOCTYPESREF.NAMEColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -5833,6 +6328,62 @@ namespace ZvitData {
                 }
             }
 
+            public string DESCRIPTION {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DESCRIPTION\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn] = value;
+                }
+            }
+
+            public string INOUTTYPE {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPERATIONS.INOUTTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'INOUTTYPE\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.INOUTTYPEColumn] = value;
+                }
+            }
+
+            public short ISUSER {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDTMPLOPERATIONS.ISUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISUSER\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.ISUSERColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDTMPLOPERATIONS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDTMPLOPERATIONS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLOPERATIONS.NAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCODENull() {
@@ -5907,6 +6458,54 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDESCRIPTIONNull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDESCRIPTIONNull() {
+                this[this.tableRDTMPLOPERATIONS.DESCRIPTIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsINOUTTYPENull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.INOUTTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetINOUTTYPENull() {
+                this[this.tableRDTMPLOPERATIONS.INOUTTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsISUSERNull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.ISUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetISUSERNull() {
+                this[this.tableRDTMPLOPERATIONS.ISUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDTMPLOPERATIONS.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDTMPLOPERATIONS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTMPLOPDOCTYPESREFRow[] GetRDTMPLOPDOCTYPESREFRows() {
                 if ((this.Table.ChildRelations["FK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF"] == null)) {
                     return new RDTMPLOPDOCTYPESREFRow[0];
@@ -5960,10 +6559,10 @@ namespace ZvitData {
                 }
             }
 
-            public int GB_ACCESS {
+            public short GB_ACCESS {
                 get {
                     try {
-                        return ((int)(this[this.tableRDTEMPLATERST.GB_ACCESSColumn]));
+                        return ((short)(this[this.tableRDTEMPLATERST.GB_ACCESSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'GB_ACCESS\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);
@@ -6072,10 +6671,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PUBLISHED {
+            public int PUBLISHED {
                 get {
                     try {
-                        return ((string)(this[this.tableRDTEMPLATERST.PUBLISHEDColumn]));
+                        return ((int)(this[this.tableRDTEMPLATERST.PUBLISHEDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PUBLISHED\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);
@@ -6086,10 +6685,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SDOCTYPE {
+            public short SDOCTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableRDTEMPLATERST.SDOCTYPEColumn]));
+                        return ((short)(this[this.tableRDTEMPLATERST.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);
@@ -6100,10 +6699,10 @@ namespace ZvitData {
                 }
             }
 
-            public long TMPLCODE {
+            public int TMPLCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableRDTEMPLATERST.TMPLCODEColumn]));
+                        return ((int)(this[this.tableRDTEMPLATERST.TMPLCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPLCODE\' в таблице \'RDTEMPLATERST\' равно DBNull.", e);

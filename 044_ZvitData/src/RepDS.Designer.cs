@@ -614,7 +614,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDRow AddCARDRow(long CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, string PERTYPE, string SENDSTT) {
+            public CARDRow AddCARDRow(string CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, int PERTYPE, int SENDSTT) {
                 CARDRow rowCARDRow = ((CARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -674,7 +674,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
@@ -700,9 +700,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnMOVETYPE);
                 this.columnPERDATE = new global::System.Data.DataColumn("PERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERDATE);
-                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERTYPE);
-                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
             }
 
@@ -989,7 +989,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDFULLRow AddCARDFULLRow(long CODE, global::System.DateTime CRTDATE, string CRTUSER, string DOCID, string DOCNAME, byte FLAGS, long FORM, long IDPARENT, string MODUSER, int PACKPRNT, global::System.DateTime PERDATE, string PERTYPE, int SENDSTT, global::System.DateTime MODDATE, int STATUS) {
+            public CARDFULLRow AddCARDFULLRow(long CODE, global::System.DateTime CRTDATE, string CRTUSER, string DOCID, string DOCNAME, byte FLAGS, long FORM, long IDPARENT, string MODUSER, int PACKPRNT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTT, global::System.DateTime MODDATE, int STATUS) {
                 CARDFULLRow rowCARDFULLRow = ((CARDFULLRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1071,7 +1071,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPACKPRNT);
                 this.columnPERDATE = new global::System.Data.DataColumn("PERDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERDATE);
-                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERTYPE);
                 this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
@@ -1940,6 +1940,10 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSIGN;
 
+            private global::System.Data.DataColumn columnIDCLASSIF;
+
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public REPRST2DataTable() {
@@ -2057,6 +2061,18 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn IDCLASSIFColumn {
+                get {
+                    return this.columnIDCLASSIF;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2086,7 +2102,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPRST2Row AddREPRST2Row(string CHARCODE, string CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, string STATUS, int KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, int SIGN) {
+            public REPRST2Row AddREPRST2Row(string CHARCODE, string CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, string STATUS, int KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, int SIGN, long IDCLASSIF, string NAME) {
                 REPRST2Row rowREPRST2Row = ((REPRST2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -2102,7 +2118,9 @@ namespace ZvitData {
                         PERTYPE,
                         SENDSTTIMG,
                         SENDSTTNAME,
-                        SIGN};
+                        SIGN,
+                        IDCLASSIF,
+                        NAME};
                 rowREPRST2Row.ItemArray = columnValuesArray;
                 this.Rows.Add(rowREPRST2Row);
                 return rowREPRST2Row;
@@ -2139,6 +2157,8 @@ namespace ZvitData {
                 this.columnSENDSTTIMG = base.Columns["SENDSTTIMG"];
                 this.columnSENDSTTNAME = base.Columns["SENDSTTNAME"];
                 this.columnSIGN = base.Columns["SIGN"];
+                this.columnIDCLASSIF = base.Columns["IDCLASSIF"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2172,6 +2192,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSENDSTTNAME);
                 this.columnSIGN = new global::System.Data.DataColumn("SIGN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGN);
+                this.columnIDCLASSIF = new global::System.Data.DataColumn("IDCLASSIF", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDCLASSIF);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2677,6 +2701,10 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSELECTED;
 
+            private global::System.Data.DataColumn columnSTATUS;
+
+            private global::System.Data.DataColumn columnDOCNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FSSEXPDataTable() {
@@ -2740,6 +2768,18 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCNAMEColumn {
+                get {
+                    return this.columnDOCNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2769,14 +2809,16 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FSSEXPRow AddFSSEXPRow(string CHARCODE, int CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED) {
+            public FSSEXPRow AddFSSEXPRow(string CHARCODE, int CODE, global::System.DateTime MODDATE, string PERIODNAME, bool SELECTED, string STATUS, string DOCNAME) {
                 FSSEXPRow rowFSSEXPRow = ((FSSEXPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
                         CODE,
                         MODDATE,
                         PERIODNAME,
-                        SELECTED};
+                        SELECTED,
+                        STATUS,
+                        DOCNAME};
                 rowFSSEXPRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFSSEXPRow);
                 return rowFSSEXPRow;
@@ -2804,6 +2846,8 @@ namespace ZvitData {
                 this.columnMODDATE = base.Columns["MODDATE"];
                 this.columnPERIODNAME = base.Columns["PERIODNAME"];
                 this.columnSELECTED = base.Columns["SELECTED"];
+                this.columnSTATUS = base.Columns["STATUS"];
+                this.columnDOCNAME = base.Columns["DOCNAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2819,6 +2863,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPERIODNAME);
                 this.columnSELECTED = new global::System.Data.DataColumn("SELECTED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSELECTED);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
+                this.columnDOCNAME = new global::System.Data.DataColumn("DOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2929,10 +2977,10 @@ namespace ZvitData {
                 this.tableCARD = ((CARDDataTable)(this.Table));
             }
 
-            public long CHARCODE {
+            public string CHARCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableCARD.CHARCODEColumn]));
+                        return ((string)(this[this.tableCARD.CHARCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHARCODE\' в таблице \'CARD\' равно DBNull.", e);
@@ -3111,10 +3159,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PERTYPE {
+            public int PERTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableCARD.PERTYPEColumn]));
+                        return ((int)(this[this.tableCARD.PERTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPE\' в таблице \'CARD\' равно DBNull.", e);
@@ -3125,10 +3173,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SENDSTT {
+            public int SENDSTT {
                 get {
                     try {
-                        return ((string)(this[this.tableCARD.SENDSTTColumn]));
+                        return ((int)(this[this.tableCARD.SENDSTTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'CARD\' равно DBNull.", e);
@@ -3488,10 +3536,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PERTYPE {
+            public int PERTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableCARDFULL.PERTYPEColumn]));
+                        return ((int)(this[this.tableCARDFULL.PERTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PERTYPE\' в таблице \'CARDFULL\' равно DBNull.", e);
@@ -4292,6 +4340,34 @@ namespace ZvitData {
                 }
             }
 
+            public long IDCLASSIF {
+                get {
+                    try {
+                        return ((long)(this[this.tableREPRST2.IDCLASSIFColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDCLASSIF\' в таблице \'REPRST2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPRST2.IDCLASSIFColumn] = value;
+                }
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableREPRST2.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'REPRST2\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPRST2.NAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCHARCODENull() {
@@ -4459,6 +4535,30 @@ namespace ZvitData {
             public void SetSIGNNull() {
                 this[this.tableREPRST2.SIGNColumn] = global::System.Convert.DBNull;
             }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDCLASSIFNull() {
+                return this.IsNull(this.tableREPRST2.IDCLASSIFColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDCLASSIFNull() {
+                this[this.tableREPRST2.IDCLASSIFColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableREPRST2.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableREPRST2.NAMEColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -4575,6 +4675,34 @@ namespace ZvitData {
                 }
             }
 
+            public string STATUS {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSSEXP.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'FSSEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSSEXP.STATUSColumn] = value;
+                }
+            }
+
+            public string DOCNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFSSEXP.DOCNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNAME\' в таблице \'FSSEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFSSEXP.DOCNAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCHARCODENull() {
@@ -4633,6 +4761,30 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSELECTEDNull() {
                 this[this.tableFSSEXP.SELECTEDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableFSSEXP.STATUSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTATUSNull() {
+                this[this.tableFSSEXP.STATUSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNAMENull() {
+                return this.IsNull(this.tableFSSEXP.DOCNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNAMENull() {
+                this[this.tableFSSEXP.DOCNAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

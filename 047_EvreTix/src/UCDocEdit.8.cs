@@ -27,7 +27,6 @@ using ZvitShared.Resource;
 using ZvitClientInterface;
 using ZvitClientInterface.Adm;
 using ZvitClientInterface.Client;
-using ZvitInterface.COMBridge;
 using EvreTix.Rename;
 using EvreTix.SADL;
 using EvreTix.RTFDoc;
@@ -39,7 +38,6 @@ using XchgCode.KeyCache;
 using XchgCode.KeyCache.XMLView;
 using static EvreTix.Doc.UCDocEditX;
 using EvreTix.Doc;
-using static Tidy.Interop.TidyInterop;
 using ZvitClientInterface.Properties;
 
 namespace EvreTix

@@ -5,5 +5,7 @@ namespace ZvitInterface.Archive
 	[Serializable]
 	public class ArchiveTaskSettings
 	{
+		public int ArchiveCount;
+		public string ArchivePath;
 	}
 }

@@ -5,5 +5,18 @@ namespace ZvitInterface.Backup
 	[Serializable]
 	public class TableSchemaColumn
 	{
+		public System.Type DataType;
+
+		public string ColumnName;
+
+		public TableSchemaColumn()
+		{
+		}
+
+		public TableSchemaColumn(string columnName, System.Type dataType)
+		{
+			ColumnName = columnName;
+			DataType = dataType;
+		}
 	}
 }

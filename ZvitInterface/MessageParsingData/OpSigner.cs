@@ -5,5 +5,12 @@ namespace ZvitInterface.MessageParsingData
 	[Serializable]
 	public class OpSigner
 	{
+		public byte[] Cert;
+		public string DRFO;
+		public string EDRPOU;
+		public string Name;
+		public ZvitInterface.DocSignState SignState;
+		public string Title;
+		public ZvitInterface.UniCrypt.VerificationOfSignatures Verif;
 	}
 }

@@ -4,5 +4,46 @@ namespace ZvitInterface.RTFDoc
 {
 	public interface IRTFTmpl
 	{
+		void AddTmplGrp(int getParentId, string getParentName, bool p3, object currentFirm);
+		bool CheckIsGrpChild(int idGrp, int getParentId);
+		bool CheckIsTemplateExists(object currentFirm, string charCode, bool isPersonalPublished);
+		ZvitInterface.RTFDoc.ZRTFTemplateImplData CreateRTFTemplate(int partCode, object currentFirm, int userID, int activeIdGrp);
+		void DelFldTransferSettinsg(object cODE);
+		void DeleteGrp(int activeIdGrp);
+		void DeleteRtfTemplate(int internalCodeRtfDocTmpl, bool tmplIsUser);
+		bool ExistFldTransferSettinsg(object mAINCHARCODE, object p2, object cHILDCHARCODE, object p4);
+		bool FindDefaultCancelTmplIdentifier(object currentFirmEDRPOU, out string charCode, out string ownerEDRPOU);
+		System.Data.DataTable GetAllDataFromTable(string tableName);
+		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetAllTemplates(int p1, ZvitInterface.RTFDoc.RTFDocPart rdpAll);
+		string GetBarcodeByCardcode(long cardCode);
+		ZvitData.RdFldTransferDS GetFldTransferSettinsg(string cHARCODE, string p2, string cHILDCHARCODE, string p4);
+		ZvitData.RdFldTransferDS GetFldTransferSettinsgAll();
+		ZvitData.RdFldTransferDS GetFldTransferSettinsgChilds(string cHARCODE, string p2);
+		System.Data.DataTable GetFldTransferSettinsgChildsEx(string charCode, string ownerEDRPOU, object settings);
+		string GetGUIDByCardCode(long codeCodes);
+		bool GetGlobalTemplatePDFByGuidFromSDO(object userID, string gUIDRtfDocTmpl);
+		string GetGroupName(string currentFirmEDRPOU);
+		ZvitData.RTFDocDS.RDGROUPDataTable GetGroups(int p1, int partCode, bool p3);
+		ZvitData.RTFTmplDS.HBSDOCDataTable GetHBSDOCSpr();
+		int GetIdGenDOCEXPPDF();
+		ZvitData.RTFDocDS.RDPARTDataTable GetParts(System.Collections.Generic.List<ZvitInterface.RTFDoc.RTFDocPart> showPartList = default);
+		System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default);
+		void GetTemplateParams(object rtfOrgCode, string charCode, string gUID, object p4, ref object tmplPar);
+		object GetTemplatesWithAccessCheck(int p1, ZvitInterface.RTFDoc.RTFDocPart oWN, int p3, int idgrp, ZvitInterface.SDoc currentFirmEDRPOU, object p6 = default);
+		ZvitData.RTFTmplDS.RDTMPLGRPDataTable GetTmplGroups(long currentFirm, string currentFirmEDRPOU);
+		ZvitData.RTFTmplDS GetTmplGroups2(object currentFirm, object userID, string currentFirmEDRPOU, ZvitInterface.RTFDoc.RTFDocPart aLL, object oNLY_NOT_SHOW, System.Collections.Generic.List<ZvitInterface.SDoc> showSdocList);
+		void InsertDocExpPdf(long cardCode, long idorg);
+		bool IsDuplCharcode(string charCode, object currentFirm, string gUID);
+		bool IsReservedCharcode(string charCode);
+		void MoveTmplToGrp(int tmplCode, int getParentId);
+		ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, string userID, object p4 = default, string ownerEDRPOU = default);
+		bool PublishGlobalTemplate(object userID, string groupName, object pUBLISH, object globalTemplate, System.Collections.Generic.Dictionary<string, byte[]> signFilesList, bool p6, ref string errorStr);
+		void RefreshGlobalTemplateList(object userID, bool p2);
+		void RemoveDefaultCancelTmpl(object currentFirmEDRPOU);
+		void SaveFldTransferSettinsg(object dsfld);
+		int SaveRTFTemplate(ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl);
+		void SetDefaultCancelTmpl(object currentFirmEDRPOU, string charCode, object p3);
+		void SetIdGenDOCEXPPDF(int code);
+		void UpdateTmplGrp(object currentFirm, int idGrp, int getParentId, string getParentName, bool p5);
 	}
 }

@@ -5,5 +5,19 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class RTFDocCrtParam
 	{
+		public string CharCode;
+		public long CrtUserId;
+		public int CtrlSum;
+		public string DocId;
+		public bool GenGUID;
+		public bool GetGlobalTemplateWithListUpdate;
+		public string GlobalEdrpou;
+		public string Guid;
+		public int IDOrg;
+		public bool IsUserTmpl;
+		public object Name;
+		public string OrgEDRPOU;
+		public System.DateTime PerDate;
+		public ZvitInterface.RTFDoc.RTFDocPart _RtfDocPart;
 	}
 }

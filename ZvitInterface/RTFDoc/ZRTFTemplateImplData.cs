@@ -5,5 +5,40 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class ZRTFTemplateImplData
 	{
+		public string AllNullFormatedValue;
+		public bool AllowSendWithError;
+		public string Caption;
+		public string CharCode;
+		public string Comment;
+		public object CrtDate;
+		public int CrtUser;
+		public bool DisableNegativeValues;
+		public string DocName;
+		public bool ExistsFileExt;
+		public bool ExistsHelpFields;
+		public System.Data.DataRow FTmplData;
+		public int FormPart;
+		public int FormPrtGrp;
+		public string GUID;
+		public bool HasImages;
+		public int IdGrp;
+		public bool Import;
+		public System.DateTime ModDate;
+		public int ModUser;
+		public string NullFormatedValue;
+		public string OwnerEDRPOU;
+		public object PartName;
+		public int PctOpType;
+		public int PctType;
+		public string PrevCharCode;
+		public ZvitInterface.RTFDoc.RTFDocPart RTFPart;
+		public ZvitInterface.RTFDoc.RTFDocRoute Route;
+		public int? RoutePosition;
+		public System.Collections.Generic.List<ZvitInterface.RTFDoc.ZRTFTemplateImplData> RtfDodTmplList;
+		public int SDocType;
+		public ZvitInterface.ZFormPartSubSys SubSystemType;
+		public object TmplDS;
+		public ZvitData.RTFTmplDS.RDTMPLLINKSRow TmplLinkRow;
+		public bool isCopied;
 	}
 }

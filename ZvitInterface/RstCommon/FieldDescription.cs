@@ -5,5 +5,9 @@ namespace ZvitInterface.RstCommon
 	[Serializable]
 	public class FieldDescription
 	{
+		public string Name;
+		public bool Visual;
+		public bool OnlyInSummaries;
+		public bool Excluded;
 	}
 }

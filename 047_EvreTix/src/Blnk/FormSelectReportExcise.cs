@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using ZvitInterface;
 
 using ZvitClientInterface.Client;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using Common.UI;
 
 namespace EvreTix.Blnk

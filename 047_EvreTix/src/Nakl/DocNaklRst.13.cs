@@ -18,7 +18,6 @@ using Microsoft.Web.WebView2.Core;
 using Finder;
 using Header;
 using ZvitInterface;
-using ZvitInterface.DocRngBetween1C;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitClientInterface.DataItems;
@@ -36,7 +35,7 @@ using TidyManaged;
 using MELVILIA.DocEngine;
 using ExportToExcelResult = ZvitInterface.ExportToExcelResult;
 using GmailAPI;
-using ZvitInterface.ObjHelper;
+using static ZvitInterface.ObjHelper;
 using GmailApiResult = ZvitInterface.GmailApiResult;
 using MELVILIA.Common;
 

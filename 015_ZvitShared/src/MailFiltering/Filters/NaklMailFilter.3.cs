@@ -12,15 +12,12 @@ using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Mail;
 using ZvitShared.Mechanics;
-using ZvitShared.Nakl.Excise;
 using ZvitInterface.RTFDoc;
 using ZvitDocFlowInterface.Rst;
-using ZvitInterface.CrystalRoutines;
 using ZvitInterface.DocFlow;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.MessageParsingData;
 using ZvitShared.MessageParsing;
-using ZvitInterface.ServerLogicInterfaces;
 namespace ZvitShared.MailFiltering.Filters
 {
     public partial class NaklMailFilter : IMailProcessor

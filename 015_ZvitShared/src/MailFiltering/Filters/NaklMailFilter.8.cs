@@ -15,21 +15,14 @@ using PdfSharp.Pdf;
 using QRCoder;
 
 using ZvitInterface;
-using ZvitInterface.Datalists;
 using ZvitInterface.DocFlowPostamtSupport;
 using ZvitInterface.Mail;
-using ZvitInterface.Notif;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
-using ZvitInterface.ZBit;
 
-using ZvitShared.ExchgDispatchers;
 using ZvitShared.GUIDispatchers;
 using ZvitShared.Helpers;
-using ZvitShared.MailFiltering.Notif;
-using ZvitShared.MailFiltering.Util;
 using ZvitShared.Mechanics;
-using ZvitShared.PdfUtils;
 using ZvitShared.Resource;
 
 namespace ZvitShared.MailFiltering.Filters {

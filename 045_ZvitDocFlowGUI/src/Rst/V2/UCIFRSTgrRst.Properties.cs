@@ -33,7 +33,6 @@ using Infragistics.Win.UltraWinTabControl;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using TidyHTML5Managed;
 
 using System.Data.SqlClient;
 using System.Linq;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZvitInterface.RstCommon;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitInterface.Types;
 using ZvitInterface.RTFDoc;
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -75,7 +74,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
 
         public EPeriodType PerType
         {
-            get { return dtSelect.Visible ? dtSelect.PerType : EPeriodType.ptNone; }
+            get { return dtSelect.Visible ? dtSelect.PerType : EPeriodType.None; }
         }
 
         public DateTime? Period

@@ -18,7 +18,6 @@ using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using ZvitInterface;
 using ZvitInterface.Cert;
-using ZvitInterface.DataObj;
 using EvreTix.Doc;
 using ZvitClientInterface;
 using ZvitInterface.Doc;

@@ -33,7 +33,7 @@ namespace Infragistics.Win.Misc
 
         public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public bool WrapText { get; set; } = true;
         public UIElementBorderStyle BorderStyleOuter { get; set; }
         public UIElementBorderStyle BorderStyleInner { get; set; }
@@ -50,7 +50,7 @@ namespace Infragistics.Win.Misc
         internal static ContentAlignment ToContentAlignment(HAlign h, VAlign v)
         {
             int column = h == HAlign.Center ? 1 : h == HAlign.Right ? 2 : 0;
-            int row = v == VAlign.Middle ? 1 : v == VAlign.Bottom ? 2 : 0;
+            int row = v == VAlign.Top ? 0 : v == VAlign.Bottom ? 2 : 1;
             return (ContentAlignment)(1 << (row * 4 + column));
         }
 

@@ -30,7 +30,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 UltraGridCell cell;
                 if (!cells.TryGetValue(column, out cell))
-                    cells[column] = cell = new UltraGridCell(row, column);
+                    cells[column] = cell = row.CreateCell(column);
                 return cell;
             }
         }
@@ -40,6 +40,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool Exists(string key) { return row.Band.Columns.Exists(key); }
         public int IndexOf(UltraGridCell cell) { return cell.Column.Index; }
+        public int IndexOf(string key) { return row.Band.Columns.IndexOf(key); }
 
         internal bool Has(UltraGridColumn column) { return cells.ContainsKey(column); }
 

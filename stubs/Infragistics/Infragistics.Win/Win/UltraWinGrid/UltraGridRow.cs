@@ -12,8 +12,10 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A row of a band, standing for one object of the bound list.</summary>
-    public class UltraGridRow
+    public class UltraGridRow : Infragistics.Shared.ISelectableItem
     {
+        public bool IsSelected { get { return Selected; } }
+
         private readonly CellsCollection cells;
         private Appearance appearance;
         private bool hidden;
@@ -86,7 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
         public virtual bool IsDataRow { get { return ListObject != null; } }
         public bool IsAddRow { get; internal set; }
         public bool IsTemplateAddRow { get { return false; } }
-        public bool IsFilterRow { get { return false; } }
+        public virtual bool IsFilterRow { get { return false; } }
         public bool IsSummaryRow { get { return false; } }
         public bool IsUnmodifiedTemplateAddRow { get { return false; } }
         public bool IsEmptyRow { get { return false; } }
@@ -139,7 +141,12 @@ namespace Infragistics.Win.UltraWinGrid
             return cells[column].Text;
         }
 
-        internal void SetCellValue(UltraGridColumn column, object value)
+        internal virtual UltraGridCell CreateCell(UltraGridColumn column)
+        {
+            return new UltraGridCell(this, column);
+        }
+
+        internal virtual void SetCellValue(UltraGridColumn column, object value)
         {
             if (column.Property != null && ListObject != null)
             {

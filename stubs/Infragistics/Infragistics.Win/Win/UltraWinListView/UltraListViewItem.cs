@@ -36,6 +36,8 @@ namespace Infragistics.Win.UltraWinListView
             Refresh();
         }
 
+        public UltraListViewItem(object value) : this(value, null) { }
+
         public UltraListViewItem(object value, object[] subItemValues) : this(value == null ? null : value.ToString(), subItemValues, null)
         {
             this.value = value;
@@ -128,7 +130,7 @@ namespace Infragistics.Win.UltraWinListView
             return Text;
         }
 
-        public bool IsSelected { get { return View.Selected; } }
+        public override bool IsSelected { get { return View.Selected; } }
         public bool Enabled { get; set; } = true;
         public bool IsInEditMode { get { return View.ListView != null && View.ListView.LabelEdit && View.Focused; } }
     }

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinTabs;
 namespace Infragistics.Win.UltraWinTabControl
 {
     /// <summary>A header of tabs over the selected tab's page.</summary>
-    public abstract class UltraTabControlBase : Control
+    public abstract class UltraTabControlBase : Control, ISupportInitialize
     {
         private readonly TabControl header = new TabControl { Dock = DockStyle.Top, Height = 24 };
         private readonly UltraTabsCollection tabs;
@@ -226,7 +226,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            header.Height = header.TabPages.Count > 0 ? header.ItemSize.Height + 4 : 0;
+            header.Height = header.TabPages.Count > 0 ? Math.Max(header.ItemSize.Height, Font.Height + 8) + 4 : 0;
             base.OnLayout(levent);
         }
 

@@ -1,0 +1,14 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class DoneSignInfo
+	{
+		public string Drfo;
+		public string EDRPOU;
+		public string PosName;
+		public ZvitInterface.DocSignState SignState;
+		public string SignerName;
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace ZvitInterface
+{
+	public interface ISubscribe
+	{
+		ZvitData.JournalEventsDS.JRNSUBSCRDataTable GetSubscribers(object currentFirm);
+		ZvitInterface.SubscribeParameters LoadParameters(object currentFirm);
+		void SaveParameters(object currentFirm, ZvitInterface.SubscribeParameters subscribeParams);
+		bool SendStuckedDocsInfo(long idOrg, object docSubscrList);
+		void SetLastStuckProc(long idOrg, System.DateTime now);
+		void UpdateSubscribers(object subScrDT);
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace ZvitInterface
+{
+	[Serializable]
+	public class RepListForSignRstParams
+	{
+		public long IDOrg;
+		public int PartCode;
+		public int PartSubSystem;
+		public System.DateTime PerDateBeg;
+		public System.DateTime PerDateEnd;
+		public ZvitInterface.EPeriodType PerType;
+	}
+}
