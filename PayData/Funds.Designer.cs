@@ -786,7 +786,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FUNDSRow AddFUNDSRow(string CHARCODE, int CM_SYS, int CODE, global::System.DateTime DT_BEG, global::System.DateTime DT_END, short ISCHANGE, int METHOD, string NAME, long NUM, short PARAM1, short PARAM2, short TYPEPOSTING, short USECLASS8) {
+            public FUNDSRow AddFUNDSRow(string CHARCODE, int CM_SYS, int CODE, global::System.DateTime DT_BEG, global::System.DateTime DT_END, short ISCHANGE, int METHOD, string NAME, short NUM, short PARAM1, short PARAM2, short TYPEPOSTING, short USECLASS8) {
                 FUNDSRow rowFUNDSRow = ((FUNDSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -858,7 +858,7 @@ namespace PayData {
                 base.Columns.Add(this.columnMETHOD);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
-                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
                 this.columnPARAM1 = new global::System.Data.DataColumn("PARAM1", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARAM1);
@@ -1469,10 +1469,10 @@ namespace PayData {
                 }
             }
 
-            public long NUM {
+            public short NUM {
                 get {
                     try {
-                        return ((long)(this[this.tableFUNDS.NUMColumn]));
+                        return ((short)(this[this.tableFUNDS.NUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'FUNDS\' равно DBNull.", e);

@@ -282,6 +282,12 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class IUSERDataTable : global::System.Data.TypedTableBase<IUSERRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnFIO;
+
+            private global::System.Data.DataColumn columnLOGIN;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public IUSERDataTable() {
@@ -315,6 +321,24 @@ namespace ZvitData {
                 this.InitVars();
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn FIOColumn {
+                get {
+                    return this.columnFIO;
+                }
+            }
+
+            public global::System.Data.DataColumn LOGINColumn {
+                get {
+                    return this.columnLOGIN;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -344,10 +368,12 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public IUSERRow AddIUSERRow() {
+            public IUSERRow AddIUSERRow(long CODE, string FIO, string LOGIN) {
                 IUSERRow rowIUSERRow = ((IUSERRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-};
+                        CODE,
+                        FIO,
+                        LOGIN};
                 rowIUSERRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowIUSERRow);
                 return rowIUSERRow;
@@ -370,11 +396,20 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnFIO = base.Columns["FIO"];
+                this.columnLOGIN = base.Columns["LOGIN"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnFIO = new global::System.Data.DataColumn("FIO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFIO);
+                this.columnLOGIN = new global::System.Data.DataColumn("LOGIN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLOGIN);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -875,6 +910,84 @@ namespace ZvitData {
             internal IUSERRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableIUSER = ((IUSERDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableIUSER.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'IUSER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIUSER.CODEColumn] = value;
+                }
+            }
+
+            public string FIO {
+                get {
+                    try {
+                        return ((string)(this[this.tableIUSER.FIOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIO\' в таблице \'IUSER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIUSER.FIOColumn] = value;
+                }
+            }
+
+            public string LOGIN {
+                get {
+                    try {
+                        return ((string)(this[this.tableIUSER.LOGINColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LOGIN\' в таблице \'IUSER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableIUSER.LOGINColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableIUSER.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableIUSER.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIONull() {
+                return this.IsNull(this.tableIUSER.FIOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIONull() {
+                this[this.tableIUSER.FIOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLOGINNull() {
+                return this.IsNull(this.tableIUSER.LOGINColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLOGINNull() {
+                this[this.tableIUSER.LOGINColumn] = global::System.Convert.DBNull;
             }
         }
 

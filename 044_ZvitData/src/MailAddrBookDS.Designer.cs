@@ -456,7 +456,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ADDRBOOKRow AddADDRBOOKRow(long CODE, string CERTSERIAL, global::System.DateTime DTEND, string RCVDEPT, string RCVEMAIL, string RCVNAME, string RCVPARENT, int USECRYPT, int USESPECOP, string WEBSERVICEADDR, int WEBSERVICE, long RCVORG, int RCVTYPE, short TESTADDR) {
+            public ADDRBOOKRow AddADDRBOOKRow(long CODE, string CERTSERIAL, global::System.DateTime DTEND, string RCVDEPT, string RCVEMAIL, string RCVNAME, string RCVPARENT, int USECRYPT, int USESPECOP, string WEBSERVICEADDR, short WEBSERVICE, long RCVORG, int RCVTYPE, short TESTADDR) {
                 ADDRBOOKRow rowADDRBOOKRow = ((ADDRBOOKRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -534,7 +534,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnUSESPECOP);
                 this.columnWEBSERVICEADDR = new global::System.Data.DataColumn("WEBSERVICEADDR", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWEBSERVICEADDR);
-                this.columnWEBSERVICE = new global::System.Data.DataColumn("WEBSERVICE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnWEBSERVICE = new global::System.Data.DataColumn("WEBSERVICE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWEBSERVICE);
                 this.columnRCVORG = new global::System.Data.DataColumn("RCVORG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRCVORG);
@@ -1543,10 +1543,10 @@ namespace ZvitData {
                 }
             }
 
-            public int WEBSERVICE {
+            public short WEBSERVICE {
                 get {
                     try {
-                        return ((int)(this[this.tableADDRBOOK.WEBSERVICEColumn]));
+                        return ((short)(this[this.tableADDRBOOK.WEBSERVICEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'WEBSERVICE\' в таблице \'ADDRBOOK\' равно DBNull.", e);

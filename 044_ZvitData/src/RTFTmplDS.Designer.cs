@@ -1029,6 +1029,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSDOCTYPE;
 
+            private global::System.Data.DataColumn columnNAME;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDCARDDataTable() {
@@ -1140,6 +1142,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1169,7 +1177,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, int SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, string SDOCTYPE) {
+            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, int SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, string SDOCTYPE, string NAME) {
                 RDCARDRow rowRDCARDRow = ((RDCARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -1184,7 +1192,8 @@ namespace ZvitData {
                         PCTPEXCFIO,
                         PSNDEDRPOU,
                         ROUTE,
-                        SDOCTYPE};
+                        SDOCTYPE,
+                        NAME};
                 rowRDCARDRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRDCARDRow);
                 return rowRDCARDRow;
@@ -1220,6 +1229,7 @@ namespace ZvitData {
                 this.columnPSNDEDRPOU = base.Columns["PSNDEDRPOU"];
                 this.columnROUTE = base.Columns["ROUTE"];
                 this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1251,6 +1261,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnROUTE);
                 this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4696,6 +4708,20 @@ namespace ZvitData {
                 }
             }
 
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDCARD.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'RDCARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARD.NAMEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCHARCODENull() {
@@ -4850,6 +4876,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSDOCTYPENull() {
                 this[this.tableRDCARD.SDOCTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableRDCARD.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableRDCARD.NAMEColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -462,6 +462,28 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSENDSTT;
 
+            private global::System.Data.DataColumn columnCRTUSER;
+
+            private global::System.Data.DataColumn columnDOCID;
+
+            private global::System.Data.DataColumn columnDOCNUM;
+
+            private global::System.Data.DataColumn columnEXDOCID;
+
+            private global::System.Data.DataColumn columnGRPID;
+
+            private global::System.Data.DataColumn columnIDPARENT;
+
+            private global::System.Data.DataColumn columnDOC_OUTID;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnMODUSER;
+
+            private global::System.Data.DataColumn columnNOTATION;
+
+            private global::System.Data.DataColumn columnMR_COUNT;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CARDDataTable() {
@@ -585,6 +607,72 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CRTUSERColumn {
+                get {
+                    return this.columnCRTUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCIDColumn {
+                get {
+                    return this.columnDOCID;
+                }
+            }
+
+            public global::System.Data.DataColumn DOCNUMColumn {
+                get {
+                    return this.columnDOCNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn EXDOCIDColumn {
+                get {
+                    return this.columnEXDOCID;
+                }
+            }
+
+            public global::System.Data.DataColumn GRPIDColumn {
+                get {
+                    return this.columnGRPID;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPARENTColumn {
+                get {
+                    return this.columnIDPARENT;
+                }
+            }
+
+            public global::System.Data.DataColumn DOC_OUTIDColumn {
+                get {
+                    return this.columnDOC_OUTID;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn MODUSERColumn {
+                get {
+                    return this.columnMODUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn NOTATIONColumn {
+                get {
+                    return this.columnNOTATION;
+                }
+            }
+
+            public global::System.Data.DataColumn MR_COUNTColumn {
+                get {
+                    return this.columnMR_COUNT;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -614,7 +702,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDRow AddCARDRow(string CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, int PERTYPE, int SENDSTT) {
+            public CARDRow AddCARDRow(string CHARCODE, long CODE, global::System.DateTime CRTDATE, int FLAGS, int FORM, string FORMNAME, long IDORG, int IDREPCODE, short INTRASH, global::System.DateTime INTRASHDATE, int STATUS, int MOVETYPE, global::System.DateTime PERDATE, int PERTYPE, long SENDSTT, int CRTUSER, string DOCID, string DOCNUM, string EXDOCID, string GRPID, long IDPARENT, string DOC_OUTID, global::System.DateTime MODDATE, int MODUSER, string NOTATION, long MR_COUNT) {
                 CARDRow rowCARDRow = ((CARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -631,7 +719,18 @@ namespace ZvitData {
                         MOVETYPE,
                         PERDATE,
                         PERTYPE,
-                        SENDSTT};
+                        SENDSTT,
+                        CRTUSER,
+                        DOCID,
+                        DOCNUM,
+                        EXDOCID,
+                        GRPID,
+                        IDPARENT,
+                        DOC_OUTID,
+                        MODDATE,
+                        MODUSER,
+                        NOTATION,
+                        MR_COUNT};
                 rowCARDRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowCARDRow);
                 return rowCARDRow;
@@ -669,6 +768,17 @@ namespace ZvitData {
                 this.columnPERDATE = base.Columns["PERDATE"];
                 this.columnPERTYPE = base.Columns["PERTYPE"];
                 this.columnSENDSTT = base.Columns["SENDSTT"];
+                this.columnCRTUSER = base.Columns["CRTUSER"];
+                this.columnDOCID = base.Columns["DOCID"];
+                this.columnDOCNUM = base.Columns["DOCNUM"];
+                this.columnEXDOCID = base.Columns["EXDOCID"];
+                this.columnGRPID = base.Columns["GRPID"];
+                this.columnIDPARENT = base.Columns["IDPARENT"];
+                this.columnDOC_OUTID = base.Columns["DOC_OUTID"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnMODUSER = base.Columns["MODUSER"];
+                this.columnNOTATION = base.Columns["NOTATION"];
+                this.columnMR_COUNT = base.Columns["MR_COUNT"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -702,8 +812,30 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPERDATE);
                 this.columnPERTYPE = new global::System.Data.DataColumn("PERTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPERTYPE);
-                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
+                this.columnCRTUSER = new global::System.Data.DataColumn("CRTUSER", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTUSER);
+                this.columnDOCID = new global::System.Data.DataColumn("DOCID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCID);
+                this.columnDOCNUM = new global::System.Data.DataColumn("DOCNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOCNUM);
+                this.columnEXDOCID = new global::System.Data.DataColumn("EXDOCID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXDOCID);
+                this.columnGRPID = new global::System.Data.DataColumn("GRPID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRPID);
+                this.columnIDPARENT = new global::System.Data.DataColumn("IDPARENT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPARENT);
+                this.columnDOC_OUTID = new global::System.Data.DataColumn("DOC_OUTID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDOC_OUTID);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnMODUSER = new global::System.Data.DataColumn("MODUSER", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODUSER);
+                this.columnNOTATION = new global::System.Data.DataColumn("NOTATION", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTATION);
+                this.columnMR_COUNT = new global::System.Data.DataColumn("MR_COUNT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMR_COUNT);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1739,7 +1871,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public DOCSIGNRow AddDOCSIGNRow(long CARDCODE, long CODE, string FILENAME, int FILETYPE, string GOVFILENM, byte[] SIGNFILE, int SIGNNUM, int STATE, int TSPOCSP, int SIGNTYPE) {
+            public DOCSIGNRow AddDOCSIGNRow(long CARDCODE, long CODE, string FILENAME, int FILETYPE, string GOVFILENM, byte[] SIGNFILE, int SIGNNUM, decimal STATE, int TSPOCSP, int SIGNTYPE) {
                 DOCSIGNRow rowDOCSIGNRow = ((DOCSIGNRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CARDCODE,
@@ -1803,7 +1935,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSIGNFILE);
                 this.columnSIGNNUM = new global::System.Data.DataColumn("SIGNNUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNNUM);
-                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTATE);
                 this.columnTSPOCSP = new global::System.Data.DataColumn("TSPOCSP", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTSPOCSP);
@@ -3173,10 +3305,10 @@ namespace ZvitData {
                 }
             }
 
-            public int SENDSTT {
+            public long SENDSTT {
                 get {
                     try {
-                        return ((int)(this[this.tableCARD.SENDSTTColumn]));
+                        return ((long)(this[this.tableCARD.SENDSTTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'CARD\' равно DBNull.", e);
@@ -3184,6 +3316,160 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableCARD.SENDSTTColumn] = value;
+                }
+            }
+
+            public int CRTUSER {
+                get {
+                    try {
+                        return ((int)(this[this.tableCARD.CRTUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTUSER\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.CRTUSERColumn] = value;
+                }
+            }
+
+            public string DOCID {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.DOCIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCID\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.DOCIDColumn] = value;
+                }
+            }
+
+            public string DOCNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.DOCNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOCNUM\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.DOCNUMColumn] = value;
+                }
+            }
+
+            public string EXDOCID {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.EXDOCIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXDOCID\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.EXDOCIDColumn] = value;
+                }
+            }
+
+            public string GRPID {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.GRPIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRPID\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.GRPIDColumn] = value;
+                }
+            }
+
+            public long IDPARENT {
+                get {
+                    try {
+                        return ((long)(this[this.tableCARD.IDPARENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPARENT\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.IDPARENTColumn] = value;
+                }
+            }
+
+            public string DOC_OUTID {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.DOC_OUTIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DOC_OUTID\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.DOC_OUTIDColumn] = value;
+                }
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCARD.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.MODDATEColumn] = value;
+                }
+            }
+
+            public int MODUSER {
+                get {
+                    try {
+                        return ((int)(this[this.tableCARD.MODUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSER\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.MODUSERColumn] = value;
+                }
+            }
+
+            public string NOTATION {
+                get {
+                    try {
+                        return ((string)(this[this.tableCARD.NOTATIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTATION\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.NOTATIONColumn] = value;
+                }
+            }
+
+            public long MR_COUNT {
+                get {
+                    try {
+                        return ((long)(this[this.tableCARD.MR_COUNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MR_COUNT\' в таблице \'CARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARD.MR_COUNTColumn] = value;
                 }
             }
 
@@ -3365,6 +3651,138 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSENDSTTNull() {
                 this[this.tableCARD.SENDSTTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCRTUSERNull() {
+                return this.IsNull(this.tableCARD.CRTUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCRTUSERNull() {
+                this[this.tableCARD.CRTUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCIDNull() {
+                return this.IsNull(this.tableCARD.DOCIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCIDNull() {
+                this[this.tableCARD.DOCIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOCNUMNull() {
+                return this.IsNull(this.tableCARD.DOCNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOCNUMNull() {
+                this[this.tableCARD.DOCNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXDOCIDNull() {
+                return this.IsNull(this.tableCARD.EXDOCIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXDOCIDNull() {
+                this[this.tableCARD.EXDOCIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsGRPIDNull() {
+                return this.IsNull(this.tableCARD.GRPIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetGRPIDNull() {
+                this[this.tableCARD.GRPIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPARENTNull() {
+                return this.IsNull(this.tableCARD.IDPARENTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPARENTNull() {
+                this[this.tableCARD.IDPARENTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDOC_OUTIDNull() {
+                return this.IsNull(this.tableCARD.DOC_OUTIDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDOC_OUTIDNull() {
+                this[this.tableCARD.DOC_OUTIDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableCARD.MODDATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODDATENull() {
+                this[this.tableCARD.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMODUSERNull() {
+                return this.IsNull(this.tableCARD.MODUSERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMODUSERNull() {
+                this[this.tableCARD.MODUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNOTATIONNull() {
+                return this.IsNull(this.tableCARD.NOTATIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNOTATIONNull() {
+                this[this.tableCARD.NOTATIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsMR_COUNTNull() {
+                return this.IsNull(this.tableCARD.MR_COUNTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetMR_COUNTNull() {
+                this[this.tableCARD.MR_COUNTColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -3967,10 +4385,10 @@ namespace ZvitData {
                 }
             }
 
-            public int STATE {
+            public decimal STATE {
                 get {
                     try {
-                        return ((int)(this[this.tableDOCSIGN.STATEColumn]));
+                        return ((decimal)(this[this.tableDOCSIGN.STATEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STATE\' в таблице \'DOCSIGN\' равно DBNull.", e);

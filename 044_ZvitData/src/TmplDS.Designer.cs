@@ -855,7 +855,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FORMCMPLRow AddFORMCMPLRow(string CHARCODE, long FORMCODE, string NAME, bool SELECTED, string CREATED) {
+            public FORMCMPLRow AddFORMCMPLRow(string CHARCODE, int FORMCODE, string NAME, bool SELECTED, string CREATED) {
                 FORMCMPLRow rowFORMCMPLRow = ((FORMCMPLRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -897,7 +897,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnFORMCODE = new global::System.Data.DataColumn("FORMCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnFORMCODE = new global::System.Data.DataColumn("FORMCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFORMCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -1580,6 +1580,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNAME;
 
+            private global::System.Data.DataColumn columnEMAILABLE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FORMDataTable() {
@@ -1655,6 +1657,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn EMAILABLEColumn {
+                get {
+                    return this.columnEMAILABLE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1684,7 +1692,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FORMRow AddFORMRow(int CANDUPLICATE, string CHARCODE, long CODE, global::System.DateTime DATEBEG, string GRPCODE, int SIGNCMPL, string NAME) {
+            public FORMRow AddFORMRow(int CANDUPLICATE, string CHARCODE, long CODE, global::System.DateTime DATEBEG, string GRPCODE, int SIGNCMPL, string NAME, int EMAILABLE) {
                 FORMRow rowFORMRow = ((FORMRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CANDUPLICATE,
@@ -1693,7 +1701,8 @@ namespace ZvitData {
                         DATEBEG,
                         GRPCODE,
                         SIGNCMPL,
-                        NAME};
+                        NAME,
+                        EMAILABLE};
                 rowFORMRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFORMRow);
                 return rowFORMRow;
@@ -1723,6 +1732,7 @@ namespace ZvitData {
                 this.columnGRPCODE = base.Columns["GRPCODE"];
                 this.columnSIGNCMPL = base.Columns["SIGNCMPL"];
                 this.columnNAME = base.Columns["NAME"];
+                this.columnEMAILABLE = base.Columns["EMAILABLE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1742,6 +1752,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSIGNCMPL);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnEMAILABLE = new global::System.Data.DataColumn("EMAILABLE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEMAILABLE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3941,10 +3953,10 @@ namespace ZvitData {
                 }
             }
 
-            public long FORMCODE {
+            public int FORMCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableFORMCMPL.FORMCODEColumn]));
+                        return ((int)(this[this.tableFORMCMPL.FORMCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMCODE\' в таблице \'FORMCMPL\' равно DBNull.", e);
@@ -4564,6 +4576,20 @@ namespace ZvitData {
                 }
             }
 
+            public int EMAILABLE {
+                get {
+                    try {
+                        return ((int)(this[this.tableFORM.EMAILABLEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EMAILABLE\' в таблице \'FORM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORM.EMAILABLEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsCANDUPLICATENull() {
@@ -4646,6 +4672,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNAMENull() {
                 this[this.tableFORM.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEMAILABLENull() {
+                return this.IsNull(this.tableFORM.EMAILABLEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEMAILABLENull() {
+                this[this.tableFORM.EMAILABLEColumn] = global::System.Convert.DBNull;
             }
         }
 

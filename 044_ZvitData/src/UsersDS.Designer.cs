@@ -483,6 +483,10 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnRCD;
 
+            private global::System.Data.DataColumn columnEMAIL;
+
+            private global::System.Data.DataColumn columnPHONES;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public UserDataTable() {
@@ -606,6 +610,18 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn EMAILColumn {
+                get {
+                    return this.columnEMAIL;
+                }
+            }
+
+            public global::System.Data.DataColumn PHONESColumn {
+                get {
+                    return this.columnPHONES;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -635,7 +651,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public UserRow AddUserRow(short AUTHTYPE, int CD, string FIO, long IDWG, string NAME, string PXLOGIN, string PXPWD, string PXURL, short SHOWALLEVENTS, short SPLITLOGIN, string JOB, string PASSWD, short PX, string PXDOMAIN, string RCD) {
+            public UserRow AddUserRow(short AUTHTYPE, int CD, string FIO, long IDWG, string NAME, string PXLOGIN, string PXPWD, string PXURL, short SHOWALLEVENTS, short SPLITLOGIN, string JOB, string PASSWD, short PX, string PXDOMAIN, string RCD, string EMAIL, string PHONES) {
                 UserRow rowUserRow = ((UserRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         AUTHTYPE,
@@ -652,7 +668,9 @@ namespace ZvitData {
                         PASSWD,
                         PX,
                         PXDOMAIN,
-                        RCD};
+                        RCD,
+                        EMAIL,
+                        PHONES};
                 rowUserRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowUserRow);
                 return rowUserRow;
@@ -690,6 +708,8 @@ namespace ZvitData {
                 this.columnPX = base.Columns["PX"];
                 this.columnPXDOMAIN = base.Columns["PXDOMAIN"];
                 this.columnRCD = base.Columns["RCD"];
+                this.columnEMAIL = base.Columns["EMAIL"];
+                this.columnPHONES = base.Columns["PHONES"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -725,6 +745,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPXDOMAIN);
                 this.columnRCD = new global::System.Data.DataColumn("RCD", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRCD);
+                this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEMAIL);
+                this.columnPHONES = new global::System.Data.DataColumn("PHONES", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPHONES);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1060,6 +1084,34 @@ namespace ZvitData {
                 }
             }
 
+            public string EMAIL {
+                get {
+                    try {
+                        return ((string)(this[this.tableUser.EMAILColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EMAIL\' в таблице \'User\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUser.EMAILColumn] = value;
+                }
+            }
+
+            public string PHONES {
+                get {
+                    try {
+                        return ((string)(this[this.tableUser.PHONESColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PHONES\' в таблице \'User\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUser.PHONESColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsAUTHTYPENull() {
@@ -1238,6 +1290,30 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetRCDNull() {
                 this[this.tableUser.RCDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEMAILNull() {
+                return this.IsNull(this.tableUser.EMAILColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEMAILNull() {
+                this[this.tableUser.EMAILColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPHONESNull() {
+                return this.IsNull(this.tableUser.PHONESColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPHONESNull() {
+                this[this.tableUser.PHONESColumn] = global::System.Convert.DBNull;
             }
         }
 
