@@ -175,6 +175,7 @@ namespace MELVILIA.Transport
                     catch { }
                 });
             }
+            clients.Clear();
         }
 
         /// <summary>

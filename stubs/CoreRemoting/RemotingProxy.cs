@@ -3,6 +3,7 @@ using System;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Threading.Tasks;
 
 namespace CoreRemoting
 {
@@ -26,7 +27,13 @@ namespace CoreRemoting
             var call = (IMethodCallMessage) msg;
             try
             {
-                var result = _Client.InvokeRemoteMethod(_ServiceInterfaceType, (MethodInfo) call.MethodBase, call.Args);
+                var method = (MethodInfo) call.MethodBase;
+                var result = _Client.InvokeRemoteMethod(_ServiceInterfaceType, method, call.Args);
+                // The server awaited an asynchronous method; its result comes back as a finished task.
+                if (typeof(Task).IsAssignableFrom(method.ReturnType))
+                    result = method.ReturnType.IsGenericType
+                        ? typeof(Task).GetMethod("FromResult").MakeGenericMethod(method.ReturnType.GetGenericArguments()[0]).Invoke(null, new[] { result })
+                        : Task.FromResult(0);
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
             catch (Exception e)

@@ -77,6 +77,12 @@ namespace CoreRemoting
                 var service = _Server.ServiceRegistry.GetService(call.ServiceName);
                 var method = FindMethod(service.GetType(), call);
                 result.ReturnValue = method.Invoke(service, call.Arguments);
+                // An asynchronous method is awaited here, and its result, not the task, goes back.
+                if (result.ReturnValue is Task task)
+                {
+                    task.GetAwaiter().GetResult();
+                    result.ReturnValue = method.ReturnType.IsGenericType ? method.ReturnType.GetProperty("Result").GetValue(task) : null;
+                }
                 context.ReturnValue = result.ReturnValue;
             }
             catch (System.Reflection.TargetInvocationException e)

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using MELVILIA.Config;
+using MELVILIA.Transport;
 using Xunit;
 using ZvitData;
 using ZvitInterface;
@@ -18,13 +21,14 @@ namespace Tests.ZvitShared
     /// </summary>
     public class SysLogServerSide : ISysLog, IAdmConsole
     {
+        /// <summary>What arrived, with the machine name as the transport's call context carries it.</summary>
         public static readonly List<LogData> Received = new List<LogData>();
         public static CancellationTokenSource StopAfterReceive;
 
         public Task<bool> ReceiveLogFilesAsync(string fileName, byte[] data, string pcName, string pcIP)
         {
             lock (Received)
-                Received.Add(new LogData { FileName = fileName, Data = data, PcName = pcName, PcIP = pcIP });
+                Received.Add(new LogData { FileName = fileName, Data = data, PcName = ClientCallContext.Current.PcName, PcIP = pcIP });
             StopAfterReceive.Cancel();
             return Task.FromResult(true);
         }
@@ -59,10 +63,43 @@ namespace Tests.ZvitShared
             return SysLogServerSide.Received[0];
         }
 
-        [Fact]
-        public void ClientLogGoesToTheServerOnlyWithTheBytesAppendedSinceTheLastSend()
+        private static int FreePort()
         {
-            var oldEnv = MELVILIAEnvironment.CurrEnvironment;
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint) listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void ClientLogGoesToTheServerOnLoopbackOnlyWithTheBytesAppendedSinceTheLastSend()
+        {
+            // The server publishes its side of the two calls; the client reaches them through the transport.
+            var ifaces = Path.GetTempFileName();
+            var serverSide = typeof(SysLogServerSide).AssemblyQualifiedName;
+            File.WriteAllText(ifaces,
+                "<configuration><MELVILIA><ObjectProvider>" +
+                "<TYPE name=\"" + typeof(ISysLog).AssemblyQualifiedName + "\" type=\"" + serverSide + "\"/>" +
+                "<TYPE name=\"" + typeof(IAdmConsole).AssemblyQualifiedName + "\" type=\"" + serverSide + "\"/>" +
+                "</ObjectProvider></MELVILIA></configuration>");
+            CurrentConfig.LoadConfigFullPath(ifaces);
+            File.Delete(ifaces);
+            var port = FreePort();
+            var env = MELVILIAEnvironment.CurrEnvironment;
+            env["bindTo"] = "127.0.0.1";
+            env["Protocol"] = "1";
+            MELVILIAEnvironment.ServicePort = port;
+            Server.Start();
+            env["host"] = "localhost";
+            env["port"] = port;
+            MELVILIAEnvironment.ChannelProtocol = 1;
+            // Only this server: the clients that earlier runs started are let go first.
+            Client.StopAndClear();
+            Client.Start();
+            env["remote_server"] = "localhost:" + port;
+            MELVILIAEnvironment.UseCoreProxy = true;
+
             var oldLogDir = Logger.LogDir;
             var logDir = Path.Combine(Path.GetTempPath(), "syslog-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(logDir);
@@ -73,11 +110,6 @@ namespace Tests.ZvitShared
             try
             {
                 ZvitConfig.SetGblValue(bin, "APPDATA", logDir);
-                var env = new MELVILIAEnvironment();
-                env.Provider.OnlyLocal = true;
-                env.Provider.AddSimpleType(typeof(ISysLog), typeof(SysLogServerSide).AssemblyQualifiedName, null, null, true);
-                env.Provider.AddSimpleType(typeof(IAdmConsole), typeof(SysLogServerSide).AssemblyQualifiedName, null, null, true);
-                MELVILIAEnvironment.CurrEnvironment = env;
                 Logger.LogDir = logDir;
 
                 var clientLog = Path.Combine(logDir, "Ezvit_20261214.log");
@@ -98,7 +130,9 @@ namespace Tests.ZvitShared
             }
             finally
             {
-                MELVILIAEnvironment.CurrEnvironment = oldEnv;
+                MELVILIAEnvironment.UseCoreProxy = false;
+                env.Remove("remote_server");
+                Client.StopAndClear();
                 Logger.LogDir = oldLogDir;
                 File.WriteAllText(globalXml, oldGlobal);
                 Directory.Delete(logDir, true);
