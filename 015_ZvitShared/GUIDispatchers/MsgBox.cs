@@ -27,7 +27,7 @@ namespace ZvitShared.GUIDispatchers
 
 		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
-			if (!MELVILIAEnvironment.IsUserInteractiveEnv)
+			if (!Environment.UserInteractive)
 			{
 				Logger.LogWarning("MsgBox.Show", text);
 				return DialogResult.None;
