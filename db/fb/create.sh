@@ -1,0 +1,42 @@
+#!/usr/bin/env bash
+# Creates a fresh Firebird 3 database (Debian's firebird3.0-server) for the server's Firebird data layer:
+# localhost:/var/lib/firebird/3.0/data/zvit.fdb, owned by the user ZVIT (password zvit), with the tables of
+# schema.sql. Installs and starts the server when it is not there. Runs as root.
+set -euo pipefail
+here="$(cd "$(dirname "$0")" && pwd)"
+db=/var/lib/firebird/3.0/data/zvit.fdb
+
+if [ ! -x /usr/sbin/fbguard ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq firebird3.0-server firebird3.0-utils >/dev/null
+fi
+# shellcheck disable=SC1091
+. /etc/firebird/3.0/SYSDBA.password
+if ! (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null; then
+  runuser -u firebird -- /usr/sbin/fbguard -daemon -forever
+  for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null && break; sleep 0.2; done
+fi
+
+rm -f "$db"
+sysdba() { isql-fb -q -bail -user "$ISC_USER" -password "$ISC_PASSWORD" "$@"; }
+sysdba <<SQL
+CREATE DATABASE 'localhost:$db' DEFAULT CHARACTER SET UTF8;
+CREATE OR ALTER USER ZVIT PASSWORD 'zvit';
+COMMIT;
+SQL
+sysdba "localhost:$db" -i "$here/schema.sql"
+# The user of global.xml's Firebird connection (ZVIT, password zvit) reads and writes every table and sequence.
+sysdba "localhost:$db" <<'SQL'
+SET TERM ^;
+EXECUTE BLOCK AS
+  DECLARE n VARCHAR(63);
+BEGIN
+  FOR SELECT TRIM(RDB$RELATION_NAME) FROM RDB$RELATIONS WHERE COALESCE(RDB$SYSTEM_FLAG, 0) = 0 INTO :n DO
+    EXECUTE STATEMENT 'GRANT ALL ON ' || n || ' TO USER ZVIT';
+  FOR SELECT TRIM(RDB$GENERATOR_NAME) FROM RDB$GENERATORS WHERE COALESCE(RDB$SYSTEM_FLAG, 0) = 0 INTO :n DO
+    EXECUTE STATEMENT 'GRANT USAGE ON SEQUENCE ' || n || ' TO USER ZVIT';
+END^
+SET TERM ;^
+COMMIT;
+SQL
+echo "Firebird database localhost:$db created"
