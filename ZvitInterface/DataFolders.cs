@@ -5,12 +5,17 @@ namespace ZvitInterface
 	public static class DataFolders
 	{
 		/// <summary>
-		/// The folder of the program's own data (the local database db\zvit.fdb, TEMP, the user's
-		/// files): the program's folder, where its config folder lies too.
+		/// The folder of the program's data: APPDATA of the global settings, else the program's folder.
 		/// </summary>
 		public static string AppData
 		{
-			get { return AppDomain.CurrentDomain.BaseDirectory; }
+			get
+			{
+				string dir = AppDomain.CurrentDomain.BaseDirectory;
+				var node = MELVILIA.Config.ZvitConfig.GetGblConfig(dir)?.SelectSingleNode("//items/APPDATA");
+				string value = node == null ? null : node.Attributes?["value"]?.Value ?? node.InnerText;
+				return string.IsNullOrEmpty(value) ? dir : value;
+			}
 		}
 	}
 }
