@@ -366,3 +366,35 @@ CREATE TABLE HBDEPART (
   "name" varchar,
   "comment" varchar
 );
+
+-- Files for signing: an organisation's folders, the packages (SIGNFILE_M), their files (SIGNFILE_D) in a
+-- state (SIGNFILE_STATE), and the operations on a package.
+CREATE TABLE SIGNFILE_FOLDER (
+  CODE bigserial PRIMARY KEY,
+  IDORG bigint NOT NULL,
+  IDPARENT bigint REFERENCES SIGNFILE_FOLDER (CODE),
+  FOLDERNAME varchar
+);
+
+CREATE TABLE SIGNFILE_STATE (
+  SIGNFILE_STATE_ID integer PRIMARY KEY,
+  STATENAME varchar
+);
+
+CREATE TABLE SIGNFILE_M (
+  SIGNFILE_M_ID serial PRIMARY KEY,
+  IDORG bigint NOT NULL,
+  NAME varchar,
+  LOADDATE timestamp,
+  UN_NAME_ID varchar(40),
+  FOLDER_CODE bigint REFERENCES SIGNFILE_FOLDER (CODE),
+  PACKAGENAME varchar
+);
+
+CREATE TABLE SIGNFILE_D (
+  SIGNFILE_D_ID serial PRIMARY KEY,
+  SIGNFILE_M_ID integer NOT NULL REFERENCES SIGNFILE_M (SIGNFILE_M_ID) ON DELETE CASCADE,
+  FILENAME varchar,
+  FILEDATA bytea,
+  STATE_ID integer
+);

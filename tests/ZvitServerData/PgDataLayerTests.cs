@@ -124,5 +124,32 @@ namespace Tests.ZvitServerData
             Assert.Equal("Створено автоматично", found.Rows[0]["COMMENT"]);
             Assert.Null(spr.GetRecordDirect("HBDEPART", "NUM", "13"));
         }
+
+        [Fact]
+        public void FilesForSigningAreKeptInFoldersAndReadBack()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM SIGNFILE_M WHERE IDORG = @org", "org", Folder);
+                db.Execute(con, "DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Folder);
+            }
+
+            var sign = DataFactory.GetZInterface<ISignFileData>();
+            long folder = sign.AppendFolder(Folder, 0, "Вхідні");
+            sign.UpdateFolder(folder, "Договори");
+            var folders = sign.GetSignFileFolders(Folder).SIGNFILE_FOLDER;
+            Assert.Single(folders.Rows);
+            Assert.Equal("Договори", folders.Rows[0]["FOLDERNAME"]);
+
+            int package = sign.AddFile_M(Folder, "Договір 1", new DateTime(2024, 5, 2), folder);
+            var bytes = new byte[] { 1, 2, 3, 250 };
+            int file = sign.AddFile_D(package, "dogovir.pdf", bytes, 1);
+            Assert.Equal(bytes, sign.LoadByteFile(file));
+
+            var loaded = sign.GetSIGNFILE_LOAD(Folder, User, folder);
+            Assert.Single(loaded.SIGNFILE_M.Rows);
+            Assert.Equal("dogovir.pdf", loaded.SIGNFILE_D.Rows[0]["FILENAME"]);
+        }
     }
 }
