@@ -9,7 +9,7 @@ namespace station
 	/// </summary>
 	public class StatusStringNew : UserControl
 	{
-		private string _Text; // текст сообщения
+		private string _Text = string.Empty; // текст сообщения (Mono asks a new window for its text and takes no null)
 		private int _LeftPos; // оставшаяся левая часть текста сообщения для вывода (то что влезло из оригинальных sText и nTextPos)
 		private int _TextPos; // позиция левой части оригинального текста (sText), которая еще не была выведена на экран
 

@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using MELVILIA.Config;
+
+namespace station
+{
+	static class Program
+	{
+		/// <summary>
+		/// The client's start. A first argument /setup keeps the setup's files in line instead of
+		/// the station's; the rest of the command line goes on to the client. In 1C interop mode
+		/// (INTEROPMODE "1C" in the global settings) the small plain splash is shown.
+		/// </summary>
+		[STAThread]
+		static void Main(string[] args)
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+
+			StationTo64.CheckAndCopyRegister();
+
+			string stationDir = AppDomain.CurrentDomain.BaseDirectory;
+			bool is1C = ZvitConfig.GetGblValue(ZvitConfig.GetGblConfig(stationDir), "INTEROPMODE") == "1C";
+			StationHandler.SetupType st = args.Length > 0 && string.Equals(args[0], "/setup", StringComparison.OrdinalIgnoreCase)
+				? StationHandler.SetupType.Setup
+				: StationHandler.SetupType.Station;
+			string restArgv = string.Join(" ", args.Skip(st == StationHandler.SetupType.Setup ? 1 : 0));
+
+			Form splash = is1C
+				? (Form)new FormSplash(st, stationDir, restArgv, true)
+				: new FormSplashNew(st, stationDir, restArgv, false, false);
+			Application.Run(splash);
+		}
+	}
+}
