@@ -56,9 +56,9 @@ namespace station
 		}
 
 		/// <summary>
-		/// The first call starts the work. Each call shows the status that changed since the last
-		/// one; once the work is over the timer stops, an error is shown in a message box, and the
-		/// splash is closed.
+		/// The first call starts the work. A call shows the status that changed since the last one;
+		/// a later call, once the work is over and its last status shown, stops the timer, shows an
+		/// error in a message box and closes the splash.
 		/// </summary>
 		public void OnTimer(System.Windows.Forms.Timer timer, MethodInvoker close, Action<string, bool> status)
 		{
@@ -79,7 +79,10 @@ namespace station
 				_StatusChanged = false;
 			}
 			if (changed)
+			{
 				status(text, isError);
+				return;
+			}
 
 			if (!_Done)
 				return;
