@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZvitSprField
 	{
+		public string Caption;
 		public System.Data.DbType DataType;
 		public string DefaultValue;
 		public int DisplayPriority;
@@ -22,7 +23,6 @@ namespace ZvitInterface
 		public string RegExpMsg;
 		public bool isVisible_as_checkbox;
 		public bool isVisible_in_grid;
-		public string Caption;
 		/// <summary>
 		/// The field may stay empty.
 		/// </summary>
