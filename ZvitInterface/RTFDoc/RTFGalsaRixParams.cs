@@ -16,6 +16,7 @@ namespace ZvitInterface.RTFDoc
 		public bool IsFromFB;
 		public bool InTrash;
 		public bool ExcludeWaitNNDocStan;
+		public ZvitInterface.RTFDoc.WaitNNDocStan WaitNNDocStanFlag;
 		public int DocTypeCode;
 	}
 }

@@ -1,0 +1,19 @@
+using System;
+
+namespace ZvitInterface.RTFDoc
+{
+	/// <summary>
+	/// The group of document kinds whose templates a list shows.
+	/// </summary>
+	public enum RtfDocGrpType
+	{
+		RTFDocs,
+		RTFProvodki,
+		PCTNakl,
+		SoleDoc,
+		SoleLetter,
+		AgreementSchedule,
+		OP,
+		TK,
+	}
+}
