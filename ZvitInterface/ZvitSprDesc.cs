@@ -33,10 +33,6 @@ namespace ZvitInterface
 		public string field_Filter;
 		public string nameClass;
 		public string nameLibrary;
-		/// <summary>
-		/// The fields of the reference book, in the order of its description.
-		/// </summary>
-		public System.Collections.Generic.List<ZvitSprField> FieldList = new System.Collections.Generic.List<ZvitSprField>();
 
 		public ZvitSprDesc()
 		{

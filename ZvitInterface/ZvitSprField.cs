@@ -23,7 +23,6 @@ namespace ZvitInterface
 		public string RegExpMsg;
 		public bool isVisible_as_checkbox;
 		public bool isVisible_in_grid;
-		public string Caption;
 		/// <summary>
 		/// The field may stay empty.
 		/// </summary>
