@@ -17,8 +17,11 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null; then
   for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null && break; sleep 0.2; done
 fi
 
-rm -f "$db"
 sysdba() { isql-fb -q -bail -user "$ISC_USER" -password "$ISC_PASSWORD" "$@"; }
+# The server may hold the old database open, so it is dropped through the server, not removed.
+if [ -f "$db" ]; then
+  echo "DROP DATABASE;" | sysdba "localhost:$db"
+fi
 sysdba <<SQL
 CREATE DATABASE 'localhost:$db' DEFAULT CHARACTER SET UTF8;
 CREATE OR ALTER USER ZVIT PASSWORD 'zvit';
