@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 
 using ZvitInterface;
 
-using Common.Interfaces;
 using ZvitClientInterface.Client;
 using static ZvitInterface.ObjHelper;
 using Common.UI;
