@@ -5,6 +5,10 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZvitSprDesc
 	{
+		/// <summary>
+		/// The fields of the reference book, in the order of its description.
+		/// </summary>
+		public System.Collections.Generic.List<ZvitSprField> FieldList = new System.Collections.Generic.List<ZvitSprField>();
 		public ZvitInterface.SubSysType AppType;
 		public string ConnectionNameDictionary;
 		public string CtxCodeName;

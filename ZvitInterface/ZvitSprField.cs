@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZvitSprField
 	{
+		public string Caption;
 		public System.Data.DbType DataType;
 		public string DefaultValue;
 		public int DisplayPriority;
