@@ -125,6 +125,12 @@ namespace station
 				try
 				{
 					setup = (IStationSetup)provider.GetObject(typeof(IStationSetup));
+					if (setup == null)
+					{
+						// ifaces.config names no class for IStationSetup, so there is no way to reach it.
+						Report("Немає з'єднання з сервером " + server + ": ifaces.config не називає класу для NorneVik.IStationSetup", true);
+						return;
+					}
 					files = _SetupType == SetupType.Setup ? setup.GetSetupFilesNew() : setup.GetStationFilesNew();
 				}
 				catch (Exception ex)
