@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ServiceProcess;
 using MELVILIA.Config;
 using MELVILIA.Common;
-using EAgent;
 using System.Threading.Tasks;
 using System.IO;
 using System.Diagnostics;
@@ -161,7 +160,7 @@ namespace MELVILIA.AppServer
             // the monitor, otherwise as the service.
             if (!PlainMode && (String.IsNullOrEmpty(MainServiceAddr) && (String.IsNullOrEmpty(CfgSectionName))))
             {
-                role = ParentSyncIdPresent ? MonitoringRole.Monitor : MonitoringRole.Service;
+                role = ParentSyncIdPresent ? MonitoringRole.Monitor : MonitoringRole.Notificator;
                 monitoringParams = new MonitoringParams()
                 {
                     Arguments = argsCopy,
@@ -195,7 +194,9 @@ namespace MELVILIA.AppServer
                 // The handler delegate is kept in a static field so the garbage collector does not
                 // collect it while native code still holds the callback.
                 _Handler += new WinApi.ConsoleCtrlEventHandler(ConsoleCtrlCheck);
-                MELVILIA.Common.WinApi.SetConsoleCtrlHandler(_Handler, true);
+                // The console control handler is Windows's; under Mono the console run goes on without it.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    MELVILIA.Common.WinApi.SetConsoleCtrlHandler(_Handler, true);
 
                 serv = new ServiceAppServer(monitoringParams);
                 Console.WriteLine("****************************************************");

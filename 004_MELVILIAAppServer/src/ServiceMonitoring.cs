@@ -457,7 +457,7 @@ namespace MELVILIA.AppServer
       string bindAddress = null;
       // The bind address is read from the channel section chosen by Program.CfgSectionName; when
       // none is found the loopback address is used.
-      XmlNodeList list = Config.CurrentConfig.MELVILIAConfig.GetNode("Server/Channel" + Program.CfgSectionName + "/Params/Param[@name='bindTo']/@value");
+      XmlNodeList list = MELVILIA.Config.CurrentConfig.MELVILIAConfig.GetNode("Server/Channel" + Program.CfgSectionName + "/Params/Param[@name='bindTo']/@value");
       if (list != null && list.Count > 0 && !String.IsNullOrEmpty(list.Item(0).InnerText))
       {
         Program.ServiceBindAddress = list.Item(0).InnerText;
@@ -474,7 +474,7 @@ namespace MELVILIA.AppServer
           // Disable rertry behaviour in current context
           ClientRetrySink.CanRetry = false;
 
-          XmlNodeList portNodeList = Config.CurrentConfig.MELVILIAConfig.GetNode("Server/Channel/Params/Param[@name='port']/@value");
+          XmlNodeList portNodeList = MELVILIA.Config.CurrentConfig.MELVILIAConfig.GetNode("Server/Channel/Params/Param[@name='port']/@value");
           
           //If port node was not found, looks like remoting not initialized or configurated
           if (portNodeList == null || portNodeList.Count == 0 || String.IsNullOrEmpty(portNodeList[0].Value))
@@ -580,7 +580,8 @@ namespace MELVILIA.AppServer
     // (after connection established, eg in SrvHost in SrvDispatchMgr)
     public void PrepareForParentNotification()
     {      
-      // (1) monitor unhandled exceptions
+      // (1) monitor unhandled exceptions (the filter is Windows's; under Mono the run goes on without it)
+      if (Environment.OSVersion.Platform == PlatformID.Win32NT)
       WinApi.SetUnhandledExceptionFilter( 
         Marshal.GetFunctionPointerForDelegate(new ServiceMonitoring.UnhandledExceptionDelegate(UnhandledExceptionHandler))
         );

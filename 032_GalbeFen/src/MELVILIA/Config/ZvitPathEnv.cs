@@ -216,6 +216,9 @@ namespace MELVILIA.Config
 			// The folder is put in front of the existing Path so it is searched first. Only this
 			// process's environment changes.
 			Environment.SetEnvironmentVariable("Path", fullPath + ";" + Environment.GetEnvironmentVariable("Path"));
+			// kernel32 is Windows's: elsewhere the Path change is all there is.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+				return;
 			IntPtr kernelModule = MELVILIA.Common.WinApi.LoadLibrary("kernel32.dll");
 			// SetDllDirectoryW is looked up at run time, and skipped if absent, so the Path change
 			// alone still applies.
