@@ -1,7 +1,6 @@
 using System;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using ZvitData.DFDocsDS;
 using ZvitData;
 
 namespace ZvitDocFlowInterface.Rst
