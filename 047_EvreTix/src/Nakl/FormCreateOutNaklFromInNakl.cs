@@ -1,5 +1,4 @@
 using ZvitClientInterface.Client;
-using Common.Shared;
 using ZvitShared.Docs;
 using System;
 using System.Collections.Generic;

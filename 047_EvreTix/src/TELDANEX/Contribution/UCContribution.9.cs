@@ -55,7 +55,6 @@ using EvreTix.Signature;
 using EvreTix.Classes.SEDO;
 using static ZvitInterface.XnProtocol;
 using MELVILIA.Common;
-using MELVILIA.VbScript;
 using EvreTix;
 using OsbbUfTransitory;
 
