@@ -23,7 +23,7 @@ namespace MELVILIA.Config
     }
 
     private readonly List<String> _Messages;
-    private readonly Thread _Worker;
+    private Thread _Worker;
     public LogLevel LogLevel { get; set; }      // Рівень логування
     public string LogDir { get; set; }          // Директорія для збереження файлів логування
     public string LogPrefix { get { return _LogPrefix; } set { _LogPrefix = value; } }       // Префікс імені файлу для збереження логів
@@ -161,6 +161,12 @@ namespace MELVILIA.Config
         Directory.CreateDirectory(LogDir);
 
       _Stop = false;
+      // After a Stop (a server restart) the finished worker and its event are made anew.
+      if (_Worker.ThreadState != System.Threading.ThreadState.Unstarted)
+      {
+        _LogEvent = new EventWaitHandle(false, EventResetMode.AutoReset);
+        _Worker = new Thread(WorkerProc);
+      }
       _Worker.Start();
     }
 

@@ -46,5 +46,25 @@ namespace Tests.MELVILIAConfig
                 Assert.Equal(0, new FileInfo(file).Length);
             Directory.Delete(dir, true);
         }
+
+        /// <summary>
+        /// The server's restart (console "stop", then "start") stops its log and starts it again.
+        /// </summary>
+        [Fact]
+        public void StartsAgainAfterAStop()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "zvitlog" + Guid.NewGuid().ToString("N"));
+            var logger = new MivenoLogger { LogDir = dir, LogPrefix = "test", LogLevel = LogLevel.Warn };
+            logger.Start();
+            logger.Stop();
+            logger.Start();
+            logger.LogError("Method", "after restart");
+            logger.Flush();
+            logger.Stop();
+
+            var file = Assert.Single(Directory.GetFiles(dir, "test=*.log"));
+            Assert.Contains("EXCEPTION Method after restart", File.ReadAllText(file, Encoding.GetEncoding(1251)));
+            Directory.Delete(dir, true);
+        }
     }
 }
