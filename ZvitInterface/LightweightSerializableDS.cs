@@ -2,9 +2,18 @@ using System;
 
 namespace ZvitInterface
 {
+	/// <summary>
+	/// A data set handed between the server and the client, sent in the data set's binary form.
+	/// </summary>
 	[Serializable]
-	public class LightweightSerializableDS
+	public class LightweightSerializableDS<T> where T : System.Data.DataSet
 	{
-		public System.Data.DataSet DS;
+		public T DS;
+
+		public LightweightSerializableDS(T ds)
+		{
+			ds.RemotingFormat = System.Data.SerializationFormat.Binary;
+			DS = ds;
+		}
 	}
 }
