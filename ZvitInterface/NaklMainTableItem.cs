@@ -11,8 +11,11 @@ namespace ZvitInterface
 		public System.DateTime? DocDate;
 		public string DocName;
 		public int ErpnFlg;
+		public long FormCode;
 		public int NAKL_N2_12;
 		public ZvitInterface.NaklMoveType NaklType;
+		public string PartnerEdrpou;
+		public string PartnerIpn;
 		public System.DateTime PERDATE;
 		public ZvitInterface.PartnerCheckDocResult PartnerCheckDocResultCur;
 		public string PartnerName;

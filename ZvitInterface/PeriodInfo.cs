@@ -10,5 +10,21 @@ namespace ZvitInterface
 		public int PerMonthBeg;
 		public string PerName;
 		public ZvitInterface.EPeriodType PerType;
+
+		/// <summary>The period's name for its date and kind, as the document engine names it.</summary>
+		public static string GetPeriodAnsiName(DateTime date, ZvitInterface.EPeriodType perType)
+		{
+			return MELVILIA.Document.ZPeriodInfo.GetPeriodAnsiName(date, (MELVILIA.Document.ZPeriodType)perType);
+		}
+
+		public static string GetPeriodAnsiName(DateTime date, ZvitInterface.EPeriodType perType, bool addYear)
+		{
+			return MELVILIA.Document.ZPeriodInfo.GetPeriodAnsiName(date, (MELVILIA.Document.ZPeriodType)perType, addYear);
+		}
+
+		public static string GetPeriodAnsiName(DateTime date, ZvitInterface.EPeriodType perType, bool addYear, bool isArabic, bool addYr)
+		{
+			return MELVILIA.Document.ZPeriodInfo.GetPeriodAnsiName(date, (MELVILIA.Document.ZPeriodType)perType, addYear, isArabic, addYr);
+		}
 	}
 }

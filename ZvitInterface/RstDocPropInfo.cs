@@ -6,5 +6,6 @@ namespace ZvitInterface
 	public class RstDocPropInfo
 	{
 		public bool IsBlocked;
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable OperTable;
 	}
 }

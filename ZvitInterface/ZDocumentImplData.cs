@@ -21,6 +21,7 @@ namespace ZvitInterface
 		public ZvitInterface.DocSendStt FDocSendStt;
 		public ZvitData.RepDS.DOCSIGNRow FDocSignData;
 		public ZvitInterface.DocState FDocState;
+		public MELVILIA.Document.VisualDocument FDocument;
 		public string FDocumentName;
 		public ZvitInterface.DocStatus FStatus;
 		public ZvitInterface.RTFDoc.ZRTFTemplateImplData FTmpl;
@@ -44,6 +45,39 @@ namespace ZvitInterface
 		public int SrcAdrrType;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;
 		public bool TemplateOwner;
+		/// <summary>The document's data as a data set, held in place of the document in the data-set mode (IsDSDataMode).</summary>
+		public System.Data.DataSet vDocumentDS;
+
+		/// <summary>The open document.</summary>
+		public MELVILIA.Document.VisualDocument GetDocumentInstance()
+		{
+			return FDocument;
+		}
+
+		/// <summary>The document's data: the data set held in the data-set mode, else the one read from the document.</summary>
+		public System.Data.DataSet GetDocumentDS()
+		{
+			if (IsDSDataMode && vDocumentDS != null)
+				return vDocumentDS;
+			return new VisualDocDSConverter(GetDocumentInstance(), false, true).GetDS();
+		}
+
+		/// <summary>Takes the document's data from a data set: held as it is in the data-set mode, else written into the document.</summary>
+		public void SetDocumentDS(System.Data.DataSet ds)
+		{
+			if (IsDSDataMode)
+			{
+				vDocumentDS = ds;
+				return;
+			}
+			new VisualDocDSConverter(GetDocumentInstance()).SetDS(ds);
+		}
+
+		/// <summary>Saves the document through the server's report object.</summary>
+		public void SaveDocument(ZvitInterface.IReps reps)
+		{
+			reps.Save(this, false);
+		}
 
 		/// <summary>Lets go of what the open document holds; the data stays readable, marked disposed.</summary>
 		public void Dispose()

@@ -7,6 +7,7 @@ namespace ZvitInterface.RTFDoc
 	{
 		public ZvitInterface.DocSendStt[] DocSendStts;
 		public ZvitInterface.DocStatus[] DocStatuses;
+		public System.Collections.Generic.List<ZvitInterface.SDoc> DocTypeFilterList;
 		public ZvitInterface.NaklSendDpaStatus[] NaklSendDpaStatuses;
 		public System.DateTime DateBeg;
 		public System.DateTime DateEnd;

@@ -34,6 +34,7 @@ namespace ZvitInterface.RTFDoc
 		public ZvitInterface.RTFDoc.RTFDocPart RTFPart;
 		public ZvitInterface.RTFDoc.RTFDocRoute Route;
 		public int? RoutePosition;
+		public MELVILIA.Document.RTFDocument RtfDocTmpl;
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.ZRTFTemplateImplData> RtfDodTmplList;
 		public int SDocType;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;

@@ -3,7 +3,7 @@ using System;
 namespace ZvitInterface.UniCrypt
 {
 	[Serializable]
-	public class UAExtCertInfo
+	public struct UAExtCertInfo
 	{
 		public string Adres;
 		public string DRFO;
@@ -14,15 +14,16 @@ namespace ZvitInterface.UniCrypt
 		public System.DateTime GetDateBeg;
 		public System.DateTime GetDateEnd;
 		public object GivenName;
-		public bool HasValue;
 		public bool IsKeyOnSmartId;
 		public int KeyUsage;
 		public object Name;
 		public string Obl;
+		public string OrganizationalUnitName;
 		public string OrganizationName;
 		public string PostalCode;
 		public string Rayon;
 		public object Surname;
+		public string Tel;
 		public object Title;
 		public int Type;
 		public string UserSerialNumber;
