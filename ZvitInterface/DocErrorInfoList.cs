@@ -3,8 +3,7 @@ using System;
 namespace ZvitInterface
 {
 	[Serializable]
-	public class DocErrorInfoList
+	public class DocErrorInfoList : System.Collections.Generic.List<ZvitInterface.ErorrInfoImpl>
 	{
-		public int Count;
 	}
 }

@@ -6,5 +6,6 @@ namespace ZvitInterface
 	public class NavFltrItem
 	{
 		public string NameOne;
+		public System.Collections.Generic.List<ZvitInterface.DocStatus> Statuses = new System.Collections.Generic.List<ZvitInterface.DocStatus>();
 	}
 }

@@ -13,6 +13,7 @@ namespace ZvitInterface
 		public bool IsError;
 		public int FormCode;
 		public int EncodeSelectedIndex;
+		public System.Collections.Generic.List<string> LstPrimaryKeys;
 		public int ProtoInfoMode;
 		public short IMPTYPE;
 	}

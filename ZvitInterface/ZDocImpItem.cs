@@ -9,6 +9,7 @@ namespace ZvitInterface
 		public string DocId;
 		public bool HasError;
 		public bool PacketSaved;
+		public ZvitInterface.ZDocNaklImpInfo pNaklImpInfo;
 		public bool WithKvt;
 		public ZvitInterface.DocMoveType pDocMoveType;
 		public int pExistingCardCode;

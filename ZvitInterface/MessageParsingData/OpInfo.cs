@@ -8,6 +8,7 @@ namespace ZvitInterface.MessageParsingData
 		public System.Collections.Generic.List<ZvitInterface.MessageParsingData.OpSigner> Signers = new System.Collections.Generic.List<ZvitInterface.MessageParsingData.OpSigner>();
 		public byte[] SignedBlock;
 		public string Text;
+		public System.Collections.Generic.List<System.DateTime> TimeStamps;
 		public ZvitInterface.Mail.MailHeader TransHeader;
 	}
 }

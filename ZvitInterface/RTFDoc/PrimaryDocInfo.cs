@@ -15,6 +15,7 @@ namespace ZvitInterface.RTFDoc
 		public string DocName;
 		public string DocNum;
 		public string DocPtnName;
+		public ZvitData.RepDS.DOCSIGNDataTable DocSignTable;
 		public string Edrpou;
 		public bool ExpressNotif;
 		public int FormCode;

@@ -3,9 +3,8 @@ using System;
 namespace ZvitInterface.RTFDoc
 {
 	[Serializable]
-	public class SendProto
+	public class SendProto : System.Collections.Generic.List<ZvitInterface.RTFDoc.SendMessageProtoItem>
 	{
 		public bool AtLeastOneSucc;
-		public int Count;
 	}
 }

@@ -3,15 +3,15 @@ using System;
 namespace ZvitInterface.UniCrypt
 {
 	[Serializable]
-	public class UADonglesTokenInfo
+	public struct UADonglesTokenInfo
 	{
-		public bool HasValue;
 		public int MaxPinLen;
 		public int MinPinLen;
 		public string ProviderName;
 		public int Stationary;
 		public int TokenFlags;
+		public string TokenLabel;
 		public string TokenManufacturerID;
-		public ZvitInterface.UniCrypt.UADonglesTokenInfo Value;
+		public string TokenSerialNumber;
 	}
 }
