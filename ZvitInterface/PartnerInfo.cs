@@ -9,6 +9,7 @@ namespace ZvitInterface
 		public ZvitInterface.PartnerInfo[] AlternativeResolved;
 		public System.DateTime BankLicEndDate;
 		public long CardCode;
+		public ZvitInterface.PartnerCertState CertState;
 		public bool CheckManualUpdateEdrpou;
 		public string CodeNds;
 		public bool CreatedDuringEDKCheck;

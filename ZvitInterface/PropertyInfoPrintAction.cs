@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class PropertyInfoPrintAction
 	{
+		public ZvitInterface.FieldDocAction PropertyInfoAction;
 		public object Value;
 	}
 }
