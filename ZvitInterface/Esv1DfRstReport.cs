@@ -10,6 +10,7 @@ namespace ZvitInterface
 		public int Consoled;
 		public long FormCode;
 		public bool IsVirtual;
+		public System.DateTime? PerDate;
 		public ZvitInterface.EPeriodType PerType;
 		public ZvitInterface.DocFlags RepType;
 		public ZvitInterface.DocSendStt SendStt;

@@ -8,5 +8,6 @@ namespace ZvitInterface
 		public int OrgType;
 		public int PtnCode;
 		public string PtnEdrpou;
+		public string PtnName;
 	}
 }

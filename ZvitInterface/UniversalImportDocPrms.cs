@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class UniversalImportDocPrms
 	{
+		public string CharCode;
 		public ZvitInterface.UIDBFCodePage CodePage;
 		public ZvitInterface.DocFlags Flags;
 		public System.Collections.Generic.List<ZvitInterface.FileNamesSrv> LstFileNames;

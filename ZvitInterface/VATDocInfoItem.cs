@@ -7,5 +7,6 @@ namespace ZvitInterface
 	{
 		public long FormCode;
 		public long CardCode;
+		public System.Collections.Generic.List<ZvitInterface.VATDocStt> States;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZTemplateImplData
 	{
+		public string DocTemp;
 	}
 }

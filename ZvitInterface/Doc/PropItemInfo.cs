@@ -5,5 +5,6 @@ namespace ZvitInterface.Doc
 	[Serializable]
 	public class PropItemInfo
 	{
+		public string Value;
 	}
 }

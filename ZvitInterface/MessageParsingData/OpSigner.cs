@@ -10,6 +10,7 @@ namespace ZvitInterface.MessageParsingData
 		public string EDRPOU;
 		public string Name;
 		public ZvitInterface.DocSignState SignState;
+		public string SN;
 		public string Title;
 		public ZvitInterface.UniCrypt.VerificationOfSignatures Verif;
 	}

@@ -7,6 +7,7 @@ namespace ZvitInterface.RTFDoc
 	{
 		public long CardCode;
 		public ZvitInterface.MailAddrType DocSender;
+		public ZvitInterface.RTFDoc.PrimaryDocKind ExpKind;
 		public long FormCode;
 	}
 }

@@ -8,6 +8,7 @@ namespace ZvitInterface.RTFDoc
 		public ZvitInterface.DocSendStt[] DocSendStts;
 		public ZvitInterface.DocStatus[] DocStatuses;
 		public System.Collections.Generic.List<ZvitInterface.SDoc> DocTypeFilterList;
+		public long IDOrg;
 		public ZvitInterface.NaklSendDpaStatus[] NaklSendDpaStatuses;
 		public System.DateTime DateBeg;
 		public System.DateTime DateEnd;

@@ -18,5 +18,6 @@ namespace ZvitInterface.UniCrypt
 		public string SerialVALREREL;
 		public int Type;
 		public string subjectKeyIdentifier;
+		public string UnitName;
 	}
 }
