@@ -9,6 +9,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface.Client;
+using ZvitInterface.RstCommon;
 
 namespace ZvitClientInterface
 {
@@ -45,6 +46,30 @@ namespace ZvitClientInterface
             : this(null, grid)
         {
             _DefaultColumns = defaultColumns;
+        }
+
+        /// <summary>Tells of a register's field whether it is hidden until the user shows it, or never shown.</summary>
+        public delegate void CheckFieldPropsHandler(string name, out bool disabledByDefault, out bool disabledPermanently);
+
+        /// <summary>
+        /// A grid of a register: the fields of its configuration are shown unless the register hides
+        /// them by default; the ones it disables for good are never shown.
+        /// </summary>
+        public GridController(UltraGridBase grid, RstCommonConfig config, CheckFieldPropsHandler checkFieldProps)
+            : this(null, grid)
+        {
+            List<string> defaultColumns = new List<string>();
+            HiddenColumns = new List<string>();
+            foreach (FieldDescription field in config.Fields)
+            {
+                bool disabledByDefault, disabledPermanently;
+                checkFieldProps(field.Name, out disabledByDefault, out disabledPermanently);
+                if (disabledPermanently)
+                    HiddenColumns.Add(field.Name);
+                else if (!disabledByDefault)
+                    defaultColumns.Add(field.Name);
+            }
+            _DefaultColumns = defaultColumns.ToArray();
         }
 
         /// <summary>A grid whose view is kept under the name of the view (owner) that holds it.</summary>

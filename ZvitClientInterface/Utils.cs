@@ -130,5 +130,22 @@ namespace ZvitClientInterface
         {
             UserConfig.SetParam(config, SETK_FILTER_CONFIG, filter ?? String.Empty);
         }
+
+        /// <summary>
+        /// The mailer of the current organisation and user.
+        /// </summary>
+        public static ZvitShared.Mechanics.Mailer GetMailer()
+        {
+            return new ZvitShared.Mechanics.Mailer(Globals.Ctx);
+        }
+
+        /// <summary>
+        /// The mailer that sends a document of the form; the context of the current organisation
+        /// says whether its reports go through the main organisation.
+        /// </summary>
+        public static ZvitShared.Mechanics.Mailer GetMailerForMainOrg(long formCode)
+        {
+            return GetMailer();
+        }
     }
 }

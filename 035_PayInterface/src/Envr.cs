@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using PayData;
-using PayData.Params;
+using static PayData.Params;
 using MELVILIA.Config;
 namespace PayInterface
 {   /// <summary>

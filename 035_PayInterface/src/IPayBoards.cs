@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using ZvitInterface;
-using PayData.Boards;
+using static PayData.Boards;
 
 namespace PayInterface
 {

@@ -4,8 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using ZvitInterface;
 using PayInterface.Envr;
-using PayData.LicSchet;
-using PayData.Calculate;
+using static PayData.Calculate;
 
 
 namespace PayInterface

@@ -1,6 +1,6 @@
 using System;
 using ZvitInterface;
-using PayData.Funds;
+using static PayData.Funds;
 
 
 namespace PayInterface

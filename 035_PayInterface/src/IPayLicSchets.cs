@@ -1,5 +1,5 @@
 using PayData;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using System;
 using System.Data;
 

@@ -1,4 +1,4 @@
-using PayData.Methods;
+using static PayData.Methods;
 using System.Data;
 
 namespace PayInterface

@@ -1,5 +1,4 @@
-using PayData.Calculate;
-using PayData.Posting;
+using static PayData.Posting;
 using System;
 
 namespace PayInterface

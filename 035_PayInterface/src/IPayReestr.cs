@@ -1,7 +1,7 @@
-using PayData.Calculate;
-using PayData.Funds;
-using PayData.LicSchet;
-using PayData.Vos;
+using static PayData.Calculate;
+using static PayData.Funds;
+using static PayData.LicSchet;
+using static PayData.Vos;
 using PayInterface.Envr;
 using PayInterface.Units;
 using System;

@@ -1,4 +1,3 @@
-using PayData.Reports;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-using PayData.TableEntriece;
+using static PayData.TableEntriece;
 
 namespace PayInterface
 {

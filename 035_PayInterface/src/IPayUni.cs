@@ -1,8 +1,7 @@
-using PayData.Boards;
-using PayData.Calculate;
-using PayData.Funds;
-using PayData.HB;
-using PayData.View;
+using static PayData.Boards;
+using static PayData.Calculate;
+using static PayData.HB;
+using static PayData.View;
 using PayInterface.Envr;
 using PayInterface.Units;
 using System;

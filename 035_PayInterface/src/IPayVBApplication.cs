@@ -1,4 +1,4 @@
-using PayData.Vos;
+using static PayData.Vos;
 using PayInterface.Calculate;
 using PayInterface.Envr;
 using System;

@@ -1,5 +1,4 @@
-using PayData.Vos;
-using PayData.Params;
+using static PayData.Vos;
 using System;
 using System.Data;
 namespace PayInterface

@@ -1,4 +1,4 @@
-using PayData.Params;
+using static PayData.Params;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using System;
 using System.Collections.Generic;
 using System.Data;

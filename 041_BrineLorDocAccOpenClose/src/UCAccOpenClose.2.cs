@@ -14,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.PropTableCtrl;
 using EvreTix;
 using EvreTix.Col;
 using EvreTix.Doc;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZvitData.CertDS;
+using static ZvitData.CertDS;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using ZvitInterface;

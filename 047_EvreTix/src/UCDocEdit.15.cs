@@ -29,7 +29,6 @@ using EvreTix.Doc;
 using EvreTix.Globals;
 using EvreTix.Infra;
 using ZvitInterface;
-using ZvitShared.Mechanics.Mailer;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;
 using static ZvitClientInterface.ClientMessageHelper;

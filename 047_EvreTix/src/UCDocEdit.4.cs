@@ -15,8 +15,6 @@ using DevExpress.LookAndFeel;
 using ZvitDocFlowInterface;
 using ZvitShared.Client;
 using ZvitClientInterface;
-using ZvitClientInterface.Export.PDF;
-using ZvitClientInterface.Document;
 using ZvitClientInterface.Interop1C;
 using ZvitData.Extensions;
 using ZvitData.RepDSTableAdapters;

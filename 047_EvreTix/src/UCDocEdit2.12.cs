@@ -20,8 +20,6 @@ using MELVILIA.Document.Control;
 using MELVILIA.Designer;
 using MELVILIA.Designer.Control;
 
-using ZvitData.RepDS;
-
 using ZvitInterface;
 using ZvitInterface.Doc;
 using static ZvitInterface.ObjHelper;
@@ -48,7 +46,6 @@ using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Report.Designer;
 using MELVILIA.Report;
 using Infragistics.Shared;
-using ZvitClientInterface.ReportListView.Data;
 
 
 namespace EvreTix

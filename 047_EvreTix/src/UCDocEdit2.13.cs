@@ -36,7 +36,6 @@ using EvreTix.Properties;
 using EvreTix.SignManager;
 using ZvitShared.Engine;
 using ZvitShared.Mechanics.Doc;
-using ZvitShared.Mechanics.Mailer;
 using EvreTix.Doc.Compliance;
 
 namespace EvreTix

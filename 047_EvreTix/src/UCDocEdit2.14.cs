@@ -21,7 +21,6 @@ using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.UltraWinEditors;
 using EvreTix.autoResizeMode;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Dal;
 using ZvitForms.Forms.Notice;
 using ZvitClientInterface.Common;
 using ZvitDocFlowInterface;

@@ -33,7 +33,6 @@ using TX.Windows.Forms;
 using EvreTix.Dialog;
 using MELVILIA.Config;
 using ZvitInterface.ExeCryptor;
-using ZvitClientInterface.Options;
 using EvreTix.RTFDoc;
 using ZvitDocFlowInterface;
 using EvreTix.BaseForms;

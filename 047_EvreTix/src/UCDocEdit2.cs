@@ -24,10 +24,8 @@ using Infragistics.Win.UltraWinToolbars;
 using NPOI.SS.UserModel;
 
 using ZvitClientInterface;
-using ZvitClientInterface.Admin;
 using ZvitClientInterface.Client;
 using ZvitClientInterface.Doc;
-using ZvitClientInterface.Doc.DocProps;
 
 using ZvitData;
 using ZvitData.Exported;

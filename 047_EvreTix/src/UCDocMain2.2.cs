@@ -14,7 +14,6 @@ using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Report;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Configuration;
 using ZvitData;
 using EvreTix.Doc.DocProps;
 using Infragistics.Win.UltraWinToolbars;

@@ -12,7 +12,6 @@ using System.Drawing;
 using Infragistics.Win.UltraWinToolbars;
 using System.Data;
 using EvreTix.Properties;
-using ZvitClientInterface.ConfigAdastruct;
 using EvreTix.Adm;
 using EvreTix.Adm.Cert;
 using DevExpress.XtraEditors;

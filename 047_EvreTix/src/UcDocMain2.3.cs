@@ -18,7 +18,6 @@ using MELVILIA.Config;
 
 using ZvitData;
 
-using ZvitClientInterface.StyleOverridingFilter;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 

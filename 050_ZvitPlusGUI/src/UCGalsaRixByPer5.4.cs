@@ -17,12 +17,9 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
-using ZvitClientInterface.Enums;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Extensions;
 using ZvitShared.Extensions;
 using ZvitShared.Helpers;
-using ZvitClientInterface.Helpers;
 
 namespace ZvitPlusGUI
 {

@@ -9,7 +9,7 @@ using System.Text;
 using MELVILIA.Document;
 
 using ZvitData;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitShared;
 using ZvitShared.Weblink;
 using ZvitPlusGUI.Properties;

@@ -139,6 +139,15 @@ namespace ZvitClientInterface.Client
         public static bool ModernView { get; set; }
 
         /// <summary>
+        /// Writes an event of the current user, organisation and machine to the server's journal.
+        /// </summary>
+        public static void CurrentEvent(LogEnum eventType, string eventText, long? cardcode = null)
+        {
+            MELVILIA.Config.MELVILIAEnvironment.GetObject<IJournalEvents>()
+                .CurrentEvent(eventType, eventText, (int)UserID, Environment.MachineName, CurrentFirm, cardcode);
+        }
+
+        /// <summary>
         /// True when the program runs without a licence, in demonstration mode.
         /// </summary>
         public static bool DemoMode { get; set; }

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
-using ZvitData.RTFTmplDS;
+using static ZvitData.RTFTmplDS;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.Mail;

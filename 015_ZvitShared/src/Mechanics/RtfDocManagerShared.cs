@@ -13,7 +13,7 @@ using ZvitInterface.Mail;
 using ZvitInterface.Utl;
 using ZvitShared.EDI;
 using ZvitData;
-using ZvitData.DocJournalDS;
+using static ZvitData.DocJournalDS;
 using ZvitShared.Helpers;
 using ZvitShared.GUIDispatchers;
 using System.Runtime.Remoting.Messaging;
@@ -21,9 +21,9 @@ using MELVILIA.Document;
 using MELVILIA.Transport;
 using ZvitShared.DocumentEngine;
 using Converter = ZvitShared.DocumentEngine.Converter;
-using ZvitData.RTFTmplDS;
+using static ZvitData.RTFTmplDS;
 using ZvitShared.Resource;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 
 namespace ZvitShared.Mechanics
 {

@@ -13,14 +13,14 @@ using ZvitClientInterface;
 using Infragistics.Win.UltraWinSchedule;
 using System.Globalization;
 using Infragistics.Win.UltraWinEditors;
-using PayData.Boards;
+using static PayData.Boards;
 using PayInterface;
 using PayInterface.Helpers;
 using PayInterface.Envr;
 using PayInterface.Units;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using MELVILIA.Config;
-using PayData.Graphic;
+using static PayData.Graphic;
 
 namespace PayGUI.PayBoard
 {

@@ -11,7 +11,6 @@ using Common;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using Common.UI;
-using ZvitClientInterface.Security;
 using PayInterface;
 using PayPublishedObjects;
 using PayData;

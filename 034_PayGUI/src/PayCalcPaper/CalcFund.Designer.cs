@@ -14,7 +14,6 @@ using PayGUI.PayEnv;
 using PayGUI.PayCalc;
 using PayGUI.PayTools.HandBook;
 using ZvitClientInterface;
-using ZvitClientInterface.Tools;
 using PayGUI.Properties;
 using MELVILIA.Config;
 using EvreTix;

@@ -8,7 +8,7 @@ using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Units;
 using PayGUI.PayEnv;
-using PayData.Calculate;
+using static PayData.Calculate;
 using ZvitClientInterface;
 using PayGUI.PayDoc;
 using MELVILIA.Config;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using MELVILIA.Document.Report;
 using EvreTix;
 using Infragistics.Win.UltraWinGrid;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayInterface;
 using ZvitClientInterface;
 using MELVILIA.Config;

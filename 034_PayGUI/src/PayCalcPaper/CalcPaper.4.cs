@@ -14,13 +14,13 @@ using Infragistics.Win.UltraWinToolbars;
 using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Units;
-using PayData.Calculate;
+using static PayData.Calculate;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using Common.UI;
 using PayGUI.PayEnv;
 using PayInterface.Rights;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using PayData.Card;
 using PayData.Sprav;
 

@@ -15,7 +15,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using EvreTix;
-using PayData.Posting; 
+using static PayData.Posting; 
 
 namespace PayGUI.PayCalcPaper
 {

@@ -17,7 +17,7 @@ using MELVILIA.Config;
 
 using ZvitInterface;
 
-using PayData.LicSchet;
+using static PayData.LicSchet;
 
 using PayPublishedObjects.Envr;
 

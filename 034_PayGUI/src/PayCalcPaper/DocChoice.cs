@@ -20,7 +20,7 @@ using Common.UI;
 using PayInterface;
 using PayInterface.Envr;
 using PayData;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayPublishedObjects;
 
 using PayGUI.PayEnv;

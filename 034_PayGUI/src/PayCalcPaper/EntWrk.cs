@@ -14,9 +14,9 @@ using PayGUI.PayEnv;
 using PayInterface;
 using PayInterface.Units;
 using MELVILIA.Config;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayGUI.PayTools.HandBook;
-using PayData.HB;
+using static PayData.HB;
 using PayInterface.Envr;
 
 

@@ -20,7 +20,7 @@ using PayInterface;
 using PayInterface.Utility;
 
 using PayData;
-using PayData.Calculate;
+using static PayData.Calculate;
 
 using PayGUI.PayEnv;
 using PayGUI.PayReestr;

@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using PayData;
 using PayData.Plans;
-using PayData.Vos;
+using static PayData.Vos;
 using PayGUI.PayCalcPaper;
 using PayGUI.PayCalcPaper.Choice;
 using PayGUI.PayCalcPaper.Document;

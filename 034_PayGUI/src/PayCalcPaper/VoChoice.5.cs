@@ -13,8 +13,8 @@ using PayData;
 using ZvitClientInterface.Client;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
-using PayData.Vos;
-using PayData.Calculate;
+using static PayData.Vos;
+using static PayData.Calculate;
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinListView;
 using System.Data.Common;
@@ -24,7 +24,7 @@ using PayGUI.PayTools.CalcAccrual;
 using PayGUI.PayEnv;
 using PayData.ScheduleOf;
 using PayDataUtils.BaseOfPayAndCum;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 
 namespace PayGUI.PayCalcPaper
 {

@@ -16,14 +16,13 @@ using ZvitClientInterface.Client;
 using PayInterface;
 using ZvitInterface;
 using ZvitInterface.Services;
-using ZvitClientInterface.PluggableTabs;
 using Infragistics.Win.UltraWinToolbars;
 using PayGUI.PayReestr;
 using PayGUI.PayEnv;
 using PayGUI.PayCalcPaper;
 using FastReport;
 using PayInterface.Constant;
-using PayData.Calculate;
+using static PayData.Calculate;
 using MELVILIA.Report;
 using Environment = System.Environment;
 

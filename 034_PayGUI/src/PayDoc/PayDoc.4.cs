@@ -25,7 +25,7 @@ using PayGUI.PayLicSchet;
 using PayInterface;
 using PayGUI.PayTools.Params;
 using MELVILIA.Config;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 
 namespace PayGUI.PayDoc
 {

@@ -8,7 +8,7 @@ using ZvitInterface;
 using PayInterface;
 using PayGUI.PayTools.ReportSet;
 using PayGUI.PayTools.Params;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using PayPublishedObjects.Envr;
 using PayGUI.PayEnv;
 using PayData;

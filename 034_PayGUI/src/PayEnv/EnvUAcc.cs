@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using MELVILIA.Config;
 using PayData;
-using PayData.Params;
+using static PayData.Params;
 using PayInterface;
 using PayInterface.Calculate;
 using PayGUI.PayBoard;

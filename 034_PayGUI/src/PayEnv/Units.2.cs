@@ -9,7 +9,7 @@ using PayInterface;
 using PayInterface.Envr;
 using Common.UI;
 using System.Collections.Generic;
-using PayData.Calculate;
+using static PayData.Calculate;
 using System.Linq;
 using Infragistics.Win;
 using System.Windows.Forms;

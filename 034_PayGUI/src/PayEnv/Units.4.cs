@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using PayInterface.Envr;
-using PayData.LicSchet;
-using PayData.Reports;
-using PayData.Vos;
+using static PayData.LicSchet;
+using static PayData.Vos;
 
 using ZvitClientInterface;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Utility;
 using ZvitClasses;
 using ZvitClasses.RepPages;
 using MELVILIA.Config;

@@ -10,8 +10,8 @@ using PayInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using PayData;
-using PayData.Calculate;
-using PayData.LicSchet;
+using static PayData.Calculate;
+using static PayData.LicSchet;
 using PayGUI.PayReestr;
 using PayGUI.PayTools.Params;
 

@@ -17,7 +17,7 @@ using PayInterface;
 using MELVILIA.Config;
 using FastReport;
 using MELVILIA.Common.Classes;
-using PayData.Vos;
+using static PayData.Vos;
 
 namespace PayGUI.PayEnv
 {

@@ -15,8 +15,8 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using PayData;
-using PayData.HB;
-using PayData.LicSchet;
+using static PayData.HB;
+using static PayData.LicSchet;
 using PayGUI.PayEnv;
 using PayGUI.PayTools;
 using PayInterface;

@@ -8,7 +8,7 @@ using Microsoft.Win32;
 using ZvitClientInterface;
 using EvreTix;
 using PayInterface;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using Common.UI;
 
 using Infragistics.Win.UltraWinDataSource;

@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 using PayData;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using PayGUI.PayEnv;
 using PayGUI.PayTools;
 using PayInterface;

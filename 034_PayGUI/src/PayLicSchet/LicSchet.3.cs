@@ -8,7 +8,7 @@ using Infragistics.Win;
 using PayGUI.PayEnv;
 using ZvitClientInterface.Client;
 using Infragistics.Win.UltraWinDataSource;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using ZvitClientInterface;
 using PayGUI.PayTools.HandBook;
 using System.Linq;
@@ -16,7 +16,6 @@ using PayGUI.PayTools.Params;
 using PayInterface;
 using MELVILIA.Config;
 using MELVILIA.Common;
-using PayData.Graphic;
 
 namespace PayGUI.PayLicSchet
 {

@@ -9,9 +9,9 @@ using MELVILIA.Config;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinListView;
 
-using PayData.HB;
+using static PayData.HB;
 using PayData.INZAG;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using PayData.RPTDOUT;
 using PayData.ZvedomlPackExcel;
 
@@ -29,7 +29,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using ZvitData;
-using ZvitData.PersonDS;
 
 using EvreTix;
 using ZvitInterface;

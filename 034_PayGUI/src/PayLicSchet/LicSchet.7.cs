@@ -18,8 +18,8 @@ using EvreTix;
 using EvreTix.Adm.Cert;
 
 using PayData;
-using PayData.HB;
-using PayData.LicSchet;
+using static PayData.HB;
+using static PayData.LicSchet;
 
 using PayGUI.PayTools;
 using PayGUI.PayEnv;

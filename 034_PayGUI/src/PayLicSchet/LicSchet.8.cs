@@ -1,7 +1,7 @@
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using PayGUI.PayEnv;
 using PayGUI.PayTools.HandBook;
 using PayInterface;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ZvitClientInterface.Client;
 using ZvitData.Envr;
 using ZvitInterface;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using MELVILIA.Config;
 using ZvitClientInterface;
 using PayInterface;

@@ -7,7 +7,7 @@ using Common.UI;
 using MELVILIA.Config;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using PayGUI.PayEnv;
 using PayGUI.PayLic;
 using PayGUI.Wizards.VoChoice;

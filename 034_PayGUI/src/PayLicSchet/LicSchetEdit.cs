@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 
 using MELVILIA.Config;
-using PayData.LicSchet;
-using PayData.Graphic;
+using static PayData.LicSchet;
+using static PayData.Graphic;
 
 
 namespace PayGUI.PayLicSchet

@@ -3,7 +3,7 @@ namespace PayGUI.PayLicSchet
     using Common.UI;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinListView;
-    using PayData.LicSchet;
+    using static PayData.LicSchet;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -10,7 +10,7 @@ using ZvitClientInterface.Client;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using Infragistics.Win.UltraWinEditors;
 using PayGUI.PayEnv;
 using PayInterface.Envr;

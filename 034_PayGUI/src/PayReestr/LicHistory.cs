@@ -11,8 +11,8 @@ namespace PayGUI.PayReestr
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinGrid;
     using PayData;
-    using PayData.LicSchet;
-    using PayData.Vos;
+    using static PayData.LicSchet;
+    using static PayData.Vos;
     using PayInterface;
     using PayInterface.Units;
     using PayPublishedObjects.Envr;

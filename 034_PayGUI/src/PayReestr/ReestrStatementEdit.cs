@@ -1,6 +1,6 @@
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitData.DepartmentDS;
+using static ZvitData.DepartmentDS;
 using MELVILIA.Config;
 
 namespace PayGUI.PayReestr

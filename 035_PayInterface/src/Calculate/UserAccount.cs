@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 
-using PayData.Params;
+using static PayData.Params;
 
 namespace PayInterface.Calculate
 {

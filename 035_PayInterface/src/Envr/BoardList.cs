@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using PayData.Boards;
+using static PayData.Boards;
 
 namespace PayInterface.Envr {
     /// <summary>Список табелей сотрудников</summary>

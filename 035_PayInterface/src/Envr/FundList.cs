@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PayData.Funds;
+using static PayData.Funds;
 using PayData;
 
 namespace PayInterface.Envr

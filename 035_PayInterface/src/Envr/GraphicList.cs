@@ -1,5 +1,5 @@
 using PayData;
-using PayData.Graphic;
+using static PayData.Graphic;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using System;
-using PayData.Methods;
 
 namespace PayInterface.Envr
 {

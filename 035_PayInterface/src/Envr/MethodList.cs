@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PayData.Methods;
+using static PayData.Methods;
 
 namespace PayInterface.Envr
 {

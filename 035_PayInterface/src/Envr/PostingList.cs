@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using PayData.Posting;
+using static PayData.Posting;
 
 using ZvitInterface;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 
-using PayData.Vos;
+using static PayData.Vos;
 
 namespace PayInterface.Envr
 {

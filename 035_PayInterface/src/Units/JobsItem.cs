@@ -1,4 +1,4 @@
-using PayData.Calculate;
+using static PayData.Calculate;
 using System;
 using System.Linq;
 

@@ -2,9 +2,7 @@ namespace PayPublishedObjects.Backup
 {
     using MELVILIA.Config;
     using PayData;
-    using PayData.Reports;
-    using PayData.View;
-    using PayData.Vos;
+    using static PayData.Vos;
     using PayInterface;
     using PayInterface.Backup;
     using PayInterface.Envr;

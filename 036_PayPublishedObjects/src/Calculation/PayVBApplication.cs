@@ -6,8 +6,8 @@ using System.Globalization;
 using System.Text;
 
 using PayData;
-using PayData.Vos;
-using PayData.Calculate;
+using static PayData.Vos;
+using static PayData.Calculate;
 using PayData.PhysPersons;
 
 using ZvData;

@@ -7,8 +7,8 @@ using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Units;
 using PayPublishedObjects.Envr;
-using PayData.LicSchet;
-using PayData.Calculate;
+using static PayData.LicSchet;
+using static PayData.Calculate;
 
 namespace PayPublishedObjects.Calculation
 {

@@ -1,6 +1,6 @@
 using PayData;
-using PayData.Calculate;
-using PayData.LicSchet;
+using static PayData.Calculate;
+using static PayData.LicSchet;
 using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Units;

@@ -6,7 +6,7 @@ using PayData.Config;
 using PayData.Report;
 using MELVILIA.Util.Zip;
 using MELVILIA.Config;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayData.Common.DataBase;
 using PayInterface;
 using PayInterface.Envr;

@@ -9,7 +9,7 @@ using PayInterface.Envr;
 using PayInterface.Period;
 using PayInterface.Units;
 using PayData.Calc;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using System.Collections.Generic;
 using PayData.Schet;
 using PayData;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using PayInterface;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayData.System;
 using ZvitInterface;
 using MELVILIA.VbScript;

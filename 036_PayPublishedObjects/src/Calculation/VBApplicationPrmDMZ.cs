@@ -1,10 +1,10 @@
 using MELVILIA.Config;
 using MELVILIA.Document;
 using PayData;
-using PayData.Boards;
-using PayData.Calculate;
-using PayData.Graphic;
-using PayData.LicSchet;
+using static PayData.Boards;
+using static PayData.Calculate;
+using static PayData.Graphic;
+using static PayData.LicSchet;
 using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Input;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using PayData;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayInterface;
 using PayInterface.Units;
 using ElreNor;

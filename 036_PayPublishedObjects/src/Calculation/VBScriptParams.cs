@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using PayData;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayInterface;
 using PayInterface.Units;
 

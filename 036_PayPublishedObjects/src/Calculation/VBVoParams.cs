@@ -4,7 +4,7 @@ using Microsoft.VisualBasic;
 using Interfaces.ScriptEngine;
 using Factory.VbScript;
 using VbScript;
-using PayData.Calculate;
+using static PayData.Calculate;
 using PayData;
 using PayBase;
 

@@ -9,7 +9,7 @@ using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Units;
 using PayPublishedObjects.Envr;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using ZvitInterface;
 
 namespace PayPublishedObjects.Calculation

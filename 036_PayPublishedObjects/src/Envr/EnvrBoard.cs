@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using PayInterface;
 using PayInterface.Envr;
 using PayData;
-using PayData.Graphic;
+using static PayData.Graphic;
 using MELVILIA.Config;
 namespace PayPublishedObjects.Envr
 {

@@ -9,7 +9,7 @@ using ZvData;
 using ZvitServerData;
 
 using PayData;
-using PayData.Boards;
+using static PayData.Boards;
 
 using PayInterface;
 

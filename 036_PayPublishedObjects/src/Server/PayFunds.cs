@@ -7,7 +7,7 @@ using System.Collections.Concurrent;
 using ZvitServerData;
 using ZvData;
 using PayData;
-using PayData.Funds;
+using static PayData.Funds;
 using System.Linq;
 
 namespace PayPublishedObjects.Server

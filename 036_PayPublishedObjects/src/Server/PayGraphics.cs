@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Text;
-using PayData.Graphic;
+using static PayData.Graphic;
 using PayInterface;
 using ZvData;
 using ZvitServerData;

@@ -1,6 +1,6 @@
 using MELVILIA.Config;
-using PayData.HB;
-using PayData.LicSchet;
+using static PayData.HB;
+using static PayData.LicSchet;
 using PayInterface.Units;
 using System;
 using System.Data;

@@ -5,7 +5,7 @@ using System.Text;
 
 using ZvData;
 using ZvitServerData;
-using PayData.Methods;
+using static PayData.Methods;
 using PayInterface;
 
 namespace PayPublishedObjects.Server

@@ -6,7 +6,7 @@ using System.Text;
 using ZvData;
 using ZvitInterface;
 using ZvitServerData;
-using PayData.Posting;
+using static PayData.Posting;
 using PayData.Main;
 using PayInterface;
 

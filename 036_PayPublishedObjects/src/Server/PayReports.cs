@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Text;
 
 using PayData;
-using PayData.Reports;
 using PayInterface;
 using ZvData;
 using ZvitServerData;

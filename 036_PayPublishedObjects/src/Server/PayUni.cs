@@ -8,14 +8,14 @@ using ZvitInterface;
 using ZvitServerData;
 using PayInterface;
 using PayData;
-using PayData.Boards;
+using static PayData.Boards;
 using PayInterface.Envr;
-using PayData.Calculate;
-using PayData.View;
-using PayData.Vos;
+using static PayData.Calculate;
+using static PayData.View;
+using static PayData.Vos;
 using PayPublishedObjects.Envr;
 using PayInterface.Units;
-using PayData.HB;
+using static PayData.HB;
 
 namespace PayPublishedObjects.Server
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Text;
-using PayData.Vos;
+using static PayData.Vos;
 using PayInterface;
 using ZvData;
 

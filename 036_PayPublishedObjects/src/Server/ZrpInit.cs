@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
 
-using PayData.Params;
+using static PayData.Params;
 using PayInterface;
 using ZvData;
 using ZvitServerData;

@@ -7,9 +7,9 @@ using PayInterface;
 using PayInterface.Units;
 using PayInterface.Envr;
 using PayData;
-using PayData.Calculate;
-using PayData.LicSchet;
-using PayData.Graphic;
+using static PayData.Calculate;
+using static PayData.LicSchet;
+using static PayData.Graphic;
 
 using ZvitData;
 using ZvitInterface;

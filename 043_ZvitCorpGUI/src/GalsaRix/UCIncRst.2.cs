@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
-using ZvitClientInterface.Services;
 using ZvitCorpGUI.Consolidate;
 using ZvitCorpGUI.Org;
 using ZvitData;

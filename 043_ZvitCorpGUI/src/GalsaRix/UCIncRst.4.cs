@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using ZvitClientInterface.KzForm;
 using ZvitCorpGUI.Org;
 using ZvitData;
 using EvreTix;

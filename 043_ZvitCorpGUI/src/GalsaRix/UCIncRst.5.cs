@@ -17,7 +17,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Adm;
 using ZvitCorpGUI.Org;
 using ZvitCorpGUI.Properties;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using EvreTix;
 using EvreTix.Doc;
 using EvreTix.Mail;

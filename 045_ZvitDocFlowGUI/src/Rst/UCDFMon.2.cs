@@ -27,7 +27,6 @@ using ZvitInterface.Rst;
 using ZvitData;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.RSTView;
 using ZvitShared;
 
 using EvreTix;

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
-using ZvitClientInterface.Banner;
 using ZvitInterface.ExeCryptor;
 using ZvitShared.Client;
 

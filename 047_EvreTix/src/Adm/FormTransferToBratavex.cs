@@ -26,7 +26,6 @@ namespace EvreTix.Adm
 
 	using ZvitClientInterface;
 	using ZvitClientInterface.Client;
-	using ZvitClientInterface.Cmd;
 	using ZvitClientInterface.Common;
 
 	using ZvitData;

@@ -17,7 +17,6 @@ using ZvitClientInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Client;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Repository;
 using EvreTix.Doc;
 using EvreTix.Properties;
 using ZvitShared.Client;

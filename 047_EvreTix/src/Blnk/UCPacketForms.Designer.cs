@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.TmplDS;
+using static ZvitData.TmplDS;
 using ZvitInterface;
 using Appearance = Infragistics.Win.Appearance;
 

@@ -1,6 +1,5 @@
 using System;
 using Infragistics.Win.UltraWinGrid;
-using ZvitData.RepDS;
 
 namespace EvreTix.Doc
 {

@@ -3,7 +3,6 @@ using System;
 using Infragistics.Win.UltraWinEditors;
 
 using ZvitClientInterface.Doc;
-using ZvitClientInterface.GUI.Doc;
 using ZvitInterface.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.Doc.GovQry;

@@ -15,7 +15,6 @@ using ZvitInterface.ExeCryptor;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Client;
 using ZvitShared.Mechanics;
-using ZvitShared.Mechanics.Mailer;
 using ZvitShared.Resource;
 
 namespace EvreTix.Doc

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Xml;
 using MELVILIA.Config;
 using ZvitClientInterface;
-using ZvitClientInterface.BakZvb;
 using ZvitData;
 using EvreTix.Adm.Cert;
 using EvreTix.Nakl;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using ZvitData;
-using ZvitData.TmplDS;
+using static ZvitData.TmplDS;
 
 using ZvitInterface;
 

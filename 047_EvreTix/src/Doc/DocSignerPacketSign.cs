@@ -7,7 +7,7 @@ using MELVILIA.Config;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 using ZvitClientInterface;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.UniCrypt;

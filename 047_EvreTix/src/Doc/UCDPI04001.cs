@@ -15,7 +15,6 @@ using MELVILIA.Document;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Client.Forms;
 
 using ZvitInterface;
 using ZvitInterface.Document;

@@ -22,7 +22,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using ZvitClientInterface;
-using ZvitClientInterface.CFinder;
 using EvreTix.Adm;
 using EvreTix.Doc.GovQry;
 using EvreTix.Docs;

@@ -37,7 +37,6 @@ using ZvitShared.Helpers;
 using MELVILIA.Config;
 using MELVILIA.VbScript;
 using ZvitShared.Helpers.Collection;
-using ZvitClientInterface.Structures;
 using MELVILIA.VbScript.Script;
 using NPOI.HPSF;
 

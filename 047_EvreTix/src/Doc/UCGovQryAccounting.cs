@@ -16,7 +16,7 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitData.CertDS;
+using static ZvitData.CertDS;
 using EvreTix.Doc.GovQry;
 using EvreTix.Properties;
 using EvreTix.RTFDoc;

@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
-using ZvitData.DocJournalDS;
+using static ZvitData.DocJournalDS;
 using EvreTix.Doc.DocProps;
 using ZvitInterface;
 using ZvitInterface.Doc;

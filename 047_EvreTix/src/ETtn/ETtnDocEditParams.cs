@@ -11,7 +11,6 @@ using MELVILIA.Document.Data;
 using MELVILIA.Export;
 using MELVILIA.Report.Info;
 using ZvitClientInterface;
-using ZvitData.CertDS;
 using ZvitData.GridFlDS;
 using EvreTix.Fl;
 using ZvitInterface;

@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitInterface.Adm;
 using EvreTix.Import.Clp;
 using EvreTix.Import.DFReport;
-using ZvitData.RepDS;
 using ZvitShared.PrintDocs;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using Infragistics.Win.UltraWinGrid;
 using MELVILIA.Common;
 using ZvitClientInterface;
-using ZvitClientInterface.Client.Classes.GridView;
 using ZvitDocFlowInterface;
 using ZvitGridView;
 using EvreTix.Doc;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using EvreTix.Doc;
 using EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;

@@ -4,7 +4,6 @@ using ZvitInterface;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitData.EDR_InDS;
-using ZvitData.UserConfigDS;
 using ZvitShared;
 using EvreTix.EdrCaller;
 

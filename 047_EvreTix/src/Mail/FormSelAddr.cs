@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitClientInterface.GlobalObj;
 using Common.UI;
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinToolbars;

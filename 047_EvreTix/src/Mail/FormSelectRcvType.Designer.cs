@@ -12,10 +12,7 @@ namespace EvreTix.Mail
     using DevExpress.Utils;
     using Common.UI;
     using ZvitClientInterface;
-    using ZvitClientInterface.Auth;
     using ZvitClientInterface.Client;
-    using ZvitClientInterface.Manager;
-    using ZvitClientInterface.DocFlow.Common;
 	#endregion
 	
 	public class FormSelectRcvType : ZvitClientInterface.FormZBase

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitClientInterface.Extenders;
-using ZvitClientInterface.Controls.ExplorerBarExp;
 using ZvitInterface.RTFDoc;
-using ZvitData.RTFDocDS;
+using static ZvitData.RTFDocDS;
 
 
 namespace EvreTix.Mail {

@@ -5,8 +5,8 @@ using System.Text;
 using System.Threading;
 using System.Collections.Generic;
 
-using ZvitData.MailAddrBookDS;
-using ZvitData.TmplDS;
+using static ZvitData.MailAddrBookDS;
+using static ZvitData.TmplDS;
 
 using ZvitClientInterface;
 using ZvitInterface;

@@ -11,7 +11,6 @@ using ZvitClientInterface;
 using ZvitData.ActRelationDS;
 using ZvitData.OLAPNavigatorDS;
 using ZvitData.ReportRelationDS;
-using ZvitData.UserConfigDS;
 using EvreTix.Addr;
 using EvreTix.Comm;
 using EvreTix.Doc;

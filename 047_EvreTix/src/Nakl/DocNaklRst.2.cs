@@ -22,7 +22,6 @@ namespace EvreTix.Nakl
     using System.Linq;
     using System.Windows.Forms;
     using ZvitClientInterface;
-    using ZvitClientInterface.Workers;
     using ZvitData;
     using EvreTix;
     using EvreTix.Common;

@@ -13,7 +13,7 @@ using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Vocabulary;
 using ZvitShared.Resource;
-using ZvitData.DocJournalDS;
+using static ZvitData.DocJournalDS;
 using ZvitData;
 
 namespace EvreTix.Nakl

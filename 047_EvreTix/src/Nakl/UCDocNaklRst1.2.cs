@@ -23,8 +23,6 @@ using Extensions;
 using EvreTix.DocFlowGUI;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
-using ZvitClientInterface.Dialogs.KEPForms;
-using ZvitClientInterface.Dialogs.FormsDialogs;
 using TXTextControl;
 using ZvitInterface.Classes;
 using Infragistics.Win.UltraWinDock;

@@ -13,7 +13,6 @@ using ZvitShared;
 
 using ZvitClientInterface.Client;
 using ZvitClientInterface.Controls;
-using ZvitClientInterface.Controls.InputGridDataFormat;
 
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;

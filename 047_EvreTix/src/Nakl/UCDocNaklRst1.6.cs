@@ -11,18 +11,14 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using ZvitClientInterface.Client;
 using EvreTix.Report;
-using ZvitClientInterface.ZvitReportViewer.Configurations;
 using EvreTix.UCRepOpenClose;
 using TXTextControl;
-using ZvitClientInterface.ZvitReportViewer;
-using ZvitClientInterface.ZvitReportViewer.Configurations.Section;
 using ZvitInterface.Adm;
 
 using ZvitData;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.Doc;
 using MELVILIA.Document.Data;
-using ZvitClientInterface.ZvitMessageBox;
 using EvreTix.UCAdm.AdmSkin;
 using EvreTix.UCAdm.AdmSkin.AppStylist;
 

@@ -16,7 +16,6 @@ using MELVILIA.Document.SpreadSheetDefinition;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDataSource;
 using ZvitClientInterface;
-using ZvitClientInterface.Client.UI;
 using ZvitClientInterface.Client;
 using DateTime = MELVILIA.Document.SpreadSheetDefinition.DateTime;
 using ZvitData;

@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Client.MenuEvents;
 using ZvitData;
 using EvreTix.Doc;
 using ZvitInterface;

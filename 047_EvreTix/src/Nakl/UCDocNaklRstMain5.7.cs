@@ -19,7 +19,6 @@ using Common.XMLSigner;
 using System.Linq;
 using MELVILIA.Document.Report;
 using Microsoft.Win32.SafeHandles;
-using ZvitClientInterface.FormHelpers.Grid;
 using Common.UI;
 using ZvitInterface;
 

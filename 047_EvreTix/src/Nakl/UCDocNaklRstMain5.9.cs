@@ -30,7 +30,6 @@ using MELVILIA.Report;
 using MELVILIA.Config;
 using MELVILIA.Utils;
 
-using ZvitClientInterface.Caller;
 using ZvitShared.Handlers;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
@@ -79,7 +78,6 @@ using EvreTix.Doc.Creator.F1070;
 using EvreTix.Doc.Creator.F1325.Pokasn;
 using ZvitShared.MarkConvert;
 using ZvitSERVICE.Caller;
-using ZvitClientInterface.Service;
 using ZvitShared.Helpers;
 
 #pragma warning disable 0168

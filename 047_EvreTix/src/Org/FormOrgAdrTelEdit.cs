@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using ZvitClientInterface.CMZvitData;
 using Common.UI;
 using ZvitInterface;
 

@@ -4,8 +4,8 @@ using ZvitClientInterface.Client;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZvitData.RTFDocDS;
-using ZvitData.RTFTmplDS;
+using static ZvitData.RTFDocDS;
+using static ZvitData.RTFTmplDS;
 using ZvitInterface;
 using static ZvitInterface.RTFDoc;
 

@@ -5,7 +5,7 @@ namespace EvreTix.RTFDoc {
     using System.Windows.Forms;
     using MELVILIA.Config;
     using ZvitClientInterface;
-    using ZvitData.RepDS;
+    using static ZvitData.RepDS;
     using EvreTix.Doc;
     using EvreTix.Doc.DocProps;
     using EvreTix.Doc.GovQry;

@@ -35,7 +35,6 @@ using Color = System.Drawing.Color;
 using MELVILIA.Document;
 using ZvitDocFlowInterface;
 using MELVILIA;
-using ZvitClientInterface.AdmForm;
 using ZvitShared;
 using System.Xml.Serialization;
 

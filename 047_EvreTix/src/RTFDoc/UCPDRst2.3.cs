@@ -16,9 +16,9 @@ namespace EvreTix.RTFDoc {
     using System.Windows.Forms;
     using ZvitClientInterface;
     using ZvitData;
-    using ZvitData.RepDS;
-    using ZvitData.RTFDocDS;
-    using ZvitData.UsersDS;
+    using static ZvitData.RepDS;
+    using static ZvitData.RTFDocDS;
+    using static ZvitData.UsersDS;
     using EvreTix;
     using EvreTix.Doc;
     using EvreTix.Doc.DocProps;

@@ -31,7 +31,6 @@ using EvreTix.Nakl;
 using MELVILIA.Config;
 using MELVILIA.Report.Document;
 using EvreTix.RTFDoc.RTFView;
-using ZvitClientInterface.Operation;
 using Infragistics.Shared;
 using ZvitShared.Helpers.Cache;
 using ZvitShared.Report.DynamicReport;

@@ -8,7 +8,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using MELVILIA.ZvitInterface;
 using ZvitClientInterface;
-using ZvitClientInterface.GUI;
 using System.Threading;
 using Infragistics.Win.UltraWinToolbars;
 using System.Data;

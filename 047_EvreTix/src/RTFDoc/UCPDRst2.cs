@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using ZvitData;
-using ZvitData.RTFDocDS;
+using static ZvitData.RTFDocDS;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;

@@ -26,7 +26,6 @@ using ZvitInterface.UniCrypt;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Client.Messaging;
 
 using ZvitData;
 using static ZvitData.RTFTmplDS;

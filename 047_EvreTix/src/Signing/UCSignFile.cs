@@ -42,7 +42,6 @@ using ZvitShared.MessageParsing;
 using ZvitShared.Module;
 using ZvitShared.Resource;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Doc.DocControls;
 using ClientGlobals = ZvitClientInterface.Client.Globals;
 
 namespace EvreTix.Signing

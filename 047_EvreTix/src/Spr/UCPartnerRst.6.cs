@@ -7,7 +7,6 @@ using ZvitClientInterface.Client;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitClientInterface.StandardForm;
 using ZvitInterface.DocFlow;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.RepDS;
 using EvreTix.Properties;
 using ZvitInterface;
 using ZvitShared.Client;

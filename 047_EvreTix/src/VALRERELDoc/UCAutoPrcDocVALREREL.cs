@@ -13,8 +13,8 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.CertDS;
-using ZvitData.RepDS;
+using static ZvitData.CertDS;
+using static ZvitData.RepDS;
 using EvreTix.CorrespondenceJournal;
 using EvreTix.Doc;
 using EvreTix.Nakl;
@@ -24,7 +24,6 @@ using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Mechanics;
-using ZvitShared.Mechanics.Mailer;
 
 namespace EvreTix.VALRERELDoc
 {

@@ -7,7 +7,7 @@ using ZvitInterface;
 using System.IO;
 using ZvitInterface.RTFDoc;
 using MELVILIA.Report;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ICSharpCode.SharpZipLib.Zip;
 using ZvitShared.MessageParsing;
 using System.Data;

@@ -7,7 +7,7 @@ using ZvitInterface;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.RTFDoc;
 using ZvitData;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitShared.EDI;
 using ZvitInterface.Doc;
 

@@ -11,7 +11,6 @@ using ZvitData.Utl;
 using System.Linq;
 using PayInterface.Envr;
 using PayData.Validators;
-using PayData.View;
 using PayInterface;
 using PayInterface.ImportExport;
 using PayInterface.ImportExport.CashBook;

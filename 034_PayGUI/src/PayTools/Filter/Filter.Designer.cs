@@ -24,7 +24,7 @@ namespace PayGUI.PayTools.Filter
     using PayInterface;
     using PayInterface.Envr;
     using PayData;
-    using PayData.View;
+    using static PayData.View;
     using PayEnv = PayGUI.PayEnv.Env;
 
     /// <summary>

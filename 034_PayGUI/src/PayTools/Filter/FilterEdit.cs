@@ -23,8 +23,8 @@ namespace PayGUI.PayTools.Filter
 	using Infragistics.Win.UltraWinExplorerBar;
 	using Infragistics.Win.UltraWinListView;
 	using PayInterface.Envr;
-	using PayData.LicSchet;
-	using PayData.View;
+	using static PayData.LicSchet;
+	using static PayData.View;
 	using PayData.UnitServ;
 	using PayGUI.PayLicSchet;
 	using PayEnv;

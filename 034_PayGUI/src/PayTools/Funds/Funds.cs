@@ -15,8 +15,8 @@ using PayGUI.PayTools.HandBook;
 using PayGUI.PayTools.Params;
 using MELVILIA.Document;
 using PayInterface;
-using PayData.Posting;
-using PayData.Funds;
+using static PayData.Posting;
+using static PayData.Funds;
 
 namespace PayGUI.PayTools.Funds
 {

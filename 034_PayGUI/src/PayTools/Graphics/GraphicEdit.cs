@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using PayData.Graphic;
+using static PayData.Graphic;
 using PayInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Config;

@@ -10,7 +10,7 @@ using PayInterface.Envr;
 using ZvitClientInterface;
 using ZvitData;
 using EvreTix;
-using PayData.Graphic;
+using static PayData.Graphic;
 using Infragistics.Win.UltraWinSchedule;
 using ColumnLayout = Infragistics.Win.UltraWinSchedule.ColumnLayout;
 using PayGUI.PayTools.HandBook;

@@ -9,7 +9,7 @@ using ZvitClientInterface;
 using ZvitInterface;
 using EvreTix;
 using PayData;
-using PayData.HB;
+using static PayData.HB;
 using DevExpress.XtraEditors;
 
 namespace PayGUI.PayTools.HandBook

@@ -14,7 +14,7 @@ using MELVILIA.Report.Fast;
 using MELVILIA.Utils;
 
 using PayData;
-using PayData.Reports;
+using static PayData.Reports;
 using PayInterface;
 using PayPublishedObjects.Reports;
 

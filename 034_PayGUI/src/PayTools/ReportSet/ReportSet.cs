@@ -15,8 +15,6 @@ namespace PayGUI.PayTools.ReportSet
    using Infragistics.Win.UltraWinTabControl;
    using Infragistics.Win.UltraWinToolbars;
 
-   using PayData.Reports;
-
    using PayGUI.PayEnv;
    using PayGUI.Properties;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using PayData.TableEntriece;
+using static PayData.TableEntriece;
 using PayInterface.Envr;
 using PayInterface;
 

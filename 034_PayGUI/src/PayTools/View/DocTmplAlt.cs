@@ -13,7 +13,6 @@ using PayGUI.PayCalcPaper;
 using PayInterface.Envr;
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinEditors;
-using PayData.View;
 
 #endregion
 

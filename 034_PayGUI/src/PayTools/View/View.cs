@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using PayData.View;
 using PayGUI.PayEnv;
 using PayGUI.PayTools.HandBook;
 using PayInterface;

@@ -1,4 +1,3 @@
-using PayData.View;
 using PayInterface.Envr;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,7 @@ using PayInterface;
 using Infragistics.Win.UltraWinGrid;
 using System.Drawing;
 using Infragistics.Win.UltraWinDataSource;
-using PayData.Boards;
+using static PayData.Boards;
 using ZvitClientInterface.Client;
 using PayGUI.PayEnv;
 

@@ -4,8 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
 using PayInterface.Envr;
-using PayData.Vos;
-using PayData.View;
+using static PayData.Vos;
 using PayGUI.PayEnv;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -16,8 +15,8 @@ using Props=PayGUI.Properties;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinGrid;
 using PayGUI.Wizards;
-using PayData.Calculate;
-using PayData.TableEntriece;
+using static PayData.Calculate;
+using static PayData.TableEntriece;
 using MELVILIA.Config;
 
 namespace PayGUI.PayTools.Vos

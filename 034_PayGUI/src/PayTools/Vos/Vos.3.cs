@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using PayData;
 using PayData.Primary;
-using PayData.Vos;
+using static PayData.Vos;
 using PayGUI.PayTools.Primary;
 using PayInterface;
 using PayInterface.Envr;

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-
-using PayData.TableEntriece;
 using PayInterface;
 
 using EvreTix;

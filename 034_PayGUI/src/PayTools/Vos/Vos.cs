@@ -22,7 +22,7 @@ using MELVILIA.Config;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
 using PayData.Deti;
-using PayData.Vos;
+using static PayData.Vos;
 using PayInterface;
 using PayInterface.Envr;
 using ZvitClientInterface.Client;

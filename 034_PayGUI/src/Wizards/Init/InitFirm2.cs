@@ -6,7 +6,7 @@ using System.Xml;
 using System.IO;
 using PayInterface;
 using PayData;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using System.Data;
 using MELVILIA.Config;
 using PayGUI.PayTools.Params;

@@ -23,7 +23,6 @@ using ZvitInterface;
 using ZvitInterface.RstCommon;
 using ZvitShared.Client;
 
-using ZvitClientInterface.UST;
 using ZvitClientInterface.Client;
 using System.Reflection;
 using EvreTix.Doc;

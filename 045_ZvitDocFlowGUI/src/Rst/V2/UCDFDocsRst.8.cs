@@ -25,7 +25,6 @@ using EvreTix.RTFDoc.DocsFlowSendEmail;
 using EvreTix.RTFDoc.DocFlowArchiveUI;
 using ZvitInterface.RTFDoc;
 using EvreTix.HelperForms;
-using ZvitClientInterface.WaitDialogPHelper;
 using ZvitData.V2;
 using OpenExcel = ZvitShared.Excel1;
 using CuteExcel = ZvitShared.Excel;

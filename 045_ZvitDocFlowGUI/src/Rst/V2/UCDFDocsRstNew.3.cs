@@ -4,7 +4,7 @@ using System.Data;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitData;
-using ZvitData.V2.DFDocsDS;
+using static ZvitData.V2.DFDocsDS;
 using ZvitShared;
 using ZvitDocFlowInterface;
 using ZvitDocFlowGUI.Rst;

@@ -16,7 +16,7 @@ using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitData.Attributes;
 using ZvitData.RTF;
-using ZvitData.V2.DFDocsDS;
+using static ZvitData.V2.DFDocsDS;
 using ZvitData.VzkDS;
 using ZvitDocFlowGUI.Props;
 using EvreTix;

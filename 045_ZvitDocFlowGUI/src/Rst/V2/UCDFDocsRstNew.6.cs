@@ -15,8 +15,6 @@ using ZvitInterface;
 using ZvitInterface.RstCommon;
 using ZvitClientInterface;
 using ZvitClientInterface.Rst;
-using ZvitClientInterface.XPO;
-using ZvitClientInterface.Rst.GridTemplates;
 
 using ZvitData;
 using ZvitDocFlowInterface.ControlsTypes;
@@ -24,7 +22,6 @@ using ZvitDocFlowInterface.RecordsBase;
 using ZvitDocFlowInterface.Client;
 using ZvitDocFlowInterface.InterfaceLocksGUI;
 
-using ZvitClientInterface.Corp;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

@@ -13,8 +13,6 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Adm;
 using ZvitClientInterface.Forms;
-using ZvitClientInterface.Rst.Columns;
-using ZvitClientInterface.Rst.MemStorageRst;
 using ZvitDocFlow.Documents;
 using ZvitDocFlowGUI;
 using ZvitDocFlowGUI.Const;

@@ -34,15 +34,12 @@ using ZvitInterface.RTFDoc;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Spr;
-using ZvitClientInterface.Gui;
 
 using Transaction = Infragistics.Win.UltraWinGrid.Transaction;
 using EvreTix.Doc;
 using ZvitDocFlowGUI.V2.HelperForms;
 using EvreTix.Spr;
 using EvreTix.Doc.DocProps;
-using ZvitClientInterface.Zniclicensing.Lib.Infrastructure;
 using EvreTix.Ifrs;
 using EvreTix;
 using MELVILIA.Config.Xml;

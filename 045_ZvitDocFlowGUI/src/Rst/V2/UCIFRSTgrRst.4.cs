@@ -24,8 +24,6 @@ using ZvitShared.ActionDataTools;
 using ZvitData;
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitClientInterface.BusinessLogic.Pml;
-using ZvitClientInterface.BusinessLogic.Rst.Forms81;
 using Infragistics.Win.UltraWinSchedule;
 using EvreTix.Extensions;
 using EvreTix.UTF.Misc;

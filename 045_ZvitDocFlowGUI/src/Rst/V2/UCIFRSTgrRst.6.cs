@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Gui.Reps;
 using ZvitData;
 using EvreTix;
 using EvreTix.Doc;

@@ -22,7 +22,6 @@ using ZvitDocFlowGUI.V2.HelperForms;
 using ZvitDocFlowInterface.Rst.V2;
 using ZvitShared.Helpers;
 using ZvitClientInterface;
-using ZvitClientInterface.GridColumnFilters;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using static ZvitInterface.ObjHelper;

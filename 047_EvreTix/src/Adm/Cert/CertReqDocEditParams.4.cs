@@ -7,7 +7,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
 using ZvitClientInterface;
-using ZvitClientInterface.Classificator;
 using ZvitClientInterface.Client;
 using ZvitData;
 using EvreTix.Doc;

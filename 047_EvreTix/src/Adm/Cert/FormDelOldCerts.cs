@@ -1,4 +1,3 @@
-using ZvitClientInterface.Client.ConfigEditor;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

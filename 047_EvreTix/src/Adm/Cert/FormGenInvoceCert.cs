@@ -12,12 +12,10 @@ using Infragistics.Win.UltraWinEditors;
 using Common.UI.Forms;
 using Common.UI;
 using MELVILIA;
-using ZvitClientInterface.Adm.EditWindows;
 using ZvitCommon;
 using ZvitCommon.Forms;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitClientInterface.Adm.ListWindows;
 
 namespace EvreTix.Adm.Cert
 {

@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitData;
 using ZvitData.CertDSTableAdapters;
-using ZvitClientInterface.Filters;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using EvreTix.ReportInterface;

@@ -23,7 +23,6 @@ using ZvitShared;
 using ZvitInterface.RTFDoc;
 using MELVILIA.Document.Data;
 using ZvitInterface.Doc;
-using ZvitClientInterface.Logging;
 using ZvitInterface.Cert;
 
 

@@ -6,8 +6,7 @@ namespace EvreTix.Adm.UserAcc {
     using Infragistics.Win.UltraWinTabControl;
     using ZvitClientInterface;
     using ZvitData.ConfigDS;
-    using ZvitData.ManageRolesDS;
-    using ZvitData.ManageUsersDS;
+    using static ZvitData.ManageRolesDS;
     using ZvitData.UtilsDS;
     using ZvitInterface;
     using ZvitInterface.Adm;

@@ -8,8 +8,6 @@ using Common.UI;
 using DevExpress.XtraEditors;
 using Infragistics.Win;
 using ZvitClientInterface;
-using ZvitClientInterface.DialogsAndForms;
-using ZvitClientInterface.Logger;
 using ZvitInterface;
 using ZvitShared.AutomaticProcessing.Settings;
 

@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitData;
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitClientInterface.PrintUtilit;
 using EvreTix.TELDANEX;
 using PropertyInfo = MELVILIA.Document.MetaInfo.PropertyInfo;
 

@@ -5,7 +5,6 @@ using System.Text;
 using ZvitClientInterface;
 using ZvitInterface;
 using System.ComponentModel;
-using ZvitClientInterface.UserFldCtrl;
 using System.IO;
 using System.Windows.Forms;
 using EvreTix.Doc;

@@ -22,7 +22,7 @@ using Common.UI;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitData;
-using ZvitData.TmplDS;
+using static ZvitData.TmplDS;
 
 namespace EvreTix.Org.Wizard
 {

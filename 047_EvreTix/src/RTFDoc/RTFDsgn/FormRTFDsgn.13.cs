@@ -32,7 +32,6 @@ using EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 using MELVILIA.Document.Script;
-using ZvitClientInterface.ExchangeCharts;
 using EvreTix.Reports;
 using MELVILIA.Pivot.OLAP;
 using Infragistics.Win.UltraWinEditors;

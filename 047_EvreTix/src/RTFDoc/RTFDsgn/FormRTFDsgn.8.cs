@@ -34,7 +34,7 @@ using ZvitClientInterface;
 using EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers;
 using RTFDsgn_ns = EvreTix.RTFDoc.RTFDsgn;
 using DocGen_ns = ZvitShared.DocGen;
-using ZvitData.RTFDocDS;
+using static ZvitData.RTFDocDS;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {

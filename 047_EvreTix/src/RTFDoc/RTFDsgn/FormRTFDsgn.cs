@@ -10,7 +10,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitData.DocPlace;
-using ZvitData.RTFDocDS;
+using static ZvitData.RTFDocDS;
 using EvreTix.RTFDoc.RTFView;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -29,7 +29,6 @@ using System.Text;
 using Infragistics.Win.UltraWinToolTip;
 using MELVILIA.Document.Exceptions;
 using TXTextControl;
-using ZvitClientInterface.TxCommon;
 using ZvitData.DocProp;
 using ZvitData.Sprav.DocField_Sprav;
 

@@ -5,8 +5,7 @@ using System.Data;
 using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.RTFDocDS;
-using ZvitData.RTFTmplDS;
+using static ZvitData.RTFTmplDS;
 using ZvitInterface.RTFDoc;
 using ZvitInterface;
 

@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitClientInterface.Forms;
 using ZvitData;
-using ZvitData.RTFDocDS;
+using static ZvitData.RTFDocDS;
 using EvreTix.Doc;
 using EvreTix.Doc.CdoDoc;
 using EvreTix.Doc.DocProps;

@@ -32,7 +32,6 @@ using ZvitShared.Constants;
 using ZvitShared.DataList;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
-using ZvitShared.Mechanics.Mailer;
 using ZvitShared.ReportTools;
 using ZvitShared.RTFDoc.Context;
 using EvreTix.Doc.DocTypeSelection;

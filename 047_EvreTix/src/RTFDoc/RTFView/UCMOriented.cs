@@ -2,7 +2,7 @@ using Infragistics.Win.Misc;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZvitData.RTFTmplDS;
+using static ZvitData.RTFTmplDS;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using ZvitData;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZvitClientInterface;
-using ZvitClientInterface.ObjHelper;
-using ZvitClientInterface.ObjHelper.Reps;
 using ZvitClientInterface.RTFDoc;
 using ZvitData;
 using EvreTix.RTFDoc;

@@ -12,7 +12,6 @@ using ZvitInterface.Adm;
 using ZvitLogicObj;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.CommonControl;
 using ZvitShared;
 using ZvitShared.Client;
 using ZvitShared.Interfaces;

@@ -10,7 +10,6 @@ using ZvitInterface;
 using ZvitInterface.Mail;
 using ZvitInterface.Adm;
 using ZvitClientInterface;
-using ZvitClientInterface.DockingWindows;
 using EvreTix.Doc.DocProps;
 using ZShared = ZvitShared;
 using ShardMailer = ZvitShared.Mechanics.Mailer;

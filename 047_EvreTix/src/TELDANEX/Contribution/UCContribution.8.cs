@@ -15,7 +15,7 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
 using ZvitData;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitShared;
 using ZvitShared.Client;
 using ZvitClientInterface;

@@ -28,7 +28,6 @@ using EvreTix.TELDANEX.Personification.RozPlat.HousingClasses;
 using EvreTix.TELDANEX.Personification.RozPlat.GiftsHolidaySalKvGodClasses;
 using EvreTix.TELDANEX.Personification.RozPlat.UpgradeAdmClasses;
 using EvreTix.TELDANEX.Personification.RozPlat.UpgradeAdmNews112Classes;
-using ZvitClientInterface.Grid;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.TELDANEX.Personification.RozPlat.UpgradeAdmClasses.Rozpus;
 using EvreTix.TELDANEX.Personification.iTikPersClasses;

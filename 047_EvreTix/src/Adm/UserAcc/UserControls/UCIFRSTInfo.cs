@@ -9,7 +9,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitClientInterface.Properties;
 using ZvitData;
-using ZvitData.ManageRolesDS;
+using static ZvitData.ManageRolesDS;
 using EvreTix.Adm.UserAcc.Library.Classes;
 using EvreTix.Adm.UserAcc.Library.Interfaces;
 using ZvitInterface;

@@ -9,7 +9,6 @@ using ZvitData;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.Adm.UserAcc.Library;
-using ZvitData.ManageRolesDS;
 
 namespace EvreTix.Adm.UserAcc.UserControls
 {

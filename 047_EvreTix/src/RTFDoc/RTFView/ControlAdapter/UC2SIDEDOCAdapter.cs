@@ -3,7 +3,7 @@ using Infragistics.Win.UltraWinToolbars;
 using System;
 using System.Collections.Generic;
 using ZvitClientInterface.Client;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using EvreTix.RTFDoc.RTFView.Interface;
 using ZvitInterface;
 using ZvitShared.Helpers;

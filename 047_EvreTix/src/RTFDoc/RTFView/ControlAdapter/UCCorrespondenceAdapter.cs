@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZvitClientInterface.Client;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;

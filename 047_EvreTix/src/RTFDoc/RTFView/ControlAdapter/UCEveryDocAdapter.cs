@@ -12,7 +12,7 @@ using System.Diagnostics.Eventing.Reader;
 using System.Windows.Forms;
 using TXTextControl;
 using ZvitClientInterface.Client;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;

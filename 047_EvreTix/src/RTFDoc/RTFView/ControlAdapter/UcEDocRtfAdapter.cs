@@ -4,7 +4,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitData.Helpers;
-using ZvitData.RepDS;
+using static ZvitData.RepDS;
 using ZvitInterface;
 using ZvitShared.Helpers;
 using ToolBase = Infragistics.Win.UltraWinToolbars.ToolBase;

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using ZvitData;
-using ZvitData.MonthPers;
+using static ZvitData.MonthPers;
 using ZvitInterface;
 using ZvitOleDb;
 

@@ -18,7 +18,6 @@ using MELVILIA.Config;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Classes;
-using ZvitClientInterface.Component;
 using ZvitClientInterface.Interfaces;
 using ZvitData.Classes;
 

@@ -29,7 +29,6 @@ using ZvitData.DataProvider;
 using System.Text.RegularExpressions;
 using Infragistics.Shared;
 using ZvitShared.Localization;
-using ZvitClientInterface.Reports;
 using ZvitShared.Localization.WorkingClass;
 using EvreTix.TELDANEX.MothlyPersonification;
 namespace EvreTix.TELDANEX.MothlyPersonification.UGrids

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using ZvitClientInterface.View;
 using EvreTix.TELDANEX.MothlyPersonification;
 using EvreTix.Properties;
 using ZvitInterface;
