@@ -132,6 +132,14 @@ namespace ZvitClientInterface
         }
 
         /// <summary>
+        /// The server's object of reports and documents.
+        /// </summary>
+        public static ZvitInterface.IReps GetReps
+        {
+            get { return ZvitInterface.ObjHelper.GetReps; }
+        }
+
+        /// <summary>
         /// The mailer of the current organisation and user.
         /// </summary>
         public static ZvitShared.Mechanics.Mailer GetMailer()

@@ -139,6 +139,20 @@ namespace ZvitClientInterface.Client
         public static bool ModernView { get; set; }
 
         /// <summary>
+        /// The code of the package of forms of the current organisation.
+        /// </summary>
+        public static int OrgFormPackage { get; set; }
+
+        /// <summary>
+        /// The state of the export of documents to PDF, kept in the context of the session.
+        /// </summary>
+        public static PdfExportStatus PdfExportState
+        {
+            get { return Ctx.PdfExportState; }
+            set { Ctx.PdfExportState = value; }
+        }
+
+        /// <summary>
         /// Writes an event of the current user, organisation and machine to the server's journal.
         /// </summary>
         public static void CurrentEvent(LogEnum eventType, string eventText, long? cardcode = null)
