@@ -139,6 +139,14 @@ namespace ZvitClientInterface.Client
         public static bool ModernView { get; set; }
 
         /// <summary>
+        /// The server's object of reports and documents.
+        /// </summary>
+        public static IReps Reps
+        {
+            get { return ObjHelper.GetReps; }
+        }
+
+        /// <summary>
         /// The code of the package of forms of the current organisation.
         /// </summary>
         public static int OrgFormPackage { get; set; }

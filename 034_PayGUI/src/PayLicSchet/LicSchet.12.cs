@@ -20,7 +20,7 @@ using static PayData.LicSchet;
 using System.Linq;
 using PayGUI.PayTools;
 using PayGUI.PayTools.HandBook;
-using PayGUI.PayTools.Params.Params;
+using static PayGUI.PayTools.Params.Params;
 using Common.UI;
 
 namespace PayGUI.PayLicSchet

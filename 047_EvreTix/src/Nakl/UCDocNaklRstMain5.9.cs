@@ -53,7 +53,7 @@ using EvreTix.Doc.Address;
 using EvreTix.Doc.MultipleEditor;
 using EvreTix.Nakl.Exchange;
 using EvreTix.Nakl.FiscalAcc;
-using EvreTix.Nakl.RegLimitNds.UCRegNdsLimitBanner;
+using static EvreTix.Nakl.RegLimitNds.UCRegNdsLimitBanner;
 using EvreTix.Util;
 using EvreTix.Util.Data;
 using EvreTix.Adm;

@@ -14,7 +14,6 @@ using ZvitDocFlowInterface.Rst.V2;
 using EvreTix;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.DocSigner;
 using EvreTix.FileSys.Docs;
 using EvreTix.RTFDoc;
 using ZvitInterface;

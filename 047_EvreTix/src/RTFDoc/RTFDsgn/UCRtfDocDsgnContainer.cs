@@ -17,7 +17,6 @@ using MELVILIA.Document.MetaInfo;
 using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using EvreTix.RTFDoc.RTFView.UCMOrientedBase;
 using TreeNodeFindHandler = Common.UI.Ultra.TreeNodeFindHandler;
 using ZvitClientInterface;
 

@@ -35,7 +35,6 @@ using ZvitShared.Mechanics;
 using ZvitShared.ReportTools;
 using ZvitShared.RTFDoc.Context;
 using EvreTix.Doc.DocTypeSelection;
-using EvreTix.FreeDocBanner;
 
 namespace EvreTix.RTFDoc.RTFView
 {
