@@ -32,6 +32,9 @@ namespace ZvitClientInterface
         /// <summary>The licence of the workplace.</summary>
         ZvitInterface.ExeCryptor.LicInfo LicenseInfo { get; }
 
+        /// <summary>The link with the 1C accounting program.</summary>
+        ZvitClientInterface.Interop1C.IInterop1C Interop1C { get; }
+
         /// <summary>True while the date of the licence is valid.</summary>
         bool LicDateValid { get; }
 

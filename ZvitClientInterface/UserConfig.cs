@@ -58,6 +58,22 @@ namespace ZvitClientInterface
         }
 
         /// <summary>
+        /// The settings of a register of tax invoices, saved under the name of its section.
+        /// </summary>
+        public static Dictionary<string, string> GetNaklConfigurationSectionConfig(string section)
+        {
+            return GetConfig(section);
+        }
+
+        /// <summary>
+        /// Saves the settings of a register of tax invoices under the name of its section.
+        /// </summary>
+        public static void SaveNaklConfigurationSectionConfig(string section, Dictionary<string, string> config)
+        {
+            SaveConfig(section, config);
+        }
+
+        /// <summary>
         /// True when settings were saved under the name.
         /// </summary>
         public static bool IsConfigExists(string name)
