@@ -30,7 +30,6 @@ using MELVILIA.Report;
 using MELVILIA.Config;
 using MELVILIA.Utils;
 
-using ZvitClientInterface.Caller;
 using ZvitShared.Handlers;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
@@ -54,7 +53,7 @@ using EvreTix.Doc.Address;
 using EvreTix.Doc.MultipleEditor;
 using EvreTix.Nakl.Exchange;
 using EvreTix.Nakl.FiscalAcc;
-using EvreTix.Nakl.RegLimitNds.UCRegNdsLimitBanner;
+using static EvreTix.Nakl.RegLimitNds.UCRegNdsLimitBanner;
 using EvreTix.Util;
 using EvreTix.Util.Data;
 using EvreTix.Adm;
@@ -79,7 +78,6 @@ using EvreTix.Doc.Creator.F1070;
 using EvreTix.Doc.Creator.F1325.Pokasn;
 using ZvitShared.MarkConvert;
 using ZvitSERVICE.Caller;
-using ZvitClientInterface.Service;
 using ZvitShared.Helpers;
 
 #pragma warning disable 0168

@@ -32,11 +32,9 @@ using ZvitShared.Constants;
 using ZvitShared.DataList;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
-using ZvitShared.Mechanics.Mailer;
 using ZvitShared.ReportTools;
 using ZvitShared.RTFDoc.Context;
 using EvreTix.Doc.DocTypeSelection;
-using EvreTix.FreeDocBanner;
 
 namespace EvreTix.RTFDoc.RTFView
 {
