@@ -427,59 +427,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification
         /// </summary>
         public string FormatINN(string inn, bool teldanex = true)
         {
-            StringBuilder s = new StringBuilder(inn);
-            // Latin letters that look like Cyrillic ones are mapped to their Cyrillic forms before
-            // the patterns below are tested. Those patterns accept only Cyrillic letters, so a
-            // value typed with Latin "A" would not match without this step. The characters ·, ў,
-            // •, Ў and ° are also mapped to Ukrainian letters.
-            s.Replace('·', 'Ї');
-            s.Replace('ў', 'і');
-            s.Replace('•', 'ї');
-            s.Replace('Ў', 'І');
-            s.Replace('°', 'Ї');
-            s.Replace('E', 'Е');
-            s.Replace('e', 'е');
-            s.Replace('T', 'Т');
-            s.Replace('I', 'І');
-            s.Replace('i', 'і');
-            s.Replace('O', 'О');
-            s.Replace('o', 'о');
-            s.Replace('P', 'Р');
-            s.Replace('p', 'р');
-            s.Replace('A', 'А');
-            s.Replace('a', 'а');
-            s.Replace('H', 'Н');
-            s.Replace('K', 'К');
-            s.Replace('X', 'Х');
-            s.Replace('x', 'х');
-            s.Replace('C', 'С');
-            s.Replace('c', 'с');
-            s.Replace('B', 'В');
-            s.Replace('M', 'М');
-
-            // Three Cyrillic letters followed by six digits get a space after the third letter, so
-            // the six-digit tail stays separated from the series. Example: "ЄРТ123456" becomes
-            // "ЄРТ 123456".
-            if (teldanex && System.Text.RegularExpressions.Regex.IsMatch(s.ToString(), @"^[а-яА-ЯІіЇїЄє]{3}[0-9]{6}$"))
-            {
-                s.Insert(3, ' ');
-            }
-            else if (teldanex && System.Text.RegularExpressions.Regex.IsMatch(s.ToString(), @"^[а-яА-яІіЇїЄє]{2}[0-9]{6}$"))
-            {
-                // Two letters followed by six digits get "БК" in front. Example: "АВ123456"
-                // becomes "БКАВ123456".
-                s.Insert(0, "БК");
-            }
-            else if (teldanex && System.Text.RegularExpressions.Regex.IsMatch(s.ToString(), @"^[0-9]{9}$"))
-            {
-                // Nine digits get "П" in front. Example: "123456789" becomes "П123456789".
-                s.Insert(0, "П");
-            }
-            // Upper-casing comes last, so the prefixes and the letters mapped above end up in
-            // capitals. When teldanex is false, the only changes are the character mapping and
-            // upper-casing.
-            return s.ToString().ToUpper();
-
+            return ZMonthPersValidate.FormatINN(inn, teldanex);
         }
 
         /// <summary>
