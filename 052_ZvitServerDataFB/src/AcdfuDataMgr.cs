@@ -376,7 +376,6 @@ namespace ZvitServerDataFB
             // 
             this.fbTriggerDeleteCmd.CommandText = "DELETE FROM ACDFU_NOTIFICATION_TRIGGER WHERE CODE = @CODE ";
             this.fbTriggerDeleteCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@CODE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
-            this.fbTriggerDeleteCmd.ParamPrefixOnlyAt = false;
             // 
             // fbTriggerInsertCmd
             // 
@@ -412,12 +411,10 @@ namespace ZvitServerDataFB
             this.fbTriggerInsertCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ACTION_STARTUP_TYPE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ACTION_STARTUP_TYPE", System.Data.DataRowVersion.Current, null));
             this.fbTriggerInsertCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ACTION_STARTUP_INTERVAL", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ACTION_STARTUP_INTERVAL", System.Data.DataRowVersion.Current, null));
             this.fbTriggerInsertCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@CODE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Output, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
-            this.fbTriggerInsertCmd.ParamPrefixOnlyAt = false;
             // 
             // fbTriggerSelectCmd
             // 
             this.fbTriggerSelectCmd.CommandText = resources.GetString("fbTriggerSelectCmd.CommandText");
-            this.fbTriggerSelectCmd.ParamPrefixOnlyAt = false;
             // 
             // fbTriggerUpdateCmd
             // 
@@ -453,7 +450,6 @@ namespace ZvitServerDataFB
             this.fbTriggerUpdateCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ACTION_STARTUP_TYPE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ACTION_STARTUP_TYPE", System.Data.DataRowVersion.Current, null));
             this.fbTriggerUpdateCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@ACTION_STARTUP_INTERVAL", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ACTION_STARTUP_INTERVAL", System.Data.DataRowVersion.Current, null));
             this.fbTriggerUpdateCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@CODE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
-            this.fbTriggerUpdateCmd.ParamPrefixOnlyAt = false;
             // 
             // fbOrderStatDA
             // 
@@ -465,7 +461,6 @@ namespace ZvitServerDataFB
             // fbOrderStatSelectCmd
             // 
             this.fbOrderStatSelectCmd.CommandText = "SELECT CODE, NUM, NAME FROM ACDFU_ORDER_STAT";
-            this.fbOrderStatSelectCmd.ParamPrefixOnlyAt = false;
             // 
             // fbOrderStatInsertCmd
             // 
@@ -474,7 +469,6 @@ namespace ZvitServerDataFB
             this.fbOrderStatInsertCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NUM", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NUM", System.Data.DataRowVersion.Current, null));
             this.fbOrderStatInsertCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 50, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAME", System.Data.DataRowVersion.Current, null));
             this.fbOrderStatInsertCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@CODE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Output, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
-            this.fbOrderStatInsertCmd.ParamPrefixOnlyAt = false;
             // 
             // fbOrderStatUpdateCmd
             // 
@@ -482,13 +476,11 @@ namespace ZvitServerDataFB
             this.fbOrderStatUpdateCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NUM", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NUM", System.Data.DataRowVersion.Current, null));
             this.fbOrderStatUpdateCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@NAME", FirebirdSql.Data.FirebirdClient.FbDbType.VarChar, 50, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "NAME", System.Data.DataRowVersion.Current, null));
             this.fbOrderStatUpdateCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@CODE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
-            this.fbOrderStatUpdateCmd.ParamPrefixOnlyAt = false;
             // 
             // fbOrderStatDeleteCmd
             // 
             this.fbOrderStatDeleteCmd.CommandText = "DELETE FROM ACDFU_ORDER_STAT WHERE CODE = @CODE";
             this.fbOrderStatDeleteCmd.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter("@CODE", FirebirdSql.Data.FirebirdClient.FbDbType.BigInt, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "CODE", System.Data.DataRowVersion.Current, null));
-            this.fbOrderStatDeleteCmd.ParamPrefixOnlyAt = false;
             // 
             // AcdfuDataMgr
             // 

@@ -66,7 +66,6 @@ namespace ZvitServerDataFB
             fbParameter1.SourceVersion = System.Data.DataRowVersion.Original;
             this.fbCommand4.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter1});
-            this.fbCommand4.ParamPrefixOnlyAt = false;
             // 
             // fbCommand2
             // 
@@ -95,7 +94,6 @@ namespace ZvitServerDataFB
             fbParameter5,
             fbParameter6,
             fbParameter7});
-            this.fbCommand2.ParamPrefixOnlyAt = false;
             // 
             // fbCommand1
             // 
@@ -107,7 +105,6 @@ namespace ZvitServerDataFB
             fbParameter8.SourceColumn = "IDORG";
             this.fbCommand1.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter8});
-            this.fbCommand1.ParamPrefixOnlyAt = false;
             // 
             // fbCommand3
             // 
@@ -136,7 +133,6 @@ namespace ZvitServerDataFB
             fbParameter12,
             fbParameter13,
             fbParameter14});
-            this.fbCommand3.ParamPrefixOnlyAt = false;
             // 
             // DepartmentMgr
             // 

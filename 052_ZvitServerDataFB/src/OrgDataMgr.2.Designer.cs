@@ -19,14 +19,12 @@ namespace ZvitServerDataFB
             this.cmdInsertFDMUHDOCH.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "HVART", SourceColumn = "HVART" });
             this.cmdInsertFDMUHDOCH.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "HPART", SourceColumn = "HPART" });
             this.cmdInsertFDMUHDOCH.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdInsertFDMUHDOCH.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectFDMUHDOCH
             // 
             this.cmdSelectFDMUHDOCH.CommandText = "SELECT FH.*\r\n FROM FDMU_HDOCH FH\r\nWHERE FH.IDORG = @IDORG\r\n";
             this.cmdSelectFDMUHDOCH.CommandTimeout = 30;
             this.cmdSelectFDMUHDOCH.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "IDORG", SourceColumn = "IDORG" });
-            this.cmdSelectFDMUHDOCH.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateFDMUHDOCH
             // 
@@ -42,7 +40,6 @@ namespace ZvitServerDataFB
             this.cmdUpdateFDMUHDOCH.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "HVART", SourceColumn = "HVART" });
             this.cmdUpdateFDMUHDOCH.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "HPART", SourceColumn = "HPART" });
             this.cmdUpdateFDMUHDOCH.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdUpdateFDMUHDOCH.ParamPrefixOnlyAt = false;
             // 
             // daFDMUUSTATUT
             // 
@@ -56,7 +53,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteFDMUUSTATUT.CommandText = "DELETE FROM  FDMU_USTATUT\r\nWHERE ID = @ID\r\n";
             this.cmdDeleteFDMUUSTATUT.CommandTimeout = 30;
             this.cmdDeleteFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdDeleteFDMUUSTATUT.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertFDMUUSTATUT
             // 
@@ -73,14 +69,12 @@ namespace ZvitServerDataFB
             this.cmdInsertFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date, ParameterName = "EDAT", SourceColumn = "EDAT" });
             this.cmdInsertFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ENUM", SourceColumn = "ENUM" });
             this.cmdInsertFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdInsertFDMUUSTATUT.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectFDMUUSTATUT
             // 
             this.cmdSelectFDMUUSTATUT.CommandText = resources.GetString("cmdSelectFDMUUSTATUT.CommandText");
             this.cmdSelectFDMUUSTATUT.CommandTimeout = 30;
             this.cmdSelectFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "IDORG", SourceColumn = "IDORG" });
-            this.cmdSelectFDMUUSTATUT.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateFDMUUSTATUT
             // 
@@ -97,7 +91,6 @@ namespace ZvitServerDataFB
             this.cmdUpdateFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date, ParameterName = "EDAT", SourceColumn = "EDAT" });
             this.cmdUpdateFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ENUM", SourceColumn = "ENUM" });
             this.cmdUpdateFDMUUSTATUT.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdUpdateFDMUUSTATUT.ParamPrefixOnlyAt = false;
             // 
             // daFDMUUEMIS
             // 
@@ -111,7 +104,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteFDMUUEMIS.CommandText = "DELETE FROM FDMU_UEMIS\r\nWHERE (ID = @ID)";
             this.cmdDeleteFDMUUEMIS.CommandTimeout = 30;
             this.cmdDeleteFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdDeleteFDMUUEMIS.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertFDMUUEMIS
             // 
@@ -129,14 +121,12 @@ namespace ZvitServerDataFB
             this.cmdInsertFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date, ParameterName = "EDAT", SourceColumn = "EDAT" });
             this.cmdInsertFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ENUM", SourceColumn = "ENUM" });
             this.cmdInsertFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "FORMVIPUS", SourceColumn = "FORMVIPUS" });
-            this.cmdInsertFDMUUEMIS.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectFDMUUEMIS
             // 
             this.cmdSelectFDMUUEMIS.CommandText = "SELECT FU.*\r\n FROM FDMU_UEMIS FU\r\nWHERE FU.IDORG = @IDORG\r\n";
             this.cmdSelectFDMUUEMIS.CommandTimeout = 30;
             this.cmdSelectFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "IDORG", SourceColumn = "IDORG" });
-            this.cmdSelectFDMUUEMIS.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateFDMUUEMIS
             // 
@@ -154,7 +144,6 @@ namespace ZvitServerDataFB
             this.cmdUpdateFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date, ParameterName = "EDAT", SourceColumn = "EDAT" });
             this.cmdUpdateFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ENUM", SourceColumn = "ENUM" });
             this.cmdUpdateFDMUUEMIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "FORMVIPUS", SourceColumn = "FORMVIPUS" });
-            this.cmdUpdateFDMUUEMIS.ParamPrefixOnlyAt = false;
             // 
             // daFDMUUVIPIS
             // 
@@ -168,7 +157,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteMUUVIPIS.CommandText = "DELETE FROM FDMU_UVIPIS\r\nWHERE (ID = @ID)";
             this.cmdDeleteMUUVIPIS.CommandTimeout = 30;
             this.cmdDeleteMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdDeleteMUUVIPIS.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertFDMUUVIPIS
             // 
@@ -194,14 +182,12 @@ namespace ZvitServerDataFB
             this.cmdInsertFDMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "DPERC", SourceColumn = "DPERC" });
             this.cmdInsertFDMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "DPART", SourceColumn = "DPART" });
             this.cmdInsertFDMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "RGDAT", SourceColumn = "RGDAT" });
-            this.cmdInsertFDMUUVIPIS.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectFDMUUVIPIS
             // 
             this.cmdSelectFDMUUVIPIS.CommandText = "SELECT FU.*\r\n FROM FDMU_UVIPIS FU\r\nWHERE FU.IDORG = @IDORG\r\n";
             this.cmdSelectFDMUUVIPIS.CommandTimeout = 30;
             this.cmdSelectFDMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "IDORG", SourceColumn = "IDORG" });
-            this.cmdSelectFDMUUVIPIS.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateFDMUUVIPIS
             // 
@@ -227,7 +213,6 @@ namespace ZvitServerDataFB
             this.cmdUpdateFDMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "DPERC", SourceColumn = "DPERC" });
             this.cmdUpdateFDMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Double, ParameterName = "DPART", SourceColumn = "DPART" });
             this.cmdUpdateFDMUUVIPIS.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "RGDAT", SourceColumn = "RGDAT" });
-            this.cmdUpdateFDMUUVIPIS.ParamPrefixOnlyAt = false;
             // 
             // fbDataAdapter1
             // 
@@ -241,7 +226,6 @@ namespace ZvitServerDataFB
             this.cmdSelectFDMUUZAST.CommandText = "SELECT FU.*\r\n FROM FDMU_UZAST FU\r\nWHERE FU.IDORG = @IDORG\r\n";
             this.cmdSelectFDMUUZAST.CommandTimeout = 30;
             this.cmdSelectFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "IDORG", SourceColumn = "IDORG" });
-            this.cmdSelectFDMUUZAST.ParamPrefixOnlyAt = false;
             // 
             // daFDMUUZAST
             // 
@@ -255,7 +239,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteFDMUUZAST.CommandText = "DELETE FROM FDMU_UZAST\r\nWHERE ID = @ID";
             this.cmdDeleteFDMUUZAST.CommandTimeout = 30;
             this.cmdDeleteFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer, ParameterName = "ID", SourceColumn = "ID" });
-            this.cmdDeleteFDMUUZAST.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertFDMUUZAST
             // 
@@ -279,7 +262,6 @@ namespace ZvitServerDataFB
             this.cmdInsertFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date, ParameterName = "EDAT", SourceColumn = "EDAT" });
             this.cmdInsertFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ENUM", SourceColumn = "ENUM" });
             this.cmdInsertFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ZZKPO", SourceColumn = "ZZKPO" });
-            this.cmdInsertFDMUUZAST.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateFDMUUZAST
             // 
@@ -303,7 +285,6 @@ namespace ZvitServerDataFB
             this.cmdUpdateFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Date, ParameterName = "EDAT", SourceColumn = "EDAT" });
             this.cmdUpdateFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ENUM", SourceColumn = "ENUM" });
             this.cmdUpdateFDMUUZAST.Parameters.Add(new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "ZZKPO", SourceColumn = "ZZKPO" });
-            this.cmdUpdateFDMUUZAST.ParamPrefixOnlyAt = false;
             // 
             // daFDMUUGUPR
             // 

@@ -403,12 +403,12 @@ namespace ZvitServerDataFB
 		{
 			OrgDS orgds = new OrgDS();
 			// формирующая выбор по правам
-			string withPart = " with vt0 as( select idrole from rel_user_role_org rel where   rel.iduser=:iduser  " +
-				@"and rel.idorg = :curridorg ),
+			string withPart = " with vt0 as( select idrole from rel_user_role_org rel where   rel.iduser=@iduser  " +
+				@"and rel.idorg = @curridorg ),
                             vt as ( select   rs.IDSV orgcodes, count ( rs.idsv) cnt
                             from rolesubsystem_settings rs 
                             where rs.idrole in (select idrole from vt0)  
-                            and rs.idsubsystem = :idsubsystem
+                            and rs.idsubsystem = @idsubsystem
                             group by   RS.IDSV   ) ";
 
 			string orgcodeFilter = " AND ORG.CODE not in (  select vt.orgcodes from vt," +

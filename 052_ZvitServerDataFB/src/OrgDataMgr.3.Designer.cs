@@ -67,7 +67,6 @@ namespace ZvitServerDataFB
             fbParameter10,
             fbParameter11,
             fbParameter12});
-            this.fbCommand14.ParamPrefixOnlyAt = false;
             // 
             // daOrgHistory
             // 
@@ -91,7 +90,6 @@ namespace ZvitServerDataFB
             fbParameter13.Value = resources.GetObject("fbParameter813.Value");
             this.fbCommand18.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter13});
-            this.fbCommand18.ParamPrefixOnlyAt = false;
             // 
             // fbCommand16
             // 
@@ -229,11 +227,10 @@ namespace ZvitServerDataFB
             fbParameter26,
             fbParameter27,
             fbParameter28});
-            this.fbCommand16.ParamPrefixOnlyAt = false;
             // 
             // fbCommand15
             // 
-            this.fbCommand15.CommandText = "SELECT * FROM ORGHISTORY WHERE IDORG = :IDORG";
+            this.fbCommand15.CommandText = "SELECT * FROM ORGHISTORY WHERE IDORG = @IDORG";
             this.fbCommand15.CommandTimeout = 30;
             // 
             // fbParameter29
@@ -242,7 +239,6 @@ namespace ZvitServerDataFB
             fbParameter29.ParameterName = "IDORG";
             this.fbCommand15.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter29});
-            this.fbCommand15.ParamPrefixOnlyAt = false;
             // 
             // fbCommand17
             // 
@@ -390,7 +386,6 @@ namespace ZvitServerDataFB
             fbParameter43,
             fbParameter44,
             fbParameter45});
-            this.fbCommand17.ParamPrefixOnlyAt = false;
             // 
             // OrgDataMgr
             // 

@@ -153,7 +153,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteOrgFnd.CommandTimeout = 30;
             this.cmdDeleteOrgFnd.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE")});
-            this.cmdDeleteOrgFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertOrgFnd
             // 
@@ -168,7 +167,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "NAME", SourceColumn = "NAME" },
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "EDRPOU", SourceColumn = "EDRPOU" },
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE")});
-            this.cmdInsertOrgFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectOrgFnd
             // 
@@ -177,7 +175,6 @@ namespace ZvitServerDataFB
             this.cmdSelectOrgFnd.CommandTimeout = 30;
             this.cmdSelectOrgFnd.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer)});
-            this.cmdSelectOrgFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateOrgFnd
             // 
@@ -192,7 +189,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "NAME", SourceColumn = "NAME" },
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "EDRPOU", SourceColumn = "EDRPOU" },
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE")});
-            this.cmdUpdateOrgFnd.ParamPrefixOnlyAt = false;
             // 
             // daOrgAdrFnd
             // 
@@ -207,7 +203,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteOrgAdrFnd.CommandTimeout = 30;
             this.cmdDeleteOrgAdrFnd.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE")});
-            this.cmdDeleteOrgAdrFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertOrgAdrFnd
             // 
@@ -236,7 +231,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter("APARTTYPE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "APARTTYPE"),
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "CITYTYPE", SourceColumn = "CITYTYPE" },
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "FULLORGADR", SourceColumn = "FULLORGADR" }});
-            this.cmdInsertOrgAdrFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectOrgAdrFnd
             // 
@@ -244,7 +238,6 @@ namespace ZvitServerDataFB
             this.cmdSelectOrgAdrFnd.CommandTimeout = 30;
             this.cmdSelectOrgAdrFnd.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer)});
-            this.cmdSelectOrgAdrFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateOrgAdrFnd
             // 
@@ -273,7 +266,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter("APARTTYPE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "APARTTYPE"),
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "CITYTYPE", SourceColumn = "CITYTYPE" },
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "FULLORGADR", SourceColumn = "FULLORGADR" }});
-            this.cmdUpdateOrgAdrFnd.ParamPrefixOnlyAt = false;
             this.daOrgTel.DeleteCommand = this.cmdDeleteOrgTel;
             this.daOrgTel.InsertCommand = this.cmdInsertOrgTel;
             this.daOrgTel.SelectCommand = this.cmdSelectOrgTel;
@@ -285,7 +277,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteOrgTel.CommandTimeout = 30;
             this.cmdDeleteOrgTel.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE")});
-            this.cmdDeleteOrgTel.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertOrgTel
             // 
@@ -298,7 +289,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "TELNUM", SourceColumn = "TELNUM" },
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE"),
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "CITYCODE", SourceColumn = "CITYCODE" }});
-            this.cmdInsertOrgTel.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectOrgTel
             // 
@@ -307,7 +297,6 @@ namespace ZvitServerDataFB
             this.cmdSelectOrgTel.CommandTimeout = 30;
             this.cmdSelectOrgTel.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer)});
-            this.cmdSelectOrgTel.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateOrgTel
             // 
@@ -319,7 +308,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "TELNUM", SourceColumn = "TELNUM" },
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE"),
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "CITYCODE", SourceColumn = "CITYCODE" }});
-            this.cmdUpdateOrgTel.ParamPrefixOnlyAt = false;
             // 
             // daOrgTelFnd
             // 
@@ -334,7 +322,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteOrgTelFnd.CommandTimeout = 30;
             this.cmdDeleteOrgTelFnd.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE")});
-            this.cmdDeleteOrgTelFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdInsertOrgTelFnd
             // 
@@ -347,7 +334,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "TELNUM", SourceColumn = "TELNUM" },
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE"),
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "CITYCODE", SourceColumn = "CITYCODE" }});
-            this.cmdInsertOrgTelFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdSelectOrgTelFnd
             // 
@@ -356,7 +342,6 @@ namespace ZvitServerDataFB
             this.cmdSelectOrgTelFnd.CommandTimeout = 30;
             this.cmdSelectOrgTelFnd.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer)});
-            this.cmdSelectOrgTelFnd.ParamPrefixOnlyAt = false;
             // 
             // cmdUpdateOrgTelFnd
             // 
@@ -368,7 +353,6 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "TELNUM", SourceColumn = "TELNUM" },
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE"),
             new FirebirdSql.Data.FirebirdClient.FbParameter { ParameterName = "CITYCODE", SourceColumn = "CITYCODE" }});
-            this.cmdUpdateOrgTelFnd.ParamPrefixOnlyAt = false;
             // 
             // daOrg
             // 
@@ -385,7 +369,6 @@ namespace ZvitServerDataFB
             this.cmdDeleteOrg.CommandTimeout = 30;
             this.cmdDeleteOrg.Parameters.AddRange(new System.Data.Common.DbParameter[] {
             new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, "CODE")});
-            this.cmdDeleteOrg.ParamPrefixOnlyAt = false;
 
             // 
             // cmdInsertOrg

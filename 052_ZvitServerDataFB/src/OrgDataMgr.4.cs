@@ -542,14 +542,12 @@ namespace ZvitServerDataFB
             fbParameter113,
             fbParameter114,
             fbParameter115});
-			this.cmdInsertOrg.ParamPrefixOnlyAt = false;
 			this.cmdSelectOrg.CommandText = ((string)(resources.GetObject("cmdSelectOrg.CommandText")));
 			this.cmdSelectOrg.CommandTimeout = 30;
 			fbParameter116.FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer;
 			fbParameter116.ParameterName = "CODE";
 			this.cmdSelectOrg.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter116});
-			this.cmdSelectOrg.ParamPrefixOnlyAt = false;
 			this.cmdUpdateOrg.CommandText = ((string)(resources.GetObject("cmdUpdateOrg.CommandText")));
 			this.cmdUpdateOrg.CommandTimeout = 30;
 		}

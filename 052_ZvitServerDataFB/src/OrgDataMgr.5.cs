@@ -591,7 +591,6 @@ namespace ZvitServerDataFB
             fbParameter280,
             fbParameter281,
             fbParameter282});
-            this.cmdUpdateOrg.ParamPrefixOnlyAt = false;
             this.daOrgBank.DeleteCommand = this.cmdDeleteOrgBank;
             this.daOrgBank.InsertCommand = this.cmdInsertOrgBank;
             this.daOrgBank.SelectCommand = this.cmdSelectOrgBank;
@@ -603,7 +602,6 @@ namespace ZvitServerDataFB
             fbParameter283.SourceColumn = "CODE";
             this.cmdDeleteOrgBank.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter283});
-            this.cmdDeleteOrgBank.ParamPrefixOnlyAt = false;
             this.cmdInsertOrgBank.CommandText = "INSERT INTO ORGBNK (CODE, \n  ORG,\n  MAIN,\n  ACCTYPE,\n  BANK,\n  CURRENCY,\n  A" +
                 "CCNUM)\nVALUES(@CODE, " +
                 " @ORG, " +
@@ -641,14 +639,12 @@ namespace ZvitServerDataFB
             fbParameter288,
             fbParameter289,
             fbParameter290});
-            this.cmdInsertOrgBank.ParamPrefixOnlyAt = false;
             this.cmdSelectOrgBank.CommandText = resources.GetString("cmdSelectOrgBank.CommandText");
             this.cmdSelectOrgBank.CommandTimeout = 30;
             fbParameter291.FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer;
             fbParameter291.ParameterName = "CODE";
             this.cmdSelectOrgBank.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter291});
-            this.cmdSelectOrgBank.ParamPrefixOnlyAt = false;
             this.cmdUpdateOrgBank.CommandText = "UPDATE ORGBNK SET  ORG = @ORG,  MAIN = @MAIN,  ACCTYPE = @ACCTYPE,  BANK = @BANK" +
                 ",  CURRENCY = @CURRENCY,  ACCNUM = @ACCNUM WHERE CODE = @CODE";
             this.cmdUpdateOrgBank.CommandTimeout = 30;
@@ -679,7 +675,6 @@ namespace ZvitServerDataFB
             fbParameter296,
             fbParameter297,
             fbParameter298});
-            this.cmdUpdateOrgBank.ParamPrefixOnlyAt = false;
             this.daOrgAdr.DeleteCommand = this.cmdDeleteOrgAdr;
             this.daOrgAdr.InsertCommand = this.cmdInsertOrgAdr;
             this.daOrgAdr.SelectCommand = this.cmdSelectOrgAdr;
@@ -691,7 +686,6 @@ namespace ZvitServerDataFB
             fbParameter299.SourceColumn = "CODE";
             this.cmdDeleteOrgAdr.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter299});
-            this.cmdDeleteOrgAdr.ParamPrefixOnlyAt = false;
             this.cmdInsertOrgAdr.CommandText = resources.GetString("cmdInsertOrgAdr.CommandText");
             this.cmdInsertOrgAdr.CommandTimeout = 30;
             fbParameter300.FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer;
@@ -775,14 +769,12 @@ namespace ZvitServerDataFB
             fbParameter320,
             fbParameter321,
             fbParameter322});
-            this.cmdInsertOrgAdr.ParamPrefixOnlyAt = false;
             this.cmdSelectOrgAdr.CommandText = resources.GetString("cmdSelectOrgAdr.CommandText");
             this.cmdSelectOrgAdr.CommandTimeout = 30;
             fbParameter323.FbDbType = FirebirdSql.Data.FirebirdClient.FbDbType.Integer;
             fbParameter323.ParameterName = "CODE";
             this.cmdSelectOrgAdr.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter323});
-            this.cmdSelectOrgAdr.ParamPrefixOnlyAt = false;
             this.cmdUpdateOrgAdr.CommandText = resources.GetString("cmdUpdateOrgAdr.CommandText");
             this.cmdUpdateOrgAdr.CommandTimeout = 30;
         }

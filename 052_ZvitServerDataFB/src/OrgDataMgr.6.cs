@@ -174,7 +174,6 @@ namespace ZvitServerDataFB
       fbParameter162.SourceColumn = "ID";
       this.cmdDeleteFDMUUGUPR.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter162});
-      this.cmdDeleteFDMUUGUPR.ParamPrefixOnlyAt = false;
       // 
       // cmdInsertFDMUUGUPR
       // 
@@ -240,7 +239,6 @@ namespace ZvitServerDataFB
             fbParameter177,
             fbParameter178,
             fbParameter179});
-      this.cmdInsertFDMUUGUPR.ParamPrefixOnlyAt = false;
       // 
       // cmdSelectFDMUUGUPR
       // 
@@ -251,7 +249,6 @@ namespace ZvitServerDataFB
       fbParameter180.SourceColumn = "IDORG";
       this.cmdSelectFDMUUGUPR.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter180});
-      this.cmdSelectFDMUUGUPR.ParamPrefixOnlyAt = false;
       // 
       // cmdUpdateFDMUUGUPR
       // 
@@ -317,7 +314,6 @@ namespace ZvitServerDataFB
             fbParameter195,
             fbParameter196,
             fbParameter197});
-      this.cmdUpdateFDMUUGUPR.ParamPrefixOnlyAt = false;
       // 
       // daFDMUUHOLD
       // 
@@ -335,7 +331,6 @@ namespace ZvitServerDataFB
       fbParameter198.SourceColumn = "ID";
       this.cmdDeleteFDMUUHOLD.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter198});
-      this.cmdDeleteFDMUUHOLD.ParamPrefixOnlyAt = false;
       // 
       // cmdInsertFDMUUHOLD
       // 
@@ -407,7 +402,6 @@ namespace ZvitServerDataFB
             fbParameter214,
             fbParameter215,
             fbParameter216});
-      this.cmdInsertFDMUUHOLD.ParamPrefixOnlyAt = false;
       // 
       // cmdSelectFDMUUHOLD
       // 
@@ -418,7 +412,6 @@ namespace ZvitServerDataFB
       fbParameter217.SourceColumn = "IDORG";
       this.cmdSelectFDMUUHOLD.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter217});
-      this.cmdSelectFDMUUHOLD.ParamPrefixOnlyAt = false;
       // 
       // cmdUpdateFDMUUHOLD
       // 
@@ -490,7 +483,6 @@ namespace ZvitServerDataFB
             fbParameter233,
             fbParameter234,
             fbParameter235});
-      this.cmdUpdateFDMUUHOLD.ParamPrefixOnlyAt = false;
       // 
       // daFDMUUPUPR
       // 
@@ -508,7 +500,6 @@ namespace ZvitServerDataFB
       fbParameter236.SourceColumn = "ID";
       this.cmdDeleteFDMUUPUPR.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter236});
-      this.cmdDeleteFDMUUPUPR.ParamPrefixOnlyAt = false;
       // 
       // cmdInsertFDMUUPUPR
       // 
@@ -575,7 +566,6 @@ namespace ZvitServerDataFB
             fbParameter251,
             fbParameter252,
             fbParameter253});
-      this.cmdInsertFDMUUPUPR.ParamPrefixOnlyAt = false;
       // 
       // cmdSelectFDMUUPUPR
       // 
@@ -586,7 +576,6 @@ namespace ZvitServerDataFB
       fbParameter254.SourceColumn = "IDORG";
       this.cmdSelectFDMUUPUPR.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter254});
-      this.cmdSelectFDMUUPUPR.ParamPrefixOnlyAt = false;
       // 
       // cmdUpdateFDMUUPUPR
       // 
@@ -653,7 +642,6 @@ namespace ZvitServerDataFB
             fbParameter269,
             fbParameter270,
             fbParameter271});
-      this.cmdUpdateFDMUUPUPR.ParamPrefixOnlyAt = false;
       // 
       // daORGNPF
       // 
@@ -671,7 +659,6 @@ namespace ZvitServerDataFB
       fbParameter272.SourceColumn = "CODE";
       this.cmdDeleteORGNPF.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter272});
-      this.cmdDeleteORGNPF.ParamPrefixOnlyAt = false;
       // 
       // cmdInsertORGNPF
       // 
@@ -743,7 +730,6 @@ namespace ZvitServerDataFB
             fbParameter290,
             fbParameter291,
             fbParameter292});
-      this.cmdInsertORGNPF.ParamPrefixOnlyAt = false;
       // 
       // cmdSelectORGNPF
       // 
@@ -754,7 +740,6 @@ namespace ZvitServerDataFB
       fbParameter293.SourceColumn = "IDORG";
       this.cmdSelectORGNPF.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter293});
-      this.cmdSelectORGNPF.ParamPrefixOnlyAt = false;
       // 
       // cmdUpdateORGNPF
       // 
@@ -826,27 +811,22 @@ namespace ZvitServerDataFB
             fbParameter311,
             fbParameter312,
             fbParameter313});
-      this.cmdUpdateORGNPF.ParamPrefixOnlyAt = false;
       // 
       // fbCommand9
       // 
       this.fbCommand9.CommandTimeout = 30;
-      fbCommand9.ParamPrefixOnlyAt = false;
       // 
       // fbCommand10
       // 
       this.fbCommand10.CommandTimeout = 30;
-      fbCommand10.ParamPrefixOnlyAt = false;
       // 
       // fbCommand11
       // 
       this.fbCommand11.CommandTimeout = 30;
-      fbCommand11.ParamPrefixOnlyAt = false;
       // 
       // fbCommand12
       // 
       this.fbCommand12.CommandTimeout = 30;
-      fbCommand12.ParamPrefixOnlyAt = false;
       // 
       // fbCommand13
       // 
@@ -866,7 +846,6 @@ namespace ZvitServerDataFB
             fbParameter314,
             fbParameter315,
             fbParameter316});
-      this.fbCommand13.ParamPrefixOnlyAt = false;
       // 
       // fbCommand14
       // 

@@ -301,7 +301,6 @@ namespace ZvitServerDataFB
             fbParameter159,
             fbParameter160,
             fbParameter161});
-			this.cmdUpdateOrgAdr.ParamPrefixOnlyAt = false;
 			// 
 			// cmdGetHBKOATURow
 			// 
@@ -317,7 +316,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdGetHBKOATURow.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter162});
-			this.cmdGetHBKOATURow.ParamPrefixOnlyAt = false;
 			// 
 			// daHBLicense
 			// 
@@ -341,7 +339,6 @@ namespace ZvitServerDataFB
 			// 
 			this.fbCommand4.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter163});
-			this.fbCommand4.ParamPrefixOnlyAt = false;
 			// 
 			// fbCommand2
 			// 
@@ -385,7 +382,6 @@ namespace ZvitServerDataFB
             fbParameter166,
             fbParameter167,
             fbParameter168});
-			this.fbCommand2.ParamPrefixOnlyAt = false;
 			// 
 			// fbCommand1
 			// 
@@ -402,7 +398,6 @@ namespace ZvitServerDataFB
 			// 
 			this.fbCommand1.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter169});
-			this.fbCommand1.ParamPrefixOnlyAt = false;
 			// 
 			// fbCommand3
 			// 
@@ -446,7 +441,6 @@ namespace ZvitServerDataFB
             fbParameter172,
             fbParameter173,
             fbParameter174});
-			this.fbCommand3.ParamPrefixOnlyAt = false;
 			// 
 			// daHBLICCON
 			// 
@@ -470,7 +464,6 @@ namespace ZvitServerDataFB
 			// 
 			this.fbCommand8.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter175});
-			this.fbCommand8.ParamPrefixOnlyAt = false;
 			// 
 			// fbCommand6
 			// 
@@ -502,7 +495,6 @@ namespace ZvitServerDataFB
             fbParameter176,
             fbParameter177,
             fbParameter178});
-			this.fbCommand6.ParamPrefixOnlyAt = false;
 			// 
 			// fbCommand5
 			// 
@@ -519,7 +511,6 @@ namespace ZvitServerDataFB
 			// 
 			this.fbCommand5.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter179});
-			this.fbCommand5.ParamPrefixOnlyAt = false;
 			// 
 			// fbCommand7
 			// 
@@ -550,7 +541,6 @@ namespace ZvitServerDataFB
             fbParameter180,
             fbParameter181,
             fbParameter182});
-			this.fbCommand7.ParamPrefixOnlyAt = false;
 			// 
 			// daFDMU
 			// 
@@ -574,7 +564,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdDeleteOrgFDMU.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter183});
-			this.cmdDeleteOrgFDMU.ParamPrefixOnlyAt = false;
 			// 
 			// cmdInsertOrgFDMU
 			// 
@@ -591,7 +580,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdInsertOrgFDMU.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter184});
-			this.cmdInsertOrgFDMU.ParamPrefixOnlyAt = false;
 			// 
 			// cmdSelectOrgFDMU
 			// 
@@ -608,7 +596,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdSelectOrgFDMU.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter185});
-			this.cmdSelectOrgFDMU.ParamPrefixOnlyAt = false;
 			// 
 			// cmdUpdateOrgFDMU
 			// 
@@ -1059,7 +1046,6 @@ namespace ZvitServerDataFB
             fbParameter251,
             fbParameter252,
             fbParameter253});
-			this.cmdUpdateOrgFDMU.ParamPrefixOnlyAt = false;
 			// 
 			// daFDMUCURFIL
 			// 
@@ -1083,7 +1069,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdDeleteOrgFDMUCURFIL.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter254});
-			this.cmdDeleteOrgFDMUCURFIL.ParamPrefixOnlyAt = false;
 			// 
 			// cmdInsertOrgFDMUCURFIL
 			// 
@@ -1112,7 +1097,6 @@ namespace ZvitServerDataFB
             fbParameter255,
             fbParameter256,
             fbParameter257});
-			this.cmdInsertOrgFDMUCURFIL.ParamPrefixOnlyAt = false;
 			// 
 			// cmdSelectOrgFDMUCURFIL
 			// 
@@ -1129,7 +1113,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdSelectOrgFDMUCURFIL.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter258});
-			this.cmdSelectOrgFDMUCURFIL.ParamPrefixOnlyAt = false;
 			// 
 			// cmdUpdateOrgFDMUCURFIL
 			// 
@@ -1158,7 +1141,6 @@ namespace ZvitServerDataFB
             fbParameter259,
             fbParameter260,
             fbParameter261});
-			this.cmdUpdateOrgFDMUCURFIL.ParamPrefixOnlyAt = false;
 			// 
 			// daFDMUUCHRED
 			// 
@@ -1182,7 +1164,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmsDeleteFDMUUCHRED.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter262});
-			this.cmsDeleteFDMUUCHRED.ParamPrefixOnlyAt = false;
 			// 
 			// cmdInsertFDMUUCHRED
 			// 
@@ -1252,7 +1233,6 @@ namespace ZvitServerDataFB
             fbParameter269,
             fbParameter270,
             fbParameter271});
-			this.cmdInsertFDMUUCHRED.ParamPrefixOnlyAt = false;
 			// 
 			// cmdSelectFDMUUCHRED
 			// 
@@ -1269,7 +1249,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdSelectFDMUUCHRED.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter272});
-			this.cmdSelectFDMUUCHRED.ParamPrefixOnlyAt = false;
 			// 
 			// cmsUpdateFDMUUCHRED
 			// 
@@ -1339,7 +1318,6 @@ namespace ZvitServerDataFB
             fbParameter279,
             fbParameter280,
             fbParameter281});
-			this.cmsUpdateFDMUUCHRED.ParamPrefixOnlyAt = false;
 			// 
 			// daFDMUHDOCH
 			// 
@@ -1363,7 +1341,6 @@ namespace ZvitServerDataFB
 			// 
 			this.cmdDeleteFDMUHDOCH.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
             fbParameter282});
-			this.cmdDeleteFDMUHDOCH.ParamPrefixOnlyAt = false;
 			// 
 			// cmdInsertFDMUHDOCH
 			// 
