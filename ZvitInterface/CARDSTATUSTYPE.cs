@@ -2,7 +2,11 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class CARDSTATUSTYPE
+	/// <summary>A document card's status.</summary>
+	public enum CARDSTATUSTYPE
 	{
+		Blocked,
+		Deleted,
+		EmptyDoc,
 	}
 }

@@ -2,7 +2,10 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class CJ_operation
+	/// <summary>An operation of the correspondence journal.</summary>
+	public enum CJ_operation
 	{
+		DefinePrimacy,
+		ReceiveAnOutgoingDocument,
 	}
 }

@@ -2,7 +2,11 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class CertFilterDataType
+	/// <summary>The data type of a certificate filter's value.</summary>
+	public enum CertFilterDataType
 	{
+		DateTime,
+		Integer,
+		String,
 	}
 }

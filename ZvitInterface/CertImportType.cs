@@ -2,7 +2,10 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class CertImportType
+	/// <summary>The kind of a certificate request (CreateSimpleCertRequest).</summary>
+	public enum CertImportType
 	{
+		Eseal,
+		Sk,
 	}
 }

@@ -2,7 +2,21 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class CertType
+	/// <summary>The kind of a certificate's owner.</summary>
+	public enum CertType
 	{
+		Unknown,
+		Autonomus,
+		DRFO_PhisPerson,
+		EDRPOU_Organization,
+		Employee,
+		Entity,
+		Link,
+		OCSP,
+		Organ,
+		Organ_Person,
+		Person,
+		Station,
+		TSA,
 	}
 }

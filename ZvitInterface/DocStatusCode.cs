@@ -2,7 +2,10 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class DocStatusCode
+	/// <summary>A document's processing state as the server saves it (SaveDocStatus).</summary>
+	public enum DocStatusCode
 	{
+		DOC_IS_GOOD,
+		DOC_IS_RUN,
 	}
 }

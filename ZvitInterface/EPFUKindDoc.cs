@@ -2,7 +2,11 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class EPFUKindDoc
+	/// <summary>The kind of a pension fund receipt (OPERTYPE).</summary>
+	public enum EPFUKindDoc
 	{
+		EPFU_KVT_PK,
+		EPFU_KVT_PRIZN,
+		EPFU_KVT_SK,
 	}
 }

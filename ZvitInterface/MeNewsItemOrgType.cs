@@ -2,7 +2,12 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class MeNewsItemOrgType
+	/// <summary>The kinds of organisation a news item is for; combined as flags.</summary>
+	[Flags]
+	public enum MeNewsItemOrgType
 	{
+		Gov = 1,
+		Jur = 2,
+		Phis = 4,
 	}
 }

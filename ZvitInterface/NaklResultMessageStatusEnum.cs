@@ -2,7 +2,11 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class NaklResultMessageStatusEnum
+	/// <summary>What became of a tax invoice at its receiver.</summary>
+	public enum NaklResultMessageStatusEnum
 	{
+		DELIVERED,
+		IMPORTED,
+		NOT_IMPORTED,
 	}
 }

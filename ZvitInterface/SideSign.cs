@@ -2,7 +2,10 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class SideSign
+	/// <summary>Which side signs a two-sided document (RDCARD SIDESIGN).</summary>
+	public enum SideSign
 	{
+		First,
+		Second,
 	}
 }

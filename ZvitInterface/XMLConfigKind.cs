@@ -2,7 +2,13 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class XMLConfigKind
+	/// <summary>Which XML configuration the server hands out (GetXML).</summary>
+	public enum XMLConfigKind
 	{
+		Classic,
+		ModernView,
+		PackageMode,
+		adm,
+		admPVC,
 	}
 }

@@ -2,7 +2,12 @@ using System;
 
 namespace ZvitInterface
 {
-	public static class ZvitGNAUMessageCode
+	/// <summary>The code of a message from the tax service (stored as SEND_DPA).</summary>
+	public enum ZvitGNAUMessageCode
 	{
+		DocResponse,
+		PersonDocError,
+		PersonResponseError,
+		ResponseNotification,
 	}
 }

@@ -2,7 +2,10 @@ using System;
 
 namespace ZvitInterface.RTFDoc
 {
-	public static class SpecDocType
+	/// <summary>A special kind of primary document (RDCARD SDOCTYPE).</summary>
+	public enum SpecDocType
 	{
+		Invoice_Nakl,
+		ReturnInvoice_Nakl,
 	}
 }

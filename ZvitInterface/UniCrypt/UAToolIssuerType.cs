@@ -2,7 +2,10 @@ using System;
 
 namespace ZvitInterface.UniCrypt
 {
-	public static class UAToolIssuerType
+	/// <summary>Whom a certificate request is issued for.</summary>
+	public enum UAToolIssuerType
 	{
+		Organization,
+		User,
 	}
 }

@@ -2,7 +2,9 @@ using System;
 
 namespace ZvitInterface.UniCrypt
 {
-	public static class UAToolPolicyTsp
+	/// <summary>The time-stamp policy of a request.</summary>
+	public enum UAToolPolicyTsp
 	{
+		None,
 	}
 }

@@ -2,7 +2,9 @@ using System;
 
 namespace ZvitInterface.UniCrypt
 {
-	public static class UAToolRecoveryType
+	/// <summary>How a key may be recovered.</summary>
+	public enum UAToolRecoveryType
 	{
+		Simple,
 	}
 }

@@ -2,7 +2,9 @@ using System;
 
 namespace ZvitInterface.UniCrypt
 {
-	public static class UAToolStoreKey
+	/// <summary>Where a new key is stored.</summary>
+	public enum UAToolStoreKey
 	{
+		fat16,
 	}
 }
