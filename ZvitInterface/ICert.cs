@@ -35,5 +35,6 @@ namespace ZvitInterface
 		void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4);
 		void UpdateIsGenCertReq(long fCardCode);
 		void UploadOrgCertificates(object currentFirmEDRPOU, object userID);
+		ZvitInterface.PartnerCertState UpdatePartnerCert(long firmCode, long idUser, ZvitInterface.PartnerInfo partnerInfo);
 	}
 }

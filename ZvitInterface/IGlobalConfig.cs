@@ -38,5 +38,7 @@ namespace ZvitInterface
 		string ServiceName { get; set; }
 		bool UseDirectConnection { get; set; }
 		bool UsePostConnection { get; set; }
+		string AppData { get; }
+		string SDOAddr { get; }
 	}
 }

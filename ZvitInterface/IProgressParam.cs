@@ -12,5 +12,8 @@ namespace ZvitInterface
 		int Stage { get; set; }
 		bool StopProcess { get; set; }
 		string TextCur { get; set; }
+		object ExtInfo { get; set; }
+		int DocumentsProcessed { get; set; }
+		int ItemsProcessed { get; set; }
 	}
 }

@@ -47,5 +47,6 @@ namespace ZvitInterface
 		void UpdateRow(object currentFirm, string code, int dictID, System.Data.DataTable dt);
 		void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen);
 		void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen);
+		ZvitInterface.ZvitSprDesc GetZvitSprDescByName(string name);
 	}
 }

@@ -373,5 +373,6 @@ namespace ZvitInterface
 		ZvitData.TmplDS.REPCODEDataTable UpdateRepCode(ZvitData.TmplDS.REPCODEDataTable repCodeTmp);
 		int UpdateXFLDBlob();
 		ZvitInterface.ZDocExpItem ValidateDocAccordingXSD(long fCardCode, object visualDoc);
+		string GetDocNotation(long cardCode);
 	}
 }

@@ -85,5 +85,7 @@ namespace ZvitInterface.RTFDoc
 		void UpdateCentralRefBookCheckFlag(long fCardCode, long formCode, ZvitInterface.PartnerCheckDocResult noConnection);
 		void UpdateRDCARDField(long cardCode, string sIDESIGN, object tipDoc);
 		void UpdateRTFRDCard(object cardTable);
+		string GetRDCardNumDate(long cardCode);
+		string GetDocNameOnly(long cardCode);
 	}
 }
