@@ -11,6 +11,7 @@ namespace ZvitInterface
 		public System.DateTime? DocDate;
 		public string DocName;
 		public int ErpnFlg;
+		public string FirmEdrpou;
 		public long FormCode;
 		public int NAKL_N2_12;
 		public ZvitInterface.NaklMoveType NaklType;
@@ -19,9 +20,11 @@ namespace ZvitInterface
 		public System.DateTime PERDATE;
 		public ZvitInterface.PartnerCheckDocResult PartnerCheckDocResultCur;
 		public string PartnerName;
+		public ZvitInterface.EPeriodType PERTYPE;
 		public ZvitInterface.NaklProcSpeciality ProcType;
 		public string ResponsiblePerson;
-		public int SEND_DPA;
+		public long? SEND_DPA;
+		public long? SEND_PERSON;
 		public ZvitInterface.DocSendStt SendStt;
 		public ZvitInterface.MailAddrType Sender;
 	}

@@ -6,6 +6,7 @@ namespace ZvitInterface
 	public class NavFltrItem
 	{
 		public string NameOne;
+		public System.Collections.Generic.List<ZvitInterface.DocSendStt> States = new System.Collections.Generic.List<ZvitInterface.DocSendStt>();
 		public System.Collections.Generic.List<ZvitInterface.DocStatus> Statuses = new System.Collections.Generic.List<ZvitInterface.DocStatus>();
 	}
 }

@@ -5,6 +5,8 @@ namespace ZvitInterface
 	[Serializable]
 	public class PartnerIfrsInfo
 	{
+		public string EdrpouChild;
+		public string NameChild;
 		public int OrgType;
 		public int PtnCode;
 		public string PtnEdrpou;

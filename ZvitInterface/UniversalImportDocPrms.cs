@@ -15,6 +15,9 @@ namespace ZvitInterface
 		public int FormCode;
 		public int EncodeSelectedIndex;
 		public System.Collections.Generic.List<string> LstPrimaryKeys;
+		public string PKEDRPOU;
+		public string PKPERDATE;
+		public string PKPERTYPE;
 		public int ProtoInfoMode;
 		public short IMPTYPE;
 	}

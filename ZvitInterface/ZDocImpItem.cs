@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZDocImpItem
 	{
+		public System.Collections.Generic.List<long> CreatedOperations;
 		public System.Collections.Generic.List<string> ErrorList;
 		public string DocId;
 		public bool HasError;

@@ -42,6 +42,7 @@ namespace ZvitInterface
 		public string Notation;
 		public bool ReadOnly;
 		public bool SendSttPrepare;
+		public string SrcAdrrRcvPar;
 		public int SrcAdrrType;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;
 		public bool TemplateOwner;

@@ -9,6 +9,7 @@ namespace ZvitInterface.Backup
 		public bool FullBak;
 		public string Gen;
 		public ZvitInterface.Backup.TableRefList RefsTo = new ZvitInterface.Backup.TableRefList();
+		public System.Collections.Generic.List<string> OnlyNewKeys = new System.Collections.Generic.List<string>();
 		public string SName;
 		public string Key;
 		public string Name;

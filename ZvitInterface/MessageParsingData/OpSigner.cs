@@ -8,6 +8,7 @@ namespace ZvitInterface.MessageParsingData
 		public byte[] Cert;
 		public string DRFO;
 		public string EDRPOU;
+		public string Issuer;
 		public string Name;
 		public ZvitInterface.DocSignState SignState;
 		public string SN;

@@ -12,6 +12,8 @@ namespace ZvitInterface.RTFDoc
 		public string Name;
 		public int Org;
 		public int Priority;
+		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBmatrixTag> Tags = new System.Collections.Generic.List<ZvitInterface.RTFDoc.HBmatrixTag>();
+		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixSum> Sums = new System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixSum>();
 		public ZvitInterface.RTFDoc.RTFDocRoute Route;
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBOrgSignsMatrix> Signs;
 		public int? UseAuto;

@@ -18,6 +18,7 @@ namespace ZvitInterface.RTFDoc
 		public bool IsFromFB;
 		public bool InTrash;
 		public bool ExcludeWaitNNDocStan;
+		public long UserID;
 		public ZvitInterface.RTFDoc.WaitNNDocStan WaitNNDocStanFlag;
 		public int DocTypeCode;
 	}
