@@ -59,5 +59,7 @@ namespace ZvitInterface
 		bool SetUsersAsPsevdoAdmins(object users);
 		void UpdateUser(object iUser, long userid);
 		void UpdateUserInfo(object iUser);
+		string GetWorkGroupsByUserId(long idUser);
+		void DeleteUser(long idUser);
 	}
 }

@@ -374,5 +374,6 @@ namespace ZvitInterface
 		int UpdateXFLDBlob();
 		ZvitInterface.ZDocExpItem ValidateDocAccordingXSD(long fCardCode, object visualDoc);
 		string GetDocNotation(long cardCode);
+		string GetSenderDept(long cardCode);
 	}
 }

@@ -87,5 +87,7 @@ namespace ZvitInterface.RTFDoc
 		void UpdateRTFRDCard(object cardTable);
 		string GetRDCardNumDate(long cardCode);
 		string GetDocNameOnly(long cardCode);
+		ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode);
+		int GetAutoprocThrdCnt();
 	}
 }
