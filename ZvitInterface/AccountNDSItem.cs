@@ -7,6 +7,7 @@ namespace ZvitInterface
 	{
 		public object INNFieldName;
 		public object Line;
+		public System.DateTime QDate;
 		public object Tab;
 	}
 }

@@ -5,6 +5,12 @@ namespace ZvitInterface
 	[Serializable]
 	public class CustInfo
 	{
+		public string Addr;
+		public string City;
+		public string EDRPOU;
+		public string EMail;
+		public string Obl;
 		public ZvitInterface.DocSignState SignType;
+		public string Zip;
 	}
 }

@@ -5,7 +5,9 @@ namespace ZvitInterface
 	[Serializable]
 	public class MeNewsDBItem
 	{
+		public System.DateTime? Date;
 		public ZvitInterface.MeNewsItemFlag ItemFlag;
+		public string Text;
 		public string Title;
 		public string Description;
 	}

@@ -11,6 +11,7 @@ namespace ZvitInterface
 		public bool HasError;
 		public bool PacketSaved;
 		public ZvitInterface.ZDocNaklImpInfo pNaklImpInfo;
+		public System.Collections.Generic.List<string> WarningList;
 		public bool WithKvt;
 		public ZvitInterface.DocMoveType pDocMoveType;
 		public int pExistingCardCode;

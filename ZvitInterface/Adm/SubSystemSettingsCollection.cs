@@ -6,5 +6,6 @@ namespace ZvitInterface.Adm
 	public class SubSystemSettingsCollection
 	{
 		public int Count;
+		public bool? IsAvailable;
 	}
 }

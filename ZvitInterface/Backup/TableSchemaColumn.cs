@@ -8,6 +8,7 @@ namespace ZvitInterface.Backup
 		public System.Type DataType;
 
 		public string ColumnName;
+		public string Name;
 
 		public TableSchemaColumn()
 		{

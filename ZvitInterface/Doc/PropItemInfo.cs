@@ -5,6 +5,7 @@ namespace ZvitInterface.Doc
 	[Serializable]
 	public class PropItemInfo
 	{
+		public string Comment;
 		public string Value;
 	}
 }

@@ -5,5 +5,6 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class RDStatusDescr
 	{
+		public string SName;
 	}
 }

@@ -8,6 +8,7 @@ namespace ZvitInterface.UniCrypt
 		public int MaxPinLen;
 		public int MinPinLen;
 		public string ProviderName;
+		public string SlotManufacturerID;
 		public int Stationary;
 		public int TokenFlags;
 		public string TokenLabel;
