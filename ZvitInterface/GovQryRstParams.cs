@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class GovQryRstParams
 	{
+		public string Number;
 		public System.DateTime PerDate;
 		public bool Period;
 		public bool IsNumber;

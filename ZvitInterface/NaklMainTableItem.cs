@@ -11,8 +11,10 @@ namespace ZvitInterface
 		public string CorrPnNum;
 		public System.DateTime? DocDate;
 		public string DocName;
+		public string DocNum;
 		public int ErpnFlg;
 		public string FirmEdrpou;
+		public string FirmName;
 		public long FormCode;
 		public int NAKL_N2_12;
 		public ZvitInterface.NaklMoveType NaklType;

@@ -6,6 +6,7 @@ namespace ZvitInterface
 	public class ZDocImpItem
 	{
 		public System.Collections.Generic.List<long> CreatedOperations;
+		public string Dog_Num;
 		public System.Collections.Generic.List<string> ErrorList;
 		public string DocId;
 		public bool HasError;

@@ -15,5 +15,6 @@ namespace ZvitInterface.Doc
 		public ZvitInterface.MailAddrType RcvType;
 		public long RowCode;
 		public ZvitInterface.DocSendStt Status;
+		public string Text;
 	}
 }

@@ -5,6 +5,7 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class RDStatusDescr
 	{
+		public string Name;
 		public string SName;
 	}
 }

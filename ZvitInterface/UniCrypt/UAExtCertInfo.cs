@@ -6,6 +6,7 @@ namespace ZvitInterface.UniCrypt
 	public struct UAExtCertInfo
 	{
 		public string Adres;
+		public string authorityKeyIdentifier;
 		public string DRFO;
 		public string EDDRU;
 		public string EDRPOU;
@@ -14,7 +15,14 @@ namespace ZvitInterface.UniCrypt
 		public System.DateTime GetDateBeg;
 		public System.DateTime GetDateEnd;
 		public object GivenName;
+		public string iAdres;
+		public string iName;
+		public string iObl;
+		public string iOrganizationalUnitName;
+		public string iOrganizationName;
+		public string iRayon;
 		public bool IsKeyOnSmartId;
+		public string issuerID;
 		public int KeyUsage;
 		public object Name;
 		public string Obl;
