@@ -3,7 +3,7 @@ using System;
 namespace ZvitInterface.RTFDoc
 {
 	[Serializable]
-	public class ZRTFTemplateImplData
+	public class ZRTFTemplateImplData : IDisposable
 	{
 		public string AllNullFormatedValue;
 		public bool AllowSendWithError;
@@ -41,5 +41,15 @@ namespace ZvitInterface.RTFDoc
 		public object TmplDS;
 		public ZvitData.RTFTmplDS.RDTMPLLINKSRow TmplLinkRow;
 		public bool isCopied;
+
+		/// <summary>Lets go of the template's document.</summary>
+		public void Dispose()
+		{
+			if (RtfDocTmpl != null)
+			{
+				RtfDocTmpl.Dispose();
+				RtfDocTmpl = null;
+			}
+		}
 	}
 }
