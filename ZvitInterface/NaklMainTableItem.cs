@@ -8,9 +8,13 @@ namespace ZvitInterface
 		public string CHARCODE;
 		public long CardCode;
 		public System.DateTime CorrPnDate;
+		public string CorrPnNum;
 		public System.DateTime? DocDate;
 		public string DocName;
+		public string DocNum;
 		public int ErpnFlg;
+		public string FirmEdrpou;
+		public string FirmName;
 		public long FormCode;
 		public int NAKL_N2_12;
 		public ZvitInterface.NaklMoveType NaklType;
@@ -19,9 +23,11 @@ namespace ZvitInterface
 		public System.DateTime PERDATE;
 		public ZvitInterface.PartnerCheckDocResult PartnerCheckDocResultCur;
 		public string PartnerName;
+		public ZvitInterface.EPeriodType PERTYPE;
 		public ZvitInterface.NaklProcSpeciality ProcType;
 		public string ResponsiblePerson;
-		public int SEND_DPA;
+		public long? SEND_DPA;
+		public long? SEND_PERSON;
 		public ZvitInterface.DocSendStt SendStt;
 		public ZvitInterface.MailAddrType Sender;
 	}

@@ -5,11 +5,14 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZDocImpItem
 	{
+		public System.Collections.Generic.List<long> CreatedOperations;
+		public string Dog_Num;
 		public System.Collections.Generic.List<string> ErrorList;
 		public string DocId;
 		public bool HasError;
 		public bool PacketSaved;
 		public ZvitInterface.ZDocNaklImpInfo pNaklImpInfo;
+		public System.Collections.Generic.List<string> WarningList;
 		public bool WithKvt;
 		public ZvitInterface.DocMoveType pDocMoveType;
 		public int pExistingCardCode;
