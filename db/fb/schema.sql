@@ -79,10 +79,11 @@ CREATE TABLE KCPFR (
 );
 INSERT INTO KCPFR (NPT) VALUES (0);
 
-/* Reference book of an organisation's departments. */
+/* Reference book of an organisation's departments; DEPCODE names the department a department belongs to. */
 CREATE SEQUENCE GEN_HBDEPART_ID;
 CREATE TABLE HBDEPART (
   CODE BIGINT NOT NULL PRIMARY KEY,
+  DEPCODE BIGINT,
   IDORG BIGINT NOT NULL,
   NUM VARCHAR(20) NOT NULL,
   NAME VARCHAR(250),
