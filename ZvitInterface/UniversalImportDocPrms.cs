@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class UniversalImportDocPrms
 	{
+		public string CharCode;
 		public ZvitInterface.UIDBFCodePage CodePage;
 		public ZvitInterface.DocFlags Flags;
 		public System.Collections.Generic.List<ZvitInterface.FileNamesSrv> LstFileNames;
@@ -13,6 +14,7 @@ namespace ZvitInterface
 		public bool IsError;
 		public int FormCode;
 		public int EncodeSelectedIndex;
+		public System.Collections.Generic.List<string> LstPrimaryKeys;
 		public int ProtoInfoMode;
 		public short IMPTYPE;
 	}

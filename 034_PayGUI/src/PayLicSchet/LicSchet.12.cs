@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.PersonDS;
 using ZvitData.UserSych;
 using MELVILIA.Config;
 using MELVILIA.Document;
@@ -17,11 +16,11 @@ using EvreTix;
 using PayInterface;
 using PayInterface.Envr;
 using PayPublishedObjects;
-using PayData.LicSchet;
+using static PayData.LicSchet;
 using System.Linq;
 using PayGUI.PayTools;
 using PayGUI.PayTools.HandBook;
-using PayGUI.PayTools.Params.Params;
+using static PayGUI.PayTools.Params.Params;
 using Common.UI;
 
 namespace PayGUI.PayLicSchet
