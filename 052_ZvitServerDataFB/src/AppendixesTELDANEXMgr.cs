@@ -245,7 +245,7 @@ namespace ZvitServerDataFB
                 {
                     // ExecuteScalar returns null when no card matches, so a parent of any other
                     // form leaves isFirstTab false and the choice falls to perdate.
-                    using (var cmd = new FbCommand("select 1 from card where code = :pidparent and \"FORM\" = :pform", fbConnection))
+                    using (var cmd = new FbCommand("select 1 from card where code = @pidparent and \"FORM\" = @pform", fbConnection))
                     {
                         cmd.Parameters.AddWithValue("pidparent", idparent);
                         cmd.Parameters.AddWithValue("pform", currentHeaderFormCode);
@@ -1034,7 +1034,7 @@ namespace ZvitServerDataFB
                 // currentHeaderFormCode. With no parent, isFirstTab stays true.
                 if (idparent != 0)
                 {
-                    using (var cmd = new FbCommand("select 1 from card where code = :pidparent and \"FORM\" = :pform", fbConnection))
+                    using (var cmd = new FbCommand("select 1 from card where code = @pidparent and \"FORM\" = @pform", fbConnection))
                     {
                         cmd.Parameters.AddWithValue("pidparent", idparent);
                         cmd.Parameters.AddWithValue("pform", currentHeaderFormCode);
@@ -1106,8 +1106,8 @@ namespace ZvitServerDataFB
     @" null, " +
     @" null, " +
     @" null FROM ""FORM"" frm " +
-    @" WHERE frm.CODE = :tab1FormCode " +
-    @" AND NOT EXISTS (SELECT 1 FROM CARD WHERE CARD.""FORM"" = :tab1FormCode " +
+    @" WHERE frm.CODE = @tab1FormCode " +
+    @" AND NOT EXISTS (SELECT 1 FROM CARD WHERE CARD.""FORM"" = @tab1FormCode " +
                        @" AND CARD.IDORG = @idorg " +
                         @" AND CARD.PERTYPE = @pertype " +
                         @" AND CARD.PERDATE = @perdate " +

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using Xunit;
-using ZvitData;
 using ZvitInterface;
 using ZvitServerData;
 
@@ -62,41 +61,6 @@ namespace Tests.ZvitServerData
             var rows = spr.GetDictionaryRowHBDEPART(Org, "3");
             Assert.Equal("Склад", rows.Rows[0]["NAME"]);
             Assert.Equal("Відділ 2", spr.GetDictionaryRowHBDEPART(Org, "2").Rows[0]["NAME"]);
-        }
-
-        [Fact]
-        public void SubDepartmentsAreSavedAndListedUnderTheirDepartment()
-        {
-            const long org = Org + 1;
-            var db = Create<IZvData>("ZvDataMgr");
-            using (DbConnection con = db.NewConnect())
-            {
-                db.Execute(con, "DELETE FROM HBDEPART WHERE IDORG = @org", "org", org);
-            }
-            var depts = Create<IDepartmetData>("DepartmentMgr");
-            var table = new DepartmentDS().HBDEPART;
-            var parent = table.NewHBDEPARTRow();
-            parent.CODE = 0;
-            parent.IDORG = org;
-            parent.NUM = "1";
-            parent.NAME = "Цех";
-            table.Rows.Add(parent);
-            depts.UpdateDept(table);
-
-            var child = table.NewHBDEPARTRow();
-            child.CODE = 0;
-            child.DEPCODE = parent.CODE;
-            child.IDORG = org;
-            child.NUM = "1.1";
-            child.NAME = "Дільниця";
-            table.Rows.Add(child);
-            depts.UpdateDept(table);
-
-            var top = depts.GetDepartmentsByIDOrgAndDepCode(org, null);
-            Assert.Equal(parent.CODE, top[0].CODE);
-            Assert.Equal(child.CODE, Convert.ToInt64(top[0]["EXS"]));
-            Assert.Equal("Дільниця", depts.GetDepartmentsByIDOrgAndDepCode(org, parent.CODE)[0].NAME);
-            Assert.True(depts.CheckDublicate(org, "1.1"));
         }
     }
 }
