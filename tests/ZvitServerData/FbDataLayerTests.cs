@@ -15,6 +15,14 @@ namespace Tests.ZvitServerData
     /// </summary>
     public class FbDataLayerTests
     {
+        // Mono's WCF (the WcfChannel tests' service host) can leave an ambient System.Transactions
+        // transaction on the test threads, and the providers would enlist in it; each test here starts
+        // without one, as a server request does.
+        public FbDataLayerTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
         private const long Org = 900000003;
 
         private static T Create<T>(string type)

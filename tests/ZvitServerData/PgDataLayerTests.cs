@@ -28,6 +28,14 @@ namespace Tests.ZvitServerData
     /// </summary>
     public class PgDataLayerTests
     {
+        // Mono's WCF (the WcfChannel tests' service host) can leave an ambient System.Transactions
+        // transaction on the test threads, and the providers would enlist in it; each test here starts
+        // without one, as a server request does.
+        public PgDataLayerTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
         // Codes of this test's rows, far above what the sequences hand out.
         private const long User = 900000001, Folder = 900000002, SubSys = 7;
 
