@@ -1,5 +1,5 @@
 using System;
-using Zvit1C;
+using static ZvitClient1C.Zvit1C;
 using System.Data;
 using System.Runtime.InteropServices;
 using ZvitShared;

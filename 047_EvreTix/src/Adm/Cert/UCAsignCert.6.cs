@@ -26,7 +26,7 @@ using ZvitInterface.UniCrypt;
 
 namespace EvreTix.Adm.Cert
 {
-	public partial class UCAsignCert : System.Windows.Forms.UserControl, ITabUserControl2, ITabUserControl, ITabUserControl4, ICustomToolCaption, ZvitInterface.IFilterConfigOperator, ZvitInterface.ICertRefreshCtrl,ZvitInterface.ISubSysFilter
+	public partial class UCAsignCert : System.Windows.Forms.UserControl, ITabUserControl2, ITabUserControl, ITabUserControl4, ICustomToolCaption, IFilterConfigOperator, ICertRefreshCtrl,ZvitInterface.ISubSysFilter
 	{
 		/// <summary>
 		/// Maps toolbar tool keys to icon resource names. Keys must match the tool keys exactly, or
