@@ -28,6 +28,8 @@ namespace ZvitClientInterface
 
         ControlContainerTool GetControlContainerToolByName(string key);
 
+        PopupControlContainerTool GetPopupControlContainerToolByName(string key);
+
         /// <summary>Takes over the look of the tools from the manager of a subsystem's toolbar.</summary>
         void SetToolsPropsByManager(UltraToolbarsManager manager);
     }
