@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Runtime.Remoting.Messaging;
 
 namespace MELVILIA.Config
 {
@@ -24,6 +25,8 @@ namespace MELVILIA.Config
 		void StopSignalling();
 		void StopSysLogModule();
 
+		// One-way: the server goes down on it, so the caller waits for no answer.
+		[OneWay]
 		void StopService();
 		bool IsServiceStoped();
 

@@ -294,7 +294,8 @@ CREATE TABLE IUSER (
   NAME varchar,
   FIO varchar,
   IDWG bigint REFERENCES WORKGROUPS (CODE),
-  VALUE varchar
+  VALUE varchar,
+  PASSWD varchar
 );
 CREATE SEQUENCE GEN_IUSER_ID;
 

@@ -5,8 +5,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
+using System.Data.Common;
+using System.Security.Cryptography;
+using System.Text;
 using MELVILIA.Config;
 using Xunit;
+using ZvitInterface;
+using ZvitServerData;
 
 namespace Tests.MELVILIAAppServer
 {
@@ -48,8 +53,11 @@ namespace Tests.MELVILIAAppServer
             return process;
         }
 
-        [Fact]
-        public void ServerPublishesItsDispatcherOnLoopbackAndStopsWhenAsked()
+        /// <summary>
+        /// Starts the server, runs the client's calls through its TCP channel on loopback, then stops it
+        /// through its dispatcher as the monitoring does.
+        /// </summary>
+        private static void WithServer(Action<int> calls)
         {
             int port = FreePort();
             Process server = StartServer(port);
@@ -57,7 +65,8 @@ namespace Tests.MELVILIAAppServer
             ChannelServices.RegisterChannel(channel, false);
             try
             {
-                var dispatcher = (ISrvDispatch) Activator.GetObject(typeof(ISrvDispatch), "tcp://127.0.0.1:" + port + "/SrvDispatchMgr");
+                calls(port);
+                var dispatcher = Remote<ISrvDispatch>(port, "SrvDispatchMgr");
                 Assert.False(dispatcher.IsServiceStoped());
                 dispatcher.StopService();
                 Assert.True(server.WaitForExit(30000));
@@ -69,6 +78,44 @@ namespace Tests.MELVILIAAppServer
                 if (!server.HasExited)
                     server.Kill();
             }
+        }
+
+        private static T Remote<T>(int port, string name)
+        {
+            return (T) Activator.GetObject(typeof(T), "tcp://127.0.0.1:" + port + "/" + name);
+        }
+
+        [Fact]
+        public void ServerPublishesItsDispatcherOnLoopbackAndStopsWhenAsked()
+        {
+            WithServer(port => { });
+        }
+
+        [Fact]
+        public void LogInIsCheckedOnTheServerAgainstTheUsersOfItsDatabase()
+        {
+            // A user whose password is stored as the client's change of password stores it.
+            const long Rcd = 900000101;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            string hash;
+            using (var sha1 = SHA1.Create())
+                hash = Convert.ToBase64String(sha1.ComputeHash(Encoding.Unicode.GetBytes("secret")));
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @rcd", "rcd", Rcd);
+                db.Execute(con, "INSERT INTO IUSER (RCD, NAME, FIO, PASSWD) VALUES (@rcd, 'appserver-test', 'Test User', @pwd)", "rcd", Rcd, "pwd", hash);
+            }
+
+            WithServer(port =>
+            {
+                var users = Remote<IUser>(port, "User");
+                long userId;
+                Assert.False(users.CheckLogin("appserver-test", "wrong", out userId));
+                Assert.True(users.CheckLogin("appserver-test", "secret", out userId));
+                Assert.Equal(Rcd, userId);
+                Assert.Contains(users.GetAllUsers(), row => row.NAME == "appserver-test" && row.RCD == Rcd.ToString());
+            });
         }
     }
 }

@@ -13,13 +13,13 @@ namespace ZvitDocFlowInterface.Rst.V2
     /// </summary>
     public interface IDFDocsV2
     {
-        (LightweightSerializableDS<DataSet> Result, DFDocSeekRstParams Params) GetGalsaRix(ref DFDocSeekRstParams rstParams);
+        (LightweightSerializableDS<DataSet> dataTable, DFDocSeekRstParams seekParams) GetGalsaRix(ref DFDocSeekRstParams rstParams);
 
-        (LightweightSerializableDS<DataSet> Result, DFDocSeekRstParams Params) GetGalsaRix(DFDocSeekRstParams rstParams);
+        (LightweightSerializableDS<DataSet> dataTable, DFDocSeekRstParams seekParams) GetGalsaRix(DFDocSeekRstParams rstParams);
 
-        (DataTable Table, DFDocSeekRstParams Params) GetGalsaRix3(DFDocSeekRstParams rstParams);
+        (DataTable dataTable, DFDocSeekRstParams seekParams) GetGalsaRix3(DFDocSeekRstParams rstParams);
 
-        (byte[] Result, DFDocSeekRstParams Params) GetGalsaRixSerialized(DFDocSeekRstParams rstParams);
+        (byte[] dataTableBytes, DFDocSeekRstParams seekParams) GetGalsaRixSerialized(DFDocSeekRstParams rstParams);
 
         /// <summary>
         /// Fetches the list for one card, scoped by organisation and user.
@@ -36,7 +36,7 @@ namespace ZvitDocFlowInterface.Rst.V2
 
         void ClearPartnerData(int sessionId);
 
-        (LightweightSerializableDS<DataSet> Result, DFDocSeekRstParams Params) GetMinGalsaRix(ref DFDocSeekRstParams rstParams);
+        (LightweightSerializableDS<DataSet> dataTable, DFDocSeekRstParams seekParams) GetMinGalsaRix(ref DFDocSeekRstParams rstParams);
 
         DataTable GetExciseRegLimitSum(long idOrg);
 

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Security.Cryptography;
+using MELVILIA.Config;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.Adm;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The server's users, published for IUser: the list that a log-in offers, the check of a
+	/// user's password and the user's data, over the table IUSER of the database that global.xml
+	/// names (through ZvitServerData.DataFactory); roles and access go to the data layer's IUserData.
+	/// A password is kept as the client's change of password writes it: the Base64 of the SHA1 of
+	/// its UTF-16 text, and no password as NULL.
+	/// </summary>
+	public class User : MarshalByRefObject, IUser
+	{
+		private const string SelectUsers = "SELECT RCD, CD, NAME, FIO, IDWG, PASSWD FROM IUSER";
+
+		private static IUserData UserData
+		{
+			get { return DataFactory.GetZInterface<IUserData>(); }
+		}
+
+		private static string EncodePassword(string pass)
+		{
+			byte[] bytes = System.Text.Encoding.Unicode.GetBytes(pass);
+			using (HashAlgorithm hash = SHA1.Create())
+				return Convert.ToBase64String(hash.ComputeHash(bytes));
+		}
+
+		public UsersDS.UserDataTable GetAllUsers()
+		{
+			UsersDS.UserDataTable users = new UsersDS.UserDataTable();
+			using (DbConnection con = DB.NewConnect())
+				DB.FillTable(con, users, SelectUsers + " ORDER BY NAME");
+			return users;
+		}
+
+		public UsersDS.UserDataTable GetUserData(int cRTUSER)
+		{
+			UsersDS.UserDataTable users = new UsersDS.UserDataTable();
+			using (DbConnection con = DB.NewConnect())
+				DB.FillTable(con, users, SelectUsers + " WHERE RCD = @rcd", "rcd", (long)cRTUSER);
+			return users;
+		}
+
+		/// <summary>
+		/// True when a user of that name has that password (an empty one for a user without a
+		/// password); userID is then the user's code, else 0.
+		/// </summary>
+		public bool CheckLogin(string user, object text, out long userID)
+		{
+			userID = 0;
+			string password = Convert.ToString(text);
+			using (DbConnection con = DB.NewConnect())
+			{
+				DataTable found = new DataTable();
+				DB.FillTable(con, found, "SELECT RCD, PASSWD FROM IUSER WHERE NAME = @name", "name", user);
+				foreach (DataRow row in found.Rows)
+				{
+					string stored = row["PASSWD"] as string;
+					bool match = string.IsNullOrEmpty(stored) ? string.IsNullOrEmpty(password) : stored == EncodePassword(password);
+					if (match)
+					{
+						userID = Convert.ToInt64(row["RCD"]);
+						return true;
+					}
+				}
+			}
+			Logger.LogTrace("User.CheckLogin", "log-in refused: {0}", user);
+			return false;
+		}
+
+		public bool ExistAccessToModuleForRole(int codeRole)
+		{
+			return UserData.ExistAccessToModuleForRole(codeRole);
+		}
+
+		public void SetAccessToTmplDog(string codeRole, DogAccessToTmpl dogAccessToTmplCurrent)
+		{
+			UserData.SetAccessToTmplDog(codeRole, dogAccessToTmplCurrent);
+		}
+
+		public RoleOfTheUser GetRoleOfTheUser(string idUser)
+		{
+			return UserData.GetRoleOfTheUser(idUser);
+		}
+
+		public void SetRoleOfTheUser(string p1, object codes)
+		{
+			UserData.SetRoleOfTheUser(p1, (List<int>)codes);
+		}
+
+		public bool DeleteWorkgroup(long idUser)
+		{
+			return UserData.DeleteWorkgroup(idUser);
+		}
+
+		public void SetUserIDAsAdm(long p1)
+		{
+			UserData.SetUserIDAsAdm(p1);
+		}
+
+		public void SetAskPwdOpt(int p1)
+		{
+			UserData.SetAskPwdOpt(p1);
+		}
+
+		// Not written yet: the members below need data-layer queries that the first commit does not show.
+		public void ChangeProxyForAllUsers(object @checked) { throw new NotImplementedException(); }
+		public bool CheckUserAdministrator(long userID) { throw new NotImplementedException(); }
+		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
+		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
+		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID) { throw new NotImplementedException(); }
+		public void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber) { throw new NotImplementedException(); }
+		public UsersDS.RoleAccessDataTable GetRoleAccess(int? role) { throw new NotImplementedException(); }
+		public object GetRoleInfo(int? user, bool invers) { throw new NotImplementedException(); }
+		public SecureParams GetSecureParams() { throw new NotImplementedException(); }
+		public object GetUserInfo(int? role, bool invers) { throw new NotImplementedException(); }
+		public bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name) { throw new NotImplementedException(); }
+		public UserProxyDesc GetUserProxy(object userID) { throw new NotImplementedException(); }
+		public object GetWorkgroupInfo() { throw new NotImplementedException(); }
+		public bool IsProxyForAllUsers() { throw new NotImplementedException(); }
+		public void SetPassDateChange(long userID, DateTime now) { throw new NotImplementedException(); }
+		public void SetPassDateExpireToAll() { throw new NotImplementedException(); }
+		public void SetRoleAccess(string codeRole, object getAccess) { throw new NotImplementedException(); }
+		public void SetSecureParams(SecureParams param) { throw new NotImplementedException(); }
+		public LogLevel GetSystemLogLevel() { throw new NotImplementedException(); }
+		public void SetSystemLogLevel(LogLevel lev) { throw new NotImplementedException(); }
+		public void SetUserProxy(object userID, UserProxyDesc proxyDescr) { throw new NotImplementedException(); }
+		public void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default) { throw new NotImplementedException(); }
+		public void UpdateUser(object users) { throw new NotImplementedException(); }
+		public void UpdateUserPhysPerson(long iDuser, object currentFirm, string p3) { throw new NotImplementedException(); }
+		public string UpdateUserRole(DataTable tmpl, List<int> codeUsers, bool modifyRoleUser) { throw new NotImplementedException(); }
+		public object UpdateWorkgroup(DataTable table) { throw new NotImplementedException(); }
+	}
+}
