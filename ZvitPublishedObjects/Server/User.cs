@@ -21,6 +21,9 @@ namespace ZvitPublishedObjects.Server
 	/// </summary>
 	public class User : MarshalByRefObject, IUser
 	{
+		/// <summary>The code of the administrator's role, as the data layers grant it.</summary>
+		private const long RoleAdministratorID = 1000000001;
+
 		private const string SelectUsers = "SELECT RCD, CD, NAME, FIO, IDWG, PASSWD FROM IUSER";
 
 		private static IUserData UserData
@@ -78,6 +81,16 @@ namespace ZvitPublishedObjects.Server
 			return false;
 		}
 
+		/// <summary>
+		/// True when the user holds the administrator's role over all organisations.
+		/// </summary>
+		public bool CheckUserAdministrator(long userID)
+		{
+			using (DbConnection con = DB.NewConnect())
+				return Convert.ToInt64(DB.ExecuteScalar(con, "SELECT COUNT(*) FROM RELATIONS_ROLEUSER WHERE IDUSER = @user AND IDROLE = @role",
+					"user", userID, "role", RoleAdministratorID)) > 0;
+		}
+
 		public bool ExistAccessToModuleForRole(int codeRole)
 		{
 			return UserData.ExistAccessToModuleForRole(codeRole);
@@ -115,7 +128,6 @@ namespace ZvitPublishedObjects.Server
 
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ChangeProxyForAllUsers(object @checked) { throw new NotImplementedException(); }
-		public bool CheckUserAdministrator(long userID) { throw new NotImplementedException(); }
 		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID) { throw new NotImplementedException(); }

@@ -92,10 +92,10 @@ namespace Tests.MELVILIAAppServer
         }
 
         [Fact]
-        public void LogInIsCheckedOnTheServerAgainstTheUsersOfItsDatabase()
+        public void LogInIsCheckedOnTheServerAndOffersTheUsersOrganisations()
         {
             // A user whose password is stored as the client's change of password stores it.
-            const long Rcd = 900000101;
+            const long Rcd = 900000101, Org = 900000102;
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
             string hash;
@@ -105,6 +105,11 @@ namespace Tests.MELVILIAAppServer
             {
                 db.Execute(con, "DELETE FROM IUSER WHERE RCD = @rcd", "rcd", Rcd);
                 db.Execute(con, "INSERT INTO IUSER (RCD, NAME, FIO, PASSWD) VALUES (@rcd, 'appserver-test', 'Test User', @pwd)", "rcd", Rcd, "pwd", hash);
+                // The organisation in which the user holds a role, and one beside it.
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @rcd", "rcd", Rcd);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @other)", "org", Org, "other", Org + 1);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '12345678', 'Test Org'), (@other, '87654321', 'Other Org')", "org", Org, "other", Org + 1);
+                db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@rcd, 5, @org)", "rcd", Rcd, "org", Org);
             }
 
             WithServer(port =>
@@ -115,6 +120,12 @@ namespace Tests.MELVILIAAppServer
                 Assert.True(users.CheckLogin("appserver-test", "secret", out userId));
                 Assert.Equal(Rcd, userId);
                 Assert.Contains(users.GetAllUsers(), row => row.NAME == "appserver-test" && row.RCD == Rcd.ToString());
+
+                // Not an administrator: the organisations to choose are those of the user's roles.
+                Assert.False(users.CheckUserAdministrator(userId));
+                var orgs = Remote<IOrg>(port, "Org").GetOrgListForLoginNewModule(userId).OrgShortList;
+                Assert.Single(orgs);
+                Assert.Equal("Test Org", orgs[0].SHORTNAME);
             });
         }
     }

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The server's organisations, published for IOrg: the lists that a log-in offers, over the
+	/// data layer of the database that global.xml names (ZvitServerData.DataFactory).
+	/// </summary>
+	public class Org : MarshalByRefObject, IOrg
+	{
+		/// <summary>
+		/// Every organisation (an administrator's log-in), or only those of the codes given.
+		/// </summary>
+		public OrgDS GetOrgListForLogin(List<long> idorg = default)
+		{
+			// No folder (below 1) and an administrator's view: no filter at all.
+			OrgDS orgs = DataFactory.GetZInterface<IOrgData>().GetFolderOrgsList(0, 0, 0, 0, true);
+			if (idorg != null)
+				foreach (OrgDS.OrgShortListRow row in orgs.OrgShortList.Select())
+					if (!idorg.Contains(row.CODE))
+						row.Delete();
+			orgs.AcceptChanges();
+			return orgs;
+		}
+
+		/// <summary>
+		/// The organisations in which the user holds a role.
+		/// </summary>
+		public OrgDS GetOrgListForLoginNewModule(long userID)
+		{
+			List<long> codes = new List<long>();
+			using (DbConnection con = DB.NewConnect())
+				foreach (DataRow row in DB.Instance.FillTable(con, "SELECT DISTINCT IDORG FROM REL_USER_ROLE_ORG WHERE IDUSER = @user", "user", userID).Rows)
+					codes.Add(Convert.ToInt64(row[0]));
+			return GetOrgListForLogin(codes);
+		}
+
+		// Not written yet: the members below need data-layer queries that the first commit does not show.
+		public bool CheckExistORG(string p1, object text) { throw new NotImplementedException(); }
+		public bool CheckExistORGParams(string[] keys, string[] values, out long id) { throw new NotImplementedException(); }
+		public int CheckNeedSEND_EDC_INFO(long currOrg) { throw new NotImplementedException(); }
+		public bool CheckNewSentOrgHistory(object currentFirm) { throw new NotImplementedException(); }
+		public System.Guid CreateOrgResource(string eDRPOU, string dept, object edit) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm) { throw new NotImplementedException(); }
+		public object GetColValueByOrgID(string p1, long currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.FDMUDS GetFDMUByCode(long code) { throw new NotImplementedException(); }
+		public void GetFirmData(long currentFirm, out string edrpou, out string dept, out byte[] logo, out string key) { throw new NotImplementedException(); }
+		public ZvitData.OrgDS GetFolderOrgsList(int p1) { throw new NotImplementedException(); }
+		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
+		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
+		public object GetOrgByCode(long currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.OrgDS GetOrgByED(string edrpou, string dept) { throw new NotImplementedException(); }
+		public long GetOrgCode(string edrpou, string dept) { throw new NotImplementedException(); }
+		public System.DateTime GetOrgDateBeg(object currentFirm) { throw new NotImplementedException(); }
+		public object[] GetOrgFieldsByCode(long currentFirm, object p2) { throw new NotImplementedException(); }
+		public ZvitData.OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty) { throw new NotImplementedException(); }
+		public string GetOrgShortName(object currentFirm) { throw new NotImplementedException(); }
+		public System.Data.DataSet GetRawOrgDataSet() { throw new NotImplementedException(); }
+		public long? GetRegionInLocality(int p1) { throw new NotImplementedException(); }
+		public bool IsUserImagesUsed(object firmCode) { throw new NotImplementedException(); }
+		public void ResetOrgCache(object currentFirm) { throw new NotImplementedException(); }
+		public void Set1CVersion(string empty) { throw new NotImplementedException(); }
+		public void SetColValueByOrgID(string p1, long currentFirm, object text) { throw new NotImplementedException(); }
+		public void SetOrgSEVOVVPrm(object sEVOVVPrm) { throw new NotImplementedException(); }
+		public void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value) { throw new NotImplementedException(); }
+		public void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd) { throw new NotImplementedException(); }
+		public void SetShowChildInPacks(object currentFirm, object userID, object showChildInPacks) { throw new NotImplementedException(); }
+		public bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter) { throw new NotImplementedException(); }
+		public void UpdateFDMU(object fdmuOneDS) { throw new NotImplementedException(); }
+		public long UpdateOrg(object ds) { throw new NotImplementedException(); }
+		public void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm) { throw new NotImplementedException(); }
+		public void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm) { throw new NotImplementedException(); }
+		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }
+	}
+}
