@@ -114,11 +114,12 @@ namespace MELVILIA.AppServer
 		}
 
 		/// <summary>
-		/// Asked by the monitor: the console run ends as on "exit".
+		/// Asked by the monitor: the console run ends as on "exit", once this call has answered
+		/// (a process that ends under a call still running is aborted by Mono).
 		/// </summary>
 		public void StopService()
 		{
-			MELVILIAEnvironment.SetCommand("exit");
+			System.Threading.Tasks.Task.Delay(200).ContinueWith(t => MELVILIAEnvironment.SetCommand("exit"));
 		}
 
 		public bool IsServiceStoped()

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Runtime.Remoting.Messaging;
 
 namespace MELVILIA.Config
 {
@@ -25,8 +24,6 @@ namespace MELVILIA.Config
 		void StopSignalling();
 		void StopSysLogModule();
 
-		// One-way: the server goes down on it, so the caller waits for no answer.
-		[OneWay]
 		void StopService();
 		bool IsServiceStoped();
 
