@@ -129,5 +129,30 @@ namespace Tests.MELVILIAAppServer
                 Assert.Equal("Test Org", orgs[0].SHORTNAME);
             });
         }
+
+        [Fact]
+        public void DocumentForSigningIsKeptOnTheServerAndReadBack()
+        {
+            const long Firm = 900000103;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM SIGNFILE_M WHERE IDORG = @org", "org", Firm);
+                db.Execute(con, "DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Firm);
+            }
+
+            WithServer(port =>
+            {
+                var sign = Remote<ISignFile>(port, "SignFile");
+                long folder = sign.AppendFolder(Firm, 0, "Contracts");
+                int package = sign.AddFile_M(Firm, "Contract 1", new DateTime(2024, 5, 2), folder);
+                var bytes = new byte[] { 1, 2, 3, 250 };
+                int file = sign.AddFile_D(package, "contract.pdf", bytes, 1);
+                Assert.Equal(bytes, sign.LoadByteFile(file));
+                Assert.True(sign.NameDocExists("Contract 1", folder, Firm));
+                Assert.Equal("contract.pdf", sign.GetSIGNFILE_LOAD(Firm, 0, folder).SIGNFILE_D.Rows[0]["FILENAME"]);
+            });
+        }
     }
 }
