@@ -92,6 +92,51 @@ namespace Tests.MELVILIAAppServer
             WithServer(port => { });
         }
 
+        private static bool Answers(ISrvDispatch dispatcher)
+        {
+            try
+            {
+                return !dispatcher.IsServiceStoped();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static bool Eventually(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+                System.Threading.Thread.Sleep(100);
+            return condition();
+        }
+
+        [Fact]
+        public void ConsoleCommandsStopAndStartTheServiceAndExitEndsTheRun()
+        {
+            int port = FreePort();
+            Process server = StartServer(port);
+            var channel = new TcpClientChannel("appserver-console-test-" + port, null);
+            ChannelServices.RegisterChannel(channel, false);
+            try
+            {
+                var dispatcher = Remote<ISrvDispatch>(port, "SrvDispatchMgr");
+                Assert.True(Answers(dispatcher));
+                server.StandardInput.WriteLine("stop");
+                Assert.True(Eventually(() => !Answers(dispatcher)));
+                server.StandardInput.WriteLine("start");
+                Assert.True(Eventually(() => Answers(dispatcher)));
+                server.StandardInput.WriteLine("exit");
+                Assert.True(server.WaitForExit(30000));
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+                if (!server.HasExited)
+                    server.Kill();
+            }
+        }
+
         [Fact]
         public void LogInIsCheckedOnTheServerAndOffersTheUsersOrganisations()
         {
