@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using ezvit;
 using MELVILIA.Config;
 
 namespace station
@@ -8,8 +9,9 @@ namespace station
 	static class Program
 	{
 		/// <summary>
-		/// The client's start. A first argument /setup keeps the setup's files in line instead of
-		/// the station's; the rest of the command line goes on to the client. In 1C interop mode
+		/// The client's start: the splash checks and fetches the station's files, then the user
+		/// logs in and the main window opens. A first argument /setup keeps the setup's files in
+		/// line instead of the station's; the rest of the command line goes on to the client. In 1C interop mode
 		/// (INTEROPMODE "1C" in the global settings) the small plain splash is shown.
 		/// </summary>
 		[STAThread]
@@ -31,6 +33,20 @@ namespace station
 				? (Form)new FormSplash(st, stationDir, restArgv, true)
 				: new FormSplashNew(st, stationDir, restArgv, false, false);
 			Application.Run(splash);
+			if (!StationHandler.ClientReady)
+				return;
+
+			try
+			{
+				using (var login = new FormLogin())
+					if (login.ShowDialog() != DialogResult.OK)
+						return;
+				Application.Run(new FormMain());
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "MIVENO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 	}
 }

@@ -178,12 +178,14 @@ namespace station
 		}
 
 		/// <summary>
-		/// The client's log-in and main window (the class that implements IMainWindow) are not in
-		/// the build yet, so the start stops here with a message.
+		/// True once the station's files are in line with the server's: station's Main then logs in
+		/// and opens the main window, after the splash is closed.
 		/// </summary>
+		public static bool ClientReady { get; private set; }
+
 		private void StartClient()
 		{
-			Report("Головне вікно клієнта ще не входить до збірки", true);
+			ClientReady = true;
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace ZvitInterface.ExeCryptor
 	/// A stand-in for the licence check (the protection module is not part of this source): it refuses.
 	/// No module or licensed use may run, no document may be processed and no key is valid (every date it gives is past); it holds no key and knows no prices.
 	/// </summary>
-	public class RefusingProtect : IProtect
+	public class RefusingProtect : MarshalByRefObject, IProtect
 	{
 		public bool CanRunModule(long firm, SubSystems module)
 		{

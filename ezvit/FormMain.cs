@@ -1,0 +1,781 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinToolbars;
+using MELVILIA.Config;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitClientInterface.Interop1C;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+
+namespace ezvit
+{
+    /// <summary>
+    /// The main window of the client: the menus and the toolbar of config\MAINMENU.XML, the
+    /// current organisation, the subsystems' views in tabs, the status line and the wait and
+    /// progress windows. A menu item opens its subsystem once the licence of the current
+    /// organisation allows it; a tool is handed to the view of the current tab.
+    /// </summary>
+    public class FormMain : Form, IMainWindow
+    {
+        public const string MainMenuXml = "MAINMENU.XML";
+
+        private readonly UltraToolbarsManager _Toolbars = new UltraToolbarsManager();
+        private readonly Dictionary<string, XmlElement> _Commands = new Dictionary<string, XmlElement>();
+        private readonly TabControl _Tabs = new TabControl { Dock = DockStyle.Fill };
+        private readonly ComboBox _Orgs = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 420 };
+        private readonly StatusStrip _Status = new StatusStrip();
+        private readonly ToolStripStatusLabel _StatusText = new ToolStripStatusLabel { Spring = true, TextAlign = ContentAlignment.MiddleLeft };
+        private readonly ToolStripStatusLabel _PerName = new ToolStripStatusLabel();
+        private readonly ToolStripStatusLabel _ModernText = new ToolStripStatusLabel();
+        private readonly ToolStripStatusLabel _PercentText = new ToolStripStatusLabel();
+        private readonly ToolStripStatusLabel _ExportText = new ToolStripStatusLabel { Visible = false };
+        private readonly ToolStripProgressBar _StatusProgress = new ToolStripProgressBar { Visible = false };
+        private readonly ToolTip _ToolTip = new ToolTip();
+        private readonly List<IGlobalEventListener> _Listeners = new List<IGlobalEventListener>();
+        private readonly List<Control> _MenuDisablers = new List<Control>();
+        private ToolStripControlHost _ModernControl;
+        private LicInfo _LicInfo;
+        private int _RefreshLocks;
+        private bool _WaitLocked;
+        private int _Percent = 100;
+
+        public FormMain()
+        {
+            Text = "MIVENO";
+            WindowState = FormWindowState.Maximized;
+            StartPosition = FormStartPosition.CenterScreen;
+            Size = new Size(1024, 700);
+
+            var orgPanel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30, Padding = new Padding(4, 4, 4, 0) };
+            orgPanel.Controls.Add(new Label { Text = "Організація:", AutoSize = true, Padding = new Padding(0, 4, 0, 0) });
+            orgPanel.Controls.Add(_Orgs);
+            _Status.Items.AddRange(new ToolStripItem[] { _StatusText, _StatusProgress, _ExportText, _ModernText, _PerName, _PercentText });
+            Controls.Add(_Tabs);
+            Controls.Add(orgPanel);
+            Controls.Add(_Status);
+
+            LoadMenu(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", MainMenuXml));
+            _Toolbars.ToolClick += Toolbars_ToolClick;
+            _Toolbars.DockWithinContainer = this;
+            _Tabs.SelectedIndexChanged += delegate { UpdateCurrentMenu(); };
+            _Orgs.SelectedIndexChanged += Orgs_SelectedIndexChanged;
+
+            Globals.MainWindow = this;
+            Globals.MainForm = this;
+            _PerName.Text = Globals.UserLogin;
+            LoadOrgs();
+        }
+
+        #region menus and organisations
+
+        /// <summary>
+        /// Builds the menu bar and the toolbar from the menu file: each MENU a menu of the bar, each
+        /// ITEM a command that opens a subsystem, each TOOL a tool found by its key.
+        /// </summary>
+        private void LoadMenu(string file)
+        {
+            var doc = new XmlDocument();
+            doc.Load(file);
+            UltraToolbar menuBar = _Toolbars.Toolbars.AddToolbar("MainMenu");
+            menuBar.IsMainMenuBar = true;
+            UltraToolbar toolBar = _Toolbars.Toolbars.AddToolbar("Tools");
+            toolBar.DockedRow = 1;
+
+            foreach (XmlElement menu in doc.DocumentElement.SelectNodes("MENU"))
+            {
+                var popup = new PopupMenuTool(menu.GetAttribute("KEY"));
+                popup.SharedProps.Caption = menu.GetAttribute("CAPTION");
+                _Toolbars.Tools.Add(popup);
+                menuBar.Tools.AddTool(popup.Key);
+                foreach (XmlElement item in menu.ChildNodes.OfType<XmlElement>())
+                {
+                    ToolBase tool = CreateTool(item.Name == "TOOL" ? item.GetAttribute("TYPE") : "Button", item.GetAttribute("KEY"));
+                    tool.SharedProps.Caption = item.GetAttribute("CAPTION");
+                    _Toolbars.Tools.Add(tool);
+                    if (item.Name == "ITEM")
+                        _Commands[tool.Key] = item;
+                    if (tool is ButtonTool || tool is StateButtonTool)
+                        popup.Tools.AddTool(tool.Key);
+                    if (item.GetAttribute("TOOLBAR") == "1")
+                        toolBar.Tools.AddTool(tool.Key);
+                }
+            }
+        }
+
+        private static ToolBase CreateTool(string type, string key)
+        {
+            switch (type)
+            {
+                case "StateButton": return new StateButtonTool(key);
+                case "ComboBox": return new ComboBoxTool(key);
+                case "PopupMenu": return new PopupMenuTool(key);
+                case "Label": return new LabelTool(key);
+                case "ControlContainer": return new ControlContainerTool(key);
+                case "PopupControlContainer": return new PopupControlContainerTool(key);
+                default: return new ButtonTool(key);
+            }
+        }
+
+        private void Toolbars_ToolClick(object sender, ToolClickEventArgs e)
+        {
+            try
+            {
+                XmlElement command;
+                if (e.Tool.Key == "exit")
+                    ExitMain(true);
+                else if (e.Tool.Key == "change_user")
+                    ChangeCurUser();
+                else if (_Commands.TryGetValue(e.Tool.Key, out command))
+                    RunCommand(command);
+                else
+                    (GetCurTab() as IDocumentOperation)?.DefaultMenuProc(e.Tool);
+            }
+            catch (Exception ex)
+            {
+                Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                MsgBox.Show(inner.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Opens the subsystem of a menu item: the licence of the current organisation must allow
+        /// its module; then the item's static method runs with this window (and its parameters).
+        /// </summary>
+        public void RunCommand(XmlElement command)
+        {
+            string subSystem = command.GetAttribute("SUBSYSTEM");
+            if (subSystem.Length > 0
+                && !MELVILIAEnvironment.GetObject<IProtect>().CanRunModule(Globals.CurrentFirm, (SubSystems)Enum.Parse(typeof(SubSystems), subSystem)))
+            {
+                MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            Type type = RetrieveType(command.GetAttribute("ASSEMBLY"), command.GetAttribute("CLASS"));
+            MethodInfo run = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
+                .First(m => m.Name == command.GetAttribute("METHOD") && m.GetParameters().Length <= 2);
+            var prms = command.SelectNodes("PARAM").OfType<XmlElement>().ToDictionary(p => p.GetAttribute("NAME"), p => (object)p.GetAttribute("VALUE"));
+            run.Invoke(null, run.GetParameters().Length == 1 ? new object[] { this } : new object[] { this, prms });
+        }
+
+        /// <summary>
+        /// The organisations the user may work with; the first becomes the current one.
+        /// </summary>
+        private void LoadOrgs()
+        {
+            IOrg org = MELVILIAEnvironment.GetObject<IOrg>();
+            if (org == null)
+                return;
+            foreach (OrgDS.OrgShortListRow row in org.GetOrgListForLogin().OrgShortList)
+                _Orgs.Items.Add(new OrgItem(row));
+            if (_Orgs.Items.Count > 0)
+                _Orgs.SelectedIndex = 0;
+        }
+
+        private void Orgs_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var item = (OrgItem)_Orgs.SelectedItem;
+            Globals.CurrentFirm = Globals.CurrentFirmResolved = item.Code;
+            Globals.CurrentFirmEDRPOU = item.EDRPOU;
+            Globals.CurrentFirmName = item.Name;
+            Globals.CurrentFirmDept = item.Dept;
+            Text = "MIVENO - " + item.Name;
+            UpdateLicAndView(true);
+        }
+
+        /// <summary>
+        /// An organisation of the list: its code, EDRPOU, department and name.
+        /// </summary>
+        private class OrgItem
+        {
+            public readonly long Code;
+            public readonly string EDRPOU;
+            public readonly string Dept;
+            public readonly string Name;
+
+            public OrgItem(OrgDS.OrgShortListRow row)
+            {
+                Code = row.CODE;
+                EDRPOU = row.IsEDRPOUNull() ? string.Empty : row.EDRPOU;
+                Dept = row.IsDEPTNull() ? string.Empty : row.DEPT;
+                Name = row.IsSHORTNAMENull() || row.SHORTNAME.Length == 0 ? row.NAME : row.SHORTNAME;
+            }
+
+            public override string ToString()
+            {
+                return EDRPOU + " " + Name;
+            }
+        }
+
+        /// <summary>
+        /// The current organisation, chosen by its code; false when the list does not hold it.
+        /// </summary>
+        public bool SelectOrg(long code)
+        {
+            foreach (OrgItem item in _Orgs.Items)
+                if (item.Code == code)
+                {
+                    _Orgs.SelectedItem = item;
+                    return true;
+                }
+            return false;
+        }
+
+        private void UpdateCurrentMenu()
+        {
+            (GetCurTab() as IMenuProc)?.UpdateMenu();
+        }
+
+        #endregion
+
+        #region safe calls
+
+        private void Ui(MethodInvoker action)
+        {
+            if (InvokeRequired)
+                Invoke(action);
+            else
+                action();
+        }
+
+        private T Ui<T>(Func<T> func)
+        {
+            return InvokeRequired ? (T)Invoke(func) : func();
+        }
+
+        /// <summary>
+        /// Calls a public method of a tab's view by name (the views' interfaces belong to the
+        /// subsystems); null when the view has no such method.
+        /// </summary>
+        private static object CallView(Control view, string method)
+        {
+            MethodInfo m = view.GetType().GetMethod(method, Type.EmptyTypes);
+            return m == null ? null : m.Invoke(view, null);
+        }
+
+        #endregion
+
+        #region IMainWindow: state
+
+        public IWin32Window Win32Window
+        {
+            get { return this; }
+        }
+
+        public UserControl[] TabUserControls
+        {
+            get { return Ui(() => _Tabs.TabPages.Cast<TabPage>().Select(p => p.Controls.OfType<UserControl>().FirstOrDefault()).Where(c => c != null).ToArray()); }
+        }
+
+        public int MainWindowWidth
+        {
+            get { return Width; }
+        }
+
+        public bool HWKeyPresent
+        {
+            get { return MELVILIAEnvironment.GetObject<IProtect>().GetInstalledHWKeys().Count > 0; }
+        }
+
+        public string SuppText
+        {
+            get { return string.Empty; }
+        }
+
+        public string SuppPhone
+        {
+            get { return string.Empty; }
+        }
+
+        public LicInfo LicenseInfo
+        {
+            get { return _LicInfo; }
+        }
+
+        /// <summary>
+        /// Null: this client runs on its own, not inside 1C.
+        /// </summary>
+        public IInterop1C Interop1C
+        {
+            get { return null; }
+        }
+
+        public bool LicDateValid
+        {
+            get { return _LicInfo != null && _LicInfo.IsDateValid; }
+        }
+
+        public bool InProcDropDown { get; private set; }
+
+        public bool tbZoomVisible
+        {
+            get { return ZoomControl != null && ZoomControl.Visible; }
+            set { if (ZoomControl != null) ZoomControl.Visible = value; }
+        }
+
+        public int Percent
+        {
+            get { return _Percent; }
+            set { _Percent = value; SetPercentTxt(value); }
+        }
+
+        public UltraTrackBar ZoomControl { get; set; }
+
+        public void SetZoomCtrl(UltraTrackBar zoom)
+        {
+            ZoomControl = zoom;
+        }
+
+        #endregion
+
+        #region IMainWindow: wait and progress windows
+
+        private object ShowWaitForm(Control owner, string text, string format, int max, bool progress, bool combined, EventHandler cancel)
+        {
+            return Ui(() =>
+            {
+                var wait = new FormWait(text, format, max, progress, combined, cancel);
+                wait.Show(owner ?? this);
+                wait.Refresh();
+                return (object)wait;
+            });
+        }
+
+        private void CloseWaitForm(object wait)
+        {
+            var form = wait as FormWait;
+            if (form != null && !_WaitLocked)
+                Ui(() => form.Close());
+        }
+
+        public object ShowWait(string text) { return ShowWaitForm(null, text, null, 0, false, false, null); }
+        public void HideWait(object wait) { CloseWaitForm(wait); }
+        public object ShowWaitCanceled(string text, EventHandler cancel) { return ShowWaitForm(null, text, null, 0, false, false, cancel); }
+        public object ShowWaitScreen() { return ShowWait("Зачекайте..."); }
+        public object ShowWindowWait(Control owner, string text) { return ShowWaitForm(owner, text, null, 0, false, false, null); }
+        public void HideWindowWait(object wait) { CloseWaitForm(wait); }
+        public void UpdateWaitCaption(object wait, string text) { Ui(() => ((FormWait)wait).Caption = text); }
+        public void UpdateWaitCaptionVisibility(object wait, bool visible) { Ui(() => ((FormWait)wait).CaptionVisible = visible); }
+
+        /// <summary>
+        /// While locked, the wait windows stay shown when their work asks to hide them.
+        /// </summary>
+        public void LockWait(bool locked) { _WaitLocked = locked; }
+
+        public object ShowProgress(string text, int max) { return ShowWaitForm(null, text, null, max, true, false, null); }
+        public object ShowProgress(string text, string format, int max) { return ShowWaitForm(null, text, format, max, true, false, null); }
+        public object ShowProgressCanceled(string text, int max, EventHandler cancel) { return ShowWaitForm(null, text, null, max, true, false, cancel); }
+        public object ShowProgressCanceled(string text, int max, string format, EventHandler cancel) { return ShowWaitForm(null, text, format, max, true, false, cancel); }
+        public object ShowProgressCombined(string text, string format, int max) { return ShowWaitForm(null, text, format, max, true, true, null); }
+        public object ShowProgressCombined(string text, string format, int max, EventHandler cancel) { return ShowWaitForm(null, text, format, max, true, true, cancel); }
+        public void UpdateProgress(object progress, int max, int current) { Ui(() => ((FormWait)progress).UpdateProgress(max, current, null)); }
+        public void UpdateProgress(object progress, int max, int current, string text) { Ui(() => ((FormWait)progress).UpdateProgress(max, current, text)); }
+        public void UpdateProgressSub(object progress, int max, int current) { Ui(() => ((FormWait)progress).UpdateProgressSub(max, current)); }
+        public void HideProgress(object progress) { CloseWaitForm(progress); }
+        public void ShowWaitCursor() { Ui(() => { UseWaitCursor = true; Cursor.Current = Cursors.WaitCursor; }); }
+        public void HideWaitCursor() { Ui(() => { UseWaitCursor = false; Cursor.Current = Cursors.Default; }); }
+
+        #endregion
+
+        #region IMainWindow: status line
+
+        public void SetStatusText(string text) { Ui(() => _StatusText.Text = text); }
+
+        public void ShowStatusProgress(string text)
+        {
+            Ui(() => { _StatusText.Text = text; _StatusProgress.Value = 0; _StatusProgress.Visible = true; });
+        }
+
+        public void UpdateStatusProgress(int max, int current)
+        {
+            Ui(() => { _StatusProgress.Maximum = Math.Max(max, 1); _StatusProgress.Value = Math.Max(0, Math.Min(current, _StatusProgress.Maximum)); });
+        }
+
+        public void UpdateStatusProgress(string text, int max, int current)
+        {
+            SetStatusText(text);
+            UpdateStatusProgress(max, current);
+        }
+
+        public void HideStatusProgress() { Ui(() => { _StatusProgress.Visible = false; _StatusText.Text = string.Empty; }); }
+        public void SetPercentTxt(int percent) { Ui(() => _PercentText.Text = percent + "%"); }
+        public void SetPerName(string text) { Ui(() => _PerName.Text = text); }
+        public void SetModernText(string text) { Ui(() => _ModernText.Text = text); }
+        public void SetToolTipText(Control control, string text) { Ui(() => _ToolTip.SetToolTip(control, text)); }
+
+        public void ShowGlobalToolTip(string title, string text)
+        {
+            Ui(() => { _ToolTip.ToolTipTitle = title; _ToolTip.Show(text, this, 20, ClientSize.Height - 60, 5000); });
+        }
+
+        public void AddSubPanelWithText(string text) { Ui(() => _Status.Items.Add(new ToolStripStatusLabel(text))); }
+        public void ShowExportStatusPanel(string text) { Ui(() => { _ExportText.Text = text; _ExportText.Visible = true; }); }
+        public void HideExportStatusPanel() { Ui(() => _ExportText.Visible = false); }
+
+        public void AddCustomControlToModernBar(Control control)
+        {
+            Ui(() =>
+            {
+                DeleteCustomControlFromModernBar();
+                _ModernControl = new ToolStripControlHost(control);
+                _Status.Items.Add(_ModernControl);
+            });
+        }
+
+        public void DeleteCustomControlFromModernBar()
+        {
+            Ui(() =>
+            {
+                if (_ModernControl == null)
+                    return;
+                _Status.Items.Remove(_ModernControl);
+                _ModernControl = null;
+            });
+        }
+
+        #endregion
+
+        #region IMainWindow: tabs and views
+
+        /// <summary>
+        /// The document editor belongs to the documents' subsystem, which is not in the build yet.
+        /// </summary>
+        public void OpenDocView(ZDocumentImplData doc, SubSystems subSystem)
+        {
+            throw new NotSupportedException("Редактор документів (EvreTix) ще не входить до збірки");
+        }
+
+        private TabPage PageOf(Control control)
+        {
+            return _Tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Controls.Contains(control));
+        }
+
+        private TabPage NewPage(UserControl control)
+        {
+            var page = new TabPage(control.Text);
+            control.Dock = DockStyle.Fill;
+            page.Controls.Add(control);
+            return page;
+        }
+
+        public void LinkControl(UserControl control)
+        {
+            Ui(() => { TabPage page = NewPage(control); _Tabs.TabPages.Add(page); _Tabs.SelectedTab = page; });
+        }
+
+        public void LinkControlBeforeThis(UserControl control)
+        {
+            Ui(() =>
+            {
+                TabPage page = NewPage(control);
+                _Tabs.TabPages.Insert(Math.Max(_Tabs.SelectedIndex, 0), page);
+                _Tabs.SelectedTab = page;
+            });
+        }
+
+        public void ActivateControl(UserControl control)
+        {
+            Ui(() => { TabPage page = PageOf(control); if (page != null) _Tabs.SelectedTab = page; });
+        }
+
+        public void CloseControl(UserControl control)
+        {
+            Ui(() =>
+            {
+                TabPage page = PageOf(control);
+                if (page == null)
+                    return;
+                _Tabs.TabPages.Remove(page);
+                page.Dispose();
+            });
+        }
+
+        /// <summary>
+        /// The view's own tools stand in the main window under the same keys; the view sets their
+        /// state itself.
+        /// </summary>
+        public void MergeToolbar(UserControl control) { (control as IMenuProc)?.UpdateMenu(); }
+
+        public void MergeMenu(UserControl control) { (control as IMenuProc)?.UpdateMenu(); }
+
+        /// <summary>
+        /// Disables the menus and the toolbar while the owner works, with the message in the status
+        /// line; they come back when every owner has enabled them again.
+        /// </summary>
+        public void SafeDisableMenu(Control owner, string message)
+        {
+            Ui(() =>
+            {
+                _MenuDisablers.Add(owner);
+                SetToolsEnabled(false);
+                _StatusText.Text = message;
+            });
+        }
+
+        public void EnableSafeDisabledMenu(Control owner)
+        {
+            Ui(() =>
+            {
+                _MenuDisablers.Remove(owner);
+                if (_MenuDisablers.Count == 0)
+                {
+                    SetToolsEnabled(true);
+                    _StatusText.Text = string.Empty;
+                }
+            });
+        }
+
+        private void SetToolsEnabled(bool enabled)
+        {
+            foreach (ToolBase tool in _Toolbars.Tools)
+                tool.SharedProps.Enabled = enabled;
+        }
+
+        public UserControl GetCurTab()
+        {
+            return Ui(() => _Tabs.SelectedTab?.Controls.OfType<UserControl>().FirstOrDefault());
+        }
+
+        public Type CurrentTabControlType()
+        {
+            return GetCurTab()?.GetType();
+        }
+
+        public void ReloadCurrentCaption()
+        {
+            Ui(() => { UserControl cur = GetCurTab(); if (cur != null) _Tabs.SelectedTab.Text = (CallView(cur, "get_Caption") as string) ?? cur.Text; });
+        }
+
+        public void ReloadCurrentCaptionTab()
+        {
+            ReloadCurrentCaption();
+        }
+
+        /// <summary>
+        /// True when a tab shows the document of that card (a view whose CardCode is it).
+        /// </summary>
+        public bool CheckIsDocOpen(long cardCode)
+        {
+            return TabUserControls.Any(c => Equals(CallView(c, "get_CardCode"), cardCode));
+        }
+
+        /// <summary>
+        /// Closes every tab whose view agrees (its CloseQuery); false when one refuses.
+        /// </summary>
+        public bool CloseAllExceptMainMenu()
+        {
+            foreach (UserControl control in TabUserControls)
+            {
+                if (Equals(CallView(control, "CloseQuery"), false))
+                    return false;
+                CloseControl(control);
+            }
+            return true;
+        }
+
+        public void CloseAllExceptMainMenuAndCurrent()
+        {
+            UserControl cur = GetCurTab();
+            foreach (UserControl control in TabUserControls)
+                if (control != cur && !Equals(CallView(control, "CloseQuery"), false))
+                    CloseControl(control);
+        }
+
+        public void BringMainFormToFront()
+        {
+            Ui(() => { if (WindowState == FormWindowState.Minimized) WindowState = FormWindowState.Normal; Activate(); });
+        }
+
+        public void RefreshView(bool onlyCurrent)
+        {
+            if (_RefreshLocks > 0)
+                return;
+            Ui(() =>
+            {
+                foreach (UserControl control in onlyCurrent ? new[] { GetCurTab() }.Where(c => c != null).ToArray() : TabUserControls)
+                    CallView(control, "RefreshView");
+            });
+        }
+
+        public void RefreshViewSpecial(RefreshEventKind kind)
+        {
+            RefreshView(false);
+        }
+
+        public void LockRefreshView() { _RefreshLocks++; }
+        public void UnlockRefreshView() { if (_RefreshLocks > 0) _RefreshLocks--; }
+        public void BeginMainUpdate() { Ui(() => SuspendLayout()); }
+        public void EndMainUpdate() { Ui(() => ResumeLayout(true)); }
+
+        /// <summary>
+        /// The tabs fill the window: there is no left part.
+        /// </summary>
+        public int GetLeftPartWidth() { return 0; }
+
+        public void SetMenuItemCaption(string name, string caption)
+        {
+            ToolBase tool = GetMenuItemByName(name);
+            if (tool != null)
+                tool.SharedProps.Caption = caption;
+        }
+
+        #endregion
+
+        #region IMainWindow: colours of the subsystems
+
+        public SubSystems CurrentSubSystem()
+        {
+            UserControl cur = GetCurTab();
+            object subSystem = cur == null ? null : CallView(cur, "GetSubSystem");
+            return subSystem is SubSystems ? (SubSystems)subSystem : SubSystems.None;
+        }
+
+        public Color GetSubSysColor(SubSystems subSystem) { return ZvitColors.BaseColor; }
+        public Color GetSubSysSubColor(SubSystems subSystem) { return ControlPaint.LightLight(ZvitColors.BaseColor); }
+        public void ApplySubSysSubColor(SubSystems subSystem, Control control) { ApplySubSysSubColor(GetSubSysSubColor(subSystem), control); }
+        public void ApplySubSysSubColor(Color color, Control control) { Ui(() => control.BackColor = color); }
+
+        #endregion
+
+        #region IMainWindow: forms and messages from any thread
+
+        public T CreateForm<T>(params object[] args) where T : Form
+        {
+            return Ui(() => (T)Activator.CreateInstance(typeof(T), args));
+        }
+
+        public DialogResult SafeShowDialog(Form form) { return Ui(() => form.ShowDialog(this)); }
+        public void SafeDispose(Form form) { Ui(() => form.Dispose()); }
+
+        public DialogResult SafeMsgBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defButton)
+        {
+            return Ui(() => MessageBox.Show(this, text, caption, buttons, icon, defButton));
+        }
+
+        #endregion
+
+        #region IMainWindow: events about documents
+
+        public void AddGlobalEventListener(IGlobalEventListener listener) { lock (_Listeners) _Listeners.Add(listener); }
+        public void RemoveGlobalEventListener(IGlobalEventListener listener) { lock (_Listeners) _Listeners.Remove(listener); }
+
+        public void InvokeGlobalEvent(GlobalEventType eventType, GlobalEventArgs eventArgs)
+        {
+            IGlobalEventListener[] listeners;
+            lock (_Listeners)
+                listeners = _Listeners.ToArray();
+            foreach (IGlobalEventListener listener in listeners)
+                listener.OnGlobalEvent(eventType, eventArgs);
+        }
+
+        #endregion
+
+        #region IMainWindow: jobs of the main window
+
+        // The mail check, the patch check, the certificate banner, the automatic processing and the
+        // PDF export belong to subsystems that are not in the build yet; their timers and banners
+        // come with them.
+        public void CheckUnread() { }
+        public void CheckNewPatchesOffline() { }
+        public void ShowCertContBanner() { }
+        public void ShowFormInfoSendOrg() { }
+        public void EnablePDFExportTimer() { }
+        public void RevertAutoprocTimer() { }
+        public void HideDefProcQuery() { }
+
+        public void RefreshCertLicInfo()
+        {
+            UpdateLicAndView(false);
+        }
+
+        /// <summary>
+        /// Reads the licence of the current organisation again (none when the server refuses it)
+        /// and, when asked, refreshes the views.
+        /// </summary>
+        public void UpdateLicAndView(bool refreshView)
+        {
+            LicInfo licInfo;
+            _LicInfo = MELVILIAEnvironment.GetObject<IProtect>().GetLicenseParams(Globals.CurrentFirmEDRPOU, Globals.CurrentFirmDept, null, false, true, out licInfo)
+                ? licInfo : null;
+            if (refreshView)
+                RefreshView(false);
+        }
+
+        /// <summary>
+        /// False: signing with the key of the state register is not set up on this client.
+        /// </summary>
+        public bool IsEDRSign() { return false; }
+
+        /// <summary>
+        /// Logs in again; true when another (or the same) user logged in.
+        /// </summary>
+        public bool ChangeCurUser()
+        {
+            using (var login = new FormLogin())
+            {
+                if (login.ShowDialog(this) != DialogResult.OK)
+                    return false;
+            }
+            _PerName.Text = Globals.UserLogin;
+            RefreshView(false);
+            return true;
+        }
+
+        public Type RetrieveType(string assemblyName, string typeName)
+        {
+            return Assembly.Load(assemblyName).GetType(typeName, true);
+        }
+
+        public bool ExitMain(bool check)
+        {
+            if (check && !CloseAllExceptMainMenu())
+                return false;
+            Ui(() => Close());
+            return true;
+        }
+
+        #endregion
+
+        #region IMainWindow: tools by key
+
+        public ToolBase GetMenuItemByName(string key)
+        {
+            return _Toolbars.Tools.Exists(key) ? _Toolbars.Tools[key] : null;
+        }
+
+        public ButtonTool GetButtonToolByName(string key) { return GetMenuItemByName(key) as ButtonTool; }
+        public StateButtonTool GetStateButtonToolByName(string key) { return GetMenuItemByName(key) as StateButtonTool; }
+        public ComboBoxTool GetComboBoxToolByName(string key) { return GetMenuItemByName(key) as ComboBoxTool; }
+        public PopupMenuTool GetPopupMenuToolByName(string key) { return GetMenuItemByName(key) as PopupMenuTool; }
+        public LabelTool GetLabelToolByName(string key) { return GetMenuItemByName(key) as LabelTool; }
+        public ControlContainerTool GetControlContainerToolByName(string key) { return GetMenuItemByName(key) as ControlContainerTool; }
+        public PopupControlContainerTool GetPopupControlContainerToolByName(string key) { return GetMenuItemByName(key) as PopupControlContainerTool; }
+
+        /// <summary>
+        /// The tools of the main window take the state of the tools of the same key in the view's
+        /// manager.
+        /// </summary>
+        public void SetToolsPropsByManager(UltraToolbarsManager manager)
+        {
+            foreach (ToolBase tool in manager.Tools)
+            {
+                ToolBase own = GetMenuItemByName(tool.Key);
+                if (own == null)
+                    continue;
+                own.SharedProps.Enabled = tool.SharedProps.Enabled;
+                own.SharedProps.Visible = tool.SharedProps.Visible;
+            }
+        }
+
+        #endregion
+    }
+}
