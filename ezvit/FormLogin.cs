@@ -36,6 +36,7 @@ namespace ezvit
             Controls.AddRange(new Control[] { lblLogin, cbLogin, lblPassword, tbPassword, btnOk, btnCancel });
             AcceptButton = btnOk;
             CancelButton = btnCancel;
+            ActiveControl = tbPassword;
 
             foreach (UsersDS.UserRow r in Users.GetAllUsers())
                 cbLogin.Items.Add(r.NAME);
