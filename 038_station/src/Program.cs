@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ezvit;
 using MELVILIA.Config;
@@ -33,9 +34,17 @@ namespace station
 				? (Form)new FormSplash(st, stationDir, restArgv, true)
 				: new FormSplashNew(st, stationDir, restArgv, false, false);
 			Application.Run(splash);
-			if (!StationHandler.ClientReady)
-				return;
+			if (StationHandler.ClientReady)
+				RunClient();
+		}
 
+		/// <summary>
+		/// The log-in and the main window. Kept out of Main, so that the client's assemblies load
+		/// only after the station's files are in line.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void RunClient()
+		{
 			try
 			{
 				using (var login = new FormLogin())
