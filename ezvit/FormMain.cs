@@ -75,6 +75,21 @@ namespace ezvit
             LoadOrgs();
         }
 
+        /// <summary>
+        /// A closed main window is no longer the session's.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (Globals.MainWindow == this)
+                    Globals.MainWindow = null;
+                if (Globals.MainForm == this)
+                    Globals.MainForm = null;
+            }
+            base.Dispose(disposing);
+        }
+
         #region menus and organisations
 
         /// <summary>
@@ -129,13 +144,15 @@ namespace ezvit
         {
             try
             {
-                XmlElement command;
                 if (e.Tool.Key == "exit")
                     ExitMain(true);
                 else if (e.Tool.Key == "change_user")
                     ChangeCurUser();
-                else if (_Commands.TryGetValue(e.Tool.Key, out command))
-                    RunCommand(command);
+                else if (_Commands.ContainsKey(e.Tool.Key))
+                {
+                    if (!RunCommand(e.Tool.Key))
+                        MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
                 else
                     (GetCurTab() as IDocumentOperation)?.DefaultMenuProc(e.Tool);
             }
@@ -147,24 +164,24 @@ namespace ezvit
         }
 
         /// <summary>
-        /// Opens the subsystem of a menu item: the licence of the current organisation must allow
-        /// its module; then the item's static method runs with this window (and its parameters).
+        /// Opens the subsystem of the menu item of that key: its static method runs with this window
+        /// (and the item's parameters). False, with nothing opened, when the licence of the current
+        /// organisation does not allow the item's module.
         /// </summary>
-        public void RunCommand(XmlElement command)
+        public bool RunCommand(string key)
         {
+            XmlElement command = _Commands[key];
             string subSystem = command.GetAttribute("SUBSYSTEM");
             if (subSystem.Length > 0
                 && !MELVILIAEnvironment.GetObject<IProtect>().CanRunModule(Globals.CurrentFirm, (SubSystems)Enum.Parse(typeof(SubSystems), subSystem)))
-            {
-                MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+                return false;
 
             Type type = RetrieveType(command.GetAttribute("ASSEMBLY"), command.GetAttribute("CLASS"));
             MethodInfo run = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .First(m => m.Name == command.GetAttribute("METHOD") && m.GetParameters().Length <= 2);
             var prms = command.SelectNodes("PARAM").OfType<XmlElement>().ToDictionary(p => p.GetAttribute("NAME"), p => (object)p.GetAttribute("VALUE"));
             run.Invoke(null, run.GetParameters().Length == 1 ? new object[] { this } : new object[] { this, prms });
+            return true;
         }
 
         /// <summary>

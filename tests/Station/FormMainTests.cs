@@ -8,13 +8,13 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.Station
 {
     /// <summary>
-    /// The main window: its menus and tools from the client's menu file, and the current
-    /// organisation chosen from the user's list.
+    /// The main window: its menus and tools from the client's menu file, the current organisation
+    /// chosen from the user's list, and a subsystem that the licence does not allow left closed.
     /// </summary>
     public class FormMainTests
     {
         [Fact]
-        public void TheMenusStandAndTheCurrentOrganisationIsChosen()
+        public void TheMenusStandTheOrganisationIsChosenAndTheLicenceIsChecked()
         {
             using (var services = new FakeServices())
             {
@@ -25,9 +25,13 @@ namespace Tests.Station
                     orgs.OrgShortList.AddOrgShortListRow(0, 12, "", "87654321", "Second Ltd", "Second");
                     return orgs;
                 });
+                var modules = new System.Collections.Generic.List<SubSystems>();
                 services.Add<IProtect>((method, args) =>
                 {
-                    args[5] = null;
+                    if (method == "CanRunModule")
+                        modules.Add((SubSystems)args[1]);
+                    else
+                        args[5] = null;
                     return false;
                 });
 
@@ -45,6 +49,10 @@ namespace Tests.Station
                     Assert.Equal("87654321", Globals.CurrentFirmEDRPOU);
                     Assert.Null(main.LicenseInfo);
                     Assert.False(main.SelectOrg(13));
+
+                    // The licence refuses the reports' module, so nothing is opened.
+                    Assert.False(main.RunCommand("mnuSelectReport"));
+                    Assert.Equal(SubSystems.Zvit, Assert.Single(modules));
                 }
             }
         }
