@@ -12,8 +12,8 @@ namespace station
 		/// <summary>
 		/// The client's start: the splash checks and fetches the station's files, then the user
 		/// logs in and the main window opens. A first argument /setup keeps the setup's files in
-		/// line instead of the station's; the rest of the command line goes on to the client. In 1C interop mode
-		/// (INTEROPMODE "1C" in the global settings) the small plain splash is shown.
+		/// line instead of the station's; the rest of the command line goes on to the client. In 1C
+		/// interop mode (INTEROPMODE "1C" in the global settings) the small plain splash is shown.
 		/// </summary>
 		[STAThread]
 		static void Main(string[] args)

@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using MELVILIA.Config;
+using NorneVik;
 using station;
 using ZvitPublishedObjects.Server;
 using Xunit;
@@ -7,7 +12,7 @@ using Xunit;
 namespace Tests.Station
 {
     /// <summary>
-    /// The station keeps its folder in line with the server's list of files.
+    /// The station keeps its folder in line with the server's list of files, behind the splash.
     /// </summary>
     public class StationHandlerTests : IDisposable
     {
@@ -46,6 +51,37 @@ namespace Tests.Station
             Assert.Equal("new", File.ReadAllText(Path.Combine(_Station, "changed.dll")));
             Assert.Equal("<x/>", File.ReadAllText(Path.Combine(_Station, "config", "missing.xml")));
             Assert.Equal(0, handler.UpdateFiles(setup, setup.GetStationFilesNew()));
+        }
+
+        [Fact]
+        public void TheSplashShowsTheProgressAndClosesForTheClient()
+        {
+            bool wasClient = MELVILIAEnvironment.IsClient;
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    services.Add<IStationSetup>((method, args) => new SetupFileList());
+                    var handler = new StationHandler(StationHandler.SetupType.Station, _Station, "", false, false);
+                    var shown = new List<string>();
+                    bool closed = false;
+
+                    for (int i = 0; i < 500 && !closed; i++)
+                    {
+                        handler.OnTimer(new System.Windows.Forms.Timer(), delegate { closed = true; }, (text, isError) => shown.Add(text));
+                        Thread.Sleep(10);
+                    }
+
+                    Assert.True(closed);
+                    Assert.True(handler.CanClose);
+                    Assert.Equal("Запуск клієнта...", shown.Last());
+                    Assert.True(StationHandler.ClientReady);
+                }
+            }
+            finally
+            {
+                MELVILIAEnvironment.IsClient = wasClient;
+            }
         }
     }
 }
