@@ -24,6 +24,11 @@ namespace BackupManager
         private static readonly string[] NecFiles = new string[]
         {
             "MELVILIA.Config.dll",
+            "MELVILIA.dll",
+            "ZvitInterface.dll",
+            "DevExpress.dll",
+            "Infragistics.Win.dll",
+            "libuxtheme.so",
             "BackupManager.exe",
             "BackupManager.exe.config",
             "BackupManagerGui.dll",
@@ -144,7 +149,7 @@ namespace BackupManager
 
             if (GlobalCfg.Is1CZvit)
             {
-                typeof(Form).GetField("defaultIcon", BindingFlags.Static | BindingFlags.NonPublic).
+                (typeof(Form).GetField("defaultIcon", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Form).GetField("default_icon", BindingFlags.Static | BindingFlags.NonPublic)).
                     SetValue(null, BackupManager.Properties.Resources._1CZVIT);
 
                 SkinHelper.RegisterSkin("Default", skinFredo);
@@ -152,7 +157,7 @@ namespace BackupManager
             }
             else
             {
-                typeof(Form).GetField("defaultIcon", BindingFlags.Static | BindingFlags.NonPublic).
+                (typeof(Form).GetField("defaultIcon", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Form).GetField("default_icon", BindingFlags.Static | BindingFlags.NonPublic)).
                     SetValue(null, BackupManager.Properties.Resources.new_dratavo);
 
                 SkinHelper.RegisterSkin("Default", skinMiveno);

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
 using ZvitInterface;
-using ZvitMonitorInterface;
 using Infragistics.Win;
 using System.ComponentModel;
 using Common.UI;
