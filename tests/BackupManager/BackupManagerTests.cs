@@ -18,8 +18,12 @@ namespace Tests.BackupManager
         readonly string _Dir = Path.Combine(Path.GetTempPath(), "s2tools_backup_" + Guid.NewGuid().ToString("N"));
         readonly string _PrgDir = AppDomain.CurrentDomain.BaseDirectory;
 
+        // Mono's WCF (the WcfChannel tests' service host) can leave an ambient System.Transactions
+        // transaction on the test threads, and the providers would enlist in it; each test here starts
+        // without one, as the program does.
         public BackupManagerTests()
         {
+            System.Transactions.Transaction.Current = null;
             Directory.CreateDirectory(_Dir);
         }
 
@@ -75,6 +79,15 @@ namespace Tests.BackupManager
             File.WriteAllText(wrong, "not a backup");
             Assert.Throws<InvalidDataException>(() => backup.Restore(wrong));
             Assert.Throws<InvalidDataException>(() => new DatabaseBackup("FB", "").Restore(file));
+        }
+
+        [Fact]
+        public void LogInNeedsAUserOfTheDatabase()
+        {
+            string error;
+            Assert.True(FormAuthorization.CheckLogin("zvit", "zvit", out error));
+            Assert.False(FormAuthorization.CheckLogin("no_such_user_of_zvit", "zvit", out error));
+            Assert.False(string.IsNullOrEmpty(error));
         }
 
         static string ConnectionString()
