@@ -15,9 +15,9 @@ namespace BackupManager
 {
     /// <summary>
     /// A backup of the program's database (config\global.xml: ConnectionType PG or FB, ConnectionString) as a tar
-    /// file: header.xml (the program's version, the database type, when, and the tables parents first), then each
-    /// table's rows with their schema as TABLE.xml. A restore empties the tables (children first) and writes the
-    /// rows back, in one transaction.
+    /// file: header.xml (the program's version, the database type, when, the tables parents first, and the values of
+    /// the generators that give the keys), then each table's rows with their schema as TABLE.xml. A restore empties
+    /// the tables (children first), writes the rows back and sets the generators again, in one transaction.
     /// </summary>
     public class DatabaseBackup
     {
@@ -105,6 +105,7 @@ namespace BackupManager
                 AddValue(header, "ConnectionType", _ConnectionType);
                 AddValue(header, "CREATED", DateTime.Now.ToString("s"));
                 AddValue(header, "TABLES", String.Join(",", tables));
+                AddValue(header, "GENERATORS", String.Join(",", Generators(connection, transaction).Select(g => g.Key + "=" + g.Value)));
                 MemoryStream ms = new MemoryStream();
                 header.Save(ms);
                 WriteEntry(tar, HEADER_ENTRY, ms.ToArray());
@@ -166,6 +167,15 @@ namespace BackupManager
                     }
                     Progress?.Invoke(tables.Count, tables.Count);
                 }
+                string generators;
+                if (header.TryGetValue("GENERATORS", out generators))
+                    foreach (string generator in generators.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] nameValue = generator.Split('=');
+                        Execute(connection, transaction, _ConnectionType == "FB"
+                            ? "select gen_id(" + Quote(nameValue[0]) + ", " + Int64.Parse(nameValue[1]) + " - gen_id(" + Quote(nameValue[0]) + ", 0)) from rdb$database"
+                            : "select setval('" + Quote(nameValue[0]) + "', " + Int64.Parse(nameValue[1]) + ")");
+                    }
                 transaction.Commit();
             }
         }
@@ -225,6 +235,28 @@ namespace BackupManager
                 names.Remove(next);
             }
             return ordered;
+        }
+
+        /// <summary>
+        /// The database's own generators (sequences) with their current values.
+        /// </summary>
+        private List<KeyValuePair<string, string>> Generators(DbConnection connection, DbTransaction transaction)
+        {
+            List<KeyValuePair<string, string>> generators = new List<KeyValuePair<string, string>>();
+            foreach (var name in Query(connection, transaction, _ConnectionType == "FB"
+                ? "select trim(rdb$generator_name), '' from rdb$generators where coalesce(rdb$system_flag, 0) = 0 order by 1"
+                : "select sequence_name, '' from information_schema.sequences where sequence_schema = 'public' order by 1"))
+            {
+                using (DbCommand cmd = connection.CreateCommand())
+                {
+                    cmd.Transaction = transaction;
+                    cmd.CommandText = _ConnectionType == "FB"
+                        ? "select gen_id(" + Quote(name.Key) + ", 0) from rdb$database"
+                        : "select last_value from " + Quote(name.Key);
+                    generators.Add(new KeyValuePair<string, string>(name.Key, Convert.ToInt64(cmd.ExecuteScalar()).ToString()));
+                }
+            }
+            return generators;
         }
 
         private DbConnection Connect()

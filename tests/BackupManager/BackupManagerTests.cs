@@ -69,11 +69,13 @@ namespace Tests.BackupManager
             var backup = DatabaseBackup.FromConfig(_PrgDir);
             string file = backup.Backup(_Dir, "01.00.000");
             int before = Count("org");
-            Execute("insert into org (code, name) values (987654321, 'added after the backup')");
+            long generator = Scalar("select last_value from gen_org_id");
+            Execute("insert into org (code, name) values (nextval('gen_org_id') + 987654321, 'added after the backup')");
             Assert.Equal(before + 1, Count("org"));
 
             backup.Restore(file);
             Assert.Equal(before, Count("org"));
+            Assert.Equal(generator, Scalar("select last_value from gen_org_id"));
 
             string wrong = Path.Combine(_Dir, "wrong.tar");
             File.WriteAllText(wrong, "not a backup");
@@ -97,11 +99,16 @@ namespace Tests.BackupManager
 
         static int Count(string table)
         {
+            return (int)Scalar("select count(*) from " + table);
+        }
+
+        static long Scalar(string sql)
+        {
             using (var connection = new NpgsqlConnection(ConnectionString()))
             {
                 connection.Open();
-                using (var cmd = new NpgsqlCommand("select count(*) from " + table, connection))
-                    return Convert.ToInt32(cmd.ExecuteScalar());
+                using (var cmd = new NpgsqlCommand(sql, connection))
+                    return Convert.ToInt64(cmd.ExecuteScalar());
             }
         }
 
