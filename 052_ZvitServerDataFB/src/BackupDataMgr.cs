@@ -117,21 +117,31 @@ namespace ZvitServerDataFB
             return retVal;
         }
 
-        public void FreeDownloadCmd(ref System.Data.Common.DbCommand cmd)
+        public DbCommand FreeDownloadCmd(ref System.Data.Common.DbCommand cmd)
         {
             FbCommand downCmd = cmd as FbCommand;
             // Setting the caller's reference to null first means a second call does nothing.
             cmd = null;
             if (downCmd != null)
                 downCmd.Dispose();
+            return cmd;
         }
 
-        public void FreeTransaction(ref object trans)
+        public object FreeTransaction(ref object trans)
         {
             FbTransaction downCmd = trans as FbTransaction;
             trans = null;
             if (downCmd != null)
                 downCmd.Dispose();
+            return trans;
+        }
+
+        /// <summary>
+        /// Column names are read as they are written, as BuildDataReader reads them.
+        /// </summary>
+        public string Quote(string name)
+        {
+            return name;
         }
 
         public DbConnection BuildDownloadConnection()
@@ -193,7 +203,7 @@ namespace ZvitServerDataFB
         /// call. A new command is handed back through ocmd, and the caller must free it with
         /// FreeDownloadCmd.
         /// </summary>
-        public void BuildDataReader(DbConnection connection, DbTransaction transaction, string tableName, string columns, LoadFilter fltr, ref System.Data.Common.DbCommand ocmd, out System.Data.Common.DbDataReader rdr)
+        public DbCommand BuildDataReader(DbConnection connection, DbTransaction transaction, string tableName, string columns, LoadFilter fltr, ref System.Data.Common.DbCommand ocmd, out System.Data.Common.DbDataReader rdr)
         {
             FbCommand cmd = ocmd as FbCommand;
             if (cmd == null)
@@ -249,6 +259,7 @@ namespace ZvitServerDataFB
             }
 
             rdr = cmd.ExecuteReader();
+            return cmd;
         }
 
         public void TruncTableByFirm(string tableName, string codeGen, string key, long firm)

@@ -518,17 +518,17 @@ namespace ZvitServerDataFB
             this.cmdSelectCALDATA.CommandText = resources.GetString("cmdSelectCALDATA.CommandText");
             this.cmdSelectCALDATA.CommandTimeout = 30;
             this.cmdSelectCALDATA.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
-            new FirebirdSql.Data.FirebirdClient.FbParameter("IDORG", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, null, global::System.Data.DataRowVersion.Current, false, null),
-            new FirebirdSql.Data.FirebirdClient.FbParameter("startdate", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, 0, 0, null, global::System.Data.DataRowVersion.Current, false, null),
-            new FirebirdSql.Data.FirebirdClient.FbParameter("enddate", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, 0, 0, null, global::System.Data.DataRowVersion.Current, false, null)});
+            new FirebirdSql.Data.FirebirdClient.FbParameter("IDORG", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, null, global::System.Data.DataRowVersion.Current, null),
+            new FirebirdSql.Data.FirebirdClient.FbParameter("startdate", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, null, global::System.Data.DataRowVersion.Current, null),
+            new FirebirdSql.Data.FirebirdClient.FbParameter("enddate", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, null, global::System.Data.DataRowVersion.Current, null)});
             // 
             // cmdSelectGetHolidays
             // 
             this.cmdSelectGetHolidays.CommandText = resources.GetString("cmdSelectGetHolidays.CommandText");
             this.cmdSelectGetHolidays.CommandTimeout = 30;
             this.cmdSelectGetHolidays.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
-            new FirebirdSql.Data.FirebirdClient.FbParameter("dbeg", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, 0, 0, null, global::System.Data.DataRowVersion.Current, false, null),
-            new FirebirdSql.Data.FirebirdClient.FbParameter("dend", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, 0, 0, null, global::System.Data.DataRowVersion.Current, false, null)});
+            new FirebirdSql.Data.FirebirdClient.FbParameter("dbeg", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, null, global::System.Data.DataRowVersion.Current, null),
+            new FirebirdSql.Data.FirebirdClient.FbParameter("dend", FirebirdSql.Data.FirebirdClient.FbDbType.Date, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, null, global::System.Data.DataRowVersion.Current, null)});
             // 
             // daCALHOLIDAY
             // 
@@ -542,7 +542,7 @@ namespace ZvitServerDataFB
             this.cmdDeleteCALHOLIDAY.CommandText = "DELETE FROM CALHOLIDAY\nWHERE CODE = @CODE";
             this.cmdDeleteCALHOLIDAY.CommandTimeout = 30;
             this.cmdDeleteCALHOLIDAY.Parameters.AddRange(new FirebirdSql.Data.FirebirdClient.FbParameter[] {
-            new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CODE", global::System.Data.DataRowVersion.Current, false, null)});
+            new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, "CODE", global::System.Data.DataRowVersion.Current, null)});
             // 
             // cmdInsertCALHOLIDAY
             // 
@@ -553,9 +553,9 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "NAME", SourceColumn = "NAME" },
             new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "DBEG", SourceColumn = "DBEG" },
             new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "DEND", SourceColumn = "DEND" },
-            new FirebirdSql.Data.FirebirdClient.FbParameter("REPLY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "REPLY", global::System.Data.DataRowVersion.Current, false, null),
-            new FirebirdSql.Data.FirebirdClient.FbParameter("FRDAY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FRDAY", global::System.Data.DataRowVersion.Current, false, null),
-            new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CODE", global::System.Data.DataRowVersion.Current, false, null)});
+            new FirebirdSql.Data.FirebirdClient.FbParameter("REPLY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, "REPLY", global::System.Data.DataRowVersion.Current, null),
+            new FirebirdSql.Data.FirebirdClient.FbParameter("FRDAY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, "FRDAY", global::System.Data.DataRowVersion.Current, null),
+            new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, "CODE", global::System.Data.DataRowVersion.Current, null)});
             // 
             // cmdSelectCALHOLIDAY
             // 
@@ -571,9 +571,9 @@ namespace ZvitServerDataFB
             new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "NAME", SourceColumn = "NAME" },
             new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "DBEG", SourceColumn = "DBEG" },
             new FirebirdSql.Data.FirebirdClient.FbParameter() { ParameterName = "DEND", SourceColumn = "DEND" },
-            new FirebirdSql.Data.FirebirdClient.FbParameter("REPLY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "REPLY", global::System.Data.DataRowVersion.Current, false, null),
-            new FirebirdSql.Data.FirebirdClient.FbParameter("FRDAY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, 0, 0, "FRDAY", global::System.Data.DataRowVersion.Current, false, null),
-            new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, 0, 0, "CODE", global::System.Data.DataRowVersion.Current, false, null)});
+            new FirebirdSql.Data.FirebirdClient.FbParameter("REPLY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, "REPLY", global::System.Data.DataRowVersion.Current, null),
+            new FirebirdSql.Data.FirebirdClient.FbParameter("FRDAY", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, "FRDAY", global::System.Data.DataRowVersion.Current, null),
+            new FirebirdSql.Data.FirebirdClient.FbParameter("CODE", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0, global::System.Data.ParameterDirection.Input, false, 0, 0, "CODE", global::System.Data.DataRowVersion.Current, null)});
             // 
             // CldrDataMgr
             // 

@@ -115,6 +115,26 @@ namespace ZvitServerDataFB
     }
 
     /// <summary>
+    /// The organisation's goods of this name.
+    /// </summary>
+    public DataTable GetGoodsByName(string name, long idorg)
+    {
+      DataTable result = new DataTable();
+      const string SQL_SELECT = " SELECT g.* FROM HBGOODS g " +
+                                " INNER JOIN HBGOODSGRP grp ON grp.CODE = g.GRP " +
+                                " WHERE g.NAME = @name AND grp.IDORG = @idorg ";
+      using (FbConnection cn = DBConnect.NewConnect())
+      using (FbCommand cmd = new FbCommand(SQL_SELECT, cn))
+      {
+        cmd.Parameters.AddWithValue("name", name);
+        cmd.Parameters.AddWithValue("idorg", idorg);
+        using (FbDataReader rd = cmd.ExecuteReader())
+          result.Load(rd);
+      }
+      return result;
+    }
+
+    /// <summary>
     /// The table has no rows when no goods row has this code.
     /// </summary>
     public DataTable GetGoodsByCode(long code)

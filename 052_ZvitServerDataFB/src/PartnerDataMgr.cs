@@ -686,6 +686,25 @@ namespace ZvitServerDataFB
         }
 
         /// <summary>
+        /// Створення групи загальних партнерів (NUM 99998) для нової організації, якщо її ще немає
+        /// </summary>
+        public void CreateNewOrganizationPartnerGrp(long idorg)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cm = new FbCommand("SELECT COUNT(*) FROM HBPARTNERGRP WHERE IDORG=@idorg AND NUM=@num", cn))
+            {
+                cm.Parameters.AddWithValue("idorg", idorg);
+                cm.Parameters.AddWithValue("num", 99998);
+                if (Convert.ToInt64(cm.ExecuteScalar()) > 0)
+                    return;
+                cm.CommandText = "INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES(@code, @idorg, @num, @name)";
+                cm.Parameters.AddWithValue("code", Convert.ToInt64(DBConnect.Gen_Id(cn, "GEN_HBPARTNERGRP_ID")));
+                cm.Parameters.AddWithValue("name", "Загальна група");
+                cm.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// Загрузка адреса партнеров
         /// </summary>
         /// <param name="lst"></param>

@@ -223,7 +223,7 @@ namespace ZvitServerDataFB
         /// and insert commands for reuse on later calls, and any other table gets commands that are
         /// disposed afterwards.
         /// </summary>
-        public void UploadTable(Guid session, ref DataTable table, string codeCol, string genName)
+        public DataTable UploadTable(Guid session, ref DataTable table, string codeCol, string genName)
         {
             int codeIdx = -1;
             if (!string.IsNullOrEmpty(codeCol))
@@ -318,6 +318,7 @@ namespace ZvitServerDataFB
             else
                 cmdIns.Dispose();
             Commit(session);
+            return table;
         }
 
         public void UploadTableAndCommit(Guid session, ref DataTable table, string codeCol, string genName)
@@ -503,6 +504,42 @@ namespace ZvitServerDataFB
                 }
                 catch
                 {
+                }
+            }
+        }
+
+        public bool IsORA()
+        {
+            return false;
+        }
+
+        public bool IsPg()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Connects to the database with the given credentials in place of the configured ones;
+        /// a failed connection returns false with the driver's message.
+        /// </summary>
+        public bool CheckSuperuserLogin(string login, string password, out string sError)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            {
+                FbConnectionStringBuilder sb = new FbConnectionStringBuilder(cn.ConnectionString);
+                sb.UserID = login;
+                sb.Password = password;
+                sError = null;
+                try
+                {
+                    using (FbConnection su = new FbConnection(sb.ConnectionString))
+                        su.Open();
+                    return true;
+                }
+                catch (FbException ex)
+                {
+                    sError = ex.Message;
+                    return false;
                 }
             }
         }

@@ -121,7 +121,7 @@ namespace ZvitServerDataOra
         /// Очистка после вивантаження таблиць в SOLLAFEN-файл
         /// </summary>
         /// <param name="cmd"></param>
-        public void FreeDownloadCmd(ref DbCommand cmd)
+        public DbCommand FreeDownloadCmd(ref DbCommand cmd)
         {
             OracleCommand oc = cmd as OracleCommand;
             cmd = null;
@@ -130,13 +130,14 @@ namespace ZvitServerDataOra
             {
                 oc.Dispose();
             }
+            return cmd;
         }
 
         /// <summary>
         /// Очистка після побудови транзакції вивантаження таблиць у SOLLAFEN-файл
         /// </summary>
         /// <param name="trans"></param>
-        public void FreeTransaction(ref object trans)
+        public object FreeTransaction(ref object trans)
         {
             OracleTransaction oc = trans as OracleTransaction;
             trans = null;
@@ -145,6 +146,15 @@ namespace ZvitServerDataOra
             {
                 oc.Dispose();
             }
+            return trans;
+        }
+
+        /// <summary>
+        /// Column names are read as they are written, as BuildDataReader reads them.
+        /// </summary>
+        public string Quote(string name)
+        {
+            return name;
         }
 
         /// <summary>
@@ -213,7 +223,7 @@ namespace ZvitServerDataOra
         }
 
         // Побудова рідера для вивантаження таблиці
-        public void BuildDataReader(DbConnection connection, DbTransaction transaction, string tableName, string columns, LoadFilter fltr, ref DbCommand ocmd, out DbDataReader rdr)
+        public DbCommand BuildDataReader(DbConnection connection, DbTransaction transaction, string tableName, string columns, LoadFilter fltr, ref DbCommand ocmd, out DbDataReader rdr)
         {
             OracleCommand cmd = ocmd as OracleCommand;
             if (cmd == null)
@@ -298,6 +308,7 @@ namespace ZvitServerDataOra
             }
             rdr = cmd.ExecuteReader();
             cmd.Dispose();
+            return ocmd;
         }
 
         // Очистка таблиці, якщо документ не увійшов в звітній період

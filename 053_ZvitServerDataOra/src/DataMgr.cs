@@ -217,6 +217,22 @@ namespace ZvitServerDataOra
             return idorgroup;
         }
 
+        // Створення групи загальних партнерів (NUM 99998) для нової організації, якщо її ще немає
+        public void CreateNewOrganizationPartnerGrp(long idorg)
+        {
+            using (OracleConnection con = DBConnect.NewConnect())
+            using (OracleCommand cmd = new OracleCommand("SELECT COUNT(*) FROM HBPARTNERGRP WHERE IDORG=:idorg AND NUM=:num", con))
+            {
+                cmd.Parameters.AddWithValue("idorg", idorg);
+                cmd.Parameters.AddWithValue("num", 99998);
+                if (Convert.ToInt64(cmd.ExecuteScalar()) > 0)
+                    return;
+                cmd.CommandText = "INSERT INTO HBPARTNERGRP (IDORG, NUM, NAME) VALUES(:idorg, :num, :name)";
+                cmd.Parameters.AddWithValue("name", "Загальна група");
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         //212444 Фильтр по IPN
         public bool CheckPartnerDSByIPN(string IPN, long IDOrg)
         {

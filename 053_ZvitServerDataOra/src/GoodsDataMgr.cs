@@ -136,6 +136,22 @@ namespace ZvitServerDataOra
             return tb;
         }
 
+        // Номенклатура організації з цією назвою
+        public System.Data.DataTable GetGoodsByName(String name, Int64 idorg)
+        {
+            System.Data.DataTable tb = new System.Data.DataTable();
+            String sql = @" SELECT g.* FROM HBGOODS g INNER JOIN HBGOODSGRP grp ON grp.CODE = g.GRP WHERE g.NAME = :name AND grp.IDORG = :idorg ";
+            using (OracleConnection myconnection = DBConnect.NewConnect(null))
+            using (OracleCommand mycommand = new OracleCommand(sql, myconnection))
+            {
+                mycommand.Parameters.AddWithValue("name", name);
+                mycommand.Parameters.AddWithValue("idorg", idorg);
+                using (OracleDataReader rd = mycommand.ExecuteReader())
+                    tb.Load(rd);
+            }
+            return tb;
+        }
+
         // Проверяет наличие группы с указаным предприятием, при отсутствии создает ее
         // <param name="idorg">код создавшего предприятия</param>
         // <returns>Code - код группы</returns>

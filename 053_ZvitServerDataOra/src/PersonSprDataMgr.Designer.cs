@@ -192,6 +192,25 @@ namespace ZvitServerDataOra
             }
         }
 
+        // Підписант організації з цим ДРФО за матрицею підписів
+        public System.Data.DataTable GetPersonsSignDrfoMatrix(long idorg, string inn)
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            string sql = " SELECT D.SIGNERNAME, D.EMAIL, D.SENDEMAIL FROM HBSIGNSDRFOMATRIX D " +
+                " INNER JOIN HBORGSIGNSMATRIX O ON O.CODE = D.ORGSIGNSMATRIXCODE " +
+                " INNER JOIN HBSIGNSMATRIX M ON M.CODE = O.MATRIXCODE " +
+                " WHERE D.SIGNERDRFO = :SIGNERDRFO AND M.ORG = :IDORG ";
+            using (Devart.Data.Oracle.OracleConnection con = DBConnect.NewConnect())
+            using (Devart.Data.Oracle.OracleCommand cmd = new Devart.Data.Oracle.OracleCommand(sql, con))
+            {
+                cmd.Parameters.AddWithValue("SIGNERDRFO", inn);
+                cmd.Parameters.AddWithValue("IDORG", idorg);
+                using (Devart.Data.Oracle.OracleDataReader rd = cmd.ExecuteReader())
+                    dt.Load(rd);
+            }
+            return dt;
+        }
+
         public void UpdatePhysPersonsSPFU(long idorg, string num, int spfu)
         {
             string updateSql = @" UPDATE PHYSPERSONS SET SPFU = :spfu WHERE PHYSPERSONS.IDORG = :IDOrg AND PHYSPERSONS.NUM = :NUM ";

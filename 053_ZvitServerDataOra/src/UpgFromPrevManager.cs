@@ -174,7 +174,7 @@ namespace ZvitServerDataOra
 		/// Inserts every row of the table. When codeCol names a column and genName is given, that
 		/// column is first overwritten in each row with the next value of sequence genName.
 		/// </summary>
-		public void UploadTable(Guid session, ref DataTable table, string codeCol, string genName)
+		public DataTable UploadTable(Guid session, ref DataTable table, string codeCol, string genName)
 		{
 			using (OracleConnection con = DBConnect.NewConnect())
 			{
@@ -284,6 +284,7 @@ namespace ZvitServerDataOra
 					cmd.Dispose();
 				}
 			}
+			return table;
 		}
 
 		public void UploadTableAndCommit(Guid session, ref DataTable table, string codeCol, string genName)
@@ -427,6 +428,43 @@ namespace ZvitServerDataOra
 		/// <param name="con">Connection</param>
 		/// <param name="rdr">DataReader</param>
 		/// <param name="DestTblName">Целевая таблица, например WI</param>
+		public bool IsORA()
+		{
+			return true;
+		}
+
+		public bool IsPg()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Connects to the database with the given credentials in place of the configured ones;
+		/// a failed connection returns false with the driver's message.
+		/// </summary>
+		public bool CheckSuperuserLogin(string login, string password, out string sError)
+		{
+			using (OracleConnection cn = DBConnect.NewConnect())
+			{
+				System.Data.Common.DbConnectionStringBuilder sb = new System.Data.Common.DbConnectionStringBuilder();
+				sb.ConnectionString = cn.ConnectionString;
+				sb["User Id"] = login;
+				sb["Password"] = password;
+				sError = null;
+				try
+				{
+					using (OracleConnection su = new OracleConnection(sb.ConnectionString))
+						su.Open();
+					return true;
+				}
+				catch (OracleException ex)
+				{
+					sError = ex.Message;
+					return false;
+				}
+			}
+		}
+
 		public int LoadBulk(string DestTblName, System.Data.Common.DbConnection con, System.Data.Common.DbDataReader rdr, Dictionary<string, int> blobSizes)
 		{
 			OracleConnection oraCon = con as OracleConnection;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using ZvitServerData;
+using ZvitInterface;
 using System.Transactions;
 using ZvData;
 using System.IO;
@@ -559,6 +560,16 @@ namespace ZvitServerDataPg
                 }
 
             } // using (var cmn = DBConnect.NewConnect())
+        }
+
+        public bool IsORA()
+        {
+            return false;
+        }
+
+        public bool IsPg()
+        {
+            return true;
         }
 
         /// <summary>
