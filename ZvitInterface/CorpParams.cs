@@ -7,7 +7,7 @@ namespace ZvitInterface
 	{
 		public bool AutoCreateAbsentOrg;
 		public bool UpdateOrgs;
-		public int DuplReps;
-		public int SendKvt2;
+		public CorpDuplReps DuplReps;
+		public CorpSendKvt2 SendKvt2;
 	}
 }

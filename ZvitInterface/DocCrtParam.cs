@@ -20,5 +20,12 @@ namespace ZvitInterface
 		public string Comment;
 		public string DocId;
 		public string OrgEDRPOU;
+		public int UM;
+		public int NinPer;
+		public int NinPerU;
+		public string DpaCd;
+		public ZvitInterface.ConsolidateStatus Consoled;
+		public string GrpId;
+		public int Portal;
 	}
 }

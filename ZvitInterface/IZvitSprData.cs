@@ -12,6 +12,7 @@ namespace ZvitInterface
 		bool IsColumnExsit(string tableNameDictionary, string preferRows);
 		bool CheckCreateHBDEPART(long idorg, string num, string name);
 		System.Data.DataTable GetDictionaryRowHBDEPART(long idorg, string num);
+		System.Data.DataTable GetSprCERTIFbyParam(string filter);
 		long UpdateRow(long idOrg, string selectedRowNumber, ZvitInterface.ZvitSprDesc sprDesc, System.Data.DataTable dt);
 	}
 }

@@ -11,6 +11,12 @@ namespace ZvitInterface
 		public string PerName;
 		public ZvitInterface.EPeriodType PerType;
 
+		/// <summary>The last month of the period of this date and kind (its first day), as the document engine reckons it.</summary>
+		public static DateTime GetLastPeriod(DateTime date, int perType)
+		{
+			return MELVILIA.Document.ZPeriodInfo.GetLastPeriod(date, perType);
+		}
+
 		/// <summary>The period's name for its date and kind, as the document engine names it.</summary>
 		public static string GetPeriodAnsiName(DateTime date, ZvitInterface.EPeriodType perType)
 		{

@@ -2234,7 +2234,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPRST2Row AddREPRST2Row(string CHARCODE, string CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, string STATUS, int KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, int SIGN, long IDCLASSIF, string NAME) {
+            public REPRST2Row AddREPRST2Row(string CHARCODE, int CHECKED, long CODE, long FORM, long IDPARENT, int ISARCHIVE, int SENDSTT, int STATUS, int KVT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTTIMG, short SENDSTTNAME, int SIGN, long IDCLASSIF, string NAME) {
                 REPRST2Row rowREPRST2Row = ((REPRST2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -2298,7 +2298,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
-                this.columnCHECKED = new global::System.Data.DataColumn("CHECKED", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCHECKED = new global::System.Data.DataColumn("CHECKED", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHECKED);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
@@ -2310,7 +2310,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnISARCHIVE);
                 this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSENDSTT);
-                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTATUS);
                 this.columnKVT = new global::System.Data.DataColumn("KVT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnKVT);
@@ -4576,10 +4576,10 @@ namespace ZvitData {
                 }
             }
 
-            public string CHECKED {
+            public int CHECKED {
                 get {
                     try {
-                        return ((string)(this[this.tableREPRST2.CHECKEDColumn]));
+                        return ((int)(this[this.tableREPRST2.CHECKEDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECKED\' в таблице \'REPRST2\' равно DBNull.", e);
@@ -4660,10 +4660,10 @@ namespace ZvitData {
                 }
             }
 
-            public string STATUS {
+            public int STATUS {
                 get {
                     try {
-                        return ((string)(this[this.tableREPRST2.STATUSColumn]));
+                        return ((int)(this[this.tableREPRST2.STATUSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'REPRST2\' равно DBNull.", e);

@@ -817,7 +817,7 @@ namespace ZvitServerDataFB
             using (FbConnection cn = DBConnect.NewConnect())
             {
                 FbTransaction trans = cn.BeginTransaction();
-                using (var updCmd = new FbCommand(string.Format(@"UPDATE {0} SET {1} = :DATA 
+                using (var updCmd = new FbCommand(string.Format(@"UPDATE {0} SET {1} = @DATA 
                                                                             WHERE {2}", tableName, colName, whereStr), cn))
                 {
                     try

@@ -33,7 +33,7 @@ namespace ZvitServerDataFB
             {
                 if (idparent != 0)
                 {
-                    using (FbCommand cmd = new FbCommand("select 1 from card where code = :pidparent and \"FORM\" = :pform", conn))
+                    using (FbCommand cmd = new FbCommand("select 1 from card where code = @pidparent and \"FORM\" = @pform", conn))
                     {
                         cmd.Parameters.AddWithValue("pidparent", idparent);
                         cmd.Parameters.AddWithValue("pform", formDPAcc);

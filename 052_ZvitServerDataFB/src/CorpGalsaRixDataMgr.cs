@@ -51,7 +51,7 @@ namespace ZvitServerDataFB
                     {
                         DbDataReader dr = null;
                         List<long> lstrol = new List<long>();
-                        cmd.CommandText = " select idrole from rel_user_role_org rel where   rel.iduser=:iduser  and rel.idorg =:idorg ";
+                        cmd.CommandText = " select idrole from rel_user_role_org rel where   rel.iduser=@iduser  and rel.idorg =@idorg ";
                         cmd.Parameters.AddWithValue("iduser", userId);
                         cmd.Parameters.AddWithValue("idorg", idorg);
                         dr = cmd.ExecuteReader();
@@ -90,8 +90,8 @@ namespace ZvitServerDataFB
                         cnt = string.Format("  ,vt as ( select   rs.IDSV orgcodes, count ( rs.idsv) cnt" +
                                                        "\r\n                                                        from rolesubsystem_settings rs " +
                                                        "\r\n                                                        where rs.idrole in ( {0} )  " +
-                                                       "\r\n                                                              and rs.idsubsystem = :idsubsystem" +
-                                                       "\r\n                                                              and rs.idst = :idsettingstype" +
+                                                       "\r\n                                                              and rs.idsubsystem = @idsubsystem" +
+                                                       "\r\n                                                              and rs.idst = @idsettingstype" +
                                                        "\r\n                                                        group by   RS.IDSV ) ", roles);
 
 
@@ -156,8 +156,8 @@ namespace ZvitServerDataFB
                     {
                         // Filters by the role count computed above; vt holds only organizations
                         // that have restriction settings.
-                        query.Append(" and O1.CODE not in (  select vt.orgcodes from vt where vt.cnt=:RolesCNT ) ");
-                        secondPart.Append(" and O2.CODE not in (  select vt.orgcodes from vt where vt.cnt=:RolesCNT ) ");
+                        query.Append(" and O1.CODE not in (  select vt.orgcodes from vt where vt.cnt=@RolesCNT ) ");
+                        secondPart.Append(" and O2.CODE not in (  select vt.orgcodes from vt where vt.cnt=@RolesCNT ) ");
                         cmd.Parameters.AddWithValue("idsubsystem", 53264L);// ВЗЯТЫ ИЗ БАЗЫ Подсистема КЗ
                         cmd.Parameters.AddWithValue("idsettingstype", 100);//Ограничения по организации
                         cmd.Parameters.AddWithValue("RolesCNT", rolescnt);
@@ -353,13 +353,13 @@ namespace ZvitServerDataFB
                     // used only then. The names go through LIKE, so wildcards in them match.
                     if (!String.IsNullOrEmpty(TABLENAME) && !String.IsNullOrEmpty(FIELDNAME))
                     {
-                        query.Append(" AND CORPTABNAMEIDX.NAME like (:Tablename) ");
-                        query.Append(" AND CORPFLDNAMEIDX.NAME like (:Fieldname) ");
+                        query.Append(" AND CORPTABNAMEIDX.NAME like (@Tablename) ");
+                        query.Append(" AND CORPFLDNAMEIDX.NAME like (@Fieldname) ");
                         cmd.Parameters.AddWithValue("Tablename", TABLENAME);
                         cmd.Parameters.AddWithValue("Fieldname", FIELDNAME);
                         if (LINE.HasValue)
                         {
-                            query.Append(" and corpfldconshist.dstrowidx = :LINE ");
+                            query.Append(" and corpfldconshist.dstrowidx = @LINE ");
                             cmd.Parameters.AddWithValue("LINE", LINE);
                         }
                     }
@@ -432,7 +432,7 @@ namespace ZvitServerDataFB
                 using (var cd = conn.CreateCommand())
                 {
                     
-                    string strCommand = @" select IDREPCODE from CARD WHERE CODE =:psrccode ";// nrec.idRepCode == 1
+                    string strCommand = @" select IDREPCODE from CARD WHERE CODE =@psrccode ";// nrec.idRepCode == 1
                     bool ffnowGK = false;
 
                     cd.CommandText = strCommand;
@@ -460,7 +460,7 @@ namespace ZvitServerDataFB
                         cd.CommandText = @"
                             select cth.dstcode 
                             from corpfldconshist cth
-                            where cth.srccode = :psrccode
+                            where cth.srccode = @psrccode
                             group by cth.dstcode";
 
                         using (var rrRow = cd.ExecuteReader())
@@ -471,8 +471,8 @@ namespace ZvitServerDataFB
                                         select Count(*)
                                         from corpfldconshist  
                                         inner join card  on card.code = corpfldconshist.dstcode
-                                        where corpfldconshist.srccode =:psrccode
-                                        and card.moddate > :pdate";
+                                        where corpfldconshist.srccode =@psrccode
+                                        and card.moddate > @pdate";
                                 cdFF.Parameters.AddWithValue("psrccode", cardCode);
                                 cdFF.Parameters.AddWithValue("pdate", crtdate);
                                 while (rrRow.Read())
@@ -500,8 +500,8 @@ namespace ZvitServerDataFB
                         strcmd.Append(@" select Count(*)
                                      from corpfldconshist  inner join card  on card.code = corpfldconshist.dstcode
                                      where
-                                     corpfldconshist.srccode =:psrccode
-                                     and card.moddate > :pdate");
+                                     corpfldconshist.srccode =@psrccode
+                                     and card.moddate > @pdate");
 
                         cd.CommandText = strcmd.ToString();
                         // psrccode is already bound from the IDREPCODE lookup and is reused here.

@@ -44,14 +44,14 @@ namespace ZvitServerDataFB
       // may keep its own article number when it is re-saved in its group.
       const string SQL_CHECK = " select 1 from HBGOODS goods " +
                                 " inner join HBGOODSGRP grp on grp.CODE = goods.GRP " +
-                                " where grp.IDORG = :pidorg and " +
+                                " where grp.IDORG = @pidorg and " +
                                 " {0} " +
-                                " UPPER(goods.NUM) = :artno ";
+                                " UPPER(goods.NUM) = @artno ";
 
       using (FbConnection cn = DBConnect.NewConnect())
       {
         using (FbCommand cmd = new FbCommand(
-          string.Format(SQL_CHECK, inCurrGrpToo ? string.Empty : "grp.CODE <> :pgrp and"), cn))
+          string.Format(SQL_CHECK, inCurrGrpToo ? string.Empty : "grp.CODE <> @pgrp and"), cn))
         {
           cmd.Parameters.AddWithValue("pidorg", IDOrg);
           // The pgrp parameter exists only when the SQL text contains the group filter.

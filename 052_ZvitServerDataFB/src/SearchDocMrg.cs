@@ -372,7 +372,7 @@ namespace ZvitServerDataFB
                 // Route is one-based while nakl_type is zero-based. Route 1 matches nakl_type 0
                 // (incoming) and Route 2 matches nakl_type 1 (outgoing). A null nakl_type counts
                 // as 0.
-                sqlText.AppendLine("  and (COALESCE(FJ.nakl_type, 0) = ( :ROUTE - 1 ))");
+                sqlText.AppendLine("  and (COALESCE(FJ.nakl_type, 0) = ( @ROUTE - 1 ))");
             }
 
             RunSQL(sqlText.ToString(), idOrg, dBeg, dEnd, PNAME, EDRPOU, INN, DOCNAME, NUM, DOCSUM, INTRASH, Route);
@@ -432,7 +432,7 @@ namespace ZvitServerDataFB
 
             if (Route.HasValue)
             {
-                sqlText.AppendLine("  and (COALESCE(FJ.nakl_type, 0) = ( :ROUTE - 1 ))");
+                sqlText.AppendLine("  and (COALESCE(FJ.nakl_type, 0) = ( @ROUTE - 1 ))");
             }
 
             RunSQL(sqlText.ToString(), idOrg, dBeg, dEnd, PNAME, EDRPOU, INN, DOCNAME, NUM, DOCSUM, INTRASH, Route);
@@ -505,7 +505,7 @@ namespace ZvitServerDataFB
             {
                 // RDCARD.ROUTE uses the same numbering as the Route argument, so it is compared
                 // directly. A null ROUTE counts as 1 (incoming), matching the ROUTE column text.
-                sqlText.AppendLine("  and (COALESCE(R.ROUTE, 1) = :ROUTE ) ");
+                sqlText.AppendLine("  and (COALESCE(R.ROUTE, 1) = @ROUTE ) ");
             }
 
             RunSQL(sqlText.ToString(), idOrg, dBeg, dEnd, PNAME, EDRPOU, INN, DOCNAME, NUM, DOCSUM, INTRASH, Route);

@@ -100,7 +100,7 @@ namespace ZvitServerDataFB
             {
                 // The null folder selects packages at the root, so "is null" is used because "=
                 // null" would match nothing.
-                var qstr = folderCode != null ? " and a.folder_code = :folderCode " : "and a.folder_code is null";
+                var qstr = folderCode != null ? " and a.folder_code = @folderCode " : "and a.folder_code is null";
 
                 // Per package, only the highest STATE_ID among its files is kept, so the state
                 // shown is the most advanced file state.
@@ -111,7 +111,7 @@ select
 from SIGNFILE_M A
 inner join( select SIGNFILE_M_ID, max(STATE_ID) STATE_ID from SIGNFILE_D group by SIGNFILE_M_ID) B on A.SIGNFILE_M_ID = B.SIGNFILE_M_ID
 left join SIGNFILE_STATE C on B.STATE_ID = C.SIGNFILE_STATE_ID
-where A.IDORG = :IDORG 
+where A.IDORG = @IDORG 
       {qstr}
 group by A.FOLDER_CODE, A.SIGNFILE_M_ID, A.NAME, A.LOADDATE,
 A.UN_NAME_ID,B.STATE_ID, C.STATENAME

@@ -433,14 +433,14 @@ namespace ZvitServerDataFB
                                                     where rs.idrole in ( {0} )
                                                     group by rs.subsystem )
                                   select vt.subsystem from vt
-                                  where vt.cnt= :RolesCnt";
+                                  where vt.cnt= @RolesCnt";
 
             using (var fbConn = DBConnect.NewConnect())
             {
                 using (var command = fbConn.CreateCommand())
                 {
                     command.CommandText =
-                        "select idrole from rel_user_role_org rel where rel.iduser=:iduser and rel.idorg=:idorg";
+                        "select idrole from rel_user_role_org rel where rel.iduser=@iduser and rel.idorg=@idorg";
                     command.Parameters.AddWithValue("iduser", iduser);
                     command.Parameters.AddWithValue("idorg", idorg);
                     try
@@ -466,6 +466,11 @@ namespace ZvitServerDataFB
                         throw;
                     }
 
+
+                    // A user with no roles in this organisation gets an empty list, which also
+                    // avoids building "in ( )", which Firebird rejects.
+                    if (rolesCnt == 0)
+                        return subsystems;
 
                     // The same command is reused for the second query, so the iduser/idorg
                     // parameters are cleared before RolesCnt is added.
@@ -500,7 +505,7 @@ namespace ZvitServerDataFB
         {
             List<string> modules = new List<string>();
             string sql = @"    with vt0 as( select idrole from rel_user_role_org rel where
-                        rel.iduser=:iduser),
+                        rel.iduser=@iduser),
                  vt as (select rs.subsystem, count(rs.subsystem)  cnt
                       from rel_role_subsystem rs
                       where rs.idrole in (select idrole from vt0)
@@ -542,7 +547,7 @@ namespace ZvitServerDataFB
             {
                 using (var command = new FbCommand(@"insert into 
                                                 rel_user_role_org(iduser,idrole,idorg)
-                                                values(:iduser,:idrole,:idorg)", fbConn))
+                                                values(@iduser,@idrole,@idorg)", fbConn))
                 {
                     command.Parameters.AddWithValue("iduser", iduser);
                     command.Parameters.AddWithValue("idorg", idorg);
@@ -650,7 +655,7 @@ namespace ZvitServerDataFB
                 using (var command = fbConn.CreateCommand())
                 {
                     // Updates every row of KCPFR. If the table is empty, nothing is stored.
-                    command.CommandText = "UPDATE KCPFR SET NPT = :NPT";
+                    command.CommandText = "UPDATE KCPFR SET NPT = @NPT";
                     command.Parameters.AddWithValue("NPT", askPwd);
                     command.ExecuteNonQuery();
                 }

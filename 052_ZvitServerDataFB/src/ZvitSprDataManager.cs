@@ -741,7 +741,7 @@ namespace ZvitServerDataFB
                                 }
                                 if (lstUnionAllColumn.Contains(col.ColumnName))
                                 {
-                                    cmd2.CommandText = string.Format("SELECT {0} FROM {1} WHERE {2}=:p", 
+                                    cmd2.CommandText = string.Format("SELECT {0} FROM {1} WHERE {2}=@p", 
                                         descSpr.PrimaryKeyField.ToUpper(), descSpr.TableNameDictionary.ToUpper(), col.ColumnName.ToUpper());
                                     cmd2.Parameters.Clear();
                                     var val = dr[col.ColumnName.ToLower()];
@@ -1257,7 +1257,7 @@ namespace ZvitServerDataFB
             flt.Replace("ORGEDRPOU", "EDRPOU");
             flt.Replace("NUM", "DRFO");
             flt.Append(string.IsNullOrEmpty(filter) ? "WHERE" : " AND");
-            flt.Append(" DTFROM < @dt_start AND DTEND >= :dt_end ");
+            flt.Append(" DTFROM < @dt_start AND DTEND >= @dt_end ");
 
             using (FbConnection conn = DBConnect.NewConnect())
             {
@@ -1289,7 +1289,7 @@ namespace ZvitServerDataFB
             {
                 sbWhere.Append(" (");
                 sbWhere.Append(TableDesc.field_DataBegin.ToUpper());
-                sbWhere.Append(" <= :MINDATE OR ");
+                sbWhere.Append(" <= @MINDATE OR ");
                 sbWhere.Append(TableDesc.field_DataBegin.ToUpper());
                 sbWhere.Append(" IS NULL)");
             }
@@ -1300,7 +1300,7 @@ namespace ZvitServerDataFB
                 else
                     sbWhere.Append(" (");
                 sbWhere.Append(TableDesc.field_DataEnd.ToUpper());
-                sbWhere.Append(" >= :MAXDATE OR ");
+                sbWhere.Append(" >= @MAXDATE OR ");
                 sbWhere.Append(TableDesc.field_DataEnd.ToUpper());
                 sbWhere.Append(" IS NULL)");
             }
@@ -1499,8 +1499,8 @@ namespace ZvitServerDataFB
                             FROM
                                 RDB$RELATION_FIELDS
                             WHERE
-                                RDB$RELATION_FIELDS.RDB$RELATION_NAME = :TBLNAME
-                                AND RDB$RELATION_FIELDS.RDB$FIELD_NAME = :FLDNAME", 
+                                RDB$RELATION_FIELDS.RDB$RELATION_NAME = @TBLNAME
+                                AND RDB$RELATION_FIELDS.RDB$FIELD_NAME = @FLDNAME", 
                                 tblName.ToUpper()), conn))
                 {
                     xproc.Parameters.AddWithValue("TBLNAME", tblName);

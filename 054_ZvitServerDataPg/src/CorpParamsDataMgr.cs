@@ -89,22 +89,22 @@ namespace ZvitServerDataPg
                 cmd.Parameters.Add("CODE", NpgsqlTypes.NpgsqlDbType.Integer);
                 cmd.Parameters.Add("VAL", NpgsqlTypes.NpgsqlDbType.Varchar);
 
-                // The enum is assigned to an Integer parameter; the read side compares the code as
-                // an int, so the enum numbers must stay stable.
-                cmd.Parameters["CODE"].Value = CorpParamKind.AutoCreateAbsentOrg;
+                // The enum is written as its number (the provider takes no enum for an Integer
+                // parameter); the read side compares the code as an int, so the numbers must stay stable.
+                cmd.Parameters["CODE"].Value = (int)CorpParamKind.AutoCreateAbsentOrg;
                 cmd.Parameters["VAL"].Value = p.AutoCreateAbsentOrg ? "1" : "0";
                 cmd.ExecuteScalar();
 
-                cmd.Parameters["CODE"].Value = CorpParamKind.UpdateOrgs;
+                cmd.Parameters["CODE"].Value = (int)CorpParamKind.UpdateOrgs;
                 cmd.Parameters["VAL"].Value = p.UpdateOrgs ? "1" : "0";
                 cmd.ExecuteScalar();
 
-                cmd.Parameters["CODE"].Value = CorpParamKind.DuplReps;
+                cmd.Parameters["CODE"].Value = (int)CorpParamKind.DuplReps;
                 // Stored as the enum's number, which ReadParams turns back only for 0 and 1.
                 cmd.Parameters["VAL"].Value = ((int)p.DuplReps).ToString();
                 cmd.ExecuteScalar();
 
-                cmd.Parameters["CODE"].Value = CorpParamKind.SendKvt2;
+                cmd.Parameters["CODE"].Value = (int)CorpParamKind.SendKvt2;
                 cmd.Parameters["VAL"].Value = ((int)p.SendKvt2).ToString();
                 cmd.ExecuteScalar();
             }

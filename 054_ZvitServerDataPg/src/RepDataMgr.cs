@@ -67,8 +67,8 @@ namespace ZvitServerDataPg
 					  "RETURNING CODE pCODE";
 
 					cmd.Parameters.AddWithValue( "pIDORG", p.IDOrg );
-					cmd.Parameters.AddWithValue( "pEDRPOU", p.OrgEDRPOU );
-					cmd.Parameters.AddWithValue( "pPERTYPE", p.PerType );
+					cmd.Parameters.AddWithValue( "pEDRPOU", (object)p.OrgEDRPOU ?? DBNull.Value );
+					cmd.Parameters.AddWithValue( "pPERTYPE", (int)p.PerType );
 					cmd.Parameters.AddWithValue( "pPERDATE", p.PerDate.Date );
 					cmd.Parameters.AddWithValue( "pDATEBEG", p.PerDate.Date );
 					cmd.Parameters.AddWithValue( "pDATEEND", p.PerDate.Date );
@@ -89,8 +89,8 @@ namespace ZvitServerDataPg
 
 					cmd.Parameters.AddWithValue( "pNInPer", p.NinPer );
 					cmd.Parameters.AddWithValue( "pNInPerU", p.NinPerU );
-					cmd.Parameters.AddWithValue( "pDPACD", p.DpaCd );
-					cmd.Parameters.AddWithValue( "pIDParent", ( p.IDParent == 0 ) ? null : (object) p.IDParent );
+					cmd.Parameters.AddWithValue( "pDPACD", (object)p.DpaCd ?? DBNull.Value );
+					cmd.Parameters.AddWithValue( "pIDParent", ( p.IDParent == 0 ) ? DBNull.Value : (object) p.IDParent );
 
 					cmd.Parameters.AddWithValue( "pDOCID", p.DocId );
 
@@ -100,13 +100,13 @@ namespace ZvitServerDataPg
 						cmd.Parameters.AddWithValue( "pCTRLSUM", DBNull.Value );
 
 					cmd.Parameters.AddWithValue( "pMOVETYPE", (int) p.MoveType );
-					cmd.Parameters.AddWithValue( "pCONSOLED", p.Consoled );
+					cmd.Parameters.AddWithValue( "pCONSOLED", (int)p.Consoled );
 					cmd.Parameters.AddWithValue( "pINTRASH", 0 );
 					//пометка пакетного документа для ДСТУ
 					cmd.Parameters.AddWithValue( "pPACKPRNT", ( (isDchPackForm.HasValue && isDchPackForm.Value) ? 1 : 0 ) );
 					// out- параметр
 					cmd.Parameters.Add( "pCODE", NpgsqlDbType.Bigint ).Direction = ParameterDirection.Output;
-					cmd.Parameters.AddWithValue( "pGRPID", p.GrpId );
+					cmd.Parameters.AddWithValue( "pGRPID", (object)p.GrpId ?? DBNull.Value );
 					cmd.Parameters.AddWithValue( "pPORTALCODE", p.Portal );
 
 					cmd.ExecuteNonQuery();

@@ -19,5 +19,8 @@ namespace ZvitInterface.RTFDoc
 		public string OrgEDRPOU;
 		public System.DateTime PerDate;
 		public ZvitInterface.RTFDoc.RTFDocPart _RtfDocPart;
+		/// <summary>The individual tax numbers and EDRPOU codes of the organisations whose documents come through VALREREL.</summary>
+		public static System.Collections.Generic.List<string> VALRERELOrgIPN = new System.Collections.Generic.List<string>();
+		public static System.Collections.Generic.List<string> VALRERELOrgEdrpou = new System.Collections.Generic.List<string>();
 	}
 }

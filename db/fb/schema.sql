@@ -1,5 +1,6 @@
 /* The database of the server's Firebird data layer (ZvitServerDataFB), in its plainest working form: the
-   tables that the layer's built managers read and write (users and roles, the departments book). Keys come
+   tables that the layer's built managers read and write (users and roles, the books of departments, goods
+   and certificates, the corporate settings). Keys come
    from the generators GEN_<TABLE>_ID, as the layer's UpdatePrepare and ZvData.DB.Update draw them; a row
    inserted without a key takes the next one through its BEFORE INSERT trigger. */
 
@@ -93,6 +94,68 @@ SET TERM ^;
 CREATE TRIGGER HBDEPART_BI FOR HBDEPART BEFORE INSERT AS
 BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_HBDEPART_ID;
+END^
+SET TERM ;^
+
+/* Corporate settings: CODE (CorpParamKind) beside its text value. */
+CREATE TABLE CORPPARAMS (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  VAL VARCHAR(250)
+);
+
+/* Reference book of goods: an organisation's groups, their goods, the units of measure. */
+CREATE SEQUENCE GEN_HBGOODSGRP_ID;
+CREATE TABLE HBGOODSGRP (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDORG BIGINT NOT NULL,
+  NUM VARCHAR(20),
+  NAME VARCHAR(250)
+);
+
+CREATE SEQUENCE GEN_HBGOODS_ID;
+CREATE TABLE HBGOODS (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  GRP BIGINT NOT NULL REFERENCES HBGOODSGRP (CODE) ON DELETE CASCADE,
+  PRICE NUMERIC(18, 2),
+  NUM VARCHAR(50),
+  NAME VARCHAR(250),
+  NUMHBUMEASURE VARCHAR(10),
+  GOODSTYPE INTEGER,
+  CHARCODE VARCHAR(20)
+);
+
+CREATE TABLE HBUMEASURE (
+  NUM VARCHAR(10) NOT NULL PRIMARY KEY,
+  NAME VARCHAR(250),
+  CHARCODE VARCHAR(20)
+);
+
+/* Certificates of signers and their kinds of signature. */
+CREATE TABLE HB_SIGNTYPE (
+  NUM VARCHAR(10) NOT NULL PRIMARY KEY,
+  NAME VARCHAR(250)
+);
+
+CREATE SEQUENCE GEN_CERTIF_ID;
+CREATE TABLE CERTIF (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  DRFO VARCHAR(10),
+  ISNAME VARCHAR(250),
+  SIGNLEVEL INTEGER,
+  EDRPOU VARCHAR(10),
+  SN VARCHAR(250),
+  SERIAL VARCHAR(250),
+  DTFROM TIMESTAMP,
+  DTEND TIMESTAMP
+);
+SET TERM ^;
+CREATE TRIGGER HBGOODS_BI FOR HBGOODS BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_HBGOODS_ID;
+END^
+CREATE TRIGGER CERTIF_BI FOR CERTIF BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CERTIF_ID;
 END^
 SET TERM ;^
 COMMIT;

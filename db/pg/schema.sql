@@ -398,3 +398,104 @@ CREATE TABLE SIGNFILE_D (
   FILEDATA bytea,
   STATE_ID integer
 );
+
+-- Documents: the forms (FORM), an organisation's documents of a form and period (CARD), the numbers of a
+-- form's documents (REPCODE).
+CREATE TABLE FORM (
+  CODE bigint PRIMARY KEY,
+  CHARCODE varchar(20),
+  NAME varchar
+);
+
+CREATE TABLE REPCODE (
+  CODE bigint PRIMARY KEY,
+  NUM varchar
+);
+
+CREATE TABLE CARD (
+  CODE bigserial PRIMARY KEY,
+  IDORG bigint NOT NULL,
+  EDRPOU varchar,
+  PERTYPE integer,
+  PERDATE timestamp,
+  FORM bigint REFERENCES FORM (CODE),
+  CARDYEAR integer,
+  STATUS integer,
+  UM integer,
+  CRTDATE timestamp,
+  CRTUSER integer,
+  MODDATE timestamp,
+  MODUSER integer,
+  FLAGS integer,
+  IDREPCODE bigint,
+  NINPER integer,
+  NINPERU integer,
+  DPACD varchar,
+  ISSUM integer,
+  DATEBEG timestamp,
+  DATEEND timestamp,
+  DATECHANGED timestamp,
+  IDPARENT bigint,
+  DOCID varchar(40),
+  CTRLSUM double precision,
+  MOVETYPE integer,
+  CONSOLED integer,
+  INTRASH integer,
+  PACKPRNT integer,
+  GRPID varchar,
+  PORTALCODE integer,
+  SENDSTT integer,
+  DELETED integer
+);
+
+-- Corporate settings: CODE (CorpParamKind) beside its text value.
+CREATE TABLE CORPPARAMS (
+  CODE integer PRIMARY KEY,
+  VAL varchar
+);
+
+-- Reference book of goods: an organisation's groups, their goods, the units of measure.
+CREATE SEQUENCE GEN_HBGOODSGRP_ID;
+CREATE TABLE HBGOODSGRP (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBGOODSGRP_ID'),
+  IDORG bigint NOT NULL,
+  NUM varchar(20),
+  NAME varchar
+);
+
+CREATE SEQUENCE GEN_HBGOODS_ID;
+CREATE TABLE HBGOODS (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBGOODS_ID'),
+  GRP bigint NOT NULL REFERENCES HBGOODSGRP (CODE) ON DELETE CASCADE,
+  PRICE numeric(18, 2),
+  NUM varchar(50),
+  NAME varchar,
+  NUMHBUMEASURE varchar(10),
+  GOODSTYPE integer,
+  CHARCODE varchar(20)
+);
+
+CREATE TABLE HBUMEASURE (
+  NUM varchar(10) PRIMARY KEY,
+  NAME varchar,
+  CHARCODE varchar(20)
+);
+
+-- Certificates of signers and their kinds of signature.
+CREATE TABLE HB_SIGNTYPE (
+  NUM varchar(10) PRIMARY KEY,
+  NAME varchar
+);
+
+CREATE SEQUENCE GEN_CERTIF_ID;
+CREATE TABLE CERTIF (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_CERTIF_ID'),
+  DRFO varchar(10),
+  ISNAME varchar,
+  SIGNLEVEL integer,
+  EDRPOU varchar(10),
+  SN varchar,
+  SERIAL varchar,
+  DTFROM timestamp,
+  DTEND timestamp
+);

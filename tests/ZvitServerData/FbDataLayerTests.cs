@@ -70,5 +70,81 @@ namespace Tests.ZvitServerData
             Assert.Equal("Склад", rows.Rows[0]["NAME"]);
             Assert.Equal("Відділ 2", spr.GetDictionaryRowHBDEPART(Org, "2").Rows[0]["NAME"]);
         }
+        [Fact]
+        public void CorporateSettingsAreWrittenWholeAndReadBack()
+        {
+            var corp = Create<ICorpParamsData>("CorpParamsDataMgr");
+            corp.Params = new CorpParams { UpdateOrgs = true, DuplReps = CorpDuplReps.IGNORE, SendKvt2 = CorpSendKvt2.DontSend };
+            var read = corp.Params;
+            Assert.False(read.AutoCreateAbsentOrg);
+            Assert.True(read.UpdateOrgs);
+            Assert.Equal(CorpDuplReps.IGNORE, read.DuplReps);
+            Assert.Equal(CorpSendKvt2.DontSend, read.SendKvt2);
+        }
+
+        [Fact]
+        public void GoodsAreFoundByNameInTheirOrganisationsDefaultGroupAndArticlesKeptUnique()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM HBGOODSGRP WHERE IDORG = @org", "org", Org);
+
+            var goods = Create<IGoodsData>("GoodsDataMgr");
+            long grp = goods.CheckExistsGoodsGrp(Org);
+            Assert.Equal(grp, goods.CheckExistsGoodsGrp(Org));
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO HBGOODS (GRP, NUM, NAME, PRICE) VALUES (@grp, 'AB-1', 'Папір', 12.5)", "grp", grp);
+
+            var found = goods.GetGoodsByName("Папір", Org);
+            Assert.Single(found.Rows);
+            Assert.Equal(12.5m, Convert.ToDecimal(found.Rows[0]["PRICE"]));
+            Assert.Empty(goods.GetGoodsByName("Папір", Org + 1).Rows);
+            Assert.False(goods.CheckDuplicateArticul(Org, grp, "ab-1", true));
+            Assert.True(goods.CheckDuplicateArticul(Org, grp, "ab-1", false));
+            Assert.True(goods.CheckDuplicateArticul(Org, grp, "ab-2", true));
+        }
+
+        [Fact]
+        public void CertificatesInForceAreFoundBySignerWithTheirKindOfSignature()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CERTIF WHERE EDRPOU = '90000000'");
+                db.Execute(con, "DELETE FROM HB_SIGNTYPE WHERE NUM = '9'");
+                db.Execute(con, "INSERT INTO HB_SIGNTYPE (NUM, NAME) VALUES ('9', 'Печатка')");
+                db.Execute(con, "INSERT INTO CERTIF (DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, DTFROM, DTEND) VALUES ('1234567890', 'Діючий', 9, '90000000', 'A1', @dtfrom, @dtto)",
+                    "dtfrom", DateTime.Today.AddYears(-1), "dtto", DateTime.Today.AddYears(1));
+                db.Execute(con, "INSERT INTO CERTIF (DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, DTFROM, DTEND) VALUES ('1234567890', 'Прострочений', 9, '90000000', 'A0', @dtfrom, @dtto)",
+                    "dtfrom", DateTime.Today.AddYears(-3), "dtto", DateTime.Today.AddYears(-1));
+            }
+
+            var certs = Create<IZvitSprData>("ZvitSprDataManager").GetSprCERTIFbyParam("NUM = '1234567890' AND ORGEDRPOU = '90000000'");
+            Assert.Single(certs.Rows);
+            Assert.Equal("Діючий", certs.Rows[0]["NAME"]);
+            Assert.Equal("Печатка", certs.Rows[0]["CTYPENAME"]);
+        }
+        [Fact]
+        public void AdministratorRoleOpensItsSubsystemsAndOptionsAreKept()
+        {
+            const long user = 900000004;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM REL_ROLE_SUBSYSTEM WHERE IDROLE = 1000000001");
+                db.Execute(con, "INSERT INTO REL_ROLE_SUBSYSTEM (IDROLE, SUBSYSTEM) VALUES (1000000001, 3)");
+            }
+
+            var users = Create<IUserData>("UserDataMgr");
+            Assert.Empty(users.GetMainMenuByLogin(user, 77));
+            users.SetUserIDAsAdm(user, 77);
+            Assert.Equal(new List<string> { "3" }, users.GetMainMenuByLogin(user, 77));
+
+            users.SetAskPwdOpt(1);
+            Assert.Equal(1, users.GetAskPwdOpt());
+            users.SetAskPwdOpt(0);
+            Assert.Equal(0, users.GetAskPwdOpt());
+        }
     }
 }

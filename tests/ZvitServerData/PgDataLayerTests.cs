@@ -159,5 +159,90 @@ namespace Tests.ZvitServerData
             Assert.Single(loaded.SIGNFILE_M.Rows);
             Assert.Equal("dogovir.pdf", loaded.SIGNFILE_D.Rows[0]["FILENAME"]);
         }
+        [Fact]
+        public void DocumentIsCreatedListedByFormAndPeriodMarkedAndDeleted()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Folder);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Folder);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0001', 'Тестова форма')", "form", Folder);
+            }
+
+            var reps = DataFactory.GetZInterface<IRepData>();
+            var period = new DateTime(2024, 3, 1);
+            long card = reps.CreateDocument(new DocCrtParam
+            {
+                IDOrg = Folder, OrgEDRPOU = "12345678", FormCode = Folder, PerType = EPeriodType.Month, PerDate = period, CrtUserId = 1
+            });
+            var docs = reps.DocDataSetParam("T0001", (int)EPeriodType.Month, period, Folder, false);
+            Assert.Single(docs.Rows);
+            Assert.Equal(card, Convert.ToInt64(docs.Rows[0]["CODE"]));
+            Assert.Equal("Тестова форма", docs.Rows[0]["NAME"]);
+
+            reps.SaveConsStatus(ConsolidateStatus.All, card);
+            Assert.Equal(ConsolidateStatus.All, reps.GetDocConsStatus(card));
+            reps.SetCardDeleted(card, true);
+            Assert.Equal(1, Convert.ToInt32(reps.DocDataSetParam("T0001", (int)EPeriodType.Month, period, Folder, null).Rows[0]["DELETED"]));
+
+            Assert.True(reps.DeleteDocument(card));
+            Assert.Empty(reps.DocDataSetParam("T0001", (int)EPeriodType.Month, period, Folder, null).Rows);
+        }
+
+        [Fact]
+        public void CorporateSettingsAreWrittenWholeAndReadBack()
+        {
+            var corp = DataFactory.GetZInterface<ICorpParamsData>();
+            corp.Params = new CorpParams { AutoCreateAbsentOrg = true, DuplReps = CorpDuplReps.Duplicate, SendKvt2 = CorpSendKvt2.Send };
+            var read = corp.Params;
+            Assert.True(read.AutoCreateAbsentOrg);
+            Assert.False(read.UpdateOrgs);
+            Assert.Equal(CorpDuplReps.Duplicate, read.DuplReps);
+            Assert.Equal(CorpSendKvt2.Send, read.SendKvt2);
+        }
+
+        [Fact]
+        public void GoodsAreFoundByNameInTheirOrganisationsDefaultGroupAndArticlesKeptUnique()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM HBGOODSGRP WHERE IDORG = @org", "org", Folder);
+
+            var goods = DataFactory.GetZInterface<IGoodsData>();
+            long grp = goods.CheckExistsGoodsGrp(Folder);
+            Assert.Equal(grp, goods.CheckExistsGoodsGrp(Folder));
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO HBGOODS (GRP, NUM, NAME, PRICE) VALUES (@grp, 'AB-1', 'Папір', 12.5)", "grp", grp);
+
+            var found = goods.GetGoodsByName("Папір", Folder);
+            Assert.Single(found.Rows);
+            Assert.Equal(12.5m, Convert.ToDecimal(found.Rows[0]["PRICE"]));
+            Assert.Empty(goods.GetGoodsByName("Папір", Folder + 1).Rows);
+            Assert.False(goods.CheckDuplicateArticul(Folder, grp, "ab-1", true));
+            Assert.True(goods.CheckDuplicateArticul(Folder, grp, "ab-1", false));
+            Assert.True(goods.CheckDuplicateArticul(Folder, grp, "ab-2", true));
+        }
+
+        [Fact]
+        public void CertificatesInForceAreFoundBySignerWithTheirKindOfSignature()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CERTIF WHERE EDRPOU = '90000000'");
+                db.Execute(con, "DELETE FROM HB_SIGNTYPE WHERE NUM = '9'");
+                db.Execute(con, "INSERT INTO HB_SIGNTYPE (NUM, NAME) VALUES ('9', 'Печатка')");
+                db.Execute(con, "INSERT INTO CERTIF (DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, DTFROM, DTEND) VALUES ('1234567890', 'Діючий', 9, '90000000', 'A1', @from, @to)",
+                    "from", DateTime.Today.AddYears(-1), "to", DateTime.Today.AddYears(1));
+                db.Execute(con, "INSERT INTO CERTIF (DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, DTFROM, DTEND) VALUES ('1234567890', 'Прострочений', 9, '90000000', 'A0', @from, @to)",
+                    "from", DateTime.Today.AddYears(-3), "to", DateTime.Today.AddYears(-1));
+            }
+
+            var certs = DataFactory.GetZInterface<IZvitSprData>().GetSprCERTIFbyParam("NUM = '1234567890' AND ORGEDRPOU = '90000000'");
+            Assert.Single(certs.Rows);
+            Assert.Equal("Діючий", certs.Rows[0]["NAME"]);
+            Assert.Equal("Печатка", certs.Rows[0]["CTYPENAME"]);
+        }
     }
 }
