@@ -1,6 +1,6 @@
 /* The database of the server's Firebird data layer (ZvitServerDataFB), in its plainest working form: the
-   tables that the layer's built managers read and write (users and roles, the books of departments, goods
-   and certificates, the corporate settings). Keys come
+   tables that the layer's built managers read and write (users and roles, documents, the books of
+   departments, goods and certificates, the corporate settings). Keys come
    from the generators GEN_<TABLE>_ID, as the layer's UpdatePrepare and ZvData.DB.Update draw them; a row
    inserted without a key takes the next one through its BEFORE INSERT trigger. */
 
@@ -96,6 +96,50 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_HBDEPART_ID;
 END^
 SET TERM ;^
+
+/* Documents: the forms (FORM) and an organisation's documents of a form and period (CARD). */
+CREATE TABLE FORM (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  CHARCODE VARCHAR(20),
+  NAME VARCHAR(500)
+);
+
+CREATE SEQUENCE GEN_CARD_ID;
+CREATE TABLE CARD (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDORG BIGINT NOT NULL,
+  EDRPOU VARCHAR(20),
+  PERTYPE INTEGER,
+  PERDATE TIMESTAMP,
+  FORM BIGINT REFERENCES FORM (CODE),
+  CARDYEAR INTEGER,
+  STATUS INTEGER,
+  UM INTEGER,
+  CRTDATE TIMESTAMP,
+  CRTUSER INTEGER,
+  MODDATE TIMESTAMP,
+  MODUSER INTEGER,
+  FLAGS INTEGER,
+  IDREPCODE BIGINT,
+  NINPER INTEGER,
+  NINPERU INTEGER,
+  DPACD VARCHAR(20),
+  ISSUM INTEGER,
+  DATEBEG TIMESTAMP,
+  DATEEND TIMESTAMP,
+  DATECHANGED TIMESTAMP,
+  IDPARENT BIGINT,
+  DOCID VARCHAR(40),
+  CTRLSUM DOUBLE PRECISION,
+  MOVETYPE INTEGER,
+  CONSOLED INTEGER,
+  INTRASH INTEGER,
+  PACKPRNT INTEGER,
+  GRPID VARCHAR(40),
+  PORTALCODE INTEGER,
+  SENDSTT INTEGER,
+  DELETED INTEGER
+);
 
 /* Corporate settings: CODE (CorpParamKind) beside its text value. */
 CREATE TABLE CORPPARAMS (

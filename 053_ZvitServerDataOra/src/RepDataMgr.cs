@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using Devart.Data.Oracle;
+using ZvitInterface;
+
+namespace ZvitServerDataOra
+{
+    /// <summary>
+    /// The documents (cards) of the Oracle layer, as far as its managers create them: a new card of a
+    /// form and period, its key given by the database.
+    /// </summary>
+    public class RepDataMgr
+    {
+        public long CreateDocument(DocCrtParam p)
+        {
+            if (string.IsNullOrEmpty(p.DocId))
+                p.DocId = Guid.NewGuid().ToString().ToUpper();
+            DateTime modDate = DateTime.Now;
+
+            using (OracleConnection con = DBConnect.NewConnect())
+            using (OracleCommand cmd = new OracleCommand(
+                "INSERT INTO CARD (IDORG, EDRPOU, PERTYPE, PERDATE, FORM, CARDYEAR, STATUS, UM, CRTDATE, CRTUSER, MODDATE, " +
+                "MODUSER, FLAGS, IDREPCODE, NINPER, NINPERU, DPACD, ISSUM, DATEBEG, DATEEND, DATECHANGED, IDPARENT, DOCID, " +
+                "CTRLSUM, MOVETYPE, CONSOLED, INTRASH, GRPID, PORTALCODE) VALUES (:IDORG, :EDRPOU, :PERTYPE, :PERDATE, :FORM, " +
+                ":CARDYEAR, 1, :UM, :MODDATE, :CRTUSER, :MODDATE, :CRTUSER, :FLAGS, :IDREPCODE, :NINPER, :NINPERU, :DPACD, 0, " +
+                ":PERDATE, :PERDATE, :MODDATE, :IDPARENT, :DOCID, :CTRLSUM, :MOVETYPE, :CONSOLED, 0, :GRPID, :PORTALCODE) " +
+                "RETURNING CODE INTO :CODE", con))
+            {
+                cmd.Parameters.AddWithValue("IDORG", p.IDOrg);
+                cmd.Parameters.AddWithValue("EDRPOU", (object)p.OrgEDRPOU ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("PERTYPE", (int)p.PerType);
+                cmd.Parameters.AddWithValue("PERDATE", p.PerDate.Date);
+                cmd.Parameters.AddWithValue("FORM", p.FormCode);
+                cmd.Parameters.AddWithValue("CARDYEAR", p.PerDate.Year);
+                cmd.Parameters.AddWithValue("UM", p.UM);
+                cmd.Parameters.AddWithValue("MODDATE", modDate);
+                cmd.Parameters.AddWithValue("CRTUSER", p.CrtUserId);
+                cmd.Parameters.AddWithValue("FLAGS", p.Flags <= 0 ? 0 : p.Flags);
+                cmd.Parameters.AddWithValue("IDREPCODE", p.RepCodeIden);
+                cmd.Parameters.AddWithValue("NINPER", p.NinPer);
+                cmd.Parameters.AddWithValue("NINPERU", p.NinPerU);
+                cmd.Parameters.AddWithValue("DPACD", (object)p.DpaCd ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("IDPARENT", p.IDParent == 0 ? DBNull.Value : (object)p.IDParent);
+                cmd.Parameters.AddWithValue("DOCID", p.DocId);
+                // Only the signs of a control sum (-1, 1) are kept.
+                cmd.Parameters.AddWithValue("CTRLSUM", p.CtrlSum == -1 || p.CtrlSum == 1 ? (object)p.CtrlSum : DBNull.Value);
+                cmd.Parameters.AddWithValue("MOVETYPE", (int)p.MoveType);
+                cmd.Parameters.AddWithValue("CONSOLED", (int)p.Consoled);
+                cmd.Parameters.AddWithValue("GRPID", (object)p.GrpId ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("PORTALCODE", p.Portal);
+                cmd.Parameters.Add("CODE", OracleDbType.Int64).Direction = ParameterDirection.Output;
+                cmd.ExecuteNonQuery();
+                return Convert.ToInt64(cmd.Parameters["CODE"].Value);
+            }
+        }
+    }
+}
