@@ -332,5 +332,6 @@ namespace ZvitInterface
 		Smeta,
 		Additional,
 		imStandalone,
+		Налаштування,
 	}
 }

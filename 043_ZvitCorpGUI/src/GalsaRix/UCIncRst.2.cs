@@ -202,14 +202,14 @@ namespace ZvitCorpGUI.GalsaRix
 			else
 			{
 				ConsTmplVirtual virtualCode = (ConsTmplVirtual)code;
-				if (virtualCode == ConsTmplVirtual.ConsToOtherOrg)
+				if (virtualCode == ConsTmplVirtual.ПобудуватиНовий)
 				{
 					ConsolidationProperty conProp = new ConsolidationProperty();
 					conProp.PerType = _PerCombo.PerType;
 					conProp.PerDate = _PerCombo.PerDate;
 					UCConsProp.Run(Client.Globals.MainWindow, conProp);
 				}
-				else if (virtualCode == ConsTmplVirtual.AddConsSeveralForms)
+				else if (virtualCode == ConsTmplVirtual.ПоПоточнимФормам)
 				{
 					addconscurrforms_Execute(null);
 				}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+using Infragistics.Win.UltraWinGrid;
+using DevExpress.XtraEditors;
+
+using Common.UI;
+using ZvitClientInterface;
+using ZvitInterface;
+
+namespace ZvitCorpGUI.Org
+{
+    /// <summary>
+    /// The directory of organisations, from which the organisations of a consolidation are chosen. The codes of the
+    /// organisations chosen last are kept, and report code reads them through ZvitFRImpl.FRApp.
+    /// </summary>
+    public class FormOrgSpr : FormZBase
+    {
+        private static List<string> selectOrgCode = new List<string>();
+
+        private UltraGrid ulgOrgs;
+        private PanelControl panelButtons;
+        private SimpleButton ubtnOk;
+        private SimpleButton ubtnCancel;
+
+        public FormOrgSpr()
+        {
+            InitializeComponent();
+            CustomControls.SetButtonsStyle(ubtnCancel);
+        }
+
+        /// <summary>The codes (CODE) of the organisations chosen the last time the directory was closed with OK.</summary>
+        public static List<string> GetSelectOrgCode()
+        {
+            return new List<string>(selectOrgCode);
+        }
+
+        /// <summary>
+        /// Shows the organisations with those of selectOrgCodes chosen; returns the chosen ones, each as its columns
+        /// by name (CODE, EDRPOU, DEPT, SHORTNAME, NAME, CHILDCOUNT), or an empty list when cancelled.
+        /// </summary>
+        public static List<Dictionary<string, object>> GetRecords(List<string> selectOrgCodes)
+        {
+            List<Dictionary<string, object>> result = new List<Dictionary<string, object>>();
+
+            using (ZvitData.OrgDS ds = ObjHelper.GetOrg.GetFolderOrgsList(0))
+            using (FormOrgSpr form = new FormOrgSpr())
+            {
+                form.Init(ds.OrgShortList, selectOrgCodes);
+
+                if (form.ShowDialog() != DialogResult.OK)
+                {
+                    return result;
+                }
+
+                List<string> codes = new List<string>();
+                foreach (DataRow row in form.GetSelectedRows())
+                {
+                    Dictionary<string, object> item = new Dictionary<string, object>();
+                    foreach (DataColumn column in row.Table.Columns)
+                    {
+                        item[column.ColumnName] = row[column];
+                    }
+                    result.Add(item);
+                    codes.Add(Convert.ToString(row["CODE"]));
+                }
+                selectOrgCode = codes;
+            }
+
+            return result;
+        }
+
+        /// <summary>Binds the organisations and chooses the rows whose CODE is among selectOrgCodes.</summary>
+        public void Init(DataTable orgs, List<string> selectOrgCodes)
+        {
+            ulgOrgs.DataSource = orgs;
+            if (ulgOrgs.DisplayLayout.Bands[0].Columns.Exists("CODE"))
+            {
+                ulgOrgs.DisplayLayout.Bands[0].Columns["CODE"].Hidden = true;
+            }
+
+            foreach (UltraGridRow row in ulgOrgs.Rows)
+            {
+                DataRowView view = row.ListObject as DataRowView;
+                row.Selected = view != null && selectOrgCodes != null && selectOrgCodes.Contains(Convert.ToString(view.Row["CODE"]));
+            }
+        }
+
+        /// <summary>The data rows of the chosen grid rows.</summary>
+        public List<DataRow> GetSelectedRows()
+        {
+            List<DataRow> rows = new List<DataRow>();
+            foreach (UltraGridRow row in ulgOrgs.Selected.Rows)
+            {
+                DataRowView view = row.ListObject as DataRowView;
+                if (view != null)
+                {
+                    rows.Add(view.Row);
+                }
+            }
+            return rows;
+        }
+
+        private void InitializeComponent()
+        {
+            this.ulgOrgs = new UltraGrid();
+            this.panelButtons = new PanelControl();
+            this.ubtnOk = new SimpleButton();
+            this.ubtnCancel = new SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.ulgOrgs)).BeginInit();
+            this.panelButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ulgOrgs
+            // 
+            this.ulgOrgs.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+            this.ulgOrgs.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
+            this.ulgOrgs.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
+            this.ulgOrgs.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
+            this.ulgOrgs.DisplayLayout.Override.SelectTypeRow = SelectType.Extended;
+            this.ulgOrgs.Dock = DockStyle.Fill;
+            this.ulgOrgs.Name = "ulgOrgs";
+            this.ulgOrgs.TabIndex = 0;
+            // 
+            // panelButtons
+            // 
+            this.panelButtons.Controls.Add(this.ubtnOk);
+            this.panelButtons.Controls.Add(this.ubtnCancel);
+            this.panelButtons.Dock = DockStyle.Bottom;
+            this.panelButtons.Height = 40;
+            this.panelButtons.Name = "panelButtons";
+            // 
+            // ubtnOk
+            // 
+            this.ubtnOk.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.ubtnOk.DialogResult = DialogResult.OK;
+            this.ubtnOk.Location = new System.Drawing.Point(404, 8);
+            this.ubtnOk.Name = "ubtnOk";
+            this.ubtnOk.Size = new System.Drawing.Size(90, 25);
+            this.ubtnOk.TabIndex = 1;
+            this.ubtnOk.Text = "Обрати";
+            // 
+            // ubtnCancel
+            // 
+            this.ubtnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.ubtnCancel.DialogResult = DialogResult.Cancel;
+            this.ubtnCancel.Location = new System.Drawing.Point(500, 8);
+            this.ubtnCancel.Name = "ubtnCancel";
+            this.ubtnCancel.Size = new System.Drawing.Size(90, 25);
+            this.ubtnCancel.TabIndex = 2;
+            this.ubtnCancel.Text = "Відмінити";
+            // 
+            // FormOrgSpr
+            // 
+            this.AcceptButton = this.ubtnOk;
+            this.CancelButton = this.ubtnCancel;
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Controls.Add(this.ulgOrgs);
+            this.Controls.Add(this.panelButtons);
+            this.Name = "FormOrgSpr";
+            this.Text = "Довідник організацій";
+            ((System.ComponentModel.ISupportInitialize)(this.ulgOrgs)).EndInit();
+            this.panelButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
