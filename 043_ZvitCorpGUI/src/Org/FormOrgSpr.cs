@@ -20,6 +20,8 @@ namespace ZvitCorpGUI.Org
     {
         private static List<string> selectOrgCode = new List<string>();
 
+        private List<string> initialCodes;
+
         private UltraGrid ulgOrgs;
         private PanelControl panelButtons;
         private SimpleButton ubtnOk;
@@ -81,10 +83,18 @@ namespace ZvitCorpGUI.Org
                 ulgOrgs.DisplayLayout.Bands[0].Columns["CODE"].Hidden = true;
             }
 
+            initialCodes = selectOrgCodes;
+        }
+
+        /// <summary>The rows of the codes given to Init are chosen once the grid stands on the screen.</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            ulgOrgs.Selected.Rows.Clear();
             foreach (UltraGridRow row in ulgOrgs.Rows)
             {
                 DataRowView view = row.ListObject as DataRowView;
-                row.Selected = view != null && selectOrgCodes != null && selectOrgCodes.Contains(Convert.ToString(view.Row["CODE"]));
+                row.Selected = view != null && initialCodes != null && initialCodes.Contains(Convert.ToString(view.Row["CODE"]));
             }
         }
 
@@ -126,10 +136,10 @@ namespace ZvitCorpGUI.Org
             // 
             // panelButtons
             // 
+            this.panelButtons.Size = new System.Drawing.Size(600, 40);
             this.panelButtons.Controls.Add(this.ubtnOk);
             this.panelButtons.Controls.Add(this.ubtnCancel);
             this.panelButtons.Dock = DockStyle.Bottom;
-            this.panelButtons.Height = 40;
             this.panelButtons.Name = "panelButtons";
             // 
             // ubtnOk
