@@ -4,7 +4,7 @@ namespace ZvitInterface
 {
 	public interface ICldr
 	{
-		object GetCalHoliday();
+		ZvitData.CldrDS.CALHOLIDAYDataTable GetCalHoliday();
 		void UpdateCalHoliday(System.Data.DataTable p1);
 	}
 }
