@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using ezvit;
 using MELVILIA.Config;
 
 namespace station
@@ -8,9 +10,10 @@ namespace station
 	static class Program
 	{
 		/// <summary>
-		/// The client's start. A first argument /setup keeps the setup's files in line instead of
-		/// the station's; the rest of the command line goes on to the client. In 1C interop mode
-		/// (INTEROPMODE "1C" in the global settings) the small plain splash is shown.
+		/// The client's start: the splash checks and fetches the station's files, then the user
+		/// logs in and the main window opens. A first argument /setup keeps the setup's files in
+		/// line instead of the station's; the rest of the command line goes on to the client. In 1C
+		/// interop mode (INTEROPMODE "1C" in the global settings) the small plain splash is shown.
 		/// </summary>
 		[STAThread]
 		static void Main(string[] args)
@@ -31,6 +34,28 @@ namespace station
 				? (Form)new FormSplash(st, stationDir, restArgv, true)
 				: new FormSplashNew(st, stationDir, restArgv, false, false);
 			Application.Run(splash);
+			if (StationHandler.ClientReady)
+				RunClient();
+		}
+
+		/// <summary>
+		/// The log-in and the main window. Kept out of Main, so that the client's assemblies load
+		/// only after the station's files are in line.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void RunClient()
+		{
+			try
+			{
+				using (var login = new FormLogin())
+					if (login.ShowDialog() != DialogResult.OK)
+						return;
+				Application.Run(new FormMain());
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "MIVENO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 	}
 }

@@ -1,0 +1,60 @@
+using ezvit;
+using Xunit;
+using ZvitClientInterface.Client;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+
+namespace Tests.Station
+{
+    /// <summary>
+    /// The main window: its menus and tools from the client's menu file, the current organisation
+    /// chosen from the user's list, and a subsystem that the licence does not allow left closed.
+    /// </summary>
+    public class FormMainTests
+    {
+        [Fact]
+        public void TheMenusStandTheOrganisationIsChosenAndTheLicenceIsChecked()
+        {
+            using (var services = new FakeServices())
+            {
+                services.Add<IOrg>((method, args) =>
+                {
+                    var orgs = new OrgDS();
+                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                    orgs.OrgShortList.AddOrgShortListRow(0, 12, "", "87654321", "Second Ltd", "Second");
+                    return orgs;
+                });
+                var modules = new System.Collections.Generic.List<SubSystems>();
+                services.Add<IProtect>((method, args) =>
+                {
+                    if (method == "CanRunModule")
+                        modules.Add((SubSystems)args[1]);
+                    else
+                        args[5] = null;
+                    return false;
+                });
+
+                using (var main = new FormMain())
+                {
+                    Assert.Same(main, Globals.MainWindow);
+                    Assert.NotNull(main.GetButtonToolByName("add"));
+                    Assert.NotNull(main.GetStateButtonToolByName("info_in_check_proto"));
+                    Assert.NotNull(main.GetMenuItemByName("mnuSelectReport"));
+                    Assert.Null(main.GetMenuItemByName("no_such_tool"));
+                    Assert.Equal(11, Globals.CurrentFirm);
+
+                    Assert.True(main.SelectOrg(12));
+                    Assert.Equal(12, Globals.CurrentFirm);
+                    Assert.Equal("87654321", Globals.CurrentFirmEDRPOU);
+                    Assert.Null(main.LicenseInfo);
+                    Assert.False(main.SelectOrg(13));
+
+                    // The licence refuses the reports' module, so nothing is opened.
+                    Assert.False(main.RunCommand("mnuSelectReport"));
+                    Assert.Equal(SubSystems.Zvit, Assert.Single(modules));
+                }
+            }
+        }
+    }
+}
