@@ -18,7 +18,6 @@ using ZvitInterface.MessageParsingData;
 using ZvitInterface.Utl;
 
 using MsgBox = ZvitClientInterface.MsgBox;
-using Client = ZvitClientInterface.Client;
 using Utils = ZvitClientInterface.Utils;
 
 namespace EvreTix

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinEditors;
 using ZvitInterface;
-using Client = ZvitClientInterface.Client;
 
 namespace EvreTix {
   public partial class FormCompanyParams : ZvitClientInterface.FormZBase {

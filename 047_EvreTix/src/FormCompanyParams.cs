@@ -8,20 +8,15 @@ using Infragistics.Win.UltraWinTabControl;
 using ZvitInterface;
 using EvreTix.Adm;
 using EvreTix.Backup;
-using EvreTix.Exceptions;
-using EvreTix.FormSelects;
 using EvreTix.Org;
-using EvreTix.Protocole;
 using MELVILIA;
 using EvreTix.Signing;
-using ZvitStaff;
 using DevExpress.XtraEditors;
 
 using ErrConstZVGUI = ZvitInterface.ErrConstGUI.EvreTix;
 using Infragistics.Win.UltraWinListView;
 using ZvitClientInterface.Backup;
 using System.Security.Cryptography;
-using EvreTix.My;
 
 
 namespace EvreTix

@@ -18,7 +18,6 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using EvreTix.AppendixFour;
 using EvreTix.Doc;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.PDRstUtils;

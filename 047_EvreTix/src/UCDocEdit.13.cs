@@ -29,14 +29,8 @@ using MELVILIA.Report.Formula;
 using MELVILIA.Report.ReportTemplate.RowTemplate;
 using MELVILIA.VbScript;
 using MELVILIA.VbScript.Validator;
-using EvreTix.Doc.Validation;
-using EvreTix.Menu;
-using EvreTix.TXT_Doc;
-using EvreTix.Validation;
 using EvreTix.Forms;
-using EvreTix.Settings;
 using ZvitOleDbCaller;
-using EvreTix.Doc.PackageDocs;
 
 namespace EvreTix
 {

@@ -23,11 +23,8 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitData.MELVILIAReport;
-using ZvitDocFlowData;
 using ZvitDocFlowInterface;
 using EvreTix.Doc;
-using EvreTix.Globals;
-using EvreTix.Infra;
 using ZvitInterface;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;
@@ -44,7 +41,6 @@ using Size = System.Drawing.Size;
 using TaskT = EvreTix.UCSelectUsers.TaskT;
 using XmlNode = System.Xml.XmlNode;
 using ZvitInterface.PreviewPage;
-using EvreTix.Infra.Dialog;
 using MELVILIA.Common;
 
 namespace EvreTix

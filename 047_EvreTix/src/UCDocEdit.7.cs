@@ -25,14 +25,9 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitDocFlowInterface.Rst;
 using EvreTix.galsarix;
-using EvreTix.LifeCycleManager;
-using EvreTix.PCInterop;
 using EvreTix.Properties;
-using EvreTix.rstrep;
 using EvreTix.RTFDoc;
-using EvreTix.Replica;
 using EvreTix.Doc;
-using LifeCycle;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
@@ -51,7 +46,6 @@ using static ZvitData.RepDS;
 using static ZvitData.SignImagesDS;
 using ZvitData.UsrDS;
 using ZvitData.DefHolder;
-using EvreTix.Statistic;
 
 namespace EvreTix
 {

@@ -1,4 +1,3 @@
-using ApplicationDlg;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,7 +21,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitData;
-using ZvitClientQSS.GUI;
 using EvreTix.Utl;
 using MELVILIA.DocEngine;
 using EvreTix.RTFDoc;

@@ -33,8 +33,6 @@ using ZvitDocFlowInterface.Doc;
 using ZvitDocFlowInterface.Rst;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.ExportToHelper;
-using EvreTix.LiqFillHelper;
 using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;

@@ -28,13 +28,10 @@ using ZvitInterface.RTFDoc;
 
 using ZvitClientInterface;
 using EvreTix.Doc;
-using ConfigInterface;
 
 using mc = EvreTix.Doc.MenuCreator;
 using Settings = EvreTix.Settings;
-using EvreTix.CustomControl;
 using MELVILIA.Document.Control.Events;
-using EvreTix.Doc.ParserHelpers;
 using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Linq;

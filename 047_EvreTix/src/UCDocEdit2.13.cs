@@ -31,12 +31,9 @@ using ZvitShared.Mechanics;
 using ZvitDocFlowInterface.Rst;
 using ZvitClientInterface;
 using EvreTix.Doc;
-using EvreTix.Doc.Compare;
 using EvreTix.Properties;
-using EvreTix.SignManager;
 using ZvitShared.Engine;
 using ZvitShared.Mechanics.Doc;
-using EvreTix.Doc.Compliance;
 
 namespace EvreTix
 {

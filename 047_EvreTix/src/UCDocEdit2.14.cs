@@ -16,17 +16,13 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitData;
 using MELVILIA.Document;
 using MELVILIA.Report.Document;
-using EvreTix.Doc.Doc1c.Details;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.UltraWinEditors;
-using EvreTix.autoResizeMode;
 using ZvitClientInterface.Client;
-using ZvitForms.Forms.Notice;
 using ZvitClientInterface.Common;
 using ZvitDocFlowInterface;
 using DevExpress.XtraEditors.Repository;
 using EvreTix.RTFDoc;
-using EvreTix.NotifyRecipient;
 using EvreTix.RTFDoc.PDRstUtils;
 using System.Linq;
 

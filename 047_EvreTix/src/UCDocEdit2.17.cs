@@ -30,12 +30,10 @@ using ZvitInterface.DBF;
 using System.Collections.Generic;
 using ZvitInterface.Doc;
 using TX.Windows.Forms;
-using EvreTix.Dialog;
 using MELVILIA.Config;
 using ZvitInterface.ExeCryptor;
 using EvreTix.RTFDoc;
 using ZvitDocFlowInterface;
-using EvreTix.BaseForms;
 using EvreTix.Doc.DocProps;
 
 

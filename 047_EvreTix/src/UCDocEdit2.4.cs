@@ -28,26 +28,13 @@ using ZvitInterface;
 using ZvitData;
 using ZvitData.Tables;
 
-using EvreTix.BalanceIncome.ResProcPolProf;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.FastOstReport;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.PDRstUtils;
 
-using EvreTix.Doc.DogovorCPD;
-using EvreTix.Doc.Form87;
-using EvreTix.Doc.Nakl;
-using EvreTix.DocFlow;
-using EvreTix.DocFlow.DockedSemiModal;
-using EvreTix.DocMailerCommon;
 
-using EvreTix.Report.ReportViewer;
-using EvreTix.Doc.OperatorCashSPWV;
 
-using EvreTix.Adm.TransformToTML;
-using EvreTix.Adm.Operation;
 using System.ComponentModel;
-using ZvitReportItem;
 using Microsoft.Web.WebView2.WinForms;
 using Infragistics.Win.UltraWinTabControl;
 using EvreTix.Properties;
@@ -55,13 +42,6 @@ using System.Linq;
 using EvreTix.Doc;
 using Microsoft.Identity.Client;
 using System.CodeDom;
-using EvreTix.Conversion.Quarterly2025;
-using EvreTix.Common.FormBase;
-using EvreTix.Doc.Form3kv;
-using EvreTix.Doc.Calendar;
-using EvreTix.Common.Forms;
-using EvreTix.Doc.PaymentForm;
-using EvreTix.Doc.CloseDay;
 
 namespace EvreTix
 {

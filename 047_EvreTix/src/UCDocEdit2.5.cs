@@ -20,10 +20,8 @@ using ZvitClientInterface.Client;
 using MELVILIA.Utils.XML;
 using MELVILIA.Document.Data;
 using System.Runtime.Remoting.Messaging;
-using EvreTix.Doc.Cptn;
 using Infragistics.Win.UltraWinToolbars;
 using System.Data.OleDb;
-using EvreTix.RTFDoc.FromF1C;
 using EvreTix.Nakl;
 using ZvitData.RepDSTableAdapters;
 using TXTextControl;
@@ -32,7 +30,6 @@ using System.Security.Cryptography;
 using EvreTix.Doc.DocProps;
 using ZvitInterface.DocFlow;
 using MELVILIA.Designer.Control;
-using EvreTix.Doc.Assist;
 using MELVILIA.Utils.File.CSV;
 using ZvitInterface.Helper;
 

@@ -34,21 +34,11 @@ using ZvitDocFlowInterface;
 using ZvitDocFlowInterface.UCPacket;
 
 using EvreTix.Doc;
-using EvreTix.Infragistics;
 using EvreTix.RTFDoc.PDRstUtils;
-using EvreTix.MForms;
-using EvreTix.MForms.NaklF;
-using EvreTix.MForms.NaklF.Docs.Esv1DF;
-using EvreTix.MForms.NaklF.Docs.RevaluationBalance;
-using EvreTix.MForms.NaklF.Doc;
-using EvreTix.MForms.NaklF.Docs.Int23.InvPostTb23;
-using EvreTix.MForms.NaklF.Docs.IRefHelper;
-using EvreTix.MForms.NaklF.Docs.Statute;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.Utl;
-using EvreTix.MForms.NaklPFEU;
 
 using ZvitShared;
 using ZvitShared.DetachedEntities;

@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using EvreTix.Spr.Export;
-using EvreTix.Spr.Import;
 using EvreTix.Utl;
 using ZvitInterface;
 using ZvitInterface.Adm;

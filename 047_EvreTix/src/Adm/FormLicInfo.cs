@@ -7,7 +7,6 @@ using CalvoraInterface;
 using CalvoraInterface.DocFlow;
 using CalvoraClientInterface.Client;
 using DevExpress.XtraEditors;
-using CalvoraData;
 using MELVILIA.Config;
 using Common;
 

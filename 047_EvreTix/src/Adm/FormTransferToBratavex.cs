@@ -37,7 +37,6 @@ namespace EvreTix.Adm
 	using ZvitData.ZvitDSTableAdapters;
 
 	using EvreTix.Doc;
-	using EvreTix.Zvit;
 	using EvreTix.Properties;
 
 	using ZvitInterface;

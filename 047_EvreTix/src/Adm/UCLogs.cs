@@ -14,7 +14,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using EvreTix.GUI;
 
 namespace EvreTix.Adm
 {

@@ -21,7 +21,6 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using EvreTix.CorrespondenceJournal.Communication;
 using EvreTix.CorrespondenceJournal.Monitors;
 using EvreTix.CorrespondenceJournal.Settings;
 using EvreTix.RTFDoc;

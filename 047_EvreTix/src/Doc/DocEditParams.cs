@@ -7,7 +7,6 @@ using ZvitInterface.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.Doc.GovQry;
 using ZvitInterface.Adm;
-using EvreTix.Doc.ErrTab;
 using ZvitInterface;
 using MELVILIA.Report.Document;
 

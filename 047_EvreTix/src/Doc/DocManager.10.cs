@@ -18,7 +18,6 @@ using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitData;
 using ZvitInterface.Doc;
-using Client = ZvitClientInterface.Client;
 
 namespace EvreTix.Doc {
     public static partial class DocManager {

@@ -12,7 +12,6 @@ using ZvitInterface.Doc;
 using ZvitInterface.Mail;
 using MELVILIA.Config;
 using static ZvitData.RepDS;
-using Client = ZvitClientInterface.Client;
 using Mechanics = ZvitShared.Mechanics;
 
 namespace EvreTix.Doc

@@ -18,13 +18,8 @@ using ZvitClientInterface;
 using ZvitData;
 using EvreTix.Adm.Cert;
 using EvreTix.Adm.Cert.Helper;
-using EvreTix.Adm.Cert.V2;
-using EvreTix.Contr.Contract;
-using EvreTix.Dir.Blockings;
-using EvreTix.Dir.Organization;
 using EvreTix.Doc.GovQry;
 using EvreTix.Nakl.FiscalAcc;
-using EvreTix.Nakl.VATDoc;
 using EvreTix.Rep;
 using EvreTix.RTFDoc;
 using ZvitInterface;
@@ -34,7 +29,6 @@ using ZvitShared.Resource;
 
 using ICSharpCode.SharpZipLib.Zip;
 
-using EvreTix.Pdr.Dios;
 
 namespace EvreTix.Doc
 {

@@ -14,7 +14,6 @@ using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using EvreTix.Doc.RST;
 using EvreTix.Reports;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;

@@ -16,7 +16,6 @@ using MELVILIA.Readers;
 using System.Data.SqlClient;
 using MELVILIA.Data;
 using ZvitData.DocTemplateDSTableAdapters;
-using EvreTix.FormPars;
 using EvreTix.Mail;
 using EvreTix.Reg;
 

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using EvreTix.Pechat;
 using ZvitInterface;
 
 namespace EvreTix.Doc

@@ -20,7 +20,6 @@ using ZvitClientInterface.Client;
 using ZvitShared.Helpers;
 using ZvitShared.MessageParsing;
 
-using EvreTix.Forms.ClientDocs;
 
 using Application = System.Windows.Forms.Application;
 using Convert = System.Convert;

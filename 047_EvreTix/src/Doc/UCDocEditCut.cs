@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using EvreTix.DataSets;
 using Utils = ZvitShared.Utils;
 
 namespace EvreTix.Doc

@@ -26,7 +26,6 @@ using EvreTix.Adm;
 using EvreTix.Doc.GovQry;
 using EvreTix.Docs;
 using EvreTix.Nakl;
-using ZvitH;
 using ZvitInterface;
 using ZvitShared.Client;
 using ZvitShared.Client.ResourceComboBoxInfragistics;

@@ -17,7 +17,6 @@ using MELVILIA.Report.Control;
 using ICSharpCode.SharpZipLib.Zip;
 
 using ZvitData;
-using ZvitFilterData;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
@@ -26,7 +25,6 @@ using ZvitClientInterface.Classes;
 
 using EvreTix;
 using EvreTix.Doc.Sign;
-using EvreTix.TmplSrv;
 using ZvitClientInterface.Dialogs;
 using ZvitShared.Resource;
 

@@ -12,7 +12,6 @@ using MELVILIA.Export;
 using MELVILIA.Report.Info;
 using ZvitClientInterface;
 using ZvitData.GridFlDS;
-using EvreTix.Fl;
 using ZvitInterface;
 using ZvitInterface.ETtn;
 using System.Windows.Forms;

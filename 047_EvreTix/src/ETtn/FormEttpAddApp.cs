@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
 using ZvitData.AsuZvit;
-using EvreTix.Ac;
 using EvreTix.Doc;
 using ZvitInterface.ETtn;
 using Common.UI;

@@ -14,8 +14,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitInterface.Adm;
-using EvreTix.Import.Clp;
-using EvreTix.Import.DFReport;
 using ZvitShared.PrintDocs;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;

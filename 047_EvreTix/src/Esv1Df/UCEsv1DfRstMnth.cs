@@ -25,16 +25,12 @@ using ZvitClientInterface;
 using ZvitData;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Esv1Df.Forms;
-using EvreTix.Fk;
 using EvreTix.Forms;
 using EvreTix.TELDANEX;
-using EvreTix.PrintMan.Build;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 
-using ZvitManaged.Obj;
 
 using Color = System.Drawing.Color;
 using MELVILIA.Document.Data;

@@ -7,8 +7,6 @@ using MELVILIA;
 using ZvitInterface;
 using ZvitData;
 
-using EvreTix.Issuers.Dialogs;
-using EvreTix.Commandes;
 using EvreTix.Utils;
 
 namespace EvreTix.Issuers

@@ -15,8 +15,6 @@ using Microsoft.Web.WebView2;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 
-using Finder;
-using Header;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -31,7 +29,6 @@ using System.Drawing.Printing;
 using TidyManaged;
 using MELVILIA.DocEngine;
 using ExportToExcelResult = ZvitInterface.ExportToExcelResult;
-using GmailAPI;
 using static ZvitInterface.ObjHelper;
 using GmailApiResult = ZvitInterface.GmailApiResult;
 using MELVILIA.Common;

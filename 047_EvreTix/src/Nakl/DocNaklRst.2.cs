@@ -26,7 +26,6 @@ namespace EvreTix.Nakl
     using EvreTix;
     using EvreTix.Common;
     using EvreTix.Doc.DocProps;
-    using EvreTix.UIEx;
     using ZvitInterface;
     using ZvitInterface.Adm;
     using ZvitShared.Resource;

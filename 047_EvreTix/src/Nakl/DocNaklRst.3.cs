@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZvitInterface;
 using ZvitClientInterface;
-using DocK;
 using EvreTix.RTFDoc.RTFView;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;

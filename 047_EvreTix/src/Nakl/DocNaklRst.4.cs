@@ -16,7 +16,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Script;
 using ZvitShared;
 using MELVILIA.Document.Grid;
-using EvreTix.RTFDoc.RTFView.NaklFuncs;
 using System.Collections.Generic;
 
 namespace EvreTix.Nakl

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitInterface;
 using ZvitData.DSet;
 using ZvitData.DSetTableAdapters;
-using CDocHelper;
 using ZvitShared;
 using ZvitDocFlowInterface;
 using Infragistics.Documents.Excel;

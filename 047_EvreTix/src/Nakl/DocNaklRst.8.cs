@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using EvreTix.DocflowIntergration;
 
 using ZvitInterface;
 using ZvitClientInterface;
@@ -31,8 +30,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 
 using ZvitShared.Client;
-using EvreTix.DogAppendix.Objects;
-using EvreTix.DogAppendix.Intf;
 
 namespace EvreTix.Nakl {
     public partial class DocNaklRst : IDisposable {

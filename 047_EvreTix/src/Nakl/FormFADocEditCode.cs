@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ZvitBuhUI.Basic;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.Doc;

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using ZvitClientInterface.Client;
 using EvreTix.Report;
-using EvreTix.UCRepOpenClose;
 using TXTextControl;
 using ZvitInterface.Adm;
 
@@ -19,8 +18,6 @@ using ZvitData;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.Doc;
 using MELVILIA.Document.Data;
-using EvreTix.UCAdm.AdmSkin;
-using EvreTix.UCAdm.AdmSkin.AppStylist;
 
 
 namespace EvreTix.Nakl

@@ -19,7 +19,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using EvreTix.Nakl;
 using MELVILIA.Common;
-using EvreTix.Business.Reporting;
 using MELVILIA.Document;
 using MELVILIA.DocEngine;
 using ICSharpCode.SharpZipLib.Zip;

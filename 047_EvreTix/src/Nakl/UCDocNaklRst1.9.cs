@@ -1,16 +1,6 @@
-using EdsConvertCaller;
-using EdsFileSave;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using ru.ixrivo.zvit.clientinterface;
-using ru.ixrivo.zvit.clientinterface.msg;
-using ru.ixrivo.zvit.data;
-using ru.ixrivo.zvit.inclzvitinterface;
-using ru.ixrivo.zvit.inclzvitinterface.external_events;
-using ru.ixrivo.zvit.interf;
-using ru.ixrivo.zvit.sharedresources.constants;
-using ru.ixrivo.zvit.sharedresources.zvitexception;
 using System.Collections;
 using System.Drawing;
 using System.Resources;

@@ -13,7 +13,6 @@ using ZvitShared.Client;
 using EvreTix.Doc.DocProps;
 using EvreTix.Nakl.FiscalAcc;
 
-using EvreTix.Reg.RegNaklCheck;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;

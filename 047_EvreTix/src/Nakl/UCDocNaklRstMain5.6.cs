@@ -14,7 +14,6 @@ using System.Runtime.InteropServices;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report.Document;
-using ZvitDocEngine.Doc;
 using EvreTix.Doc.DocProps;
 using ZvitInterface.Doc;
 using ZvitInterface.Adm;

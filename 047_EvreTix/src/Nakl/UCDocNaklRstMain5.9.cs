@@ -22,7 +22,6 @@ using Microsoft.Web.WebView2.WinForms;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid.DocumentExport;
 
-using ZvitCommon.Utils;
 using MELVILIA.Common;
 using MELVILIA.Data;
 using MELVILIA.Document;
@@ -46,20 +45,13 @@ using ZvitShared.MailFiltering.Filters;
 
 using ZvitData;
 using EvreTix.Doc;
-using EvreTix.Doc.Sender;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.KBK;
-using EvreTix.Doc.Address;
-using EvreTix.Doc.MultipleEditor;
 using EvreTix.Nakl.Exchange;
 using EvreTix.Nakl.FiscalAcc;
 using static EvreTix.Nakl.RegLimitNds.UCRegNdsLimitBanner;
-using EvreTix.Util;
-using EvreTix.Util.Data;
 using EvreTix.Adm;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
-using EvreTix.Reps.ComparisonRNN;
 using Infragistics.Documents.Report;
 using Infragistics.Documents.Report.Document;
 using Infragistics.Documents.Report.Section;
@@ -68,16 +60,7 @@ using Infragistics.Documents.Report.Document.WordML;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using EvreTix.Service.ReportDisplayService;
-using EvreTix.Nakl.ReferenceBookSnapshot;
-using EvreTix.RTFDoc.RTFView.AdditionalAction;
-using EvreTix.Nakl.ERNAInfo;
-using EvreTix.Reps.URRegistr.UCBtnExportRegistrChange;
-using EvreTix.Doc.Creator.F1325;
-using EvreTix.Doc.Creator.F1070;
-using EvreTix.Doc.Creator.F1325.Pokasn;
 using ZvitShared.MarkConvert;
-using ZvitSERVICE.Caller;
 using ZvitShared.Helpers;
 
 #pragma warning disable 0168

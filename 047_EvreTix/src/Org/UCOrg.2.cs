@@ -22,7 +22,6 @@ using ZvitData;
 using ZvitShared;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface;
-using EvreTix.SubClasses;
 using SendOrgCardRes = ZvitShared.Helpers.SendOrgCardRes;
 using ZvitClientInterface;
 

@@ -14,11 +14,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 
-using T21C.Report.Tax;
 
 using ZvitClientInterface;
 using ZvitData;
-using EvreTix.RegistrControl;
 using ZvitInterface;
 
 using ZvitShared;

@@ -13,7 +13,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitClientInterface.Forms;
 using ZvitClientInterface.Interfaces;
-using EvreTix.RTFDoc.Dialogs;
 
 namespace EvreTix.RTFDoc
 {

@@ -9,7 +9,6 @@ namespace EvreTix.RTFDoc {
     using EvreTix.Doc;
     using EvreTix.Doc.DocProps;
     using EvreTix.Doc.GovQry;
-    using EvreTix.Doc.ViewMgr;
     using EvreTix.Properties;
     using ZvitInterface;
     using ZvitInterface.Adm;

@@ -21,7 +21,6 @@ using ZvitClientInterface;
 using Infragistics.Win.UltraWinTree;
 using ZvitData;
 using static ZvitData.RTFDocDS;
-using EvreTix.Commons;
 using ZvitDocFlowInterface;
 using System.Linq;
 using ZvitClientInterface.RTFDoc;

@@ -7,7 +7,6 @@ using Infragistics.Win;
 using Infragistics.Win.Printing;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using SystemInterface.Logger;
 using ZvitClientInterface;
 using ZvitData;
 using static ZvitData.RTFDocDS;

@@ -13,10 +13,6 @@ using ZvitClientInterface;
 using ZvitData;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.DocSend.Selecter;
-using EvreTix.Doc.Search;
-using EvreTix.rpt;
-using EvreTix.Template.TemplateRequister;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
@@ -25,8 +21,6 @@ using ZvitShared.DocSend;
 using ZvitShared.Helpers;
 using MELVILIA.Document;
 using ZvitData.ExportRtfDocs;
-using EvreTix.Doc.SecureDoc;
-using EvreTix.Exec;
 using EvreTix.Nakl;
 using MELVILIA.Config;
 using MELVILIA.Report.Document;
@@ -35,13 +29,8 @@ using Infragistics.Shared;
 using ZvitShared.Helpers.Cache;
 using ZvitShared.Report.DynamicReport;
 using ZvitData.ReportDSTableAdapters;
-using EvreTix.RTFDoc.TDocRecive;
-using EvreTix.UC;
-using EvreTix.Cards.Main;
 using ZvitDocFlowInterface;
 using EvreTix.Reports;
-using EvreTix.Reports.Forms;
-using EvreTix.Doc.ArchBrowse;
 
 namespace EvreTix.RTFDoc
 {

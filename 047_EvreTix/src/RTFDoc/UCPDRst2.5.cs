@@ -11,7 +11,6 @@ using ZvitClientInterface;
 using System.Threading;
 using Infragistics.Win.UltraWinToolbars;
 using System.Data;
-using ZvitSignatures;
 using MELVILIA.Document.GUI;
 using MELVILIA.Document;
 using System.Linq;

@@ -22,7 +22,6 @@ using ZvitInterface.ExeCryptor;
 using ZvitShared;
 using ZvitShared.ContracInfo;
 using EvreTix.Sys;
-using EvreTix.Core;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
 

@@ -15,7 +15,6 @@ using ZvitData;
 using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using Client = ZvitClientInterface.Client;
 
 #endregion
 

@@ -15,7 +15,6 @@ using Infragistics.Win;
 using System.Collections.Generic;
 using Infragistics.Shared;
 using System.ComponentModel;
-using EvreTix.Spr.Partners;
 using ZvitShared;
 using System.Linq;
 

@@ -16,7 +16,6 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using MELVILIA.Config;
 
-using Client = ZvitClientInterface.Client;
 using Color = System.Drawing.Color;
 
 namespace EvreTix.Spr

@@ -12,7 +12,6 @@ using ZvitInterface;
 using ZvitInterface.RTFDoc;
 
 #region Locale
-using LocaleUniImp;
 #endregion
 
 namespace EvreTix.UniImport

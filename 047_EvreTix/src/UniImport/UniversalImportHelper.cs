@@ -9,7 +9,6 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using EvreTix.UniImport.UI;
 using ZvitInterface;
 
 namespace EvreTix.UniImport

@@ -13,7 +13,6 @@ using Common.UI;
 using Infragistics.Win.UltraWinToolbars;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
-using EvreTix.WebChat.Controls;
 using ZvitInterface;
 using ZvitInterface.Utl;
 using ZvitClientInterface;

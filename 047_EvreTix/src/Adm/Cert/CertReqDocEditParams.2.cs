@@ -1,10 +1,6 @@
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using MELVILIA.Document;
-using IMAPI2;
-using IMAPI2.Interop;
-using IMAPI2.MediaItem;
-using IMAPI2Wrp;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,10 +12,7 @@ using ZvitClientInterface;
 using static ZvitData.CertDS;
 using static ZvitData.MailAddrBookDS;
 using EvreTix.Adm.Cert;
-using EvreTix.Adm.Rep;
-using EvreTix.Admin.ExchMail;
 using EvreTix.Doc;
-using EvreTix.Doc.Dlg;
 using EvreTix.Doc.Sign;
 using EvreTix.Mail;
 

@@ -7,13 +7,10 @@ using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Zvit;
-using Zvit.Data;
 using Infragistics.Win.UltraWinEditors;
 using Common.UI.Forms;
 using Common.UI;
 using MELVILIA;
-using ZvitCommon;
-using ZvitCommon.Forms;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 

@@ -15,7 +15,6 @@ using ZvitData;
 using ZvitData.CertDSTableAdapters;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
-using EvreTix.ReportInterface;
 using Infragistics.Win.UltraWinDock;
 using System.Runtime.Remoting.Activation;
 using Infragistics.Win.UltraWinEditors;

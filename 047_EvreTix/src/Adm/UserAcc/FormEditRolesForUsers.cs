@@ -11,7 +11,6 @@ namespace EvreTix.Adm.UserAcc {
     using ZvitInterface;
     using ZvitInterface.Adm;
     using EvreTix.Adm.UserAcc.Library.Classes;
-    using EvreTix.Adm.UserAcc.Library.Delegates;
 
 
     /// <summary>

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 
 using MELVILIA.Document;
 
-using EvreTix.Win;
 
 using ZvitData;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using ZvitShared;
 using ZvitData;
-using ZvitClient;
 using ZvitClientInterface;
 using ZvitInterface;
 

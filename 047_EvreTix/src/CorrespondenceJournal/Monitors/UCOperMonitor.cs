@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinToolbars;
 
 using ZvitData;
 
-using EvreTix.CSing;
 
 using ZvitInterface;
 

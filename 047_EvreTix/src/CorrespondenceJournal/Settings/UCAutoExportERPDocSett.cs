@@ -5,7 +5,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using ZvitClientInterface;
-using EvreTix.ZvitMessageManagerService.Interface;
 using ZvitInterface;
 using ZvitShared.ServiceModel.MessageManager;
 using System.Windows.Forms;

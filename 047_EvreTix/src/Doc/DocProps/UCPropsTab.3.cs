@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Doc;
-using Client = ZvitClientInterface.Client;
 
 namespace EvreTix.Doc.DocProps {
 	public partial class UCPropsTab :

@@ -1,6 +1,4 @@
 using DevExpress.XtraEditors;
-using Health;
-using Health.Interface.GUI;
 using Infragistics.Documents.Report.Document;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -10,13 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Zvit.Shared;
 using ZvitData;
 using EvreTix.Common;
-using EvreTix.Common.DetailsPeople;
-using EvreTix.Doc.Agregator;
-using EvreTix.Doc.Interface;
-using EvreTix.Shared;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 namespace EvreTix.Doc.DocProps

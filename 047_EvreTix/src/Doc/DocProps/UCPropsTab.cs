@@ -23,14 +23,10 @@ using ZvitInterface.Security;
 using ZvitShared;
 using ZvitInterface.Docflow;
 using System.Windows.Forms.VisualStyles;
-using ZvitApp.RealDoc;
-using EvreTix.FormPart;
 using static EvreTix.FormPart.UCFormPart;
 using EvreTix.RTFDoc;
 using static EvreTix.Doc.DocProps.UCDocSigners;
 using ZvitClientInterface.Client;
-using EvreTix.Hash;
-using EvreTix.HTMLDoc;
 
 namespace EvreTix.Doc.DocProps
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using MELVILIA;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
-using EvreTix.Esv1Df.DataModel;
 
 namespace EvreTix.Esv1Df.EForms
 {

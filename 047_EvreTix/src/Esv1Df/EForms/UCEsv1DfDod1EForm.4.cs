@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using EvreTix.TELDANEX.DocEForms;
 using EvreTix.TELDANEX.MothlyPersonification;
 using ZvitInterface;
 

@@ -13,7 +13,6 @@ using ZvitClientInterface;
 using ZvitInterface;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.View;
-using EvreTix.WorkControls;
 using MELVILIA.Config;
 using MELVILIA.Common;
 

@@ -14,8 +14,6 @@ using ZvitClientInterface.Events;
 using ZvitClientInterface.DocFlow;
 using ZvitData;
 using Infragistics.Win.UltraWinEditors;
-using EvreTix.Esv1Df.MForms;
-using EvreTix.PenOps.MForms;
 
 namespace EvreTix.Esv1Df.EForms
 {

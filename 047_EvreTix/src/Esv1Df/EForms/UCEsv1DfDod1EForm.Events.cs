@@ -12,20 +12,14 @@ using ZvitData;
 using ZvitInterface;
 
 using HelpContext = ZvitInterface.HelpContext;
-using EvreTix.Esv1Df.Dialog;
-using EvreTix.Dialog.DPreviewDoc;
 using MELVILIA.Document;
 using MELVILIA.Report;
 using MELVILIA.Report.Builder.UltraWinGrid;
 
-using PersData;
 using Infragistics.Win.Printing;
-using DPrint;
 using MELVILIA.DocEngine;
 using DevExpress.XtraPdfViewer;
-using DPreviewDoc;
 using System.Drawing.Printing;
-using Reports;
 
 namespace EvreTix.Esv1Df.EForms
 {

@@ -3,13 +3,9 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using ZvitInterface;
 using ZvitClientInterface;
-using EvreTix.Esv1Df.EForms.DataSetEsv1DfTableAdapters;
-using EvreTix.Finance;
 using System.Linq;
 using EvreTix.TELDANEX.MothlyPersonification;
 using MELVILIA.Document.PDF;
-using EvreTix.Docs.Templates;
-using EvreTix.MassOperation;
 using MELVILIA.Common.Forms;
 
 namespace EvreTix.Esv1Df.EForms

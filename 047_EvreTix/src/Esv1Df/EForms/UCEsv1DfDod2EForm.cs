@@ -8,7 +8,6 @@ using ZvitInterface;
 using ZvitClientInterface;
 using ZvitData;
 using MELVILIA.Document.Data;
-using EvreTix.CommonForms;
 using EvreTix.TELDANEX.MothlyPersonification;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;

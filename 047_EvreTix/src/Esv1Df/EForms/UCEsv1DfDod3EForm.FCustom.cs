@@ -8,7 +8,6 @@ using MELVILIA.Report.Document;
 using MELVILIA.Document;
 using ZvitInterface;
 using Infragistics.Win.UltraWinToolbars;
-using Client = ZvitClientInterface.Client;
 using EvreTix.TELDANEX;
 
 namespace EvreTix.Esv1Df.EForms

@@ -14,7 +14,6 @@ using MELVILIA.Document;
 using ZvitInterface;
 using System.Linq;
 using Infragistics.Win.UltraWinToolbars;
-using Client = ZvitClientInterface.Client;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using EvreTix.TELDANEX;
 using EvreTix.TELDANEX.MothlyPersonification;

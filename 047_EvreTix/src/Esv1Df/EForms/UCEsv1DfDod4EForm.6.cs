@@ -13,17 +13,13 @@ using ZvitInterface;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using EvreTix.Probes;
 using EvreTix.Utils;
-using EvreTix.Upload;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitDocFlowInterface;
 using System.Windows.Forms.Design;
 using ZvitShared;
-using EvreTix.OleDBCaller;
 using static EvreTix.Esv1Df.EForms.UCEsv1DfDod4EForm;
 using MELVILIA.Document.Table;
-using EvreTix.Frx;
 
 namespace EvreTix.Esv1Df.EForms
 {

@@ -20,7 +20,6 @@ using ZvitClientInterface;
 using ZvitInterface;
 using ZvitShared.MetaInfo.ColumnEditor;
 using ZvitShared.Types;
-using EvreTix.Dict;
 using EvreTix.TELDANEX.MothlyPersonification;
 
 namespace EvreTix.Esv1Df.EForms

@@ -16,7 +16,6 @@ using ZvitShared.Const;
 using ZvitInterface;
 using ObjHelper = ZvitInterface.ObjHelper;
 
-using Client = ZvitClientInterface.Client;
 
 namespace EvreTix.Nakl.FiscalAcc
 {

@@ -11,7 +11,6 @@ using MELVILIA.Config;
 using System.Windows.Forms;
 using ZvitShared.Const;
 using EvreTix.Doc;
-using EvreTix.Nakl.Docs;
 
 namespace EvreTix.Nakl.FiscalAcc
 {

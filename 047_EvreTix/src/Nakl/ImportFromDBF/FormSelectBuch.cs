@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitInterface;
 
-using Client = ZvitClientInterface.Client;
 using Common.UI;
 
 namespace EvreTix.Nakl.ImportFromDBF

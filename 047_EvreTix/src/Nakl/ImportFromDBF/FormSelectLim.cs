@@ -7,9 +7,7 @@ using EvreTix;
 using EvreTix.Nakl;
 using EvreTix.Forms;
 using ZvitData;
-using EvreTix.Forms.Sprav;
 
-using Client = ZvitClientInterface.Client;
 using Common;
 using Common.UI;
 

@@ -6,7 +6,6 @@ using System.IO;
 using miveno;
 using ZvitInterface;
 
-using Client = ZvitClientInterface.Client;
 
 namespace EvreTix.Nakl.ImportSAP
 {

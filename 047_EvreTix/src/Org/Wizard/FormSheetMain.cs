@@ -13,7 +13,6 @@ using ZvitClientInterface;
 using ZvitData;
 using EvreTix.Utl;
 using MELVILIA.Config;
-using EvreTix.Org.Dlgs;
 using DevExpress.XtraEditors;
 using Common.UI;
 

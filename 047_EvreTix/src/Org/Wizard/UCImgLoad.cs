@@ -9,7 +9,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using EvreTix.HlpFunctions;
 using ZvitInterface;
 using ZvitShared;
 using ZvitShared.Signing.Providers.Kep;

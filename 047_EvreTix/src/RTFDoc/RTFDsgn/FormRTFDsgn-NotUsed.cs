@@ -17,10 +17,8 @@ using TXTextControl;
 using NPOI.HSSF.UserModel;
 
 using EvreTix.RTFDoc.RTFDsgn;
-using EvreTix.Dialogs;
 
 using EvreTix.Reports;
-using EvreTix.Product;
 
 using ZvitShared;
 using ZvitShared.TextControl;

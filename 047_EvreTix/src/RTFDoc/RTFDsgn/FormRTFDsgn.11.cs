@@ -12,7 +12,6 @@ using ZvitClientInterface;
 using ZvitData;
 using Font = System.Drawing.Font;
 using System.Xml.Serialization;
-using EvreTix.Report_Designer;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {

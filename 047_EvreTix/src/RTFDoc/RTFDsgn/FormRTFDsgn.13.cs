@@ -35,10 +35,7 @@ using MELVILIA.Document.Script;
 using EvreTix.Reports;
 using MELVILIA.Pivot.OLAP;
 using Infragistics.Win.UltraWinEditors;
-using DsRegito;
 using System.Linq;
-using GD.MELVILIA.Data.Sp;
-using GD.MELVILIA.Data.OLAP;
 
 using GD = MELVILIA;
 using Infragistics.Win.UltraWinGrid;
@@ -47,14 +44,7 @@ using static EvreTix.RTFDoc.RTFView.RTFPropEditInfoLib.CommonTypeEdit.CBaseTabEd
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Documents.Report.Section;
 
-using GD.MELVILIA.Report.Utils;
 using Infragistics.Documents.Report.Document;
-using EvreTix.RTFDoc.RTFView.RTFPropEditInfoLib.CommonTypeEdit;
-using GD.MELVILIA.Calc;
-using GD.MELVILIA.Data.BO;
-using EvreTix.RTFDoc.RTFView.RTFPropEditInfoLib;
-using EvreTix.RTFDoc.RTFView.RTFPropEditInfoLib.PanelKind;
-using GD.MELVILIA.GDStruct.Help;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {

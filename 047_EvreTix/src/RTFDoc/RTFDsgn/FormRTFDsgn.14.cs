@@ -44,7 +44,6 @@ namespace EvreTix.RTFDoc.RTFDsgn
     using global::ZvitShared;
     using global::ZvitShared.Helpers;
     using MELVILIA.Report;
-    using EvreTix.RTFDoc.RTFView.TableSchemaModeView;
 
     #endregion using
 

@@ -21,8 +21,6 @@ using MELVILIA.Document;
 using MELVILIA.Document.Script;
 using EvreTix.RTFDoc.RTFDsgn;
 using Infragistics.Win.UltraWinTabControl;
-using ZvitEDI;
-using EvreTix.RTFDoc.DogDodEditor;
 using Infragistics.Win.UltraWinEditors;
 using ZvitData.Sprav;
 using System.Text;

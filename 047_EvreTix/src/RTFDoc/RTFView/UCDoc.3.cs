@@ -21,7 +21,6 @@ namespace EvreTix.RTFDoc.RTFView
     using Microsoft.Identity.Client;
     using Microsoft.Web.WebView2.Core;
     using Microsoft.Win32;
-    using ScintillaNET;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -39,10 +38,7 @@ namespace EvreTix.RTFDoc.RTFView
     using EvreTix.Doc;
     using EvreTix.Doc.DocProps;
     using ZvitInterface.ExeCryptor;
-    using EvreTix.Doc.DocPropsItem;
-    using EvreTix.Doc.SignDoc;
     using System.Xml.Serialization;
-    using EvreTix.RTFDoc.KVT;
     using ZvitInterface;
     using ZvitInterface.Adm;
     using ZvitInterface.RTFDoc;
@@ -51,7 +47,6 @@ namespace EvreTix.RTFDoc.RTFView
     using ZvitShared.Helpers;
     using ZvitShared.Resource;
     using static EvreTix.Doc.VisualDoc.DictionaryFields;
-    using EvreTix.Doc.VisualDoc;
     using Infragistics.Win.Printing;
     using DevExpress.XtraPdfViewer;
 

@@ -18,7 +18,6 @@ using ZvitData;
 using ZvitData.DataSetExt;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.State;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
@@ -34,7 +33,6 @@ using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
 using ZvitShared.ReportTools;
 using ZvitShared.RTFDoc.Context;
-using EvreTix.Doc.DocTypeSelection;
 
 namespace EvreTix.RTFDoc.RTFView
 {

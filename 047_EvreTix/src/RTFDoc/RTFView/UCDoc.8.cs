@@ -9,7 +9,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Document;
 using EvreTix.Doc.DocProps;
-using Client = ZvitClientInterface.Client;
 
 namespace EvreTix.RTFDoc.RTFView
 {

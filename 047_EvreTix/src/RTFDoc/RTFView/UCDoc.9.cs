@@ -24,7 +24,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.DocList;
 using EvreTix.Properties;
 using EvreTix.RTFDoc.RTFView.ControlAdapter;
 using ZvitInterface;
@@ -42,8 +41,6 @@ using ZvitShared.Resource;
 using ZvitShared.RTFDoc;
 using static ZvitData.RepDS;
 using ZvitClientInterface.Resource;
-using EvreTix.Doc.DocProps.Appendix;
-using EvreTix.ServService;
 using TX.Framework.WindowServices;
 using ZvitShared.Mechanics;
 

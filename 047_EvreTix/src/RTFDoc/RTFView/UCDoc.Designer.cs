@@ -10,10 +10,6 @@ namespace EvreTix.RTFDoc.RTFView
     using ZvitClientInterface.Client;
     using ZvitData;
     using EvreTix.Doc;
-    using EvreTix.Doc.Gmail;
-    using EvreTix.Doc.Verification;
-    using EvreTix.RTFDoc.Contents;
-    using EvreTix.Docx;
     using ZvitInterface;
     using ZvitInterface.Doc;
 

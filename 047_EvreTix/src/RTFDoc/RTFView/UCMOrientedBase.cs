@@ -24,7 +24,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolTip;
 using EvreTix.RTFDoc.RTFDsgn;
-using EvreTix.RTFDoc.RTFView.Actions;
 
 namespace EvreTix.RTFDoc.RTFView
 {

@@ -15,7 +15,6 @@ using ZvitClientInterface.Client;
 
 using Infragistics.Win.UltraWinGrid;
 using EvreTix.Properties;
-using ZvitStructure.Structure;
 using Infragistics.Win.UltraWinToolbars;
 using System.Linq;
 

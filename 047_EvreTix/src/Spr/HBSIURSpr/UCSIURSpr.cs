@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitLogicObj;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared;
@@ -17,8 +16,6 @@ using ZvitShared.Client;
 using ZvitShared.Interfaces;
 using ZvitShared.Helper;
 using ZvitShared.Helpers;
-using EvreTix.Doc.BDoc;
-using EvreTix.Spr.BSpr;
 
 namespace EvreTix.Spr.HBSIURSpr
 {

@@ -14,7 +14,6 @@ using Common.UI;
 using EvreTix.Common;
 using ZvitClientInterface.Client;
 using ZvitData;
-using EvreTix.Common.ExportOLAPtoExcel;
 using ZvitClientInterface;
 using ZvitInterface;
 using Infragistics.Win.UltraWinToolbars;

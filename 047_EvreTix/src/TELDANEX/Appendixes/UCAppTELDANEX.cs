@@ -30,7 +30,6 @@ using ZInterface = ZvitInterface;
 using ZGUI = EvreTix;
 using ZS = ZvitShared;
 
-using EvreTix.Doc.Utils;
 using Infragistics.Win.UltraWinGrid;
 
 

@@ -11,7 +11,6 @@ using System.Xml;
 using TXTextControl;
 using ZvitClientInterface;
 using ZvitData;
-using EvreTix.Contributions;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.TELDANEX.Personification;

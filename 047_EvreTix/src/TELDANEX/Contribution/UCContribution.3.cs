@@ -14,7 +14,6 @@ using ZvitInterface;
 using ZvitShared;
 using DevExpress.XtraPrinting;
 using EvreTix.Doc.DocProps;
-using EvreTix.TELDANEX.NoForms.QuarterlyReviews;
 using Infragistics.Win.UltraWinGrid;
 
 namespace EvreTix.TELDANEX.Contribution

@@ -15,7 +15,6 @@ using Infragistics.Win.UltraWinEditors;
 using System.Collections.Generic;
 using System.Linq;
 
-using EvreTix.Classes.TemplateMarker;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.Properties;
@@ -34,26 +33,13 @@ using MELVILIA.Report.RtfEditor;
 using NPOI.XWPF.UserModel;
 using NPOI.XSSF.UserModel;
 using Microsoft.Web.WebView2.WinForms;
-using EvreTix.RemoteSignature;
 using MELVILIA.Document;
-using EvreTix.Doc.Edit;
-using EvreTix.Tools.DocumentExchange;
 using static EvreTix.Printing.PrintingActions;
-using EvreTix.VatTaxPayer;
-using EvreTix.TELDANEX.Navigation;
-using EvreTix.TELDANEX.Tools;
 using MELVILIA.Report.Saver;
-using EvreTix.Exports;
 using static EvreTix.Printing.ConnectionPrinterSettings.CfgForConnPrinter;
-using EvreTix.Tools;
-using EvreTix.Classes.Sign;
-using EvreTix.Classes.TObastValidation;
-using EvreTix.Signature;
-using EvreTix.Classes.SEDO;
 using static ZvitInterface.XnProtocol;
 using MELVILIA.Common;
 using EvreTix;
-using OsbbUfTransitory;
 
 namespace EvreTix.TELDANEX.Contribution
 {

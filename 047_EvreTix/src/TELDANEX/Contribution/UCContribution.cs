@@ -21,8 +21,6 @@ using ZvitShared.Client;
 using EvreTix.Reg;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Grid;
-using EvreTix.MonthPers;
 
 namespace EvreTix.TELDANEX.Contribution
 {

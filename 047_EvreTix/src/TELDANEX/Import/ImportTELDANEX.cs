@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using ZvitData;
 using static ZvitData.PFUDS;
-using EvreTix.TELDANEX.Import.Ind;
 using ZvitInterface;
 using ZvitOleDb;
 using ZvitClientInterface;

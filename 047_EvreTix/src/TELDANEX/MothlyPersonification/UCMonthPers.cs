@@ -18,7 +18,6 @@ using ZvitShared.Helpers;
 using static ZvitData.RepDS;
 using static ZvitData.MonthPers;
 using static ZvitData.DocJournalDS;
-using EvreTix.SpecWindow;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.Doc;

@@ -13,7 +13,6 @@ using Common.UI;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using Utility;
 using MELVILIA.Config;
 using ZvitData;
 using DevExpress.XtraEditors;

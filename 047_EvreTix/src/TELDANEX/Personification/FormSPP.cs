@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Common.UI;
 using ZvitClientInterface;
 using ZvitInterface;
-using Client = ZvitClientInterface.Client;
 using Common;
 
 namespace EvreTix.TELDANEX.Personification

@@ -19,7 +19,6 @@ using EvreTix.Doc;
 using ZvitInterface;
 using EvreTix.Spr.Persons;
 using ZvitData;
-using EvreTix.Doc.FPEN.FPEN5;
 
 namespace EvreTix.TELDANEX.Personification
 {

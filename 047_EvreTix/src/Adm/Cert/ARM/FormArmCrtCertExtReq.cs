@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EvreTix.Doc;
-using EvreTix.Doc.PerReesReg;
 using ZvitInterface;
 using System.Text.RegularExpressions;
 using Infragistics.Win;
@@ -22,7 +21,6 @@ using ZvitInterface.Cert;
 using ZvitShared.Doc;
 using System.IO;
 using ZvitClientInterface.Client;
-using EvreTix.Doc.CSPC;
 
 namespace EvreTix.Adm.Cert.ARM
 {

@@ -1,11 +1,9 @@
-using DataAccessLayer;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
 using ZvitData;
-using EvreTix.Helper;
 using ZvitInterface;
 
 namespace EvreTix.Adm.Cert.Helper

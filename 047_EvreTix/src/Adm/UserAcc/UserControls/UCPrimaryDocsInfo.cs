@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface.Client;
 using ZvitData;
-using EvreTix.Adm.UserAcc.Controllers;
 using EvreTix.Adm.UserAcc.Library.Classes;
-using EvreTix.Adm.UserAcc.Library.Const;
 using EvreTix.Adm.UserAcc.Library.Interfaces;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitClientInterface;
-using EvreTix.Library.Classes;
 using Infragistics.Win.UltraWinGrid;
 using DataRow = System.Data.DataRow;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
-using ZvitSys;
 using ZvitData;
 using ZvitInterface;
 using ZvitShared;

@@ -21,7 +21,6 @@ using static ZvitData.CertDS;
 using static ZvitData.RepDS;
 using static ZvitData.MailAddrBookDS;
 using static ZvitShared.Mechanics.Mailer;
-using Client = ZvitClientInterface.Client;
 
 using MELVILIA.Config;
 using MELVILIA.Report;

@@ -27,7 +27,6 @@ using ZvitData;
 using static ZvitData.RepDS;
 
 using ZvitClientInterface;
-using Client = ZvitClientInterface.Client;
 
 using ZvitShared;
 using ZvitShared.Resource;

@@ -22,7 +22,6 @@ using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.Mail;
 using ZvitShared.Client;
-using Client = ZvitClientInterface.Client;
 
 namespace EvreTix.TELDANEX.Contribution.Appendix8
 {

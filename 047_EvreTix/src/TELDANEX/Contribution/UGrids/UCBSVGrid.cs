@@ -16,7 +16,6 @@ using EvreTix.Docs;
 using MELVILIA.Document;
 using ZvitClientInterface.Client;
 using ZvitShared;
-using EvreTix.TELDANEX.BasicForms;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids
 {

@@ -18,7 +18,6 @@ using ZvitShared;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using System.Linq;
-using DocumentImp._Document._Data.Impl;
 using EvreTix.Helpers;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids
