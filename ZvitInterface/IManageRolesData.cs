@@ -27,8 +27,8 @@ namespace ZvitInterface
 		int GetCntRolesCopy(string p1, bool p2);
 		long GetLastRoleCode();
 		long GetMaxUserCode();
-		object GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg);
-		object GetOrgByUserIdRoleId(long userId, long roleId);
+		ZvitData.ManageRolesDS.OrgDataTable GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg);
+		ZvitData.ManageRolesDS.OrgDataTable GetOrgByUserIdRoleId(long userId, long roleId);
 		System.Data.DataTable GetOrgs();
 		ZvitData.OrgDS.OrgShortListDataTable GetOrgsWithChildCnt();
 		ZvitData.ManageRolesDS.RDAccessDataTable GetRDBannedTemplates(long roleId);
@@ -48,7 +48,7 @@ namespace ZvitInterface
 		ZvitInterface.Adm.SubSystemSettingsCollection GetSubSystemSettingsByUserId(object userID, object currentFirm, object module);
 		int GetTmplCntForGrpCode(string charCode);
 		object GetUsersByRoleId(long roleIdInRole);
-		object GetUsersByRoleIdInRel(long roleId);
+		ZvitData.ManageRolesDS.IUserDataTable GetUsersByRoleIdInRel(long roleId);
 		object GetUsersPsevdoAdmin();
 		bool IsOldUsers();
 		int MoveGroupToRole(long code, long roleId);
@@ -62,5 +62,11 @@ namespace ZvitInterface
 		void SaveStorageRoleSettings(object storageChanges);
 		void SaveUnusedOrgsNode(string p1, object key, object p3);
 		void SetRel_user_role_org(object relUserRoleOrg);
+		long CopyRoleFromOldRoleWithName(string roleName, long roleId);
+		long GetNextRoleCode();
+		ZvitData.ManageRolesDS.RelationsRoleGroupDataTable GetRelRoleGroup(long roleId);
+		System.Collections.Generic.List<System.Tuple<long, long>> GetRelUserOrgByRole(long roleId);
+		int GetUserRolesCount(long userId);
+		ZvitData.ManageRolesDS.RDAccessDataTable SetAllTemplatesBanned(long roleId, long currentFirm);
 	}
 }

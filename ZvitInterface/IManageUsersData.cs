@@ -26,8 +26,8 @@ namespace ZvitInterface
 		System.Data.DataTable GetFormver();
 		long GetGroupIdByGroupName(string groupName, long iDparent);
 		object GetOrganizations();
-		object GetRoleCustByUserId(long rcd);
-		object GetRoleCustByUserIdFromRel(long iDuser);
+		ZvitData.ManageUsersDS.RoleCustDataTable GetRoleCustByUserId(long rcd);
+		ZvitData.ManageUsersDS.RoleCustDataTable GetRoleCustByUserIdFromRel(long iDuser);
 		ZvitData.ManageUsersDS.RoleCustDataTable GetRolePsevdoAdmin();
 		ZvitData.ManageUsersDS.WorkgroupsDataTable GetTableWorkGroups();
 		object GetUpdHistoryBlob(long code);
@@ -60,6 +60,11 @@ namespace ZvitInterface
 		void UpdateUser(object iUser, long userid);
 		void UpdateUserInfo(object iUser);
 		string GetWorkGroupsByUserId(long idUser);
-		void DeleteUser(long idUser);
+		int DeleteUser(long idUser);
+		ZvitData.ManageUsersDS.RelGrpUsersDataTable GetGrpUsers();
+		ZvitData.ManageUsersDS.RelGrpUsersDataTable GetGrpUsers(long roleId);
+		System.Collections.Generic.Dictionary<string, object> GetHbAdminRow(string number);
+		ZvitData.ManageUsersDS.IUserDataTable GetUserData(long userId);
+		int MoveUserToNoNameGroup(long userId);
 	}
 }

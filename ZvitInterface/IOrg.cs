@@ -16,7 +16,7 @@ namespace ZvitInterface
 		ZvitData.OrgDS GetFolderOrgsList(int p1);
 		ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType);
 		void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk);
-		object GetOrgByCode(long currentFirm);
+		ZvitData.OrgDS GetOrgByCode(long currentFirm);
 		ZvitData.OrgDS GetOrgByED(string edrpou, string dept);
 		long GetOrgCode(string edrpou, string dept);
 		System.DateTime GetOrgDateBeg(object currentFirm);

@@ -12,6 +12,7 @@ using ZvitInterface;
 
 namespace EvreTix
 {
+	using Utils = ZvitClientInterface.Utils;
 	public partial class FormEditSigners : FormZBase
 	{
 		private int _Cmpl;

@@ -11,6 +11,7 @@ using ZvitInterface;
 
 namespace EvreTix
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Fills and reads the period and year tool-strip combos; the last combos passed to an Init
     /// method are kept for PerDate, PerType and ReInitCombos.

@@ -34,6 +34,7 @@ using ZvitClientInterface.Properties;
 
 namespace EvreTix
 {
+	using Utils = ZvitClientInterface.Utils;
 	public partial class UCDocEdit : System.Windows.Forms.UserControl, IDocumentOperation, ITabUserControl4, ZvitClientInterface.IMenuProc, Doc.IUCDocEdit, IDisposable
 	{
 		#region Наследуемые методы

@@ -13,6 +13,7 @@ using static EvreTix.RTFDoc.PDRstUtils;
 
 namespace EvreTix
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCDocEdit2 : System.Windows.Forms.UserControl, IDocumentOperation, ITabUserControl4,  EvreTix.Doc.IUCDocEdit
     {
         #region Methods

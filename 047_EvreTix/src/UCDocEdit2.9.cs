@@ -22,6 +22,7 @@ using static ZvitShared.Mechanics.Mailer;
 
 namespace EvreTix
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCDocEdit2 : UserControl, IDocumentOperation, ITabUserControl4, ITabUserControl2, ITabUserControl, IMenuProc, IUCDocEdit, IDisposable, ITabPropsDocEditAdapter, ICustomToolCaption, ITabUserClose, ITabUserPopUp
     {
         /// <summary>

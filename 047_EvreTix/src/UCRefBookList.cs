@@ -26,6 +26,7 @@ using Infragistics.Win.UltraWinListView;
 
 namespace EvreTix
 {
+    using Utils = ZvitClientInterface.Utils;
     [DesignTimeVisible(false)]
     [ToolboxItem(false)]
     public class UCRefBookList : UserControl, ITabUserControl2

@@ -11,6 +11,7 @@ using ZvitClientInterface.Client;
 
 namespace EvreTix.Adm
 {
+	using Utils = ZvitClientInterface.Utils;
 	/// <summary>
 	/// Dialog that fills a checklist from the directory. The grid is bound to dt, so every search
 	/// result ends up as a row there, and the caller reads the chosen rows back from dt.

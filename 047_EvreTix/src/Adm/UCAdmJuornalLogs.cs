@@ -17,6 +17,7 @@ using ZvitInterface;
 
 namespace EvreTix.Adm
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false), DesignTimeVisible(false)]
     public partial class UCAdmJuornalLogs : System.Windows.Forms.UserControl
     {

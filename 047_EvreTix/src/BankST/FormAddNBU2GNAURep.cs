@@ -11,6 +11,7 @@ using ZvitClientInterface;
 
 namespace EvreTix.BankST
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Dialog that lists bank-statement templates for the current company and period, then creates
     /// a document from the chosen one and opens it.

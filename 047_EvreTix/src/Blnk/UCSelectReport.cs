@@ -20,6 +20,7 @@ using MELVILIA.Document;
 
 namespace EvreTix.Blnk
 {
+	using Utils = ZvitClientInterface.Utils;
 	/// <summary>
 	/// Управляющий элемент выбора бланка
 	/// </summary>

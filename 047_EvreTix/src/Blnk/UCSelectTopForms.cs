@@ -18,6 +18,7 @@ using ZvitClientInterface;
 
 namespace EvreTix.Blnk
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCSelectTopForms : UserControl, ISelectRepControl
     {
         private PerComboInfragistics _PerCombo = null;

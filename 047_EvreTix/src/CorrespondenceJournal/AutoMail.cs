@@ -21,6 +21,7 @@ using ZvitShared.Client;
 
 namespace EvreTix.CorrespondenceJournal
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Сервіс, що періодично виконує отримання-обробку повідомлень з поштового серверу.
     /// </summary>

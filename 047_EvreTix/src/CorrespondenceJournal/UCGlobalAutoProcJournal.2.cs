@@ -39,6 +39,7 @@ using ZvitShared.AutomaticProcessing.Settings;
 
 namespace EvreTix.CorrespondenceJournal
 {     
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Вікно для автоматичної обробки.
     /// </summary>

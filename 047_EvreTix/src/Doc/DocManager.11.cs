@@ -16,6 +16,7 @@ using Mechanics = ZvitShared.Mechanics;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Клас, що містить методи обробки документів Звітності - відправки, прийому, підписання...
     /// </summary>

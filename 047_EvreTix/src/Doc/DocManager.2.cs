@@ -19,6 +19,7 @@ using ZvitShared.Resource;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
 
     public static partial class DocManager
     {

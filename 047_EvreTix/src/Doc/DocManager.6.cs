@@ -27,6 +27,7 @@ using DateTimeUtils = MELVILIA.DateTimeUtils;
 
 namespace EvreTix.Doc
 {
+	using Utils = ZvitClientInterface.Utils;
 	public static partial class DocManager
 	{
 		/// <summary>

@@ -11,6 +11,7 @@ using MELVILIA.Document;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
 
     class PrintingPagesRange
     {

@@ -27,6 +27,7 @@ using ZvitInterface.RTFDoc;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     public class DocSigner
     {
         public long orgCode;

@@ -20,6 +20,7 @@ using ZvitClientInterface.Client;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     public class FormAddGovQry2 : FormZBase
     {
         private Utils _FilterMgr;

@@ -25,6 +25,7 @@ using ZvitShared.Services;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     public static class OnlinePublishManager
     {
         private const int ErrNoRcv = -2097151999;

@@ -33,6 +33,7 @@ using static ZvitClientInterface.GridController;
 using static EvreTix.Checks.CheckFillInspector;
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCGovQry : UserControl, ITabUserControl2, ICustomToolCaption, ISubSysFilter
     {
         private void ConsolidateCurrForms()

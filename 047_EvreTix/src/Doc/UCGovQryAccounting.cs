@@ -31,6 +31,7 @@ using Infragistics.Win.UltraWinTabControl;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false)]
     [DesignTimeVisible(false)]
     public partial class UCGovQryAccounting : UserControl, ITabUserControl2, ITabUserControl, ISubSysFilter

@@ -14,6 +14,7 @@ using Common.UI;
 
 namespace EvreTix.EvalByUCGS
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCCustDecl : UserControl, ITabUserControl2
     {
         private static string filtersName = "Період: {0}\r\nКод УКТЗЕД: {1}\r\nКонтрагент: {2}";

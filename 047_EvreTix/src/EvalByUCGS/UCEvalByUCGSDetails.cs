@@ -15,6 +15,7 @@ using ZvitClientInterface.Client;
 
 namespace EvreTix.EvalByUCGS
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCEvalByUCGSDetails : UserControl, ITabUserControl2
     {
         private IEvalByUCGS evalQry = MELVILIAEnvironment.GetObject<IEvalByUCGS>();

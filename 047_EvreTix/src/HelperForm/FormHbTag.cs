@@ -10,6 +10,7 @@ using ZvitInterface;
 
 namespace EvreTix.HelperForm
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class FormHbTag : FormZBase
     {
         private bool _ShowCheckboxes;

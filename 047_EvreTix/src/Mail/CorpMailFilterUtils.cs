@@ -15,6 +15,7 @@ using ZvitShared.MessageParsing;
 
 namespace EvreTix.Mail
 {
+    using Utils = ZvitClientInterface.Utils;
     public class CorpMailFilterUtils
     {
         /// <summary>

@@ -13,6 +13,7 @@ using ZvitData;
 
 namespace EvreTix.Mail
 {
+    using Utils = ZvitClientInterface.Utils;
     public class FormRegSpOp : FormZBase
     {
         const decimal FormCode = 4837;

@@ -13,6 +13,7 @@ using Infragistics.Win.Misc;
 
 namespace EvreTix.Mail
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class FormSelAddr : FormZBase
     {
         internal delegate void EnableToolbar(bool enable, bool filterOn);

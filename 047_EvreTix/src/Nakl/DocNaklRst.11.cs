@@ -11,6 +11,7 @@ using ZvitInterface.Adm;
 using EvreTix.Nakl.FiscalAcc;
 
 namespace EvreTix.Nakl {
+    using Utils = ZvitClientInterface.Utils;
     public partial class DocNaklRst : IDisposable {
 
         /// <summary>

@@ -9,6 +9,7 @@ using ZvitInterface;
 
 namespace EvreTix.Nakl
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Форма корекції відповідальних осіб документу і документів
     /// </summary>

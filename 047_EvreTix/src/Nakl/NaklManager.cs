@@ -41,6 +41,7 @@ using ZvitInterface.Log;
 
 namespace EvreTix.Nakl
 {
+	using Utils = ZvitClientInterface.Utils;
 	public static class NaklManager
 	{
 

@@ -17,6 +17,7 @@ using System.Windows.Forms;
 
 namespace EvreTix.Nakl
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCDocNaklRst2 : UserControl, ITabUserControl2, ITabUserControl, IDocNaklRstTab
     {
         /// <summary>

@@ -10,6 +10,7 @@ using ZvitInterface;
 
 namespace EvreTix.Org
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Modal editor for a single bank-account row. The caller passes the row view and uses the
     /// returned flag to decide whether to keep the changes.

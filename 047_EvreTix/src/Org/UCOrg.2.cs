@@ -27,6 +27,7 @@ using ZvitClientInterface;
 
 namespace EvreTix.Org
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCOrg : UserControl, ITabUserControl2, ITabUserControl6
     {
         private int HISTORY_REDESIGN_LEVEL = 1;

@@ -14,6 +14,7 @@ using ZvitShared.TextControl;
 
 namespace EvreTix.RTFDoc
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class FormAddRtfDocTemplate : FormZBase
     {
         #region Fields

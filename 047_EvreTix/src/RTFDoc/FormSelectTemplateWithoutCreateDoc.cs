@@ -15,6 +15,7 @@ using ZvitInterface.RTFDoc;
 
 namespace EvreTix.RTFDoc
 {
+    using Utils = ZvitClientInterface.Utils;
     public class FormSelectTemplateWithoutCreateDoc : FormZBase
     {
         List<RTFDocCrtParam> crtprms = new List<RTFDocCrtParam>();

@@ -21,6 +21,7 @@ using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 
 namespace EvreTix.RTFDoc
 {
+   using Utils = ZvitClientInterface.Utils;
    public class FormSelectTemplates : FormZBase
    {
       /// <summary>

@@ -21,6 +21,7 @@ using ZvitShared.TextControl;
 
 namespace EvreTix.RTFDoc
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>Набор элементов navbar для распечатанных питерадов</summary>
     public class PDRstNavParams : Dictionary<PDRstFilter, PDNavFltrItem>
     {

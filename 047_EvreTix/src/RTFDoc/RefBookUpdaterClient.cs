@@ -12,6 +12,7 @@ using EvreTix.Spr;
 using EvreTix.Nakl;
 namespace EvreTix.RTFDoc
 {
+	using Utils = ZvitClientInterface.Utils;
 	/// <summary>
 	/// Сервіс для оновлення довідника партнерів на клієнті та заповнення вхідних полів документа відповідно до користувацької логіки (діалоги)
 	/// </summary>

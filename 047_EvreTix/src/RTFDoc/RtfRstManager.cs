@@ -50,6 +50,7 @@ using ZvitShared.TextControl;
 
 namespace EvreTix.RTFDoc
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Wraps one document card for its RTF view and props tab. It builds a non-visual navigator and
     /// runs sign, send, accept, archive, versioning, trash and print actions on that card. Dispose

@@ -15,6 +15,7 @@ using Infragistics.Shared;
 
 namespace EvreTix.Spr
 {
+  using Utils = ZvitClientInterface.Utils;
   [ToolboxItem(false)]
   [DesignTimeVisible(false)]
   public class FormGoodsEdit : FormZBase

@@ -16,6 +16,7 @@ using System.Windows.Forms;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Партнери
     /// </summary>

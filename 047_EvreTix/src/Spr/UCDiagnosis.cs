@@ -14,6 +14,7 @@ using ZvitData;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCDiagnosis : UserControl, IZvitSprWindow
     {
         private int indexCodeColumn;

@@ -20,6 +20,7 @@ using ZvitInterface.Adm;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCPartnerRst : UserControl, ITabUserControl2, IZvitSprWindow, ICustomToolCaption,
                                         IInteractiveDictionary
     {

@@ -17,6 +17,7 @@ using ZvitClientInterface;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCPartnerRst : UserControl, ITabUserControl2, ITabUserControl, IZvitSprWindow, IDisposable, ICustomToolCaption, IInteractiveDictionary
     {
         #region custom_tools

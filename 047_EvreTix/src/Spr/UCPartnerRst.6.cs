@@ -20,6 +20,7 @@ using System.Linq;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCPartnerRst : UserControl, ITabUserControl2, IZvitSprWindow, ICustomToolCaption, IInteractiveDictionary
     {
         private bool RefreshGrid()

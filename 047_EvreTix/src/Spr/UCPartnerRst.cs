@@ -20,6 +20,7 @@ using Color = System.Drawing.Color;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false)]
     [DesignTimeVisible(false)]
     public partial class UCPartnerRst : UserControl, ITabUserControl2, IZvitSprWindow, IDisposable, ICustomToolCaption, IInteractiveDictionary

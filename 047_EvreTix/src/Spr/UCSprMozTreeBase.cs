@@ -12,6 +12,7 @@ using ZvitInterface;
 
 namespace EvreTix.Spr
 {
+  using Utils = ZvitClientInterface.Utils;
   /// <summary>
   /// Базовый класс для классификаторов дерева
   /// </summary>

@@ -13,6 +13,7 @@ using ZvitShared.Client;
 
 namespace EvreTix.TELDANEX
 {
+	using Utils = ZvitClientInterface.Utils;
 	class TELDANEXFunc
 	{
         public delegate void FillNextActionTab();

@@ -27,6 +27,7 @@ using ZvitShared.Mechanics;
 
 namespace EvreTix.VALRERELDoc
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Tab that imports certificates, signs and mails tax invoices and acts on a timer, receives
     /// replies and lists a month's documents by status and type.

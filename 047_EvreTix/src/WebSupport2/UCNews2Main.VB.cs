@@ -12,6 +12,7 @@ using ZvitShared.TextControl;
 
 namespace EvreTix.WebSupport2
 {
+    using Utils = ZvitClientInterface.Utils;
     // Методи пов'язані з відображенням і загузленням ВИДЕОБЛОГА
     partial class UCNews2Main
     {

@@ -34,6 +34,7 @@ using static EvreTix.Doc.DocSigner;
 
 namespace EvreTix.Adm.Cert
 {
+    using Utils = ZvitClientInterface.Utils;
     internal partial class CertReqDocEditParams : DocEditParams
     {
         /// <summary>

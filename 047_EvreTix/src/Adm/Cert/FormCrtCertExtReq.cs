@@ -31,6 +31,7 @@ using DevExpress.XtraEditors;
 
 namespace EvreTix.Adm.Cert
 {
+    using Utils = ZvitClientInterface.Utils;
     #region Класс FrmCrtCertReq
 
     /// <summary>

@@ -16,6 +16,7 @@ using CERTIFRow = ZvitData.CertDS.CERTIFRow;
 
 namespace EvreTix.Adm.Cert
 {
+	using Utils = ZvitClientInterface.Utils;
 	[ToolboxItem(false)]
 	[DesignTimeVisible(false)]
 	public partial class UCAsignCert : UserControl, ITabUserControl2, ITabUserControl, ITabUserControl4, ICustomToolCaption, IFilterConfigOperator, ICertRefreshCtrl, ZvitInterface.ISubSysFilter

@@ -33,6 +33,7 @@ using ZvitShared.Helpers;
 
 namespace EvreTix.Adm.Cert
 {
+  using Utils = ZvitClientInterface.Utils;
   /// <summary>
   /// Tab listing documents received for the current firm and user. It borrows tools on the main
   /// window's shared toolbars and must give them back in TabLeave.

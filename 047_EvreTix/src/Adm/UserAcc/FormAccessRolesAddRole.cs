@@ -13,6 +13,7 @@ using ZvitData;
 
 namespace EvreTix.Adm.UserAcc
 {
+	using Utils = ZvitClientInterface.Utils;
 	public class FormAccessRolesAddRole : FormZBase
 	{
 		private Utils _FilterMgr;

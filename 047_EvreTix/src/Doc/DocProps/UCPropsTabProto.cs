@@ -22,6 +22,7 @@ using ZvitInterface.Doc;
 
 namespace EvreTix.Doc.DocProps
 {
+    using Utils = ZvitClientInterface.Utils;
     public class UCPropsTabProto : UCPropsTab, IPropTabErrorViewer
     {
         static readonly Guid TAB_KEY = Guid.NewGuid();

@@ -9,6 +9,7 @@ using ZvitInterface.Doc;
 
 namespace EvreTix.Doc.DocProps
 {
+	using Utils = ZvitClientInterface.Utils;
 	public partial class UCProtoContent : UserControl
 	{
 		int _ItemActivationLock = 0;

@@ -19,6 +19,7 @@ using System.IO;
 
 namespace EvreTix.Nakl.ImportSAP
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Форма для імпорта 5-ї форми Податкове накладна/розрахунок коригування до податкової накладної з ЦМДО SAP
     /// </summary>

@@ -8,6 +8,7 @@ using ZvitInterface;
 
 namespace EvreTix.Org.Wizard
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Summary description for FormProxySettings.
     /// </summary>

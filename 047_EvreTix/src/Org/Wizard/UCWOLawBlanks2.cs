@@ -26,6 +26,7 @@ using static ZvitData.TmplDS;
 
 namespace EvreTix.Org.Wizard
 {
+    using Utils = ZvitClientInterface.Utils;
     public class UCWOLawBlanks2 : System.Windows.Forms.UserControl, ISheetSinkProvider, ISheetSink
     {
         private ISheetSink _PreviousSheet = null;

@@ -15,6 +15,7 @@ using ZvitData;
 
 namespace EvreTix.Org.Wizard
 {
+	using Utils = ZvitClientInterface.Utils;
 	[System.ComponentModel.ToolboxItem(false)]
 	[System.ComponentModel.DesignTimeVisibleAttribute(false)]
 	public class UCWOOrg : System.Windows.Forms.UserControl,ISheetSinkProvider,ISheetSink

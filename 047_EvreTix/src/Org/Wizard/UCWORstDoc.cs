@@ -13,6 +13,7 @@ using System.Text.RegularExpressions;
 
 namespace EvreTix.Org.Wizard
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false)]
     [DesignTimeVisible(false)]
     public class UCWORstDoc : UserControl, ISheetSinkProvider, ISheetSink

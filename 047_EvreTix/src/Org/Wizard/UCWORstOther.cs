@@ -18,6 +18,7 @@ using ZvitInterface;
 #nullable disable
 namespace EvreTix.Org.Wizard
 {
+    using Utils = ZvitClientInterface.Utils;
     public class UCWORstOther : UserControl, ISheetSinkProvider, ISheetSink
     {
         private ISheetSink previousSheet;

@@ -10,6 +10,7 @@ using MELVILIA.Config;
 
 namespace EvreTix.Org.Wizard
 {
+    using Utils = ZvitClientInterface.Utils;
     ///<summary>Клас вікна для роботи з реєстраційними даними в ПФУ</summary>
 	public partial class UCWORstTeldanex : System.Windows.Forms.UserControl, ISheetSinkProvider, ISheetSink{
         public UCWORstTeldanex(){

@@ -14,6 +14,7 @@ using ZvitClientInterface.Client;
 
 namespace EvreTix.Org.Wizard
 {
+      using Utils = ZvitClientInterface.Utils;
       /// <summary>
       /// Сторінка майстра: реквізити СПД
       /// </summary>

@@ -21,6 +21,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace EvreTix.RTFDoc.RTFDsgn;
+using Utils = ZvitClientInterface.Utils;
 
 public class DsgnRtfPropInfoAdapter : IDisposable
 {

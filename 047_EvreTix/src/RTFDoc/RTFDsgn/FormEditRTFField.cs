@@ -19,6 +19,7 @@ using ZvitInterface;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
+    using Utils = ZvitClientInterface.Utils;
     public class FormEditRTFField : FormZBase
     {
         private RTFDocument _RTFDocument;

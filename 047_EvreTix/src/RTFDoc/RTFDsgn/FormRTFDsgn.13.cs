@@ -48,6 +48,7 @@ using Infragistics.Documents.Report.Document;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Форма, отображающая возможности построения отчетов
     /// </summary>

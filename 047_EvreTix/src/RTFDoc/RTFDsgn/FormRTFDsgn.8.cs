@@ -38,6 +38,7 @@ using static ZvitData.RTFDocDS;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class FormRTFDsgn : FormZBase
     {
         /// <summary>

@@ -24,6 +24,7 @@ using ZvitShared.VBScript;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Конструктор шаблонов для печати RTF-документов
     /// </summary>

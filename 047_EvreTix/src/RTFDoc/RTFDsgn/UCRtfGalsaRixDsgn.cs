@@ -30,6 +30,7 @@ using MELVILIA.Config;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false)]
     [DesignTimeVisible(false)]
     public partial class UCRtfGalsaRixDsgn : UserControl

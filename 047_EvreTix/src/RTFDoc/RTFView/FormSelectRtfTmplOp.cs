@@ -15,6 +15,7 @@ using ZvitShared.TextControl;
 
 namespace EvreTix.RTFDoc.RTFView
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// A dialog that lets the user pick an operation from a contract's operation plan and turns it
     /// into operation documents.

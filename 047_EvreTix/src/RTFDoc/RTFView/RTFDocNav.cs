@@ -27,6 +27,7 @@ using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 
 namespace EvreTix.RTFDoc.RTFView {
+    using Utils = ZvitClientInterface.Utils;
     public class RTFDocNav : IDisposable {
 
         private List<RTFDocNav> _ChildDocNav;

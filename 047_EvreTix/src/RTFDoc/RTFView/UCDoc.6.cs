@@ -23,6 +23,7 @@ using ZvitShared.Resource;
 
 namespace EvreTix.RTFDoc.RTFView
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCDoc : UserControl, ITabUserControl2, ITabUserControl, ITabUserControl4, ITabUserClose, ITabPropsDocEditAdapter, ITabUserPopUp
     {
         #region ContextMenu1

@@ -19,6 +19,7 @@ using ZvitShared.Helpers;
 
 namespace EvreTix.Spr.HBSIURSpr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCSIURSpr : UserControl, IZvitSprWindow, ITabUserControl2, ITabUserControl, ICustomToolCaption, IConditionalFullyUpdatingTab
     {
         /// <summary>

@@ -29,6 +29,7 @@ using EvreTix.TELDANEX.MothlyPersonification.Export;
 
 namespace EvreTix.TELDANEX.MothlyPersonification
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false), DesignTimeVisible(false)]
     public partial class UCMonthPers : UserControl, ITabUserControl2, EvreTix.Doc.DocProps.ITabPropsDocEditAdapter
     {

@@ -24,6 +24,7 @@ using ZvitClientInterface.Client;
 
 namespace EvreTix.Adm.Cert.ARM
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class FormArmCrtCertExtReq : FormZBase
     {
         internal const string SETK_PIB_OSB = "pib-osob";

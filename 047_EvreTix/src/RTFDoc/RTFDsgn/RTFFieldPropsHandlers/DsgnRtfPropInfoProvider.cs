@@ -24,6 +24,7 @@ using System.Text.RegularExpressions;
 
 namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
 {
+    using Utils = ZvitClientInterface.Utils;
     using MELVILIA.Document;
     using ZvitShared.TextControl;
 

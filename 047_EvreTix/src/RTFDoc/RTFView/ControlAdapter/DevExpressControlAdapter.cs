@@ -18,6 +18,7 @@ using ZvitShared.Mechanics;
 using UserConfig = ZvitClientInterface.UserConfig;
 namespace EvreTix.RTFDoc.RTFView.ControlAdapter
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Wraps one opened document for PDF export; the document is held in a static field, so every
     /// instance shares the last one passed to a constructor.

@@ -40,6 +40,7 @@ using EvreTix.Mail;
 
 namespace EvreTix.TELDANEX.Appendixes.Appendix5
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCAppTELDANEX5 : UserControl, ITabUserControl2, ITabUserControl, ITabPropsDocEditAdapter
     {
         /// <summary>

@@ -45,6 +45,7 @@ using MELVILIA.Config;
 
 namespace EvreTix.TELDANEX.Appendixes.Appendix6
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCAppTELDANEX6 : UserControl, ITabUserControl2, ITabUserControl, ITabPropsDocEditAdapter
     {
         private IMainWindow _MainWindow;

@@ -40,6 +40,7 @@ using Infragistics.Win.UltraWinGrid;
 
 namespace EvreTix.TELDANEX.Appendixes.Appendix7
 {
+	using Utils = ZvitClientInterface.Utils;
 	/// <summary>
 	/// Tab screen listing the Appendix 7 packages of the current firm for the selected period, with
 	/// their documents as child rows, and the actions on them.

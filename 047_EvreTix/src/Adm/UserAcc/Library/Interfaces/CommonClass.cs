@@ -15,11 +15,6 @@ using System.Linq;
 
 namespace EvreTix.Adm.UserAcc.Library.Interfaces
 {
-    public delegate void MethodConstructorCall();
-    public delegate void MethodLoadCall(object o);
-    public delegate void MethodSaveCall(object o);
-    public delegate void MethodSetCBsCall(bool check);
-
     public class CommonClass : UserControl
     {
         /// <summary>
