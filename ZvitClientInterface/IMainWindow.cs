@@ -151,5 +151,11 @@ namespace ZvitClientInterface
 
         /// <summary>Closes the program; false when the user or a check stops it.</summary>
         bool ExitMain(bool check);
+
+        /// <summary>Reloads the mail messages control.</summary>
+        void ResetMailMsgCtrl(bool reloadData, bool reloadOnlyExist, bool p3);
+
+        /// <summary>Shows in the status line why an export to PDF was not made.</summary>
+        void ShowPDFExportStatusMessage(ZvitInterface.PdfExportErrorKind kind);
     }
 }

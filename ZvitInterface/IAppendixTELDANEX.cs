@@ -13,5 +13,8 @@ namespace ZvitInterface
 		System.Data.DataTable GetDocByFormCode(int rEPORT, long supplCode, int p3, System.DateTime perDate);
 		System.Data.DataTable GetKvts(long cardCode);
 		void UpdateAppendixShortcut(long cardCode);
+		System.Data.DataTable FormatingDocTreeNodes(long curFirmCode, int perType, System.DateTime perDate, long cardCode);
+		System.Data.DataTable FormatingDocTreeNodesApp6(long supplCode, int perType, System.DateTime perDate, long cardCode, bool emptydata, int formCode);
+		System.Data.DataTable FormatingDocTreeNodesApp7(long idOrg, int perType, System.DateTime perDate, long cardCode, bool isOld, int formcode);
 	}
 }

@@ -14,5 +14,6 @@ namespace ZvitInterface
 		void ReconfigureProxy(object userID);
 		void ReleaseResource(System.Guid docResourceID);
 		void SetTask(object blockUserID, object communications);
+		string GetCurrVersion();
 	}
 }

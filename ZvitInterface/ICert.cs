@@ -36,5 +36,11 @@ namespace ZvitInterface
 		void UpdateIsGenCertReq(long fCardCode);
 		void UploadOrgCertificates(object currentFirmEDRPOU, object userID);
 		ZvitInterface.PartnerCertState UpdatePartnerCert(long firmCode, long idUser, ZvitInterface.PartnerInfo partnerInfo);
+		ZvitData.CertDS.CERTIFDataTable GetCertBySN(string sn);
+		ZvitInterface.CertActualPeriod GetCertReqActualPeriod(long cardCode);
+		ZvitData.CertDS GetSertData(string edrpouInn);
+		ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm);
+		ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm, ZvitInterface.EPeriodType periodType, System.DateTime? singleDate, System.DateTime dtBeg, System.DateTime dtEnd, bool isPrro);
+		ZvitInterface.PartnerCertState DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID);
 	}
 }

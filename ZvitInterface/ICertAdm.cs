@@ -17,5 +17,7 @@ namespace ZvitInterface
 		byte[] MakeSaveRplReq(long rId, int p2, byte[] signature, string certName);
 		byte[] SaveDatesReq(long p1, System.DateTime certDtStart, System.DateTime certDtEnd, string selCertName);
 		byte[] UploadValues(string checkingUrl, System.Collections.Generic.List<string> edrpous, string certSerial, object userID);
+		byte[] MakeOpenedReq(long id);
+		byte[] HaveMoneyReq(string haveMoneys, string edrpous, bool isSmartId);
 	}
 }

@@ -20,5 +20,8 @@ namespace ZvitInterface
 		void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, System.DateTime prevPerDate, object isCurrFirmJur, object currentFirm);
 		void UpdateShortCutForPerson(long activeDocCardCode, bool autoCalcTab1, bool autoCalcTab2, bool autoCalcTab3, object currentFirm, bool recalTab1, bool recalTab2, bool recalTab3);
 		System.Data.DataTable UpdateTable(long fCardCode, System.Data.DataTable tablechx, string tABName_FJ0510106_TAB1, bool p4);
+		MELVILIA.Document.VisualDocument RecalcTAB1Document(long tab6_4_code, long currentFirm, System.DateTime perDate, MELVILIA.Document.VisualDocument visualDoc);
+		MELVILIA.Document.VisualDocument RecalcTAB2Document(long tab8_4_code, System.DateTime perDate, long formCode, MELVILIA.Document.VisualDocument visualDoc);
+		MELVILIA.Document.VisualDocument RecalcTAB3Document(long tab9_4_code, System.DateTime perDate, MELVILIA.Document.VisualDocument visualDoc);
 	}
 }

@@ -20,5 +20,6 @@ namespace ZvitInterface
 		void ImportVodokanalAct776(System.DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid iD, System.IO.FileStream[] all, string[] fileNames);
 		void ImportVodokanalPD802(System.DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid progressId, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9);
 		void ImportVodokanalRah(ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid id, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9);
+		System.Tuple<int, string, System.Collections.Generic.List<string>> ImportPartnerDBF(System.Collections.Generic.List<string> srvFiles, System.Guid id, int currentGrpCode, long currentFirm, int codePage, int tableCnt, ref int duplicatesCount, ref string resultMessage, ref System.Collections.Generic.List<string> lstDuplicates, long userID, bool canUseBankStatementsFeatures);
 	}
 }

@@ -10,5 +10,6 @@ namespace ZvitInterface
 		void FillYr(long value, int formCode, bool autoCalcEsv1DfDod1, bool autoCalcEsv1DfDod2);
 		void ResetOznValue(object fCardCode, object formCode);
 		void UpdateCopiedDocs(object fCardCode, int p2, object pERDATE, System.DateTime prevPerDate, object isCurrFirmJur, object currentFirm);
+		System.Data.DataTable GetDod6Tab1(long fCardCode);
 	}
 }

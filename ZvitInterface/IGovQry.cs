@@ -37,5 +37,7 @@ namespace ZvitInterface
 		void UpdateParnerRst(object ps, object currentFirm);
 		void UpdateRcvDateByCardCode(long cardCode, System.DateTime now);
 		void UpdatecardcodeInGovQry(long code, long cardCode);
+		System.Collections.Generic.Dictionary<int, string> GetGovQryReqTypes(bool p1);
+		System.Collections.Generic.Dictionary<ZvitInterface.ZFormPart, string> GetQryParts();
 	}
 }

@@ -17,5 +17,7 @@ namespace ZvitInterface
 		void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, int cardCode, int idAppendix, int docsSent, string machineName = default);
 		void SetDaysSaveJournal(int p1);
 		void SetLogsOn(System.Collections.Generic.List<string> currentEventsOnLog);
+		System.Data.DataTable GetLogsGroup();
+		System.Collections.Generic.List<string> GetCurrentCodeOnLog();
 	}
 }

@@ -45,5 +45,6 @@ namespace ZvitInterface
 		void UpdateTab09_TAB1(System.Data.DataTable changesTable);
 		void UpdateTab10_MAIN(System.Data.DataTable dt_main);
 		void UpdateTab10_TAB1(System.Data.DataTable dt_tab1);
+		System.Data.DataTable FormatingDocTreeNodes(long id_org, int perType, System.DateTime perDate, long cardcode);
 	}
 }

@@ -129,5 +129,11 @@ namespace ZvitInterface
 		void UpdateTab1ZAGSTT(long cardCode, int p2);
 		void UpdateTab1ZAGSTTAndDTVN(long cardCode);
 		void UpdateUnblockingDate(long cardCode, string charCode, System.DateTime newUnBlockDate);
+		System.Data.DataTable GetNaklInfo(long naklCardCode);
+		ZvitInterface.DocRnnParam CheckNaklBindToRNN(long fCardCode);
+		ZvitData.NaklDS GetDocMainNaklRstData_Portion(ZvitInterface.DocNaklRstParam param);
+		System.DateTime? GetNaklAdd2Date(long naklCode);
+		int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType);
+		void NdsRegLimitFillData(long currentFirm);
 	}
 }

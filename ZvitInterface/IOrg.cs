@@ -41,5 +41,7 @@ namespace ZvitInterface
 		void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm);
 		void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm);
 		void UpdateRawOrg(System.Data.DataSet orgSetDS);
+		System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm);
+		ZvitData.OrgDS GetLinksOrgList(long currentFirm);
 	}
 }

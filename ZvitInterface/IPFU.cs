@@ -64,5 +64,12 @@ namespace ZvitInterface
 		void UpdatePackageFileNamebyFormdate(string sFormDate, string zipfile);
 		void UpdatePackageFileSizeByCardcode(int cardCode, long p2);
 		void UpdatePersonification(object currentFirm, object text, object p3, object p4, string tIN, string old_tin, System.DateTime dateBeggin, System.DateTime dateEnd);
+		System.Data.DataTable GetFPEN6_MAINByPN(int currentPeriodType, System.DateTime currentPeriod, long currentFirm, int num_Reg);
+		System.Data.DataTable GetFyr_Roz_MainSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, string formDate);
+		System.Data.DataTable GetFyr_Roz_MainSubSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, int num_Reg, int iDFORM);
+		System.Data.DataTable GetFINDANI(long currentFirm, int currentPerType, System.DateTime perDate);
+		System.Data.DataTable GetPersonsWSPFU(long currentFirm, int currentPerType, System.DateTime perDate);
+		System.Data.DataTable GetFSPP_SRC(long currentFirm, int currentYear);
+		System.Data.DataTable GetFFPEN6_TAB1(long currentFirm, int currentPerType, int bsvType, System.DateTime perDate);
 	}
 }

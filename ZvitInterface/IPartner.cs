@@ -43,5 +43,9 @@ namespace ZvitInterface
 		void UpdateParnerAdrInfo(System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>> resultData, object currentFirm);
 		void UpdatePartnerColumn(System.Collections.Generic.Dictionary<long, object> p1, string p2, System.Type p3);
 		System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatePartnerLicStatuses(System.Collections.Generic.List<ZvitInterface.PartnerInfo> lPtn, object userID, bool p3);
+		System.Data.DataTable GetPartnerGrpDT(int p1);
+		void ExecPartnerAction(long currentFirm, long grpId, System.Collections.Generic.List<long> partnerCodes, ZvitInterface.PartnerAction action);
+		ZvitInterface.ZSprExportResult Export(ZvitInterface.PartnerExpType expType, long currentFirm, string currentFirmEDRPOU, bool p4, System.Collections.Generic.List<long> codes, bool useFoxFormat);
+		System.Collections.Generic.Dictionary<string, object> GetPartnerAdrFields(string[] fields, long partnerCode, bool p3);
 	}
 }

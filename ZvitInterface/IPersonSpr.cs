@@ -28,5 +28,6 @@ namespace ZvitInterface
 		void UpdatePersonsMin(System.Data.DataTable persMin);
 		void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3);
 		object UpdateShareholder(System.Data.DataTable p1);
+		System.Data.DataTable CheckPersons(long currentFirm, int currentPeopleID, string id);
 	}
 }

@@ -48,5 +48,7 @@ namespace ZvitInterface
 		void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen);
 		void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen);
 		ZvitInterface.ZvitSprDesc GetZvitSprDescByName(string name);
+		System.Data.DataTable GetHbTag(long currentFirm);
+		string GetValueByFilter(string tableName, string fieldName, string filter);
 	}
 }

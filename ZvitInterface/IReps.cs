@@ -375,5 +375,26 @@ namespace ZvitInterface
 		ZvitInterface.ZDocExpItem ValidateDocAccordingXSD(long fCardCode, object visualDoc);
 		string GetDocNotation(long cardCode);
 		string GetSenderDept(long cardCode);
+		void ConsolidateDocumentList(System.Collections.Generic.Dictionary<long, long> docList, int p2, long formCrtCardCode);
+		System.Data.DataSet GetCardTableData(long cardCode, int p2);
+		System.Data.DataTable GetCmpServersAddresses();
+		System.Data.DataTable GetFormPrtUsrByOrg(long currentFirm);
+		System.Data.DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4);
+		int GetSdoLastVer(long cardCode);
+		ZvitData.SignImagesDS.CARDSIGNIMGDataTable GetSignImages(long fCardCode);
+		System.Data.DataTable GetTagHistory(long cardCode);
+		System.Data.DataSet PhisPers(long currentFirm);
+		ZvitInterface.PdfExportChkResult CanSaveExportedDocuments(long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.PrtUsrPartsItem> GetPrtUsrParts(long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFomsCmplSelInfo(string tableName, long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> FindFormCodesInCmpl(string tableName, long currentFirm, string p3, bool findByCode, string findKeyText, short p6);
+		int GetAccountNDSSttForNakl(long cardCode, bool isInvoiceNakl);
+		string GetCardSttName(int operType);
+		string GetSignsName(int subSystemType);
+		ZvitInterface.DocSendStt GetDocKvtStt(long fCardCode);
+		System.Collections.Generic.List<string> ExecuteSelectQuery(System.Collections.Generic.List<string> codes);
+		System.Collections.Generic.List<ZvitInterface.ConsResultItem> ConsolidateDocumentListFromInfoDov(System.Collections.Generic.Dictionary<long, long> listCodes, long userID, long currentFirm);
+		string GetPartName(int govType);
 	}
 }

@@ -17,5 +17,6 @@ namespace ZvitInterface
 		string ImportDoc(ZvitInterface.UniversalImportDocPrms importDocParams);
 		System.Collections.Generic.List<ZvitInterface.FileNamesSrv> SaveFile(string p1, byte[] fileBuffer, long readbyte, int firstLastFileNM, System.Collections.Generic.List<ZvitInterface.FileNamesSrv> lstFNs);
 		void UpdateTemplate(System.Data.DataSet dsTmpl);
+		int GetTmplCodeByCharCode(string tmplCharCode);
 	}
 }

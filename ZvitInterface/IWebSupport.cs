@@ -32,5 +32,6 @@ namespace ZvitInterface
 		byte[] TransferToBratavex(object userID, string url, object p3);
 		void UpdateNewsBBStat(object userID, object currentFirmEDRPOU, long id);
 		void UpdateNewsVBStat(object userID, object currentFirmEDRPOU, long id);
+		string GetNewsItemText(ZvitInterface.MeNewsDBItem dBItem, long userID);
 	}
 }

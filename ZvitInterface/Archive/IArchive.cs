@@ -12,5 +12,6 @@ namespace ZvitInterface.Archive
 		System.Guid ExportDocument(string docID);
 		string GetPathforDoc(long fCardCode, out bool isArchPresent);
 		string pathConn { get; set; }
+		System.Data.DataTable GetDocsRstToArchive(long currentFirm, System.DateTime beg, System.DateTime end);
 	}
 }

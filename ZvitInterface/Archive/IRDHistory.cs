@@ -19,5 +19,8 @@ namespace ZvitInterface.Archive
 		void SaveAutoArchiveParams(object currentFirm, object @checked, object p3, int period);
 		void SetArch_Status(string arch_IDENT, object con);
 		void SetNotation(System.Collections.Generic.List<long> archCardCodesList, string notation, object userLogin);
+		int GetAutoArchivePeriod(long currentFirm);
+		System.DateTime GetMinPeriodDate(long currentFirm);
+		System.Data.DataTable GetCardCodesByParentDocId(long parentDocId);
 	}
 }

@@ -45,5 +45,8 @@ namespace ZvitInterface.RTFDoc
 		void SetDefaultCancelTmpl(object currentFirmEDRPOU, string charCode, object p3);
 		void SetIdGenDOCEXPPDF(int code);
 		void UpdateTmplGrp(object currentFirm, int idGrp, int getParentId, string getParentName, bool p5);
+		System.Data.DataTable GetTemplatesWithGuid(string p1);
+		System.Data.DataTable GetGlobalEdrpouList();
+		System.Data.DataTable GetHBSDOCSprRtfDocs();
 	}
 }

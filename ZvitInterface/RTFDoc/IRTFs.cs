@@ -89,5 +89,15 @@ namespace ZvitInterface.RTFDoc
 		string GetDocNameOnly(long cardCode);
 		ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode);
 		int GetAutoprocThrdCnt();
+		void CreateVerRef(long fCardCode, long newCardCode, bool p3);
+		void CreateVerRef(long fCardCode, long oldCardCode);
+		ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter);
+		ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams);
+		System.Collections.Generic.Dictionary<string, object> GetRDCardFieldsData(long cardCode, string fieldNames);
+		System.Data.DataTable GetRDCARDWithoutData(long code);
+		string GetRTFXSDByCode(long code);
+		string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData);
+		System.Data.DataTable GetAutoNumParams(long currentFirm);
+		System.Collections.Generic.List<string> GetCharCodesForSDoc(ZvitInterface.SDoc sDocType, long currentFirm);
 	}
 }
