@@ -16,7 +16,7 @@ namespace ZvitInterface
 		ZvitData.OrgDS GetFolderOrgsList(int p1);
 		ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType);
 		void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk);
-		object GetOrgByCode(long currentFirm);
+		ZvitData.OrgDS GetOrgByCode(long currentFirm);
 		ZvitData.OrgDS GetOrgByED(string edrpou, string dept);
 		long GetOrgCode(string edrpou, string dept);
 		System.DateTime GetOrgDateBeg(object currentFirm);
@@ -41,5 +41,7 @@ namespace ZvitInterface
 		void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm);
 		void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm);
 		void UpdateRawOrg(System.Data.DataSet orgSetDS);
+		System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm);
+		ZvitData.OrgDS GetLinksOrgList(long currentFirm);
 	}
 }

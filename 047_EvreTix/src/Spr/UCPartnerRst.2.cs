@@ -15,12 +15,12 @@ using ZvitData;
 using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using Client = ZvitClientInterface.Client;
 
 #endregion
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCPartnerRst : UserControl, ITabUserControl2, IZvitSprWindow, ICustomToolCaption,
                                         IInteractiveDictionary
     {

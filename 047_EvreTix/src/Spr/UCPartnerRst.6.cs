@@ -15,12 +15,12 @@ using Infragistics.Win;
 using System.Collections.Generic;
 using Infragistics.Shared;
 using System.ComponentModel;
-using EvreTix.Spr.Partners;
 using ZvitShared;
 using System.Linq;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCPartnerRst : UserControl, ITabUserControl2, IZvitSprWindow, ICustomToolCaption, IInteractiveDictionary
     {
         private bool RefreshGrid()

@@ -18,7 +18,6 @@ using ZvitShared.Helpers;
 using static ZvitData.RepDS;
 using static ZvitData.MonthPers;
 using static ZvitData.DocJournalDS;
-using EvreTix.SpecWindow;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.Doc;
@@ -30,6 +29,7 @@ using EvreTix.TELDANEX.MothlyPersonification.Export;
 
 namespace EvreTix.TELDANEX.MothlyPersonification
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false), DesignTimeVisible(false)]
     public partial class UCMonthPers : UserControl, ITabUserControl2, EvreTix.Doc.DocProps.ITabPropsDocEditAdapter
     {

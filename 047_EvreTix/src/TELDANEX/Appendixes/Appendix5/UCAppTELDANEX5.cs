@@ -21,7 +21,6 @@ using static ZvitData.CertDS;
 using static ZvitData.RepDS;
 using static ZvitData.MailAddrBookDS;
 using static ZvitShared.Mechanics.Mailer;
-using Client = ZvitClientInterface.Client;
 
 using MELVILIA.Config;
 using MELVILIA.Report;
@@ -41,6 +40,7 @@ using EvreTix.Mail;
 
 namespace EvreTix.TELDANEX.Appendixes.Appendix5
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCAppTELDANEX5 : UserControl, ITabUserControl2, ITabUserControl, ITabPropsDocEditAdapter
     {
         /// <summary>
