@@ -708,6 +708,10 @@ namespace ezvit
         public void EnablePDFExportTimer() { }
         public void RevertAutoprocTimer() { }
         public void HideDefProcQuery() { }
+        public void ResetMailMsgCtrl(bool reloadData, bool reloadOnlyExist, bool force) { }
+
+        /// <summary>Why the PDF export was not made, in the export panel of the status line.</summary>
+        public void ShowPDFExportStatusMessage(PdfExportErrorKind kind) { ShowExportStatusPanel(kind.ToString()); }
 
         public void RefreshCertLicInfo()
         {
