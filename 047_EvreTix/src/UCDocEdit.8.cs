@@ -18,30 +18,23 @@ using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitShared;
 using ZvitShared.Client;
-using ZvitSADLClient;
 
 using MELVILIA.Config;
-using ZvitAuxShared.Language;
 using ZvitShared.Mechanics;
 using ZvitShared.Resource;
 using ZvitClientInterface;
 using ZvitClientInterface.Adm;
 using ZvitClientInterface.Client;
-using EvreTix.Rename;
-using EvreTix.SADL;
 using EvreTix.RTFDoc;
 using static ZvitData.RepDS;
 using static ZvitData.DocJournalDS;
-using XchgCode;
-using XchgCode.DFDoc.DataAccess;
-using XchgCode.KeyCache;
-using XchgCode.KeyCache.XMLView;
 using static EvreTix.Doc.UCDocEditX;
 using EvreTix.Doc;
 using ZvitClientInterface.Properties;
 
 namespace EvreTix
 {
+	using Utils = ZvitClientInterface.Utils;
 	public partial class UCDocEdit : System.Windows.Forms.UserControl, IDocumentOperation, ITabUserControl4, ZvitClientInterface.IMenuProc, Doc.IUCDocEdit, IDisposable
 	{
 		#region Наследуемые методы

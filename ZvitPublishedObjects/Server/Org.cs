@@ -55,7 +55,7 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.OrgDS GetFolderOrgsList(int p1) { throw new NotImplementedException(); }
 		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
-		public object GetOrgByCode(long currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.OrgDS GetOrgByCode(long currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.OrgDS GetOrgByED(string edrpou, string dept) { throw new NotImplementedException(); }
 		public long GetOrgCode(string edrpou, string dept) { throw new NotImplementedException(); }
 		public System.DateTime GetOrgDateBeg(object currentFirm) { throw new NotImplementedException(); }
@@ -78,5 +78,7 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm) { throw new NotImplementedException(); }
 		public void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm) { throw new NotImplementedException(); }
 		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm) { throw new NotImplementedException(); }
+		public ZvitData.OrgDS GetLinksOrgList(long currentFirm) { throw new NotImplementedException(); }
 	}
 }

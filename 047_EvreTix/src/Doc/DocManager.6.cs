@@ -14,7 +14,6 @@ using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using EvreTix.Doc.RST;
 using EvreTix.Reports;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
@@ -28,6 +27,7 @@ using DateTimeUtils = MELVILIA.DateTimeUtils;
 
 namespace EvreTix.Doc
 {
+	using Utils = ZvitClientInterface.Utils;
 	public static partial class DocManager
 	{
 		/// <summary>

@@ -22,12 +22,12 @@ using ZvitData;
 using ZvitShared;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface;
-using EvreTix.SubClasses;
 using SendOrgCardRes = ZvitShared.Helpers.SendOrgCardRes;
 using ZvitClientInterface;
 
 namespace EvreTix.Org
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCOrg : UserControl, ITabUserControl2, ITabUserControl6
     {
         private int HISTORY_REDESIGN_LEVEL = 1;

@@ -22,20 +22,18 @@ using ZvitShared.MailFiltering;
 using ZvitShared.MailFiltering.Filters;
 using ZvitShared.MailFiltering.IsolatedProcessing;
 using ZvitShared.Resource;
-using EvreTix.CommonDialogs;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.DocProps.PropsUtils;
 using EvreTix.Nakl;
 using EvreTix.Properties;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PropsUtils;
 using EvreTix.RTFDoc.RTFView;
 using EvreTix.VALRERELDoc;
 using ZvitShared.Helpers;
 
 namespace EvreTix.Adm.Cert
 {
+  using Utils = ZvitClientInterface.Utils;
   /// <summary>
   /// Tab listing documents received for the current firm and user. It borrows tools on the main
   /// window's shared toolbars and must give them back in TabLeave.

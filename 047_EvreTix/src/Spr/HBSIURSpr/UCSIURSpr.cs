@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitLogicObj;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared;
@@ -17,11 +16,10 @@ using ZvitShared.Client;
 using ZvitShared.Interfaces;
 using ZvitShared.Helper;
 using ZvitShared.Helpers;
-using EvreTix.Doc.BDoc;
-using EvreTix.Spr.BSpr;
 
 namespace EvreTix.Spr.HBSIURSpr
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCSIURSpr : UserControl, IZvitSprWindow, ITabUserControl2, ITabUserControl, ICustomToolCaption, IConditionalFullyUpdatingTab
     {
         /// <summary>
