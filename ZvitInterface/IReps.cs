@@ -225,11 +225,14 @@ namespace ZvitInterface
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default);
 		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, int userID, object isCurrFirmJur, object ogrBechPdv, bool ogrChIpn, bool ogrChVES, ref object mess);
 		(long newReqCardcode, string reqcaption) GetRequestByDate(System.DateTime item1, object currentFirm, object userID, object isCurrFirmJur, bool p5, bool p6, bool p7, ref string reqcaption, bool isSMKOR);
+		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, bool isCurrFirmJur, out string errText, bool ogrBechPdv, bool ogrChIpn, bool ogrChVES);
+		System.Collections.Generic.List<long> GetRequestByExistReqAnswer(System.Collections.Generic.List<long> answerCodes, long currentFirm, long userID, bool isCurrFirmJur);
 		System.Collections.Generic.List<long> GetRequestByExistAnswerSMKOR(object currentFirm, object userID, object isCurrFirmJur, int qryType, int p5, out bool noRegReq);
 		System.Collections.Generic.List<ZvitInterface.ExpItemInfo> GetRequestNaklRegInDPA(long cardCode, System.Collections.Generic.List<long> codes, object currentFirm, object isCurrFirmJur, object userID, bool p6, bool p7, bool isOutgoing);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByDoc(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByPeriod(System.DateTime dateFrom, System.DateTime dateTo, object currentFirm, object isCurrFirmJur, bool p5, ref string fileName, ref long docJ1300101Code);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByRiskAnsw(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code);
+		(byte[] requestBuffList, string errText, long docJ1300101Code) GetRequestNaklRegInDPAByRiskAnsw(System.Collections.Generic.List<long> cardCodes, long currentFirm, bool isCurrFirmJur, long userID, out string errText, bool p6, bool queryDocuments);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPABySuspKvt(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code);
 		System.Data.DataTable GetRevocation(object firmCode, string p2);
 		System.Collections.Generic.List<long> GetRiskAnswWithoutNakl(long currentFirm, System.DateTime date_beg, System.DateTime date_end);

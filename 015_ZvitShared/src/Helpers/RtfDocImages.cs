@@ -2,7 +2,6 @@ using DevExpress.Spreadsheet;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.DocEngine;
 using MELVILIA.Transport.Messaging;
 using SkiaSharp;
 using System;

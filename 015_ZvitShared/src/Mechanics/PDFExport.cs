@@ -11,6 +11,7 @@ using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;
+using MessageParsingData = ZvitInterface.MessageParsingData;
 
 namespace ZvitShared.Mechanics
 {

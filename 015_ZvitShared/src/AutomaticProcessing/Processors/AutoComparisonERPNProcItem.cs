@@ -1,6 +1,5 @@
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Document.Table;
 using MELVILIA.Transport;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -26,7 +25,6 @@ using System.Data.SqlClient;
 using ZvitShared.Mechanics;
 using Google.Apis.Util;
 using ZvitShared.AutomaticProcessing.Settings;
-using ZvitShared.MailFiltering;
 using Argument = ZvitInterface.Argument;
 using SubSystems = ZvitInterface.SubSystems;
 

@@ -17,6 +17,7 @@ using ZvitShared.MailFiltering;
 using ZvitShared.MailFiltering.Filters;
 using DFXchgCode = ZvitInterface.DocFlow.DFXchgCode;
 using IDFDocs = ZvitDocFlowInterface.Rst.IDFDocs;
+using RTFDoc = ZvitInterface.RTFDoc;
 
 namespace ZvitShared.AutomaticProcessing.Processors
 {

@@ -18,6 +18,7 @@ using ZvitInterface.DocFlow;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.MessageParsingData;
 using ZvitShared.MessageParsing;
+using Mail = ZvitInterface.Mail;
 namespace ZvitShared.MailFiltering.Filters
 {
     public partial class NaklMailFilter : IMailProcessor

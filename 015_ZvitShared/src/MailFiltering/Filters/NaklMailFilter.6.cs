@@ -25,6 +25,7 @@ using ZvitShared.Resource;
 using static StaticTypes.StTypes.SignType;
 using Mail = ZvitInterface.Mail;
 using MailHeader = ZvitInterface.Mail.MailHeader;
+using RTFDoc = ZvitInterface.RTFDoc;
 
 public partial class NaklMailFilter : IMailProcessor
 {

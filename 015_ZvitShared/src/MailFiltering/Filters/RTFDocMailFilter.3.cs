@@ -10,6 +10,7 @@ using ZvitData;
 using static ZvitData.RepDS;
 using ZvitShared.EDI;
 using ZvitInterface.Doc;
+using Mail = ZvitInterface.Mail;
 
 namespace ZvitShared.MailFiltering.Filters
 {

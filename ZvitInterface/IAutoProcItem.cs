@@ -1,8 +1,0 @@
-using System;
-
-namespace ZvitInterface
-{
-	public interface IAutoProcItem
-	{
-	}
-}
