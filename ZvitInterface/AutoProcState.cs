@@ -6,10 +6,11 @@ namespace ZvitInterface
 	{
 		Stopped,
 		Started,
-		Working,
-		AP_Running,
+		/// <summary>The monitor asks whether the service works under this name, the service itself under Waiting: both are Started.</summary>
+		Working = Started,
+		AP_Running = 2,
 		AP_Stoped,
 		Running,
-		Waiting,
+		Waiting = Started,
 	}
 }

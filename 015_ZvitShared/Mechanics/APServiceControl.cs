@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using MELVILIA.Config;
+using ZvitInterface;
+using ZvitShared.AutomaticProcessing;
+using ZvitShared.AutomaticProcessing.Processors;
+using ZvitShared.AutomaticProcessing.Settings;
+using ZvitShared.Helpers;
+
+namespace ZvitShared.Mechanics
+{
+	/// <summary>
+	/// The automatic processing of the service (APService publishes it; APMonitor controls it):
+	/// the configured organisations each run their jobs, one pass after another at their interval,
+	/// in a thread of their own, and their log goes to the service's log. The state is the
+	/// process's, whichever instance is asked.
+	/// </summary>
+	public class APServiceControl : MarshalByRefObject, IAPServiceControl
+	{
+		private class Runner
+		{
+			public AutoProcStartParams Params;
+			public Thread Thread;
+			public readonly ManualResetEvent StopEvent = new ManualResetEvent(false);
+		}
+
+		/// <summary>The jobs the service runs, by the name the monitor's parameters give them: the job and its settings.</summary>
+		private static readonly Dictionary<LogEnum, Type[]> _Jobs = new Dictionary<LogEnum, Type[]>
+		{
+			{ LogEnum.AutomaticProcessEnum, new[] { typeof(AutoComparisonERPNProcItem), typeof(AutoComparisonERPN) } }
+		};
+
+		private static readonly object _Lock = new object();
+		private static readonly Dictionary<long, AutoProcStartParams> _Config = new Dictionary<long, AutoProcStartParams>();
+		private static readonly Dictionary<long, Runner> _Runners = new Dictionary<long, Runner>();
+		private static OperationInitiator _Initiator;
+		private static string _LastStartProtocol;
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		public AutoProcState State
+		{
+			get
+			{
+				lock (_Lock)
+					return _Runners.Count > 0 ? AutoProcState.Started : AutoProcState.Stopped;
+			}
+		}
+
+		public void Configure(AutoProcStartParamsList startParams)
+		{
+			lock (_Lock)
+				foreach (AutoProcStartParams prm in startParams)
+					_Config[prm.IdOrg] = prm;
+		}
+
+		public List<long> GetConfiguredOrgs()
+		{
+			lock (_Lock)
+				return _Config.Keys.ToList();
+		}
+
+		public bool Start(OperationInitiator initiator)
+		{
+			lock (_Lock)
+			{
+				if (_Config.Count == 0)
+				{
+					_LastStartProtocol = "Не налаштовано жодної організації для автоматичної обробки";
+					return false;
+				}
+				foreach (AutoProcStartParams prm in _Config.Values)
+				{
+					if (_Runners.ContainsKey(prm.IdOrg))
+						continue;
+					Runner runner = new Runner { Params = prm };
+					runner.Thread = new Thread(() => Work(runner)) { IsBackground = true, Name = "AutoProc " + prm.IdOrg };
+					_Runners[prm.IdOrg] = runner;
+					runner.Thread.Start();
+				}
+				_LastStartProtocol = string.Empty;
+				_Initiator = Initiated(initiator, AutoProcState.Started);
+				return true;
+			}
+		}
+
+		public void Stop(OperationInitiator initiator, bool wait = true)
+		{
+			List<Runner> runners;
+			lock (_Lock)
+			{
+				runners = _Runners.Values.ToList();
+				_Runners.Clear();
+				_Initiator = Initiated(initiator, AutoProcState.Stopped);
+			}
+			foreach (Runner runner in runners)
+				runner.StopEvent.Set();
+			if (wait)
+				foreach (Runner runner in runners)
+					runner.Thread.Join();
+		}
+
+		public void StopCurrent(long idOrg, OperationInitiator initiator)
+		{
+			Runner runner;
+			lock (_Lock)
+			{
+				if (!_Runners.TryGetValue(idOrg, out runner))
+					return;
+				_Runners.Remove(idOrg);
+				if (_Runners.Count == 0)
+					_Initiator = Initiated(initiator, AutoProcState.Stopped);
+			}
+			runner.StopEvent.Set();
+			runner.Thread.Join();
+		}
+
+		public OperationInitiator GetOperationInitiator()
+		{
+			lock (_Lock)
+				return _Initiator;
+		}
+
+		public string GetLastStartProtocol()
+		{
+			lock (_Lock)
+				return _LastStartProtocol;
+		}
+
+		private static OperationInitiator Initiated(OperationInitiator initiator, AutoProcState state)
+		{
+			if (initiator == null)
+				return null;
+			initiator.State = state;
+			initiator.OperTime = DateTime.Now;
+			return initiator;
+		}
+
+		/// <summary>
+		/// Runs the organisation's jobs pass after pass until it is stopped; the next pass starts
+		/// Interval milliseconds after the last one started.
+		/// </summary>
+		private static void Work(Runner runner)
+		{
+			AutoProcStartParams prm = runner.Params;
+			AutoProcCommonParams common = prm.CommonParams ?? new AutoProcCommonParams();
+			Ctx ctx = CtxDetached.GetInstance(prm.IdOrg, prm.IdUser, common.UseOCSP_TSP, common.UseGovTSP, common.PrintDocRek, null);
+			ProcStopImmediatelyEventHandler stopImmediately = item => runner.StopEvent.WaitOne(0);
+			do
+			{
+				foreach (KeyValuePair<LogEnum, Dictionary<string, object>> job in prm.ItemParams ?? new Dictionary<LogEnum, Dictionary<string, object>>())
+				{
+					if (runner.StopEvent.WaitOne(0))
+						return;
+					RunJob(prm.IdOrg, job.Key, job.Value, ctx, stopImmediately);
+				}
+			}
+			while (!runner.StopEvent.WaitOne(common.Interval));
+		}
+
+		private static void RunJob(long idOrg, LogEnum name, Dictionary<string, object> values, Ctx ctx, ProcStopImmediatelyEventHandler stopImmediately)
+		{
+			const string method = "APServiceControl.RunJob";
+			Type[] job;
+			if (!_Jobs.TryGetValue(name, out job))
+			{
+				Logger.LogError(method, string.Format("{0}: невідомий автопроцес {1}", idOrg, name));
+				return;
+			}
+			try
+			{
+				AutoProcItemSettBase sett = (AutoProcItemSettBase)Activator.CreateInstance(job[1]);
+				if (values != null)
+					foreach (KeyValuePair<string, object> value in values)
+					{
+						PropertyInfo property = job[1].GetProperty(value.Key);
+						if (property != null && property.CanWrite)
+							property.SetValue(sett, Convert.ChangeType(value.Value, property.PropertyType));
+					}
+				IAutoProcItem item = (IAutoProcItem)Activator.CreateInstance(job[0]);
+				item.LoggerEvent += (sender, args) => Logger.LogTrace(method, string.Format("{0} {1}: {2}", idOrg, name, args.Text));
+				item.InitAfterCreate(null, sett, ctx);
+				Logger.LogTrace(method, string.Format("{0} {1}: старт", idOrg, name));
+				if (item.PreStart())
+					item.Run(stopImmediately, null);
+				Logger.LogTrace(method, string.Format("{0} {1}: завершено", idOrg, name));
+			}
+			catch (Exception ex)
+			{
+				Logger.LogException(method, ex);
+			}
+		}
+	}
+}
