@@ -32,7 +32,7 @@ namespace ZvitInterface.UniCrypt
 		public string Rayon;
 		public object Surname;
 		public string Tel;
-		public object Title;
+		public string Title;
 		public int Type;
 		public string UserSerialNumber;
 		public int hasLimitValue;
