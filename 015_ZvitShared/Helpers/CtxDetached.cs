@@ -16,7 +16,8 @@ namespace ZvitShared.Helpers
 
 		/// <summary>
 		/// The context of the organisation and user, made on the first call with these settings and
-		/// with the firm's data of source (the client's context) when one is given.
+		/// with the firm's data of source (the client's context) when one is given, else of the
+		/// organisation's record on the server.
 		/// </summary>
 		public static CtxDetached GetInstance(long firmCode, long idUser, bool useOCSP_TSP, bool useGovTSP, bool printDocRek, Ctx source)
 		{
@@ -34,6 +35,17 @@ namespace ZvitShared.Helpers
 						ctx.FirmName = source.FirmName;
 						ctx.IsFirmJur = source.IsFirmJur;
 						ctx.UserLogin = source.UserLogin;
+					}
+					else
+					{
+						ZvitData.OrgDS.ORGDataTable org = ObjHelper.GetOrg.GetOrgInfo(firmCode, null);
+						if (org.Count > 0)
+						{
+							ctx.FirmEDRPOU = org[0]["EDRPOU"] as string;
+							ctx.FirmDept = org[0]["DEPT"] as string;
+							ctx.FirmName = org[0]["SHORTNAME"] as string;
+							ctx.IsFirmJur = !org[0].IsJURNull() && org[0].JUR != 0;
+						}
 					}
 					_Instances[key] = ctx;
 				}

@@ -4,6 +4,7 @@ using System.Data;
 using System.Threading;
 using MELVILIA.Config;
 using Xunit;
+using ZvitData;
 using ZvitInterface;
 using ZvitShared.Mechanics;
 
@@ -15,11 +16,30 @@ namespace Tests.ZvitShared
         [Fact]
         public void ConfiguredOrganisationRunsItsJobPassAfterPassUntilStopped()
         {
+            // One day with no query yet, for an organisation that the server keeps as a legal entity.
             var counters = new DataTable();
             counters.Columns.Add("REQCODE", typeof(long));
+            counters.Columns.Add("ANSWERCODE", typeof(long));
+            counters.Columns.Add("CNTACTUAL", typeof(short));
+            counters.Columns.Add("CHKBYDATE", typeof(DateTime));
+            counters.Columns.Add("ISFILL", typeof(int));
+            counters.Rows.Add(DBNull.Value, DBNull.Value, 0, DBNull.Value, 0);
+            var org = new OrgDS.ORGDataTable();
+            var orgRow = org.NewORGRow();
+            orgRow.CODE = 3;
+            orgRow.EDRPOU = "12345678";
+            orgRow.JUR = 1;
+            org.AddORGRow(orgRow);
             var server = new ServerObjects();
             var comparison = new ServerCalls(typeof(IComparison), (name, args) => name == "GetRegStatCountersDetail" ? counters : null);
+            var reps = new ServerCalls(typeof(IReps), (name, args) =>
+            {
+                args[4] = "";
+                return (0L, "");
+            });
             server.Objects[typeof(IComparison)] = comparison;
+            server.Objects[typeof(IReps)] = reps;
+            server.Objects[typeof(IOrg)] = new ServerCalls(typeof(IOrg), (name, args) => org);
             var oldProvider = MELVILIAEnvironment.CurrEnvironment.Provider;
             IAPServiceControl control = new APServiceControl();
             try
@@ -53,6 +73,8 @@ namespace Tests.ZvitShared
                 Assert.True(passes >= 2, passes + " passes");
                 Thread.Sleep(200);
                 Assert.Equal(passes, comparison.Calls.FindAll(c => c.StartsWith("UpdateDocRegCounter(")).Count);
+                // The day's query is asked for the organisation's kind as the server keeps it.
+                Assert.Contains(reps.Calls, c => c.StartsWith("GetRequestByDate(" + DateTime.Today.AddDays(-1) + ",3,4,True,"));
             }
             finally
             {
