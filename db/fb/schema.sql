@@ -1,6 +1,6 @@
 /* The database of the server's Firebird data layer (ZvitServerDataFB), in its plainest working form: the
    tables that the layer's built managers read and write (users and roles, documents, the books of
-   departments, goods and certificates, the corporate settings). Keys come
+   departments, goods and certificates, the corporate settings, the postings of state bodies). Keys come
    from the generators GEN_<TABLE>_ID, as the layer's UpdatePrepare and ZvData.DB.Update draw them; a row
    inserted without a key takes the next one through its BEFORE INSERT trigger. */
 
@@ -192,6 +192,29 @@ CREATE TABLE CERTIF (
   DTFROM TIMESTAMP,
   DTEND TIMESTAMP
 );
+/* Postings of state bodies received by mail: the file of each, its kind and the part of the reports it
+   belongs to. */
+CREATE TABLE PART (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  NAME VARCHAR(250)
+);
+
+CREATE TABLE HBGOVPOSTINGTYPE (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  NAME VARCHAR(250)
+);
+
+CREATE SEQUENCE GEN_GOVPOSTING_ID;
+CREATE TABLE GOVPOSTING (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  FILENAME VARCHAR(255) NOT NULL UNIQUE,
+  IDORG BIGINT,
+  PART INTEGER,
+  PTYPE INTEGER,
+  PDATE TIMESTAMP,
+  RCVDATE TIMESTAMP,
+  DATA BLOB SUB_TYPE BINARY
+);
 SET TERM ^;
 CREATE TRIGGER HBGOODS_BI FOR HBGOODS BEFORE INSERT AS
 BEGIN
@@ -200,6 +223,10 @@ END^
 CREATE TRIGGER CERTIF_BI FOR CERTIF BEFORE INSERT AS
 BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CERTIF_ID;
+END^
+CREATE TRIGGER GOVPOSTING_BI FOR GOVPOSTING BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_GOVPOSTING_ID;
 END^
 SET TERM ;^
 COMMIT;

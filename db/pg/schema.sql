@@ -499,3 +499,27 @@ CREATE TABLE CERTIF (
   DTFROM timestamp,
   DTEND timestamp
 );
+
+-- Postings of state bodies received by mail: the file of each (FILENAME, its bytes in DATA), its kind
+-- (HBGOVPOSTINGTYPE) and the part of the reports it belongs to (PART).
+CREATE TABLE PART (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+
+CREATE TABLE HBGOVPOSTINGTYPE (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+
+CREATE SEQUENCE GEN_GOVPOSTING_ID;
+CREATE TABLE GOVPOSTING (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_GOVPOSTING_ID'),
+  FILENAME varchar(255) NOT NULL UNIQUE,
+  IDORG bigint,
+  PART integer,
+  PTYPE integer,
+  PDATE timestamp,
+  RCVDATE timestamp,
+  DATA bytea
+);

@@ -146,5 +146,31 @@ namespace Tests.ZvitServerData
             users.SetAskPwdOpt(0);
             Assert.Equal(0, users.GetAskPwdOpt());
         }
+        [Fact]
+        public void PostingsOfStateBodiesAreListedByYearWithTheirKindAndReadAndDeleted()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM GOVPOSTING WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM HBGOVPOSTINGTYPE WHERE CODE = 9");
+                db.Execute(con, "INSERT INTO HBGOVPOSTINGTYPE (CODE, NAME) VALUES (9, 'Лист ДПС')");
+                db.Execute(con, "INSERT INTO GOVPOSTING (FILENAME, IDORG, PTYPE, PDATE, RCVDATE, DATA) VALUES ('lyst.xml', @org, 9, @pdate, @pdate, @data)",
+                    "org", Org, "pdate", new DateTime(2024, 5, 2), "data", new byte[] { 7, 8, 9 });
+            }
+
+            var posts = Create<IGovPostingData>("GovPostingMgr");
+            Assert.True(posts.Exists("lyst.xml"));
+            Assert.Equal("Лист ДПС", posts.GetPostingTypeName(9));
+            var year = posts.GetPostingRst(2024, Org).GPRST;
+            Assert.Single(year.Rows);
+            Assert.Equal("Лист ДПС", year.Rows[0]["POSTNAME"]);
+            Assert.Empty(posts.GetPostingRst(2023, Org).GPRST.Rows);
+            Assert.Single(posts.GetByPerWithoutData(new DateTime(2024, 5, 1), new DateTime(2024, 5, 2), Org).GOVPOSTING.Rows);
+            Assert.Equal(new byte[] { 7, 8, 9 }, posts.GetData("lyst.xml"));
+
+            posts.DeletePosting("lyst.xml");
+            Assert.False(posts.Exists("lyst.xml"));
+        }
     }
 }

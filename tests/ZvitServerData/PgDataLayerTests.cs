@@ -244,5 +244,31 @@ namespace Tests.ZvitServerData
             Assert.Equal("Діючий", certs.Rows[0]["NAME"]);
             Assert.Equal("Печатка", certs.Rows[0]["CTYPENAME"]);
         }
+        [Fact]
+        public void PostingsOfStateBodiesAreListedByYearWithTheirKindAndReadAndDeleted()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM GOVPOSTING WHERE IDORG = @org", "org", Folder);
+                db.Execute(con, "DELETE FROM HBGOVPOSTINGTYPE WHERE CODE = 9");
+                db.Execute(con, "INSERT INTO HBGOVPOSTINGTYPE (CODE, NAME) VALUES (9, 'Лист ДПС')");
+                db.Execute(con, "INSERT INTO GOVPOSTING (FILENAME, IDORG, PTYPE, PDATE, RCVDATE, DATA) VALUES ('lyst.xml', @org, 9, @pdate, @pdate, @data)",
+                    "org", Folder, "pdate", new DateTime(2024, 5, 2), "data", new byte[] { 7, 8, 9 });
+            }
+
+            var posts = DataFactory.GetZInterface<IGovPostingData>();
+            Assert.True(posts.Exists("lyst.xml"));
+            Assert.Equal("Лист ДПС", posts.GetPostingTypeName(9));
+            var year = posts.GetPostingRst(2024, Folder).GPRST;
+            Assert.Single(year.Rows);
+            Assert.Equal("Лист ДПС", year.Rows[0]["POSTNAME"]);
+            Assert.Empty(posts.GetPostingRst(2023, Folder).GPRST.Rows);
+            Assert.Single(posts.GetByPerWithoutData(new DateTime(2024, 5, 1), new DateTime(2024, 5, 2), Folder).GOVPOSTING.Rows);
+            Assert.Equal(new byte[] { 7, 8, 9 }, posts.GetData("lyst.xml"));
+
+            posts.DeletePosting("lyst.xml");
+            Assert.False(posts.Exists("lyst.xml"));
+        }
     }
 }
