@@ -4,6 +4,7 @@ using System.Data.SqlTypes;
 using System.Data.Common;
 
 using ZvitServerData;
+using ZvitData;
 using static ZvitData.PFUDS;
 
 using System.Security.Cryptography;
@@ -175,7 +176,7 @@ namespace ZvitServerDataPg
                         // Runs before Update so that inserted rows already carry a CODE when the
                         // INSERT reads that column; the second and third arguments name the key
                         // column and the generator it draws from.
-                        npgCon.UpdatePrepare(dt, "CODE", "GEN_FFPEN5_MAIN_ID");
+                        DBConnect.UpdatePrepare(npgCon, dt, "CODE", "GEN_FFPEN5_MAIN_ID");
                         npgDa.Update(dt);
                     }
                     catch (DBConcurrencyException)
@@ -267,7 +268,7 @@ namespace ZvitServerDataPg
                     {
                         // Assigns CODE values from GEN_FFPEN6_MAIN_ID before Update, so the INSERT
                         // parameters read a filled CODE column.
-                        npgCon.UpdatePrepare(dt, "CODE", "GEN_FFPEN6_MAIN_ID");
+                        DBConnect.UpdatePrepare(npgCon, dt, "CODE", "GEN_FFPEN6_MAIN_ID");
                         npgDa.Update(dt);
                     }
                     catch (NpgsqlException e)
