@@ -19,5 +19,7 @@ namespace ZvitInterface
 		SRCV,
 		SSND,
 		SRCVCANCEL,
+		/// <summary>Sent to the tax service and waiting for its answer.</summary>
+		WaitDPA = 12,
 	}
 }

@@ -16,6 +16,7 @@ namespace ZvitServerData
         PG = 3,
         PgSQL = PG,
         PostgreSQL = PG,
+        rdbmsPgsql = PG,
         MSSQL = 4,
         MS_SQLServer = MSSQL
     }

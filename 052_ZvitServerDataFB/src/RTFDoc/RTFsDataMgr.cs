@@ -241,7 +241,7 @@ namespace ZvitServerDataFB.RTFDoc
                                     SELECT GRP.CODE, P.LVL + 1
                                     FROM RDTMPLGRP GRP
                                     INNER JOIN WT AS P ON P.CODE = GRP.PARENT
-                                    WHERE GRP.PARENT IS NOT NULL AND COALESCE(GRP.EDRPOU, 0) <> :EDRPOU AND (GRP.IDORG IS NULL OR GRP.IDORG = @ORG)
+                                    WHERE GRP.PARENT IS NOT NULL AND COALESCE(GRP.EDRPOU, 0) <> @EDRPOU AND (GRP.IDORG IS NULL OR GRP.IDORG = @ORG)
                                 )
                                 SELECT CODE
                                 FROM WT) OR IDGRP = @IDGRP) " : string.Empty;
@@ -252,7 +252,7 @@ namespace ZvitServerDataFB.RTFDoc
  
             // The s_doc_type parameter is bound further down only under the same condition, so the
             // fragment and the binding must stay in step.
-            string filterSdocType = (SDoc)sDocType != SDoc.NotDefined ? $" AND SDOCTYPE = :s_doc_type " : string.Empty;
+            string filterSdocType = (SDoc)sDocType != SDoc.NotDefined ? $" AND SDOCTYPE = @s_doc_type " : string.Empty;
 
             using (FbConnection connect = DBConnect.NewConnect())
             {
@@ -280,7 +280,7 @@ namespace ZvitServerDataFB.RTFDoc
                     {
                         // An IUSER row whose CD equals -1 marks an administrator. Any other CD
                         // leaves isAdmin false.
-                        cmd11.CommandText = "SELECT CD FROM IUSER WHERE RCD = :r_cd";
+                        cmd11.CommandText = "SELECT CD FROM IUSER WHERE RCD = @r_cd";
                         cmd11.Parameters.AddWithValue("r_cd", userId);
 
                         oldusersObj = cmd11.ExecuteScalar();
@@ -321,14 +321,14 @@ namespace ZvitServerDataFB.RTFDoc
                               PCTTYPE,
                               OPTYPE,
                               CASE
-                                WHEN OWNEREDRPOU = :EDRPOU THEN {0}
+                                WHEN OWNEREDRPOU = @EDRPOU THEN {0}
                                 ELSE IDGRP
                               END as IDGRP,
                               GUID,
                               OWNEREDRPOU
                              from RDUSERTMPL
                              where COALESCE(ARCH_VER, 0) = 0 AND (IDGRP > 0 OR (IDGRP = 0 AND OWNEREDRPOU IS NOT NULL)) 
-                            AND  (COALESCE(GB_ACCESS, 0) = 0 OR GB_ACCESS = 1 OR (GB_ACCESS = 2 AND OWNEREDRPOU = :EDRPOU) ) AND 
+                            AND  (COALESCE(GB_ACCESS, 0) = 0 OR GB_ACCESS = 1 OR (GB_ACCESS = 2 AND OWNEREDRPOU = @EDRPOU) ) AND 
                             ( ORGCODE in (-1, @ORG) and (ORGCODE = @ORG OR (ORGCODE = -1 AND OWNEREDRPOU IS NOT NULL) 
                             OR (ORGCODE=-1 AND not exists(select 1 from RDUSERTMPL b where ORGCODE = @ORG and RDUSERTMPL.CHARCODE=b.CHARCODE)))   ) {1} {2}", 
                                                 (int)RtfDocGroups.MyTemplates, grouping, filterSdocType);
@@ -353,7 +353,7 @@ namespace ZvitServerDataFB.RTFDoc
                               OWNEREDRPOU
                              from RDUSERTMPL
                              where COALESCE(ARCH_VER, 0) = 0 
-                             AND ( GB_ACCESS = 1 OR GB_ACCESS = 2) AND OWNEREDRPOU = :EDRPOU{0}", filterSdocType);
+                             AND ( GB_ACCESS = 1 OR GB_ACCESS = 2) AND OWNEREDRPOU = @EDRPOU{0}", filterSdocType);
                     }
 
 
@@ -388,7 +388,7 @@ namespace ZvitServerDataFB.RTFDoc
                             // in the organisation that has no rdaccess row for this CHARCODE with
                             // issystmpl = 0. A single unrestricted role is enough to grant access.
                             sb.Append(@" and exists( select null from rel_user_role_org rel_uro where
-                            iduser = :id_user and rel_uro.idorg = :ORG and not exists( select null from rdaccess racc where racc.idrole = rel_uro.idrole
+                            iduser = @id_user and rel_uro.idorg = @ORG and not exists( select null from rdaccess racc where racc.idrole = rel_uro.idrole
                             and RDUSERTMPL.CHARCODE = racc.charcode and racc.issystmpl = 0 ) )");
                         }
                     }
@@ -2338,7 +2338,7 @@ namespace ZvitServerDataFB.RTFDoc
                     sb.Append(" OR ");
                 }
                 sb.Append(" (COALESCE(FJ1.nakl_type, 0) <> 0 ");
-                sb.Append($@" AND ( FJ1.SEND_DPA = {(int)NaklSendDPAStatus.WaitDPA}
+                sb.Append($@" AND ( FJ1.SEND_DPA = {(int)NaklSendDpaStatus.WaitDPA}
                                AND FJ1.SEND_PERSON IS NULL                               
                              )");
                 sb.Append(" AND FJ1.CARDCODE = " + alias + "CARDCODE)");
@@ -3561,7 +3561,7 @@ namespace ZvitServerDataFB.RTFDoc
                                  E.DESCRIPTION, E.""USER""
                           FROM RDOPEVENTS E
                           inner join RDCARD C on C.VERREF = E.CARDCODE 
-                          WHERE E.CARDCODE = :CARDCODE
+                          WHERE E.CARDCODE = @CARDCODE
                           ORDER BY C.VERSION";
                         }
 
@@ -3677,7 +3677,7 @@ namespace ZvitServerDataFB.RTFDoc
             {
                 using(FbCommand cmd = connect.CreateCommand())
                 {
-                    cmd.CommandText = @"SELECT CHARCODE FROM RDCARD WHERE CARDCODE = :CARDCODE";
+                    cmd.CommandText = @"SELECT CHARCODE FROM RDCARD WHERE CARDCODE = @CARDCODE";
                     cmd.Parameters.AddWithValue("CARDCODE", cardcode);
 
                     object obj = cmd.ExecuteScalar();
