@@ -15,7 +15,6 @@ using System.Globalization;
 using Infragistics.Win.UltraWinEditors;
 using static PayData.Boards;
 using PayInterface;
-using PayInterface.Helpers;
 using PayInterface.Envr;
 using PayInterface.Units;
 using static PayData.LicSchet;

@@ -8,11 +8,9 @@ using ZvitClientInterface.Client;
 using PayInterface;
 using PayInterface.Envr;
 
-using PayData.Class;
 using PayData;
 
 using PayGUI.PayEnv;
-using PayGUI.Dialog;
 using ZvitInterface;
 using PayPublishedObjects.Envr;
 

@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZvitInterface;
 using PayGUI.PayEnv;
-using PayGUI.PayCalc;
 using PayGUI.PayTools.HandBook;
 using ZvitClientInterface;
 using PayGUI.Properties;

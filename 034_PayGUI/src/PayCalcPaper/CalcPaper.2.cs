@@ -12,7 +12,6 @@ using static PayData.Calculate;
 using ZvitClientInterface;
 using PayGUI.PayDoc;
 using MELVILIA.Config;
-using PayGUI.PayPrint;
 
 namespace PayGUI.PayCalcPaper
 {

@@ -19,10 +19,7 @@ using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using Common.UI;
 using PayGUI.PayEnv;
-using PayInterface.Rights;
 using static PayData.LicSchet;
-using PayData.Card;
-using PayData.Sprav;
 
 namespace PayGUI.PayCalcPaper
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using PayData;
 using Common.UI;
-using PayInterface.Classes;
 
 namespace PayGUI.PayCalcPaper
 {

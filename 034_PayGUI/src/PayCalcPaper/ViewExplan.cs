@@ -17,7 +17,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using PayInterface;
-using PayInterface.Utility;
 
 using PayData;
 using static PayData.Calculate;

@@ -20,10 +20,7 @@ using Infragistics.Win.UltraWinListView;
 using System.Data.Common;
 using Infragistics.Win.UltraWinGrid;
 using PayInterface.Units;
-using PayGUI.PayTools.CalcAccrual;
 using PayGUI.PayEnv;
-using PayData.ScheduleOf;
-using PayDataUtils.BaseOfPayAndCum;
 using static PayData.LicSchet;
 
 namespace PayGUI.PayCalcPaper

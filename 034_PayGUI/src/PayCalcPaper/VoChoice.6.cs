@@ -9,12 +9,9 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using DevExpress.XtraEditors;
 using static PayData.Vos;
-using PayGUI.Arm;
 using PayGUI.PayEnv;
 using PayGUI.PayTools.Finder;
 using PayData.Vos.AdditionalVoses;
-using PayData.Vos.AdditionalVoses.DataTables;
-using PayGUI.PayCalcPaper.VoDOT;
 using PayGUI.PayTools.Params;
 using PayGUI.PayTools.Vos;
 using PayGUI.Wizards;
@@ -22,7 +19,6 @@ using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Units;
 using ZvitClientInterface;
-using PayGUI.PayCalcPaper.VoSal;
 using Infragistics.Win.UltraWinToolbars;
 using static PayInterface.Envr.VoList;
 using static PayGUI.PayCalcPaper.VoEditExt;
@@ -31,9 +27,6 @@ using System.Linq;
 using MELVILIA.Document;
 using PayData;
 using static PayData.Calculate;
-using PayGUI.Desktop;
-using PayGUI.PayCalcPaper.Vo8;
-using PayGUI.PayCalcPaper.Vo9;
 
 namespace PayGUI.PayCalcPaper
 {

@@ -21,7 +21,6 @@ using PayGUI.PayReestr;
 using PayGUI.PayEnv;
 using PayGUI.PayCalcPaper;
 using FastReport;
-using PayInterface.Constant;
 using static PayData.Calculate;
 using MELVILIA.Report;
 using Environment = System.Environment;

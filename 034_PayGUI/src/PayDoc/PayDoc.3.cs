@@ -1,13 +1,10 @@
 using Common.UI;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using PayGUI.CalcPay;
-using PayGUI.PayDocAdd;
 using PayGUI.PayEnv;
 using PayGUI.PayLicSchet;
 using PayGUI.PayReestr;
 using PayGUI.PayTools.Params;
-using PayGUI.PayView;
 using PayGUI.Properties;
 using System;
 using System.Collections.Generic;

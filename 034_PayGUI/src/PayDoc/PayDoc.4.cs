@@ -6,10 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using PayGUI.PayGroup;
 using PayGUI.PayEnv;
-using PayGUI.PayPublished;
-using PayGUI.PayPeriod;
 using PayGUI.Wizards;
 using PayGUI.PayCalcPaper;
 using ZvitClientInterface;
@@ -20,7 +17,6 @@ using Infragistics.Win;
 using PayData.Published;
 using PayInterface.Envr;
 using PayInterface.Units;
-using PayData.Published.Licsch;
 using PayGUI.PayLicSchet;
 using PayInterface;
 using PayGUI.PayTools.Params;

@@ -8,12 +8,8 @@ using static PayData.Vos;
 
 using ZvitClientInterface;
 
-using MELVILIA.Config.Facility;
 using PayGUI.PayTools.Params;
-using PayGUI.PayTools.Licschet;
-using MELVILIA.Forms.Classes;
 
-using PayGUI.PayWinTools.Data;
 
 namespace PayGUI.PayEnv
 {

@@ -5,18 +5,14 @@ using System.Data;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitClasses;
-using ZvitClasses.RepPages;
 using MELVILIA.Config;
 using MELVILIA.Common;
 using PayData;
 using PayInterface;
 using PayInterface.Envr;
-using PayInterface.RepUh;
 using ZvitInterface;
 using ZvitData.Utils;
 using System.Xml.Serialization;
-using MELVILIA.Document.UI;
-using MELVILIA.Interface;
 using MELVILIA.Report.UI;
 
 namespace PayGUI.PayEnv

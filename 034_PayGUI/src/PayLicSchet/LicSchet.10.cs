@@ -20,7 +20,6 @@ using static PayData.LicSchet;
 using PayGUI.PayEnv;
 using PayGUI.PayTools;
 using PayInterface;
-using PayInterface.FrontHandler.ServiceConnectorBL;
 using MELVILIA.Config;
 
 

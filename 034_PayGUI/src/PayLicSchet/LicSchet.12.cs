@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.UserSych;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Common;

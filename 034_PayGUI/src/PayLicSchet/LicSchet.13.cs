@@ -22,18 +22,14 @@ using PayInterface.Envr;
 using Common.UI;
 using MELVILIA.Common;
 using PayGUI;
-using PayGUI.UserControls;
-using ZvitPublicObjects;
 using PayGUI.PayTools.Params;
 using MELVILIA.Document;
 
-using PayGUI.Utilities.ExportLS;
 
 using DocFormat = Payment.LSs.DAL.DocFormat.DocFormat;
 using LSGroup  = Payment.LSs.DAL.DocFormat.LSGroup;
 using Payment.LSs.DAL.DocFormat;
 using PayGUI.PayTools.HandBook;
-using PayGUI.PayTools.EditDialog.Charge;
 
 #endregion
 

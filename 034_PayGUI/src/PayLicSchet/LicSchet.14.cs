@@ -18,7 +18,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using EvreTix.Reports;
-using PayData.Version;
 using System.Linq;
 using Infragistics.Win.Misc;
 

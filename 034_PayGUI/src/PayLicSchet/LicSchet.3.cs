@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using PayGUI.PayTools.FileIni;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
 using PayGUI.PayEnv;

@@ -10,16 +10,11 @@ using Infragistics.Shared;
 using Infragistics.Win.UltraWinListView;
 
 using static PayData.HB;
-using PayData.INZAG;
 using static PayData.LicSchet;
-using PayData.RPTDOUT;
-using PayData.ZvedomlPackExcel;
 
 using PayGUI.PayEnv;
-using PayGUI.PayLicSchet.ParamPack;
 using PayGUI.PayTools;
 using Params = PayGUI.PayTools.Params.Params;
-using PayGUI.TaxFr;
 
 using PayInterface;
 using PayInterface.Envr;

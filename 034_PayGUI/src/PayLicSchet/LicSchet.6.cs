@@ -7,8 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTree;
 using PayGUI.PayEnv;
-using PayGUI.PayLicSchet.AccrualTOS;
-using PayGUI.PayLicSchet.Oper4.SystemOrgan;
 using PayGUI.PayReport;
 using PayGUI.PayTools;
 using PayGUI.PayTools.HandBook;

@@ -25,10 +25,7 @@ using PayGUI.PayTools;
 using PayGUI.PayEnv;
 using PayGUI.PayTools.HandBook;
 using PayGUI.PayTools.Params;
-using PayGUI.PayXml;
-using PayGUI.PayTools.Md5;
 
-using PayGUI.PayReporting;
 
 using PayInterface;
 using PayInterface.Envr;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ZvitClientInterface.Client;
-using ZvitData.Envr;
 using ZvitInterface;
 using static PayData.LicSchet;
 using MELVILIA.Config;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using ZvitClientInterface.Client;
 
-using PayData.ReestrSalaryDS;
 
 namespace PayGUI.PayTools
 {

@@ -11,7 +11,6 @@ namespace PayGUI.PayTools.Filter
     using ZvitData;
     using ZvitClientInterface;
     using ZvitClientInterface.Client;
-    using ZvitException;
     using EvreTix;
     using MELVILIA.Config;
     using Infragistics.Win.UltraWinToolbars;

@@ -25,13 +25,10 @@ namespace PayGUI.PayTools.Filter
 	using PayInterface.Envr;
 	using static PayData.LicSchet;
 	using static PayData.View;
-	using PayData.UnitServ;
 	using PayGUI.PayLicSchet;
 	using PayEnv;
 	using ZvitClientInterface;
 	using ZvitClientInterface.Client;
-	using PayData.LicSchet.PlatniService;
-	using PayData.HandBook;
 	using Common.UI;
 	using DevExpress.XtraEditors;
 	using MELVILIA.Config;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using PublishedObjects;
 using PayData;
 
 using Infragistics.Win.UltraWinGrid;

@@ -20,7 +20,6 @@ using PayInterface.Envr;
 using PayPublishedObjects;
 using AccountPubObject = PayInterface.IPayEnvr.AccountPubObject;
 using Infragistics.Win.UltraWinSchedule;
-using PayData.Utils;
 using PayData;
 using Common.UI;
 using MELVILIA.Config;

@@ -4,10 +4,7 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix;
-using PayGUI.PayTools.Import.BestZarplata;
 using PayGUI.PayEnv;
-using PayData.PayClasses;
-using ZvitData.ZvitClasses;
 
 namespace PayGUI.PayTools.Import
 {

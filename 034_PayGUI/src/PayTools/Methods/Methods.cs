@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 
 using MELVILIA.Document;
-using MELVILIA.Document.DataSource;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -22,11 +21,8 @@ using Common.UI;
 using MELVILIA.Config;
 using MELVILIA.Common;
 using PayData;
-using PayData.WebDbCalc;
 using PayInterface;
 using PayInterface.Envr;
-using PayInterface.Document;
-using CustomDataSource;
 using EvreTix;
 using ZvitInterface;
 using ZvitClientInterface;

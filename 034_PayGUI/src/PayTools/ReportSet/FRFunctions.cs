@@ -8,7 +8,6 @@ using FastReport.Data;
 using FastReport.Design;
 
 using MELVILIA.Common.Service.Data;
-using MELVILIA.Common.Service.Data.DataAccessLayer;
 using MELVILIA.Config;
 using MELVILIA.Report.Control;
 
@@ -19,7 +18,6 @@ using System.Windows.Forms;
 using PayGUI.PayEnv;
 using ZvitInterface;
 using ZvitClientInterface;
-using PayGUI.PayTools.Resources;
 using PayGUI.PayTools;
 using PayPublishedObjects.Envr;
 using PayGUI.PayReestr;

@@ -10,13 +10,11 @@ using FastReport;
 
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Report.Fast;
 using MELVILIA.Utils;
 
 using PayData;
 using static PayData.Reports;
 using PayInterface;
-using PayPublishedObjects.Reports;
 
 using ZvitClientInterface.Client;
 using EvreTix;
@@ -24,7 +22,6 @@ using ZvitInterface;
 
 using PayGUI.PayEnv;
 using PayGUI.Properties;
-using PayGUI.Reports;
 
 namespace PayGUI.PayTools.ReportSet
 {

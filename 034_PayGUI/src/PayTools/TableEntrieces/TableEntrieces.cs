@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ZvitInterface;
 using PayInterface;
-using PayInterface.Rep;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;

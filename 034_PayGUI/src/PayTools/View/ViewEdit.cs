@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinListView;
-using PayGUI.PayHelper;
 using ZvitClientInterface;
 using MELVILIA.Config;
 using PayInterface;

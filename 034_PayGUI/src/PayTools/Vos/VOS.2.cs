@@ -18,19 +18,12 @@ using Infragistics.Win.UltraWinListView;
 using PayInterface;
 using PayInterface.Envr;
 using PayData;
-using PayData.Envr;
 using static PayData.Vos;
 using static PayData.Posting;
-using PayData.EdBook;
 using PayGUI.PayEnv;
 using PayGUI.PayTools.Params;
-using PayGUI.PayTools.Profil;
-using PayGUI.PayTools.Envr;
-using PayGUI.PayTools.Posting;
 using PayGUI.PayTools.Vos;
-using PayGUI.PayTools.Calculation;
 using PayGUI.PayTools.HandBook;
-using PayGUI.PayTools.HandBookGroups;
 using PayGUI.Properties;
 
 namespace PayGUI.PayTools.Vos
