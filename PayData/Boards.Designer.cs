@@ -440,7 +440,7 @@ namespace PayData {
                 base.Columns.Add(this.columnDHOUR);
                 this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_RP);
-                this.columnDTYPE = new global::System.Data.DataColumn("DTYPE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnDTYPE = new global::System.Data.DataColumn("DTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDTYPE);
                 this.columnHANDVO = new global::System.Data.DataColumn("HANDVO", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHANDVO);
@@ -1228,10 +1228,10 @@ namespace PayData {
                 }
             }
 
-            public int DTYPE {
+            public short DTYPE {
                 get {
                     try {
-                        return ((int)(this[this.tableBOARDBYDAY.DTYPEColumn]));
+                        return ((short)(this[this.tableBOARDBYDAY.DTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DTYPE\' в таблице \'BOARDBYDAY\' равно DBNull.", e);

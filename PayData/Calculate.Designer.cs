@@ -2684,6 +2684,12 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class JOBSPREMIUMDataTable : global::System.Data.TypedTableBase<JOBSPREMIUMRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnRSUM;
+
+            private global::System.Data.DataColumn columnRPERCENT;
+
             private global::System.Data.DataColumn columnCDVO;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2722,6 +2728,24 @@ namespace PayData {
             public global::System.Data.DataColumn CDVOColumn {
                 get {
                     return this.columnCDVO;
+                }
+            }
+
+            public global::System.Data.DataColumn RPERCENTColumn {
+                get {
+                    return this.columnRPERCENT;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMColumn {
+                get {
+                    return this.columnRSUM;
                 }
             }
 
@@ -2769,6 +2793,9 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnRSUM = base.Columns["RSUM"];
+                this.columnRPERCENT = base.Columns["RPERCENT"];
                 this.columnCDVO = base.Columns["CDVO"];
             }
 
@@ -2777,6 +2804,12 @@ namespace PayData {
             private void InitClass() {
                 this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDVO);
+                this.columnRPERCENT = new global::System.Data.DataColumn("RPERCENT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRPERCENT);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUM);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6232,6 +6265,72 @@ namespace PayData {
             internal JOBSPREMIUMRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableJOBSPREMIUM = ((JOBSPREMIUMDataTable)(this.Table));
+            }
+
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableJOBSPREMIUM.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'JOBSPREMIUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBSPREMIUM.CODEColumn] = value;
+                }
+            }
+
+            public bool IsCODENull() {
+                return this.IsNull(this.tableJOBSPREMIUM.CODEColumn);
+            }
+
+            public void SetCODENull() {
+                this[this.tableJOBSPREMIUM.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public double RSUM {
+                get {
+                    try {
+                        return ((double)(this[this.tableJOBSPREMIUM.RSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM\' в таблице \'JOBSPREMIUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBSPREMIUM.RSUMColumn] = value;
+                }
+            }
+
+            public bool IsRSUMNull() {
+                return this.IsNull(this.tableJOBSPREMIUM.RSUMColumn);
+            }
+
+            public void SetRSUMNull() {
+                this[this.tableJOBSPREMIUM.RSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            public double RPERCENT {
+                get {
+                    try {
+                        return ((double)(this[this.tableJOBSPREMIUM.RPERCENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RPERCENT\' в таблице \'JOBSPREMIUM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBSPREMIUM.RPERCENTColumn] = value;
+                }
+            }
+
+            public bool IsRPERCENTNull() {
+                return this.IsNull(this.tableJOBSPREMIUM.RPERCENTColumn);
+            }
+
+            public void SetRPERCENTNull() {
+                this[this.tableJOBSPREMIUM.RPERCENTColumn] = global::System.Convert.DBNull;
             }
 
             public int CDVO {

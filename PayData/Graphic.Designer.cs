@@ -1239,7 +1239,7 @@ namespace PayData {
             private void InitClass() {
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -1253,7 +1253,7 @@ namespace PayData {
                 base.Columns.Add(this.columnSHORTENLONGDAY);
                 this.columnHOLISWORKDAY = new global::System.Data.DataColumn("HOLISWORKDAY", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOLISWORKDAY);
-                this.columnDAYCALCULATION = new global::System.Data.DataColumn("DAYCALCULATION", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnDAYCALCULATION = new global::System.Data.DataColumn("DAYCALCULATION", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYCALCULATION);
                 this.columnTRANSWEEKEND = new global::System.Data.DataColumn("TRANSWEEKEND", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTRANSWEEKEND);
@@ -1261,7 +1261,7 @@ namespace PayData {
                 base.Columns.Add(this.columnNOTUSEDPLAN);
                 this.columnUSETRANSDAYS = new global::System.Data.DataColumn("USETRANSDAYS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSETRANSDAYS);
-                this.columnUSEDOP = new global::System.Data.DataColumn("USEDOP", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnUSEDOP = new global::System.Data.DataColumn("USEDOP", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSEDOP);
                 this.columnUSEDOPINMAIN = new global::System.Data.DataColumn("USEDOPINMAIN", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSEDOPINMAIN);
@@ -1677,6 +1677,8 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class PLANTIMEDataTable : global::System.Data.TypedTableBase<PLANTIMERow> {
 
+            private global::System.Data.DataColumn columnMONTH;
+
             private global::System.Data.DataColumn columnGRAPHIC;
 
             private global::System.Data.DataColumn columnDT_RP;
@@ -1742,6 +1744,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn MONTHColumn {
+                get {
+                    return this.columnMONTH;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1800,6 +1808,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnMONTH = base.Columns["MONTH"];
                 this.columnGRAPHIC = base.Columns["GRAPHIC"];
                 this.columnDT_RP = base.Columns["DT_RP"];
                 this.columnDAYS = base.Columns["DAYS"];
@@ -1809,7 +1818,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnGRAPHIC = new global::System.Data.DataColumn("GRAPHIC", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnGRAPHIC = new global::System.Data.DataColumn("GRAPHIC", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGRAPHIC);
                 this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_RP);
@@ -1817,6 +1826,8 @@ namespace PayData {
                 base.Columns.Add(this.columnDAYS);
                 this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
+                this.columnMONTH = new global::System.Data.DataColumn("MONTH", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMONTH);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2732,10 +2743,10 @@ namespace PayData {
                 }
             }
 
-            public int NUM {
+            public short NUM {
                 get {
                     try {
-                        return ((int)(this[this.tableGRAPHIC.NUMColumn]));
+                        return ((short)(this[this.tableGRAPHIC.NUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'GRAPHIC\' равно DBNull.", e);
@@ -2830,10 +2841,10 @@ namespace PayData {
                 }
             }
 
-            public int DAYCALCULATION {
+            public short DAYCALCULATION {
                 get {
                     try {
-                        return ((int)(this[this.tableGRAPHIC.DAYCALCULATIONColumn]));
+                        return ((short)(this[this.tableGRAPHIC.DAYCALCULATIONColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYCALCULATION\' в таблице \'GRAPHIC\' равно DBNull.", e);
@@ -2886,10 +2897,10 @@ namespace PayData {
                 }
             }
 
-            public int USEDOP {
+            public short USEDOP {
                 get {
                     try {
-                        return ((int)(this[this.tableGRAPHIC.USEDOPColumn]));
+                        return ((short)(this[this.tableGRAPHIC.USEDOPColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'USEDOP\' в таблице \'GRAPHIC\' равно DBNull.", e);
@@ -3424,10 +3435,32 @@ namespace PayData {
                 this.tablePLANTIME = ((PLANTIMEDataTable)(this.Table));
             }
 
-            public string GRAPHIC {
+            public string MONTH {
                 get {
                     try {
-                        return ((string)(this[this.tablePLANTIME.GRAPHICColumn]));
+                        return ((string)(this[this.tablePLANTIME.MONTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MONTH\' в таблице \'PLANTIME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablePLANTIME.MONTHColumn] = value;
+                }
+            }
+
+            public bool IsMONTHNull() {
+                return this.IsNull(this.tablePLANTIME.MONTHColumn);
+            }
+
+            public void SetMONTHNull() {
+                this[this.tablePLANTIME.MONTHColumn] = global::System.Convert.DBNull;
+            }
+
+            public int GRAPHIC {
+                get {
+                    try {
+                        return ((int)(this[this.tablePLANTIME.GRAPHICColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'GRAPHIC\' в таблице \'PLANTIME\' равно DBNull.", e);

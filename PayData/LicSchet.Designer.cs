@@ -32,6 +32,10 @@ namespace PayData {
 
         private LICSENIORITYDataTable tableLICSENIORITY;
 
+        private LICSCHETADDRDataTable tableLICSCHETADDR;
+
+        private ADDRNAMEDataTable tableADDRNAME;
+
         private global::System.Data.SchemaSerializationMode _schemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -275,6 +279,12 @@ namespace PayData {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         private void AddTypedTables(global::System.Data.DataSet ds) {
+            if ((ds.Tables["ADDRNAME"] != null)) {
+                base.Tables.Add(new ADDRNAMEDataTable(ds.Tables["ADDRNAME"]));
+            }
+            if ((ds.Tables["LICSCHETADDR"] != null)) {
+                base.Tables.Add(new LICSCHETADDRDataTable(ds.Tables["LICSCHETADDR"]));
+            }
             if ((ds.Tables["INDPRICES"] != null)) {
                 base.Tables.Add(new INDPRICESDataTable(ds.Tables["INDPRICES"]));
             }
@@ -328,6 +338,18 @@ namespace PayData {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         internal void InitVars(bool initTable) {
+            this.tableADDRNAME = ((ADDRNAMEDataTable)(base.Tables["ADDRNAME"]));
+            if ((initTable == true)) {
+                if ((this.tableADDRNAME != null)) {
+                    this.tableADDRNAME.InitVars();
+                }
+            }
+            this.tableLICSCHETADDR = ((LICSCHETADDRDataTable)(base.Tables["LICSCHETADDR"]));
+            if ((initTable == true)) {
+                if ((this.tableLICSCHETADDR != null)) {
+                    this.tableLICSCHETADDR.InitVars();
+                }
+            }
             this.tableINDPRICES = ((INDPRICESDataTable)(base.Tables["INDPRICES"]));
             if ((initTable == true)) {
                 if ((this.tableINDPRICES != null)) {
@@ -404,6 +426,10 @@ namespace PayData {
             this.Namespace = "http://tempuri.org/LicSchet.xsd";
             this.EnforceConstraints = true;
             this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableADDRNAME = new ADDRNAMEDataTable();
+            base.Tables.Add(this.tableADDRNAME);
+            this.tableLICSCHETADDR = new LICSCHETADDRDataTable();
+            base.Tables.Add(this.tableLICSCHETADDR);
             this.tableINDPRICES = new INDPRICESDataTable();
             base.Tables.Add(this.tableINDPRICES);
             this.tableLICHISTORY = new LICHISTORYDataTable();
@@ -920,6 +946,64 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class LICSCHETDataTable : global::System.Data.TypedTableBase<LICSCHETRow> {
+
+            private global::System.Data.DataColumn columnSERDOC;
+
+            private global::System.Data.DataColumn columnNUMDOC;
+
+            private global::System.Data.DataColumn columnVYDDOC;
+
+            private global::System.Data.DataColumn columnDATEDOC;
+
+            private global::System.Data.DataColumn columnNUMTEL;
+
+            private global::System.Data.DataColumn columnADDR;
+
+            private global::System.Data.DataColumn columnSHARED;
+
+            private global::System.Data.DataColumn columnWOFEE;
+
+            private global::System.Data.DataColumn columnWORKBOOK;
+
+            private global::System.Data.DataColumn columnNOTUSED;
+
+            private global::System.Data.DataColumn columnSPFU;
+
+            private global::System.Data.DataColumn columnSPD;
+
+            private global::System.Data.DataColumn columnNRC;
+
+            private global::System.Data.DataColumn columnNEWRM;
+
+            private global::System.Data.DataColumn columnEMAIL;
+
+            private global::System.Data.DataColumn columnMOBTEL;
+
+            private global::System.Data.DataColumn columnUSEMOB;
+
+            private global::System.Data.DataColumn columnCERTNAME;
+
+            private global::System.Data.DataColumn columnUKR_GROMAD;
+
+            private global::System.Data.DataColumn columnNPENS;
+
+            private global::System.Data.DataColumn columnDT_PENS;
+
+            private global::System.Data.DataColumn columnCATPENS;
+
+            private global::System.Data.DataColumn columnDT_RECALC;
+
+            private global::System.Data.DataColumn columnPRIVDOX;
+
+            private global::System.Data.DataColumn columnNAKAZPR;
+
+            private global::System.Data.DataColumn columnDATEPR;
+
+            private global::System.Data.DataColumn columnNAKAZZV;
+
+            private global::System.Data.DataColumn columnDATEZV;
+
+            private global::System.Data.DataColumn columnUNIQEDR;
 
             private global::System.Data.DataColumn columnACCEXPENSES;
 
@@ -1562,6 +1646,180 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn SERDOCColumn {
+                get {
+                    return this.columnSERDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMDOCColumn {
+                get {
+                    return this.columnNUMDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn VYDDOCColumn {
+                get {
+                    return this.columnVYDDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEDOCColumn {
+                get {
+                    return this.columnDATEDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMTELColumn {
+                get {
+                    return this.columnNUMTEL;
+                }
+            }
+
+            public global::System.Data.DataColumn ADDRColumn {
+                get {
+                    return this.columnADDR;
+                }
+            }
+
+            public global::System.Data.DataColumn SHAREDColumn {
+                get {
+                    return this.columnSHARED;
+                }
+            }
+
+            public global::System.Data.DataColumn WOFEEColumn {
+                get {
+                    return this.columnWOFEE;
+                }
+            }
+
+            public global::System.Data.DataColumn WORKBOOKColumn {
+                get {
+                    return this.columnWORKBOOK;
+                }
+            }
+
+            public global::System.Data.DataColumn NOTUSEDColumn {
+                get {
+                    return this.columnNOTUSED;
+                }
+            }
+
+            public global::System.Data.DataColumn SPFUColumn {
+                get {
+                    return this.columnSPFU;
+                }
+            }
+
+            public global::System.Data.DataColumn SPDColumn {
+                get {
+                    return this.columnSPD;
+                }
+            }
+
+            public global::System.Data.DataColumn NRCColumn {
+                get {
+                    return this.columnNRC;
+                }
+            }
+
+            public global::System.Data.DataColumn NEWRMColumn {
+                get {
+                    return this.columnNEWRM;
+                }
+            }
+
+            public global::System.Data.DataColumn EMAILColumn {
+                get {
+                    return this.columnEMAIL;
+                }
+            }
+
+            public global::System.Data.DataColumn MOBTELColumn {
+                get {
+                    return this.columnMOBTEL;
+                }
+            }
+
+            public global::System.Data.DataColumn USEMOBColumn {
+                get {
+                    return this.columnUSEMOB;
+                }
+            }
+
+            public global::System.Data.DataColumn CERTNAMEColumn {
+                get {
+                    return this.columnCERTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn UKR_GROMADColumn {
+                get {
+                    return this.columnUKR_GROMAD;
+                }
+            }
+
+            public global::System.Data.DataColumn NPENSColumn {
+                get {
+                    return this.columnNPENS;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_PENSColumn {
+                get {
+                    return this.columnDT_PENS;
+                }
+            }
+
+            public global::System.Data.DataColumn CATPENSColumn {
+                get {
+                    return this.columnCATPENS;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_RECALCColumn {
+                get {
+                    return this.columnDT_RECALC;
+                }
+            }
+
+            public global::System.Data.DataColumn PRIVDOXColumn {
+                get {
+                    return this.columnPRIVDOX;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKAZPRColumn {
+                get {
+                    return this.columnNAKAZPR;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEPRColumn {
+                get {
+                    return this.columnDATEPR;
+                }
+            }
+
+            public global::System.Data.DataColumn NAKAZZVColumn {
+                get {
+                    return this.columnNAKAZZV;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEZVColumn {
+                get {
+                    return this.columnDATEZV;
+                }
+            }
+
+            public global::System.Data.DataColumn UNIQEDRColumn {
+                get {
+                    return this.columnUNIQEDR;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1699,6 +1957,35 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnSERDOC = base.Columns["SERDOC"];
+                this.columnNUMDOC = base.Columns["NUMDOC"];
+                this.columnVYDDOC = base.Columns["VYDDOC"];
+                this.columnDATEDOC = base.Columns["DATEDOC"];
+                this.columnNUMTEL = base.Columns["NUMTEL"];
+                this.columnADDR = base.Columns["ADDR"];
+                this.columnSHARED = base.Columns["SHARED"];
+                this.columnWOFEE = base.Columns["WOFEE"];
+                this.columnWORKBOOK = base.Columns["WORKBOOK"];
+                this.columnNOTUSED = base.Columns["NOTUSED"];
+                this.columnSPFU = base.Columns["SPFU"];
+                this.columnSPD = base.Columns["SPD"];
+                this.columnNRC = base.Columns["NRC"];
+                this.columnNEWRM = base.Columns["NEWRM"];
+                this.columnEMAIL = base.Columns["EMAIL"];
+                this.columnMOBTEL = base.Columns["MOBTEL"];
+                this.columnUSEMOB = base.Columns["USEMOB"];
+                this.columnCERTNAME = base.Columns["CERTNAME"];
+                this.columnUKR_GROMAD = base.Columns["UKR_GROMAD"];
+                this.columnNPENS = base.Columns["NPENS"];
+                this.columnDT_PENS = base.Columns["DT_PENS"];
+                this.columnCATPENS = base.Columns["CATPENS"];
+                this.columnDT_RECALC = base.Columns["DT_RECALC"];
+                this.columnPRIVDOX = base.Columns["PRIVDOX"];
+                this.columnNAKAZPR = base.Columns["NAKAZPR"];
+                this.columnDATEPR = base.Columns["DATEPR"];
+                this.columnNAKAZZV = base.Columns["NAKAZZV"];
+                this.columnDATEZV = base.Columns["DATEZV"];
+                this.columnUNIQEDR = base.Columns["UNIQEDR"];
                 this.columnACCEXPENSES = base.Columns["ACCEXPENSES"];
                 this.columnACCEXPENSESNAME = base.Columns["ACCEXPENSESNAME"];
                 this.columnACCEXPENSESNUM = base.Columns["ACCEXPENSESNUM"];
@@ -1806,13 +2093,13 @@ namespace PayData {
                 base.Columns.Add(this.columnDEPNAME);
                 this.columnDEPNUM = new global::System.Data.DataColumn("DEPNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDEPNUM);
-                this.columnDIFF = new global::System.Data.DataColumn("DIFF", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnDIFF = new global::System.Data.DataColumn("DIFF", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDIFF);
                 this.columnDIFFNAME = new global::System.Data.DataColumn("DIFFNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDIFFNAME);
-                this.columnDIFFNUM = new global::System.Data.DataColumn("DIFFNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnDIFFNUM = new global::System.Data.DataColumn("DIFFNUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDIFFNUM);
-                this.columnDIFFSUM = new global::System.Data.DataColumn("DIFFSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnDIFFSUM = new global::System.Data.DataColumn("DIFFSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDIFFSUM);
                 this.columnDOCCODE = new global::System.Data.DataColumn("DOCCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDOCCODE);
@@ -1848,7 +2135,7 @@ namespace PayData {
                 base.Columns.Add(this.columnNAMED);
                 this.columnNAMER = new global::System.Data.DataColumn("NAMER", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAMER);
-                this.columnNOTINDEXING = new global::System.Data.DataColumn("NOTINDEXING", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnNOTINDEXING = new global::System.Data.DataColumn("NOTINDEXING", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNOTINDEXING);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
@@ -1856,33 +2143,33 @@ namespace PayData {
                 base.Columns.Add(this.columnPAYNPP);
                 this.columnPOSTNAME = new global::System.Data.DataColumn("POSTNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPOSTNAME);
-                this.columnPROFY = new global::System.Data.DataColumn("PROFY", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPROFY = new global::System.Data.DataColumn("PROFY", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPROFY);
                 this.columnPROFYNAME = new global::System.Data.DataColumn("PROFYNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPROFYNAME);
-                this.columnPROFYNUM = new global::System.Data.DataColumn("PROFYNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPROFYNUM = new global::System.Data.DataColumn("PROFYNUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPROFYNUM);
-                this.columnPROFYSUM = new global::System.Data.DataColumn("PROFYSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnPROFYSUM = new global::System.Data.DataColumn("PROFYSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPROFYSUM);
-                this.columnQUALIF = new global::System.Data.DataColumn("QUALIF", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnQUALIF = new global::System.Data.DataColumn("QUALIF", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQUALIF);
                 this.columnQUALIFNAME = new global::System.Data.DataColumn("QUALIFNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQUALIFNAME);
-                this.columnQUALIFNUM = new global::System.Data.DataColumn("QUALIFNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnQUALIFNUM = new global::System.Data.DataColumn("QUALIFNUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQUALIFNUM);
-                this.columnQUALIFSUM = new global::System.Data.DataColumn("QUALIFSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnQUALIFSUM = new global::System.Data.DataColumn("QUALIFSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQUALIFSUM);
-                this.columnRANK = new global::System.Data.DataColumn("RANK", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRANK = new global::System.Data.DataColumn("RANK", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRANK);
                 this.columnRANKNAME = new global::System.Data.DataColumn("RANKNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRANKNAME);
-                this.columnRANKNUM = new global::System.Data.DataColumn("RANKNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRANKNUM = new global::System.Data.DataColumn("RANKNUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRANKNUM);
-                this.columnRANKSUM = new global::System.Data.DataColumn("RANKSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnRANKSUM = new global::System.Data.DataColumn("RANKSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRANKSUM);
                 this.columnREASONSZV = new global::System.Data.DataColumn("REASONSZV", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnREASONSZV);
-                this.columnRISEMINZP = new global::System.Data.DataColumn("RISEMINZP", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnRISEMINZP = new global::System.Data.DataColumn("RISEMINZP", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRISEMINZP);
                 this.columnRNSTRAX = new global::System.Data.DataColumn("RNSTRAX", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRNSTRAX);
@@ -1904,13 +2191,13 @@ namespace PayData {
                 base.Columns.Add(this.columnSTSTRAX);
                 this.columnTAXINSPNUM = new global::System.Data.DataColumn("TAXINSPNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAXINSPNUM);
-                this.columnTITLE = new global::System.Data.DataColumn("TITLE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTITLE = new global::System.Data.DataColumn("TITLE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTITLE);
                 this.columnTITLENAME = new global::System.Data.DataColumn("TITLENAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTITLENAME);
-                this.columnTITLENUM = new global::System.Data.DataColumn("TITLENUM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTITLENUM = new global::System.Data.DataColumn("TITLENUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTITLENUM);
-                this.columnTITLESUM = new global::System.Data.DataColumn("TITLESUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnTITLESUM = new global::System.Data.DataColumn("TITLESUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTITLESUM);
                 this.columnTN = new global::System.Data.DataColumn("TN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTN);
@@ -1920,7 +2207,7 @@ namespace PayData {
                 base.Columns.Add(this.columnPOST);
                 this.columnPOSTNUM = new global::System.Data.DataColumn("POSTNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPOSTNUM);
-                this.columnPRIVCHRN = new global::System.Data.DataColumn("PRIVCHRN", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnPRIVCHRN = new global::System.Data.DataColumn("PRIVCHRN", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPRIVCHRN);
                 this.columnACCOUNT = new global::System.Data.DataColumn("ACCOUNT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnACCOUNT);
@@ -1932,6 +2219,64 @@ namespace PayData {
                 base.Columns.Add(this.columnPROFNAME);
                 this.columnPROFZKPP = new global::System.Data.DataColumn("PROFZKPP", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPROFZKPP);
+                this.columnSERDOC = new global::System.Data.DataColumn("SERDOC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSERDOC);
+                this.columnNUMDOC = new global::System.Data.DataColumn("NUMDOC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUMDOC);
+                this.columnVYDDOC = new global::System.Data.DataColumn("VYDDOC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVYDDOC);
+                this.columnDATEDOC = new global::System.Data.DataColumn("DATEDOC", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEDOC);
+                this.columnNUMTEL = new global::System.Data.DataColumn("NUMTEL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUMTEL);
+                this.columnADDR = new global::System.Data.DataColumn("ADDR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADDR);
+                this.columnSHARED = new global::System.Data.DataColumn("SHARED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSHARED);
+                this.columnWOFEE = new global::System.Data.DataColumn("WOFEE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWOFEE);
+                this.columnWORKBOOK = new global::System.Data.DataColumn("WORKBOOK", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWORKBOOK);
+                this.columnNOTUSED = new global::System.Data.DataColumn("NOTUSED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTUSED);
+                this.columnSPFU = new global::System.Data.DataColumn("SPFU", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSPFU);
+                this.columnSPD = new global::System.Data.DataColumn("SPD", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSPD);
+                this.columnNRC = new global::System.Data.DataColumn("NRC", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNRC);
+                this.columnNEWRM = new global::System.Data.DataColumn("NEWRM", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNEWRM);
+                this.columnEMAIL = new global::System.Data.DataColumn("EMAIL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEMAIL);
+                this.columnMOBTEL = new global::System.Data.DataColumn("MOBTEL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMOBTEL);
+                this.columnUSEMOB = new global::System.Data.DataColumn("USEMOB", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUSEMOB);
+                this.columnCERTNAME = new global::System.Data.DataColumn("CERTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCERTNAME);
+                this.columnUKR_GROMAD = new global::System.Data.DataColumn("UKR_GROMAD", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUKR_GROMAD);
+                this.columnNPENS = new global::System.Data.DataColumn("NPENS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNPENS);
+                this.columnDT_PENS = new global::System.Data.DataColumn("DT_PENS", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_PENS);
+                this.columnCATPENS = new global::System.Data.DataColumn("CATPENS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCATPENS);
+                this.columnDT_RECALC = new global::System.Data.DataColumn("DT_RECALC", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RECALC);
+                this.columnPRIVDOX = new global::System.Data.DataColumn("PRIVDOX", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPRIVDOX);
+                this.columnNAKAZPR = new global::System.Data.DataColumn("NAKAZPR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKAZPR);
+                this.columnDATEPR = new global::System.Data.DataColumn("DATEPR", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEPR);
+                this.columnNAKAZZV = new global::System.Data.DataColumn("NAKAZZV", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAKAZZV);
+                this.columnDATEZV = new global::System.Data.DataColumn("DATEZV", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEZV);
+                this.columnUNIQEDR = new global::System.Data.DataColumn("UNIQEDR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUNIQEDR);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnCODE}, true));
                 this.columnCODE.AllowDBNull = false;
@@ -3686,6 +4031,8 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class LICFUNDDataTable : global::System.Data.TypedTableBase<LICFUNDRow> {
 
+            private global::System.Data.DataColumn columnFD_CONST;
+
             private global::System.Data.DataColumn columnCDFD;
 
             private global::System.Data.DataColumn columnCDFD_NAME;
@@ -3775,6 +4122,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn FD_CONSTColumn {
+                get {
+                    return this.columnFD_CONST;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3836,6 +4189,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnFD_CONST = base.Columns["FD_CONST"];
                 this.columnCDFD = base.Columns["CDFD"];
                 this.columnCDFD_NAME = base.Columns["CDFD_NAME"];
                 this.columnCDFD_STR = base.Columns["CDFD_STR"];
@@ -3862,6 +4216,8 @@ namespace PayData {
                 base.Columns.Add(this.columnISCALCALL);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                this.columnFD_CONST = new global::System.Data.DataColumn("FD_CONST", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFD_CONST);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4700,6 +5056,644 @@ namespace PayData {
                 this.tableLICSCHET = ((LICSCHETDataTable)(this.Table));
             }
 
+            public string SERDOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.SERDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SERDOC\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.SERDOCColumn] = value;
+                }
+            }
+
+            public bool IsSERDOCNull() {
+                return this.IsNull(this.tableLICSCHET.SERDOCColumn);
+            }
+
+            public void SetSERDOCNull() {
+                this[this.tableLICSCHET.SERDOCColumn] = global::System.Convert.DBNull;
+            }
+
+            public string NUMDOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.NUMDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUMDOC\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NUMDOCColumn] = value;
+                }
+            }
+
+            public bool IsNUMDOCNull() {
+                return this.IsNull(this.tableLICSCHET.NUMDOCColumn);
+            }
+
+            public void SetNUMDOCNull() {
+                this[this.tableLICSCHET.NUMDOCColumn] = global::System.Convert.DBNull;
+            }
+
+            public string VYDDOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.VYDDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'VYDDOC\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.VYDDOCColumn] = value;
+                }
+            }
+
+            public bool IsVYDDOCNull() {
+                return this.IsNull(this.tableLICSCHET.VYDDOCColumn);
+            }
+
+            public void SetVYDDOCNull() {
+                this[this.tableLICSCHET.VYDDOCColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DATEDOC {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableLICSCHET.DATEDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEDOC\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.DATEDOCColumn] = value;
+                }
+            }
+
+            public bool IsDATEDOCNull() {
+                return this.IsNull(this.tableLICSCHET.DATEDOCColumn);
+            }
+
+            public void SetDATEDOCNull() {
+                this[this.tableLICSCHET.DATEDOCColumn] = global::System.Convert.DBNull;
+            }
+
+            public string NUMTEL {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.NUMTELColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUMTEL\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NUMTELColumn] = value;
+                }
+            }
+
+            public bool IsNUMTELNull() {
+                return this.IsNull(this.tableLICSCHET.NUMTELColumn);
+            }
+
+            public void SetNUMTELNull() {
+                this[this.tableLICSCHET.NUMTELColumn] = global::System.Convert.DBNull;
+            }
+
+            public string ADDR {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.ADDRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADDR\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.ADDRColumn] = value;
+                }
+            }
+
+            public bool IsADDRNull() {
+                return this.IsNull(this.tableLICSCHET.ADDRColumn);
+            }
+
+            public void SetADDRNull() {
+                this[this.tableLICSCHET.ADDRColumn] = global::System.Convert.DBNull;
+            }
+
+            public int SHARED {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.SHAREDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHARED\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.SHAREDColumn] = value;
+                }
+            }
+
+            public bool IsSHAREDNull() {
+                return this.IsNull(this.tableLICSCHET.SHAREDColumn);
+            }
+
+            public void SetSHAREDNull() {
+                this[this.tableLICSCHET.SHAREDColumn] = global::System.Convert.DBNull;
+            }
+
+            public int WOFEE {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.WOFEEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'WOFEE\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.WOFEEColumn] = value;
+                }
+            }
+
+            public bool IsWOFEENull() {
+                return this.IsNull(this.tableLICSCHET.WOFEEColumn);
+            }
+
+            public void SetWOFEENull() {
+                this[this.tableLICSCHET.WOFEEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int WORKBOOK {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.WORKBOOKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'WORKBOOK\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.WORKBOOKColumn] = value;
+                }
+            }
+
+            public bool IsWORKBOOKNull() {
+                return this.IsNull(this.tableLICSCHET.WORKBOOKColumn);
+            }
+
+            public void SetWORKBOOKNull() {
+                this[this.tableLICSCHET.WORKBOOKColumn] = global::System.Convert.DBNull;
+            }
+
+            public int NOTUSED {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.NOTUSEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTUSED\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NOTUSEDColumn] = value;
+                }
+            }
+
+            public bool IsNOTUSEDNull() {
+                return this.IsNull(this.tableLICSCHET.NOTUSEDColumn);
+            }
+
+            public void SetNOTUSEDNull() {
+                this[this.tableLICSCHET.NOTUSEDColumn] = global::System.Convert.DBNull;
+            }
+
+            public int SPFU {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.SPFUColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SPFU\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.SPFUColumn] = value;
+                }
+            }
+
+            public bool IsSPFUNull() {
+                return this.IsNull(this.tableLICSCHET.SPFUColumn);
+            }
+
+            public void SetSPFUNull() {
+                this[this.tableLICSCHET.SPFUColumn] = global::System.Convert.DBNull;
+            }
+
+            public int SPD {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.SPDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SPD\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.SPDColumn] = value;
+                }
+            }
+
+            public bool IsSPDNull() {
+                return this.IsNull(this.tableLICSCHET.SPDColumn);
+            }
+
+            public void SetSPDNull() {
+                this[this.tableLICSCHET.SPDColumn] = global::System.Convert.DBNull;
+            }
+
+            public int NRC {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.NRCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NRC\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NRCColumn] = value;
+                }
+            }
+
+            public bool IsNRCNull() {
+                return this.IsNull(this.tableLICSCHET.NRCColumn);
+            }
+
+            public void SetNRCNull() {
+                this[this.tableLICSCHET.NRCColumn] = global::System.Convert.DBNull;
+            }
+
+            public int NEWRM {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.NEWRMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NEWRM\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NEWRMColumn] = value;
+                }
+            }
+
+            public bool IsNEWRMNull() {
+                return this.IsNull(this.tableLICSCHET.NEWRMColumn);
+            }
+
+            public void SetNEWRMNull() {
+                this[this.tableLICSCHET.NEWRMColumn] = global::System.Convert.DBNull;
+            }
+
+            public string EMAIL {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.EMAILColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EMAIL\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.EMAILColumn] = value;
+                }
+            }
+
+            public bool IsEMAILNull() {
+                return this.IsNull(this.tableLICSCHET.EMAILColumn);
+            }
+
+            public void SetEMAILNull() {
+                this[this.tableLICSCHET.EMAILColumn] = global::System.Convert.DBNull;
+            }
+
+            public string MOBTEL {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.MOBTELColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MOBTEL\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.MOBTELColumn] = value;
+                }
+            }
+
+            public bool IsMOBTELNull() {
+                return this.IsNull(this.tableLICSCHET.MOBTELColumn);
+            }
+
+            public void SetMOBTELNull() {
+                this[this.tableLICSCHET.MOBTELColumn] = global::System.Convert.DBNull;
+            }
+
+            public int USEMOB {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICSCHET.USEMOBColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'USEMOB\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.USEMOBColumn] = value;
+                }
+            }
+
+            public bool IsUSEMOBNull() {
+                return this.IsNull(this.tableLICSCHET.USEMOBColumn);
+            }
+
+            public void SetUSEMOBNull() {
+                this[this.tableLICSCHET.USEMOBColumn] = global::System.Convert.DBNull;
+            }
+
+            public string CERTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.CERTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CERTNAME\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.CERTNAMEColumn] = value;
+                }
+            }
+
+            public bool IsCERTNAMENull() {
+                return this.IsNull(this.tableLICSCHET.CERTNAMEColumn);
+            }
+
+            public void SetCERTNAMENull() {
+                this[this.tableLICSCHET.CERTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool UKR_GROMAD {
+                get {
+                    try {
+                        return ((bool)(this[this.tableLICSCHET.UKR_GROMADColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'UKR_GROMAD\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.UKR_GROMADColumn] = value;
+                }
+            }
+
+            public bool IsUKR_GROMADNull() {
+                return this.IsNull(this.tableLICSCHET.UKR_GROMADColumn);
+            }
+
+            public void SetUKR_GROMADNull() {
+                this[this.tableLICSCHET.UKR_GROMADColumn] = global::System.Convert.DBNull;
+            }
+
+            public string NPENS {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.NPENSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NPENS\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NPENSColumn] = value;
+                }
+            }
+
+            public bool IsNPENSNull() {
+                return this.IsNull(this.tableLICSCHET.NPENSColumn);
+            }
+
+            public void SetNPENSNull() {
+                this[this.tableLICSCHET.NPENSColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DT_PENS {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableLICSCHET.DT_PENSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_PENS\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.DT_PENSColumn] = value;
+                }
+            }
+
+            public bool IsDT_PENSNull() {
+                return this.IsNull(this.tableLICSCHET.DT_PENSColumn);
+            }
+
+            public void SetDT_PENSNull() {
+                this[this.tableLICSCHET.DT_PENSColumn] = global::System.Convert.DBNull;
+            }
+
+            public short CATPENS {
+                get {
+                    try {
+                        return ((short)(this[this.tableLICSCHET.CATPENSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CATPENS\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.CATPENSColumn] = value;
+                }
+            }
+
+            public bool IsCATPENSNull() {
+                return this.IsNull(this.tableLICSCHET.CATPENSColumn);
+            }
+
+            public void SetCATPENSNull() {
+                this[this.tableLICSCHET.CATPENSColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DT_RECALC {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableLICSCHET.DT_RECALCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RECALC\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.DT_RECALCColumn] = value;
+                }
+            }
+
+            public bool IsDT_RECALCNull() {
+                return this.IsNull(this.tableLICSCHET.DT_RECALCColumn);
+            }
+
+            public void SetDT_RECALCNull() {
+                this[this.tableLICSCHET.DT_RECALCColumn] = global::System.Convert.DBNull;
+            }
+
+            public short PRIVDOX {
+                get {
+                    try {
+                        return ((short)(this[this.tableLICSCHET.PRIVDOXColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PRIVDOX\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.PRIVDOXColumn] = value;
+                }
+            }
+
+            public bool IsPRIVDOXNull() {
+                return this.IsNull(this.tableLICSCHET.PRIVDOXColumn);
+            }
+
+            public void SetPRIVDOXNull() {
+                this[this.tableLICSCHET.PRIVDOXColumn] = global::System.Convert.DBNull;
+            }
+
+            public string NAKAZPR {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.NAKAZPRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKAZPR\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NAKAZPRColumn] = value;
+                }
+            }
+
+            public bool IsNAKAZPRNull() {
+                return this.IsNull(this.tableLICSCHET.NAKAZPRColumn);
+            }
+
+            public void SetNAKAZPRNull() {
+                this[this.tableLICSCHET.NAKAZPRColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DATEPR {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableLICSCHET.DATEPRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEPR\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.DATEPRColumn] = value;
+                }
+            }
+
+            public bool IsDATEPRNull() {
+                return this.IsNull(this.tableLICSCHET.DATEPRColumn);
+            }
+
+            public void SetDATEPRNull() {
+                this[this.tableLICSCHET.DATEPRColumn] = global::System.Convert.DBNull;
+            }
+
+            public string NAKAZZV {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.NAKAZZVColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKAZZV\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.NAKAZZVColumn] = value;
+                }
+            }
+
+            public bool IsNAKAZZVNull() {
+                return this.IsNull(this.tableLICSCHET.NAKAZZVColumn);
+            }
+
+            public void SetNAKAZZVNull() {
+                this[this.tableLICSCHET.NAKAZZVColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DATEZV {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableLICSCHET.DATEZVColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEZV\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.DATEZVColumn] = value;
+                }
+            }
+
+            public bool IsDATEZVNull() {
+                return this.IsNull(this.tableLICSCHET.DATEZVColumn);
+            }
+
+            public void SetDATEZVNull() {
+                this[this.tableLICSCHET.DATEZVColumn] = global::System.Convert.DBNull;
+            }
+
+            public string UNIQEDR {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHET.UNIQEDRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'UNIQEDR\' в таблице \'LICSCHET\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHET.UNIQEDRColumn] = value;
+                }
+            }
+
+            public bool IsUNIQEDRNull() {
+                return this.IsNull(this.tableLICSCHET.UNIQEDRColumn);
+            }
+
+            public void SetUNIQEDRNull() {
+                this[this.tableLICSCHET.UNIQEDRColumn] = global::System.Convert.DBNull;
+            }
+
             public int ACCEXPENSES {
                 get {
                     try {
@@ -4877,10 +5871,10 @@ namespace PayData {
                 }
             }
 
-            public string DIFF {
+            public int DIFF {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.DIFFColumn]));
+                        return ((int)(this[this.tableLICSCHET.DIFFColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DIFF\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -4905,10 +5899,10 @@ namespace PayData {
                 }
             }
 
-            public string DIFFNUM {
+            public int DIFFNUM {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.DIFFNUMColumn]));
+                        return ((int)(this[this.tableLICSCHET.DIFFNUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DIFFNUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -4919,10 +5913,10 @@ namespace PayData {
                 }
             }
 
-            public decimal DIFFSUM {
+            public double DIFFSUM {
                 get {
                     try {
-                        return ((decimal)(this[this.tableLICSCHET.DIFFSUMColumn]));
+                        return ((double)(this[this.tableLICSCHET.DIFFSUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DIFFSUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5171,10 +6165,10 @@ namespace PayData {
                 }
             }
 
-            public int NOTINDEXING {
+            public short NOTINDEXING {
                 get {
                     try {
-                        return ((int)(this[this.tableLICSCHET.NOTINDEXINGColumn]));
+                        return ((short)(this[this.tableLICSCHET.NOTINDEXINGColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTINDEXING\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5227,10 +6221,10 @@ namespace PayData {
                 }
             }
 
-            public string PROFY {
+            public int PROFY {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.PROFYColumn]));
+                        return ((int)(this[this.tableLICSCHET.PROFYColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PROFY\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5255,10 +6249,10 @@ namespace PayData {
                 }
             }
 
-            public string PROFYNUM {
+            public int PROFYNUM {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.PROFYNUMColumn]));
+                        return ((int)(this[this.tableLICSCHET.PROFYNUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PROFYNUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5269,10 +6263,10 @@ namespace PayData {
                 }
             }
 
-            public decimal PROFYSUM {
+            public double PROFYSUM {
                 get {
                     try {
-                        return ((decimal)(this[this.tableLICSCHET.PROFYSUMColumn]));
+                        return ((double)(this[this.tableLICSCHET.PROFYSUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PROFYSUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5283,10 +6277,10 @@ namespace PayData {
                 }
             }
 
-            public string QUALIF {
+            public int QUALIF {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.QUALIFColumn]));
+                        return ((int)(this[this.tableLICSCHET.QUALIFColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'QUALIF\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5311,10 +6305,10 @@ namespace PayData {
                 }
             }
 
-            public string QUALIFNUM {
+            public int QUALIFNUM {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.QUALIFNUMColumn]));
+                        return ((int)(this[this.tableLICSCHET.QUALIFNUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'QUALIFNUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5325,10 +6319,10 @@ namespace PayData {
                 }
             }
 
-            public decimal QUALIFSUM {
+            public double QUALIFSUM {
                 get {
                     try {
-                        return ((decimal)(this[this.tableLICSCHET.QUALIFSUMColumn]));
+                        return ((double)(this[this.tableLICSCHET.QUALIFSUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'QUALIFSUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5339,10 +6333,10 @@ namespace PayData {
                 }
             }
 
-            public string RANK {
+            public int RANK {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.RANKColumn]));
+                        return ((int)(this[this.tableLICSCHET.RANKColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RANK\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5367,10 +6361,10 @@ namespace PayData {
                 }
             }
 
-            public string RANKNUM {
+            public int RANKNUM {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.RANKNUMColumn]));
+                        return ((int)(this[this.tableLICSCHET.RANKNUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RANKNUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5381,10 +6375,10 @@ namespace PayData {
                 }
             }
 
-            public decimal RANKSUM {
+            public double RANKSUM {
                 get {
                     try {
-                        return ((decimal)(this[this.tableLICSCHET.RANKSUMColumn]));
+                        return ((double)(this[this.tableLICSCHET.RANKSUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RANKSUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5409,10 +6403,10 @@ namespace PayData {
                 }
             }
 
-            public int RISEMINZP {
+            public short RISEMINZP {
                 get {
                     try {
-                        return ((int)(this[this.tableLICSCHET.RISEMINZPColumn]));
+                        return ((short)(this[this.tableLICSCHET.RISEMINZPColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RISEMINZP\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5563,10 +6557,10 @@ namespace PayData {
                 }
             }
 
-            public string TITLE {
+            public int TITLE {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.TITLEColumn]));
+                        return ((int)(this[this.tableLICSCHET.TITLEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TITLE\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5591,10 +6585,10 @@ namespace PayData {
                 }
             }
 
-            public string TITLENUM {
+            public int TITLENUM {
                 get {
                     try {
-                        return ((string)(this[this.tableLICSCHET.TITLENUMColumn]));
+                        return ((int)(this[this.tableLICSCHET.TITLENUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TITLENUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5605,10 +6599,10 @@ namespace PayData {
                 }
             }
 
-            public decimal TITLESUM {
+            public double TITLESUM {
                 get {
                     try {
-                        return ((decimal)(this[this.tableLICSCHET.TITLESUMColumn]));
+                        return ((double)(this[this.tableLICSCHET.TITLESUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TITLESUM\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -5675,10 +6669,10 @@ namespace PayData {
                 }
             }
 
-            public int PRIVCHRN {
+            public short PRIVCHRN {
                 get {
                     try {
-                        return ((int)(this[this.tableLICSCHET.PRIVCHRNColumn]));
+                        return ((short)(this[this.tableLICSCHET.PRIVCHRNColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PRIVCHRN\' в таблице \'LICSCHET\' равно DBNull.", e);
@@ -8205,6 +9199,28 @@ namespace PayData {
                 this.tableLICFUND = ((LICFUNDDataTable)(this.Table));
             }
 
+            public bool FD_CONST {
+                get {
+                    try {
+                        return ((bool)(this[this.tableLICFUND.FD_CONSTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FD_CONST\' в таблице \'LICFUND\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICFUND.FD_CONSTColumn] = value;
+                }
+            }
+
+            public bool IsFD_CONSTNull() {
+                return this.IsNull(this.tableLICFUND.FD_CONSTColumn);
+            }
+
+            public void SetFD_CONSTNull() {
+                this[this.tableLICFUND.FD_CONSTColumn] = global::System.Convert.DBNull;
+            }
+
             public int CDFD {
                 get {
                     try {
@@ -9172,6 +10188,1332 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public LICSCHETADDRDataTable LICSCHETADDR {
+            get {
+                return this.tableLICSCHETADDR;
+            }
+        }
+
+        public delegate void LICSCHETADDRRowChangeEventHandler(object sender, LICSCHETADDRRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class LICSCHETADDRDataTable : global::System.Data.TypedTableBase<LICSCHETADDRRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnIDPERS;
+
+            private global::System.Data.DataColumn columnADDRTYPE;
+
+            private global::System.Data.DataColumn columnCOUNTRY;
+
+            private global::System.Data.DataColumn columnZIP;
+
+            private global::System.Data.DataColumn columnREGION;
+
+            private global::System.Data.DataColumn columnAREA;
+
+            private global::System.Data.DataColumn columnLOCALITY;
+
+            private global::System.Data.DataColumn columnDISTRICT;
+
+            private global::System.Data.DataColumn columnSTREET;
+
+            private global::System.Data.DataColumn columnSTREETCAT;
+
+            private global::System.Data.DataColumn columnBUILDNUM;
+
+            private global::System.Data.DataColumn columnBUILDLETTER;
+
+            private global::System.Data.DataColumn columnCORPSNUM;
+
+            private global::System.Data.DataColumn columnAPARTNUM;
+
+            private global::System.Data.DataColumn columnADDADDR;
+
+            private global::System.Data.DataColumn columnAPARTTYPE;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public LICSCHETADDRDataTable() {
+                this.TableName = "LICSCHETADDR";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal LICSCHETADDRDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected LICSCHETADDRDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn IDPERSColumn {
+                get {
+                    return this.columnIDPERS;
+                }
+            }
+
+            public global::System.Data.DataColumn ADDRTYPEColumn {
+                get {
+                    return this.columnADDRTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn COUNTRYColumn {
+                get {
+                    return this.columnCOUNTRY;
+                }
+            }
+
+            public global::System.Data.DataColumn ZIPColumn {
+                get {
+                    return this.columnZIP;
+                }
+            }
+
+            public global::System.Data.DataColumn REGIONColumn {
+                get {
+                    return this.columnREGION;
+                }
+            }
+
+            public global::System.Data.DataColumn AREAColumn {
+                get {
+                    return this.columnAREA;
+                }
+            }
+
+            public global::System.Data.DataColumn LOCALITYColumn {
+                get {
+                    return this.columnLOCALITY;
+                }
+            }
+
+            public global::System.Data.DataColumn DISTRICTColumn {
+                get {
+                    return this.columnDISTRICT;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETColumn {
+                get {
+                    return this.columnSTREET;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETCATColumn {
+                get {
+                    return this.columnSTREETCAT;
+                }
+            }
+
+            public global::System.Data.DataColumn BUILDNUMColumn {
+                get {
+                    return this.columnBUILDNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn BUILDLETTERColumn {
+                get {
+                    return this.columnBUILDLETTER;
+                }
+            }
+
+            public global::System.Data.DataColumn CORPSNUMColumn {
+                get {
+                    return this.columnCORPSNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn APARTNUMColumn {
+                get {
+                    return this.columnAPARTNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn ADDADDRColumn {
+                get {
+                    return this.columnADDADDR;
+                }
+            }
+
+            public global::System.Data.DataColumn APARTTYPEColumn {
+                get {
+                    return this.columnAPARTTYPE;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public LICSCHETADDRRow this[int index] {
+                get {
+                    return ((LICSCHETADDRRow)(this.Rows[index]));
+                }
+            }
+
+            public event LICSCHETADDRRowChangeEventHandler LICSCHETADDRRowChanging;
+
+            public event LICSCHETADDRRowChangeEventHandler LICSCHETADDRRowChanged;
+
+            public event LICSCHETADDRRowChangeEventHandler LICSCHETADDRRowDeleting;
+
+            public event LICSCHETADDRRowChangeEventHandler LICSCHETADDRRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddLICSCHETADDRRow(LICSCHETADDRRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public LICSCHETADDRRow AddLICSCHETADDRRow(long CODE, long IDPERS, short ADDRTYPE, long COUNTRY, string ZIP, long REGION, long AREA, long LOCALITY, long DISTRICT, long STREET, long STREETCAT, string BUILDNUM, string BUILDLETTER, string CORPSNUM, string APARTNUM, string ADDADDR, short APARTTYPE) {
+                LICSCHETADDRRow rowLICSCHETADDRRow = ((LICSCHETADDRRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        IDPERS,
+                        ADDRTYPE,
+                        COUNTRY,
+                        ZIP,
+                        REGION,
+                        AREA,
+                        LOCALITY,
+                        DISTRICT,
+                        STREET,
+                        STREETCAT,
+                        BUILDNUM,
+                        BUILDLETTER,
+                        CORPSNUM,
+                        APARTNUM,
+                        ADDADDR,
+                        APARTTYPE};
+                rowLICSCHETADDRRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowLICSCHETADDRRow);
+                return rowLICSCHETADDRRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public LICSCHETADDRRow FindByCODE(long CODE) {
+                return ((LICSCHETADDRRow)(this.Rows.Find(new object[] {
+                            CODE})));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                LICSCHETADDRDataTable cln = ((LICSCHETADDRDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new LICSCHETADDRDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnIDPERS = base.Columns["IDPERS"];
+                this.columnADDRTYPE = base.Columns["ADDRTYPE"];
+                this.columnCOUNTRY = base.Columns["COUNTRY"];
+                this.columnZIP = base.Columns["ZIP"];
+                this.columnREGION = base.Columns["REGION"];
+                this.columnAREA = base.Columns["AREA"];
+                this.columnLOCALITY = base.Columns["LOCALITY"];
+                this.columnDISTRICT = base.Columns["DISTRICT"];
+                this.columnSTREET = base.Columns["STREET"];
+                this.columnSTREETCAT = base.Columns["STREETCAT"];
+                this.columnBUILDNUM = base.Columns["BUILDNUM"];
+                this.columnBUILDLETTER = base.Columns["BUILDLETTER"];
+                this.columnCORPSNUM = base.Columns["CORPSNUM"];
+                this.columnAPARTNUM = base.Columns["APARTNUM"];
+                this.columnADDADDR = base.Columns["ADDADDR"];
+                this.columnAPARTTYPE = base.Columns["APARTTYPE"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPERS);
+                this.columnADDRTYPE = new global::System.Data.DataColumn("ADDRTYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADDRTYPE);
+                this.columnCOUNTRY = new global::System.Data.DataColumn("COUNTRY", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOUNTRY);
+                this.columnZIP = new global::System.Data.DataColumn("ZIP", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnZIP);
+                this.columnREGION = new global::System.Data.DataColumn("REGION", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREGION);
+                this.columnAREA = new global::System.Data.DataColumn("AREA", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAREA);
+                this.columnLOCALITY = new global::System.Data.DataColumn("LOCALITY", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLOCALITY);
+                this.columnDISTRICT = new global::System.Data.DataColumn("DISTRICT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDISTRICT);
+                this.columnSTREET = new global::System.Data.DataColumn("STREET", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREET);
+                this.columnSTREETCAT = new global::System.Data.DataColumn("STREETCAT", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREETCAT);
+                this.columnBUILDNUM = new global::System.Data.DataColumn("BUILDNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBUILDNUM);
+                this.columnBUILDLETTER = new global::System.Data.DataColumn("BUILDLETTER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBUILDLETTER);
+                this.columnCORPSNUM = new global::System.Data.DataColumn("CORPSNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCORPSNUM);
+                this.columnAPARTNUM = new global::System.Data.DataColumn("APARTNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAPARTNUM);
+                this.columnADDADDR = new global::System.Data.DataColumn("ADDADDR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnADDADDR);
+                this.columnAPARTTYPE = new global::System.Data.DataColumn("APARTTYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAPARTTYPE);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnCODE}, true));
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
+                this.columnCODE.AllowDBNull = false;
+                this.columnCODE.Unique = true;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public LICSCHETADDRRow NewLICSCHETADDRRow() {
+                return ((LICSCHETADDRRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new LICSCHETADDRRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(LICSCHETADDRRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.LICSCHETADDRRowChanged != null)) {
+                    this.LICSCHETADDRRowChanged(this, new LICSCHETADDRRowChangeEvent(((LICSCHETADDRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.LICSCHETADDRRowChanging != null)) {
+                    this.LICSCHETADDRRowChanging(this, new LICSCHETADDRRowChangeEvent(((LICSCHETADDRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.LICSCHETADDRRowDeleted != null)) {
+                    this.LICSCHETADDRRowDeleted(this, new LICSCHETADDRRowChangeEvent(((LICSCHETADDRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.LICSCHETADDRRowDeleting != null)) {
+                    this.LICSCHETADDRRowDeleting(this, new LICSCHETADDRRowChangeEvent(((LICSCHETADDRRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveLICSCHETADDRRow(LICSCHETADDRRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                LicSchet ds = new LicSchet();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "LICSCHETADDRDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class LICSCHETADDRRow : global::System.Data.DataRow {
+
+            private LICSCHETADDRDataTable tableLICSCHETADDR;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal LICSCHETADDRRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableLICSCHETADDR = ((LICSCHETADDRDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long IDPERS {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.IDPERSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPERS\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.IDPERSColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short ADDRTYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableLICSCHETADDR.ADDRTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADDRTYPE\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.ADDRTYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long COUNTRY {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.COUNTRYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COUNTRY\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.COUNTRYColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string ZIP {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.ZIPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ZIP\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.ZIPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long REGION {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.REGIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REGION\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.REGIONColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long AREA {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.AREAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AREA\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.AREAColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long LOCALITY {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.LOCALITYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LOCALITY\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.LOCALITYColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long DISTRICT {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.DISTRICTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DISTRICT\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.DISTRICTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long STREET {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.STREETColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREET\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.STREETColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long STREETCAT {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICSCHETADDR.STREETCATColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREETCAT\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.STREETCATColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string BUILDNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.BUILDNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BUILDNUM\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.BUILDNUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string BUILDLETTER {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.BUILDLETTERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BUILDLETTER\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.BUILDLETTERColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string CORPSNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.CORPSNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CORPSNUM\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.CORPSNUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string APARTNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.APARTNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'APARTNUM\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.APARTNUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string ADDADDR {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.ADDADDRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ADDADDR\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.ADDADDRColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short APARTTYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableLICSCHETADDR.APARTTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'APARTTYPE\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.APARTTYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableLICSCHETADDR.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableLICSCHETADDR.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDPERSNull() {
+                return this.IsNull(this.tableLICSCHETADDR.IDPERSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDPERSNull() {
+                this[this.tableLICSCHETADDR.IDPERSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADDRTYPENull() {
+                return this.IsNull(this.tableLICSCHETADDR.ADDRTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADDRTYPENull() {
+                this[this.tableLICSCHETADDR.ADDRTYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOUNTRYNull() {
+                return this.IsNull(this.tableLICSCHETADDR.COUNTRYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOUNTRYNull() {
+                this[this.tableLICSCHETADDR.COUNTRYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsZIPNull() {
+                return this.IsNull(this.tableLICSCHETADDR.ZIPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetZIPNull() {
+                this[this.tableLICSCHETADDR.ZIPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREGIONNull() {
+                return this.IsNull(this.tableLICSCHETADDR.REGIONColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREGIONNull() {
+                this[this.tableLICSCHETADDR.REGIONColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAREANull() {
+                return this.IsNull(this.tableLICSCHETADDR.AREAColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAREANull() {
+                this[this.tableLICSCHETADDR.AREAColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsLOCALITYNull() {
+                return this.IsNull(this.tableLICSCHETADDR.LOCALITYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetLOCALITYNull() {
+                this[this.tableLICSCHETADDR.LOCALITYColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDISTRICTNull() {
+                return this.IsNull(this.tableLICSCHETADDR.DISTRICTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDISTRICTNull() {
+                this[this.tableLICSCHETADDR.DISTRICTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTREETNull() {
+                return this.IsNull(this.tableLICSCHETADDR.STREETColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTREETNull() {
+                this[this.tableLICSCHETADDR.STREETColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSTREETCATNull() {
+                return this.IsNull(this.tableLICSCHETADDR.STREETCATColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSTREETCATNull() {
+                this[this.tableLICSCHETADDR.STREETCATColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBUILDNUMNull() {
+                return this.IsNull(this.tableLICSCHETADDR.BUILDNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBUILDNUMNull() {
+                this[this.tableLICSCHETADDR.BUILDNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBUILDLETTERNull() {
+                return this.IsNull(this.tableLICSCHETADDR.BUILDLETTERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBUILDLETTERNull() {
+                this[this.tableLICSCHETADDR.BUILDLETTERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCORPSNUMNull() {
+                return this.IsNull(this.tableLICSCHETADDR.CORPSNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCORPSNUMNull() {
+                this[this.tableLICSCHETADDR.CORPSNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAPARTNUMNull() {
+                return this.IsNull(this.tableLICSCHETADDR.APARTNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAPARTNUMNull() {
+                this[this.tableLICSCHETADDR.APARTNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsADDADDRNull() {
+                return this.IsNull(this.tableLICSCHETADDR.ADDADDRColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetADDADDRNull() {
+                this[this.tableLICSCHETADDR.ADDADDRColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAPARTTYPENull() {
+                return this.IsNull(this.tableLICSCHETADDR.APARTTYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAPARTTYPENull() {
+                this[this.tableLICSCHETADDR.APARTTYPEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class LICSCHETADDRRowChangeEvent : global::System.EventArgs {
+
+            private LICSCHETADDRRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public LICSCHETADDRRowChangeEvent(LICSCHETADDRRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public LICSCHETADDRRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ADDRNAMEDataTable ADDRNAME {
+            get {
+                return this.tableADDRNAME;
+            }
+        }
+
+        public delegate void ADDRNAMERowChangeEventHandler(object sender, ADDRNAMERowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class ADDRNAMEDataTable : global::System.Data.TypedTableBase<ADDRNAMERow> {
+
+            private global::System.Data.DataColumn columnID;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ADDRNAMEDataTable() {
+                this.TableName = "ADDRNAME";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal ADDRNAMEDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected ADDRNAMEDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn IDColumn {
+                get {
+                    return this.columnID;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public ADDRNAMERow this[int index] {
+                get {
+                    return ((ADDRNAMERow)(this.Rows[index]));
+                }
+            }
+
+            public event ADDRNAMERowChangeEventHandler ADDRNAMERowChanging;
+
+            public event ADDRNAMERowChangeEventHandler ADDRNAMERowChanged;
+
+            public event ADDRNAMERowChangeEventHandler ADDRNAMERowDeleting;
+
+            public event ADDRNAMERowChangeEventHandler ADDRNAMERowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddADDRNAMERow(ADDRNAMERow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ADDRNAMERow AddADDRNAMERow(int ID, string NUM, string NAME) {
+                ADDRNAMERow rowADDRNAMERow = ((ADDRNAMERow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        ID,
+                        NUM,
+                        NAME};
+                rowADDRNAMERow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowADDRNAMERow);
+                return rowADDRNAMERow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                ADDRNAMEDataTable cln = ((ADDRNAMEDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new ADDRNAMEDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnID = base.Columns["ID"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnID = new global::System.Data.DataColumn("ID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnID);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ADDRNAMERow NewADDRNAMERow() {
+                return ((ADDRNAMERow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new ADDRNAMERow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(ADDRNAMERow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.ADDRNAMERowChanged != null)) {
+                    this.ADDRNAMERowChanged(this, new ADDRNAMERowChangeEvent(((ADDRNAMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.ADDRNAMERowChanging != null)) {
+                    this.ADDRNAMERowChanging(this, new ADDRNAMERowChangeEvent(((ADDRNAMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.ADDRNAMERowDeleted != null)) {
+                    this.ADDRNAMERowDeleted(this, new ADDRNAMERowChangeEvent(((ADDRNAMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.ADDRNAMERowDeleting != null)) {
+                    this.ADDRNAMERowDeleting(this, new ADDRNAMERowChangeEvent(((ADDRNAMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveADDRNAMERow(ADDRNAMERow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                LicSchet ds = new LicSchet();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "ADDRNAMEDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class ADDRNAMERow : global::System.Data.DataRow {
+
+            private ADDRNAMEDataTable tableADDRNAME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal ADDRNAMERow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableADDRNAME = ((ADDRNAMEDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int ID {
+                get {
+                    try {
+                        return ((int)(this[this.tableADDRNAME.IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ID\' в таблице \'ADDRNAME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableADDRNAME.IDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string NUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableADDRNAME.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'ADDRNAME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableADDRNAME.NUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableADDRNAME.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'ADDRNAME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableADDRNAME.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsIDNull() {
+                return this.IsNull(this.tableADDRNAME.IDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetIDNull() {
+                this[this.tableADDRNAME.IDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableADDRNAME.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableADDRNAME.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableADDRNAME.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableADDRNAME.NAMEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class ADDRNAMERowChangeEvent : global::System.EventArgs {
+
+            private ADDRNAMERow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ADDRNAMERowChangeEvent(ADDRNAMERow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public ADDRNAMERow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public global::System.Data.DataRowAction Action {
                 get {
                     return this.eventAction;

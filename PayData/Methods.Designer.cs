@@ -232,6 +232,22 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class METHODSDataTable : global::System.Data.TypedTableBase<METHODSRow> {
 
+            private global::System.Data.DataColumn columnPRG;
+
+            private global::System.Data.DataColumn columnEXPLAN;
+
+            private global::System.Data.DataColumn columnPOSTPRG;
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnCM_TYPE;
+
+            private global::System.Data.DataColumn columnCM_SYS;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public METHODSDataTable() {
@@ -263,6 +279,54 @@ namespace PayData {
             protected METHODSDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
+            }
+
+            public global::System.Data.DataColumn PRGColumn {
+                get {
+                    return this.columnPRG;
+                }
+            }
+
+            public global::System.Data.DataColumn EXPLANColumn {
+                get {
+                    return this.columnEXPLAN;
+                }
+            }
+
+            public global::System.Data.DataColumn POSTPRGColumn {
+                get {
+                    return this.columnPOSTPRG;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn CM_TYPEColumn {
+                get {
+                    return this.columnCM_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn CM_SYSColumn {
+                get {
+                    return this.columnCM_SYS;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -320,11 +384,35 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnPRG = base.Columns["PRG"];
+                this.columnEXPLAN = base.Columns["EXPLAN"];
+                this.columnPOSTPRG = base.Columns["POSTPRG"];
+                this.columnCODE = base.Columns["CODE"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnCM_TYPE = base.Columns["CM_TYPE"];
+                this.columnCM_SYS = base.Columns["CM_SYS"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnPRG = new global::System.Data.DataColumn("PRG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPRG);
+                this.columnEXPLAN = new global::System.Data.DataColumn("EXPLAN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXPLAN);
+                this.columnPOSTPRG = new global::System.Data.DataColumn("POSTPRG", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOSTPRG);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnCM_TYPE = new global::System.Data.DataColumn("CM_TYPE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCM_TYPE);
+                this.columnCM_SYS = new global::System.Data.DataColumn("CM_SYS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCM_SYS);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -433,6 +521,182 @@ namespace PayData {
             internal METHODSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableMETHODS = ((METHODSDataTable)(this.Table));
+            }
+
+            public string PRG {
+                get {
+                    try {
+                        return ((string)(this[this.tableMETHODS.PRGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PRG\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.PRGColumn] = value;
+                }
+            }
+
+            public bool IsPRGNull() {
+                return this.IsNull(this.tableMETHODS.PRGColumn);
+            }
+
+            public void SetPRGNull() {
+                this[this.tableMETHODS.PRGColumn] = global::System.Convert.DBNull;
+            }
+
+            public string EXPLAN {
+                get {
+                    try {
+                        return ((string)(this[this.tableMETHODS.EXPLANColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXPLAN\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.EXPLANColumn] = value;
+                }
+            }
+
+            public bool IsEXPLANNull() {
+                return this.IsNull(this.tableMETHODS.EXPLANColumn);
+            }
+
+            public void SetEXPLANNull() {
+                this[this.tableMETHODS.EXPLANColumn] = global::System.Convert.DBNull;
+            }
+
+            public string POSTPRG {
+                get {
+                    try {
+                        return ((string)(this[this.tableMETHODS.POSTPRGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POSTPRG\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.POSTPRGColumn] = value;
+                }
+            }
+
+            public bool IsPOSTPRGNull() {
+                return this.IsNull(this.tableMETHODS.POSTPRGColumn);
+            }
+
+            public void SetPOSTPRGNull() {
+                this[this.tableMETHODS.POSTPRGColumn] = global::System.Convert.DBNull;
+            }
+
+            public int CODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableMETHODS.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.CODEColumn] = value;
+                }
+            }
+
+            public bool IsCODENull() {
+                return this.IsNull(this.tableMETHODS.CODEColumn);
+            }
+
+            public void SetCODENull() {
+                this[this.tableMETHODS.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public short NUM {
+                get {
+                    try {
+                        return ((short)(this[this.tableMETHODS.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.NUMColumn] = value;
+                }
+            }
+
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableMETHODS.NUMColumn);
+            }
+
+            public void SetNUMNull() {
+                this[this.tableMETHODS.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableMETHODS.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.NAMEColumn] = value;
+                }
+            }
+
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableMETHODS.NAMEColumn);
+            }
+
+            public void SetNAMENull() {
+                this[this.tableMETHODS.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int CM_TYPE {
+                get {
+                    try {
+                        return ((int)(this[this.tableMETHODS.CM_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CM_TYPE\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.CM_TYPEColumn] = value;
+                }
+            }
+
+            public bool IsCM_TYPENull() {
+                return this.IsNull(this.tableMETHODS.CM_TYPEColumn);
+            }
+
+            public void SetCM_TYPENull() {
+                this[this.tableMETHODS.CM_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int CM_SYS {
+                get {
+                    try {
+                        return ((int)(this[this.tableMETHODS.CM_SYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CM_SYS\' в таблице \'METHODS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMETHODS.CM_SYSColumn] = value;
+                }
+            }
+
+            public bool IsCM_SYSNull() {
+                return this.IsNull(this.tableMETHODS.CM_SYSColumn);
+            }
+
+            public void SetCM_SYSNull() {
+                this[this.tableMETHODS.CM_SYSColumn] = global::System.Convert.DBNull;
             }
         }
 

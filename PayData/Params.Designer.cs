@@ -525,6 +525,12 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class UACCDataTable : global::System.Data.TypedTableBase<UACCRow> {
 
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnSTATUSNAME;
+
+            private global::System.Data.DataColumn columnSTATUS;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public UACCDataTable() {
@@ -556,6 +562,24 @@ namespace PayData {
             protected UACCDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSNAMEColumn {
+                get {
+                    return this.columnSTATUSNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -613,11 +637,20 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnNAME = base.Columns["NAME"];
+                this.columnSTATUSNAME = base.Columns["STATUSNAME"];
+                this.columnSTATUS = base.Columns["STATUS"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnSTATUSNAME = new global::System.Data.DataColumn("STATUSNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUSNAME);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -721,6 +754,44 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ZRPPARAMSDataTable : global::System.Data.TypedTableBase<ZRPPARAMSRow> {
 
+            private global::System.Data.DataColumn columnDT_RP;
+
+            private global::System.Data.DataColumn columnDT_STARTEXP;
+
+            private global::System.Data.DataColumn columnPERIODPAYMENT;
+
+            private global::System.Data.DataColumn columnEXTSUMREPORTS;
+
+            private global::System.Data.DataColumn columnROUNDWORKER;
+
+            private global::System.Data.DataColumn columnROUNDDISCARD;
+
+            private global::System.Data.DataColumn columnPROFIL;
+
+            private global::System.Data.DataColumn columnNOTSHORTNAME;
+
+            private global::System.Data.DataColumn columnPERIODENTERVO;
+
+            private global::System.Data.DataColumn columnPERIODAVANS;
+
+            private global::System.Data.DataColumn columnPERCENTAVANS;
+
+            private global::System.Data.DataColumn columnRECALCBOARD;
+
+            private global::System.Data.DataColumn columnDT_UPDVO;
+
+            private global::System.Data.DataColumn columnDATETIMEEXIT;
+
+            private global::System.Data.DataColumn columnCOPYOFPLAT;
+
+            private global::System.Data.DataColumn columnPLATPREFICS;
+
+            private global::System.Data.DataColumn columnPLATPERIOD;
+
+            private global::System.Data.DataColumn columnPLATAVTO;
+
+            private global::System.Data.DataColumn columnPLATCONTROL;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public ZRPPARAMSDataTable() {
@@ -752,6 +823,120 @@ namespace PayData {
             protected ZRPPARAMSDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_STARTEXPColumn {
+                get {
+                    return this.columnDT_STARTEXP;
+                }
+            }
+
+            public global::System.Data.DataColumn PERIODPAYMENTColumn {
+                get {
+                    return this.columnPERIODPAYMENT;
+                }
+            }
+
+            public global::System.Data.DataColumn EXTSUMREPORTSColumn {
+                get {
+                    return this.columnEXTSUMREPORTS;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUNDWORKERColumn {
+                get {
+                    return this.columnROUNDWORKER;
+                }
+            }
+
+            public global::System.Data.DataColumn ROUNDDISCARDColumn {
+                get {
+                    return this.columnROUNDDISCARD;
+                }
+            }
+
+            public global::System.Data.DataColumn PROFILColumn {
+                get {
+                    return this.columnPROFIL;
+                }
+            }
+
+            public global::System.Data.DataColumn NOTSHORTNAMEColumn {
+                get {
+                    return this.columnNOTSHORTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PERIODENTERVOColumn {
+                get {
+                    return this.columnPERIODENTERVO;
+                }
+            }
+
+            public global::System.Data.DataColumn PERIODAVANSColumn {
+                get {
+                    return this.columnPERIODAVANS;
+                }
+            }
+
+            public global::System.Data.DataColumn PERCENTAVANSColumn {
+                get {
+                    return this.columnPERCENTAVANS;
+                }
+            }
+
+            public global::System.Data.DataColumn RECALCBOARDColumn {
+                get {
+                    return this.columnRECALCBOARD;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_UPDVOColumn {
+                get {
+                    return this.columnDT_UPDVO;
+                }
+            }
+
+            public global::System.Data.DataColumn DATETIMEEXITColumn {
+                get {
+                    return this.columnDATETIMEEXIT;
+                }
+            }
+
+            public global::System.Data.DataColumn COPYOFPLATColumn {
+                get {
+                    return this.columnCOPYOFPLAT;
+                }
+            }
+
+            public global::System.Data.DataColumn PLATPREFICSColumn {
+                get {
+                    return this.columnPLATPREFICS;
+                }
+            }
+
+            public global::System.Data.DataColumn PLATPERIODColumn {
+                get {
+                    return this.columnPLATPERIOD;
+                }
+            }
+
+            public global::System.Data.DataColumn PLATAVTOColumn {
+                get {
+                    return this.columnPLATAVTO;
+                }
+            }
+
+            public global::System.Data.DataColumn PLATCONTROLColumn {
+                get {
+                    return this.columnPLATCONTROL;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -809,11 +994,68 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDT_RP = base.Columns["DT_RP"];
+                this.columnDT_STARTEXP = base.Columns["DT_STARTEXP"];
+                this.columnPERIODPAYMENT = base.Columns["PERIODPAYMENT"];
+                this.columnEXTSUMREPORTS = base.Columns["EXTSUMREPORTS"];
+                this.columnROUNDWORKER = base.Columns["ROUNDWORKER"];
+                this.columnROUNDDISCARD = base.Columns["ROUNDDISCARD"];
+                this.columnPROFIL = base.Columns["PROFIL"];
+                this.columnNOTSHORTNAME = base.Columns["NOTSHORTNAME"];
+                this.columnPERIODENTERVO = base.Columns["PERIODENTERVO"];
+                this.columnPERIODAVANS = base.Columns["PERIODAVANS"];
+                this.columnPERCENTAVANS = base.Columns["PERCENTAVANS"];
+                this.columnRECALCBOARD = base.Columns["RECALCBOARD"];
+                this.columnDT_UPDVO = base.Columns["DT_UPDVO"];
+                this.columnDATETIMEEXIT = base.Columns["DATETIMEEXIT"];
+                this.columnCOPYOFPLAT = base.Columns["COPYOFPLAT"];
+                this.columnPLATPREFICS = base.Columns["PLATPREFICS"];
+                this.columnPLATPERIOD = base.Columns["PLATPERIOD"];
+                this.columnPLATAVTO = base.Columns["PLATAVTO"];
+                this.columnPLATCONTROL = base.Columns["PLATCONTROL"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
+                this.columnDT_STARTEXP = new global::System.Data.DataColumn("DT_STARTEXP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_STARTEXP);
+                this.columnPERIODPAYMENT = new global::System.Data.DataColumn("PERIODPAYMENT", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERIODPAYMENT);
+                this.columnEXTSUMREPORTS = new global::System.Data.DataColumn("EXTSUMREPORTS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXTSUMREPORTS);
+                this.columnROUNDWORKER = new global::System.Data.DataColumn("ROUNDWORKER", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUNDWORKER);
+                this.columnROUNDDISCARD = new global::System.Data.DataColumn("ROUNDDISCARD", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUNDDISCARD);
+                this.columnPROFIL = new global::System.Data.DataColumn("PROFIL", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPROFIL);
+                this.columnNOTSHORTNAME = new global::System.Data.DataColumn("NOTSHORTNAME", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTSHORTNAME);
+                this.columnPERIODENTERVO = new global::System.Data.DataColumn("PERIODENTERVO", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERIODENTERVO);
+                this.columnPERIODAVANS = new global::System.Data.DataColumn("PERIODAVANS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERIODAVANS);
+                this.columnPERCENTAVANS = new global::System.Data.DataColumn("PERCENTAVANS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERCENTAVANS);
+                this.columnRECALCBOARD = new global::System.Data.DataColumn("RECALCBOARD", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRECALCBOARD);
+                this.columnDT_UPDVO = new global::System.Data.DataColumn("DT_UPDVO", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_UPDVO);
+                this.columnDATETIMEEXIT = new global::System.Data.DataColumn("DATETIMEEXIT", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATETIMEEXIT);
+                this.columnCOPYOFPLAT = new global::System.Data.DataColumn("COPYOFPLAT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOPYOFPLAT);
+                this.columnPLATPREFICS = new global::System.Data.DataColumn("PLATPREFICS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPLATPREFICS);
+                this.columnPLATPERIOD = new global::System.Data.DataColumn("PLATPERIOD", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPLATPERIOD);
+                this.columnPLATAVTO = new global::System.Data.DataColumn("PLATAVTO", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPLATAVTO);
+                this.columnPLATCONTROL = new global::System.Data.DataColumn("PLATCONTROL", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPLATCONTROL);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1042,6 +1284,72 @@ namespace PayData {
                     base(rb) {
                 this.tableUACC = ((UACCDataTable)(this.Table));
             }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableUACC.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'UACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUACC.NAMEColumn] = value;
+                }
+            }
+
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableUACC.NAMEColumn);
+            }
+
+            public void SetNAMENull() {
+                this[this.tableUACC.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string STATUSNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableUACC.STATUSNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUSNAME\' в таблице \'UACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUACC.STATUSNAMEColumn] = value;
+                }
+            }
+
+            public bool IsSTATUSNAMENull() {
+                return this.IsNull(this.tableUACC.STATUSNAMEColumn);
+            }
+
+            public void SetSTATUSNAMENull() {
+                this[this.tableUACC.STATUSNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int STATUS {
+                get {
+                    try {
+                        return ((int)(this[this.tableUACC.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'UACC\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUACC.STATUSColumn] = value;
+                }
+            }
+
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableUACC.STATUSColumn);
+            }
+
+            public void SetSTATUSNull() {
+                this[this.tableUACC.STATUSColumn] = global::System.Convert.DBNull;
+            }
         }
 
         /// <summary>
@@ -1056,6 +1364,424 @@ namespace PayData {
             internal ZRPPARAMSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableZRPPARAMS = ((ZRPPARAMSDataTable)(this.Table));
+            }
+
+            public System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableZRPPARAMS.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.DT_RPColumn] = value;
+                }
+            }
+
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableZRPPARAMS.DT_RPColumn);
+            }
+
+            public void SetDT_RPNull() {
+                this[this.tableZRPPARAMS.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DT_STARTEXP {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableZRPPARAMS.DT_STARTEXPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_STARTEXP\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.DT_STARTEXPColumn] = value;
+                }
+            }
+
+            public bool IsDT_STARTEXPNull() {
+                return this.IsNull(this.tableZRPPARAMS.DT_STARTEXPColumn);
+            }
+
+            public void SetDT_STARTEXPNull() {
+                this[this.tableZRPPARAMS.DT_STARTEXPColumn] = global::System.Convert.DBNull;
+            }
+
+            public short PERIODPAYMENT {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.PERIODPAYMENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERIODPAYMENT\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PERIODPAYMENTColumn] = value;
+                }
+            }
+
+            public bool IsPERIODPAYMENTNull() {
+                return this.IsNull(this.tableZRPPARAMS.PERIODPAYMENTColumn);
+            }
+
+            public void SetPERIODPAYMENTNull() {
+                this[this.tableZRPPARAMS.PERIODPAYMENTColumn] = global::System.Convert.DBNull;
+            }
+
+            public short EXTSUMREPORTS {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.EXTSUMREPORTSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXTSUMREPORTS\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.EXTSUMREPORTSColumn] = value;
+                }
+            }
+
+            public bool IsEXTSUMREPORTSNull() {
+                return this.IsNull(this.tableZRPPARAMS.EXTSUMREPORTSColumn);
+            }
+
+            public void SetEXTSUMREPORTSNull() {
+                this[this.tableZRPPARAMS.EXTSUMREPORTSColumn] = global::System.Convert.DBNull;
+            }
+
+            public short ROUNDWORKER {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.ROUNDWORKERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUNDWORKER\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.ROUNDWORKERColumn] = value;
+                }
+            }
+
+            public bool IsROUNDWORKERNull() {
+                return this.IsNull(this.tableZRPPARAMS.ROUNDWORKERColumn);
+            }
+
+            public void SetROUNDWORKERNull() {
+                this[this.tableZRPPARAMS.ROUNDWORKERColumn] = global::System.Convert.DBNull;
+            }
+
+            public short ROUNDDISCARD {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.ROUNDDISCARDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUNDDISCARD\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.ROUNDDISCARDColumn] = value;
+                }
+            }
+
+            public bool IsROUNDDISCARDNull() {
+                return this.IsNull(this.tableZRPPARAMS.ROUNDDISCARDColumn);
+            }
+
+            public void SetROUNDDISCARDNull() {
+                this[this.tableZRPPARAMS.ROUNDDISCARDColumn] = global::System.Convert.DBNull;
+            }
+
+            public short PROFIL {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.PROFILColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PROFIL\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PROFILColumn] = value;
+                }
+            }
+
+            public bool IsPROFILNull() {
+                return this.IsNull(this.tableZRPPARAMS.PROFILColumn);
+            }
+
+            public void SetPROFILNull() {
+                this[this.tableZRPPARAMS.PROFILColumn] = global::System.Convert.DBNull;
+            }
+
+            public short NOTSHORTNAME {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.NOTSHORTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTSHORTNAME\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.NOTSHORTNAMEColumn] = value;
+                }
+            }
+
+            public bool IsNOTSHORTNAMENull() {
+                return this.IsNull(this.tableZRPPARAMS.NOTSHORTNAMEColumn);
+            }
+
+            public void SetNOTSHORTNAMENull() {
+                this[this.tableZRPPARAMS.NOTSHORTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public short PERIODENTERVO {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.PERIODENTERVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERIODENTERVO\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PERIODENTERVOColumn] = value;
+                }
+            }
+
+            public bool IsPERIODENTERVONull() {
+                return this.IsNull(this.tableZRPPARAMS.PERIODENTERVOColumn);
+            }
+
+            public void SetPERIODENTERVONull() {
+                this[this.tableZRPPARAMS.PERIODENTERVOColumn] = global::System.Convert.DBNull;
+            }
+
+            public short PERIODAVANS {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPPARAMS.PERIODAVANSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERIODAVANS\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PERIODAVANSColumn] = value;
+                }
+            }
+
+            public bool IsPERIODAVANSNull() {
+                return this.IsNull(this.tableZRPPARAMS.PERIODAVANSColumn);
+            }
+
+            public void SetPERIODAVANSNull() {
+                this[this.tableZRPPARAMS.PERIODAVANSColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PERCENTAVANS {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPPARAMS.PERCENTAVANSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERCENTAVANS\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PERCENTAVANSColumn] = value;
+                }
+            }
+
+            public bool IsPERCENTAVANSNull() {
+                return this.IsNull(this.tableZRPPARAMS.PERCENTAVANSColumn);
+            }
+
+            public void SetPERCENTAVANSNull() {
+                this[this.tableZRPPARAMS.PERCENTAVANSColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool RECALCBOARD {
+                get {
+                    try {
+                        return ((bool)(this[this.tableZRPPARAMS.RECALCBOARDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RECALCBOARD\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.RECALCBOARDColumn] = value;
+                }
+            }
+
+            public bool IsRECALCBOARDNull() {
+                return this.IsNull(this.tableZRPPARAMS.RECALCBOARDColumn);
+            }
+
+            public void SetRECALCBOARDNull() {
+                this[this.tableZRPPARAMS.RECALCBOARDColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DT_UPDVO {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableZRPPARAMS.DT_UPDVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_UPDVO\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.DT_UPDVOColumn] = value;
+                }
+            }
+
+            public bool IsDT_UPDVONull() {
+                return this.IsNull(this.tableZRPPARAMS.DT_UPDVOColumn);
+            }
+
+            public void SetDT_UPDVONull() {
+                this[this.tableZRPPARAMS.DT_UPDVOColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DATETIMEEXIT {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableZRPPARAMS.DATETIMEEXITColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATETIMEEXIT\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.DATETIMEEXITColumn] = value;
+                }
+            }
+
+            public bool IsDATETIMEEXITNull() {
+                return this.IsNull(this.tableZRPPARAMS.DATETIMEEXITColumn);
+            }
+
+            public void SetDATETIMEEXITNull() {
+                this[this.tableZRPPARAMS.DATETIMEEXITColumn] = global::System.Convert.DBNull;
+            }
+
+            public int COPYOFPLAT {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPPARAMS.COPYOFPLATColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COPYOFPLAT\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.COPYOFPLATColumn] = value;
+                }
+            }
+
+            public bool IsCOPYOFPLATNull() {
+                return this.IsNull(this.tableZRPPARAMS.COPYOFPLATColumn);
+            }
+
+            public void SetCOPYOFPLATNull() {
+                this[this.tableZRPPARAMS.COPYOFPLATColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PLATPREFICS {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPPARAMS.PLATPREFICSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PLATPREFICS\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PLATPREFICSColumn] = value;
+                }
+            }
+
+            public bool IsPLATPREFICSNull() {
+                return this.IsNull(this.tableZRPPARAMS.PLATPREFICSColumn);
+            }
+
+            public void SetPLATPREFICSNull() {
+                this[this.tableZRPPARAMS.PLATPREFICSColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PLATPERIOD {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPPARAMS.PLATPERIODColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PLATPERIOD\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PLATPERIODColumn] = value;
+                }
+            }
+
+            public bool IsPLATPERIODNull() {
+                return this.IsNull(this.tableZRPPARAMS.PLATPERIODColumn);
+            }
+
+            public void SetPLATPERIODNull() {
+                this[this.tableZRPPARAMS.PLATPERIODColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PLATAVTO {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPPARAMS.PLATAVTOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PLATAVTO\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PLATAVTOColumn] = value;
+                }
+            }
+
+            public bool IsPLATAVTONull() {
+                return this.IsNull(this.tableZRPPARAMS.PLATAVTOColumn);
+            }
+
+            public void SetPLATAVTONull() {
+                this[this.tableZRPPARAMS.PLATAVTOColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PLATCONTROL {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPPARAMS.PLATCONTROLColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PLATCONTROL\' в таблице \'ZRPPARAMS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPPARAMS.PLATCONTROLColumn] = value;
+                }
+            }
+
+            public bool IsPLATCONTROLNull() {
+                return this.IsNull(this.tableZRPPARAMS.PLATCONTROLColumn);
+            }
+
+            public void SetPLATCONTROLNull() {
+                this[this.tableZRPPARAMS.PLATCONTROLColumn] = global::System.Convert.DBNull;
             }
         }
 

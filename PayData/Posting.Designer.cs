@@ -748,7 +748,7 @@ namespace PayData {
                 base.Columns.Add(this.columnCDPOSTING);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
-                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
             }
 
@@ -1096,6 +1096,28 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ZRPHBPOSTINGDataTable : global::System.Data.TypedTableBase<ZRPHBPOSTINGRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnDEBET;
+
+            private global::System.Data.DataColumn columnDEBET_NAME;
+
+            private global::System.Data.DataColumn columnKREDIT;
+
+            private global::System.Data.DataColumn columnKREDIT_NAME;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnPOST_TYPE;
+
+            private global::System.Data.DataColumn columnPOST_SUM;
+
+            private global::System.Data.DataColumn columnPOST_SUBDIV;
+
+            private global::System.Data.DataColumn columnPOST_CALC;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public ZRPHBPOSTINGDataTable() {
@@ -1127,6 +1149,72 @@ namespace PayData {
             protected ZRPHBPOSTINGDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn DEBETColumn {
+                get {
+                    return this.columnDEBET;
+                }
+            }
+
+            public global::System.Data.DataColumn DEBET_NAMEColumn {
+                get {
+                    return this.columnDEBET_NAME;
+                }
+            }
+
+            public global::System.Data.DataColumn KREDITColumn {
+                get {
+                    return this.columnKREDIT;
+                }
+            }
+
+            public global::System.Data.DataColumn KREDIT_NAMEColumn {
+                get {
+                    return this.columnKREDIT_NAME;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn POST_TYPEColumn {
+                get {
+                    return this.columnPOST_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn POST_SUMColumn {
+                get {
+                    return this.columnPOST_SUM;
+                }
+            }
+
+            public global::System.Data.DataColumn POST_SUBDIVColumn {
+                get {
+                    return this.columnPOST_SUBDIV;
+                }
+            }
+
+            public global::System.Data.DataColumn POST_CALCColumn {
+                get {
+                    return this.columnPOST_CALC;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -1184,11 +1272,44 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnDEBET = base.Columns["DEBET"];
+                this.columnDEBET_NAME = base.Columns["DEBET_NAME"];
+                this.columnKREDIT = base.Columns["KREDIT"];
+                this.columnKREDIT_NAME = base.Columns["KREDIT_NAME"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnPOST_TYPE = base.Columns["POST_TYPE"];
+                this.columnPOST_SUM = base.Columns["POST_SUM"];
+                this.columnPOST_SUBDIV = base.Columns["POST_SUBDIV"];
+                this.columnPOST_CALC = base.Columns["POST_CALC"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnDEBET = new global::System.Data.DataColumn("DEBET", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEBET);
+                this.columnDEBET_NAME = new global::System.Data.DataColumn("DEBET_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDEBET_NAME);
+                this.columnKREDIT = new global::System.Data.DataColumn("KREDIT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKREDIT);
+                this.columnKREDIT_NAME = new global::System.Data.DataColumn("KREDIT_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKREDIT_NAME);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnPOST_TYPE = new global::System.Data.DataColumn("POST_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOST_TYPE);
+                this.columnPOST_SUM = new global::System.Data.DataColumn("POST_SUM", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOST_SUM);
+                this.columnPOST_SUBDIV = new global::System.Data.DataColumn("POST_SUBDIV", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOST_SUBDIV);
+                this.columnPOST_CALC = new global::System.Data.DataColumn("POST_CALC", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOST_CALC);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1602,10 +1723,10 @@ namespace PayData {
                 }
             }
 
-            public int ISCHANGE {
+            public short ISCHANGE {
                 get {
                     try {
-                        return ((int)(this[this.tablePOSTING.ISCHANGEColumn]));
+                        return ((short)(this[this.tablePOSTING.ISCHANGEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'POSTING\' равно DBNull.", e);
@@ -1784,6 +1905,248 @@ namespace PayData {
             internal ZRPHBPOSTINGRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableZRPHBPOSTING = ((ZRPHBPOSTINGDataTable)(this.Table));
+            }
+
+            public int CODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPHBPOSTING.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.CODEColumn] = value;
+                }
+            }
+
+            public bool IsCODENull() {
+                return this.IsNull(this.tableZRPHBPOSTING.CODEColumn);
+            }
+
+            public void SetCODENull() {
+                this[this.tableZRPHBPOSTING.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int NUM {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPHBPOSTING.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.NUMColumn] = value;
+                }
+            }
+
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableZRPHBPOSTING.NUMColumn);
+            }
+
+            public void SetNUMNull() {
+                this[this.tableZRPHBPOSTING.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            public int DEBET {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPHBPOSTING.DEBETColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEBET\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.DEBETColumn] = value;
+                }
+            }
+
+            public bool IsDEBETNull() {
+                return this.IsNull(this.tableZRPHBPOSTING.DEBETColumn);
+            }
+
+            public void SetDEBETNull() {
+                this[this.tableZRPHBPOSTING.DEBETColumn] = global::System.Convert.DBNull;
+            }
+
+            public string DEBET_NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableZRPHBPOSTING.DEBET_NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DEBET_NAME\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.DEBET_NAMEColumn] = value;
+                }
+            }
+
+            public bool IsDEBET_NAMENull() {
+                return this.IsNull(this.tableZRPHBPOSTING.DEBET_NAMEColumn);
+            }
+
+            public void SetDEBET_NAMENull() {
+                this[this.tableZRPHBPOSTING.DEBET_NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int KREDIT {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPHBPOSTING.KREDITColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KREDIT\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.KREDITColumn] = value;
+                }
+            }
+
+            public bool IsKREDITNull() {
+                return this.IsNull(this.tableZRPHBPOSTING.KREDITColumn);
+            }
+
+            public void SetKREDITNull() {
+                this[this.tableZRPHBPOSTING.KREDITColumn] = global::System.Convert.DBNull;
+            }
+
+            public string KREDIT_NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableZRPHBPOSTING.KREDIT_NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'KREDIT_NAME\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.KREDIT_NAMEColumn] = value;
+                }
+            }
+
+            public bool IsKREDIT_NAMENull() {
+                return this.IsNull(this.tableZRPHBPOSTING.KREDIT_NAMEColumn);
+            }
+
+            public void SetKREDIT_NAMENull() {
+                this[this.tableZRPHBPOSTING.KREDIT_NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableZRPHBPOSTING.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.NAMEColumn] = value;
+                }
+            }
+
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableZRPHBPOSTING.NAMEColumn);
+            }
+
+            public void SetNAMENull() {
+                this[this.tableZRPHBPOSTING.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public short POST_TYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPHBPOSTING.POST_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POST_TYPE\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.POST_TYPEColumn] = value;
+                }
+            }
+
+            public bool IsPOST_TYPENull() {
+                return this.IsNull(this.tableZRPHBPOSTING.POST_TYPEColumn);
+            }
+
+            public void SetPOST_TYPENull() {
+                this[this.tableZRPHBPOSTING.POST_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            public double POST_SUM {
+                get {
+                    try {
+                        return ((double)(this[this.tableZRPHBPOSTING.POST_SUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POST_SUM\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.POST_SUMColumn] = value;
+                }
+            }
+
+            public bool IsPOST_SUMNull() {
+                return this.IsNull(this.tableZRPHBPOSTING.POST_SUMColumn);
+            }
+
+            public void SetPOST_SUMNull() {
+                this[this.tableZRPHBPOSTING.POST_SUMColumn] = global::System.Convert.DBNull;
+            }
+
+            public short POST_SUBDIV {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPHBPOSTING.POST_SUBDIVColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POST_SUBDIV\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.POST_SUBDIVColumn] = value;
+                }
+            }
+
+            public bool IsPOST_SUBDIVNull() {
+                return this.IsNull(this.tableZRPHBPOSTING.POST_SUBDIVColumn);
+            }
+
+            public void SetPOST_SUBDIVNull() {
+                this[this.tableZRPHBPOSTING.POST_SUBDIVColumn] = global::System.Convert.DBNull;
+            }
+
+            public short POST_CALC {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPHBPOSTING.POST_CALCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POST_CALC\' в таблице \'ZRPHBPOSTING\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPHBPOSTING.POST_CALCColumn] = value;
+                }
+            }
+
+            public bool IsPOST_CALCNull() {
+                return this.IsNull(this.tableZRPHBPOSTING.POST_CALCColumn);
+            }
+
+            public void SetPOST_CALCNull() {
+                this[this.tableZRPHBPOSTING.POST_CALCColumn] = global::System.Convert.DBNull;
             }
         }
 

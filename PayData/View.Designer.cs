@@ -12,6 +12,16 @@ namespace PayData {
 
         private FILTERFLDDataTable tableFILTERFLD;
 
+        private SCHEMEDataTable tableSCHEME;
+
+        private SCHEMEFLDDataTable tableSCHEMEFLD;
+
+        private FILTERDataTable tableFILTER;
+
+        private SCHEMEEXPDataTable tableSCHEMEEXP;
+
+        private SCHEMEEXPFLDDataTable tableSCHEMEEXPFLD;
+
         private global::System.Data.SchemaSerializationMode _schemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -155,6 +165,21 @@ namespace PayData {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         private void AddTypedTables(global::System.Data.DataSet ds) {
+            if ((ds.Tables["SCHEMEEXPFLD"] != null)) {
+                base.Tables.Add(new SCHEMEEXPFLDDataTable(ds.Tables["SCHEMEEXPFLD"]));
+            }
+            if ((ds.Tables["SCHEMEEXP"] != null)) {
+                base.Tables.Add(new SCHEMEEXPDataTable(ds.Tables["SCHEMEEXP"]));
+            }
+            if ((ds.Tables["FILTER"] != null)) {
+                base.Tables.Add(new FILTERDataTable(ds.Tables["FILTER"]));
+            }
+            if ((ds.Tables["SCHEMEFLD"] != null)) {
+                base.Tables.Add(new SCHEMEFLDDataTable(ds.Tables["SCHEMEFLD"]));
+            }
+            if ((ds.Tables["SCHEME"] != null)) {
+                base.Tables.Add(new SCHEMEDataTable(ds.Tables["SCHEME"]));
+            }
             if ((ds.Tables["FILTERFLD"] != null)) {
                 base.Tables.Add(new FILTERFLDDataTable(ds.Tables["FILTERFLD"]));
             }
@@ -178,6 +203,36 @@ namespace PayData {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         internal void InitVars(bool initTable) {
+            this.tableSCHEMEEXPFLD = ((SCHEMEEXPFLDDataTable)(base.Tables["SCHEMEEXPFLD"]));
+            if ((initTable == true)) {
+                if ((this.tableSCHEMEEXPFLD != null)) {
+                    this.tableSCHEMEEXPFLD.InitVars();
+                }
+            }
+            this.tableSCHEMEEXP = ((SCHEMEEXPDataTable)(base.Tables["SCHEMEEXP"]));
+            if ((initTable == true)) {
+                if ((this.tableSCHEMEEXP != null)) {
+                    this.tableSCHEMEEXP.InitVars();
+                }
+            }
+            this.tableFILTER = ((FILTERDataTable)(base.Tables["FILTER"]));
+            if ((initTable == true)) {
+                if ((this.tableFILTER != null)) {
+                    this.tableFILTER.InitVars();
+                }
+            }
+            this.tableSCHEMEFLD = ((SCHEMEFLDDataTable)(base.Tables["SCHEMEFLD"]));
+            if ((initTable == true)) {
+                if ((this.tableSCHEMEFLD != null)) {
+                    this.tableSCHEMEFLD.InitVars();
+                }
+            }
+            this.tableSCHEME = ((SCHEMEDataTable)(base.Tables["SCHEME"]));
+            if ((initTable == true)) {
+                if ((this.tableSCHEME != null)) {
+                    this.tableSCHEME.InitVars();
+                }
+            }
             this.tableFILTERFLD = ((FILTERFLDDataTable)(base.Tables["FILTERFLD"]));
             if ((initTable == true)) {
                 if ((this.tableFILTERFLD != null)) {
@@ -194,6 +249,16 @@ namespace PayData {
             this.Namespace = "http://tempuri.org/View.xsd";
             this.EnforceConstraints = true;
             this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableSCHEMEEXPFLD = new SCHEMEEXPFLDDataTable();
+            base.Tables.Add(this.tableSCHEMEEXPFLD);
+            this.tableSCHEMEEXP = new SCHEMEEXPDataTable();
+            base.Tables.Add(this.tableSCHEMEEXP);
+            this.tableFILTER = new FILTERDataTable();
+            base.Tables.Add(this.tableFILTER);
+            this.tableSCHEMEFLD = new SCHEMEFLDDataTable();
+            base.Tables.Add(this.tableSCHEMEFLD);
+            this.tableSCHEME = new SCHEMEDataTable();
+            base.Tables.Add(this.tableSCHEME);
             this.tableFILTERFLD = new FILTERFLDDataTable();
             base.Tables.Add(this.tableFILTERFLD);
         }
@@ -913,6 +978,3556 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public SCHEMEDataTable SCHEME {
+            get {
+                return this.tableSCHEME;
+            }
+        }
+
+        public delegate void SCHEMERowChangeEventHandler(object sender, SCHEMERowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class SCHEMEDataTable : global::System.Data.TypedTableBase<SCHEMERow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnSC_TYPE;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnCOL_DELETE;
+
+            private global::System.Data.DataColumn columnCOL_FROZEN;
+
+            private global::System.Data.DataColumn columnAUTOVO;
+
+            private global::System.Data.DataColumn columnVO_NUM;
+
+            private global::System.Data.DataColumn columnDT_BEG;
+
+            private global::System.Data.DataColumn columnDT_END;
+
+            private global::System.Data.DataColumn columnDT_RP;
+
+            private global::System.Data.DataColumn columnRPERCENT;
+
+            private global::System.Data.DataColumn columnRSUM;
+
+            private global::System.Data.DataColumn columnFIXED;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEDataTable() {
+                this.TableName = "SCHEME";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMEDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected SCHEMEDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn SC_TYPEColumn {
+                get {
+                    return this.columnSC_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_DELETEColumn {
+                get {
+                    return this.columnCOL_DELETE;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_FROZENColumn {
+                get {
+                    return this.columnCOL_FROZEN;
+                }
+            }
+
+            public global::System.Data.DataColumn AUTOVOColumn {
+                get {
+                    return this.columnAUTOVO;
+                }
+            }
+
+            public global::System.Data.DataColumn VO_NUMColumn {
+                get {
+                    return this.columnVO_NUM;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_BEGColumn {
+                get {
+                    return this.columnDT_BEG;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_ENDColumn {
+                get {
+                    return this.columnDT_END;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn RPERCENTColumn {
+                get {
+                    return this.columnRPERCENT;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMColumn {
+                get {
+                    return this.columnRSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn FIXEDColumn {
+                get {
+                    return this.columnFIXED;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public SCHEMERow this[int index] {
+                get {
+                    return ((SCHEMERow)(this.Rows[index]));
+                }
+            }
+
+            public event SCHEMERowChangeEventHandler SCHEMERowChanging;
+
+            public event SCHEMERowChangeEventHandler SCHEMERowChanged;
+
+            public event SCHEMERowChangeEventHandler SCHEMERowDeleting;
+
+            public event SCHEMERowChangeEventHandler SCHEMERowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddSCHEMERow(SCHEMERow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMERow AddSCHEMERow(long CODE, short SC_TYPE, string NAME, short COL_DELETE, short COL_FROZEN, short AUTOVO, int VO_NUM, System.DateTime DT_BEG, System.DateTime DT_END, System.DateTime DT_RP, double RPERCENT, double RSUM, short FIXED) {
+                SCHEMERow rowSCHEMERow = ((SCHEMERow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        SC_TYPE,
+                        NAME,
+                        COL_DELETE,
+                        COL_FROZEN,
+                        AUTOVO,
+                        VO_NUM,
+                        DT_BEG,
+                        DT_END,
+                        DT_RP,
+                        RPERCENT,
+                        RSUM,
+                        FIXED};
+                rowSCHEMERow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowSCHEMERow);
+                return rowSCHEMERow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMERow FindByCODE(long CODE) {
+                return ((SCHEMERow)(this.Rows.Find(new object[] {
+                            CODE})));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                SCHEMEDataTable cln = ((SCHEMEDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new SCHEMEDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnSC_TYPE = base.Columns["SC_TYPE"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnCOL_DELETE = base.Columns["COL_DELETE"];
+                this.columnCOL_FROZEN = base.Columns["COL_FROZEN"];
+                this.columnAUTOVO = base.Columns["AUTOVO"];
+                this.columnVO_NUM = base.Columns["VO_NUM"];
+                this.columnDT_BEG = base.Columns["DT_BEG"];
+                this.columnDT_END = base.Columns["DT_END"];
+                this.columnDT_RP = base.Columns["DT_RP"];
+                this.columnRPERCENT = base.Columns["RPERCENT"];
+                this.columnRSUM = base.Columns["RSUM"];
+                this.columnFIXED = base.Columns["FIXED"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSC_TYPE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnCOL_DELETE = new global::System.Data.DataColumn("COL_DELETE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_DELETE);
+                this.columnCOL_FROZEN = new global::System.Data.DataColumn("COL_FROZEN", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_FROZEN);
+                this.columnAUTOVO = new global::System.Data.DataColumn("AUTOVO", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAUTOVO);
+                this.columnVO_NUM = new global::System.Data.DataColumn("VO_NUM", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVO_NUM);
+                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_BEG);
+                this.columnDT_END = new global::System.Data.DataColumn("DT_END", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_END);
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
+                this.columnRPERCENT = new global::System.Data.DataColumn("RPERCENT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRPERCENT);
+                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUM);
+                this.columnFIXED = new global::System.Data.DataColumn("FIXED", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFIXED);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnCODE}, true));
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
+                this.columnCODE.AllowDBNull = false;
+                this.columnCODE.Unique = true;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMERow NewSCHEMERow() {
+                return ((SCHEMERow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new SCHEMERow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(SCHEMERow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.SCHEMERowChanged != null)) {
+                    this.SCHEMERowChanged(this, new SCHEMERowChangeEvent(((SCHEMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.SCHEMERowChanging != null)) {
+                    this.SCHEMERowChanging(this, new SCHEMERowChangeEvent(((SCHEMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.SCHEMERowDeleted != null)) {
+                    this.SCHEMERowDeleted(this, new SCHEMERowChangeEvent(((SCHEMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.SCHEMERowDeleting != null)) {
+                    this.SCHEMERowDeleting(this, new SCHEMERowChangeEvent(((SCHEMERow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveSCHEMERow(SCHEMERow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                View ds = new View();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "SCHEMEDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class SCHEMERow : global::System.Data.DataRow {
+
+            private SCHEMEDataTable tableSCHEME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMERow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableSCHEME = ((SCHEMEDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableSCHEME.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short SC_TYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEME.SC_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SC_TYPE\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.SC_TYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEME.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_DELETE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEME.COL_DELETEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_DELETE\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.COL_DELETEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_FROZEN {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEME.COL_FROZENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_FROZEN\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.COL_FROZENColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short AUTOVO {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEME.AUTOVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AUTOVO\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.AUTOVOColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int VO_NUM {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEME.VO_NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'VO_NUM\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.VO_NUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public System.DateTime DT_BEG {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableSCHEME.DT_BEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.DT_BEGColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public System.DateTime DT_END {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableSCHEME.DT_ENDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_END\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.DT_ENDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableSCHEME.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.DT_RPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double RPERCENT {
+                get {
+                    try {
+                        return ((double)(this[this.tableSCHEME.RPERCENTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RPERCENT\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.RPERCENTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double RSUM {
+                get {
+                    try {
+                        return ((double)(this[this.tableSCHEME.RSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.RSUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short FIXED {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEME.FIXEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FIXED\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.FIXEDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableSCHEME.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableSCHEME.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSC_TYPENull() {
+                return this.IsNull(this.tableSCHEME.SC_TYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSC_TYPENull() {
+                this[this.tableSCHEME.SC_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableSCHEME.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableSCHEME.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_DELETENull() {
+                return this.IsNull(this.tableSCHEME.COL_DELETEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_DELETENull() {
+                this[this.tableSCHEME.COL_DELETEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_FROZENNull() {
+                return this.IsNull(this.tableSCHEME.COL_FROZENColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_FROZENNull() {
+                this[this.tableSCHEME.COL_FROZENColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsAUTOVONull() {
+                return this.IsNull(this.tableSCHEME.AUTOVOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetAUTOVONull() {
+                this[this.tableSCHEME.AUTOVOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsVO_NUMNull() {
+                return this.IsNull(this.tableSCHEME.VO_NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetVO_NUMNull() {
+                this[this.tableSCHEME.VO_NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_BEGNull() {
+                return this.IsNull(this.tableSCHEME.DT_BEGColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_BEGNull() {
+                this[this.tableSCHEME.DT_BEGColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_ENDNull() {
+                return this.IsNull(this.tableSCHEME.DT_ENDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_ENDNull() {
+                this[this.tableSCHEME.DT_ENDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableSCHEME.DT_RPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_RPNull() {
+                this[this.tableSCHEME.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRPERCENTNull() {
+                return this.IsNull(this.tableSCHEME.RPERCENTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRPERCENTNull() {
+                this[this.tableSCHEME.RPERCENTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsRSUMNull() {
+                return this.IsNull(this.tableSCHEME.RSUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetRSUMNull() {
+                this[this.tableSCHEME.RSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFIXEDNull() {
+                return this.IsNull(this.tableSCHEME.FIXEDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFIXEDNull() {
+                this[this.tableSCHEME.FIXEDColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class SCHEMERowChangeEvent : global::System.EventArgs {
+
+            private SCHEMERow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMERowChangeEvent(SCHEMERow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMERow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public SCHEMEFLDDataTable SCHEMEFLD {
+            get {
+                return this.tableSCHEMEFLD;
+            }
+        }
+
+        public delegate void SCHEMEFLDRowChangeEventHandler(object sender, SCHEMEFLDRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class SCHEMEFLDDataTable : global::System.Data.TypedTableBase<SCHEMEFLDRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnSCHEME;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnSHORTNAME;
+
+            private global::System.Data.DataColumn columnCOL_SRC;
+
+            private global::System.Data.DataColumn columnCOL_SHOW;
+
+            private global::System.Data.DataColumn columnCOL_SYS;
+
+            private global::System.Data.DataColumn columnCOL_WIDTH;
+
+            private global::System.Data.DataColumn columnCOL_LEN;
+
+            private global::System.Data.DataColumn columnCOL_TYPE;
+
+            private global::System.Data.DataColumn columnCOL_ALLIGN;
+
+            private global::System.Data.DataColumn columnCOL_GROUP;
+
+            private global::System.Data.DataColumn columnCOL_SORT;
+
+            private global::System.Data.DataColumn columnPART_SORT;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEFLDDataTable() {
+                this.TableName = "SCHEMEFLD";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMEFLDDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected SCHEMEFLDDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn SCHEMEColumn {
+                get {
+                    return this.columnSCHEME;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn SHORTNAMEColumn {
+                get {
+                    return this.columnSHORTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_SRCColumn {
+                get {
+                    return this.columnCOL_SRC;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_SHOWColumn {
+                get {
+                    return this.columnCOL_SHOW;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_SYSColumn {
+                get {
+                    return this.columnCOL_SYS;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_WIDTHColumn {
+                get {
+                    return this.columnCOL_WIDTH;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_LENColumn {
+                get {
+                    return this.columnCOL_LEN;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_TYPEColumn {
+                get {
+                    return this.columnCOL_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_ALLIGNColumn {
+                get {
+                    return this.columnCOL_ALLIGN;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_GROUPColumn {
+                get {
+                    return this.columnCOL_GROUP;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_SORTColumn {
+                get {
+                    return this.columnCOL_SORT;
+                }
+            }
+
+            public global::System.Data.DataColumn PART_SORTColumn {
+                get {
+                    return this.columnPART_SORT;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public SCHEMEFLDRow this[int index] {
+                get {
+                    return ((SCHEMEFLDRow)(this.Rows[index]));
+                }
+            }
+
+            public event SCHEMEFLDRowChangeEventHandler SCHEMEFLDRowChanging;
+
+            public event SCHEMEFLDRowChangeEventHandler SCHEMEFLDRowChanged;
+
+            public event SCHEMEFLDRowChangeEventHandler SCHEMEFLDRowDeleting;
+
+            public event SCHEMEFLDRowChangeEventHandler SCHEMEFLDRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddSCHEMEFLDRow(SCHEMEFLDRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEFLDRow AddSCHEMEFLDRow(long CODE, int SCHEME, int NUM, string NAME, string SHORTNAME, string COL_SRC, short COL_SHOW, short COL_SYS, int COL_WIDTH, int COL_LEN, short COL_TYPE, short COL_ALLIGN, short COL_GROUP, short COL_SORT, short PART_SORT) {
+                SCHEMEFLDRow rowSCHEMEFLDRow = ((SCHEMEFLDRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        SCHEME,
+                        NUM,
+                        NAME,
+                        SHORTNAME,
+                        COL_SRC,
+                        COL_SHOW,
+                        COL_SYS,
+                        COL_WIDTH,
+                        COL_LEN,
+                        COL_TYPE,
+                        COL_ALLIGN,
+                        COL_GROUP,
+                        COL_SORT,
+                        PART_SORT};
+                rowSCHEMEFLDRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowSCHEMEFLDRow);
+                return rowSCHEMEFLDRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEFLDRow FindByCODE(long CODE) {
+                return ((SCHEMEFLDRow)(this.Rows.Find(new object[] {
+                            CODE})));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                SCHEMEFLDDataTable cln = ((SCHEMEFLDDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new SCHEMEFLDDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnSCHEME = base.Columns["SCHEME"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnSHORTNAME = base.Columns["SHORTNAME"];
+                this.columnCOL_SRC = base.Columns["COL_SRC"];
+                this.columnCOL_SHOW = base.Columns["COL_SHOW"];
+                this.columnCOL_SYS = base.Columns["COL_SYS"];
+                this.columnCOL_WIDTH = base.Columns["COL_WIDTH"];
+                this.columnCOL_LEN = base.Columns["COL_LEN"];
+                this.columnCOL_TYPE = base.Columns["COL_TYPE"];
+                this.columnCOL_ALLIGN = base.Columns["COL_ALLIGN"];
+                this.columnCOL_GROUP = base.Columns["COL_GROUP"];
+                this.columnCOL_SORT = base.Columns["COL_SORT"];
+                this.columnPART_SORT = base.Columns["PART_SORT"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnSCHEME = new global::System.Data.DataColumn("SCHEME", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSCHEME);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnSHORTNAME = new global::System.Data.DataColumn("SHORTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSHORTNAME);
+                this.columnCOL_SRC = new global::System.Data.DataColumn("COL_SRC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_SRC);
+                this.columnCOL_SHOW = new global::System.Data.DataColumn("COL_SHOW", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_SHOW);
+                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_SYS);
+                this.columnCOL_WIDTH = new global::System.Data.DataColumn("COL_WIDTH", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_WIDTH);
+                this.columnCOL_LEN = new global::System.Data.DataColumn("COL_LEN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_LEN);
+                this.columnCOL_TYPE = new global::System.Data.DataColumn("COL_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_TYPE);
+                this.columnCOL_ALLIGN = new global::System.Data.DataColumn("COL_ALLIGN", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_ALLIGN);
+                this.columnCOL_GROUP = new global::System.Data.DataColumn("COL_GROUP", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_GROUP);
+                this.columnCOL_SORT = new global::System.Data.DataColumn("COL_SORT", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_SORT);
+                this.columnPART_SORT = new global::System.Data.DataColumn("PART_SORT", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPART_SORT);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnCODE}, true));
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
+                this.columnCODE.AllowDBNull = false;
+                this.columnCODE.Unique = true;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEFLDRow NewSCHEMEFLDRow() {
+                return ((SCHEMEFLDRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new SCHEMEFLDRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(SCHEMEFLDRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.SCHEMEFLDRowChanged != null)) {
+                    this.SCHEMEFLDRowChanged(this, new SCHEMEFLDRowChangeEvent(((SCHEMEFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.SCHEMEFLDRowChanging != null)) {
+                    this.SCHEMEFLDRowChanging(this, new SCHEMEFLDRowChangeEvent(((SCHEMEFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.SCHEMEFLDRowDeleted != null)) {
+                    this.SCHEMEFLDRowDeleted(this, new SCHEMEFLDRowChangeEvent(((SCHEMEFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.SCHEMEFLDRowDeleting != null)) {
+                    this.SCHEMEFLDRowDeleting(this, new SCHEMEFLDRowChangeEvent(((SCHEMEFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveSCHEMEFLDRow(SCHEMEFLDRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                View ds = new View();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "SCHEMEFLDDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class SCHEMEFLDRow : global::System.Data.DataRow {
+
+            private SCHEMEFLDDataTable tableSCHEMEFLD;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMEFLDRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableSCHEMEFLD = ((SCHEMEFLDDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableSCHEMEFLD.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int SCHEME {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEFLD.SCHEMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SCHEME\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.SCHEMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int NUM {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEFLD.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.NUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEFLD.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string SHORTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEFLD.SHORTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SHORTNAME\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.SHORTNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string COL_SRC {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEFLD.COL_SRCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SRC\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_SRCColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_SHOW {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.COL_SHOWColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SHOW\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_SHOWColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_SYS {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.COL_SYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SYS\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_SYSColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int COL_WIDTH {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEFLD.COL_WIDTHColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_WIDTH\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_WIDTHColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int COL_LEN {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEFLD.COL_LENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_LEN\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_LENColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_TYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.COL_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_TYPE\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_TYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_ALLIGN {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.COL_ALLIGNColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_ALLIGN\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_ALLIGNColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_GROUP {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.COL_GROUPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_GROUP\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_GROUPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_SORT {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.COL_SORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SORT\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.COL_SORTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short PART_SORT {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.PART_SORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PART_SORT\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.PART_SORTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableSCHEMEFLD.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableSCHEMEFLD.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSCHEMENull() {
+                return this.IsNull(this.tableSCHEMEFLD.SCHEMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSCHEMENull() {
+                this[this.tableSCHEMEFLD.SCHEMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableSCHEMEFLD.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableSCHEMEFLD.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableSCHEMEFLD.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableSCHEMEFLD.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSHORTNAMENull() {
+                return this.IsNull(this.tableSCHEMEFLD.SHORTNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSHORTNAMENull() {
+                this[this.tableSCHEMEFLD.SHORTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_SRCNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_SRCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_SRCNull() {
+                this[this.tableSCHEMEFLD.COL_SRCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_SHOWNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_SHOWColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_SHOWNull() {
+                this[this.tableSCHEMEFLD.COL_SHOWColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_SYSNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_SYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_SYSNull() {
+                this[this.tableSCHEMEFLD.COL_SYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_WIDTHNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_WIDTHColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_WIDTHNull() {
+                this[this.tableSCHEMEFLD.COL_WIDTHColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_LENNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_LENColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_LENNull() {
+                this[this.tableSCHEMEFLD.COL_LENColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_TYPENull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_TYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_TYPENull() {
+                this[this.tableSCHEMEFLD.COL_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_ALLIGNNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_ALLIGNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_ALLIGNNull() {
+                this[this.tableSCHEMEFLD.COL_ALLIGNColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_GROUPNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_GROUPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_GROUPNull() {
+                this[this.tableSCHEMEFLD.COL_GROUPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_SORTNull() {
+                return this.IsNull(this.tableSCHEMEFLD.COL_SORTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_SORTNull() {
+                this[this.tableSCHEMEFLD.COL_SORTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPART_SORTNull() {
+                return this.IsNull(this.tableSCHEMEFLD.PART_SORTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPART_SORTNull() {
+                this[this.tableSCHEMEFLD.PART_SORTColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class SCHEMEFLDRowChangeEvent : global::System.EventArgs {
+
+            private SCHEMEFLDRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEFLDRowChangeEvent(SCHEMEFLDRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEFLDRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public FILTERDataTable FILTER {
+            get {
+                return this.tableFILTER;
+            }
+        }
+
+        public delegate void FILTERRowChangeEventHandler(object sender, FILTERRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class FILTERDataTable : global::System.Data.TypedTableBase<FILTERRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnSC_TYPE;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FILTERDataTable() {
+                this.TableName = "FILTER";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FILTERDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected FILTERDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn SC_TYPEColumn {
+                get {
+                    return this.columnSC_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public FILTERRow this[int index] {
+                get {
+                    return ((FILTERRow)(this.Rows[index]));
+                }
+            }
+
+            public event FILTERRowChangeEventHandler FILTERRowChanging;
+
+            public event FILTERRowChangeEventHandler FILTERRowChanged;
+
+            public event FILTERRowChangeEventHandler FILTERRowDeleting;
+
+            public event FILTERRowChangeEventHandler FILTERRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddFILTERRow(FILTERRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FILTERRow AddFILTERRow(long CODE, short SC_TYPE, string NAME) {
+                FILTERRow rowFILTERRow = ((FILTERRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        SC_TYPE,
+                        NAME};
+                rowFILTERRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowFILTERRow);
+                return rowFILTERRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FILTERRow FindByCODE(long CODE) {
+                return ((FILTERRow)(this.Rows.Find(new object[] {
+                            CODE})));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                FILTERDataTable cln = ((FILTERDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new FILTERDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnSC_TYPE = base.Columns["SC_TYPE"];
+                this.columnNAME = base.Columns["NAME"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSC_TYPE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnCODE}, true));
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
+                this.columnCODE.AllowDBNull = false;
+                this.columnCODE.Unique = true;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FILTERRow NewFILTERRow() {
+                return ((FILTERRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new FILTERRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(FILTERRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.FILTERRowChanged != null)) {
+                    this.FILTERRowChanged(this, new FILTERRowChangeEvent(((FILTERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.FILTERRowChanging != null)) {
+                    this.FILTERRowChanging(this, new FILTERRowChangeEvent(((FILTERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.FILTERRowDeleted != null)) {
+                    this.FILTERRowDeleted(this, new FILTERRowChangeEvent(((FILTERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.FILTERRowDeleting != null)) {
+                    this.FILTERRowDeleting(this, new FILTERRowChangeEvent(((FILTERRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveFILTERRow(FILTERRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                View ds = new View();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "FILTERDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class FILTERRow : global::System.Data.DataRow {
+
+            private FILTERDataTable tableFILTER;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal FILTERRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableFILTER = ((FILTERDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFILTER.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FILTER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTER.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short SC_TYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableFILTER.SC_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SC_TYPE\' в таблице \'FILTER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTER.SC_TYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFILTER.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'FILTER\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTER.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFILTER.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableFILTER.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSC_TYPENull() {
+                return this.IsNull(this.tableFILTER.SC_TYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSC_TYPENull() {
+                this[this.tableFILTER.SC_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableFILTER.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableFILTER.NAMEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class FILTERRowChangeEvent : global::System.EventArgs {
+
+            private FILTERRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FILTERRowChangeEvent(FILTERRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public FILTERRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public SCHEMEEXPDataTable SCHEMEEXP {
+            get {
+                return this.tableSCHEMEEXP;
+            }
+        }
+
+        public delegate void SCHEMEEXPRowChangeEventHandler(object sender, SCHEMEEXPRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class SCHEMEEXPDataTable : global::System.Data.TypedTableBase<SCHEMEEXPRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnSC_TYPE;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnEXP_FOLDER;
+
+            private global::System.Data.DataColumn columnEXP_FILE;
+
+            private global::System.Data.DataColumn columnFILE_TYPE;
+
+            private global::System.Data.DataColumn columnVO_NUM;
+
+            private global::System.Data.DataColumn columnBANK;
+
+            private global::System.Data.DataColumn columnBANKNUM;
+
+            private global::System.Data.DataColumn columnBANKNAME;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPDataTable() {
+                this.TableName = "SCHEMEEXP";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMEEXPDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected SCHEMEEXPDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn SC_TYPEColumn {
+                get {
+                    return this.columnSC_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn EXP_FOLDERColumn {
+                get {
+                    return this.columnEXP_FOLDER;
+                }
+            }
+
+            public global::System.Data.DataColumn EXP_FILEColumn {
+                get {
+                    return this.columnEXP_FILE;
+                }
+            }
+
+            public global::System.Data.DataColumn FILE_TYPEColumn {
+                get {
+                    return this.columnFILE_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn VO_NUMColumn {
+                get {
+                    return this.columnVO_NUM;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKColumn {
+                get {
+                    return this.columnBANK;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKNUMColumn {
+                get {
+                    return this.columnBANKNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKNAMEColumn {
+                get {
+                    return this.columnBANKNAME;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public SCHEMEEXPRow this[int index] {
+                get {
+                    return ((SCHEMEEXPRow)(this.Rows[index]));
+                }
+            }
+
+            public event SCHEMEEXPRowChangeEventHandler SCHEMEEXPRowChanging;
+
+            public event SCHEMEEXPRowChangeEventHandler SCHEMEEXPRowChanged;
+
+            public event SCHEMEEXPRowChangeEventHandler SCHEMEEXPRowDeleting;
+
+            public event SCHEMEEXPRowChangeEventHandler SCHEMEEXPRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddSCHEMEEXPRow(SCHEMEEXPRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPRow AddSCHEMEEXPRow(long CODE, short SC_TYPE, string NAME, string EXP_FOLDER, string EXP_FILE, short FILE_TYPE, int VO_NUM, int BANK, string BANKNUM, string BANKNAME) {
+                SCHEMEEXPRow rowSCHEMEEXPRow = ((SCHEMEEXPRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        SC_TYPE,
+                        NAME,
+                        EXP_FOLDER,
+                        EXP_FILE,
+                        FILE_TYPE,
+                        VO_NUM,
+                        BANK,
+                        BANKNUM,
+                        BANKNAME};
+                rowSCHEMEEXPRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowSCHEMEEXPRow);
+                return rowSCHEMEEXPRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPRow FindByCODE(long CODE) {
+                return ((SCHEMEEXPRow)(this.Rows.Find(new object[] {
+                            CODE})));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                SCHEMEEXPDataTable cln = ((SCHEMEEXPDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new SCHEMEEXPDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnSC_TYPE = base.Columns["SC_TYPE"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnEXP_FOLDER = base.Columns["EXP_FOLDER"];
+                this.columnEXP_FILE = base.Columns["EXP_FILE"];
+                this.columnFILE_TYPE = base.Columns["FILE_TYPE"];
+                this.columnVO_NUM = base.Columns["VO_NUM"];
+                this.columnBANK = base.Columns["BANK"];
+                this.columnBANKNUM = base.Columns["BANKNUM"];
+                this.columnBANKNAME = base.Columns["BANKNAME"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSC_TYPE);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnEXP_FOLDER = new global::System.Data.DataColumn("EXP_FOLDER", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXP_FOLDER);
+                this.columnEXP_FILE = new global::System.Data.DataColumn("EXP_FILE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXP_FILE);
+                this.columnFILE_TYPE = new global::System.Data.DataColumn("FILE_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFILE_TYPE);
+                this.columnVO_NUM = new global::System.Data.DataColumn("VO_NUM", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVO_NUM);
+                this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANK);
+                this.columnBANKNUM = new global::System.Data.DataColumn("BANKNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANKNUM);
+                this.columnBANKNAME = new global::System.Data.DataColumn("BANKNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANKNAME);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnCODE}, true));
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
+                this.columnCODE.AllowDBNull = false;
+                this.columnCODE.Unique = true;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPRow NewSCHEMEEXPRow() {
+                return ((SCHEMEEXPRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new SCHEMEEXPRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(SCHEMEEXPRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.SCHEMEEXPRowChanged != null)) {
+                    this.SCHEMEEXPRowChanged(this, new SCHEMEEXPRowChangeEvent(((SCHEMEEXPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.SCHEMEEXPRowChanging != null)) {
+                    this.SCHEMEEXPRowChanging(this, new SCHEMEEXPRowChangeEvent(((SCHEMEEXPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.SCHEMEEXPRowDeleted != null)) {
+                    this.SCHEMEEXPRowDeleted(this, new SCHEMEEXPRowChangeEvent(((SCHEMEEXPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.SCHEMEEXPRowDeleting != null)) {
+                    this.SCHEMEEXPRowDeleting(this, new SCHEMEEXPRowChangeEvent(((SCHEMEEXPRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveSCHEMEEXPRow(SCHEMEEXPRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                View ds = new View();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "SCHEMEEXPDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class SCHEMEEXPRow : global::System.Data.DataRow {
+
+            private SCHEMEEXPDataTable tableSCHEMEEXP;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMEEXPRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableSCHEMEEXP = ((SCHEMEEXPDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableSCHEMEEXP.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short SC_TYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXP.SC_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SC_TYPE\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.SC_TYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXP.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string EXP_FOLDER {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXP.EXP_FOLDERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXP_FOLDER\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.EXP_FOLDERColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string EXP_FILE {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXP.EXP_FILEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXP_FILE\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.EXP_FILEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short FILE_TYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXP.FILE_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FILE_TYPE\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.FILE_TYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int VO_NUM {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEEXP.VO_NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'VO_NUM\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.VO_NUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int BANK {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEEXP.BANKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANK\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.BANKColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string BANKNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXP.BANKNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANKNUM\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.BANKNUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string BANKNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXP.BANKNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANKNAME\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.BANKNAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableSCHEMEEXP.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableSCHEMEEXP.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSC_TYPENull() {
+                return this.IsNull(this.tableSCHEMEEXP.SC_TYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSC_TYPENull() {
+                this[this.tableSCHEMEEXP.SC_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableSCHEMEEXP.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableSCHEMEEXP.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXP_FOLDERNull() {
+                return this.IsNull(this.tableSCHEMEEXP.EXP_FOLDERColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXP_FOLDERNull() {
+                this[this.tableSCHEMEEXP.EXP_FOLDERColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXP_FILENull() {
+                return this.IsNull(this.tableSCHEMEEXP.EXP_FILEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXP_FILENull() {
+                this[this.tableSCHEMEEXP.EXP_FILEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsFILE_TYPENull() {
+                return this.IsNull(this.tableSCHEMEEXP.FILE_TYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetFILE_TYPENull() {
+                this[this.tableSCHEMEEXP.FILE_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsVO_NUMNull() {
+                return this.IsNull(this.tableSCHEMEEXP.VO_NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetVO_NUMNull() {
+                this[this.tableSCHEMEEXP.VO_NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNull() {
+                return this.IsNull(this.tableSCHEMEEXP.BANKColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNull() {
+                this[this.tableSCHEMEEXP.BANKColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNUMNull() {
+                return this.IsNull(this.tableSCHEMEEXP.BANKNUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNUMNull() {
+                this[this.tableSCHEMEEXP.BANKNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsBANKNAMENull() {
+                return this.IsNull(this.tableSCHEMEEXP.BANKNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetBANKNAMENull() {
+                this[this.tableSCHEMEEXP.BANKNAMEColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class SCHEMEEXPRowChangeEvent : global::System.EventArgs {
+
+            private SCHEMEEXPRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPRowChangeEvent(SCHEMEEXPRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public SCHEMEEXPFLDDataTable SCHEMEEXPFLD {
+            get {
+                return this.tableSCHEMEEXPFLD;
+            }
+        }
+
+        public delegate void SCHEMEEXPFLDRowChangeEventHandler(object sender, SCHEMEEXPFLDRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class SCHEMEEXPFLDDataTable : global::System.Data.TypedTableBase<SCHEMEEXPFLDRow> {
+
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnSCHEME_ID;
+
+            private global::System.Data.DataColumn columnNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            private global::System.Data.DataColumn columnTAB;
+
+            private global::System.Data.DataColumn columnCOL_SRC;
+
+            private global::System.Data.DataColumn columnCOL_SYS;
+
+            private global::System.Data.DataColumn columnCOL_GROUP;
+
+            private global::System.Data.DataColumn columnEXP_SRC;
+
+            private global::System.Data.DataColumn columnEXP_TYPE;
+
+            private global::System.Data.DataColumn columnEXP_LEN;
+
+            private global::System.Data.DataColumn columnEXP_DEC;
+
+            private global::System.Data.DataColumn columnPART_SORT;
+
+            private global::System.Data.DataColumn columnVAL;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPFLDDataTable() {
+                this.TableName = "SCHEMEEXPFLD";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMEEXPFLDDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected SCHEMEEXPFLDDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn SCHEME_IDColumn {
+                get {
+                    return this.columnSCHEME_ID;
+                }
+            }
+
+            public global::System.Data.DataColumn NUMColumn {
+                get {
+                    return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn TABColumn {
+                get {
+                    return this.columnTAB;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_SRCColumn {
+                get {
+                    return this.columnCOL_SRC;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_SYSColumn {
+                get {
+                    return this.columnCOL_SYS;
+                }
+            }
+
+            public global::System.Data.DataColumn COL_GROUPColumn {
+                get {
+                    return this.columnCOL_GROUP;
+                }
+            }
+
+            public global::System.Data.DataColumn EXP_SRCColumn {
+                get {
+                    return this.columnEXP_SRC;
+                }
+            }
+
+            public global::System.Data.DataColumn EXP_TYPEColumn {
+                get {
+                    return this.columnEXP_TYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn EXP_LENColumn {
+                get {
+                    return this.columnEXP_LEN;
+                }
+            }
+
+            public global::System.Data.DataColumn EXP_DECColumn {
+                get {
+                    return this.columnEXP_DEC;
+                }
+            }
+
+            public global::System.Data.DataColumn PART_SORTColumn {
+                get {
+                    return this.columnPART_SORT;
+                }
+            }
+
+            public global::System.Data.DataColumn VALColumn {
+                get {
+                    return this.columnVAL;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public SCHEMEEXPFLDRow this[int index] {
+                get {
+                    return ((SCHEMEEXPFLDRow)(this.Rows[index]));
+                }
+            }
+
+            public event SCHEMEEXPFLDRowChangeEventHandler SCHEMEEXPFLDRowChanging;
+
+            public event SCHEMEEXPFLDRowChangeEventHandler SCHEMEEXPFLDRowChanged;
+
+            public event SCHEMEEXPFLDRowChangeEventHandler SCHEMEEXPFLDRowDeleting;
+
+            public event SCHEMEEXPFLDRowChangeEventHandler SCHEMEEXPFLDRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddSCHEMEEXPFLDRow(SCHEMEEXPFLDRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPFLDRow AddSCHEMEEXPFLDRow(long CODE, long SCHEME_ID, int NUM, string NAME, string TAB, string COL_SRC, short COL_SYS, short COL_GROUP, string EXP_SRC, short EXP_TYPE, int EXP_LEN, int EXP_DEC, short PART_SORT, string VAL) {
+                SCHEMEEXPFLDRow rowSCHEMEEXPFLDRow = ((SCHEMEEXPFLDRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        CODE,
+                        SCHEME_ID,
+                        NUM,
+                        NAME,
+                        TAB,
+                        COL_SRC,
+                        COL_SYS,
+                        COL_GROUP,
+                        EXP_SRC,
+                        EXP_TYPE,
+                        EXP_LEN,
+                        EXP_DEC,
+                        PART_SORT,
+                        VAL};
+                rowSCHEMEEXPFLDRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowSCHEMEEXPFLDRow);
+                return rowSCHEMEEXPFLDRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPFLDRow FindByCODE(long CODE) {
+                return ((SCHEMEEXPFLDRow)(this.Rows.Find(new object[] {
+                            CODE})));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                SCHEMEEXPFLDDataTable cln = ((SCHEMEEXPFLDDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new SCHEMEEXPFLDDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnSCHEME_ID = base.Columns["SCHEME_ID"];
+                this.columnNUM = base.Columns["NUM"];
+                this.columnNAME = base.Columns["NAME"];
+                this.columnTAB = base.Columns["TAB"];
+                this.columnCOL_SRC = base.Columns["COL_SRC"];
+                this.columnCOL_SYS = base.Columns["COL_SYS"];
+                this.columnCOL_GROUP = base.Columns["COL_GROUP"];
+                this.columnEXP_SRC = base.Columns["EXP_SRC"];
+                this.columnEXP_TYPE = base.Columns["EXP_TYPE"];
+                this.columnEXP_LEN = base.Columns["EXP_LEN"];
+                this.columnEXP_DEC = base.Columns["EXP_DEC"];
+                this.columnPART_SORT = base.Columns["PART_SORT"];
+                this.columnVAL = base.Columns["VAL"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnSCHEME_ID = new global::System.Data.DataColumn("SCHEME_ID", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSCHEME_ID);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+                this.columnTAB = new global::System.Data.DataColumn("TAB", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTAB);
+                this.columnCOL_SRC = new global::System.Data.DataColumn("COL_SRC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_SRC);
+                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_SYS);
+                this.columnCOL_GROUP = new global::System.Data.DataColumn("COL_GROUP", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOL_GROUP);
+                this.columnEXP_SRC = new global::System.Data.DataColumn("EXP_SRC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXP_SRC);
+                this.columnEXP_TYPE = new global::System.Data.DataColumn("EXP_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXP_TYPE);
+                this.columnEXP_LEN = new global::System.Data.DataColumn("EXP_LEN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXP_LEN);
+                this.columnEXP_DEC = new global::System.Data.DataColumn("EXP_DEC", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXP_DEC);
+                this.columnPART_SORT = new global::System.Data.DataColumn("PART_SORT", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPART_SORT);
+                this.columnVAL = new global::System.Data.DataColumn("VAL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVAL);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnCODE}, true));
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
+                this.columnCODE.AllowDBNull = false;
+                this.columnCODE.Unique = true;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPFLDRow NewSCHEMEEXPFLDRow() {
+                return ((SCHEMEEXPFLDRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new SCHEMEEXPFLDRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(SCHEMEEXPFLDRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.SCHEMEEXPFLDRowChanged != null)) {
+                    this.SCHEMEEXPFLDRowChanged(this, new SCHEMEEXPFLDRowChangeEvent(((SCHEMEEXPFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.SCHEMEEXPFLDRowChanging != null)) {
+                    this.SCHEMEEXPFLDRowChanging(this, new SCHEMEEXPFLDRowChangeEvent(((SCHEMEEXPFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.SCHEMEEXPFLDRowDeleted != null)) {
+                    this.SCHEMEEXPFLDRowDeleted(this, new SCHEMEEXPFLDRowChangeEvent(((SCHEMEEXPFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.SCHEMEEXPFLDRowDeleting != null)) {
+                    this.SCHEMEEXPFLDRowDeleting(this, new SCHEMEEXPFLDRowChangeEvent(((SCHEMEEXPFLDRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveSCHEMEEXPFLDRow(SCHEMEEXPFLDRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                View ds = new View();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "SCHEMEEXPFLDDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class SCHEMEEXPFLDRow : global::System.Data.DataRow {
+
+            private SCHEMEEXPFLDDataTable tableSCHEMEEXPFLD;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal SCHEMEEXPFLDRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableSCHEMEEXPFLD = ((SCHEMEEXPFLDDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableSCHEMEEXPFLD.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.CODEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public long SCHEME_ID {
+                get {
+                    try {
+                        return ((long)(this[this.tableSCHEMEEXPFLD.SCHEME_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SCHEME_ID\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.SCHEME_IDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int NUM {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEEXPFLD.NUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.NUMColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXPFLD.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.NAMEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string TAB {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXPFLD.TABColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.TABColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string COL_SRC {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXPFLD.COL_SRCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SRC\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.COL_SRCColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_SYS {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXPFLD.COL_SYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SYS\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.COL_SYSColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short COL_GROUP {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXPFLD.COL_GROUPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_GROUP\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.COL_GROUPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string EXP_SRC {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXPFLD.EXP_SRCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXP_SRC\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.EXP_SRCColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short EXP_TYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXPFLD.EXP_TYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXP_TYPE\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.EXP_TYPEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int EXP_LEN {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEEXPFLD.EXP_LENColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXP_LEN\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.EXP_LENColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int EXP_DEC {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEMEEXPFLD.EXP_DECColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXP_DEC\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.EXP_DECColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short PART_SORT {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXPFLD.PART_SORTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PART_SORT\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.PART_SORTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string VAL {
+                get {
+                    try {
+                        return ((string)(this[this.tableSCHEMEEXPFLD.VALColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'VAL\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.VALColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCODENull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.CODEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCODENull() {
+                this[this.tableSCHEMEEXPFLD.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSCHEME_IDNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.SCHEME_IDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSCHEME_IDNull() {
+                this[this.tableSCHEMEEXPFLD.SCHEME_IDColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.NUMColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNUMNull() {
+                this[this.tableSCHEMEEXPFLD.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.NAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetNAMENull() {
+                this[this.tableSCHEMEEXPFLD.NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTABNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.TABColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTABNull() {
+                this[this.tableSCHEMEEXPFLD.TABColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_SRCNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.COL_SRCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_SRCNull() {
+                this[this.tableSCHEMEEXPFLD.COL_SRCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_SYSNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.COL_SYSColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_SYSNull() {
+                this[this.tableSCHEMEEXPFLD.COL_SYSColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsCOL_GROUPNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.COL_GROUPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetCOL_GROUPNull() {
+                this[this.tableSCHEMEEXPFLD.COL_GROUPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXP_SRCNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.EXP_SRCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXP_SRCNull() {
+                this[this.tableSCHEMEEXPFLD.EXP_SRCColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXP_TYPENull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.EXP_TYPEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXP_TYPENull() {
+                this[this.tableSCHEMEEXPFLD.EXP_TYPEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXP_LENNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.EXP_LENColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXP_LENNull() {
+                this[this.tableSCHEMEEXPFLD.EXP_LENColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsEXP_DECNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.EXP_DECColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetEXP_DECNull() {
+                this[this.tableSCHEMEEXPFLD.EXP_DECColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPART_SORTNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.PART_SORTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPART_SORTNull() {
+                this[this.tableSCHEMEEXPFLD.PART_SORTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsVALNull() {
+                return this.IsNull(this.tableSCHEMEEXPFLD.VALColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetVALNull() {
+                this[this.tableSCHEMEEXPFLD.VALColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class SCHEMEEXPFLDRowChangeEvent : global::System.EventArgs {
+
+            private SCHEMEEXPFLDRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPFLDRowChangeEvent(SCHEMEEXPFLDRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public SCHEMEEXPFLDRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public global::System.Data.DataRowAction Action {
                 get {
                     return this.eventAction;

@@ -1,3 +1,4 @@
+using static PayData.Reports;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using PayData;
-using PayInterface.Settings;
 using System;
 using System.Collections.Generic;
 using System.Data;

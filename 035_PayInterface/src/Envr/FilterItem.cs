@@ -3,7 +3,6 @@ namespace PayInterface.Envr
     using System;
 	using System.Collections.Generic;
 
-	using BrdRep;
 
 	/// <summary>
 	/// Представление представление элемента фильтра
@@ -245,30 +244,30 @@ namespace PayInterface.Envr
             // Unlisted operations give an empty operator string.
             string result = string.Empty;
 
-            switch ((PayData.TOperation)oper)
+            switch ((TOperation)oper)
             {
-                case PayData.TOperation.EQUALLY:
+                case TOperation.EQUALLY:
                     result = "=";
                     break;
-                case PayData.TOperation.NOT_EQUALLY:
+                case TOperation.NOT_EQUALLY:
                     result = "<>";
                     break;
-                case PayData.TOperation.ABOVE:
+                case TOperation.ABOVE:
                     result = ">";
                     break;
-                case PayData.TOperation.ABOVE_EQ:
+                case TOperation.ABOVE_EQ:
                     result = ">=";
                     break;
-                case PayData.TOperation.LESS:
+                case TOperation.LESS:
                     result = "<";
                     break;
-                case PayData.TOperation.LESS_EQ:
+                case TOperation.LESS_EQ:
                     result = "<=";
                     break;
-                case PayData.TOperation.SET:
+                case TOperation.SET:
                     result = "is not null";
                     break;
-                case PayData.TOperation.NOT_SET:
+                case TOperation.NOT_SET:
                     result = "is null";
                     break;
             }

@@ -173,15 +173,15 @@ namespace PayInterface.Envr
             this.kredit = pkredit;
             this.kreditName = pkreditName;
             this.name = pname;
-            // A type outside the range SPOST_NACH to SPOST_SBAL, ends included, is replaced by
-            // SPOST_NACH, so Post_type always holds a value within that range.
-            this.post_type = (POSTING_TYPE)(ppost_type < (short)POSTING_TYPE.SPOST_NACH || ppost_type > (short)POSTING_TYPE.SPOST_SBAL ?
-                (short)POSTING_TYPE.SPOST_NACH : ppost_type);
+            // A type outside the range STANDART to MORE_DAYS, ends included, is replaced by
+            // STANDART, so Post_type always holds a value within that range.
+            this.post_type = (POSTING_TYPE)(ppost_type < (short)POSTING_TYPE.STANDART || ppost_type > (short)POSTING_TYPE.MORE_DAYS ?
+                (short)POSTING_TYPE.STANDART : ppost_type);
             this.post_sum = ppost_sum;
             this.post_subdiv = ppost_subdiv;
-            // Only SPOST_OUTBALNCE is kept as it is. Every other input, zero included, becomes
-            // SPOST_BALNCE, so Post_calc holds one of those two values.
-            this.post_calc = (POSTING_SUM)(ppost_calc == (short)POSTING_SUM.SPOST_OUTBALNCE ? (short)POSTING_SUM.SPOST_OUTBALNCE : (short)POSTING_SUM.SPOST_BALNCE);
+            // Only ABS_SUM is kept as it is. Every other input, zero included, becomes
+            // CALC_SUM, so Post_calc holds one of those two values.
+            this.post_calc = (POSTING_SUM)(ppost_calc == (short)POSTING_SUM.ABS_SUM ? (short)POSTING_SUM.ABS_SUM : (short)POSTING_SUM.CALC_SUM);
         }
     }
 }

@@ -4,7 +4,6 @@ namespace PayInterface.Envr
 	using System.Collections.Generic;
 	using System.Drawing;
 
-	using BrdRep;
 
 	/// <summary>
 	/// Представление схемы начисления,
