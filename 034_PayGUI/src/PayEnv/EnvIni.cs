@@ -24,6 +24,7 @@ using PayGUI.PayReport;
 using PayGUI.PayTools;
 using PayGUI.PayTools.View;
 using PayGUI.Wizards;
+using static PayData.View;
 
 namespace PayGUI.PayEnv
 {

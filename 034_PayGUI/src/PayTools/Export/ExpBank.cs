@@ -32,6 +32,7 @@ using EvreTix.Utl;
 using ZvitInterface;
 using DevExpress.XtraEditors;
 using Common.UI;
+using static PayData.View;
 
 namespace PayGUI.PayTools.Export
 {

@@ -18,6 +18,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Config;
 using Common.UI;
+using static PayData.View;
 namespace PayGUI.PayTools.Export
 {
     /// <summary>

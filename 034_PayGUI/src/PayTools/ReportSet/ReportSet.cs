@@ -22,6 +22,7 @@ namespace PayGUI.PayTools.ReportSet
    using ZvitClientInterface.Client;
 
    using EvreTix;
+using static PayData.Reports;
 
    public class ReportSet : UserControl, ITabUserControl2
    {

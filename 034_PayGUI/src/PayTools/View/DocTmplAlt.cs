@@ -13,6 +13,7 @@ using PayGUI.PayCalcPaper;
 using PayInterface.Envr;
 using MELVILIA.Config;
 using Infragistics.Win.UltraWinEditors;
+using static PayData.View;
 
 #endregion
 

@@ -23,6 +23,7 @@ using EvreTix;
 using EvreTix.Utl;
 using ZvitInterface;
 using MELVILIA.Config;
+using static PayData.View;
 
 namespace PayGUI.PayTools.View
 {

@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinDataSource;
 using static PayData.Boards;
 using ZvitClientInterface.Client;
 using PayGUI.PayEnv;
+using static PayData.View;
 
 namespace PayGUI.PayTools.View
 {

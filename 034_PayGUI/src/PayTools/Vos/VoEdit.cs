@@ -18,6 +18,7 @@ using PayGUI.Wizards;
 using static PayData.Calculate;
 using static PayData.TableEntriece;
 using MELVILIA.Config;
+using static PayData.View;
 
 namespace PayGUI.PayTools.Vos
 {
