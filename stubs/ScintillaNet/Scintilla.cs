@@ -1,11 +1,12 @@
 // A stand-in for ScintillaNET (ScintillaNet): a code editor over a text box.
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace ScintillaNet
 {
     /// <summary>The editor: a multi-line text box in a fixed-width font. Marked ranges are coloured.</summary>
-    public class Scintilla : RichTextBox, INativeScintilla
+    public class Scintilla : RichTextBox, INativeScintilla, ISupportInitialize
     {
         public Scintilla()
         {
@@ -19,6 +20,15 @@ namespace ScintillaNet
             GoTo = new GoTo(this);
             Commands = new Commands(this);
             FindReplace = new FindReplace(this);
+        }
+
+        /// <summary>The designer's batch of settings: the text box applies each setting at once, so there is nothing to hold back.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         public new LineCollection Lines { get; private set; }

@@ -251,10 +251,10 @@ namespace PayGUI.PayTools.Methods
                             }
                         }
                         break;
-                    // BASMode and ZiDocMode share one path: the text goes back into the bound
+                    // BASMode and UBSMode share one path: the text goes back into the bound
                     // MethodItem instead of a file. Without a MethodItem nothing is stored.
                     case ScriptEditMode.BASMode:
-                    case ScriptEditMode.ZiDocMode:
+                    case ScriptEditMode.UBSMode:
                         {
                             if (_MethodItem != null)
                             {

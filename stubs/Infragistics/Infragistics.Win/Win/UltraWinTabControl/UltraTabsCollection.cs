@@ -47,6 +47,12 @@ namespace Infragistics.Win.UltraWinTabControl
             foreach (UltraTab tab in tabs) Add(tab);
         }
 
+        /// <summary>Inserts a tab with a new page and neither key nor text.</summary>
+        public UltraTab Insert(int index)
+        {
+            return Insert(index, null, null);
+        }
+
         public UltraTab Insert(int index, string key, string text)
         {
             UltraTab tab = Add(key, text);
