@@ -549,6 +549,8 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BOARDSDataTable : global::System.Data.TypedTableBase<BOARDSRow> {
 
+            private global::System.Data.DataColumn columnGRAPHICPLAN;
+
             private global::System.Data.DataColumn columnCDVO;
 
             private global::System.Data.DataColumn columnCODE;
@@ -678,6 +680,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn GRAPHICPLANColumn {
+                get {
+                    return this.columnGRAPHICPLAN;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -744,6 +752,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnGRAPHICPLAN = base.Columns["GRAPHICPLAN"];
                 this.columnCDVO = base.Columns["CDVO"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnDAYS = base.Columns["DAYS"];
@@ -785,6 +794,8 @@ namespace PayData {
                 base.Columns.Add(this.columnISRECALCMN);
                 this.columnISSUM = new global::System.Data.DataColumn("ISSUM", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISSUM);
+                this.columnGRAPHICPLAN = new global::System.Data.DataColumn("GRAPHICPLAN", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRAPHICPLAN);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1355,6 +1366,28 @@ namespace PayData {
             internal BOARDSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableBOARDS = ((BOARDSDataTable)(this.Table));
+            }
+
+            public int GRAPHICPLAN {
+                get {
+                    try {
+                        return ((int)(this[this.tableBOARDS.GRAPHICPLANColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRAPHICPLAN\' в таблице \'BOARDS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableBOARDS.GRAPHICPLANColumn] = value;
+                }
+            }
+
+            public bool IsGRAPHICPLANNull() {
+                return this.IsNull(this.tableBOARDS.GRAPHICPLANColumn);
+            }
+
+            public void SetGRAPHICPLANNull() {
+                this[this.tableBOARDS.GRAPHICPLANColumn] = global::System.Convert.DBNull;
             }
 
             public int CDVO {

@@ -32,6 +32,8 @@ namespace PayData {
 
         private RESTDataTable tableREST;
 
+        private REST_ALLDataTable tableREST_ALL;
+
         private global::System.Data.SchemaSerializationMode _schemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -275,6 +277,9 @@ namespace PayData {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         private void AddTypedTables(global::System.Data.DataSet ds) {
+            if ((ds.Tables["REST_ALL"] != null)) {
+                base.Tables.Add(new REST_ALLDataTable(ds.Tables["REST_ALL"]));
+            }
             if ((ds.Tables["CALCEV"] != null)) {
                 base.Tables.Add(new CALCEVDataTable(ds.Tables["CALCEV"]));
             }
@@ -328,6 +333,12 @@ namespace PayData {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         internal void InitVars(bool initTable) {
+            this.tableREST_ALL = ((REST_ALLDataTable)(base.Tables["REST_ALL"]));
+            if ((initTable == true)) {
+                if ((this.tableREST_ALL != null)) {
+                    this.tableREST_ALL.InitVars();
+                }
+            }
             this.tableCALCEV = ((CALCEVDataTable)(base.Tables["CALCEV"]));
             if ((initTable == true)) {
                 if ((this.tableCALCEV != null)) {
@@ -404,6 +415,8 @@ namespace PayData {
             this.Namespace = "http://tempuri.org/Calculate.xsd";
             this.EnforceConstraints = true;
             this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableREST_ALL = new REST_ALLDataTable();
+            base.Tables.Add(this.tableREST_ALL);
             this.tableCALCEV = new CALCEVDataTable();
             base.Tables.Add(this.tableCALCEV);
             this.tableCALCPAPER = new CALCPAPERDataTable();
@@ -7252,6 +7265,542 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public REST_ALLDataTable REST_ALL {
+            get {
+                return this.tableREST_ALL;
+            }
+        }
+
+        public delegate void REST_ALLRowChangeEventHandler(object sender, REST_ALLRowChangeEvent e);
+
+        /// <summary>
+        ///Represents the strongly named DataTable class.
+        ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        public partial class REST_ALLDataTable : global::System.Data.TypedTableBase<REST_ALLRow> {
+
+            private global::System.Data.DataColumn columnDT_RP;
+
+            private global::System.Data.DataColumn columnREST_IN;
+
+            private global::System.Data.DataColumn columnREST_OUT;
+
+            private global::System.Data.DataColumn columnALL_CHARGE;
+
+            private global::System.Data.DataColumn columnALL_DEDUCATE;
+
+            private global::System.Data.DataColumn columnSALDO;
+
+            private global::System.Data.DataColumn columnTO_PAY;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public REST_ALLDataTable() {
+                this.TableName = "REST_ALL";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal REST_ALLDataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected REST_ALLDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn REST_INColumn {
+                get {
+                    return this.columnREST_IN;
+                }
+            }
+
+            public global::System.Data.DataColumn REST_OUTColumn {
+                get {
+                    return this.columnREST_OUT;
+                }
+            }
+
+            public global::System.Data.DataColumn ALL_CHARGEColumn {
+                get {
+                    return this.columnALL_CHARGE;
+                }
+            }
+
+            public global::System.Data.DataColumn ALL_DEDUCATEColumn {
+                get {
+                    return this.columnALL_DEDUCATE;
+                }
+            }
+
+            public global::System.Data.DataColumn SALDOColumn {
+                get {
+                    return this.columnSALDO;
+                }
+            }
+
+            public global::System.Data.DataColumn TO_PAYColumn {
+                get {
+                    return this.columnTO_PAY;
+                }
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            public REST_ALLRow this[int index] {
+                get {
+                    return ((REST_ALLRow)(this.Rows[index]));
+                }
+            }
+
+            public event REST_ALLRowChangeEventHandler REST_ALLRowChanging;
+
+            public event REST_ALLRowChangeEventHandler REST_ALLRowChanged;
+
+            public event REST_ALLRowChangeEventHandler REST_ALLRowDeleting;
+
+            public event REST_ALLRowChangeEventHandler REST_ALLRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddREST_ALLRow(REST_ALLRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public REST_ALLRow AddREST_ALLRow(System.DateTime DT_RP, double REST_IN, double REST_OUT, double ALL_CHARGE, double ALL_DEDUCATE, double SALDO, double TO_PAY) {
+                REST_ALLRow rowREST_ALLRow = ((REST_ALLRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        DT_RP,
+                        REST_IN,
+                        REST_OUT,
+                        ALL_CHARGE,
+                        ALL_DEDUCATE,
+                        SALDO,
+                        TO_PAY};
+                rowREST_ALLRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowREST_ALLRow);
+                return rowREST_ALLRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                REST_ALLDataTable cln = ((REST_ALLDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new REST_ALLDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.columnDT_RP = base.Columns["DT_RP"];
+                this.columnREST_IN = base.Columns["REST_IN"];
+                this.columnREST_OUT = base.Columns["REST_OUT"];
+                this.columnALL_CHARGE = base.Columns["ALL_CHARGE"];
+                this.columnALL_DEDUCATE = base.Columns["ALL_DEDUCATE"];
+                this.columnSALDO = base.Columns["SALDO"];
+                this.columnTO_PAY = base.Columns["TO_PAY"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            private void InitClass() {
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
+                this.columnREST_IN = new global::System.Data.DataColumn("REST_IN", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREST_IN);
+                this.columnREST_OUT = new global::System.Data.DataColumn("REST_OUT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREST_OUT);
+                this.columnALL_CHARGE = new global::System.Data.DataColumn("ALL_CHARGE", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnALL_CHARGE);
+                this.columnALL_DEDUCATE = new global::System.Data.DataColumn("ALL_DEDUCATE", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnALL_DEDUCATE);
+                this.columnSALDO = new global::System.Data.DataColumn("SALDO", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSALDO);
+                this.columnTO_PAY = new global::System.Data.DataColumn("TO_PAY", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTO_PAY);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public REST_ALLRow NewREST_ALLRow() {
+                return ((REST_ALLRow)(this.NewRow()));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new REST_ALLRow(builder);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Type GetRowType() {
+                return typeof(REST_ALLRow);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.REST_ALLRowChanged != null)) {
+                    this.REST_ALLRowChanged(this, new REST_ALLRowChangeEvent(((REST_ALLRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.REST_ALLRowChanging != null)) {
+                    this.REST_ALLRowChanging(this, new REST_ALLRowChangeEvent(((REST_ALLRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.REST_ALLRowDeleted != null)) {
+                    this.REST_ALLRowDeleted(this, new REST_ALLRowChangeEvent(((REST_ALLRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.REST_ALLRowDeleting != null)) {
+                    this.REST_ALLRowDeleting(this, new REST_ALLRowChangeEvent(((REST_ALLRow)(e.Row)), e.Action));
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void RemoveREST_ALLRow(REST_ALLRow row) {
+                this.Rows.Remove(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
+                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
+                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
+                Calculate ds = new Calculate();
+                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
+                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
+                any1.MinOccurs = new decimal(0);
+                any1.MaxOccurs = decimal.MaxValue;
+                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any1);
+                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
+                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
+                any2.MinOccurs = new decimal(1);
+                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
+                sequence.Items.Add(any2);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute1.Name = "namespace";
+                attribute1.FixedValue = ds.Namespace;
+                type.Attributes.Add(attribute1);
+                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
+                attribute2.Name = "tableTypeName";
+                attribute2.FixedValue = "REST_ALLDataTable";
+                type.Attributes.Add(attribute2);
+                type.Particle = sequence;
+                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
+                if ((xs.Contains(dsSchema.TargetNamespace) == false)) {
+                    xs.Add(dsSchema);
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class REST_ALLRow : global::System.Data.DataRow {
+
+            private REST_ALLDataTable tableREST_ALL;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal REST_ALLRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableREST_ALL = ((REST_ALLDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableREST_ALL.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'REST_ALL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST_ALL.DT_RPColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double REST_IN {
+                get {
+                    try {
+                        return ((double)(this[this.tableREST_ALL.REST_INColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REST_IN\' в таблице \'REST_ALL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST_ALL.REST_INColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double REST_OUT {
+                get {
+                    try {
+                        return ((double)(this[this.tableREST_ALL.REST_OUTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REST_OUT\' в таблице \'REST_ALL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST_ALL.REST_OUTColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double ALL_CHARGE {
+                get {
+                    try {
+                        return ((double)(this[this.tableREST_ALL.ALL_CHARGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ALL_CHARGE\' в таблице \'REST_ALL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST_ALL.ALL_CHARGEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double ALL_DEDUCATE {
+                get {
+                    try {
+                        return ((double)(this[this.tableREST_ALL.ALL_DEDUCATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ALL_DEDUCATE\' в таблице \'REST_ALL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST_ALL.ALL_DEDUCATEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double SALDO {
+                get {
+                    try {
+                        return ((double)(this[this.tableREST_ALL.SALDOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SALDO\' в таблице \'REST_ALL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST_ALL.SALDOColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double TO_PAY {
+                get {
+                    try {
+                        return ((double)(this[this.tableREST_ALL.TO_PAYColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TO_PAY\' в таблице \'REST_ALL\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST_ALL.TO_PAYColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableREST_ALL.DT_RPColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetDT_RPNull() {
+                this[this.tableREST_ALL.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREST_INNull() {
+                return this.IsNull(this.tableREST_ALL.REST_INColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREST_INNull() {
+                this[this.tableREST_ALL.REST_INColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsREST_OUTNull() {
+                return this.IsNull(this.tableREST_ALL.REST_OUTColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetREST_OUTNull() {
+                this[this.tableREST_ALL.REST_OUTColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsALL_CHARGENull() {
+                return this.IsNull(this.tableREST_ALL.ALL_CHARGEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetALL_CHARGENull() {
+                this[this.tableREST_ALL.ALL_CHARGEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsALL_DEDUCATENull() {
+                return this.IsNull(this.tableREST_ALL.ALL_DEDUCATEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetALL_DEDUCATENull() {
+                this[this.tableREST_ALL.ALL_DEDUCATEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSALDONull() {
+                return this.IsNull(this.tableREST_ALL.SALDOColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetSALDONull() {
+                this[this.tableREST_ALL.SALDOColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsTO_PAYNull() {
+                return this.IsNull(this.tableREST_ALL.TO_PAYColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetTO_PAYNull() {
+                this[this.tableREST_ALL.TO_PAYColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public class REST_ALLRowChangeEvent : global::System.EventArgs {
+
+            private REST_ALLRow eventRow;
+
+            private global::System.Data.DataRowAction eventAction;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public REST_ALLRowChangeEvent(REST_ALLRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public REST_ALLRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public global::System.Data.DataRowAction Action {
                 get {
                     return this.eventAction;

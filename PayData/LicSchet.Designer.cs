@@ -2384,6 +2384,14 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ACCOUNTDataTable : global::System.Data.TypedTableBase<ACCOUNTRow> {
 
+            private global::System.Data.DataColumn columnBANK;
+
+            private global::System.Data.DataColumn columnBANKNUM;
+
+            private global::System.Data.DataColumn columnBANKNAME;
+
+            private global::System.Data.DataColumn columnRSUM;
+
             private global::System.Data.DataColumn columnACCOUNT;
 
             private global::System.Data.DataColumn columnRPERCENT;
@@ -2449,6 +2457,30 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn BANKColumn {
+                get {
+                    return this.columnBANK;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKNUMColumn {
+                get {
+                    return this.columnBANKNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn BANKNAMEColumn {
+                get {
+                    return this.columnBANKNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMColumn {
+                get {
+                    return this.columnRSUM;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2507,6 +2539,10 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnBANK = base.Columns["BANK"];
+                this.columnBANKNUM = base.Columns["BANKNUM"];
+                this.columnBANKNAME = base.Columns["BANKNAME"];
+                this.columnRSUM = base.Columns["RSUM"];
                 this.columnACCOUNT = base.Columns["ACCOUNT"];
                 this.columnRPERCENT = base.Columns["RPERCENT"];
                 this.columnCODE = base.Columns["CODE"];
@@ -2524,6 +2560,14 @@ namespace PayData {
                 base.Columns.Add(this.columnCODE);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANK);
+                this.columnBANKNUM = new global::System.Data.DataColumn("BANKNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANKNUM);
+                this.columnBANKNAME = new global::System.Data.DataColumn("BANKNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBANKNAME);
+                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUM);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7666,6 +7710,94 @@ namespace PayData {
             internal ACCOUNTRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableACCOUNT = ((ACCOUNTDataTable)(this.Table));
+            }
+
+            public int BANK {
+                get {
+                    try {
+                        return ((int)(this[this.tableACCOUNT.BANKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANK\' в таблице \'ACCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACCOUNT.BANKColumn] = value;
+                }
+            }
+
+            public bool IsBANKNull() {
+                return this.IsNull(this.tableACCOUNT.BANKColumn);
+            }
+
+            public void SetBANKNull() {
+                this[this.tableACCOUNT.BANKColumn] = global::System.Convert.DBNull;
+            }
+
+            public string BANKNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableACCOUNT.BANKNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANKNUM\' в таблице \'ACCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACCOUNT.BANKNUMColumn] = value;
+                }
+            }
+
+            public bool IsBANKNUMNull() {
+                return this.IsNull(this.tableACCOUNT.BANKNUMColumn);
+            }
+
+            public void SetBANKNUMNull() {
+                this[this.tableACCOUNT.BANKNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            public string BANKNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableACCOUNT.BANKNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'BANKNAME\' в таблице \'ACCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACCOUNT.BANKNAMEColumn] = value;
+                }
+            }
+
+            public bool IsBANKNAMENull() {
+                return this.IsNull(this.tableACCOUNT.BANKNAMEColumn);
+            }
+
+            public void SetBANKNAMENull() {
+                this[this.tableACCOUNT.BANKNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public double RSUM {
+                get {
+                    try {
+                        return ((double)(this[this.tableACCOUNT.RSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM\' в таблице \'ACCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACCOUNT.RSUMColumn] = value;
+                }
+            }
+
+            public bool IsRSUMNull() {
+                return this.IsNull(this.tableACCOUNT.RSUMColumn);
+            }
+
+            public void SetRSUMNull() {
+                this[this.tableACCOUNT.RSUMColumn] = global::System.Convert.DBNull;
             }
 
             public string ACCOUNT {

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using PayInterface.Envr;
 using static PayData.LicSchet;
+using static PayData.Reports;
 using static PayData.Vos;
 
 using ZvitClientInterface;
