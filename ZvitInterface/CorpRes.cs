@@ -1,8 +1,14 @@
-using System;
-
 namespace ZvitInterface
 {
+	/// <summary>
+	/// Texts of the corporate subsystem. The first commit holds no texts for them; each text is the plain wording of its name, with the
+	/// places that the callers' string.Format fills.
+	/// </summary>
 	public static class CorpRes
 	{
+		public static string All
+		{
+			get { return "All"; }
+		}
 	}
 }

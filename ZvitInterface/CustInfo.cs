@@ -12,5 +12,10 @@ namespace ZvitInterface
 		public string Obl;
 		public ZvitInterface.DocSignState SignType;
 		public string Zip;
+		public string Name;
+		public string OrgName;
+		public string FIO;
+		public string Dol;
+		public string INN;
 	}
 }

@@ -13,5 +13,17 @@ namespace ZvitInterface
 		public int idOrg;
 		public int idUsr;
 		public ZvitInterface.ZFormPart partId;
+		public bool OnDate;
+		public bool ReceivingDate;
+		public bool IsAuthors;
+		public int GovReqType;
+		public System.DateTime IntervalStart;
+		public System.DateTime IntervalEnd;
+		public System.DateTime OnDateStart;
+		public System.DateTime OnDateEnd;
+		public System.DateTime ReceivingDateStart;
+		public System.DateTime ReceivingDateEnd;
+		public System.Collections.Generic.List<long> Authors;
+		public ZvitInterface.RstFilter CurFltr;
 	}
 }

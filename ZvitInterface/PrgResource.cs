@@ -1,8 +1,24 @@
-using System;
-
 namespace ZvitInterface
 {
+	/// <summary>
+	/// Names and captions of the program. The first commit holds no texts for them; each text is the plain wording of its name, with the
+	/// places that the callers' string.Format fills.
+	/// </summary>
 	public static class PrgResource
 	{
+		public static string PrgName
+		{
+			get { return "Prg name"; }
+		}
+
+		public static string TELDANEXArmCaption
+		{
+			get { return "Teldanex arm caption"; }
+		}
+
+		public static string ZalsariaCaption
+		{
+			get { return "Zalsaria caption"; }
+		}
 	}
 }

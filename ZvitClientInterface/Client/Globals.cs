@@ -385,6 +385,36 @@ namespace ZvitClientInterface.Client
         public static string ProxyDomain { get; set; }
 
         /// <summary>
+        /// How the client authenticates at its proxy server.
+        /// </summary>
+        public static ProxyAuthType ProxyAuthType { get; set; }
+
+        /// <summary>
+        /// True when the connection goes straight to the Internet, past the proxy.
+        /// </summary>
+        public static bool UseDirectConnection { get; set; }
+
+        /// <summary>
+        /// The kind of the signing keys whose check settings apply.
+        /// </summary>
+        public static int SignKeyType { get; set; }
+
+        /// <summary>
+        /// True in the workplace of the registration office (ARM), where certificates of others are kept.
+        /// </summary>
+        public static bool ARArm { get; set; }
+
+        /// <summary>
+        /// True when tax invoices are sent by the other route at times (see NaklGovSender).
+        /// </summary>
+        public static bool SwitchNaklRoute { get; set; }
+
+        /// <summary>
+        /// True when the automatic processing imports primary documents the old way.
+        /// </summary>
+        public static bool UseOldPDImportAutoproc { get; set; }
+
+        /// <summary>
         /// True when the proxy login is split into domain and user.
         /// </summary>
         public static bool IsSplitLogin { get; set; }

@@ -10,5 +10,10 @@ namespace ZvitInterface.Archive
 		public System.DateTime Date_End;
 		public string Directory;
 		public bool ToDivide;
+		public long IdOrg;
+		public string OrgEDRPOU;
+		public string OrgDEPT;
+		public string Version;
+		public ZvitInterface.IProgressParam Progress;
 	}
 }

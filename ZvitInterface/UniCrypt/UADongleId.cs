@@ -7,5 +7,15 @@ namespace ZvitInterface.UniCrypt
 	{
 		public bool IsDepository;
 		public bool UseNamedKeys;
+		public string TokenSerialNumber;
+		public string TokenLabel;
+
+		/// <summary>
+		/// The id of the device a token information describes.
+		/// </summary>
+		public static UADongleId FromInfo(UADonglesTokenInfo info)
+		{
+			return new UADongleId { TokenSerialNumber = info.TokenSerialNumber, TokenLabel = info.TokenLabel };
+		}
 	}
 }

@@ -1,9 +1,334 @@
+// A stand-in for the UniCrypt signing and encryption library (its native engine and key devices), which cannot
+// be had here. It holds no keys and signs, encrypts or checks nothing: every operation that needs the engine
+// answers ErrLibraryNotLoaded, as the real wrapper does when its engine is not installed, and the callers show
+// that as an error. What needs no engine (the error texts, the kind of a buffer) is done for real.
 using System;
+using System.Collections.Generic;
 
 namespace ZvitInterface.UniCrypt
 {
 	[Serializable]
 	public class UniCryptWrapper
 	{
+		/// <summary>
+		/// The answer of every call that needs the engine: the library is not loaded.
+		/// </summary>
+		public const int ErrLibraryNotLoaded = -1;
+
+		/// <summary>
+		/// The answer of a time-stamp or OCSP server that cannot be reached.
+		/// </summary>
+		public const int ErrTspConnect = -2;
+
+		/// <summary>
+		/// The kinds of a key device's slot.
+		/// </summary>
+		[Flags]
+		public enum UADongleSlotFlags
+		{
+			None = 0,
+			UA_DEPOSITORY = 1,
+		}
+
+		/// <summary>
+		/// False: there is no engine to start.
+		/// </summary>
+		public static bool IsUniCryptInited
+		{
+			get { return false; }
+		}
+
+		public static void Crypt_ThrdInit()
+		{
+		}
+
+		public static void Crypt_ThrdTerm()
+		{
+		}
+
+		public static string GetCryptErrorString(int result)
+		{
+			switch (result)
+			{
+				case 0:
+					return "Операцію виконано успішно";
+				case ErrLibraryNotLoaded:
+					return "Бібліотеку криптографічного захисту не завантажено";
+				case ErrTspConnect:
+					return "Немає з'єднання з сервером позначок часу";
+				default:
+					return "Помилка криптографічної бібліотеки: " + result;
+			}
+		}
+
+		public static bool IsTSPConnectError(int result)
+		{
+			return result == ErrTspConnect;
+		}
+
+		/// <summary>
+		/// The kind of a buffer: a ZIP archive by its signature, a CMS (PKCS#7) structure by its DER sequence,
+		/// anything else unknown.
+		/// </summary>
+		public static VALRERELBuffType Buffer_GetType(byte[] data)
+		{
+			if (data == null || data.Length < 4)
+				return VALRERELBuffType.VALREREL_UNKNOWN;
+			if (data[0] == 0x50 && data[1] == 0x4B && data[2] == 0x03 && data[3] == 0x04)
+				return VALRERELBuffType.ZIP;
+			if (data[0] == 0x30)
+				return VALRERELBuffType.VALREREL_PKCS7_DATA;
+			return VALRERELBuffType.VALREREL_UNKNOWN;
+		}
+
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode)
+		{
+			signedData = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int MakeSign(byte[] data, ref byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, PrgInteropMode interopMode)
+		{
+			signedData = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CryptEncrypt(byte[] buffer, out byte[] crypt, byte[] serverCert, byte[] certBuffer, byte[] certSKeyBuffer, string certSKeyPwd)
+		{
+			crypt = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CryptDecrypt(byte[] buffer, ref byte[] decrypted, byte[] certBuffer, byte[] certSKeyBuffer, string certSKeyPwd, byte[] senderCert)
+		{
+			decrypted = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CadesDecrypt(byte[] encryptedBlock, out byte[] decContent, out byte[] xades, byte[] sKeyBuffer, string sKeyPwd, byte[] selectedCert)
+		{
+			decContent = null;
+			xades = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CadesCheckSign(byte[] data, out List<byte[]> certificates, out List<UATSInfo> timeStamps, out byte[] content)
+		{
+			certificates = new List<byte[]>();
+			timeStamps = new List<UATSInfo>();
+			content = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int P7SFromCades(byte[] cades, out byte[] p7s, out List<byte[]> certs)
+		{
+			p7s = null;
+			certs = new List<byte[]>();
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int SignCheckValid(byte[] buffer, out byte[] content, out byte[] signerCert, out int confirmDegree)
+		{
+			content = null;
+			signerCert = null;
+			confirmDegree = 0;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int SignCheckValidExt(byte[] fileBytes, byte[] signature, ref byte[] cert)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int UA1_GetTimestampInfo(byte[] timeStamp, out UATSInfo tsInfo)
+		{
+			tsInfo = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CertVerify(byte[] certBuffer, ref bool valid)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int UCL_Cert_GetStructB(byte[] cert, ref UACertInfo certInfo)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int UCL_Cert_GetExtStructB(byte[] cert, ref UAExtCertInfo certInfo)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>
+		/// The certification centre that issued a certificate; 0: not known.
+		/// </summary>
+		public static int GetCertACSK(byte[] cert)
+		{
+			return 0;
+		}
+
+		public static int GetCertACSK(string issuerSerialNumber)
+		{
+			return 0;
+		}
+
+		public static int GetCryptInfo(byte[] buffer, out List<UACertInfo> certInfos)
+		{
+			certInfos = new List<UACertInfo>();
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int GetCryptCert(ref byte[] buffer, ref byte[] certBuffer)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CheckSKMatchCert(byte[] sKey, byte[] cert)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CheckSKMatchCert(byte[] sKey, byte[] cert, string sKeyPwd)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int ChangeKeyPassword(string oldPwd, byte[] sKey, string newPwd, ref byte[] newSKey)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int GetCertIdByKey(byte[] key, string password, out string keyId1, out string keyId2)
+		{
+			keyId1 = null;
+			keyId2 = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int GetCertsFromPBContainer(byte[] container, ref byte[][] certs, bool p3)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int GetKeysFromPBContainer(byte[] container, string password, out byte[][] certs, out byte[][] keys)
+		{
+			certs = new byte[0][];
+			keys = new byte[0][];
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CreateSelfSignedCertificate(string subject, out byte[] sKeyNew, out byte[] certNew)
+		{
+			sKeyNew = null;
+			certNew = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int RequestCMP(long userID, string keyId, string cmpAddress, int cmpPort, out byte[] resultBody)
+		{
+			resultBody = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int Dongles_EnumTokens(out UADonglesTokenInfo[] tokens)
+		{
+			tokens = new UADonglesTokenInfo[0];
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int Dongles_EnumTokenKeys(UADongleId dongleId, out UADonglesKeyInfo[] keys)
+		{
+			keys = new UADonglesKeyInfo[0];
+			return ErrLibraryNotLoaded;
+		}
+
+		public static void Dongles_GetTokenInfo(UADongleId dongleId, out UADonglesTokenInfo info)
+		{
+			info = default(UADonglesTokenInfo);
+		}
+
+		public static int Dongles_ConnectKey(UADongleId dongleId, string password, out int connectHandle)
+		{
+			connectHandle = 0;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static void Dongles_DisconnectKey(int connectHandle)
+		{
+		}
+
+		public static bool Dongles_UseConnectKey(UADongleId dongleId)
+		{
+			return false;
+		}
+
+		public static int Dongles_ChangePassword(UADongleId dongleId, string oldPwd, string newPwd)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int Dongles_InitSlot(UADongleId dongleId, string pwd, string userPassword)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static void Dongles_DeleteKey(UADongleId dongleId, string pwd, string keyId)
+		{
+		}
+
+		public static int Dongles_DeleteNamedKey(UADongleId dongleId, string devicePassword, string keyId)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		public static bool Dongles_NamedKeyExists(UADongleId dongleId, string subjectKeyIdentifier)
+		{
+			return false;
+		}
+
+		public static string Dongles_Pass(UADongleId dongleId, string namedTokenUser, string namedTokenPass)
+		{
+			return string.IsNullOrEmpty(namedTokenUser) ? namedTokenPass : namedTokenUser + ":" + namedTokenPass;
+		}
+
+		public static DongleType Dongles_GetType(UADonglesTokenInfo token)
+		{
+			return DongleType.Arbitrary;
+		}
+			public static int CreateSimpleCertRequest(int importType, UAReqInfo regInfo, string namedTokenUser, string namedTokenPswd, string pswd, UADongleId token, out byte[] requestP10Buff, out string cert1Id, out byte[] requestP10Buff2, out string cert2Id, bool p11, bool p12)
+		{
+			requestP10Buff = null;
+			cert1Id = null;
+			requestP10Buff2 = null;
+			cert2Id = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CreateSimpleCertRequest(int importType, UAReqInfo regInfo, string pswd, out byte[] sKeyBuff, out byte[] requestP10Buff, out string cert1Id, out byte[] requestP10Buff2, out string cert2Id, bool p9, bool p10)
+		{
+			sKeyBuff = null;
+			requestP10Buff = null;
+			cert1Id = null;
+			requestP10Buff2 = null;
+			cert2Id = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CreateSimpleCertRequestDepository(long userID, string edrpou, bool p3, int importType, UAReqInfo regInfo, string pswd, out byte[] requestP10Buff, out string cert1Id, out byte[] requestP10Buff2, out string cert2Id, bool esealCert, bool version1Cert, ref string keyId, bool certReissue, ZvitInterface.Cert.CertCounts certCounts, List<string> selectedCertDrfos, List<string> selectedCertSerials)
+		{
+			requestP10Buff = null;
+			cert1Id = null;
+			requestP10Buff2 = null;
+			cert2Id = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int CreateNewApiCertRequestDepository(byte[] reqSignedCMS, byte[] reqSignedCMS2, ZDocumentImplData docData, long userID, bool isCurrFirmJur, byte[] reqDocPdfSigned, out string reqPck)
+		{
+			reqPck = null;
+			return ErrLibraryNotLoaded;
+		}
 	}
 }

@@ -1945,7 +1945,7 @@ namespace EvreTix.Doc
                     if (UniCryptWrapper.SignCheckValid(curr_buffer, out sign_buffer, out sign_cert_buffer, out confirmDegree) != 0)
                         return false;
 
-                    UniCryptWrapper.UCL_Cert_GetStructB(sign_cert_buffer, out cert_info);
+                    UniCryptWrapper.UCL_Cert_GetStructB(sign_cert_buffer, ref cert_info);
                     signInfo_list.Add(new SignInfo((DocSignState)cert_info.Type, new string[] { cert_info.DRFO }));
 
                     curr_buffer = sign_buffer;

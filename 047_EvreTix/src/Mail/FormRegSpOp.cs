@@ -247,7 +247,7 @@ namespace EvreTix.Mail
             byte[] outBuf = new byte[0];
             int verifyTime = 0;
             signerCert = null;
-            int res = ZvitInterface.UniCrypt.UniCryptWrapper.SignCheckValid(bufIn, ref outBuf, ref signerCert, ref verifyTime);
+            int res = ZvitInterface.UniCrypt.UniCryptWrapper.SignCheckValid(bufIn, out outBuf, out signerCert, out verifyTime);
             if (res == ZvitInterface.UniCrypt.UCErrors.SC_ERR_NO_ERROR)
             {
                 ZvitInterface.UniCrypt.UACertInfo certinfo = new ZvitInterface.UniCrypt.UACertInfo();

@@ -638,10 +638,10 @@ namespace EvreTix.VALRERELDoc
         private static void SetNewCertRow(CERTIFDataTable certif, byte[] buff, ref int counter)
         {
             // Считывание сертификата
-            UACertInfo cert;
+            UACertInfo cert = new UACertInfo();
             // An unreadable certificate returns without a row or a count. Its file is still
             // deleted by the caller.
-            if (UniCryptWrapper.UCL_Cert_GetStructB(buff, out cert) != 0) return; // сертификат не считался
+            if (UniCryptWrapper.UCL_Cert_GetStructB(buff, ref cert) != 0) return; // сертификат не считался
 
             // проверяем сертификат на нахождение в белом списке
             int CertType = UniCryptWrapper.GetCertACSK(cert.IssuerSN);

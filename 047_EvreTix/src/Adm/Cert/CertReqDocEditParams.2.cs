@@ -413,7 +413,7 @@ namespace EvreTix.Adm.Cert
                                                         GetCertTermTwoYears(vDoc),
                                                         regInfo,
                                                         createReqOption.Pswd,
-                                                        ref requestP10Buff, ref cert1Id, ref requestP10Buff2, ref cert2Id,
+                                                        out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                         _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                                         _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc),
                                                         ref keyName,
@@ -436,7 +436,7 @@ namespace EvreTix.Adm.Cert
                                                 createReqOption.NamedTokenPswd,
                                                 createReqOption.Pswd,
                                                 UADongleId.FromInfo(createReqOption.Token.Value),
-                                                ref requestP10Buff, ref cert1Id, ref requestP10Buff2, ref cert2Id,
+                                                out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                 _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                                 _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
                                                 );
@@ -491,7 +491,7 @@ namespace EvreTix.Adm.Cert
                                                             createReqOption.NamedTokenPswd,
                                                             createReqOption.Pswd,
                                                             UADongleId.FromInfo(createReqOption.Token.Value),
-                                                            ref requestP10Buff, ref cert1Id, ref requestP10Buff2, ref cert2Id,
+                                                            out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                             _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                                             _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
                                                             );
@@ -505,11 +505,11 @@ namespace EvreTix.Adm.Cert
                                             _ACSKType == CertReqACSKType.AcskTypeFile ? 9 : 0,
                                             regInfo,
                                             createReqOption.Pswd,
-                                            ref skKeyBuff,
-                                            ref requestP10Buff,
-                                            ref cert1Id,
-                                            ref requestP10Buff2,
-                                            ref cert2Id,
+                                            out skKeyBuff,
+                                            out requestP10Buff,
+                                            out cert1Id,
+                                            out requestP10Buff2,
+                                            out cert2Id,
                                             _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                             _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
                                             );

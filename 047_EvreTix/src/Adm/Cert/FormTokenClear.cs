@@ -117,7 +117,7 @@ namespace EvreTix.Adm.Cert
           ((Control) this.ultraLabelOp).Visible = false;
           ((Control) this.ultraLabelWarning).Text = "Для продовження вкажіть пароль носія";
           break;
-        case DongleType.Jaсarta:
+        case DongleType.JaCart:
           ((Control) this.ulInfo).Text = "Після натискання кнопки ОК вся інформація буде видалена з захищеного носія";
           ((Control) this.ultraLabelOpPwd).Text = "Введіть пароль:";
           ((Control) this.ultraLabelOpPwdRep).Text = "Повтор пароля:";
@@ -147,7 +147,7 @@ namespace EvreTix.Adm.Cert
       }
       // The admin group is shown for Skb and Jaсarta, and otherwise only for a token using named
       // keys.
-      if (dongleType == DongleType.Skb || dongleType == DongleType.Jaсarta)
+      if (dongleType == DongleType.Skb || dongleType == DongleType.JaCart)
       {
         showAdmin = true;
       }
@@ -226,7 +226,7 @@ namespace EvreTix.Adm.Cert
       }
       // For Jaсarta and Skb the admin password or unlock code must differ from the user password;
       // the check is skipped while either is empty.
-      if (this._Token.HasValue && (tt == DongleType.Jaсarta || tt == DongleType.Skb) && !string.IsNullOrEmpty(((Control) this.edNewAdmin).Text) && (!string.IsNullOrEmpty(((Control) this.edNewUser).Text) && string.Compare(((Control) this.edNewAdmin).Text, ((Control) this.edNewUser).Text) == 0))
+      if (this._Token.HasValue && (tt == DongleType.JaCart || tt == DongleType.Skb) && !string.IsNullOrEmpty(((Control) this.edNewAdmin).Text) && (!string.IsNullOrEmpty(((Control) this.edNewUser).Text) && string.Compare(((Control) this.edNewAdmin).Text, ((Control) this.edNewUser).Text) == 0))
       {
         errMsg = tt == DongleType.Skb ? "Код розблокування не повинен дорівнювати паролю." : "Пароль адміністратора не повинен дорівнювати паролю оператора.";
         return false;
@@ -253,7 +253,7 @@ namespace EvreTix.Adm.Cert
       }
       if (string.IsNullOrEmpty(message) && !string.IsNullOrEmpty(((Control) this.edNewAdmin).Text))
       {
-        if (dongleType == DongleType.Jaсarta)
+        if (dongleType == DongleType.JaCart)
         {
           if (((TextEditorControlBase) this.edNewAdmin).TextLength < (int) this._Token.Value.MinPinLen)
             message = string.Format(Resources.TokenPwIsTooShort, (object) this._Token.Value.MinPinLen);

@@ -792,7 +792,7 @@ namespace EvreTix.Doc.DocProps
                 else if (bufType == VALRERELBuffType.CERTIFICATE_BUFFER)
                 {
                     Byte[] outBlock;
-                    cryptError = (CryptErrors)UniCryptWrapper.GetCryptCert(ref encryptedBlock, out outBlock);
+                    cryptError = (CryptErrors)UniCryptWrapper.GetCryptCert(ref encryptedBlock, ref outBlock);
                 }
                 else if (bufType == VALRERELBuffType.BUFFER_CRYPTOED_DATA
                     || bufType == VALRERELBuffType.BUFFER_SIGNED_DATA
