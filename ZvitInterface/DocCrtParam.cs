@@ -12,7 +12,7 @@ namespace ZvitInterface
 		public decimal FormCode;
 		public decimal ModUserId;
 		public double CtrlSum;
-		public int CrtUserId;
+		public long CrtUserId;
 		public int Flags;
 		public long IDParent;
 		public long IDOrg;

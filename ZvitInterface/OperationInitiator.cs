@@ -9,7 +9,7 @@ namespace ZvitInterface
 		public System.DateTime? NextStart;
 		public System.DateTime OperTime;
 		public ZvitInterface.AutoProcState State;
-		public int UserId;
+		public long UserId;
 		public string UserName;
 	}
 }

@@ -9,5 +9,16 @@ namespace ZvitInterface.Backup
 		public object Name;
 		public string Dept;
 		public string EDRPOU;
+
+		public BakFirm()
+		{
+		}
+
+		public BakFirm(string edrpou, string dept, string name)
+		{
+			EDRPOU = edrpou;
+			Dept = dept;
+			Name = name;
+		}
 	}
 }

@@ -13,7 +13,7 @@ namespace ZvitInterface.RTFDoc
 		public bool GetGlobalTemplateWithListUpdate;
 		public string GlobalEdrpou;
 		public string Guid;
-		public int IDOrg;
+		public long IDOrg;
 		public bool IsUserTmpl;
 		public object Name;
 		public string OrgEDRPOU;

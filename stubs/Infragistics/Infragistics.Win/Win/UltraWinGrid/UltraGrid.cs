@@ -35,6 +35,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.CurrentCellChanged += OnViewCurrentCellChanged;
             View.SelectionChanged += OnViewSelectionChanged;
             View.CellBeginEdit += OnViewCellBeginEdit;
+            View.CellValidating += OnViewCellValidating;
             View.CellEndEdit += delegate (object s, DataGridViewCellEventArgs e) { AfterExitEditMode?.Invoke(this, EventArgs.Empty); };
             View.EditingControlShowing += OnViewEditingControlShowing;
             View.CurrentCellDirtyStateChanged += OnViewCurrentCellDirtyStateChanged;
@@ -56,6 +57,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event CellEventHandler AfterCellListCloseUp;
         public event CancelableCellEventHandler BeforeCellListDropDown;
         public event CancelableCellEventHandler BeforeCellActivate;
+        public event CancelEventHandler BeforeCellDeactivate;
         public event ClickCellEventHandler ClickCell;
         public event DoubleClickCellEventHandler DoubleClickCell;
         public event DoubleClickRowEventHandler DoubleClickRow;
@@ -299,6 +301,15 @@ namespace Infragistics.Win.UltraWinGrid
             }
             SetActiveFromView();
             RaiseAfterCellActivate();
+        }
+
+        private void OnViewCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            // The user leaves a cell: a handler of BeforeCellDeactivate may keep it active.
+            if (!View.ContainsFocus || BeforeCellDeactivate == null) return;
+            CancelEventArgs args = new CancelEventArgs();
+            BeforeCellDeactivate(this, args);
+            e.Cancel = args.Cancel;
         }
 
         private void OnViewSelectionChanged(object sender, EventArgs e)
