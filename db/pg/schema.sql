@@ -398,3 +398,30 @@ CREATE TABLE SIGNFILE_D (
   FILEDATA bytea,
   STATE_ID integer
 );
+
+-- Report templates (FastReport): the system templates, each of a subsystem (SUBSYSTEM, the number of
+-- ZvitInterface.SubSystems), and the user templates made from them; TMPL holds the template's FRX as
+-- the client stores it, STAN whether the template is in use.
+CREATE TABLE FRSYSTMPL (
+  CODE bigint PRIMARY KEY,
+  CHARCODE varchar(50) NOT NULL,
+  NAME varchar(250),
+  SUBSYSTEM integer,
+  STAN boolean DEFAULT true,
+  CRTDATE timestamp,
+  MODDATE timestamp,
+  TMPL bytea
+);
+CREATE SEQUENCE GEN_FRSYSTMPL_ID;
+
+CREATE TABLE FRUSERTMPL (
+  CODE bigint PRIMARY KEY,
+  CHARCODE varchar(50) NOT NULL,
+  NAME varchar(250),
+  SUBSYSTEM integer,
+  STAN boolean DEFAULT true,
+  CRTDATE timestamp,
+  MODDATE timestamp,
+  TMPL bytea
+);
+CREATE SEQUENCE GEN_FRUSERTMPL_ID;

@@ -1,5 +1,4 @@
 using System;
-using Zvit1C;
 using System.Data;
 using System.Runtime.InteropServices;
 using ZvitInterface;

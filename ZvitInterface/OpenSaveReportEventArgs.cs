@@ -1,9 +1,0 @@
-using System;
-
-namespace ZvitInterface
-{
-	public class OpenSaveReportEventArgs : EventArgs
-	{
-		public string FileName;
-	}
-}

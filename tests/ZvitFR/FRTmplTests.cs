@@ -1,0 +1,137 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using MELVILIA.Config;
+using MELVILIA.Config.ClassConfig;
+using Xunit;
+using ZvitFR;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+using ZvitServerData;
+
+namespace Tests.ZvitFR
+{
+    /// <summary>
+    /// The report templates over the server's FRTmpl on the PostgreSQL test database (db/pg/create.sh):
+    /// a system template made in its dialog and a user template made from it, and a template whose
+    /// data source queries the database, run and exported to PDF as the register's export does.
+    /// </summary>
+    public class FRTmplTests
+    {
+        static FRTmplTests()
+        {
+            IObjectProvider provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IFRTmpl), typeof(FRTmpl).AssemblyQualifiedName, null, null, false);
+        }
+
+        public FRTmplTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        /// <summary>
+        /// Answers the next modal dialog that opens: fill gets the dialog's form, then the dialog's
+        /// accept button is pressed.
+        /// </summary>
+        private static Timer Answer(Action<Form> fill)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                fill(dialog);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static Control Find(Control parent, Func<Control, bool> match)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (match(c))
+                    return c;
+                Control inner = Find(c, match);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ASystemTemplateIsMadeInItsDialogAndAUserTemplateFromIt()
+        {
+            string charCode = "T" + DateTime.Now.Ticks % 100000000;
+            int id;
+            using (Answer(form =>
+            {
+                form.Controls.Find("ute_CharCode", true)[0].Text = charCode;
+                form.Controls.Find("ute_Name", true)[0].Text = "Тестовий шаблон";
+                ((IButtonControl)form.AcceptButton).PerformClick();
+            }))
+                id = FormNewSystemFRTmpl.Run(SubSystems.Zvit);
+            Assert.True(id > 0);
+
+            // The same code again is refused, so the dialog stays open and is cancelled.
+            int again;
+            DialogResult afterRefusal = DialogResult.OK;
+            using (Answer(form =>
+            {
+                form.Controls.Find("ute_CharCode", true)[0].Text = charCode;
+                form.Controls.Find("ute_Name", true)[0].Text = "Інший";
+                using (Answer(box => box.Close()))
+                    ((IButtonControl)form.AcceptButton).PerformClick();
+                afterRefusal = form.DialogResult;
+                form.DialogResult = DialogResult.Cancel;
+            }))
+                again = FormNewSystemFRTmpl.Run(SubSystems.Zvit);
+            Assert.Equal(DialogResult.None, afterRefusal);
+            Assert.Equal(0, again);
+
+            IFRTmpl tmpl = MELVILIAEnvironment.GetObject<IFRTmpl>();
+            int userId = tmpl.AddTmpl(id, charCode, "Мій шаблон");
+            DataRow[] rows = tmpl.GetRst(false).Select("CHARCODE = '" + charCode + "'");
+            Assert.Equal(new[] { "1:Тестовий шаблон:Zvit", "0:Мій шаблон:Zvit" },
+                rows.Select(r => r["SYSTEM"] + ":" + r["NAME"] + ":" + r["SUBSYSTEMNAME"]).ToArray());
+            Assert.Equal(userId, Convert.ToInt32(rows[1]["CODE"]));
+        }
+
+        [Fact]
+        public void ATemplateRunsOnTheDatabaseAndItsResultIsExportedToPdf()
+        {
+            IFRTmpl tmpl = MELVILIAEnvironment.GetObject<IFRTmpl>();
+            int id = tmpl.AddSystemTmpl(SubSystems.Zvit, "P" + DateTime.Now.Ticks % 100000000, "Рядки", -1);
+            // A data source that asks the database for as many rows as the report's parameter says:
+            // 100 lines take two sheets, where a run without the data would take one.
+            string frx = "<Report><Dictionary>"
+                + "<FRDBConnection Name=\"Підключення до MIVENO\"><TableDataSource Name=\"Rows\" TableName=\"Rows\" SelectCommand=\"SELECT generate_series(1, CAST(@n AS integer)) AS N\">"
+                + "<CommandParameter Name=\"n\" DataType=\"0\" Expression=\"[Count]\"/></TableDataSource></FRDBConnection>"
+                + "<Parameter Name=\"Count\" Expression=\"100\"/></Dictionary>"
+                + "<ReportPage Name=\"Page1\"><DataBand Name=\"Data1\" DataSource=\"Rows\"><TextObject Name=\"Text1\" Text=\"Рядок [Rows.N]\"/></DataBand></ReportPage></Report>";
+            DataTable row = tmpl.GetTmpl(id, 1);
+            row.Rows[0]["TMPL"] = Encoding.UTF8.GetBytes(frx);
+            tmpl.SaveTmpl(row);
+
+            string pdf = Path.Combine(Path.GetTempPath(), "frtmpl-" + id + ".pdf");
+            File.Delete(pdf);
+            using (Answer(dialog =>
+            {
+                // The file name's box is the one still empty (the other shows the file type).
+                Find(dialog, c => c is ComboBox && c.Text.Length == 0).Text = pdf;
+                ((IButtonControl)Find(dialog, c => c is Button && c.Text.Replace("&", "") == "Save")).PerformClick();
+            }))
+                FRExec.Run(id, 1, FRExec.ExecType.ExportPDF);
+
+            string text = Encoding.ASCII.GetString(File.ReadAllBytes(pdf));
+            Assert.StartsWith("%PDF", text);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, @"/Type /Page\b").Count);
+        }
+    }
+}
