@@ -16,7 +16,8 @@ namespace Tests.ZvitFR
 {
     /// <summary>
     /// The report templates over the server's FRTmpl on the PostgreSQL test database (db/pg/create.sh):
-    /// a system template made in its dialog and a user template made from it, and a template whose
+    /// a system template made in its dialog and a user template made from it as chosen in the
+    /// selection dialog, and a template whose
     /// data source queries the database, run and exported to PDF as the register's export does.
     /// </summary>
     public class FRTmplTests
@@ -66,7 +67,7 @@ namespace Tests.ZvitFR
         }
 
         [Fact]
-        public void ASystemTemplateIsMadeInItsDialogAndAUserTemplateFromIt()
+        public void ASystemTemplateIsMadeInItsDialogAndAUserTemplateFromTheChosenOne()
         {
             string charCode = "T" + DateTime.Now.Ticks % 100000000;
             int id;
@@ -95,8 +96,22 @@ namespace Tests.ZvitFR
             Assert.Equal(DialogResult.None, afterRefusal);
             Assert.Equal(0, again);
 
+            // The register offers the system templates in use to choose from, as its "add" does.
             IFRTmpl tmpl = MELVILIAEnvironment.GetObject<IFRTmpl>();
-            int userId = tmpl.AddTmpl(id, charCode, "Мій шаблон");
+            DataView view = tmpl.GetRst(true).DefaultView;
+            view.RowFilter = "system = 1";
+            DataRow chosen;
+            using (Answer(form =>
+            {
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)form.Controls.Find("ulgTmpls", true)[0];
+                grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .First(r => ((DataRowView)r.ListObject)["CHARCODE"].Equals(charCode)).Activate();
+                ((IButtonControl)form.AcceptButton).PerformClick();
+            }))
+                chosen = FormSelectFRTmpl.Run(view.ToTable(), false);
+            Assert.Equal(id, Convert.ToInt32(chosen["CODE"]));
+
+            int userId = tmpl.AddTmpl(Convert.ToInt32(chosen["CODE"]), chosen["CHARCODE"].ToString(), "Мій шаблон");
             DataRow[] rows = tmpl.GetRst(false).Select("CHARCODE = '" + charCode + "'");
             Assert.Equal(new[] { "1:Тестовий шаблон:Zvit", "0:Мій шаблон:Zvit" },
                 rows.Select(r => r["SYSTEM"] + ":" + r["NAME"] + ":" + r["SUBSYSTEMNAME"]).ToArray());
