@@ -29,10 +29,11 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetRst(bool onlyActive)
 		{
 			string where = onlyActive ? " WHERE STAN = @stan" : "";
+			object[] p = onlyActive ? new object[] { "stan", true } : new object[0];
 			var rst = new DataTable("FRTMPL");
 			using (DbConnection con = DB.NewConnect())
 				DB.FillTable(con, rst, "SELECT 1 AS SYSTEM, " + Columns + " FROM FRSYSTMPL" + where
-					+ " UNION ALL SELECT 0 AS SYSTEM, " + Columns + " FROM FRUSERTMPL" + where + " ORDER BY 1 DESC, 4", "stan", true);
+					+ " UNION ALL SELECT 0 AS SYSTEM, " + Columns + " FROM FRUSERTMPL" + where + " ORDER BY 1 DESC, 4", p);
 			DB.TabColsToUpper(rst);
 			rst.Columns.Add("SUBSYSTEMNAME", typeof(string));
 			foreach (DataRow row in rst.Rows)
