@@ -1,6 +1,7 @@
 /* The database of the server's Firebird data layer (ZvitServerDataFB), in its plainest working form: the
    tables that the layer's built managers read and write (users and roles, documents, the books of
-   departments, goods and certificates, the corporate settings, the postings of state bodies). Keys come
+   departments, goods and certificates, the corporate settings, the postings of state bodies, the groups of
+   RTF document templates). Keys come
    from the generators GEN_<TABLE>_ID, as the layer's UpdatePrepare and ZvData.DB.Update draw them; a row
    inserted without a key takes the next one through its BEFORE INSERT trigger. */
 
@@ -215,6 +216,48 @@ CREATE TABLE GOVPOSTING (
   RCVDATE TIMESTAMP,
   DATA BLOB SUB_TYPE BINARY
 );
+/* Groups of RTF document templates: common (RDSYSGRP) and an organisation's own (RDUSERGRP), seen together
+   through VW_RDGRP, with the templates of each. */
+CREATE SEQUENCE GEN_RDSYSGRP_ID;
+CREATE TABLE RDSYSGRP (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  PARTCODE INTEGER,
+  NAME VARCHAR(250),
+  PARENTCODE INTEGER
+);
+
+CREATE SEQUENCE GEN_RDUSERGRP_ID;
+CREATE TABLE RDUSERGRP (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  PARTCODE INTEGER,
+  NAME VARCHAR(250),
+  PARENTCODE INTEGER,
+  ORGCODE INTEGER
+);
+
+CREATE VIEW VW_RDGRP (CODE, PARTCODE, NAME, PARENTCODE, ORGCODE, ISUSER) AS
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, CAST(NULL AS INTEGER), 0 FROM RDSYSGRP
+  UNION ALL
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, ORGCODE, 1 FROM RDUSERGRP;
+
+CREATE TABLE RDSYSTMPL (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  CHARCODE VARCHAR(20),
+  NAME VARCHAR(250),
+  PARTCODE INTEGER,
+  GRPCODE INTEGER
+);
+
+CREATE TABLE RDUSERTMPL (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  CHARCODE VARCHAR(20),
+  NAME VARCHAR(250),
+  PARTCODE INTEGER,
+  GRPCODE INTEGER,
+  ORGCODE INTEGER,
+  OWNEREDRPOU VARCHAR(20)
+);
+
 SET TERM ^;
 CREATE TRIGGER HBGOODS_BI FOR HBGOODS BEFORE INSERT AS
 BEGIN

@@ -523,3 +523,45 @@ CREATE TABLE GOVPOSTING (
   RCVDATE timestamp,
   DATA bytea
 );
+
+-- Groups of RTF document templates: common (RDSYSGRP) and an organisation's own (RDUSERGRP), seen together
+-- through VW_RDGRP, with the templates of each (RDSYSTMPL, RDUSERTMPL).
+CREATE SEQUENCE GEN_RDSYSGRP_ID;
+CREATE TABLE RDSYSGRP (
+  CODE integer PRIMARY KEY,
+  PARTCODE integer,
+  NAME varchar,
+  PARENTCODE integer
+);
+
+CREATE SEQUENCE GEN_RDUSERGRP_ID;
+CREATE TABLE RDUSERGRP (
+  CODE integer PRIMARY KEY,
+  PARTCODE integer,
+  NAME varchar,
+  PARENTCODE integer,
+  ORGCODE integer
+);
+
+CREATE VIEW VW_RDGRP AS
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, NULL::integer AS ORGCODE, 0 AS ISUSER FROM RDSYSGRP
+  UNION ALL
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, ORGCODE, 1 AS ISUSER FROM RDUSERGRP;
+
+CREATE TABLE RDSYSTMPL (
+  CODE integer PRIMARY KEY,
+  CHARCODE varchar(20),
+  NAME varchar,
+  PARTCODE integer,
+  GRPCODE integer
+);
+
+CREATE TABLE RDUSERTMPL (
+  CODE integer PRIMARY KEY,
+  CHARCODE varchar(20),
+  NAME varchar,
+  PARTCODE integer,
+  GRPCODE integer,
+  ORGCODE integer,
+  OWNEREDRPOU varchar(20)
+);

@@ -172,5 +172,26 @@ namespace Tests.ZvitServerData
             posts.DeletePosting("lyst.xml");
             Assert.False(posts.Exists("lyst.xml"));
         }
+        [Fact]
+        public void TemplateGroupsOfAnOrganisationAreMadeRenamedAndDeletedWithTheirChildren()
+        {
+            const int org = (int)Org, part = 7;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM RDUSERGRP WHERE ORGCODE = @org", "org", org);
+
+            var rtf = Create<IRTFsDataMgr>("RTFDoc.RTFsDataMgr");
+            int root = rtf.InsertGroup("Договори", part, null, org, true);
+            int child = rtf.InsertGroup("Оренда", part, root, org, true);
+            Assert.True(root > 0 && child > 0);
+            rtf.UpdateGroupName("Угоди", root, part, org, true);
+            var groups = rtf.GetGroups(org, part, false);
+            Assert.Equal(2, groups.Rows.Count);
+            Assert.Equal("Угоди", groups.Select("CODE = " + root)[0]["NAME"]);
+            Assert.Equal(root, Convert.ToInt32(groups.Select("CODE = " + child)[0]["PARENTCODE"]));
+
+            Assert.True(rtf.DeleteGroupAndAllChildGroupsTemplate(root, part, org, true));
+            Assert.Empty(rtf.GetGroups(org, part, false).Rows);
+        }
     }
 }

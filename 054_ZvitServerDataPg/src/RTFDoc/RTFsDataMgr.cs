@@ -1255,7 +1255,7 @@ namespace ZvitServerDataPg.RTFDoc
                         cmd.Parameters.AddWithValue("name", nameGroup);
                         // A null int? passed to AddWithValue may not become SQL NULL. Whether it
                         // does depends on Npgsql's handling of null values.
-                        cmd.Parameters.AddWithValue("parentcode", codeGroup);
+                        cmd.Parameters.AddWithValue("parentcode", (object)codeGroup ?? DBNull.Value);
                         if (isUser)
                         {
                             cmd.Parameters.AddWithValue("org", currentFirm);
