@@ -512,6 +512,7 @@ namespace ZvitServerDataFB
             // daCALDATA
             // 
             this.daCALDATA.SelectCommand = this.cmdSelectCALDATA;
+            this.daGetHolidays.SelectCommand = this.cmdSelectGetHolidays;
             // 
             // cmdSelectCALDATA
             // 

@@ -1,7 +1,7 @@
 /* The database of the server's Firebird data layer (ZvitServerDataFB), in its plainest working form: the
    tables that the layer's built managers read and write (users and roles, documents, the books of
    departments, goods and certificates, the corporate settings, the postings of state bodies, the groups of
-   RTF document templates). Keys come
+   RTF document templates, the holidays of the calendar). Keys come
    from the generators GEN_<TABLE>_ID, as the layer's UpdatePrepare and ZvData.DB.Update draw them; a row
    inserted without a key takes the next one through its BEFORE INSERT trigger. */
 
@@ -258,6 +258,17 @@ CREATE TABLE RDUSERTMPL (
   OWNEREDRPOU VARCHAR(20)
 );
 
+/* Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year. */
+CREATE SEQUENCE GEN_CALHOLIDAY_ID;
+CREATE TABLE CALHOLIDAY (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  NAME VARCHAR(250),
+  DBEG VARCHAR(10),
+  DEND VARCHAR(10),
+  REPLY INTEGER,
+  FRDAY INTEGER
+);
+
 SET TERM ^;
 CREATE TRIGGER HBGOODS_BI FOR HBGOODS BEFORE INSERT AS
 BEGIN
@@ -266,6 +277,10 @@ END^
 CREATE TRIGGER CERTIF_BI FOR CERTIF BEFORE INSERT AS
 BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CERTIF_ID;
+END^
+CREATE TRIGGER CALHOLIDAY_BI FOR CALHOLIDAY BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CALHOLIDAY_ID;
 END^
 CREATE TRIGGER GOVPOSTING_BI FOR GOVPOSTING BEFORE INSERT AS
 BEGIN

@@ -565,3 +565,14 @@ CREATE TABLE RDUSERTMPL (
   ORGCODE integer,
   OWNEREDRPOU varchar(20)
 );
+
+-- Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year.
+CREATE SEQUENCE GEN_CALHOLIDAY_ID;
+CREATE TABLE CALHOLIDAY (
+  CODE integer PRIMARY KEY DEFAULT nextval('GEN_CALHOLIDAY_ID'),
+  NAME varchar,
+  DBEG varchar(10),
+  DEND varchar(10),
+  REPLY integer,
+  FRDAY integer
+);

@@ -193,5 +193,24 @@ namespace Tests.ZvitServerData
             Assert.True(rtf.DeleteGroupAndAllChildGroupsTemplate(root, part, org, true));
             Assert.Empty(rtf.GetGroups(org, part, false).Rows);
         }
+        [Fact]
+        public void HolidaysOfEveryYearAndOfOneYearAreFoundInAPeriod()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            int year = DateTime.Today.Year;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CALHOLIDAY");
+                db.Execute(con, "INSERT INTO CALHOLIDAY (NAME, DBEG) VALUES ('Травневе', '01.05')");
+                db.Execute(con, "INSERT INTO CALHOLIDAY (NAME, DBEG, DEND) VALUES ('Перенесення', @dbeg, @dend)",
+                    "dbeg", "02.05." + year, "dend", "03.05." + year);
+                db.Execute(con, "INSERT INTO CALHOLIDAY (NAME, DBEG) VALUES ('Незалежності', '24.08')");
+            }
+
+            var may = Create<ICldrData>("CldrDataMgr").GetHolidays(new DateTime(year, 5, 1), new DateTime(year, 5, 31));
+            Assert.Equal(2, may.Rows.Count);
+            Assert.Equal(new DateTime(year, 5, 3), Convert.ToDateTime(may.Select("NAME = 'Перенесення'")[0]["DEND"]));
+            Assert.Equal(new DateTime(year, 5, 1), Convert.ToDateTime(may.Select("NAME = 'Травневе'")[0]["DBEG"]));
+        }
     }
 }
