@@ -399,10 +399,10 @@ CREATE TABLE SIGNFILE_D (
   STATE_ID integer
 );
 
--- Documents: the forms (FORM), an organisation's documents of a form and period (CARD), the numbers of a
--- form's documents (REPCODE).
+-- Documents: the forms (FORM), an organisation's documents of a form and period (CARD, EXDOCID the id of a
+-- document exchanged with another system), the numbers of a form's documents (REPCODE).
 CREATE TABLE FORM (
-  CODE bigint PRIMARY KEY,
+  CODE integer PRIMARY KEY,
   CHARCODE varchar(20),
   NAME varchar
 );
@@ -418,7 +418,7 @@ CREATE TABLE CARD (
   EDRPOU varchar,
   PERTYPE integer,
   PERDATE timestamp,
-  FORM bigint REFERENCES FORM (CODE),
+  FORM integer REFERENCES FORM (CODE),
   CARDYEAR integer,
   STATUS integer,
   UM integer,
@@ -445,7 +445,22 @@ CREATE TABLE CARD (
   GRPID varchar,
   PORTALCODE integer,
   SENDSTT integer,
-  DELETED integer
+  DELETED integer,
+  EXDOCID varchar(100)
+);
+
+-- The journal of the operations on a document: the file sent or received, the kind of operation (receipts
+-- are 6, 7 and 8), when and by whom.
+CREATE TABLE CARDJOURNALOPER (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint NOT NULL REFERENCES CARD (CODE) ON DELETE CASCADE,
+  FILENAME varchar(255),
+  OPERTYPE integer,
+  OPERDATE timestamp,
+  USERNAME varchar,
+  KVTNUM integer,
+  STATUS integer,
+  RCVTYPE integer
 );
 
 -- Corporate settings: CODE (CorpParamKind) beside its text value.

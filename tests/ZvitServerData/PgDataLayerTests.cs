@@ -181,6 +181,10 @@ namespace Tests.ZvitServerData
             Assert.Equal(card, Convert.ToInt64(docs.Rows[0]["CODE"]));
             Assert.Equal("Тестова форма", docs.Rows[0]["NAME"]);
 
+            reps.SaveExchangeDocId("EX-" + card, card);
+            Assert.Equal("EX-" + card, reps.GetExchangeDocId(card));
+            Assert.True(reps.ExistsExchDocId("EX-" + card));
+
             reps.SaveConsStatus(ConsolidateStatus.All, card);
             Assert.Equal(ConsolidateStatus.All, reps.GetDocConsStatus(card));
             reps.SetCardDeleted(card, true);
@@ -309,6 +313,28 @@ namespace Tests.ZvitServerData
             Assert.Equal(2, may.Rows.Count);
             Assert.Equal(new DateTime(year, 5, 3), Convert.ToDateTime(may.Select("NAME = 'Перенесення'")[0]["DEND"]));
             Assert.Equal(new DateTime(year, 5, 1), Convert.ToDateTime(may.Select("NAME = 'Травневе'")[0]["DBEG"]));
+        }
+        [Fact]
+        public void DocumentJournalTellsTheFormOfASentFile()
+        {
+            var db = Db();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Folder + 1);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Folder + 1);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0002', 'Звіт')", "form", Folder + 1);
+            }
+            var reps = DataFactory.GetZInterface<IRepData>();
+            long card = reps.CreateDocument(new DocCrtParam
+            {
+                IDOrg = Folder + 1, FormCode = Folder + 1, PerType = EPeriodType.Quarter, PerDate = new DateTime(2024, 3, 1), CrtUserId = 1
+            });
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO CARDJOURNALOPER (CARDCODE, FILENAME, OPERTYPE, OPERDATE) VALUES (@card, 'zvit-1.xml', 1, @dt)",
+                    "card", card, "dt", DateTime.Now);
+
+            Assert.Equal(Folder + 1, reps.GetFormCodeByFileNameFromCardJrnl("zvit-1.xml"));
+            Assert.Equal(-1, reps.GetFormCodeByFileNameFromCardJrnl("inshyi.xml"));
         }
     }
 }
