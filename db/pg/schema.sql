@@ -400,10 +400,10 @@ CREATE TABLE SIGNFILE_D (
   STATE_ID integer
 );
 
--- Documents: the forms (FORM), an organisation's documents of a form and period (CARD), the numbers of a
--- form's documents (REPCODE).
+-- Documents: the forms (FORM), an organisation's documents of a form and period (CARD, EXDOCID the id of a
+-- document exchanged with another system), the numbers of a form's documents (REPCODE).
 CREATE TABLE FORM (
-  CODE bigint PRIMARY KEY,
+  CODE integer PRIMARY KEY,
   CHARCODE varchar(20),
   NAME varchar
 );
@@ -419,7 +419,7 @@ CREATE TABLE CARD (
   EDRPOU varchar,
   PERTYPE integer,
   PERDATE timestamp,
-  FORM bigint REFERENCES FORM (CODE),
+  FORM integer REFERENCES FORM (CODE),
   CARDYEAR integer,
   STATUS integer,
   UM integer,
@@ -446,7 +446,22 @@ CREATE TABLE CARD (
   GRPID varchar,
   PORTALCODE integer,
   SENDSTT integer,
-  DELETED integer
+  DELETED integer,
+  EXDOCID varchar(100)
+);
+
+-- The journal of the operations on a document: the file sent or received, the kind of operation (receipts
+-- are 6, 7 and 8), when and by whom.
+CREATE TABLE CARDJOURNALOPER (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint NOT NULL REFERENCES CARD (CODE) ON DELETE CASCADE,
+  FILENAME varchar(255),
+  OPERTYPE integer,
+  OPERDATE timestamp,
+  USERNAME varchar,
+  KVTNUM integer,
+  STATUS integer,
+  RCVTYPE integer
 );
 
 -- Corporate settings: CODE (CorpParamKind) beside its text value.
@@ -550,3 +565,56 @@ CREATE TABLE FRUSERTMPL (
   TMPL bytea
 );
 CREATE SEQUENCE GEN_FRUSERTMPL_ID;
+
+-- Groups of RTF document templates: common (RDSYSGRP) and an organisation's own (RDUSERGRP), seen together
+-- through VW_RDGRP, with the templates of each (RDSYSTMPL, RDUSERTMPL).
+CREATE SEQUENCE GEN_RDSYSGRP_ID;
+CREATE TABLE RDSYSGRP (
+  CODE integer PRIMARY KEY,
+  PARTCODE integer,
+  NAME varchar,
+  PARENTCODE integer
+);
+
+CREATE SEQUENCE GEN_RDUSERGRP_ID;
+CREATE TABLE RDUSERGRP (
+  CODE integer PRIMARY KEY,
+  PARTCODE integer,
+  NAME varchar,
+  PARENTCODE integer,
+  ORGCODE integer
+);
+
+CREATE VIEW VW_RDGRP AS
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, NULL::integer AS ORGCODE, 0 AS ISUSER FROM RDSYSGRP
+  UNION ALL
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, ORGCODE, 1 AS ISUSER FROM RDUSERGRP;
+
+CREATE TABLE RDSYSTMPL (
+  CODE integer PRIMARY KEY,
+  CHARCODE varchar(20),
+  NAME varchar,
+  PARTCODE integer,
+  GRPCODE integer
+);
+
+CREATE TABLE RDUSERTMPL (
+  CODE integer PRIMARY KEY,
+  CHARCODE varchar(20),
+  NAME varchar,
+  PARTCODE integer,
+  GRPCODE integer,
+  ORGCODE integer,
+  OWNEREDRPOU varchar(20)
+);
+
+-- Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year.
+CREATE SEQUENCE GEN_CALHOLIDAY_ID;
+CREATE TABLE CALHOLIDAY (
+  CODE integer PRIMARY KEY DEFAULT nextval('GEN_CALHOLIDAY_ID'),
+  NAME varchar,
+  DBEG varchar(10),
+  DEND varchar(10),
+  REPLY integer,
+  FRDAY integer
+);

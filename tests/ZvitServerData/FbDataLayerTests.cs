@@ -172,5 +172,45 @@ namespace Tests.ZvitServerData
             posts.DeletePosting("lyst.xml");
             Assert.False(posts.Exists("lyst.xml"));
         }
+        [Fact]
+        public void TemplateGroupsOfAnOrganisationAreMadeRenamedAndDeletedWithTheirChildren()
+        {
+            const int org = (int)Org, part = 7;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM RDUSERGRP WHERE ORGCODE = @org", "org", org);
+
+            var rtf = Create<IRTFsDataMgr>("RTFDoc.RTFsDataMgr");
+            int root = rtf.InsertGroup("Договори", part, null, org, true);
+            int child = rtf.InsertGroup("Оренда", part, root, org, true);
+            Assert.True(root > 0 && child > 0);
+            rtf.UpdateGroupName("Угоди", root, part, org, true);
+            var groups = rtf.GetGroups(org, part, false);
+            Assert.Equal(2, groups.Rows.Count);
+            Assert.Equal("Угоди", groups.Select("CODE = " + root)[0]["NAME"]);
+            Assert.Equal(root, Convert.ToInt32(groups.Select("CODE = " + child)[0]["PARENTCODE"]));
+
+            Assert.True(rtf.DeleteGroupAndAllChildGroupsTemplate(root, part, org, true));
+            Assert.Empty(rtf.GetGroups(org, part, false).Rows);
+        }
+        [Fact]
+        public void HolidaysOfEveryYearAndOfOneYearAreFoundInAPeriod()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            int year = DateTime.Today.Year;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CALHOLIDAY");
+                db.Execute(con, "INSERT INTO CALHOLIDAY (NAME, DBEG) VALUES ('Травневе', '01.05')");
+                db.Execute(con, "INSERT INTO CALHOLIDAY (NAME, DBEG, DEND) VALUES ('Перенесення', @dbeg, @dend)",
+                    "dbeg", "02.05." + year, "dend", "03.05." + year);
+                db.Execute(con, "INSERT INTO CALHOLIDAY (NAME, DBEG) VALUES ('Незалежності', '24.08')");
+            }
+
+            var may = Create<ICldrData>("CldrDataMgr").GetHolidays(new DateTime(year, 5, 1), new DateTime(year, 5, 31));
+            Assert.Equal(2, may.Rows.Count);
+            Assert.Equal(new DateTime(year, 5, 3), Convert.ToDateTime(may.Select("NAME = 'Перенесення'")[0]["DEND"]));
+            Assert.Equal(new DateTime(year, 5, 1), Convert.ToDateTime(may.Select("NAME = 'Травневе'")[0]["DBEG"]));
+        }
     }
 }
