@@ -1,3 +1,4 @@
+using System;
 using ZvitData;
 using Npgsql;
 using ZvitServerData;
@@ -130,6 +131,50 @@ namespace ZvitServerDataPg
                 }
             }
             return updated;
+        }
+
+        public OrgDS GetOrgByCode(long code)
+        {
+            OrgDS retVal = new OrgDS();
+            using (NpgsqlConnection conn = DBConnect.NewConnect())
+            using (NpgsqlCommand cmd = conn.CreateCommand())
+            {
+                // The organisation's own row; an unknown code leaves the table empty.
+                cmd.CommandText = "SELECT * FROM ORG WHERE CODE = :CODE";
+                cmd.Parameters.AddWithValue("CODE", code);
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                {
+                    retVal.ORG.Load(reader);
+                }
+            }
+            return retVal;
+        }
+
+        public OrgDS GetOrgByED(string edrpou, string dept)
+        {
+            long code = GetOrgCode(edrpou, dept);
+            return code == 0 ? new OrgDS() : GetOrgByCode(code);
+        }
+
+        public long GetOrgCode(string edrpou, string dept)
+        {
+            using (NpgsqlConnection conn = DBConnect.NewConnect())
+            using (NpgsqlCommand cmd = conn.CreateCommand())
+            {
+                // An empty or missing department is the head office: DEPT null or ''.
+                if (string.IsNullOrEmpty(dept))
+                {
+                    cmd.CommandText = "SELECT CODE FROM ORG WHERE EDRPOU = :E AND COALESCE(DEPT, '') = '' ORDER BY CODE LIMIT 1";
+                }
+                else
+                {
+                    cmd.CommandText = "SELECT CODE FROM ORG WHERE EDRPOU = :E AND DEPT = :D ORDER BY CODE LIMIT 1";
+                    cmd.Parameters.AddWithValue("D", dept);
+                }
+                cmd.Parameters.AddWithValue("E", edrpou);
+                object obj = cmd.ExecuteScalar();
+                return obj == null || obj == DBNull.Value ? 0 : Convert.ToInt64(obj);
+            }
         }
     }
 }

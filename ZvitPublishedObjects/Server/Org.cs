@@ -42,6 +42,21 @@ namespace ZvitPublishedObjects.Server
 			return GetOrgListForLogin(codes);
 		}
 
+		public OrgDS GetOrgByCode(long currentFirm)
+		{
+			return DataFactory.GetZInterface<IOrgData>().GetOrgByCode(currentFirm);
+		}
+
+		public OrgDS GetOrgByED(string edrpou, string dept)
+		{
+			return DataFactory.GetZInterface<IOrgData>().GetOrgByED(edrpou, dept);
+		}
+
+		public long GetOrgCode(string edrpou, string dept)
+		{
+			return DataFactory.GetZInterface<IOrgData>().GetOrgCode(edrpou, dept);
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public bool CheckExistORG(string p1, object text) { throw new NotImplementedException(); }
 		public bool CheckExistORGParams(string[] keys, string[] values, out long id) { throw new NotImplementedException(); }
@@ -55,9 +70,6 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.OrgDS GetFolderOrgsList(int p1) { throw new NotImplementedException(); }
 		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
-		public ZvitData.OrgDS GetOrgByCode(long currentFirm) { throw new NotImplementedException(); }
-		public ZvitData.OrgDS GetOrgByED(string edrpou, string dept) { throw new NotImplementedException(); }
-		public long GetOrgCode(string edrpou, string dept) { throw new NotImplementedException(); }
 		public System.DateTime GetOrgDateBeg(object currentFirm) { throw new NotImplementedException(); }
 		public object[] GetOrgFieldsByCode(long currentFirm, object p2) { throw new NotImplementedException(); }
 		public ZvitData.OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty) { throw new NotImplementedException(); }

@@ -154,7 +154,7 @@ namespace Tests.MELVILIAAppServer
                 // The organisation in which the user holds a role, and one beside it.
                 db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @rcd", "rcd", Rcd);
                 db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @other)", "org", Org, "other", Org + 1);
-                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '12345678', 'Test Org'), (@other, '87654321', 'Other Org')", "org", Org, "other", Org + 1);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000102', 'Test Org'), (@other, '87654321', 'Other Org')", "org", Org, "other", Org + 1);
                 db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@rcd, 5, @org)", "rcd", Rcd, "org", Org);
             }
 
@@ -169,9 +169,13 @@ namespace Tests.MELVILIAAppServer
 
                 // Not an administrator: the organisations to choose are those of the user's roles.
                 Assert.False(users.CheckUserAdministrator(userId));
-                var orgs = Remote<IOrg>(port, "Org").GetOrgListForLoginNewModule(userId).OrgShortList;
+                var org = Remote<IOrg>(port, "Org");
+                var orgs = org.GetOrgListForLoginNewModule(userId).OrgShortList;
                 Assert.Single(orgs);
                 Assert.Equal("Test Org", orgs[0].SHORTNAME);
+                // The chosen organisation, found by its EDRPOU (no department) and read by its code.
+                Assert.Equal(Org, org.GetOrgCode("90000102", null));
+                Assert.Equal("Test Org", org.GetOrgByCode(Org).ORG[0].NAME);
             });
         }
 
