@@ -180,6 +180,18 @@ namespace Tests.MELVILIAAppServer
         }
 
         [Fact]
+        public void PayrollQueryRunsOnTheServersDatabase()
+        {
+            WithServer(port =>
+            {
+                var pay = Remote<PayInterface.IPayService>(port, "PayService");
+                var table = pay.GetTableByQry("SELECT COUNT(*) AS N FROM ORG");
+                Assert.Single(table.Rows);
+                Assert.True(Convert.ToInt64(table.Rows[0]["N"]) >= 0);
+            });
+        }
+
+        [Fact]
         public void DocumentForSigningIsKeptOnTheServerAndReadBack()
         {
             const long Firm = 900000103;
