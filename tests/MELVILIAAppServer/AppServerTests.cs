@@ -9,6 +9,7 @@ using System.Data.Common;
 using System.Security.Cryptography;
 using System.Text;
 using MELVILIA.Config;
+using PayInterface;
 using Xunit;
 using ZvitInterface;
 using ZvitServerData;
@@ -184,7 +185,7 @@ namespace Tests.MELVILIAAppServer
         {
             WithServer(port =>
             {
-                var pay = Remote<PayInterface.IPayService>(port, "PayService");
+                var pay = Remote<IPayService>(port, "PayService");
                 var table = pay.GetTableByQry("SELECT COUNT(*) AS N FROM ORG");
                 Assert.Single(table.Rows);
                 Assert.True(Convert.ToInt64(table.Rows[0]["N"]) >= 0);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinListView;
-using PayGUI.PayHelper;
 using ZvitClientInterface;
 using MELVILIA.Config;
 using PayInterface;
@@ -16,6 +15,7 @@ using Infragistics.Win.UltraWinDataSource;
 using static PayData.Boards;
 using ZvitClientInterface.Client;
 using PayGUI.PayEnv;
+using static PayData.View;
 
 namespace PayGUI.PayTools.View
 {
