@@ -16,8 +16,11 @@ namespace ZvitServerData
         PG = 3,
         PgSQL = PG,
         PostgreSQL = PG,
+        Npgsql = PG,
         rdbmsPgsql = PG,
         MSSQL = 4,
-        MS_SQLServer = MSSQL
+        MS_SQLServer = MSSQL,
+        /// <summary>MySQL, which the payroll's scripts name; no data layer serves it here.</summary>
+        MySql = 5
     }
 }
