@@ -27,6 +27,8 @@ CREATE TABLE IUSER (
   PASSWD VARCHAR(250)
 );
 CREATE SEQUENCE GEN_IUSER_ID;
+-- The administrator's account that the data layers' CreateUserAdm makes (RCD 0, no password).
+INSERT INTO IUSER (RCD, CD, NAME) VALUES (0, 0, 'Admin');
 
 CREATE TABLE IUSERORG (
   IDIUSER BIGINT NOT NULL,
