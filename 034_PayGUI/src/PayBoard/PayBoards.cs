@@ -22,7 +22,6 @@ using PayInterface.Envr;
 using MELVILIA.Document;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinTree;
-using MELVILIA.Structure;
 using ZvitData;
 using PayGUI.Wizards;
 using MELVILIA.Config;
@@ -1391,7 +1390,7 @@ namespace PayGUI.PayBoard
             }
         }
 
-        private void ugBoardMain_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e)
+        private void ugBoardMain_BeforeExitEditMode(object sender, Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs e)
         {
             // Outside the current calculation period only the CHECK column can be edited. Edits to
             // any other cell are cancelled here.

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MELVILIA.Document.Report;
 using EvreTix;
 using Infragistics.Win.UltraWinGrid;
 using static PayData.Calculate;

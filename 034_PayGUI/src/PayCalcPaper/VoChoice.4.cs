@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Interfaces;
 using PayData;
 using static PayData.Calculate;
 using static PayData.Vos;

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using static PayData.Vos;
 using PayGUI.PayEnv;
 using PayGUI.PayTools.Finder;
-using PayData.Vos.AdditionalVoses;
 using PayGUI.PayTools.Params;
 using PayGUI.PayTools.Vos;
 using PayGUI.Wizards;

@@ -15,7 +15,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using PayInterface;
 using ZvitInterface;
-using ZvitInterface.Services;
 using Infragistics.Win.UltraWinToolbars;
 using PayGUI.PayReestr;
 using PayGUI.PayEnv;

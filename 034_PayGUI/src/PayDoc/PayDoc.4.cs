@@ -6,15 +6,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
+using EvreTix;
 using PayGUI.PayEnv;
 using PayGUI.Wizards;
 using PayGUI.PayCalcPaper;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Common;
 using Infragistics.Shared;
 using Infragistics.Win;
-using PayData.Published;
 using PayInterface.Envr;
 using PayInterface.Units;
 using PayGUI.PayLicSchet;

@@ -4,7 +4,6 @@ using System.Data;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Config;
-using ZvitData.Utils;
 using PayInterface;
 using PayInterface.Envr;
 using Common.UI;

@@ -4,16 +4,13 @@ using System.Windows.Forms;
 using System.Data;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClasses;
 using MELVILIA.Config;
 using MELVILIA.Common;
 using PayData;
 using PayInterface;
 using PayInterface.Envr;
 using ZvitInterface;
-using ZvitData.Utils;
 using System.Xml.Serialization;
-using MELVILIA.Report.UI;
 
 namespace PayGUI.PayEnv
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using PayGUI.PayTools;
 using PayGUI.PayReestr;
-using PayData.TableDirectory;
 using PayInterface.Envr;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -14,7 +13,6 @@ using System.Drawing;
 using PayInterface;
 using MELVILIA.Config;
 using FastReport;
-using MELVILIA.Common.Classes;
 using static PayData.Vos;
 
 namespace PayGUI.PayEnv

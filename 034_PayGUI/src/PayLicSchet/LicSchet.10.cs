@@ -178,7 +178,7 @@ namespace PayGUI.PayLicSchet
         /// seniority row before the grid leaves edit mode. Any rejected input calls CancelUpdate so
         /// the cell reverts to the row value. Edits to other columns pass through untouched.
         /// </summary>
-        private void ugSeniority_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e)
+        private void ugSeniority_BeforeExitEditMode(object sender, Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs e)
         {
             UltraGrid grid = (UltraGrid) sender; 
             int ind = grid.ActiveCell.Column.Index;

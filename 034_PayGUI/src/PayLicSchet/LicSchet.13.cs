@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using ZvitClientInterface.Dialogs;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -28,7 +27,6 @@ using MELVILIA.Document;
 
 using DocFormat = Payment.LSs.DAL.DocFormat.DocFormat;
 using LSGroup  = Payment.LSs.DAL.DocFormat.LSGroup;
-using Payment.LSs.DAL.DocFormat;
 using PayGUI.PayTools.HandBook;
 
 #endregion

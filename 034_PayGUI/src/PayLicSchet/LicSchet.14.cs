@@ -17,7 +17,6 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using EvreTix.Reports;
 using System.Linq;
 using Infragistics.Win.Misc;
 

@@ -9,7 +9,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using static PayData.LicSchet;
 using PayGUI.PayEnv;
-using PayGUI.PayLic;
 using PayGUI.Wizards.VoChoice;
 using PayInterface;
 using PayInterface.Envr;

@@ -7,11 +7,9 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using ZvitData.Utl;
 using System.Linq;
 using PayInterface.Envr;
 using PayInterface;
-using PayInterface.ImportExport;
 using PayGUI.PayEnv;
 using System.Data.Common;
 using ZvitClientInterface;
@@ -1286,7 +1284,7 @@ namespace PayGUI.PayTools.Export
         {
         }
 
-        void ugFldView_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e)
+        void ugFldView_BeforeExitEditMode(object sender, Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs e)
         {
             // The row still holds the values from before this edit, since UpdateData is only
             // called further down. They are the restore values on cancel and the base values on

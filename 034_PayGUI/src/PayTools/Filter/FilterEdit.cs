@@ -26,7 +26,6 @@ namespace PayGUI.PayTools.Filter
 	using static PayData.LicSchet;
 	using static PayData.View;
 	using PayGUI.PayLicSchet;
-	using PayEnv;
 	using ZvitClientInterface;
 	using ZvitClientInterface.Client;
 	using Common.UI;

@@ -27,7 +27,6 @@ using EvreTix;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Data;
 using PayPublishedObjects.Backup;
 
 namespace PayGUI.PayTools.Methods

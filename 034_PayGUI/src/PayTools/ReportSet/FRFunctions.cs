@@ -7,7 +7,6 @@ using FastReport;
 using FastReport.Data;
 using FastReport.Design;
 
-using MELVILIA.Common.Service.Data;
 using MELVILIA.Config;
 using MELVILIA.Report.Control;
 
@@ -70,7 +69,7 @@ namespace PayGUI.PayTools.ReportSet
         /// </summary>
         /// <param name="sender">Отправитель</param>
         /// <param name="e">Пааметры для сохранения и открывания отчетов</param>
-        public static void SaveReport(Object sender, OpenSaveReportEventArgs e)
+        public static void SaveReport(Object sender, FastReport.Design.OpenSaveReportEventArgs e)
         {
             // In file mode the first save fixes the target path: once filename is set, later saves
             // always write there, whatever name the designer passes in.

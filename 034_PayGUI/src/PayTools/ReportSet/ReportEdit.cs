@@ -10,7 +10,6 @@ using FastReport;
 
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Utils;
 
 using PayData;
 using static PayData.Reports;

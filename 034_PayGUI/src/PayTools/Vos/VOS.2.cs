@@ -6,7 +6,6 @@ using MELVILIA.Config;
 using EvreTix;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Util;
 using ICSharpCode.SharpZipLib.Zip;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;

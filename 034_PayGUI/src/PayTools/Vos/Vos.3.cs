@@ -19,7 +19,6 @@ using PayPublishedObjects;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix;
-using ZvitInterface.Client;
 using Appearance = Infragistics.Win.Appearance;
 using CheckBox = System.Windows.Forms.CheckBox;
 using RadioButton = System.Windows.Forms.RadioButton;
