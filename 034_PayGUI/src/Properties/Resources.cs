@@ -4,269 +4,269 @@ namespace PayGUI.Properties
 {
     /// <summary>
     /// The texts and pictures of PayGUI that the callers read. The first commit holds none of them: each text is
-    /// the plain wording of its name, and each picture is a blank 16 by 16 bitmap, new at each read as a designer's
-    /// resource class hands them out.
+    /// the plain wording of its name in Ukrainian, as the subsystem's other texts are, and each picture is a blank
+    /// 16 by 16 bitmap, new at each read as a designer's resource class hands them out.
     /// </summary>
     internal static class Resources
     {
         internal static string AskDelDoc
         {
-            get { return "Delete the document?"; }
+            get { return "Видалити документ?"; }
         }
 
         internal static string AskDelFilter
         {
-            get { return "Delete the filter?"; }
+            get { return "Видалити фільтр?"; }
         }
 
         internal static string AskDelGroup
         {
-            get { return "Delete the group?"; }
+            get { return "Видалити групу?"; }
         }
 
         internal static string AskDelOper
         {
-            get { return "Delete the operation?"; }
+            get { return "Видалити операцію?"; }
         }
 
         internal static string AskDelPosting
         {
-            get { return "Delete the posting?"; }
+            get { return "Видалити проводку?"; }
         }
 
         internal static string AskDelRecords
         {
-            get { return "Delete the selected records?"; }
+            get { return "Видалити вибрані записи?"; }
         }
 
         internal static string AskDelTmpl
         {
-            get { return "Delete the template?"; }
+            get { return "Видалити шаблон?"; }
         }
 
         internal static string AskDelVo
         {
-            get { return "Delete the accrual or deduction type?"; }
+            get { return "Видалити вид оплати?"; }
         }
 
         internal static string AskSaveBoard
         {
-            get { return "Save the changes of the board?"; }
+            get { return "Зберегти зміни табеля?"; }
         }
 
         internal static string AskSaveTools
         {
-            get { return "Save the changes?"; }
+            get { return "Зберегти зміни?"; }
         }
 
         internal static string CaptLic
         {
-            get { return "Personal account"; }
+            get { return "Особовий рахунок"; }
         }
 
         internal static string CaptLicPP
         {
-            get { return "Personal account, payments"; }
+            get { return "Особовий рахунок, виплати"; }
         }
 
         internal static string CaptLicSS
         {
-            get { return "Personal account, sums"; }
+            get { return "Особовий рахунок, суми"; }
         }
 
         internal static string ErrorCreateFirm
         {
-            get { return "The enterprise could not be created"; }
+            get { return "Не вдалося створити підприємство"; }
         }
 
         internal static string ErrorEditOper
         {
-            get { return "The operation could not be edited"; }
+            get { return "Не вдалося змінити операцію"; }
         }
 
         internal static string ErrorEmptyField
         {
-            get { return "A required field is empty"; }
+            get { return "Не заповнено обов'язкове поле"; }
         }
 
         internal static string ErrorFormatNumber
         {
-            get { return "The number has a wrong format"; }
+            get { return "Невірний формат числа"; }
         }
 
         internal static string ErrorLoadFile
         {
-            get { return "The file could not be loaded:"; }
+            get { return "Не вдалося завантажити файл"; }
         }
 
         internal static string ErrorSetNormHours
         {
-            get { return "The norm of hours could not be set"; }
+            get { return "Не вдалося встановити норму годин"; }
         }
 
         internal static string ErrorTmplExists
         {
-            get { return "The template exists already:"; }
+            get { return "Шаблон вже існує:"; }
         }
 
         internal static string FundCharcodeEmpty
         {
-            get { return "The fund's code is empty"; }
+            get { return "Не вказано код фонду"; }
         }
 
         internal static string FundCharcodeExist
         {
-            get { return "A fund with this code exists already"; }
+            get { return "Фонд з таким кодом вже існує"; }
         }
 
         internal static string FundNameEmpty
         {
-            get { return "The fund's name is empty"; }
+            get { return "Не вказано назву фонду"; }
         }
 
         internal static string GraphicNameEmpty
         {
-            get { return "The time sheet's name is empty"; }
+            get { return "Не вказано назву графіка"; }
         }
 
         internal static string GraphicNameExist
         {
-            get { return "A time sheet with this name exists already"; }
+            get { return "Графік з такою назвою вже існує"; }
         }
 
         internal static string InfoNotSysPayment
         {
-            get { return "Not a system payment"; }
+            get { return "Не системна виплата"; }
         }
 
         internal static string MsgCalcVoByDays
         {
-            get { return "Calculated by days"; }
+            get { return "Розраховується за днями"; }
         }
 
         internal static string MsgCalcVoByHours
         {
-            get { return "Calculated by hours"; }
+            get { return "Розраховується за годинами"; }
         }
 
         internal static string MsgExistScheme
         {
-            get { return "The scheme exists already"; }
+            get { return "Схема вже існує"; }
         }
 
         internal static string MsgFindPersonEmpty
         {
-            get { return "No person found"; }
+            get { return "Працівника не знайдено"; }
         }
 
         internal static string MsgFindVoEmpty
         {
-            get { return "No accrual or deduction type found"; }
+            get { return "Вид оплати не знайдено"; }
         }
 
         internal static string NameCharge
         {
-            get { return "Accruals"; }
+            get { return "Нарахування"; }
         }
 
         internal static string NameDeducate
         {
-            get { return "Deductions"; }
+            get { return "Утримання"; }
         }
 
         internal static string NameExplan
         {
-            get { return "Explanation"; }
+            get { return "Роз'яснення"; }
         }
 
         internal static string NameFund
         {
-            get { return "Funds"; }
+            get { return "Фонди"; }
         }
 
         internal static string NameLeave
         {
-            get { return "Leave"; }
+            get { return "Відпустки"; }
         }
 
         internal static string NameLic
         {
-            get { return "Sick leave"; }
+            get { return "Лікарняні"; }
         }
 
         internal static string NameRepBuh
         {
-            get { return "Accounting"; }
+            get { return "Бухгалтерія"; }
         }
 
         internal static string NameRepDoc
         {
-            get { return "Documents"; }
+            get { return "Документи"; }
         }
 
         internal static string NameRepForm
         {
-            get { return "Forms"; }
+            get { return "Форми"; }
         }
 
         internal static string NameRepLic
         {
-            get { return "Personal accounts"; }
+            get { return "Особові рахунки"; }
         }
 
         internal static string SaveOrgDataStr
         {
-            get { return "Saving the enterprise's data"; }
+            get { return "Збереження даних підприємства"; }
         }
 
         internal static string SchemeName
         {
-            get { return "Scheme"; }
+            get { return "Схема"; }
         }
 
         internal static string SocPrivilage
         {
-            get { return "Social privilege"; }
+            get { return "Соціальна пільга"; }
         }
 
         internal static string TmplName
         {
-            get { return "Template"; }
+            get { return "Шаблон"; }
         }
 
         internal static string VoAdd
         {
-            get { return "Add"; }
+            get { return "Додати"; }
         }
 
         internal static string VoCalcReturn
         {
-            get { return "Calculate the return"; }
+            get { return "Розрахувати повернення"; }
         }
 
         internal static string VoCharcodeExist
         {
-            get { return "A type with this code exists already"; }
+            get { return "Вид оплати з таким кодом вже існує"; }
         }
 
         internal static string VoDel
         {
-            get { return "Delete"; }
+            get { return "Видалити"; }
         }
 
         internal static string VoDelHand
         {
-            get { return "Delete the hand-entered"; }
+            get { return "Видалити введені вручну"; }
         }
 
         internal static string VoEdit
         {
-            get { return "Edit"; }
+            get { return "Редагувати"; }
         }
 
         internal static string VoRecalcDed
         {
-            get { return "Recalculate the deductions"; }
+            get { return "Перерахувати утримання"; }
         }
 
         internal static Bitmap branch
