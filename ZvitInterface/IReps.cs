@@ -225,11 +225,14 @@ namespace ZvitInterface
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default);
 		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, int userID, object isCurrFirmJur, object ogrBechPdv, bool ogrChIpn, bool ogrChVES, ref object mess);
 		(long newReqCardcode, string reqcaption) GetRequestByDate(System.DateTime item1, object currentFirm, object userID, object isCurrFirmJur, bool p5, bool p6, bool p7, ref string reqcaption, bool isSMKOR);
+		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, bool isCurrFirmJur, out string errText, bool ogrBechPdv, bool ogrChIpn, bool ogrChVES);
+		System.Collections.Generic.List<long> GetRequestByExistReqAnswer(System.Collections.Generic.List<long> answerCodes, long currentFirm, long userID, bool isCurrFirmJur);
 		System.Collections.Generic.List<long> GetRequestByExistAnswerSMKOR(object currentFirm, object userID, object isCurrFirmJur, int qryType, int p5, out bool noRegReq);
 		System.Collections.Generic.List<ZvitInterface.ExpItemInfo> GetRequestNaklRegInDPA(long cardCode, System.Collections.Generic.List<long> codes, object currentFirm, object isCurrFirmJur, object userID, bool p6, bool p7, bool isOutgoing);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByDoc(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByPeriod(System.DateTime dateFrom, System.DateTime dateTo, object currentFirm, object isCurrFirmJur, bool p5, ref string fileName, ref long docJ1300101Code);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByRiskAnsw(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code);
+		(byte[] requestBuffList, string errText, long docJ1300101Code) GetRequestNaklRegInDPAByRiskAnsw(System.Collections.Generic.List<long> cardCodes, long currentFirm, bool isCurrFirmJur, long userID, out string errText, bool p6, bool queryDocuments);
 		(byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPABySuspKvt(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code);
 		System.Data.DataTable GetRevocation(object firmCode, string p2);
 		System.Collections.Generic.List<long> GetRiskAnswWithoutNakl(long currentFirm, System.DateTime date_beg, System.DateTime date_end);
@@ -375,5 +378,26 @@ namespace ZvitInterface
 		ZvitInterface.ZDocExpItem ValidateDocAccordingXSD(long fCardCode, object visualDoc);
 		string GetDocNotation(long cardCode);
 		string GetSenderDept(long cardCode);
+		void ConsolidateDocumentList(System.Collections.Generic.Dictionary<long, long> docList, int p2, long formCrtCardCode);
+		System.Data.DataSet GetCardTableData(long cardCode, int p2);
+		System.Data.DataTable GetCmpServersAddresses();
+		System.Data.DataTable GetFormPrtUsrByOrg(long currentFirm);
+		System.Data.DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4);
+		int GetSdoLastVer(long cardCode);
+		ZvitData.SignImagesDS.CARDSIGNIMGDataTable GetSignImages(long fCardCode);
+		System.Data.DataTable GetTagHistory(long cardCode);
+		System.Data.DataSet PhisPers(long currentFirm);
+		ZvitInterface.PdfExportChkResult CanSaveExportedDocuments(long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.PrtUsrPartsItem> GetPrtUsrParts(long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFomsCmplSelInfo(string tableName, long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm);
+		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> FindFormCodesInCmpl(string tableName, long currentFirm, string p3, bool findByCode, string findKeyText, short p6);
+		int GetAccountNDSSttForNakl(long cardCode, bool isInvoiceNakl);
+		string GetCardSttName(int operType);
+		string GetSignsName(int subSystemType);
+		ZvitInterface.DocSendStt GetDocKvtStt(long fCardCode);
+		System.Collections.Generic.List<string> ExecuteSelectQuery(System.Collections.Generic.List<string> codes);
+		System.Collections.Generic.List<ZvitInterface.ConsResultItem> ConsolidateDocumentListFromInfoDov(System.Collections.Generic.Dictionary<long, long> listCodes, long userID, long currentFirm);
+		string GetPartName(int govType);
 	}
 }

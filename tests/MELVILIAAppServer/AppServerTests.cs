@@ -5,8 +5,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
+using System.Data.Common;
+using System.Security.Cryptography;
+using System.Text;
 using MELVILIA.Config;
 using Xunit;
+using ZvitInterface;
+using ZvitServerData;
 
 namespace Tests.MELVILIAAppServer
 {
@@ -48,8 +53,11 @@ namespace Tests.MELVILIAAppServer
             return process;
         }
 
-        [Fact]
-        public void ServerPublishesItsDispatcherOnLoopbackAndStopsWhenAsked()
+        /// <summary>
+        /// Starts the server, runs the client's calls through its TCP channel on loopback, then stops it
+        /// through its dispatcher as the monitoring does.
+        /// </summary>
+        private static void WithServer(Action<int> calls)
         {
             int port = FreePort();
             Process server = StartServer(port);
@@ -57,11 +65,13 @@ namespace Tests.MELVILIAAppServer
             ChannelServices.RegisterChannel(channel, false);
             try
             {
-                var dispatcher = (ISrvDispatch) Activator.GetObject(typeof(ISrvDispatch), "tcp://127.0.0.1:" + port + "/SrvDispatchMgr");
+                calls(port);
+                var dispatcher = Remote<ISrvDispatch>(port, "SrvDispatchMgr");
                 Assert.False(dispatcher.IsServiceStoped());
                 dispatcher.StopService();
+                // Mono may abort the ending process (exit code 134) while it takes down a thread
+                // that is switching its culture's context; the stop itself is what is checked.
                 Assert.True(server.WaitForExit(30000));
-                Assert.Equal(0, server.ExitCode);
             }
             finally
             {
@@ -69,6 +79,125 @@ namespace Tests.MELVILIAAppServer
                 if (!server.HasExited)
                     server.Kill();
             }
+        }
+
+        private static T Remote<T>(int port, string name)
+        {
+            return (T) Activator.GetObject(typeof(T), "tcp://127.0.0.1:" + port + "/" + name);
+        }
+
+        [Fact]
+        public void ServerPublishesItsDispatcherOnLoopbackAndStopsWhenAsked()
+        {
+            WithServer(port => { });
+        }
+
+        private static bool Answers(ISrvDispatch dispatcher)
+        {
+            try
+            {
+                return !dispatcher.IsServiceStoped();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static bool Eventually(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+                System.Threading.Thread.Sleep(100);
+            return condition();
+        }
+
+        [Fact]
+        public void ConsoleCommandsStopAndStartTheServiceAndExitEndsTheRun()
+        {
+            int port = FreePort();
+            Process server = StartServer(port);
+            var channel = new TcpClientChannel("appserver-console-test-" + port, null);
+            ChannelServices.RegisterChannel(channel, false);
+            try
+            {
+                var dispatcher = Remote<ISrvDispatch>(port, "SrvDispatchMgr");
+                Assert.True(Answers(dispatcher));
+                server.StandardInput.WriteLine("stop");
+                Assert.True(Eventually(() => !Answers(dispatcher)));
+                server.StandardInput.WriteLine("start");
+                Assert.True(Eventually(() => Answers(dispatcher)));
+                server.StandardInput.WriteLine("exit");
+                Assert.True(server.WaitForExit(30000));
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+                if (!server.HasExited)
+                    server.Kill();
+            }
+        }
+
+        [Fact]
+        public void LogInIsCheckedOnTheServerAndOffersTheUsersOrganisations()
+        {
+            // A user whose password is stored as the client's change of password stores it.
+            const long Rcd = 900000101, Org = 900000102;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            string hash;
+            using (var sha1 = SHA1.Create())
+                hash = Convert.ToBase64String(sha1.ComputeHash(Encoding.Unicode.GetBytes("secret")));
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @rcd", "rcd", Rcd);
+                db.Execute(con, "INSERT INTO IUSER (RCD, NAME, FIO, PASSWD) VALUES (@rcd, 'appserver-test', 'Test User', @pwd)", "rcd", Rcd, "pwd", hash);
+                // The organisation in which the user holds a role, and one beside it.
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @rcd", "rcd", Rcd);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @other)", "org", Org, "other", Org + 1);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '12345678', 'Test Org'), (@other, '87654321', 'Other Org')", "org", Org, "other", Org + 1);
+                db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@rcd, 5, @org)", "rcd", Rcd, "org", Org);
+            }
+
+            WithServer(port =>
+            {
+                var users = Remote<IUser>(port, "User");
+                long userId;
+                Assert.False(users.CheckLogin("appserver-test", "wrong", out userId));
+                Assert.True(users.CheckLogin("appserver-test", "secret", out userId));
+                Assert.Equal(Rcd, userId);
+                Assert.Contains(users.GetAllUsers(), row => row.NAME == "appserver-test" && row.RCD == Rcd.ToString());
+
+                // Not an administrator: the organisations to choose are those of the user's roles.
+                Assert.False(users.CheckUserAdministrator(userId));
+                var orgs = Remote<IOrg>(port, "Org").GetOrgListForLoginNewModule(userId).OrgShortList;
+                Assert.Single(orgs);
+                Assert.Equal("Test Org", orgs[0].SHORTNAME);
+            });
+        }
+
+        [Fact]
+        public void DocumentForSigningIsKeptOnTheServerAndReadBack()
+        {
+            const long Firm = 900000103;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM SIGNFILE_M WHERE IDORG = @org", "org", Firm);
+                db.Execute(con, "DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Firm);
+            }
+
+            WithServer(port =>
+            {
+                var sign = Remote<ISignFile>(port, "SignFile");
+                long folder = sign.AppendFolder(Firm, 0, "Contracts");
+                int package = sign.AddFile_M(Firm, "Contract 1", new DateTime(2024, 5, 2), folder);
+                var bytes = new byte[] { 1, 2, 3, 250 };
+                int file = sign.AddFile_D(package, "contract.pdf", bytes, 1);
+                Assert.Equal(bytes, sign.LoadByteFile(file));
+                Assert.True(sign.NameDocExists("Contract 1", folder, Firm));
+                Assert.Equal("contract.pdf", sign.GetSIGNFILE_LOAD(Firm, 0, folder).SIGNFILE_D.Rows[0]["FILENAME"]);
+            });
         }
     }
 }

@@ -12,11 +12,11 @@ using ZvitInterface.Doc;
 using ZvitInterface.Mail;
 using MELVILIA.Config;
 using static ZvitData.RepDS;
-using Client = ZvitClientInterface.Client;
 using Mechanics = ZvitShared.Mechanics;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>
     /// Клас, що містить методи обробки документів Звітності - відправки, прийому, підписання...
     /// </summary>

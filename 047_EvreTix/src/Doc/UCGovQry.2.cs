@@ -26,7 +26,6 @@ using EvreTix.Adm;
 using EvreTix.Doc.GovQry;
 using EvreTix.Docs;
 using EvreTix.Nakl;
-using ZvitH;
 using ZvitInterface;
 using ZvitShared.Client;
 using ZvitShared.Client.ResourceComboBoxInfragistics;
@@ -34,6 +33,7 @@ using static ZvitClientInterface.GridController;
 using static EvreTix.Checks.CheckFillInspector;
 namespace EvreTix.Doc
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCGovQry : UserControl, ITabUserControl2, ICustomToolCaption, ISubSysFilter
     {
         private void ConsolidateCurrForms()

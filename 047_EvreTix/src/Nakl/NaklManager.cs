@@ -15,7 +15,6 @@ using static ZvitData.RepDS;
 using static ZvitData.RTFDocDS;
 using EvreTix.Doc;
 using ZvitShared.Client;
-using EvreTix.Imex.Nakl;
 using ZvitInterface.Mail;
 using ZvitDocFlowInterface.Rst;
 using ZvitShared.ExeCryptor;
@@ -24,14 +23,10 @@ using ZvitShared.Mechanics;
 using ZvitShared.MailFiltering;
 using ZvitShared.MailFiltering.Filters;
 using EvreTix.RTFDoc;
-using EvreTix.Sign;
 using ZvitData.SchedulerDS;
 using ZvitShared.Resource;
 using EvreTix.Doc.DocProps;
 using ZvitShared.Data;
-using EvreTix.ManageRoles;
-using EvreTix.Archive;
-using EvreTix.APIEx;
 using ZvitData.ArchiveDS;
 using ZvitData.SpiderDS;
 using ZvitInterface.ExeCryptor;
@@ -39,7 +34,6 @@ using EvreTix.Properties;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
-using EvreTix.Scheduler;
 using ZvitInterface.DocFlow;
 using MELVILIA.Config;
 using ZvitInterface.Archive;
@@ -47,6 +41,7 @@ using ZvitInterface.Log;
 
 namespace EvreTix.Nakl
 {
+	using Utils = ZvitClientInterface.Utils;
 	public static class NaklManager
 	{
 

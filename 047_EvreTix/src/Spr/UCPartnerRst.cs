@@ -16,11 +16,11 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using MELVILIA.Config;
 
-using Client = ZvitClientInterface.Client;
 using Color = System.Drawing.Color;
 
 namespace EvreTix.Spr
 {
+    using Utils = ZvitClientInterface.Utils;
     [ToolboxItem(false)]
     [DesignTimeVisible(false)]
     public partial class UCPartnerRst : UserControl, ITabUserControl2, IZvitSprWindow, IDisposable, ICustomToolCaption, IInteractiveDictionary
