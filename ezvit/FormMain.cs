@@ -155,7 +155,14 @@ namespace ezvit
                         MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
-                    (GetCurTab() as IDocumentOperation)?.DefaultMenuProc(e.Tool);
+                {
+                    // A view handles a tool by its DefaultMenuProc, else by its method named after the
+                    // tool's key: <key>_Execute(ToolBase).
+                    object view = GetCurTab();
+                    if (view != null && !((view as IDocumentOperation)?.DefaultMenuProc(e.Tool) ?? false))
+                        view.GetType().GetMethod(e.Tool.Key + "_Execute", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                            null, new[] { typeof(ToolBase) }, null)?.Invoke(view, new object[] { e.Tool });
+                }
             }
             catch (Exception ex)
             {

@@ -53,7 +53,23 @@ namespace Tests.Station
                     // The licence refuses the reports' module, so nothing is opened.
                     Assert.False(main.RunCommand("mnuSelectReport"));
                     Assert.Equal(SubSystems.Zvit, Assert.Single(modules));
+
+                    // A tool click reaches the current view's method named after the tool's key.
+                    var view = new ToolView();
+                    main.LinkControl(view);
+                    main.GetButtonToolByName("add").PerformClick();
+                    Assert.Equal("add", view.Executed);
                 }
+            }
+        }
+
+        private class ToolView : System.Windows.Forms.UserControl
+        {
+            public string Executed;
+
+            private void add_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
+            {
+                Executed = tool.Key;
             }
         }
     }
