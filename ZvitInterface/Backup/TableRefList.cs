@@ -25,6 +25,10 @@ namespace ZvitInterface.Backup
 			rtAndIglnor = OnlyRow,
 		}
 
-		public ERefType SearchRefType = ERefType.UNDEFINED;
+		/// <summary>
+		/// Rows that meet all references unless the table's refs are joined by "+-" (PayBackTree then sets
+		/// Reference); the tree splits refs joined by "++" only under this kind.
+		/// </summary>
+		public ERefType SearchRefType = ERefType.OnlyRow;
 	}
 }

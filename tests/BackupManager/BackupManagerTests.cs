@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using BackupManager;
 using MELVILIA.Config;
 using Npgsql;
+using ZvitInterface.Backup;
 using Xunit;
 
 namespace Tests.BackupManager
@@ -35,20 +35,25 @@ namespace Tests.BackupManager
         [Fact]
         public void BackupIsListedInTheMainWindowWhichAnotherProgramCloses()
         {
-            var backup = DatabaseBackup.FromConfig(_PrgDir);
+            string file;
             var progress = new List<int>();
-            backup.Progress += (max, cur) => progress.Add(max);
-            string file = backup.Backup(_Dir, "01.00.000");
+            using (var backup = new Backup())
+            {
+                backup.Progress += (max, cur) => progress.Add(max);
+                file = backup.Create(_Dir, "01.00.000", new BakFirms { FullBackup = true });
+            }
 
-            Dictionary<string, string> header = DatabaseBackup.ReadHeader(file);
-            Assert.Equal("PG", header["ConnectionType"]);
-            Assert.Contains("org", header["TABLES"].Split(','));
+            Header header;
+            BakFirms firms;
+            Backup.GetBakInfo(file, out header, out firms);
+            Assert.Equal("01.00.000", header.BackupVersionStr);
+            Assert.True(firms.FullBackup);
             Assert.True(progress.Count > 1 && progress[0] > 0);
 
-            string backupDir = DatabaseBackup.GetBackupDir(_PrgDir);
+            string backupDir = Backup.GetBackupDir(_PrgDir);
             Directory.CreateDirectory(backupDir);
             string listed = Path.Combine(backupDir, Path.GetFileName(file));
-            File.Copy(file, listed);
+            File.Copy(file, listed, true);
             try
             {
                 var form = new FmBackupManager(new string[0], false, true);
@@ -64,23 +69,27 @@ namespace Tests.BackupManager
         }
 
         [Fact]
-        public void RestorePutsTheRowsOfTheBackupBackAndRefusesOtherFiles()
+        public void RestorePutsTheRowsOfTheBackupBackWithNewKeysAndRefusesOtherFiles()
         {
-            var backup = DatabaseBackup.FromConfig(_PrgDir);
-            string file = backup.Backup(_Dir, "01.00.000");
+            Execute("delete from hbdepart where num = 'bktest'; delete from org where edrpou = 'bktest'");
+            Execute("insert into org (code, edrpou, name) values (nextval('gen_org_id') + 1000, 'bktest', 'backed up')");
+            Execute("insert into hbdepart (idorg, num) select code, 'bktest' from org where edrpou = 'bktest'");
+            string file;
+            using (var backup = new Backup())
+                file = backup.Create(_Dir, "01.00.000", new BakFirms { FullBackup = true });
             int before = Count("org");
-            long generator = Scalar("select last_value from gen_org_id");
             Execute("insert into org (code, name) values (nextval('gen_org_id') + 987654321, 'added after the backup')");
-            Assert.Equal(before + 1, Count("org"));
 
-            backup.Restore(file);
+            using (var backup = new Backup())
+                backup.Restore(file);
             Assert.Equal(before, Count("org"));
-            Assert.Equal(generator, Scalar("select last_value from gen_org_id"));
+            // The organisation got a new key from its generator, and its department follows it.
+            Assert.Equal(Scalar("select code from org where edrpou = 'bktest'"), Scalar("select idorg from hbdepart where num = 'bktest'"));
 
-            string wrong = Path.Combine(_Dir, "wrong.tar");
+            string wrong = Path.Combine(_Dir, "wrong" + Backup.FileExtension);
             File.WriteAllText(wrong, "not a backup");
-            Assert.Throws<InvalidDataException>(() => backup.Restore(wrong));
-            Assert.Throws<InvalidDataException>(() => new DatabaseBackup("FB", "").Restore(file));
+            using (var backup = new Backup())
+                Assert.Throws<InvalidDataException>(() => backup.Restore(wrong));
         }
 
         [Fact]
