@@ -35,8 +35,9 @@ namespace ZvitInterface.Backup
 				header.FirmCount = reader.ReadInt32();
 				return header;
 			}
-			catch (EndOfStreamException ex)
+			catch (Exception ex) when (!(ex is InvalidDataException))
 			{
+				// Another file ends early or holds no string of the header's form.
 				throw new InvalidDataException("Файл не є резервною копією програми.", ex);
 			}
 		}
