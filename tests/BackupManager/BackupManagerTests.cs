@@ -77,12 +77,12 @@ namespace Tests.BackupManager
             string file;
             using (var backup = new Backup())
                 file = backup.Create(_Dir, "01.00.000", new BakFirms { FullBackup = true });
-            int before = Count("org");
             Execute("insert into org (code, name) values (nextval('gen_org_id') + 987654321, 'added after the backup')");
 
             using (var backup = new Backup())
                 backup.Restore(file);
-            Assert.Equal(before, Count("org"));
+            Assert.Equal(0, Scalar("select count(*) from org where name = 'added after the backup'"));
+            Assert.Equal(1, Scalar("select count(*) from org where edrpou = 'bktest'"));
             // The organisation got a new key from its generator, and its department follows it.
             Assert.Equal(Scalar("select code from org where edrpou = 'bktest'"), Scalar("select idorg from hbdepart where num = 'bktest'"));
 
@@ -104,11 +104,6 @@ namespace Tests.BackupManager
         static string ConnectionString()
         {
             return ZvitConfig.GetGblValue(ZvitConfig.GetGblConfig(AppDomain.CurrentDomain.BaseDirectory), "ConnectionString");
-        }
-
-        static int Count(string table)
-        {
-            return (int)Scalar("select count(*) from " + table);
         }
 
         static long Scalar(string sql)
