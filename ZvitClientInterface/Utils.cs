@@ -155,5 +155,94 @@ namespace ZvitClientInterface
         {
             return GetMailer();
         }
+
+        /// <summary>
+        /// The full address of an address row: index, region, district, locality, street, building with its
+        /// letter and block, and the office or flat ("вулиця" and "офіс" where the row names no kind).
+        /// </summary>
+        public static string GetAddress(System.Data.DataRow row)
+        {
+            System.Text.StringBuilder res = new System.Text.StringBuilder();
+            if (row != null)
+            {
+                if (!string.IsNullOrEmpty(row["ZIP"].ToString()))
+                    res.Append(row["ZIP"].ToString() + ", ");
+                if (!string.IsNullOrEmpty(row["REGIONNAME"].ToString()))
+                    res.Append(row["REGIONNAME"].ToString() + ", ");
+                if (!string.IsNullOrEmpty(row["AREANAME"].ToString()))
+                    res.Append(row["AREANAME"].ToString() + " р-н, ");
+                if (!string.IsNullOrEmpty(row["LOCALITYNAME"].ToString()))
+                    res.Append(row["LOCALITYNAME"].ToString() + ", ");
+                if (!string.IsNullOrEmpty(row["STREETNAME"].ToString()))
+                {
+                    res.Append(string.IsNullOrEmpty(row["STREETCATNAME"].ToString()) ? "вулиця " : row["STREETCATNAME"].ToString() + " ");
+                    res.Append(row["STREETNAME"].ToString() + ", ");
+                }
+                if (!string.IsNullOrEmpty(row["BUILDNUM"].ToString()))
+                    res.Append(row["BUILDNUM"].ToString() + ", ");
+                if (!string.IsNullOrEmpty(row["BUILDLETTER"].ToString()))
+                {
+                    res.Remove(res.ToString().LastIndexOf(","), 2);
+                    res.Append("/" + row["BUILDLETTER"].ToString() + ", ");
+                }
+                if (!string.IsNullOrEmpty(row["CORPSNUM"].ToString()))
+                    res.Append("корп. " + row["CORPSNUM"].ToString() + ", ");
+                if (!string.IsNullOrEmpty(row["APARTNUM"].ToString()))
+                {
+                    string apartType = "офіс";
+                    if (!string.IsNullOrEmpty(row["APARTTYPE"].ToString()))
+                    {
+                        string aType = ZvitInterface.ObjHelper.GetRefBook.GetRecordDirect("HBDMAINO_KVTYPE", "NUM", row["APARTTYPE"].ToString())["SHORTNAME"].ToString();
+                        if (!string.IsNullOrEmpty(aType))
+                            apartType = aType;
+                    }
+                    res.Append(apartType + " " + row["APARTNUM"].ToString() + ", ");
+                }
+            }
+            return res.ToString().TrimEnd(' ', ',');
+        }
+
+        /// <summary>
+        /// A process that opens the link in the user's browser; the caller starts it.
+        /// </summary>
+        public static System.Diagnostics.Process GetBrowserProcessObject(string link)
+        {
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
+            process.StartInfo = new System.Diagnostics.ProcessStartInfo(link) { UseShellExecute = true };
+            return process;
+        }
+
+        /// <summary>
+        /// Splits a domain log-in, "DOMAIN\user" or "user@domain", into the user and the domain; false when the
+        /// text names no domain.
+        /// </summary>
+        public static bool GetDomainUserLoginPair(string text, ref string login, ref string dn)
+        {
+            string value = (text ?? string.Empty).Trim();
+            int slash = value.IndexOf('\\');
+            int at = value.LastIndexOf('@');
+            if (slash > 0 && slash < value.Length - 1)
+            {
+                dn = value.Substring(0, slash);
+                login = value.Substring(slash + 1);
+                return true;
+            }
+            if (at > 0 && at < value.Length - 1)
+            {
+                login = value.Substring(0, at);
+                dn = value.Substring(at + 1);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The decimal separator of the culture the system was installed with, which the program's own culture
+        /// settings do not change.
+        /// </summary>
+        public static char OriginalCultureSeparator()
+        {
+            return CultureInfo.InstalledUICulture.NumberFormat.NumberDecimalSeparator[0];
+        }
     }
 }

@@ -88,5 +88,57 @@ namespace ZvitInterface
 			return s.ToString().ToUpper();
 
 		}
+
+		/// <summary>
+		/// Empty when a name (surname, first name or patronymic) holds only Ukrainian letters, the apostrophe, the
+		/// hyphen and spaces; otherwise the message that it holds other characters.
+		/// </summary>
+		public static string CheckFIO(string name)
+		{
+			if (string.IsNullOrEmpty(name))
+				return string.Empty;
+			return System.Text.RegularExpressions.Regex.IsMatch(name, "^[А-ЩЬЮЯҐЄІЇа-щьюяґєії'’ʼ\\- ]+$")
+				? string.Empty
+				: "Поле містить символи, що не є літерами українського алфавіту: " + name;
+		}
+
+		/// <summary>
+		/// Checks a person's tax number: ten digits whose last is the check digit of the first nine, or a passport
+		/// that stands for the number (see FormatINN). The message says what is wrong; it is empty for a valid one.
+		/// </summary>
+		public static bool CheckIPN(string ipn, out string errorMessage)
+		{
+			errorMessage = string.Empty;
+			string value = (ipn ?? string.Empty).Trim();
+			if (OrgHelper.IsPassport(DropPassportBK(value).TrimStart('П')))
+				return true;
+			if (!System.Text.RegularExpressions.Regex.IsMatch(value, "^[0-9]{10}$"))
+			{
+				errorMessage = "Реєстраційний номер облікової картки платника податків має складатися з 10 цифр: " + value;
+				return false;
+			}
+			int[] weights = { -1, 5, 7, 9, 4, 6, 10, 5, 7 };
+			int sum = 0;
+			for (int i = 0; i < weights.Length; i++)
+				sum += weights[i] * (value[i] - '0');
+			if (((sum % 11) + 11) % 11 % 10 != value[9] - '0')
+			{
+				errorMessage = "Невірна контрольна цифра реєстраційного номера облікової картки платника податків: " + value;
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Takes away the "БК" that FormatINN puts in front of a passport series, so the passport is found under
+		/// its own number; any other value passes unchanged.
+		/// </summary>
+		public static string DropPassportBK(string inn)
+		{
+			string value = inn ?? string.Empty;
+			if (System.Text.RegularExpressions.Regex.IsMatch(value, "^БК[А-ЯІЇЄҐа-яіїєґ]{2}[0-9]{6}$"))
+				return value.Substring(2);
+			return value;
+		}
 	}
 }

@@ -37,13 +37,22 @@ namespace Tests.ZvitInterface
 		}
 
 		[Fact]
-		public void PassportStandsForATaxNumberInBothItsShapes()
+		public void TaxNumberIsCheckedAndAPassportStandsForIt()
 		{
 			Assert.True(OrgHelper.IsPassport("АВ123456"));
 			Assert.True(OrgHelper.IsPassport("123456789"));
 			Assert.False(OrgHelper.IsPassport("1234567890"));
 			Assert.False(OrgHelper.IsPassport("AB123456"));
 			Assert.True(OrgHelper.ContainsNoDigits("12З45"));
+
+			string message;
+			Assert.True(ZMonthPersValidate.CheckIPN("1234567899", out message));
+			Assert.False(ZMonthPersValidate.CheckIPN("1234567890", out message));
+			Assert.NotEmpty(message);
+			Assert.True(ZMonthPersValidate.CheckIPN(ZMonthPersValidate.FormatINN("АВ123456"), out message));
+			Assert.Equal("АВ123456", ZMonthPersValidate.DropPassportBK("БКАВ123456"));
+			Assert.Empty(ZMonthPersValidate.CheckFIO("Мар'яна-Ївга"));
+			Assert.NotEmpty(ZMonthPersValidate.CheckFIO("Mariya"));
 		}
 	}
 }
