@@ -1,11 +1,23 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZvitInterface
 {
+	/// <summary>
+	/// The conditions a register's filter puts on its fields; FilterChanged tells the register to read again.
+	/// </summary>
 	[Serializable]
-	public class FilteringConditions
+	public class FilteringConditions : List<FilteringCondition>
 	{
 		public bool FilterChanged;
-		public int Count;
+
+		/// <summary>
+		/// Adds the condition that the field compares so with the value.
+		/// </summary>
+		public void AddCond(string fldName, FilteringConditionDataType dataType, RstCommon.ConditionType operation, object val)
+		{
+			Add(new FilteringCondition { FldName = fldName, DataType = dataType, Operation = operation, Val = val });
+			FilterChanged = true;
+		}
 	}
 }

@@ -26,5 +26,28 @@ namespace ZvitInterface
 		{
 			return MELVILIA.Document.ZPeriodInfo.GetPeriodAnsiName(date, (MELVILIA.Document.ZPeriodType)perType, addYear, isArabic, addYr);
 		}
+
+		public static DateTime GetLastPeriod(DateTime perDate, int perType)
+		{
+			return MELVILIA.Document.ZPeriodInfo.GetLastPeriod(perDate, perType);
+		}
+
+		public static DateTime GetPerBeg(ZvitInterface.EPeriodType perType, DateTime perDate)
+		{
+			return MELVILIA.Document.ZPeriodInfo.GetPerBeg((MELVILIA.Document.ZPeriodType)perType, perDate);
+		}
+
+		public static DateTime GetPerEnd(ZvitInterface.EPeriodType perType, DateTime perDate)
+		{
+			return MELVILIA.Document.ZPeriodInfo.GetPerEnd((MELVILIA.Document.ZPeriodType)perType, perDate);
+		}
+
+		/// <summary>
+		/// The date of this period in the year, as the document engine's period gives it.
+		/// </summary>
+		public DateTime GetPerDate(int year)
+		{
+			return new MELVILIA.Document.ZPeriodInfo { PerMonth = (short)PerMonth, PerMonthBeg = (short)PerMonthBeg, PerType = (MELVILIA.Document.ZPeriodType)PerType }.GetPerDate(year);
+		}
 	}
 }

@@ -18,10 +18,10 @@ using ZvitInterface.MessageParsingData;
 using ZvitInterface.Utl;
 
 using MsgBox = ZvitClientInterface.MsgBox;
-using Utils = ZvitClientInterface.Utils;
 
 namespace EvreTix
 {
+    using Utils = ZvitClientInterface.Utils;
     /// <summary>Сведения об организации</summary>
     public partial class FormCompanyParams : FormZBase
     {

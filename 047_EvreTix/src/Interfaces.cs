@@ -23,7 +23,7 @@ namespace EvreTix
 
     public interface IConditionalFullyUpdatingTab
     {
-        bool NeedUpdate(ZvitShared.Helpers.RefreshEventKind eventKind);
+        bool NeedUpdate(ZvitClientInterface.RefreshEventKind eventKind);
         void RefreshRst(bool onlyLoadData);
     }
 

@@ -21,7 +21,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using static ZvitInterface.ObjHelper;
 using Infragistics.Win.UltraWinTabControl;
-using Utils = ZvitClientInterface.Utils;
 using RTFDocRoute = ZvitInterface.RTFDoc.RTFDocRoute;
 using MELVILIA.Config;
 using MELVILIA.Report.Control;
@@ -37,6 +36,7 @@ using ZvitShared.Mechanics.Doc;
 
 namespace EvreTix
 {
+    using Utils = ZvitClientInterface.Utils;
     public partial class UCDocEdit2 : UserControl, IDocumentOperation, ITabUserControl4, ITabUserControl2, ITabUserControl, IMenuProc, IUCDocEdit, IDisposable, ITabPropsDocEditAdapter, ICustomToolCaption, ITabUserClose, ITabUserPopUp 
     {
 

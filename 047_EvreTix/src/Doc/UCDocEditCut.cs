@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Utils = ZvitShared.Utils;
 
 namespace EvreTix.Doc
 {
+    using Utils = ZvitShared.Utils;
     [ToolboxItem(false), DesignTimeVisible(false)]
     public partial class UCDocEditCut : UserControl, ITabUserControl3, ITabUserControl2, ITabUserControl
     {

@@ -9,7 +9,7 @@ namespace EvreTix.Doc
 	/// <summary>
 	/// Документ "Послуги гос. установ."
 	/// </summary>
-	public partial class UCGovQry : UserControl, ZvitClientInterface.ITabUserControl2, ZvitInterface.ISubSysFilter
+	public partial class UCGovQry : UserControl, EvreTix.ITabUserControl2, ZvitInterface.ISubSysFilter
 	{
 		#region Custom Res
 		/// <summary>

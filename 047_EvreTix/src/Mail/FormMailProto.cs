@@ -13,12 +13,12 @@ using ZvitData.RepDSTableAdapters;
 using ZvitShared;
 using ZvitShared.MailFiltering;
 using ZvitShared.Mechanics;
-using Utils = ZvitInterface.ObjHelper;
 using MessageParsing = ZvitShared.MessageParsing;
 using ZvitShared.Helpers;
 
 namespace EvreTix.Mail
 {
+    using Utils = ZvitInterface.ObjHelper;
     /// <summary>
     /// Dialog that lists one receive protocol: one caption label plus one read-only rich text box
     /// per shown item. In regular mode it shows items without NotShowInRegularProto; in the other

@@ -23,7 +23,6 @@ using ZvitShared.Resource;
 
 using ZvitClientInterface.Client;
 using ZvitInterface.UniCrypt;
-using Utils=ZvitClientInterface.Utils;
 using Infragistics.Win.UltraWinListView;
 using ZvitInterface.Adm;
 using ZvitInterface.RstCommon;
@@ -35,6 +34,7 @@ using Infragistics.Win.UltraWinEditors;
 #pragma warning disable CS0169   // Ця змінна ніде не використовується
 namespace EvreTix.Mail
 {
+    using Utils=ZvitClientInterface.Utils;
     /// <summary>
     /// Справочник адресов работы с почтовым сервером
     /// </summary>

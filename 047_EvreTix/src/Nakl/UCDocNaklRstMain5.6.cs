@@ -23,7 +23,7 @@ using ZvitInterface.Exceptions;
 using DocNaklRst = EvreTix.Nakl.DocNaklRst;
 using ICustomToolCaption = EvreTix.Doc.DocProps.ICustomToolCaption;
 using ITabUserClose = EvreTix.Doc.DocProps.ITabUserClose;
-using ITabUserControl2 = EvreTix.Doc.DocProps.ITabUserControl2;
+using ITabUserControl2 = EvreTix.ITabUserControl2;
 using ITabUserPopUp = EvreTix.Doc.DocProps.ITabUserPopUp;
 using RstDocEngine = ZvitDocEngine.Rst.RstDocEngine;
 using Infragistics.Win.UltraWinTabControl;

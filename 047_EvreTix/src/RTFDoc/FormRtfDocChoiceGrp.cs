@@ -7,10 +7,10 @@ using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using Utils = ZvitClientInterface.Utils;
 
 namespace EvreTix.RTFDoc
 {
+  using Utils = ZvitClientInterface.Utils;
   [System.ComponentModel.ToolboxItem(false)]
   [System.ComponentModel.DesignTimeVisible(false)]
   public partial class FormRtfDocChoiceGrp : Form

@@ -13,13 +13,13 @@ using EvreTix.WebSupport2;
 using EvreTix.WebSupport2.Controls;
 using ZvitInterface;
 using ZvitShared.TextControl;
-using Utils = ZvitShared.TextControl.Utils;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 namespace EvreTix.WebSupport2
 {
+    using Utils = ZvitShared.TextControl.Utils;
     public partial class UCNews2Main : UserControl, ITabUserControl
     {
         /// <summary>

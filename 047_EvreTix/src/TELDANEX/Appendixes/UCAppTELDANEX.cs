@@ -38,7 +38,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 	/// <summary>
 	/// Страница для работы с документами типа Приложение ПФУ
 	/// </summary>
-	public class UCAppTELDANEX : UserControl, MELVILIA.Client.ITabUserControl2, EvreTix.Doc.DocProps.ITabPropsDocEditAdapter {
+	public class UCAppTELDANEX : UserControl, EvreTix.ITabUserControl2, EvreTix.Doc.DocProps.ITabPropsDocEditAdapter {
 		#region ==================    Переменные    ==============
 
 		private ZC.GridController _GridCtrl;

@@ -25,7 +25,7 @@ using MELVILIA.Common;
 
 
 namespace EvreTix.TELDANEX.Contribution {
-	public partial class UCContribution : UserControl, ZvitClientInterface.ITabUserControl2, ZvitClientInterface.ITabUserControl, ITabPropsDocEditAdapter{
+	public partial class UCContribution : UserControl, EvreTix.ITabUserControl2, EvreTix.ITabUserControl, ITabPropsDocEditAdapter{
 
 		#region Go to server
 

@@ -61,7 +61,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public ImageList ImageList { get; set; }
         public Size ImageSize { get; set; }
         public bool HotTrack { get; set; }
-        public Padding TabPadding { get; set; }
+        public Size TabPadding { get; set; }
 
         /// <summary>Where the tab header sits: top (default) or bottom.</summary>
         public TabOrientation TabOrientation
