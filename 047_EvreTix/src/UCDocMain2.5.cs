@@ -14,6 +14,7 @@ using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using ZvitInterface;
 using ZvitInterface.Doc;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 namespace EvreTix;
 

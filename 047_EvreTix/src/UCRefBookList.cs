@@ -23,6 +23,7 @@ using ZvitInterface.Adm;
 using ZvitInterface.ETtn;
 using EvreTix.Properties;
 using Infragistics.Win.UltraWinListView;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix
 {

@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using ZvitClientInterface.Client;
 using Common.UI;
 using Infragistics.Win;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 namespace EvreTix.Issuers

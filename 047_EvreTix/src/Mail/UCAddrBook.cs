@@ -29,6 +29,7 @@ using ZvitInterface.RstCommon;
 using MELVILIA.Config;
 using EvreTix.Properties;
 using Infragistics.Win.UltraWinEditors;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion
 
 #pragma warning disable CS0169   // Ця змінна ніде не використовується

@@ -18,6 +18,7 @@ using ZvitShared.Resource;
 using EvreTix.Doc.DocProps;
 using EvreTix.Nakl.FiscalAcc;
 using ZvitInterface.Adm;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Nakl
 {

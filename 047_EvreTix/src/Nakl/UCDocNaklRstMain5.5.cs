@@ -19,6 +19,7 @@ using Infragistics.Win.UltraWinToolbars;
 
 
 using ZvitShared.Resource;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Nakl {
     public partial class UCDocNaklRstMain5 : UserControl, ITabUserControl2, ITabPropsDocEditAdapter, IDocNaklRstTab, IVATDocView {

@@ -27,6 +27,7 @@ using DefaultableBoolean = Infragistics.Win.DefaultableBoolean;
 using Font = System.Drawing.Font;
 using FormCopyActionType = ZvitData.TmplDS.FORMCOPYACTIONType;
 using ReportInfo = ZvitInterface.ReportInfo;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Nakl
 {

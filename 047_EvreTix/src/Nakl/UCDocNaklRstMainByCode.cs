@@ -17,6 +17,7 @@ using ZvitClientInterface;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitShared.Resource;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Nakl
 {

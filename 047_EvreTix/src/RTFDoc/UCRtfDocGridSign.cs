@@ -9,6 +9,7 @@ using ZvitData;
 using EvreTix.Adm;
 using EvreTix.Adm.Cert;
 using ZvitInterface;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.RTFDoc
 {

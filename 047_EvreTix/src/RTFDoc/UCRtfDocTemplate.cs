@@ -39,6 +39,7 @@ using ZvitShared.Helpers;
 
 using EvreTix.Properties;
 using EvreTix.RTFDoc.RTFDsgn;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.RTFDoc
 {

@@ -9,6 +9,7 @@ using ZvitInterface;
 using ZvitClientInterface;
 using IUserDataTable = ZvitData.ManageUsersDS.IUserDataTable;
 using IUserRow = ZvitData.ManageUsersDS.IUserRow;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 namespace EvreTix.Adm.UserAcc
 {

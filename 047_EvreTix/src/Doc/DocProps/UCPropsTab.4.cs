@@ -22,6 +22,7 @@ using ZvitInterface.MessageParsingData;
 using EvreTix.Controls;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 namespace EvreTix.Doc.DocProps;
 

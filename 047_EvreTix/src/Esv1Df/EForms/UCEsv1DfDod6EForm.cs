@@ -21,6 +21,7 @@ using ZvitInterface;
 using ZvitShared.MetaInfo.ColumnEditor;
 using ZvitShared.Types;
 using EvreTix.TELDANEX.MothlyPersonification;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Esv1Df.EForms
 {

@@ -9,6 +9,7 @@ using ZvitData;
 using EvreTix.Properties;
 using ZvitInterface;
 using ZvitShared;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Esv1Df.EForms
 {

@@ -19,6 +19,7 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 using MELVILIA.Report.Control;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Spr.Persons
 {

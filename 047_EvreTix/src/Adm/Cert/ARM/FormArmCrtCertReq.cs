@@ -15,6 +15,7 @@ using MELVILIA.Config;
 using System.Text.RegularExpressions;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.Adm.Cert.ARM
 {

@@ -14,6 +14,7 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitInterface;
+using ColumnStyle = System.Windows.Forms.ColumnStyle;
 
 namespace EvreTix.CorrespondenceJournal.Settings.IncomingQUAVOTRA
 {

@@ -16,6 +16,7 @@ using EvreTix.Docs;
 using MELVILIA.Document;
 using ZvitClientInterface.Client;
 using ZvitShared;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids
 {

@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using EvreTix.Properties;
 using ZvitInterface;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids
 {

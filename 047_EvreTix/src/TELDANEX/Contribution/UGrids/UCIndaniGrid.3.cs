@@ -17,6 +17,7 @@ using EvreTix.TELDANEX.Contribution;
 using EvreTix.TELDANEX.MothlyPersonification;
 using EvreTix.Properties;
 using ZvitInterface;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids
 {

@@ -12,6 +12,7 @@ using MELVILIA.Document.Data;
 using EvreTix.Properties;
 using Infragistics.Win.UltraWinGrid;
 using EvreTix.TELDANEX.MothlyPersonification;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids {
 public partial class UCIndaniSovbesGrid : UserControl, IDocEFormOperation {

@@ -27,6 +27,7 @@ using ZvitInterface;
 using ZvitInterface.Utl;
 
 using EvreTix.TELDANEX.MothlyPersonification;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids
 {

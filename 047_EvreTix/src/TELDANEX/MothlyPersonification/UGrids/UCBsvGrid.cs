@@ -20,6 +20,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Classes;
 using ZvitClientInterface.Interfaces;
 using ZvitData.Classes;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 {

@@ -31,6 +31,7 @@ using Infragistics.Shared;
 using ZvitShared.Localization;
 using ZvitShared.Localization.WorkingClass;
 using EvreTix.TELDANEX.MothlyPersonification;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 {
 	/// <summary>

@@ -23,6 +23,7 @@ using MELVILIA.Report.Document;
 using EvreTix.Properties;
 using ZvitClientInterface.Printing;
 using MELVILIA.Config;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 {

@@ -17,6 +17,7 @@ using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
 {

@@ -14,6 +14,7 @@ using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Document.Data;
 using MELVILIA.Report.Control;
 using Infragistics.Win.UltraWinEditors;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
     [ToolboxItem(false), DesignTimeVisible(false)]
