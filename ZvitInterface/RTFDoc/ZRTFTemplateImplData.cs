@@ -16,7 +16,7 @@ namespace ZvitInterface.RTFDoc
 		public string DocName;
 		public bool ExistsFileExt;
 		public bool ExistsHelpFields;
-		public System.Data.DataRow FTmplData;
+		public ZvitData.TmplDS.FORMRow FTmplData;
 		public int FormPart;
 		public int FormPrtGrp;
 		public string GUID;
