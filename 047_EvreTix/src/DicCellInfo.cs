@@ -10,9 +10,6 @@ using Infragistics.Win.UltraWinTabs;
 using TXTextControl;
 using MELVILIA.Report.Control;
 
-using MELVILIA.Common.Subform;
-using MELVILIA.Common.UI;
-using MELVILIA.Common.AutoHighlight;
 using ZvitClientInterface;
 
 namespace EvreTix

@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinToolbars;
 
 using EvreTix.Doc;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
 
 namespace EvreTix
 {

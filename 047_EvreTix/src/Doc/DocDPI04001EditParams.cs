@@ -7,7 +7,6 @@ using System.Text;
 using MELVILIA.Document;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using ZvitData.NaklJournalDSTableAdapters;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Doc;

@@ -2,7 +2,6 @@ using System;
 
 using Infragistics.Win.UltraWinEditors;
 
-using ZvitClientInterface.Doc;
 using ZvitInterface.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.Doc.GovQry;

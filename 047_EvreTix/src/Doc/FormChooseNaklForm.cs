@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using ZvitInterface;
 
 using ZvitData;
-using ZvitData.NaklJournalDSTableAdapters;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitData;
-using ZvitData.EDR_InDS;
 using ZvitShared;
-using EvreTix.EdrCaller;
 
 namespace EvreTix.Mail
 {

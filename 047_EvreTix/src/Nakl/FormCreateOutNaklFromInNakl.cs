@@ -1,5 +1,4 @@
 using ZvitClientInterface.Client;
-using ZvitShared.Docs;
 using System;
 using System.Collections.Generic;
 using System.Data;

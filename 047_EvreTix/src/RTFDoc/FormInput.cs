@@ -11,8 +11,6 @@ using EvreTix;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Forms;
-using ZvitClientInterface.Interfaces;
 
 namespace EvreTix.RTFDoc
 {

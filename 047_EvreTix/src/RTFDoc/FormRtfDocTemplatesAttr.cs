@@ -6,7 +6,6 @@ using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
 using Common.UI;
-using ZvitInterface.Documents;
 using ZvitData;
 using Infragistics.Win.UltraWinEditors;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using ZvitClientInterface.RTFDoc;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using MELVILIA.Document;
-using Infragistics.Shared.Serialization;
 using Infragistics.Win.UltraWinToolbars;
 
 using ZvitData;

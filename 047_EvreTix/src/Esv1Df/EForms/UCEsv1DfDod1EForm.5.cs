@@ -1,7 +1,6 @@
 using MELVILIA.Document;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.ValueLists;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -12,7 +11,6 @@ using System.Linq;
 using ZvitClientInterface;
 using ZvitInterface;
 using MELVILIA.Report.Control;
-using MELVILIA.Report.View;
 using MELVILIA.Config;
 using MELVILIA.Common;
 

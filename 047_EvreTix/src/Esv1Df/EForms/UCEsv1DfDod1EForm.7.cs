@@ -8,10 +8,7 @@ using System.Drawing.Printing;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using ZvitClientInterface.Forms;
 using ZvitInterface;
-using ZvitClientInterface.Events;
-using ZvitClientInterface.DocFlow;
 using ZvitData;
 using Infragistics.Win.UltraWinEditors;
 

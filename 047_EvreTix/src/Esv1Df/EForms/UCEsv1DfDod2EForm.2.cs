@@ -5,8 +5,6 @@ using ZvitInterface;
 using ZvitClientInterface;
 using System.Linq;
 using EvreTix.TELDANEX.MothlyPersonification;
-using MELVILIA.Document.PDF;
-using MELVILIA.Common.Forms;
 
 namespace EvreTix.Esv1Df.EForms
 {

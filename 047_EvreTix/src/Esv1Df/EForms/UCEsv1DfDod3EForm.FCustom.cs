@@ -1,5 +1,4 @@
 using ZvitClientInterface;
-using EvreTix.EDocOperations;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;

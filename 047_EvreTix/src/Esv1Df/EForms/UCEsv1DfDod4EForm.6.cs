@@ -6,20 +6,17 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Shared;
 using ZvitData;
 using ZvitClientInterface;
 using ZvitInterface;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using EvreTix.Utils;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitDocFlowInterface;
 using System.Windows.Forms.Design;
 using ZvitShared;
 using static EvreTix.Esv1Df.EForms.UCEsv1DfDod4EForm;
-using MELVILIA.Document.Table;
 
 namespace EvreTix.Esv1Df.EForms
 {

@@ -12,7 +12,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using ZvitInterface;
-using ZvitInterface.CustomImport;
 
 namespace EvreTix.RTFDoc.CustomImport
 {

@@ -7,7 +7,6 @@ using TXTextControl;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.Properties;
 using ZvitShared;
-using ZvitShared.Interface;
 using ZvitClientInterface;
 using ZvitData;
 using Font = System.Drawing.Font;

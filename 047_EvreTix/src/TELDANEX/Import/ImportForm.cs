@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitInterface.Forms;
 
 // ReSharper disable LocalizableElement
 

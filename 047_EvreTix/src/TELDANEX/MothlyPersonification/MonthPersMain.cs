@@ -12,11 +12,9 @@ using MELVILIA.Document.Data;
 using ZvitInterface;
 using ZvitClientInterface;
 using EvreTix.Doc;
-using EvreTix.Common;
 using EvreTix.TELDANEX.MothlyPersonification;
 using EvreTix.TELDANEX.Personification;
 using EvreTix.TELDANEX;
-using EvreTix.Reports;
 
 namespace EvreTix.TELDANEX.MothlyPersonification
 {

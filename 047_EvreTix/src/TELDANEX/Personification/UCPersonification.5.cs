@@ -14,10 +14,8 @@ using MELVILIA.Report;
 using ZvitClientInterface;
 using ZvitInterface;
 using ZvitShared;
-using EvreTix.Common;
 using EvreTix.TELDANEX.Personification;
 using EvreTix.TELDANEX.MothlyPersonification;
-using EvreTix.Reports;
 
 namespace EvreTix.TELDANEX.Personification
 {

@@ -9,7 +9,6 @@ using EvreTix.Adm.UserAcc.Library.Interfaces;
 
 using ZvitInterface.Adm;
 
-using ZvitData.ManageRolesDSTableAdapters;
 
 namespace EvreTix.Adm.UserAcc.UserControls
 {

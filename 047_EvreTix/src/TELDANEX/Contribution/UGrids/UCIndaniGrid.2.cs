@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MELVILIA;
 using MELVILIA.DocEngine;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinDockManager;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
