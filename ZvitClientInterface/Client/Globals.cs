@@ -225,6 +225,11 @@ namespace ZvitClientInterface.Client
         public static bool CertExtAvailable { get; set; }
 
         /// <summary>
+        /// What the certification centre last said of the prolongation of the organisation's certificates.
+        /// </summary>
+        public static ZvitInterface.Cert.CertExtInfo CertExtInfo { get; set; } = new ZvitInterface.Cert.CertExtInfo();
+
+        /// <summary>
         /// The first date the organisation works with.
         /// </summary>
         public static DateTime WorkDateBeg { get; set; }
