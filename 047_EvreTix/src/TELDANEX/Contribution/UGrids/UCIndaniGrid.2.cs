@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MELVILIA;
 using MELVILIA.DocEngine;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinDockManager;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
@@ -11,6 +10,7 @@ using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using EvreTix.Properties;
 using ZvitInterface;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids
 {
