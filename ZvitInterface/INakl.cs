@@ -68,6 +68,7 @@ namespace ZvitInterface
 		void GetNaklSendStatuses(long cardCode, object p2, ref int maxKvitType, ref int curKvitType);
 		int GetNaklSendStt(long fCardCode, long formCode = default);
 		ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode);
+		System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg);
 		ZvitInterface.NdsRegLimit GetNdsRegLimit(object currentFirm);
 		System.Data.DataTable GetNoImportedNakl(long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType);
 		System.Data.DataTable GetNoImportedNaklFake(long currentFirm, long p2, System.DateTime perDate, ZvitInterface.EPeriodType perType, int p5, bool p6, int p7, ZvitInterface.FilteringConditions filterParams);

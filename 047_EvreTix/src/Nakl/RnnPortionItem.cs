@@ -1,3 +1,5 @@
+using ZvitInterface;
+
 namespace EvreTix.Nakl
 {
 	/// <summary>Значение элемента списка порций загрузки РНН</summary>
