@@ -5,7 +5,6 @@ using ZvitDocFlowInterface;
 using ZvitInterface;
 using EvreTix;
 using EvreTix.Nakl;
-using EvreTix.Forms;
 using ZvitData;
 
 using Common;
