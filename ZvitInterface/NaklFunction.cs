@@ -16,5 +16,35 @@ namespace ZvitInterface
 		public static readonly DateTime Date01032014 = new DateTime(2014, 3, 1);
 		public static readonly DateTime Date01042014 = new DateTime(2014, 4, 1);
 		public static readonly DateTime Date01122014 = new DateTime(2014, 12, 1);
+
+		/// <summary>The group codes of the tax invoice (ПН) forms, of the organisation and of the person.</summary>
+		private static readonly string[] PNGroupCodes = { "J12010", "F12010" };
+
+		/// <summary>The group codes of the forms of Appendix 2, the invoice's correction (РК).</summary>
+		private static readonly string[] D2GroupCodes = { "J12012", "F12012" };
+
+		/// <summary>The form's group code: the first six characters of its character code (J1201008 is of J12010).</summary>
+		private static string GetGroupCode(long formCode)
+		{
+			string charCode = ObjHelper.GetReps.GetCHARCODEByFormCode(formCode);
+			return charCode == null || charCode.Length < 6 ? string.Empty : charCode.Substring(0, 6).ToUpperInvariant();
+		}
+
+		public static bool IsPNForm(long formCode)
+		{
+			return Array.IndexOf(PNGroupCodes, GetGroupCode(formCode)) >= 0;
+		}
+
+		public static bool IsD2Form(long formCode)
+		{
+			return Array.IndexOf(D2GroupCodes, GetGroupCode(formCode)) >= 0;
+		}
+
+		/// <summary>A tax invoice or its correction.</summary>
+		public static bool IsNaklForm(long formCode)
+		{
+			string groupCode = GetGroupCode(formCode);
+			return Array.IndexOf(PNGroupCodes, groupCode) >= 0 || Array.IndexOf(D2GroupCodes, groupCode) >= 0;
+		}
 	}
 }

@@ -20,5 +20,15 @@ namespace ZvitShared.Resource
 		{
 			get { return "Період не може перевищувати три місяці."; }
 		}
+
+		public static string ImportedJrnString
+		{
+			get { return "Накладну імпортовано"; }
+		}
+
+		public static string ReturnedJrnrString
+		{
+			get { return "Накладну повернуто"; }
+		}
 	}
 }
