@@ -298,6 +298,8 @@ CREATE TABLE IUSER (
   PASSWD varchar
 );
 CREATE SEQUENCE GEN_IUSER_ID;
+-- The administrator's account that the data layers' CreateUserAdm makes (RCD 0, no password).
+INSERT INTO IUSER (RCD, CD, NAME) VALUES (0, 0, 'Admin');
 
 CREATE TABLE IUSERORG (
   IDIUSER bigint NOT NULL,
@@ -400,10 +402,10 @@ CREATE TABLE SIGNFILE_D (
   STATE_ID integer
 );
 
--- Documents: the forms (FORM), an organisation's documents of a form and period (CARD), the numbers of a
--- form's documents (REPCODE).
+-- Documents: the forms (FORM), an organisation's documents of a form and period (CARD, EXDOCID the id of a
+-- document exchanged with another system), the numbers of a form's documents (REPCODE).
 CREATE TABLE FORM (
-  CODE bigint PRIMARY KEY,
+  CODE integer PRIMARY KEY,
   CHARCODE varchar(20),
   NAME varchar
 );
@@ -419,7 +421,7 @@ CREATE TABLE CARD (
   EDRPOU varchar,
   PERTYPE integer,
   PERDATE timestamp,
-  FORM bigint REFERENCES FORM (CODE),
+  FORM integer REFERENCES FORM (CODE),
   CARDYEAR integer,
   STATUS integer,
   UM integer,
@@ -446,7 +448,22 @@ CREATE TABLE CARD (
   GRPID varchar,
   PORTALCODE integer,
   SENDSTT integer,
-  DELETED integer
+  DELETED integer,
+  EXDOCID varchar(100)
+);
+
+-- The journal of the operations on a document: the file sent or received, the kind of operation (receipts
+-- are 6, 7 and 8), when and by whom.
+CREATE TABLE CARDJOURNALOPER (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint NOT NULL REFERENCES CARD (CODE) ON DELETE CASCADE,
+  FILENAME varchar(255),
+  OPERTYPE integer,
+  OPERDATE timestamp,
+  USERNAME varchar,
+  KVTNUM integer,
+  STATUS integer,
+  RCVTYPE integer
 );
 
 -- Corporate settings: CODE (CorpParamKind) beside its text value.
@@ -523,4 +540,83 @@ CREATE TABLE GOVPOSTING (
   PDATE timestamp,
   RCVDATE timestamp,
   DATA bytea
+);
+-- Report templates (FastReport): the system templates, each of a subsystem (SUBSYSTEM, the number of
+-- ZvitInterface.SubSystems), and the user templates made from them; TMPL holds the template's FRX as
+-- the client stores it, STAN whether the template is in use.
+CREATE TABLE FRSYSTMPL (
+  CODE bigint PRIMARY KEY,
+  CHARCODE varchar(50) NOT NULL,
+  NAME varchar(250),
+  SUBSYSTEM integer,
+  STAN boolean DEFAULT true,
+  CRTDATE timestamp,
+  MODDATE timestamp,
+  TMPL bytea
+);
+CREATE SEQUENCE GEN_FRSYSTMPL_ID;
+
+CREATE TABLE FRUSERTMPL (
+  CODE bigint PRIMARY KEY,
+  CHARCODE varchar(50) NOT NULL,
+  NAME varchar(250),
+  SUBSYSTEM integer,
+  STAN boolean DEFAULT true,
+  CRTDATE timestamp,
+  MODDATE timestamp,
+  TMPL bytea
+);
+CREATE SEQUENCE GEN_FRUSERTMPL_ID;
+
+-- Groups of RTF document templates: common (RDSYSGRP) and an organisation's own (RDUSERGRP), seen together
+-- through VW_RDGRP, with the templates of each (RDSYSTMPL, RDUSERTMPL).
+CREATE SEQUENCE GEN_RDSYSGRP_ID;
+CREATE TABLE RDSYSGRP (
+  CODE integer PRIMARY KEY,
+  PARTCODE integer,
+  NAME varchar,
+  PARENTCODE integer
+);
+
+CREATE SEQUENCE GEN_RDUSERGRP_ID;
+CREATE TABLE RDUSERGRP (
+  CODE integer PRIMARY KEY,
+  PARTCODE integer,
+  NAME varchar,
+  PARENTCODE integer,
+  ORGCODE integer
+);
+
+CREATE VIEW VW_RDGRP AS
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, NULL::integer AS ORGCODE, 0 AS ISUSER FROM RDSYSGRP
+  UNION ALL
+  SELECT CODE, PARTCODE, NAME, PARENTCODE, ORGCODE, 1 AS ISUSER FROM RDUSERGRP;
+
+CREATE TABLE RDSYSTMPL (
+  CODE integer PRIMARY KEY,
+  CHARCODE varchar(20),
+  NAME varchar,
+  PARTCODE integer,
+  GRPCODE integer
+);
+
+CREATE TABLE RDUSERTMPL (
+  CODE integer PRIMARY KEY,
+  CHARCODE varchar(20),
+  NAME varchar,
+  PARTCODE integer,
+  GRPCODE integer,
+  ORGCODE integer,
+  OWNEREDRPOU varchar(20)
+);
+
+-- Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year.
+CREATE SEQUENCE GEN_CALHOLIDAY_ID;
+CREATE TABLE CALHOLIDAY (
+  CODE integer PRIMARY KEY DEFAULT nextval('GEN_CALHOLIDAY_ID'),
+  NAME varchar,
+  DBEG varchar(10),
+  DEND varchar(10),
+  REPLY integer,
+  FRDAY integer
 );
