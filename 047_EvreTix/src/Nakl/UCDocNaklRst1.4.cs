@@ -16,42 +16,8 @@ using ZvitInterface;
 
 namespace EvreTix.Nakl
 {
-    [DesignTimeVisible(false), ToolboxItem(false)]
     public partial class UCDocNaklRst1 : UserControl, ITabUserControl2, ITabUserControl, IDocNaklRstTab
     {
-        /// <summary>
-        /// Compared with CurrPage to tell whether the last page is shown, which is the only page
-        /// that allows adding rows.
-        /// </summary>
-        private int PageCount { get; set; }
-        
-        double sum3_a6;
-        double sum3_a7;
-        double sum3_a8;
-        double sum3_a9;
-        double sum3_a10;
-        double sum3_a11;
-        double sum3_a12;
-        double sum3_a13;
-        double sum3_a14;
-        double sum3_a71;
-        double sum3_a81;
-        double sum3_a72;
-        double sum3_a82;
-        double sum3_a73;
-        double sum3_a83;
-        double sum3_a91;
-        double sum3_a101;
-        double sum3_a111;
-        double sum3_a121;
-
-        private DocNaklRst FDocNaklRst;
-        public string Caption { get; set; }
-        private InputGrid uGrid;
-
-        private UltraTextEditor ultraTextEditor7;
-        private UltraLabel ultraLabel7;
-
         internal void SetGridCaptions(UltraGrid grid)
         {
             UltraGridBand TB = grid.DisplayLayout.Bands[0];

@@ -10,8 +10,6 @@ namespace EvreTix.Nakl
     using ZvitData;
     using ZvitClientInterface;
 
-    [System.ComponentModel.ToolboxItem(false)]
-    [System.ComponentModel.DesignTimeVisible(false)]
     public partial class UCDocNaklRst1 : UserControl, ITabUserControl2, ITabUserControl, IDocNaklRstTab
     {
         private void InitializeComponent()
