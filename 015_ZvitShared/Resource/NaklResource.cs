@@ -30,5 +30,10 @@ namespace ZvitShared.Resource
 		{
 			get { return "Накладну повернуто"; }
 		}
+
+		public static string Waiting
+		{
+			get { return "Зачекайте, будь ласка..."; }
+		}
 	}
 }
