@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZvitInterface;
+using ZvitShared.Helpers;
 
 namespace ZvitClientInterface
 {

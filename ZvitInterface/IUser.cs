@@ -36,7 +36,7 @@ namespace ZvitInterface
 		void SetUserIDAsAdm(long p1);
 		void SetUserProxy(object userID, ZvitInterface.UserProxyDesc proxyDescr);
 		void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default);
-		void UpdateUser(object users);
+		long UpdateUser(object users);
 		void UpdateUserPhysPerson(long iDuser, object currentFirm, string p3);
 		string UpdateUserRole(System.Data.DataTable tmpl, System.Collections.Generic.List<int> codeUsers, bool modifyRoleUser);
 		object UpdateWorkgroup(System.Data.DataTable table);

@@ -15,6 +15,7 @@ using ZvitClientInterface.Interop1C;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
+using ZvitShared.Helpers;
 
 namespace ezvit
 {

@@ -13,7 +13,6 @@ using MELVILIA;
 using EvreTix.Signing;
 using DevExpress.XtraEditors;
 
-using ErrConstZVGUI = ZvitInterface.ErrConstGUI.EvreTix;
 using Infragistics.Win.UltraWinListView;
 using ZvitClientInterface.Backup;
 using System.Security.Cryptography;

@@ -11,7 +11,6 @@ using Infragistics.Win;
 using ZvitData;
 using ZvitClientInterface;
 using ZvitShared;
-using ZvitData.Managers.RepRstMan;
 
 namespace EvreTix
 {

@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using Common;
 using Common.UI;
 using DevExpress.XtraEditors;
-using CalvoraClientInterface;
-using CalvoraClientInterface.Client;
-using CalvoraInterface;
-using CalvoraInterface.Adm;
-using CalvoraInterface.ObjHelper;
 
 namespace EvreTix.Adm
 {

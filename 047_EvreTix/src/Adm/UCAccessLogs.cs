@@ -8,7 +8,6 @@ using ZvitInterface.Adm;
 using ZvitInterface;
 using MELVILIA.Config;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.Security;
 using ZvitShared.AutomaticProcessing;
 
 

@@ -7,7 +7,6 @@ using MELVILIA;
 using ZvitInterface;
 using ZvitData;
 
-using EvreTix.Utils;
 
 namespace EvreTix.Issuers
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using MELVILIA.Config;
 using ZvitInterface;
-using ZvitInterface.DBF;
 
 namespace EvreTix.Issuers
 {

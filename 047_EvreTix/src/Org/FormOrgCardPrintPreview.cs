@@ -9,7 +9,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
-using ZvitInterface.Client;
 using static ZvitInterface.ObjHelper;
 using ZvitShared;
 

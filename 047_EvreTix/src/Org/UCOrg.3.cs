@@ -4,8 +4,6 @@ using System;
 
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Shared;
-using MELVILIA.Win10.Forms.Shared;
 
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -20,12 +18,7 @@ using ZvitData;
 using ZvitInterface;
 
 using ZvitShared;
-using ZvitShared.Global;
 
-using static MELVILIA.Win10.Forms.Shared.EnumMethods;
-using static ZvitShared.FormZvitDepartment;
-using static ZvitShared.FormZvitNotifier;
-using static ZvitShared.FormZvitSetting;
 #endregion
 
 namespace EvreTix.Org
@@ -33,23 +26,8 @@ namespace EvreTix.Org
 	/// <summary>
 	/// UserControl, який відповідає за заповнення інформації про підприємство
 	/// </summary>
-	[System.ComponentModel.ToolboxItem(false)]
-	[System.ComponentModel.DesignTimeVisible(false)]
     public partial class UCOrg : System.Windows.Forms.UserControl, ITabUserControl2, ITabUserControl, ITabUserControl6
     {
-        private bool profRiskFillingCheckEnabled;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtTELDANEXCodeName;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtSysTax;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtPayerCat;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtPFUCODE;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtcenterZay;
-        private ZvitData.OrgDS orgOneDS;
-        private System.Windows.Forms.BindingSource orgBindingSource;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtDerkomstat;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtProfRisk;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtKtvkName;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtKtvkCode;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor utxtPFUOGU;
 
         #region Події
         private void UtxtKtvkNameEditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)

@@ -19,7 +19,6 @@ using DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting;
 using Infragistics.Win.UltraWinEditors;
 using DevExpress.XtraEditors;
-using Infragistics.Win.UltraWinEditors.EditorControls;
 using ZvitDocFlowInterface;
 using Infragistics.Win.UltraWinDataSource;
 using MELVILIA.Config;

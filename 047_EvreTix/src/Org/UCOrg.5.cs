@@ -9,8 +9,6 @@ using ZvitShared.Helpers;
 
 namespace EvreTix.Org
 {
-    [ToolboxItem(false)]
-    [DesignTimeVisible(false)]
     public partial class UCOrg : UserControl, ITabUserControl2, ITabUserControl, ITabUserControl6
     {
         /// <summary>

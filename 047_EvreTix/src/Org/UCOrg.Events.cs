@@ -2,7 +2,6 @@ namespace EvreTix.Org
 {
     using DevExpress.XtraEditors;
     using MELVILIA.Config;
-    using MELVILIA.VbScript;
     using Infragistics.Win;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
@@ -18,7 +17,6 @@ namespace EvreTix.Org
     using ZvitInterface;
     using ZvitInterface.Adm;
     using static ZvitInterface.ObjHelper;
-    using ZvitShared.Client.src.App;
 
     public partial class UCOrg : UserControl, ITabUserControl2, ITabUserControl6
     {

@@ -16,7 +16,6 @@ using EvreTix.Doc;
 using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.Cert;
-using ZvitInterface.Data;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
 using static ZvitInterface.CertReqFunction;

@@ -13,7 +13,6 @@ using static ZvitData.CertDS;
 using static ZvitData.MailAddrBookDS;
 using EvreTix.Adm.Cert;
 using EvreTix.Doc;
-using EvreTix.Doc.Sign;
 using EvreTix.Mail;
 
 using EvreTix.Properties;
@@ -23,7 +22,6 @@ using ZvitInterface.Cert;
 using ZvitInterface.Mail;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
-using ZvitShared.Consts;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
 using ZvitShared.Resource;

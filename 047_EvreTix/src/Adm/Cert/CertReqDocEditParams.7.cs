@@ -5,13 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 
 using MELVILIA.Client;
-using MELVILIA.CommonObjects;
 using MELVILIA.Document;
-using MELVILIA.Document.Client;
 using MELVILIA.Document.Data;
 using MELVILIA.Config;
 using System.Runtime.InteropServices;
-using MELVILIA.Document.Client.App;
 using ZvitInterface.UniCrypt;
 
 namespace EvreTix.Adm.Cert

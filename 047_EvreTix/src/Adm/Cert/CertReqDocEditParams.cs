@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinToolbars;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using MELVILIA.Common;
-using MELVILIA.Common.Utility;
 using MELVILIA.Report;
 using MELVILIA.Report.Document;
 using MELVILIA.Report.Info;

@@ -20,7 +20,6 @@ using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
-using static ZvitClientInterface.FormSelectToken;
 using MELVILIA.Config;
 using ZvitInterface.Doc;
 

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitInterface.Model;
 using static ZvitInterface.ObjHelper;
 using ZvitClientInterface;
 using EvreTix.Properties;

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinToolbars;
 
 using ExceptionMsgs = EvreTix.Properties.Resources;
 
-using ZvitInterface.Data;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using EvreTix.Doc;

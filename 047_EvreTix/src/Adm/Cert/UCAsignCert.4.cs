@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using MELVILIA;
 using ZvitData;
-using EvreTix.Common;
 using ZvitInterface;
 using DocData = ZvitData.ZDBDataCaller;
 using ZvitClientInterface;
-using ZvitShared.Sign;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 

@@ -12,7 +12,6 @@ using ZvitData;
 using ZvitInterface;
 using ZvitClientInterface;
 using EvreTix.Adm.Cert.ARM;
-using EvreTix.Adm.Cert.ProlongAfter2402Banners;
 using EvreTix.galsarix;
 using EvreTix.Doc;
 using EvreTix.Org;

@@ -23,7 +23,6 @@ namespace EvreTix.Adm.Cert
     using ZvitClientInterface;
     using ZvitData;
     using EvreTix.Adm.Cert.ARM;
-    using EvreTix.Adm.Cert.ProlongAfter2402Banners;
     using EvreTix.Doc;
     using EvreTix.Org;
     using EvreTix.Properties;

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinEditors;
 using System.Text.RegularExpressions;
 using ZvitInterface.MessageParsingData;
 using System.Threading;
-using ZvitShared.PosixNames;
 using ZvitClientInterface;
 using EvreTix.Adm.Cert.Helper;
 using EvreTix.Doc;

@@ -20,7 +20,6 @@ using ZvitInterface.RTFDoc;
 using ZvitShared;
 using ZvitShared.MailFiltering;
 using ZvitShared.MailFiltering.Filters;
-using ZvitShared.MailFiltering.IsolatedProcessing;
 using ZvitShared.Resource;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;

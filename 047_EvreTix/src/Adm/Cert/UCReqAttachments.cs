@@ -11,7 +11,6 @@ using ZvitClientInterface;
 using ZvitData;
 using EvreTix.Doc;
 using ZvitInterface;
-using ZvitShared.MessageParsing;
 using ZvitInterface.UniCrypt;
 
 namespace EvreTix.Adm.Cert

@@ -8,7 +8,6 @@ using ZvitClientInterface;
 using EvreTix.Signing;
 using ZvitInterface;
 using ZvitInterface.MessageParsingData;
-using ZvitShared.MessageParsing;
 
 namespace EvreTix.Adm.Cert
 {

@@ -5,9 +5,7 @@ namespace EvreTix.Adm.UserAcc {
     using System.Globalization;
     using Infragistics.Win.UltraWinTabControl;
     using ZvitClientInterface;
-    using ZvitData.ConfigDS;
     using static ZvitData.ManageRolesDS;
-    using ZvitData.UtilsDS;
     using ZvitInterface;
     using ZvitInterface.Adm;
     using EvreTix.Adm.UserAcc.Library.Classes;

@@ -11,7 +11,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitShared;
-using ZvitShared.Signing.Providers.Kep;
 #endregion
 namespace EvreTix.Org.Wizard;
 

@@ -10,7 +10,6 @@ using MELVILIA.Config;
 using ZvitClientInterface;
 
 using ZvitData;
-using EvreTix.Forms;
 
 namespace EvreTix.Org.Wizard
 {

@@ -6,7 +6,6 @@ using ZvitInterface;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using ZvitClientInterface;
-using MELVILIA.Common.Common;
 
 namespace EvreTix.Org.Wizard
 {

@@ -18,7 +18,6 @@ using ZvitClientInterface;
 using MELVILIA.Config;
 using System.Linq;
 using ZvitInterface.Cert;
-using ZvitShared.Doc;
 using System.IO;
 using ZvitClientInterface.Client;
 

@@ -5,11 +5,8 @@ using System.Linq;
 using System.ComponentModel.Design;
 using System.IO;
 using ZvitClientInterface.Client;
-using EvreTix.Docs;
-using EvreTix.Misc;
 using ZvitInterface;
 using ZvitInterface.Cert;
-using ZvitInterface.Data;
 using ZvitShared;
 using EvreTix.Properties;
 

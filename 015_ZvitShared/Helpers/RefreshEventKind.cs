@@ -1,4 +1,4 @@
-namespace ZvitClientInterface
+namespace ZvitShared.Helpers
 {
     /// <summary>
     /// What changed, so that the open views refresh only what it touches.
