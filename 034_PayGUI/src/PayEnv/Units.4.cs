@@ -4,16 +4,13 @@ using System.Data;
 using System.Windows.Forms;
 using PayInterface.Envr;
 using static PayData.LicSchet;
+using static PayData.Reports;
 using static PayData.Vos;
 
 using ZvitClientInterface;
 
-using MELVILIA.Config.Facility;
 using PayGUI.PayTools.Params;
-using PayGUI.PayTools.Licschet;
-using MELVILIA.Forms.Classes;
 
-using PayGUI.PayWinTools.Data;
 
 namespace PayGUI.PayEnv
 {

@@ -10,19 +10,15 @@ using Infragistics.Win.UltraWinGrid;
 using ZvitData.Utl;
 using System.Linq;
 using PayInterface.Envr;
-using PayData.Validators;
 using PayInterface;
 using PayInterface.ImportExport;
-using PayInterface.ImportExport.CashBook;
-using PayInterface.ImportExport.PayTable;
-using PayInterface.ImportExport.ZRPWork;
 using PayGUI.PayEnv;
 using System.Data.Common;
-using PayData.FinSpace;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Config;
 using Common.UI;
+using static PayData.View;
 namespace PayGUI.PayTools.Export
 {
     /// <summary>

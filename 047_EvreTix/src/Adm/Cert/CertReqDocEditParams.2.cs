@@ -412,7 +412,7 @@ namespace EvreTix.Adm.Cert
                                                         GetCertTermTwoYears(vDoc),
                                                         regInfo,
                                                         createReqOption.Pswd,
-                                                        ref requestP10Buff, ref cert1Id, ref requestP10Buff2, ref cert2Id,
+                                                        out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                         _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                                         _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc),
                                                         ref keyName,
@@ -435,7 +435,7 @@ namespace EvreTix.Adm.Cert
                                                 createReqOption.NamedTokenPswd,
                                                 createReqOption.Pswd,
                                                 UADongleId.FromInfo(createReqOption.Token.Value),
-                                                ref requestP10Buff, ref cert1Id, ref requestP10Buff2, ref cert2Id,
+                                                out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                 _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                                 _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
                                                 );
@@ -490,7 +490,7 @@ namespace EvreTix.Adm.Cert
                                                             createReqOption.NamedTokenPswd,
                                                             createReqOption.Pswd,
                                                             UADongleId.FromInfo(createReqOption.Token.Value),
-                                                            ref requestP10Buff, ref cert1Id, ref requestP10Buff2, ref cert2Id,
+                                                            out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                             _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                                             _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
                                                             );
@@ -504,11 +504,11 @@ namespace EvreTix.Adm.Cert
                                             _ACSKType == CertReqACSKType.AcskTypeFile ? 9 : 0,
                                             regInfo,
                                             createReqOption.Pswd,
-                                            ref skKeyBuff,
-                                            ref requestP10Buff,
-                                            ref cert1Id,
-                                            ref requestP10Buff2,
-                                            ref cert2Id,
+                                            out skKeyBuff,
+                                            out requestP10Buff,
+                                            out cert1Id,
+                                            out requestP10Buff2,
+                                            out cert2Id,
                                             _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
                                             _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
                                             );
