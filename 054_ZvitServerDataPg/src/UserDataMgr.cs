@@ -74,9 +74,6 @@ namespace ZvitServerDataPg
                 NpgsqlTransaction tran = null;
                 try
                 {
-                    // This method opens the connection itself before the transaction; the other
-                    // methods in this class do not.
-                    con.Open();
                     tran = con.BeginTransaction();
 
                     //Удаление доступа к шаблонам для данных ролей 
@@ -213,7 +210,6 @@ namespace ZvitServerDataPg
                 NpgsqlTransaction tran = null;
                 try
                 {
-                    con.Open();
                     tran = con.BeginTransaction();
                     NpgsqlCommand commandDel = new NpgsqlCommand();
                     commandDel.Transaction = tran;
@@ -249,7 +245,7 @@ namespace ZvitServerDataPg
                             if (nch.Value.IsModified)
                             {
                                 //Удаление старого доступа
-                                commandDel.Parameters["idRole"].Value = idRole;
+                                commandDel.Parameters["idRole"].Value = Convert.ToInt32(idRole);
                                 commandDel.Parameters["codeOrg"].Value = item.Key;
                                 commandDel.Parameters["idModule"].Value = nch.Key;
                                 // The existing row is always deleted first, so a granted module
@@ -260,7 +256,7 @@ namespace ZvitServerDataPg
                                 if (nch.Value.New)
                                 {
                                     //Вставка нового доступа
-                                    commandInsert.Parameters["idRole"].Value = idRole;
+                                    commandInsert.Parameters["idRole"].Value = Convert.ToInt32(idRole);
                                     commandInsert.Parameters["codeOrg"].Value = item.Key;
                                     commandInsert.Parameters["idModule"].Value = nch.Key;
                                     commandInsert.ExecuteNonQuery();

@@ -170,6 +170,15 @@ namespace ZvitClientInterface.Client
         }
 
         /// <summary>
+        /// True when the licence of the current organisation lets the subsystem run, as the main window
+        /// asks before it opens one.
+        /// </summary>
+        public static bool IsSubSystemEnabled(SubSystems subSystem)
+        {
+            return MELVILIA.Config.MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>().CanRunModule(CurrentFirm, subSystem);
+        }
+
+        /// <summary>
         /// True when the program runs without a licence, in demonstration mode.
         /// </summary>
         public static bool DemoMode { get; set; }
