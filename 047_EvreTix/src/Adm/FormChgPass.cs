@@ -86,7 +86,7 @@ namespace EvreTix.Adm
 
 			var usr = MELVILIAEnvironment.GetObject<IUser>();
 			long userID;
-			if (usr.CheckLogin(_User, edOldPass.Text, out userID) != CheckLoginResult.OK)
+			if (!usr.CheckLogin(_User, edOldPass.Text, out userID))
 			{
 				MsgBox.Show("Введіть, будь ласка, правильний попередній пароль.", MessageBoxIcon.Warning);
 				edOldPass.Focus();
