@@ -148,7 +148,7 @@ namespace ZvitPublishedObjects.Server
 		public void SetSystemLogLevel(LogLevel lev) { throw new NotImplementedException(); }
 		public void SetUserProxy(object userID, UserProxyDesc proxyDescr) { throw new NotImplementedException(); }
 		public void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default) { throw new NotImplementedException(); }
-		public void UpdateUser(object users) { throw new NotImplementedException(); }
+		public long UpdateUser(object users) { throw new NotImplementedException(); }
 		public void UpdateUserPhysPerson(long iDuser, object currentFirm, string p3) { throw new NotImplementedException(); }
 		public string UpdateUserRole(DataTable tmpl, List<int> codeUsers, bool modifyRoleUser) { throw new NotImplementedException(); }
 		public object UpdateWorkgroup(DataTable table) { throw new NotImplementedException(); }
