@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZvitInterface
 {
+	/// <summary>
+	/// The certificates that the automatic processing proposes to one organisation before it starts.
+	/// </summary>
 	[Serializable]
-	public class ProposedCertList
+	public class ProposedCertList : List<CertData>
 	{
-		public int Count;
 	}
 }

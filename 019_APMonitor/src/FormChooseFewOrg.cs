@@ -11,6 +11,8 @@ using ZvitClientInterface;
 
 namespace APMonitor
 {
+    using Utils = ZvitClientInterface.Utils;
+
     public class FormChooseFewOrg : ZvitClientInterface.FormZBase
     {
         private ZvitClientInterface.GridController _GridController;

@@ -8,7 +8,6 @@ using ZvitInterface;
 using IOD = ZvitInterface.IOrg;
 using IZM = ZvitInterface.IZMail;
 using System.IO;
-using ZvitData.MailAddrBookDSTableAdapters;
 using ZvitData;
 
 namespace APMonitor

@@ -12,6 +12,8 @@ using MELVILIA.Common;
 
 namespace APMonitor
 {
+    using Utils = ZvitClientInterface.Utils;
+
     /// <summary>
     /// Окно ожидания (с возможностью запуститить на другом потоке)
     /// </summary>

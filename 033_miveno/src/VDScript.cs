@@ -1,7 +1,5 @@
 using MELVILIA.Document;
 using MELVILIA.Document.Script.VB;
-using MELVILIA.Document.DB;
-using MELVILIA.Document.Data;
 
 internal class VDScript : IVDScript
 {

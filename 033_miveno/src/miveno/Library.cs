@@ -1,10 +1,6 @@
 using System.Runtime.InteropServices;
 using MELVILIA.Document;
-using MELVILIA.Document.Plugin;
 using MELVILIA.Document.Script.VB;
-using MELVILIA.Document.DB;
-using MELVILIA.Document.Data;
-using MELVILIA.Document.Printing;
 using MELVILIA.Client;
 
 
