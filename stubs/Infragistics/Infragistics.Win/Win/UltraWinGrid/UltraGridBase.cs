@@ -328,7 +328,17 @@ namespace Infragistics.Win.UltraWinGrid
         public void ResumeRowSynchronization() { EndUpdate(); }
 
         public void BeginInit() { BeginUpdate(); }
-        public void EndInit() { EndUpdate(); }
+        /// <summary>Ends the designer's set-up; a grid bound before the designer's bands came in (BandsSerializer) binds
+        /// again, to those bands.</summary>
+        public void EndInit()
+        {
+            EndUpdate();
+            if (dataSource != null && rows != null && layout.Bands.Count > 0)
+            {
+                int index = layout.Bands.IndexOf(rows.Band.Key);
+                if (index < 0 || layout.Bands[index] != rows.Band) SetDataBinding(dataSource, dataMember);
+            }
+        }
 
         /// <summary>Marks the view for rebuilding from the layout and rows; it rebuilds once the messages are done.</summary>
         internal void RefreshView()
