@@ -416,6 +416,27 @@ namespace ZvitClientInterface
             SetFilerRowEnabled(true);
         }
 
+        /// <summary>
+        /// Turns the filter row on; the main window's filter buttons follow it only for a grid in a tab page of
+        /// the main window, not for one in a dialog.
+        /// </summary>
+        public void FilterOn(bool isTabControlPage)
+        {
+            bool canEnable = CanEnableMainWindowButtons;
+            CanEnableMainWindowButtons = isTabControlPage;
+            try { FilterOn(); }
+            finally { CanEnableMainWindowButtons = canEnable; }
+        }
+
+        /// <summary>Turns the filter row off, the main window's buttons following it as for FilterOn.</summary>
+        public void FilterOff(bool isTabControlPage)
+        {
+            bool canEnable = CanEnableMainWindowButtons;
+            CanEnableMainWindowButtons = isTabControlPage;
+            try { FilterOff(); }
+            finally { CanEnableMainWindowButtons = canEnable; }
+        }
+
         /// <summary>Turns the filter row off and drops the conditions.</summary>
         public void FilterOff()
         {

@@ -90,6 +90,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public string SelText { get { return Text; } }
+
+        /// <summary>The cell's text; the stand-in's columns hold no input masks, so every mode gives the shown text.</summary>
+        public string GetText(Infragistics.Win.UltraWinMaskedEdit.MaskMode maskMode) { return Text; }
         public bool DataChanged { get { return !Equals(OriginalValue, Value); } }
 
         public bool Selected

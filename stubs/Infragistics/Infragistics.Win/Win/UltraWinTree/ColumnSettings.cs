@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinTree
     /// <summary>The column sets of a tree.</summary>
     public class ColumnSettings
     {
-        public UltraTreeColumnSet RootColumnSet { get; } = new UltraTreeColumnSet("Root");
+        public UltraTreeColumnSet RootColumnSet { get; set; } = new UltraTreeColumnSet("Root");
         public ColumnSetsCollection ColumnSets { get; } = new ColumnSetsCollection();
         public AutoFitColumns AutoFitColumns { get; set; }
         public HeaderStyle HeaderStyle { get; set; }
