@@ -114,6 +114,11 @@ namespace EvreTix.HelperForm
             }
         }
 
+        /// <summary>The book for choosing one tag: nothing chosen beforehand, no check boxes.</summary>
+        public FormHbTag() : this(null, false)
+        {
+        }
+
         public FormHbTag(IEnumerable<long> selectedCodes, bool showCheckboxes)
         {
             _ShowCheckboxes = showCheckboxes;
