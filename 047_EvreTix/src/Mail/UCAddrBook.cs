@@ -23,18 +23,19 @@ using ZvitShared.Resource;
 
 using ZvitClientInterface.Client;
 using ZvitInterface.UniCrypt;
-using Utils=ZvitClientInterface.Utils;
 using Infragistics.Win.UltraWinListView;
 using ZvitInterface.Adm;
 using ZvitInterface.RstCommon;
 using MELVILIA.Config;
 using EvreTix.Properties;
 using Infragistics.Win.UltraWinEditors;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion
 
 #pragma warning disable CS0169   // Ця змінна ніде не використовується
 namespace EvreTix.Mail
 {
+    using Utils=ZvitClientInterface.Utils;
     /// <summary>
     /// Справочник адресов работы с почтовым сервером
     /// </summary>
