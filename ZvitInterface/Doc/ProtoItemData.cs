@@ -9,6 +9,7 @@ namespace ZvitInterface.Doc
 		public ZvitInterface.ExchangeMsgWay ExchangeWay;
 		public string FileName;
 		public long IdForm;
+		public ZvitInterface.Doc.ProtoListItemKind Kind;
 		public bool IsUReaded;
 		public int OutdatedOperation;
 		public int OutdatedOperationKind;

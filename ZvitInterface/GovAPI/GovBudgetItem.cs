@@ -6,7 +6,7 @@ namespace ZvitInterface.GovAPI
 	public class GovBudgetItem
 	{
 		public int VB;
-		public object BudgetAccountIban;
+		public string BudgetAccountIban;
 		public object BudgetAccount;
 		public int UpdateYear;
 		public string Sti;
