@@ -64,6 +64,15 @@ namespace TXTextControl
 
         public Point ScrollLocation { get; set; }
 
+        private int _zoomFactor = 100;
+
+        /// <summary>The zoom in percent (100 is the natural size); a change raises Zoomed.</summary>
+        public new int ZoomFactor
+        {
+            get { return _zoomFactor; }
+            set { _zoomFactor = value; Zoomed?.Invoke(this, EventArgs.Empty); }
+        }
+
         public PageMargins PageMargins { get { return Sections.GetItem().Format.PageMargins; } set { Sections.GetItem().Format.PageMargins = value; } }
 
         public PageSize PageSize { get { return Sections.GetItem().Format.PageSize; } set { Sections.GetItem().Format.PageSize = value; } }
