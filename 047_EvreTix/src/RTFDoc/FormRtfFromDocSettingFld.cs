@@ -100,7 +100,7 @@ namespace EvreTix.RTFDoc
             filter.Sort();
             foreach (MELVILIA.Document.MetaInfo.PropertyInfo item in tmpl.Properties)
             {
-                if (item.Type == MELVILIA.Document.MetaInfo.TypeProperty.tpTable)
+                if (item.Type == MELVILIA.Document.MetaInfo.TypeProperty.typeTable)
                 {
                     foreach (MELVILIA.Document.MetaInfo.PropertyInfo field in item.PropertyTable)
                     {

@@ -45,6 +45,8 @@ namespace Infragistics.Win.UltraWinListView
             if (Header != null) Header.Width = -2;
         }
 
+        public void PerformAutoResize() { PerformAutoResize(ColumnAutoSizeMode.AllItemsAndHeader); }
+
         public DefaultableBoolean VisibleInTilesView { get; set; }
         public int VisiblePositionInTilesView { get; set; }
         public object EditorComponent { get; set; }
