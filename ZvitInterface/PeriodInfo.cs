@@ -33,11 +33,6 @@ namespace ZvitInterface
 			return MELVILIA.Document.ZPeriodInfo.GetPeriodAnsiName(date, (MELVILIA.Document.ZPeriodType)perType, addYear, isArabic, addYr);
 		}
 
-		public static DateTime GetLastPeriod(DateTime perDate, int perType)
-		{
-			return MELVILIA.Document.ZPeriodInfo.GetLastPeriod(perDate, perType);
-		}
-
 		public static DateTime GetPerBeg(ZvitInterface.EPeriodType perType, DateTime perDate)
 		{
 			return MELVILIA.Document.ZPeriodInfo.GetPerBeg((MELVILIA.Document.ZPeriodType)perType, perDate);

@@ -23,7 +23,7 @@ namespace EvreTix
 
     public interface IConditionalFullyUpdatingTab
     {
-        bool NeedUpdate(ZvitClientInterface.RefreshEventKind eventKind);
+        bool NeedUpdate(ZvitShared.Helpers.RefreshEventKind eventKind);
         void RefreshRst(bool onlyLoadData);
     }
 
