@@ -75,6 +75,12 @@ namespace ZvitClientInterface
             return tree.ActiveNode ?? tree.SelectedNodes.Cast<UltraTreeNode>().FirstOrDefault();
         }
 
+        /// <summary>The selected nodes of the tree, in the order they were selected.</summary>
+        public static UltraTreeNode[] GetTreeSelection(UltraTree tree)
+        {
+            return tree.SelectedNodes.Cast<UltraTreeNode>().ToArray();
+        }
+
         /// <summary>Makes the node the only selected and the active one of the tree, and shows it.</summary>
         public static void SetTreeSelection(UltraTree tree, UltraTreeNode node)
         {

@@ -1,0 +1,18 @@
+namespace ZvitInterface
+{
+	/// <summary>
+	/// Comparisons of the texts of a document's card, such as its notation against the stored one.
+	/// </summary>
+	public static class StringExtensions
+	{
+		/// <summary>
+		/// True when both texts are the same, a null text and an empty one counting as the same.
+		/// </summary>
+		public static bool CompareEmptyAndNullTheSame(this string value, string other)
+		{
+			if (string.IsNullOrEmpty(value))
+				return string.IsNullOrEmpty(other);
+			return value == other;
+		}
+	}
+}
