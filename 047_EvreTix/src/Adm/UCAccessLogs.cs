@@ -8,6 +8,7 @@ using ZvitInterface.Adm;
 using ZvitInterface;
 using MELVILIA.Config;
 using ZvitInterface.ExeCryptor;
+using ZvitShared.AutomaticProcessing;
 
 
 
