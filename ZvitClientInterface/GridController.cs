@@ -448,27 +448,6 @@ namespace ZvitClientInterface
                     _Grid.DisplayLayout.Bands[0].Columns[width.Key].Width = width.Value;
         }
 
-        /// <summary>
-        /// Turns the filter row on; the main window's filter buttons follow it only for a grid on a
-        /// tab page of the main window, not for one in a dialog.
-        /// </summary>
-        public void FilterOn(bool isTabControlPage)
-        {
-            bool canEnable = CanEnableMainWindowButtons;
-            CanEnableMainWindowButtons = canEnable && isTabControlPage;
-            try { FilterOn(); }
-            finally { CanEnableMainWindowButtons = canEnable; }
-        }
-
-        /// <summary>Turns the filter row off as FilterOn(bool) turns it on.</summary>
-        public void FilterOff(bool isTabControlPage)
-        {
-            bool canEnable = CanEnableMainWindowButtons;
-            CanEnableMainWindowButtons = canEnable && isTabControlPage;
-            try { FilterOff(); }
-            finally { CanEnableMainWindowButtons = canEnable; }
-        }
-
         public void SetFilerRowEnabled(bool enabled)
         {
             UltraGridOverride over = _Grid.DisplayLayout.Override;
