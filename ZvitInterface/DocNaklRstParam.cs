@@ -21,6 +21,7 @@ namespace ZvitInterface
 		public long RNNCardCode;
 		public ZvitInterface.NaklGalsaRixType RstType;
 		public string SortFiled;
+		public ZvitInterface.DocNaklRstSortType SortType;
 		public string VATAmountsFieldName;
 		public int VATAmountsLine;
 		public int VATAmountsTable;

@@ -23,6 +23,9 @@ namespace ZvitInterface
 		/// <summary>The group codes of the forms of Appendix 2, the invoice's correction (РК).</summary>
 		private static readonly string[] D2GroupCodes = { "J12012", "F12012" };
 
+		/// <summary>The group codes of the forms of the register of tax invoices (РНН), whose data lie in FJ1201501_MAIN.</summary>
+		private static readonly string[] RNNGroupCodes = { "J12015", "F12015" };
+
 		/// <summary>The form's group code: the first six characters of its character code (J1201008 is of J12010).</summary>
 		private static string GetGroupCode(long formCode)
 		{
@@ -45,6 +48,25 @@ namespace ZvitInterface
 		{
 			string groupCode = GetGroupCode(formCode);
 			return Array.IndexOf(PNGroupCodes, groupCode) >= 0 || Array.IndexOf(D2GroupCodes, groupCode) >= 0;
+		}
+
+		/// <summary>A form of the register of tax invoices (РНН).</summary>
+		public static bool IsRNNForm(long formCode)
+		{
+			return Array.IndexOf(RNNGroupCodes, GetGroupCode(formCode)) >= 0;
+		}
+
+		/// <summary>
+		/// A tax invoice or its correction of a form above the 7th: the version, the last two characters of the
+		/// character code (J1201008 is the 8th), is greater than 7.
+		/// </summary>
+		public static bool IsHigherThen7NaklForm(long formCode)
+		{
+			if (!IsNaklForm(formCode))
+				return false;
+			string charCode = ObjHelper.GetReps.GetCHARCODEByFormCode(formCode);
+			int version;
+			return int.TryParse(charCode.Substring(charCode.Length - 2), out version) && version > 7;
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace ZvitShared.Resource
 {
 	/// <summary>
@@ -34,6 +36,388 @@ namespace ZvitShared.Resource
 		public static string Waiting
 		{
 			get { return "Зачекайте, будь ласка..."; }
+		}
+
+		public static string AddRows
+		{
+			get { return "Додати рядки до вже наявних у реєстрі?"; }
+		}
+
+		public static string AskLoadAbsentDocs
+		{
+			get { return "У реєстрі бракує документів. Завантажити відсутні документи?"; }
+		}
+
+		public static string AutoSendDPA
+		{
+			get { return "Автоматичне надсилання до ДПС"; }
+		}
+
+		public static string BlockDocCopy
+		{
+			get { return "Копіювання неможливе: документ заблоковано."; }
+		}
+
+		public static string BlockGalsaRixMessage
+		{
+			get { return "Реєстр заблоковано для змін."; }
+		}
+
+		public static string CaptionRes
+		{
+			get { return "Результат"; }
+		}
+
+		public static string CheckDoc
+		{
+			get { return "Перевірити документ?"; }
+		}
+
+		public static string CheckNDSNoDifferences
+		{
+			get { return "Розбіжностей у сумах ПДВ не знайдено."; }
+		}
+
+		public static string CheckReg
+		{
+			get { return "Перевірка реєстрації"; }
+		}
+
+		public static string CopyDate
+		{
+			get { return "Дата копіювання"; }
+		}
+
+		public static string CopyExistsRNN
+		{
+			get { return "Реєстр за цей період уже існує. Продовжити копіювання?"; }
+		}
+
+		public static string CopyRNNSuccessed
+		{
+			get { return "Реєстр скопійовано."; }
+		}
+
+		public static string Copying
+		{
+			get { return "Копіювання"; }
+		}
+
+		public static string CreatePack
+		{
+			get { return "Створення пакета"; }
+		}
+
+		public static string CreateRNN
+		{
+			get { return "Створити реєстр"; }
+		}
+
+		public static string DelNaklRegPrevInfo
+		{
+			get { return "Видалити попередні відомості про реєстрацію накладних?"; }
+		}
+
+		public static string DelPortionErr
+		{
+			get { return "Помилка видалення порції: {0}\r\n{1}"; }
+		}
+
+		public static string ExpErr
+		{
+			get { return "Під час експорту сталася помилка."; }
+		}
+
+		public static string ExpWait
+		{
+			get { return "Відбувається експорт. Зачекайте..."; }
+		}
+
+		public static string ExportOk
+		{
+			get { return "Експорт виконано."; }
+		}
+
+		public static string ImpNaklProtocol
+		{
+			get { return "Оброблено записів: {0}\r\nДодано нових: {1}\r\nДодано наявних: {2}\r\nВилучено нових: {3}\r\nВилучено наявних: {4}\r\n"; }
+		}
+
+		public static string ImpWait
+		{
+			get { return "Відбувається імпорт. Зачекайте..."; }
+		}
+
+		public static string IsOkRegNakl
+		{
+			get { return "Накладні зареєстровано"; }
+		}
+
+		public static string NaklRegReq
+		{
+			get { return "Надіслати запит щодо реєстрації накладних?"; }
+		}
+
+		public static string Nav1
+		{
+			get { return "На підпис бухгалтера"; }
+		}
+
+		public static string Nav10
+		{
+			get { return "Готово до формування"; }
+		}
+
+		public static string Nav2
+		{
+			get { return "На підпис директора"; }
+		}
+
+		public static string Nav3
+		{
+			get { return "На накладання печатки"; }
+		}
+
+		public static string Nav4
+		{
+			get { return "На підпис керівника"; }
+		}
+
+		public static string NoDataRegNakl
+		{
+			get { return "Немає даних про реєстрацію накладних"; }
+		}
+
+		public static string NoDataToSend
+		{
+			get { return "Немає даних для надсилання."; }
+		}
+
+		public static string NoError
+		{
+			get { return "Помилок не знайдено."; }
+		}
+
+		public static string NoQuarterlyRNN
+		{
+			get { return "Квартального реєстру за цей період немає."; }
+		}
+
+		public static string NoRNN
+		{
+			get { return "Реєстру за цей період немає"; }
+		}
+
+		public static string OpenExtractionAction
+		{
+			get { return "Відкрити витяг"; }
+		}
+
+		public static string PortionNum
+		{
+			get { return "Порція № "; }
+		}
+
+		public static string RNNCaption
+		{
+			get { return "Реєстр податкових накладних"; }
+		}
+
+		public static string RNNIsBloked
+		{
+			get { return "Реєстр заблоковано."; }
+		}
+
+		public static string RNNKvWarning
+		{
+			get { return "Реєстр квартальний: змініть період на квартал."; }
+		}
+
+		public static string RNNSigned
+		{
+			get { return "Реєстр підписано: зміни неможливі."; }
+		}
+
+		public static string ReNumByDateProcess
+		{
+			get { return "Перенумерація за датою. Зачекайте..."; }
+		}
+
+		public static string ReNumProcess
+		{
+			get { return "Перенумерація. Зачекайте..."; }
+		}
+
+		public static string RepalceRows
+		{
+			get { return "Замінити рядки, наявні в реєстрі?"; }
+		}
+
+		public static string SaveDoc
+		{
+			get { return "Зберегти документ?"; }
+		}
+
+		public static string SearchWait
+		{
+			get { return "Відбувається пошук. Зачекайте..."; }
+		}
+
+		public static string SendPack
+		{
+			get { return "Надсилання пакета"; }
+		}
+
+		public static string SignDocCopy
+		{
+			get { return "Копіювання неможливе: документ підписано."; }
+		}
+
+		public static string SignPack
+		{
+			get { return "Підписання пакета"; }
+		}
+
+		public static string StuckedNaklDocs
+		{
+			get { return "Накладні, що не надіслано понад {0} хв."; }
+		}
+
+		public static string WaitReceivingRegNakl
+		{
+			get { return "Очікується отримання відомостей про реєстрацію"; }
+		}
+
+		public static string WaitingCheck
+		{
+			get { return "Відбувається перевірка. Зачекайте..."; }
+		}
+
+		public static string WaitingSave
+		{
+			get { return "Відбувається збереження. Зачекайте..."; }
+		}
+
+		public static string WrongDate
+		{
+			get { return "Невірна дата."; }
+		}
+
+		public static string WrongXmlStruct
+		{
+			get { return "Невірна структура XML файлу."; }
+		}
+
+		public static string delqStatus
+		{
+			get { return "Видалити стан запиту?"; }
+		}
+
+		public static string delrow
+		{
+			get { return "Видалити рядок?"; }
+		}
+
+		public static string delrows
+		{
+			get { return "Видалити виділені рядки?"; }
+		}
+
+		public static string rsttype0
+		{
+			get { return "Усі (2008)"; }
+		}
+
+		public static string rsttype1
+		{
+			get { return "Загальна система (2008)"; }
+		}
+
+		public static string rsttype2
+		{
+			get { return "Єдиний податок (2008)"; }
+		}
+
+		public static string rsttype3
+		{
+			get { return "Спрощена система (2008)"; }
+		}
+
+		public static string rsttype4
+		{
+			get { return "Єдиний податок (з березня 2009)"; }
+		}
+
+		public static string rsttype5
+		{
+			get { return "Усі (з червня 2010)"; }
+		}
+
+		public static string rsttype6
+		{
+			get { return "Загальна система (з червня 2010)"; }
+		}
+
+		public static string rsttype7
+		{
+			get { return "Єдиний податок (з червня 2010)"; }
+		}
+
+		public static string rsttype8
+		{
+			get { return "Спрощена система, платники ПДВ (з червня 2010)"; }
+		}
+
+		public static string rsttype9
+		{
+			get { return "Податкові накладні"; }
+		}
+
+		public static string rsttype10
+		{
+			get { return "Не платник податку"; }
+		}
+
+		public static string rsttype11
+		{
+			get { return "Посвідчення"; }
+		}
+
+		public static string rsttype12
+		{
+			get { return "Зведені"; }
+		}
+
+		public static string rsttype13
+		{
+			get { return "Не платник податку (юридична особа)"; }
+		}
+
+		public static string selectcode
+		{
+			get { return "Оберіть код."; }
+		}
+
+		public static string waittextopendoc
+		{
+			get { return "Відкривається документ. Зачекайте..."; }
+		}
+
+		/// <summary>The picture of the main window's "show" tool, drawn: an eye on a light tile.</summary>
+		public static Image show
+		{
+			get
+			{
+				Bitmap image = new Bitmap(16, 16);
+				using (Graphics g = Graphics.FromImage(image))
+				{
+					g.Clear(Color.Transparent);
+					g.FillRectangle(Brushes.AliceBlue, 0, 0, 16, 16);
+					g.DrawEllipse(Pens.SteelBlue, 1, 4, 13, 7);
+					g.FillEllipse(Brushes.SteelBlue, 5, 5, 5, 5);
+				}
+				return image;
+			}
 		}
 	}
 }

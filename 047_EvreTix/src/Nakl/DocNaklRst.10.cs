@@ -13,8 +13,6 @@ using ZvitClientInterface;
 using EvreTix.Org;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinExplorerBar;
-using MELVILIA.Documents;
-using MELVILIA.Common.Documents.XML;
 
 namespace EvreTix.Nakl
 {
@@ -37,17 +35,17 @@ namespace EvreTix.Nakl
                 return;
             Infragistics.Win.UltraWinToolbars.ToolBase tbase;
 
-            bool HasAddPrg = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, Adm.SettingsType.AddPrg, false);
-            bool HasUpdate = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, Adm.SettingsType.Update, false);
-            bool HasExport = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, Adm.SettingsType.Export, false);
-            bool HasDelete = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, Adm.SettingsType.DeleteRow, false);
-            bool HasSigning = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, Adm.SettingsType.Signing, false);
+            bool HasAddPrg = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, ZvitInterface.Adm.SettingsType.AddPrg, false);
+            bool HasUpdate = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, ZvitInterface.Adm.SettingsType.Update, false);
+            bool HasExport = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, ZvitInterface.Adm.SettingsType.Export, false);
+            bool HasDelete = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, ZvitInterface.Adm.SettingsType.DeleteRow, false);
+            bool HasSigning = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, ZvitInterface.Adm.SettingsType.Signing, false);
             // For this document kind signing and VAT checking are switched off whatever rights the
             // user has. Every later tool gated on HasSigning or HasCheckNDS then stays hidden.
             if (IsRVODDoc) HasSigning = false;
-            bool HasCheckNDS = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, Adm.SettingsType.CheckNDSEMAIL, false);
+            bool HasCheckNDS = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, ZvitInterface.Adm.SettingsType.CheckNDSEMAIL, false);
             if (IsRVODDoc) HasCheckNDS = false;
-            bool HasDocActions = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, Adm.SettingsType.DocsNdsFuncs, false);
+            bool HasDocActions = ZvitClientInterface.SubSystemAccess.IsAccess(this._SubSystem, ZvitInterface.Adm.SettingsType.DocsNdsFuncs, false);
 
             bool IsClientMode = Client.Globals.InteropMode == PrgInteropMode.Client;
 

@@ -4,11 +4,6 @@ namespace EvreTix.Nakl
     using MELVILIA.Document;
     using MELVILIA.Document.Data;
     using MELVILIA.DocEngine;
-    using Infragistics.Documents.Report;
-    using Infragistics.Documents.Report.Core;
-    using Infragistics.Documents.Report.Report;
-    using Infragistics.Documents.Report.Section;
-    using Infragistics.Documents.Report.Text;
     using Infragistics.Win;
     using Infragistics.Win.Printing;
     using Infragistics.Win.UltraWinGrid;
@@ -24,7 +19,6 @@ namespace EvreTix.Nakl
     using ZvitClientInterface;
     using ZvitData;
     using EvreTix;
-    using EvreTix.Common;
     using EvreTix.Doc.DocProps;
     using ZvitInterface;
     using ZvitInterface.Adm;

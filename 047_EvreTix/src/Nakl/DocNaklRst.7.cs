@@ -5,11 +5,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitInterface;
-using ZvitData.DSet;
-using ZvitData.DSetTableAdapters;
 using ZvitShared;
 using ZvitDocFlowInterface;
-using Infragistics.Documents.Excel;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 

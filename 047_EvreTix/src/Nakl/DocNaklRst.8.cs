@@ -7,21 +7,12 @@ using ZvitInterface;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitShared;
-using ZvitShared.NaklDegree.Class;
-using ZvitShared.WebSrv;
-using ZvitShared.WebSrv.NaklDegree;
-using ZvitShared.Client.Caller;
 
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Report;
 using MELVILIA.Common;
-using MELVILIA.Common.Abstracts;
-using MELVILIA.Common.Attributes;
-using MELVILIA.Common.Utility;
 
-using Infragistics.Documents.Report.Layout;
-using Infragistics.Documents.Report.Text;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.AppStylistSupport;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -504,7 +503,7 @@ namespace EvreTix.Nakl
 
                     deptFilter.CompareName = this.Dept.BindingFieldName;
                     deptFilter.CompareValue = this.Dept.Num;
-                    deptFilter.CompareOperator = this.Dept.IsUnbind ? NaklFilterComparisionOperator.NotEqual : NaklFilterComparisionOperator.EqualTo;
+                    deptFilter.CompareOperator = this.Dept.IsUnbind ? NaklFilterComparisionOperator.NotEquals : NaklFilterComparisionOperator.Equals;
 
                     return filterRes;
                 }

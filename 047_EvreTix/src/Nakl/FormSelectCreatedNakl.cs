@@ -1,4 +1,3 @@
-using EvreTix.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using System;

@@ -21,9 +21,7 @@ using ICSharpCode.SharpZipLib.Core;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using TXTextControl;
-using ZvitInterface.Classes;
 using Infragistics.Win.UltraWinDock;
-using ZvitInterface.Config;
 using MELVILIA.Common;
 
 #endregion

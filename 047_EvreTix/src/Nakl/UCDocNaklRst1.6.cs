@@ -10,7 +10,6 @@ using ZvitClientInterface;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 using ZvitClientInterface.Client;
-using EvreTix.Report;
 using TXTextControl;
 using ZvitInterface.Adm;
 

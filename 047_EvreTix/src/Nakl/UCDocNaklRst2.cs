@@ -395,9 +395,9 @@ namespace EvreTix.Nakl
 				args.SortFiled = "RECNO";
 
 			if (curSortIndicator == SortIndicator.Descending)
-				args.SortType = DocNaklRstSortType.dnrSortDESC;
+				args.SortType = DocNaklRstSortType.Desc;
 			else
-				args.SortType = DocNaklRstSortType.dnrSortASC;
+				args.SortType = DocNaklRstSortType.Asc;
 
 			args.FilterConditionCollection = this.Filter;
 		}

@@ -314,7 +314,7 @@ namespace EvreTix.Nakl {
                 PerType = this._DocNaklRst.PerType,
                 PerDate = this._DocNaklRst.PerDate,
                 SortFiled = NaklRstSortField.RECNO.ToString(),
-                SortType = DocNaklRstSortType.ASC,
+                SortType = DocNaklRstSortType.Asc,
             };
 
             string dt = null;
