@@ -11,6 +11,8 @@ namespace ZvitInterface
 		System.Guid GetDocResourceID(long crdCode);
 		System.Guid GetRnnResourceID(long naklDbCode);
 		bool IsResourceBlocking(long cARDCODE);
+		bool IsResourceBlocking(System.Guid resourceId);
+		System.Guid CreateRnnRstBlockedResource(long cardCode);
 		void ReconfigureProxy(object userID);
 		void ReleaseResource(System.Guid docResourceID);
 		void SetTask(object blockUserID, object communications);

@@ -17,6 +17,7 @@ namespace ZvitInterface
 		public string FirmName;
 		public long FormCode;
 		public int NAKL_N2_12;
+		public string GrpId;
 		public ZvitInterface.NaklMoveType NaklType;
 		public string PartnerEdrpou;
 		public string PartnerIpn;
@@ -26,6 +27,8 @@ namespace ZvitInterface
 		public ZvitInterface.EPeriodType PERTYPE;
 		public ZvitInterface.NaklProcSpeciality ProcType;
 		public string ResponsiblePerson;
+		public string ResponsiblePersonID;
+		public bool RPError;
 		public long? SEND_DPA;
 		public long? SEND_PERSON;
 		public ZvitInterface.DocSendStt SendStt;

@@ -7,5 +7,8 @@ namespace ZvitShared.Client
 	public static class ResourceLifeTimeManager
 	{
 		public static bool IsNetRealization { get; set; }
+
+		/// <summary>The resources this client holds on the server.</summary>
+		public static ClientLifeTimeResources ClientLifeTimeResourceInstance { get; } = new ClientLifeTimeResources();
 	}
 }
