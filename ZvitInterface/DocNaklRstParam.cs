@@ -7,7 +7,7 @@ namespace ZvitInterface
 	{
 		public bool AllRows;
 		public long? CardCode;
-		public decimal FetchRowCount;
+		public int FetchRowCount;
 		public bool FillFirstTable;
 		public System.Collections.Generic.List<ZvitInterface.DocNaklFilterCondition> FilterConditionCollection;
 		public long IDOrg;

@@ -111,7 +111,7 @@ namespace ZvitInterface
 		void SetNaklDocDate(object fCardCode, System.DateTime date, bool setMainTableDate, bool p4, bool p5, object formCode, bool p7 = default);
 		void SetNaklNextNumber(object fCardCode, object currentFirm, object formCode);
 		void SetNaklPer(long pImpFilesCardCode, long currentFirm, ZvitInterface.EPeriodType perType, System.DateTime perDate);
-		void SetNaklSendStatus(object cardCode, ZvitInterface.NaklStatus formCode, ZvitInterface.NaklStatus naklStt = default);
+		void SetNaklSendStatus(object cardCode, long? formCode, ZvitInterface.NaklStatus naklStt);
 		void SetNaklSender(object pImpFilesCardCode, object pImpFilesIdForm, ZvitInterface.MailAddrType p2PMailbox);
 		void SetNdsRegLimit(object currentFirm, ZvitInterface.NdsRegLimit ndsRegLimit);
 		void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp);

@@ -27,7 +27,7 @@ namespace ZvitInterface
 		bool CheckExistsFormUS(long code);
 		bool CheckExistsUSCDOG(string charcode, object currentFirm, string guid);
 		void CheckIfrsFormCreate(string charcode, string edrpouA, string edrpouAK, object currentFirmEDRPOU, ref bool isA, ref bool isAK);
-		bool? CheckIsDPAPacketForm(long formCode, ZvitInterface.PacketFormType rNN);
+		bool CheckIsDPAPacketForm(long formCode, ZvitInterface.PacketFormType rNN);
 		bool CheckIsPacketDocChild(long cardCode);
 		System.Data.DataTable CheckOverdueForms(long[] formCodes, object userID);
 		bool CheckParentIsPacketDoc(long fCardCode);
@@ -69,7 +69,7 @@ namespace ZvitInterface
 		void DeleteFromCardByRepCode(long code);
 		void DeleteFromCardJournalAllRplSignOpers(long cardCode);
 		void DeleteFromCardJournalAllSign(long attachCardCode);
-		bool DeleteFromDocSigningReestr(long cODE, long fCardCode = default);
+		bool DeleteFromDocSigningReestr(long? cODE, long? fCardCode = null);
 		void DeleteRDIMAGEByCardCode(long cardCode);
 		void DeleteSigningDocOpers(object cARDCODE);
 		void DirectAddToInProc(long[] p1, object firmCode, ZvitInterface.DocFlow.DFXchgCode none, ZvitInterface.DocFlow.NNXchgMode nnXchgMode);
@@ -152,7 +152,7 @@ namespace ZvitInterface
 		void GetDocStatuses(long cardCode, out int currStatus, out int chainStatus);
 		object GetDocsFromVALREREL(object currentFirm, object userID);
 		byte[] GetDocumentSigningBlob(long cardCode, long docSignCode = default);
-		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long fCardCode, long doc_sign_code);
+		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long fCardCode, long? doc_sign_code);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataFromArchive(object xMLArchive, long cardCode);

@@ -5,7 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class NaklRstTypeItem
 	{
-		public ZvitInterface.NaklGalsaRixType? ID;
+		public ZvitInterface.NaklGalsaRixType ID;
 		public string Text;
 	}
 }
