@@ -13,6 +13,7 @@ namespace ZvitInterface
 		bool IsResourceBlocking(long cARDCODE);
 		bool IsResourceBlocking(System.Guid resourceId);
 		System.Guid CreateRnnRstBlockedResource(long cardCode);
+		ZvitInterface.UserInfo GetUserInfo(System.Guid resourceId);
 		void ReconfigureProxy(object userID);
 		void ReleaseResource(System.Guid docResourceID);
 		void SetTask(object blockUserID, object communications);

@@ -71,6 +71,12 @@ namespace ZvitInterface
 				SetDS(table.TableName, ds);
 		}
 
+		/// <summary>Writes the data set's table at that position into the document.</summary>
+		public void SetDS(int tableIndex, DataSet ds)
+		{
+			SetDS(ds.Tables[tableIndex].TableName, ds);
+		}
+
 		/// <summary>Writes the data set's table of that name into the document: MAIN into its own fields, another into its table.</summary>
 		public void SetDS(string tableName, DataSet ds)
 		{
