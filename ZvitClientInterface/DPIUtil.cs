@@ -27,7 +27,7 @@ namespace ZvitClientInterface
         /// <summary>
         /// The size in pixels at the screen's resolution of a size given at 96 dots per inch.
         /// </summary>
-        public static int RD(int size)
+        public static int RD(this int size)
         {
             return size * Dpi / 96;
         }

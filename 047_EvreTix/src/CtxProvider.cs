@@ -17,7 +17,6 @@ using ZvitInterface.RTFDoc;
 using ZvitShared.AutomaticProcessing.Settings;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
-using ZvitShared.Mechanics.Callbacks;
 using ZvitShared.MailFiltering;
 
 namespace EvreTix

@@ -1,13 +1,10 @@
 using DevExpress.XtraBars;
 using MELVILIA.DocEngine;
-using MELVILIA.DocEngine.Model;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.Drawing;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
-using MELVILIA.Report.Render;
 using MELVILIA.VbScript;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;

@@ -8,15 +8,11 @@ using EvreTix.Doc;
 using ZvitInterface;
 using ZvitShared.Client;
 using MELVILIA.Document;
-using MELVILIA.Document.Const;
-using MELVILIA.Document.Exception;
 using MELVILIA.Report.Control;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report;
 using MELVILIA.Report.Document;
-using ZvitShared.Client.Cert;
 using System.Linq;
-using ZvitShared.Client.Messaging;
 using MELVILIA.Document.Data;
 using System.IO;
 

@@ -1,16 +1,12 @@
 using DevExpress.Spreadsheet;
-using MELVILIA.Attachments;
 using MELVILIA.Config;
 using MELVILIA.Designer.Control;
-using MELVILIA.Designer.Form;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.Document;
-using MELVILIA.Trace;
 using MELVILIA.VbScript;
 using Infragistics.Shared;
-using Infragistics.Win.Spell;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Newtonsoft.Json;

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinToolbars;
 using DevExpress.XtraRichEdit;
 
 using MELVILIA.Document;
-using MELVILIA.Document.CustomAction;
 using MELVILIA.Document.Data;
 using MELVILIA.Designer.Control;
 using MELVILIA.Config;
@@ -31,21 +30,10 @@ using EvreTix.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
-using ZvitInterface.Sign;
-using ZvitOleDbCaller.CrystalOleDb;
 using ZvitData;
 using static ZvitData.CertDS;
-using ZvitData.ClsDS;
-using ZvitData.CommonDS;
-using ZvitData.CrmDS;
-using ZvitData.DepDS;
-using ZvitData.DFDS;
-using ZvitData.InvDS;
-using ZvitData.mlmDS;
 using static ZvitData.RepDS;
 using static ZvitData.SignImagesDS;
-using ZvitData.UsrDS;
-using ZvitData.DefHolder;
 
 namespace EvreTix
 {

@@ -23,14 +23,11 @@ using MELVILIA.Config;
 using ZvitShared.Mechanics;
 using ZvitShared.Resource;
 using ZvitClientInterface;
-using ZvitClientInterface.Adm;
 using ZvitClientInterface.Client;
 using EvreTix.RTFDoc;
 using static ZvitData.RepDS;
 using static ZvitData.DocJournalDS;
-using static EvreTix.Doc.UCDocEditX;
 using EvreTix.Doc;
-using ZvitClientInterface.Properties;
 
 namespace EvreTix
 {

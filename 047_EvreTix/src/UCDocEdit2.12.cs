@@ -11,9 +11,6 @@ using TXTextControl;
 
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.Enums;
-using MELVILIA.Document.Serialization.Rst;
-using MELVILIA.Report.Data;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.Document;
 using MELVILIA.Document.Control;
@@ -31,16 +28,13 @@ using EvreTix.Doc;
 
 using mc = EvreTix.Doc.MenuCreator;
 using Settings = EvreTix.Settings;
-using MELVILIA.Document.Control.Events;
 using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Linq;
-using MELVILIA.Document.Generator;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.PDRstUtils;
 using Infragistics.Win.UltraWinToolbars;
-using MELVILIA.Report.Designer;
 using MELVILIA.Report;
 using Infragistics.Shared;
 

@@ -31,8 +31,6 @@ using ZvitDocFlowInterface.Rst;
 using ZvitClientInterface;
 using EvreTix.Doc;
 using EvreTix.Properties;
-using ZvitShared.Engine;
-using ZvitShared.Mechanics.Doc;
 
 namespace EvreTix
 {

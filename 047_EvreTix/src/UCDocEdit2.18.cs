@@ -14,36 +14,12 @@ using System.Xml.XPath;
 using DevProps = EvreTix.Doc.DocProps.DevProps;
 using DevPropsForm = EvreTix.Doc.DocProps.DevPropsForm;
 
-using MELVILIA.Atms;
-using MELVILIA.Atms.Mechanics.Interfaces;
-using MELVILIA.Atms.Models;
 using MELVILIA.Common;
-using MELVILIA.Common.Databinding.Filter;
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Document.Infrastructure.Data.EditAction;
-using MELVILIA.Document.Infrastructure.Documents.TreeStructure;
-using MELVILIA.Document.Infrastructure.Events;
-using MELVILIA.Document.Infrastructure.Visitors;
-using MELVILIA.Document.Models.Extensions;
-using MELVILIA.Document.VisualDoc;
-using MELVILIA.Document.VisualDoc.ImpExpStandart;
-using MELVILIA.Document.VisualDoc.ImpExpStandart.Data;
-using MELVILIA.Document.VisualDoc.ImpExpStandart.EspdInfrastructure.Validation;
-using MELVILIA.JSI.BLL.Common;
-using MELVILIA.JSI.BLL.DependencyInjection;
-using MELVILIA.JSI.BLL.Doc.Scripting;
-using MELVILIA.JSI.BLL.Doc.VisualDoc;
-using MELVILIA.JSI.BLL.Models.Doc.VisualDoc.Editor;
-using MELVILIA.JSI.BLL.Services.WIC;
-using MELVILIA.Printing;
-using MELVILIA.Printing.Control;
-using MELVILIA.Progress;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
 
-using MELVILIA.Sync;
-using MELVILIA.Sync.Models;
 using ICSharpCode.SharpZipLib.Zip;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -59,8 +35,6 @@ using EvreTix.Forms;
 using EvreTix.Properties;
 
 
-using static MELVILIA.Document.VisualDoc.ImpExpStandart.Data.ExpDocSetsComparer;
-using static EvreTix.Elim.OpenElimDoc;
 using Google.Apis.Gmail.v1;
 using Google.Apis.Gmail.v1.Data;
 using Google.Apis.Services;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using MELVILIA;
-using MELVILIA.Design;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
 using MELVILIA.Document;
@@ -15,8 +14,6 @@ using MELVILIA.Designer;
 using MELVILIA.Designer.Control;
 using MELVILIA.Document.Data;
 using MELVILIA.Report.Document;
-using MELVILIA.TxtControl;
-using MELVILIA.Dialogs;
 using Infragistics.Win.UltraWinToolbars;
 using Google.Apis.Gmail.v1;
 
@@ -26,7 +23,6 @@ using ZvitClientInterface.Interop1C;
 using ZvitInterface;
 
 using ZvitData;
-using ZvitData.Tables;
 
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;

@@ -7,17 +7,10 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using ZvitInterface;
 using EvreTix.RTFDoc;
-using MELVILIA.Sign.Client.GUI;
-using MELVILIA.Sign.Client;
 using MELVILIA.Document;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
-using MELVILIA.Utils.File;
-using MELVILIA.Server;
-using MELVILIA.Sign;
-using MELVILIA.Utils.Zip;
 using ZvitClientInterface.Client;
-using MELVILIA.Utils.XML;
 using MELVILIA.Document.Data;
 using System.Runtime.Remoting.Messaging;
 using Infragistics.Win.UltraWinToolbars;
@@ -30,8 +23,6 @@ using System.Security.Cryptography;
 using EvreTix.Doc.DocProps;
 using ZvitInterface.DocFlow;
 using MELVILIA.Designer.Control;
-using MELVILIA.Utils.File.CSV;
-using ZvitInterface.Helper;
 
 namespace EvreTix
 {

@@ -14,8 +14,6 @@ using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report;
 using MELVILIA.Report.Document;
-using MELVILIA.Report.SQLEngine;
-using MELVILIA.Script;
 using MELVILIA.VbScript;
 
 using Infragistics.Win;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using MELVILIA.DocEngine.Services;
 
 using Infragistics.Documents.Report;
 using Infragistics.Documents.Report.Document;
@@ -28,10 +27,8 @@ using ZvitClientInterface.Client;
 using ZvitClientInterface.Doc;
 
 using ZvitData;
-using ZvitData.Exported;
 
 using ZvitDocFlowInterface;
-using ZvitDocFlowInterface.UCPacket;
 
 using EvreTix.Doc;
 using EvreTix.RTFDoc.PDRstUtils;
@@ -41,7 +38,6 @@ using ZvitInterface.Doc;
 using ZvitInterface.Utl;
 
 using ZvitShared;
-using ZvitShared.DetachedEntities;
 
 using DESIGNER = MELVILIA.Designer.Control;
 using DGDOT = ZvitInterface.DocGroup;

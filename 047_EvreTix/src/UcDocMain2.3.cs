@@ -32,7 +32,6 @@ using MELVILIA.Report;
 using EvreTix.Properties;
 using ZvitShared.Helpers;
 using RichTextBox = System.Windows.Forms.RichTextBox;
-using ZvitShared.Excel;
 using TXTextControl;
 
 namespace EvreTix

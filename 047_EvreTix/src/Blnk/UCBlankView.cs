@@ -15,13 +15,11 @@ using System.Drawing;
 using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.Client;
 using ZvitClientInterface.Client;
 using EvreTix.Doc;
 using EvreTix.Properties;
 using ZvitShared.Client;
 using Infragistics.Win.UltraWinEditors;
-using MELVILIA.Report.Tree.Style;
 
 namespace EvreTix.Blnk
 {

@@ -15,11 +15,6 @@ using EvreTix.Properties;
 namespace EvreTix.Blnk
 {
   /// <summary>
-  /// Delegate for Double-Click on report in Callendar Control
-  /// </summary>
-  /// <param name="Report"></param>
-  public delegate void ReportDblClickHandler(SelectedReport Report);
-  /// <summary>
   /// Control for selecting Reports from calendar
   /// </summary>
   public partial class UCSelectReportCal : UserControl, ISelectRepControl

@@ -14,14 +14,12 @@ using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using EvreTix.Reports;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.RTFDoc;
 using ZvitShared;
 using ZvitShared.Client;
 using ZvitShared.Helpers;
-using ZvitShared.Remoting;
 using CertUtils = ZvitInterface.CertUtils;
 using DateTimeUtils = MELVILIA.DateTimeUtils;
 

@@ -22,8 +22,6 @@ using EvreTix.RTFDoc.PDRstUtils;
 using ZvitShared;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
-using ZvitShared.Attachment;
-using ZvitData.Rows;
 using ZvitInterface.Mail;
 using ZvitShared.Resource;
 

@@ -12,12 +12,8 @@ using Infragistics.Win;
 using ZvitShared;
 using ZvitShared.Client;
 using MELVILIA.VbScript;
-using MELVILIA.Readers;
 using System.Data.SqlClient;
-using MELVILIA.Data;
-using ZvitData.DocTemplateDSTableAdapters;
 using EvreTix.Mail;
-using EvreTix.Reg;
 
 namespace EvreTix.Doc
 {

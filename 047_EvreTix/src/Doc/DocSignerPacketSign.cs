@@ -12,7 +12,6 @@ using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
-using ZvitShared.Properties;
 using static ZvitInterface.UniCrypt.UniCryptWrapper;
 
 namespace EvreTix.Doc

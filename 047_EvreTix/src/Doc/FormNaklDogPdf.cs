@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using Common.UI;
 using DevExpress.XtraEditors;
-using ZvitData.Common;
 using Infragistics.Win.Misc;
 using ZvitClientInterface;
 using ZvitInterface;
@@ -11,7 +10,6 @@ using ZvitInterface.MessageParsingData;
 using ZvitInterface.Utl;
 using ZvitShared;
 using ZvitShared.MessageParsing;
-using static ZvitShared.MessageParsing.DocOpParser;
 
 namespace EvreTix.Doc
 {

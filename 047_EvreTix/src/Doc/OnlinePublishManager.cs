@@ -21,7 +21,6 @@ using ZvitShared;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
 using ZvitShared.Resource;
-using ZvitShared.Services;
 
 namespace EvreTix.Doc
 {

@@ -17,7 +17,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using ZvitInterface;
-using ZvitInterface.Document;
 
 namespace EvreTix.Doc
 {

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinEditors;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.Tools;
 
 namespace EvreTix.Doc
 {

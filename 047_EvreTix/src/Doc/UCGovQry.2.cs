@@ -1,9 +1,5 @@
-using MELVILIA.Common.Data;
-using MELVILIA.Common.Operations;
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Document.BusinessLogic;
-using MELVILIA.Document.Controls;
 using MELVILIA.Document.Data;
 using MELVILIA.Report;
 using Infragistics.Shared;
@@ -24,13 +20,10 @@ using System.Xml;
 using ZvitClientInterface;
 using EvreTix.Adm;
 using EvreTix.Doc.GovQry;
-using EvreTix.Docs;
 using EvreTix.Nakl;
 using ZvitInterface;
 using ZvitShared.Client;
-using ZvitShared.Client.ResourceComboBoxInfragistics;
 using static ZvitClientInterface.GridController;
-using static EvreTix.Checks.CheckFillInspector;
 namespace EvreTix.Doc
 {
     using Utils = ZvitClientInterface.Utils;

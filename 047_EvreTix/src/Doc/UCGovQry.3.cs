@@ -21,21 +21,15 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
 using ZvitClientInterface;
-using ZvitClientInterface.Classes;
 
 using EvreTix;
-using EvreTix.Doc.Sign;
-using ZvitClientInterface.Dialogs;
 using ZvitShared.Resource;
 
 using ZvitDocFlowInterface;
-using MELVILIA.VbScript.Method;
 using EvreTix.Properties;
 using ZvitShared.Helpers;
 using MELVILIA.Config;
 using MELVILIA.VbScript;
-using ZvitShared.Helpers.Collection;
-using MELVILIA.VbScript.Script;
 using NPOI.HPSF;
 
 namespace EvreTix.Doc

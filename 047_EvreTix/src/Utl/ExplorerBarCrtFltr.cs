@@ -62,6 +62,13 @@ public partial class ExplorerBarCrtFltr : IUIElementCreationFilter
         return false;
     }
 
+    /// <summary>
+    /// Everything is adjusted before the children are created; nothing is left for afterwards.
+    /// </summary>
+    public void AfterCreateChildElements (UIElement parent)
+    {
+    }
+
     #endregion
 
     #region Private routines

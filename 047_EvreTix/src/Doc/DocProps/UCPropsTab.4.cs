@@ -19,7 +19,6 @@ using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.MessageParsingData;
-using EvreTix.Controls;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
 using ColumnStyle = System.Windows.Forms.ColumnStyle;

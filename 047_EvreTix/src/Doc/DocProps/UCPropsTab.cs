@@ -13,19 +13,14 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using ZvitClientInterface;
 using ZvitData;
-using EvreTix.Client;
 using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.Archive;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Security;
 using ZvitShared;
-using ZvitInterface.Docflow;
 using System.Windows.Forms.VisualStyles;
-using static EvreTix.FormPart.UCFormPart;
 using EvreTix.RTFDoc;
-using static EvreTix.Doc.DocProps.UCDocSigners;
 using ZvitClientInterface.Client;
 
 namespace EvreTix.Doc.DocProps

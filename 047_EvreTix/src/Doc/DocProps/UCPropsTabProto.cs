@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 using MELVILIA.DocEngine;
 using MELVILIA.Report;
-using MELVILIA.Report.Doc;
-using MELVILIA.Report.UI;
 using MELVILIA.Utils;
-using MELVILIA.Utils.Converter;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;

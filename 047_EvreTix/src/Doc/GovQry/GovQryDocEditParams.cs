@@ -1,11 +1,8 @@
 using System;
 using MELVILIA.Document;
-using MELVILIA.Document.Shared;
 using System.Collections.Generic;
-using ZvitData.Doc;
 using ZvitInterface;
 using ZvitInterface.Doc;
-using ZvitClientInterface.Util;
 using ZvitClientInterface.Client;
 using ZvitShared;
 

@@ -18,6 +18,8 @@ namespace Infragistics.Win.UltraWinEditors
         public bool AutoSize { get; set; }
         public ScaleImage ScaleImage { get; set; }
         public HAlign ImageHAlign { get; set; }
+        // The picture is held as an object, as the designer code hands it in; an image shows.
+        public new object Image { get { return base.Image; } set { base.Image = value as System.Drawing.Image; } }
 
         public Color BorderShadowColor { get; set; }
         public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }

@@ -1,0 +1,15 @@
+namespace ZvitInterface
+{
+    /// <summary>
+    /// The form a document is exported in.
+    /// </summary>
+    public enum ZDocExportKind
+    {
+        DBF,
+        XML,
+        RTF,
+        ZVFile,
+        XmlFile,
+        ExportToFile
+    }
+}
