@@ -13,5 +13,11 @@ namespace Infragistics.Win.FormattedLinkLabel
     /// <summary>A label of formatted text with links.</summary>
     public class UltraFormattedLinkLabel : UltraFormattedTextEditorBase
     {
+        /// <summary>The space around the text, the same on both sides of each direction.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
     }
 }
