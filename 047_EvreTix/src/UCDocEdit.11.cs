@@ -17,7 +17,7 @@ using System.Windows.Forms;
 using ZvitClientInterface;
 using EvreTix.Doc;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;

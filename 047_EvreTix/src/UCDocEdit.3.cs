@@ -26,7 +26,7 @@ using EvreTix.Blnk;
 using EvreTix.Doc;
 using EvreTix.Nakl;
 using EvreTix.Properties;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;

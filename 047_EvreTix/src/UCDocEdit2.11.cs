@@ -12,7 +12,7 @@ using EvreTix.Common;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;

@@ -33,7 +33,7 @@ using System.Data.SqlTypes;
 using System.Linq;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Report;
 using Infragistics.Shared;

@@ -21,7 +21,7 @@ using ZvitClientInterface.Client;
 using ZvitDocFlowInterface;
 using DevExpress.XtraEditors.Repository;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using System.Linq;
 
 namespace EvreTix

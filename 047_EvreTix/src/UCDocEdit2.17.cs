@@ -39,7 +39,7 @@ namespace EvreTix
     /// <summary>
     /// Редактор документа
     /// </summary>
-    public partial class UCDocEdit2 : UserControl, IDocumentOperation, EvreTix.Doc.IUCDocEdit, TX.Windows.Forms.ICustomToolCaption, ITabUserClose,
+    public partial class UCDocEdit2 : UserControl, IDocumentOperation, EvreTix.Doc.IUCDocEdit, ICustomToolCaption, ITabUserClose,
         EvreTix.Doc.DocProps.ITabPropsDocEditAdapter, ZvitClientInterface.IMenuProc, ITabUserPopUp
     {
         #region methods TX ICustomToolCaption

@@ -26,7 +26,7 @@ using ZvitData;
 
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 
 
 

@@ -31,7 +31,8 @@ using ZvitData;
 using ZvitDocFlowInterface;
 
 using EvreTix.Doc;
-using EvreTix.RTFDoc.PDRstUtils;
+using EvreTix.Doc.DocProps;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
@@ -58,11 +59,6 @@ namespace EvreTix
 
 		#region OnSelectedCellChanged
 
-		/// <summary> Блок
-		/// Тип делегата, представляющего метод, который должен вызываться для выполнения
-		/// обработки события "Выбранная ячейка изменилась"
-		/// </summary> Блок
-		public delegate void SelectedCellChangedEventHandler(object sender, SelectedCellChangeEventArgs e);
 
 		/// <summary> Блок
 		/// Событие, возникающее при изменении выбранной пользователем ячейки отображаемого документа.
@@ -74,11 +70,6 @@ namespace EvreTix
 
 		#region OnClearErrorList & OnAddErrorInfo
 
-		/// <summary> Блок
-		/// Тип делегата, представляющего метод, который должен вызываться для выполнения
-		/// очистки списка ошибок пользователя при выполнени контроля полей документа.
-		/// </summary> Блок
-		public delegate void ClearErrorListEventHandler(object sender);
 
 		/// <summary> Блок
 		/// Событие, возникающее при необходимости очистки списка ошибок который был сгенерирован при последнем
@@ -86,11 +77,6 @@ namespace EvreTix
 		/// </summary> Блок
 		public event ClearErrorListEventHandler OnClearErrorList;
 
-		/// <summary> Блок
-		/// Тип делегата, представляющего метод, который должен вызываться для добавления к списку ошибок
-		/// текущего документа информации об очередной найденной ошибке.
-		/// </summary> Блок
-		public delegate void AddErrorInfoEventHandler(object sender, AddErrorInfoEventArgs e);
 
 		/// <summary> Блок
 		/// Событие, возникающее при необходимости добавления к списку ошибок
@@ -98,7 +84,6 @@ namespace EvreTix
 		/// </summary> Блок
 		public event AddErrorInfoEventHandler OnAddErrorInfo;
 
-		public delegate void AddRangeErrorInfoEventHandler(object sender, List<AddErrorInfoEventArgs> list);
 
 		public event AddRangeErrorInfoEventHandler OnAddRangeErrorInfo;
 
@@ -106,11 +91,6 @@ namespace EvreTix
 
 		#region OnUpdateErrorInfoView
 
-		/// <summary> Блок
-		/// Тип делегата, представляющего метод, который будет использоваться в качестве обработчика события
-		/// необходимости обновить отображемые собранные сообщения об ошибках.
-		/// </summary> Блок
-		public delegate void UpdateErrorInfoViewEventHandler(object sender);
 
 		/// <summary> Блок
 		/// Событие, возникающее при необходимости обновить отображемые собранные сообщения об ошибках.
@@ -119,11 +99,6 @@ namespace EvreTix
 
 		#endregion
 
-		/// <summary> Блок
-		/// Тип делегата, представляющего метод, который должен вызываться для для передачи класса
-		/// обработки документа первой вкладки.
-		/// </summary> Блок
-		public delegate void ShowProtoTabEventHandler(object sender, ShowProtoTabEventArgs e);
 
 		/// <summary> Блок
 		/// Событие, возникающее при необходимости передать класс обработки документа
@@ -131,12 +106,6 @@ namespace EvreTix
 		/// </summary> Блок
 		public event ShowProtoTabEventHandler OnShowProtoTab;
 
-		/// <summary> Блок
-		/// Тип делегата, представляющего метод, который будет использоваться
-		/// в качестве обработчика события изменения данных в полях
-		/// или ячейках документа.
-		/// </summary> Блок
-		public delegate void DocFieldChangedEventHandler(object sender, MELVILIA.Report.Control.ReportView.DocumentDataChangedEventArgs e);
 
 		/// <summary> Блок
 		/// Событие, возникающее при изменении данных в полях или ячейках

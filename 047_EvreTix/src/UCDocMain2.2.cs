@@ -17,7 +17,6 @@ using ZvitClientInterface.Client;
 using ZvitData;
 using EvreTix.Doc.DocProps;
 using Infragistics.Win.UltraWinToolbars;
-using PrintPreview = System.Drawing.Printing.PrintPreviewDialog;
 using PrintDocument = System.Drawing.Printing.PrintDocument;
 using Infragistics.Win.UltraWinTree;
 

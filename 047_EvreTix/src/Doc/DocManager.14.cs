@@ -9,6 +9,7 @@ using EvreTix.Mail;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.UniCrypt;
+using UniCrypt = ZvitInterface.UniCrypt;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
 using ZvitShared.Resource;

@@ -18,7 +18,7 @@ using ZvitInterface.ETtn;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitShared;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;

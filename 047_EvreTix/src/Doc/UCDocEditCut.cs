@@ -62,12 +62,12 @@ namespace EvreTix.Doc
             }
         }
 
-        public static EvreTix.Doc.UCDocEdit2 OpenDocViewCut(ZvitInterface.ZDocumentImplData Doc, ZvitInterface.SubSystems subSystem)
+        public static UCDocEdit2 OpenDocViewCut(ZvitInterface.ZDocumentImplData Doc, ZvitInterface.SubSystems subSystem)
         {
             return OpenDocViewCut(Doc, null, subSystem);
         }
 
-        public static EvreTix.Doc.UCDocEdit2 OpenDocViewCut(ZvitInterface.ZDocumentImplData Doc, string ShowMsgOnOpen, ZvitInterface.SubSystems subSystem)
+        public static UCDocEdit2 OpenDocViewCut(ZvitInterface.ZDocumentImplData Doc, string ShowMsgOnOpen, ZvitInterface.SubSystems subSystem)
         {
             // In DS data mode, the document's dataset is cleared before any tab lookup or opening.
             if (Doc.IsDSDataMode && Doc.vDocumentDS != null)

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ZvitData;
-using EvreTix.Common;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 namespace EvreTix.Doc.DocProps
