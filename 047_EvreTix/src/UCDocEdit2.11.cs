@@ -8,7 +8,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitData;
-using EvreTix.Common;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;

@@ -125,7 +125,7 @@ namespace EvreTix.Doc
         public void RefreshDocument()
         {
             _VisualDoc = _DocData.GetDocumentInstance();
-            _VisualDoc.GetTable("TAB1").Sort("TAB1_A1", SortType.stASC);
+            _VisualDoc.GetTable("TAB1").Sort("TAB1_A1", SortType.ASC);
             _DocDS = _DocData.GetDocumentDS();
 
             DataTable main_table = _DocDS.Tables["MAIN"];

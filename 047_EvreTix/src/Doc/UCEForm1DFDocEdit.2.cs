@@ -334,8 +334,8 @@ namespace EvreTix.Doc
                     }
                 }
                 // добавляем сортировку по полю RECNO
-                doc_table.Sort("RECNO", SortType.Descending);
-                doc_table.Sort("RECNO", SortType.Ascending);
+                doc_table.Sort("RECNO", SortType.Desc);
+                doc_table.Sort("RECNO", SortType.Asc);
             }
         }
 

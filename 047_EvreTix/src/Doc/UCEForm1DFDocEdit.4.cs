@@ -167,6 +167,10 @@ namespace EvreTix.Doc
         {
         }
 
+        public void SortTableRows()
+        {
+        }
+
         public void SetControls(Action<Control.ControlCollection> setControls)
         {
            

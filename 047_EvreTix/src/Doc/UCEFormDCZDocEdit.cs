@@ -807,6 +807,10 @@ public partial class UCEFormDCZDocEdit : UserControl, IDocEFormOperation, IDispo
     {
     }
 
+    public void SaveSortTable()
+    {
+    }
+
     public bool SaveDoc()
     {
         return false;

@@ -12,6 +12,7 @@ using ZvitData;
 using System.Data;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
+using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace EvreTix.Doc.DocProps
 {

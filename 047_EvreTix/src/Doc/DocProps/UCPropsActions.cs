@@ -8,6 +8,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZvitInterface.Doc;
 using ZvitShared;
+using LinkClickedEventArgs = Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs;
+using LinkClickedEventHandler = Infragistics.Win.FormattedLinkLabel.LinkClickedEventHandler;
 
 namespace EvreTix.Doc.DocProps
 {

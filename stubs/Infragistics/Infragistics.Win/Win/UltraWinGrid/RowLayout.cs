@@ -16,6 +16,10 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public RowLayout() { }
 
+        public RowLayout(string key) : this(key, 0)
+        {
+        }
+
         public RowLayout(string key, int hashCode)
         {
             Key = key;
