@@ -855,14 +855,14 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FORMCMPLRow AddFORMCMPLRow(string CHARCODE, int FORMCODE, string NAME, bool SELECTED, string CREATED) {
+            public FORMCMPLRow AddFORMCMPLRow(long FORMCODE, string NAME, string CHARCODE, int CREATED, bool SELECTED) {
                 FORMCMPLRow rowFORMCMPLRow = ((FORMCMPLRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CHARCODE,
                         FORMCODE,
                         NAME,
-                        SELECTED,
-                        CREATED};
+                        CHARCODE,
+                        CREATED,
+                        SELECTED};
                 rowFORMCMPLRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowFORMCMPLRow);
                 return rowFORMCMPLRow;
@@ -895,16 +895,16 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCHARCODE);
-                this.columnFORMCODE = new global::System.Data.DataColumn("FORMCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnFORMCODE = new global::System.Data.DataColumn("FORMCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFORMCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHARCODE);
+                this.columnCREATED = new global::System.Data.DataColumn("CREATED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCREATED);
                 this.columnSELECTED = new global::System.Data.DataColumn("SELECTED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSELECTED);
-                this.columnCREATED = new global::System.Data.DataColumn("CREATED", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCREATED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3953,10 +3953,10 @@ namespace ZvitData {
                 }
             }
 
-            public int FORMCODE {
+            public long FORMCODE {
                 get {
                     try {
-                        return ((int)(this[this.tableFORMCMPL.FORMCODEColumn]));
+                        return ((long)(this[this.tableFORMCMPL.FORMCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMCODE\' в таблице \'FORMCMPL\' равно DBNull.", e);
@@ -3995,10 +3995,10 @@ namespace ZvitData {
                 }
             }
 
-            public string CREATED {
+            public int CREATED {
                 get {
                     try {
-                        return ((string)(this[this.tableFORMCMPL.CREATEDColumn]));
+                        return ((int)(this[this.tableFORMCMPL.CREATEDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CREATED\' в таблице \'FORMCMPL\' равно DBNull.", e);

@@ -21,6 +21,12 @@ namespace Infragistics.Win.AppStyling
             StyleChanged?.Invoke(null, EventArgs.Empty);
         }
 
+        /// <summary>Loads a style library from a stream; the flag and the name the callers pass change nothing here.</summary>
+        public static void Load(Stream stream, bool apply, string styleName)
+        {
+            Load(stream);
+        }
+
         public static void Load(string fileName)
         {
             using (FileStream stream = File.OpenRead(fileName)) Load(stream);
