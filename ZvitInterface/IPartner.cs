@@ -24,6 +24,7 @@ namespace ZvitInterface
 		ZvitData.PartnerDS GetPartnerDSByGrp(long grp, object filterHelper);
 		ZvitData.PartnerDS.HBPARTNERGRPDataTable GetPartnerGroupsForOrg(long currentFirm);
 		ZvitInterface.PartnerIfrsInfo GetPartnerIfrsInfo(object ptnCode);
+		System.Collections.Generic.List<ZvitInterface.PartnerIfrsListItem> GetPartnerIfrsInfoList(long idOrg, long userID);
 		ZvitInterface.PartnerInfo[] GetPartnerInfo(object firmCode, object eDRPOU, string dept, object iPN);
 		System.Collections.Generic.Dictionary<string, System.DateTime> GetPartnerLicStates(long firmCode);
 		object GetPartnerNameByIPN(object currentFirm, string ipn);

@@ -25,6 +25,8 @@ namespace ZvitInterface
 		System.Data.DataSet GetPacketForms(int? partCode, int? grpCode);
 		System.Collections.Generic.Dictionary<string, object> GetRecord(object dictName, object code, object num = default, System.DateTime? dateEnd = default, object filterID = default, object p6 = default);
 		System.Collections.Generic.Dictionary<string, object> GetRecordByFilter(int code, string filter);
+		/// <summary>The record of the firm's book whose fields hold the given values; empty when none does.</summary>
+		System.Collections.Generic.Dictionary<string, object> GetRecordByFilter(int code, long firm, System.Collections.Generic.Dictionary<string, object> fieldValues);
 		System.Collections.Generic.Dictionary<string, object> GetRecordDirect(string p1, string p2, string cITYTYPE);
 		System.Data.DataTable GetSpr(int cd, object p2, object currentFirm, bool p4, bool p5, bool p6, out string sprName);
 		System.Data.DataTable GetSpr(int classId, long currentFirm, bool p3, bool p4, out string err);

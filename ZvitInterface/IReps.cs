@@ -170,7 +170,7 @@ namespace ZvitInterface
 		ZvitData.TmplDS.FORMCNTDataTable GetFormCntTable(long code, object currentFirm);
 		long GetFormCodeByCHARCODE(string charCode);
 		long GetFormCodeByCardCode(long cardCode);
-		decimal GetFormCodeByGrpCode(string gRPCODE, bool p2, bool editForm, System.DateTime uPerDate, long formCode = default);
+		long GetFormCodeByGrpCode(string gRPCODE, bool p2, bool editForm, System.DateTime uPerDate, long formCode = default);
 		object[] GetFormFieldsByCardCode(long cardCode, string p2);
 		int GetFormGroup(long cODE);
 		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType perType, System.DateTime perDate, out object formInfo, out System.DateTime? periodFrom);

@@ -477,7 +477,7 @@ namespace EvreTix.Blnk
       if (AuditorCreate && Info == null)
       {
         e.Cancel = true;
-        Client.MsgBox.Show("Оберіть контрагента!", System.Windows.Forms.MessageBoxIcon.Hand);
+        MsgBox.Show("Оберіть контрагента!", System.Windows.Forms.MessageBoxIcon.Hand);
       }
     }
 
