@@ -1582,6 +1582,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnEMAILABLE;
 
+            private global::System.Data.DataColumn columnTXTFILE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FORMDataTable() {
@@ -1642,6 +1644,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn GRPCODEColumn {
                 get {
                     return this.columnGRPCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn TXTFILEColumn {
+                get {
+                    return this.columnTXTFILE;
                 }
             }
 
@@ -1733,6 +1741,7 @@ namespace ZvitData {
                 this.columnSIGNCMPL = base.Columns["SIGNCMPL"];
                 this.columnNAME = base.Columns["NAME"];
                 this.columnEMAILABLE = base.Columns["EMAILABLE"];
+                this.columnTXTFILE = base.Columns["TXTFILE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1754,6 +1763,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNAME);
                 this.columnEMAILABLE = new global::System.Data.DataColumn("EMAILABLE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEMAILABLE);
+                this.columnTXTFILE = new global::System.Data.DataColumn("TXTFILE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTXTFILE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4642,6 +4653,28 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsGRPCODENull() {
                 return this.IsNull(this.tableFORM.GRPCODEColumn);
+            }
+
+            public string TXTFILE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORM.TXTFILEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TXTFILE\' в таблице \'FORM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORM.TXTFILEColumn] = value;
+                }
+            }
+
+            public bool IsTXTFILENull() {
+                return this.IsNull(this.tableFORM.TXTFILEColumn);
+            }
+
+            public void SetTXTFILENull() {
+                this[this.tableFORM.TXTFILEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
