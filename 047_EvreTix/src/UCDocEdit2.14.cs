@@ -10,7 +10,6 @@ using MELVILIA.Report.Control;
 using ZvitClientInterface;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report;
-using EvreTix.Reps;
 using MELVILIA.Document.Data;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitData;
@@ -19,11 +18,10 @@ using MELVILIA.Report.Document;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Common;
 using ZvitDocFlowInterface;
 using DevExpress.XtraEditors.Repository;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using System.Linq;
 
 namespace EvreTix

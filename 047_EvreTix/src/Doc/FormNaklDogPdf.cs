@@ -3,15 +3,13 @@ using System.IO;
 using System.Windows.Forms;
 using Common.UI;
 using DevExpress.XtraEditors;
-using ZvitData.Common;
 using Infragistics.Win.Misc;
 using ZvitClientInterface;
 using ZvitInterface;
-using ZvitInterface.MessageParsingData;
+using static ZvitInterface.MessageParsingData;
 using ZvitInterface.Utl;
 using ZvitShared;
 using ZvitShared.MessageParsing;
-using static ZvitShared.MessageParsing.DocOpParser;
 
 namespace EvreTix.Doc
 {

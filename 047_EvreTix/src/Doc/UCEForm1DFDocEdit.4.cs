@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinEditors;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.Tools;
 
 namespace EvreTix.Doc
 {
@@ -165,6 +164,10 @@ namespace EvreTix.Doc
 
         #region Пользовательские методы
         public void SaveSortTable()
+        {
+        }
+
+        public void SortTableRows()
         {
         }
 
