@@ -15,10 +15,10 @@ namespace ZvitInterface
 		public System.Collections.Generic.List<string> WarningList;
 		public bool WithKvt;
 		public ZvitInterface.DocMoveType pDocMoveType;
-		public int pExistingCardCode;
+		public long pExistingCardCode;
 		public bool pImpFileArchivedDuplicate;
 		public ZvitInterface.DocImpCancelled pImpFilesCancelled;
-		public decimal pImpFilesCardCode;
+		public long pImpFilesCardCode;
 		public System.DateTime pImpFilesCreateDate;
 		public string pImpFilesDocName;
 		public string pImpFilesFileName;

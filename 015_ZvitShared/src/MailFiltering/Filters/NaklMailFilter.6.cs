@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using IsolatedProcessing;
+using ZvitShared.MailFiltering.IsolatedProcessing;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Doc;

@@ -5,9 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using MELVILIA.Config;
-using IsolatedProcessing;
-using IsolatedProcessing.Args;
-using IsolatedProcessing.Clnt;
+using ZvitShared.MailFiltering.IsolatedProcessing;
 using Newtonsoft.Json;
 
 using PdfSharp.Pdf;

@@ -1,0 +1,12 @@
+namespace ZvitShared.MailFiltering.IsolatedProcessing
+{
+    public enum MessageProcessResult
+    {
+        NotProcessed,
+        Successful,
+        Failed,
+        WrongReceiver,
+        CouldntAttach,
+        Duplicate
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZvitShared.MailFiltering
+{
+    public enum MailRcvPrtItemKind
+    {
+        Normal,
+        Operation,
+        Text
+    }
+}

@@ -1,0 +1,34 @@
+namespace ZvitShared.Mechanics
+{
+    public partial class Mailer
+    {
+        /// <summary>How the sending of one document ended.</summary>
+        public enum SendResult
+        {
+            SendNo,
+            SendOk,
+            SendOKMail,
+            SendOKPostamt,
+            SendOKSODirect,
+            SendOKSOInDir,
+            SendErr,
+            SendErrDuplicate,
+            SendErrOldVersion,
+            SendNoCiferCert,
+            SendTwice,
+            NotSend,
+            NeedSendHref,
+            DocServiceDelaySend,
+            DocCategError,
+            EncryptOk,
+            Duplicate,
+            Abort,
+            Cancel,
+            Error,
+            Fail,
+            Normal,
+            OK,
+            Success
+        }
+    }
+}
