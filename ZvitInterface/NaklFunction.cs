@@ -46,5 +46,31 @@ namespace ZvitInterface
 			string groupCode = GetGroupCode(formCode);
 			return Array.IndexOf(PNGroupCodes, groupCode) >= 0 || Array.IndexOf(D2GroupCodes, groupCode) >= 0;
 		}
+	
+		/// <summary>A document of any file (the MULTIDOC and 2SIDEDOC templates), which has no form of its own.</summary>
+		public static bool IsEveryDoc(string charCode)
+		{
+			return charCode == "MULTIDOC" || charCode == "2SIDEDOC";
+		}
+
+		/// <summary>A bank document (statements and their parts), whose templates' codes start with BANK.</summary>
+		public static bool IsBankDoc(string charCode)
+		{
+			return charCode != null && charCode.StartsWith("BANK", StringComparison.OrdinalIgnoreCase);
+		}
+
+		/// <summary>The field of the document's number: N2_1 of the tax invoice and its correction, NUM of the other forms.</summary>
+		public static string GetNumFieldName(long formCode)
+		{
+			return IsNaklForm(formCode) ? "N2_1" : "NUM";
+		}
+
+		/// <summary>The field of the document's date: N11 of the tax invoice, N15 of its correction, DATE of the other forms.</summary>
+		public static string GetDateFieldName(long formCode)
+		{
+			if (IsD2Form(formCode))
+				return "N15";
+			return IsPNForm(formCode) ? "N11" : "DATE";
+		}
 	}
 }

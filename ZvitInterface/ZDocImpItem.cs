@@ -5,6 +5,14 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZDocImpItem
 	{
+		/// <summary>The names of the elements and attributes of the document's receipt in the portable XML (UniXML).</summary>
+		public const string UNIXML_SENDSTT = "SENDSTT";
+		public const string UNIXML_FILENAME = "FILENAME";
+		public const string UNIXML_SIGNFILE = "SIGNFILE";
+		public const string UNIXML_ISPDF = "ISPDF";
+		public const string UNIXML_CADES = "CADES";
+		public const string UNIXML_VALUE = "VALUE";
+
 		public System.Collections.Generic.List<long> CreatedOperations;
 		public string Dog_Num;
 		public System.Collections.Generic.List<string> ErrorList;

@@ -2558,6 +2558,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnOWNEREDRPOU;
 
+            private global::System.Data.DataColumn columnRTFDOC;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTEMPLATEDataTable() {
@@ -2627,6 +2629,13 @@ namespace ZvitData {
                 }
             }
 
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn RTFDOCColumn {
+                get {
+                    return this.columnRTFDOC;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2693,6 +2702,7 @@ namespace ZvitData {
                 this.columnNAME = base.Columns["NAME"];
                 this.columnISUSER = base.Columns["ISUSER"];
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
+                this.columnRTFDOC = base.Columns["RTFDOC"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2710,6 +2720,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnISUSER);
                 this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOWNEREDRPOU);
+                this.columnRTFDOC = new global::System.Data.DataColumn("RTFDOC", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRTFDOC);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5977,6 +5989,26 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetOWNEREDRPOUNull() {
                 this[this.tableRDTEMPLATE.OWNEREDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public byte[] RTFDOC {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableRDTEMPLATE.RTFDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RTFDOC\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.RTFDOCColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsRTFDOCNull() {
+                return this.IsNull(this.tableRDTEMPLATE.RTFDOCColumn);
             }
         }
 

@@ -99,5 +99,7 @@ namespace ZvitInterface.RTFDoc
 		string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData);
 		System.Data.DataTable GetAutoNumParams(long currentFirm);
 		System.Collections.Generic.List<string> GetCharCodesForSDoc(ZvitInterface.SDoc sDocType, long currentFirm);
+		/// <summary>The template of a document by its global id, its owner's EDRPOU and its code, with its RTF.</summary>
+		ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId);
 	}
 }

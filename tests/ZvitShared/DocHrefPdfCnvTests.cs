@@ -25,7 +25,7 @@ namespace Tests.ZvitShared
         }
 
         /// <summary>The text a PDF shows, read back through its fonts' unicode maps, one line a text block.</summary>
-        private static string PdfText(byte[] pdf)
+        internal static string PdfText(byte[] pdf)
         {
             var latin = Encoding.GetEncoding(1252);
             var streams = new List<string>();

@@ -121,6 +121,13 @@ namespace MELVILIA.Document.MetaInfo
     SmallDateTime = typeDateTime,
     Table = typeTable,
     Reference = typeVBDictionary,
-    Dictionary = typeDictionary
+    Dictionary = typeDictionary,
+    // the names the portable XML's import reads the field types by
+    DMFNUMMBER = typeLong,
+    DMFDATE = typeDate,
+    DMFTIME = typeTime,
+    DMFDATETIME = typeDateTime,
+    DBTIMESTAMP = typeDateTime,
+    DMFDICTIONARY = typeDictionary
   }
 }
