@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class DoneSignInfo
 	{
+		public ZvitInterface.CertSk CertSk;
 		public string Drfo;
 		public string EDRPOU;
 		public string PosName;

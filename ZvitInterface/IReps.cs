@@ -151,7 +151,7 @@ namespace ZvitInterface
 		int GetDocStatus(long fCardCode);
 		void GetDocStatuses(long cardCode, out int currStatus, out int chainStatus);
 		object GetDocsFromVALREREL(object currentFirm, object userID);
-		byte[] GetDocumentSigningBlob(long cardCode, long docSignCode = default);
+		byte[] GetDocumentSigningBlob(long cardCode, long? docSignCode = null);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long fCardCode, long doc_sign_code);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode);

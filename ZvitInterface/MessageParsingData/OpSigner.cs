@@ -12,6 +12,7 @@ namespace ZvitInterface.MessageParsingData
 		public string Name;
 		public ZvitInterface.DocSignState SignState;
 		public string SN;
+		public string Serial;
 		public string Title;
 		public ZvitInterface.UniCrypt.VerificationOfSignatures Verif;
 	}

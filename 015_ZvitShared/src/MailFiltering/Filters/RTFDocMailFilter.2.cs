@@ -8,6 +8,7 @@ using ZvitInterface.Mail;
 using ZvitShared.Mechanics;
 using ZvitShared.Helpers;
 using ZvitShared.MessageParsing;
+using static ZvitShared.EDI.EDIMessage;
 using ZvitInterface.UniCrypt;
 using System.IO;
 using System.Text;
