@@ -1,3 +1,5 @@
+using System.IO;
+using System.IO.Compression;
 using System.Text;
 using MELVILIA.Config;
 using MELVILIA.Document;
@@ -56,12 +58,22 @@ namespace Tests.ZvitShared
             root.AddNested(receipt);
             var header = new MailHeader();
             header.Add(MailHeader.HeaderKeys.H_SENDCLASS, "2");
-            byte[] hdr = header.GetBlock(), container = new EDIMessage(root).ToBlock();
-            byte[] message = new byte[hdr.Length + container.Length];
+            // The message as it comes: the transport header, then the container packed.
+            var packed = new MemoryStream();
+            byte[] prefix = Encoding.ASCII.GetBytes("PACKED_ZIP\0");
+            packed.Write(prefix, 0, prefix.Length);
+            using (var zip = new ZipArchive(packed, ZipArchiveMode.Create, true))
+            using (var entry = zip.CreateEntry("DOC.EDI").Open())
+            {
+                byte[] container = new EDIMessage(root).ToBlock();
+                entry.Write(container, 0, container.Length);
+            }
+            byte[] hdr = header.GetBlock(), body0 = packed.ToArray();
+            byte[] message = new byte[hdr.Length + body0.Length];
             hdr.CopyTo(message, 0);
-            container.CopyTo(message, hdr.Length);
+            body0.CopyTo(message, hdr.Length);
 
-            // The mail's transport header is read off, then the container is taken to the document it carries.
+            // The mail's transport header is read off and the container unpacked, then taken to the document it carries.
             OpInfo opInfo;
             byte[] body = DocOpParser.ParseOpBlock(message, false, out opInfo, true);
             Assert.Equal("2", opInfo.TransHeader.GetValue(MailHeader.HeaderKeys.H_SENDCLASS));
