@@ -14,5 +14,6 @@ namespace ZvitInterface
 		public int Part;
 		public long FolderID;
 		public long OrgID;
+		public ZvitInterface.CorrespJournalMode JournalMode;
 	}
 }

@@ -12,5 +12,6 @@ namespace ZvitInterface.planner
 		void SaveConfigParam(string p1, string selectedPath);
 		void SetBackupCount(int p1, bool enabled);
 		void SetBackupPath(string backupPath);
+		System.Collections.Generic.Dictionary<TaskType, string> GetPlannerTaskNames();
 	}
 }

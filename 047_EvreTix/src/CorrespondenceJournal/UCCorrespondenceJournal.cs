@@ -9,7 +9,6 @@ using Infragistics.Win.Misc;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitData;
-using ZvitData.RepDSTableAdapters;
 using ZvitShared.AutomaticProcessing;
 using ZvitClientInterface;
 using ZvitShared.Client;

@@ -34,7 +34,6 @@ using ZvitShared.Resource;
 using MELVILIA.Common;
 using System.Xml.Linq;
 using MELVILIA.DocEngine;
-using MELVILIA.VbScript;
 using ZvitShared.AutomaticProcessing.Settings;
 
 namespace EvreTix.CorrespondenceJournal

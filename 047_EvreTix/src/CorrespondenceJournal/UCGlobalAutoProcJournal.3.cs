@@ -11,7 +11,6 @@ using ZvitClientInterface;
 using EvreTix.CorrespondenceJournal.Settings;
 using ZvitInterface;
 using ZvitInterface.UniCrypt;
-using ZvitShared.AutoProc;
 using ZvitShared.AutomaticProcessing;
 using ZvitShared.AutomaticProcessing.Processors;
 using ZvitShared.AutomaticProcessing.Settings;

@@ -6,8 +6,6 @@ namespace EvreTix.CorrespondenceJournal
     using EvreTix.Filters;
     using ZvitShared.AutomaticProcessing;
 
-    [System.ComponentModel.ToolboxItem(false)]
-    [System.ComponentModel.DesignTimeVisible(false)]
     public partial class UCGlobalAutoProcJournal : System.Windows.Forms.UserControl,
         ITabUserControl2, ITabUserControl, IUCAutoRefreshView, ZvitInterface.IAutoProcEventsSubscriber, ITabUserControl4
     {

@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Collections.Generic;
 
+using ZvitData;
 using static ZvitData.MailAddrBookDS;
 using static ZvitData.TmplDS;
 
@@ -220,7 +221,7 @@ namespace EvreTix.Mail {
       }
     }
 
-    public bool Send(PartList parts, MELVILIA.Config.UpdateProgressHandler progressHandler, out string errProto) {
+    public bool Send(PartList parts, UpdateProgressHandler progressHandler, out string errProto) {
       var param = new SendThParams();
       if (parts != null) {
         // отчеты в сгенерированную пачку не добавляем

@@ -14,7 +14,6 @@ using System.Threading;
 using ZvitClientInterface;
 
 using ZvitData;
-using ZvitData.MailAddrBookDSTableAdapters;
 
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;

@@ -12,23 +12,23 @@ namespace EvreTix.Planner
         /// </summary>
         /// <param name="item">Задача.</param>
         /// <returns></returns>
-        public static IPlannerTaskEditor GetTaskEditor(CalvoraInterface.planner.PlannerItem item)
+        public static IPlannerTaskEditor GetTaskEditor(ZvitInterface.planner.PlannerItem item)
         {
             // Stays null for any task type not listed below, so callers must check for null before
             // using the editor.
             IPlannerTaskEditor result = null;
             switch (item.OperType)
             {
-                case CalvoraInterface.planner.TaskType.Synchronize:
+                case ZvitInterface.planner.TaskType.Synchronize:
                     result = new TaskEditorBackup();
                     break;
-                case CalvoraInterface.planner.TaskType.FullSynchronize:
+                case ZvitInterface.planner.TaskType.FullSynchronize:
                     result = new TaskEditorFullBackup();
                     break;
-                case CalvoraInterface.planner.TaskType.Acrhive:
+                case ZvitInterface.planner.TaskType.Acrhive:
                     result = new TaskEditorArchive();
                     break;
-                case CalvoraInterface.planner.TaskType.PartnersSynchronize:
+                case ZvitInterface.planner.TaskType.PartnersSynchronize:
                     result = new TaskEditorPartnersEDKSync();
                     break;
             }

@@ -1,15 +1,10 @@
 using System;
-using ZvitData.AppData.AbstractDataObject;
-using ZvitData.Documents;
 using ZvitInterface;
 using static ZvitInterface.ObjHelper;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
 using Infragistics.Win.UltraWinToolbars;
-using ZvitData.Documents.Declaration;
-using ZvitData.Documents.Docflow;
-using ZvitData.AppData.СontractRelated;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
@@ -23,7 +18,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 {
 	public class UCAutoProcSettBase : UserControl
 	{
-		protected Adm.SubSystemSettingsCollection _AccessSettings;
+		protected ZvitInterface.Adm.SubSystemSettingsCollection _AccessSettings;
 		protected AutoProcItemSettBase _Sett;
 
 		private UCActivationPlan _activationPlanCtrl;
@@ -79,7 +74,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 			return (T)_Sett;
 		}
 
-		public virtual Adm.SubSystemSettingsCollection AccessSettings
+		public virtual ZvitInterface.Adm.SubSystemSettingsCollection AccessSettings
 		{
 			get
 			{

@@ -1,0 +1,11 @@
+namespace EvreTix.CorrespondenceJournal
+{
+	/// <summary>
+	/// Whether the correspondence journal shows only the unread messages.
+	/// </summary>
+	public enum EUnreadedFilterState
+	{
+		none,
+		Unreadeds
+	}
+}
