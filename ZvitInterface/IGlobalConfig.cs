@@ -23,7 +23,7 @@ namespace ZvitInterface
 		bool IsEmbeddedFB { get; set; }
 		bool IsFB { get; set; }
 		bool IsNetVersion { get; set; }
-		int MailLogLvl { get; set; }
+		ZvitInterface.TMLogLvl MailLogLvl { get; set; }
 		bool MailTestMode { get; set; }
 		string MailTestRcvAddr { get; set; }
 		bool MergedDocumentsEditAllow { get; set; }

@@ -10,5 +10,20 @@ namespace ZvitShared.Resource
 		{
 			get { return "Отримання пошти..."; }
 		}
+
+		public static string ProtoEmpty
+		{
+			get { return "Протокол обміну поштою порожній."; }
+		}
+
+		public static string DelMailLog
+		{
+			get { return "Видалити журнал поштового обміну?"; }
+		}
+
+		public static string FileDeleteSuccessed
+		{
+			get { return "Файл успішно видалено."; }
+		}
 	}
 }

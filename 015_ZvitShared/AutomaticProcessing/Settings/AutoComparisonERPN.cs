@@ -24,11 +24,19 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		/// <summary>Hours after the day's query before it is sent again.</summary>
 		public int SendAgainTimeInterval { get; set; }
 		public long GovAddrBookId { get; set; }
+		/// <summary>Whether queries by the register of the risk criteria are built, and from which date (MinValue: none).</summary>
+		public bool SendReqSMKOR { get; set; }
+		public DateTime RstStartDateSMKOR { get; set; }
 
 		/// <summary>The job reads the resend switch under this name.</summary>
 		public bool SendAgainIsSet
 		{
 			get { return SendAgainReq; }
+		}
+
+		protected override string ControlTypeName
+		{
+			get { return "EvreTix.CorrespondenceJournal.Settings.UCAutoComparisonERPN, EvreTix"; }
 		}
 	}
 }
