@@ -16,5 +16,16 @@ namespace ZvitInterface
 		void StopCurrent(long idOrg, OperationInitiator initiator);
 		OperationInitiator GetOperationInitiator();
 		string GetLastStartProtocol();
+
+		/// <summary>Holds the service's import of the organisation's documents back while a client uploads them (a lease, renewed by each call); false if it cannot be held.</summary>
+		bool ExtendImportBlocking(long idOrg);
+		/// <summary>Lets the service import the organisation's documents again.</summary>
+		void ReleaseImportBloking(long idOrg);
+		/// <summary>Opens a file of the organisation's import folder on the service for an upload; the id names it in the calls that follow.</summary>
+		System.Guid CreateServerPath(string fileName, string edrpou, string dept);
+		/// <summary>Appends the first count bytes of the buffer to the uploaded file.</summary>
+		void WriteBufferToTempFile(System.Guid fileId, byte[] buffer, int count);
+		/// <summary>Ends the upload: the file takes its name in the import folder.</summary>
+		void FileClose(System.Guid fileId);
 	}
 }

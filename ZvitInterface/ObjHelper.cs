@@ -8,6 +8,12 @@ namespace ZvitInterface
 	/// </summary>
 	public static class ObjHelper
 	{
+		/// <summary>The automatic processing service (APService) the client works with.</summary>
+		public static IAPServiceControl APControl
+		{
+			get { return MELVILIAEnvironment.GetObject<IAPServiceControl>(); }
+		}
+
 		public static IReps GetReps
 		{
 			get { return MELVILIAEnvironment.GetObject<IReps>(); }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -196,5 +197,85 @@ namespace ZvitShared.Mechanics
 				Logger.LogException(method, ex);
 			}
 		}
+
+		#region The upload of documents to the service's import folders
+
+		/// <summary>How long an upload holds an organisation's import back after its last renewal.</summary>
+		private static readonly TimeSpan ImportBlockingLease = TimeSpan.FromMinutes(1);
+		private static readonly Dictionary<long, DateTime> _ImportBlocked = new Dictionary<long, DateTime>();
+		private static readonly Dictionary<Guid, KeyValuePair<FileStream, string>> _Uploads = new Dictionary<Guid, KeyValuePair<FileStream, string>>();
+
+		/// <summary>The folder under the service's own folder where the documents of the organisation are put for import.</summary>
+		public static string ImportFolder(string edrpou, string dept)
+		{
+			string name = string.IsNullOrEmpty(dept) ? edrpou : edrpou + "_" + dept;
+			return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoProcImport"), name);
+		}
+
+		/// <summary>Whether an upload holds the organisation's import back now.</summary>
+		public static bool IsImportBlocked(long idOrg)
+		{
+			lock (_Lock)
+			{
+				DateTime until;
+				return _ImportBlocked.TryGetValue(idOrg, out until) && until > DateTime.UtcNow;
+			}
+		}
+
+		public bool ExtendImportBlocking(long idOrg)
+		{
+			lock (_Lock)
+				_ImportBlocked[idOrg] = DateTime.UtcNow + ImportBlockingLease;
+			return true;
+		}
+
+		public void ReleaseImportBloking(long idOrg)
+		{
+			lock (_Lock)
+				_ImportBlocked.Remove(idOrg);
+		}
+
+		public Guid CreateServerPath(string fileName, string edrpou, string dept)
+		{
+			string folder = ImportFolder(edrpou, dept);
+			Directory.CreateDirectory(folder);
+			Guid id = Guid.NewGuid();
+			string target = Path.Combine(folder, Path.GetFileName(fileName));
+			FileStream stream = new FileStream(target + "." + id.ToString("N") + ".tmp", FileMode.CreateNew, FileAccess.Write);
+			lock (_Lock)
+				_Uploads[id] = new KeyValuePair<FileStream, string>(stream, target);
+			return id;
+		}
+
+		private static KeyValuePair<FileStream, string> Upload(Guid fileId)
+		{
+			lock (_Lock)
+			{
+				KeyValuePair<FileStream, string> upload;
+				if (!_Uploads.TryGetValue(fileId, out upload))
+					throw new InvalidOperationException("Немає відкритого файлу " + fileId);
+				return upload;
+			}
+		}
+
+		public void WriteBufferToTempFile(Guid fileId, byte[] buffer, int count)
+		{
+			Upload(fileId).Key.Write(buffer, 0, count);
+		}
+
+		public void FileClose(Guid fileId)
+		{
+			KeyValuePair<FileStream, string> upload = Upload(fileId);
+			lock (_Lock)
+				_Uploads.Remove(fileId);
+			string temp = upload.Key.Name;
+			upload.Key.Dispose();
+			// A document uploaded again under the same name replaces the one still waiting for import.
+			if (File.Exists(upload.Value))
+				File.Delete(upload.Value);
+			File.Move(temp, upload.Value);
+		}
+
+		#endregion
 	}
 }
