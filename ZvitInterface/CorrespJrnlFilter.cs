@@ -6,8 +6,8 @@ namespace ZvitInterface
 	public class CorrespJrnlFilter
 	{
 		public ZvitInterface.MailAddrType AdrType;
-		public System.DateTime FromDate;
-		public System.DateTime ToDate;
+		public System.DateTime? FromDate;
+		public System.DateTime? ToDate;
 		public bool Is1C;
 		public int FetchedRows;
 		public int Page;
@@ -15,5 +15,7 @@ namespace ZvitInterface
 		public long FolderID;
 		public long OrgID;
 		public ZvitInterface.CorrespJournalMode JournalMode;
+		public ZvitInterface.EUnreadedFilterState UnreadedFilterState;
+		public long UserID;
 	}
 }

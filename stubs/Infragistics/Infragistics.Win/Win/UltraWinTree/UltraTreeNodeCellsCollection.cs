@@ -31,6 +31,17 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public UltraTreeNodeCell this[UltraTreeNodeColumn column] { get { return this[column.Key]; } }
+
+        /// <summary>The cell of the column at that position of the tree's column set.</summary>
+        public UltraTreeNodeCell this[int index]
+        {
+            get
+            {
+                UltraTree tree = node.Control;
+                if (tree == null) throw new ArgumentOutOfRangeException("index");
+                return this[tree.ColumnSettings.RootColumnSet.Columns[index].Key];
+            }
+        }
         public int Count { get { return cells.Count; } }
         public IEnumerator GetEnumerator() { return new List<UltraTreeNodeCell>(cells.Values).GetEnumerator(); }
 

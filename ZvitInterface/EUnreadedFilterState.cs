@@ -1,4 +1,4 @@
-namespace EvreTix.CorrespondenceJournal
+namespace ZvitInterface
 {
 	/// <summary>
 	/// Whether the correspondence journal shows only the unread messages.
