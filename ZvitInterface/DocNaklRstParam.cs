@@ -7,7 +7,7 @@ namespace ZvitInterface
 	{
 		public bool AllRows;
 		public long? CardCode;
-		public decimal FetchRowCount;
+		public int FetchRowCount;
 		public bool FillFirstTable;
 		public System.Collections.Generic.List<ZvitInterface.DocNaklFilterCondition> FilterConditionCollection;
 		public long IDOrg;
@@ -21,6 +21,7 @@ namespace ZvitInterface
 		public long RNNCardCode;
 		public ZvitInterface.NaklGalsaRixType RstType;
 		public string SortFiled;
+		public ZvitInterface.DocNaklRstSortType SortType;
 		public string VATAmountsFieldName;
 		public int VATAmountsLine;
 		public int VATAmountsTable;
