@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitInterface.Adm;
-using ZvitShared.PrintDocs;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;
 using MELVILIA.Config;
@@ -22,7 +21,6 @@ using EvreTix.TELDANEX;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.TELDANEX.MothlyPersonification;
-using IOHelper = ZvitShared.Helpers.IOHelper;
 using EvreTix.TELDANEX.MothlyPersonification.Export;
 using EvreTix.TELDANEX.MothlyPersonification.Import;
 

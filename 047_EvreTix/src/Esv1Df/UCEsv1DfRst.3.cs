@@ -10,15 +10,12 @@ using ZvitClientInterface;
 using ZvitDocFlowInterface;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Utils;
 using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
-using ZvitInterface.Forms;
 using static ZvitInterface.Mail.MailHeader;
 using ZvitShared.Client;
 using ZvitClientInterface.Client;
-using ZvitInterface.Classes;
 using MsgBox = ZvitClientInterface.MsgBox;
 
 namespace EvreTix.Esv1Df {

@@ -19,7 +19,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Zvit;
 using ZvitClientInterface;
 using ZvitData;
 using ZvitDocFlowInterface;
@@ -27,8 +26,6 @@ using ZvitInterface;
 using EvreTix.Doc.DocProps;
 using EvreTix.TELDANEX.MothlyPersonification;
 using EvreTix.UserControls;
-using static Zvit.SingleDoc;
-using DocEngine = MELVILIA.DocEngine.DocEngine;
 
 namespace EvreTix.Esv1Df
 {

@@ -25,7 +25,6 @@ using ZvitClientInterface;
 using ZvitData;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Forms;
 using EvreTix.TELDANEX;
 using ZvitInterface;
 using ZvitInterface.Adm;

@@ -13,6 +13,7 @@ using System.Data;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using RegisterContragentInDPA = ZvitInterface.RegisterContragentInDPA;
 
 namespace EvreTix.Spr
 {

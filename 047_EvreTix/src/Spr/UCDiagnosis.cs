@@ -293,7 +293,7 @@ namespace EvreTix.Spr
             string dictN = string.Empty;
 
             bool isOnlyActualData = true;
-            DataTable dataTable = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ZvitInterface.IRefBook)) as IRefBook).GetSpr(_dictId, _arrayFilter, ZvitClientInterface.Client.Globals.CurrentFirm, isOnlyActualData, false, ref dictN);
+            DataTable dataTable = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ZvitInterface.IRefBook)) as IRefBook).GetSpr(_dictId, _arrayFilter, ZvitClientInterface.Client.Globals.CurrentFirm, isOnlyActualData, false, out dictN);
 
             lblDictName = dictN;
             isEmptyDict = (dataTable.Rows.Count == 0);

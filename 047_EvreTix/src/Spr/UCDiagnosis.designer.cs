@@ -144,7 +144,7 @@ namespace EvreTix.Spr
             this.ultraTree1.Name = "ultraTree1";
             this.ultraTree1.Size = new System.Drawing.Size(631, 219);
             this.ultraTree1.TabIndex = 3;
-            this.ultraTree1.AfterActivate += new Infragistics.Win.UltraWinTree.NodeEventHandler(this.ultraTree1_AfterActivate);
+            this.ultraTree1.AfterActivate += new Infragistics.Win.UltraWinTree.AfterNodeChangedEventHandler(this.ultraTree1_AfterActivate);
             this.ultraTree1.DoubleClick += new System.EventHandler(this.ultraTree1_DoubleClick);
             this.ultraTree1.InitializeDataNode += new Infragistics.Win.UltraWinTree.InitializeDataNodeEventHandler(this.ultraTree1_InitializeDataNode);
             // 

@@ -17,11 +17,8 @@ using ZvitClientInterface.Client;
 using ZvitData;
 using EvreTix.Properties;
 using ZvitInterface;
-using ZvitShared.Reports;
 using ZvitInterface.ExeCryptor;
 using ZvitShared;
-using ZvitShared.ContracInfo;
-using EvreTix.Sys;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
 

@@ -23,8 +23,6 @@ using MELVILIA.Common;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.DocEngine;
-using MELVILIA.Report.Conf;
-using MELVILIA.Report.TXDoc;
 using MELVILIA.VbScript;
 using ZvitDocFlowInterface;
 using Google.Apis.Gmail.v1.Data;

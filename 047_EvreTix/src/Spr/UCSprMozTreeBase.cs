@@ -13,6 +13,7 @@ using ZvitInterface;
 namespace EvreTix.Spr
 {
   using Utils = ZvitClientInterface.Utils;
+  using ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle;
   /// <summary>
   /// Базовый класс для классификаторов дерева
   /// </summary>
@@ -458,7 +459,7 @@ namespace EvreTix.Spr
         bool isAddEnabled = false;
 
 
-        DataTable table = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IRefBook)) as IRefBook).GetSpr(_dictId, _arrayFilter, Globals.CurrentFirm, isSearchVisible, isAddEnabled, ref dictName);
+        DataTable table = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IRefBook)) as IRefBook).GetSpr(_dictId, _arrayFilter, Globals.CurrentFirm, isSearchVisible, isAddEnabled, out dictName);
         lblDictName = dictName;
         // isEmptyDict is set before any rows are merged, so the calling form can hide its select
         // control as soon as the server returns an empty table.

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using MELVILIA.Common.Variant;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;

@@ -14,7 +14,6 @@ using ZvitInterface;
 using HelpContext = ZvitInterface.HelpContext;
 using MELVILIA.Document;
 using MELVILIA.Report;
-using MELVILIA.Report.Builder.UltraWinGrid;
 
 using Infragistics.Win.Printing;
 using MELVILIA.DocEngine;

@@ -155,7 +155,6 @@ namespace EvreTix.Esv1Df.EForms
     private Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit edNMonthKv;
     private Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit edPNum;
 
-    public override bool ReadOnly { get; set; }
 
     public UCEsv1DfDod1EForm()
     {

@@ -14,7 +14,6 @@ using MELVILIA.Config;
 using MELVILIA.Report;
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitClientInterface.Events;
 using System.Reflection;
 using Infragistics.Win;
 using System.ComponentModel;

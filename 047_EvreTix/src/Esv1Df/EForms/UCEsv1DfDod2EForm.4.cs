@@ -16,7 +16,6 @@ using Infragistics.Shared;
 
 using TXTextControl;
 
-using MELVILIA.Common.Applications;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
@@ -28,7 +27,6 @@ using ZvitShared;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
-using CommonVariable = ZvitClientInterface.CommonVariable;
 using Globals = ZvitClientInterface.Client.Globals;
 using Infragistics.Win.UltraWinTree;
 using EvreTix.TELDANEX;

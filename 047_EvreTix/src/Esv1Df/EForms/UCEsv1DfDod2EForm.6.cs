@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinGrid;
 using ZvitClientInterface;
 using ZvitInterface;
 using ZvitShared;
-using static ZvitClientInterface.EsvDoc;
 
 namespace EvreTix.Esv1Df.EForms
 {

@@ -1,5 +1,4 @@
 using ZvitClientInterface;
-using EvreTix.EDocOperations;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ namespace EvreTix.Esv1Df.EForms
     using MELVILIA.Document.Data;
     using MELVILIA.Report.Control;
     using MELVILIA.Report.Document;
-    using MELVILIA.Report.Print;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using System;
@@ -20,8 +19,6 @@ namespace EvreTix.Esv1Df.EForms
     using EvreTix.TELDANEX;
     using ZvitInterface;
     using static ZvitInterface.ObjHelper;
-    using ZvitShared.Classes;
-    using ZvitShared.Events;
 
     public partial class UCEsv1DfDod4EForm : DocEFormOperationEx, ICustomToolCaption
     {

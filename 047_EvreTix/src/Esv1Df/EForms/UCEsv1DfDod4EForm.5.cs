@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.Data.DBDoc;
 using MELVILIA.Document.MetaInfo;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;

@@ -1,8 +1,5 @@
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.Document.ScriptingDocuments;
-using MELVILIA.DocumentAttributes;
-using MELVILIA.Shared;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

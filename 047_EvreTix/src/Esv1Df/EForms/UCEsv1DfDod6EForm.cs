@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Report;
-using MELVILIA.Report.Config;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.Document;
 using Infragistics.Win;
@@ -18,10 +17,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitInterface;
-using ZvitShared.MetaInfo.ColumnEditor;
-using ZvitShared.Types;
 using EvreTix.TELDANEX.MothlyPersonification;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using BeforeExitEditModeEventArgs = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs;
 
 namespace EvreTix.Esv1Df.EForms
 {

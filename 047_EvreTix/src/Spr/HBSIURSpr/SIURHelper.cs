@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZvitClientInterface;
-using ZvitClientInterface.RTFDoc;
 using ZvitData;
 using EvreTix.RTFDoc;
 using ZvitInterface;

@@ -13,8 +13,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared;
 using ZvitShared.Client;
-using ZvitShared.Interfaces;
-using ZvitShared.Helper;
 using ZvitShared.Helpers;
 
 namespace EvreTix.Spr.HBSIURSpr

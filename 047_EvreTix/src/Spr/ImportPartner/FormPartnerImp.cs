@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinTree;
 
 using Common;
 using Common.UI;
-using EvreTix.Common;
 using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitClientInterface;
@@ -20,7 +19,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using System.Diagnostics.CodeAnalysis;
 using DevExpress.XtraEditors;
-using ZvitClientInterface.Common;
 
 namespace EvreTix.Spr.ImportPartner {
     /// <summary>

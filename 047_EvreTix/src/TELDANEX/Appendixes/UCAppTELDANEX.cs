@@ -11,7 +11,6 @@ using System.Text;
 
 using MELVILIA.Client;
 using MELVILIA.Report;
-using MELVILIA.Client.Docflow.Controls;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Doc;
@@ -24,7 +23,6 @@ using MELVILIA.Common;
 
 using TX = TXTextControl;
 using IO = System.IO;
-using XR = MELVILIA.Client.Report.Document.XtraReports;
 using ZC = ZvitClientInterface;
 using ZInterface = ZvitInterface;
 using ZGUI = EvreTix;

@@ -5,7 +5,6 @@ using ZvitInterface;
 using Infragistics.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using EvreTix.Common;
 using Infragistics.Win.UltraWinGrid;
 using static ZvitInterface.ObjHelper;
 namespace EvreTix.TELDANEX.Contribution

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
-using MELVILIA.Document.Editors;
-using MELVILIA.Document.Rendering;
 using MELVILIA.Report;
 using ZvitClientInterface.Client;
 using ZvitClientInterface;

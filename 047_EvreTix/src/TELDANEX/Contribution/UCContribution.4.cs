@@ -16,7 +16,6 @@ using ShardMailer = ZvitShared.Mechanics.Mailer;
 using ZExecCryptor = ZvitInterface.ExeCryptor;
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Document.Report;
 using ZvitData;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;

@@ -29,19 +29,14 @@ using MELVILIA.Config;
 using MELVILIA.Report;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.ExDoc.Data;
-using MELVILIA.Document.Bind;
-using MELVILIA.Document.Structure;
-using MELVILIA.Document.User;
 using MELVILIA.DocEngine;
 using MELVILIA.Common;
 using DevExpress.Spreadsheet;
 
-using CLInterface =  ZvitClientInterface.ClientInterface;
 
 namespace EvreTix.TELDANEX.Contribution
 {
-    public partial class UCContribution: UserControl, ITabUserControl2, ITabUserControl, DocProps.ITabPropsDocEditAdapter
+    public partial class UCContribution: UserControl, ITabUserControl2, ITabUserControl, Doc.DocProps.ITabPropsDocEditAdapter
 	{
 		#region Загрузить из 1С
 		public void load_from_1c_Execute(ToolBase tool)

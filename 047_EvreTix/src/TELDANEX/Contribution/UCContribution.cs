@@ -18,7 +18,6 @@ using ZvitClientInterface;
 
 using ZvitShared.Client;
 
-using EvreTix.Reg;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 

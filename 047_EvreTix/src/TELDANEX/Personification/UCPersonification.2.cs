@@ -11,7 +11,6 @@ using ZvitShared;
 using MELVILIA.Document;
 using MELVILIA.Report;
 using EvreTix.Properties;
-using ZvitDocFlowInterface.Interface;
 using Infragistics.Win.UltraWinGrid;
 using ZvitDocFlowInterface;
 using Infragistics.Win;
@@ -21,7 +20,6 @@ using Infragistics.Win.UltraWinGrid.DocumentExport;
 using Infragistics.Win.UltraWinToolbars;
 using XSpreadsheet = global::DevExpress.Spreadsheet;
 using System.Net.Mail;
-using ZvitData.Classes;
 
 namespace EvreTix.TELDANEX.Personification
 {

@@ -33,40 +33,6 @@ namespace EvreTix.TELDANEX.Personification
         private IMainWindow _MainWindow;
         private IPFU teldanex;
         private IReps reps;
-        private IContainer components;
-        private PFUDS teldanexDS;
-        private BindingSource indaniBS;
-        private BindingSource sppBS;
-        private BindingSource bsvBS;
-        private BindingSource spBS;
-        private BindingSource packBS;
-        private BindingSource resultAllBS;
-        private BindingSource resultByPersBS;
-        private ZvitColorPanel zvitColorPanel1;
-        private UltraListView ulvPersonification;
-        private ZvitColorLabel ultraLabel55;
-        private System.Windows.Forms.Panel panel1;
-        private UltraTabControl utcPersonification;
-        private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
-        private UltraTabPageControl ultraTabPageControl1;
-        private UltraGrid ugIndani;
-        private UltraTabPageControl ultraTabPageControl2;
-        private UltraGrid ugSP;
-        private UltraTabPageControl ultraTabPageControl3;
-        private UltraGrid ugSPP;
-        private UltraTabPageControl ultraTabPageControl4;
-        private UltraGrid ugBSV;
-        private UltraTabPageControl ultraTabPageControl5;
-        private UltraGrid ugPACK;
-        private UltraTabPageControl ultraTabPageControl6;
-        private System.Windows.Forms.Splitter splitter1;
-        private UltraGrid ugResultByPerson;
-        private UltraGrid ugResultAll;
-        private ToolStrip toolStrip1;
-        private ToolStripLabel toolStripLabel1;
-        private ToolStripComboBox tscbYear;
-        private ToolStripLabel tslblBSVType;
-        private ToolStripComboBox tscbBSVType;
 
         private int CurrentYear
         {

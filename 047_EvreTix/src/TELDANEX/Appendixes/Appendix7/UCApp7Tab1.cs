@@ -17,7 +17,6 @@ using ZvitInterface;
 
 using MELVILIA.Report.Document;
 
-using MesClient = ZvitClientInterface.MessagesClient;
 
 using MELVILIAEnv = MELVILIA.Config.MELVILIAEnvironment;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using MELVILIA.Config;
 using MELVILIA.Document;
-using MELVILIA.Document.Helpers;
-using MELVILIA.Script;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;

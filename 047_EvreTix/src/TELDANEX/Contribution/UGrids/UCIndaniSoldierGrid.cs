@@ -9,7 +9,6 @@ using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.Service;
 using MELVILIA.Report;
 using MELVILIA.Report.Document;
 using MELVILIA.Report.Control;
@@ -18,7 +17,6 @@ using ZvitShared;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using System.Linq;
-using EvreTix.Helpers;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.Contribution.UGrids

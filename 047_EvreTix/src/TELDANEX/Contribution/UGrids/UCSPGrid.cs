@@ -18,8 +18,6 @@ using MELVILIA.Document.Data;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.Document;
-using MELVILIA.Report.Query;
-using MELVILIA.Report.VbaScript;
 
 using ZvitClientInterface;
 

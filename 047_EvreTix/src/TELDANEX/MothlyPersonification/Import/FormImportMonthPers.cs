@@ -8,10 +8,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitData.Interface;
 using EvreTix.Properties;
 using ZvitInterface;
-using ZvitShared.Manager;
 
 namespace EvreTix.TELDANEX.MothlyPersonification.Import
 {

@@ -17,9 +17,6 @@ using MELVILIA.Config;
 
 using ZvitInterface;
 using ZvitClientInterface;
-using ZvitClientInterface.Classes;
-using ZvitClientInterface.Interfaces;
-using ZvitData.Classes;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace EvreTix.TELDANEX.MothlyPersonification.UGrids

@@ -791,6 +791,10 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids {
         public void FilterOff() {
             _CtrlGrid.FilterOff();
         }
+        public void SortTableRows() {
+        }
+        public void SaveSortTable() {
+        }
         public void Find() {
             _CtrlGrid.Search();
         }
