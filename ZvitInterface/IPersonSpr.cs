@@ -13,7 +13,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetOtherPersons(long currentFirm);
 		ZvitData.PersonDS.PHYSPERSONSDataTable GetPersonByINNAndIDORG(long currentFirm, string signerDrfo);
 		byte[] GetPersonImage(int id1, bool p2);
-		ZvitData.PersonDS.PHYSPERSONSDataTable GetPersons(long currentFirm, bool p2 = default);
+		ZvitData.PersonDS.PHYSPERSONSDataTable GetPersons(long currentFirm, bool? p2 = default);
 		ZvitData.PersonDS.PHYSPERSONSEXPDataTable GetPersonsExp(long person);
 		System.Data.DataTable GetPersonsMin(long person);
 		System.Data.DataTable GetPhysPersonsSPFUIsNull(object currentFirm);

@@ -360,10 +360,12 @@ CREATE TABLE KCPFR (
 );
 INSERT INTO KCPFR (NPT) VALUES (0);
 
--- Reference book of an organisation's departments; a row added without a key takes the next one.
+-- Reference book of an organisation's departments, each under the one of DEPCODE (none at the top); a row added
+-- without a key takes the next one.
 CREATE SEQUENCE GEN_HBDEPART_ID;
 CREATE TABLE HBDEPART (
   CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBDEPART_ID'),
+  DEPCODE bigint,
   IDORG bigint NOT NULL,
   NUM varchar(20) NOT NULL,
   "name" varchar,
