@@ -130,6 +130,65 @@ namespace ZvitInterface
 		}
 
 		/// <summary>
+		/// The messages about the rows of table 5 of the monthly personification (P0405: the tax number in TAB1_A2,
+		/// the surname, first name and patronymic in TAB1_A5 to TAB1_A7), each as " - message" on its own line; empty
+		/// when every row is right.
+		/// </summary>
+		public static string CheckP0405_TAB1(System.Data.DataTable tab1)
+		{
+			return CheckPersonRows(tab1, "TAB1_A2", "TAB1_A5", "TAB1_A6", "TAB1_A7");
+		}
+
+		/// <summary>
+		/// The same for tables 6 to 10 (P0406 to P0410: the tax number in TAB1_NUMIDENT, the names in TAB1_LN,
+		/// TAB1_NM, TAB1_FTN); the import passes true for fromImport.
+		/// </summary>
+		public static string CheckP0406_TAB1(System.Data.DataTable tab1, bool fromImport)
+		{
+			return CheckPersonRows(tab1, "TAB1_NUMIDENT", "TAB1_LN", "TAB1_NM", "TAB1_FTN");
+		}
+
+		public static string CheckP0407_TAB1(System.Data.DataTable tab1, bool fromImport)
+		{
+			return CheckPersonRows(tab1, "TAB1_NUMIDENT", "TAB1_LN", "TAB1_NM", "TAB1_FTN");
+		}
+
+		public static string CheckP0408_TAB1(System.Data.DataTable tab1, bool fromImport)
+		{
+			return CheckPersonRows(tab1, "TAB1_NUMIDENT", "TAB1_LN", "TAB1_NM", "TAB1_FTN");
+		}
+
+		public static string CheckP0409_TAB1(System.Data.DataTable tab1, bool fromImport)
+		{
+			return CheckPersonRows(tab1, "TAB1_NUMIDENT", "TAB1_LN", "TAB1_NM", "TAB1_FTN");
+		}
+
+		public static string CheckP0410_TAB1(System.Data.DataTable tab1, bool fromImport)
+		{
+			return CheckPersonRows(tab1, "TAB1_NUMIDENT", "TAB1_LN", "TAB1_NM", "TAB1_FTN");
+		}
+
+		private static string CheckPersonRows(System.Data.DataTable tab1, string ipnColumn, params string[] nameColumns)
+		{
+			var messages = new System.Text.StringBuilder();
+			foreach (System.Data.DataRow row in tab1.Rows)
+			{
+				if (row.RowState == System.Data.DataRowState.Deleted)
+					continue;
+				string message;
+				if (!CheckIPN(Convert.ToString(row[ipnColumn]), out message))
+					messages.Append(" - " + message + Environment.NewLine);
+				foreach (string column in nameColumns)
+				{
+					message = CheckFIO(Convert.ToString(row[column]));
+					if (message.Length > 0)
+						messages.Append(" - " + message + Environment.NewLine);
+				}
+			}
+			return messages.ToString();
+		}
+
+		/// <summary>
 		/// Takes away the "БК" that FormatINN puts in front of a passport series, so the passport is found under
 		/// its own number; any other value passes unchanged.
 		/// </summary>

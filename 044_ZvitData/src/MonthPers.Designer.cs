@@ -1188,6 +1188,22 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The columns of table 6 of the monthly personification that its import and grid fill.
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ROWNUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZO", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZIC", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM_TOTAL", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM_INS", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM_MAX", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_OTK", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_EXP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NUMIDENT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_LN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NM", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_FTN", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
