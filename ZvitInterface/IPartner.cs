@@ -10,6 +10,7 @@ namespace ZvitInterface
 		bool CheckPartnerDSByEDRPOU(string edrpou, string empty, long firm);
 		bool CheckPartnerDSByIPN(string p1, object currentFirm, string dept);
 		void ClearPartnerGroup(int currentGrpCode);
+		ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd);
 		void CreateNewOrganizationPartnerGrp(long code);
 		ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS);
 		void GetDFStatuses(object dic, object currentFirm);

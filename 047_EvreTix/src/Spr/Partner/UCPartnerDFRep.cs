@@ -16,6 +16,7 @@ using ZvitData;
 using ZvitInterface;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
+using HorizontalAlignment = TXTextControl.HorizontalAlignment;
 
 namespace EvreTix.Spr.Partner
 {

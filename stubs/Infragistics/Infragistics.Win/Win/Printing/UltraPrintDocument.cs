@@ -17,6 +17,9 @@ namespace Infragistics.Win.Printing
             container.Add(this);
         }
 
+        /// <summary>The page header: its height, and a text drawn in its middle.</summary>
+        public HeaderFooterPageSection Header { get; } = new HeaderFooterPageSection();
+
         /// <summary>The number of the page being printed, from 1.</summary>
         public int PageNumber { get; protected set; }
 

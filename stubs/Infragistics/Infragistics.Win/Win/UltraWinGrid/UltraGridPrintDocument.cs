@@ -23,7 +23,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGrid Grid { get; set; }
-        public string Header { get; set; }
+        /// <summary>Which of the rows' own properties (appearances, heights) the print takes over.</summary>
+        public RowPropertyCategories RowProperties { get; set; }
 
         protected override void OnBeginPrint(PrintEventArgs e)
         {
@@ -36,7 +37,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnPrintPage(e);
             if (Grid == null) return;
-            Rectangle headerRect = new Rectangle(e.MarginBounds.Left, e.MarginBounds.Top - 60, e.MarginBounds.Width, 60);
+            int headerHeight = Header.Height > 0 ? Header.Height : 60;
+            Rectangle headerRect = new Rectangle(e.MarginBounds.Left, e.MarginBounds.Top - headerHeight, e.MarginBounds.Width, headerHeight);
             OnPageHeaderPrinting(new Infragistics.Win.Printing.HeaderFooterPrintingEventArgs(e.Graphics, headerRect));
             List<UltraGridRow> rows = Grid.VisibleRowsList;
             List<UltraGridColumn> columns = new List<UltraGridColumn>();
@@ -48,9 +50,9 @@ namespace Infragistics.Win.UltraWinGrid
             float totalWidth = 0;
             foreach (UltraGridColumn column in columns) totalWidth += column.Width;
             float scale = totalWidth > e.MarginBounds.Width ? e.MarginBounds.Width / totalWidth : 1f;
-            if (!string.IsNullOrEmpty(Header))
+            if (!string.IsNullOrEmpty(Header.TextCenter))
             {
-                e.Graphics.DrawString(Header, font, Brushes.Black, e.MarginBounds.Left, y);
+                e.Graphics.DrawString(Header.TextCenter, font, Brushes.Black, e.MarginBounds.Left, y);
                 y += lineHeight;
             }
             DrawLine(e.Graphics, columns, null, font, scale, e.MarginBounds.Left, y, lineHeight);
