@@ -40,72 +40,91 @@ namespace ZvitShared.MessageParsing
             return ParseOpBlock(block, is1C, signCheckParams, userId, out opInfo, ignoreBlockInfoText, false);
         }
 
+        /// <summary>The text of the document inside the block (windows-1251, or UTF-8 for 1C).</summary>
+        public static string ParseOpBlock(byte[] block)
+        {
+            OpInfo opInfo;
+            ParseOpBlock(block, false, new SignCheckParams(), -1L, out opInfo, false, false);
+            return opInfo.Text;
+        }
+
+        /// <summary>The document inside the block, with the file name its transport header gives.</summary>
+        public static byte[] ParseOpBlock(byte[] block, bool is1C, ref string fileName, ref OpInfo opInfo)
+        {
+            byte[] data = ParseOpBlock(block, is1C, new SignCheckParams(), -1L, out opInfo, false, false);
+            if (opInfo.TransHeader != null)
+                fileName = opInfo.TransHeader.GetValue(MailHeader.HeaderKeys.FileName, fileName);
+            return data;
+        }
+
+        public static byte[] ParseOpBlock(byte[] block, bool is1C, SignCheckParams signCheckParams, long userId, ref OpInfo opInfo)
+        {
+            return ParseOpBlock(block, is1C, signCheckParams, userId, out opInfo, false, false);
+        }
+
         /// <summary>
-        /// The document inside the block. Each transport header met becomes opInfo.TransHeader (the innermost wins),
-        /// each signature's signers are added to opInfo.Signers; the text of the document (windows-1251, or UTF-8
-        /// for 1C) goes to opInfo.Text unless ignoreBlockInfoText.
+        /// The document inside the block: each layer is stripped in turn (a transport header, a packed archive, a
+        /// CAdES signature) until none is left or a step fails, which ends the reading and leaves what that step
+        /// gave (null where a signature could not be checked). Each transport header met becomes
+        /// opInfo.TransHeader (the innermost wins) and each signature's signers are added to opInfo.Signers; the
+        /// text of what is left (windows-1251, or UTF-8 for 1C) goes to opInfo.Text unless ignoreBlockInfoText.
         /// </summary>
         public static byte[] ParseOpBlock(byte[] block, bool is1C, SignCheckParams signCheckParams, long userId, out OpInfo opInfo,
             bool ignoreBlockInfoText, bool skipRootCheck)
         {
             opInfo = new OpInfo();
-            if (block == null)
-                return null;
             byte[] data = block;
-            while (true)
+            int retCode = 0;
+            while (retCode == 0 && data != null)
             {
                 MailHeader header = new MailHeader();
                 byte[] body;
                 if (header.ParseBlock(data, out body))
-                {
                     opInfo.TransHeader = header;
-                    data = body;
-                    continue;
-                }
-                if (UnpackBlock(data, out body))
+                else if (UnpackBlock(data, out body) != 0)
                 {
-                    data = body;
-                    continue;
+                    if (UniCryptWrapper.Buffer_GetType(data) != VALRERELBuffType.VALREREL_PKCS7_DATA)
+                        break;
+                    retCode = SkipCadesSign(data, out body, opInfo, signCheckParams, userId, false, skipRootCheck);
+                    // The outermost signed block is kept.
+                    if (retCode == 0 && opInfo.SignedBlock == null)
+                        opInfo.SignedBlock = data;
                 }
-                if (UniCryptWrapper.Buffer_GetType(data) == VALRERELBuffType.VALREREL_PKCS7_DATA)
-                {
-                    opInfo.SignedBlock = data;
-                    SkipCadesSign(data, out body, opInfo, signCheckParams, userId, false, skipRootCheck);
-                    data = body;
-                    continue;
-                }
-                break;
+                data = body;
             }
-            if (!ignoreBlockInfoText)
+            if (!ignoreBlockInfoText && data != null)
                 opInfo.Text = (is1C ? Encoding.UTF8 : Encoding.GetEncoding(1251)).GetString(data);
             return data;
         }
 
-        /// <summary>The archive that follows the packed-zip prefix, unpacked (its first file); false where no prefix stands.</summary>
-        public static bool UnpackBlock(byte[] block, out byte[] data)
+        /// <summary>
+        /// The archive that follows the packed-zip prefix, unpacked (its first file): 0; 1, and the data unchanged,
+        /// where no packed archive stands there.
+        /// </summary>
+        public static int UnpackBlock(byte[] block, out byte[] data)
         {
             data = block;
             if (block == null || block.Length < PackedZipPrefix.Length)
-                return false;
+                return 1;
             for (int i = 0; i < PackedZipPrefix.Length; i++)
                 if (block[i] != PackedZipPrefix[i])
-                    return false;
+                    return 1;
             using (var zip = new ZipInputStream(new MemoryStream(block, PackedZipPrefix.Length, block.Length - PackedZipPrefix.Length)))
             {
                 if (zip.GetNextEntry() == null)
-                    return false;
+                    return 1;
                 using (var unpacked = new MemoryStream())
                 {
                     zip.CopyTo(unpacked);
                     data = unpacked.ToArray();
                 }
             }
-            return true;
+            return 0;
         }
 
         /// <summary>
-        /// The content of a CAdES signature, its signers added to opInfo; the crypto library's error is thrown as
-        /// a CryptographicException with its text.
+        /// The content of a CAdES signature, its signers added to opInfo: the crypto library's result, 0 where the
+        /// signature is checked (the content is null where it is not).
         /// </summary>
         public static int SkipCadesSign(byte[] block, out byte[] content, OpInfo opInfo, SignCheckParams signCheckParams, long userId,
             bool onlyContent = false, bool forceSkipRootCheck = false)
@@ -113,9 +132,7 @@ namespace ZvitShared.MessageParsing
             List<byte[]> certificates;
             List<UATSInfo> timeStamps;
             int result = UniCryptWrapper.CadesCheckSign(block, out certificates, out timeStamps, out content);
-            if (result != 0)
-                throw new System.Security.Cryptography.CryptographicException(UniCryptWrapper.GetCryptErrorString(result));
-            if (opInfo != null && !onlyContent)
+            if (result == 0 && opInfo != null && !onlyContent)
             {
                 foreach (byte[] cert in certificates)
                     opInfo.Signers.Add(new OpSigner { Cert = cert });
