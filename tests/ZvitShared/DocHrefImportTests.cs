@@ -104,5 +104,19 @@ namespace Tests.ZvitShared
             Assert.StartsWith("%PDF", Encoding.ASCII.GetString(import.VisualDoc, 0, 4));
             Assert.Contains("ActNoA-17", DocHrefPdfCnvTests.PdfText(import.VisualDoc).Replace("\n", ""));
         }
+
+        [Fact]
+        public void ASignedDocumentThatCannotBeCheckedIsNotTaken()
+        {
+            // The document comes signed (CAdES), and no crypto library is there to check the signature.
+            var item = new EDIMessage.MsgItem(EDIMessage.MsgItemType.MIVENO_XML) { Body = new byte[] { 0x30, 0x82, 0x01, 0x00, 0x06, 0x09 } };
+            var root = new EDIMessage.MsgItem(EDIMessage.MsgItemType.EDI_XML);
+            root.AddNested(item);
+
+            var import = new DocHrefImport();
+            var error = Assert.Throws<System.ArgumentException>(() => import.ImportFromEDIMessage(new EDIMessage(root), null, null));
+            Assert.Contains("MIVENO_XML", error.Message);
+            Assert.Null(import.Doc);
+        }
     }
 }
