@@ -6,6 +6,7 @@ namespace ZvitInterface
 	public class OperationInitiator
 	{
 		public string MachineName;
+		public string IP;
 		public System.DateTime? NextStart;
 		public System.DateTime OperTime;
 		public ZvitInterface.AutoProcState State;

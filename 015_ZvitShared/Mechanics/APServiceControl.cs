@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using MELVILIA.Config;
 using ZvitInterface;
@@ -177,13 +176,11 @@ namespace ZvitShared.Mechanics
 			try
 			{
 				AutoProcItemSettBase sett = (AutoProcItemSettBase)Activator.CreateInstance(job[1]);
+				// The monitor hands the settings' values as their Properties give them; they are set back as the
+				// settings read their strings, so that dates, optional values and the days of the plan come through.
 				if (values != null)
-					foreach (KeyValuePair<string, object> value in values)
-					{
-						PropertyInfo property = job[1].GetProperty(value.Key);
-						if (property != null && property.CanWrite)
-							property.SetValue(sett, Convert.ChangeType(value.Value, property.PropertyType));
-					}
+					sett.SetStringProps(values.ToDictionary(value => value.Key,
+						value => Convert.ToString(value.Value, System.Globalization.CultureInfo.InvariantCulture)));
 				IAutoProcItem item = (IAutoProcItem)Activator.CreateInstance(job[0]);
 				item.LoggerEvent += (sender, args) => Logger.LogTrace(method, string.Format("{0} {1}: {2}", idOrg, name, args.Text));
 				item.InitAfterCreate(null, sett, ctx);

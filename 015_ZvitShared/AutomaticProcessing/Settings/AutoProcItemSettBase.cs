@@ -9,7 +9,7 @@ namespace ZvitShared.AutomaticProcessing.Settings
 {
 	/// <summary>
 	/// The settings of one job of the automatic processing, handed to the job by InitAfterCreate. Their public
-	/// properties are their values: the journal exports and imports them as strings (Properties, SetStringProps),
+	/// properties are their values: the journal and the monitor export them (Properties) and read them back as strings (SetStringProps),
 	/// they are kept in the user's settings folder (SaveSettings), and the page that edits them is the control
 	/// that ControlTypeName names (CreateControl).
 	/// </summary>
@@ -24,6 +24,12 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		public DateTime? ActivationStart { get; set; }
 		/// <summary>The time of day until which the job runs on its days.</summary>
 		public DateTime? ActivationEnd { get; set; }
+
+		/// <summary>The colour the journal gives the rows of this job; null leaves them as they are.</summary>
+		public virtual System.Drawing.Color? DisplayColor
+		{
+			get { return null; }
+		}
 
 		/// <summary>The assembly-qualified name of the settings page of these settings.</summary>
 		protected virtual string ControlTypeName
@@ -57,12 +63,12 @@ namespace ZvitShared.AutomaticProcessing.Settings
 			}
 		}
 
-		/// <summary>The values of the settings as strings, by property name.</summary>
-		public Dictionary<string, string> Properties
+		/// <summary>The values of the settings by property name (the days of the plan as a list of numbers with commas).</summary>
+		public Dictionary<string, object> Properties
 		{
 			get
 			{
-				Dictionary<string, string> result = new Dictionary<string, string>();
+				Dictionary<string, object> result = new Dictionary<string, object>();
 				foreach (PropertyInfo p in ValueProperties)
 				{
 					object value = p.GetValue(this, null);
@@ -70,7 +76,7 @@ namespace ZvitShared.AutomaticProcessing.Settings
 						continue;
 					result[p.Name] = value is List<int>
 						? string.Join(",", ((List<int>)value).ConvertAll(i => i.ToString()).ToArray())
-						: TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(value);
+						: value;
 				}
 				return result;
 			}
@@ -110,11 +116,11 @@ namespace ZvitShared.AutomaticProcessing.Settings
 			XmlDocument doc = new XmlDocument();
 			XmlElement root = doc.CreateElement("settings");
 			doc.AppendChild(root);
-			foreach (KeyValuePair<string, string> kv in Properties)
+			foreach (KeyValuePair<string, object> kv in Properties)
 			{
 				XmlElement param = doc.CreateElement("param");
 				param.SetAttribute("key", kv.Key);
-				param.SetAttribute("value", kv.Value);
+				param.SetAttribute("value", TypeDescriptor.GetConverter(kv.Value).ConvertToInvariantString(kv.Value));
 				root.AppendChild(param);
 			}
 			Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
