@@ -1,7 +1,7 @@
 // A stand-in for the UniCrypt signing and encryption library (its native engine and key devices), which cannot
 // be had here. It holds no keys and signs, encrypts or checks nothing: every operation that needs the engine
 // answers ErrLibraryNotLoaded, as the real wrapper does when its engine is not installed, and the callers show
-// that as an error. What needs no engine (the error texts, the kind of a buffer) is done for real.
+// that as an error. What needs no engine (the error texts, the kind of a buffer, a certificate's details) is done for real.
 using System;
 using System.Collections.Generic;
 
@@ -32,6 +32,11 @@ namespace ZvitInterface.UniCrypt
 		/// The answer of a time-stamp or OCSP server that cannot be reached.
 		/// </summary>
 		public const int ErrTspConnect = -2;
+
+		/// <summary>
+		/// The answer for a buffer that holds no readable certificate.
+		/// </summary>
+		public const int ErrBadCertificate = -3;
 
 		/// <summary>
 		/// The kinds of a key device's slot.
@@ -164,14 +169,134 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>
+		/// The owner's and the issuer's details of an X.509 certificate (DER or PEM). Reading them needs no
+		/// engine: the subject's and issuer's names and the extensions are read from the certificate.
+		/// </summary>
 		public static int UCL_Cert_GetStructB(byte[] cert, ref UACertInfo certInfo)
 		{
-			return ErrLibraryNotLoaded;
+			System.Security.Cryptography.X509Certificates.X509Certificate2 x509;
+			if (!TryReadCert(cert, out x509))
+				return ErrBadCertificate;
+			Dictionary<string, string> subject = NameParts(x509.SubjectName);
+			Dictionary<string, string> issuer = NameParts(x509.IssuerName);
+			certInfo = new UACertInfo
+			{
+				Name = Part(subject, "CN"),
+				Email = Part(subject, "E"),
+				UnitName = Part(subject, "OU"),
+				DRFO = Code(Part(subject, "SERIALNUMBER"), "TINUA-"),
+				EDRPOU = Code(Part(subject, "OID.2.5.4.97"), "NTRUA-"),
+				GetDateBeg = x509.NotBefore,
+				GetDateEnd = x509.NotAfter,
+				Issuer = Part(issuer, "CN"),
+				IssuerSN = Part(issuer, "SERIALNUMBER"),
+				Serial = x509.SerialNumber,
+				SN = x509.SerialNumber,
+				subjectKeyIdentifier = SubjectKeyIdentifier(x509)
+			};
+			return 0;
 		}
 
+		/// <summary>
+		/// The extended details of an X.509 certificate: the organisation, the key's usage, the key identifiers.
+		/// </summary>
 		public static int UCL_Cert_GetExtStructB(byte[] cert, ref UAExtCertInfo certInfo)
 		{
-			return ErrLibraryNotLoaded;
+			System.Security.Cryptography.X509Certificates.X509Certificate2 x509;
+			if (!TryReadCert(cert, out x509))
+				return ErrBadCertificate;
+			Dictionary<string, string> subject = NameParts(x509.SubjectName);
+			Dictionary<string, string> issuer = NameParts(x509.IssuerName);
+			certInfo = new UAExtCertInfo
+			{
+				Name = Part(subject, "CN"),
+				Email = Part(subject, "E"),
+				OrganizationName = Part(subject, "O"),
+				OrganizationalUnitName = Part(subject, "OU"),
+				Title = Part(subject, "T"),
+				Obl = Part(subject, "S"),
+				Rayon = Part(subject, "L"),
+				UserSerialNumber = Part(subject, "SERIALNUMBER"),
+				DRFO = Code(Part(subject, "SERIALNUMBER"), "TINUA-"),
+				EDRPOU = Code(Part(subject, "OID.2.5.4.97"), "NTRUA-"),
+				iName = Part(issuer, "CN"),
+				iOrganizationName = Part(issuer, "O"),
+				issuerID = Part(issuer, "SERIALNUMBER"),
+				GetDateBeg = x509.NotBefore,
+				GetDateEnd = x509.NotAfter,
+				serialNumber = x509.SerialNumber,
+				subjectKeyIdentifier = SubjectKeyIdentifier(x509)
+			};
+			foreach (System.Security.Cryptography.X509Certificates.X509Extension ext in x509.Extensions)
+				if (ext is System.Security.Cryptography.X509Certificates.X509KeyUsageExtension)
+					certInfo.KeyUsage = (int)((System.Security.Cryptography.X509Certificates.X509KeyUsageExtension)ext).KeyUsages;
+				else if (ext.Oid.Value == "2.5.29.35" && ext.RawData.Length > 6)
+					certInfo.authorityKeyIdentifier = BitConverter.ToString(ext.RawData, 6).Replace("-", string.Empty);
+			return 0;
+		}
+
+		private static bool TryReadCert(byte[] cert, out System.Security.Cryptography.X509Certificates.X509Certificate2 x509)
+		{
+			x509 = null;
+			if (cert == null || cert.Length == 0)
+				return false;
+			try
+			{
+				x509 = new System.Security.Cryptography.X509Certificates.X509Certificate2(cert);
+				return true;
+			}
+			catch (System.Security.Cryptography.CryptographicException)
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// The attributes of a name by their short keys (CN, O, OU, E, SERIALNUMBER; others as OID.n.n.n).
+		/// </summary>
+		private static Dictionary<string, string> NameParts(System.Security.Cryptography.X509Certificates.X500DistinguishedName name)
+		{
+			Dictionary<string, string> parts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+			foreach (string line in name.Decode(System.Security.Cryptography.X509Certificates.X500DistinguishedNameFlags.UseNewLines)
+				.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				int eq = line.IndexOf('=');
+				if (eq <= 0)
+					continue;
+				string key = line.Substring(0, eq).Trim();
+				string value = line.Substring(eq + 1).Trim().Trim('"');
+				switch (key.ToUpperInvariant())
+				{
+					case "OID.2.5.4.5": case "2.5.4.5": case "SERIALNUMBER": key = "SERIALNUMBER"; break;
+					case "EMAIL": case "EMAILADDRESS": case "OID.1.2.840.113549.1.9.1": key = "E"; break;
+					case "2.5.4.97": key = "OID.2.5.4.97"; break;
+				}
+				parts[key] = value;
+			}
+			return parts;
+		}
+
+		private static string Part(Dictionary<string, string> parts, string key)
+		{
+			string value;
+			return parts.TryGetValue(key, out value) ? value : string.Empty;
+		}
+
+		/// <summary>
+		/// A tax number or a register code kept in a name with its prefix (TINUA-, NTRUA-): the code alone.
+		/// </summary>
+		private static string Code(string value, string prefix)
+		{
+			return value.StartsWith(prefix, StringComparison.OrdinalIgnoreCase) ? value.Substring(prefix.Length) : string.Empty;
+		}
+
+		private static string SubjectKeyIdentifier(System.Security.Cryptography.X509Certificates.X509Certificate2 x509)
+		{
+			foreach (System.Security.Cryptography.X509Certificates.X509Extension ext in x509.Extensions)
+				if (ext is System.Security.Cryptography.X509Certificates.X509SubjectKeyIdentifierExtension)
+					return ((System.Security.Cryptography.X509Certificates.X509SubjectKeyIdentifierExtension)ext).SubjectKeyIdentifier;
+			return string.Empty;
 		}
 
 		/// <summary>

@@ -260,7 +260,7 @@ namespace EvreTix.Org
                 {
                     orgOneDS.ORGHISTORY.RejectChanges();
                 }
-                else if (SendOrgHistory() != SendOrgCardRes.Success) return false;
+                else if (SendOrgHistory() != SendOrgCardRes.OK) return false;
             }
             // Asked after the history prompt. After a No there, ORGHISTORY no longer counts as
             // changed. If SaveAll fails, the control stays open.
@@ -308,6 +308,33 @@ namespace EvreTix.Org
 
             set { }
 
+        }
+
+        /// <summary>
+        /// Перечитує картку підприємства
+        /// </summary>
+        public void RefreshView()
+        {
+            RefreshOrg(IdOrg);
+        }
+
+        /// <summary>
+        /// The main window's save tool is enabled while the card has unsaved changes.
+        /// </summary>
+        public void UpdateMenu()
+        {
+            ButtonTool btn = _mainWindow.GetButtonToolByName("save");
+            if (btn != null)
+                btn.SharedProps.Enabled = orgOneDS.HasChanges() || fdmuOneDS.HasChanges();
+        }
+
+        /// <summary>
+        /// Leaving the tab ends the edit of the bound card so that its changes are kept.
+        /// </summary>
+        public bool TabDeactivated()
+        {
+            orgBindingSource.EndEdit();
+            return true;
         }
 
         /// <summary>

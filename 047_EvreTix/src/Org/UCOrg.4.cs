@@ -9,7 +9,6 @@ using ZvitClientInterface;
 using ZvitData;
 using ZvitShared;
 using Infragistics.Win.UltraWinToolbars;
-using MELVILIATools = MELVILIA.MELVILIATools;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinSchedule;
 using Microsoft.Win32;

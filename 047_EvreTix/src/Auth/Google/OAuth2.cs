@@ -90,7 +90,7 @@ namespace EvreTix.Auth.Google
                 }
 
                 // Очистити in-memory стор (щоб нові записи сюди потрапили, а старий не заважав)
-                ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Gooole, tokenKey,
+                ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Google, tokenKey,
                     null, null, null);
 
                 // Інтерактивний вхід (може відкрити браузер)
@@ -249,7 +249,7 @@ public static async Task<string> GetToken(string login, string clientId, string 
 				var data = dataStore.GetData();
 				foreach (var storeKey in data.Keys)
 				{
-					ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Gooole, storeKey,
+					ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Google, storeKey,
 						data[storeKey], null, null);
 				}
 

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using EvreTix.Adm.Cert;
+using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using Org.BouncyCastle.X509.Extension;
+using Xunit;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// A certificate imported from a file (FormCertRootAdd, after its file dialog): the owner's and the issuer's
+    /// details are read from the file into the form, and only a certificate of a known issuer may be added.
+    /// </summary>
+    public class CertRootAddTests
+    {
+        [Fact]
+        public void TheDetailsOfACertificateFileAreShownAndItsIssuerChecked()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllBytes(file, MakeCert("UA-43220851"));
+                using (var form = new FormCertRootAdd())
+                {
+                    Assert.True(Init(form, File.ReadAllBytes(file)));
+                    Assert.Equal("Петренко Петро", Text(form, "edFIO"));
+                    Assert.Equal("ТОВ Ромашка", Text(form, "edName"));
+                    Assert.Equal("1234567890", Text(form, "edDRFO"));
+                    Assert.Equal("12345678", Text(form, "edEDRPOU"));
+                    Assert.Equal("petro@example.com", Text(form, "edEMail"));
+                    Assert.Equal("Тестовий КНЕДП", Text(form, "edIssuer"));
+                    Assert.Equal("UA-43220851", Text(form, "edIssuerEdrpou"));
+                    Assert.Equal(new DateTime(2030, 1, 1).ToShortDateString(), Text(form, "edDtEnd"));
+                    Assert.Equal("TINUA-1234567890", Text(form, "uteUserSerialNumber"));
+                    Assert.False(string.IsNullOrEmpty(Text(form, "edSerial")));
+                    Assert.True(Field<Control>(form, "utbAdd").Enabled);
+                }
+
+                // An issuer outside the two known ones: shown, but not to be added; a file without a certificate is refused.
+                using (var form = new FormCertRootAdd())
+                {
+                    Assert.True(Init(form, MakeCert("UA-99999999")));
+                    Assert.False(Field<Control>(form, "utbAdd").Enabled);
+                    Assert.False(Init(form, new byte[] { 1, 2, 3 }));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        private static byte[] MakeCert(string issuerSerial)
+        {
+            var keys = new RsaKeyPairGenerator();
+            keys.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new SecureRandom(), 1024));
+            var pair = keys.GenerateKeyPair();
+            var subject = new X509Name(
+                new List<DerObjectIdentifier> { X509Name.CN, X509Name.SerialNumber, X509Name.O, new DerObjectIdentifier("2.5.4.97"), X509Name.EmailAddress },
+                new List<string> { "Петренко Петро", "TINUA-1234567890", "ТОВ Ромашка", "NTRUA-12345678", "petro@example.com" });
+            var issuer = new X509Name(
+                new List<DerObjectIdentifier> { X509Name.CN, X509Name.SerialNumber },
+                new List<string> { "Тестовий КНЕДП", issuerSerial });
+            var gen = new X509V3CertificateGenerator();
+            gen.SetSerialNumber(BigInteger.ValueOf(77));
+            gen.SetSubjectDN(subject);
+            gen.SetIssuerDN(issuer);
+            gen.SetNotBefore(new DateTime(2025, 1, 1));
+            gen.SetNotAfter(new DateTime(2030, 1, 1));
+            gen.SetPublicKey(pair.Public);
+            gen.AddExtension(X509Extensions.SubjectKeyIdentifier, false, new SubjectKeyIdentifierStructure(pair.Public));
+            gen.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
+            return gen.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private)).GetEncoded();
+        }
+
+        private static bool Init(FormCertRootAdd form, byte[] cert)
+        {
+            return (bool)typeof(FormCertRootAdd).GetMethod("Init", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { cert });
+        }
+
+        private static string Text(FormCertRootAdd form, string name)
+        {
+            return Field<Control>(form, name).Text;
+        }
+
+        private static T Field<T>(FormCertRootAdd form, string name)
+        {
+            return (T)typeof(FormCertRootAdd).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+    }
+}
