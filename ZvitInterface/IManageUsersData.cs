@@ -36,13 +36,13 @@ namespace ZvitInterface
 		object GetUpdTmplHistoryWithoutBlob();
 		long GetUserIdByUserLogin(string name);
 		ZvitData.ManageUsersDS.IUserDataTable GetUserListByUserId(long iDuser);
-		object GetUserListByWorkgroupId(long groupIdInUsers);
+		ZvitData.ManageUsersDS.IUserDataTable GetUserListByWorkgroupId(long groupIdInUsers);
 		ZvitData.ManageUsersDS.IUserDataTable GetUsers(long userId);
 		object GetUsersByRoleIdEx(long roleId);
 		object GetUsersDS();
 		object GetUsersEx();
 		string GetWorkGroupnameByUserId(long wgcode);
-		object GetWorkGroups(long userIdInRoles = default);
+		ZvitData.ManageUsersDS.WorkgroupsDataTable GetWorkGroups(long userIdInRoles = default);
 		object GetWorkGroupsByRoleId(long roleId);
 		object GetWorkGroupsEx();
 		void InsertUser(object iUser);

@@ -15,7 +15,7 @@ namespace ZvitInterface
 		public string ExchangeDocID;
 		public long FCardCode;
 		public ZvitData.RepDS.CARDRow FCardData;
-		public decimal FCtrlSum;
+		public decimal? FCtrlSum;
 		public int FDocFlowStt;
 		public int FDocPrnQryStt;
 		public ZvitInterface.DocSendStt FDocSendStt;

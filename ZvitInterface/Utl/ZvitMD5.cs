@@ -12,5 +12,24 @@ namespace ZvitInterface.Utl
 			using (MD5 md5 = MD5.Create())
 				return md5.ComputeHash(data);
 		}
+
+		/// <summary>
+		/// The hash of the data as lower-case hexadecimal text.
+		/// </summary>
+		public static string ComputeHashString(byte[] data)
+		{
+			System.Text.StringBuilder text = new System.Text.StringBuilder();
+			foreach (byte b in ComputeHash(data))
+				text.Append(b.ToString("x2"));
+			return text.ToString();
+		}
+
+		/// <summary>
+		/// The hash of the text (UTF-8) as lower-case hexadecimal text.
+		/// </summary>
+		public static string ComputeHashString(string text)
+		{
+			return ComputeHashString(System.Text.Encoding.UTF8.GetBytes(text));
+		}
 	}
 }

@@ -414,7 +414,7 @@ namespace EvreTix.Issuers
         /// Loads the named template from configuration into memory and runs it over the data set,
         /// writing output under Dir.
         /// </summary>
-        private static void ExportDBF(string Dir, DataSet dsRes, string fileNameExt)
+        private void ExportDBF(string Dir, DataSet dsRes, string fileNameExt)
         {
             DBFExport dbfE = new DBFExport();
             Stream file = new MemoryStream(MELVILIAEnvironment.GetObject<IGlobalConfig>().GetOvlFile(fileNameExt));

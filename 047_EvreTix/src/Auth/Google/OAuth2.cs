@@ -14,6 +14,7 @@ using Google.Apis.Services;
 using Google.Apis.Util.Store;
 
 using ZvitClientInterface;
+using ZvitClientInterface.Client;
 using ZvitInterface;
 
 using ZvitShared.Auth;

@@ -7,6 +7,7 @@ using Microsoft.Identity.Client;
 using Microsoft.Identity.Client.Extensions.Msal;
 
 using ZvitClientInterface;
+using ZvitClientInterface.Client;
 using ZvitInterface;
 
 using System.IO;
@@ -17,6 +18,7 @@ using System.Net;
 using ZvitInterface.Utl;
 using ZvitShared;
 using MELVILIA.Config;
+using Logger = MELVILIA.Config.Logger;
 
 namespace EvreTix.Auth.Microsoft
 {
