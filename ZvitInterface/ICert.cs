@@ -4,7 +4,7 @@ namespace ZvitInterface
 {
 	public interface ICert
 	{
-		void CertRootAdd(byte[] certBuf, int iACSKNum, object name, string subjectKeyIdentifier, object userSerialNumber, object getDateBeg, System.DateTime getDateEnd, System.DateTime now);
+		void CertRootAdd(byte[] certBuf, int iACSKNum, string name, string subjectKeyIdentifier, string userSerialNumber, System.DateTime dateBeg, System.DateTime dateEnd, System.DateTime dateAdd);
 		void ClearProxyMessage();
 		ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models);
 		void DeleteCertByCode(int p1);

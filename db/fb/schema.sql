@@ -196,6 +196,20 @@ CREATE TABLE CERTIF (
   DTFROM TIMESTAMP,
   DTEND TIMESTAMP
 );
+/* Root certificates of the certification centres added from a file: the certificate, the centre's number,
+   the owner, the key identifier, the owner's serial number, the period and when it was added. */
+CREATE SEQUENCE GEN_CERTROOT_ID;
+CREATE TABLE CERTROOT (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  CERTDATA BLOB SUB_TYPE 0,
+  ACSKNUM INTEGER,
+  NAME VARCHAR(250),
+  SUBJKEYID VARCHAR(250),
+  USERSN VARCHAR(250),
+  DTBEG TIMESTAMP,
+  DTEND TIMESTAMP,
+  DTADD TIMESTAMP
+);
 /* Postings of state bodies received by mail: the file of each, its kind and the part of the reports it
    belongs to. */
 CREATE TABLE PART (
@@ -280,6 +294,10 @@ END^
 CREATE TRIGGER CERTIF_BI FOR CERTIF BEFORE INSERT AS
 BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CERTIF_ID;
+END^
+CREATE TRIGGER CERTROOT_BI FOR CERTROOT BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CERTROOT_ID;
 END^
 CREATE TRIGGER CALHOLIDAY_BI FOR CALHOLIDAY BEFORE INSERT AS
 BEGIN

@@ -518,6 +518,21 @@ CREATE TABLE CERTIF (
   DTEND timestamp
 );
 
+-- Root certificates of the certification centres added from a file: the certificate, the centre's number,
+-- the owner, the key identifier, the owner's serial number, the period and when it was added.
+CREATE SEQUENCE GEN_CERTROOT_ID;
+CREATE TABLE CERTROOT (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_CERTROOT_ID'),
+  CERTDATA bytea,
+  ACSKNUM integer,
+  NAME varchar,
+  SUBJKEYID varchar,
+  USERSN varchar,
+  DTBEG timestamp,
+  DTEND timestamp,
+  DTADD timestamp
+);
+
 -- Postings of state bodies received by mail: the file of each (FILENAME, its bytes in DATA), its kind
 -- (HBGOVPOSTINGTYPE) and the part of the reports it belongs to (PART).
 CREATE TABLE PART (

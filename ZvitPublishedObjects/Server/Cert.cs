@@ -1,0 +1,63 @@
+using System;
+using ZvData;
+using ZvitInterface;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The server's certificates, published for ICert: the root certificates of the certification centres
+	/// that a client adds from a file (table CERTROOT of the database that global.xml names).
+	/// </summary>
+	public class Cert : MarshalByRefObject, ICert
+	{
+		/// <summary>
+		/// Keeps a root certificate: its bytes, the number of its certification centre, its owner, its key
+		/// identifier and owner's serial number, its period and when it was added.
+		/// </summary>
+		public void CertRootAdd(byte[] certBuf, int iACSKNum, string name, string subjectKeyIdentifier, string userSerialNumber, DateTime dateBeg, DateTime dateEnd, DateTime dateAdd)
+		{
+			DB.ExecuteNC("INSERT INTO CERTROOT (CERTDATA, ACSKNUM, NAME, SUBJKEYID, USERSN, DTBEG, DTEND, DTADD) VALUES (@data, @acsk, @name, @skid, @usn, @beg, @end, @added)",
+				"data", certBuf, "acsk", iACSKNum, "name", name, "skid", subjectKeyIdentifier, "usn", userSerialNumber, "beg", dateBeg, "end", dateEnd, "added", dateAdd);
+		}
+
+		// Not written yet: the members below need data-layer queries that the first commit does not show.
+		public void ClearProxyMessage() { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
+		public void DeleteCertByCode(int p1) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetCertByCode(long certCode) { throw new NotImplementedException(); }
+		public void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
+		public byte[] GetCertData(long cODE) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel, bool onlyLast, ZvitInterface.CertAppointment sign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTREQDataTable GetCertReqReestrByCardCode(long fCardCode) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetCertifForSignInfo(string currentFirmEDRPOU, ZvitInterface.SignInfo p2, ZvitInterface.CertAppointment document) { throw new NotImplementedException(); }
+		public string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO) { throw new NotImplementedException(); }
+		public void GetCertsSumReissue(object userID, out double cost, out double vAT) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetDTEndCertInfo(object currentFirmEDRPOU, System.DateTime iSmartIdEndCert, bool p3) { throw new NotImplementedException(); }
+		public void GetDealerInfo(object userID, long fCardCode, string addr_rcv) { throw new NotImplementedException(); }
+		public long GetFirstOrgCertCode(object eDRPOU) { throw new NotImplementedException(); }
+		public object[] GetInfoBySerial(object keyId) { throw new NotImplementedException(); }
+		public ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default) { throw new NotImplementedException(); }
+		public string GetLastProxyError() { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default) { throw new NotImplementedException(); }
+		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
+		public ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default) { throw new NotImplementedException(); }
+		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
+		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable SaveCertReestr(ZvitData.CertDS.CERTIFDataTable cERTIF) { throw new NotImplementedException(); }
+		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }
+		public void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4) { throw new NotImplementedException(); }
+		public void UpdateIsGenCertReq(long fCardCode) { throw new NotImplementedException(); }
+		public void UploadOrgCertificates(object currentFirmEDRPOU, object userID) { throw new NotImplementedException(); }
+		public ZvitInterface.PartnerCertState UpdatePartnerCert(long firmCode, long idUser, ZvitInterface.PartnerInfo partnerInfo) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetCertBySN(string sn) { throw new NotImplementedException(); }
+		public ZvitInterface.CertActualPeriod GetCertReqActualPeriod(long cardCode) { throw new NotImplementedException(); }
+		public ZvitData.CertDS GetSertData(string edrpouInn) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm, ZvitInterface.EPeriodType periodType, System.DateTime? singleDate, System.DateTime dtBeg, System.DateTime dtEnd, bool isPrro) { throw new NotImplementedException(); }
+		public ZvitInterface.PartnerCertState DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID) { throw new NotImplementedException(); }
+		public ZvitInterface.Cert.CertExtInfo ExtGetAdmRegIdAndCheckMoney(long userID, string currentFirmEDRPOU, bool isCurrFirmJur, int certDaysRemain, long currentFirm) { throw new NotImplementedException(); }
+	}
+}
