@@ -6,13 +6,16 @@ namespace ZvitInterface
 	public class CorrespJrnlFilter
 	{
 		public ZvitInterface.MailAddrType AdrType;
-		public System.DateTime FromDate;
-		public System.DateTime ToDate;
+		public System.DateTime? FromDate;
+		public System.DateTime? ToDate;
 		public bool Is1C;
 		public int FetchedRows;
 		public int Page;
 		public int Part;
 		public long FolderID;
 		public long OrgID;
+		public ZvitInterface.CorrespJournalMode JournalMode;
+		public ZvitInterface.EUnreadedFilterState UnreadedFilterState;
+		public long UserID;
 	}
 }

@@ -25,11 +25,8 @@ using ZvitClientInterface;
 using ZvitShared.Resource;
 using MELVILIA.Document.Data;
 using MELVILIA.Common;
-using ZvitClientInterface.Resource;
-using ZvitInterface.DBF;
 using System.Collections.Generic;
 using ZvitInterface.Doc;
-using TX.Windows.Forms;
 using MELVILIA.Config;
 using ZvitInterface.ExeCryptor;
 using EvreTix.RTFDoc;
@@ -42,7 +39,7 @@ namespace EvreTix
     /// <summary>
     /// Редактор документа
     /// </summary>
-    public partial class UCDocEdit2 : UserControl, IDocumentOperation, EvreTix.Doc.IUCDocEdit, TX.Windows.Forms.ICustomToolCaption, ITabUserClose,
+    public partial class UCDocEdit2 : UserControl, IDocumentOperation, EvreTix.Doc.IUCDocEdit, ICustomToolCaption, ITabUserClose,
         EvreTix.Doc.DocProps.ITabPropsDocEditAdapter, ZvitClientInterface.IMenuProc, ITabUserPopUp
     {
         #region methods TX ICustomToolCaption

@@ -18,12 +18,10 @@ using ZvitInterface.ETtn;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Utl;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitShared;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
-using ZvitShared.Attachment;
-using ZvitData.Rows;
 using ZvitInterface.Mail;
 using ZvitShared.Resource;
 

@@ -17,7 +17,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using ZvitInterface;
-using ZvitInterface.Document;
 
 namespace EvreTix.Doc
 {
@@ -126,7 +125,7 @@ namespace EvreTix.Doc
         public void RefreshDocument()
         {
             _VisualDoc = _DocData.GetDocumentInstance();
-            _VisualDoc.GetTable("TAB1").Sort("TAB1_A1", SortType.stASC);
+            _VisualDoc.GetTable("TAB1").Sort("TAB1_A1", SortType.ASC);
             _DocDS = _DocData.GetDocumentDS();
 
             DataTable main_table = _DocDS.Tables["MAIN"];

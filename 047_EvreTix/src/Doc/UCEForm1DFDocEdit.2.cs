@@ -15,7 +15,6 @@ using Infragistics.Shared;
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Control;
-using MELVILIA.Document.Editor;
 using MELVILIA.Document.Data;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
@@ -335,8 +334,8 @@ namespace EvreTix.Doc
                     }
                 }
                 // добавляем сортировку по полю RECNO
-                doc_table.Sort("RECNO", SortType.Descending);
-                doc_table.Sort("RECNO", SortType.Ascending);
+                doc_table.Sort("RECNO", SortType.Desc);
+                doc_table.Sort("RECNO", SortType.Asc);
             }
         }
 
