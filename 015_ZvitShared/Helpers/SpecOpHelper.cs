@@ -1,8 +1,9 @@
+// A stand-in for the special operator's platform (the document-flow service outside this system), which cannot be
+// reached here: its check always answers that the platform is closed.
 namespace ZvitShared.Helpers
 {
     /// <summary>
-    /// A stand-in for the special operator's platform (the document-flow service outside this
-    /// system): no such service is reached here, so the check always answers that it is closed.
+    /// Whether the special operator's platform may be used for sending, and why not.
     /// </summary>
     public static class SpecOpHelper
     {
