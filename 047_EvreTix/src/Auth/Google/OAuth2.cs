@@ -14,6 +14,7 @@ using Google.Apis.Services;
 using Google.Apis.Util.Store;
 
 using ZvitClientInterface;
+using ZvitClientInterface.Client;
 using ZvitInterface;
 
 using ZvitShared.Auth;
@@ -90,7 +91,7 @@ namespace EvreTix.Auth.Google
                 }
 
                 // Очистити in-memory стор (щоб нові записи сюди потрапили, а старий не заважав)
-                ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Gooole, tokenKey,
+                ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Google, tokenKey,
                     null, null, null);
 
                 // Інтерактивний вхід (може відкрити браузер)
@@ -249,7 +250,7 @@ public static async Task<string> GetToken(string login, string clientId, string 
 				var data = dataStore.GetData();
 				foreach (var storeKey in data.Keys)
 				{
-					ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Gooole, storeKey,
+					ObjHelper.GetIMail.SaveCacheToken(ProviderOAuth2.Google, storeKey,
 						data[storeKey], null, null);
 				}
 
