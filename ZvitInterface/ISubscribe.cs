@@ -9,6 +9,7 @@ namespace ZvitInterface
 		void SaveParameters(object currentFirm, ZvitInterface.SubscribeParameters subscribeParams);
 		bool SendStuckedDocsInfo(long idOrg, object docSubscrList);
 		void SetLastStuckProc(long idOrg, System.DateTime now);
+		System.DateTime GetLastStuckProc(long idOrg);
 		void UpdateSubscribers(object subScrDT);
 	}
 }

@@ -68,5 +68,20 @@ namespace ZvitInterface
 			int version;
 			return int.TryParse(charCode.Substring(charCode.Length - 2), out version) && version > 7;
 		}
-	}
+	
+		/// <summary>
+		/// The branches of an SQL "case" on a card's form code (C.FORM) that give the form's character code: the
+		/// character code is read from the forms table (FORM) by the form's code.
+		/// </summary>
+		public static string GetCharCodesExpression()
+		{
+			return " when C.FORM then ( select F.CHARCODE from FORM F where F.CODE = C.FORM ) ";
+		}
+
+		/// <summary>The values as an SQL list: "1, 2, 3".</summary>
+		public static string GetJoinedVals<T>(System.Collections.Generic.IEnumerable<T> values)
+		{
+			return string.Join(", ", values);
+		}
+}
 }

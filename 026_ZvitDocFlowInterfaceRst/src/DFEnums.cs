@@ -14,7 +14,13 @@ namespace ZvitDocFlowInterface.Rst
         DateTime = 3,
         String = 4,
         ListInt = 5,
-        Obj = 6
+        Obj = 6,
+        // the names the server's filter builder gives the same kinds
+        Number = Int,
+        Number2 = Real,
+        Date = DateTime,
+        Text = String,
+        List = ListInt
     }
 
     [Serializable]
@@ -28,7 +34,16 @@ namespace ZvitDocFlowInterface.Rst
         GEt = 5,
         InRange = 6,
         NotInRange = 7,
-        Containing = 8
+        Containing = 8,
+        // the names the server's filter builder gives the same operations
+        Equal = Eq,
+        Less = Lt,
+        Greater = Gt,
+        LessOrEqual = LEt,
+        More = GEt,
+        Between = InRange,
+        OutOf = NotInRange,
+        EqualsByMask = Containing
     }
 
     [Serializable]
@@ -63,6 +78,9 @@ namespace ZvitDocFlowInterface.Rst
         ProcessCompleted = 1,
         DocumentReturned = 2,
         DocumentArchived = 3,
-        StatusNotArchived = 4
+        StatusNotArchived = 4,
+        Done = ProcessCompleted,
+        /// <summary>Annulled registers, which the archives do not hold.</summary>
+        Void = 5
     }
 }

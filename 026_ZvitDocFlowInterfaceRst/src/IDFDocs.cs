@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using ZvitData.DFDocsDS;
+using static ZvitData.V2.DFDocsDS;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;

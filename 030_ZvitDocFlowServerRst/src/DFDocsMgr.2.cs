@@ -2,21 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Remoting;
 using ZvitDocFlowInterface;
-using ZvitDocFlowInterface.ClientData;
-using ZvitDocFlowInterface.ClientData.Rst;
 using ZvitDocFlowInterface.Rst;   
-using ZvitDocFlowInterface.Errors;    
 using ZvitData;
 using ZvitServerData;                  
 using ZvData; 
-using ZvitDocFlowInterface.Common; 
 using ZvitInterface;  
-using ZvitDocFlowInterface.ServerData;
 
 
-using ZvitDocFlowServer.Common;
-using ZvitDocFlowServer.ServerDocFlow;
-using ZvitDocFlowServer.Record;
 
 using NPOI.HSSF.Util;
 using NPOI.XWPF.UserModel;

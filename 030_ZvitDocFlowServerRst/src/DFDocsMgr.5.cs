@@ -17,7 +17,7 @@ namespace ZvitDocFlowServer.Rst
         /// </summary>
         /// <param name="qryConditionSet">Набор условий</param>
         /// <returns></returns>
-        private (string condStr, int idSession, int curPrmInd) GetFilterConditions(List<List<DFCondition>> qryConditionSet,
+        private (string filterCond, int startDynParmIdx, int nextDynParamIdx) GetFilterConditions(List<List<DFCondition>> qryConditionSet,
             Dictionary<string, object> qryParams, Dictionary<string, string> fieldExpressions, ref int idSession, ref int curPrmInd)
         {
             // A null condition set yields an empty condition, and the session id and parameter

@@ -9,7 +9,7 @@ using ZvData;
 using ZvitServerData;
 using ZvitDocFlowInterface.Rst;
 using ZvitData;
-using ZvitDocFlowServer.Utils;
+using ZvitData.V2;
 using DbRepCondElemType = ZvitInterface.Rst.DbRepCondElemType;
 
 namespace ZvitDocFlowServer.Rst

@@ -4,18 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using ZvData;
-using ZvitData.Reference;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;
 using ZvitServerData;
 using ZvitDocFlowInterface;
 using ZvitDocFlowInterface.Rst;
-using ZvitDocFlowInterface.LoadData;
-using ZvitDocFlowInterface.Catalogs;
-using ZvitDocFlowInterface.Templates;
-using ZvitDocFlowServer.Templates;
-using ZvitDocFlowServer.Catalogs.DPRU;
 using MELVILIA.Config;
 using MELVILIA;
 

@@ -1068,7 +1068,7 @@ namespace ZvitDocFlowServer.Rst
                                     orderBy.Append(",");
                                 }
                                 orderBy.AppendFormat("{0} {1}", sorting.Key,
-                                    sorting.Value == SortOrder.Asс ? " ASC" : " DESC");
+                                    sorting.Value == SortOrder.Asc ? " ASC" : " DESC");
 
                                 n++;
                             }

@@ -7,6 +7,7 @@ namespace ZvitInterface.DocFlow
 		void GetFirstXchgCode(object firmCode, ZvitInterface.SDoc dnNakl, object incoming, ref ZvitInterface.DocFlow.DFXchgCode firstXchgCode, ref ZvitInterface.DocFlow.NNXchgMode nnXchgMode);
 		object GetLimitTable(object currentFirm, ZvitInterface.DocFlow.NNXchgMode xchgMode);
 		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFLimitXhgCodesSDocs> GetLimits(long idOrg);
+		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFSettSDoc> GetDFSett(long idOrg);
 		ZvitInterface.DocFlow.NNXchgMode GetNNXchgMode(object currentFirm);
 		System.Collections.Generic.Dictionary<int, string> GetRIStatusNames();
 		System.Collections.Generic.Dictionary<int, string> GetSprValues(string p1, int currentFirmResolved);

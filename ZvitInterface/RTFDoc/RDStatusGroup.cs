@@ -1,9 +1,65 @@
 using System;
+using System.Collections.Generic;
+using ZvitInterface.RstCommon;
 
 namespace ZvitInterface.RTFDoc
 {
+	/// <summary>
+	/// The document statuses of one organisation as the registers show them: for each send state, its caption,
+	/// taken from the status names (IRTFs.StatusNames). One group an organisation, kept until Clear.
+	/// </summary>
 	[Serializable]
 	public class RDStatusGroup
 	{
+		/// <summary>One status of the group: the send state and its caption.</summary>
+		[Serializable]
+		public class Item
+		{
+			public int SendStt;
+			public string Caption;
+		}
+
+		private static readonly Dictionary<long, RDStatusGroup> _Groups = new Dictionary<long, RDStatusGroup>();
+
+		private readonly Dictionary<int, Item> _Items = new Dictionary<int, Item>();
+
+		/// <summary>The group of the organisation, made from the status names on first use; null without names.</summary>
+		public static RDStatusGroup GetInstance(long idOrg, Dictionary<int, RDStatusDescr> statusNames)
+		{
+			lock (_Groups)
+			{
+				RDStatusGroup group;
+				if (!_Groups.TryGetValue(idOrg, out group))
+				{
+					if (statusNames == null)
+						return null;
+					group = new RDStatusGroup();
+					foreach (var status in statusNames)
+						group._Items[status.Key] = new Item { SendStt = status.Key, Caption = status.Value.Name };
+					_Groups.Add(idOrg, group);
+				}
+				return group;
+			}
+		}
+
+		/// <summary>Drops the groups made so far: the next GetInstance reads the status names anew.</summary>
+		public static void Clear()
+		{
+			lock (_Groups)
+				_Groups.Clear();
+		}
+
+		public Item GetEntry(DocSendStt sendStt)
+		{
+			Item item;
+			return _Items.TryGetValue((int)sendStt, out item) ? item : null;
+		}
+
+		/// <summary>The entry of a document's state: its send state names it.</summary>
+		public Item GetEntry(int route, int? status, int sendStt, int? sendPerson, int? sendDpa, int? xchgCode, int? kvtStt,
+			int sdocType, int? nextStt, GalsaRixTypes rstType)
+		{
+			return GetEntry((DocSendStt)(nextStt ?? sendStt));
+		}
 	}
 }

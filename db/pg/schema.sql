@@ -620,3 +620,82 @@ CREATE TABLE CALHOLIDAY (
   REPLY integer,
   FRDAY integer
 );
+
+-- The document flow (ZvitDocFlowServer's registers): the register's card of a document beside its CARD,
+-- the documents in the exchange, the partners and the two tax invoice tables, with the columns the
+-- registers' queries read.
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS DOCNAME varchar;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LASTUPDATE timestamp;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS INTRASHDATE timestamp;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS EXPDATE timestamp;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS SIGNERNAME varchar;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS KVTSTT integer;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTATION varchar;
+
+CREATE TABLE RDCARD (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  ROUTE integer,
+  SDOCTYPE integer,
+  CHARCODE varchar(50),
+  PARTCODE integer,
+  DOCDATE timestamp,
+  NUM varchar,
+  DOGNUM varchar,
+  DOCSUM double precision,
+  SUMPDV double precision,
+  SUMWITHOUTPDV double precision,
+  PEDRPOU varchar,
+  PNAME varchar,
+  PDEPT varchar,
+  PINDTAXNUM varchar,
+  PSNDEDRPOU varchar,
+  PSNDNAME varchar,
+  CHECKCONTR integer,
+  NEXTSIGNSTT integer,
+  VO_NAME varchar,
+  NUMRAH varchar,
+  GUID varchar,
+  OWNEREDRPOU varchar,
+  TTN_NUM varchar,
+  ISLASTVER integer
+);
+
+CREATE TABLE RDINPROC (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  ISCARD smallint,
+  XCHGCODE smallint,
+  XCHGMODE smallint,
+  POINTENTERED timestamp,
+  ROUTEEND integer
+);
+
+CREATE TABLE PROCURATIONDOC (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE
+);
+
+CREATE TABLE HBPARTNER (
+  NUM varchar PRIMARY KEY,
+  NAME varchar,
+  IDPARTNERGRP bigint
+);
+
+-- Tax invoices (FJ1201002_MAIN) and their corrections, Appendix 2 (FJ1201202_MAIN): who sent them where.
+CREATE TABLE FJ1201002_MAIN (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  NAKL_TYPE integer,
+  SEND_PERSON integer,
+  SEND_DPA integer,
+  N11 timestamp
+);
+
+CREATE TABLE FJ1201202_MAIN (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  NAKL_TYPE integer,
+  SEND_PERSON integer,
+  SEND_DPA integer,
+  N15 timestamp
+);

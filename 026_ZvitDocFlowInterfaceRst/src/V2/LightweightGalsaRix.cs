@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using ZvitData;
-using ZvitData.DFDocsDS;
+using static ZvitData.V2.DFDocsDS;
 
 namespace ZvitDocFlowInterface.Rst.V2
 {
