@@ -33,7 +33,7 @@ namespace Tests.ZvitDocFlowServer
             IZvData db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
-                Run(con, "DELETE FROM CARD WHERE IDORG = @org", Org);
+                Run(con, "DELETE FROM CARD WHERE IDORG = @org OR CODE BETWEEN @org2 AND @org2 + 9", Org, Card);
                 Run(con, "DELETE FROM ORG WHERE CODE = @org", Org);
                 Run(con, "INSERT INTO ORG (CODE, NAME, EDRPOU) VALUES (@org, 'Тест', '12345678')", Org);
                 // Outgoing documents (route 2): two delivered (SENDSTT 20) on 3 March, one in the works on 17 March,
