@@ -699,3 +699,13 @@ CREATE TABLE FJ1201202_MAIN (
   SEND_DPA integer,
   N15 timestamp
 );
+
+-- The exchange's time limits of an organisation: for a document type and exchange code, the hours a
+-- document may stay in the exchange (TIMELIMIT) when HASLIMIT is set.
+CREATE TABLE RDDOCXCHGLIM (
+  IDORG bigint,
+  SDOCTYPE integer,
+  XCHGCODE integer,
+  HASLIMIT integer,
+  TIMELIMIT integer
+);
