@@ -94,5 +94,20 @@ namespace ZvitInterface
 				return "N15";
 			return IsPNForm(formCode) ? "N11" : "DATE";
 		}
+
+		/// <summary>
+		/// The branches of an SQL "case" on a card's form code (C.FORM) that give the form's character code: the
+		/// character code is read from the forms table (FORM) by the form's code.
+		/// </summary>
+		public static string GetCharCodesExpression()
+		{
+			return " when C.FORM then ( select F.CHARCODE from FORM F where F.CODE = C.FORM ) ";
+		}
+
+		/// <summary>The values as an SQL list: "1, 2, 3".</summary>
+		public static string GetJoinedVals<T>(System.Collections.Generic.IEnumerable<T> values)
+		{
+			return string.Join(", ", values);
+		}
 	}
 }
