@@ -7,7 +7,8 @@ using System.Windows.Forms;
 using static ZvitData.RTFDocDS;
 using static ZvitData.RTFTmplDS;
 using ZvitInterface;
-using static ZvitInterface.RTFDoc;
+using ZvitInterface.RTFDoc;
+using RDTEMPLATERow = ZvitData.RTFDocDS.RDTEMPLATERow;
 
 namespace EvreTix.RTFDoc
 {

@@ -16,6 +16,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
+using ZvitInterface.RTFDoc;
 using DialogResult = System.Windows.Forms.DialogResult;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 

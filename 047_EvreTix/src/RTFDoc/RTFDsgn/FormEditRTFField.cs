@@ -8,12 +8,9 @@ using System.Windows.Forms;
 using Common.UI;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using MELVILIA.Common.Text;
 using ZvitShared.Resource;
 using ZvitShared.TextControl;
 using System.Drawing;
-using ZvitShared.DataArchives;
-using ZvitData.Plugins;
 using ZvitInterface;
 
 
