@@ -23,6 +23,16 @@ namespace MELVILIA.Config
       return XmlReader.Create(stream, Settings());
     }
 
+    /// <summary>
+    /// A reader with the caller's settings, that like the others reads no DTD and resolves nothing outside.
+    /// </summary>
+    public static XmlReader CreateReader(Stream stream, XmlReaderSettings settings)
+    {
+      settings.DtdProcessing = DtdProcessing.Ignore;
+      settings.XmlResolver = null;
+      return XmlReader.Create(stream, settings);
+    }
+
     public static XmlTextReader CreateXmlTextReader(Stream stream)
     {
       return new XmlTextReader(stream) { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };

@@ -14,5 +14,13 @@ namespace ZvitInterface.Extension
 		{
 			return Convert.ToDateTime(value);
 		}
+
+		/// <summary>
+		/// True for a null or empty text.
+		/// </summary>
+		public static bool IsEmpty(this string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
 	}
 }

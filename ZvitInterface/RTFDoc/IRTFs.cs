@@ -66,6 +66,7 @@ namespace ZvitInterface.RTFDoc
 		ZvitInterface.UniversalImportDocPrms Import_ELSATEC(ZvitInterface.UniversalImportDocPrms impUnitPrm);
 		ZvitInterface.RTFDoc.SendMessageProtoItem Import_Norneno(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
 		string Import_Seltaro(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
+		string Import_DORVOZO(System.Guid serverStreamGuid, System.Collections.Generic.Dictionary<string, string> ipns, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId);
 		bool IsCoveringForm(long formCode);
 		bool IsLastVersionDoc(long fCardCode);
 		bool IsRTFDoc(long fCardCode);

@@ -607,7 +607,52 @@ CREATE TABLE RDUSERTMPL (
   PARTCODE integer,
   GRPCODE integer,
   ORGCODE integer,
-  OWNEREDRPOU varchar(20)
+  OWNEREDRPOU varchar(20),
+  -- The template's group of RDTMPLGRP, its document type, its versions (0 the current one) and who may use it
+  -- (GB_ACCESS 0 or 1 all, 2 the owner's EDRPOU only).
+  IDGRP integer,
+  SDOCTYPE integer,
+  PCTTYPE integer,
+  OPTYPE integer,
+  GUID varchar(50),
+  STATE smallint,
+  COMMENT varchar,
+  CRTUSER bigint,
+  CRTDATE timestamp,
+  MODUSER bigint,
+  MODDATE timestamp,
+  ARCH_VER integer DEFAULT 0,
+  GB_ACCESS smallint
+);
+
+-- The groups that the template choice shows as a tree: the common ones (no IDORG) and a firm's own.
+CREATE TABLE RDTMPLGRP (
+  CODE integer PRIMARY KEY,
+  PARENT integer,
+  NAME varchar,
+  IDORG integer,
+  EDRPOU varchar(20)
+);
+
+-- The installation's settings row; OLDUSERS above 0 means the roles of REL_USER_ROLE_ORG decide the access to
+-- templates, else ACCESSTOFORMS does.
+CREATE TABLE FIRM (
+  CODE integer PRIMARY KEY,
+  OLDUSERS integer
+);
+
+-- The templates a role may not use: in the older model by the document type (IDGROUP is SDOCTYPE + 30000), in
+-- the newer by the template's CHARCODE.
+CREATE TABLE ACCESSTOFORMS (
+  IDORG integer,
+  IDROLE integer,
+  IDGROUP integer
+);
+
+CREATE TABLE RDACCESS (
+  IDROLE integer,
+  CHARCODE varchar(20),
+  ISSYSTMPL smallint
 );
 
 -- Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year.
