@@ -10,9 +10,10 @@ namespace ZvitClientInterface
 {
     /// <summary>
     /// Helpers of the client's windows: long work off the window's thread, calls back onto it, the
-    /// reading of saved values and the filter buttons of a view's toolbar.
+    /// reading of saved values and the filter buttons of a view's toolbar; the text views' helpers of
+    /// ZvitShared.TextControl.Utils are reached through it too.
     /// </summary>
-    public partial class Utils
+    public partial class Utils : ZvitShared.TextControl.Utils
     {
         private const string SETK_FILTER_ENABLED = "filter-enabled";
         private const string SETK_FILTER_CONFIG = "filter-config";
@@ -200,16 +201,6 @@ namespace ZvitClientInterface
                 }
             }
             return res.ToString().TrimEnd(' ', ',');
-        }
-
-        /// <summary>
-        /// A process that opens the link in the user's browser; the caller starts it.
-        /// </summary>
-        public static System.Diagnostics.Process GetBrowserProcessObject(string link)
-        {
-            System.Diagnostics.Process process = new System.Diagnostics.Process();
-            process.StartInfo = new System.Diagnostics.ProcessStartInfo(link) { UseShellExecute = true };
-            return process;
         }
 
         /// <summary>

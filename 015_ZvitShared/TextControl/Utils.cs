@@ -1,14 +1,22 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using MELVILIA.Document.MetaInfo;
+using ZvitData;
+using ZvitInterface;
 
 namespace ZvitShared.TextControl
 {
 	/// <summary>
-	/// The text views' and the template designer's helpers over a template's fields and text.
+	/// The text views' and the template designer's helpers over a template's fields and text; the client's
+	/// ZvitClientInterface.Utils offers them as its own.
 	/// </summary>
-	public static class Utils
+	public class Utils
 	{
+		protected Utils()
+		{
+		}
+
 		/// <summary>
 		/// The field of this name among the fields and, below them, their tables' fields; names compare without
 		/// case. Null when no field has it.
@@ -26,6 +34,61 @@ namespace ZvitShared.TextControl
 					return inTable;
 			}
 			return null;
+		}
+
+		static PctDS.HBPCTTYPDataTable _HBPCType;
+		static PctDS.HBOPTYPDataTable _HBOpType;
+
+		/// <summary>
+		/// The types of primary documents (the reference book HBPCTTYP), active or not, read once and kept;
+		/// reload reads them again.
+		/// </summary>
+		public static PctDS.HBPCTTYPDataTable GetHBPCType(bool reload)
+		{
+			if (_HBPCType == null || reload)
+				_HBPCType = Fill(new PctDS.HBPCTTYPDataTable(), "HBPCTTYP");
+			return _HBPCType;
+		}
+
+		/// <summary>
+		/// The types of operations on primary documents (the reference book HBOPTYP), read once and kept; reload
+		/// reads them again.
+		/// </summary>
+		public static PctDS.HBOPTYPDataTable GetHBOpType(bool reload)
+		{
+			if (_HBOpType == null || reload)
+				_HBOpType = Fill(new PctDS.HBOPTYPDataTable(), "HBOPTYP");
+			return _HBOpType;
+		}
+
+		/// <summary>
+		/// The name of the operation type with this code; empty when there is none.
+		/// </summary>
+		public static string GetHBOpTypeName(int code)
+		{
+			foreach (PctDS.HBOPTYPRow row in GetHBOpType(false))
+			{
+				if (row.CODE == code)
+					return row.NAME;
+			}
+			return string.Empty;
+		}
+
+		static T Fill<T>(T table, string refBook) where T : DataTable
+		{
+			DataTable rows = ObjHelper.GetRefBook.GetSprTable(refBook);
+			foreach (DataRow row in rows.Rows)
+			{
+				DataRow typed = table.NewRow();
+				foreach (DataColumn column in table.Columns)
+				{
+					if (rows.Columns.Contains(column.ColumnName))
+						typed[column] = row[column.ColumnName];
+				}
+				table.Rows.Add(typed);
+			}
+			table.AcceptChanges();
+			return table;
 		}
 
 		/// <summary>

@@ -38,7 +38,7 @@ namespace ZvitInterface.RTFDoc
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.ZRTFTemplateImplData> RtfDodTmplList;
 		public int SDocType;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;
-		public object TmplDS;
+		public ZvitData.RTFTmplDS TmplDS;
 		public ZvitData.RTFTmplDS.RDTMPLLINKSRow TmplLinkRow;
 		public bool isCopied;
 
