@@ -258,7 +258,52 @@ CREATE TABLE RDUSERTMPL (
   PARTCODE INTEGER,
   GRPCODE INTEGER,
   ORGCODE INTEGER,
-  OWNEREDRPOU VARCHAR(20)
+  OWNEREDRPOU VARCHAR(20),
+  /* The template's group of RDTMPLGRP, its document type, its versions (0 the current one) and who may use it
+     (GB_ACCESS 0 or 1 all, 2 the owner's EDRPOU only). */
+  IDGRP INTEGER,
+  SDOCTYPE INTEGER,
+  PCTTYPE INTEGER,
+  OPTYPE INTEGER,
+  GUID VARCHAR(50),
+  STATE SMALLINT,
+  COMMENT VARCHAR(1000),
+  CRTUSER BIGINT,
+  CRTDATE TIMESTAMP,
+  MODUSER BIGINT,
+  MODDATE TIMESTAMP,
+  ARCH_VER INTEGER DEFAULT 0,
+  GB_ACCESS SMALLINT
+);
+
+/* The groups that the template choice shows as a tree: the common ones (no IDORG) and a firm's own. */
+CREATE TABLE RDTMPLGRP (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  PARENT INTEGER,
+  NAME VARCHAR(250),
+  IDORG INTEGER,
+  EDRPOU VARCHAR(20)
+);
+
+/* The installation's settings row; OLDUSERS above 0 means the roles of REL_USER_ROLE_ORG decide the access to
+   templates, else ACCESSTOFORMS does. */
+CREATE TABLE FIRM (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  OLDUSERS INTEGER
+);
+
+/* The templates a role may not use: in the older model by the document type (IDGROUP is SDOCTYPE + 30000), in
+   the newer by the template's CHARCODE. */
+CREATE TABLE ACCESSTOFORMS (
+  IDORG INTEGER,
+  IDROLE INTEGER,
+  IDGROUP INTEGER
+);
+
+CREATE TABLE RDACCESS (
+  IDROLE INTEGER,
+  CHARCODE VARCHAR(20),
+  ISSYSTMPL SMALLINT
 );
 
 /* Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year. */
