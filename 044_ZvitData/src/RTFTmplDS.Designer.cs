@@ -2558,6 +2558,22 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnOWNEREDRPOU;
 
+            private global::System.Data.DataColumn columnPARTCODE;
+
+            private global::System.Data.DataColumn columnORGCODE;
+
+            private global::System.Data.DataColumn columnGB_ACCESS;
+
+            private global::System.Data.DataColumn columnARCH_VER;
+
+            private global::System.Data.DataColumn columnPUBLISHED;
+
+            private global::System.Data.DataColumn columnMODDATE;
+
+            private global::System.Data.DataColumn columnMODUSER;
+
+            private global::System.Data.DataColumn columnIDGRP;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTEMPLATEDataTable() {
@@ -2627,6 +2643,54 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn PARTCODEColumn {
+                get {
+                    return this.columnPARTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ORGCODEColumn {
+                get {
+                    return this.columnORGCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn GB_ACCESSColumn {
+                get {
+                    return this.columnGB_ACCESS;
+                }
+            }
+
+            public global::System.Data.DataColumn ARCH_VERColumn {
+                get {
+                    return this.columnARCH_VER;
+                }
+            }
+
+            public global::System.Data.DataColumn PUBLISHEDColumn {
+                get {
+                    return this.columnPUBLISHED;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn MODUSERColumn {
+                get {
+                    return this.columnMODUSER;
+                }
+            }
+
+            public global::System.Data.DataColumn IDGRPColumn {
+                get {
+                    return this.columnIDGRP;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2693,6 +2757,14 @@ namespace ZvitData {
                 this.columnNAME = base.Columns["NAME"];
                 this.columnISUSER = base.Columns["ISUSER"];
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
+                this.columnPARTCODE = base.Columns["PARTCODE"];
+                this.columnORGCODE = base.Columns["ORGCODE"];
+                this.columnGB_ACCESS = base.Columns["GB_ACCESS"];
+                this.columnARCH_VER = base.Columns["ARCH_VER"];
+                this.columnPUBLISHED = base.Columns["PUBLISHED"];
+                this.columnMODDATE = base.Columns["MODDATE"];
+                this.columnMODUSER = base.Columns["MODUSER"];
+                this.columnIDGRP = base.Columns["IDGRP"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2710,6 +2782,22 @@ namespace ZvitData {
                 base.Columns.Add(this.columnISUSER);
                 this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOWNEREDRPOU);
+                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTCODE);
+                this.columnORGCODE = new global::System.Data.DataColumn("ORGCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnORGCODE);
+                this.columnGB_ACCESS = new global::System.Data.DataColumn("GB_ACCESS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGB_ACCESS);
+                this.columnARCH_VER = new global::System.Data.DataColumn("ARCH_VER", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnARCH_VER);
+                this.columnPUBLISHED = new global::System.Data.DataColumn("PUBLISHED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPUBLISHED);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
+                this.columnMODUSER = new global::System.Data.DataColumn("MODUSER", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODUSER);
+                this.columnIDGRP = new global::System.Data.DataColumn("IDGRP", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDGRP);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5977,6 +6065,182 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetOWNEREDRPOUNull() {
                 this[this.tableRDTEMPLATE.OWNEREDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PARTCODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.PARTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.PARTCODEColumn] = value;
+                }
+            }
+
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableRDTEMPLATE.PARTCODEColumn);
+            }
+
+            public void SetPARTCODENull() {
+                this[this.tableRDTEMPLATE.PARTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int ORGCODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.ORGCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ORGCODE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.ORGCODEColumn] = value;
+                }
+            }
+
+            public bool IsORGCODENull() {
+                return this.IsNull(this.tableRDTEMPLATE.ORGCODEColumn);
+            }
+
+            public void SetORGCODENull() {
+                this[this.tableRDTEMPLATE.ORGCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public short GB_ACCESS {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDTEMPLATE.GB_ACCESSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GB_ACCESS\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.GB_ACCESSColumn] = value;
+                }
+            }
+
+            public bool IsGB_ACCESSNull() {
+                return this.IsNull(this.tableRDTEMPLATE.GB_ACCESSColumn);
+            }
+
+            public void SetGB_ACCESSNull() {
+                this[this.tableRDTEMPLATE.GB_ACCESSColumn] = global::System.Convert.DBNull;
+            }
+
+            public int ARCH_VER {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.ARCH_VERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ARCH_VER\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.ARCH_VERColumn] = value;
+                }
+            }
+
+            public bool IsARCH_VERNull() {
+                return this.IsNull(this.tableRDTEMPLATE.ARCH_VERColumn);
+            }
+
+            public void SetARCH_VERNull() {
+                this[this.tableRDTEMPLATE.ARCH_VERColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PUBLISHED {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.PUBLISHEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PUBLISHED\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.PUBLISHEDColumn] = value;
+                }
+            }
+
+            public bool IsPUBLISHEDNull() {
+                return this.IsNull(this.tableRDTEMPLATE.PUBLISHEDColumn);
+            }
+
+            public void SetPUBLISHEDNull() {
+                this[this.tableRDTEMPLATE.PUBLISHEDColumn] = global::System.Convert.DBNull;
+            }
+
+            public global::System.DateTime MODDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDTEMPLATE.MODDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODDATE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.MODDATEColumn] = value;
+                }
+            }
+
+            public bool IsMODDATENull() {
+                return this.IsNull(this.tableRDTEMPLATE.MODDATEColumn);
+            }
+
+            public void SetMODDATENull() {
+                this[this.tableRDTEMPLATE.MODDATEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int MODUSER {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.MODUSERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSER\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.MODUSERColumn] = value;
+                }
+            }
+
+            public bool IsMODUSERNull() {
+                return this.IsNull(this.tableRDTEMPLATE.MODUSERColumn);
+            }
+
+            public void SetMODUSERNull() {
+                this[this.tableRDTEMPLATE.MODUSERColumn] = global::System.Convert.DBNull;
+            }
+
+            public int IDGRP {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.IDGRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDGRP\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.IDGRPColumn] = value;
+                }
+            }
+
+            public bool IsIDGRPNull() {
+                return this.IsNull(this.tableRDTEMPLATE.IDGRPColumn);
+            }
+
+            public void SetIDGRPNull() {
+                this[this.tableRDTEMPLATE.IDGRPColumn] = global::System.Convert.DBNull;
             }
         }
 
