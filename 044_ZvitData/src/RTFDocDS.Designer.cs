@@ -3160,6 +3160,14 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnOWNEREDRPOU;
 
+            private global::System.Data.DataColumn columnGB_ACCESS;
+
+            private global::System.Data.DataColumn columnFAVORITES;
+
+            private global::System.Data.DataColumn columnARCH_VER;
+
+            private global::System.Data.DataColumn columnPUBLISHED;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTEMPLATEDataTable() {
@@ -3295,6 +3303,30 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn GB_ACCESSColumn {
+                get {
+                    return this.columnGB_ACCESS;
+                }
+            }
+
+            public global::System.Data.DataColumn FAVORITESColumn {
+                get {
+                    return this.columnFAVORITES;
+                }
+            }
+
+            public global::System.Data.DataColumn ARCH_VERColumn {
+                get {
+                    return this.columnARCH_VER;
+                }
+            }
+
+            public global::System.Data.DataColumn PUBLISHEDColumn {
+                get {
+                    return this.columnPUBLISHED;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3383,6 +3415,10 @@ namespace ZvitData {
                 this.columnIDGRP = base.Columns["IDGRP"];
                 this.columnGUID = base.Columns["GUID"];
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
+                this.columnGB_ACCESS = base.Columns["GB_ACCESS"];
+                this.columnFAVORITES = base.Columns["FAVORITES"];
+                this.columnARCH_VER = base.Columns["ARCH_VER"];
+                this.columnPUBLISHED = base.Columns["PUBLISHED"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3422,6 +3458,14 @@ namespace ZvitData {
                 base.Columns.Add(this.columnGUID);
                 this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOWNEREDRPOU);
+                this.columnGB_ACCESS = new global::System.Data.DataColumn("GB_ACCESS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGB_ACCESS);
+                this.columnFAVORITES = new global::System.Data.DataColumn("FAVORITES", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFAVORITES);
+                this.columnARCH_VER = new global::System.Data.DataColumn("ARCH_VER", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnARCH_VER);
+                this.columnPUBLISHED = new global::System.Data.DataColumn("PUBLISHED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPUBLISHED);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7366,6 +7410,94 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetOWNEREDRPOUNull() {
                 this[this.tableRDTEMPLATE.OWNEREDRPOUColumn] = global::System.Convert.DBNull;
+            }
+
+            public short GB_ACCESS {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDTEMPLATE.GB_ACCESSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GB_ACCESS\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.GB_ACCESSColumn] = value;
+                }
+            }
+
+            public bool IsGB_ACCESSNull() {
+                return this.IsNull(this.tableRDTEMPLATE.GB_ACCESSColumn);
+            }
+
+            public void SetGB_ACCESSNull() {
+                this[this.tableRDTEMPLATE.GB_ACCESSColumn] = global::System.Convert.DBNull;
+            }
+
+            public short FAVORITES {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDTEMPLATE.FAVORITESColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FAVORITES\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.FAVORITESColumn] = value;
+                }
+            }
+
+            public bool IsFAVORITESNull() {
+                return this.IsNull(this.tableRDTEMPLATE.FAVORITESColumn);
+            }
+
+            public void SetFAVORITESNull() {
+                this[this.tableRDTEMPLATE.FAVORITESColumn] = global::System.Convert.DBNull;
+            }
+
+            public int ARCH_VER {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.ARCH_VERColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ARCH_VER\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.ARCH_VERColumn] = value;
+                }
+            }
+
+            public bool IsARCH_VERNull() {
+                return this.IsNull(this.tableRDTEMPLATE.ARCH_VERColumn);
+            }
+
+            public void SetARCH_VERNull() {
+                this[this.tableRDTEMPLATE.ARCH_VERColumn] = global::System.Convert.DBNull;
+            }
+
+            public int PUBLISHED {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTEMPLATE.PUBLISHEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PUBLISHED\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.PUBLISHEDColumn] = value;
+                }
+            }
+
+            public bool IsPUBLISHEDNull() {
+                return this.IsNull(this.tableRDTEMPLATE.PUBLISHEDColumn);
+            }
+
+            public void SetPUBLISHEDNull() {
+                this[this.tableRDTEMPLATE.PUBLISHEDColumn] = global::System.Convert.DBNull;
             }
         }
 

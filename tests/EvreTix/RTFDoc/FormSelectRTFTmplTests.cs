@@ -58,7 +58,11 @@ namespace Tests.EvreTix.RTFDoc
             Globals.CurrentFirmEDRPOU = "91000001";
             Globals.UserID = 0;
 
+            System.Exception error = null;
+            System.Threading.ThreadExceptionEventHandler caught = (sender, e) => error = e.Exception;
+            Application.ThreadException += caught;
             using (FormSelectRTFTmpl form = new FormSelectRTFTmpl(SDoc.PDF_BankSt))
+            try
             {
                 form.Show();
                 Application.DoEvents();
@@ -75,6 +79,11 @@ namespace Tests.EvreTix.RTFDoc
                     .Select(r => r.Cells["CHARCODE"].Value.ToString()).Where(c => c.Contains("910")).ToArray());
                 templates.Rows.Cast<UltraGridRow>().First(r => r.Cells["CHARCODE"].Value.ToString() == "ACT910").Activate();
                 Assert.Equal("ACT910", form.CharCode);
+                Assert.Null(error);
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
             }
         }
     }
