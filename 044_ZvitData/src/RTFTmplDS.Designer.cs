@@ -2648,6 +2648,9 @@ namespace ZvitData {
             public global::System.Data.DataColumn RTFDOCColumn {
                 get {
                     return this.columnRTFDOC;
+                }
+            }
+
             public global::System.Data.DataColumn PARTCODEColumn {
                 get {
                     return this.columnPARTCODE;
@@ -6093,6 +6096,8 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsRTFDOCNull() {
                 return this.IsNull(this.tableRDTEMPLATE.RTFDOCColumn);
+            }
+
             public int PARTCODE {
                 get {
                     try {
