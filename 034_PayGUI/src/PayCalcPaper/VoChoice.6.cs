@@ -20,7 +20,6 @@ using PayInterface.Units;
 using ZvitClientInterface;
 using Infragistics.Win.UltraWinToolbars;
 using static PayInterface.Envr.VoList;
-using static PayGUI.PayCalcPaper.VoEditExt;
 using Infragistics.Win.UltraWinGrid;
 using System.Linq;
 using MELVILIA.Document;

@@ -31,16 +31,6 @@ namespace PayGUI.PayCalcPaper
 {
 	public partial class VoChoice : FormZBase
 	{
-		/// <summary>
-		/// Визначає, які типи нарахувань та утримань формуються
-		/// </summary>
-		public enum ChoiceItem
-		{
-			ALL = 0,
-			ONLY_CHARGE = 1,
-			ONLY_DEDUCATE = 2,
-		}
-
 		#region Constants
 		/// <summary>
 		/// Blink frequency in milliseconds.
@@ -89,7 +79,6 @@ namespace PayGUI.PayCalcPaper
 		private PayInterface.EnvrObjItem envr;
 		private double hadidSum;
 		private double didSum;
-		private static Dictionary<string, string> _customRes;
 		#endregion Variables
 
 		#region Controls

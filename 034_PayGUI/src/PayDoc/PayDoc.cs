@@ -15,15 +15,10 @@ using Infragistics.Win;
 using PayInterface;
 using PayGUI.PayTools.Params;
 using PayGUI.PayLicSchet;
-using static ZvitInterface.Debug.TraceHelper;
 using PayGUI.PayTools;
-using static PayGUI.PayUtils.EnvLic;
 using PayGUI.PayTools.HandBook;
-using static Infragistics.Win.UltraWinToolbars.FilterActionCollection;
 using PayData;
 using Infragistics.Win.UltraWinToolbars;
-using static PayGUI.PayDpfu.DpfuReestr;
-using static PayGUI.PayReestr.ReestrChange;
 
 namespace PayGUI.PayDoc
 {

@@ -25,8 +25,6 @@ using PayGUI.PayTools.Params;
 using MELVILIA.Document;
 
 
-using DocFormat = Payment.LSs.DAL.DocFormat.DocFormat;
-using LSGroup  = Payment.LSs.DAL.DocFormat.LSGroup;
 using PayGUI.PayTools.HandBook;
 
 #endregion
@@ -189,7 +187,7 @@ namespace PayGUI.PayLicSchet
 			SetChange(7, true);
 		}
 
-		private void ugPilgi_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e)
+		private void ugPilgi_BeforeExitEditMode(object sender, Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs e)
 		{
 			// The row is taken from the binding source's current item, so it is the row being
 			// edited in the benefits grid.
@@ -397,7 +395,7 @@ namespace PayGUI.PayLicSchet
 			SetChange(8, true);
 		}
 
-		private void ugIndex_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e)
+		private void ugIndex_BeforeExitEditMode(object sender, Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs e)
 		{
 			UltraGrid grid = sender as UltraGrid;
 

@@ -379,7 +379,7 @@ namespace PayGUI.PayLicSchet {
             }
         }
 
-        private void uteSalary_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e) {//расчет  
+        private void uteSalary_BeforeExitEditMode(object sender, Infragistics.Win.BeforeExitEditModeEventArgs e) {//расчет  
             string oldValue = rowLS[tabLS.SALARYColumn.ColumnName] == DBNull.Value ? string.Empty : rowLS.SALARY.ToString().Trim();
 
             double salary = 0;
@@ -598,7 +598,7 @@ namespace PayGUI.PayLicSchet {
             }
         }
 
-        private void utePayNPP_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e) {
+        private void utePayNPP_BeforeExitEditMode(object sender, Infragistics.Win.BeforeExitEditModeEventArgs e) {
             string oldValue = rowLS[tabLS.PAYNPPColumn.ColumnName] == DBNull.Value ? string.Empty : rowLS.PAYNPP.ToString().Trim();
             if (e.IsForcingExit) {
                 (sender as UltraTextEditor).Text = oldValue;
@@ -626,7 +626,7 @@ namespace PayGUI.PayLicSchet {
             }
         }
 
-        private void uteTn_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e) {
+        private void uteTn_BeforeExitEditMode(object sender, Infragistics.Win.BeforeExitEditModeEventArgs e) {
             UltraNumericEditor edit = sender as UltraNumericEditor;
             if (edit == null)
                 return;

@@ -18,7 +18,6 @@ using ZvitInterface;
 using PayInterface;
 using PayInterface.Envr;
 using PayPublishedObjects;
-using AccountPubObject = PayInterface.IPayEnvr.AccountPubObject;
 using Infragistics.Win.UltraWinSchedule;
 using PayData;
 using Common.UI;
@@ -186,7 +185,7 @@ namespace PayGUI.PayTools.Graphics
         /// <summary>
         /// Выбранный день в ручном учете рабочего времени
         /// </summary>
-        private Day selectedDay;
+        private Infragistics.Win.UltraWinSchedule.Day selectedDay;
 
         /// <summary>Дата день первого дня выбранного дня</summary>
         private DateTime dtHand_curr = DateTime.MinValue;

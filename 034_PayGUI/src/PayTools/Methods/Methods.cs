@@ -866,7 +866,7 @@ namespace PayGUI.PayTools.Methods
             short MaxNum = 0;
 
             var eMeth = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayMethods)) as IPayMethods;
-            MaxNum = (eMeth.GetMaxNum());
+            MaxNum = (short)(eMeth.GetMaxNum());
             MaxNum = (short)((int)MaxNum + 1);
 
             return MaxNum;

@@ -8,7 +8,7 @@ public class Params : System.Windows.Forms.UserControl, EvreTix.ITabUserControl2
     private bool _isChangeGrid;
     private bool isVisibleOther;
     public bool IsRefreshLs;
-    public PayTools Pt;
+    public PayGUI.PayTools.PayTools Pt;
     private static PayInterface.OrgParams _param;
     public static short Profil;
     private bool _isChange;

@@ -12,7 +12,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>What the grid, the combo and the drop down share: a layout of bands bound to a data source, and its rows.</summary>
-    public abstract class UltraGridBase : UltraControlBase, ISupportInitialize
+    public abstract class UltraGridBase : UltraControlBase, ISupportInitialize, IUltraControl
     {
         internal readonly GridView View = new GridView();
         private readonly UltraGridLayout layout;

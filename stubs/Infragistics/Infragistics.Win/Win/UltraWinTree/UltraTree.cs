@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinTree
 {
     /// <summary>A tree of nodes with an active node, selection, check boxes and the tree's events.</summary>
-    public class UltraTree : UltraControlBase, ISupportInitialize
+    public class UltraTree : UltraControlBase, ISupportInitialize, IUltraControl
     {
         /// <summary>The Windows Forms tree that shows the nodes.</summary>
         internal readonly TreeViewHost View;
