@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using PayGUI.PayTools.Methods;
+using PayInterface;
+using PayInterface.Envr;
+using Tests.ZvitCorpGUI;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+
+namespace Tests.PayGUI
+{
+    public class MethodsTests
+    {
+        // The main window as the hand book asks it: its colours and tools, each answered with the type's default.
+        private sealed class QuietMainWindow : RealProxy
+        {
+            public QuietMainWindow() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type returns = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object value = returns.IsValueType && returns != typeof(void) ? Activator.CreateInstance(returns) : null;
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void AnAddedMethodTakesTheFirstFreeNameACodeBeyondBothMaximaAndTheNextNumber()
+        {
+            IMainWindow mainWindow = Globals.MainWindow;
+            Globals.MainWindow = (IMainWindow)new QuietMainWindow().GetTransparentProxy();
+            var list = new MethodList();
+            list.AddItem(130, 4, "Розрахунок користувача 1", 51, 130, "", "", "");
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IPayMethods>("GetMaxCode", a => 120)
+                    .Serve<IPayMethods>("GetMaxNum", a => 40))
+                using (var book = new Methods(list))
+                {
+                    book.AddMethod();
+
+                    MethodItem added = list.ZrpMethods.Values.Single(m => m.Code != 130);
+                    Assert.Equal(131, added.Code);  // the local 130 is beyond the stored 120
+                    Assert.Equal(41, added.Num);
+                    Assert.Equal("Розрахунок користувача 2", added.Name);
+                    Assert.Contains("ExecScript = fResult", added.Postprg);
+                    Assert.True(book.IsChange);
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+            }
+        }
+    }
+}
