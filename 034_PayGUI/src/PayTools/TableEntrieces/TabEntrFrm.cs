@@ -351,12 +351,12 @@ namespace PayGUI.PayTools.TableEntrieces
                     var e = p.GetEnvr(currentFirm);
 
                     var v = e._Vo;
-                    var parentSourcePart = v.GetParamAsInt(parentCdvo, (short)PayDefinedParamsVoHelper.TableEntriesPart);
+                    var parentSourcePart = v.GetParamAsInt(parentCdvo, (short)VP_PARAM_BRD.P_PART);
                     // A source section of 0 means the payment type has no source table, so it
                     // cannot form a loop.
                     if (parentSourcePart == 0)
                         return false;
-                    var parentSourceSubPart = v.GetParamAsInt(parentCdvo, (short)PayDefinedParamsVoHelper.TableEntriesSubpart);
+                    var parentSourceSubPart = v.GetParamAsInt(parentCdvo, (short)VP_PARAM_BRD.P_SUBPART);
 
                     if (parentSourcePart == parentPart && parentSourceSubPart == parentSubPart)
                     {
@@ -369,8 +369,8 @@ namespace PayGUI.PayTools.TableEntrieces
                     
                     foreach (var parentVoCdvo in this.tabEntrVo.GetVoFromTE(parentSourcePart, parentSourceSubPart))
                     {
-                        Int32 sourcePart = v.GetParamAsInt(parentVoCdvo, (Int16)PayDefinedParamsVoHelper.TableEntriesPart);
-                        Int32 sourceSubPart = v.GetParamAsInt(parentVoCdvo, (Int16)PayDefinedParamsVoHelper.TableEntriesSubpart);
+                        Int32 sourcePart = v.GetParamAsInt(parentVoCdvo, (Int16)VP_PARAM_BRD.P_PART);
+                        Int32 sourceSubPart = v.GetParamAsInt(parentVoCdvo, (Int16)VP_PARAM_BRD.P_SUBPART);
 
                         // For section 1 only the subsection number is compared, so a source in any
                         // section with the same subsection counts as a loop.

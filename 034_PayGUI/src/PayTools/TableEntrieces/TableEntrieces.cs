@@ -91,7 +91,7 @@ namespace PayGUI.PayTools.TableEntrieces
         {
             // Buttons are looked up by name on the main window, and any that are missing are
             // skipped.
-            ZvitClientInterface.MainWindow mw = ZvitClientInterface.Client.Globals.MainWindow;
+            ZvitClientInterface.IMainWindow mw = ZvitClientInterface.Client.Globals.MainWindow;
             ButtonTool bt = mw.GetButtonToolByName("add_rec");
             if (bt != null)
             { 
