@@ -18,6 +18,7 @@ namespace ZvitServerData
         PostgreSQL = PG,
         Npgsql = PG,
         rdbmsPgsql = PG,
+        Postgre = PG,
         MSSQL = 4,
         MS_SQLServer = MSSQL,
         /// <summary>MySQL, which the payroll's scripts name; no data layer serves it here.</summary>

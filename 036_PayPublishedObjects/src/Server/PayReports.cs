@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Text;
 
 using PayData;
+using static PayData.Reports;
 using PayInterface;
 using ZvData;
 using ZvitServerData;
