@@ -8,6 +8,7 @@ using ZvitInterface;
 using ZvitClientInterface;
 using Common.UI;
 using DevExpress.XtraEditors;
+using EvreTix.Org.Wizard;
 
 namespace PayGUI.Wizards
 {
