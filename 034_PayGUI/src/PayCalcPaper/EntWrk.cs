@@ -111,12 +111,12 @@ namespace PayGUI.PayCalcPaper
             // form. Because it exits at the first failure, the remaining keys are skipped.
             try
             {
-                jobs.QUANTITYColumn.ExtendedProperties.Add("style", ColumnStyle.DoubleWithSpin);
-                jobs.PRICEColumn.ExtendedProperties.Add("style", ColumnStyle.DoubleWithSpin);
-                jobs.STTIMEColumn.ExtendedProperties.Add("style", ColumnStyle.DoubleWithSpin);
-                jobs.RKOEFColumn.ExtendedProperties.Add("style", ColumnStyle.DoubleWithSpin);
-                jobs.RSUMColumn.ExtendedProperties.Add("style", ColumnStyle.DoubleWithSpin);
-                jobs.NORMTIMEColumn.ExtendedProperties.Add("style", ColumnStyle.DoubleWithSpin);
+                jobs.QUANTITYColumn.ExtendedProperties.Add("style", Infragistics.Win.UltraWinGrid.ColumnStyle.DoubleWithSpin);
+                jobs.PRICEColumn.ExtendedProperties.Add("style", Infragistics.Win.UltraWinGrid.ColumnStyle.DoubleWithSpin);
+                jobs.STTIMEColumn.ExtendedProperties.Add("style", Infragistics.Win.UltraWinGrid.ColumnStyle.DoubleWithSpin);
+                jobs.RKOEFColumn.ExtendedProperties.Add("style", Infragistics.Win.UltraWinGrid.ColumnStyle.DoubleWithSpin);
+                jobs.RSUMColumn.ExtendedProperties.Add("style", Infragistics.Win.UltraWinGrid.ColumnStyle.DoubleWithSpin);
+                jobs.NORMTIMEColumn.ExtendedProperties.Add("style", Infragistics.Win.UltraWinGrid.ColumnStyle.DoubleWithSpin);
                 jobs.QUANTITYColumn.ExtendedProperties.Add("formatdouble5", 1);
                 jobs.PRICEColumn.ExtendedProperties.Add("formatdouble5", 1);
                 jobs.STTIMEColumn.ExtendedProperties.Add("formatdouble5", 1);
@@ -152,13 +152,13 @@ namespace PayGUI.PayCalcPaper
             // ActivateOnly stops the user from typing a value that is not in the list.
             if (ugJobs.DisplayLayout.Bands[0].Columns.Exists(jobs.OP_CHARColumn.ColumnName))
             {
-                ugJobs.DisplayLayout.Bands[0].Columns[jobs.OP_CHARColumn.ColumnName].Style = ColumnStyle.EditButton;
+                ugJobs.DisplayLayout.Bands[0].Columns[jobs.OP_CHARColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 ugJobs.DisplayLayout.Bands[0].Columns[jobs.OP_CHARColumn.ColumnName].CellActivation = Activation.ActivateOnly;
                 ugJobs.DisplayLayout.Bands[0].Columns[jobs.OP_CHARColumn.ColumnName].CellButtonAppearance.ImageBackground = PayLicSchet.ResourceLS.Dots;
             }
             if (ugJobs.DisplayLayout.Bands[0].Columns.Exists(jobs.SCHETNAMEColumn.ColumnName))
             {
-                ugJobs.DisplayLayout.Bands[0].Columns[jobs.SCHETNAMEColumn.ColumnName].Style = ColumnStyle.EditButton;
+                ugJobs.DisplayLayout.Bands[0].Columns[jobs.SCHETNAMEColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 ugJobs.DisplayLayout.Bands[0].Columns[jobs.SCHETNAMEColumn.ColumnName].CellActivation = Activation.ActivateOnly;
                 ugJobs.DisplayLayout.Bands[0].Columns[jobs.SCHETNAMEColumn.ColumnName].CellButtonAppearance.ImageBackground = PayLicSchet.ResourceLS.Dots;
             }

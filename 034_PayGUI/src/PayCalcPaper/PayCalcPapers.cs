@@ -179,7 +179,7 @@ namespace PayGUI.PayCalcPaper
         {
             ugCalcPapMain.DataSource = Env.Instance().Unit.BindSrcCP;
             ugCalcPapMain.DoubleClickRow += new DoubleClickRowEventHandler(this.ugCalcPapMain_DoubleClickRow);
-            _ShowPeriod = Params.Param.CalcPeriod; // установку нужно производить до загрузки начислений
+            _ShowPeriod = PayGUI.PayTools.Params.Params.Param.CalcPeriod; // установку нужно производить до загрузки начислений
 
             Env.Instance().EnvView.SetPropGrid(ugCalcPapMain, true, true, true);
 
@@ -285,7 +285,7 @@ namespace PayGUI.PayCalcPaper
         // на случай когда есть начисления в другом периоде
         private void SetPeriodType(DateTime period)
         {
-            if (period == Params.Param.CalcPeriod) { (this.utbmCalcPapMain.Tools["lbPeriodType"] as LabelTool).SharedProps.Caption = ResourceReestr.PeriodCalc; }
+            if (period == PayGUI.PayTools.Params.Params.Param.CalcPeriod) { (this.utbmCalcPapMain.Tools["lbPeriodType"] as LabelTool).SharedProps.Caption = ResourceReestr.PeriodCalc; }
             else { (this.utbmCalcPapMain.Tools["lbPeriodType"] as LabelTool).SharedProps.Caption = ResourceReestr.PeriodArh; }
         }
 

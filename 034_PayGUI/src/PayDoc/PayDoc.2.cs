@@ -330,7 +330,7 @@ namespace PayGUI.PayDoc
 			if (getValueL(e.Row, "IDPERS") != 0 && e.Row.Cells.Exists("NAME"))
 			{
 				e.Row.Cells["NAME"].Activation = Activation.NoEdit;
-				e.Row.Cells["NAME"].Style = ColumnStyle.Edit;
+				e.Row.Cells["NAME"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Edit;
 			}
 		} 
       

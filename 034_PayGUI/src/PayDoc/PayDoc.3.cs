@@ -424,7 +424,7 @@ namespace PayGUI.PayDoc
 
 			if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("NAME"))
 			{
-				ugDocEnter.DisplayLayout.Bands[0].Columns["NAME"].Style = ColumnStyle.EditButton;
+				ugDocEnter.DisplayLayout.Bands[0].Columns["NAME"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
 				ugDocEnter.DisplayLayout.Bands[0].Columns["NAME"].CellActivation = Activation.ActivateOnly;
 				ugDocEnter.DisplayLayout.Bands[0].Columns["NAME"].CellButtonAppearance.ImageBackground = ResourceLS.Dots;
 			}
@@ -435,7 +435,7 @@ namespace PayGUI.PayDoc
 
 			if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("VOCODE"))
 			{
-				ugDocEnter.DisplayLayout.Bands[0].Columns["VOCODE"].Style = ColumnStyle.EditButton;
+				ugDocEnter.DisplayLayout.Bands[0].Columns["VOCODE"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
 				ugDocEnter.DisplayLayout.Bands[0].Columns["VOCODE"].CellActivation = Activation.ActivateOnly;
 				ugDocEnter.DisplayLayout.Bands[0].Columns["VOCODE"].CellButtonAppearance.ImageBackground = ResourceLS.Dots;
 			}
@@ -446,7 +446,7 @@ namespace PayGUI.PayDoc
 
 			if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("VONAME"))
 			{
-				ugDocEnter.DisplayLayout.Bands[0].Columns["VONAME"].Style = ColumnStyle.EditButton;
+				ugDocEnter.DisplayLayout.Bands[0].Columns["VONAME"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
 				ugDocEnter.DisplayLayout.Bands[0].Columns["VONAME"].CellActivation = Activation.ActivateOnly;
 				ugDocEnter.DisplayLayout.Bands[0].Columns["VONAME"].CellButtonAppearance.ImageBackground = ResourceLS.Dots;
 			}
@@ -465,7 +465,7 @@ namespace PayGUI.PayDoc
                 else
                     ugDocEnter.DisplayLayout.Bands[0].Columns["RPERCENT"].CellActivation =
                         Activation.AllowEdit;
-                ugDocEnter.DisplayLayout.Bands[0].Columns["RPERCENT"].Style = ColumnStyle.Double;
+                ugDocEnter.DisplayLayout.Bands[0].Columns["RPERCENT"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 			}
 
 			#endregion
@@ -481,7 +481,7 @@ namespace PayGUI.PayDoc
 					ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM"].CellActivation = Activation.NoEdit;
 				else
 					ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM"].CellActivation = Activation.AllowEdit;
-				ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM"].Style = ColumnStyle.Double;
+				ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 			}
 
 			#endregion
@@ -496,7 +496,7 @@ namespace PayGUI.PayDoc
                 else
                     ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM1"].CellActivation =
                         Activation.AllowEdit;
-                ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM1"].Style = ColumnStyle.Double;
+                ugDocEnter.DisplayLayout.Bands[0].Columns["RSUM1"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 			}
 
 			#endregion
@@ -511,7 +511,7 @@ namespace PayGUI.PayDoc
                 else
                     ugDocEnter.DisplayLayout.Bands[0].Columns["DT_BEG"].CellActivation =
                         Activation.AllowEdit;
-                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_BEG"].Style = ColumnStyle.Date;
+                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_BEG"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
 			}
 
 			#endregion
@@ -526,7 +526,7 @@ namespace PayGUI.PayDoc
                 else
                     ugDocEnter.DisplayLayout.Bands[0].Columns["DT_END"].CellActivation =
                         Activation.AllowEdit;
-                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_END"].Style = ColumnStyle.Date;
+                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_END"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
 			}
 
 			#endregion
@@ -541,7 +541,7 @@ namespace PayGUI.PayDoc
                 else
                     ugDocEnter.DisplayLayout.Bands[0].Columns["DT_BEGNEXT"].CellActivation =
                         Activation.AllowEdit;
-                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_BEGNEXT"].Style = ColumnStyle.Date;
+                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_BEGNEXT"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
 			}
 
 			#endregion
@@ -556,7 +556,7 @@ namespace PayGUI.PayDoc
                 else
                     ugDocEnter.DisplayLayout.Bands[0].Columns["DT_ENDNEXT"].CellActivation =
                         Activation.AllowEdit;
-                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_ENDNEXT"].Style = ColumnStyle.Date;
+                ugDocEnter.DisplayLayout.Bands[0].Columns["DT_ENDNEXT"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
 			}
 
 			#endregion
@@ -571,7 +571,7 @@ namespace PayGUI.PayDoc
                 else
                     ugDocEnter.DisplayLayout.Bands[0].Columns["DAYS"].CellActivation =
                         Activation.AllowEdit;
-				ugDocEnter.DisplayLayout.Bands[0].Columns["DAYS"].Style = ColumnStyle.IntegerWithSpin;
+				ugDocEnter.DisplayLayout.Bands[0].Columns["DAYS"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.IntegerWithSpin;
 			}
 
 			#endregion
@@ -581,7 +581,7 @@ namespace PayGUI.PayDoc
 			if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("HOURS"))
 			{
 				ugDocEnter.DisplayLayout.Bands[0].Columns["HOURS"].CellActivation = Activation.AllowEdit;
-				ugDocEnter.DisplayLayout.Bands[0].Columns["HOURS"].Style = ColumnStyle.Integer;
+				ugDocEnter.DisplayLayout.Bands[0].Columns["HOURS"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Integer;
 			}
 
 			#endregion
@@ -597,7 +597,7 @@ namespace PayGUI.PayDoc
 
 			if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("PRIVILAGE"))
 			{
-				ugDocEnter.DisplayLayout.Bands[0].Columns["PRIVILAGE"].Style = ColumnStyle.EditButton;
+				ugDocEnter.DisplayLayout.Bands[0].Columns["PRIVILAGE"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
 				// PRIVILAGE cannot be typed into. It is changed only through its edit button.
 				ugDocEnter.DisplayLayout.Bands[0].Columns["PRIVILAGE"].CellActivation = Activation.NoEdit;
 				ugDocEnter.DisplayLayout.Bands[0].Columns["PRIVILAGE"].CellButtonAppearance.ImageBackground = ResourceLS.Dots;
@@ -625,13 +625,13 @@ namespace PayGUI.PayDoc
 					if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("RSUMPDFO_SS"))
 					{
 						ugDocEnter.DisplayLayout.Bands[0].Columns["RSUMPDFO_SS"].CellActivation = Activation.AllowEdit;
-						ugDocEnter.DisplayLayout.Bands[0].Columns["RSUMPDFO_SS"].Style = ColumnStyle.Double;
+						ugDocEnter.DisplayLayout.Bands[0].Columns["RSUMPDFO_SS"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 					}
 
 					if (ugDocEnter.DisplayLayout.Bands[0].Columns.Exists("RSUMVZB_SS"))
 					{
 						ugDocEnter.DisplayLayout.Bands[0].Columns["RSUMVZB_SS"].CellActivation = Activation.AllowEdit;
-						ugDocEnter.DisplayLayout.Bands[0].Columns["RSUMVZB_SS"].Style = ColumnStyle.Double;
+						ugDocEnter.DisplayLayout.Bands[0].Columns["RSUMVZB_SS"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 					}
 				}
 			}

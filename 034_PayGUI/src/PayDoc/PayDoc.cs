@@ -291,7 +291,7 @@ namespace PayGUI.PayDoc
             ugDocEnter.DataSource = Env.Instance().Unit.BindSrcDoc;
             // The static _showper is kept equal to the shown period so other screens can read it
             // through _ShowPer. CloseQuery resets it to DateTime.MinValue.
-            _ShowPeriod = Params.Param.CalcPeriod;
+            _ShowPeriod = PayGUI.PayTools.Params.Params.Param.CalcPeriod;
             _showper = _ShowPeriod;
 
             //Setting grid
@@ -539,9 +539,9 @@ namespace PayGUI.PayDoc
                 e.Cell.Activation = Activation.AllowEdit;
                 if (Env.Instance().Unit.IsRestNum(_ScView.vo_num))
                 {
-                    e.Cell.Style = ColumnStyle.TextBoxWithButton;
+                    e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.TextBoxWithButton;
                 }
-                else e.Cell.Style = ColumnStyle.DropDown;
+                else e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
             }
             else if (e.Cell.Column.Key == "RSUM" ||
                      e.Cell.Column.Key == "RPERCENT" ||

@@ -746,21 +746,21 @@ namespace PayGUI.PayEnv
                 {
                     // Account, board and calculation windows whose period is after the new period
                     // or before StartExp are closed rather than refreshed.
-                    if ((ctrl as PayLicSchet.LicSchet)._Period > period || (ctrl as PayLicSchet.LicSchet)._Period < Params.Param.StartExp)
+                    if ((ctrl as PayLicSchet.LicSchet)._Period > period || (ctrl as PayLicSchet.LicSchet)._Period < PayGUI.PayTools.Params.Params.Param.StartExp)
                     {
                         _MainWindow.CloseControl(ctrl);
                     }
                 }
                 else if (ctrl is PayGUI.PayBoard.Board)
                 {
-                    if ((ctrl as PayBoard.Board)._Period > period || (ctrl as PayBoard.Board)._Period < Params.Param.StartExp)
+                    if ((ctrl as PayBoard.Board)._Period > period || (ctrl as PayBoard.Board)._Period < PayGUI.PayTools.Params.Params.Param.StartExp)
                     {
                         _MainWindow.CloseControl(ctrl);
                     }
                 }
                 else if (ctrl is PayGUI.PayCalcPaper.CalcPaperMng)
                 {
-                    if ((ctrl as PayCalcPaper.CalcPaperMng)._Period > period || (ctrl as PayCalcPaper.CalcPaperMng)._Period < Params.Param.StartExp)
+                    if ((ctrl as PayCalcPaper.CalcPaperMng)._Period > period || (ctrl as PayCalcPaper.CalcPaperMng)._Period < PayGUI.PayTools.Params.Params.Param.StartExp)
                     {
                         _MainWindow.CloseControl(ctrl);
                     }

@@ -108,7 +108,7 @@ namespace PayGUI.PayEnv
             if (newrow[tab.DT_EDITColumn.ColumnName] == DBNull.Value)
                 newrow[tab.DT_EDITColumn.ColumnName] = DateTime.Now;
             if (newrow[tab.DATEADDColumn.ColumnName] == DBNull.Value)
-                newrow[tab.DATEADDColumn.ColumnName] = Params.Param.CalcPeriod;
+                newrow[tab.DATEADDColumn.ColumnName] = PayGUI.PayTools.Params.Params.Param.CalcPeriod;
             // STSTRAX is set to 1 only when a real period is passed. DateTime.MinValue means "no
             // period", so STSTRAX keeps the column default.
             if (period != DateTime.MinValue)
@@ -254,7 +254,7 @@ namespace PayGUI.PayEnv
                                         ? DateTime.MinValue : row.DATEADD;
                 dateend = row[tab.DATEENDColumn.ColumnName] == DBNull.Value
                                         ? DateTime.MaxValue : row.DATEEND;
-                if (Params.Param.CalcPeriod >= dateadd && Params.Param.CalcPeriod <= dateend)
+                if (PayGUI.PayTools.Params.Params.Param.CalcPeriod >= dateadd && PayGUI.PayTools.Params.Params.Param.CalcPeriod <= dateend)
                     return true;
             }
 

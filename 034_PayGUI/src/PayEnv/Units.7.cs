@@ -595,7 +595,7 @@ namespace PayGUI.PayEnv
         {
             // Only the exact current calculation period can be edited. Period items are
             // first-of-month dates, so CalcPeriod must compare equal to them.
-            if (period == Params.Param.CalcPeriod)
+            if (period == PayGUI.PayTools.Params.Params.Param.CalcPeriod)
             {
                 return DOC_STATUS.EDIT;
             }
@@ -609,7 +609,7 @@ namespace PayGUI.PayEnv
         /// <returns>Результат перевірки</returns>
         public bool IsCalcPeriod(DateTime period)
         {
-            if (period == Params.Param.CalcPeriod)
+            if (period == PayGUI.PayTools.Params.Params.Param.CalcPeriod)
             {
                 return true;
             }
@@ -736,7 +736,7 @@ namespace PayGUI.PayEnv
             DataTable dt = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayService)) as IPayService).ExecQuery(SQLCommandTxt.GetSQLText(SQLTXT.SQLGetPeriod), null);
             // The query is expected to return at least one row. A null MinPer starts the list at
             // the calculation period, which gives a single item.
-            DateTime dt_beg = dt.Rows[0]["MinPer"] == DBNull.Value ? Params.Param.CalcPeriod : DateTime.Parse(dt.Rows[0]["MinPer"].ToString());
+            DateTime dt_beg = dt.Rows[0]["MinPer"] == DBNull.Value ? PayGUI.PayTools.Params.Params.Param.CalcPeriod : DateTime.Parse(dt.Rows[0]["MinPer"].ToString());
             // The list never starts later than the calculation period, so it always has at least
             // one item.
             if (dt_beg > PayTools.Params.Params.Param.CalcPeriod)

@@ -268,7 +268,7 @@ namespace PayGUI.PayLicSchet {
 
                         charge.Add(cdvo, dr);
 
-                        charge = PayEnv.Env.Instance().EnvCalc.CalculateVo(row, Params.Param.CalcPeriod, ref charge).Item2;
+                        charge = PayEnv.Env.Instance().EnvCalc.CalculateVo(row, PayGUI.PayTools.Params.Params.Param.CalcPeriod, ref charge).Item2;
                     }
                 }
 
@@ -316,7 +316,7 @@ namespace PayGUI.PayLicSchet {
             if (row.Table.Columns.Contains("DAYS")) res.Days = (short)(row["DAYS"] == DBNull.Value ? 0 : int.Parse(row["DAYS"].ToString()));
             if (row.Table.Columns.Contains("HOURS")) res.Hours = row["HOURS"] == DBNull.Value ? 0.0 : double.Parse(row["HOURS"].ToString());
             // With no update date the item takes the current calculation period.
-            if (res.Dt_up == new DateTime()) res.Dt_up = Params.Param.CalcPeriod;
+            if (res.Dt_up == new DateTime()) res.Dt_up = PayGUI.PayTools.Params.Params.Param.CalcPeriod;
             res.Class_vo = vo.Useclass8;
             res.Vo_const = false;
             res.Vo_type = vo.Vo_type;
@@ -418,7 +418,7 @@ namespace PayGUI.PayLicSchet {
                 if ((MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(PayInterface.IPayEnvr)) as PayInterface.IPayEnvr).GetEnvr(Client.Globals.CurrentFirm)._Vo.GetParamAsBool(cdvoOld, (short)300))
                 {
                     row2.INTT = cdvoOld;
-                    row2.DT_END = Params.Param.CalcPeriod;
+                    row2.DT_END = PayGUI.PayTools.Params.Params.Param.CalcPeriod;
                 }
             }
 

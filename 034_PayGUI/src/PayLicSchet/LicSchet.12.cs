@@ -79,7 +79,7 @@ namespace PayGUI.PayLicSchet
                 ugMin.DisplayLayout.Bands[0].Columns["DT_BEG"].Format = "dd.MM.yyyy";
                 ugMin.DisplayLayout.Bands[0].Columns["DT_END"].Format = "dd.MM.yyyy";
                 ugMin.DisplayLayout.Bands[0].Columns["NAME"].Header.Caption = "Тип доплати";
-                ugMin.DisplayLayout.Bands[0].Columns["NAME"].Style = ColumnStyle.EditButton;
+                ugMin.DisplayLayout.Bands[0].Columns["NAME"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 // ActivateOnly lets the cell take focus so its edit button can open the picker,
                 // while the text itself cannot be typed into.
                 ugMin.DisplayLayout.Bands[0].Columns["NAME"].CellActivation = Activation.ActivateOnly;
@@ -98,7 +98,7 @@ namespace PayGUI.PayLicSchet
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEBEGColumn.ColumnName].Header.Caption = "Дата початку";
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEENDColumn.ColumnName].Header.Caption = "Дата закінчення";
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.PFUNUMColumn.ColumnName].Header.Caption = "Код підстави";
-                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.PFUNUMColumn.ColumnName].Style = ColumnStyle.EditButton;
+                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.PFUNUMColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton;
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.PFUNUMColumn.ColumnName].CellActivation = Activation.ActivateOnly;
                 // The basis code column is moved first, with the dates after it.
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.PFUNUMColumn.ColumnName].Header.VisiblePosition = 0;
@@ -106,11 +106,11 @@ namespace PayGUI.PayLicSchet
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEBEGColumn.ColumnName].Header.VisiblePosition = 1;
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEENDColumn.ColumnName].Header.VisiblePosition = 2;
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.PFUNAMEColumn.ColumnName].Hidden = true;
-                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEBEGColumn.ColumnName].Style = ColumnStyle.Date;
-                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEBEGColumn.ColumnName].Style = ColumnStyle.Date;
+                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEBEGColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
+                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEBEGColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEBEGColumn.ColumnName].Format = "dd.MM.yyyy";
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DATEENDColumn.ColumnName].Format = "dd.MM.yyyy";
-                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DT_NAKColumn.ColumnName].Style = ColumnStyle.Date;
+                this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DT_NAKColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DT_NAKColumn.ColumnName].Format = "dd.MM.yyyy";
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.DT_NAKColumn.ColumnName].Header.Caption = "Дата наказу";
                 this.ugExp.DisplayLayout.Bands[0].Columns[persExp.NUM_NAKColumn.ColumnName].Header.Caption = "№ наказу";

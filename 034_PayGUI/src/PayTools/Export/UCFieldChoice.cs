@@ -913,13 +913,13 @@ namespace PayGUI.PayTools.Export
                 {
                     ugFldView.DisplayLayout.ValueLists[TabFields.EXP_TYPEColumn.ColumnName].ValueListItems.Add((int)type.Key, type.Value);
                 }
-                ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_TYPEColumn.ColumnName].Style = ColumnStyle.DropDownList;
+                ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_TYPEColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                 ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_TYPEColumn.ColumnName].ValueList = ugFldView.DisplayLayout.ValueLists[TabFields.EXP_TYPEColumn.ColumnName];
             }
             if (ugFldView.DisplayLayout.Bands[0].Columns.Exists(TabFields.EXP_LENColumn.ColumnName))
             {
                 ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_LENColumn.ColumnName].CellActivation = Activation.AllowEdit;
-                ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_LENColumn.ColumnName].Style = ColumnStyle.IntegerNonNegative;
+                ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_LENColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.IntegerNonNegative;
                 ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_DECColumn.ColumnName].PromptChar = ' ';
                 // Length must be at least 1; decimals may be 0.
                 ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_LENColumn.ColumnName].MinValue = 1;
@@ -927,7 +927,7 @@ namespace PayGUI.PayTools.Export
             if (ugFldView.DisplayLayout.Bands[0].Columns.Exists(TabFields.EXP_DECColumn.ColumnName))
             {
                 ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_DECColumn.ColumnName].CellActivation = Activation.AllowEdit;
-                ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_DECColumn.ColumnName].Style = ColumnStyle.IntegerNonNegative;
+                ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_DECColumn.ColumnName].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.IntegerNonNegative;
                 ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_DECColumn.ColumnName].PromptChar = ' ';
                 ugFldView.DisplayLayout.Bands[0].Columns[TabFields.EXP_DECColumn.ColumnName].MinValue = 0;
             }

@@ -681,7 +681,7 @@ namespace PayGUI.PayTools.ReportSet
 
                 EVNGrid.DisplayLayout.Bands[0].Columns["type"].ValueList = EVNGrid.DisplayLayout.ValueLists["VL1"];
                 // Only values from the list are accepted in the cell.
-                EVNGrid.DisplayLayout.Bands[0].Columns["type"].Style = ColumnStyle.DropDownValidate;
+                EVNGrid.DisplayLayout.Bands[0].Columns["type"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 
                 EVNGrid.AfterCellListCloseUp += new CellEventHandler(activeGrid_CellEvent);
             }

@@ -90,7 +90,7 @@ namespace PayGUI.Wizards.VoChoice
             vo_edit = new VoEdit();
             // Payment types in the exclude list are left out of the lists. The same list is passed
             // again every time the lists are reloaded after add, edit or copy.
-            vo_edit.Init(cdvoExclude, Params.Param.CalcPeriod);
+            vo_edit.Init(cdvoExclude, PayGUI.PayTools.Params.Params.Param.CalcPeriod);
             vo_edit.GroupByVo();
 
             dtbindingSrc = new BindingSource();
@@ -423,7 +423,7 @@ namespace PayGUI.Wizards.VoChoice
             else
             {
                 if(Env.Instance().Utils.IsEmptyPeriod(mtbDataBeg))
-                    mtbDataBeg.Text = Params.Param.CalcPeriod.ToShortDateString();
+                    mtbDataBeg.Text = PayGUI.PayTools.Params.Params.Param.CalcPeriod.ToShortDateString();
             }
 
             // Rules are tested in this order and the first match wins. A payment type with both
@@ -1435,7 +1435,7 @@ namespace PayGUI.Wizards.VoChoice
             Int64 cdvo = VoModif.Run(vo_edit.GetActiveGroup(uebCategory), vo_edit.GetActiveGroupCD(uebCategory), 0, false);
             if (cdvo != 0)
             {
-                vo_edit.Init(cdvoExclude, Params.Param.CalcPeriod);
+                vo_edit.Init(cdvoExclude, PayGUI.PayTools.Params.Params.Param.CalcPeriod);
                 vo_edit.GroupByVo();
                 InitVo(cdvo);
             }
@@ -1456,7 +1456,7 @@ namespace PayGUI.Wizards.VoChoice
                 cdvo = VoModif.Run(vo_edit.GetActiveGroup(uebCategory), vo_edit.GetActiveGroupCD(uebCategory), cdvo, false);
                 if (cdvo != 0)
                 {
-                    vo_edit.Init(cdvoExclude, Params.Param.CalcPeriod);
+                    vo_edit.Init(cdvoExclude, PayGUI.PayTools.Params.Params.Param.CalcPeriod);
                     vo_edit.GroupByVo();
                     InitVo(cdvo);
                 }
@@ -1479,7 +1479,7 @@ namespace PayGUI.Wizards.VoChoice
                 cdvo = VoModif.Run(vo_edit.GetActiveGroup(uebCategory), vo_edit.GetActiveGroupCD(uebCategory), cdvo, true);
                 if (cdvo != 0)
                 {
-                    vo_edit.Init(cdvoExclude, Params.Param.CalcPeriod);
+                    vo_edit.Init(cdvoExclude, PayGUI.PayTools.Params.Params.Param.CalcPeriod);
                     vo_edit.GroupByVo();
                     InitVo(cdvo);
                 }
