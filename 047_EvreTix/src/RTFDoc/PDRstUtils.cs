@@ -21,10 +21,10 @@ namespace EvreTix.RTFDoc
     public static class PDRstUtils
     {
         /// <summary>
-        /// A document as the register sees it: its card, number, name, send states to the partner
-        /// and to the tax office (DPA), route, partner and firm. What the row does not hold stays
-        /// null or at its default. The send flags follow the two send states: a document not sent
-        /// yet may be sent, one sent may be sent again; one in the recycle bin may be neither.
+        /// A document as a register sees it: its card, number, name, send states to the partner and to
+        /// the tax office (DPA), route, partner and firm. What the row does not hold stays null or at its
+        /// default (form code -1). The send flags follow the two send states: a document not sent yet
+        /// may be sent, one sent may be sent again; one in the recycle bin may be neither.
         /// </summary>
         public class DocInfo
         {
@@ -33,13 +33,13 @@ namespace EvreTix.RTFDoc
             public string DocName;
             public object SendStt;
             public object Status;
-            public int DocType;
+            public int SDocType;
             public int Route;
             public object SendPerson;
             public object SendDpa;
             public bool InTrash;
+            public string CharCode;
             public string PartnerName;
-            public string PartnerDept;
             public bool PropsByStamp;
             public bool PropsByEmail;
             public double SumPDV;
@@ -49,48 +49,64 @@ namespace EvreTix.RTFDoc
             public string FileName;
             public DFXchgCode? XchgCode;
             public int RoutePosition;
+            public int SignPosition;
+            public long IdOrg;
+            public string PartnerEDRPOU;
             public long FormCode;
-            public long Firm;
-            public string PtnEdrpou;
-            public string CharCode;
+            public int SideSign;
             public NaklProcSpeciality NaklProcSpec;
             public bool SendPossiblityChecked;
 
-            public DocInfo(long? cardCode, object num, object docName, object sendStt, object status,
-                int docType = 0, int route = 0, object sendPerson = null, object sendDpa = null, bool inTrash = false,
-                string partnerName = null, string partnerDept = null, bool propsByStamp = false, bool propsByEmail = false,
-                double sumPDV = 0, DateTime docDate = default(DateTime), string firmInn = null, string partnerInn = null,
-                string fileName = null, DFXchgCode? xchgCode = null, int routePosition = 0, long formCode = -1,
-                long firm = 0, string ptnEdrpou = null, string charCode = null, object naklProcSpec = null,
-                int grpId = -1, object signers = null, object sendPersonName = null, int sideSign = 1)
+            /// <summary>A document known by its send state, exchange and route only.</summary>
+            public DocInfo(object sendStt, object sendDpa, object status, DFXchgCode? xchgCode, int route)
             {
-                CardCode = cardCode ?? 0;
+                SendStt = sendStt;
+                SendDpa = sendDpa;
+                Status = status;
+                XchgCode = xchgCode;
+                Route = route;
+                FormCode = -1;
+            }
+
+            public DocInfo(long cardCode, object num, object docName, object sendStt, object status, int sDocType, int route,
+                object sendPerson, object sendDpa, bool inTrash, string charCode, object partnerName, bool propsByStamp,
+                bool propsByEmail, double sumPDV, DateTime docDate, string firmInn, string partnerInn, object fileName,
+                DFXchgCode? xchgCode, int routePosition, long idOrg, string partnerEdrpou, object docDept, object signers,
+                long formCode, object ptnDept, object sendPersonName, int sideSign)
+                : this(cardCode, num, docName, sendStt, status, sDocType, route, sendPerson, sendDpa, inTrash, charCode,
+                      partnerName, propsByStamp, propsByEmail, sumPDV, docDate, firmInn, partnerInn, fileName, xchgCode,
+                      routePosition, -1, idOrg, partnerEdrpou, docDept, signers, formCode, ptnDept, sendPersonName, sideSign)
+            {
+            }
+
+            public DocInfo(long cardCode, object num, object docName, object sendStt, object status, int sDocType, int route,
+                object sendPerson, object sendDpa, bool inTrash, string charCode, object partnerName, bool propsByStamp,
+                bool propsByEmail, double sumPDV, DateTime docDate, string firmInn, string partnerInn, object fileName,
+                DFXchgCode? xchgCode, int routePosition, int signPosition, long idOrg, string partnerEdrpou, object docDept,
+                object signers, long formCode, object ptnDept, object sendPersonName, int sideSign)
+                : this(sendStt, sendDpa, status, xchgCode, route)
+            {
+                CardCode = cardCode;
                 DocNum = ValueText(num);
                 DocName = ValueText(docName);
-                SendStt = sendStt;
-                Status = status;
-                DocType = docType;
-                Route = route;
+                SDocType = sDocType;
                 SendPerson = sendPerson;
-                SendDpa = sendDpa;
                 InTrash = inTrash;
-                PartnerName = partnerName;
-                PartnerDept = partnerDept;
+                CharCode = charCode;
+                PartnerName = ValueText(partnerName);
                 PropsByStamp = propsByStamp;
                 PropsByEmail = propsByEmail;
                 SumPDV = sumPDV;
                 DocDate = docDate;
                 FirmInn = firmInn;
                 PartnerInn = partnerInn;
-                FileName = fileName;
-                XchgCode = xchgCode;
+                FileName = ValueText(fileName);
                 RoutePosition = routePosition;
+                SignPosition = signPosition;
+                IdOrg = idOrg;
+                PartnerEDRPOU = partnerEdrpou;
                 FormCode = formCode;
-                Firm = firm;
-                PtnEdrpou = ptnEdrpou;
-                CharCode = charCode;
-                if (naklProcSpec is NaklProcSpeciality)
-                    NaklProcSpec = (NaklProcSpeciality)naklProcSpec;
+                SideSign = sideSign;
             }
 
             /// <summary>Not sent to the partner yet, and not in the recycle bin.</summary>
@@ -142,6 +158,32 @@ namespace EvreTix.RTFDoc
         {
         }
 
+        /// <summary>A document an export takes: its card, type, number and date.</summary>
+        public class ExpDocInfo
+        {
+            public long CardCode;
+            public int SDocType;
+            public string DocNum;
+            public DateTime DocDate;
+
+            public ExpDocInfo(long cardCode, int sDocType, string docNum, DateTime docDate)
+            {
+                CardCode = cardCode;
+                SDocType = sDocType;
+                DocNum = docNum;
+                DocDate = docDate;
+            }
+        }
+
+        /// <summary>The name of a person picked from the book of natural persons.</summary>
+        public static string GetPersonName(Dictionary<string, object> record)
+        {
+            object name;
+            if (record == null || !record.TryGetValue("NAME", out name) || name == null || name is DBNull)
+                return string.Empty;
+            return name.ToString().Trim();
+        }
+
         /// <summary>
         /// The document of a card as the server reads it for the register; null when the server knows
         /// no such card.
@@ -152,17 +194,21 @@ namespace EvreTix.RTFDoc
             if (doc == null)
                 return null;
             return new DocInfo(cardCode, doc.DocNum, doc.DocName, doc.SendStt, null, (int)docType, (int)doc.RtfRoute,
-                docDate: doc.DocDate ?? DateTime.MinValue, partnerName: doc.DocPtnName, partnerDept: doc.Dept,
-                formCode: doc.FormCode, firm: Client.Globals.CurrentFirm, ptnEdrpou: doc.Edrpou, charCode: doc.CharCode,
-                sideSign: doc.SideSign);
+                null, null, false, doc.CharCode, doc.DocPtnName, false, false, 0, doc.DocDate ?? DateTime.MinValue, null, null,
+                null, null, 0, Client.Globals.CurrentFirm, doc.Edrpou, null, null, doc.FormCode, doc.Dept, null, doc.SideSign);
         }
 
         /// <summary>The open document as the register would list it.</summary>
         public static DocInfo GetDocInfo(ZDocumentImplData docData)
         {
             ZvitData.RepDS.CARDRow card = docData.FCardData;
-            DocInfo info = new DocInfo(docData.FCardCode, null, docData.FDocumentName, docData.FDocSendStt, (int)docData.FStatus,
-                formCode: docData.FormCode, firm: Client.Globals.CurrentFirm);
+            DocInfo info = new DocInfo(docData.FDocSendStt, null, (int)docData.FStatus, null, 0)
+            {
+                CardCode = docData.FCardCode,
+                DocName = docData.FDocumentName,
+                FormCode = docData.FormCode,
+                IdOrg = Client.Globals.CurrentFirm,
+            };
             if (card != null)
             {
                 if (card.Table.Columns.Contains("DOCNUM") && !card.IsNull("DOCNUM"))
@@ -221,6 +267,45 @@ namespace EvreTix.RTFDoc
                 return true;
             MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
+        }
+
+        /// <summary>
+        /// A document may be deleted unless it is on its way: signing for sending or being sent.
+        /// </summary>
+        public static bool CanProcessDeleteOperation(DocInfo docInfo)
+        {
+            if (docInfo == null)
+                return false;
+            DocSendStt? stt = docInfo.SendStt == null || docInfo.SendStt is DBNull ? (DocSendStt?)null : (DocSendStt)Convert.ToInt32(docInfo.SendStt);
+            return stt != DocSendStt.Sending && stt != DocSendStt.SendWait;
+        }
+
+        /// <summary>A document of the firm may be sent to the partner while it has not been sent.</summary>
+        public static bool CanProcessSendOperation(DocInfo docInfo, long firm, List<string> blockedList)
+        {
+            if (docInfo == null || (docInfo.IdOrg != 0 && docInfo.IdOrg != firm))
+                return false;
+            if (docInfo.CanSendPartner)
+                return true;
+            if (blockedList != null)
+                blockedList.Add(docInfo.DocName + " № " + docInfo.DocNum);
+            return false;
+        }
+
+        /// <summary>A document may be sent to the DPA while it has not been sent there.</summary>
+        public static bool CanProcessSendToDPAOperation(DocInfo docInfo)
+        {
+            return docInfo != null && docInfo.CanSendDPA;
+        }
+
+        /// <summary>
+        /// The next step of an exchange (sending again) is open to a document that takes part in an
+        /// exchange and has been sent already.
+        /// </summary>
+        public static bool CanProcessNextXchgStep(DFXchgCode? xchgCode, DocInfo docInfo)
+        {
+            return xchgCode != null && xchgCode != DFXchgCode.None && xchgCode != DFXchgCode.xchgNone
+                && xchgCode != DFXchgCode.DoNotExchange && docInfo != null && docInfo.CanResendPartner;
         }
 
         /// <summary>Lists the documents the operation left alone because they were blocked.</summary>
