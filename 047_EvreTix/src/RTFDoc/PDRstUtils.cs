@@ -7,6 +7,7 @@ using MELVILIA.Config;
 using ZvitClientInterface;
 using ZvitShared.Client;
 using ZvitInterface;
+using ZvitInterface.Adm;
 using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.RTFDoc;
@@ -306,6 +307,33 @@ namespace EvreTix.RTFDoc
         {
             return xchgCode != null && xchgCode != DFXchgCode.None && xchgCode != DFXchgCode.xchgNone
                 && xchgCode != DFXchgCode.DoNotExchange && docInfo != null && docInfo.CanResendPartner;
+        }
+
+        /// <summary>The user's rights in the primary documents register (its subsystem 28673) for the current firm.</summary>
+        public static SubSystemSettingsCollection GetAccessSettings()
+        {
+            return ObjHelper.GetManageRolesData.GetSubSystemSettingsByUserId(Client.Globals.UserID, Client.Globals.CurrentFirm, 28673L);
+        }
+
+        /// <summary>
+        /// True when the document is held (open for editing) elsewhere, so the action must leave it
+        /// alone: it is added to the blocked list, which is shown at once when asked.
+        /// </summary>
+        public static bool CheckForBlocking(long cardCode, string docNum, string docName, string actionName,
+            ref List<BlockedDocInfo> blockedList, bool showMsg = true)
+        {
+            if (!ObjHelper.GetBlockedResource.IsResourceBlocking(cardCode))
+                return false;
+            if (blockedList == null)
+                blockedList = new List<BlockedDocInfo>();
+            blockedList.Add(new BlockedDocInfo
+            {
+                CardCode = (int)cardCode,
+                BlockingMessage = string.IsNullOrEmpty(docNum) ? docName : docName + " № " + docNum,
+            });
+            if (showMsg)
+                ShowBlockingListMsg(actionName, blockedList);
+            return true;
         }
 
         /// <summary>Lists the documents the operation left alone because they were blocked.</summary>
