@@ -336,6 +336,37 @@ namespace EvreTix.RTFDoc
             return true;
         }
 
+        /// <summary>
+        /// Shows the protocol of a sending: a line for each document (only the failed ones when asked),
+        /// with what the sending said of it and its warning; modal, or left open beside the work.
+        /// </summary>
+        public static void BuildAndShowProtocol(SendProto proto, bool onlyFailed = false, bool modal = true)
+        {
+            if (proto == null)
+                return;
+            StringBuilder sb = new StringBuilder();
+            int n = 0;
+            foreach (SendMessageProtoItem item in proto)
+            {
+                if (onlyFailed && !item.Failed)
+                    continue;
+                sb.Append(++n).Append(". ");
+                if (!string.IsNullOrEmpty(item.Charcode))
+                    sb.Append(item.Charcode).Append(' ');
+                sb.Append('(').Append(item.CardCode).Append(") ");
+                sb.Append(item.Failed ? "Помилка: " : "Успішно: ").AppendLine(item.Message);
+                if (!string.IsNullOrEmpty(item.WarnMessage))
+                    sb.AppendLine("   " + item.WarnMessage);
+            }
+            if (n == 0)
+                return;
+            const string caption = "Протокол відправки";
+            if (modal)
+                FormTextPrm.CallFormTextPrm(DateTime.Now.Year, sb.ToString(), caption);
+            else
+                FormTextPrm.CallFormTextPrmNoModal(sb.ToString(), caption, null);
+        }
+
         /// <summary>Lists the documents the operation left alone because they were blocked.</summary>
         public static void ShowBlockingListMsg(string operation, List<BlockedDocInfo> blockingList)
         {
