@@ -1,0 +1,380 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using MELVILIA.Config;
+using ZvitClientInterface;
+using ZvitShared.Client;
+using ZvitInterface;
+using ZvitInterface.Adm;
+using ZvitInterface.DocFlow;
+using ZvitInterface.ExeCryptor;
+using ZvitInterface.RTFDoc;
+
+namespace EvreTix.RTFDoc
+{
+    /// <summary>
+    /// The operations of the primary documents register on the documents it lists (and on the one a
+    /// view shows), each document given as a DocInfo: what the register row (or the open document)
+    /// says of it.
+    /// </summary>
+    public static class PDRstUtils
+    {
+        /// <summary>
+        /// A document as a register sees it: its card, number, name, send states to the partner and to
+        /// the tax office (DPA), route, partner and firm. What the row does not hold stays null or at its
+        /// default (form code -1). The send flags follow the two send states: a document not sent yet
+        /// may be sent, one sent may be sent again; one in the recycle bin may be neither.
+        /// </summary>
+        public class DocInfo
+        {
+            public long CardCode;
+            public string DocNum;
+            public string DocName;
+            public object SendStt;
+            public object Status;
+            public int SDocType;
+            public int Route;
+            public object SendPerson;
+            public object SendDpa;
+            public bool InTrash;
+            public string CharCode;
+            public string PartnerName;
+            public bool PropsByStamp;
+            public bool PropsByEmail;
+            public double SumPDV;
+            public DateTime DocDate;
+            public string FirmInn;
+            public string PartnerInn;
+            public string FileName;
+            public DFXchgCode? XchgCode;
+            public int RoutePosition;
+            public int SignPosition;
+            public long IdOrg;
+            public string PartnerEDRPOU;
+            public long FormCode;
+            public int SideSign;
+            public NaklProcSpeciality NaklProcSpec;
+            public bool SendPossiblityChecked;
+
+            /// <summary>A document known by its send state, exchange and route only.</summary>
+            public DocInfo(object sendStt, object sendDpa, object status, DFXchgCode? xchgCode, int route)
+            {
+                SendStt = sendStt;
+                SendDpa = sendDpa;
+                Status = status;
+                XchgCode = xchgCode;
+                Route = route;
+                FormCode = -1;
+            }
+
+            public DocInfo(long cardCode, object num, object docName, object sendStt, object status, int sDocType, int route,
+                object sendPerson, object sendDpa, bool inTrash, string charCode, object partnerName, bool propsByStamp,
+                bool propsByEmail, double sumPDV, DateTime docDate, string firmInn, string partnerInn, object fileName,
+                DFXchgCode? xchgCode, int routePosition, long idOrg, string partnerEdrpou, object docDept, object signers,
+                long formCode, object ptnDept, object sendPersonName, int sideSign)
+                : this(cardCode, num, docName, sendStt, status, sDocType, route, sendPerson, sendDpa, inTrash, charCode,
+                      partnerName, propsByStamp, propsByEmail, sumPDV, docDate, firmInn, partnerInn, fileName, xchgCode,
+                      routePosition, -1, idOrg, partnerEdrpou, docDept, signers, formCode, ptnDept, sendPersonName, sideSign)
+            {
+            }
+
+            public DocInfo(long cardCode, object num, object docName, object sendStt, object status, int sDocType, int route,
+                object sendPerson, object sendDpa, bool inTrash, string charCode, object partnerName, bool propsByStamp,
+                bool propsByEmail, double sumPDV, DateTime docDate, string firmInn, string partnerInn, object fileName,
+                DFXchgCode? xchgCode, int routePosition, int signPosition, long idOrg, string partnerEdrpou, object docDept,
+                object signers, long formCode, object ptnDept, object sendPersonName, int sideSign)
+                : this(sendStt, sendDpa, status, xchgCode, route)
+            {
+                CardCode = cardCode;
+                DocNum = ValueText(num);
+                DocName = ValueText(docName);
+                SDocType = sDocType;
+                SendPerson = sendPerson;
+                InTrash = inTrash;
+                CharCode = charCode;
+                PartnerName = ValueText(partnerName);
+                PropsByStamp = propsByStamp;
+                PropsByEmail = propsByEmail;
+                SumPDV = sumPDV;
+                DocDate = docDate;
+                FirmInn = firmInn;
+                PartnerInn = partnerInn;
+                FileName = ValueText(fileName);
+                RoutePosition = routePosition;
+                SignPosition = signPosition;
+                IdOrg = idOrg;
+                PartnerEDRPOU = partnerEdrpou;
+                FormCode = formCode;
+                SideSign = sideSign;
+            }
+
+            /// <summary>Not sent to the partner yet, and not in the recycle bin.</summary>
+            public bool CanSendPartner { get { return !InTrash && CardCode > 0 && !IsSent(SendStt); } }
+
+            /// <summary>Not sent to the DPA yet, and not in the recycle bin.</summary>
+            public bool CanSendDPA { get { return !InTrash && CardCode > 0 && !IsSent(SendDpa); } }
+
+            /// <summary>Sent to the partner already: it may go again.</summary>
+            public bool CanResendPartner { get { return !InTrash && CardCode > 0 && IsSent(SendStt); } }
+
+            /// <summary>Sent to the DPA already: it may go again.</summary>
+            public bool CanResendDPA { get { return !InTrash && CardCode > 0 && IsSent(SendDpa); } }
+
+            /// <summary>An incoming document that waits for its answer may be accepted or rejected.</summary>
+            public bool CanAccept { get { return !InTrash && IsWaitingAnswer(); } }
+
+            public bool CanReject { get { return !InTrash && IsWaitingAnswer(); } }
+
+            private bool IsWaitingAnswer()
+            {
+                DocSendStt? stt = SendState(SendStt);
+                return stt == DocSendStt.NewIn || stt == DocSendStt.DeliveredIn || stt == DocSendStt.WaitToSign;
+            }
+
+            private static bool IsSent(object state)
+            {
+                DocSendStt? stt = SendState(state);
+                return stt != null && stt != DocSendStt.NotSend && stt != DocSendStt.NewOut && stt != DocSendStt.STTWasNo;
+            }
+
+            private static DocSendStt? SendState(object state)
+            {
+                if (state == null || state is DBNull)
+                    return null;
+                if (state is DocSendStt)
+                    return (DocSendStt)state;
+                return (DocSendStt)Convert.ToInt32(state);
+            }
+
+            private static string ValueText(object value)
+            {
+                return value == null || value is DBNull ? null : value.ToString();
+            }
+        }
+
+        /// <summary>The documents an operation of the register runs on.</summary>
+        public class DocInfoList : List<DocInfo>
+        {
+        }
+
+        /// <summary>A document an export takes: its card, type, number and date.</summary>
+        public class ExpDocInfo
+        {
+            public long CardCode;
+            public int SDocType;
+            public string DocNum;
+            public DateTime DocDate;
+
+            public ExpDocInfo(long cardCode, int sDocType, string docNum, DateTime docDate)
+            {
+                CardCode = cardCode;
+                SDocType = sDocType;
+                DocNum = docNum;
+                DocDate = docDate;
+            }
+        }
+
+        /// <summary>The name of a person picked from the book of natural persons.</summary>
+        public static string GetPersonName(Dictionary<string, object> record)
+        {
+            object name;
+            if (record == null || !record.TryGetValue("NAME", out name) || name == null || name is DBNull)
+                return string.Empty;
+            return name.ToString().Trim();
+        }
+
+        /// <summary>
+        /// The document of a card as the server reads it for the register; null when the server knows
+        /// no such card.
+        /// </summary>
+        public static DocInfo GetDocInfo(long cardCode, SDoc docType)
+        {
+            PrimaryDocInfo doc = ObjHelper.GetRTFs.ReadRTFDocData(new List<long> { cardCode }, (int)Client.Globals.UserID).FirstOrDefault();
+            if (doc == null)
+                return null;
+            return new DocInfo(cardCode, doc.DocNum, doc.DocName, doc.SendStt, null, (int)docType, (int)doc.RtfRoute,
+                null, null, false, doc.CharCode, doc.DocPtnName, false, false, 0, doc.DocDate ?? DateTime.MinValue, null, null,
+                null, null, 0, Client.Globals.CurrentFirm, doc.Edrpou, null, null, doc.FormCode, doc.Dept, null, doc.SideSign);
+        }
+
+        /// <summary>The open document as the register would list it.</summary>
+        public static DocInfo GetDocInfo(ZDocumentImplData docData)
+        {
+            ZvitData.RepDS.CARDRow card = docData.FCardData;
+            DocInfo info = new DocInfo(docData.FDocSendStt, null, (int)docData.FStatus, null, 0)
+            {
+                CardCode = docData.FCardCode,
+                DocName = docData.FDocumentName,
+                FormCode = docData.FormCode,
+                IdOrg = Client.Globals.CurrentFirm,
+            };
+            if (card != null)
+            {
+                if (card.Table.Columns.Contains("DOCNUM") && !card.IsNull("DOCNUM"))
+                    info.DocNum = card["DOCNUM"].ToString();
+                if (card.Table.Columns.Contains("DOCDATE") && !card.IsNull("DOCDATE"))
+                    info.DocDate = Convert.ToDateTime(card["DOCDATE"]);
+                if (card.Table.Columns.Contains("CHARCODE") && !card.IsNull("CHARCODE"))
+                    info.CharCode = card["CHARCODE"].ToString();
+            }
+            info.SendPossiblityChecked = true;
+            return info;
+        }
+
+        /// <summary>The documents of the cards, those the server knows, in the cards' order.</summary>
+        public static DocInfoList GetDocInfoList(List<long> cardCodes)
+        {
+            DocInfoList list = new DocInfoList();
+            foreach (long cardCode in cardCodes)
+            {
+                DocInfo info = GetDocInfo(cardCode, ObjHelper.GetRTFs.GetSDocType(cardCode));
+                if (info != null)
+                    list.Add(info);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The checks by the unified book of counterparties need the licence: without it (the key
+        /// refuses) they are off.
+        /// </summary>
+        public static bool EDKChecksDisabled
+        {
+            get
+            {
+                IProtect protect = MELVILIAEnvironment.GetObject<IProtect>();
+                return protect == null || protect.CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization) != KeyChkResult.Ok;
+            }
+        }
+
+        /// <summary>Tells the user why the checks by the unified book of counterparties are off.</summary>
+        public static void ShowEDKMessage()
+        {
+            MsgBox.Show("Перевірки за Єдиним довідником контрагентів вимкнено. Повинні бути виконані умови:" + Environment.NewLine
+                + "1. Наявність ліцензії." + Environment.NewLine
+                + "2. Відправка картки Вашої установи в Єдиний довідник контрагентів.",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// True when the licence lets the current firm run the subsystem; otherwise the user is told.
+        /// </summary>
+        public static bool CheckSubsystem(SubSystems subSystem)
+        {
+            IProtect protect = MELVILIAEnvironment.GetObject<IProtect>();
+            if (protect != null && protect.CanRunModule(Client.Globals.CurrentFirm, subSystem))
+                return true;
+            MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
+        /// <summary>
+        /// A document may be deleted unless it is on its way: signing for sending or being sent.
+        /// </summary>
+        public static bool CanProcessDeleteOperation(DocInfo docInfo)
+        {
+            if (docInfo == null)
+                return false;
+            DocSendStt? stt = docInfo.SendStt == null || docInfo.SendStt is DBNull ? (DocSendStt?)null : (DocSendStt)Convert.ToInt32(docInfo.SendStt);
+            return stt != DocSendStt.Sending && stt != DocSendStt.SendWait;
+        }
+
+        /// <summary>A document of the firm may be sent to the partner while it has not been sent.</summary>
+        public static bool CanProcessSendOperation(DocInfo docInfo, long firm, List<string> blockedList)
+        {
+            if (docInfo == null || (docInfo.IdOrg != 0 && docInfo.IdOrg != firm))
+                return false;
+            if (docInfo.CanSendPartner)
+                return true;
+            if (blockedList != null)
+                blockedList.Add(docInfo.DocName + " № " + docInfo.DocNum);
+            return false;
+        }
+
+        /// <summary>A document may be sent to the DPA while it has not been sent there.</summary>
+        public static bool CanProcessSendToDPAOperation(DocInfo docInfo)
+        {
+            return docInfo != null && docInfo.CanSendDPA;
+        }
+
+        /// <summary>
+        /// The next step of an exchange (sending again) is open to a document that takes part in an
+        /// exchange and has been sent already.
+        /// </summary>
+        public static bool CanProcessNextXchgStep(DFXchgCode? xchgCode, DocInfo docInfo)
+        {
+            return xchgCode != null && xchgCode != DFXchgCode.None && xchgCode != DFXchgCode.xchgNone
+                && xchgCode != DFXchgCode.DoNotExchange && docInfo != null && docInfo.CanResendPartner;
+        }
+
+        /// <summary>The user's rights in the primary documents register (its subsystem 28673) for the current firm.</summary>
+        public static SubSystemSettingsCollection GetAccessSettings()
+        {
+            return ObjHelper.GetManageRolesData.GetSubSystemSettingsByUserId(Client.Globals.UserID, Client.Globals.CurrentFirm, 28673L);
+        }
+
+        /// <summary>
+        /// True when the document is held (open for editing) elsewhere, so the action must leave it
+        /// alone: it is added to the blocked list, which is shown at once when asked.
+        /// </summary>
+        public static bool CheckForBlocking(long cardCode, string docNum, string docName, string actionName,
+            ref List<BlockedDocInfo> blockedList, bool showMsg = true)
+        {
+            if (!ObjHelper.GetBlockedResource.IsResourceBlocking(cardCode))
+                return false;
+            if (blockedList == null)
+                blockedList = new List<BlockedDocInfo>();
+            blockedList.Add(new BlockedDocInfo
+            {
+                CardCode = (int)cardCode,
+                BlockingMessage = string.IsNullOrEmpty(docNum) ? docName : docName + " № " + docNum,
+            });
+            if (showMsg)
+                ShowBlockingListMsg(actionName, blockedList);
+            return true;
+        }
+
+        /// <summary>
+        /// Shows the protocol of a sending: a line for each document (only the failed ones when asked),
+        /// with what the sending said of it and its warning; modal, or left open beside the work.
+        /// </summary>
+        public static void BuildAndShowProtocol(SendProto proto, bool onlyFailed = false, bool modal = true)
+        {
+            if (proto == null)
+                return;
+            StringBuilder sb = new StringBuilder();
+            int n = 0;
+            foreach (SendMessageProtoItem item in proto)
+            {
+                if (onlyFailed && !item.Failed)
+                    continue;
+                sb.Append(++n).Append(". ");
+                if (!string.IsNullOrEmpty(item.Charcode))
+                    sb.Append(item.Charcode).Append(' ');
+                sb.Append('(').Append(item.CardCode).Append(") ");
+                sb.Append(item.Failed ? "Помилка: " : "Успішно: ").AppendLine(item.Message);
+                if (!string.IsNullOrEmpty(item.WarnMessage))
+                    sb.AppendLine("   " + item.WarnMessage);
+            }
+            if (n == 0)
+                return;
+            const string caption = "Протокол відправки";
+            if (modal)
+                FormTextPrm.CallFormTextPrm(DateTime.Now.Year, sb.ToString(), caption);
+            else
+                FormTextPrm.CallFormTextPrmNoModal(sb.ToString(), caption, null);
+        }
+
+        /// <summary>Lists the documents the operation left alone because they were blocked.</summary>
+        public static void ShowBlockingListMsg(string operation, List<BlockedDocInfo> blockingList)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("Операцію \"" + operation + "\" не виконано для заблокованих документів:");
+            foreach (BlockedDocInfo item in blockingList)
+                sb.AppendLine(item.BlockingMessage);
+            MsgBox.Show(sb.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+    }
+}
