@@ -40,6 +40,8 @@ namespace ZvitInterface
 		public ZvitInterface.DocMoveType MoveType;
 		public int NewFlags;
 		public string Notation;
+		/// <summary>How the last send of the document went, as the send protocol groups it.</summary>
+		public ZvitInterface.ProtSendState ProtSendState;
 		public bool ReadOnly;
 		public bool SendSttPrepare;
 		public string SrcAdrrRcvPar;
