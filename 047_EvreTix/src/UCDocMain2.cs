@@ -634,5 +634,475 @@ namespace EvreTix
 				row.Cells["ROWNUM"].Value = order++;
 			}
 		}
+			#region Opening a document in a tab of the main window
+		public static IUCDocEdit OpenDocView(ZDocumentImplData Doc, SubSystems subSystem)
+		{
+			return OpenDocView(Doc, null, subSystem);
+		}
+
+		public static IUCDocEdit OpenDocView(ZDocumentImplData Doc, DocEditParams editParams, SubSystems subSystem)
+		{
+			return OpenDocView(Doc, editParams, null, subSystem, false, true);
+		}
+
+		/// <summary>
+		/// Opens the document in its own tab, or brings forward the tab that already shows it, and
+		/// gives back the editor of that tab. A blocked document opens read-only if the user
+		/// agrees; otherwise nothing opens and null is returned.
+		/// </summary>
+		public static IUCDocEdit OpenDocView(ZDocumentImplData Doc, DocEditParams editParams, string ShowMsgOnOpen, SubSystems subSystem, bool showLastKvt, bool activateControl)
+		{
+			if (Doc.IsDSDataMode && Doc.vDocumentDS != null)
+				Doc.SetDocumentDS(null);
+
+			UCDocMain2 NewWindow = null;
+			IMainWindow mainWindow = Client.Globals.MainWindow;
+
+			// A tab counts when it, or one of its parents, shows a document of this card code.
+			foreach (UserControl tab in mainWindow.TabUserControls)
+			{
+				Control control = tab;
+				while (control != null)
+				{
+					UCDocMain2 docMain = control as UCDocMain2;
+					if (docMain != null && docMain.CurDoc != null && docMain.CurDoc.Doc != null && docMain.CurDoc.Doc.FCardCode == Doc.FCardCode)
+					{
+						NewWindow = docMain;
+						break;
+					}
+					control = control.Parent;
+				}
+				if (NewWindow != null)
+					break;
+			}
+
+			if (NewWindow == null)
+			{
+				if (Doc.IsBlocked)
+				{
+					if (MsgBox.Show(DocEdit.BlockDocMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+						Doc.ReadOnly = true;
+					else
+						return null;
+				}
+
+				NewWindow = new UCDocMain2(Doc, editParams, subSystem, DocOpenMode.Edit, showLastKvt);
+				if (!string.IsNullOrEmpty(ShowMsgOnOpen))
+					mainWindow.LinkControlBeforeThis(NewWindow);
+				else
+					mainWindow.LinkControl(NewWindow);
+			}
+
+			if (activateControl)
+			{
+				mainWindow.ActivateControl(NewWindow);
+				NewWindow.BringToFront();
+			}
+			if (!string.IsNullOrEmpty(ShowMsgOnOpen))
+				MsgBox.Show(ShowMsgOnOpen, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+			return NewWindow.CurDoc;
+		}
+		#endregion
+
+		#region The tab's interfaces
+		public string Caption
+		{
+			get { return CurDoc != null ? CurDoc.Caption : string.Empty; }
+			set { }
+		}
+
+		public bool CloseQuery()
+		{
+			return CurDoc == null || CurDoc.CloseQuery();
+		}
+
+		public void RefreshView()
+		{
+			if (CurDoc != null)
+			{
+				CurDoc.RefreshView();
+				UpdateCardJournal();
+			}
+		}
+
+		public void UpdateMenu()
+		{
+			if (CurDoc != null)
+				CurDoc.UpdateMenu();
+		}
+
+		public CloseControlResult TryCloseControl(ref object userData)
+		{
+			return CurDoc == null ? CloseControlResult.Yes : CurDoc.TryCloseControl(ref userData);
+		}
+
+		public bool CloseControlQueryUser(object userData)
+		{
+			return CurDoc == null || CurDoc.CloseControlQueryUser(userData);
+		}
+		#endregion
+
+		#region Settings, state and actions of the properties panel
+		private const string LINKEDDOCS = "linkeddocs";
+
+		private static Dictionary<string, string> _customRes = new Dictionary<string, string>()
+		{
+			{ "add_attachment", "add_item" },
+			{ "export", "save" }
+		};
+
+		public IReps RepManagerObject
+		{
+			get { return ObjHelper.GetReps; }
+		}
+
+		/// <summary>The height and the visibility of the properties panel, kept per user.</summary>
+		public void SaveSettings()
+		{
+			Dictionary<string, string> cfg = UserConfig.GetConfig(typeof(UCDocMain2).Name);
+			UserConfig.SetParam(cfg, SETK_PROPSHEIGHT, _PropsVisible ? tcProps.Parent.ClientSize.Height : _PropsHeight);
+			UserConfig.SetParam(cfg, SETK_PROPSVISIBLE, _PropsVisible);
+			UserConfig.SaveConfig(typeof(UCDocMain2).Name, cfg);
+		}
+
+		public void SetStateCaption(string caption)
+		{
+			lblState.Value = caption;
+		}
+
+		/// <summary>The actions the document allows now, as links; none leaves the initial text.</summary>
+		public void SetStateActions(string actions)
+		{
+			lblAction.Value = string.IsNullOrEmpty(actions) ? _InitialContent : actions;
+			if (tcProps.Tabs.Exists("actions"))
+				tcProps.Tabs["actions"].Enabled = !_DisableActionTab;
+		}
+
+		/// <summary>The check is offered while the document can be edited.</summary>
+		public bool IsCheckActionEnabled()
+		{
+			return CurDoc != null && CurDoc.Doc != null && !CurDoc.Doc.ReadOnly;
+		}
+
+		private void lblAction_LinkClicked(object sender, Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs e)
+		{
+			// The link names an action of the document, not an address.
+			e.OpenLink = false;
+			if (CurDoc != null)
+				CurDoc.ActionExecute(e.LinkRef);
+		}
+
+		private void utxtNotations_Leave(object sender, EventArgs e)
+		{
+			if (CurDoc != null && CurDoc.Doc != null && CurDoc.Doc.Notation != utxtNotations.Text)
+			{
+				CurDoc.Doc.Notation = utxtNotations.Text;
+				RepManagerObject.SetNotationInOpenedDoc(utxtNotations.Text, CurDoc.Doc.FCardCode, Client.Globals.UserLogin);
+			}
+		}
+
+		private void tbMgrProps_ToolClick(object sender, ToolClickEventArgs e)
+		{
+			switch (e.Tool.Key)
+			{
+				case "export":
+					ExportProps();
+					break;
+				case "print":
+					PrintProps();
+					break;
+				case "resendkvt":
+					ResendKvt();
+					break;
+				case "sign_check":
+					CheckSigns();
+					break;
+				case "add_attachment":
+					addeverydoc_Execute(e.Tool);
+					break;
+				case "close":
+					HideProps();
+					break;
+			}
+		}
+		#endregion
+
+		#region The tabs of the properties panel
+		private void tcProps_ActiveTabChanging(object sender, ActiveTabChangingEventArgs e)
+		{
+			// The tab shows once its content is filled; a tab of a receipt reads it from the journal.
+			ProtoTabData tabData = e.Tab == null ? null : e.Tab.Tag as ProtoTabData;
+			if (tabData != null && tabData.Kind == ProtoTabKind.Content)
+				FillContentTab(e.Tab, tabData);
+		}
+
+		private void tcProps_ActiveTabChanged(object sender, ActiveTabChangedEventArgs e)
+		{
+			if (e.Tab == null)
+				return;
+			if (e.Tab.Key == "notation" && CurDoc != null && CurDoc.Doc != null)
+				utxtNotations.Text = CurDoc.Doc.Notation;
+			else if (e.Tab.Key == CONSHIST && CurDoc != null)
+				Doc_SelectedCellChanged(CurDoc.CurrentCellInfo);
+			else if (_FieldHelpPos.Count > 0 && e.Tab == FindHelpFieldsComponent())
+				FillHelpFieldsTab();
+		}
+
+		private void tcProps_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
+		{
+			if (e.Tab != null)
+				_currTabIndex = e.Tab.Index;
+		}
+
+		private void tcProps_SizeChanged(object sender, EventArgs e)
+		{
+			if (_PropsVisible)
+				_PropsHeight = tcProps.Parent.ClientSize.Height;
+		}
+
+		private void tcProps_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Escape && _PropsVisible)
+			{
+				HideProps();
+				_currTabIndex = -1;
+				if (CurDoc != null)
+					CurDoc.Focus();
+			}
+		}
+
+		private void splitter2_SplitterMoved(object sender, SplitterEventArgs e)
+		{
+			if (_PropsVisible)
+				_PropsHeight = tcProps.Parent.ClientSize.Height;
+		}
+
+		/// <summary>A tab of a receipt the user has not read blinks until it is opened.</summary>
+		private void tmBlink_Tick(object sender, EventArgs e)
+		{
+			bool any = false;
+			foreach (UltraTab tab in tcProps.Tabs)
+			{
+				ProtoTabData tabData = tab.Tag as ProtoTabData;
+				if (tabData != null && tabData.ItemData != null && !tabData.ItemData.IsUReaded && !tab.Active)
+				{
+					any = true;
+					tab.Appearance.FontData.Bold = tab.Appearance.FontData.Bold == DefaultableBoolean.True ? DefaultableBoolean.False : DefaultableBoolean.True;
+				}
+			}
+			if (!any)
+				tmBlink.Enabled = false;
+		}
+
+		private void UCDocMain2_Load(object sender, EventArgs e)
+		{
+			if (!_firstShow)
+				return;
+			_firstShow = false;
+			UpdateCardJournal();
+			if (CurDoc != null && CurDoc.Doc != null && CurDoc.Doc.FTmpl.ExistsHelpFields)
+				CheckCreateHelpFieldsTab();
+			if (showLastKvt)
+				ShowStateTab(DocSendStt.ACCEPTD);
+			_DelayTimer.Enabled = true;
+		}
+
+		private void UCDocMain2_SizeChanged(object sender, EventArgs e)
+		{
+			// The properties panel never takes more than the control leaves for the document.
+			if (_PropsVisible && tcProps.Parent.ClientSize.Height > Height - 100 && Height > 200)
+				tcProps.Parent.ClientSize = new Size(tcProps.Parent.ClientSize.Width, Height - 100);
+		}
+
+		private void consGrid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
+		{
+			// A row of the cell's history opens the document it came from.
+			object cardCode = e.Row.Cells.Exists("CARDCODE") ? e.Row.Cells["CARDCODE"].Value : null;
+			if (cardCode != null && cardCode != DBNull.Value && Convert.ToInt64(cardCode) != CurDoc.Doc.FCardCode)
+				DocManager.OpenDocView(RepManagerObject.OpenDocument(Convert.ToInt64(cardCode), true), _SubSystem);
+		}
+		#endregion
+
+		#region The journal of the document's operations
+		/// <summary>
+		/// Nested begin/end calls are counted; only the outermost begin starts a fresh list of
+		/// receipts and locks the painting of the tabs, and only the outermost end makes their tabs.
+		/// </summary>
+		public void BeginOpJrnUpdate()
+		{
+			if (_JrnUpdateCounter == 0)
+			{
+				_ProtoData = new List<ProtoItemData>();
+				tcProps.BeginUpdate();
+			}
+			_JrnUpdateCounter++;
+		}
+
+		public void EndOpJrnUpdate()
+		{
+			_JrnUpdateCounter--;
+			if (_JrnUpdateCounter <= 0)
+			{
+				_JrnUpdateCounter = 0;
+				if (_ProtoData != null)
+				{
+					int key = 0;
+					foreach (ProtoItemData data in _ProtoData)
+						CheckCreateProtoTab(key++, data);
+				}
+				_ProtoData = null;
+				tcProps.EndUpdate();
+			}
+		}
+
+		/// <summary>
+		/// Reads the document's journal again and rebuilds the properties, errors, receipts and
+		/// linked documents tabs from it.
+		/// </summary>
+		public void UpdateCardJournal()
+		{
+			if (CurDoc == null || CurDoc.Doc == null)
+				return;
+			ZDocumentImplData doc = CurDoc.Doc;
+
+			ZvitData.DocJournalDS journal = new ZvitData.DocJournalDS();
+			journal.CARDSENDSTT.Merge(RepManagerObject.GetCardSttNames());
+			journal.CARDJOURNALOPER.Merge(RepManagerObject.GetCardJournalWithoutDataLite(doc.FCardCode));
+
+			BeginOpJrnUpdate();
+			try
+			{
+				CheckCreatePropsTab();
+				FillPropsTab(journal.CARDJOURNALOPER, journal.CARDSENDSTT);
+				CheckCreateErrorsTab();
+				CheckCreateDocSignersTab();
+
+				foreach (ZvitData.DocJournalDS.CARDJOURNALOPERRow row in journal.CARDJOURNALOPER)
+				{
+					// Operations that came with a file (a receipt, a reply) get a tab of their own.
+					if (row.IsOPERTYPENull() || row.IsOPERDATENull() || row.IsFILENAMENull() || row.FILENAME.Length == 0)
+						continue;
+					DocSendStt sendstt = (DocSendStt)Enum.Parse(typeof(DocSendStt), row.OPERTYPE.ToString());
+					DateTime operdate = row.OPERDATE;
+					string operName;
+					if (!GetOperName(ref sendstt, ref operdate, journal.CARDSENDSTT, CurDoc, _SubSystem, out operName))
+						continue;
+					_ProtoData.Add(new ProtoItemData
+					{
+						RowCode = (long)row.CODE,
+						Status = sendstt,
+						Date = operdate,
+						FileName = row.FILENAME,
+						Text = operName,
+						IdForm = doc.FormCode
+					});
+				}
+
+				if (_LinkedDocsTabEnabled && !tcProps.Tabs.Exists(LINKEDDOCS))
+				{
+					UltraTab tab = tcProps.Tabs.Add(LINKEDDOCS, "Пов'язані документи");
+					_UCLinkedDocs = new UCLinkedDocs();
+					_UCLinkedDocs.Dock = DockStyle.Fill;
+					tab.TabPage.Controls.Add(_UCLinkedDocs);
+					tab.Appearance.Image = EMPTY16x161_BMP;
+				}
+				if (_UCLinkedDocs != null)
+					_UCLinkedDocs.DocData = doc;
+			}
+			finally
+			{
+				EndOpJrnUpdate();
+			}
+
+			if (tcProps.Tabs.Exists("actions"))
+				tcProps.Tabs["actions"].Enabled = !_DisableActionTab;
+			if (needActivateFirstJournalItem && startShowOper && _PropsVisible)
+			{
+				needActivateFirstJournalItem = false;
+				CheckCreatePropsTab();
+			}
+		}
+
+		/// <summary>
+		/// The name of a journal operation as the send states book (CARDSENDSTT) gives it; an
+		/// operation the book does not name is not listed.
+		/// </summary>
+		private static bool GetOperName(ref DocSendStt sendstt, ref DateTime operdate, ZvitData.DocJournalDS.CARDSENDSTTDataTable sendsttTable,
+			UCDocEdit2 doc, SubSystems subSystem, out string operName)
+		{
+			operName = null;
+			foreach (ZvitData.DocJournalDS.CARDSENDSTTRow row in sendsttTable)
+			{
+				if (row.CODE == (long)sendstt && !row.IsNAMENull() && row.NAME.Length > 0)
+				{
+					operName = row.NAME;
+					return true;
+				}
+			}
+			return false;
+		}
+		#endregion
+
+		#region The errors of the document
+		void Doc_ClearErrorList()
+		{
+			UltraListView lw = FindErrorListView();
+			if (lw != null)
+				lw.Items.Clear();
+		}
+
+		void Doc_AddErrorInfo(MELVILIA.Report.Document.ErorrInfo ci)
+		{
+			CheckCreateErrorsTab();
+			UltraListView lw = FindErrorListView();
+			if (lw == null)
+				return;
+			UltraListViewItem li = lw.Items.Add(Guid.NewGuid().ToString("N"), ci);
+			li.Tag = ci;
+			li.Appearance.ForeColor = Color.Red;
+		}
+
+		void Doc_AddRangeErrorInfo(MELVILIA.Report.Document.ErorrInfo[] ci, UCDocEdit2.MessType messType)
+		{
+			CheckCreateErrorsTab();
+			UltraListView lw = FindErrorListView();
+			if (lw == null)
+				return;
+			lw.BeginUpdate();
+			try
+			{
+				foreach (MELVILIA.Report.Document.ErorrInfo info in ci)
+				{
+					UltraListViewItem li = lw.Items.Add(Guid.NewGuid().ToString("N"), info);
+					li.Tag = info;
+					li.Appearance.ForeColor = messType == UCDocEdit2.MessType.Error ? Color.Red : Color.Green;
+				}
+			}
+			finally
+			{
+				lw.EndUpdate();
+			}
+		}
+
+		/// <summary>
+		/// After a check the errors tab shows what the check found; after a save with errors it
+		/// opens by itself.
+		/// </summary>
+		void Doc_UpdateErrorInfoView(bool callFromSave)
+		{
+			if (!EditParams.EnableErrorTab || CurDoc == null || CurDoc.Doc == null)
+				return;
+			UltraTab tab; UltraListView lw; UltraPanel pnlClient, pnlBottom;
+			FindErrorsTabComponents(out tab, out lw, out pnlClient, out pnlBottom);
+			if (tab != null)
+				tcProps.Tabs.Remove(tab);
+			CreateErrorsTab();
+			if (CurDoc.Doc.ErrorInfo != null && CurDoc.Doc.ErrorInfo.Count > 0)
+				ShowErrorsTab();
+			else if (!callFromSave)
+				ShowErrorsTab();
+		}
+		#endregion
 	}
 }
