@@ -108,7 +108,8 @@ namespace ZvitClientInterface
         void CloseAllExceptMainMenuAndCurrent();
         void BringMainFormToFront();
         void RefreshView(bool onlyCurrent);
-        void RefreshViewSpecial(RefreshEventKind kind);
+        /// <summary>Refreshes the views after an event of this kind; false when nothing was refreshed.</summary>
+        bool RefreshViewSpecial(RefreshEventKind kind);
         void LockRefreshView();
         void UnlockRefreshView();
         void BeginMainUpdate();

@@ -631,9 +631,12 @@ namespace ezvit
             });
         }
 
-        public void RefreshViewSpecial(RefreshEventKind kind)
+        public bool RefreshViewSpecial(RefreshEventKind kind)
         {
+            if (_RefreshLocks > 0)
+                return false;
             RefreshView(false);
+            return true;
         }
 
         public void LockRefreshView() { _RefreshLocks++; }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using ZvitData;
 using ZvitInterface;
+using ZvitShared.MailFiltering;
 
 namespace ZvitShared.Helpers
 {
@@ -32,6 +35,79 @@ namespace ZvitShared.Helpers
 			if (HideStatusProgressHandler != null)
 				HideStatusProgressHandler();
 		}
+
+		// The calls back into the program that hosts the mechanics, each set by that program
+		// (CtxProvider in the client); a host that leaves one unset has no such call.
+
+		// Wait and progress windows, the status line and the main window's view.
+		public Func<string, object> ShowWaitHandler;
+		public Action<object> HideWaitHandler;
+		public Action<object, string> UpdateWaitCaptionHandler;
+		public Func<string, int, int, object> ShowProgressHandler;
+		public Action<object, int, int, string> UpdateProgressHandler;
+		public Action<object> HideProgresHandler;
+		public Action<string, int, int> UpdateStatusProgressHandler;
+		public Action<string> AddSubPanelWithTextHandler;
+		public Action<string> ShowExportStatusHandler;
+		public Action HideExportStatusHandler;
+		public Action<PdfExportErrorKind> ShowPDFExportStatusMessageHandler;
+		public Action<bool> RefreshViewHandler;
+		public Func<RefreshEventKind, bool> RefreshViewSpecialHandler;
+		public Action LockRefreshViewHandler;
+		public Action UnlockRefreshViewHandler;
+		public Action<bool, bool> ResetMailMsgCtrlHandler;
+		public Action<bool> SwitchReceiveHandler;
+		public Action<bool> SwitchAutoReceiveHandler;
+		public Action<string[], bool> SetMenuItemsEnabledHandler;
+		public Action<string[], bool> SetMenuItemsVisibleHandler;
+		public Action<int> SetPercentTxtHandler;
+		public Action<bool> SetZoomVisibleHandler;
+		public Func<long, bool> CheckIsDocOpenInEFORMHandler;
+		public Func<bool, bool> ExitMainHandler;
+		public Action DoEventsHandler;
+
+		// Questions to the user.
+		public Func<MailAddrType, MailAddrBookDS.ADDRBOOKRow> ShowSelAddrHandler;
+		public Func<MailAddrType, int, bool, MailAddrBookDS.ADDRBOOKRow> ShowSelAddrHandler3;
+		public Func<MailAddrType[], int, bool, int, MailAddrBookDS.ADDRBOOKRow> ShowSelAddrHandler4;
+		public Func<MailAddrBookDS.ADDRBOOKRow, bool, MailAddrBookDS.ADDRBOOKRow> ProcessMailTestHandler;
+		public Action<FirmParamsPage> ShowFirmParamsHandler;
+		public Action<IMailReceivePrt> ShowProtoExHandler;
+		public Action<IMailReceivePrt, bool, bool> ShowProtoExHandler2;
+		public Func<string, string, bool, string, string> QueryCommentHandler;
+		public Func<string> QueryFolderFromUserHandler;
+		public Func<string, string, string, bool, string> QueryUserSaveFileHandler;
+		public Func<string, string, IEnumerable<string>, Dictionary<string, string>> QueryAutoProcParamsHandler;
+		public Func<PrintOtherDocInfoArgs, bool> CallFormPrintOtherDocInfoHandler;
+		public Action<string, string, string> ShowShutDownStationHandler;
+		public Action<NaklMainTableList, NaklMainTableList, SignerChecker> CorrectSignersHanlder;
+		public Func<DataTable, string, string, Dictionary<string, object>> GetRefBookRecordHandler;
+		public Func<string, string, string, string, DateTime?, List<SpecOpWebDocContact>> GetDocContactListHandler;
+		public Func<string> GetWarnMessageHandler;
+		public Func<string> GetWarnMessageRetHandler;
+		public Func<long, bool, bool> DocFlowSubSysEnabledHandler;
+		public Action ExportPlannedPdfDocumentsHandler;
+		public Func<string, Dictionary<string, string>> _GetUserConfigHandler;
+		public Action<string, Dictionary<string, string>> _SaveUserConfigHandler;
+
+		// Keys, signing and the crypto session.
+		public Func<CertDS.CERTIFDataTable, DocSignState, CertSk> QueryAdditionalKeysWithCertHandler;
+		public Func<CertDS.CERTIFDataTable, SignInfo, CertSk> QueryAdditionalKeyWithCertByInfoHandler;
+		public Func<Ctx, SignInfo, SubSystems, List<long>, CertSk> QueryAdditionalKeysHandler;
+		public Func<CertDS.CERTIFDataTable, DocSignState, CertSk> GetKeyByAnotherCertKeyHandler;
+		public Func<CertDS.CERTIFDataTable, DocSignState, CertSk> QuerySkFromListHandler;
+		public GetKeyFromCacheDelegate GetKeyFromCacheHandler;
+		public QueryDecryptKey QueryDecryptKey;
+		public QueryDocResponseDelegate QueryDocResponse;
+		public IncludeSignMatrixSettingsDelegate IncludeSignMatrixSettings;
+		public Func<Dictionary<LogEnum, List<ZFormPartSubSys>>, Dictionary<ZFormPartSubSys, int>, bool> QueryAllRequiredCertHandler;
+		public Func<CertDS.CERTIFDataTable, bool, bool> SelectFewCertsHandler;
+		public Action<List<long>, SignInfo> AddLogEvents;
+		public Action BeginCryptoTransHandler;
+		public Action EndCryptoTransHandler;
+		public Func<bool> IsInCryptoTransHandler;
+		public Action ReSetOrgInfoHandler;
+		public Action ClearAllKeysHandler;
 
 		public abstract string FirmName { get; set; }
 		public abstract List<long> BundledOrgCodes { get; set; }
