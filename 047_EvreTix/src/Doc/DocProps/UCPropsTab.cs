@@ -711,6 +711,502 @@ namespace EvreTix.Doc.DocProps
             }
         }
         #endregion
+            #region The members the other pieces and the designer use
+        protected const string LINKEDDOCS = "linkeddocs";
+        private const string BTSHOWLINKED = "btShowLinked";
+        private const string BTDEGROUP = "btDegroup";
+        private const string BTSETSTRUCT = "btSetStruct";
+        private const string BTDELETESTRUCT = "btDeleteStruct";
+        private const string EXCLUDE_CURRENT = "btExcludeCurrent";
+
+        private static Dictionary<string, string> _customRes = new Dictionary<string, string>()
+        {
+            { "add_attachment", "add_item" },
+            { "add_rec", "add_item" },
+            { "del_rec", "delete_item" },
+            { "edit_rec", "edit_item" },
+            { "export", "save" }
+        };
+
+        private Color _SubSystemColor;
+
+        public IReps RepManagerObject
+        {
+            get { return ObjHelper.GetReps; }
+        }
+
+        /// <summary>The document whose journal the panel shows; its routes are read with it.</summary>
+        public ZDocumentImplData DocData
+        {
+            get { return _DocData; }
+            set
+            {
+                _DocData = value;
+                _DocRoutes = value == null ? null : ObjHelper.GetRTFs.GetDocRoutes(value.FCardCode);
+            }
+        }
+
+        /// <summary>The colour of the subsystem, drawn as the border of the tabs.</summary>
+        public Color SubSystemColor
+        {
+            get { return _SubSystemColor; }
+            set
+            {
+                _SubSystemColor = value;
+                tcProps.Appearance.BorderColor = value;
+            }
+        }
+
+        public event EventHandler<DocPropsActionEventArgs> Action;
+
+        /// <summary>Raised when the register's data changed under the panel (a receipt was read, a file decrypted).</summary>
+        public event EventHandler RstDataUpdated;
+
+        event EventHandler<EventArgs> IPropsTabViewer.RstDataUpdated
+        {
+            add { RstDataUpdated += new EventHandler(value); }
+            remove { RstDataUpdated -= new EventHandler(value); }
+        }
+
+        /// <summary>What refreshes the document after an action of the panel.</summary>
+        public void SetRefreshDelegate(Action callBack)
+        {
+            RefreshDocument = callBack;
+        }
+
+        public void SetTitle(string title)
+        {
+            (tbMgrProps.Toolbars[0].Tools["caption"] as LabelTool).SharedProps.Caption = title;
+        }
+        #endregion
+
+        #region Showing and hiding the panel
+        private void HideProps()
+        {
+            if (!_PropsVisible)
+                return;
+            // Only the tab strip stays visible.
+            _PropsHeight = Height;
+            Height = tcProps.Height - tcProps.TabPageSize.Height;
+            if (_TabPropsSplitter != null)
+                _TabPropsSplitter.Visible = false;
+            _PropsVisible = false;
+            tcProps.SelectedTab = null;
+            tcProps.ActiveTab = null;
+        }
+
+        private void ShowProps()
+        {
+            if (_PropsVisible)
+                return;
+            Height = _OpenedForLinkedDocs ? OPENED_FOR_LINKED_DOCS_HEIGHT : _PropsHeight;
+            if (_TabPropsSplitter != null)
+                _TabPropsSplitter.Visible = true;
+            _PropsVisible = true;
+        }
+
+        private void tcProps_MouseClick(object sender, MouseEventArgs e)
+        {
+            // A second click on the open tab closes the panel; a click on another tab opens it.
+            UIElement element = tcProps.UIElement.ElementFromPoint(e.Location);
+            while (element != null)
+            {
+                Infragistics.Win.UltraWinTabs.TabItemUIElement tabItemElement = element as Infragistics.Win.UltraWinTabs.TabItemUIElement;
+                if (tabItemElement != null && element.Enabled)
+                {
+                    if (tabItemElement.TabItem.Index == _currTabIndex && _PropsVisible)
+                    {
+                        HideProps();
+                        _currTabIndex = -1;
+                        return;
+                    }
+                    ShowProps();
+                    _currTabIndex = tabItemElement.TabItem.Index;
+                    tcProps.Tabs[_currTabIndex].Active = true;
+                    tcProps.Tabs[_currTabIndex].Selected = true;
+                    return;
+                }
+                element = element.Parent;
+            }
+        }
+
+        private void tcProps_ActiveTabChanged(object sender, ActiveTabChangedEventArgs e)
+        {
+            if (_DocControlAdapter != null)
+                _DocControlAdapter.ActiveTabChanged(sender, e);
+            OnActiveTabChanged(e);
+        }
+
+        private void tcProps_SizeChanged(object sender, EventArgs e)
+        {
+            tableLayout.Width = tcProps.Width / 2;
+        }
+
+        private void tcProps_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && _PropsVisible)
+            {
+                HideProps();
+                _currTabIndex = -1;
+            }
+        }
+
+        /// <summary>A tab of a receipt not read yet blinks until it is opened.</summary>
+        private void tmBlink_Tick(object sender, EventArgs e)
+        {
+            foreach (UltraTab tab in tcProps.Tabs)
+            {
+                ProtoTabData tabData = tab.Tag as ProtoTabData;
+                if (tabData != null && tabData.ItemData != null && !tabData.ItemData.IsUReaded && !tab.Active)
+                    tab.Appearance.Image = tab.Appearance.Image == MARK_BMP ? EMPTY16x161_BMP : MARK_BMP;
+            }
+        }
+
+        private void tbMgrProps_ToolClick(object sender, ToolClickEventArgs e)
+        {
+            switch (e.Tool.Key)
+            {
+                case "export":
+                    ExportProps();
+                    break;
+                case "print":
+                    PrintProps();
+                    break;
+                case "sign_check":
+                    CheckSigns();
+                    break;
+                case "add_attachment":
+                    AddAppendix();
+                    break;
+                case "close":
+                    HideProps();
+                    _currTabIndex = -1;
+                    break;
+                default:
+                    // The other tools (the linked documents' and the appendices') act through the
+                    // panel's owner.
+                    if (Action != null)
+                        Action(this, new DocPropsActionEventArgs(e.Tool.Key));
+                    break;
+            }
+        }
+        #endregion
+
+        #region Journal, receipts and errors tabs
+        /// <summary>Operations that came with a file (a receipt, a reply) get a tab each, once the update ends.</summary>
+        void IPropsTabViewer.AddOpJrnItem(DocJournalDS.CARDJOURNALOPERRow card_journal_oper_row, DocJournalDS.CARDSENDSTTDataTable card_sendstt_table, ref int added_row)
+        {
+            DocJournalDS.CARDJOURNALOPERRow row = card_journal_oper_row;
+            if (_ProtoData == null || row.IsOPERTYPENull() || row.IsOPERDATENull() || row.IsFILENAMENull() || row.FILENAME.Length == 0)
+                return;
+            DocSendStt sendstt = (DocSendStt)Enum.Parse(typeof(DocSendStt), row.OPERTYPE.ToString());
+            DateTime operdate = row.OPERDATE;
+            string operName;
+            if (!GetOperName(ref sendstt, ref operdate, card_sendstt_table, out operName))
+                return;
+            _ProtoData.Add(new ProtoItemData
+            {
+                RowCode = (long)row.CODE,
+                Status = sendstt,
+                Date = operdate,
+                FileName = row.FILENAME,
+                Text = operName,
+                IdForm = _DocData == null ? 0 : _DocData.FormCode
+            });
+            added_row++;
+        }
+
+        /// <summary>The name the send states book (CARDSENDSTT) gives an operation; one it does not name is not listed.</summary>
+        private static bool GetOperName(ref DocSendStt sendstt, ref DateTime operdate, DocJournalDS.CARDSENDSTTDataTable sendsttTable, out string operName)
+        {
+            operName = null;
+            foreach (DocJournalDS.CARDSENDSTTRow row in sendsttTable)
+            {
+                if (row.CODE == (long)sendstt && !row.IsNAMENull() && row.NAME.Length > 0)
+                {
+                    operName = row.NAME;
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Receipts in the order of their operations.</summary>
+        private static int ProtoItemDataCmp(ProtoItemData x, ProtoItemData y)
+        {
+            int result = x.Date.CompareTo(y.Date);
+            return result != 0 ? result : x.RowCode.CompareTo(y.RowCode);
+        }
+
+        /// <summary>
+        /// The receipts of a tax invoice: the latest receipt of each kind is kept, the earlier ones
+        /// of the same kind are dropped.
+        /// </summary>
+        private static void RegroupNaklKvt(ref ProtoItemData[] protoItems)
+        {
+            protoItems = protoItems.GroupBy(item => item.Status).Select(group => group.Last()).OrderBy(item => item.Date).ThenBy(item => item.RowCode).ToArray();
+        }
+
+        /// <summary>Keeps one content tab per journal row.</summary>
+        protected virtual void CheckCreateProtoTab(int key, ProtoItemData data)
+        {
+            foreach (UltraTab tab in tcProps.Tabs)
+            {
+                ProtoTabData tabData = tab.Tag as ProtoTabData;
+                if (tabData != null && tabData.ItemData != null && tabData.ItemData.RowCode == data.RowCode)
+                    return;
+            }
+            UltraTab newTab = tcProps.Tabs.Add(Guid.NewGuid().ToString("N"), data.Text);
+            newTab.Tag = new ProtoTabData { Kind = ProtoTabKind.Content, ItemData = data };
+            newTab.Appearance.Image = EMPTY16x161_BMP;
+            newTab.TabPage.Resize += new EventHandler(ProtoTabPage_Resize);
+        }
+
+        /// <summary>The rich text box of a content tab, made when the tab has none yet.</summary>
+        private void FindProtoTabComponents(UltraTab tab, out RichTextBox tb)
+        {
+            tb = null;
+            if (tab == null)
+                return;
+            foreach (Control c in tab.TabPage.Controls)
+            {
+                tb = c as RichTextBox;
+                if (tb != null)
+                    return;
+            }
+            tb = new RichTextBox { BorderStyle = BorderStyle.None, ReadOnly = true, BackColor = BodyBackColor, Dock = DockStyle.Fill };
+            tab.TabPage.Controls.Add(tb);
+        }
+
+        protected void FillContentTab(RichTextBox kvtRich, ProtoTabData tabData)
+        {
+            FillContentTab_Old(kvtRich, tabData);
+        }
+
+        private void ProtoTabPage_Resize(object sender, EventArgs e)
+        {
+            // The content keeps the page's width.
+            foreach (Control c in ((Control)sender).Controls)
+            {
+                if (c.Dock == DockStyle.None)
+                    c.Width = ((Control)sender).ClientSize.Width;
+            }
+        }
+
+        /// <summary>The errors tab: its list view inside a white client panel, made when missing.</summary>
+        protected virtual void FindErrorsTabComponents(out UltraTab tab, out Infragistics.Win.UltraWinListView.UltraListView lw, out UltraPanel pnlClient, out UltraPanel pnlBottom)
+        {
+            tab = null;
+            lw = null;
+            pnlClient = null;
+            pnlBottom = null;
+            foreach (UltraTab t in tcProps.Tabs)
+            {
+                ProtoTabData td = t.Tag as ProtoTabData;
+                if (td != null && td.Kind == ProtoTabKind.ErrorList)
+                {
+                    tab = t;
+                    break;
+                }
+            }
+            if (tab == null)
+                return;
+            foreach (Control c in tab.TabPage.Controls)
+            {
+                pnlClient = c as UltraPanel;
+                if (pnlClient != null)
+                    break;
+            }
+            if (pnlClient == null)
+            {
+                pnlClient = new UltraPanel();
+                pnlClient.Appearance.BackColor = BodyBackColor;
+                pnlClient.ClientArea.Padding = new Padding(8);
+                tab.TabPage.Controls.Add(pnlClient);
+                pnlClient.Dock = DockStyle.Fill;
+            }
+            foreach (Control c in pnlClient.ClientArea.Controls)
+            {
+                if (pnlBottom == null) pnlBottom = c as UltraPanel;
+                if (lw == null) lw = c as Infragistics.Win.UltraWinListView.UltraListView;
+            }
+            if (lw == null)
+            {
+                lw = new Infragistics.Win.UltraWinListView.UltraListView();
+                lw.BorderStyle = UIElementBorderStyle.None;
+                lw.View = Infragistics.Win.UltraWinListView.UltraListViewStyle.List;
+                lw.ViewSettingsList.MultiColumn = false;
+                pnlClient.ClientArea.Controls.Add(lw);
+                lw.Dock = DockStyle.Fill;
+            }
+        }
+
+        private void LWErrors_ItemActivated(object sender, Infragistics.Win.UltraWinListView.ItemActivatedEventArgs e)
+        {
+            MELVILIA.Report.Document.ErorrInfo ei = e.Item == null ? null : e.Item.Tag as MELVILIA.Report.Document.ErorrInfo;
+            if (ei != null && _DocControlAdapter != null)
+                _DocControlAdapter.SelecterErrorChanged(ei);
+        }
+
+        public Infragistics.Win.UltraWinListView.UltraListView FindErrorListView()
+        {
+            FindErrorsTabComponents(out UltraTab tab, out Infragistics.Win.UltraWinListView.UltraListView lw, out UltraPanel pnlClient, out UltraPanel pnlBottom);
+            return lw;
+        }
+
+        public void CheckCreateErrorsTab()
+        {
+            if (FindErrorListView() == null)
+                CreateErrorsTab();
+        }
+
+        /// <summary>The errors tab made again from the document's errors.</summary>
+        public void RefreshErrorTab()
+        {
+            FindErrorsTabComponents(out UltraTab tab, out Infragistics.Win.UltraWinListView.UltraListView lw, out UltraPanel pnlClient, out UltraPanel pnlBottom);
+            if (tab != null && !EnableProtoErrorTab)
+                tcProps.Tabs.Remove(tab);
+            CreateErrorsTab();
+        }
+
+        public void ShowErrorsTab()
+        {
+            FindErrorsTabComponents(out UltraTab tab, out Infragistics.Win.UltraWinListView.UltraListView lw, out UltraPanel pnlClient, out UltraPanel pnlBottom);
+            if (tab == null)
+                return;
+            tcProps.ActiveTab = tab;
+            tab.Selected = true;
+            _currTabIndex = tab.Index;
+            ShowProps();
+        }
+
+        public void CheckCreatePropsTab()
+        {
+            foreach (UltraTab tab in tcProps.Tabs)
+            {
+                ProtoTabData td = tab.Tag as ProtoTabData;
+                if (td != null && td.Kind == ProtoTabKind.Props)
+                    return;
+            }
+            UltraTab newTab = tcProps.Tabs.Add("props", "Властивості");
+            newTab.Tag = new ProtoTabData { Kind = ProtoTabKind.Props, ItemData = null };
+            newTab.Appearance.Image = EMPTY16x161_BMP;
+        }
+
+        /// <summary>The properties tab filled again from the journal already read.</summary>
+        public void UpdatePropsTab()
+        {
+            if (_DocData == null)
+                return;
+            CheckCreatePropsTab();
+            InterfaceInstance.FillPropsTab(cardJournalDS.CARDJOURNALOPER, cardJournalDS.CARDSENDSTT);
+        }
+
+        /// <summary>The tab of the sides of a two-sided document (its route), when it has one.</summary>
+        public void CheckCreateSidesTab()
+        {
+            if (_DocRoutes == null || _DocRoutes.Count == 0 || tcProps.Tabs.Exists("sides"))
+                return;
+            UltraTab tab = tcProps.Tabs.Add("sides", "Сторони");
+            tab.Tag = new ProtoTabData { Kind = ProtoTabKind.Props, ItemData = null };
+            tab.Appearance.Image = EMPTY16x161_BMP;
+            ListBox list = new ListBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None, BackColor = BodyBackColor };
+            foreach (DocRoute route in _DocRoutes)
+                list.Items.Add(route);
+            tab.TabPage.Controls.Add(list);
+        }
+
+        public void CheckCreateLinkedDocsTab()
+        {
+            if (!_LinkedDocsTabEnabled || _DocData == null)
+                return;
+            if (_UCLinkedDocs == null)
+                CreateLinkedDocsTab();
+            _UCLinkedDocs.DocData = _DocData;
+            _LinkedDocsTabVisible = LinkedDocsCount > 0;
+        }
+
+        private void CreateLinkedDocsTab()
+        {
+            UltraTab tab = FindLinkedDocsTab() ?? tcProps.Tabs.Add(LINKEDDOCS, "Пов'язані документи");
+            tab.Appearance.Image = EMPTY16x161_BMP;
+            _UCLinkedDocs = new UCLinkedDocs();
+            _UCLinkedDocs.Dock = DockStyle.Fill;
+            tab.TabPage.Controls.Add(_UCLinkedDocs);
+        }
+
+        private UltraTab FindLinkedDocsTab()
+        {
+            return tcProps.Tabs.Exists(LINKEDDOCS) ? tcProps.Tabs[LINKEDDOCS] : null;
+        }
+        #endregion
+
+        #region Appendices
+        /// <summary>Reads the document's appendices again; true when there are any.</summary>
+        public bool UpdateAppendixData()
+        {
+            if (_DocData == null || !_AppendixTabEnabled)
+            {
+                _AppendixData = null;
+                return false;
+            }
+            _AppendixData = MELVILIAEnvironment.GetObject<IAppendixRD>().GetAppendixesForDoc(_DocData.FCardCode).ToList();
+            if (AppendixTabChanged != null)
+                AppendixTabChanged(_AppendixData);
+            return _AppendixData.Count > 0;
+        }
+
+        public int GetAppendixCount()
+        {
+            return _AppendixData == null ? 0 : _AppendixData.Count;
+        }
+
+        public void ShowAppendixTab()
+        {
+            CheckCreateAppendixTab();
+            if (!tcProps.Tabs.Exists("appendix"))
+                return;
+            UltraTab tab = tcProps.Tabs["appendix"];
+            tcProps.ActiveTab = tab;
+            tab.Selected = true;
+            _currTabIndex = tab.Index;
+            ShowProps();
+        }
+
+        /// <summary>The appendix is added by the panel's owner, which knows the document's form.</summary>
+        public void ShowAppendixForm()
+        {
+            AddAppendix();
+        }
+
+        private void AddAppendix()
+        {
+            if (Action != null)
+                Action(this, new DocPropsActionEventArgs("add_attachment"));
+            UpdateAppendixData();
+        }
+
+        /// <summary>For an appendix shown as a document: the panel keeps only its actions tab.</summary>
+        public void ShowOnlyActionForDocAppendix()
+        {
+            for (int i = tcProps.Tabs.Count - 1; i >= 0; i--)
+            {
+                if (tcProps.Tabs[i].Key != "actions")
+                    tcProps.Tabs[i].Visible = false;
+            }
+        }
+
+        private void linkLabel_LinkClicked(object sender, Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs e)
+        {
+            // The link of an appendix names its code; it is exported for the user to open.
+            e.OpenLink = false;
+            if (_AppendixData == null)
+                return;
+            RtfAppendixe appendix = _AppendixData.FirstOrDefault(a => a.Code.ToString() == e.LinkRef);
+            if (appendix != null)
+                PDRstUtils.ExportAppendix(_DocData.IsArchivedDoc, appendix, _AppendixesArchiveDS);
+        }
+        #endregion
     }
 
 }
