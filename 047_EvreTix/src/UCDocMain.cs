@@ -64,6 +64,12 @@ namespace EvreTix
 			return CurDoc != null && CurDoc.Doc != null && !CurDoc.Doc.ReadOnly;
 		}
 
+		/// <summary>Shows or hides the journal under the editor (the main window's protocol button).</summary>
+		public void ShowHideDocProtocol(bool show)
+		{
+			_lvJournal.Visible = show;
+		}
+
 		public void UpdateCardJournal()
 		{
 			if (CurDoc == null || CurDoc.Doc == null)

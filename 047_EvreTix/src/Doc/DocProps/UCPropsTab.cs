@@ -768,6 +768,13 @@ namespace EvreTix.Doc.DocProps
             remove { RstDataUpdated -= new EventHandler(value); }
         }
 
+        /// <summary>A border drawn around the panel's toolbar, where the panel sits on a white view.</summary>
+        public bool DrawToolbarBorder
+        {
+            get { return ultraPanel1.BorderStyle != UIElementBorderStyle.None; }
+            set { ultraPanel1.BorderStyle = value ? UIElementBorderStyle.Solid : UIElementBorderStyle.None; }
+        }
+
         /// <summary>What refreshes the document after an action of the panel.</summary>
         public void SetRefreshDelegate(Action callBack)
         {

@@ -1,4 +1,4 @@
-namespace EvreTix.Doc
+namespace EvreTix
 {
 	/// <summary>
 	/// The journal whose documents OnlineManager asks the site for (the "rstpart" of the
