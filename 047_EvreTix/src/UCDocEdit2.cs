@@ -1015,5 +1015,135 @@ namespace EvreTix
         private bool _LockSyncZoom;
         private bool isDocInPartialEditMode;
         private bool needViewReport;
+
+        #region Members the older editor (UCDocEdit) has and this one is called with
+        public virtual void SetFocus()
+        {
+            if (IsEFormMode)
+                eForm.SetFocus();
+            else
+                viewVisualDocument.SetReportFocus();
+        }
+
+        /// <summary>The document with the other documents of its packet.</summary>
+        private List<long> GetPacketDocsWithCurrent()
+        {
+            var Cardcodes = new List<long>();
+            Cardcodes.Add(this.Doc.FCardCode);
+            List<long> cards = ZvitInterface.ObjHelper.GetReps.GetCardcodesPacketFormWithoutCurrent(FDocData.FCardCode);
+            if (cards != null)
+                Cardcodes.AddRange(cards);
+            return Cardcodes;
+        }
+
+        public virtual void RefreshSysFields(bool rebuild)
+        {
+            if (ReadOnly)
+                return;
+            if (EditParams != null)
+            {
+                EvreTix.Doc.PerformActionEventArgs e = new EvreTix.Doc.PerformActionEventArgs();
+                EditParams.OnRefreshSysFieldsDocument(this, e);
+                // The edit parameters may do the refresh themselves.
+                if (e.Performed)
+                    return;
+            }
+            // Scripts are paused while the system fields load, and the document is calculated
+            // once at the end.
+            bool isScriptAllow = false;
+            try
+            {
+                if (visualDoc.Script != null)
+                {
+                    isScriptAllow = visualDoc.Script.isScriptAllow;
+                    visualDoc.Script.isScriptAllow = false;
+                }
+                System.Data.DataSet data = RepManagerObject.GetSysFields(FDocData.FCardCode);
+                if (IsEFormMode)
+                    eForm.RefreshSysFields(data);
+                VisualDocDSConverter visualDocDsConverter = new VisualDocDSConverter(visualDoc);
+                visualDocDsConverter.SetDS(0, data);
+            }
+            finally
+            {
+                if (visualDoc.Script != null)
+                    visualDoc.Script.isScriptAllow = isScriptAllow;
+            }
+            if (visualDoc.Script != null)
+                visualDoc.Script.CalculateDocument();
+            if (rebuild)
+            {
+                if (IsEFormMode)
+                {
+                    (eForm as DocEFormOperationEx)?.AfterRefreshSysFields();
+                    RefreshDocument();
+                }
+                // The classic view is rebuilt when there is no e-form or the e-form is hidden.
+                if (!IsEFormMode || !(eForm?.FormVisible ?? false))
+                {
+                    if (viewVisualDocument.ActivePage == null || viewVisualDocument.ActivePage.Row == -1)
+                        viewVisualDocument.RebuildReport();
+                    else
+                        viewVisualDocument.Rebuild(viewVisualDocument.ActivePage.Row);
+                    viewVisualDocument.ResetCurrentCellFocus();
+                }
+            }
+        }
+
+        public virtual void OpenCellDictionary()
+        {
+            if (ReadOnly)
+                return;
+            if (IsEFormMode)
+                eForm.OpenCellDictionary();
+            viewVisualDocument.CallActiveCellDictionary();
+        }
+
+        public virtual void AddTableRow()
+        {
+            if (ReadOnly)
+                return;
+            if (IsEFormMode)
+                eForm.AddTableRow();
+            else
+                viewVisualDocument.CallAddTableRow();
+        }
+
+        public virtual void DeleteTableRow()
+        {
+            if (ReadOnly)
+                return;
+            if (IsEFormMode)
+                eForm.DeleteTableRow();
+            else
+                viewVisualDocument.CallDeleteTableRow();
+        }
+
+        /// <summary>
+        /// A copy of the document into the period the user picks, opened in its own tab; a packet
+        /// query's child is copied under its parent.
+        /// </summary>
+        public void copy_Execute(ToolBase tool)
+        {
+            if (RepManagerObject.CheckIsDPAPacketForm(FDocData.FCardData.FORM, PacketFormType.DpaRequest))
+            {
+                long idParent = (int)FDocData.FDocSendStt == 0 ? RepManagerObject.GetIDParentByCardCode(FDocData.FCardCode) : 0;
+                long cardCode = FormSelPerPackedList.CopyChild(FDocData.FCardCode, idParent, FDocData.FCardData.PERDATE,
+                                    (EPeriodType)FDocData.FCardData.PERTYPE, (DocMoveType)FDocData.FCardData.MOVETYPE, Client.Globals.CurrentFirm);
+                if (cardCode > 0)
+                {
+                    ZDocumentImplData repData = RepManagerObject.OpenDocument(cardCode, false);
+                    if (repData != null)
+                        DocManager.OpenDocView(repData, _SubSystem);
+                }
+                return;
+            }
+
+            ZDocumentImplData docData = FormSelectCopyPeriod.CopyDocument(FDocData.FCardData.PERDATE, (EPeriodType)FDocData.FCardData.PERTYPE,
+                FDocData.FCardCode);
+            if (docData != null)
+                UCDocMain2.OpenDocView(docData, EditParams != null ? (DocEditParams)EditParams.Clone() : null, _SubSystem);
+        }
+        #endregion
     }
 }
