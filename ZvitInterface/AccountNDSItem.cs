@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class AccountNDSItem
 	{
+		public string INN;
 		public object INNFieldName;
 		public object Line;
 		public System.DateTime QDate;
