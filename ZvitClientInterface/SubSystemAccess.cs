@@ -18,7 +18,7 @@ namespace ZvitClientInterface
         /// <summary>
         /// True when the user may do that in the subsystem; otherwise, when asked, the user is told.
         /// </summary>
-        public static bool IsAccess(SubSystems subSystem, SettingsType settingsType, bool showMessage = true)
+        public static bool IsAccess(SubSystems subSystem, SettingsType settingsType, bool showMessageBoxOnFalse = true)
         {
             KeyValuePair<SubSystems, SettingsType> key = new KeyValuePair<SubSystems, SettingsType>(subSystem, settingsType);
             bool access;
@@ -27,9 +27,15 @@ namespace ZvitClientInterface
                 if (!_Cache.TryGetValue(key, out access))
                     _Cache[key] = access = SubSystemAccessShared.IsAccess(Globals.Ctx, subSystem, settingsType, false);
             }
-            if (!access && showMessage)
+            if (!access && showMessageBoxOnFalse)
                 MsgBox.Show("Недостатньо прав для виконання операції.", Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return access;
+        }
+
+        /// <summary>The same, for a subsystem given by its code (as the tax invoices join two subsystems' codes).</summary>
+        public static bool IsAccess(long subSystem, SettingsType settingsType, bool showMessageBoxOnFalse = true)
+        {
+            return IsAccess((SubSystems)subSystem, settingsType, showMessageBoxOnFalse);
         }
 
         /// <summary>True when the user may see the subsystem.</summary>
