@@ -1,0 +1,37 @@
+using System;
+using ZvitShared.Helpers;
+
+namespace ZvitShared.Mechanics
+{
+	/// <summary>
+	/// The printing of the program's documents in a context (the client's, or the service's in automatic processing):
+	/// the client's print (DocPrint) builds on it, and the PDF export prints through it into its ExportPath.
+	/// </summary>
+	[Serializable]
+	public class PrintingBase : IDisposable
+	{
+		protected readonly Ctx _Ctx;
+
+		public string ExportPath;
+
+		public PrintingBase(Ctx ctx)
+		{
+			_Ctx = ctx;
+		}
+
+		public static PrintingBase Create(Ctx ctx)
+		{
+			return new PrintingBase(ctx);
+		}
+
+		/// <summary>Whether the signers' pictures are printed, as the context's settings say.</summary>
+		public bool PrintSignImages
+		{
+			get { return _Ctx.PrintSignImages; }
+		}
+
+		public virtual void Dispose()
+		{
+		}
+	}
+}
