@@ -1,23 +1,23 @@
 namespace ZvitShared.Const
 {
 	/// <summary>
-	/// The kinds of the VAT registers and reports: the registers of tax invoices (sales, purchases, returns, the
-	/// balance, the individual's) and the kinds of the VAT return.
+	/// The kinds of the VAT reports and registers: the kinds of the VAT return and the registers of tax invoices (the
+	/// balance, sales, purchases, returns, the individual's).
 	/// </summary>
 	public enum VATKind
 	{
-		Sale,
-		Purchase,
-		Return,
-		Balance,
-		Fiz,
 		Regular,
+		RefundUsingCEC,
 		Reduced,
 		Agricultural,
 		MilkMeat,
 		Individual,
-		RefundUsingCEC,
 		VATUANew01082016,
 		VATUANew01012020,
+		Balance,
+		Sale,
+		Purchase,
+		Return,
+		Fiz,
 	}
 }
