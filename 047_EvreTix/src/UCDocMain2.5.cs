@@ -13,6 +13,7 @@ using ZvitClientInterface;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using ZvitInterface;
+using MessageParsingData = ZvitInterface.MessageParsingData;
 using ZvitInterface.Doc;
 using ColumnStyle = System.Windows.Forms.ColumnStyle;
 

@@ -17,7 +17,7 @@ using EvreTix.Properties;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Mail;
-using static ZvitInterface.MessageParsingData;
+using ZvitInterface.MessageParsingData;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 using ZvitOleDb;

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using Infragistics.Win.Misc;
 using ZvitClientInterface;
 using ZvitInterface;
-using static ZvitInterface.MessageParsingData;
+using ZvitInterface.MessageParsingData;
 using ZvitInterface.Utl;
 using ZvitShared;
 using ZvitShared.MessageParsing;

@@ -13,6 +13,7 @@ using MELVILIA.Config;
 using ZvitData;
 
 using ZvitInterface;
+using MessageParsingData = ZvitInterface.MessageParsingData;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;

@@ -11,7 +11,7 @@ using static ZvitData.DocJournalDS;
 using EvreTix.Doc.DocProps;
 using ZvitInterface;
 using ZvitInterface.Doc;
-using static ZvitInterface.MessageParsingData;
+using ZvitInterface.MessageParsingData;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Helpers;

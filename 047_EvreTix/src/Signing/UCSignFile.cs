@@ -28,6 +28,7 @@ using ZvitData;
 using EvreTix.Doc;
 using EvreTix.Mail;
 using ZvitInterface;
+using MessageParsingData = ZvitInterface.MessageParsingData;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Mail;

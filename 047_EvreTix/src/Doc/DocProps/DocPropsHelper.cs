@@ -14,7 +14,7 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.Mail;
-using static ZvitInterface.MessageParsingData;
+using ZvitInterface.MessageParsingData;
 using ZvitInterface.UniCrypt;
 using ZvitShared;
 using ZvitShared.Helpers;

@@ -18,7 +18,7 @@ using MELVILIA.Document;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using ZvitData.DocJournalDSTableAdapters;
-using static ZvitInterface.MessageParsingData;
+using ZvitInterface.MessageParsingData;
 using ZvitClientInterface;
 using System.Windows.Forms.Layout;
 using MELVILIA.Config;

@@ -18,7 +18,7 @@ using ZvitClientInterface;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Doc;
-using static ZvitInterface.MessageParsingData;
+using ZvitInterface.MessageParsingData;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
 using ColumnStyle = System.Windows.Forms.ColumnStyle;
