@@ -1,4 +1,5 @@
 using System;
+using ZvitInterface;
 using ZvitShared.Helpers;
 
 namespace ZvitShared.Mechanics
@@ -28,6 +29,28 @@ namespace ZvitShared.Mechanics
 		public bool PrintSignImages
 		{
 			get { return _Ctx.PrintSignImages; }
+		}
+
+		/// <summary>Whether the pages are numbered in print, as the user's print settings say.</summary>
+		public bool PrintPageNums
+		{
+			get
+			{
+				bool pageNumbers, firstPageNumber;
+				ObjHelper.GetUser.GetPrintPageNumsSettings(_Ctx.IdUser, out pageNumbers, out firstPageNumber);
+				return pageNumbers;
+			}
+		}
+
+		/// <summary>Whether the first page is numbered too, as the user's print settings say.</summary>
+		public bool PrintFirstPageNum
+		{
+			get
+			{
+				bool pageNumbers, firstPageNumber;
+				ObjHelper.GetUser.GetPrintPageNumsSettings(_Ctx.IdUser, out pageNumbers, out firstPageNumber);
+				return firstPageNumber;
+			}
 		}
 
 		public virtual void Dispose()
