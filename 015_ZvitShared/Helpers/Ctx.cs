@@ -73,5 +73,14 @@ namespace ZvitShared.Helpers
 		public abstract SharedKeysCache KeysCache { get; }
 		public abstract void ClearTempKeys();
 		public abstract bool ProcPtaxMessages { get; set; }
+
+		/// <summary>Whether the program works with no application server (its objects are made in this process).</summary>
+		public bool IsLocal
+		{
+			get { return MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.OnlyLocal; }
+		}
+
+		/// <summary>Whether the automatic processing of all firms runs in one program (the monitor of the automatic processing sets it).</summary>
+		public bool IsUnifiedAutoProc { get; set; }
 	}
 }

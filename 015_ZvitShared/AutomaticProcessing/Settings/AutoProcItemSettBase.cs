@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Xml;
+using System.Xml.Serialization;
 
 namespace ZvitShared.AutomaticProcessing.Settings
 {
@@ -24,6 +26,12 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		public DateTime? ActivationStart { get; set; }
 		/// <summary>The time of day until which the job runs on its days.</summary>
 		public DateTime? ActivationEnd { get; set; }
+
+		/// <summary>The colour of the job's rows in the journal; null keeps the grid's colour.</summary>
+		public virtual System.Drawing.Color? DisplayColor
+		{
+			get { return null; }
+		}
 
 		/// <summary>The assembly-qualified name of the settings page of these settings.</summary>
 		protected virtual string ControlTypeName
@@ -50,27 +58,63 @@ namespace ZvitShared.AutomaticProcessing.Settings
 			{
 				foreach (PropertyInfo p in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
 				{
+					Type element = ElementType(p.PropertyType);
 					if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.Name != "IsInInitialState"
-						&& (p.PropertyType == typeof(List<int>) || TypeDescriptor.GetConverter(p.PropertyType).CanConvertFrom(typeof(string))))
+						&& (TypeDescriptor.GetConverter(element ?? p.PropertyType).CanConvertFrom(typeof(string)) || IsXmlValue(p.PropertyType)))
 						yield return p;
 				}
 			}
 		}
 
-		/// <summary>The values of the settings as strings, by property name.</summary>
-		public Dictionary<string, string> Properties
+		/// <summary>Whether a value is kept as its XML (the jobs' lists of rules); dictionaries are not kept.</summary>
+		private static bool IsXmlValue(Type type)
+		{
+			return type.IsSerializable && type.IsClass && ElementType(type) == null && !typeof(IDictionary).IsAssignableFrom(type)
+				&& !TypeDescriptor.GetConverter(type).CanConvertFrom(typeof(string));
+		}
+
+		/// <summary>The element type of a list or array value (kept as its elements joined by commas); null for others.</summary>
+		private static Type ElementType(Type type)
+		{
+			if (type.IsArray)
+				return type.GetElementType();
+			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+				return type.GetGenericArguments()[0];
+			return null;
+		}
+
+		/// <summary>
+		/// The values of the settings as strings, by property name; the journal writes them to its settings file and
+		/// hands them to the automatic processing service.
+		/// </summary>
+		public Dictionary<string, object> Properties
 		{
 			get
 			{
-				Dictionary<string, string> result = new Dictionary<string, string>();
+				Dictionary<string, object> result = new Dictionary<string, object>();
 				foreach (PropertyInfo p in ValueProperties)
 				{
 					object value = p.GetValue(this, null);
 					if (value == null)
 						continue;
-					result[p.Name] = value is List<int>
-						? string.Join(",", ((List<int>)value).ConvertAll(i => i.ToString()).ToArray())
-						: TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(value);
+					if (IsXmlValue(p.PropertyType))
+					{
+						StringWriter xml = new StringWriter();
+						using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { OmitXmlDeclaration = true }))
+							new XmlSerializer(p.PropertyType).Serialize(writer, value);
+						result[p.Name] = xml.ToString();
+						continue;
+					}
+					Type element = ElementType(p.PropertyType);
+					if (element == null)
+					{
+						result[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertToInvariantString(value);
+						continue;
+					}
+					List<string> items = new List<string>();
+					foreach (object item in (IList)value)
+						items.Add(TypeDescriptor.GetConverter(element).ConvertToInvariantString(item));
+					result[p.Name] = string.Join(",", items.ToArray());
 				}
 				return result;
 			}
@@ -86,9 +130,28 @@ namespace ZvitShared.AutomaticProcessing.Settings
 				string value;
 				if (!props.TryGetValue(p.Name, out value))
 					continue;
-				if (p.PropertyType == typeof(List<int>))
+				if (IsXmlValue(p.PropertyType))
+				{
 					p.SetValue(this, string.IsNullOrEmpty(value) ? null
-						: new List<string>(value.Split(',')).ConvertAll(int.Parse), null);
+						: new XmlSerializer(p.PropertyType).Deserialize(new StringReader(value)), null);
+					continue;
+				}
+				Type element = ElementType(p.PropertyType);
+				if (element != null)
+				{
+					string[] items = string.IsNullOrEmpty(value) ? new string[0] : value.Split(',');
+					IList list = p.PropertyType.IsArray ? (IList)Array.CreateInstance(element, items.Length)
+						: (IList)Activator.CreateInstance(p.PropertyType);
+					for (int i = 0; i < items.Length; i++)
+					{
+						object item = TypeDescriptor.GetConverter(element).ConvertFromInvariantString(items[i]);
+						if (p.PropertyType.IsArray)
+							list[i] = item;
+						else
+							list.Add(item);
+					}
+					p.SetValue(this, string.IsNullOrEmpty(value) && !p.PropertyType.IsArray ? null : list, null);
+				}
 				else
 					p.SetValue(this, TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString(value), null);
 			}
@@ -110,16 +173,35 @@ namespace ZvitShared.AutomaticProcessing.Settings
 			XmlDocument doc = new XmlDocument();
 			XmlElement root = doc.CreateElement("settings");
 			doc.AppendChild(root);
-			foreach (KeyValuePair<string, string> kv in Properties)
+			foreach (KeyValuePair<string, object> kv in Properties)
 			{
 				XmlElement param = doc.CreateElement("param");
 				param.SetAttribute("key", kv.Key);
-				param.SetAttribute("value", kv.Value);
+				param.SetAttribute("value", (string)kv.Value);
 				root.AppendChild(param);
 			}
 			Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
 			doc.Save(SettingsFile);
 			IsInInitialState = true;
+		}
+
+		/// <summary>
+		/// Reads the values that the administrator set for this job in the program's configuration file, under the
+		/// keys "settings type.property" of its appSettings (the folders of the jobs of a shared automatic processing);
+		/// with save, keeps them in the user's folder too.
+		/// </summary>
+		public void LoadAppSettings(bool save)
+		{
+			Dictionary<string, string> props = new Dictionary<string, string>();
+			string prefix = GetType().Name + ".";
+			foreach (string key in System.Configuration.ConfigurationManager.AppSettings.AllKeys)
+			{
+				if (key.StartsWith(prefix, StringComparison.Ordinal))
+					props[key.Substring(prefix.Length)] = System.Configuration.ConfigurationManager.AppSettings[key];
+			}
+			SetStringProps(props);
+			if (save)
+				SaveSettings();
 		}
 
 		/// <summary>Reads the settings kept by SaveSettings; with none kept they stay as they are.</summary>

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Infragistics.Win.UltraWinEditors;
+using Xunit;
+using EvreTix.CorrespondenceJournal.Settings;
+using ZvitShared.Mechanics.AutomaticProcessing.Settings;
+
+namespace Tests.EvreTix
+{
+	/// <summary>
+	/// The settings of a job of the automatic processing as the journal handles them: the settings make their page,
+	/// the page shows them and writes back what the user types, and the settings are kept in the user's folder and
+	/// read back by the next run.
+	/// </summary>
+	public class AutoProcSettingsPageTests : IDisposable
+	{
+		private readonly string _SavedConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+		private readonly string _ConfigHome = Path.Combine(Path.GetTempPath(), "s3apsett-config");
+
+		public AutoProcSettingsPageTests()
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _ConfigHome);
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _SavedConfigHome);
+			if (Directory.Exists(_ConfigHome))
+				Directory.Delete(_ConfigHome, true);
+		}
+
+		[Fact]
+		public void SamsungImportFoldersTypedOnItsPageAreKeptAndReadBack()
+		{
+			AutoImportFromSamsungSetting sett = new AutoImportFromSamsungSetting
+			{
+				PartnerDir = "/data/samsung/partners",
+				ActivationDays = new List<int> { 1, 15 }
+			};
+
+			using (UCAutoImportSamsung page = Assert.IsType<UCAutoImportSamsung>(sett.CreateControl(null)))
+			{
+				page.DataBind();
+				Assert.Equal("/data/samsung/partners", ((UltraTextEditor)page.Controls.Find("utPartners", true)[0]).Text);
+				((UltraTextEditor)page.Controls.Find("utBills", true)[0]).Text = "/data/samsung/bills";
+			}
+			Assert.False(sett.IsInInitialState);
+			sett.SaveSettings();
+
+			AutoImportFromSamsungSetting read = new AutoImportFromSamsungSetting();
+			read.LoadSettings();
+			Assert.Equal("/data/samsung/partners", read.PartnerDir);
+			Assert.Equal("/data/samsung/bills", read.BillsDir);
+			Assert.Equal(new List<int> { 1, 15 }, read.ActivationDays);
+		}
+	}
+}
