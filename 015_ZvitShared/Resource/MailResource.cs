@@ -25,5 +25,11 @@ namespace ZvitShared.Resource
 		{
 			get { return "Файл успішно видалено."; }
 		}
+
+		/// <summary>The mail's test mode sends to the test address ({0}) instead of the chosen one.</summary>
+		public static string MailTestWarn
+		{
+			get { return "Увімкнено тестовий режим пошти: лист буде надіслано на тестову адресу {0}."; }
+		}
 	}
 }

@@ -6,6 +6,8 @@ namespace ZvitInterface.RTFDoc
 	{
 		ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetActualPublicTemplates();
 		ZvitData.RTFDocDS.AutoProcRstDataTable GetAutoProcRst(System.DateTime dtStart, System.DateTime dtEnd, ZvitInterface.DocFlow.DFXchgCode rEP, long currentFirm);
+		/// <summary>The codes of the templates of these document types that the organisation may use.</summary>
+		System.Collections.Generic.List<string> GetAllAccessibleCharcodesForOrg(long currentFirm, System.Collections.Generic.List<ZvitInterface.SDoc> docTypes);
 		System.Data.DataTable GetBankAccounts(object currentFirm);
 		ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1);
 		ZvitData.RTFTmplDS.RDIMAGEDataTable GetDocImages(long cardCode);

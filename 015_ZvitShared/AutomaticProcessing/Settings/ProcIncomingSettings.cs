@@ -22,7 +22,7 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		/// <summary>The types of the incoming documents processed; null processes all.</summary>
 		public List<SDoc> DocTypes { get; set; }
 		/// <summary>The templates (their char codes) of the incoming documents processed.</summary>
-		public string[] CharCodes { get; set; }
+		public string[] CharCodes { get; set; } = new string[0];
 		public bool AllDocuments { get; set; }
 		public bool UseDateBeg { get; set; }
 		public DateTime? DateBeg { get; set; }
