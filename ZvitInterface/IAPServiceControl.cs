@@ -17,6 +17,9 @@ namespace ZvitInterface
 		OperationInitiator GetOperationInitiator();
 		string GetLastStartProtocol();
 
+		/// <summary>The service's folders of these kinds (those it has), for the clients whose paths the administrator set.</summary>
+		Dictionary<LocalPathType, string> GetPaths(List<LocalPathType> pathTypes);
+
 		/// <summary>Holds the service's import of the organisation's documents back while a client uploads them (a lease, renewed by each call); false if it cannot be held.</summary>
 		bool ExtendImportBlocking(long idOrg);
 		/// <summary>Lets the service import the organisation's documents again.</summary>

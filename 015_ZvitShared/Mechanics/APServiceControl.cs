@@ -209,7 +209,22 @@ namespace ZvitShared.Mechanics
 		public static string ImportFolder(string edrpou, string dept)
 		{
 			string name = string.IsNullOrEmpty(dept) ? edrpou : edrpou + "_" + dept;
-			return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoProcImport"), name);
+			return Path.Combine(ImportRoot, name);
+		}
+
+		private static string ImportRoot
+		{
+			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoProcImport"); }
+		}
+
+		public Dictionary<LocalPathType, string> GetPaths(List<LocalPathType> pathTypes)
+		{
+			Dictionary<LocalPathType, string> paths = new Dictionary<LocalPathType, string>();
+			// The files imported successfully go beside the organisations' import folders, as a client's own import
+			// puts them beside its import folder.
+			if (pathTypes.Contains(LocalPathType.SuccessfulFilesPath))
+				paths[LocalPathType.SuccessfulFilesPath] = Path.Combine(ImportRoot, "SuccessFiles");
+			return paths;
 		}
 
 		/// <summary>Whether an upload holds the organisation's import back now.</summary>
