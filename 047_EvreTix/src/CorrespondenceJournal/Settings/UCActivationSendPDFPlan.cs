@@ -10,6 +10,8 @@ namespace EvreTix.CorrespondenceJournal.Settings
 	public class UCActivationSendPDFPlan : UserControl
 	{
 		private readonly CheckedListBox _Hours = new CheckedListBox();
+		/// <summary>The hours ticked; ItemCheck comes before the list box's own state changes, so the hours are kept here.</summary>
+		private readonly List<int> _SelectedHours = new List<int>();
 		private bool _LockUpdate;
 
 		public UCActivationSendPDFPlan()
@@ -20,11 +22,14 @@ namespace EvreTix.CorrespondenceJournal.Settings
 			_Hours.ColumnWidth = 60;
 			for (int hour = 0; hour < 24; hour++)
 				_Hours.Items.Add((hour < 10 ? "0" : string.Empty) + hour + ":00");
-			// The new state is in CheckedIndices only after ItemCheck, so Changed is raised once the check is done.
-			_Hours.ItemCheck += delegate
+			_Hours.ItemCheck += delegate(object sender, ItemCheckEventArgs e)
 			{
+				_SelectedHours.Remove(e.Index);
+				if (e.NewValue == CheckState.Checked)
+					_SelectedHours.Add(e.Index);
+				_SelectedHours.Sort();
 				if (!_LockUpdate)
-					BeginInvokeChanged();
+					OnChanged();
 			};
 			Controls.Add(_Hours);
 		}
@@ -40,12 +45,7 @@ namespace EvreTix.CorrespondenceJournal.Settings
 		{
 			get
 			{
-				if (_Hours.CheckedIndices.Count == 0)
-					return null;
-				List<int> hours = new List<int>();
-				foreach (int hour in _Hours.CheckedIndices)
-					hours.Add(hour);
-				return hours;
+				return _SelectedHours.Count == 0 ? null : new List<int>(_SelectedHours);
 			}
 			set
 			{
@@ -61,14 +61,6 @@ namespace EvreTix.CorrespondenceJournal.Settings
 				}
 				OnChanged();
 			}
-		}
-
-		private void BeginInvokeChanged()
-		{
-			if (IsHandleCreated)
-				BeginInvoke(new MethodInvoker(OnChanged));
-			else
-				OnChanged();
 		}
 
 		private void OnChanged()
