@@ -154,7 +154,8 @@ namespace Tests.MELVILIAAppServer
                 db.Execute(con, "INSERT INTO IUSER (RCD, NAME, FIO, PASSWD) VALUES (@rcd, 'appserver-test', 'Test User', @pwd)", "rcd", Rcd, "pwd", hash);
                 // The organisation in which the user holds a role, and one beside it.
                 db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @rcd", "rcd", Rcd);
-                db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @other)", "org", Org, "other", Org + 1);
+                // Also the copies a restore of a backup made of this database gives new codes.
+                db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @other) OR EDRPOU = '90000102'", "org", Org, "other", Org + 1);
                 db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000102', 'Test Org'), (@other, '87654321', 'Other Org')", "org", Org, "other", Org + 1);
                 db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@rcd, 5, @org)", "rcd", Rcd, "org", Org);
             }
