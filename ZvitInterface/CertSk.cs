@@ -3,20 +3,16 @@ using System;
 namespace ZvitInterface
 {
 	[Serializable]
-	public class CertSk
+	public class CertSk : CertInfo
 	{
-		public byte[] Cert;
-		public ZvitInterface.CertAppointment CertAppointment;
-		public ZvitInterface.DocSignState SignState;
 		public byte[] Sk;
 		public ZvitInterface.UniCrypt.UADongleId Token;
 		public bool IsSmartID;
 		public bool IsKeyOnDevice;
 		public bool Sessional;
-		public string PosName;
 		public string Pwd;
-		public string SignerName;
-		public string Serial;
-		public string CertDRFO;
+
+		/// <summary>The certificate part of this key.</summary>
+		public CertInfo CertInfo => this;
 	}
 }

@@ -106,6 +106,21 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>
+		/// Signs each item of the batch with its own key; each item's Result holds the answer (the engine is not
+		/// loaded here, so every item answers ErrLibraryNotLoaded and gets no OutBuf).
+		/// </summary>
+		public static void MakeSignPacket(long userID, List<MakeSignPacketParams> items)
+		{
+			foreach (MakeSignPacketParams item in items)
+			{
+				byte[] signedData;
+				item.Result = MakeSign(item.InBuf, out signedData, item.SKBuf, item.Token, item.CertBuf, item.Password, item.UseOCSP_TSP,
+					userID, item.AllowOtherCSK, item.IsCertReq, item.CadesSign, item.InteropMode);
+				item.OutBuf = signedData;
+			}
+		}
+
 		public static int CryptEncrypt(byte[] buffer, out byte[] crypt, byte[] serverCert, byte[] certBuffer, byte[] certSKeyBuffer, string certSKeyPwd)
 		{
 			crypt = null;
