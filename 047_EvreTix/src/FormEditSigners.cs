@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitInterface;
+using SignInterface = ZvitInterface;
 
 namespace EvreTix
 {
