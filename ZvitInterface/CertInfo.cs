@@ -16,5 +16,6 @@ namespace ZvitInterface
 		public string SignerName;
 		public string Serial;
 		public string CertDRFO;
+		public string CertEDRPOU;
 	}
 }

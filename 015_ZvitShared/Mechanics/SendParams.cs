@@ -28,6 +28,9 @@ namespace ZvitShared.Mechanics
 
         public bool HideMsgBoxes { get; set; }
 
+        /// <summary>Shows no message of the sending's result (its errors still show unless HideMsgBoxes).</summary>
+        public bool HideResultSendMsgBox { get; set; }
+
         public bool UseCadesCrypt { get; set; }
 
         public bool IsSOAnsw { get; set; }
