@@ -24,6 +24,16 @@ namespace EvreTix.Doc
         private const string ConfigKeyPath = "SK-PATH";
         private static readonly string[] KeyFileMasks = { "*.sk", "*.zs2", "*.key", "*.dat", "*.jks", "*.pfx" };
 
+        /// <summary>The columns of the certificates shown, with their captions; the rest stay hidden.</summary>
+        private static readonly Dictionary<string, string> ShownColumns = new Dictionary<string, string>
+        {
+            { "DRFO", "ДРФО" },
+            { "ISNAME", "Власник" },
+            { "EDRPOU", "ЄДРПОУ" },
+            { "DEPT", "Підрозділ" },
+            { "SERIAL", "Серійний номер" }
+        };
+
         private readonly SignInfo _SignInfo;
         private readonly DataView _Certs;
 
@@ -147,6 +157,7 @@ namespace EvreTix.Doc
             pnlKey.Controls.Add(btOk, 1, 2);
             pnlKey.Controls.Add(btCancel, 2, 2);
 
+            grid.InitializeLayout += grid_InitializeLayout;
             grid.AfterRowActivate += grid_AfterRowActivate;
             grid.DoubleClickRow += (s, e) => edPwd.Focus();
             btPath.Click += btPath_Click;
@@ -162,6 +173,16 @@ namespace EvreTix.Doc
         private CertDS.CERTIFRow ActiveCert
         {
             get { return (grid.ActiveRow?.ListObject as DataRowView)?.Row as CertDS.CERTIFRow; }
+        }
+
+        private void grid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
+        {
+            foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+            {
+                column.Hidden = !ShownColumns.TryGetValue(column.Key, out string caption);
+                if (!column.Hidden)
+                    column.Header.Caption = caption;
+            }
         }
 
         /// <summary>The certificate of the active row is the chosen one.</summary>
