@@ -41,5 +41,8 @@ namespace ZvitInterface.UniCrypt
 		public short issuer;
 		public string serialNumber;
 		public string subjectKeyIdentifier;
+
+		/// <summary>The certificate's serial number (serialNumber) under the name the certificate requests read.</summary>
+		public string SN => serialNumber;
 	}
 }

@@ -19,7 +19,7 @@ namespace EvreTix.Doc
     /// against the certificate; the chosen certificate, its key and password are handed back (CertSk and the
     /// Sel* properties).
     /// </summary>
-    public class FormSelectCert : FormZBase
+    public partial class FormSelectCert : FormZBase
     {
         private const string ConfigKeyPath = "SK-PATH";
         private static readonly string[] KeyFileMasks = { "*.sk", "*.zs2", "*.key", "*.dat", "*.jks", "*.pfx" };
@@ -59,7 +59,7 @@ namespace EvreTix.Doc
         public string SkeyPath { get; private set; }
 
         /// <summary>Keep the password beyond the current crypto transaction.</summary>
-        public bool SavePwd { get { return cbSavePwd.Checked; } }
+        public bool SavePwd { get { return cbSavePwd != null && cbSavePwd.Checked; } }
 
         /// <summary>The key device the key is on; this dialog reads keys from files, so none.</summary>
         public UADonglesTokenInfo? Token { get; private set; }
@@ -110,6 +110,11 @@ namespace EvreTix.Doc
 
         public FormSelectCert(string caption, CertDS.CERTIFDataTable certs, SignInfo signInfo, Guid? transId)
             : this(caption, certs, signInfo, SubSystems.ZVIT, transId)
+        {
+        }
+
+        /// <summary>For a choice whose list is not the caller's table (the register's choice builds its own).</summary>
+        protected FormSelectCert()
         {
         }
 

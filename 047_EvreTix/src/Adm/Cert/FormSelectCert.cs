@@ -11,16 +11,33 @@ namespace EvreTix.Adm.Cert
     /// The choice of certificates from the certificate register: the register (UCCertReest) opens in this dialog
     /// for the owners the caller names (SelectMode and its code) and, when a signing role is given, with that
     /// role's certificates only; the active row (CurRow) or the selected rows (CurRows) are handed back on OK.
+    /// The certificates' views of this namespace call the signing key's choice by this name too: those
+    /// constructors are the key's choice (EvreTix.Doc.FormSelectCert).
     /// </summary>
-    public class FormSelectCert : FormZBase
+    public class FormSelectCert : EvreTix.Doc.FormSelectCert
     {
         private readonly UCCertReest _Reest;
         private Button btOk;
         private Button btCancel;
 
-        public CertDS.CERTIFRow CurRow { get { return _Reest.CurRow; } }
+        public CertDS.CERTIFRow CurRow { get { return _Reest?.CurRow; } }
 
-        public IEnumerable<CertDS.CERTIFRow> CurRows { get { return _Reest.CurRows; } }
+        public IEnumerable<CertDS.CERTIFRow> CurRows { get { return _Reest?.CurRows; } }
+
+        public FormSelectCert(DocSignState signState, CertDS.CERTIFDataTable certs)
+            : base(signState, certs)
+        {
+        }
+
+        public FormSelectCert(DocSignState signState, CertDS.CERTIFDataTable certs, Guid? transId)
+            : base(signState, certs, transId)
+        {
+        }
+
+        public FormSelectCert(SignInfo signInfo, CertDS.CERTIFDataTable certs)
+            : base(signInfo, certs)
+        {
+        }
 
         public FormSelectCert(SelectMode mode, string filterInn, bool visibleToolbar, string positionInn)
             : this(mode, filterInn, visibleToolbar, positionInn, false, DocSignState.EDoc, false)
