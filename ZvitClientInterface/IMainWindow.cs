@@ -122,6 +122,8 @@ namespace ZvitClientInterface
         Color GetSubSysSubColor(SubSystems subSystem);
         void ApplySubSysSubColor(SubSystems subSystem, Control control);
         void ApplySubSysSubColor(Color color, Control control);
+        /// <summary>Gives the control the sub colour of the subsystem now shown.</summary>
+        void ApplySubSysSubColor(Control control);
 
         // Forms and messages shown safely from any thread.
         T CreateForm<T>(params object[] args) where T : Form;

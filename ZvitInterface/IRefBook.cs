@@ -43,7 +43,7 @@ namespace ZvitInterface
 		System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> GetZvitSprList();
 		void ImportFromDBF(System.Data.DataTable dt, string tableName, bool p3, object currentFirm, out int nImport, out int nError);
 		void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail);
-		long InsertRow(object sprId, System.Data.DataTable streetDT, int currentFirm = default);
+		long InsertRow(object sprId, System.Data.DataTable streetDT, long currentFirm = default);
 		System.Data.DataSet SaveMedicalInstitutionsCard(System.Data.DataSet ds);
 		void UpdateHbTag(int code, string sName, string sDescr);
 		void UpdateRow(object currentFirm, string code, int dictID, System.Data.DataTable dt);

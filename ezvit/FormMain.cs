@@ -668,6 +668,7 @@ namespace ezvit
         public Color GetSubSysSubColor(SubSystems subSystem) { return ControlPaint.LightLight(ZvitColors.BaseColor); }
         public void ApplySubSysSubColor(SubSystems subSystem, Control control) { ApplySubSysSubColor(GetSubSysSubColor(subSystem), control); }
         public void ApplySubSysSubColor(Color color, Control control) { Ui(() => control.BackColor = color); }
+        public void ApplySubSysSubColor(Control control) { ApplySubSysSubColor(CurrentSubSystem(), control); }
 
         #endregion
 

@@ -449,7 +449,7 @@ namespace EvreTix {
         return form.dictionary;
     }
 
-    public static List<Dictionary<string, object>> GetRecords(int dictID, DateTime? dateBegin, DateTime? dateEnd, string colNumName, List<string> num, object filterID) {
+    public static List<Dictionary<string, object>> GetRecords(int dictID, DateTime? dateBegin, DateTime? dateEnd, string colNumName, List<string> num, object filterID = null) {
         FormZvitSpr form = new FormZvitSpr(num) {
             dictID = dictID,
             dateBegin = dateBegin,
