@@ -129,6 +129,8 @@ namespace ZvitInterface
 		System.Collections.Generic.List<long> GetCardcodesPacketFormWithoutCurrent(long cardCode);
 		long? GetClassifIdbyName(string classifName);
 		string GetCodeByName(string p1, object kkName);
+		/// <summary>The KATOTTG record of the code (CODE, NAME, CAT, PARENTCODE, ...); empty when there is none.</summary>
+		System.Collections.Generic.Dictionary<string, object> GetRecordByKatottg(string katottg, bool isSelected);
 		long GetCodebyExDocID(string exDocID);
 		System.Data.DataTable GetConsDocs(object idProp, ZvitInterface.PacketFormType isPacket = default);
 		ZvitInterface.ConsolidationProperty GetConsProp(long idProp);

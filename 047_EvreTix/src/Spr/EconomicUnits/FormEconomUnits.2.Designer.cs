@@ -70,7 +70,7 @@ namespace EvreTix.Spr.EconomicUnits
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab3 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab4 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab5 = new Infragistics.Win.UltraWinTabControl.UltraTab();
-            System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(FormEconomUnits));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormEconomUnits));
             this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.utxTypeName = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.ultraLabel19 = new Infragistics.Win.Misc.UltraLabel();
