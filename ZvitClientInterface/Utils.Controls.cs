@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
@@ -90,6 +92,27 @@ namespace ZvitClientInterface
             node.Selected = true;
             tree.ActiveNode = node;
             node.BringIntoView();
+        }
+
+        /// <summary>
+        /// F4 in an editor of the container (at any depth) that opens a reference book by its "show" button
+        /// presses that button, as a click on it would.
+        /// </summary>
+        public void InitF4Spr(Control container)
+        {
+            foreach (Control control in container.Controls)
+            {
+                EditorButtonControlBase editor = control as EditorButtonControlBase;
+                if (editor != null && editor.ButtonsRight.Exists("show"))
+                {
+                    editor.KeyDown += delegate (object sender, KeyEventArgs e)
+                    {
+                        if (e.KeyCode == Keys.F4)
+                            editor.PerformClick(editor.ButtonsRight["show"]);
+                    };
+                }
+                InitF4Spr(control);
+            }
         }
     }
 }
