@@ -520,6 +520,21 @@ CREATE TABLE CERTIF (
   DTEND timestamp
 );
 
+-- Root certificates of the certification centres added from a file: the certificate, the centre's number,
+-- the owner, the key identifier, the owner's serial number, the period and when it was added.
+CREATE SEQUENCE GEN_CERTROOT_ID;
+CREATE TABLE CERTROOT (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_CERTROOT_ID'),
+  CERTDATA bytea,
+  ACSKNUM integer,
+  NAME varchar,
+  SUBJKEYID varchar,
+  USERSN varchar,
+  DTBEG timestamp,
+  DTEND timestamp,
+  DTADD timestamp
+);
+
 -- Postings of state bodies received by mail: the file of each (FILENAME, its bytes in DATA), its kind
 -- (HBGOVPOSTINGTYPE) and the part of the reports it belongs to (PART).
 CREATE TABLE PART (
@@ -609,7 +624,52 @@ CREATE TABLE RDUSERTMPL (
   PARTCODE integer,
   GRPCODE integer,
   ORGCODE integer,
-  OWNEREDRPOU varchar(20)
+  OWNEREDRPOU varchar(20),
+  -- The template's group of RDTMPLGRP, its document type, its versions (0 the current one) and who may use it
+  -- (GB_ACCESS 0 or 1 all, 2 the owner's EDRPOU only).
+  IDGRP integer,
+  SDOCTYPE integer,
+  PCTTYPE integer,
+  OPTYPE integer,
+  GUID varchar(50),
+  STATE smallint,
+  COMMENT varchar,
+  CRTUSER bigint,
+  CRTDATE timestamp,
+  MODUSER bigint,
+  MODDATE timestamp,
+  ARCH_VER integer DEFAULT 0,
+  GB_ACCESS smallint
+);
+
+-- The groups that the template choice shows as a tree: the common ones (no IDORG) and a firm's own.
+CREATE TABLE RDTMPLGRP (
+  CODE integer PRIMARY KEY,
+  PARENT integer,
+  NAME varchar,
+  IDORG integer,
+  EDRPOU varchar(20)
+);
+
+-- The installation's settings row; OLDUSERS above 0 means the roles of REL_USER_ROLE_ORG decide the access to
+-- templates, else ACCESSTOFORMS does.
+CREATE TABLE FIRM (
+  CODE integer PRIMARY KEY,
+  OLDUSERS integer
+);
+
+-- The templates a role may not use: in the older model by the document type (IDGROUP is SDOCTYPE + 30000), in
+-- the newer by the template's CHARCODE.
+CREATE TABLE ACCESSTOFORMS (
+  IDORG integer,
+  IDROLE integer,
+  IDGROUP integer
+);
+
+CREATE TABLE RDACCESS (
+  IDROLE integer,
+  CHARCODE varchar(20),
+  ISSYSTMPL smallint
 );
 
 -- Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year.
@@ -621,4 +681,93 @@ CREATE TABLE CALHOLIDAY (
   DEND varchar(10),
   REPLY integer,
   FRDAY integer
+);
+
+-- The document flow (ZvitDocFlowServer's registers): the register's card of a document beside its CARD,
+-- the documents in the exchange, the partners and the two tax invoice tables, with the columns the
+-- registers' queries read.
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS DOCNAME varchar;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS LASTUPDATE timestamp;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS INTRASHDATE timestamp;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS EXPDATE timestamp;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS SIGNERNAME varchar;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS KVTSTT integer;
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTATION varchar;
+
+CREATE TABLE RDCARD (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  ROUTE integer,
+  SDOCTYPE integer,
+  CHARCODE varchar(50),
+  PARTCODE integer,
+  DOCDATE timestamp,
+  NUM varchar,
+  DOGNUM varchar,
+  DOCSUM double precision,
+  SUMPDV double precision,
+  SUMWITHOUTPDV double precision,
+  PEDRPOU varchar,
+  PNAME varchar,
+  PDEPT varchar,
+  PINDTAXNUM varchar,
+  PSNDEDRPOU varchar,
+  PSNDNAME varchar,
+  CHECKCONTR integer,
+  NEXTSIGNSTT integer,
+  VO_NAME varchar,
+  NUMRAH varchar,
+  GUID varchar,
+  OWNEREDRPOU varchar,
+  TTN_NUM varchar,
+  ISLASTVER integer
+);
+
+CREATE TABLE RDINPROC (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  ISCARD smallint,
+  XCHGCODE smallint,
+  XCHGMODE smallint,
+  POINTENTERED timestamp,
+  ROUTEEND integer
+);
+
+CREATE TABLE PROCURATIONDOC (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE
+);
+
+CREATE TABLE HBPARTNER (
+  NUM varchar PRIMARY KEY,
+  NAME varchar,
+  IDPARTNERGRP bigint
+);
+
+-- Tax invoices (FJ1201002_MAIN) and their corrections, Appendix 2 (FJ1201202_MAIN): who sent them where.
+CREATE TABLE FJ1201002_MAIN (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  NAKL_TYPE integer,
+  SEND_PERSON integer,
+  SEND_DPA integer,
+  N11 timestamp
+);
+
+CREATE TABLE FJ1201202_MAIN (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
+  IDORG bigint,
+  NAKL_TYPE integer,
+  SEND_PERSON integer,
+  SEND_DPA integer,
+  N15 timestamp
+);
+
+-- The exchange's time limits of an organisation: for a document type and exchange code, the hours a
+-- document may stay in the exchange (TIMELIMIT) when HASLIMIT is set.
+CREATE TABLE RDDOCXCHGLIM (
+  IDORG bigint,
+  SDOCTYPE integer,
+  XCHGCODE integer,
+  HASLIMIT integer,
+  TIMELIMIT integer
 );
