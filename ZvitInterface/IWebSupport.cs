@@ -14,7 +14,7 @@ namespace ZvitInterface
 		void FindNews(string key, object userID, ref System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> foundNewsBB);
 		void FindVBNews(string key, object userID, ref System.Collections.Generic.List<ZvitInterface.MeNewsVBDBItem> foundNewsVB);
 		ZvitData.CertDS.CERTIFDataTable GetBratavexEncryptCert(long userId);
-		void GetNews(ZvitInterface.MeNewsItemFlag? itemFlag, ZvitInterface.MeNewsItemOrgType itemOrgType, out System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> allNews, out System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> hotNews);
+		void GetNews(ZvitInterface.MeNewsItemFlag? itemFlag, ZvitInterface.MeNewsItemOrgType? itemOrgType, out System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> allNews, out System.Collections.Generic.List<ZvitInterface.MeNewsDBItem> hotNews);
 		ZvitInterface.MeNewsDBItem GetNewsItemByLocalUrlFromDb(string p1);
 		string GetSpecifiedLicInvoiceInfo(object currentFirmEDRPOU, object userID, int p3);
 		void GetVBNews(ZvitInterface.MeNewsVBItemFlag? filter, out System.Collections.Generic.List<ZvitInterface.MeNewsVBDBItem> allNews);

@@ -143,5 +143,6 @@ namespace ZvitInterface
 		Postal,
 		FNS,
 		Department,
+		Доповнення,
 	}
 }

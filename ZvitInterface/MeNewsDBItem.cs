@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class MeNewsDBItem
 	{
+		public long Code;
 		public System.DateTime? Date;
 		public ZvitInterface.MeNewsItemFlag ItemFlag;
 		public string Text;

@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class MeNewsVBDBItem
 	{
+		public long Code;
 		public System.DateTime? Date;
 		public byte[] Image;
 		public ZvitInterface.MeNewsVBItemFlag ItemFlag;

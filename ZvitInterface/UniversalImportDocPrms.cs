@@ -5,6 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class UniversalImportDocPrms
 	{
+		public const string DBFConnStr = "Provider=VFPOLEDB.1;Data Source={0}";
 		public string CharCode;
 		public ZvitInterface.UIDBFCodePage CodePage;
 		public ZvitInterface.DocFlags Flags;

@@ -6,8 +6,11 @@ namespace ZvitInterface.MessageParsingData
 	public class OpSigner
 	{
 		public byte[] Cert;
+		public string DongleType;
 		public string DRFO;
 		public string EDRPOU;
+		public string IsKeyInDevice;
+		public string IsQualified;
 		public string Issuer;
 		public string Name;
 		public ZvitInterface.DocSignState SignState;

@@ -14,6 +14,7 @@ namespace ZvitInterface.RTFDoc
 		SoleLetter,
 		AgreementSchedule,
 		OP,
+		OP_TMPL,
 		TK,
 	}
 }

@@ -11,7 +11,6 @@ using TXTextControl;
 using MELVILIA.Config;
 using MELVILIA.DocEngine;
 using ZvitInterface;
-using ZvitShared.DocEngine;
 using ZvitShared.TextControl;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -169,7 +168,7 @@ namespace EvreTix.WebSupport2
 			this.textControl.Save(out data, TXTextControl.BinaryStreamType.InternalUnicodeFormat);
 			txt.Load(data, TXTextControl.BinaryStreamType.InternalUnicodeFormat);
             //Добавляем лого в колонтитулы
-            Section sec =txt.Sections.GetItem();
+            TXTextControl.Section sec =txt.Sections.GetItem();
             sec.HeadersAndFooters.Add(HeaderFooterType.Header);
             HeaderFooter header = sec.HeadersAndFooters.GetItem(HeaderFooterType.Header);
             header.Images.Add(new TXTextControl.Image(Properties.Resources.WebNewsLogo), sec.Start);

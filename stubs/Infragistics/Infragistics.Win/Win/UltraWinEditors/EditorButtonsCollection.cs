@@ -42,6 +42,16 @@ namespace Infragistics.Win.UltraWinEditors
             return button;
         }
 
+        public object[] All
+        {
+            get
+            {
+                object[] all = new object[Count];
+                CopyTo(all, 0);
+                return all;
+            }
+        }
+
         protected override void OnListChanged()
         {
             owner.SyncButtons(this);
