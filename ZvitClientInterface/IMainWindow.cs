@@ -94,7 +94,7 @@ namespace ZvitClientInterface
         void LinkControl(UserControl control);
         void LinkControlBeforeThis(UserControl control);
         void ActivateControl(UserControl control);
-        void CloseControl(UserControl control);
+        bool CloseControl(UserControl control);
         void MergeToolbar(UserControl control);
         void MergeMenu(UserControl control);
         void SafeDisableMenu(Control owner, string message);

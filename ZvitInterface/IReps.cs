@@ -242,7 +242,7 @@ namespace ZvitInterface
 		int GetSignNum(long fCardCode);
 		System.Data.DataSet GetSysFields(long fCardCode);
 		object GetTableAutoProcessDocVALREREL(object currentFirm, System.DateTime perDate, System.DateTime p3, int p4, System.Collections.Generic.List<ZvitInterface.DocSendStt> p5);
-		ZvitData.TmplDS.FORMCODESDataTable GetTemplateByParam(int p1, int grpCode, System.DateTime perDate, string perName, bool isFORMPRTUSR, bool p6, bool editForm, long currentFirm, long userID, ZvitInterface.PacketFormType pfChild, bool inZvit);
+		ZvitData.TmplDS.FORMCODESDataTable GetTemplateByParam(int? p1, int? grpCode, System.DateTime? perDate, string perName, bool isFORMPRTUSR, bool p6, bool editForm, long currentFirm, long userID, ZvitInterface.PacketFormType pfChild, bool inZvit);
 		ZvitData.TmplDS.FORMCODESDataTable GetTemplatesBySignCmpl(ZvitInterface.ZFormPartSubSys bankStatement, object currentFirm, ZvitInterface.EPeriodType perType, System.DateTime p4, object userID);
 		string GetTextFromBas(object p1);
 		object GetUMSpr();

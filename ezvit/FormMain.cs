@@ -512,15 +512,17 @@ namespace ezvit
             Ui(() => { TabPage page = PageOf(control); if (page != null) _Tabs.SelectedTab = page; });
         }
 
-        public void CloseControl(UserControl control)
+        /// <summary>Closes the control's tab; false when the control has no tab here.</summary>
+        public bool CloseControl(UserControl control)
         {
-            Ui(() =>
+            return Ui(() =>
             {
                 TabPage page = PageOf(control);
                 if (page == null)
-                    return;
+                    return false;
                 _Tabs.TabPages.Remove(page);
                 page.Dispose();
+                return true;
             });
         }
 

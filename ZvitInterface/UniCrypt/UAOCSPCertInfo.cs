@@ -7,5 +7,6 @@ namespace ZvitInterface.UniCrypt
 	{
 		public System.DateTime GetRevocationDate;
 		public int certStatus;
+		public int crlReason;
 	}
 }

@@ -49,7 +49,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// Each name is looked up first as a menu item and then as a button tool. Names matching
         /// neither are skipped without error. A null array throws in the foreach.
         /// </summary>
-        public static void UpdateMenuStatusVisible(bool state, string[] items)
+        public static void UpdateMenuStatusVisible(bool state, params string[] items)
         {
             foreach (string item in items)
             {
@@ -72,7 +72,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// </summary>
         /// <param name="state">State to set</param>
         /// <param name="items">Menu items which need to be updated</param>
-        public static void UpdateMenuStatusEnabled(bool state, string[] items)
+        public static void UpdateMenuStatusEnabled(bool state, params string[] items)
         {
             // Uses the same lookup order as UpdateMenuStatusVisible: menu item first, then button
             // tool. Unknown names are ignored.
