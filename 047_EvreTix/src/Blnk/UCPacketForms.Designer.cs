@@ -490,7 +490,7 @@ namespace EvreTix.Blnk
 			appearance8.BorderColor = Color.Silver;
 			appearance8.TextTrimming = TextTrimming.EllipsisCharacter;
 			this.ugParent.DisplayLayout.Override.CellAppearance = appearance8;
-			this.ugParent.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
+			this.ugParent.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
 			this.ugParent.DisplayLayout.Override.CellPadding = 0;
 			appearance9.BackColor = SystemColors.Control;
 			appearance9.BackColor2 = SystemColors.ControlDark;
@@ -555,7 +555,7 @@ namespace EvreTix.Blnk
 			appearance20.BorderColor = Color.Silver;
 			appearance20.TextTrimming = TextTrimming.EllipsisCharacter;
 			this.ugChild.DisplayLayout.Override.CellAppearance = appearance20;
-			this.ugChild.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
+			this.ugChild.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
 			this.ugChild.DisplayLayout.Override.CellPadding = 0;
 			appearance21.BackColor = SystemColors.Control;
 			appearance21.BackColor2 = SystemColors.ControlDark;

@@ -123,6 +123,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public new void BeginUpdate() { View.BeginUpdate(); }
         public new void EndUpdate() { View.EndUpdate(); }
+        public void EndUpdate(bool invalidate) { View.EndUpdate(); if (invalidate) Invalidate(); }
         public new void BeginInit() { }
         public new void EndInit() { Nodes.Sync(); }
 
