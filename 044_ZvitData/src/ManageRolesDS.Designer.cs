@@ -1405,7 +1405,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public rel_user_role_orgRow Addrel_user_role_orgRow(long idorg, int idrole, long iduser) {
+            public rel_user_role_orgRow Addrel_user_role_orgRow(long idorg, long idrole, long iduser) {
                 rel_user_role_orgRow rowrel_user_role_orgRow = ((rel_user_role_orgRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         idorg,
@@ -1443,7 +1443,7 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnidorg = new global::System.Data.DataColumn("idorg", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidorg);
-                this.columnidrole = new global::System.Data.DataColumn("idrole", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnidrole = new global::System.Data.DataColumn("idrole", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidrole);
                 this.columniduser = new global::System.Data.DataColumn("iduser", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columniduser);
@@ -3644,10 +3644,10 @@ namespace ZvitData {
                 }
             }
 
-            public int idrole {
+            public long idrole {
                 get {
                     try {
-                        return ((int)(this[this.tablerel_user_role_org.idroleColumn]));
+                        return ((long)(this[this.tablerel_user_role_org.idroleColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'idrole\' в таблице \'rel_user_role_org\' равно DBNull.", e);

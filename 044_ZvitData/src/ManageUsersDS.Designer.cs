@@ -1011,7 +1011,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RoleCustRow AddRoleCustRow(int code, string comment, string name) {
+            public RoleCustRow AddRoleCustRow(long code, string comment, string name) {
                 RoleCustRow rowRoleCustRow = ((RoleCustRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         code,
@@ -1047,7 +1047,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columncode = new global::System.Data.DataColumn("code", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columncode = new global::System.Data.DataColumn("code", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncode);
                 this.columncomment = new global::System.Data.DataColumn("comment", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncomment);
@@ -1930,10 +1930,10 @@ namespace ZvitData {
                 this.tableRoleCust = ((RoleCustDataTable)(this.Table));
             }
 
-            public int code {
+            public long code {
                 get {
                     try {
-                        return ((int)(this[this.tableRoleCust.codeColumn]));
+                        return ((long)(this[this.tableRoleCust.codeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'code\' в таблице \'RoleCust\' равно DBNull.", e);

@@ -1,6 +1,7 @@
 using MELVILIA.Config;
 using DevExpress.XtraEditors;
 using ZvitClientInterface;
+using ZvitInterface;
 using EvreTix.CorrespondenceJournal.Settings;
 using ZvitShared.AutomaticProcessing.Settings;
 using System;

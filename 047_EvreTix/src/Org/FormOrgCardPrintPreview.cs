@@ -12,7 +12,6 @@ using ZvitInterface;
 using static ZvitInterface.ObjHelper;
 using ZvitShared;
 
-using FZ = ZvitData.FirmZDS;
 using SprProcessingType = ZvitInterface.SprProcessingType;
 
 using Common;
