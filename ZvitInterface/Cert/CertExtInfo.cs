@@ -19,5 +19,7 @@ namespace ZvitInterface.Cert
 		public bool CanSmartId { get; set; }
 
 		public int BannerStage { get; set; }
+
+		public CertExtInfoDefaultInvoice DefaultInvoice { get; set; }
 	}
 }

@@ -370,8 +370,8 @@ namespace EvreTix.Nakl
 
         private void ousCheckNaklType_ValueChanged(object sender, EventArgs e)
         {
-            // chart8 requires the registry files, so selecting it forces the checkbox on.
-            if (ousCheckNaklType.CheckedItem != null && ousCheckNaklType.CheckedItem.DataValue != null && ousCheckNaklType.CheckedItem.DataValue != System.DBNull.Value && Convert.ToInt32(ousCheckNaklType.CheckedItem.DataValue) == (int)CheckNaklType.chart8)
+            // OnlyRiskAnsw requires the registry files, so selecting it forces the checkbox on.
+            if (ousCheckNaklType.CheckedItem != null && ousCheckNaklType.CheckedItem.DataValue != null && ousCheckNaklType.CheckedItem.DataValue != System.DBNull.Value && Convert.ToInt32(ousCheckNaklType.CheckedItem.DataValue) == (int)CheckNaklType.OnlyRiskAnsw)
             {
                 uceQueryDocs.Checked = true;
             }
@@ -468,9 +468,9 @@ namespace EvreTix.Nakl
 
         private void uceQueryDocs_CheckedChanged(object sender, EventArgs e)
         {
-            // Re-checks the box whenever it changes while chart8 is selected, so the user cannot
+            // Re-checks the box whenever it changes while OnlyRiskAnsw is selected, so the user cannot
             // clear it for that type.
-            if (ousCheckNaklType.CheckedItem != null && ousCheckNaklType.CheckedItem.DataValue != null && ousCheckNaklType.CheckedItem.DataValue != System.DBNull.Value && Convert.ToInt32(ousCheckNaklType.CheckedItem.DataValue) == (int)CheckNaklType.chart8)
+            if (ousCheckNaklType.CheckedItem != null && ousCheckNaklType.CheckedItem.DataValue != null && ousCheckNaklType.CheckedItem.DataValue != System.DBNull.Value && Convert.ToInt32(ousCheckNaklType.CheckedItem.DataValue) == (int)CheckNaklType.OnlyRiskAnsw)
             {
                 uceQueryDocs.Checked = true;
             }

@@ -1809,7 +1809,7 @@ namespace EvreTix.Properties
 			get { return Draw("Zmenshennia"); }
 		}
 
-		private static Bitmap Draw(string name)
+		internal static Bitmap Draw(string name)
 		{
 			int hash = 0;
 			foreach (char c in name)
