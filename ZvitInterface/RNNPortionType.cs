@@ -27,5 +27,6 @@ namespace ZvitInterface
 		rptRNNCommon,
 		REG,
 		PORTION,
+		Сompensation,
 	}
 }

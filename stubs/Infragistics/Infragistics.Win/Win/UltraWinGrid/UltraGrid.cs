@@ -163,6 +163,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Shows the band's summaries under the columns they are placed at.</summary>
         private void LayoutSummaryStrip()
         {
+            if (summariesSuspended) return;
             UltraGridBand band = Rows.Band;
             bool show = band != null && band.Summaries.Count > 0 && DisplayLayout.GetOverride(band).SummaryDisplayArea != SummaryDisplayAreas.None;
             summaryStrip.Visible = show;
@@ -482,6 +483,18 @@ namespace Infragistics.Win.UltraWinGrid
             BeforeExitEditMode?.Invoke(this, args);
             if (args.Cancel) return false;
             return View.EndEdit();
+        }
+
+        private bool summariesSuspended;
+
+        /// <summary>Stops the summaries from being shown again until ResumeSummaryUpdates.</summary>
+        public void SuspendSummaryUpdates() { summariesSuspended = true; }
+
+        /// <summary>Lets the summaries be shown again, at once when refreshSummaries is set.</summary>
+        public void ResumeSummaryUpdates(bool refreshSummaries)
+        {
+            summariesSuspended = false;
+            if (refreshSummaries) LayoutSummaryStrip();
         }
 
         /// <summary>Writes pending edits of the active row to the data source.</summary>
