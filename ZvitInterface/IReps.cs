@@ -175,7 +175,7 @@ namespace ZvitInterface
 		long GetFormCodeByGrpCode(string gRPCODE, bool p2, bool editForm, System.DateTime uPerDate, long formCode = default);
 		object[] GetFormFieldsByCardCode(long cardCode, string p2);
 		int GetFormGroup(long cODE);
-		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType perType, System.DateTime perDate, out object formInfo, out System.DateTime? periodFrom);
+		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom);
 		ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long userID, bool inZvit);
 		long GetFormPart(long code);
 		void GetFormPartGroup(object formCode, out string partName, out string groupName);

@@ -236,5 +236,9 @@ namespace EvreTix
         public virtual void RefreshFilter(bool filter)
         {
         }
+
+        public virtual void RefreshView()
+        {
+        }
     }
 }

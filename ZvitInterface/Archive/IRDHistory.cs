@@ -4,6 +4,7 @@ namespace ZvitInterface.Archive
 {
 	public interface IRDHistory
 	{
+		System.Collections.Generic.List<ArchiveItem> CreateArchive(ArchiveParams archiveParams, bool p2);
 		void CheckArchivesAndChangeStatuses(object currentFirm);
 		bool CheckAutoArchiveIsOn(object currentFirm);
 		void DelArchive(long p1);

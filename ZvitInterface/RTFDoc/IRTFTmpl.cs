@@ -21,6 +21,7 @@ namespace ZvitInterface.RTFDoc
 		ZvitData.RdFldTransferDS GetFldTransferSettinsgChilds(string cHARCODE, string p2);
 		System.Data.DataTable GetFldTransferSettinsgChildsEx(string charCode, string ownerEDRPOU, object settings);
 		string GetGUIDByCardCode(long codeCodes);
+		string GetGUIDByCharcodeAndOwnerEDRPOU(string charCode, string ownerEDRPOU);
 		bool GetGlobalTemplatePDFByGuidFromSDO(object userID, string gUIDRtfDocTmpl);
 		string GetGroupName(string currentFirmEDRPOU);
 		ZvitData.RTFDocDS.RDGROUPDataTable GetGroups(int p1, int partCode, bool p3);

@@ -77,6 +77,8 @@ namespace ZvitPublishedObjects.Server
 
 		public string GetGUIDByCardCode(long codeCodes) { throw new NotImplementedException(); }
 
+		public string GetGUIDByCharcodeAndOwnerEDRPOU(string charCode, string ownerEDRPOU) { throw new NotImplementedException(); }
+
 		public bool GetGlobalTemplatePDFByGuidFromSDO(object userID, string gUIDRtfDocTmpl) { throw new NotImplementedException(); }
 
 		public string GetGroupName(string currentFirmEDRPOU) { throw new NotImplementedException(); }

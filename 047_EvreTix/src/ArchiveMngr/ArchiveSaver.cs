@@ -10,8 +10,6 @@ using ZvitInterface.Archive;
 
 using ZvitClientInterface;
 
-using EvreTix.Client;
-
 namespace EvreTix.ArchiveMngr
 {
 	public class ArchiveSaver

@@ -16,6 +16,11 @@ namespace EvreTix.Properties
 			get { return "Block doc"; }
 		}
 
+		public static string BlockDocNet
+		{
+			get { return "Block doc net: {0}, {1}"; }
+		}
+
 		public static string BlockDocRes
 		{
 			get { return "Block doc res"; }
@@ -89,6 +94,11 @@ namespace EvreTix.Properties
 		public static string NoConsolidate
 		{
 			get { return "No consolidate"; }
+		}
+
+		public static string LocalBlockMess
+		{
+			get { return "Local block mess"; }
 		}
 
 		public static string NoCyrillicFIO
