@@ -55,6 +55,7 @@ namespace ZvitInterface
 		void UpdateFSPP(object mainDt, object mainDtT1);
 		void UpdateFSPPPNNULL(long orgid, int currentPeriodType, System.DateTime perDate, int currentYear);
 		void UpdateFSPP_MAIN(object fm);
+		void UpdateFSPP_SRC(ZvitData.PFUDS.FSPP_SRCDataTable dt);
 		void UpdateFSPP_SRC(long orgid, int currentPeriodType = default, System.DateTime perDate = default);
 		void UpdateFSPP_SRCPNNull(int pn, int currentYear, object currentFirm);
 		void UpdateFSPP_TAB1(object f1);

@@ -114,7 +114,8 @@ namespace ZvitInterface
 		System.Collections.Generic.List<long> GetCardCodesForSynchBratavex(object currentFirm, ref System.DateTime begin, ref System.DateTime end);
 		System.Collections.Generic.List<long> GetCardCodesForSynchBratavexByPeriod(object currentFirm, System.DateTime p2);
 		ZvitData.RepDS.CARDDataTable GetCardData(long cardCode, bool p2 = default);
-		System.Collections.Generic.Dictionary<string, object> GetCardFieldsData(long cardCode, string p2);
+		System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<long>> GetCardCodesForAllOrgsESVTab6();
+		System.Collections.Generic.Dictionary<string, object> GetCardFieldsData(long cardCode, params string[] fieldNames);
 		System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2);
 		System.Data.DataTable GetCardInfoByCardCode(long cardCode);
 		ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCode(long cardCode);

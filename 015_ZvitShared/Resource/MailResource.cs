@@ -31,5 +31,11 @@ namespace ZvitShared.Resource
 		{
 			get { return "Увімкнено тестовий режим пошти: лист буде надіслано на тестову адресу {0}."; }
 		}
+
+		/// <summary>The partner has no code (EDRPOU), so it cannot become an address-book entry.</summary>
+		public static string EmptyEdrpou
+		{
+			get { return "У контрагента не вказано код ЄДРПОУ."; }
+		}
 	}
 }

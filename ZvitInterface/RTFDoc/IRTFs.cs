@@ -14,6 +14,7 @@ namespace ZvitInterface.RTFDoc
 		System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode);
 		ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default);
 		ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default);
+		ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFTemplate(string charCode, long currentFirm, string tmplGuid);
 		System.Data.DataTable GetRegLimForms(object isCurrFirmJur);
 		ZvitData.RTFDocDS.RDSYSVALSDataTable GetSysVals(long currentFirm);
 		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL);

@@ -107,6 +107,8 @@ namespace ZvitPublishedObjects.Server
 
 		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, string userID, object p4 = default, string ownerEDRPOU = default) { throw new NotImplementedException(); }
 
+		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(string charCode, long currentFirm, string tmplGuid, long userID, string ownerEDRPOU) { throw new NotImplementedException(); }
+
 		public bool PublishGlobalTemplate(object userID, string groupName, object pUBLISH, object globalTemplate, System.Collections.Generic.Dictionary<string, byte[]> signFilesList, bool p6, ref string errorStr) { throw new NotImplementedException(); }
 
 		public void RefreshGlobalTemplateList(object userID, bool p2) { throw new NotImplementedException(); }

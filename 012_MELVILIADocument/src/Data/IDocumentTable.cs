@@ -14,6 +14,8 @@ namespace MELVILIA.Document.Data
     {
         new void Clear();
 
+        new int Count { get; }
+
         string Name { get; }
 
         PropertyInfo[] Properties { get; }

@@ -520,7 +520,7 @@ namespace EvreTix.Esv1Df.EForms
                         oldscript = visualDoc.Script.isScriptAllow;
                         visualDoc.Script.isScriptAllow = false;
 
-                        if (iri.SelectType == TELDANEX.Contribution.CheckSelectedType.AllRows)
+                        if (iri.SelectType == TELDANEX.Contribution.CheckSelectedType.All)
                         {
                             foreach (UltraGridRow item in uGridDocTable.Rows)
                             {

@@ -37,6 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnsCollection Columns { get { return columns; } }
         public GroupsCollection Groups { get { return groups; } }
         public SortedColumnsCollection SortedColumns { get; private set; }
+        public bool HasSortedColumns { get { return SortedColumns.Count > 0; } }
         public SummarySettingsCollection Summaries { get; private set; }
         public ColumnFiltersCollection ColumnFilters { get; private set; }
         public BandHeader Header { get; private set; }

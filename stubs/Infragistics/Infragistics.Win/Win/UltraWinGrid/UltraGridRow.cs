@@ -82,7 +82,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public bool Activated { get { return Grid != null && Grid.ActiveRow == this; } }
+        public bool Activated
+        {
+            get { return Grid != null && Grid.ActiveRow == this; }
+            set
+            {
+                if (Grid == null) return;
+                if (value) Grid.ActiveRow = this;
+                else if (Grid.ActiveRow == this) Grid.ActiveRow = null;
+            }
+        }
         public bool IsActiveRow { get { return Activated; } }
         public virtual bool IsGroupByRow { get { return false; } }
         public virtual bool IsDataRow { get { return ListObject != null; } }

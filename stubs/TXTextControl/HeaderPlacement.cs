@@ -1,9 +1,0 @@
-// A stand-in for TX Text Control (TXTextControl): a text control over RichTextBox that loads, edits and saves RTF and plain text.
-namespace TXTextControl
-{
-    public enum HeaderPlacement
-    {
-        Normal,
-        FixedOnTop
-    }
-}
