@@ -37,5 +37,47 @@ namespace ZvitShared.Resource
 		{
 			get { return "У контрагента не вказано код ЄДРПОУ."; }
 		}
+
+		/// <summary>The caption of the address book's tab.</summary>
+		public static string AddrBookCaption
+		{
+			get { return "Адресна книга"; }
+		}
+
+		/// <summary>The address book's list of the exchange's participants (MailAddrType.AddrLocal).</summary>
+		public static string AddrTypePart
+		{
+			get { return "Учасники обміну"; }
+		}
+
+		/// <summary>The address book's list of the partners (MailAddrType.AddrPartner).</summary>
+		public static string AddrTypePartner
+		{
+			get { return "Контрагенти"; }
+		}
+
+		/// <summary>The address book's list of the firm's own addresses (MailAddrType.AddrFirm).</summary>
+		public static string AddrTypePrivate
+		{
+			get { return "Власні адреси"; }
+		}
+
+		/// <summary>The address book's list of the subdivisions (MailAddrType.AddrPDV).</summary>
+		public static string AddrTypePdr
+		{
+			get { return "Підрозділи"; }
+		}
+
+		/// <summary>The address book's list of the tax inspections (MailAddrType.AddrVATINSP).</summary>
+		public static string AddrTypeTAXINSP
+		{
+			get { return "Податкові інспекції"; }
+		}
+
+		/// <summary>The address book's list of the addresses of MailAddrType.AddrETM.</summary>
+		public static string AddrTypeUDK
+		{
+			get { return "УДК"; }
+		}
 	}
 }
