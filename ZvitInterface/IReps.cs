@@ -114,6 +114,7 @@ namespace ZvitInterface
 		System.Collections.Generic.List<long> GetCardCodesForSynchBratavex(object currentFirm, ref System.DateTime begin, ref System.DateTime end);
 		System.Collections.Generic.List<long> GetCardCodesForSynchBratavexByPeriod(object currentFirm, System.DateTime p2);
 		ZvitData.RepDS.CARDDataTable GetCardData(long cardCode, bool p2 = default);
+		System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<long>> GetCardCodesForAllOrgsESVTab6();
 		System.Collections.Generic.Dictionary<string, object> GetCardFieldsData(long cardCode, params string[] fields);
 		System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2);
 		System.Data.DataTable GetCardInfoByCardCode(long cardCode);
@@ -175,7 +176,7 @@ namespace ZvitInterface
 		long GetFormCodeByGrpCode(string gRPCODE, bool p2, bool editForm, System.DateTime uPerDate, long formCode = default);
 		object[] GetFormFieldsByCardCode(long cardCode, string p2);
 		int GetFormGroup(long cODE);
-		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType perType, System.DateTime perDate, out object formInfo, out System.DateTime? periodFrom);
+		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom);
 		ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long userID, bool inZvit);
 		long GetFormPart(long code);
 		void GetFormPartGroup(object formCode, out string partName, out string groupName);

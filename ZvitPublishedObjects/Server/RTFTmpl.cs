@@ -77,6 +77,8 @@ namespace ZvitPublishedObjects.Server
 
 		public string GetGUIDByCardCode(long codeCodes) { throw new NotImplementedException(); }
 
+		public string GetGUIDByCharcodeAndOwnerEDRPOU(string charCode, string ownerEDRPOU) { throw new NotImplementedException(); }
+
 		public bool GetGlobalTemplatePDFByGuidFromSDO(object userID, string gUIDRtfDocTmpl) { throw new NotImplementedException(); }
 
 		public string GetGroupName(string currentFirmEDRPOU) { throw new NotImplementedException(); }
@@ -104,6 +106,8 @@ namespace ZvitPublishedObjects.Server
 		public void MoveTmplToGrp(int tmplCode, int getParentId) { throw new NotImplementedException(); }
 
 		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, string userID, object p4 = default, string ownerEDRPOU = default) { throw new NotImplementedException(); }
+
+		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(string charCode, long currentFirm, string tmplGuid, long userID, string ownerEDRPOU) { throw new NotImplementedException(); }
 
 		public bool PublishGlobalTemplate(object userID, string groupName, object pUBLISH, object globalTemplate, System.Collections.Generic.Dictionary<string, byte[]> signFilesList, bool p6, ref string errorStr) { throw new NotImplementedException(); }
 
