@@ -55,6 +55,12 @@ namespace ZvitClientInterface
             }
         }
 
+        /// <summary>The data rows behind the grid's selected rows (or its active row when none is selected).</summary>
+        public static IEnumerable<DataRow> GetGridSelectedRows(UltraGrid grid)
+        {
+            return grid.GetGridSelectedRows();
+        }
+
         /// <summary>The active item of the list, or else its first selected one; null when none.</summary>
         public static UltraListViewItem GetListActiveItem(UltraListView list)
         {

@@ -19,5 +19,15 @@ namespace ZvitInterface
 			Add(new FilteringCondition { FldName = fldName, DataType = dataType, Operation = operation, Val = val });
 			FilterChanged = true;
 		}
+
+		/// <summary>
+		/// Adds the condition on a grid column: a column of whole numbers compares as INT, any other as String.
+		/// </summary>
+		public void AddCond(Type columnType, RstCommon.ConditionType operation, string fldName, object val)
+		{
+			bool isInt = columnType == typeof(int) || columnType == typeof(long) || columnType == typeof(short)
+				|| columnType == typeof(byte) || columnType == typeof(int?) || columnType == typeof(long?) || columnType == typeof(short?);
+			AddCond(fldName, isInt ? FilteringConditionDataType.INT : FilteringConditionDataType.String, operation, val);
+		}
 	}
 }

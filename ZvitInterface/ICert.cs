@@ -14,7 +14,7 @@ namespace ZvitInterface
 		ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign);
 		byte[] GetCertData(long cODE);
 		ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign);
-		ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel, bool onlyLast, ZvitInterface.CertAppointment sign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default);
+		ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default);
 		ZvitData.CertDS.CERTREQDataTable GetCertReqReestrByCardCode(long fCardCode);
 		ZvitData.CertDS.CERTIFDataTable GetCertifForSignInfo(string currentFirmEDRPOU, ZvitInterface.SignInfo p2, ZvitInterface.CertAppointment document);
 		string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO);
@@ -27,6 +27,7 @@ namespace ZvitInterface
 		string GetLastProxyError();
 		ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default);
 		System.DateTime? GetPassDateChange(long certCode);
+		ZvitData.CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast);
 		ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default);
 		ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4);
 		void RefreshPassDateChange(object cODE);

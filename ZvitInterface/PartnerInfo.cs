@@ -49,5 +49,16 @@ namespace ZvitInterface
 		public bool UpdatedFromEDK;
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatedRecords;
 		public System.DateTime stDate;
+
+		public PartnerInfo()
+		{
+		}
+
+		/// <summary>The partner of the code and branch (dept) whose data is asked for.</summary>
+		public PartnerInfo(string edrpou, string dept)
+		{
+			EDRPOU = edrpou;
+			Dept = dept;
+		}
 	}
 }

@@ -79,5 +79,23 @@ namespace ZvitShared.Resource
 		{
 			get { return "УДК"; }
 		}
+
+		/// <summary>Asks whether to download the addressee's certificate.</summary>
+		public static string PromptDowloadCert
+		{
+			get { return "Завантажити сертифікат адресата?"; }
+		}
+
+		/// <summary>The name field's caption for a partner address (type 2).</summary>
+		public static string AddrCaptionPartner
+		{
+			get { return "Контрагент:"; }
+		}
+
+		/// <summary>The name field's caption for a PDR address (type 6).</summary>
+		public static string AddrCaptionPdr
+		{
+			get { return "ПДР:"; }
+		}
 	}
 }

@@ -398,6 +398,12 @@ namespace ZvitShared.Resource
 			get { return "Оберіть код."; }
 		}
 
+		/// <summary>The record has no certificate (or no name or code) to save.</summary>
+		public static string NoCert
+		{
+			get { return "Не вказано сертифікат адресата."; }
+		}
+
 		public static string waittextopendoc
 		{
 			get { return "Відкривається документ. Зачекайте..."; }

@@ -30,7 +30,7 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
 		public byte[] GetCertData(long cODE) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel, bool onlyLast, ZvitInterface.CertAppointment sign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTREQDataTable GetCertReqReestrByCardCode(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertifForSignInfo(string currentFirmEDRPOU, ZvitInterface.SignInfo p2, ZvitInterface.CertAppointment document) { throw new NotImplementedException(); }
 		public string GetCertsSum(object userID, object currentFirmEDRPOU, int p3, int certCnt, int certCntCrypt, int p6, bool isSmartId, bool isRRO) { throw new NotImplementedException(); }
@@ -43,6 +43,7 @@ namespace ZvitPublishedObjects.Server
 		public string GetLastProxyError() { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default) { throw new NotImplementedException(); }
 		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
+		public ZvitData.CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast) { throw new NotImplementedException(); }
 		public ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default) { throw new NotImplementedException(); }
 		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }

@@ -1,8 +1,6 @@
 using Common.UI;
-using Common.UI.Schemes;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
-using MELVILIA.Misc;
 using MELVILIA.Report;
 using MELVILIA.VbScript;
 using Infragistics.Win;
