@@ -972,7 +972,7 @@ string.Format(@"( SIGNER = {0} OR SIGNER <> 2 AND {0} = 6 OR SIGNER = 6 AND {0} 
                                 {
                                     if ( ZvitClientInterface.Client.Globals.MainWindow == null )
                                         continue;
-                                    LicInfo lic = ZvitClientInterface.Client.Globals.MainWindow.LicenseInfo;
+                                    ZvitInterface.ExeCryptor.LicInfo lic = ZvitClientInterface.Client.Globals.MainWindow.LicenseInfo;
                                     if ( lic == null || lic.CorpKeys == null ||
                                         lic.CorpKeys.Count == 0 )
                                         continue;

@@ -14,23 +14,25 @@ namespace ZvitInterface.UniCrypt
 		public int ExtKeyUsage;
 		public System.DateTime GetDateBeg;
 		public System.DateTime GetDateEnd;
-		public object GivenName;
+		public string GivenName;
 		public string iAdres;
 		public string iName;
 		public string iObl;
 		public string iOrganizationalUnitName;
 		public string iOrganizationName;
 		public string iRayon;
+		/// <summary>The issuer's serial number (its SERIALNUMBER), by which UniCryptWrapper.GetCertACSK tells the centre.</summary>
+		public string iUserSerialNumber;
 		public bool IsKeyOnSmartId;
 		public string issuerID;
 		public int KeyUsage;
-		public object Name;
+		public string Name;
 		public string Obl;
 		public string OrganizationalUnitName;
 		public string OrganizationName;
 		public string PostalCode;
 		public string Rayon;
-		public object Surname;
+		public string Surname;
 		public string Tel;
 		public string Title;
 		public int Type;
@@ -38,7 +40,7 @@ namespace ZvitInterface.UniCrypt
 		public int hasLimitValue;
 		public int isKeyInDevice;
 		public int isQualified;
-		public short issuer;
+		public string issuer;
 		public string serialNumber;
 		public string subjectKeyIdentifier;
 

@@ -238,6 +238,7 @@ namespace ZvitInterface.UniCrypt
 				iName = Part(issuer, "CN"),
 				iOrganizationName = Part(issuer, "O"),
 				issuerID = Part(issuer, "SERIALNUMBER"),
+				iUserSerialNumber = Part(issuer, "SERIALNUMBER"),
 				GetDateBeg = x509.NotBefore,
 				GetDateEnd = x509.NotAfter,
 				serialNumber = x509.SerialNumber,

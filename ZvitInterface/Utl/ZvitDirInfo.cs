@@ -14,6 +14,11 @@ namespace ZvitInterface.Utl
 			_Dir = new DirectoryInfo(path);
 		}
 
+		public DirectoryInfo BaseDirectoryInfo
+		{
+			get { return _Dir; }
+		}
+
 		public FileInfo[] GetFiles()
 		{
 			return _Dir.GetFiles();

@@ -11,6 +11,13 @@ namespace Infragistics.Win
     /// <summary>The value lists of a grid layout, by key.</summary>
     public class ValueListsCollection : KeyedSubObjectsCollection<ValueList>
     {
+        public ValueList Add()
+        {
+            ValueList list = new ValueList();
+            Add(list);
+            return list;
+        }
+
         public ValueList Add(string key)
         {
             ValueList list = new ValueList();
