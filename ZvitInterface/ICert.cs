@@ -28,6 +28,7 @@ namespace ZvitInterface
 		ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default);
 		System.DateTime? GetPassDateChange(long certCode);
 		ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default);
+		ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertFilterationParams filterParams);
 		ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4);
 		void RefreshPassDateChange(object cODE);
 		ZvitData.CertDS.CERTIFDataTable SaveCertReestr(ZvitData.CertDS.CERTIFDataTable cERTIF);

@@ -591,7 +591,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CERTIFRow AddCERTIFRow(long CODE, int CERTBLOCK, byte[] CERTDATA, int CERTTYPE, string DEPT, string DRFO, global::System.DateTime DTEND, global::System.DateTime DTFROM, global::System.DateTime DTIMP, string EDRPOU, string EMAIL, int FORCRYPT, int FORSIGN, int ISGOV, short ISKEYINDEVICE, string ISNAME, short ISSMARTID, string NAME, string SERIAL, int SIGNLEVEL, string SN, short ISSUERNAME, int NEEDSEND, int USEDCRT, string CTYPE, string NUM, short ISSUERTYPE, string DISABLED, long ID_ORG, string MODUSER, global::System.DateTime MODDATE, string CERTINFO, string CHECKED, string NUMTEL) {
+            public CERTIFRow AddCERTIFRow(long CODE, int CERTBLOCK, byte[] CERTDATA, int CERTTYPE, string DEPT, string DRFO, global::System.DateTime DTEND, global::System.DateTime DTFROM, global::System.DateTime DTIMP, string EDRPOU, string EMAIL, int FORCRYPT, int FORSIGN, int ISGOV, short ISKEYINDEVICE, string ISNAME, short ISSMARTID, string NAME, string SERIAL, int SIGNLEVEL, string SN, string ISSUERNAME, int NEEDSEND, int USEDCRT, string CTYPE, string NUM, short ISSUERTYPE, string DISABLED, long ID_ORG, string MODUSER, global::System.DateTime MODDATE, string CERTINFO, string CHECKED, string NUMTEL) {
                 CERTIFRow rowCERTIFRow = ((CERTIFRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -738,7 +738,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSIGNLEVEL);
                 this.columnSN = new global::System.Data.DataColumn("SN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSN);
-                this.columnISSUERNAME = new global::System.Data.DataColumn("ISSUERNAME", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnISSUERNAME = new global::System.Data.DataColumn("ISSUERNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISSUERNAME);
                 this.columnNEEDSEND = new global::System.Data.DataColumn("NEEDSEND", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNEEDSEND);
@@ -1770,10 +1770,10 @@ namespace ZvitData {
                 }
             }
 
-            public short ISSUERNAME {
+            public string ISSUERNAME {
                 get {
                     try {
-                        return ((short)(this[this.tableCERTIF.ISSUERNAMEColumn]));
+                        return ((string)(this[this.tableCERTIF.ISSUERNAMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ISSUERNAME\' в таблице \'CERTIF\' равно DBNull.", e);

@@ -395,6 +395,16 @@ namespace EvreTix.Adm.Cert
             }
         }
 
+        public int GetGridCount
+        {
+            get { return ultraGridCert.Rows.Count; }
+        }
+
+        public bool CheckGridActiveRow
+        {
+            get { return ultraGridCert.ActiveRow != null; }
+        }
+
         public System.Collections.Generic.IEnumerable<ZvitData.CertDS.CERTIFRow> CurRows
         {
             get
