@@ -29,6 +29,7 @@ namespace ZvitInterface
 		System.DateTime? GetPassDateChange(long certCode);
 		ZvitData.CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast);
 		ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default);
+		ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertFilterationParams filterParams);
 		ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4);
 		void RefreshPassDateChange(object cODE);
 		ZvitData.CertDS.CERTIFDataTable SaveCertReestr(ZvitData.CertDS.CERTIFDataTable cERTIF);
