@@ -19,6 +19,7 @@ namespace ZvitInterface.RTFDoc
 		public string Edrpou;
 		public bool ExpressNotif;
 		public int FormCode;
+		public string GrpId;
 		public string GUID;
 		public bool HasInternalData;
 		public string OWNEREDRPOU;
@@ -27,7 +28,7 @@ namespace ZvitInterface.RTFDoc
 		public string PortalCode;
 		public ZvitInterface.RTFDoc.RTFDocRoute RtfRoute;
 		public string SDoc;
-		public int SendStt;
+		public ZvitInterface.DocSendStt SendStt;
 		public int SideSign;
 	}
 }

@@ -49,6 +49,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         EditPreview,
         MOriented,
         Operation,
-        XSDSchema
+        XSDSchema,
+        Preview
     }
 }

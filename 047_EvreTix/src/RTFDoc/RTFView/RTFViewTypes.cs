@@ -36,7 +36,8 @@ namespace EvreTix.RTFDoc.RTFView
     public enum DemoExecAction
     {
         Print,
-        Send
+        Send,
+        DemoDocPrint = Print
     }
 
     public enum DsgnPlanningMode
