@@ -1,0 +1,54 @@
+namespace ZvitShared.Resource
+{
+	/// <summary>
+	/// The texts of the document views that the callers read. The first commit holds none of them: each is the
+	/// plain wording its name and its place of use give.
+	/// </summary>
+	public static class DocResource
+	{
+		public static string waittext
+		{
+			get { return "Зачекайте, будь ласка..."; }
+		}
+
+		public static string LinkDocWarning1
+		{
+			get { return "Документ уже пов'язано з іншою операцією. Пов'язати його ще й з цією?"; }
+		}
+
+		public static string LinkDocWarning2
+		{
+			get { return "Документ пов'язано з попередньою операцією. Пов'язати його з цією?"; }
+		}
+
+		public static string SetExecutedCommentCaption
+		{
+			get { return "Коментар до виконання"; }
+		}
+
+		public static string SetRevokedCommentCaption
+		{
+			get { return "Коментар до відкликання"; }
+		}
+
+		public static string SetTerminatedCommentCaption
+		{
+			get { return "Коментар до припинення"; }
+		}
+
+		public static string NewVersionCommentCaption
+		{
+			get { return "Коментар до нової версії"; }
+		}
+
+		public static string LinkedDocsCustomTabName
+		{
+			get { return "Пов'язані документи"; }
+		}
+
+		public static string VerCustomTabName
+		{
+			get { return "Версії"; }
+		}
+	}
+}
