@@ -10,5 +10,10 @@ namespace ZvitShared.Resource
 		{
 			get { return "Вкажіть значення"; }
 		}
+
+		public static string TPProps
+		{
+			get { return "Властивості поля"; }
+		}
 	}
 }

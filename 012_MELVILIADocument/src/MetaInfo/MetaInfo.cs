@@ -122,6 +122,14 @@ namespace MELVILIA.Document.MetaInfo
     Table = typeTable,
     Reference = typeVBDictionary,
     Dictionary = typeDictionary,
+    // the names the document views switch on
+    tpInt = typeLong,
+    tpNumeric = typeFloat,
+    tpChar = typeText,
+    tpDate = typeDate,
+    tpTime = typeTime,
+    tpDateTime = typeDateTime,
+    tpDictonary = typeDictionary,
     // the names the portable XML's import reads the field types by
     DMFNUMMBER = typeLong,
     DMFDATE = typeDate,

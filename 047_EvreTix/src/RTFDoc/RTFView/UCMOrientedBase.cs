@@ -25,6 +25,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolTip;
 using EvreTix.RTFDoc.RTFDsgn;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle;
 
 namespace EvreTix.RTFDoc.RTFView
 {

@@ -33,6 +33,14 @@ namespace Infragistics.Win
             return null;
         }
 
+        /// <summary>As GetContext(type), looking no further than this element unless asked to.</summary>
+        public object GetContext(Type type, bool checkParentElementContexts)
+        {
+            if (checkParentElementContexts)
+                return GetContext(type);
+            return Context != null && type.IsInstanceOfType(Context) ? Context : null;
+        }
+
         public object GetContext()
         {
             return Context;

@@ -16,7 +16,7 @@ namespace Infragistics.Win.Misc
         public bool UseAppStyling { get; set; } = true;
         public Appearance ButtonAppearance { get; set; } = new Appearance();
 
-        public event EventHandler<SplitterDragCompletedEventArgs> SplitterDragCompleted;
+        public event SplitterDragCompletedEventHandler SplitterDragCompleted;
 
         protected override void OnSplitterMoved(SplitterEventArgs sevent)
         {
