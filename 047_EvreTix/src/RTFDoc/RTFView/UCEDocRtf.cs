@@ -19,6 +19,7 @@ using MELVILIA.Config;
 using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
 using InputGrid = ZvitClientInterface.InputGrid;
+using ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle;
 
 namespace EvreTix.RTFDoc.RTFView
 {
