@@ -89,5 +89,14 @@ namespace ZvitInterface
 				}
 			}
 		}
+
+		/// <summary>
+		/// The sign queue of the firm for the subsystem's documents: its signing stages in order, as the firm's
+		/// sign settings on the server give them (the list the editor reads through ISignSettings.GetSignInfoList).
+		/// </summary>
+		public static SignInfo[] CreateSignQueueList(long firmCode, ZFormPartSubSys subSystemType = default)
+		{
+			return MELVILIA.Config.MELVILIAEnvironment.GetObject<ISignSettings>().GetSignInfoList(firmCode, subSystemType);
+		}
 	}
 }

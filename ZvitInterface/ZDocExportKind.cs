@@ -10,6 +10,9 @@ namespace ZvitInterface
         RTF,
         ZVFile,
         XmlFile,
-        ExportToFile
+        ExportToFile,
+        FullReplace,
+        OneFile,
+        XmlP00012211Only
     }
 }

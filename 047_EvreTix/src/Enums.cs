@@ -11,7 +11,11 @@ namespace EvreTix
     {
         Edit,
         DocOperController,
-        View
+        View,
+        None,
+        Preview,
+        Regular,
+        NewAsEdit
     }
 
     public enum DocSttFilterVal

@@ -52,6 +52,66 @@ namespace ZvitInterface.UniCrypt
 			}
 		}
 
+		/// <summary>
+		/// Packs the data as raw LZMA in the form UnpackRawLZMA reads: five bytes of coder properties, the
+		/// unpacked size as eight little-endian bytes, then the compressed stream.
+		/// </summary>
+		public static void PackXmlLZMA(byte[] data, out byte[] packed)
+		{
+			using (MemoryStream output = new MemoryStream())
+			{
+				using (MemoryStream compressed = new MemoryStream())
+				{
+					byte[] properties;
+					using (LzmaStream lzma = new LzmaStream(new LzmaEncoderProperties(), false, compressed))
+					{
+						properties = lzma.Properties;
+						lzma.Write(data, 0, data.Length);
+					}
+					output.Write(properties, 0, properties.Length);
+					output.Write(BitConverter.GetBytes((long)data.Length), 0, 8);
+					byte[] body = compressed.ToArray();
+					output.Write(body, 0, body.Length);
+				}
+				packed = output.ToArray();
+			}
+		}
+
+		/// <summary>
+		/// Unpacks data that PackXmlLZMA packed; false, with unpacked null, when the data is no such LZMA
+		/// (plain data is then used as it is by the callers).
+		/// </summary>
+		public static bool UnpackXmlLZMA(byte[] data, out byte[] unpacked)
+		{
+			unpacked = null;
+			// The properties byte encodes lc, lp and pb (below 9 * 5 * 5); the size is known or all bits set.
+			if (data == null || data.Length < 13 || data[0] >= 9 * 5 * 5)
+				return false;
+			long size = BitConverter.ToInt64(data, 5);
+			if (size < -1 || size > int.MaxValue)
+				return false;
+			try
+			{
+				unpacked = UnpackRawLZMA(data);
+			}
+			catch (Exception)
+			{
+				unpacked = null;
+				return false;
+			}
+			return size == -1 || unpacked.Length == size;
+		}
+
+		/// <summary>As UnpackXmlLZMA, the result handed back through ref.</summary>
+		public static bool UnpackLZMA(byte[] data, ref byte[] unpacked)
+		{
+			byte[] result;
+			if (!UnpackXmlLZMA(data, out result))
+				return false;
+			unpacked = result;
+			return true;
+		}
+
 		/// <summary>The name of the one entry of a packed XML stream.</summary>
 		private const string XmlEntryName = "data.xml";
 
@@ -61,6 +121,20 @@ namespace ZvitInterface.UniCrypt
 			using (ZipArchive archive = new ZipArchive(target, ZipArchiveMode.Create, true))
 			using (Stream entry = archive.CreateEntry(XmlEntryName).Open())
 				xml.CopyTo(entry);
+		}
+
+		/// <summary>
+		/// Packs the XML of the server's temporary stream (IProgress) as PackXmlStream does; false when the
+		/// server holds no data under the id.
+		/// </summary>
+		public static bool PackXmlStream(Guid serverStreamId, Stream target)
+		{
+			byte[] data = ObjHelper.Progress.ReadTempFileStream(serverStreamId);
+			if (data == null)
+				return false;
+			using (MemoryStream xml = new MemoryStream(data))
+				PackXmlStream(xml, target);
+			return true;
 		}
 
 		/// <summary>Writes the XML that PackXmlStream packed to the target; false when the stream holds no such archive.</summary>

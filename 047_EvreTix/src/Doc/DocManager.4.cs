@@ -24,6 +24,33 @@ namespace EvreTix.Doc;
 
 public static partial class DocManager
 {
+    /// <summary>
+    /// Saves the signed and encrypted files of the documents of the cards for sending (as SaveCryptedDocPrivate
+    /// does for the opened documents); the files made are handed back by card code.
+    /// </summary>
+    public static void SaveCryptedDoc(List<long> cardCodes, ref Dictionary<long, string> FullPathFileNameByCardCode, SubSystems subSys, SignerChecker signerChecker = null)
+    {
+        List<ZDocumentImplData> docDatas = [];
+        try
+        {
+            foreach (long cardCode in cardCodes)
+                docDatas.Add(RepManagerObject.OpenDocument(cardCode, true));
+            SaveCryptedDocPrivate(docDatas, ref FullPathFileNameByCardCode, signerChecker, subSys);
+        }
+        finally
+        {
+            foreach (ZDocumentImplData docData in docDatas)
+                docData.Dispose();
+        }
+    }
+
+    /// <summary>As SaveCryptedDoc above, for callers that do not need the files' names.</summary>
+    public static void SaveCryptedDoc(List<long> cardCodes, SubSystems subSys, SignerChecker signerChecker = null)
+    {
+        Dictionary<long, string> fullPathFileNameByCardCode = [];
+        SaveCryptedDoc(cardCodes, ref fullPathFileNameByCardCode, subSys, signerChecker);
+    }
+
     private static void SaveCryptedDocPrivate(List<ZDocumentImplData> docDatas, ref Dictionary<long, string> FullPathFileNameByCardCode, SignerChecker signerChecker, SubSystems subSys)
     {
         MailAddrType mailAddrType;

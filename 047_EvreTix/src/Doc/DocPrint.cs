@@ -217,7 +217,7 @@ namespace EvreTix.Doc
         /// <returns></returns>
         public Boolean DoPrintDocumentList(DocPrintManager.DocPrintTask task)
         {
-            MELVILIA.Config.MELVILIADataProvider provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.ClassConfig.IObjectProvider provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             IOrg _Org = (IOrg)provider.GetObject(typeof(IOrg));
             ZvitData.OrgDS dist = _Org.GetOrgByCode(ZvitClientInterface.Client.Globals.CurrentFirm);
             if (dist.ORG.Rows.Count < 1) return false;
@@ -463,7 +463,7 @@ namespace EvreTix.Doc
         /// <param name="subSystem"></param>
         public bool PrintDocument(ZDocumentImplData docImplData, MELVILIA.Designer.Control.ViewVisualDocument viewVisDoc, SubSystems subSystem)
         {
-            MELVILIA.Config.MELVILIADataProvider provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.ClassConfig.IObjectProvider provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             IOrg _Org = (IOrg)provider.GetObject(typeof(IOrg));
             ZvitData.OrgDS dist = _Org.GetOrgByCode(ZvitClientInterface.Client.Globals.CurrentFirm);
             if (subSystem == SubSystems.REPORTS)

@@ -10,7 +10,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinExplorerBar
 {
     /// <summary>The explorer bar's display strings, which callers may override.</summary>
-    internal static class Resources
+    public static class Resources
     {
         public static readonly ResourceCustomizer Customizer = new ResourceCustomizer();
     }
