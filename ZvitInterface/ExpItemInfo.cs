@@ -7,5 +7,7 @@ namespace ZvitInterface
 	{
 		public byte[] Data;
 		public int CardCode;
+		/// <summary>The name of the exported file.</summary>
+		public string FileName;
 	}
 }

@@ -27,6 +27,11 @@ namespace ZvitInterface
 		{
 		}
 
+		public VisualDocDSConverter(VisualDocument document, bool flag1)
+			: this(document)
+		{
+		}
+
 		public DataSet GetDS()
 		{
 			DataSet ds = new DataSet();

@@ -97,5 +97,54 @@ namespace ZvitShared.Resource
 		{
 			get { return "ПДР:"; }
 		}
+
+		public static string ErrCertNotExists
+		{
+			get { return "Сертифікат не знайдено."; }
+		}
+
+		public static string ErrNoStampKeys
+		{
+			get { return "Не знайдено ключів печатки для шифрування."; }
+		}
+
+		/// <summary>The sending failed; {0} is the cause.</summary>
+		public static string ErrSendMail
+		{
+			get { return "Помилка відправлення пошти: {0}"; }
+		}
+
+		/// <summary>The exchange certificate matches no stage of the firm's sign queue.</summary>
+		public static string ErrXchgCertNoSigner
+		{
+			get { return "Сертифікат обміну не належить жодному з підписантів підприємства."; }
+		}
+
+		/// <summary>The invoice's sum exceeds the registration limit; OK sends it all the same.</summary>
+		public static string NdsRegWarning
+		{
+			get { return "Сума податкової накладної перевищує ліміт реєстрації. Продовжити відправлення?"; }
+		}
+
+		public static string SendOk
+		{
+			get { return "Документ успішно відправлено."; }
+		}
+
+		public static string WaitMakeMsgBlock
+		{
+			get { return "Формування пакета повідомлення..."; }
+		}
+
+		public static string WaitSendCrtExtReq
+		{
+			get { return "Відправлення запитів на продовження сертифікатів..."; }
+		}
+
+		/// <summary>The data is encrypted for recipients of which none is the firm.</summary>
+		public static string WrongCertEDRPOU
+		{
+			get { return "Серед сертифікатів отримувачів немає сертифіката з кодом ЄДРПОУ підприємства."; }
+		}
 	}
 }

@@ -425,5 +425,34 @@ namespace ZvitShared.Resource
 				return image;
 			}
 		}
+
+		/// <summary>The invoice is bound to a register: {0} its period, {1} its kind.</summary>
+		public static string CheckBindNN
+		{
+			get { return "Податкову накладну вже включено до реєстру за {0} ({1})."; }
+		}
+
+		public static string ErrPartnerEDRPOUIsEmptySingle
+		{
+			get { return "Не вказано код ЄДРПОУ контрагента."; }
+		}
+
+		/// <summary>The reason of a rejection of a document sent twice.</summary>
+		public static string RejectedDuplicate
+		{
+			get { return "Відхилено: документ надіслано повторно."; }
+		}
+
+		/// <summary>The register is open in the tax invoices' window, which sends it.</summary>
+		public static string SendRNNFromOtherModule
+		{
+			get { return "Реєстр відкрито в модулі податкових накладних: відправте його звідти."; }
+		}
+
+		/// <summary>RNN forms of periods after NaklFunction.Date01122014 are not sent.</summary>
+		public static string StopSendRNNbyDate
+		{
+			get { return "Реєстри податкових накладних за періоди після 01.12.2014 не відправляються."; }
+		}
 	}
 }

@@ -25,7 +25,6 @@ using ZvitShared.Mechanics;
 using System.Windows.Forms;
 using System.Timers;
 using ICSharpCode.SharpZipLib.Zip;
-using ZvitClientInterface.Doc;
 using Microsoft.Web.WebView2.WinForms;
 using Google.Apis.Gmail.v1;
 using Google.Apis.Gmail.v1.Data;
@@ -33,7 +32,6 @@ using Google.Apis.Auth.OAuth2;
 using Google.Apis.Services;
 using Google.Apis.Util.Store;
 using System.Diagnostics.Eventing.Reader;
-using EvreTix.Forms;
 using EvreTix.Backup;
 using Infragistics.Win.UltraWinTree;
 

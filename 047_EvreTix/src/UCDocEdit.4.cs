@@ -16,7 +16,6 @@ using ZvitDocFlowInterface;
 using ZvitShared.Client;
 using ZvitClientInterface;
 using ZvitClientInterface.Interop1C;
-using ZvitData.RepDSTableAdapters;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;

@@ -13,7 +13,6 @@ using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.Document;
-using MELVILIA.Document.Control;
 using MELVILIA.Designer;
 using MELVILIA.Designer.Control;
 

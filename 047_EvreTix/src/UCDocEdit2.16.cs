@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using MELVILIA.Config;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.Schema;
 using MELVILIA.Report;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;

@@ -31,7 +31,6 @@ using ScintillaNet;
 using ZvitClientInterface;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Forms;
 using EvreTix.Properties;
 
 

@@ -16,7 +16,6 @@ using System.Runtime.Remoting.Messaging;
 using Infragistics.Win.UltraWinToolbars;
 using System.Data.OleDb;
 using EvreTix.Nakl;
-using ZvitData.RepDSTableAdapters;
 using TXTextControl;
 using static ZvitData.RepDS;
 using System.Security.Cryptography;

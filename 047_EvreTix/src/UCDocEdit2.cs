@@ -8,11 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using Infragistics.Documents.Report;
-using Infragistics.Documents.Report.Document;
-using Infragistics.Documents.Report.Document.Pdf;
-using Infragistics.Documents.Report.Report;
-using Infragistics.Documents.Report.Table;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDock;
@@ -24,7 +19,6 @@ using NPOI.SS.UserModel;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitClientInterface.Doc;
 
 using ZvitData;
 

@@ -15,7 +15,11 @@ namespace MELVILIA.Report.Control
 		ASC	= Asc,
 		DESC	= Desc,
 		NONE	= None,
-		NoneSortType	= None
+		NoneSortType	= None,
+		Unsort	= None,
+		NoSort	= None,
+		Ascending	= Asc,
+		SortAsc	= Asc
 	}
 	#endregion
 }

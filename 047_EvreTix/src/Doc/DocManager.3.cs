@@ -17,7 +17,6 @@ using static ZvitShared.Mechanics.Mailer;
 using MELVILIA.Document;
 
 using ZvitClientInterface;
-using ZvitClientInterface.Doc;
 
 using EvreTix.Mail;
 

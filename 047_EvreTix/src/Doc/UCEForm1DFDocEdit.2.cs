@@ -14,7 +14,6 @@ using Infragistics.Shared;
 
 using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.Document.Control;
 using MELVILIA.Document.Data;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;

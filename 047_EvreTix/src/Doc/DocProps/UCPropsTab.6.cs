@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Infragistics.Documents.Report.Document;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using MELVILIA.DocEngine;
 using MELVILIA.Report;
-using MELVILIA.Utils;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;

@@ -71,6 +71,12 @@ namespace Infragistics.Win.UltraWinGrid
                         column.PerformAutoResize(autoSizeType);
         }
 
+        /// <summary>As above; the columns are sized to their cells (this stand-in measures no headers or summaries apart).</summary>
+        public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType autoSizeType, AutoResizeColumnWidthOptions options)
+        {
+            PerformAutoResizeColumns(sizeHiddenColumns, autoSizeType);
+        }
+
         public void RefreshSummaries()
         {
             if (Grid != null) Grid.RefreshView();

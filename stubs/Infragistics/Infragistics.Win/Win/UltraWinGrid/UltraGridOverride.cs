@@ -86,7 +86,7 @@ namespace Infragistics.Win.UltraWinGrid
         public object FilterUIProvider { get; set; }
         public object MergedCellStyle { get; set; }
         public object FormulaRowIndexSource { get; set; }
-        public object AutoResizeColumnWidthOptions { get; set; }
+        public AutoResizeColumnWidthOptions AutoResizeColumnWidthOptions { get; set; }
         public object RowSelectorStyle { get; set; }
         public Appearance RowAppearance { get; set; } = new Appearance();
         public Appearance RowAlternateAppearance { get; set; } = new Appearance();
