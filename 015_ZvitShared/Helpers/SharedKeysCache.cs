@@ -42,5 +42,12 @@ namespace ZvitShared.Helpers
 			lock (_Keys)
 				_Keys.RemoveAll(k => k.Sessional);
 		}
+
+		/// <summary>Forgets every key kept, sessional or not (after a wrong password, or when all keys are cleared).</summary>
+		public void ClearCache()
+		{
+			lock (_Keys)
+				_Keys.Clear();
+		}
 	}
 }
