@@ -14,7 +14,7 @@ namespace ZvitInterface
 		public string CodeNds;
 		public bool CreatedDuringEDKCheck;
 		public bool DFDenied;
-		public System.DateTime DateFrom;
+		public System.DateTime? DateFrom;
 		public string Dept;
 		public ZvitInterface.PartnerCheckDocResult DocCheckResult;
 		public System.DateTime? DocDate;

@@ -38,7 +38,7 @@ namespace ZvitInterface
 		public bool IsPacketParent;
 		public bool IsVDocNull;
 		public ZvitInterface.DocMoveType MoveType;
-		public int NewFlags;
+		public int? NewFlags;
 		public string Notation;
 		/// <summary>How the last send of the document went, as the send protocol groups it.</summary>
 		public ZvitInterface.ProtSendState ProtSendState;

@@ -88,7 +88,8 @@ namespace EvreTix
         {
             visible,
             invisible,
-            hide
+            hide,
+            show = visible
         }
         /// <summary>
         /// Row and cell position kept while searching the form. As a struct it is copied on

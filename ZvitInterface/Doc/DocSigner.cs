@@ -170,5 +170,20 @@ namespace ZvitInterface.Doc
 		{
 			get { return "Warn gks rep no obl: {0}"; }
 		}
+
+		public static string EditorCaption
+		{
+			get { return "Editor caption"; }
+		}
+
+		public static string VALRERELDirCaption
+		{
+			get { return "VALREREL dir caption"; }
+		}
+
+		public static string VALRERELStampCaption
+		{
+			get { return "VALREREL stamp caption"; }
+		}
 	}
 }

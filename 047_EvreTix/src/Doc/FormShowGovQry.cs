@@ -58,7 +58,7 @@ namespace EvreTix.Doc
                         // edits would be missed; the stored sum lets a later close without changes
                         // skip the prompt.
                         _DocEdit.DocOperationInterface.PostDocumentData();
-                        long sum = Utl.CRC32VD.ComputeDocumentCheckSum(_DocData.GetDocumentInstance());
+                        long sum = ZvitInterface.Utl.CRC32VD.ComputeDocumentCheckSum(_DocData.GetDocumentInstance());
                         _DocData.FCtrlSum = sum;
                         _DocData.SaveDocument(ObjHelper.GetReps);
                     }
@@ -98,7 +98,7 @@ namespace EvreTix.Doc
                 {
                     // Same order as Save: post the edits first, then take the checksum.
                     _DocEdit.DocOperationInterface.PostDocumentData();
-                    Int64 sumNow = Utl.CRC32VD.ComputeDocumentCheckSum(_DocData.GetDocumentInstance());
+                    Int64 sumNow = ZvitInterface.Utl.CRC32VD.ComputeDocumentCheckSum(_DocData.GetDocumentInstance());
 
                     // A null FCtrlSum means the document was never saved, so closing always asks,
                     // even without edits.

@@ -176,7 +176,7 @@ namespace EvreTix.VALRERELDoc
                     ZDocumentImplData z = ObjHelper.GetReps.OpenDocument(documentid, true);
                     // The checksum is taken before the report schema is set on the document
                     // instance.
-                    z.FCtrlSum = Utl.CRC32VD.ComputeDocumentCheckSum(z.GetDocumentInstance());
+                    z.FCtrlSum = ZvitInterface.Utl.CRC32VD.ComputeDocumentCheckSum(z.GetDocumentInstance());
                     SetterVisualDocument.SetParam(z.GetDocumentInstance(), "rtfreport", new RTFReportShema(schema));
 
                     string full_data = (z.GetDocumentInstance() as MELVILIA.Document.RTFDocument).ToBinaryStringWithOutData();

@@ -73,7 +73,7 @@ namespace EvreTix.Doc.DocProps
                     // Item keys are numeric strings spaced by hundreds, and they give each
                     // property row its own identity. The journal rows use 1200 and up, and the
                     // template code uses 3300.
-                    item = lw.Items.Add("100", DocSigner.SttCaption);
+                    item = lw.Items.Add("100", ZvitInterface.Doc.DocSigner.SttCaption);
                     item.Appearance.BackColor = this.BodyBackColor;
                     item.Tag = new PropItemInfo(docState);
                 }
@@ -113,15 +113,15 @@ namespace EvreTix.Doc.DocProps
                     // When DoNotShowCheckStateProp is false, the check-state row is always shown.
                     // Only DocStatus.Verified selects ErrorText; every other status gets
                     // NoErrorText.
-                    item = lw.Items.Add("200", DocSigner.ErrorCaption);
+                    item = lw.Items.Add("200", ZvitInterface.Doc.DocSigner.ErrorCaption);
                     item.Appearance.BackColor = this.BodyBackColor;
                     if (_DocData.FStatus == DocStatus.Verified)
                     {
-                        item.Tag = new PropItemInfo(DocSigner.ErrorText);
+                        item.Tag = new PropItemInfo(ZvitInterface.Doc.DocSigner.ErrorText);
                     }
                     else
                     {
-                        item.Tag = new PropItemInfo(DocSigner.NoErrorText);
+                        item.Tag = new PropItemInfo(ZvitInterface.Doc.DocSigner.NoErrorText);
                     }
                 }
                 IReps doc_mamager = MELVILIAEnvironment.GetObject<IReps>();
@@ -140,13 +140,13 @@ namespace EvreTix.Doc.DocProps
                     // deadline, and in that case the row is omitted.
                     if (term != DateTime.MinValue)
                     {
-                        item = lw.Items.Add("210", DocSigner.SendTermCaption);
+                        item = lw.Items.Add("210", ZvitInterface.Doc.DocSigner.SendTermCaption);
                         item.Appearance.BackColor = this.BodyBackColor;
                         item.Tag = new PropItemInfo(term.ToString("dd.MM.yyyy HH:mm"));
                     }
                 }
 
-                item = lw.Items.Add("400", DocSigner.ModifiedCaption);
+                item = lw.Items.Add("400", ZvitInterface.Doc.DocSigner.ModifiedCaption);
                 item.Appearance.BackColor = this.BodyBackColor;
                 item.Tag = new PropItemInfo(_DocData.FCardData.MODDATE.ToString("dd.MM.yyyy HH:mm"));
 
@@ -181,7 +181,7 @@ namespace EvreTix.Doc.DocProps
                         string user = string.Empty;
                         UsersDS.UserRow userRow = user_c.Rows[0] as UsersDS.UserRow;
 
-                        item = lw.Items.Add("410", DocSigner.CrtUserCaption);
+                        item = lw.Items.Add("410", ZvitInterface.Doc.DocSigner.CrtUserCaption);
                         item.Appearance.BackColor = this.BodyBackColor;
                         if (!userRow.IsNAMENull())
                         {
@@ -225,7 +225,7 @@ namespace EvreTix.Doc.DocProps
                         string user = string.Empty;
                         UsersDS.UserRow userRow = user_m.Rows[0] as UsersDS.UserRow;
 
-                        item = lw.Items.Add("411", DocSigner.EditorCaption);
+                        item = lw.Items.Add("411", ZvitInterface.Doc.DocSigner.EditorCaption);
                         item.Appearance.BackColor = this.BodyBackColor;
                         if (!userRow.IsNAMENull())
                         {
@@ -275,7 +275,7 @@ namespace EvreTix.Doc.DocProps
                         if(_DocData!=null&&!_DocData.IsArchivedDoc && _DocData.FormCode > 0 && ZvitInterface.NaklFunction.IsCoveringForm(_DocData.FormCode))
                             mainTableItems = ObjHelper.GetNakl.GetMainTableDataList(new List<long> { _DocData.FCardCode });
 
-                        item = lw.Items.Add("500", DocSigner.RcvCaption);
+                        item = lw.Items.Add("500", ZvitInterface.Doc.DocSigner.RcvCaption);
                         item.Appearance.BackColor = this.BodyBackColor;
                         // The counterparty is shown instead of partName only if the first
                         // main-table entry has SEND_PERSON or is incoming, and its SEND_DPA is
@@ -296,13 +296,13 @@ namespace EvreTix.Doc.DocProps
                     // whenever groupName is not empty.
                     if (string.IsNullOrEmpty(groupName) == false)
                     {
-                        item = lw.Items.Add("600", DocSigner.GroupCaption);
+                        item = lw.Items.Add("600", ZvitInterface.Doc.DocSigner.GroupCaption);
                         item.Appearance.BackColor = this.BodyBackColor;
                         item.Tag = new PropItemInfo(groupName);
                     }
 
 
-                    item = lw.Items.Add("700", DocSigner.PerCaption);
+                    item = lw.Items.Add("700", ZvitInterface.Doc.DocSigner.PerCaption);
                     item.Appearance.BackColor = this.BodyBackColor;
                     // This cast is a plain numeric cast on PERTYPE, unlike the Enum.Parse used for
                     // the deadline above.
@@ -313,7 +313,7 @@ namespace EvreTix.Doc.DocProps
                     {
                         // The um_name attribute is read only when a VDoc is present, because
                         // GetDocumentInstance is cast to Document.
-                        item = lw.Items.Add("800", DocSigner.UMCaption);
+                        item = lw.Items.Add("800", ZvitInterface.Doc.DocSigner.UMCaption);
                         item.Appearance.BackColor = this.BodyBackColor;
                         item.Tag = new PropItemInfo(
                             ((Document)_DocData.GetDocumentInstance()).GetAttribute("um_name"));
@@ -351,7 +351,7 @@ namespace EvreTix.Doc.DocProps
                                     {
                                         if (info.Signers[i].SignState == DocSignState.Sign)
                                         {
-                                            item = lw.Items.Add("1000", DocSigner.VALRERELDirCaption);
+                                            item = lw.Items.Add("1000", ZvitInterface.Doc.DocSigner.VALRERELDirCaption);
                                             item.Appearance.BackColor = this.BodyBackColor;
                                             // The sign state is passed as the operation type to
                                             // find the journal user. When one is found, four
@@ -364,7 +364,7 @@ namespace EvreTix.Doc.DocProps
                                         }
                                         else if (info.Signers[i].SignState == DocSignState.Print)
                                         {
-                                            item = lw.Items.Add("1100", DocSigner.VALRERELStampCaption);
+                                            item = lw.Items.Add("1100", ZvitInterface.Doc.DocSigner.VALRERELStampCaption);
                                             item.Appearance.BackColor = this.BodyBackColor;
                                             string username = ObjHelper.GetReps.GetUsernameFromCardJournalOperByCardCodeAndOperType(_DocData.FCardCode, (int)info.Signers[i].SignState);
                                             if (!string.IsNullOrEmpty(username))
