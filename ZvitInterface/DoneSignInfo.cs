@@ -11,5 +11,16 @@ namespace ZvitInterface
 		public string PosName;
 		public ZvitInterface.DocSignState SignState;
 		public string SignerName;
+
+		public DoneSignInfo()
+		{
+		}
+
+		/// <summary>A signature made with the key at the signing stage.</summary>
+		public DoneSignInfo(CertSk certSk, DocSignState signState)
+		{
+			CertSk = certSk;
+			SignState = signState;
+		}
 	}
 }

@@ -1023,7 +1023,7 @@ namespace EvreTix.Doc
         /// <summary>
         /// Matches the full serial or its trimmed public-key-id form, in that order per entry.
         /// </summary>
-        public static CertSKeyInfo GetCertKeyInfoBySerial(string certSerial, Guid? transId)
+        public static CertSKeyInfo GetCertKeyInfoBySerial(string certSerial, Guid? transId = null)
         {
             if (transId != null)
             {
@@ -1302,7 +1302,7 @@ namespace EvreTix.Doc
         /// Transactions nest by counter. A transaction with its own key cache gets a new id and
         /// list, which EndCryptoTrans must receive to drop it.
         /// </summary>
-        public static Guid? BeginCryptoTrans(bool newKeysCache)
+        public static Guid? BeginCryptoTrans(bool newKeysCache = false)
         {
             Interlocked.Increment(ref inCryptoTransaction);
             if (newKeysCache)
@@ -1319,7 +1319,7 @@ namespace EvreTix.Doc
         /// The counter never goes below zero. When the last transaction ends, every sessional key
         /// is removed from all lists and contexts.
         /// </summary>
-        public static void EndCryptoTrans(Guid? transId)
+        public static void EndCryptoTrans(Guid? transId = null)
         {
             lock (typeof(DocSigner))
             {
@@ -3749,7 +3749,7 @@ namespace EvreTix.Doc
         /// Each entry is signed by its own serial when given, otherwise by DRFO and level. All
         /// caches are cleared before each entry, so every signer must supply their own key.
         /// </summary>
-        internal bool MakeSpecialDPI02001DocSign(List<DPI02001Vals> DrfoSignlevelLst, int signNum, ref bool breakOper, Guid? transId)
+        internal bool MakeSpecialDPI02001DocSign(List<DPI02001Vals> DrfoSignlevelLst, int signNum, ref bool breakOper, Guid? transId = null)
         {
             if (DrfoSignlevelLst.Count == 0)
             {
