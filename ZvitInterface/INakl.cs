@@ -41,7 +41,7 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetArcTableDataList(System.Collections.Generic.List<long> docs);
 		System.Collections.Generic.Dictionary<long, int> GetCardCodesAndPortion_ASCByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur);
 		System.Collections.Generic.List<long> GetCardCodesByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long fRstType, object isCurrFirmJur);
-		long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, int rstType, object isCurrFirmJur, bool p6 = default);
+		long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, long rstType, object isCurrFirmJur, bool p6 = default);
 		long GetCardcodeByPeriodAndNaklType_LastPortion(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur);
 		long GetCorrespDod1(long fCardCode);
 		bool GetDPARegInfo(long currCardCode, out System.DateTime sendDate, out string sendCode);

@@ -26,7 +26,7 @@ namespace EvreTix.Nakl
         /// active tab. Tab 0 gates most import, export and edit tools, and tab 3 blocks
         /// renumbering, export, sending and checking.
         /// </summary>
-        internal void EnableMenuItems(bool isEnable, int TabNum)
+        internal void EnableMenuItems(bool isEnable, int TabNum = 0)
         {
             // Documents opened from code or in background mode have no UI of their own. Touching
             // the shared main window from them would overwrite the tools of the document the user

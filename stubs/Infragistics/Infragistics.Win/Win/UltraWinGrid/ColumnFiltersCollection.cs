@@ -9,7 +9,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>The column filters of a band.</summary>
-    public class ColumnFiltersCollection : IEnumerable
+    public class ColumnFiltersCollection : IEnumerable<ColumnFilter>
     {
         private readonly UltraGridBand band;
         private readonly Dictionary<UltraGridColumn, ColumnFilter> filters = new Dictionary<UltraGridColumn, ColumnFilter>();
@@ -55,7 +55,8 @@ namespace Infragistics.Win.UltraWinGrid
             return LogicalOperator == FilterLogicalOperator.Or ? any : all;
         }
 
-        public IEnumerator GetEnumerator() { return new List<ColumnFilter>(filters.Values).GetEnumerator(); }
+        public IEnumerator<ColumnFilter> GetEnumerator() { return new List<ColumnFilter>(filters.Values).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
         public void CopyFrom(ColumnFiltersCollection source)
         {
