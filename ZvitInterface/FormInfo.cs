@@ -7,5 +7,6 @@ namespace ZvitInterface
 	{
 		public long Code;
 		public string Name;
+		public string CharCode;
 	}
 }

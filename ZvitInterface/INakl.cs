@@ -5,7 +5,7 @@ namespace ZvitInterface
 	public interface INakl
 	{
 		void AddNakl(long js, long currentCARDCODE, object isCurrFirmJur, object currentFirmDept, ZvitInterface.RNNPortionVal curPortion);
-		string AddNaklReg(object addNaklRegRNNList, object currentCARDCODE, object currentFirm, object currentFirmDept, object isCurrFirmJur, ref int totalCount, ref int addNew, ref int existsAdd);
+		string AddNaklReg(System.Collections.Generic.List<ZvitInterface.AddNaklRegRNN> addNaklRegRNNList, object currentCARDCODE, object currentFirm, object currentFirmDept, object isCurrFirmJur, ref int totalCount, ref int addNew, ref int existsAdd);
 		void AutoBindRNN(object currentFirm, object perDate, object perType, object rstType, object isCurrFirmJur, long fIDOrg_Orig, bool fakeRNN);
 		System.Data.DataSet BuildNNStatusDS();
 		bool CanSendDPAIncomingExciseInvoice(long fCardCode);

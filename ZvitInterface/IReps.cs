@@ -152,7 +152,7 @@ namespace ZvitInterface
 		ZvitData.RepDS.DOCSIGNDataTable GetDocSignRowWithOutData(long? cardCode, long? p2 = default);
 		long GetDocSignVer(long cardCode);
 		int GetDocStatus(long fCardCode);
-		void GetDocStatuses(long cardCode, out int currStatus, out int chainStatus);
+		bool GetDocStatuses(long cardCode, out int currStatus, out int chainStatus);
 		object GetDocsFromVALREREL(object currentFirm, object userID);
 		byte[] GetDocumentSigningBlob(long cardCode, long? docSignCode = null);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long fCardCode, long? doc_sign_code);

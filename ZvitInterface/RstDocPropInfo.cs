@@ -6,6 +6,7 @@ namespace ZvitInterface
 	public class RstDocPropInfo
 	{
 		public bool IsBlocked;
+		public ZvitData.RepDS.CARDDataTable CardTable;
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable OperTable;
 	}
 }

@@ -13,6 +13,28 @@ namespace Infragistics.Win.UltraWinListView
     /// <summary>The items of a list view, by index or key.</summary>
     public class UltraListViewItemsCollection : KeyedSubObjectsCollection<UltraListViewItem>
     {
+        /// <summary>Enumerates the items in order.</summary>
+        public new UltraListViewItemEnumerator GetEnumerator()
+        {
+            return new UltraListViewItemEnumerator(((IEnumerable<UltraListViewItem>)this).GetEnumerator());
+        }
+
+        public class UltraListViewItemEnumerator : IEnumerator<UltraListViewItem>
+        {
+            private readonly IEnumerator<UltraListViewItem> items;
+
+            internal UltraListViewItemEnumerator(IEnumerator<UltraListViewItem> items)
+            {
+                this.items = items;
+            }
+
+            public UltraListViewItem Current { get { return items.Current; } }
+            object System.Collections.IEnumerator.Current { get { return items.Current; } }
+            public bool MoveNext() { return items.MoveNext(); }
+            public void Reset() { items.Reset(); }
+            public void Dispose() { items.Dispose(); }
+        }
+
         private readonly UltraListView owner;
 
         internal UltraListViewItemsCollection(UltraListView owner)

@@ -13,6 +13,28 @@ namespace Infragistics.Win.UltraWinTabControl
     /// <summary>The tabs of a tab control, by index or key.</summary>
     public class UltraTabsCollection : KeyedSubObjectsCollection<UltraTab>
     {
+        /// <summary>Enumerates the tabs in order.</summary>
+        public new TabEnumerator GetEnumerator()
+        {
+            return new TabEnumerator(((IEnumerable<UltraTab>)this).GetEnumerator());
+        }
+
+        public class TabEnumerator : IEnumerator<UltraTab>
+        {
+            private readonly IEnumerator<UltraTab> items;
+
+            internal TabEnumerator(IEnumerator<UltraTab> items)
+            {
+                this.items = items;
+            }
+
+            public UltraTab Current { get { return items.Current; } }
+            object System.Collections.IEnumerator.Current { get { return items.Current; } }
+            public bool MoveNext() { return items.MoveNext(); }
+            public void Reset() { items.Reset(); }
+            public void Dispose() { items.Dispose(); }
+        }
+
         private readonly UltraTabControlBase owner;
 
         internal UltraTabsCollection(UltraTabControlBase owner)
