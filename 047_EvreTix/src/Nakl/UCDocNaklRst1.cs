@@ -12,12 +12,10 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using System.Threading;
 using MELVILIA.Report;
-using MELVILIA.Document.SpreadSheetDefinition;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDataSource;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using DateTime = MELVILIA.Document.SpreadSheetDefinition.DateTime;
 using ZvitData;
 using System.ComponentModel;
 

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
-using MELVILIA.Doc;
 using Common.UI;
 
 using ZvitClientInterface;

@@ -19,13 +19,11 @@ using ZvitInterface.Doc;
 using ZvitInterface.Adm;
 using ZvitShared.Resource;
 using EvreTix.Nakl.FiscalAcc;
-using ZvitInterface.Exceptions;
 using DocNaklRst = EvreTix.Nakl.DocNaklRst;
-using ICustomToolCaption = EvreTix.Doc.DocProps.ICustomToolCaption;
-using ITabUserClose = EvreTix.Doc.DocProps.ITabUserClose;
+using ICustomToolCaption = EvreTix.ICustomToolCaption;
+using ITabUserClose = EvreTix.ITabUserClose;
 using ITabUserControl2 = EvreTix.ITabUserControl2;
-using ITabUserPopUp = EvreTix.Doc.DocProps.ITabUserPopUp;
-using RstDocEngine = ZvitDocEngine.Rst.RstDocEngine;
+using ITabUserPopUp = EvreTix.ITabUserPopUp;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 

@@ -12,12 +12,9 @@ using ZvitShared.Resource;
 using Common;
 using Infragistics.Shared;
 using Infragistics.Win;
-using Infragistics.Shared.Serialization;
 using MELVILIA.Common;
 using MELVILIA.Config;
-using Common.XMLSigner;
 using System.Linq;
-using MELVILIA.Document.Report;
 using Microsoft.Win32.SafeHandles;
 using Common.UI;
 using ZvitInterface;
@@ -831,7 +828,7 @@ namespace EvreTix.Nakl
 
         public long FormCode
         {
-            get { return _DocNaklRst.GetNaklRstFormCode(); }
+            get { return (long)_DocNaklRst.GetNaklRstFormCode(); }
         }
 
         public EPeriodType PerType

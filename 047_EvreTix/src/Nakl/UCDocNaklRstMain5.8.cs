@@ -114,7 +114,7 @@ namespace EvreTix.Nakl {
                         if (isSended) return;
                     }
 
-                    string resid = _DocNaklRst.ResourceID;
+                    string resid = _DocNaklRst.ResourceID.ToString();
                     //удаление пакета
                     try {
                         // The resource lock is released before the document is deleted; if

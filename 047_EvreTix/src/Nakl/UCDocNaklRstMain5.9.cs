@@ -29,7 +29,6 @@ using MELVILIA.Report;
 using MELVILIA.Config;
 using MELVILIA.Utils;
 
-using ZvitShared.Handlers;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Reporting;
@@ -38,8 +37,6 @@ using ZvitInterface.Doc;
 
 
 using ZvitShared.Resource;
-using ZvitShared.DocAdapter;
-using ZvitShared.RefBook;
 using ZvitShared.MailFiltering;
 using ZvitShared.MailFiltering.Filters;
 
@@ -56,12 +53,11 @@ using Infragistics.Documents.Report;
 using Infragistics.Documents.Report.Document;
 using Infragistics.Documents.Report.Section;
 using Infragistics.Documents.Report.Table;
-using Infragistics.Documents.Report.Document.WordML;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitShared.MarkConvert;
 using ZvitShared.Helpers;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 #pragma warning disable 0168
 #pragma warning disable 1591

@@ -25,7 +25,6 @@ using AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew;
 using Color = System.Drawing.Color;
 using DefaultableBoolean = Infragistics.Win.DefaultableBoolean;
 using Font = System.Drawing.Font;
-using FormCopyActionType = ZvitData.TmplDS.FORMCOPYACTIONType;
 using ReportInfo = ZvitInterface.ReportInfo;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 

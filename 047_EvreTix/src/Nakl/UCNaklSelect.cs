@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Shared.Serialization;
 using ZvitInterface;
 using EvreTix.Properties;
 using ZvitClientInterface;
