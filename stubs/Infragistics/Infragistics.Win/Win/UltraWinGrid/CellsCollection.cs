@@ -12,7 +12,7 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A row's cells, one a column, made as they are asked for.</summary>
-    public class CellsCollection : IEnumerable
+    public class CellsCollection : IEnumerable<UltraGridCell>
     {
         private readonly UltraGridRow row;
         private readonly Dictionary<UltraGridColumn, UltraGridCell> cells = new Dictionary<UltraGridColumn, UltraGridCell>();
@@ -44,11 +44,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal bool Has(UltraGridColumn column) { return cells.ContainsKey(column); }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<UltraGridCell> GetEnumerator()
         {
             List<UltraGridCell> list = new List<UltraGridCell>();
             foreach (UltraGridColumn column in row.Band.Columns) list.Add(this[column]);
             return list.GetEnumerator();
         }
+
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 }
