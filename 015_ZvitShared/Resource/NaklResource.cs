@@ -158,6 +158,41 @@ namespace ZvitShared.Resource
 			get { return "Надіслати запит щодо реєстрації накладних?"; }
 		}
 
+		public static string InRstNav10
+		{
+			get { return "Згенерована"; }
+		}
+
+		public static string InRstNav11
+		{
+			get { return "Прийнята"; }
+		}
+
+		public static string InRstNav12
+		{
+			get { return "Не пройшла контроль"; }
+		}
+
+		public static string InRstNav13
+		{
+			get { return "Погоджена"; }
+		}
+
+		public static string Nav11
+		{
+			get { return "Прийнята"; }
+		}
+
+		public static string Nav12
+		{
+			get { return "Не пройшла контроль"; }
+		}
+
+		public static string Nav13
+		{
+			get { return "Погоджена"; }
+		}
+
 		public static string Nav1
 		{
 			get { return "На підпис бухгалтера"; }
