@@ -37,7 +37,7 @@ namespace ZvitInterface
 		void SavePartnerIfrsKey(object ptnCode, object downlLicKey);
 		void SetPartnerCertActual(object currentFirm, string edrpou);
 		void SetPartnerCertNull(object currentFirm, string eDRPOU);
-		(ZvitInterface.RTFDoc.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr);
+		(ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr);
 		void UpdateAddressAndCertificate(string currentEdrpou, string adres, string certificate);
 		void UpdateAddressByIPN(string p1, string p2);
 		void UpdateCertificateByEdrpou(string p1, string p2);

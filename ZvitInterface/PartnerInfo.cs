@@ -14,7 +14,8 @@ namespace ZvitInterface
 		public string CodeNds;
 		public bool CreatedDuringEDKCheck;
 		public bool DFDenied;
-		public System.DateTime DateFrom;
+		/// <summary>The date of the central directory's record of the partner; none when the directory has no record.</summary>
+		public System.DateTime? DateFrom;
 		public string Dept;
 		public ZvitInterface.PartnerCheckDocResult DocCheckResult;
 		public System.DateTime? DocDate;
@@ -42,16 +43,57 @@ namespace ZvitInterface
 		public ZvitInterface.PartnerInfo ResolvedPartner;
 		public bool SendDocUrl;
 		public string ShotName;
-		public ZvitInterface.RTFDoc.PartnerSyncResult SyncStatus;
+		public ZvitInterface.PartnerSyncResult SyncStatus;
 		public System.DateTime UpdateDate;
 		public ZvitInterface.RTFDoc.RefBookUpdateError UpdateError;
 		public bool UpdatedFromCertif;
 		public bool UpdatedFromEDK;
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatedRecords;
+		/// <summary>The partner's data field by field (name, code, branch, address, ...), as the document or the directory holds it.</summary>
+		public System.Collections.Generic.Dictionary<ZvitInterface.PartnerField, string> FieldValues = new System.Collections.Generic.Dictionary<ZvitInterface.PartnerField, string>();
 		public System.DateTime stDate;
 
 		public PartnerInfo()
 		{
+		}
+
+		/// <summary>A field of the partner's data; null when it holds none.</summary>
+		public string this[ZvitInterface.PartnerField field]
+		{
+			get
+			{
+				string value;
+				return FieldValues.TryGetValue(field, out value) ? value : null;
+			}
+			set { FieldValues[field] = value; }
+		}
+
+		/// <summary>
+		/// The fields whose values differ between this partner and the one the directory resolved it to; none
+		/// while it is not resolved.
+		/// </summary>
+		public System.Collections.Generic.List<ZvitInterface.PartnerField> DiffFields
+		{
+			get
+			{
+				var res = new System.Collections.Generic.List<ZvitInterface.PartnerField>();
+				if (ResolvedPartner == null)
+					return res;
+				foreach (ZvitInterface.PartnerField partnerField in Enum.GetValues(typeof(ZvitInterface.PartnerField)))
+				{
+					if (!FieldValues.ContainsKey(partnerField) && !ResolvedPartner.FieldValues.ContainsKey(partnerField))
+						continue;
+					if (!string.Equals(this[partnerField] ?? string.Empty, ResolvedPartner[partnerField] ?? string.Empty))
+						res.Add(partnerField);
+				}
+				return res;
+			}
+		}
+
+		/// <summary>The central directory holds no record of the partner (no date of its record).</summary>
+		public bool IsMissingCentralRefBookInfo()
+		{
+			return !DateFrom.HasValue;
 		}
 
 		/// <summary>The partner of the code and branch (dept) whose data is asked for.</summary>
