@@ -26,6 +26,7 @@ namespace ZvitServerData
         POSTGRE = PG,
         MSSQL = 4,
         MS_SQLServer = MSSQL,
+        MSSQLSERVER = MSSQL,
         /// <summary>MySQL, which the payroll's scripts name; no data layer serves it here.</summary>
         MySql = 5
     }

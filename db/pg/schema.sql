@@ -771,3 +771,95 @@ CREATE TABLE RDDOCXCHGLIM (
   HASLIMIT integer,
   TIMELIMIT integer
 );
+
+-- Payroll (PayPublishedObjects): a firm's chart of accounts (ZRPHBSCHET), its posting templates (ZRPHBPOSTING),
+-- the kinds of pay (ZRPVO) and funds (ZRPFUND) with the templates linked to them (ZRPVOPOSTING, ZRPFUNDPOSTING),
+-- and a month's calculated postings of a person by kind of pay (ZRPPOSTING) and by fund (ZRPPOSTINGF).
+CREATE TABLE ZRPHBSCHET (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NUM varchar(50),
+  NAME varchar(250)
+);
+
+CREATE TABLE ZRPHBPOSTING (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NUM integer,
+  DEBET integer,
+  KREDIT integer,
+  NAME varchar(250),
+  POST_TYPE integer,
+  POST_SUM double precision,
+  POST_SUBDIV integer,
+  POST_CALC integer
+);
+
+CREATE TABLE ZRPVO (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  CHARCODE varchar(50),
+  NAME varchar(250),
+  NUM integer,
+  METHOD integer,
+  CM_SYS integer,
+  VO_TYPE smallint,
+  CD_GROUP integer,
+  SORTCODE integer,
+  PARAM1 integer,
+  PARAM2 integer,
+  PARAM3 integer,
+  PARAM4 integer,
+  MAKEFUTURE integer,
+  TYPEPOSTING integer,
+  USECLASS8 integer,
+  DT_BEG timestamp,
+  DT_END timestamp
+);
+
+CREATE TABLE ZRPFUND (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NUM integer,
+  CHARCODE varchar(50),
+  NAME varchar(250),
+  METHOD integer,
+  CM_SYS integer,
+  SORTCODE integer,
+  PARAM1 integer,
+  PARAM2 integer,
+  TYPEPOSTING integer,
+  USECLASS8 integer,
+  DT_BEG timestamp,
+  DT_END timestamp
+);
+
+CREATE TABLE ZRPVOPOSTING (
+  FIRM bigint,
+  CDVO bigint,
+  CDPOSTING integer
+);
+
+CREATE TABLE ZRPFUNDPOSTING (
+  FIRM bigint,
+  CDFD bigint,
+  CDPOSTING integer
+);
+
+CREATE TABLE ZRPPOSTING (
+  IDPERS bigint,
+  DT_RP timestamp,
+  CD_POST integer,
+  CDVO bigint,
+  RSUM numeric(18,2),
+  RSUMEXT varchar(250)
+);
+
+CREATE TABLE ZRPPOSTINGF (
+  IDPERS bigint,
+  DT_RP timestamp,
+  CD_POST integer,
+  CDFD bigint,
+  RSUM numeric(18,2),
+  RSUMEXT varchar(250)
+);

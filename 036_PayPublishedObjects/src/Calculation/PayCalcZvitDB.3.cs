@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using PayData.Datasets;
 using PayPublishedObjects;
 using PayServerData;
 using MELVILIA.Report;

@@ -8,7 +8,6 @@ using System.Text;
 using PayData;
 using static PayData.Vos;
 using static PayData.Calculate;
-using PayData.PhysPersons;
 
 using ZvData;
 using PayInterface;

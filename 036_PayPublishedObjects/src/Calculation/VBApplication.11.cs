@@ -16,9 +16,6 @@ using MELVILIA.Report;
 using PayInterface;
 using PayInterface.Envr;
 using PayPublishedObjects.Envr;
-using PayData.DefVals;
-using PayPublishedObjects.ParamService;
-using PayPublishedObjects.Services;
 
 #endregion
 namespace PayPublishedObjects.Calculation

@@ -2,12 +2,9 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 
-using PayData.Config;
 using PayData.Report;
-using MELVILIA.Util.Zip;
 using MELVILIA.Config;
 using static PayData.Calculate;
-using PayData.Common.DataBase;
 using PayInterface;
 using PayInterface.Envr;
 using PayInterface.Units;
@@ -15,7 +12,6 @@ using PayPublishedObjects.Envr;
 using ZvitInterface;
 using MELVILIA.VbScript;
 using System.Linq;
-using PayData.PeopleOwn;
 
 namespace PayPublishedObjects.Calculation
 {

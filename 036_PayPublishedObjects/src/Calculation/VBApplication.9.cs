@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using PayInterface;
 using static PayData.Calculate;
-using PayData.System;
 using ZvitInterface;
 using MELVILIA.VbScript;
 using PayInterface.Envr;

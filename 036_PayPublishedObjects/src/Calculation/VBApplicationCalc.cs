@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PayData;
 using PayInterface;
-using PayInterface.Reports.Server;
 using MELVILIA.Config;
-using PayInterface.Reports;
 using PayPublishedObjects.Envr;
 using PayInterface.Envr;
 

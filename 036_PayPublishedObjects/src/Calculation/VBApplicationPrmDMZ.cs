@@ -7,8 +7,6 @@ using static PayData.Graphic;
 using static PayData.LicSchet;
 using PayInterface;
 using PayInterface.Envr;
-using PayInterface.Input;
-using PayInterface.Obtainer;
 using PayInterface.Period;
 using PayPublishedObjects.Envr;
 using System;

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.VisualBasic;
-using Interfaces.ScriptEngine;
-using Factory.VbScript;
-using VbScript;
 using static PayData.Calculate;
 using PayData;
-using PayBase;
 
 
 

@@ -6,7 +6,6 @@ using PayInterface;
 using PayData;
 using PayInterface.Units;
 using PayInterface.Envr;
-using PayInterface.Pr.Vm;
 using ZvitInterface;
 
 namespace PayPublishedObjects.Envr

@@ -1,16 +1,11 @@
 using PayInterface;
 using PayInterface.Calculate;
-using PayInterface.CommonCalc;
-using PayInterface.CommonCalc.Data;
 using PayInterface.Envr;
 using PayInterface.Units;
-using PayInterface.Vo;
 using PayPublishedObjects.Calculation;
-using PayPublishedObjects.Envr.PyData;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Удочка.ДанныеБД;
 
 namespace PayPublishedObjects.Envr
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using PayInterface;
 using PayInterface.Envr;
-using PayInterface.Concurent;
-using PayInterface.Periods;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing.Printing;

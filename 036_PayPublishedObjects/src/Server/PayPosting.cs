@@ -7,7 +7,6 @@ using ZvData;
 using ZvitInterface;
 using ZvitServerData;
 using static PayData.Posting;
-using PayData.Main;
 using PayInterface;
 
 namespace PayPublishedObjects.Server
