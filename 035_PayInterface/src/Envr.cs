@@ -725,6 +725,8 @@ namespace PayInterface
             WEEKEND = 2,
             HOLIDAY = 3,
             TRUANCY = 4
+            ,
+            WORKDAY = WORK, WEAKEND = WEEKEND, HOLYDAY = HOLIDAY
         }
 
         /// <summary>

@@ -35,6 +35,14 @@ namespace PayInterface.Envr
 		/// PROSTIY = 83 follows LEAVE_CH = 80, so 81 and 82 stay free.
 		/// </summary>
 		PROSTIY = 83,
+		/// <summary>
+		/// The names the payroll's windows use for the same codes.
+		/// </summary>
+		STARTSALDO = REST_IN, ENDSALDO = REST_OUT, CALC = SALDO, PAY = TO_PAY,
+		ALLCHARGE = ALL_CHARGE, CHARGE = ALL_CHARGE, Charge = ALL_CHARGE, ALLDEDUCATE = ALL_DEDUCATE, DEDUCATE = ALL_DEDUCATE,
+		Avans = AVANS, Pay = PAYMENT, VONUM_PAY = PAYMENT, VO_NUM_PAYMENT = PAYMENT,
+		SICKLIST = LIC, VONUM_LIC = LIC, PREGNANCYSICKLIST = LIC_PREGN, PAPERLEAVES = LEAVE, STUDYLEAVES = LEAVE_ACADEM,
+		BUSINESSTRIP = BUSINESS_TRIP, AFTERBIRTHLEAVES = POSTLEAVEPAID, AFTERBIRTHNOTPAYLEAVES = POSTLEAVENOTPAID,
 
 	}
 
@@ -47,6 +55,15 @@ namespace PayInterface.Envr
 		DEDUCATE,
 		REST,
 		FUND
+		,
+		/// <summary>
+		/// The names the payroll's windows and scripts use for the same four kinds.
+		/// </summary>
+		Charge = CHARGE, VO_CHARGE = CHARGE, CHARGES = CHARGE, Nachisl = CHARGE, NARAH = CHARGE, NARAHUVANNJA = CHARGE, OPLATA = CHARGE, Donarah = CHARGE,
+		Deducate = DEDUCATE, VO_DEDUCAT = DEDUCATE, VO_DEDUCATE = DEDUCATE, DEDUCATIONS = DEDUCATE, DEDUCATION = DEDUCATE, Deducted = DEDUCATE,
+		UTRYM = DEDUCATE, UTRYMANNJA = DEDUCATE, Utrimannja = DEDUCATE, SUTRIMANNJA = DEDUCATE,
+		Rest = REST, VO_REST = REST,
+		VO_FUND = FUND, FONDSAL = FUND, VIDERZANN = FUND
 	}
 
 	/// <summary>
@@ -95,6 +112,8 @@ namespace PayInterface.Envr
 		scPOSTING_NU = 5, 
 		scPOSTING_F = 6,
 		scImpVO = 7
+		,
+		Avans = scAVANS, Salary = scSALARY, Alimony = scALIMONY, Posting = scPOSTING_NU, PostingFond = scPOSTING_F
     }
 
 	/// <summary>
@@ -156,6 +175,13 @@ namespace PayInterface.Envr
         /// Группа шаблонов документов
         /// </summary>
         TMPLDOC
+        ,
+        /// <summary>
+        /// The names the scheme editor and the registers use for the same groups.
+        /// </summary>
+        GRP__NULL = NONE, GRP_PAYSLIP = REESTR, GRP_PAYCARD = LICSCHET, GRP_PAYROLL = CALCPAPER, GRP_PAYDOC = DOC,
+        GRP_TABEL = BOARD, GRP_BRDTOOL = BOARDTOOL, GRP_DOCJOUR = TMPLDOC,
+        CalcPaperScheme = CALCPAPER, Docs = DOC, PayDoc = DOC, ZRP_DOC = DOC, Board = BOARD, BOARDS = BOARD
     };
 
 	/// <summary>
@@ -264,6 +290,8 @@ namespace PayInterface.Envr
 		/// H_OVERWORK = 11 skips 8 to 10.
 		/// </summary>
 		H_OVERWORK = 11
+		,
+		NIGHTBEG = H_NIGHT_BEG, EVENING = H_EVENING, NIGHTEND = H_NIGHT_END, WEEKEND = H_WEEKEND, HOLIDAY = H_HOLIDAY, ABSENT = H_ABSENT
 	}
 
 	public enum TExpDbfType
@@ -277,6 +305,11 @@ namespace PayInterface.Envr
 		/// DBF field types for export, numbered from 1.
 		/// </summary>
 		tmBoolean = 6
+		,
+		/// <summary>
+		/// The same types by the DBF letter of the field.
+		/// </summary>
+		TE_I = tpInteger, TE_N = tpNumeric, TE_C = tpChar, TE_D = tpDate, TE_M = tpMemo, TE_L = tmBoolean
 	}
 
 	/// <summary>
@@ -340,6 +373,8 @@ namespace PayInterface.Envr
 		FULL_BYDAY,
 		FULL_IFEXIST,
 		NOT_RECALC_PERVO
+		,
+		BYDAY = FULL_BYDAY
 	}
 
 	/// <summary>
@@ -379,6 +414,8 @@ namespace PayInterface.Envr
 		LESS_EQ,
 		SET,
 		NOT_SET
+		,
+		Equ = EQUALLY, Equal = EQUALLY, NotEqu = NOT_EQUALLY
 	}
 
 	public enum TYPE_STORNO_REC

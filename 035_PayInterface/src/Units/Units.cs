@@ -22,5 +22,13 @@ namespace PayInterface.Units
         INDPRICES,
         PILGI,
         CATZO
+        ,
+        /// <summary>
+        /// The names the personal account's windows and the server use for the same items.
+        /// </summary>
+        _00_CHARGE = CHARGE, _01_DEDUCATE = DEDUCATE, _02_FUND = FUND, _03_SENIORITY = SENIORITY, _04_INDPRICES = INDPRICES,
+        _05_PILGI = PILGI, _06_CATZO = CATZO,
+        UI_LICCHARGE = CHARGE, UI_LICDEDUCATE = DEDUCATE, UI_LICFUND = FUND, UI_LICSENIORITY = SENIORITY, UI_INDPRICES = INDPRICES,
+        UI_LICPILGI = PILGI, UI_LICCATZO = CATZO, INDPRICE = INDPRICES, PILGA = PILGI
     }
 }
