@@ -28,14 +28,22 @@ CREATE OR ALTER USER ZVIT PASSWORD 'zvit';
 COMMIT;
 SQL
 sysdba "localhost:$db" -i "$here/schema.sql"
-# The user of global.xml's Firebird connection (ZVIT, password zvit) reads and writes every table and sequence.
+# The user of global.xml's Firebird connection (ZVIT, password zvit) reads and writes every table and sequence and
+# runs every procedure; the procedures read and write every table.
 sysdba "localhost:$db" <<'SQL'
 SET TERM ^;
 EXECUTE BLOCK AS
   DECLARE n VARCHAR(63);
+  DECLARE p VARCHAR(63);
 BEGIN
   FOR SELECT TRIM(RDB$RELATION_NAME) FROM RDB$RELATIONS WHERE COALESCE(RDB$SYSTEM_FLAG, 0) = 0 INTO :n DO
+  BEGIN
     EXECUTE STATEMENT 'GRANT ALL ON ' || n || ' TO USER ZVIT';
+    FOR SELECT TRIM(RDB$PROCEDURE_NAME) FROM RDB$PROCEDURES WHERE COALESCE(RDB$SYSTEM_FLAG, 0) = 0 INTO :p DO
+      EXECUTE STATEMENT 'GRANT ALL ON ' || n || ' TO PROCEDURE ' || p;
+  END
+  FOR SELECT TRIM(RDB$PROCEDURE_NAME) FROM RDB$PROCEDURES WHERE COALESCE(RDB$SYSTEM_FLAG, 0) = 0 INTO :p DO
+    EXECUTE STATEMENT 'GRANT EXECUTE ON PROCEDURE ' || p || ' TO USER ZVIT';
   FOR SELECT TRIM(RDB$GENERATOR_NAME) FROM RDB$GENERATORS WHERE COALESCE(RDB$SYSTEM_FLAG, 0) = 0 INTO :n DO
     EXECUTE STATEMENT 'GRANT USAGE ON SEQUENCE ' || n || ' TO USER ZVIT';
 END^

@@ -863,3 +863,27 @@ CREATE TABLE ZRPPOSTINGF (
   RSUM numeric(18,2),
   RSUMEXT varchar(250)
 );
+
+-- A firm's payroll parameters (ZrpInit): the month in calculation, the start of use and the settings of payments.
+CREATE TABLE ZRPPARAMS (
+  FIRM bigint PRIMARY KEY,
+  DT_RP timestamp,
+  DT_STARTEXP timestamp,
+  PERIODPAYMENT smallint,
+  EXTSUMREPORTS smallint,
+  ROUNDWORKER smallint,
+  ROUNDDISCARD smallint,
+  PROFIL smallint,
+  NOTSHORTNAME smallint,
+  PERIODENTERVO smallint,
+  PERIODAVANS smallint,
+  PERCENTAVANS integer,
+  RECALCBOARD boolean,
+  DT_UPDVO timestamp,
+  DATETIMEEXIT timestamp,
+  COPYOFPLAT integer,
+  PLATPREFICS integer,
+  PLATPERIOD integer,
+  PLATAVTO integer,
+  PLATCONTROL integer
+);
