@@ -10,7 +10,7 @@ namespace ZvitInterface.DocFlow
 		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFSettSDoc> GetDFSett(long idOrg);
 		ZvitInterface.DocFlow.NNXchgMode GetNNXchgMode(object currentFirm);
 		System.Collections.Generic.Dictionary<int, string> GetRIStatusNames();
-		System.Collections.Generic.Dictionary<int, string> GetSprValues(string p1, int currentFirmResolved);
+		System.Collections.Generic.Dictionary<int, string> GetSprValues(string p1, long currentFirmResolved);
 		void SaveLimitTable(object currentFirm, object p2);
 		void SaveNNXchgMode(object currentFirm, ZvitInterface.DocFlow.NNXchgMode xchgMode);
 	}

@@ -17,6 +17,6 @@ namespace ZvitInterface.RstCommon
 		public ZvitInterface.RstCommon.ConditionType Type;
 		public bool UserFilterCond;
 		public object Value;
-		public System.DateTime Value2;
+		public object Value2;
 	}
 }

@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ZvitDocFlowInterface.RstCommon;
 using Infragistics.Win.UltraWinGrid;
 using ZvitInterface.RstCommon;
 using Infragistics.Win.Misc;
-using ZvitDocFlowGUI.V2.Utilities;
 using System.Globalization;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
