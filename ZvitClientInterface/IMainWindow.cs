@@ -73,6 +73,8 @@ namespace ZvitClientInterface
 
         // The status line.
         void SetStatusText(string text);
+        /// <summary>Shows a message of the 1C add-in (its text and 1C's message type) in the main window.</summary>
+        void Add1CError(string text, int type);
         void ShowStatusProgress(string text);
         void UpdateStatusProgress(int max, int current);
         void UpdateStatusProgress(string text, int max, int current);

@@ -30,6 +30,7 @@ namespace ZvitInterface
 		bool IsUserImagesUsed(object firmCode);
 		void ResetOrgCache(object currentFirm);
 		void Set1CVersion(string empty);
+		string Get1CVersion();
 		void SetColValueByOrgID(string p1, long currentFirm, object text);
 		void SetOrgSEVOVVPrm(object sEVOVVPrm);
 		void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value);

@@ -69,7 +69,7 @@ namespace ZvitInterface
 		void DeleteFromCardByRepCode(long code);
 		void DeleteFromCardJournalAllRplSignOpers(long cardCode);
 		void DeleteFromCardJournalAllSign(long attachCardCode);
-		bool DeleteFromDocSigningReestr(long? cODE, long? fCardCode = null);
+		bool DeleteFromDocSigningReestr(long? cODE = null, long? cardCode = null);
 		void DeleteRDIMAGEByCardCode(long cardCode);
 		void DeleteSigningDocOpers(object cARDCODE);
 		void DirectAddToInProc(long[] p1, object firmCode, ZvitInterface.DocFlow.DFXchgCode none, ZvitInterface.DocFlow.NNXchgMode nnXchgMode);
@@ -104,7 +104,7 @@ namespace ZvitInterface
 		object GetCMPL(long code);
 		ZvitData.RepDS.CARDFULLDataTable GetCardByCardId(decimal cardCode, bool p2 = default);
 		ZvitData.RepDS.CARDFULLDataTable GetCardByDocId(string reportId, ZvitInterface.DocMoveType importDoc, bool p3);
-		long GetCardCodeByDocId(string nativeDocId, ZvitInterface.DocMoveType moveType);
+		long GetCardCodeByDocId(string nativeDocId, ZvitInterface.DocMoveType moveType, long? idOrg = null);
 		long GetCardCodeByFileName(string sf);
 		bool GetCardCodeCopyByCardCode(long cARDCODE, ref long cARDCODECOPY, ref long cARDCODECOPYINT);
 		long GetCardCodeForOper(object cODE);
@@ -154,7 +154,7 @@ namespace ZvitInterface
 		int GetDocStatus(long fCardCode);
 		void GetDocStatuses(long cardCode, out int currStatus, out int chainStatus);
 		object GetDocsFromVALREREL(object currentFirm, object userID);
-		byte[] GetDocumentSigningBlob(long cardCode, long? docSignCode = null);
+		byte[] GetDocumentSigningBlob(long? blobCode, long? docSignCode = null);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long fCardCode, long? doc_sign_code);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode);

@@ -414,6 +414,7 @@ namespace ezvit
         #region IMainWindow: status line
 
         public void SetStatusText(string text) { Ui(() => _StatusText.Text = text); }
+        public void Add1CError(string text, int type) { SetStatusText(text); }
 
         public void ShowStatusProgress(string text)
         {

@@ -79,6 +79,7 @@ namespace ZvitPublishedObjects.Server
 		public bool IsUserImagesUsed(object firmCode) { throw new NotImplementedException(); }
 		public void ResetOrgCache(object currentFirm) { throw new NotImplementedException(); }
 		public void Set1CVersion(string empty) { throw new NotImplementedException(); }
+		public string Get1CVersion() { throw new NotImplementedException(); }
 		public void SetColValueByOrgID(string p1, long currentFirm, object text) { throw new NotImplementedException(); }
 		public void SetOrgSEVOVVPrm(object sEVOVVPrm) { throw new NotImplementedException(); }
 		public void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value) { throw new NotImplementedException(); }

@@ -49,7 +49,7 @@ namespace ZvitClient1C.Spr
 				return;
 			// Clone drops old rows, so each buffer replaces the earlier data.
 			_SprDS = _SprDS.Clone();
-			Zvit1C.Zvit1C.DocFrom1CRep(buffer, _SprDS);
+			Zvit1C.DocFrom1CRep(buffer, _SprDS);
 		}
 
 		/// <summary>

@@ -110,7 +110,7 @@ namespace ZvitClient1C.Spr
 			// Clone keeps the schema but drops rows, so each incoming buffer replaces earlier data
 			// instead of adding to it.
 			_SprDS = _SprDS.Clone();
-			Zvit1C.Zvit1C.DocFrom1CRep(buffer, _SprDS);
+			Zvit1C.DocFrom1CRep(buffer, _SprDS);
 		}
 
 		/// <summary>

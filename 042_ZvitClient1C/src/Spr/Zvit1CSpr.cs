@@ -104,7 +104,7 @@ namespace ZvitClient1C.Spr
 			if (_SprDS == null)
 				return;
 			DataSet tmpDS = _SprDS.Clone();
-			Zvit1C.Zvit1C.DocFrom1CRep(buffer, tmpDS);
+			Zvit1C.DocFrom1CRep(buffer, tmpDS);
 		}
 		protected virtual void MakeDataSet()
 		{
