@@ -17,10 +17,10 @@ namespace ZvitInterface
 		public long ParentCardCode;
 		public System.DateTime? PerDate;
 		public ZvitInterface.EPeriodType? PerType;
-		public System.DateTime SrcBegPerDate;
-		public ZvitInterface.EPeriodType SrcBegPerType;
-		public System.DateTime SrcEndPerDate;
-		public ZvitInterface.EPeriodType SrcEndPerType;
+		public System.DateTime? SrcBegPerDate;
+		public ZvitInterface.EPeriodType? SrcBegPerType;
+		public System.DateTime? SrcEndPerDate;
+		public ZvitInterface.EPeriodType? SrcEndPerType;
 		public bool Tmpl;
 	}
 }

@@ -11,6 +11,12 @@ namespace ZvitInterface
 		public string PerName;
 		public ZvitInterface.EPeriodType PerType;
 
+		/// <summary>The period's description: the period combos show a period by it and find the chosen one again by PerDesc.</summary>
+		public override string ToString()
+		{
+			return PerDesc;
+		}
+
 		/// <summary>The last month of the period of this date and kind (its first day), as the document engine reckons it.</summary>
 		public static DateTime GetLastPeriod(DateTime date, int perType)
 		{
