@@ -160,6 +160,6 @@ namespace ZvitClientInterface
         void ResetMailMsgCtrl(bool reloadData, bool reloadOnlyExist, bool p3);
 
         /// <summary>Shows in the status line why an export to PDF was not made.</summary>
-        void ShowPDFExportStatusMessage(ZvitInterface.PdfExportErrorKind kind);
+        void ShowPDFExportStatusMessage(ZvitShared.Helpers.PdfExportErrorKind kind);
     }
 }

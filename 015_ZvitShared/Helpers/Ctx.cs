@@ -36,6 +36,102 @@ namespace ZvitShared.Helpers
 				HideStatusProgressHandler();
 		}
 
+		// The calls of the mechanics into their host, each through its handler below; with no handler set, a call
+		// does nothing and a question gets no answer.
+
+		public void ShowExportStatus(string text)
+		{
+			if (ShowExportStatusHandler != null)
+				ShowExportStatusHandler(text);
+		}
+
+		public void HideExportStatus()
+		{
+			if (HideExportStatusHandler != null)
+				HideExportStatusHandler();
+		}
+
+		public void ShowPDFExportStatusMessage(PdfExportErrorKind kind)
+		{
+			if (ShowPDFExportStatusMessageHandler != null)
+				ShowPDFExportStatusMessageHandler(kind);
+		}
+
+		/// <summary>Shows a wait window with the text; the object it returns is what HideWait closes.</summary>
+		public object ShowWait(string text)
+		{
+			return ShowWaitHandler != null ? ShowWaitHandler(text) : null;
+		}
+
+		public void HideWait(object wait)
+		{
+			if (HideWaitHandler != null)
+				HideWaitHandler(wait);
+		}
+
+		public void RefreshView(bool onlyCurrent)
+		{
+			if (RefreshViewHandler != null)
+				RefreshViewHandler(onlyCurrent);
+		}
+
+		public void LockRefreshView()
+		{
+			if (LockRefreshViewHandler != null)
+				LockRefreshViewHandler();
+		}
+
+		public void UnlockRefreshView()
+		{
+			if (UnlockRefreshViewHandler != null)
+				UnlockRefreshViewHandler();
+		}
+
+		/// <summary>Lets the user choose an address of the book of the type.</summary>
+		public MailAddrBookDS.ADDRBOOKRow ShowSelAddr(MailAddrType addrType)
+		{
+			return ShowSelAddrHandler != null ? ShowSelAddrHandler(addrType) : null;
+		}
+
+		public MailAddrBookDS.ADDRBOOKRow ShowSelAddr(MailAddrType addrType, int partNum, bool isCertReq)
+		{
+			return ShowSelAddrHandler3 != null ? ShowSelAddrHandler3(addrType, partNum, isCertReq) : null;
+		}
+
+		/// <summary>Asks the user for a comment on the document (a reason of return); null when not answered.</summary>
+		public string QueryComment(string documentName, string caption, bool check, string partnerEdrpou)
+		{
+			return QueryCommentHandler != null ? QueryCommentHandler(documentName, caption, check, partnerEdrpou) : null;
+		}
+
+		public string GetWarnMessageRet()
+		{
+			return GetWarnMessageRetHandler != null ? GetWarnMessageRetHandler() : null;
+		}
+
+		/// <summary>Whether the firm works with the document flow subsystem (for excise forms, when excise is set).</summary>
+		public bool DocFlowSubSysEnabled(long idOrg, bool excise = false)
+		{
+			return DocFlowSubSysEnabledHandler != null && DocFlowSubSysEnabledHandler(idOrg, excise);
+		}
+
+		public void BeginCryptoTrans()
+		{
+			if (BeginCryptoTransHandler != null)
+				BeginCryptoTransHandler();
+		}
+
+		public void EndCryptoTrans()
+		{
+			if (EndCryptoTransHandler != null)
+				EndCryptoTransHandler();
+		}
+
+		public bool IsInCryptoTrans()
+		{
+			return IsInCryptoTransHandler != null && IsInCryptoTransHandler();
+		}
+
 		// The calls back into the program that hosts the mechanics, each set by that program
 		// (CtxProvider in the client); a host that leaves one unset has no such call.
 
@@ -158,5 +254,14 @@ namespace ZvitShared.Helpers
 
 		/// <summary>Whether the automatic processing of all firms runs in one program (the monitor of the automatic processing sets it).</summary>
 		public bool IsUnifiedAutoProc { get; set; }
+
+		/// <summary>Whether the monitor of the automatic processing runs it in its own process, with no server (its start sets it).</summary>
+		public static bool IsLocalAutoProc { get; set; }
+
+		/// <summary>Whether the licence information of the firm has been read in this context (the corporate reports' filter reads it once).</summary>
+		public bool LicInfoLoaded { get; set; }
+
+		/// <summary>When a partner's certificate was last found missing, by the partner's code, so that it is looked for again only later.</summary>
+		public Dictionary<string, DateTime> _AbsentCertsList = new Dictionary<string, DateTime>();
 	}
 }

@@ -13,7 +13,6 @@ using ZvitInterface.Nakl;
 using ZvitShared.Mechanics;
 using ZvitInterface.Doc;
 using ZvitInterface.DocFlow;
-using ZvitInterface.Helper;
 
 namespace ZvitShared.MailFiltering.Filters
 {

@@ -18,14 +18,12 @@ using ZvitShared.EDI;
 using ZvitInterface;
 using ZvitInterface.UniCrypt;
 using ZvitInterface.Doc;
-using ZvitInterface.Files;
 using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.MessageParsingData;
 
 using ZvitData;
 using ZvitData.RepDSTableAdapters;
-using ZvitData.RdocDSTableAdapters;
 using ZvitDocFlowInterface;
 
 namespace ZvitShared.MailFiltering.Filters

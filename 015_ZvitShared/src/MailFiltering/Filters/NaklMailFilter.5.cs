@@ -15,13 +15,11 @@ using ZvitInterface.Nakl;
 using ZvitDocFlowInterface.Rst;
 using ZvitShared.Helpers;
 using MELVILIA.Config;
-using MELVILIA.Common.Contracts;
 using System.Security.Cryptography.X509Certificates;
 using System.Linq.Expressions;
 using static System.Windows.Forms.AxHost;
 using System.Net.Configuration;
 using System.Windows.Forms.Design;
-using ZvitShared.Sign;
 
 namespace ZvitShared.MailFiltering.Filters
 {

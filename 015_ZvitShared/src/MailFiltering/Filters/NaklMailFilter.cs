@@ -22,7 +22,6 @@ using ZvitDocFlowInterface.Rst;
 using SharpZipLib = ICSharpCode.SharpZipLib;
 using ZvitShared.Resource;
 using ZvitShared.EDI;
-using ZvitDocFlowInterface.Route;
 
 namespace ZvitShared.MailFiltering.Filters
 {

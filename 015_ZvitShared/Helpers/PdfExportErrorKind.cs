@@ -1,4 +1,4 @@
-namespace ZvitInterface
+namespace ZvitShared.Helpers
 {
 	/// <summary>
 	/// Why an export to PDF was not made, as the status line reports it.
