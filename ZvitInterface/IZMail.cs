@@ -29,7 +29,7 @@ namespace ZvitInterface
 		void SaveCecheToken(object gmail, object key, object p3, object p4, object p5);
 		void SaveMailSettings(object dtbl);
 		void SaveNotDecrypted(object mf, object firmEDRPOU, object firmDept);
-		void SendEmail(object p1);
+		void SendEmail(ZvitInterface.EmailSendOptions options);
 		void UnlockRcvThreads(object c12, object currentFirm, object blockUserID);
 		void UpdateAddrCert(long code, byte[] certData, ZvitInterface.UniCrypt.UAExtCertInfo certExt);
 		void UpdateCertSerial(long partnerCode, object eDRPOU);

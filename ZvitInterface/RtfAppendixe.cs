@@ -15,5 +15,7 @@ namespace ZvitInterface
 		public long IdOrg;
 		public System.DateTime ImpDate;
 		public bool IsPDF;
+		/// <summary>The appendix's signature, when it is signed.</summary>
+		public RtfSign Sign;
 	}
 }

@@ -22,6 +22,11 @@ namespace ZvitShared.Mechanics
 		public CertSk OrgCertSk;
 
 		/// <summary>
+		/// The firm's mail settings the sending goes by (its address, the servers); Mailer.GetMailSettings gives them.
+		/// </summary>
+		public ZvitData.MailAddrBookDS.MAILSERVERSRow MailSettings;
+
+		/// <summary>
 		/// Lets the firm's key go once the sending is over.
 		/// </summary>
 		public void Dispose()

@@ -11,6 +11,45 @@ namespace ZvitShared.Resource
 			get { return "Отримання пошти..."; }
 		}
 
+		public static string WaitSend
+		{
+			get { return "Відправка пошти..."; }
+		}
+
+		/// <summary>The request for an extension of a certificate is being sent.</summary>
+		public static string WaitSendCrtExtReq
+		{
+			get { return "Відправка запиту на продовження сертифіката..."; }
+		}
+
+		public static string WaitOpenDocument
+		{
+			get { return "Відкриття документа..."; }
+		}
+
+		public static string SendOk
+		{
+			get { return "Відправку завершено успішно."; }
+		}
+
+		/// <summary>The recipient of a document has no record in the address book.</summary>
+		public static string ErrorNoAddrBookRecord
+		{
+			get { return "Отримувача не знайдено в адресній книзі."; }
+		}
+
+		/// <summary>The recipient's certificate for encryption is missing.</summary>
+		public static string ErrNoRcvCertif
+		{
+			get { return "Відсутній сертифікат отримувача для шифрування."; }
+		}
+
+		/// <summary>The keys of the organisation's stamp (for encryption) are not loaded.</summary>
+		public static string ErrNoStampKeys
+		{
+			get { return "Не завантажено ключі печатки підприємства."; }
+		}
+
 		public static string ProtoEmpty
 		{
 			get { return "Протокол обміну поштою порожній."; }

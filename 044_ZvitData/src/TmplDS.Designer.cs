@@ -2901,6 +2901,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnIDORG;
 
+            private global::System.Data.DataColumn columnPART;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FORMPRTUSRDataTable() {
@@ -2937,6 +2939,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn IDORGColumn {
                 get {
                     return this.columnIDORG;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTColumn {
+                get {
+                    return this.columnPART;
                 }
             }
 
@@ -2985,6 +2993,7 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnIDORG = base.Columns["IDORG"];
+                this.columnPART = base.Columns["PART"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2992,6 +3001,8 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDORG);
+                this.columnPART = new global::System.Data.DataColumn("PART", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPART);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5321,6 +5332,21 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetIDORGNull() {
                 this[this.tableFORMPRTUSR.IDORGColumn] = global::System.Convert.DBNull;
+            }
+
+            /// <summary>The part of the forms that the organisation's set of blanks holds.</summary>
+            public int PART {
+                get {
+                    try {
+                        return ((int)(this[this.tableFORMPRTUSR.PARTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PART\' в таблице \'FORMPRTUSR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTUSR.PARTColumn] = value;
+                }
             }
         }
 

@@ -52,6 +52,44 @@ namespace ZvitInterface.UniCrypt
 			}
 		}
 
+		/// <summary>
+		/// Packs the data (a document's XML, a signature, a key's description) as raw LZMA in the form UnpackRawLZMA
+		/// reads: the coder properties, the unpacked size, then the compressed stream.
+		/// </summary>
+		public static void PackXmlLZMA(byte[] data, out byte[] packed)
+		{
+			using (MemoryStream compressed = new MemoryStream())
+			{
+				byte[] properties;
+				using (LzmaStream lzma = new LzmaStream(new LzmaEncoderProperties(), false, compressed))
+				{
+					properties = lzma.Properties;
+					lzma.Write(data, 0, data.Length);
+				}
+				packed = new byte[13 + compressed.Length];
+				Array.Copy(properties, packed, 5);
+				Array.Copy(BitConverter.GetBytes((long)data.Length), 0, packed, 5, 8);
+				Array.Copy(compressed.ToArray(), 0, packed, 13, compressed.Length);
+			}
+		}
+
+		/// <summary>Unpacks what PackXmlLZMA packed; false, with nothing unpacked, when the data is not such a packing.</summary>
+		public static bool UnpackXmlLZMA(byte[] data, out byte[] unpacked)
+		{
+			unpacked = null;
+			if (data == null || data.Length < 13)
+				return false;
+			try
+			{
+				unpacked = UnpackRawLZMA(data);
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
 		/// <summary>The name of the one entry of a packed XML stream.</summary>
 		private const string XmlEntryName = "data.xml";
 

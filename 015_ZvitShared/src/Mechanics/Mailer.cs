@@ -46,6 +46,16 @@ namespace ZvitShared.Mechanics
             }
         }
 
+        /// <summary>
+        /// The mail settings of the context's firm, as the server keeps them (the first of its mail servers' rows);
+        /// null when the firm has none.
+        /// </summary>
+        public ZvitData.MailAddrBookDS.MAILSERVERSRow GetMailSettings()
+        {
+            ZvitData.MailAddrBookDS.MAILSERVERSDataTable settings = MELVILIA.Config.MELVILIAEnvironment.GetObject<IZMail>().GetMailSettings(_Ctx.FirmCode);
+            return settings == null || settings.Count == 0 ? null : settings[0];
+        }
+
         private Ctx _Ctx;
         private SendContext _SendContext;
         private CertSk _savedCert;
