@@ -17,6 +17,12 @@ namespace ZvitInterface
 		public static readonly DateTime Date01042014 = new DateTime(2014, 4, 1);
 		public static readonly DateTime Date01122014 = new DateTime(2014, 12, 1);
 
+		/// <summary>The groups of forms named by their codes, of the organisation (J) and of the person (F).</summary>
+		public const string GRPJ13601 = "J13601";
+		public const string GRPF13601 = "F13601";
+		public const string GRPJ13033 = "J13033";
+		public const string GRPF13033 = "F13033";
+
 		/// <summary>The group codes of the tax invoice (ПН) forms, of the organisation and of the person.</summary>
 		private static readonly string[] PNGroupCodes = { "J12010", "F12010" };
 
@@ -108,6 +114,84 @@ namespace ZvitInterface
 		public static string GetJoinedVals<T>(System.Collections.Generic.IEnumerable<T> values)
 		{
 			return string.Join(", ", values);
+		}
+
+		/// <summary>A form of group J13920 or F13920, by the group code.</summary>
+		public static bool isFJ13920(string grpCode)
+		{
+			return grpCode == "J13920" || grpCode == "F13920";
+		}
+
+		/// <summary>A form of group J13910.</summary>
+		public static bool IsGovCertRegJ13910(long formCode)
+		{
+			return GetGroupCode(formCode) == "J13910";
+		}
+
+		/// <summary>
+		/// Whether the form, by its code or by its character code, is a form that the request register takes as the
+		/// request (<paramref name="answer"/> false) or the answer (true) of the request type: the request's form is the one
+		/// the register names current for the type, of the organisation or of the person, the answer's form the one it
+		/// names the answer of that form.
+		/// </summary>
+		private static bool IsGovQryForm(int type, long? formCode, string charCode, bool answer)
+		{
+			IGovQry govQry = ObjHelper.GetGovQry;
+			foreach (bool isJur in new[] { true, false })
+			{
+				long typeForm = govQry.GetCurrentFormCodeForType(type, isJur);
+				if (typeForm > 0 && answer)
+					typeForm = govQry.GetFormAnswerCode(typeForm);
+				if (typeForm <= 0)
+					continue;
+				if (formCode.HasValue && formCode.Value == typeForm)
+					return true;
+				if (!string.IsNullOrEmpty(charCode)
+					&& string.Equals(ObjHelper.GetReps.GetCHARCODEByFormCode(typeForm), charCode, StringComparison.OrdinalIgnoreCase))
+					return true;
+			}
+			return false;
+		}
+
+		/// <summary>The form is the request of the given request type.</summary>
+		public static bool isRequestGovQry(GovQryType type, long? formCode, string charCode = null)
+		{
+			return IsGovQryForm((int)type, formCode, charCode, false);
+		}
+
+		/// <summary>The form is the answer to the request of the given request type.</summary>
+		public static bool isAnswerGovQry(GovQryType type, long? formCode, string charCode = null)
+		{
+			return IsGovQryForm((int)type, formCode, charCode, true);
+		}
+
+		/// <summary>The request types that the request register lists, of organisations and of persons.</summary>
+		private static System.Collections.Generic.IEnumerable<int> GovQryReqTypes()
+		{
+			IGovQry govQry = ObjHelper.GetGovQry;
+			var types = new System.Collections.Generic.HashSet<int>();
+			foreach (bool isJur in new[] { true, false })
+				foreach (int type in govQry.GetGovQryReqTypes(isJur).Keys)
+					types.Add(type);
+			return types;
+		}
+
+		/// <summary>The form is the request of one of the request types that the register lists.</summary>
+		public static bool isRequestGovQryMainTypes(long? formCode, string charCode = null)
+		{
+			foreach (int type in GovQryReqTypes())
+				if (IsGovQryForm(type, formCode, charCode, false))
+					return true;
+			return false;
+		}
+
+		/// <summary>The form is the answer to a request of one of the request types that the register lists.</summary>
+		public static bool IsAnswerGovQryMainTypes(long? formCode, string charCode = null)
+		{
+			foreach (int type in GovQryReqTypes())
+				if (IsGovQryForm(type, formCode, charCode, true))
+					return true;
+			return false;
 		}
 	}
 }
