@@ -19,6 +19,8 @@ namespace ZvitInterface.ExeCryptor
 
 		bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out LicInfo licInfo);
 
+		bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, bool useCache, ref LicInfo licInfo);
+
 		bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out DateTime licFisDate, out DateTime licJurDate, out bool orgNeedCertSign, out int period);
 
 		bool GetLicenseInfo(string key, bool interopMode, out LicInfo licInfo);

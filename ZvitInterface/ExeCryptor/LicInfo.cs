@@ -9,7 +9,8 @@ namespace ZvitInterface.ExeCryptor
 	[Serializable]
 	public class LicInfo
 	{
-		public string EKeyID;
+		public uint EKeyID;
+		public string EDRPOU;
 		public string Dept;
 		public bool IsDateValid;
 		public bool IsEKey;
@@ -40,7 +41,7 @@ namespace ZvitInterface.ExeCryptor
 		[Serializable]
 		public class PriceItem
 		{
-			public int Num;
+			public uint Num;
 			public DateTime Expiry;
 		}
 	}

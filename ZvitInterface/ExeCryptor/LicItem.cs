@@ -1,14 +1,28 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZvitInterface.ExeCryptor
 {
-	public enum LicItem
+	/// <summary>
+	/// One licence key of a firm as the licence server lists it: the key, its kind, its end date and the modules (prices)
+	/// it pays for.
+	/// </summary>
+	[Serializable]
+	public class LicItem
 	{
-		EndDate,
-		Prices,
-		Key,
-		PrgTypeName,
-		CmplName,
-		RegKey,
+		public string Key;
+		public string PrgTypeName;
+		public string CmplName;
+		public uint RegKey;
+		public int Discount;
+		public DateTime EndDate;
+		public List<PriceItem> Prices = new List<PriceItem>();
+
+		[Serializable]
+		public class PriceItem
+		{
+			public string Name;
+			public DateTime EndDate;
+		}
 	}
 }

@@ -35,6 +35,12 @@ namespace ZvitInterface.ExeCryptor
 			return false;
 		}
 
+		public bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, bool useCache, ref LicInfo licInfo)
+		{
+			licInfo = null;
+			return false;
+		}
+
 		public bool GetLicenseParams(string edrpou, string dept, string key, bool interopMode, bool isNetRealization, out DateTime licFisDate, out DateTime licJurDate, out bool orgNeedCertSign, out int period)
 		{
 			licFisDate = DateTime.MinValue;

@@ -12,6 +12,8 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using ZvitInterface.ExeCryptor;
 using ZvitShared.Client;
+using AutoFitColumns = Infragistics.Win.UltraWinTree.AutoFitColumns;
+using ColumnAutoSizeMode = Infragistics.Win.UltraWinTree.ColumnAutoSizeMode;
 
 namespace EvreTix.Adm
 {
@@ -44,7 +46,7 @@ namespace EvreTix.Adm
         private class LicenceList
         {
             public LicItem LicItem { get; set; }
-            public LicInfo LicInfo { get; set; }
+            public ZvitInterface.ExeCryptor.LicInfo LicInfo { get; set; }
         }
 
         #region Properties
@@ -437,7 +439,7 @@ namespace EvreTix.Adm
         /// Get sub-edrpous from collection
         /// </summary>
         /// <param name="licInfoCorpKeys"></param>
-        private static string GetSubordinateEdrpou(List<LicInfo.CorpKey> licInfoCorpKeys)
+        private static string GetSubordinateEdrpou(List<ZvitInterface.ExeCryptor.LicInfo.CorpKey> licInfoCorpKeys)
         {
             if (licInfoCorpKeys.Count == 1) return licInfoCorpKeys[0].EDRPOU;
 
@@ -452,15 +454,15 @@ namespace EvreTix.Adm
         /// </summary>
         /// <param name="lic"></param>
         /// <param name="info"></param>
-        private static void GetLicInfoThread(LicItem lic, out LicInfo info)
+        private static void GetLicInfoThread(LicItem lic, out ZvitInterface.ExeCryptor.LicInfo info)
         {
             // Инициализация выходного параметра по умолчанию
             info = null;
 
             bool isOnlineInfo;
             var prot = MELVILIAEnvironment.GetObject<IProtect>();
-            LicInfo licInfoOnline = null;
-            LicInfo licInfoOffline = null;
+            ZvitInterface.ExeCryptor.LicInfo licInfoOnline = null;
+            ZvitInterface.ExeCryptor.LicInfo licInfoOffline = null;
 
             // Try to get online LicInfo
             try

@@ -200,9 +200,9 @@ namespace EvreTix.Adm
         {
             bool isOk = false;
             IProtect iProtect = MELVILIAEnvironment.GetObject<IProtect>();
-            LicInfo licInfo = null;
-            LicInfo priceslicInfo = null;
-            LicInfo keyInfo = null;
+            ZvitInterface.ExeCryptor.LicInfo licInfo = null;
+            ZvitInterface.ExeCryptor.LicInfo priceslicInfo = null;
+            ZvitInterface.ExeCryptor.LicInfo keyInfo = null;
             try
             {
                 isOk = iProtect.GetLicenseParams(edINN.Text, edDEPT.Text, edKey.Text, Globals.InteropMode == PrgInteropMode.Dbf, ResourceLifeTimeManager.IsNetRealization, out licInfo);
@@ -217,7 +217,7 @@ namespace EvreTix.Adm
             // when isOk is true.
             if (!isOk || licInfo == null || licInfo.EndDate < DateTime.Now.Date)
             {
-                LicInfo info;
+                ZvitInterface.ExeCryptor.LicInfo info;
                 if (iProtect.GetLicenseInfo(edKey.Text, Globals.InteropMode == PrgInteropMode.Dbf, out info))
                 {
                     keyInfo = info;
@@ -239,14 +239,14 @@ namespace EvreTix.Adm
             }
         }
 
-        private delegate void ProcessLicInfoDelegate(LicInfo licInfo, LicInfo priceslicInfo, bool valid, LicInfo keyInfo);
+        private delegate void ProcessLicInfoDelegate(ZvitInterface.ExeCryptor.LicInfo licInfo, ZvitInterface.ExeCryptor.LicInfo priceslicInfo, bool valid, ZvitInterface.ExeCryptor.LicInfo keyInfo);
 
         /// <summary>
         /// Must run on the UI thread. It rebuilds the module list and the single LICINFO row from
         /// the results. _cmpl and _LicValid are reset first, so every path that does not set them
         /// reports no package and an invalid licence.
         /// </summary>
-        private void ProcessLicInfo(LicInfo licInfo, LicInfo priceslicInfo, bool valid, LicInfo keyInfo)
+        private void ProcessLicInfo(ZvitInterface.ExeCryptor.LicInfo licInfo, ZvitInterface.ExeCryptor.LicInfo priceslicInfo, bool valid, ZvitInterface.ExeCryptor.LicInfo keyInfo)
         {
             Form frm = null;
             Control cnt = this;
@@ -277,7 +277,7 @@ namespace EvreTix.Adm
                 PRICEDataTable.Clear();
                 if (priceslicInfo != null && priceslicInfo.Prices != null)
                 {
-                    foreach (LicInfo.PriceItem pi in priceslicInfo.Prices)
+                    foreach (ZvitInterface.ExeCryptor.LicInfo.PriceItem pi in priceslicInfo.Prices)
                     {
                         DataRow nrow = PRICEDataTable.NewRow();
                         nrow[CODEColumn] = pi.Num;
@@ -297,7 +297,7 @@ namespace EvreTix.Adm
                 PRICEDataTable.Clear();
                 if (licInfo != null && licInfo.Prices != null)
                 {
-                    foreach (LicInfo.ModuleItem pi in licInfo.Modules)
+                    foreach (ZvitInterface.ExeCryptor.LicInfo.ModuleItem pi in licInfo.Modules)
                     {
                         DataRow nrow = PRICEDataTable.NewRow();
                         nrow[CODEColumn] = (uint)pi.SubSystem;
@@ -581,7 +581,7 @@ namespace EvreTix.Adm
                     string key = ((orgs != null && orgs[0] != null && orgs[0] != DBNull.Value) ? orgs[0].ToString() : null);
                     if (!String.IsNullOrEmpty(key))
                     {
-                        LicInfo licInfo;
+                        ZvitInterface.ExeCryptor.LicInfo licInfo;
                         if (MELVILIAEnvironment.GetObject<IProtect>().GetLicenseParams(Globals.CurrentFirmEDRPOU, Globals.CurrentFirmDept, key, Globals.InteropMode == PrgInteropMode.Dbf, ResourceLifeTimeManager.IsNetRealization, out licInfo))
                         {
                             // _idOrg is updated only on success, so after a failure the next read
@@ -613,7 +613,7 @@ namespace EvreTix.Adm
 
             string currentFirmKey = Key;
 
-            LicInfo licInfo = null;
+            ZvitInterface.ExeCryptor.LicInfo licInfo = null;
 
             IProtect iProtect = MELVILIAEnvironment.GetObject<IProtect>();
 
@@ -623,7 +623,7 @@ namespace EvreTix.Adm
 
                 if (licInfo != null && idKey != 0)
                 {
-                    foreach (LicInfo.CorpKey corpKey in licInfo.CorpKeys)
+                    foreach (ZvitInterface.ExeCryptor.LicInfo.CorpKey corpKey in licInfo.CorpKeys)
                     {
                         if (corpKey.ID == idKey)
                         {
@@ -648,7 +648,7 @@ namespace EvreTix.Adm
         /// Binds the licence's branch keys and shows only the EDRPOU, Name and KEY columns, hiding
         /// all others. A null licence or an empty list clears the grid.
         /// </summary>
-        private void SetupCorpGrid(LicInfo licInfo)
+        private void SetupCorpGrid(ZvitInterface.ExeCryptor.LicInfo licInfo)
         {
             if (licInfo == null || licInfo.CorpKeys == null || licInfo.CorpKeys.Count == 0)
             {
