@@ -142,11 +142,6 @@ namespace ZvitShared.Resource
 			get { return "Сертифікат не знайдено."; }
 		}
 
-		public static string ErrNoStampKeys
-		{
-			get { return "Не знайдено ключів печатки для шифрування."; }
-		}
-
 		/// <summary>The sending failed; {0} is the cause.</summary>
 		public static string ErrSendMail
 		{
@@ -165,19 +160,9 @@ namespace ZvitShared.Resource
 			get { return "Сума податкової накладної перевищує ліміт реєстрації. Продовжити відправлення?"; }
 		}
 
-		public static string SendOk
-		{
-			get { return "Документ успішно відправлено."; }
-		}
-
 		public static string WaitMakeMsgBlock
 		{
 			get { return "Формування пакета повідомлення..."; }
-		}
-
-		public static string WaitSendCrtExtReq
-		{
-			get { return "Відправлення запитів на продовження сертифікатів..."; }
 		}
 
 		/// <summary>The data is encrypted for recipients of which none is the firm.</summary>
