@@ -15,5 +15,7 @@ namespace ZvitInterface
 		public long IdOrg;
 		public System.DateTime ImpDate;
 		public bool IsPDF;
+		/// <summary>The attachment's signature; null while it is not signed.</summary>
+		public ZvitInterface.RtfSign Sign;
 	}
 }

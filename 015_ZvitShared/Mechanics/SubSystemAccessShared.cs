@@ -27,6 +27,18 @@ namespace ZvitShared.Mechanics
 			return result;
 		}
 
+		/// <summary>
+		/// True when the settings already read for a subsystem let the context's user do that; otherwise, when asked,
+		/// the user is told.
+		/// </summary>
+		public static bool IsAccess(Ctx context, SubSystemSettingsCollection accessSett, SettingsType settingsType, bool showMessageBoxOnFalse = false)
+		{
+			bool result = IsAccessible(accessSett, settingsType, () => ObjHelper.GetManageRolesData.GetBannedSubSystems(context.IdUser, context.FirmCode));
+			if (!result && showMessageBoxOnFalse)
+				MsgBox.Show(GalsaRix.AccessDeniedMess, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			return result;
+		}
+
 		/// <summary>True when the user may receive the mail of all the organisations.</summary>
 		public static bool IsAccessReceiveAll(Ctx context)
 		{

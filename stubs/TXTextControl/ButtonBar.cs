@@ -6,6 +6,6 @@ namespace TXTextControl
     /// <summary>A bar that the control is joined to; it is shown as an empty panel.</summary>
     public class ButtonBar : Panel
     {
-        public bool DisplayColors { get; set; }
+        public DisplayColors DisplayColors { get; } = new DisplayColors();
     }
 }

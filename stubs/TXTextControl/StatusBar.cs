@@ -6,7 +6,7 @@ namespace TXTextControl
     /// <summary>A bar that the control is joined to; it is shown as an empty panel.</summary>
     public class StatusBar : Panel
     {
-        public bool DisplayColors { get; set; }
+        public DisplayColors DisplayColors { get; } = new DisplayColors();
 
         public string PageText { get; set; } = "Page";
 

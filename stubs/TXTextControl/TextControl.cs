@@ -89,7 +89,14 @@ namespace TXTextControl
 
         public bool CanCopy { get { return SelectionLength > 0; } }
 
-        public bool DisplayColors { get; set; }
+        public DisplayColors DisplayColors { get; } = new DisplayColors();
+
+        /// <summary>The scroll bars shown, as Windows Forms names them.</summary>
+        public new ScrollBars ScrollBars
+        {
+            get { return (ScrollBars)(int)base.ScrollBars; }
+            set { base.ScrollBars = (RichTextBoxScrollBars)(int)value; }
+        }
 
         public bool AllowDrag { get; set; }
 

@@ -316,6 +316,16 @@ namespace EvreTix.RTFDoc
         }
 
         /// <summary>
+        /// True when the register's access settings let the current user do that (the rule of
+        /// SubSystemAccessShared); otherwise, when asked, the user is told. Every caller passes clnloe false; the
+        /// rule does not read it.
+        /// </summary>
+        public static bool IsUserAccessible(SettingsType settType, SubSystemSettingsCollection accessSettings, bool showMsg = false, bool clnloe = false)
+        {
+            return ZvitShared.Mechanics.SubSystemAccessShared.IsAccess(Client.Globals.Ctx, accessSettings, settType, showMsg);
+        }
+
+        /// <summary>
         /// True when the document is held (open for editing) elsewhere, so the action must leave it
         /// alone: it is added to the blocked list, which is shown at once when asked.
         /// </summary>

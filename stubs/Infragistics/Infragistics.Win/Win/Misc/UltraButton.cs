@@ -12,6 +12,13 @@ namespace Infragistics.Win.Misc
     {
         public TextRenderingMode TextRenderingMode { get; set; }
 
+        /// <summary>The space around the text and image: width left and right, height top and bottom.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new System.Windows.Forms.Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
+
         private Appearance appearance;
 
         public Appearance Appearance
