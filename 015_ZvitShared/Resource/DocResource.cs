@@ -50,5 +50,20 @@ namespace ZvitShared.Resource
 		{
 			get { return "Версії"; }
 		}
+
+		public static string MoveToTrashAction
+		{
+			get { return "Перемістити до кошика"; }
+		}
+
+		public static string RestoreFromTrashAction
+		{
+			get { return "Відновити з кошика"; }
+		}
+
+		public static string HasAutoEdition
+		{
+			get { return "Шаблон документа має ознаку автоматичного редагування, тому документ не можна прийняти."; }
+		}
 	}
 }
