@@ -16,6 +16,7 @@ namespace ZvitInterface.RTFDoc
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixSum> Sums = new System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixSum>();
 		public ZvitInterface.RTFDoc.RTFDocRoute Route;
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBOrgSignsMatrix> Signs;
+		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixPerson> Responsibles;
 		public int? UseAuto;
 	}
 }
