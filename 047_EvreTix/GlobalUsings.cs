@@ -4,3 +4,6 @@ global using Client = ZvitClientInterface.Client;
 // The register's files name the filter conditions as RstCommon.ConditionType beside a using line of ZvitInterface alone;
 // this alias makes that name ZvitInterface.RstCommon for the whole assembly.
 global using RstCommon = ZvitInterface.RstCommon;
+// The register's files name the VAT kinds as Const.VATKind beside a using line of ZvitShared alone;
+// this alias makes that name ZvitShared.Const for the whole assembly.
+global using Const = ZvitShared.Const;

@@ -67,5 +67,6 @@ namespace ZvitInterface.RstCommon
 		PNTaxDoc,
 		NotDefined,
 		PerDoc,
+		Основной = Main,
 	}
 }

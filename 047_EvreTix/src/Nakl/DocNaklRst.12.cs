@@ -18,7 +18,6 @@ using ZvitData.RepDSTableAdapters;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared;
-using ZvitShared.Reports;
 using ZvitShared.Client;
 using ZvitShared.Const;
 

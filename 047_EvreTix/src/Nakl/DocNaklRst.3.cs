@@ -10,7 +10,6 @@ using EvreTix.Doc;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.Vocabulary;
 using ZvitShared.Resource;
 using static ZvitData.DocJournalDS;
 using ZvitData;

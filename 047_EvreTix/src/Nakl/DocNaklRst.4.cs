@@ -15,7 +15,6 @@ using MELVILIA.Document;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Script;
 using ZvitShared;
-using MELVILIA.Document.Grid;
 using System.Collections.Generic;
 
 namespace EvreTix.Nakl
