@@ -7,7 +7,7 @@ namespace ZvitInterface
 	{
 		public bool Altered;
 		public ZvitInterface.PartnerInfo[] AlternativeResolved;
-		public System.DateTime BankLicEndDate;
+		public System.DateTime? BankLicEndDate;
 		public long CardCode;
 		public ZvitInterface.PartnerCertState CertState;
 		public bool CheckManualUpdateEdrpou;

@@ -14,7 +14,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.Document;
-using MELVILIA.Report.Document.ExportData;
 using Infragistics.Win;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.Misc;
