@@ -11,6 +11,45 @@ namespace ZvitShared.Resource
 			get { return "Отримання пошти..."; }
 		}
 
+		public static string WaitSend
+		{
+			get { return "Відправка пошти..."; }
+		}
+
+		/// <summary>The request for an extension of a certificate is being sent.</summary>
+		public static string WaitSendCrtExtReq
+		{
+			get { return "Відправка запиту на продовження сертифіката..."; }
+		}
+
+		public static string WaitOpenDocument
+		{
+			get { return "Відкриття документа..."; }
+		}
+
+		public static string SendOk
+		{
+			get { return "Відправку завершено успішно."; }
+		}
+
+		/// <summary>The recipient of a document has no record in the address book.</summary>
+		public static string ErrorNoAddrBookRecord
+		{
+			get { return "Отримувача не знайдено в адресній книзі."; }
+		}
+
+		/// <summary>The recipient's certificate for encryption is missing.</summary>
+		public static string ErrNoRcvCertif
+		{
+			get { return "Відсутній сертифікат отримувача для шифрування."; }
+		}
+
+		/// <summary>The keys of the organisation's stamp (for encryption) are not loaded.</summary>
+		public static string ErrNoStampKeys
+		{
+			get { return "Не завантажено ключі печатки підприємства."; }
+		}
+
 		public static string ProtoEmpty
 		{
 			get { return "Протокол обміну поштою порожній."; }
@@ -96,6 +135,40 @@ namespace ZvitShared.Resource
 		public static string AddrCaptionPdr
 		{
 			get { return "ПДР:"; }
+		}
+
+		public static string ErrCertNotExists
+		{
+			get { return "Сертифікат не знайдено."; }
+		}
+
+		/// <summary>The sending failed; {0} is the cause.</summary>
+		public static string ErrSendMail
+		{
+			get { return "Помилка відправлення пошти: {0}"; }
+		}
+
+		/// <summary>The exchange certificate matches no stage of the firm's sign queue.</summary>
+		public static string ErrXchgCertNoSigner
+		{
+			get { return "Сертифікат обміну не належить жодному з підписантів підприємства."; }
+		}
+
+		/// <summary>The invoice's sum exceeds the registration limit; OK sends it all the same.</summary>
+		public static string NdsRegWarning
+		{
+			get { return "Сума податкової накладної перевищує ліміт реєстрації. Продовжити відправлення?"; }
+		}
+
+		public static string WaitMakeMsgBlock
+		{
+			get { return "Формування пакета повідомлення..."; }
+		}
+
+		/// <summary>The data is encrypted for recipients of which none is the firm.</summary>
+		public static string WrongCertEDRPOU
+		{
+			get { return "Серед сертифікатів отримувачів немає сертифіката з кодом ЄДРПОУ підприємства."; }
 		}
 	}
 }

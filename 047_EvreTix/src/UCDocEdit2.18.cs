@@ -31,7 +31,6 @@ using ScintillaNet;
 using ZvitClientInterface;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Forms;
 using EvreTix.Properties;
 
 
@@ -89,7 +88,8 @@ namespace EvreTix
         {
             visible,
             invisible,
-            hide
+            hide,
+            show = visible
         }
         /// <summary>
         /// Row and cell position kept while searching the form. As a struct it is copied on
