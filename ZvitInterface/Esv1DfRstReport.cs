@@ -2,18 +2,21 @@ using System;
 
 namespace ZvitInterface
 {
+	/// <summary>A row of the register of the joint report (ЄСВ and 1ДФ): a report, as the register's grid binds it.</summary>
 	[Serializable]
 	public class Esv1DfRstReport
 	{
-		public long? CardCode;
-		public string CharCode;
-		public int Consoled;
-		public long FormCode;
-		public bool IsVirtual;
-		public System.DateTime? PerDate;
-		public ZvitInterface.EPeriodType PerType;
-		public ZvitInterface.DocFlags RepType;
-		public ZvitInterface.DocSendStt SendStt;
-		public int Status;
+		public long? CardCode { get; set; }
+		public string CharCode { get; set; }
+		public int Consoled { get; set; }
+		public long FormCode { get; set; }
+		public bool IsVirtual { get; set; }
+		public System.DateTime? PerDate { get; set; }
+		public ZvitInterface.EPeriodType PerType { get; set; }
+		public ZvitInterface.DocFlags RepType { get; set; }
+		public ZvitInterface.DocSendStt? SendStt { get; set; }
+		/// <summary>The send state's name as the register shows it.</summary>
+		public string SendSttName { get; set; }
+		public int Status { get; set; }
 	}
 }

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZvitInterface
 {
-	public enum Esv1DfRstReportLevel2
+	/// <summary>A row of the register that holds reports below it: an appendix with its reports.</summary>
+	[Serializable]
+	public class Esv1DfRstReportLevel2 : Esv1DfRstReport
 	{
-		Checked,
+		public List<Esv1DfRstReport> ChildReps { get; set; }
 	}
 }

@@ -11,5 +11,7 @@ namespace ZvitInterface
 		void ResetOznValue(object fCardCode, object formCode);
 		void UpdateCopiedDocs(object fCardCode, int p2, object pERDATE, System.DateTime prevPerDate, object isCurrFirmJur, object currentFirm);
 		System.Data.DataTable GetDod6Tab1(long fCardCode);
+		System.Collections.Generic.List<ZvitInterface.Esv1DfRstReportLevel1> GetRst(long currentFirm, bool isCurrFirmJur, System.DateTime perDate, ZvitInterface.EPeriodType perType, bool p5, long userID);
+		System.Collections.Generic.List<ZvitInterface.Esv1DfRstReportLevel1> GetRstInTrash(long currentFirm, bool isCurrFirmJur, System.DateTime perDate, ZvitInterface.EPeriodType perType, bool p5, long userID);
 	}
 }
