@@ -145,7 +145,7 @@ namespace MELVILIA.Document.MetaInfo
     DMFDATETIME = typeDateTime,
     DBTIMESTAMP = typeDateTime,
     DMFDICTIONARY = typeDictionary,
-    // the names the primary documents' designer and views switch on
+    // the names the document-to-text settings switch on
     TpInt = typeLong,
     TpNumeric = typeFloat,
     TpString = typeText,
@@ -153,10 +153,21 @@ namespace MELVILIA.Document.MetaInfo
     TpDate = typeDate,
     TpTime = typeTime,
     TpDateTime = typeDateTime,
-    TpTable = typeTable,
     TpDictionary = typeDictionary,
+    TpTable = typeTable,
     tpText = typeText,
     tpTable = typeTable,
+    ptTABLE = typeTable,
+    Collection = typeTable,
+    DataTable = typeTable,
+    // the names the text designer's fields switch on
+    TT_LONG = typeLong,
+    TT_FLOAT = typeFloat,
+    TT_STR = typeText,
+    TT_DATE = typeDate,
+    TT_DATETIME = typeDateTime,
+    TT_DICTIONARY = typeDictionary,
+    TT_PROPERTYTABLE = typeTable,
     Long = typeLong,
     Double = typeFloat,
     Bool = typeBool,
@@ -165,14 +176,16 @@ namespace MELVILIA.Document.MetaInfo
     char_ = typeText,
     date = typeDate,
     time = typeTime,
-    TT_LONG = typeLong,
-    TT_FLOAT = typeFloat,
-    TT_STR = typeText,
-    TT_DATE = typeDate,
-    TT_DATETIME = typeDateTime,
-    TT_DICTIONARY = typeDictionary,
-    TT_PROPERTYTABLE = typeTable,
-    Collection = typeTable,
-    DataTable = typeTable
+    XString = typeText,
+    XDouble = typeFloat,
+    XDate = typeDate,
+    XTime = typeTime,
+    // the names the IFRS e-form switches on
+    Z_INT = typeLong,
+    Z_DECIMAL = typeFloat,
+    Z_STRING = typeText,
+    Z_BOOL = typeBool,
+    Z_DATE = typeDate,
+    Z_REF = typeVBDictionary
   }
 }
