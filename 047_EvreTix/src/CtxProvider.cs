@@ -21,6 +21,8 @@ using ZvitShared.MailFiltering;
 
 namespace EvreTix
 {
+	using Utils = ZvitClientInterface.Utils;
+
 	[Serializable]
 	public class CtxProvider: Ctx
 	{

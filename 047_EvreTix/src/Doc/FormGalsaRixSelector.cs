@@ -13,6 +13,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Resources;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ZvitData;
 
 namespace EvreTix.Doc
 {

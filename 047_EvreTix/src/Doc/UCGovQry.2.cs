@@ -24,6 +24,7 @@ using EvreTix.Nakl;
 using ZvitInterface;
 using ZvitShared.Client;
 using static ZvitClientInterface.GridController;
+using ZvitData;
 namespace EvreTix.Doc
 {
     using Utils = ZvitClientInterface.Utils;
