@@ -15,6 +15,10 @@ namespace ZvitShared.Mechanics
 
 		public string ExportPath;
 
+		/// <summary>The view of the document being printed, which the printing lays out and draws page by page.</summary>
+		[NonSerialized]
+		protected MELVILIA.Designer.Control.ViewVisualDocument _ViewVisualDoc;
+
 		public PrintingBase(Ctx ctx)
 		{
 			_Ctx = ctx;
@@ -29,6 +33,12 @@ namespace ZvitShared.Mechanics
 		public bool PrintSignImages
 		{
 			get { return _Ctx.PrintSignImages; }
+		}
+
+		/// <summary>Whether the documents' status stamps print, as the context's settings say.</summary>
+		public bool PrintStampImages
+		{
+			get { return _Ctx.PrintStampImages; }
 		}
 
 		/// <summary>Whether the pages are numbered in print, as the user's print settings say.</summary>
