@@ -11,6 +11,8 @@ namespace ZvitInterface
 		int ProgressMax { get; set; }
 		int Stage { get; set; }
 		bool StopProcess { get; set; }
+		/// <summary>While StopProcess is set: whether the job waits (Pause) or ends (Stop).</summary>
+		ProgressState State { get; set; }
 		string TextCur { get; set; }
 		object ExtInfo { get; set; }
 		int DocumentsProcessed { get; set; }

@@ -217,5 +217,12 @@ namespace PayInterface
         /// Процент аванса
         /// </summary>
         PERCENTAVANS = 20,
+        /// <summary>
+        /// The names the server's environment and calculation use for the same parameters.
+        /// </summary>
+        CALC_PERIOD = DT_RP, PARAM_PERIOD = DT_RP, START_EXP = DT_STARTEXP, PAYMENT_PERIOD = PERIODPAYMENT,
+        SUMREPORTSTRING = EXTSUMREPORTS, WORKERROUND = ROUNDWORKER, CUT_OFF_ROUND = ROUNDDISCARD, PROFILE = PROFIL,
+        FIRMACHAR = NOTSHORTNAME, LIMIT_INPUT = PERIODENTERVO, AVANS_DAY = PERIODAVANS, AVANS_PERCENT = PERCENTAVANS,
+        IS_RECALC_BOARD = RECALCBOARD
     }
 }

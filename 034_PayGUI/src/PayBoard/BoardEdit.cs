@@ -77,7 +77,7 @@ namespace PayGUI.PayBoard
             foreach (BoardItem b in lstBoard)
                 if (b.Ischange == (int)InstanceSetValueEnum.WasEdit)
                 {
-                    pb.UpdBoard(b.Code, b.IdPers, b.Dt_rp, b.IsSum, b.CdVo, b.Graphic, b.IsRecalcMN, b.vos, b.hours,
+                    pb.UpdBoard(b.Code, b.IdPers, b.Dt_rp, b.IsSum, b.CdVo, b.Graphic, b.IsRecalcMN, b.get_vos(), b.get_hours(),
                              b.FactTime.Days, b.FactTime.Hours, b.FactTime.HandDays, b.FactTime.HandHours, b.GraphicPlan);
 
                     if (Env.Instance().Unit.ZrpBoard != null)

@@ -1471,7 +1471,7 @@ namespace PayGUI.PayBoard
                             if (factNewDays != FACTDAYS)
                             {
                                 issave = true;
-                                vos = _bi.vos;
+                                vos = _bi.get_vos();
                                 // First pass over the 31 day slots. Every day with the row's CDVO
                                 // that carries DOWNTIME hours gets those hours back as its day
                                 // hours, and DOWNTIME is zeroed. This is saved at once, so the day
@@ -1492,8 +1492,8 @@ namespace PayGUI.PayBoard
                                 be.SaveBoards(items);
                                 items.Clear();
 
-                                vos = _bi.vos;
-                                hours = _bi.hours;
+                                vos = _bi.get_vos();
+                                hours = _bi.get_hours();
                                 // currDays counts the days that carry the row's CDVO and nonzero
                                 // hours after the restore above.
                                 for (int i = 0; i < 31; i++)
@@ -1512,8 +1512,8 @@ namespace PayGUI.PayBoard
                             if (issave && FACTDAYS <= currDays)
                             {
                                 diffDays = currDays - FACTDAYS;
-                                vos = _bi.vos;
-                                hours = _bi.hours;
+                                vos = _bi.get_vos();
+                                hours = _bi.get_hours();
                                 for (int i = 0; i < 31; i++)
                                 {
                                     double hh = 0;
@@ -1539,8 +1539,8 @@ namespace PayGUI.PayBoard
                             else if (issave && FACTDAYS > currDays && FACTDAYS <= plan_day)
                             {
                                 diffDays = FACTDAYS - currDays;
-                                vos = _bi.vos;
-                                hours = _bi.hours;
+                                vos = _bi.get_vos();
+                                hours = _bi.get_hours();
                                 List<double> pattern = new List<double>();
                                 // Hour pattern for filled days. It takes the positive CNT_HOURS of
                                 // the graphic's cycle rows in order, or a single 8 if there are
@@ -1701,8 +1701,8 @@ namespace PayGUI.PayBoard
                             // a day. A larger share puts the cell back to factNewHours.
                             if (issave && factHours / factNewDays <= 24)
                             {
-                                vos = _bi.vos;
-                                hours = _bi.hours;
+                                vos = _bi.get_vos();
+                                hours = _bi.get_hours();
                                 double dayHours = factHours / factNewDays;
 
                                 IPayEnvr p = MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayEnvr)) as IPayEnvr;

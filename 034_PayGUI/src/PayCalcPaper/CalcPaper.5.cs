@@ -61,7 +61,7 @@ namespace PayGUI.PayCalcPaper
                     // Before any adjustment, each day of the code with a nonzero day norm gets
                     // that norm as its hours and the norm is zeroed; this state is saved at once
                     // and stays saved even if a later step throws.
-                    int[] vo = brBoard.vos;
+                    int[] vo = brBoard.get_vos();
                     int hh = 0;
                     // The loop always covers 31 days, so vos and the per-day accessors must serve
                     // 31 entries in any month.
@@ -79,8 +79,8 @@ namespace PayGUI.PayCalcPaper
                     list.Add(brBoard);
                     boardEdit.SaveBoards(list);
                     list.Clear();
-                    vo = brBoard.vos;
-                    double[] hours = brBoard.hours;
+                    vo = brBoard.get_vos();
+                    double[] hours = brBoard.get_hours();
                     for (int i = 0; i < 31; i++)
                     {
                         if (vo[i] == Convert.ToInt32(CODEVYP) && hours[i] != 0)
@@ -102,8 +102,8 @@ namespace PayGUI.PayCalcPaper
                 {
 
                     days = oldValue - newVal;
-                    int[] vo = brBoard.vos;
-                    double[] hours = brBoard.hours;
+                    int[] vo = brBoard.get_vos();
+                    double[] hours = brBoard.get_hours();
                     // Removes days from the start of the month. Each worked day of the code with
                     // no day norm has its hours moved into the day norm and its hours set to that
                     // zero norm. For example, 22 worked and 20 entered clears the first two such
@@ -135,8 +135,8 @@ namespace PayGUI.PayCalcPaper
                     int oldObj = Convert.ToInt32(CODEVYP);
                     int car = brBoard.Graphic;
                     days = newVal - oldValue;
-                    int[] vo = brBoard.vos;
-                    double[] hours = brBoard.hours;
+                    int[] vo = brBoard.get_vos();
+                    double[] hours = brBoard.get_hours();
                     List<double> nodes = new List<double>();
                     // Hours per added day come from the schedule's cycle rows with positive
                     // CNT_HOURS, taken in turn and wrapping. With no such row each added day gets
@@ -279,8 +279,8 @@ namespace PayGUI.PayCalcPaper
                 if (change && newVal / fd <= 24)
                 {
 
-                    vos = brBoard.vos;
-                    hours = brBoard.hours;
+                    vos = brBoard.get_vos();
+                    hours = brBoard.get_hours();
                     double t = 0;
                     t = newVal / fd;
                     IPayEnvr envr = ((IPayEnvr)MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayEnvr)));

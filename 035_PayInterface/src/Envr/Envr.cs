@@ -89,7 +89,11 @@ namespace PayInterface.Envr
 		NOT_EDIT_OR_SAVE = 0,
 		ADD,
 		EDIT,
-		DELETE
+		DELETE,
+		/// <summary>
+		/// The names the server's environment uses for the same states (as SWITCH_CHANGE).
+		/// </summary>
+		NONE = NOT_EDIT_OR_SAVE, NEW = ADD, CHANGED = EDIT, REMOVE = DELETE
 	}
 
     public enum TYPE_PARAM
@@ -374,7 +378,11 @@ namespace PayInterface.Envr
 		FULL_IFEXIST,
 		NOT_RECALC_PERVO
 		,
-		BYDAY = FULL_BYDAY
+		/// <summary>
+		/// The names the time sheets use for the same kinds, as the firm's RECALCBOARD parameter numbers them (0 none,
+		/// 1 full, 2 daily, 3 only where a board exists).
+		/// </summary>
+		NONE = NOT_RECALC, FULL = FULL_BRD, BYDAY = FULL_BYDAY, ALL = FULL_IFEXIST
 	}
 
 	/// <summary>
@@ -441,7 +449,12 @@ namespace PayInterface.Envr
 		NOTEMPLOY,
 		EMPLOYED,
 		DISMISSED,
-		DISMISSING
+		DISMISSING,
+		/// <summary>
+		/// The names the time sheets use for the same states: working the whole month, hired after it, hired or
+		/// dismissed within it.
+		/// </summary>
+		NONE = WORKING, NOTEXISTS = NOTEMPLOY, EMPLOYEE = EMPLOYED, DISMISS = DISMISSING
 	}
 
 	

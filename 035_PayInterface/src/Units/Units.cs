@@ -7,7 +7,11 @@ namespace PayInterface.Units
     {
         stWORKING = 0,
         stDISMISSING,
-        stDISMISSED
+        stDISMISSED,
+        /// <summary>
+        /// The names the server's environment uses: not dismissed by the month, dismissed in it, dismissed before it.
+        /// </summary>
+        ACTIVE = stWORKING, IN = stDISMISSING, OUT = stDISMISSED
     }
 
     /// <summary>

@@ -3,6 +3,8 @@ namespace PayPublishedObjects.Backup
     using MELVILIA.Config;
     using PayData;
     using static PayData.Vos;
+    using static PayData.View;
+    using static PayData.Reports;
     using PayInterface;
     using PayInterface.Backup;
     using PayInterface.Envr;

@@ -139,13 +139,13 @@ namespace PayPublishedObjects.Envr
                         retVal = new BoardItem() { IdPers = idpers, Graphic = graphic, CdVo = cdvo, Dt_rp = period, WorkType = WORK_TYPE.DISMISSED, GraphicPlan = gr.IsGRAPHICPLANNull() ? graphic : gr.GRAPHICPLAN };
                         if (board.Rows.Count == 0)
                         {
-                            retVal.Code = payBoards.AddBoard(0, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.vos, retVal.hours, retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
+                            retVal.Code = payBoards.AddBoard(0, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.get_vos(), retVal.get_hours(), retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
                             SaveBoardByDay(retVal);
                         }
                         else
                         {
                             retVal.Code = (board.Rows[0] as PayData.Boards.BOARDSRow).CODE;
-                            payBoards.UpdBoard((board.Rows[0] as PayData.Boards.BOARDSRow).CODE, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.vos, retVal.hours, retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
+                            payBoards.UpdBoard((board.Rows[0] as PayData.Boards.BOARDSRow).CODE, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.get_vos(), retVal.get_hours(), retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
                             SaveBoardByDay(retVal);
                         }
                         return retVal;
@@ -278,7 +278,7 @@ namespace PayPublishedObjects.Envr
                                             // equals the day count the share is 0, which avoids a
                                             // division by zero.
                                             double hours = actualdays - (double)cc != 0 ? factplandays / (actualdays - (double)cc) : 0;
-                                            int[] arrvo = retVal.vos;double[] arrhours = retVal.hours;
+                                            int[] arrvo = retVal.get_vos();double[] arrhours = retVal.get_hours();
                                             GRAPHICRow g = envr.GetEnvr(firm)._Graphics.GetGraphic(retVal.Graphic);
                                             for (int i = 0; i < 31; i++)
                                             {
@@ -512,7 +512,7 @@ namespace PayPublishedObjects.Envr
                                             }
                                             double factplandays = facttime- factgraphplan- hhh;
                                             double hours = actualdays - (double)cc != 0 ? factplandays / (actualdays - (double)cc) : 0;
-                                            int[] arrvo = retVal.vos;double[] arrhours = retVal.hours;
+                                            int[] arrvo = retVal.get_vos();double[] arrhours = retVal.get_hours();
                                             GRAPHICRow g = envr.GetEnvr(firm)._Graphics.GetGraphic(retVal.Graphic);
                                             for (int i = 0; i < 31; i++)
                                             {
@@ -539,7 +539,7 @@ namespace PayPublishedObjects.Envr
                                             }
                                         }
                                     }
-                                    retVal.Code = payBoards.AddBoard(0, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.vos, retVal.hours, retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
+                                    retVal.Code = payBoards.AddBoard(0, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.get_vos(), retVal.get_hours(), retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
                                     SaveBoardByDay(retVal);
                                 }
                             }
@@ -548,7 +548,7 @@ namespace PayPublishedObjects.Envr
                                 // An existing board is always rewritten in place under its first
                                 // row's code. SaveBoardByDay then adds or updates day rows.
                                 retVal.Code = (board.Rows[0] as PayData.Boards.BOARDSRow).CODE;
-                                payBoards.UpdBoard((board.Rows[0] as PayData.Boards.BOARDSRow).CODE, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.vos, retVal.hours, retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
+                                payBoards.UpdBoard((board.Rows[0] as PayData.Boards.BOARDSRow).CODE, idpers, period, retVal.IsSum, cdvo, graphic, retVal.IsRecalcMN, retVal.get_vos(), retVal.get_hours(), retVal.FactTime.Days, retVal.FactTime.Hours, retVal.FactTime.HandDays, retVal.FactTime.HandHours, retVal.GraphicPlan);
                                 SaveBoardByDay(retVal);
                             }
                         }
