@@ -244,7 +244,11 @@ namespace PayInterface.Envr
         SPR_PENS = 0,
         SPR_EMPLOY,
         SPR_FATALITY,
-		SPR_SOCINS
+		SPR_SOCINS,
+        /// <summary>
+        /// The names the server's hot reference books use, by the tables they read (ZRPHBCHPENS, ZRPHBCHEMPLOY, ...).
+        /// </summary>
+        CHPACK = SPR_PENS, CHEMPLOYM = SPR_EMPLOY, CHEVFATALITY = SPR_FATALITY, CHSOCINS = SPR_SOCINS
     }
 
     /// <summary>
@@ -261,7 +265,13 @@ namespace PayInterface.Envr
         SPR_MINTAX, 
         SPR_MINWAGE, 
         SPR_PERCPRIV ,
-        SPR_MINSLR_HOUR
+        SPR_MINSLR_HOUR,
+        /// <summary>
+        /// The names the server's hot reference books use, by the tables they read (ZRPHBMAXFOT, ZRPHBMINSLR, ZRPHBMINTAX,
+        /// ZRPHBMINWAGE, ZRPHBPERCPRIV; MINTS the hourly minimum, read from ZRPHBMINSLR).
+        /// </summary>
+        MAXFOT = SPR_MAXFOT, GLOBAL_MAXFOT = SPR_MAXFOT, MINSLR = SPR_MINSLR, MAXSLR = SPR_MINTAX, MINZP = SPR_MINWAGE,
+        OBLPP = SPR_PERCPRIV, MINTS = SPR_MINSLR_HOUR
     }
 
     //Унаследованные типы начислений и удержаний
