@@ -814,7 +814,8 @@ CREATE TABLE ZRPVO (
   TYPEPOSTING integer,
   USECLASS8 integer,
   DT_BEG timestamp,
-  DT_END timestamp
+  DT_END timestamp,
+  EXPLAIN varchar(1000)
 );
 
 CREATE TABLE ZRPFUND (
