@@ -89,7 +89,11 @@ namespace PayInterface.Envr
 		NOT_EDIT_OR_SAVE = 0,
 		ADD,
 		EDIT,
-		DELETE
+		DELETE,
+		/// <summary>
+		/// The names the server's environment uses for the same states (as SWITCH_CHANGE).
+		/// </summary>
+		NONE = NOT_EDIT_OR_SAVE, NEW = ADD, CHANGED = EDIT, REMOVE = DELETE
 	}
 
     public enum TYPE_PARAM
@@ -240,7 +244,11 @@ namespace PayInterface.Envr
         SPR_PENS = 0,
         SPR_EMPLOY,
         SPR_FATALITY,
-		SPR_SOCINS
+		SPR_SOCINS,
+        /// <summary>
+        /// The names the server's hot reference books use, by the tables they read (ZRPHBCHPENS, ZRPHBCHEMPLOY, ...).
+        /// </summary>
+        CHPACK = SPR_PENS, CHEMPLOYM = SPR_EMPLOY, CHEVFATALITY = SPR_FATALITY, CHSOCINS = SPR_SOCINS
     }
 
     /// <summary>
@@ -257,7 +265,13 @@ namespace PayInterface.Envr
         SPR_MINTAX, 
         SPR_MINWAGE, 
         SPR_PERCPRIV ,
-        SPR_MINSLR_HOUR
+        SPR_MINSLR_HOUR,
+        /// <summary>
+        /// The names the server's hot reference books use, by the tables they read (ZRPHBMAXFOT, ZRPHBMINSLR, ZRPHBMINTAX,
+        /// ZRPHBMINWAGE, ZRPHBPERCPRIV; MINTS the hourly minimum, read from ZRPHBMINSLR).
+        /// </summary>
+        MAXFOT = SPR_MAXFOT, GLOBAL_MAXFOT = SPR_MAXFOT, MINSLR = SPR_MINSLR, MAXSLR = SPR_MINTAX, MINZP = SPR_MINWAGE,
+        OBLPP = SPR_PERCPRIV, MINTS = SPR_MINSLR_HOUR
     }
 
     //Унаследованные типы начислений и удержаний
@@ -374,7 +388,11 @@ namespace PayInterface.Envr
 		FULL_IFEXIST,
 		NOT_RECALC_PERVO
 		,
-		BYDAY = FULL_BYDAY
+		/// <summary>
+		/// The names the time sheets use for the same kinds, as the firm's RECALCBOARD parameter numbers them (0 none,
+		/// 1 full, 2 daily, 3 only where a board exists).
+		/// </summary>
+		NONE = NOT_RECALC, FULL = FULL_BRD, BYDAY = FULL_BYDAY, ALL = FULL_IFEXIST
 	}
 
 	/// <summary>
@@ -441,7 +459,12 @@ namespace PayInterface.Envr
 		NOTEMPLOY,
 		EMPLOYED,
 		DISMISSED,
-		DISMISSING
+		DISMISSING,
+		/// <summary>
+		/// The names the time sheets use for the same states: working the whole month, hired after it, hired or
+		/// dismissed within it.
+		/// </summary>
+		NONE = WORKING, NOTEXISTS = NOTEMPLOY, EMPLOYEE = EMPLOYED, DISMISS = DISMISSING
 	}
 
 	
