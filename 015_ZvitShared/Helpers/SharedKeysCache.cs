@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using ZvitInterface;
@@ -10,7 +11,7 @@ namespace ZvitShared.Helpers
 	/// a sessional key stays only until ClearTempKeys.
 	/// </summary>
 	[Serializable]
-	public class SharedKeysCache
+	public class SharedKeysCache : IEnumerable<CertSk>
 	{
 		private readonly List<CertSk> _Keys = new List<CertSk>();
 
@@ -41,6 +42,32 @@ namespace ZvitShared.Helpers
 		{
 			lock (_Keys)
 				_Keys.RemoveAll(k => k.Sessional);
+		}
+
+		/// <summary>Keeps each of the keys, as Put does one (another organisation's context takes over the loaded keys so).</summary>
+		public void Put(List<CertSk> certSks)
+		{
+			foreach (CertSk certSk in certSks)
+				Put(certSk);
+		}
+
+		/// <summary>Lets every key go, sessional or not.</summary>
+		public void ClearCache()
+		{
+			lock (_Keys)
+				_Keys.Clear();
+		}
+
+		/// <summary>The keys held now (a copy, so that the cache may change while they are read).</summary>
+		public IEnumerator<CertSk> GetEnumerator()
+		{
+			lock (_Keys)
+				return _Keys.ToList().GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 	}
 }

@@ -50,6 +50,85 @@ namespace ZvitShared.Resource
 			get { return "Не завантажено ключі печатки підприємства."; }
 		}
 
+		public static string WaitChkMail
+		{
+			get { return "Перевірка пошти..."; }
+		}
+
+		public static string WaitConfigSett
+		{
+			get { return "Налаштування параметрів пошти..."; }
+		}
+
+		public static string WaitMakeMsgBlock
+		{
+			get { return "Формування повідомлення..."; }
+		}
+
+		public static string ChkMailOk
+		{
+			get { return "Перевірку налаштувань пошти завершено успішно."; }
+		}
+
+		/// <summary>The check of the mail settings failed with the error ({0}).</summary>
+		public static string ChkMailError
+		{
+			get { return "Помилка перевірки налаштувань пошти:\r\n{0}"; }
+		}
+
+		/// <summary>The sending failed with the error ({0}).</summary>
+		public static string ErrSendMail
+		{
+			get { return "Помилка відправки пошти: {0}"; }
+		}
+
+		public static string ErrCertNotExists
+		{
+			get { return "Сертифікат не знайдено."; }
+		}
+
+		/// <summary>No signer of the firm owns the certificate for the exchange.</summary>
+		public static string ErrXchgCertNoSigner
+		{
+			get { return "Для сертифіката обміну не знайдено підписанта підприємства."; }
+		}
+
+		/// <summary>The certificate's EDRPOU is not the firm's.</summary>
+		public static string WrongCertEDRPOU
+		{
+			get { return "Код ЄДРПОУ сертифіката не відповідає коду підприємства."; }
+		}
+
+		/// <summary>Asked before sending: the VAT registration is to be checked.</summary>
+		public static string NdsRegWarning
+		{
+			get { return "Перевірте реєстрацію платника ПДВ. Продовжити?"; }
+		}
+
+		/// <summary>The switch that lets the program ({0}) delete the letters it received from the mailbox.</summary>
+		public static string ClearMBox
+		{
+			get { return "Видаляти з поштової скриньки листи, отримані програмою {0}"; }
+		}
+
+		/// <summary>The mailbox's other letters are deleted too.</summary>
+		public static string DeleteAllOtherELettersMessage
+		{
+			get { return "Увага! З поштової скриньки будуть видалені також усі інші листи."; }
+		}
+
+		/// <summary>The name of the program the mail is exchanged with (PrgInteropMode).</summary>
+		public static string MIVENO
+		{
+			get { return "MIVENO"; }
+		}
+
+		/// <summary>The name of the program the mail is exchanged with (PrgInteropMode).</summary>
+		public static string PCBEST
+		{
+			get { return "PCBEST"; }
+		}
+
 		public static string ProtoEmpty
 		{
 			get { return "Протокол обміну поштою порожній."; }
