@@ -27,6 +27,10 @@ namespace ZvitInterface
 		byte[] MobiAccessDelPhoneSignData(object p1, object currentFirmEDRPOU, object currentFirmDept);
 		byte[] MobiAccessGetCert(object userID);
 		bool MobiAccessHasPhones(object userID, object currentFirmEDRPOU, object currentFirmDept);
+		/// <summary>The request for the firm's list of phones, to be signed and encrypted for MobiAccessGetList.</summary>
+		byte[] MobiAccessGetListSignData(string currentFirmEDRPOU, string currentFirmDept);
+		/// <summary>The firm's phones, for the signed and encrypted request of MobiAccessGetListSignData.</summary>
+		System.Collections.Generic.List<ZvitInterface.MobiAccessPhone> MobiAccessGetList(long userID, byte[] signedData);
 		void SendRequestToIsPro(string p1, object userID, object currentFirm, object p4, object p5);
 		bool SendToIsProIntegration(object userID, System.Collections.Generic.Dictionary<string, string> inputParams);
 		byte[] TransferToBratavex(object userID, string url, object p3);

@@ -111,6 +111,12 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode, bool p13)
+		{
+			signedData = null;
+			return ErrLibraryNotLoaded;
+		}
+
 		/// <summary>
 		/// Signs each item of the batch with its own key; each item's Result holds the answer (the engine is not
 		/// loaded here, so every item answers ErrLibraryNotLoaded and gets no OutBuf).
@@ -127,6 +133,13 @@ namespace ZvitInterface.UniCrypt
 		}
 
 		public static int CryptEncrypt(byte[] buffer, out byte[] crypt, byte[] serverCert, byte[] certBuffer, byte[] certSKeyBuffer, string certSKeyPwd)
+		{
+			crypt = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>Encrypts the buffer for the receiver's certificate with the sender's key (file or device).</summary>
+		public static int CryptEncrypt(long userID, byte[] buffer, ref byte[] crypt, byte[] receiverCert, byte[] certBuffer, byte[] certSKeyBuffer, UADongleId token, string certSKeyPwd, bool p9)
 		{
 			crypt = null;
 			return ErrLibraryNotLoaded;
