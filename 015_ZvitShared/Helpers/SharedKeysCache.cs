@@ -51,7 +51,7 @@ namespace ZvitShared.Helpers
 				Put(certSk);
 		}
 
-		/// <summary>Lets every key go, sessional or not.</summary>
+		/// <summary>Forgets every key kept, sessional or not (after a wrong password, or when all keys are cleared).</summary>
 		public void ClearCache()
 		{
 			lock (_Keys)

@@ -60,11 +60,6 @@ namespace ZvitShared.Resource
 			get { return "Налаштування параметрів пошти..."; }
 		}
 
-		public static string WaitMakeMsgBlock
-		{
-			get { return "Формування повідомлення..."; }
-		}
-
 		public static string ChkMailOk
 		{
 			get { return "Перевірку налаштувань пошти завершено успішно."; }
@@ -74,35 +69,6 @@ namespace ZvitShared.Resource
 		public static string ChkMailError
 		{
 			get { return "Помилка перевірки налаштувань пошти:\r\n{0}"; }
-		}
-
-		/// <summary>The sending failed with the error ({0}).</summary>
-		public static string ErrSendMail
-		{
-			get { return "Помилка відправки пошти: {0}"; }
-		}
-
-		public static string ErrCertNotExists
-		{
-			get { return "Сертифікат не знайдено."; }
-		}
-
-		/// <summary>No signer of the firm owns the certificate for the exchange.</summary>
-		public static string ErrXchgCertNoSigner
-		{
-			get { return "Для сертифіката обміну не знайдено підписанта підприємства."; }
-		}
-
-		/// <summary>The certificate's EDRPOU is not the firm's.</summary>
-		public static string WrongCertEDRPOU
-		{
-			get { return "Код ЄДРПОУ сертифіката не відповідає коду підприємства."; }
-		}
-
-		/// <summary>Asked before sending: the VAT registration is to be checked.</summary>
-		public static string NdsRegWarning
-		{
-			get { return "Перевірте реєстрацію платника ПДВ. Продовжити?"; }
 		}
 
 		/// <summary>The switch that lets the program ({0}) delete the letters it received from the mailbox.</summary>
@@ -214,6 +180,40 @@ namespace ZvitShared.Resource
 		public static string AddrCaptionPdr
 		{
 			get { return "ПДР:"; }
+		}
+
+		public static string ErrCertNotExists
+		{
+			get { return "Сертифікат не знайдено."; }
+		}
+
+		/// <summary>The sending failed; {0} is the cause.</summary>
+		public static string ErrSendMail
+		{
+			get { return "Помилка відправлення пошти: {0}"; }
+		}
+
+		/// <summary>The exchange certificate matches no stage of the firm's sign queue.</summary>
+		public static string ErrXchgCertNoSigner
+		{
+			get { return "Сертифікат обміну не належить жодному з підписантів підприємства."; }
+		}
+
+		/// <summary>The invoice's sum exceeds the registration limit; OK sends it all the same.</summary>
+		public static string NdsRegWarning
+		{
+			get { return "Сума податкової накладної перевищує ліміт реєстрації. Продовжити відправлення?"; }
+		}
+
+		public static string WaitMakeMsgBlock
+		{
+			get { return "Формування пакета повідомлення..."; }
+		}
+
+		/// <summary>The data is encrypted for recipients of which none is the firm.</summary>
+		public static string WrongCertEDRPOU
+		{
+			get { return "Серед сертифікатів отримувачів немає сертифіката з кодом ЄДРПОУ підприємства."; }
 		}
 	}
 }

@@ -158,6 +158,41 @@ namespace ZvitShared.Resource
 			get { return "Надіслати запит щодо реєстрації накладних?"; }
 		}
 
+		public static string InRstNav10
+		{
+			get { return "Згенерована"; }
+		}
+
+		public static string InRstNav11
+		{
+			get { return "Прийнята"; }
+		}
+
+		public static string InRstNav12
+		{
+			get { return "Не пройшла контроль"; }
+		}
+
+		public static string InRstNav13
+		{
+			get { return "Погоджена"; }
+		}
+
+		public static string Nav11
+		{
+			get { return "Прийнята"; }
+		}
+
+		public static string Nav12
+		{
+			get { return "Не пройшла контроль"; }
+		}
+
+		public static string Nav13
+		{
+			get { return "Погоджена"; }
+		}
+
 		public static string Nav1
 		{
 			get { return "На підпис бухгалтера"; }
@@ -424,6 +459,35 @@ namespace ZvitShared.Resource
 				}
 				return image;
 			}
+		}
+
+		/// <summary>The invoice is bound to a register: {0} its period, {1} its kind.</summary>
+		public static string CheckBindNN
+		{
+			get { return "Податкову накладну вже включено до реєстру за {0} ({1})."; }
+		}
+
+		public static string ErrPartnerEDRPOUIsEmptySingle
+		{
+			get { return "Не вказано код ЄДРПОУ контрагента."; }
+		}
+
+		/// <summary>The reason of a rejection of a document sent twice.</summary>
+		public static string RejectedDuplicate
+		{
+			get { return "Відхилено: документ надіслано повторно."; }
+		}
+
+		/// <summary>The register is open in the tax invoices' window, which sends it.</summary>
+		public static string SendRNNFromOtherModule
+		{
+			get { return "Реєстр відкрито в модулі податкових накладних: відправте його звідти."; }
+		}
+
+		/// <summary>RNN forms of periods after NaklFunction.Date01122014 are not sent.</summary>
+		public static string StopSendRNNbyDate
+		{
+			get { return "Реєстри податкових накладних за періоди після 01.12.2014 не відправляються."; }
 		}
 	}
 }
