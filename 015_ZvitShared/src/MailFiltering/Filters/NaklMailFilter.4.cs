@@ -7,7 +7,6 @@ using System.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 
 using MELVILIA.Config;
-using MELVILIA.Data;
 
 using ZvitShared;
 using ZvitShared.Resource;
