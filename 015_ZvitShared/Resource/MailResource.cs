@@ -50,6 +50,51 @@ namespace ZvitShared.Resource
 			get { return "Не завантажено ключі печатки підприємства."; }
 		}
 
+		public static string WaitChkMail
+		{
+			get { return "Перевірка пошти..."; }
+		}
+
+		public static string WaitConfigSett
+		{
+			get { return "Налаштування параметрів пошти..."; }
+		}
+
+		public static string ChkMailOk
+		{
+			get { return "Перевірку налаштувань пошти завершено успішно."; }
+		}
+
+		/// <summary>The check of the mail settings failed with the error ({0}).</summary>
+		public static string ChkMailError
+		{
+			get { return "Помилка перевірки налаштувань пошти:\r\n{0}"; }
+		}
+
+		/// <summary>The switch that lets the program ({0}) delete the letters it received from the mailbox.</summary>
+		public static string ClearMBox
+		{
+			get { return "Видаляти з поштової скриньки листи, отримані програмою {0}"; }
+		}
+
+		/// <summary>The mailbox's other letters are deleted too.</summary>
+		public static string DeleteAllOtherELettersMessage
+		{
+			get { return "Увага! З поштової скриньки будуть видалені також усі інші листи."; }
+		}
+
+		/// <summary>The name of the program the mail is exchanged with (PrgInteropMode).</summary>
+		public static string MIVENO
+		{
+			get { return "MIVENO"; }
+		}
+
+		/// <summary>The name of the program the mail is exchanged with (PrgInteropMode).</summary>
+		public static string PCBEST
+		{
+			get { return "PCBEST"; }
+		}
+
 		public static string ProtoEmpty
 		{
 			get { return "Протокол обміну поштою порожній."; }
