@@ -2677,6 +2677,16 @@ namespace PayData {
 
             private global::System.Data.DataColumn columnISCHANGE;
 
+            private global::System.Data.DataColumn columnIDPERS;
+
+            private global::System.Data.DataColumn columnSERDOC;
+
+            private global::System.Data.DataColumn columnNUMDOC;
+
+            private global::System.Data.DataColumn columnVYDDOC;
+
+            private global::System.Data.DataColumn columnDT_BEG;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public LICCATCHDataTable() {
@@ -2725,6 +2735,46 @@ namespace PayData {
             public global::System.Data.DataColumn ISCHANGEColumn {
                 get {
                     return this.columnISCHANGE;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn IDPERSColumn {
+                get {
+                    return this.columnIDPERS;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn SERDOCColumn {
+                get {
+                    return this.columnSERDOC;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn NUMDOCColumn {
+                get {
+                    return this.columnNUMDOC;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn VYDDOCColumn {
+                get {
+                    return this.columnVYDDOC;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn DT_BEGColumn {
+                get {
+                    return this.columnDT_BEG;
                 }
             }
 
@@ -2788,6 +2838,11 @@ namespace PayData {
                 this.columnCATEGORY = base.Columns["CATEGORY"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnISCHANGE = base.Columns["ISCHANGE"];
+                this.columnIDPERS = base.Columns["IDPERS"];
+                this.columnSERDOC = base.Columns["SERDOC"];
+                this.columnNUMDOC = base.Columns["NUMDOC"];
+                this.columnVYDDOC = base.Columns["VYDDOC"];
+                this.columnDT_BEG = base.Columns["DT_BEG"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2799,6 +2854,16 @@ namespace PayData {
                 base.Columns.Add(this.columnCODE);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPERS);
+                this.columnSERDOC = new global::System.Data.DataColumn("SERDOC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSERDOC);
+                this.columnNUMDOC = new global::System.Data.DataColumn("NUMDOC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUMDOC);
+                this.columnVYDDOC = new global::System.Data.DataColumn("VYDDOC", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVYDDOC);
+                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_BEG);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7959,6 +8024,100 @@ namespace PayData {
                 set {
                     this[this.tableLICCATCH.ISCHANGEColumn] = value;
                 }
+            }
+
+            public long IDPERS {
+                get {
+                    try {
+                        return ((long)(this[this.tableLICCATCH.IDPERSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPERS\' в таблице \'LICCATCH\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICCATCH.IDPERSColumn] = value;
+                }
+            }
+
+            public string SERDOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICCATCH.SERDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SERDOC\' в таблице \'LICCATCH\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICCATCH.SERDOCColumn] = value;
+                }
+            }
+
+            public string NUMDOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICCATCH.NUMDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NUMDOC\' в таблице \'LICCATCH\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICCATCH.NUMDOCColumn] = value;
+                }
+            }
+
+            public string VYDDOC {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICCATCH.VYDDOCColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'VYDDOC\' в таблице \'LICCATCH\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICCATCH.VYDDOCColumn] = value;
+                }
+            }
+
+            public global::System.DateTime DT_BEG {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableLICCATCH.DT_BEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'LICCATCH\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICCATCH.DT_BEGColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsSERDOCNull() {
+                return this.IsNull(this.tableLICCATCH.SERDOCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsNUMDOCNull() {
+                return this.IsNull(this.tableLICCATCH.NUMDOCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsVYDDOCNull() {
+                return this.IsNull(this.tableLICCATCH.VYDDOCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsDT_BEGNull() {
+                return this.IsNull(this.tableLICCATCH.DT_BEGColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

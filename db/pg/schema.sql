@@ -887,3 +887,21 @@ CREATE TABLE ZRPPARAMS (
   PLATAVTO integer,
   PLATCONTROL integer
 );
+
+-- A person of a firm (IDORG) and, for the payroll's personal account (PayLicSchets), the person's changes of
+-- insurance category with the document that gives it (ZRPLICCATCH).
+CREATE TABLE PHYSPERSONS (
+  CODE bigserial PRIMARY KEY,
+  IDORG bigint,
+  NOTUSED smallint
+);
+
+CREATE TABLE ZRPLICCATCH (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CATEGORY smallint,
+  SERDOC varchar(50),
+  NUMDOC varchar(50),
+  VYDDOC varchar(250),
+  DT_BEG timestamp
+);
