@@ -43,6 +43,11 @@ namespace PayInterface.Envr
 		Avans = AVANS, Pay = PAYMENT, VONUM_PAY = PAYMENT, VO_NUM_PAYMENT = PAYMENT,
 		SICKLIST = LIC, VONUM_LIC = LIC, PREGNANCYSICKLIST = LIC_PREGN, PAPERLEAVES = LEAVE, STUDYLEAVES = LEAVE_ACADEM,
 		BUSINESSTRIP = BUSINESS_TRIP, AFTERBIRTHLEAVES = POSTLEAVEPAID, AFTERBIRTHNOTPAYLEAVES = POSTLEAVENOTPAID,
+		/// <summary>
+		/// The names the server's environment uses for the same codes, each led by its number (_NN_).
+		/// </summary>
+		_00_NOTDEF = UNKNOWN, _05_SYSVO001 = OKLAD, _08_SYSVO021 = LIC, _15_SYSVO005 = AVANS, _36_SYSVO047 = VIDRYADNA,
+		_37_SYSVO048 = IND_NARYAD, _38_SYSVO057 = LIC_PREGN, _40_ANOT13 = TARIF, _51_SYSVO112 = CPX,
 
 	}
 
@@ -245,6 +250,12 @@ namespace PayInterface.Envr
         SPR_EMPLOY,
         SPR_FATALITY,
 		SPR_SOCINS
+		,
+		/// <summary>
+		/// The names the server's environment uses for the same rates, as it loads them (ZRPHBCHPENS, ZRPHBCHEMPLOY,
+		/// ZRPHBCHFATALITY, ZRPHBCHSOCINS).
+		/// </summary>
+		CHPACK = SPR_PENS, CHEMPLOYM = SPR_EMPLOY, CHEVFATALITY = SPR_FATALITY, CHSOCINS = SPR_SOCINS
     }
 
     /// <summary>
@@ -262,6 +273,14 @@ namespace PayInterface.Envr
         SPR_MINWAGE, 
         SPR_PERCPRIV ,
         SPR_MINSLR_HOUR
+        ,
+        /// <summary>
+        /// The names the server's environment uses for the same books, as it loads them: ZRPHBMAXFOT, ZRPHBMINSLR,
+        /// ZRPHBMINTAX (the cap of the contribution), ZRPHBMINSLR's hourly column, ZRPHBMINWAGE (the minimum wage, its
+        /// rate), ZRPHBPERCPRIV.
+        /// </summary>
+        MAXFOT = SPR_MAXFOT, MINSLR = SPR_MINSLR, MAXSLR = SPR_MINTAX, MINTS = SPR_MINSLR_HOUR, MINZP = SPR_MINWAGE,
+        STAVKA_MIN_ZP = SPR_MINWAGE, OBLPP = SPR_PERCPRIV
     }
 
     //Унаследованные типы начислений и удержаний
