@@ -2,6 +2,7 @@ using Common.UI;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using MELVILIA.Report;
+using MELVILIA.VbScript;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
