@@ -102,7 +102,7 @@ namespace ZvitServerDataPg
           {
             // Column names are "CC" plus the form code. SaveDeptsForms parses the numeric suffix
             // back, so the code must stay numeric.
-            String colName = "CC" + ( reader.IsDBNull( 0 ) ? String.Empty : reader.GetString( 0 ) );
+            String colName = "CC" + ( reader.IsDBNull( 0 ) ? String.Empty : reader.GetInt32( 0 ).ToString() );
             int colOrd;
             DataColumn col;
 
@@ -233,6 +233,8 @@ namespace ZvitServerDataPg
         delCmd.Parameters.AddWithValue( "IDORG", idOrg );
         delParForm = delCmd.Parameters.Add( "FORM", NpgsqlDbType.Integer );
 
+        // PostgreSQL runs one command at a time on a connection: the forms are read first, then deleted.
+        List<int> dropped = new List<int>();
         using( NpgsqlDataReader queryReader = queryCmd.ExecuteReader() )
         {
           while( queryReader.Read() )
@@ -243,10 +245,14 @@ namespace ZvitServerDataPg
 
             if( !table.Columns.Contains( colName ) )
             {
-              delParForm.Value = formCode;
-              delCmd.ExecuteNonQuery();
+              dropped.Add( formCode );
             }
           }
+        }
+        foreach( int formCode in dropped )
+        {
+          delParForm.Value = formCode;
+          delCmd.ExecuteNonQuery();
         }
       }
     }

@@ -151,6 +151,22 @@ CREATE TABLE CORPPARAMS (
   VAL VARCHAR(250)
 );
 
+/* The forms that an organisation's departments report (DEPTNUM: HBDEPART.NUM), and their terms by period. */
+CREATE TABLE CORPDEPTFORM (
+  IDORG BIGINT NOT NULL,
+  FORM INTEGER NOT NULL,
+  DEPTNUM VARCHAR(20) NOT NULL
+);
+
+CREATE TABLE CORPDEPTTERM (
+  IDORG BIGINT NOT NULL,
+  FORM INTEGER NOT NULL,
+  PERTYPE INTEGER,
+  PERMON INTEGER,
+  TEMDAY INTEGER,
+  TERMMON INTEGER
+);
+
 /* Reference book of goods: an organisation's groups, their goods, the units of measure. */
 CREATE SEQUENCE GEN_HBGOODSGRP_ID;
 CREATE TABLE HBGOODSGRP (

@@ -474,6 +474,22 @@ CREATE TABLE CORPPARAMS (
   VAL varchar
 );
 
+-- The forms that an organisation's departments report (DEPTNUM: HBDEPART.NUM), and their terms by period.
+CREATE TABLE CORPDEPTFORM (
+  IDORG bigint NOT NULL,
+  FORM integer NOT NULL,
+  DEPTNUM varchar(20) NOT NULL
+);
+
+CREATE TABLE CORPDEPTTERM (
+  IDORG bigint NOT NULL,
+  FORM integer NOT NULL,
+  PERTYPE integer,
+  PERMON integer,
+  TEMDAY integer,
+  TERMMON integer
+);
+
 -- Reference book of goods: an organisation's groups, their goods, the units of measure.
 CREATE SEQUENCE GEN_HBGOODSGRP_ID;
 CREATE TABLE HBGOODSGRP (
