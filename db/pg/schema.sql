@@ -739,6 +739,17 @@ CREATE TABLE RDCARD (
   ISLASTVER integer
 );
 
+-- The kinds of primary documents (RDCARD.SDOCTYPE) and the names of the cards' sending states (CARD.SENDSTT).
+CREATE TABLE HBSDOC (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+
+CREATE TABLE CARDSENDSTT (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+
 CREATE TABLE RDINPROC (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,
   IDORG bigint,
