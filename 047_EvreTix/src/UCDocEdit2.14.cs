@@ -842,28 +842,28 @@ namespace EvreTix
             {
               case "add":
                 // Both "add" and "copy" are governed by the send right.
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_SEND))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_SEND))
                   res = false;
                 break;
               case "copy":
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_SEND))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_SEND))
                   res = false;
                 break;
               case "del":
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_DELETE))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_DELETE))
                   res = false;
                 break;
               case "print":
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_PRINT))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_PRINT))
                   res = false;
                 break;
               case "export":
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_EXPORT))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_EXPORT))
                   res = false;
                 break;
               case "save_crypt_doc":
                 // Saving an encrypted document needs the export right.
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_EXPORT))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_EXPORT))
                   res = false;
                 break;
             }
@@ -904,14 +904,14 @@ namespace EvreTix
               case DocActions.DocFile:
                 // The extra false argument is passed only for DocFile; its effect depends on
                 // SubSystemAccess.IsAccess.
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_SEND, false))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_SEND, false))
                   res = false;
                 break;
               case DocActions.DocPrint:
               case DocActions.DocFtp:
               case DocActions.UploadToNextdoor:
               case DocActions.DocGml:
-                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, Adm.SettingsType.ACTIONS_DOCS_EXPORT))
+                if (!SubSystemAccess.IsAccess(SubSystems.Client_MainMenu, ZvitInterface.Adm.SettingsType.ACTIONS_DOCS_EXPORT))
                   res = false;
                 break;
             }

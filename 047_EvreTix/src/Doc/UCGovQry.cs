@@ -298,7 +298,7 @@ namespace EvreTix.Doc
         private void AddGovQry(int reqType)
         {
 
-            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, Adm.SettingsType.GovQryAdd))
+            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, ZvitInterface.Adm.SettingsType.GovQryAdd))
                 return;
 
             using (FormAddGovQry2 frm = new FormAddGovQry2(reqType))
@@ -335,7 +335,7 @@ namespace EvreTix.Doc
 
         private void print_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
         {
-            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, Adm.SettingsType.GovQryPrint))
+            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, ZvitInterface.Adm.SettingsType.GovQryPrint))
                 return;
 
             object[] rows = ZvitClientInterface.GridController.GetSelectedRows(grData);
@@ -373,7 +373,7 @@ namespace EvreTix.Doc
 
         private void copy_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
         {
-            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, Adm.SettingsType.GovQryAdd))
+            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, ZvitInterface.Adm.SettingsType.GovQryAdd))
                 return;
 
             object[] rows = ZvitClientInterface.GridController.GetSelectedRows(grData);
@@ -605,7 +605,7 @@ namespace EvreTix.Doc
                     // An editable document becomes read-only when the user lacks the GovQryAdd
                     // right.
                     if (!document.ReadOnly)
-                    { document.ReadOnly = !ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, Adm.SettingsType.GovQryAdd, false); }
+                    { document.ReadOnly = !ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.DocFlow, ZvitInterface.Adm.SettingsType.GovQryAdd, false); }
 
                     GovQryDocEditParams docParam = new GovQryDocEditParams();
                     IUCDocEdit ed = DocManager.OpenDocView(document, docParam, SubSystems.DocFlow, false);
@@ -704,7 +704,7 @@ namespace EvreTix.Doc
 
         private void consolidate_mnthPers_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
         {
-            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.Client, Adm.SettingsType.CorpConsol))
+            if (!ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.Client, ZvitInterface.Adm.SettingsType.CorpConsol))
                 return;
 
             Consolidate();

@@ -186,7 +186,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
         #region Додавання нового документа
         private void addpernew_Execute(ToolBase tool)
         {
-            if (!SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: true))
+            if (!SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: true))
                 return;
 
             DocCrtParam par = new DocCrtParam();
@@ -260,7 +260,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
         #region Додавання працівників!!!
         private void addperrst_Execute(ToolBase tool)
         {
-            if (!SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: true))
+            if (!SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: true))
                 return;
             // Each directory record becomes its own row document, and each one opens its own
             // editor. Picking 3 people creates 3 documents and opens 3 editors. Picking none does
@@ -358,7 +358,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
 
                     // This check runs after _ReadOnly is copied, so a user without the edit right
                     // always gets a read-only editor, whatever the tab's mode.
-                    if (!SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: false))
+                    if (!SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: false))
                         d.ReadOnly = true;
 
                     DocEditParams p = new DocEditParams();
@@ -373,7 +373,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
         #region Видалення документа
         private void del_Execute(ToolBase tool)
         {
-            if (SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_DeleteDoc, showMessageBoxOnFalse: true))
+            if (SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_DeleteDoc, showMessageBoxOnFalse: true))
             {
                 // The send status is read for the parent report, not for the selected rows. Any of
                 // these states blocks deleting every row.
@@ -509,16 +509,16 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix5
             // The keys are toolbar tool names. They are used both to disable toolbar buttons and
             // to disable menu items in the opened row editors.
             List<string> ListDisabledBotton = new List<string>();
-            if (!SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: false))
+            if (!SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_EditDoc, showMessageBoxOnFalse: false))
                 ListDisabledBotton.AddRange(new string[] { "add", "addpers", "addpernew", "addperrst", "edit", "copy", "import", "save" });
 
-            if (!SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_Send, showMessageBoxOnFalse: false))
+            if (!SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_Send, showMessageBoxOnFalse: false))
                 ListDisabledBotton.AddRange(new string[] { "export", "send", "export_ESV", "save_crypt_doc", "sign_reestr" });
 
-            if (!SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_DeleteDoc, showMessageBoxOnFalse: false))
+            if (!SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_DeleteDoc, showMessageBoxOnFalse: false))
                 ListDisabledBotton.Add("del");
 
-            if (!SubSystemAccess.IsAccess(_SubSystem, Adm.SettingsType.CanDo_Print, showMessageBoxOnFalse: false))
+            if (!SubSystemAccess.IsAccess(_SubSystem, ZvitInterface.Adm.SettingsType.CanDo_Print, showMessageBoxOnFalse: false))
                 ListDisabledBotton.Add("print");
 
             // The field is replaced only when some right is missing. With every right, it stays
