@@ -65,7 +65,7 @@ namespace ZvitInterface
 		ZvitData.NaklDS GetNaklRstData5(ZvitInterface.NaklRstParam5 param);
 		ZvitData.NaklDS GetNaklRstData5_2(ZvitInterface.NaklRstParam param);
 		ZvitInterface.NaklStatus GetNaklSendDPAStatus(long pImpFilesCardCode, object pImpFilesIdForm);
-		void GetNaklSendStatuses(long cardCode, object p2, ref int maxKvitType, ref int curKvitType);
+		bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType);
 		int GetNaklSendStt(long fCardCode, long formCode = default);
 		ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode);
 		System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg);

@@ -137,7 +137,7 @@ namespace ZvitInterface
 		ZvitInterface.ConsolidationProperty GetConsProp(long idProp);
 		void GetConsPropByCardCode(long fCardCode, out object iD, out object name);
 		System.Data.DataTable GetConsRst(int p1, System.DateTime perDate);
-		void GetConsRules(int codeFI, out System.Data.DataTable tab_rule, out object tab_rule_ocr);
+		void GetConsRules(int codeFI, out System.Data.DataTable tab_rule, out MELVILIA.Document.VisualDocument tab_rule_ocr);
 		System.Data.DataTable GetConsTmpl();
 		ZvitInterface.DocFlow.DFXchgCode? GetCurXChgCode(long docCardCode, object firmCode);
 		byte[] GetDataHelpFieldsFromPos(int p1, object p2);

@@ -14,7 +14,7 @@ namespace ZvitInterface.Archive
 		string GetDocName(long p1);
 		ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> p1, System.DateTime? dtStart, System.DateTime? dtEnd);
 		System.Data.DataTable GetListArchives(object currentFirm);
-		void GetNaklSendStatuses(long fCardCode, long? formCode, ref int nStatusStampNakl, ref int nStatusStampPerson);
+		void GetNaklSendStatuses(long fCardCode, long? formCode, out int nStatusStampNakl, out int nStatusStampPerson);
 		ZvitData.RTFTmplDS.RDCARDDataTable GetRDCard(long code);
 		bool IsCardHistory(long curCardCode, out bool p2);
 		void SaveAutoArchiveParams(object currentFirm, object @checked, object p3, int period);

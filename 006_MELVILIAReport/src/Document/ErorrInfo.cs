@@ -3,17 +3,17 @@ namespace MELVILIA.Report.Document
     /// <summary>A message about a document's field: the field, the text and the table line (1-based; none or 0 for MAIN).</summary>
     public class ErorrInfo
     {
-        public ErorrInfo(string filedName, string errorMessage, int? line)
+        public ErorrInfo(string filedName, string errorMessage, int? line = null)
         {
             this.filedName = filedName;
             this.errorMessage = errorMessage;
             this.line = line;
         }
 
-        public string filedName { get; private set; }
+        public string filedName { get; set; }
 
-        public string errorMessage { get; private set; }
+        public string errorMessage { get; set; }
 
-        public int? line { get; private set; }
+        public int? line { get; set; }
     }
 }
