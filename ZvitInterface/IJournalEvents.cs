@@ -6,7 +6,7 @@ namespace ZvitInterface
 	{
 		bool CheckIsEmbeddedDBConnection();
 		void ClearUserEvents(int p1);
-		void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, int userID, string machineName, object currentFirm, long? fCardCode = null);
+		void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, long userID, string machineName, object currentFirm, long? fCardCode = null);
 		void DeleteEventsByCode(long cc);
 		void DeleteOldEvent(bool p1);
 		int GetDaysSaveJournal();

@@ -40,7 +40,7 @@ namespace ZvitInterface
 		void Consolidate(ZvitInterface.ConsolidationProperty p1);
 		ZvitInterface.ZDocumentImplData CopyAllDocuments(ZvitInterface.ZDocumentImplData docDataFrom, object p2, System.DateTime uPerDate, ZvitInterface.EPeriodType uPerType, int p5);
 		void CopyDocSttAndFlags(long docCardCode, long newMainParentCardCode);
-		ZvitInterface.ZDocumentImplData CopyDocument(object value, long currentFirm, System.DateTime pERDATE = default, ZvitInterface.EPeriodType perType = default, int p5 = default);
+		ZvitInterface.ZDocumentImplData CopyDocument(object value, long? currentFirm, System.DateTime pERDATE = default, ZvitInterface.EPeriodType perType = default, int p5 = default);
 		ZvitInterface.ZDocumentImplData CopyDocumentWithClassif(ZvitInterface.ZDocumentImplData docDataFrom, object p2, System.DateTime uPerDate, ZvitInterface.EPeriodType uPerType, int p5);
 		void CopyLastDocOper(long iDPARENT, long fCardCode, ZvitInterface.DocSendStt send, bool p4);
 		void CorpConsolidate(ZvitInterface.ConsolidationProperty cp, System.Data.DataTable addReps);
@@ -79,7 +79,7 @@ namespace ZvitInterface
 		bool ExistsXBRL(long idparent);
 		void ExportListToXmlV3WithClassif(System.Collections.Generic.List<long> cardcodes, bool exportWithKvt, out ZvitInterface.ZDocExpItem export, out System.Collections.Generic.List<long> needUpdatedCards, bool isOffline = default);
 		System.Collections.Generic.List<System.Guid> ExportPortableDBF(System.Collections.Generic.List<long> cardCodes, object currentFirm, object userID, bool useNewDBFFormat);
-		System.Guid ExportPortableXML(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfoMin> listPrimaryDocInfoMin, long currentFirm, int userID);
+		System.Guid ExportPortableXML(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfoMin> listPrimaryDocInfoMin, long currentFirm, long userID);
 		System.Collections.Generic.List<ZvitInterface.ZDocExpItem> ExportToXmlEx(long fCardCode, ZvitInterface.WRITE_YOUR_ID printStandart = default);
 		ZvitInterface.ZDocExpItem ExportToXmlFss(ZvitInterface.ExportFssParam exportFssParam);
 		ZvitInterface.ZDocExpItem ExportToXmlV3WithClassif(long fCardCode, bool exportWithKvt, bool p3 = default);
@@ -155,7 +155,7 @@ namespace ZvitInterface
 		bool GetDocStatuses(long cardCode, out int currStatus, out int chainStatus);
 		object GetDocsFromVALREREL(object currentFirm, object userID);
 		byte[] GetDocumentSigningBlob(long? blobCode, long? docSignCode = null);
-		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long fCardCode, long? doc_sign_code);
+		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? doc_sign_code);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataFromArchive(object xMLArchive, long cardCode);
@@ -177,7 +177,7 @@ namespace ZvitInterface
 		object[] GetFormFieldsByCardCode(long cardCode, string p2);
 		int GetFormGroup(long cODE);
 		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom);
-		ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long userID, bool inZvit);
+		ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long? userID, bool inZvit);
 		long GetFormPart(long code);
 		void GetFormPartGroup(object formCode, out string partName, out string groupName);
 		string GetFormPerFieldByType(ZvitInterface.EPeriodType perType, System.DateTime perDate);
@@ -226,6 +226,7 @@ namespace ZvitInterface
 		object GetRepCode(int code);
 		System.Data.DataTable GetRepCodeByNum(string fPerCodeNum);
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default);
+		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, long formCode, long userID);
 		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, int userID, object isCurrFirmJur, object ogrBechPdv, bool ogrChIpn, bool ogrChVES, ref object mess);
 		(long newReqCardcode, string reqcaption) GetRequestByDate(System.DateTime item1, object currentFirm, object userID, object isCurrFirmJur, bool p5, bool p6, bool p7, ref string reqcaption, bool isSMKOR);
 		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, bool isCurrFirmJur, out string errText, bool ogrBechPdv, bool ogrChIpn, bool ogrChVES);
@@ -249,6 +250,7 @@ namespace ZvitInterface
 		object GetUMSpr();
 		long GetURExtraction(object fCardCode, object formCode, object i, out int line);
 		System.Data.DataTable GetUReadOp(int nAKL, long userID, long cARDCODE);
+		System.Data.DataTable GetUReadOp(ZvitInterface.UreadDocType ureadDocType, long userID, long cardCode);
 		System.Collections.Generic.List<long> GetUnusualPacketDocsWithoutCurrent(long cardCode);
 		ZvitData.TmplDS.FORMCODESDataTable GetUsedTemplates(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, int p5, int p6, bool p7);
 		ZvitData.TmplDS.FormPRTDataTable GetUsedTmplsFormPrt(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, bool p5);
@@ -298,7 +300,7 @@ namespace ZvitInterface
 		ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2);
 		ZvitInterface.ZDocumentImplData OpenDocumentWithoutData(long cardCode, bool p2, object da = default);
 		ZvitInterface.ZTemplateImplData OpenTemplate(int formCode);
-		bool OpenTemplate(int p1, out ZvitInterface.ZTemplateImplData template, out object visualDoc);
+		bool OpenTemplate(int p1, out ZvitInterface.ZTemplateImplData template, out MELVILIA.Document.VisualDocument visualDoc);
 		ZvitData.TmplDS.FORMPERIODDataTable RecalculationCalForms(long code, int year, int deadlineDay, System.Collections.Generic.List<ZvitInterface.EPeriodType> periodTypes, ZvitData.TmplDS.FORMPERIODDataTable fORMPERIOD);
 		void RefreshBudjetSprs();
 		ZvitInterface.RegisterContragentInDPA.RegVATActualRow[] RegVATCheck(object userID, System.Collections.Generic.List<ZvitInterface.RegisterContragentInDPA.RegVATReqRow> reqRowList);
@@ -349,10 +351,10 @@ namespace ZvitInterface
 		void SetDocFormCode(long fCardCode, long formCode);
 		void SetDocReceiver(long fCardCode, ZvitInterface.MailAddrType pdr, object rCVPARENT);
 		void SetDocVer(object pImpFilesCardCode, long p2);
-		ZvitData.RepDS.DOCSIGNDataTable SetDocumentToSigningReestr(decimal cardCode, byte[] fileBody, string fileName, int sign_type = default, string p5 = default);
+		ZvitData.RepDS.DOCSIGNDataTable SetDocumentToSigningReestr(decimal cardCode, byte[] fileBody, string fileName, int? sign_type = default, string p5 = default);
 		void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref object dt, ref bool printStamp, ref object validationExeption, bool p8, ref object exportStreams, object docAttrs);
 		void SetFineAcc(System.Collections.Generic.List<long> docsNotUse, int p2);
-		void SetIdParentByCardCode(long code, long mainLinkedCode);
+		void SetIdParentByCardCode(long code, long? mainLinkedCode);
 		void SetIdParentByIdParent(long cardcode, object p2);
 		void SetIsPacketDoc(long cardCode);
 		void SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin);
@@ -370,7 +372,7 @@ namespace ZvitInterface
 		void UnloadTemplateByCode(int formCode);
 		void UpdateCARD_SendStt(long cardCode, int p2);
 		void UpdateCardByCardCode(long p1, string strXmlTMP, int status);
-		void UpdateCardCRTMODUSER(long fCardCode, int userID);
+		void UpdateCardCRTMODUSER(long fCardCode, long userID);
 		void UpdateCardCodeInCardjournaloper(long prevCardCode, long cardCode);
 		void UpdateCardJrnOperPartnerData(long newClp, string sideDept, string sideEDRPOU);
 		void UpdateDocSignByCardCode(long cardCode, byte[] fileBody);
