@@ -64,7 +64,7 @@ namespace ZvitInterface
 		string GetNaklPartnerName(long cardCode);
 		ZvitData.NaklDS GetNaklRstData5(ZvitInterface.NaklRstParam5 param);
 		ZvitData.NaklDS GetNaklRstData5_2(ZvitInterface.NaklRstParam param);
-		ZvitInterface.NaklStatus GetNaklSendDPAStatus(long pImpFilesCardCode, object pImpFilesIdForm);
+		ZvitInterface.NaklStatus GetNaklSendDPAStatus(long pImpFilesCardCode, object pImpFilesIdForm = null);
 		bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType);
 		int GetNaklSendStt(long fCardCode, long formCode = default);
 		ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode);

@@ -149,6 +149,7 @@ namespace ZvitInterface
 		int GetDocSendStt(long fCardCode);
 		void GetDocSendSttAndSignNum(long fCardCode, out int signSendStt, out int signNum);
 		ZvitInterface.SignInfo[] GetDocSignInfoQueue(object cARDCODE, long curOrgCode, ZvitInterface.RTFDocumentSignersSide e_ds_Client, out bool forSignAndSend);
+		ZvitInterface.SignInfo[] GetDocSignInfoQueue(object cARDCODE, long curOrgCode, ZvitInterface.RTFDocumentSignersSide side);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocSignRowWithOutData(long? cardCode, long? p2 = default);
 		long GetDocSignVer(long cardCode);
 		int GetDocStatus(long fCardCode);
@@ -208,7 +209,7 @@ namespace ZvitInterface
 		byte[] GetNativeDataForSign(object cARDCODE, out string nativeDataError);
 		long GetNewID(string p1);
 		System.Data.DataTable GetNotationHistory(long cardCode);
-		ZvitInterface.DpaPacketInfo GetPacketDPAFormList(long packetFormCode, System.DateTime perDate, long dogParentCardCode, bool p4 = default, bool p5 = default);
+		ZvitInterface.DpaPacketInfo GetPacketDPAFormList(long packetFormCode, System.DateTime perDate, long dogParentCardCode = default, bool p4 = default, bool p5 = default);
 		long GetPacketParentDoc(long curCardCode);
 		int GetPartByDocSign(long docSignCode);
 		System.Data.DataTable GetParts();
@@ -273,7 +274,7 @@ namespace ZvitInterface
 		ZvitInterface.ZDocImpItem ImportTNTXml(object currentFirm, object userID, byte[] xBuf2);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUkrTeleComDoc(string pAKAGE_SUBS_SUBTREE, object currentFirm, object userID, object currentFirmEDRPOU, string sf);
-		ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType, bool isBakground, bool recalcNN, long iDParent, bool p12, bool p13, bool setNaklInERPN, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default);
+		ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default);
 		ZvitInterface.ZDocImpItem ImportXMLDocToConvert5thForm(string s, byte[] bArr, object currentFirm, object userID, object convertSettings);
 		bool IsChildExist(long cARDCODE, string key, ref long setToID);
 		bool IsChildExist(long value, string charCode);
@@ -297,7 +298,7 @@ namespace ZvitInterface
 		ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default);
 		ZvitInterface.ZDocumentImplData OpenDocumentForPropFromArchive(long cardCode);
 		ZvitInterface.ZDocumentImplData OpenDocumentFromArchive(long code);
-		ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2);
+		ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2 = default);
 		ZvitInterface.ZDocumentImplData OpenDocumentWithoutData(long cardCode, bool p2, object da = default);
 		ZvitInterface.ZTemplateImplData OpenTemplate(int formCode);
 		bool OpenTemplate(int p1, out ZvitInterface.ZTemplateImplData template, out MELVILIA.Document.VisualDocument visualDoc);

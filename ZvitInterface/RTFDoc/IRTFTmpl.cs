@@ -30,7 +30,7 @@ namespace ZvitInterface.RTFDoc
 		ZvitData.RTFDocDS.RDPARTDataTable GetParts(System.Collections.Generic.List<ZvitInterface.RTFDoc.RTFDocPart> showPartList = default);
 		System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default);
 		void GetTemplateParams(object rtfOrgCode, string charCode, string gUID, object p4, ref object tmplPar);
-		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplatesWithAccessCheck(int currentFirm, ZvitInterface.RTFDoc.RTFDocPart codePart, int userId, int idgrp, ZvitInterface.SDoc sDocType, string edrpou);
+		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplatesWithAccessCheck(int currentFirm, ZvitInterface.RTFDoc.RTFDocPart codePart, int userId, int idgrp, ZvitInterface.SDoc sDocType, string edrpou = null);
 		ZvitData.RTFTmplDS.RDTMPLGRPDataTable GetTmplGroups(long currentFirm, string currentFirmEDRPOU);
 		ZvitData.RTFTmplDS GetTmplGroups2(object currentFirm, object userID, string currentFirmEDRPOU, ZvitInterface.RTFDoc.RTFDocPart aLL, object oNLY_NOT_SHOW, System.Collections.Generic.List<ZvitInterface.SDoc> showSdocList);
 		void InsertDocExpPdf(long cardCode, long idorg);

@@ -27,7 +27,7 @@ namespace ZvitInterface.RTFDoc
 		bool CheckDocumentApproved(long fCardCode);
 		bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode);
 		bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs);
-		bool CheckIsTemplateReadOnly(long initUser, string p2, object acts);
+		bool CheckIsTemplateReadOnly(long initUser, string p2, object acts = null);
 		bool CheckLastVer(long cardCode);
 		void ClearImages(long cardCode);
 		void ClearSendStatuses(object fCardCode);

@@ -139,7 +139,7 @@ namespace ZvitInterface.UniCrypt
 		}
 
 		/// <summary>Encrypts the buffer for the receiver's certificate with the sender's key (file or device).</summary>
-		public static int CryptEncrypt(long userID, byte[] buffer, ref byte[] crypt, byte[] receiverCert, byte[] certBuffer, byte[] certSKeyBuffer, UADongleId token, string certSKeyPwd, bool p9)
+		public static int CryptEncrypt(long userID, byte[] buffer, ref byte[] crypt, byte[] receiverCert, byte[] certBuffer, byte[] certSKeyBuffer, UADongleId token, string certSKeyPwd, bool p9 = default)
 		{
 			crypt = null;
 			return ErrLibraryNotLoaded;
