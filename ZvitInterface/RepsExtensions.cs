@@ -1,13 +1,18 @@
 namespace ZvitInterface
 {
 	/// <summary>
-	/// IReps' calls in the form of the callers that pass the results by ref (the blank's consolidation properties).
+	/// IReps' calls in the form of the callers that pass the results by ref (the blank's consolidation properties, the document navigator's send state).
 	/// </summary>
 	public static class RepsExtensions
 	{
 		public static void GetConsRules(this IReps reps, int codeFI, ref System.Data.DataTable tab_rule, ref MELVILIA.Document.VisualDocument tab_rule_ocr)
 		{
 			reps.GetConsRules(codeFI, out tab_rule, out tab_rule_ocr);
+		}
+
+		public static void GetDocSendSttAndSignNum(this IReps reps, long fCardCode, ref int signSendStt, ref int signNum)
+		{
+			reps.GetDocSendSttAndSignNum(fCardCode, out signSendStt, out signNum);
 		}
 	}
 }
