@@ -6,8 +6,8 @@ namespace ZvitInterface
 	public class AccountNDSItem
 	{
 		public string INN;
-		public object INNFieldName;
-		public object Line;
+		public string INNFieldName;
+		public int? Line;
 		public System.DateTime QDate;
 		public object Tab;
 	}
