@@ -27,7 +27,7 @@ namespace ZvitInterface.RTFDoc
 		bool CheckDocumentApproved(long fCardCode);
 		bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode);
 		bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs);
-		bool CheckIsTemplateReadOnly(long initUser, string p2, object acts);
+		bool CheckIsTemplateReadOnly(long initUser, string p2, object acts = null);
 		bool CheckLastVer(long cardCode);
 		void ClearImages(long cardCode);
 		void ClearSendStatuses(object fCardCode);
@@ -97,7 +97,7 @@ namespace ZvitInterface.RTFDoc
 		void CreateVerRef(long fCardCode, long oldCardCode);
 		ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter);
 		ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams);
-		System.Collections.Generic.Dictionary<string, object> GetRDCardFieldsData(long cardCode, string fieldNames);
+		System.Collections.Generic.Dictionary<string, object> GetRDCardFieldsData(long cardCode, params string[] fieldNames);
 		System.Data.DataTable GetRDCARDWithoutData(long code);
 		string GetRTFXSDByCode(long code);
 		string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData);
