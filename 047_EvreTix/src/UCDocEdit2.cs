@@ -1113,6 +1113,44 @@ namespace EvreTix
                 viewVisualDocument.CallDeleteTableRow();
         }
 
+        // The menu's edit_rec, sort_rec and copy_rec, as UCDocEdit has them.
+        public void EditTableRow()
+        {
+        }
+
+        public virtual void SortTableRows()
+        {
+            if (ReadOnly)
+                return;
+            if (IsEFormMode)
+                eForm.SortTableRows();
+            else
+                viewVisualDocument.CallSortTableRows();
+        }
+
+        public virtual void CopyTableRow()
+        {
+            if (ReadOnly)
+                return;
+            if (IsEFormMode)
+                eForm.CopyTableRows();
+            else
+                viewVisualDocument.CallCopyTableRow();
+        }
+
+        protected virtual void EnableNativeAutoInc(bool val)
+        {
+            foreach (MELVILIA.Document.MetaInfo.PropertyInfo property in visualDoc.Class.Properties)
+            {
+                if (property.Type == MELVILIA.Document.MetaInfo.TypeProperty.Table)
+                {
+                    MELVILIA.Document.Data.IDocumentTable table = visualDoc.GetTable(property.Name);
+                    if (table != null && table.HasAutoinc)
+                        table.EnableNativeAutoinc = val;
+                }
+            }
+        }
+
         /// <summary>
         /// A copy of the document into the period the user picks, opened in its own tab; a packet
         /// query's child is copied under its parent.
