@@ -17,6 +17,22 @@ namespace ZvitClientInterface
         private readonly string _FilterOffKey;
 
         /// <summary>
+        /// Sets the main window's tools of the given keys, each enabled and shown as its state says, all in one
+        /// call (the receiving's start and stop buttons, which swap); a key with no tool is passed over.
+        /// </summary>
+        public static void SetButtonStatesSimultaneously(ZButtonState[] states)
+        {
+            foreach (ZButtonState state in states)
+            {
+                ToolBase tool = Client.Globals.MainWindow.GetMenuItemByName(state.Key);
+                if (tool == null)
+                    continue;
+                tool.SharedProps.Enabled = state.Enabled;
+                tool.SharedProps.Visible = state.Visible;
+            }
+        }
+
+        /// <summary>
         /// Helpers of a view whose toolbar has buttons to turn the filter on and off (keys may be
         /// null when the toolbar has no such button).
         /// </summary>
