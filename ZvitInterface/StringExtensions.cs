@@ -14,5 +14,14 @@ namespace ZvitInterface
 				return string.IsNullOrEmpty(other);
 			return value == other;
 		}
+
+		/// <summary>
+		/// The text with its places filled by the values, as string.Format fills them (UCDocEdit's
+		/// SignCmplIsEmpty.Fmt(name), which UCDocEdit2 writes as string.Format(SignCmplIsEmpty, name)).
+		/// </summary>
+		public static string Fmt(this string format, params object[] args)
+		{
+			return string.Format(format, args);
+		}
 	}
 }
