@@ -25,7 +25,7 @@ namespace ZvitClientInterface
         /// Gives each tool whose key the map names the image of that name; tools it does not name
         /// keep theirs.
         /// </summary>
-        public static void ChangeImagesForToolBar(UltraToolbarsManager manager, Dictionary<string, string> images, bool largeImages = false)
+        public static void ChangeImagesForToolBar(this UltraToolbarsManager manager, Dictionary<string, string> images, bool largeImages = false)
         {
             foreach (ToolBase tool in manager.Tools)
             {
@@ -36,9 +36,9 @@ namespace ZvitClientInterface
         }
 
         /// <summary>
-        /// Gives each tool the image named as its key.
+        /// Gives each tool the image named as its key (called on the manager too, as UCPropsTab calls it).
         /// </summary>
-        public static void ChangeImagesForToolBarOld(UltraToolbarsManager manager, bool largeImages = false)
+        public static void ChangeImagesForToolBarOld(this UltraToolbarsManager manager, bool largeImages = false)
         {
             foreach (ToolBase tool in manager.Tools)
                 SetToolImage(tool, tool.Key, largeImages);

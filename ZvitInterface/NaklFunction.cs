@@ -35,7 +35,11 @@ namespace ZvitInterface
 		/// <summary>The form's group code: the first six characters of its character code (J1201008 is of J12010).</summary>
 		private static string GetGroupCode(long formCode)
 		{
-			string charCode = ObjHelper.GetReps.GetCHARCODEByFormCode(formCode);
+			return GetGroupCode(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
+		}
+
+		private static string GetGroupCode(string charCode)
+		{
 			return charCode == null || charCode.Length < 6 ? string.Empty : charCode.Substring(0, 6).ToUpperInvariant();
 		}
 
@@ -60,6 +64,12 @@ namespace ZvitInterface
 		public static bool IsRNNForm(long formCode)
 		{
 			return Array.IndexOf(RNNGroupCodes, GetGroupCode(formCode)) >= 0;
+		}
+
+		/// <summary>A form of the register of tax invoices (РНН), by its character code (ZTemplateImplData.IsRNNForm).</summary>
+		internal static bool IsRNNCharCode(string charCode)
+		{
+			return Array.IndexOf(RNNGroupCodes, GetGroupCode(charCode)) >= 0;
 		}
 
 		/// <summary>

@@ -12,6 +12,15 @@ namespace ZvitInterface
 		public ZvitData.TmplDS.FORMRow FTmplData;
 
 		/// <summary>
+		/// True for a form of the register of tax invoices (РНН), told by its character code as NaklFunction.IsRNNForm
+		/// tells it by the form's code.
+		/// </summary>
+		public static bool IsRNNForm(string charCode)
+		{
+			return NaklFunction.IsRNNCharCode(charCode);
+		}
+
+		/// <summary>
 		/// Lets the template go: its row and text are dropped.
 		/// </summary>
 		public void Dispose()
