@@ -1,8 +1,11 @@
+using System.Drawing;
+
 namespace ZvitInterface.Doc
 {
 	/// <summary>
 	/// Messages of the document editor. The first commit holds no texts for them; each text is the plain wording of its name,
-	/// with the places that the callers' string.Format fills.
+	/// with the places that the callers' string.Format fills. The status stamps that the editor lays over the document
+	/// (accepted, returned, in the trash ...) are pictures: each is drawn as a framed stamp bearing the wording of its name.
 	/// </summary>
 	public static class DocEdit
 	{
@@ -251,9 +254,9 @@ namespace ZvitInterface.Doc
 			get { return "Ecp msg"; }
 		}
 
-		public static string ERAN_Reg
+		public static Bitmap ERAN_Reg
 		{
-			get { return "Eran reg"; }
+			get { return DrawStamp("Eran reg"); }
 		}
 
 		public static string EditBuhDoc
@@ -481,64 +484,80 @@ namespace ZvitInterface.Doc
 			get { return "Sys check error str: {0}, {1}, {2}"; }
 		}
 
-		public static string docApproved
+		public static Bitmap docApproved
 		{
-			get { return "Doc approved"; }
+			get { return DrawStamp("Doc approved"); }
 		}
 
-		public static string docInTrash
+		public static Bitmap docInTrash
 		{
-			get { return "Doc in trash"; }
+			get { return DrawStamp("Doc in trash"); }
 		}
 
-		public static string docRejected
+		public static Bitmap docRejected
 		{
-			get { return "Doc rejected"; }
+			get { return DrawStamp("Doc rejected"); }
 		}
 
-		public static string docRestoreFromTrash
+		public static Bitmap docRestoreFromTrash
 		{
-			get { return "Doc restore from trash"; }
+			get { return DrawStamp("Doc restore from trash"); }
 		}
 
-		public static string imageAccepted3
+		public static Bitmap imageAccepted3
 		{
-			get { return "Image accepted3"; }
+			get { return DrawStamp("Image accepted3"); }
 		}
 
-		public static string imageReturned3
+		public static Bitmap imageReturned3
 		{
-			get { return "Image returned3"; }
+			get { return DrawStamp("Image returned3"); }
 		}
 
-		public static string imgAccepted2
+		public static Bitmap imgAccepted2
 		{
-			get { return "Img accepted2"; }
+			get { return DrawStamp("Img accepted2"); }
 		}
 
-		public static string imgNotAccepted2
+		public static Bitmap imgNotAccepted2
 		{
-			get { return "Img not accepted2"; }
+			get { return DrawStamp("Img not accepted2"); }
 		}
 
-		public static string imgPartnDelivered2
+		public static Bitmap imgPartnDelivered2
 		{
-			get { return "Img partn delivered2"; }
+			get { return DrawStamp("Img partn delivered2"); }
 		}
 
-		public static string imgPartnImported2
+		public static Bitmap imgPartnImported2
 		{
-			get { return "Img partn imported2"; }
+			get { return DrawStamp("Img partn imported2"); }
 		}
 
-		public static string imgPartnImported3
+		public static Bitmap imgPartnImported3
 		{
-			get { return "Img partn imported3"; }
+			get { return DrawStamp("Img partn imported3"); }
 		}
 
-		public static string imgPartnReturned2
+		public static Bitmap imgPartnReturned2
 		{
-			get { return "Img partn returned2"; }
+			get { return DrawStamp("Img partn returned2"); }
+		}
+
+		private static Bitmap DrawStamp(string text)
+		{
+			Bitmap image = new Bitmap(240, 80);
+			using (Graphics g = Graphics.FromImage(image))
+			using (Pen frame = new Pen(Color.FromArgb(40, 60, 160), 4))
+			using (SolidBrush ink = new SolidBrush(Color.FromArgb(40, 60, 160)))
+			using (Font font = new Font(FontFamily.GenericSansSerif, 16f, FontStyle.Bold, GraphicsUnit.Pixel))
+			using (StringFormat centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+			{
+				g.Clear(Color.Transparent);
+				g.DrawRectangle(frame, 4, 4, 231, 71);
+				g.DrawString(text, font, ink, new RectangleF(8, 8, 223, 63), centre);
+			}
+			return image;
 		}
 	}
 }
