@@ -25,7 +25,7 @@ namespace ZvitInterface
 		public string FDocumentName;
 		public ZvitInterface.DocStatus FStatus;
 		public ZvitInterface.RTFDoc.ZRTFTemplateImplData FTmpl;
-		public long FormCode;
+		public int FormCode;
 		public System.Collections.Hashtable GlobalVar;
 		public byte[] HelpFileBuff;
 		public System.Collections.Generic.List<string> InVisibleMenuItemsList;
