@@ -97,7 +97,7 @@ namespace ZvitInterface.RTFDoc
 		void CreateVerRef(long fCardCode, long oldCardCode);
 		ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter);
 		ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams);
-		System.Collections.Generic.Dictionary<string, object> GetRDCardFieldsData(long cardCode, string fieldNames);
+		System.Collections.Generic.Dictionary<string, object> GetRDCardFieldsData(long cardCode, params string[] fieldNames);
 		System.Data.DataTable GetRDCARDWithoutData(long code);
 		string GetRTFXSDByCode(long code);
 		string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData);
