@@ -7,3 +7,6 @@ global using RstCommon = ZvitInterface.RstCommon;
 // The register's files name the VAT kinds as Const.VATKind beside a using line of ZvitShared alone;
 // this alias makes that name ZvitShared.Const for the whole assembly.
 global using Const = ZvitShared.Const;
+// The journal of the automatic processing and the licence information name the document flow's parameters as
+// IDFDocParams beside no using line of ZvitInterface.DocFlow; this alias makes that name ZvitInterface.DocFlow's.
+global using IDFDocParams = ZvitInterface.DocFlow.IDFDocParams;

@@ -23,14 +23,12 @@ using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
 
 using ZvitShared.Helpers;
-using ZvitShared.SignCheckOCSP;
 using ZvitShared.AutomaticProcessing;
 using EvreTix.CorrespondenceJournal.Processors;
 using ZvitShared.AutomaticProcessing.Settings;
 using MELVILIA.Sink.Client;
 using System.Timers;
 using Infragistics.Win.Misc;
-using ZvitShared.CustomImportProcessing;
 
 namespace APMonitor
 {

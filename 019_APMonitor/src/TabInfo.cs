@@ -8,7 +8,6 @@ using ZvitData;
 using Infragistics.Win.UltraWinToolbars;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
-using MELVILIA.Common.OSDs;
 using System.Resources;
 using MELVILIA.Common;
 using Infragistics.Win.UltraWinStatusBar;
