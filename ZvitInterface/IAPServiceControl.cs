@@ -16,6 +16,8 @@ namespace ZvitInterface
 		void StopCurrent(long idOrg, OperationInitiator initiator);
 		OperationInitiator GetOperationInitiator();
 		string GetLastStartProtocol();
+		/// <summary>The configuration of the organisations that run now, if its MD5 (AutoProcStartParamsList.GetMD5HashSum) is not the one given; else null.</summary>
+		AutoProcStartParamsList GetAllRunnedTasksConfiguration(string md5);
 
 		/// <summary>The service's folders of these kinds (those it has), for the clients whose paths the administrator set.</summary>
 		Dictionary<LocalPathType, string> GetPaths(List<LocalPathType> pathTypes);

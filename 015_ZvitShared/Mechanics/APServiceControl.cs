@@ -133,6 +133,18 @@ namespace ZvitShared.Mechanics
 				return _LastStartProtocol;
 		}
 
+		/// <summary>
+		/// What runs now, for a monitor whose own configuration has the MD5 given: null when the two are the same,
+		/// so that a monitor takes up another's start or stop only when something changed.
+		/// </summary>
+		public AutoProcStartParamsList GetAllRunnedTasksConfiguration(string md5)
+		{
+			AutoProcStartParamsList running = new AutoProcStartParamsList();
+			lock (_Lock)
+				running.AddRange(_Runners.Values.Select(runner => runner.Params));
+			return running.GetMD5HashSum() == md5 ? null : running;
+		}
+
 		private static OperationInitiator Initiated(OperationInitiator initiator, AutoProcState state)
 		{
 			if (initiator == null)

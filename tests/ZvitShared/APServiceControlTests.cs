@@ -48,18 +48,25 @@ namespace Tests.ZvitShared
                 Assert.False(control.Start(new OperationInitiator { UserId = 4 }));
                 Assert.NotEmpty(control.GetLastStartProtocol());
 
-                control.Configure(new AutoProcStartParamsList
+                AutoProcStartParamsList Config(int interval, bool valuesReversed) => new AutoProcStartParamsList
                 {
                     new AutoProcStartParams
                     {
-                        IdOrg = 3, IdUser = 4, CommonParams = new AutoProcCommonParams { Interval = 50 },
+                        IdOrg = 3, IdUser = 4, CommonParams = new AutoProcCommonParams { Interval = interval },
                         ItemParams = new Dictionary<LogEnum, Dictionary<string, object>>
                         {
-                            { LogEnum.AutomaticProcessEnum, new Dictionary<string, object> { { "SendReqForDate", true }, { "CntSendForDate", "1" } } }
+                            { LogEnum.AutomaticProcessEnum, valuesReversed
+                                ? new Dictionary<string, object> { { "CntSendForDate", "1" }, { "SendReqForDate", true } }
+                                : new Dictionary<string, object> { { "SendReqForDate", true }, { "CntSendForDate", "1" } } }
                         }
                     }
-                });
+                };
+                control.Configure(Config(50, false));
                 Assert.True(control.Start(new OperationInitiator { UserId = 4 }));
+                // A monitor takes up the running configuration only when its own differs (the same values in
+                // another order do not).
+                Assert.Null(control.GetAllRunnedTasksConfiguration(Config(50, true).GetMD5HashSum()));
+                Assert.Equal(50, Assert.Single(control.GetAllRunnedTasksConfiguration(Config(60000, false).GetMD5HashSum())).CommonParams.Interval);
                 Assert.Equal(AutoProcState.Started, control.State);
                 Assert.Equal(new List<long> { 3 }, control.GetConfiguredOrgs());
                 // Each pass asks for the day before today's counters.
@@ -69,6 +76,7 @@ namespace Tests.ZvitShared
                 control.Stop(new OperationInitiator { UserId = 4 });
                 Assert.Equal(AutoProcState.Stopped, control.State);
                 Assert.Equal(AutoProcState.Stopped, control.GetOperationInitiator().State);
+                Assert.Empty(control.GetAllRunnedTasksConfiguration(Config(50, false).GetMD5HashSum()));
                 var passes = comparison.Calls.FindAll(c => c.StartsWith("UpdateDocRegCounter(3," + DateTime.Today.AddDays(-1))).Count;
                 Assert.True(passes >= 2, passes + " passes");
                 Thread.Sleep(200);
