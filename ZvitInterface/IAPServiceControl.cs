@@ -18,6 +18,12 @@ namespace ZvitInterface
 		string GetLastStartProtocol();
 		/// <summary>The configuration of the organisations that run now, if its MD5 (AutoProcStartParamsList.GetMD5HashSum) is not the one given; else null.</summary>
 		AutoProcStartParamsList GetAllRunnedTasksConfiguration(string md5);
+		/// <summary>The service's state and the organisation's progress (null if it is not configured); the monitor of the run id counts as active.</summary>
+		AutoProcStateComplex GetStateComplex(long idOrg, int runId, int activeIntervalMins);
+		/// <summary>How many monitors (run ids) asked within the last minutes, the one asking included.</summary>
+		int GetActiveUsersCount(int runId, int activeIntervalMins);
+		/// <summary>The monitor of the run id has gone: it no longer counts as active.</summary>
+		void OnUserExit(int runId);
 
 		/// <summary>The service's folders of these kinds (those it has), for the clients whose paths the administrator set.</summary>
 		Dictionary<LocalPathType, string> GetPaths(List<LocalPathType> pathTypes);

@@ -258,6 +258,17 @@ namespace ZvitShared.Helpers
 		/// <summary>Whether the monitor of the automatic processing runs it in its own process, with no server (its start sets it).</summary>
 		public static bool IsLocalAutoProc { get; set; }
 
+		/// <summary>This computer's IP address (its first IPv4 one, else the loopback), as an operation's initiator records it.</summary>
+		public static string GetMachineIP()
+		{
+			foreach (System.Net.IPAddress address in System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName()))
+			{
+				if (address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+					return address.ToString();
+			}
+			return System.Net.IPAddress.Loopback.ToString();
+		}
+
 		/// <summary>Whether the licence information of the firm has been read in this context (the corporate reports' filter reads it once).</summary>
 		public bool LicInfoLoaded { get; set; }
 

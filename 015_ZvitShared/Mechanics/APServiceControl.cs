@@ -25,6 +25,7 @@ namespace ZvitShared.Mechanics
 			public AutoProcStartParams Params;
 			public Thread Thread;
 			public readonly ManualResetEvent StopEvent = new ManualResetEvent(false);
+			public readonly StateEventSubscriber State = new StateEventSubscriber();
 		}
 
 		/// <summary>The jobs the service runs, by the name the monitor's parameters give them: the job and its settings.</summary>
@@ -145,6 +146,44 @@ namespace ZvitShared.Mechanics
 			return running.GetMD5HashSum() == md5 ? null : running;
 		}
 
+		/// <summary>The monitors by their run id, with the time each last asked.</summary>
+		private static readonly Dictionary<int, DateTime> _ActiveUsers = new Dictionary<int, DateTime>();
+
+		public AutoProcStateComplex GetStateComplex(long idOrg, int runId, int activeIntervalMins)
+		{
+			lock (_Lock)
+			{
+				_ActiveUsers[runId] = DateTime.UtcNow;
+				if (!_Config.ContainsKey(idOrg))
+					return null;
+				Runner runner;
+				_Runners.TryGetValue(idOrg, out runner);
+				// The state is the service's (as State gives it), the progress the organisation's.
+				return new AutoProcStateComplex
+				{
+					State = _Runners.Count > 0 ? AutoProcState.Started : AutoProcState.Stopped,
+					LastOperationInitiator = _Initiator,
+					SubscriptionStates = runner == null ? null : runner.State
+				};
+			}
+		}
+
+		public int GetActiveUsersCount(int runId, int activeIntervalMins)
+		{
+			lock (_Lock)
+			{
+				_ActiveUsers[runId] = DateTime.UtcNow;
+				DateTime since = DateTime.UtcNow.AddMinutes(-activeIntervalMins);
+				return _ActiveUsers.Values.Count(time => time >= since);
+			}
+		}
+
+		public void OnUserExit(int runId)
+		{
+			lock (_Lock)
+				_ActiveUsers.Remove(runId);
+		}
+
 		private static OperationInitiator Initiated(OperationInitiator initiator, AutoProcState state)
 		{
 			if (initiator == null)
@@ -170,13 +209,14 @@ namespace ZvitShared.Mechanics
 				{
 					if (runner.StopEvent.WaitOne(0))
 						return;
-					RunJob(prm.IdOrg, job.Key, job.Value, ctx, stopImmediately);
+					RunJob(prm.IdOrg, job.Key, job.Value, ctx, stopImmediately, runner.State);
 				}
 			}
 			while (!runner.StopEvent.WaitOne(common.Interval));
 		}
 
-		private static void RunJob(long idOrg, LogEnum name, Dictionary<string, object> values, Ctx ctx, ProcStopImmediatelyEventHandler stopImmediately)
+		private static void RunJob(long idOrg, LogEnum name, Dictionary<string, object> values, Ctx ctx, ProcStopImmediatelyEventHandler stopImmediately,
+			StateEventSubscriber state)
 		{
 			const string method = "APServiceControl.RunJob";
 			Type[] job;
@@ -195,6 +235,15 @@ namespace ZvitShared.Mechanics
 						value => Convert.ToString(value.Value, System.Globalization.CultureInfo.InvariantCulture)));
 				IAutoProcItem item = (IAutoProcItem)Activator.CreateInstance(job[0]);
 				item.LoggerEvent += (sender, args) => Logger.LogTrace(method, string.Format("{0} {1}: {2}", idOrg, name, args.Text));
+				// The job's status line and progress are what the monitor shows of the organisation's processing.
+				item.StatusEvent += (sender, args) => state.StatusText = args.Text;
+				item.ProgressEvent += (sender, args) =>
+				{
+					state.Cur = args.Cur;
+					state.Max = args.Max;
+					state.CurWeight = args.CurWeight;
+					state.MaxWeight = args.MaxWeight;
+				};
 				item.InitAfterCreate(null, sett, ctx);
 				Logger.LogTrace(method, string.Format("{0} {1}: старт", idOrg, name));
 				if (item.PreStart())

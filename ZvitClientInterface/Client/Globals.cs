@@ -99,6 +99,18 @@ namespace ZvitClientInterface.Client
         public static string UserLogin { get; set; }
 
         /// <summary>
+        /// The user who logged in: the login, the full name as the server's user data have it, and this computer.
+        /// </summary>
+        public static UserInfo GetUserInfo()
+        {
+            UserInfo info = new UserInfo { userLogin = UserLogin, computerName = Environment.MachineName };
+            var user = ObjHelper.GetUser.GetUserData((int)UserID);
+            if (user != null && user.Count > 0)
+                info.userName = Convert.ToString(user[0]["NAME"]);
+            return info;
+        }
+
+        /// <summary>
         /// The password of the user.
         /// </summary>
         public static string UserPwd { get; set; }

@@ -69,6 +69,15 @@ namespace Tests.ZvitShared
                 Assert.Equal(50, Assert.Single(control.GetAllRunnedTasksConfiguration(Config(60000, false).GetMD5HashSum())).CommonParams.Interval);
                 Assert.Equal(AutoProcState.Started, control.State);
                 Assert.Equal(new List<long> { 3 }, control.GetConfiguredOrgs());
+                // A monitor reads the state of its organisation and counts as active until it exits.
+                var state = control.GetStateComplex(3, 11, 10);
+                Assert.Equal(AutoProcState.Started, state.State);
+                Assert.Equal(4, state.LastOperationInitiator.UserId);
+                Assert.NotNull(state.SubscriptionStates);
+                Assert.Null(control.GetStateComplex(5, 11, 10));
+                Assert.Equal(2, control.GetActiveUsersCount(12, 10));
+                control.OnUserExit(11);
+                Assert.Equal(1, control.GetActiveUsersCount(12, 10));
                 // Each pass asks for the day before today's counters.
                 var deadline = DateTime.Now.AddSeconds(20);
                 while (comparison.Calls.FindAll(c => c.StartsWith("UpdateDocRegCounter(3,")).Count < 2 && DateTime.Now < deadline)
