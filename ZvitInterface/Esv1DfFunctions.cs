@@ -64,9 +64,9 @@ namespace ZvitInterface
 		}
 
 		/// <summary>The current form of the same part of the report; the form itself when it is not of the report.</summary>
-		public static long GetActualFormCode(long formCode, bool isJur, EPeriodType perType)
+		public static int GetActualFormCode(long formCode, bool isJur, EPeriodType perType)
 		{
-			return IsEsv1DfForm(formCode) ? GetActualByGroup(GroupOf(formCode), isJur) : formCode;
+			return (int)(IsEsv1DfForm(formCode) ? GetActualByGroup(GroupOf(formCode), isJur) : formCode);
 		}
 
 		public static WellKnownFormCodes GetActualYrFomCode(bool isJur, EPeriodType perType) { return (WellKnownFormCodes)GetActualByGroup(YrGroup, isJur); }

@@ -20,7 +20,7 @@ namespace ZvitInterface
 		ZvitData.OrgDS GetOrgByED(string edrpou, string dept);
 		long GetOrgCode(string edrpou, string dept);
 		System.DateTime GetOrgDateBeg(object currentFirm);
-		object[] GetOrgFieldsByCode(long currentFirm, object p2);
+		object[] GetOrgFieldsByCode(long currentFirm, params string[] fields);
 		ZvitData.OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty);
 		ZvitData.OrgDS GetOrgListForLogin(System.Collections.Generic.List<long> idorg = default);
 		ZvitData.OrgDS GetOrgListForLoginNewModule(long userID);

@@ -179,7 +179,7 @@ namespace ZvitInterface
 		int GetFormGroup(long cODE);
 		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom);
 		ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long? userID, bool inZvit);
-		long GetFormPart(long code);
+		int GetFormPart(long code);
 		void GetFormPartGroup(object formCode, out string partName, out string groupName);
 		string GetFormPerFieldByType(ZvitInterface.EPeriodType perType, System.DateTime perDate);
 		void GetFormPeriod(long doc_code, out System.Collections.Generic.List<ZvitInterface.EPeriodType> lstPeriodType, out System.Collections.Generic.List<ZvitInterface.EPeriodTypeDet> lstPeriodTypeDet);
@@ -228,7 +228,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetRepCodeByNum(string fPerCodeNum);
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default);
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, long formCode, long userID);
-		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, int userID, object isCurrFirmJur, object ogrBechPdv, bool ogrChIpn, bool ogrChVES, ref object mess);
+		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, object isCurrFirmJur, object ogrBechPdv, bool ogrChIpn, bool ogrChVES, ref string mess);
 		(long newReqCardcode, string reqcaption) GetRequestByDate(System.DateTime item1, object currentFirm, object userID, object isCurrFirmJur, bool p5, bool p6, bool p7, ref string reqcaption, bool isSMKOR);
 		(long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, bool isCurrFirmJur, out string errText, bool ogrBechPdv, bool ogrChIpn, bool ogrChVES);
 		System.Collections.Generic.List<long> GetRequestByExistReqAnswer(System.Collections.Generic.List<long> answerCodes, long currentFirm, long userID, bool isCurrFirmJur);
@@ -332,7 +332,7 @@ namespace ZvitInterface
 		void SaveFormPRTUser(object formPRTUserTable, long currentFirm);
 		void SaveFullCardInfo(object t, bool p2);
 		void SaveImpFileName(object pImpFilesCardCode, object p2);
-		void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default);
+		void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default);
 		void SaveNativeSignedData(object cARDCODE, byte[] outBuf, string nativeDataError);
 		void SaveOvlFile(string p1, byte[] bytes, long formCode);
 		void SavePackChildDocSTT(long oldCode, ZvitInterface.DocSendStt p2);

@@ -45,18 +45,34 @@ namespace ZvitInterface
 
 		public static bool IsPNForm(long formCode)
 		{
-			return Array.IndexOf(PNGroupCodes, GetGroupCode(formCode)) >= 0;
+			return IsPNForm(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
+		}
+
+		public static bool IsPNForm(string charCode)
+		{
+			return Array.IndexOf(PNGroupCodes, GetGroupCode(charCode)) >= 0;
 		}
 
 		public static bool IsD2Form(long formCode)
 		{
-			return Array.IndexOf(D2GroupCodes, GetGroupCode(formCode)) >= 0;
+			return IsD2Form(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
+		}
+
+		public static bool IsD2Form(string charCode)
+		{
+			return Array.IndexOf(D2GroupCodes, GetGroupCode(charCode)) >= 0;
 		}
 
 		/// <summary>A tax invoice or its correction.</summary>
 		public static bool IsNaklForm(long formCode)
 		{
-			string groupCode = GetGroupCode(formCode);
+			return IsNaklForm(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
+		}
+
+		/// <summary>A tax invoice or its correction, by its character code.</summary>
+		public static bool IsNaklForm(string charCode)
+		{
+			string groupCode = GetGroupCode(charCode);
 			return Array.IndexOf(PNGroupCodes, groupCode) >= 0 || Array.IndexOf(D2GroupCodes, groupCode) >= 0;
 		}
 

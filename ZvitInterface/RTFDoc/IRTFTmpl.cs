@@ -37,7 +37,7 @@ namespace ZvitInterface.RTFDoc
 		bool IsDuplCharcode(string charCode, object currentFirm, string gUID);
 		bool IsReservedCharcode(string charCode);
 		void MoveTmplToGrp(int tmplCode, int getParentId);
-		ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, string userID, object p4 = default, string ownerEDRPOU = default);
+		ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, long userID, object p4 = default, string ownerEDRPOU = default);
 		ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(string charCode, long currentFirm, string tmplGuid, long userID, string ownerEDRPOU);
 		bool PublishGlobalTemplate(object userID, string groupName, object pUBLISH, object globalTemplate, System.Collections.Generic.Dictionary<string, byte[]> signFilesList, bool p6, ref string errorStr);
 		void RefreshGlobalTemplateList(object userID, bool p2);

@@ -71,7 +71,7 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
 		public System.DateTime GetOrgDateBeg(object currentFirm) { throw new NotImplementedException(); }
-		public object[] GetOrgFieldsByCode(long currentFirm, object p2) { throw new NotImplementedException(); }
+		public object[] GetOrgFieldsByCode(long currentFirm, params string[] fields) { throw new NotImplementedException(); }
 		public ZvitData.OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty) { throw new NotImplementedException(); }
 		public string GetOrgShortName(object currentFirm) { throw new NotImplementedException(); }
 		public System.Data.DataSet GetRawOrgDataSet() { throw new NotImplementedException(); }

@@ -105,7 +105,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void MoveTmplToGrp(int tmplCode, int getParentId) { throw new NotImplementedException(); }
 
-		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, string userID, object p4 = default, string ownerEDRPOU = default) { throw new NotImplementedException(); }
+		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, long userID, object p4 = default, string ownerEDRPOU = default) { throw new NotImplementedException(); }
 
 		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(string charCode, long currentFirm, string tmplGuid, long userID, string ownerEDRPOU) { throw new NotImplementedException(); }
 
