@@ -6,11 +6,16 @@ namespace ZvitInterface
 	{
 		(System.Data.DataTable, string) GetDBFTable(object serverFileName, ZvitInterface.CodePage currCodePage, ref string errors, bool p4);
 		string Import1DFDocumentList(System.Collections.Generic.List<ZvitInterface.FileNamesSrv> files, string currentFirmEDRPOU, long userId, long currentFirm, bool isCurrFirmJur, bool demoMode);
-		System.Data.DataTable Import5_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
-		System.Data.DataTable Import6_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
-		System.Data.DataTable Import7_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
-		System.Data.DataTable Import8_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
-		System.Data.DataTable Import9_TAB1(object cardCode, System.Data.DataTable formCode, System.Data.DataTable tblRst, System.Data.DataTable sB, System.Data.DataTable tblOutData = default);
+		System.Data.DataTable Import5_TAB1(object cardCode, System.Data.DataTable dbfTable, System.Text.StringBuilder sB, System.Data.DataTable tab1);
+		System.Data.DataTable Import5_TAB1(object cardCode, int formCode, System.Data.DataTable tblRst, System.Text.StringBuilder sB, System.Data.DataTable tblOutData);
+		System.Data.DataTable Import6_TAB1(object cardCode, System.Data.DataTable dbfTable, System.Text.StringBuilder sB, System.Data.DataTable tab1);
+		System.Data.DataTable Import6_TAB1(object cardCode, int formCode, System.Data.DataTable tblRst, System.Text.StringBuilder sB, System.Data.DataTable tblOutData);
+		System.Data.DataTable Import7_TAB1(object cardCode, System.Data.DataTable dbfTable, System.Text.StringBuilder sB, System.Data.DataTable tab1);
+		System.Data.DataTable Import7_TAB1(object cardCode, int formCode, System.Data.DataTable tblRst, System.Text.StringBuilder sB, System.Data.DataTable tblOutData);
+		System.Data.DataTable Import8_TAB1(object cardCode, System.Data.DataTable dbfTable, System.Text.StringBuilder sB, System.Data.DataTable tab1);
+		System.Data.DataTable Import8_TAB1(object cardCode, int formCode, System.Data.DataTable tblRst, System.Text.StringBuilder sB, System.Data.DataTable tblOutData);
+		System.Data.DataTable Import9_TAB1(object cardCode, System.Data.DataTable dbfTable, System.Text.StringBuilder sB, System.Data.DataTable tab1);
+		System.Data.DataTable Import9_TAB1(object cardCode, int formCode, System.Data.DataTable tblRst, System.Text.StringBuilder sB, System.Data.DataTable tblOutData);
 		void ImportGIOCAct(System.DateTime? p1, System.DateTime? p2, System.DateTime? p3, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid iD, System.IO.FileStream p6, System.IO.FileStream p7, object p8);
 		byte ImportPossibleMsg(object serverFileName, object currentFirmEDRPOU);
 		(long CardCode, string Result_message) ImportRNN(string p1, string txtExtension, ZvitInterface.DocNaklRstParam prmNN, System.Guid at_id, object currentFirm, object currentFirmEDRPOU, object userID, object isCurrFirmJur, ZvitInterface.CodePage cP, ref long cardCode, ref string result_message, ZvitInterface.ImpRNNType impRnnType);

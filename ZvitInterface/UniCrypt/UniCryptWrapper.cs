@@ -99,6 +99,18 @@ namespace ZvitInterface.UniCrypt
 			return VALRERELBuffType.VALREREL_UNKNOWN;
 		}
 
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, byte[] cert, string sKeyPwd, PrgInteropMode interopMode)
+		{
+			signedData = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, PrgInteropMode interopMode)
+		{
+			signedData = null;
+			return ErrLibraryNotLoaded;
+		}
+
 		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode)
 		{
 			signedData = null;

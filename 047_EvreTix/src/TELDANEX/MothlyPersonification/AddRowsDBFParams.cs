@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using ZvitInterface;
 
 namespace EvreTix.TELDANEX.MothlyPersonification
 {
@@ -13,10 +14,10 @@ namespace EvreTix.TELDANEX.MothlyPersonification
         public string FileName;
         public StringBuilder SB;
         public long CardCode;
-        public int CurrCodePage;
+        public CodePage CurrCodePage;
         public DateTime perDate;
 
-        public AddRowsDBFParams(int formCode, string fileName, StringBuilder sb, long cardCode, int currCodePage, DateTime perDate)
+        public AddRowsDBFParams(int formCode, string fileName, StringBuilder sb, long cardCode, CodePage currCodePage, DateTime perDate)
         {
             FormCode = formCode;
             FileName = fileName;
