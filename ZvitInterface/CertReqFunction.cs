@@ -19,5 +19,29 @@ namespace ZvitInterface
 		{
 			return IsCertReqForm(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
 		}
+
+		/// <summary>
+		/// The request of the second kind (the Z01002 and Z02002 families: Z0100203, Z0200201), which goes by the newer
+		/// way (sent by mail, signed on the service's side).
+		/// </summary>
+		public static bool IsCertExtensionReqForm(string charCode)
+		{
+			return charCode != null && charCode.Length == 8 && (charCode.StartsWith("Z01002") || charCode.StartsWith("Z02002"));
+		}
+		public static bool IsCertExtensionReqForm(long formCode)
+		{
+			return IsCertExtensionReqForm(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
+		}
+		public static bool IsCertExtensionReqForm(decimal formCode)
+		{
+			return IsCertExtensionReqForm((long)formCode);
+		}
+
+		/// <summary>The forms that list certificates to cancel or block: the Z01003, Z01004, Z02003 and Z02004 families.</summary>
+		public static bool IsCertCancelForm(string charCode)
+		{
+			return charCode != null && charCode.Length == 8
+				&& (charCode.StartsWith("Z01003") || charCode.StartsWith("Z01004") || charCode.StartsWith("Z02003") || charCode.StartsWith("Z02004"));
+		}
 	}
 }

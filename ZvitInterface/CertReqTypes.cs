@@ -241,5 +241,11 @@ namespace ZvitInterface
 		IpsecIkeG1,
 		IpsecIkeG2,
 		IntNewAuth,
+		ProductionCertificateEseal,
+		CreateKeyToServiceCenterSmartIdESeal,
+		CreateKeyToServiceCenterSmartId,
+		EsealKeyGenerate,
+		CreateKeyToTerminalServer,
+		ToServiceCenterSmartId,
 	}
 }

@@ -9,7 +9,7 @@ namespace ZvitInterface
 		/// The signer's role a certificate is for, by its type (the DocSignState the register keeps in SIGNLEVEL);
 		/// unknown when the type names no signer's role.
 		/// </summary>
-		public static string TypeToStr(int type, string unknown)
+		public static string TypeToStr(int type, string unknown = "")
 		{
 			switch ((DocSignState)type)
 			{
@@ -34,9 +34,49 @@ namespace ZvitInterface
 		}
 
 		/// <summary>The role of a certificate whose extended key usage carries its type; the types are numbered as in TypeToStr.</summary>
-		public static string Type7ToStr(int type, string unknown)
+		public static string Type7ToStr(int type, string unknown = "")
 		{
 			return TypeToStr(type, unknown);
+		}
+
+		/// <summary>
+		/// The symbol a request type gives its files' names: S for a key that only signs, C for one that only encrypts,
+		/// none for the others (both uses, or a request with no use in its name).
+		/// </summary>
+		public static string GetReqTypeSymbol(CertReqTypes reqType)
+		{
+			string name = reqType.ToString();
+			if (name.EndsWith("_ForDocSign"))
+				return "S";
+			if (name.EndsWith("_ForDataCrypt"))
+				return "C";
+			return string.Empty;
+		}
+
+		/// <summary>The request type that a request type stands for: the type itself.</summary>
+		public static CertReqTypes GetEqCertReqType(CertReqTypes reqType)
+		{
+			return reqType;
+		}
+
+		/// <summary>The file name of a document's card: its card code with the extension (12345.PCK).</summary>
+		public static string GetFileName(long cardCode, string extension)
+		{
+			return cardCode.ToString() + "." + extension;
+		}
+
+		public static string GetFileName(ZDocumentImplData doc, string extension)
+		{
+			return GetFileName(doc.FCardCode, extension);
+		}
+
+		/// <summary>A certificate's serial or public key's id with the spaces and the leading zeros taken out, as the register keeps it.</summary>
+		public static string TrimPublicKeyId(string publicKeyId)
+		{
+			if (publicKeyId == null)
+				return null;
+			string result = publicKeyId.Replace(" ", string.Empty).TrimStart('0');
+			return result.Length == 0 && publicKeyId.Length > 0 ? "0" : result;
 		}
 	}
 }

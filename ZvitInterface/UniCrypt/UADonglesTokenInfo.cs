@@ -14,5 +14,22 @@ namespace ZvitInterface.UniCrypt
 		public string TokenLabel;
 		public string TokenManufacturerID;
 		public string TokenSerialNumber;
+		public string TokenModel;
+		public SlotFlagsEnum SlotFlags;
+
+		/// <summary>The kinds of the device's slot: a depository of keys kept by name, a slot the CSP provider serves.</summary>
+		[Flags]
+		public enum SlotFlagsEnum
+		{
+			None = 0,
+			UADONGLES_SLOT_FLG_DEPOSITORY = 1,
+			UADONGLES_SLOT_FLG_CSP_PROVIDER = 2,
+		}
+
+		/// <summary>The device keeps its keys by name (a depository: the keys are chosen by name and opened with the user's name and password).</summary>
+		public bool UseNamedKeys()
+		{
+			return (SlotFlags & SlotFlagsEnum.UADONGLES_SLOT_FLG_DEPOSITORY) != 0;
+		}
 	}
 }

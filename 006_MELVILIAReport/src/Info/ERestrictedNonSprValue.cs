@@ -8,7 +8,10 @@ namespace MELVILIA.Report.Info
 	{
 		Undefined	 = 0,
 		Enabled		 = 1,
-		Disabled	 = 2
+		Disabled	 = 2,
+		NotSpecified = Undefined,
+		Restricted	 = Enabled,
+		NotRestricted = Disabled
 	}
 	#endregion
 }

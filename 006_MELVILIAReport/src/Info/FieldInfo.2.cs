@@ -62,7 +62,24 @@ namespace MELVILIA.Report.Info
 		Forbid		 = Disabled,
 		No			 = Disabled,
 		NoEditable	 = Disabled,
-		LIST		 = 3
+		LIST		 = 3,
+		// the names the document editors' callers set the flag by
+		Editable	 = Enabled,
+		EditableConst = Enabled,
+		TRUE		 = Enabled,
+		Create		 = Enabled,
+		evEditableOnCreate = Enabled,
+		Forbidden	 = Disabled,
+		Not			 = Disabled,
+		NotEditable	 = Disabled,
+		NOT_Editable = Disabled,
+		DenyEditable = Disabled,
+		FALSE		 = Disabled,
+		OnlyView	 = Disabled,
+		LogReadOnly	 = Disabled,
+		EDIT_R		 = Disabled,
+		HasValue	 = 4,
+		Formula		 = 5
 	}
 	#endregion
 }

@@ -186,6 +186,20 @@ namespace MELVILIA.Document.MetaInfo
     Z_STRING = typeText,
     Z_BOOL = typeBool,
     Z_DATE = typeDate,
-    Z_REF = typeVBDictionary
+    Z_REF = typeVBDictionary,
+    // the names the text documents' designer and editors switch on
+    money = typeFloat,
+    Money = typeFloat,
+    Number = typeFloat,
+    memo = typeText,
+    XLongText = typeText,
+    StringFromDictionary = typeDictionary,
+    MELVILIADataEnum = typeDictionary,
+    Select = typeDictionary,
+    TT_DATEVR = 13,
+    TXTPageFld = 14,
+    DtABDoc = 15,
+    PERSONAL_DATA = 16,
+    Cardfield = 17
   }
 }
