@@ -627,5 +627,42 @@ namespace ZvitInterface
 		}
 
 		#endregion
+
+		/// <summary>A tax invoice or correction of a form before the 7th (the callers take J1201007/J1201207 beside it).</summary>
+		public static bool IsLegacyNaklForm(string charCode)
+		{
+			if (!IsNaklForm(charCode))
+				return false;
+			int version;
+			return int.TryParse(charCode.Substring(charCode.Length - 2), out version) && version < 7;
+		}
+
+		/// <summary>A tax invoice or correction of an organisation (group J...).</summary>
+		public static bool IsNaklJurForm(long formCode)
+		{
+			string charCode = ObjHelper.GetReps.GetCHARCODEByFormCode(formCode);
+			return IsNaklForm(charCode) && charCode.StartsWith("J", StringComparison.OrdinalIgnoreCase);
+		}
+
+		/// <summary>The register of tax invoices' flag (ERPN) is set for the tax invoices and their corrections.</summary>
+		public static bool CheckNeedSetERNNFlag(long formCode)
+		{
+			return IsNaklForm(formCode);
+		}
+
+		/// <summary>The tax office's risk documents and their answers, excise payment requests, production rights, free RRO forms, SMKOR documents, the GNAU NN/RK groups and the second provision appendix: the tree names none of their codes.</summary>
+		public static bool IsGnauRiskDoc(long formCode) { return false; }
+		public static bool IsGnauRiskAnswerDoc(long formCode) { return false; }
+		public static bool IsExcPayReqForm(string charCode) { return false; }
+		public static bool IsExcPayReqForm(long formCode) { return false; }
+		public static bool IsProductionRightStatement(string charCode) { return false; }
+		public static bool IsRROFree(long formCode) { return false; }
+		public static bool IsSMKORDoc(string charCode) { return false; }
+		public static bool IsGNAUNNRKGrpCode(long formCode) { return false; }
+		public static bool IsExpProvisionDod2Form(long formCode) { return false; }
+
+		/// <summary>The form that takes an older excise form's place: the same form, while no older excise form is known.</summary>
+		public static int GetNewExciseFormCodes(int formCode) { return formCode; }
+		public static string GetNewExciseCharCodes(string charCode) { return charCode; }
 	}
 }
