@@ -70,6 +70,22 @@ namespace ZvitInterface
 			return GetFileName(doc.FCardCode, extension);
 		}
 
+		/// <summary>
+		/// The file name of a certificate request's document or key: the organisation's code and the person's DRFO (each
+		/// once, the empty ones left out) joined by "_", then the request type's symbol with the request's card code, and
+		/// the extension (12345678_1234567890_S501.PCK), as FormSelectJKSConvert names the key files.
+		/// </summary>
+		public static string GetFileName(ZDocumentImplData doc, CertReqTypes reqType, string code, string drfo, string extension)
+		{
+			var parts = new System.Collections.Generic.List<string>();
+			if (!string.IsNullOrEmpty(code))
+				parts.Add(code);
+			if (!string.IsNullOrEmpty(drfo) && drfo != code)
+				parts.Add(drfo);
+			parts.Add(GetReqTypeSymbol(reqType) + doc.FCardCode);
+			return string.Join("_", parts) + "." + extension;
+		}
+
 		/// <summary>A certificate's serial or public key's id with the spaces and the leading zeros taken out, as the register keeps it.</summary>
 		public static string TrimPublicKeyId(string publicKeyId)
 		{
