@@ -15,7 +15,13 @@ namespace ZvitInterface.UniCrypt
 		/// </summary>
 		public static UADongleId FromInfo(UADonglesTokenInfo info)
 		{
-			return new UADongleId { TokenSerialNumber = info.TokenSerialNumber, TokenLabel = info.TokenLabel };
+			return new UADongleId
+			{
+				TokenSerialNumber = info.TokenSerialNumber,
+				TokenLabel = info.TokenLabel,
+				IsDepository = (info.SlotFlags & UADonglesTokenInfo.SlotFlagsEnum.UADONGLES_SLOT_FLG_DEPOSITORY) != 0,
+				UseNamedKeys = info.UseNamedKeys()
+			};
 		}
 	}
 }

@@ -41,11 +41,10 @@ namespace ZvitInterface.UniCrypt
 		/// <summary>
 		/// The kinds of a key device's slot.
 		/// </summary>
-		[Flags]
-		public enum UADongleSlotFlags
+		public static class UADongleSlotFlags
 		{
-			None = 0,
-			UA_DEPOSITORY = 1,
+			public const UADonglesTokenInfo.SlotFlagsEnum None = UADonglesTokenInfo.SlotFlagsEnum.None;
+			public const UADonglesTokenInfo.SlotFlagsEnum UA_DEPOSITORY = UADonglesTokenInfo.SlotFlagsEnum.UADONGLES_SLOT_FLG_DEPOSITORY;
 		}
 
 		/// <summary>

@@ -210,7 +210,7 @@ namespace EvreTix.Nakl
                 NaklGalsaRixType perTypeId = ((NaklRstTypeItem)cbRst.ValueList.ValueListItems[CurrInd].DataValue).ID;
                 // The stored type is the last type valid for this period and firm kind, which may
                 // differ from the item shown.
-                NaklGalsaRixTypeInfo rstTypeInfo = NaklFunction.GetLastRstType(perTypeId, FPerDate, Client.Globals.IsCurrFirmJur);
+                NaklRstTypeInfo rstTypeInfo = NaklFunction.GetLastRstType(perTypeId, FPerDate, Client.Globals.IsCurrFirmJur);
                 FRstType = rstTypeInfo.RstType;
 
                 cbRst.SelectedIndex = CurrInd;

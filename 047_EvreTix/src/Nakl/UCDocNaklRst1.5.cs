@@ -502,8 +502,8 @@ namespace EvreTix.Nakl
                     // The main register control is expected exactly three parents up. At any other
                     // depth the refresh step is skipped.
                     Control control = this.Parent.Parent.Parent;
-                    if (control is UCDocNaklRstMain)
-                        (control as UCDocNaklRstMain).EnableRefresh();
+                    if (control is UCDocNaklRstMain5)
+                        (control as UCDocNaklRstMain5).EnableRefresh();
 
                     Client.Globals.MainWindow.RefreshView(true);
                     CustomRefreshView();

@@ -393,9 +393,9 @@ namespace EvreTix.Nakl
             {   
                 this.CurrentNaklCode = CopyNaklCode;
                 // для основных реестров должен включаться обновляющий таймер
-                System.Windows.Forms.Control temp = this.Parent.Parent.Parent; // ходим по иерархии панелей вверх - TabPage <- TabControl <- Panel <- UCDocNaklRstMain
-                if(temp is UCDocNaklRstMain)
-                    (temp as UCDocNaklRstMain).EnableRefresh();
+                System.Windows.Forms.Control temp = this.Parent.Parent.Parent; // ходим по иерархии панелей вверх - TabPage <- TabControl <- Panel <- UCDocNaklRstMain5
+                if(temp is UCDocNaklRstMain5)
+                    (temp as UCDocNaklRstMain5).EnableRefresh();
                 if (temp.Parent != null && temp.Parent.Parent != null && temp.Parent.Parent is UCDocNaklRstMain5)    
                     (temp.Parent.Parent as UCDocNaklRstMain5).NeedRefresh = true;
                 CurrCode = TmpCode;
@@ -457,9 +457,9 @@ namespace EvreTix.Nakl
 						DocManager.OpenDocView(doc, new OutNaklEditParams(true), FDocNaklRst._SubSystem, false, null, true);
 						CurrentNaklCode = id;
 						// для основных реестров должен включаться обновляющий таймер
-						System.Windows.Forms.Control temp = this.Parent.Parent.Parent; // ходим по иерархии панелей вверх - TabPage <- TabControl <- Panel <- UCDocNaklRstMain
-						if(temp is UCDocNaklRstMain)
-							(temp as UCDocNaklRstMain).EnableRefresh();
+						System.Windows.Forms.Control temp = this.Parent.Parent.Parent; // ходим по иерархии панелей вверх - TabPage <- TabControl <- Panel <- UCDocNaklRstMain5
+						if(temp is UCDocNaklRstMain5)
+							(temp as UCDocNaklRstMain5).EnableRefresh();
 						if (temp.Parent != null && temp.Parent.Parent != null && temp.Parent.Parent is UCDocNaklRstMain5)    
 							(temp.Parent.Parent as UCDocNaklRstMain5).NeedRefresh = true;
 					}
@@ -485,8 +485,8 @@ namespace EvreTix.Nakl
 					// по аналогии с kernelGrid_DoubleClickRow - после открытия документа перерисовываем
 					// грид через некоторое время
 					System.Windows.Forms.Control temp = this.Parent.Parent.Parent; 
-					if(temp is UCDocNaklRstMain)
-						(temp as UCDocNaklRstMain).EnableRefresh();
+					if(temp is UCDocNaklRstMain5)
+						(temp as UCDocNaklRstMain5).EnableRefresh();
 					Globals.MainWindow.RefreshView(true);
 					//Task 497386 - после открытия документа весь грид тормозит 
 					//            - нужно только перерисовать строчку на которую переходили  
