@@ -478,6 +478,15 @@ namespace ZvitInterface
 		}
 
 		/// <summary>
+		/// The versions of a VAT kind's register type (the kinds DocNaklRst.GetVatKindByRstType groups), in the order of
+		/// their names; no file gives their dates or forms, so the last one holds for any date.
+		/// </summary>
+		private static NaklRstTypeInfo[] VatKindChain(bool isJur, params NaklGalsaRixType[] types)
+		{
+			return Array.ConvertAll(types, type => new NaklRstTypeInfo(type, DateTime.MinValue, isJur, 0));
+		}
+
+		/// <summary>
 		/// The versions of each register type, oldest first: the types that DocNaklRst.GetRstTypes offers for a period
 		/// (from 2008, 2009, 03.2009, 2010, 06.2010, 2011, 03.2013, 2014 and 12.2014) with the form that the data layers'
 		/// register query ties to each type's number; the RVOD registers hold for any date.
@@ -500,6 +509,11 @@ namespace ZvitInterface
 				Rst(NaklGalsaRixType.RNN2014_Z, 2014, 1, true, 10409), Rst(NaklGalsaRixType.RNN1q2015_Z, 2014, 12, true, 11253) },
 			new[] { Rst(NaklGalsaRixType.RNN2011m2_NotJ, 2011, 1, false, 6722), Rst(NaklGalsaRixType.RNN2013m3_NotJ, 2013, 3, false, 9024),
 				Rst(NaklGalsaRixType.RNN2014_NotJ, 2014, 1, false, 10406), Rst(NaklGalsaRixType.RNN1q2015_NotJ, 2014, 12, false, 11250) },
+			VatKindChain(true, NaklGalsaRixType.ReturnJur, NaklGalsaRixType.ReturnJur1201510, NaklGalsaRixType.ReturnJur1201709, NaklGalsaRixType.ReturnJur1201804, NaklGalsaRixType.ReturnJur1203803),
+			VatKindChain(true, NaklGalsaRixType.PurchaseJur, NaklGalsaRixType.PurchaseJur1201510, NaklGalsaRixType.PurchaseJur1201709, NaklGalsaRixType.PurchaseJur1201804, NaklGalsaRixType.PurchaseJur1203803),
+			VatKindChain(true, NaklGalsaRixType.BalanceJur, NaklGalsaRixType.BalanceJur1201510, NaklGalsaRixType.BalanceJur1201709, NaklGalsaRixType.BalanceJur1201804, NaklGalsaRixType.BalanceJur1203803),
+			VatKindChain(true, NaklGalsaRixType.SaleJur, NaklGalsaRixType.SaleJur1201510, NaklGalsaRixType.SaleJur1201709, NaklGalsaRixType.SaleJur1201804, NaklGalsaRixType.SaleJur1203803),
+			VatKindChain(false, NaklGalsaRixType.Fiz, NaklGalsaRixType.Fiz1201510, NaklGalsaRixType.Fiz1201709, NaklGalsaRixType.Fiz1201804, NaklGalsaRixType.Fiz1203803),
 			new[] { new NaklRstTypeInfo(NaklGalsaRixType.RNNRVOD_TaxG1, DateTime.MinValue, true, 11664) },
 			new[] { new NaklRstTypeInfo(NaklGalsaRixType.RNNRVOD_Not, DateTime.MinValue, true, 11667) },
 			new[] { new NaklRstTypeInfo(NaklGalsaRixType.RNNRVOD_Posv, DateTime.MinValue, true, 11668) },

@@ -60,6 +60,7 @@ namespace Tests.ZvitInterface
 			Assert.Equal(NaklGalsaRixType.RNN1q2015_Not, last.RstType);
 			Assert.Equal(10407m, NaklFunction.GetNaklRstFormCodeLast(NaklGalsaRixType.RNN2011m2_Not, new System.DateTime(2014, 6, 1), true));
 			Assert.Equal(4, NaklFunction.GetLstRstTypesByCur(NaklGalsaRixType.RNN2014_Z, true, false).Count);
+			Assert.Equal(NaklGalsaRixType.SaleJur1203803, NaklFunction.GetLastRstType(NaklGalsaRixType.SaleJur1201510, new System.DateTime(2016, 1, 1), true).RstType);
 			Assert.Equal(new System.DateTime(2014, 12, 1),
 				NaklFunction.GetDateBegRnnByRstType(new System.DateTime(2014, 10, 1), NaklGalsaRixType.RNN1q2015_Z, true));
 		}
