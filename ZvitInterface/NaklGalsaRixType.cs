@@ -45,6 +45,10 @@ namespace ZvitInterface
 		RNNRVOD_Posv = 31,
 		RNNRVOD_Z = 32,
 		RNNRVOD_NotJ = 33,
+		// the registers' numbers by the names the register's view compares them with (from 2009, from 03.2013, from 12.2014)
+		Nakl04 = 4,
+		Nakl14 = 14,
+		Nakl24 = 24,
 		// The other types: the next free numbers.
 		Rst2010 = 34,
 		Q2008T1_N2FZ,

@@ -9,7 +9,7 @@ namespace ZvitInterface
 		public long CardCode;
 		public System.DateTime CorrPnDate;
 		public string CorrPnNum;
-		public System.DateTime? DocDate;
+		public System.DateTime DocDate;
 		public string DocName;
 		public string DocNum;
 		public int ErpnFlg;
@@ -33,5 +33,20 @@ namespace ZvitInterface
 		public long? SEND_PERSON;
 		public ZvitInterface.DocSendStt SendStt;
 		public ZvitInterface.MailAddrType Sender;
+
+		public NaklMainTableItem()
+		{
+		}
+
+		/// <summary>The row of a document that the signer check looks at; a document with no date has DateTime.MinValue.</summary>
+		public NaklMainTableItem(long cardCode, long formCode, string docName, string docNum, DateTime? docDate, string partnerName)
+		{
+			CardCode = cardCode;
+			FormCode = formCode;
+			DocName = docName;
+			DocNum = docNum;
+			DocDate = docDate ?? DateTime.MinValue;
+			PartnerName = partnerName;
+		}
 	}
 }

@@ -22,7 +22,7 @@ namespace EvreTix.Nakl
             // Report types below Nakl04 show no footer totals, so every summary key this method
             // can create is removed. The early return also skips GetExAccInVal, so the sum4_*
             // fields keep whatever values they last held.
-            if (FDocNaklRst.RstType < ReportType.Nakl04)
+            if (FDocNaklRst.RstType < NaklGalsaRixType.Nakl04)
             {
                 RemoveSummariesItem("TAB2_A6", ref band);
                 RemoveSummariesItem("TAB2_A7", ref band);
@@ -108,7 +108,7 @@ namespace EvreTix.Nakl
             }
             // The A13 total exists only from Nakl14 onward. For lower types any summary left over
             // from an earlier call is removed.
-            if (FDocNaklRst.RstType >= ReportType.Nakl14)
+            if (FDocNaklRst.RstType >= NaklGalsaRixType.Nakl14)
             {
                 if (band.Summaries.IndexOf("TAB2_A13") == -1)
                 {
@@ -126,7 +126,7 @@ namespace EvreTix.Nakl
                 RemoveSummariesItem("TAB2_A13", ref band);
             }
             // The A71, A81, A73, A83 and A14 totals belong to Nakl24 and later.
-            if (FDocNaklRst.RstType >= ReportType.Nakl24)
+            if (FDocNaklRst.RstType >= NaklGalsaRixType.Nakl24)
             {
                 if (band.Summaries.IndexOf("TAB2_A71") == -1)
                 {
@@ -230,7 +230,7 @@ namespace EvreTix.Nakl
             // Below Nakl04 the data columns are numbered from 4 to 11, and the numeric WMDTYPE
             // column is shown instead of its string form. The branch returns early, so none of the
             // later date-dependent settings apply.
-            if (FDocNaklRst.RstType < ReportType.Nakl04)
+            if (FDocNaklRst.RstType < NaklGalsaRixType.Nakl04)
             {
                 band.Columns["TAB2_A1"].SortComparer = (IComparer)new TAB2_A1Comparer();
                 band.Columns["TAB2_A3"].SortComparer = (IComparer)new TAB2_A3Comparer();
@@ -263,7 +263,7 @@ namespace EvreTix.Nakl
             }
             // From Nakl24 onward the A71, A81 and A14 columns are shown together with their parent
             // groups. Below Nakl24 they are hidden together with their parent groups.
-            if (FDocNaklRst.RstType >= ReportType.Nakl24)
+            if (FDocNaklRst.RstType >= NaklGalsaRixType.Nakl24)
             {
                 band.Columns["TAB2_A71"].Hidden = false;
                 band.Columns["TAB2_A71"].RowLayoutColumnInfo.ParentGroup.Hidden = false;
@@ -283,7 +283,7 @@ namespace EvreTix.Nakl
             }
             // The A13 column and its group are shown only from Nakl14 onward and only for
             // documents that are not RVOD documents.
-            if (FDocNaklRst.RstType >= ReportType.Nakl14 && !FDocNaklRst.IsRVODDoc)
+            if (FDocNaklRst.RstType >= NaklGalsaRixType.Nakl14 && !FDocNaklRst.IsRVODDoc)
             {
                 band.Groups["A13_GRP"].Hidden = false;
                 band.Columns["TAB2_A13"].Hidden = false;
@@ -304,7 +304,7 @@ namespace EvreTix.Nakl
                 band.Columns["TAB2_A13"].Hidden = true;
             }
             // TP and LIT are tied only to Nakl14 and later, independent of the RVOD flag.
-            if (FDocNaklRst.RstType >= ReportType.Nakl14)
+            if (FDocNaklRst.RstType >= NaklGalsaRixType.Nakl14)
             {
                 band.Columns["TAB2_TP"].Hidden = false;
                 band.Columns["TAB2_LIT"].Hidden = false;
