@@ -49,6 +49,7 @@ namespace ZvitInterface
 		Nakl04 = 4,
 		Nakl14 = 14,
 		Nakl24 = 24,
+		RstBas = Nakl04,
 		// The other types: the next free numbers.
 		Rst2010 = 34,
 		Q2008T1_N2FZ,

@@ -74,7 +74,7 @@ namespace EvreTix.Nakl
         {
             // The period date is prefilled only when the document is editable, the row has no
             // NAKLCODE yet (a new row) and the period type is ptDef.
-            if (!FDocNaklRst.IsReadonly && !FDocNaklRst.IsBlocked && e.Cell.Row.Cells["NAKLCODE"].Value == DBNull.Value && FDocNaklRst.PerType == DocPeriodType.ptDef)
+            if (!FDocNaklRst.IsReadonly && !FDocNaklRst.IsBlocked && e.Cell.Row.Cells["NAKLCODE"].Value == DBNull.Value && FDocNaklRst.PerType == EPeriodType.Month)
             {
                 if (e.Cell.Column.Key == "TAB1_A2" || e.Cell.Column.Key == "TAB1_D1_DKOR" || e.Cell.Column.Key == "TAB1_DTVP")
                 {
