@@ -1,0 +1,2093 @@
+using System;
+using System.Data;
+using ZvData;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The server's reports and documents, published for IReps, over the data layer's IRepData of the database that
+	/// global.xml names (ZvitServerData.DataFactory): the documents' cards (creation, deletion, the period and parent
+	/// searches), their exchange ids, receivers, statuses and notes, the registers of documents, the unread
+	/// operations, and the forms' send terms; the plain reads and writes of a card's status, send status, form and
+	/// parent (CARD, FORM); with the period rules of FORM's period columns. No table or file of the tree names the
+	/// packet forms, so CheckIsDPAPacketForm finds none. The members for which the data layers hold no query throw
+	/// NotImplementedException.
+	/// </summary>
+	public class Reps : MarshalByRefObject, IReps
+	{
+		private static IRepData Data
+		{
+			get { return DataFactory.GetZInterface<IRepData>(); }
+		}
+
+		/// <summary>The months' columns of FORM (JAN ... DECEMB), in the order of the year.</summary>
+		private static readonly string[] MonthFields = { "JAN", "FEB", "MAR", "APR", "MAY", "JUN", "JUL", "AUG", "SEP", "OKT", "NOV", "DECEMB" };
+
+		/// <summary>
+		/// FORM's column that marks the forms given for a period (a period's date is the first day of its last
+		/// month): the month's own, QUART1 to QUART4, HALF1 and HALF2, MONTH9, ISYEAR; empty for other periods.
+		/// </summary>
+		private static string FormPerField(EPeriodType perType, DateTime perDate)
+		{
+			switch (perType)
+			{
+				case EPeriodType.Month:
+					return MonthFields[perDate.Month - 1];
+				case EPeriodType.Quarter:
+					return perDate.Month % 3 == 0 ? "QUART" + perDate.Month / 3 : string.Empty;
+				case EPeriodType.HalfYear:
+					return perDate.Month == 6 ? "HALF1" : perDate.Month == 12 ? "HALF2" : string.Empty;
+				case EPeriodType.NineMonths:
+					return perDate.Month == 9 ? "MONTH9" : string.Empty;
+				case EPeriodType.Year:
+					return perDate.Month == 12 ? "ISYEAR" : string.Empty;
+				default:
+					return string.Empty;
+			}
+		}
+
+		/// <summary>
+		/// The date of the numInPer-th period of its type in the year (months 1-12, quarters 1-4, half-years 1-2,
+		/// the nine months and the year 1): the first day of the period's last month; false for another number or
+		/// period type.
+		/// </summary>
+		private static bool PerDate(int perType, int numInPer, int year, out DateTime perDate)
+		{
+			perDate = DateTime.MinValue;
+			int months;
+			switch ((EPeriodType)perType)
+			{
+				case EPeriodType.Month: months = 1; break;
+				case EPeriodType.Quarter: months = 3; break;
+				case EPeriodType.HalfYear: months = 6; break;
+				case EPeriodType.NineMonths: months = 9; break;
+				case EPeriodType.Year: months = 12; break;
+				default: return false;
+			}
+			if (year < 1 || year > 9999 || numInPer < 1 || numInPer * months > 12)
+				return false;
+			perDate = new DateTime(year, numInPer * months, 1);
+			return true;
+		}
+
+		/// <summary>The one value that a query of a card or form by its code (@code) reads; null where there is none.</summary>
+		private static object Read(string sql, object code)
+		{
+			return DB.ExecuteScalarNC(sql, "code", code);
+		}
+
+		/// <summary>A read number, 0 for none.</summary>
+		private static int ToInt(object value)
+		{
+			return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
+		}
+
+		/// <summary>A read code, 0 for none.</summary>
+		private static long ToLong(object value)
+		{
+			return value == null || value == DBNull.Value ? 0 : Convert.ToInt64(value);
+		}
+
+		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void AddDelDocFromTrashEvent(int cardCode, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long AddForm(object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int AddGroup(string newGrpName)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void AddWaitingRevocation(object firmCode, string fileName, System.DateTime kvt_date, object p4)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool AddXBRL(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void AddXBRLP7S(long idPack, byte[] p2, object p3)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ArchiveAllDocs(ZvitInterface.RstCommon.GalsaRixTypes dfdocs, ZvitInterface.RstCommon.ConditionsCollection conditions, object currentFirm, object userID, object id, int allDocs)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void BudgetConsolidate(long fcardCode1, string filterKinds)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckAddDocToPacket(long codeParent, long formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckAutoExportPDFEnabled(object currentFirm, object pdfExportPart)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CheckBlockingAndCloseDocument(object fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckCLSCard(long p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long CheckCardDocByJournalCode(object rowCode, out bool isOperation)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckCrtIFRS(string cHARCODE, long parentCode, ZvitInterface.EPeriodType pertype, out string errMsg)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckDocHasOperation(long cardCode, long p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckDocLastOperRcvType(long fCardCode, int p2, ZvitInterface.MailAddrType postal)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.DocErrorInfo> CheckDocumentList(System.Collections.Generic.List<long> cc, bool p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckExistsFormUS(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckExistsUSCDOG(string charcode, object currentFirm, string guid)
+		{
+			return Data.CheckExistsUSCDOG(charcode, Convert.ToInt64(currentFirm), guid);
+		}
+
+		public void CheckIfrsFormCreate(string charcode, string edrpouA, string edrpouAK, object currentFirmEDRPOU, ref bool isA, ref bool isAK)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckIsDPAPacketForm(long formCode, ZvitInterface.PacketFormType rNN)
+		{
+			return false;
+		}
+
+		public bool CheckIsPacketDocChild(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable CheckOverdueForms(long[] formCodes, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckParentIsPacketDoc(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool CheckRepCodeInOtherOrg(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ClearFormus(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ClearReceivedImages(long pImpFilesCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CloseDocument(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CloseFromOpenedDocuments(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CloseServerStream(object serverStream)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void Consolidate(ZvitInterface.ConsolidationProperty p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData CopyAllDocuments(ZvitInterface.ZDocumentImplData docDataFrom, object p2, System.DateTime uPerDate, ZvitInterface.EPeriodType uPerType, int p5)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CopyDocSttAndFlags(long docCardCode, long newMainParentCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData CopyDocument(object value, long? currentFirm, System.DateTime pERDATE = default, ZvitInterface.EPeriodType perType = default, int p5 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData CopyDocumentWithClassif(ZvitInterface.ZDocumentImplData docDataFrom, object p2, System.DateTime uPerDate, ZvitInterface.EPeriodType uPerType, int p5)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CopyLastDocOper(long iDPARENT, long fCardCode, ZvitInterface.DocSendStt send, bool p4)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CorpConsolidate(ZvitInterface.ConsolidationProperty cp, System.Data.DataTable addReps)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CorpConsolidateSelected(ZvitInterface.ConsolidationProperty cp, System.Data.DataTable consolidateData)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long CreateDocument(ZvitInterface.DocCrtParam crtParam)
+		{
+			return Data.CreateDocument(crtParam);
+		}
+
+		public bool CreatePdfExportResource(object currentFirm, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] CreateXBRLforPrint(long cardCode, ref string docCaption)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DFAddIncomingToInProc(ZvitInterface.SDoc dnNakl, long idOrg, long pImpFilesCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DFAddToInProc(ZvitInterface.SDoc p1, long idOrg, long p3)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DFDelFromInProc(long cardCode, bool p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DFSetRouteEnded(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DFSetToInProc(ZvitInterface.SDoc dtAlcoExciseInvoice, long curFirm, object cardCode, ZvitInterface.DocFlow.DFXchgCode xchgCodeBuyerToBuh)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool DFSwitchDocToNextRoute(long cardCode, ZvitInterface.SDoc dtNakl)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DFUpdateStartingStatuses(object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DelConsDoc(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DelConsDocRel(object fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DelConsProp(long idProp, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DelXBRL(long iDParent)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteAllFromCardJournalOper(long cardCode1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteClassifCard(object currentFirm, int perType, System.DateTime perDate, long formCode, ZvitInterface.DocMoveType dmtIN)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteDocSign(object p1, object fCardCode, bool p3)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteDocument(long cardCode)
+		{
+			Data.DeleteDocument(cardCode);
+		}
+
+		public void DeleteDocumentIgnoringBlocking(long id)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteDuplicateRDIMAGEByCardCode(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteForm(long addedCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteFromCardByRepCode(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteFromCardJournalAllRplSignOpers(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteFromCardJournalAllSign(long attachCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool DeleteFromDocSigningReestr(long? cODE = null, long? cardCode = null)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteRDIMAGEByCardCode(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteSigningDocOpers(object cARDCODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DirectAddToInProc(long[] p1, object firmCode, ZvitInterface.DocFlow.DFXchgCode none, ZvitInterface.DocFlow.NNXchgMode nnXchgMode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DropRevocation(object firmCode, object p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool DuplicateTheDoc(long cARDCODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ExecuteUpdateQuery(object codesFound)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool ExistsXBRL(long idparent)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ExportListToXmlV3WithClassif(System.Collections.Generic.List<long> cardcodes, bool exportWithKvt, out ZvitInterface.ZDocExpItem export, out System.Collections.Generic.List<long> needUpdatedCards, bool isOffline = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<System.Guid> ExportPortableDBF(System.Collections.Generic.List<long> cardCodes, object currentFirm, object userID, bool useNewDBFFormat)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Guid ExportPortableXML(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfoMin> listPrimaryDocInfoMin, long currentFirm, long userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ZDocExpItem> ExportToXmlEx(long fCardCode, ZvitInterface.WRITE_YOUR_ID printStandart = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocExpItem ExportToXmlFss(ZvitInterface.ExportFssParam exportFssParam)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocExpItem ExportToXmlV3WithClassif(long fCardCode, bool exportWithKvt, bool p3 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocExpItem ExportVATReturnIncomingToDBF(object fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocExpItem ExportVATReturnKvtToDBF(object fCardCode, object rowCode, object date, byte[] content)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocExpItem ExportVATReturnToDBF(object fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] ExportXBRL(long cardCodP, ref string fname)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.Dictionary<string, string> FillPhysPersonFIO(System.Collections.Generic.List<string> innValues, object currentFirm, System.DateTime dtmFIOBegin, System.DateTime dtmFIOEnd)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.Dictionary<string, string> FillShareHoldersFIO(System.Collections.Generic.List<string> innValues, object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable FillSysFields(long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable FindSppQuery(long docCode, System.DateTime rep_date)
+		{
+			return Data.FindSppQuery(docCode, rep_date);
+		}
+
+		public System.Data.DataTable GetAllPacketsByPeriod(long formCode, System.DateTime perDate, ZvitInterface.EPeriodType perType, long iDOrg, ZvitInterface.DocMoveType movetype, long utochFormCode = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool GetAllowAutoExport(long fCardCode, object orgCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetAutoExportPdfValue(long firmCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<string> GetBankDocZvitList(int id_attornment)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool GetBlankHZ(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void GetBlankParts(long code, out bool budj, out bool fiz, out bool edin, out bool byorg)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetBrokenDocs(object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetCHARCODEByCardCode(long rISK_packetCODE)
+		{
+			return Convert.ToString(Read("SELECT F.CHARCODE FROM CARD C INNER JOIN FORM F ON F.CODE = C.FORM WHERE C.CODE = @code", rISK_packetCODE));
+		}
+
+		public string GetCHARCODEByFormCode(long fORM)
+		{
+			return Convert.ToString(Read("SELECT CHARCODE FROM FORM WHERE CODE = @code", fORM));
+		}
+
+		public System.Data.DataTable GetCLASSIFTable()
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetCMPL(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.CARDFULLDataTable GetCardByCardId(decimal cardCode, bool p2 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.CARDFULLDataTable GetCardByDocId(string reportId, ZvitInterface.DocMoveType importDoc, bool p3)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetCardCodeByDocId(string nativeDocId, ZvitInterface.DocMoveType moveType, long? idOrg = null)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetCardCodeByFileName(string sf)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool GetCardCodeCopyByCardCode(long cARDCODE, ref long cARDCODECOPY, ref long cARDCODECOPYINT)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetCardCodeForOper(object cODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetCardCodeFromJournalWithOper(object p1, int p2, object firmCode, bool p4)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetCardCodesByIdParent(long fCardCode)
+		{
+			return Data.GetCardCodesByIdParent(fCardCode);
+		}
+
+		public System.Collections.Generic.List<long> GetCardCodesByParam(string charCode, int p2, object perDate, object currentFirm, bool p5, bool p6, bool p7)
+		{
+			return Data.GetCardCodesByParam(charCode, p2, Convert.ToDateTime(perDate), Convert.ToInt64(currentFirm), p5, p6, p7);
+		}
+
+		public System.Collections.Generic.List<long> GetCardCodesForSynchBratavex(object currentFirm, ref System.DateTime begin, ref System.DateTime end)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<long> GetCardCodesForSynchBratavexByPeriod(object currentFirm, System.DateTime p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.CARDDataTable GetCardData(long cardCode, bool p2 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<long>> GetCardCodesForAllOrgsESVTab6()
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.Dictionary<string, object> GetCardFieldsData(long cardCode, params string[] fields)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetCardInfoByCardCode(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCode(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCodeWithOutBlob(long rowCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] GetCardJournalData(long cODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalOnlyKvtData(long currCardCode, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] GetCardJournalTextFile(object cODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalWithoutDataLite(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetCardOperNotes(object fCardCode, ZvitInterface.DocSendStt sentPacket)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.DocSendStt GetCardSendSTT(long cardCode)
+		{
+			return (DocSendStt)ToInt(Read("SELECT SENDSTT FROM CARD WHERE CODE = @code", cardCode));
+		}
+
+		public ZvitData.DocJournalDS.CARDSENDSTTDataTable GetCardSttNames()
+		{
+			return Data.GetCardSttNames();
+		}
+
+		public System.Collections.Generic.List<long> GetCardcodesPacketFormWithoutCurrent(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long? GetClassifIdbyName(string classifName)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetCodeByName(string p1, object kkName)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.Dictionary<string, object> GetRecordByKatottg(string katottg, bool isSelected)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetCodebyExDocID(string exDocID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetConsDocs(object idProp, ZvitInterface.PacketFormType isPacket = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ConsolidationProperty GetConsProp(long idProp)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void GetConsPropByCardCode(long fCardCode, out object iD, out object name)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetConsRst(int p1, System.DateTime perDate)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void GetConsRules(int codeFI, out System.Data.DataTable tab_rule, out MELVILIA.Document.VisualDocument tab_rule_ocr)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetConsTmpl()
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.DocFlow.DFXchgCode? GetCurXChgCode(long docCardCode, object firmCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] GetDataHelpFieldsFromPos(int p1, object p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetDefaultFormProperty(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ConsolidateStatus GetDocConsStatus(long newYrCode)
+		{
+			return Data.GetDocConsStatus(newYrCode);
+		}
+
+		public System.Data.DataTable GetDocEditions(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.DocJournalDS GetDocFileJournal(long fCardCode, bool p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.DocSendStt GetDocSTT(long docCardCode)
+		{
+			return (DocSendStt)ToInt(Read("SELECT SENDSTT FROM CARD WHERE CODE = @code", docCardCode));
+		}
+
+		public int GetDocSendStt(long fCardCode)
+		{
+			return ToInt(Read("SELECT SENDSTT FROM CARD WHERE CODE = @code", fCardCode));
+		}
+
+		public void GetDocSendSttAndSignNum(long fCardCode, out int signSendStt, out int signNum)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.SignInfo[] GetDocSignInfoQueue(object cARDCODE, long curOrgCode, ZvitInterface.RTFDocumentSignersSide e_ds_Client, out bool forSignAndSend)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.SignInfo[] GetDocSignInfoQueue(object cARDCODE, long curOrgCode, ZvitInterface.RTFDocumentSignersSide side)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable GetDocSignRowWithOutData(long? cardCode, long? p2 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetDocSignVer(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetDocStatus(long fCardCode)
+		{
+			return ToInt(Read("SELECT STATUS FROM CARD WHERE CODE = @code", fCardCode));
+		}
+
+		public bool GetDocStatuses(long cardCode, out int currStatus, out int chainStatus)
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetDocsFromVALREREL(object currentFirm, object userID)
+		{
+			return Data.GetDocsFromVALREREL(Convert.ToInt64(currentFirm), Convert.ToInt64(userID));
+		}
+
+		public byte[] GetDocumentSigningBlob(long? blobCode, long? docSignCode = null)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? doc_sign_code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataFromArchive(object xMLArchive, long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataWithoutBlob(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetEsv1DfDod1CardCodeByIdParent(long mainDocId)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetExchangeDocId(long cardCode)
+		{
+			return Data.GetExchangeDocId(cardCode);
+		}
+
+		public object GetExciseForms(bool isCurrFirmJur, int group, System.DateTime perDate)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetExportGalsaRixMin(System.Collections.Generic.List<long> packetCodes, object orgCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS GetFormAnsAndQu()
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FORMDataTable GetFormByCHARCODE(string charCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FORMCMPLDataTable GetFormByCMPL(long p1, long iDOrg, int p3, System.DateTime perDate)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetFormByCODE(int formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long? GetFormCLASSIF(long formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int[] GetFormCmplCodes(int p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FORMCNTDataTable GetFormCntTable(long code, object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetFormCodeByCHARCODE(string charCode)
+		{
+			return ToLong(Read("SELECT MAX(CODE) FROM FORM WHERE CHARCODE = @code", charCode));
+		}
+
+		public long GetFormCodeByCardCode(long cardCode)
+		{
+			return ToLong(Read("SELECT FORM FROM CARD WHERE CODE = @code", cardCode));
+		}
+
+		public long GetFormCodeByGrpCode(string gRPCODE, bool p2, bool editForm, System.DateTime uPerDate, long formCode = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public object[] GetFormFieldsByCardCode(long cardCode, string p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetFormGroup(long cODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long? userID, bool inZvit)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetFormPart(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void GetFormPartGroup(object formCode, out string partName, out string groupName)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetFormPerFieldByType(ZvitInterface.EPeriodType perType, System.DateTime perDate)
+		{
+			return FormPerField(perType, perDate);
+		}
+
+		public void GetFormPeriod(long doc_code, out System.Collections.Generic.List<ZvitInterface.EPeriodType> lstPeriodType, out System.Collections.Generic.List<ZvitInterface.EPeriodTypeDet> lstPeriodTypeDet)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetFormProperty(long formcode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FormPropertyDataTable GetFormPropertyByCardCode(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetFormPrtGrpByDocSign(long p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void GetFormSendTerm(object formCode, ZvitInterface.EPeriodType p2, object pERDATE, out System.DateTime sendTerm)
+		{
+			Data.GetFormSendTerm(Convert.ToInt32(formCode), p2, Convert.ToDateTime(pERDATE), out sendTerm);
+		}
+
+		public object GetFormTypePackageName(object cmpl)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetFormatedFormPrtUsrByOrg(long cODE)
+		{
+			return Data.GetFormatedFormPrtUsrByOrg(cODE);
+		}
+
+		public object GetFormsInCmpl(long part, long? group, string p3, object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.FSSEXPDataTable GetFssExpTableByParam(string form_charcode, int p2, System.DateTime per_date, long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetGroups(int p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetGrpCodeByFormCode(long frmcode_doc)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetHBIDFromClassifbyID(int classifSpr)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.Dictionary<string, long> GetHelpFieldsPos(int bCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetIDParentByCardCode(long fCardCode)
+		{
+			return ToLong(Read("SELECT IDPARENT FROM CARD WHERE CODE = @code", fCardCode));
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.IfrsFormCreateRow> GetIfrsFormCreateA(string charCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.IfrsFormCreateRow> GetIfrsFormCreateAK(string charCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool GetInTrashStatus(long tmp_code)
+		{
+			return ToInt(Read("SELECT INTRASH FROM CARD WHERE CODE = @code", tmp_code)) == 1;
+		}
+
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetJournalOperByName(string p1, int p2, int p3)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetKnedpNames()
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool GetLastDocReceiver(long cardCode, ZvitInterface.DocSendStt sIGN, out int sender, out string rcvAddresses, out string rcvAddressWithCorrections)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.DateTime GetLastUpdateDate(string docId)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetMakePackFromPdfForms(bool isCurrFirmJur, System.DateTime perDate)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetMinCardJournal(decimal fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetNBU2GNAUFileNameCount(string reportCode, string filePartName)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] GetNativeDataForSign(object cARDCODE, out string nativeDataError)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetNewID(string p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetNotationHistory(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.DpaPacketInfo GetPacketDPAFormList(long packetFormCode, System.DateTime perDate, long dogParentCardCode = default, bool p4 = default, bool p5 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetPacketParentDoc(long curCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetPartByDocSign(long docSignCode)
+		{
+			return Data.GetPartByDocSign(docSignCode);
+		}
+
+		public System.Data.DataTable GetParts()
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.OrgDS.PDFEXPORTPARAMSDataTable GetPdfExportParams(object currentFirm, object p2 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.PeriodInfo> GetPeriodList(bool bAll)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetPeriodTable(System.Data.DataTable clone, long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] GetPhysPersImage(object dRFO, object firmCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetPortalCode(object cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public long[] GetPortionCodeList(long value)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetPositiveDecisions(System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetRROForms(bool isCurrFirmJur, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetRROGrp()
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetRTFCardCodeByFileName(object docOriginalName, object firmCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetRegsMaxRowsReq(object idUser)
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetRepCode(int code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetRepCodeByNum(string fPerCodeNum)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default)
+		{
+			return Data.GetRepRst(filter, (RepListCalCard)insert, userID, p4, editForm);
+		}
+
+		public ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, long formCode, long userID)
+		{
+			return Data.GetRepRst(filter, formCode, userID);
+		}
+
+		public (long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, object isCurrFirmJur, object ogrBechPdv, bool ogrChIpn, bool ogrChVES, ref string mess)
+		{
+			throw new NotImplementedException();
+		}
+
+		public (long newReqCardcode, string reqcaption) GetRequestByDate(System.DateTime item1, object currentFirm, object userID, object isCurrFirmJur, bool p5, bool p6, bool p7, ref string reqcaption, bool isSMKOR)
+		{
+			throw new NotImplementedException();
+		}
+
+		public (long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, bool isCurrFirmJur, out string errText, bool ogrBechPdv, bool ogrChIpn, bool ogrChVES)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<long> GetRequestByExistReqAnswer(System.Collections.Generic.List<long> answerCodes, long currentFirm, long userID, bool isCurrFirmJur)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<long> GetRequestByExistAnswerSMKOR(object currentFirm, object userID, object isCurrFirmJur, int qryType, int p5, out bool noRegReq)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ExpItemInfo> GetRequestNaklRegInDPA(long cardCode, System.Collections.Generic.List<long> codes, object currentFirm, object isCurrFirmJur, object userID, bool p6, bool p7, bool isOutgoing)
+		{
+			throw new NotImplementedException();
+		}
+
+		public (byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByDoc(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public (byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByPeriod(System.DateTime dateFrom, System.DateTime dateTo, object currentFirm, object isCurrFirmJur, bool p5, ref string fileName, ref long docJ1300101Code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public (byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPAByRiskAnsw(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public (byte[] requestBuffList, string errText, long docJ1300101Code) GetRequestNaklRegInDPAByRiskAnsw(System.Collections.Generic.List<long> cardCodes, long currentFirm, bool isCurrFirmJur, long userID, out string errText, bool p6, bool queryDocuments)
+		{
+			throw new NotImplementedException();
+		}
+
+		public (byte[] requestBuffList, string fileName, long docJ1300101Code) GetRequestNaklRegInDPABySuspKvt(System.Collections.Generic.List<long> cardCodes, object currentFirm, object isCurrFirmJur, object userID, bool p5, bool queryDocuments, ref string fileName, ref long docJ1300101Code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetRevocation(object firmCode, string p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<long> GetRiskAnswWithoutNakl(long currentFirm, System.DateTime date_beg, System.DateTime date_end)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.RstDocPropInfo GetRstDocPropInfo(long crdCode, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetSignNum(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataSet GetSysFields(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetTableAutoProcessDocVALREREL(object currentFirm, System.DateTime perDate, System.DateTime p3, int p4, System.Collections.Generic.List<ZvitInterface.DocSendStt> p5)
+		{
+			return Data.GetTableAutoProcessDocVALREREL(Convert.ToInt64(currentFirm), perDate, p3, p4, p5);
+		}
+
+		public ZvitData.TmplDS.FORMCODESDataTable GetTemplateByParam(int? p1, int? grpCode, System.DateTime? perDate, string perName, bool isFORMPRTUSR, bool p6, bool editForm, long currentFirm, long userID, ZvitInterface.PacketFormType pfChild, bool inZvit)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FORMCODESDataTable GetTemplatesBySignCmpl(ZvitInterface.ZFormPartSubSys bankStatement, object currentFirm, ZvitInterface.EPeriodType perType, System.DateTime p4, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetTextFromBas(object p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetUMSpr()
+		{
+			throw new NotImplementedException();
+		}
+
+		public long GetURExtraction(object fCardCode, object formCode, object i, out int line)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetUReadOp(int nAKL, long userID, long cARDCODE)
+		{
+			return Data.GetUReadOp((UreadDocType)nAKL, userID, cARDCODE);
+		}
+
+		public System.Data.DataTable GetUReadOp(ZvitInterface.UreadDocType ureadDocType, long userID, long cardCode)
+		{
+			return Data.GetUReadOp(ureadDocType, userID, cardCode);
+		}
+
+		public System.Collections.Generic.List<long> GetUnusualPacketDocsWithoutCurrent(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FORMCODESDataTable GetUsedTemplates(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, int p5, int p6, bool p7)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FormPRTDataTable GetUsedTmplsFormPrt(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, bool p5)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetUsernameFromCardJournalOperByCardCodeAndOperType(long fCardCode, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool GetXBRLInfo(long cardID, ref long xBRLFCODE, ref string xBRLDOC)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<string> GetXBRLP7SCertInfo(long c)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.IZTPDocument GetZTPDocument(string cHARCODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable Gethbifrsaddforms(ZvitInterface.EPeriodType perType, System.DateTime perDate, bool ask)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool HasCheckAccountNDSSettings(long formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool HasFlagsStatusList(object cHARCODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IfrsCanEditIncomingA(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IfrsCanEditIncomingAK(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportDMSUDoc(string fName, byte[] p2, object currentFirm, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportFDMUDoc(string fName, byte[] p2, object currentFirm, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportINV_01(object currentFirm, object currentFirmEDRPOU, object userID, byte[] xBuf2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportLifeCellXml(object currentFirm, object currentFirmEDRPOU, object userID, byte[] xBuf2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportNBU2GNAUDoc(string fName, byte[] p2, object currentFirm, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ZOrgImpItem> ImportOrg(string fileName, byte[] fileBody, object userID, System.Collections.Generic.List<string> importedOrgs)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportRTFXMLViaXSDDoc(string fileName, byte[] fileBody, object p3, long iDOrg, object userID, ZvitInterface.DocMoveType moveType, bool isBakground, object currentFirm, System.Guid? progressId, object currentFirmEDRPOU)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportTNTXml(object currentFirm, object userID, byte[] xBuf2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUkrTeleComDoc(string pAKAGE_SUBS_SUBTREE, object currentFirm, object userID, object currentFirmEDRPOU, string sf)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocImpItem ImportXMLDocToConvert5thForm(string s, byte[] bArr, object currentFirm, object userID, object convertSettings)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsChildExist(long cARDCODE, string key, ref long setToID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsChildExist(long value, string charCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsDMSUDoc(object cHARCODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsDocSentBySDO(long cardCode, ref string recipientEDRPOU)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsDocSentBySWinED(long cardCode, out string recipientEDRPOU)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsDocumentOpened(long fCardCode, out string creator)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsEDocsPart(ZvitInterface.ZFormPart formPart)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsMOZRep(long formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsNBU2GNAUDoc(object cHARCODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool IsNotationTagHistoryEmpty(object cODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string LoadCardComment(object cODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void LoadDocErrorInfo(object cardCode, out ZvitInterface.DocErrorInfoList errors)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData LoadNativeXml(ZvitInterface.ZDocumentImplData doc, string p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public byte[] LoadXBRL(long cARD_CODE, out long idPack, out string nfo)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool MakePerDate(int perType, int numInPer, int year, out System.DateTime perDate)
+		{
+			return PerDate(perType, numInPer, year, out perDate);
+		}
+
+		public void MarkDocOpUnreaded(object unrd1, long pImpFilesCardCode, ZvitInterface.DocSendStt operType, string idMess)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool NeedCardTables(long formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool NeedToValidate()
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData OpenDocument(long cardCode, bool signed = default, object docAttributes = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData OpenDocumentForPropFromArchive(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData OpenDocumentFromArchive(long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutData(long cardCode, bool p2, object da = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZTemplateImplData OpenTemplate(int formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool OpenTemplate(int p1, out ZvitInterface.ZTemplateImplData template, out MELVILIA.Document.VisualDocument visualDoc)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.FORMPERIODDataTable RecalculationCalForms(long code, int year, int deadlineDay, System.Collections.Generic.List<ZvitInterface.EPeriodType> periodTypes, ZvitData.TmplDS.FORMPERIODDataTable fORMPERIOD)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void RefreshBudjetSprs()
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.RegisterContragentInDPA.RegVATActualRow[] RegVATCheck(object userID, System.Collections.Generic.List<ZvitInterface.RegisterContragentInDPA.RegVATReqRow> reqRowList)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ReleasePdfExportResource(object currentFirm, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void RemoveUnreadedMsgs(object currentFirm, object userID, int p3, long cODE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveCardCtrlSumData(decimal p1, long cARDCODE)
+		{
+			Data.SaveCardCtrlSumData(p1, cARDCODE);
+		}
+
+		public void SaveCardFieldsData(long fCardCode, System.Collections.Generic.Dictionary<string, object> fields)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable SaveCardJournal(object t, object userLogin = default, int p3 = default, string p4 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveCardNotesData(string text, long cardcode)
+		{
+			Data.SaveCardNotesData(text, cardcode);
+		}
+
+		public void SaveConsProp(ZvitInterface.ConsolidationProperty consProp, object userID)
+		{
+			Data.SaveConsProp(consProp, consProp.IdOrg ?? 0, Convert.ToInt64(userID));
+		}
+
+		public void SaveConsStatus(ZvitInterface.ConsolidateStatus newStatus, object fCardCode)
+		{
+			Data.SaveConsStatus(newStatus, Convert.ToInt64(fCardCode));
+		}
+
+		public void SaveDocErrorInfo(long cardCode, ZvitInterface.DocErrorInfoList errorInfo)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveDocFlowSTT(long fCardCode, int defSkrStt)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable SaveDocInSigningReestr(ZvitData.RepDS.DOCSIGNDataTable dsDotDt, byte[] sIGNFILE = default, object p3 = default, bool p4 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveDocKvtStt(long cardCode, ZvitInterface.DocSendStt? sendStt)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveDocParent(long fCardCode, long p2)
+		{
+			Data.SaveDocParent(fCardCode, p2);
+		}
+
+		public void SaveDocSTT(long fCardCode, object defStt)
+		{
+			DB.ExecuteNC("UPDATE CARD SET SENDSTT = @stt WHERE CODE = @code", "stt", Convert.ToInt32(defStt), "code", fCardCode);
+		}
+
+		public void SaveDocSignImages(object firmCode, long pImpFilesCardCode, object imgs, System.Collections.Generic.List<ZvitInterface.UniCrypt.UAExtCertInfo> signCertList, bool p5, int p6)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveDocSignRow(object docSign)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveDocSigner(object cARDCODE, object name, bool p3 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveDocStatus(long fCardCode, int p2)
+		{
+			DB.ExecuteNC("UPDATE CARD SET STATUS = @status WHERE CODE = @code", "status", p2, "code", fCardCode);
+		}
+
+		public void SaveExchangeDocId(string eXDOCID, object fCardCode)
+		{
+			Data.SaveExchangeDocId(eXDOCID, Convert.ToInt64(fCardCode));
+		}
+
+		public void SaveExchangeStatus(object sent, long id)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveExportDate(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool SaveExportedDocument(object exportResult)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveFormPRTUser(object formPRTUserTable, long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveFullCardInfo(object t, bool p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveImpFileName(object pImpFilesCardCode, object p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveNativeSignedData(object cARDCODE, byte[] outBuf, string nativeDataError)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveOvlFile(string p1, byte[] bytes, long formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SavePackChildDocSTT(long oldCode, ZvitInterface.DocSendStt p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SavePackDocSTT(object fCardCode, object fDocSendStt)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SavePacketDocSign(object packet, byte[] outBuf)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SavePdfExportParams(object paramsTable)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData SeekDocument(string charCode, int perType, int numInPer, int year, object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<long> SeekDocumentsRepCode(long iDOrg, long code_p, int p3, System.DateTime perDate, int p5, ZvitInterface.DocMoveType moveType)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<long> SeekDocumentsRepCodeByIdParent(long firm, long code, int p3, object iDParent)
+		{
+			return Data.SeekDocumentsRepCodeByIdParent(firm, code, p3, Convert.ToInt64(iDParent));
+		}
+
+		public void SetAutoExportPDFFlag(long cardCode, ZvitInterface.PdfExportState inProgress)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetBlankHZ(long code, object @checked)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetBlankParts(long code, object @checked, object p3, object p4, object p5)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetCardDeleted(object pImpFilesCardCode, bool p2)
+		{
+			Data.SetCardDeleted(Convert.ToInt64(pImpFilesCardCode), p2);
+		}
+
+		public void SetCardFlags(int p1, bool p2, long cardCode, bool p4)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetCardJournalFileType(object cARDCODE, ZvitInterface.OperFileType dPI)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetConsRules(int formCode, System.Data.DataTable consRules)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetDocFormCode(long fCardCode, long formCode)
+		{
+			Data.UpdateFormByCARDCODE(fCardCode, formCode);
+		}
+
+		public void SetDocReceiver(long fCardCode, ZvitInterface.MailAddrType pdr, object rCVPARENT)
+		{
+			Data.SetDocReceiver(fCardCode, pdr, rCVPARENT == null ? null : rCVPARENT.ToString());
+		}
+
+		public void SetDocVer(object pImpFilesCardCode, long p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.RepDS.DOCSIGNDataTable SetDocumentToSigningReestr(decimal cardCode, byte[] fileBody, string fileName, int? sign_type = default, string p5 = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref object dt, ref bool printStamp, ref object validationExeption, bool p8, ref object exportStreams, object docAttrs)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetFineAcc(System.Collections.Generic.List<long> docsNotUse, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetIdParentByCardCode(long code, long? mainLinkedCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetIdParentByIdParent(long cardcode, object p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetIsPacketDoc(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetNotationInOpenedDoc(string text, long cardCode, object userLogin)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetNotationhistoryOnly(string comment, long fCardCode, object userLogin)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetPdfExpStt(object cardCode, long p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetPerDate(long fCardCode, object pERDATE)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetPortalCode(object pImpFilesCardCode, string portalCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetPrmAutoExportPDFFlag(long cardCode, ZvitInterface.PdfExportState notExported)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetRecXBRL(long cardCode, string ptnEdrpou_A)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetRouteXBRL(long cardCode, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetSdoLastVer(long pImpFilesCardCode, long value)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetSynchronizeResult(long cardCode, bool p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public bool SetToBeSignedByReference(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UnloadTemplateByCode(int formCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateCARD_SendStt(long cardCode, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateCardByCardCode(long p1, string strXmlTMP, int status)
+		{
+			Data.UpdateCardByCardCode(p1, strXmlTMP, status);
+		}
+
+		public void UpdateCardCRTMODUSER(long fCardCode, long userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateCardCodeInCardjournaloper(long prevCardCode, long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateCardJrnOperPartnerData(long newClp, string sideDept, string sideEDRPOU)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateDocSignByCardCode(long cardCode, byte[] fileBody)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateFormCnt(object fORMCNT, object currentFirm, long code)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateFormProperty(System.Data.DataTable table, object editForm, int year, object fORMPERIOD)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.TmplDS.REPCODEDataTable UpdateRepCode(ZvitData.TmplDS.REPCODEDataTable repCodeTmp)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int UpdateXFLDBlob()
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocExpItem ValidateDocAccordingXSD(long fCardCode, object visualDoc)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetDocNotation(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetSenderDept(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ConsolidateDocumentList(System.Collections.Generic.Dictionary<long, long> docList, int p2, long formCrtCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataSet GetCardTableData(long cardCode, int p2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetCmpServersAddresses()
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetFormPrtUsrByOrg(long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetSdoLastVer(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.SignImagesDS.CARDSIGNIMGDataTable GetSignImages(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetTagHistory(long cardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataSet PhisPers(long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.PdfExportChkResult CanSaveExportedDocuments(long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.PrtUsrPartsItem> GetPrtUsrParts(long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFomsCmplSelInfo(string tableName, long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> FindFormCodesInCmpl(string tableName, long currentFirm, string p3, bool findByCode, string findKeyText, short p6)
+		{
+			throw new NotImplementedException();
+		}
+
+		public int GetAccountNDSSttForNakl(long cardCode, bool isInvoiceNakl)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetCardSttName(int operType)
+		{
+			return Data.GetCardSttName(operType);
+		}
+
+		public string GetSignsName(int subSystemType)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.DocSendStt GetDocKvtStt(long fCardCode)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<string> ExecuteSelectQuery(System.Collections.Generic.List<string> codes)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ConsResultItem> ConsolidateDocumentListFromInfoDov(System.Collections.Generic.Dictionary<long, long> listCodes, long userID, long currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetPartName(int govType)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}
