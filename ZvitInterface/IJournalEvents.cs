@@ -9,6 +9,8 @@ namespace ZvitInterface
 		void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, long userID, string machineName, object currentFirm, long? fCardCode = null);
 		void DeleteEventsByCode(long cc);
 		void DeleteOldEvent(bool p1);
+		/// <summary>The automatic handler that runs the organisation's processing on the server; null when none runs.</summary>
+		ZvitInterface.AutoHandlerParams GetAutoHandlerParams(long idOrg);
 		int GetDaysSaveJournal();
 		object GetListLogOn();
 		ZvitData.JournalEventsDS.LogsDataTable GetLogInfo();

@@ -1,0 +1,109 @@
+using System;
+using MELVILIA.Config;
+using ZvitInterface;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The server's journal of events, published for IJournalEvents: the automatic handler that runs an organisation's
+	/// processing, as the server's automatic processing (IAPServiceControl) keeps it: who started it last, from which
+	/// machine and when, for an organisation whose jobs run now. The journal's own records have no table in the data
+	/// layers yet: those members throw NotImplementedException.
+	/// </summary>
+	public class JournalEvents : MarshalByRefObject, IJournalEvents
+	{
+		public bool CheckIsEmbeddedDBConnection()
+		{
+			throw new NotImplementedException();
+		}
+
+		public void ClearUserEvents(int p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, long userID, string machineName, object currentFirm, long? fCardCode = null)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteEventsByCode(long cc)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DeleteOldEvent(bool p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.AutoHandlerParams GetAutoHandlerParams(long idOrg)
+		{
+			IAPServiceControl control = MELVILIAEnvironment.GetObject<IAPServiceControl>();
+			if (control == null)
+				return null;
+			AutoProcStartParamsList running = control.GetAllRunnedTasksConfiguration(null);
+			OperationInitiator initiator = control.GetOperationInitiator();
+			if (running == null || initiator == null || !running.Exists(prm => prm.IdOrg == idOrg))
+				return null;
+			return new AutoHandlerParams
+			{
+				IdUser = initiator.UserId,
+				MachineName = initiator.MachineName,
+				MachineIP = initiator.IP,
+				CreationTime = initiator.OperTime,
+				NextCheck = initiator.NextStart ?? DateTime.MinValue
+			};
+		}
+
+		public int GetDaysSaveJournal()
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetListLogOn()
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.JournalEventsDS.LogsDataTable GetLogInfo()
+		{
+			throw new NotImplementedException();
+		}
+
+		public object GetMergedJournalLogs(object lcr)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitData.JournalEventsDS.JournalLogsExtDataTable GetUserJournalLogsExt(object p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, int cardCode, int idAppendix, int docsSent, string machineName = default)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetDaysSaveJournal(int p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetLogsOn(System.Collections.Generic.List<string> currentEventsOnLog)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Data.DataTable GetLogsGroup()
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<string> GetCurrentCodeOnLog()
+		{
+			throw new NotImplementedException();
+		}
+	}
+}
