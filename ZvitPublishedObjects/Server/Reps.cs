@@ -90,6 +90,56 @@ namespace ZvitPublishedObjects.Server
 			return value == null || value == DBNull.Value ? 0 : Convert.ToInt64(value);
 		}
 
+		/// <summary>The card of the code (no row where there is none).</summary>
+		private static ZvitData.RepDS.CARDDataTable CardData(long cardCode)
+		{
+			ZvitData.RepDS.CARDDataTable card = new ZvitData.RepDS.CARDDataTable();
+			card.Constraints.Clear();
+			foreach (DataColumn column in card.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(card, "SELECT * FROM CARD WHERE CODE = @code", "code", cardCode);
+			return card;
+		}
+
+		/// <summary>A column name of CARD as a caller names it: letters, digits and underscores only.</summary>
+		private static string CardColumn(string field)
+		{
+			if (String.IsNullOrEmpty(field) || !System.Text.RegularExpressions.Regex.IsMatch(field, "^[A-Za-z_][A-Za-z0-9_]*$"))
+				throw new ArgumentException("Не поле картки документа: " + field);
+			return field;
+		}
+
+		/// <summary>The card's values of the fields named, by name; empty where there is no card.</summary>
+		private static System.Collections.Generic.Dictionary<string, object> CardFields(long cardCode, string[] fields)
+		{
+			System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
+			DataTable card = new DataTable();
+			DB.FillTableNC(card, "SELECT " + String.Join(", ", Array.ConvertAll(fields, CardColumn)) + " FROM CARD WHERE CODE = @code", "code", cardCode);
+			if (card.Rows.Count > 0)
+				foreach (string field in fields)
+					values[field] = card.Rows[0][field];
+			return values;
+		}
+
+		/// <summary>Writes the values given to the card's fields of their names.</summary>
+		private static void SaveCardFields(long cardCode, System.Collections.Generic.Dictionary<string, object> fields)
+		{
+			if (fields == null || fields.Count == 0)
+				return;
+			System.Collections.Generic.List<string> sets = new System.Collections.Generic.List<string>();
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			int n = 0;
+			foreach (System.Collections.Generic.KeyValuePair<string, object> field in fields)
+			{
+				sets.Add(CardColumn(field.Key) + " = @p" + n);
+				prms.Add("p" + n++);
+				prms.Add(field.Value ?? DBNull.Value);
+			}
+			prms.Add("code");
+			prms.Add(cardCode);
+			DB.ExecuteNC("UPDATE CARD SET " + String.Join(", ", sets) + " WHERE CODE = @code", prms.ToArray());
+		}
+
 		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
 		{
 			throw new NotImplementedException();
@@ -212,7 +262,7 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckIsPacketDocChild(long cardCode)
 		{
-			throw new NotImplementedException();
+			return ToInt(Read("SELECT P.PACKPRNT FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT WHERE C.CODE = @code", cardCode)) == 1;
 		}
 
 		public System.Data.DataTable CheckOverdueForms(long[] formCodes, object userID)
@@ -222,7 +272,7 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckParentIsPacketDoc(long fCardCode)
 		{
-			throw new NotImplementedException();
+			return ToInt(Read("SELECT PACKPRNT FROM CARD WHERE CODE = @code", fCardCode)) == 1;
 		}
 
 		public bool CheckRepCodeInOtherOrg(long code)
@@ -637,7 +687,7 @@ namespace ZvitPublishedObjects.Server
 
 		public ZvitData.RepDS.CARDDataTable GetCardData(long cardCode, bool p2 = default)
 		{
-			throw new NotImplementedException();
+			return CardData(cardCode);
 		}
 
 		public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<long>> GetCardCodesForAllOrgsESVTab6()
@@ -647,7 +697,7 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Collections.Generic.Dictionary<string, object> GetCardFieldsData(long cardCode, params string[] fields)
 		{
-			throw new NotImplementedException();
+			return CardFields(cardCode, fields);
 		}
 
 		public System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2)
@@ -727,7 +777,7 @@ namespace ZvitPublishedObjects.Server
 
 		public long GetCodebyExDocID(string exDocID)
 		{
-			throw new NotImplementedException();
+			return ToLong(Read("SELECT MAX(CODE) FROM CARD WHERE EXDOCID = @code", exDocID));
 		}
 
 		public System.Data.DataTable GetConsDocs(object idProp, ZvitInterface.PacketFormType isPacket = default)
@@ -1612,7 +1662,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void SaveCardFieldsData(long fCardCode, System.Collections.Generic.Dictionary<string, object> fields)
 		{
-			throw new NotImplementedException();
+			SaveCardFields(fCardCode, fields);
 		}
 
 		public void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode)
@@ -1842,7 +1892,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void SetIdParentByCardCode(long code, long? mainLinkedCode)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("UPDATE CARD SET IDPARENT = @parent WHERE CODE = @code", "parent", (object)mainLinkedCode ?? DBNull.Value, "code", code);
 		}
 
 		public void SetIdParentByIdParent(long cardcode, object p2)
@@ -1852,7 +1902,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void SetIsPacketDoc(long cardCode)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("UPDATE CARD SET PACKPRNT = 1 WHERE CODE = @code", "code", cardCode);
 		}
 
 		public void SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 using MELVILIA.Config;
 using Xunit;
@@ -47,6 +48,11 @@ namespace Tests.ZvitServerData
             });
             Assert.Equal(new[] { card }, reps.GetCardCodesByParam("T0041", (int)EPeriodType.Quarter, perDate, Org, false, false, false));
             Assert.Equal("T0041", reps.GetCHARCODEByCardCode(card));
+            reps.SaveCardFieldsData(card, new Dictionary<string, object> { { "STATUS", 3 } });
+            var fields = reps.GetCardFieldsData(card, "STATUS", "FORM");
+            Assert.Equal(3, Convert.ToInt32(fields["STATUS"]));
+            Assert.Equal(Form, Convert.ToInt32(fields["FORM"]));
+            Assert.Equal(Org, Assert.Single(reps.GetCardData(card)).IDORG);
             reps.SaveExchangeDocId("EX-" + card, (object)card);
             Assert.Equal("EX-" + card, reps.GetExchangeDocId(card));
 
