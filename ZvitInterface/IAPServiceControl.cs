@@ -16,6 +16,10 @@ namespace ZvitInterface
 		void StopCurrent(long idOrg, OperationInitiator initiator);
 		OperationInitiator GetOperationInitiator();
 		string GetLastStartProtocol();
+		/// <summary>The organisations' settings that the service keeps for its jobs (the use of OCSP and TSP, the printing of the document's requisites), as the monitor's settings dialog leaves them.</summary>
+		void UpdateLocalStoredParams(bool useOCSP_TSP, bool printDocRek);
+		/// <summary>The signing keys the monitor hands the service for the certificates chosen (all of them when none are named); kept beyond the session only when save is true.</summary>
+		void AddSKeys(List<SendingKey> keys, bool save, List<string> selectedSerials);
 		/// <summary>The configuration of the organisations that run now, if its MD5 (AutoProcStartParamsList.GetMD5HashSum) is not the one given; else null.</summary>
 		AutoProcStartParamsList GetAllRunnedTasksConfiguration(string md5);
 		/// <summary>The service's state and the organisation's progress (null if it is not configured); the monitor of the run id counts as active.</summary>

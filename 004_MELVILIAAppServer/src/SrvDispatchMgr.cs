@@ -26,6 +26,8 @@ namespace MELVILIA.AppServer
 			return null;
 		}
 
+		public SendMailParams SendParams { get; set; }
+
 		/// <summary>
 		/// The registered services, serialized.
 		/// </summary>

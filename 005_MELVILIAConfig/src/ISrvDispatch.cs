@@ -11,6 +11,12 @@ namespace MELVILIA.Config
 	{
 		byte[] Config { get; set; }
 
+		/// <summary>
+		/// The mail that a monitor asks to be sent when the service it watches is lost: the sender's mailbox
+		/// (EDRPOU, DEPT), the recipient, the message and subject.
+		/// </summary>
+		SendMailParams SendParams { get; set; }
+
 		void RegisterService(ServiceDescription service);
 		void RegisterService(ServiceDescription service, Process process);
 

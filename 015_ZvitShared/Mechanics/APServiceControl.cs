@@ -128,6 +128,37 @@ namespace ZvitShared.Mechanics
 				return _Initiator;
 		}
 
+		public void UpdateLocalStoredParams(bool useOCSP_TSP, bool printDocRek)
+		{
+			lock (_Lock)
+				foreach (AutoProcStartParams prm in _Config.Values)
+				{
+					if (prm.CommonParams == null)
+						prm.CommonParams = new AutoProcCommonParams();
+					prm.CommonParams.UseOCSP_TSP = useOCSP_TSP;
+					prm.CommonParams.PrintDocRek = printDocRek;
+				}
+		}
+
+		/// <summary>
+		/// Puts each key into the key cache of its organisation's context, the one its jobs sign with (a key not
+		/// saved is sessional: ClearTempKeys forgets it).
+		/// </summary>
+		public void AddSKeys(List<SendingKey> keys, bool save, List<string> selectedSerials)
+		{
+			lock (_Lock)
+				foreach (SendingKey key in keys)
+				{
+					AutoProcStartParams prm;
+					if (!_Config.TryGetValue(key.IdOrg, out prm)
+						|| (selectedSerials != null && selectedSerials.Count > 0 && !selectedSerials.Contains(key.Serial)))
+						continue;
+					AutoProcCommonParams common = prm.CommonParams ?? new AutoProcCommonParams();
+					Ctx ctx = CtxDetached.GetInstance(prm.IdOrg, prm.IdUser, common.UseOCSP_TSP, common.UseGovTSP, common.PrintDocRek, null);
+					ctx.KeysCache.Put(new CertSk(key.Serial, key.Appointment, key.SkBody, key.SkPwd) { Token = key.Token, Sessional = !save });
+				}
+		}
+
 		public string GetLastStartProtocol()
 		{
 			lock (_Lock)
