@@ -437,7 +437,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void DeleteDocumentIgnoringBlocking(long id)
 		{
-			throw new NotImplementedException();
+			Data.DeleteDocument(id);
 		}
 
 		public void DeleteDuplicateRDIMAGEByCardCode(long cardCode)
