@@ -20,6 +20,14 @@ namespace ZvitInterface
 		void UpdateLocalStoredParams(bool useOCSP_TSP, bool printDocRek);
 		/// <summary>The signing keys the monitor hands the service for the certificates chosen (all of them when none are named); kept beyond the session only when save is true.</summary>
 		void AddSKeys(List<SendingKey> keys, bool save, List<string> selectedSerials);
+		/// <summary>0 when the key (a key file's body) opens with the password and is the certificate's, on the service's crypto library; else its error.</summary>
+		int CheckSKMatchCert(byte[] sKey, byte[] cert, string sKeyPwd);
+		/// <summary>0 when the device opens with the password and holds the certificate's key, on the service's machine; else the error.</summary>
+		int CheckSKMatchCert(UniCrypt.UADongleId token, byte[] cert, string password);
+		/// <summary>The state of the device on the service's machine.</summary>
+		void GetTokenInfo(UniCrypt.UADongleId token, ref UniCrypt.UADonglesTokenInfo info);
+		/// <summary>The device on the service's machine that holds the certificate's key; null when none does.</summary>
+		UniCrypt.UADonglesTokenInfo? FindToken(byte[] cert);
 		/// <summary>The configuration of the organisations that run now, if its MD5 (AutoProcStartParamsList.GetMD5HashSum) is not the one given; else null.</summary>
 		AutoProcStartParamsList GetAllRunnedTasksConfiguration(string md5);
 		/// <summary>The service's state and the organisation's progress (null if it is not configured); the monitor of the run id counts as active.</summary>

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using MELVILIA.Config;
 using ZvitInterface;
+using ZvitInterface.UniCrypt;
 using ZvitShared.AutomaticProcessing;
 using ZvitShared.AutomaticProcessing.Processors;
 using ZvitShared.AutomaticProcessing.Settings;
@@ -157,6 +158,52 @@ namespace ZvitShared.Mechanics
 					Ctx ctx = CtxDetached.GetInstance(prm.IdOrg, prm.IdUser, common.UseOCSP_TSP, common.UseGovTSP, common.PrintDocRek, null);
 					ctx.KeysCache.Put(new CertSk(key.Serial, key.Appointment, key.SkBody, key.SkPwd) { Token = key.Token, Sessional = !save });
 				}
+		}
+
+		public int CheckSKMatchCert(byte[] sKey, byte[] cert, string sKeyPwd)
+		{
+			return UniCryptWrapper.CheckSKMatchCert(sKey, cert, sKeyPwd);
+		}
+
+		/// <summary>
+		/// Connects to the device with the password; it matches when it holds a key of the certificate's subject key
+		/// identifier (ErrBadCertificate when not).
+		/// </summary>
+		public int CheckSKMatchCert(UADongleId token, byte[] cert, string password)
+		{
+			UACertInfo certInfo = default(UACertInfo);
+			int error = UniCryptWrapper.UCL_Cert_GetStructB(cert, ref certInfo);
+			if (error != 0)
+				return error;
+			int handle;
+			error = UniCryptWrapper.Dongles_ConnectKey(token, password, out handle);
+			if (error != 0)
+				return error;
+			try
+			{
+				return UniCryptWrapper.Dongles_NamedKeyExists(token, certInfo.subjectKeyIdentifier) ? 0 : UniCryptWrapper.ErrBadCertificate;
+			}
+			finally
+			{
+				UniCryptWrapper.Dongles_DisconnectKey(handle);
+			}
+		}
+
+		public void GetTokenInfo(UADongleId token, ref UADonglesTokenInfo info)
+		{
+			UniCryptWrapper.Dongles_GetTokenInfo(token, out info);
+		}
+
+		public UADonglesTokenInfo? FindToken(byte[] cert)
+		{
+			UACertInfo certInfo = default(UACertInfo);
+			UADonglesTokenInfo[] tokens;
+			if (UniCryptWrapper.UCL_Cert_GetStructB(cert, ref certInfo) != 0 || UniCryptWrapper.Dongles_EnumTokens(out tokens) != 0 || tokens == null)
+				return null;
+			foreach (UADonglesTokenInfo token in tokens)
+				if (UniCryptWrapper.Dongles_NamedKeyExists(UADongleId.FromInfo(token), certInfo.subjectKeyIdentifier))
+					return token;
+			return null;
 		}
 
 		public string GetLastStartProtocol()
