@@ -5,6 +5,6 @@ namespace ZvitInterface
 	public interface IDocFlowPostamt
 	{
 		bool CheckLoadCertificate(object userID, out string docFlowCheckMessage);
-		byte[] LoadCertificate(int idUser);
+		byte[] LoadCertificate(long idUser);
 	}
 }

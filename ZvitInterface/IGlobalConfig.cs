@@ -6,6 +6,7 @@ namespace ZvitInterface
 	{
 		string SDOCertInn { get; set; }
 		string SDOEMail { get; set; }
+		string PrgName { get; }
 		bool SaveDuplicatesForArchivedNakl { get; set; }
 		bool UseOcspTsp { get; set; }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ZvitInterface;
 using ZvitShared.MailFiltering.IsolatedProcessing;
 
@@ -10,8 +11,20 @@ namespace ZvitShared.Mechanics
         /// A block (a signed document or answer) to send to one recipient, with what its sending needs; the blocks
         /// are sent ordered by recipient, so that one connection serves each.
         /// </summary>
-        public class SendBlockRecipient : IComparable<SendBlockRecipient>
+        public class SendBlockRecipient : IComparable<SendBlockRecipient>, ISendRecipient
         {
+            public SendBlockRecipient()
+            {
+            }
+
+            /// <summary>The block under its file name, for the recipient of that EDRPOU (none: the address names it).</summary>
+            public SendBlockRecipient(string fileName, byte[] block, string edrpou)
+            {
+                FileName = fileName;
+                Block = block;
+                EDRPOU = edrpou;
+            }
+
             public long CardCode { get; set; }
 
             public string FileName { get; set; }
@@ -23,6 +36,78 @@ namespace ZvitShared.Mechanics
             public byte[] Block { get; set; }
 
             public ContinuationProps ContinuationProps { get; set; }
+
+            /// <summary>The address book row the recipient was picked from, when the caller picked one.</summary>
+            public long? AddrBookId { get; set; }
+
+            /// <summary>The sides of a many-sided document, each sent the block in turn.</summary>
+            public SendBlockRecipientList Sides { get; set; } = new SendBlockRecipientList();
+
+            /// <summary>The file name of the answer the block is (empty for a document of its own).</summary>
+            public string AnswerID { get; set; }
+
+            public string KvtNum { get; set; }
+
+            /// <summary>The send status the header tells; short.MaxValue: the card's stored status.</summary>
+            public DocSendStt SendStt { get; set; } = (DocSendStt)short.MaxValue;
+
+            public string GovFileName { get; set; }
+
+            public string OrigPartnerFileName { get; set; }
+
+            public long DocVer { get; set; } = -1L;
+
+            public int? RouteStage { get; set; }
+
+            public int PartnerCheckResult { get; set; } = -1;
+
+            /// <summary>Sends the document through the tax service's server (its certificate) instead of the address.</summary>
+            public bool UsePostamt { get; set; }
+
+            /// <summary>Sends only a link to the document, not the document.</summary>
+            public bool OnlyHref { get; set; }
+
+            /// <summary>False where the recipient takes its mail unencrypted.</summary>
+            public bool CryptEMail { get; set; } = true;
+
+            public string CharCode { get; set; }
+
+            public string GUID { get; set; }
+
+            public string OWNEREDRPOU { get; set; }
+
+            public short SDoc { get; set; }
+
+            public bool SendMessageAgain { get; set; }
+
+            public string SpecOpFilename { get; set; }
+
+            public string DocName { get; set; }
+
+            public string DocNum { get; set; }
+
+            public DateTime? DocDate { get; set; }
+
+            public bool Multisided { get; set; }
+
+            public int CurrentPosition { get; set; } = -1;
+
+            public bool ExpressNotif { get; set; }
+
+            public string ContactEmail { get; set; }
+
+            /// <summary>The contacts a link to the document goes to.</summary>
+            public List<SpecOpWebDocContact> DocSendContacts { get; set; } = new List<SpecOpWebDocContact>();
+
+            /// <summary>The link to the document, once the sending made one.</summary>
+            public string DocUrl { get; set; }
+
+            /// <summary>The way the message went, as the sending tells it.</summary>
+            public ExchangeMsgWay MsgWay { get; set; }
+
+            public string ErrorMessage { get; set; }
+
+            public string WarnMessage { get; set; }
 
             public int CompareTo(SendBlockRecipient other)
             {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace ZvitShared.Mechanics
@@ -6,6 +7,8 @@ namespace ZvitShared.Mechanics
     {
         public class SendBlockRecipientList : List<SendBlockRecipient>
         {
+            /// <summary>Told the result of each sent block; answering true stops the sending of the rest.</summary>
+            public static Func<SendResult, bool> SendMessageHandler;
         }
     }
 }

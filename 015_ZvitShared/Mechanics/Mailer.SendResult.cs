@@ -28,7 +28,13 @@ namespace ZvitShared.Mechanics
             Fail,
             Normal,
             OK,
-            Success
+            Success,
+            Sended,
+            SendError,
+            NoCertificate,
+            NoFile,
+            SUCCESS,
+            Ok
         }
     }
 }
