@@ -9,5 +9,11 @@ namespace ZvitInterface
 		{
 			nakl.GetNaklSendStatuses(cardCode, p2, out maxKvitType, out curKvitType);
 		}
+
+		/// <summary>The tax service's registration of the invoice (its time and receipt code), in the mailer's ref form.</summary>
+		public static bool GetDPARegInfo(this INakl nakl, long cardCode, ref System.DateTime sendDate, ref string sendCode)
+		{
+			return nakl.GetDPARegInfo(cardCode, out sendDate, out sendCode);
+		}
 	}
 }

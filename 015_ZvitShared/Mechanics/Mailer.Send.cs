@@ -331,6 +331,21 @@ namespace ZvitShared.Mechanics
             return header;
         }
 
+        /// <summary>
+        /// Before a primary document goes out, checks that its firm's own template (the recipient's GUID and char code)
+        /// stands on the global templates' server, where the partner opens it; publishing one needs the user's signature
+        /// (the template designer does it), so a template not published is only logged.
+        /// </summary>
+        private void PushRTFTemplateToServer(SendBlockRecipient recipient, long cardCode, SendContext sendContext)
+        {
+            if (string.IsNullOrEmpty(recipient.GUID) || string.IsNullOrEmpty(recipient.CharCode)
+                || (!string.IsNullOrEmpty(recipient.OWNEREDRPOU) && recipient.OWNEREDRPOU != sendContext.Ctx.FirmEDRPOU))
+                return;
+            if (!ObjHelper.GetRTFTmpl.CheckIsTemplateExists(sendContext.Ctx.FirmCode, recipient.CharCode, true))
+                Logger.LogWarning(className + nameof(PushRTFTemplateToServer),
+                    string.Format("The template {0} ({1}) of card {2} is not published", recipient.CharCode, recipient.GUID, cardCode));
+        }
+
         private void ShowSendError(string message)
         {
             Logger.LogError(className + "Send", message);

@@ -100,6 +100,8 @@ namespace ZvitShared.Mechanics
 		{
 			if (certRow != null && !certRow.IsSERIALNull())
 				OrgCertSk = Ctx.KeysCache.Get(certRow.SERIAL, CertAppointment.cadEcrypt) ?? OrgCertSk;
+			if (!CryptMail)
+				return true;
 			if (OrgCertSk == null)
 			{
 				CertDS.CERTIFDataTable certs = MailerCommons.GetOrgCertBySignLevelForEncipher(Ctx, DocSignState.desValid, true);
@@ -112,7 +114,7 @@ namespace ZvitShared.Mechanics
 						break;
 				}
 			}
-			return OrgCertSk != null || !CryptMail;
+			return OrgCertSk != null;
 		}
 
 		/// <summary>Whether the sending goes through the special operator: required where the caller asks for it.</summary>
