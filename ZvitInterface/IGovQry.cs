@@ -4,6 +4,8 @@ namespace ZvitInterface
 {
 	public interface IGovQry
 	{
+		/// <summary>The request types of the inter-server exchange, whose messages the corporate filter leaves alone.</summary>
+		System.Collections.Generic.List<int> GetReqtypes();
 		void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME);
 		bool CheckGovQryReadDoc(long fCardCode);
 		void ClearFJ1400101_REGByCardCode(long cardCode);

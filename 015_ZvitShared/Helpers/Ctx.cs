@@ -36,6 +36,20 @@ namespace ZvitShared.Helpers
 				HideStatusProgressHandler();
 		}
 
+		/// <summary>Turns the host's menu items of the keys on or off.</summary>
+		public void SetMenuItemsEnabled(string[] keys, bool enabled)
+		{
+			if (SetMenuItemsEnabledHandler != null)
+				SetMenuItemsEnabledHandler(keys, enabled);
+		}
+
+		/// <summary>Shows or hides the host's menu items of the keys.</summary>
+		public void SetMenuItemsVisible(string[] keys, bool visible)
+		{
+			if (SetMenuItemsVisibleHandler != null)
+				SetMenuItemsVisibleHandler(keys, visible);
+		}
+
 		// The calls of the mechanics into their host, each through its handler below; with no handler set, a call
 		// does nothing and a question gets no answer.
 

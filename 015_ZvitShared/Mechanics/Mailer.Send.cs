@@ -332,6 +332,36 @@ namespace ZvitShared.Mechanics
         }
 
         /// <summary>
+        /// Sends again every receipt (KVT operation with its data) the card's journal holds, each to the firm's partner
+        /// address of the EDRPOU the receipt went to, signed with the key and encrypted for the certificate the received
+        /// message was encrypted with; a receipt whose address or block cannot be had is logged and left.
+        /// </summary>
+        public void ReSendAllKvt(long cardCode, byte[] cert, byte[] sKey, string sKeyPwd, byte[] encipherCert)
+        {
+            if (_SendContext == null)
+                _SendContext = new SendContext(_Ctx);
+            if (_SendContext.MailSettings == null)
+                _SendContext.MailSettings = GetMailSettings();
+            IZMail mail = ObjHelper.GetIMail;
+            foreach (ZvitData.DocJournalDS.CARDJOURNALOPERRow row in ObjHelper.GetReps.GetCardJournalByCode(cardCode))
+            {
+                if (row.IsFILETYPENull() || row.FILETYPE != (int)OperFileType.KVT || row.IsDATAFILENull() || row.IsPEDRPOUNull())
+                    continue;
+                ADDRBOOKRow addrRow = GetAddrById(_SendContext, row.PEDRPOU);
+                MailHeader header = MakeHeaderForSend(_SendContext, cardCode, -1, row.FILENAME, _SendContext.MailSettings?.EMAIL,
+                    row.PEDRPOU, row.IsPDEPTNull() ? null : row.PDEPT, addrRow == null || addrRow.IsRCVEMAILNull() ? null : addrRow.RCVEMAIL,
+                    addrRow == null || addrRow.IsRCVNAMENull() ? null : addrRow.RCVNAME, null, null, DocSendStt.Send, null, null, null);
+                byte[] block = MailMsgBlock.MakeBlock(_Ctx.IdUser, header, row.DATAFILE, encipherCert, cert, sKey, sKeyPwd);
+                string messageId = null;
+                ExchangeMsgWay msgWay = ExchangeMsgWay.emwInternet;
+                if (addrRow == null || block == null || !SendBlockByMail(_SendContext, mail, SpecOpUse.Default, row.FILENAME,
+                    addrRow.IsRCVEMAILNull() ? null : addrRow.RCVEMAIL, 1, block, false, null, ref messageId, ref msgWay))
+                    Logger.LogError(className + nameof(ReSendAllKvt), string.Format("The receipt {0} of card {1} is not sent again: {2}",
+                        row.FILENAME, cardCode, messageId));
+            }
+        }
+
+        /// <summary>
         /// Before a primary document goes out, checks that its firm's own template (the recipient's GUID and char code)
         /// stands on the global templates' server, where the partner opens it; publishing one needs the user's signature
         /// (the template designer does it), so a template not published is only logged.

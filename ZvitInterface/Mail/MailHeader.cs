@@ -11,7 +11,7 @@ namespace ZvitInterface.Mail
 	/// empty line; the body follows it. The text is in code page 1251, or 866 for the old plain-text exchange.
 	/// </summary>
 	[Serializable]
-	public class MailHeader
+	public class MailHeader : IEnumerable<KeyValuePair<string, string>>
 	{
 		public const string BlockStart = "TRANSPORT HEADER";
 
@@ -156,6 +156,18 @@ namespace ZvitInterface.Mail
 		{
 			if (_Values.Remove(name))
 				_Order.RemoveAll(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>The values in the order they were added (a header can be written as a collection initializer).</summary>
+		public IEnumerator<KeyValuePair<string, string>> GetEnumerator()
+		{
+			foreach (string name in _Order)
+				yield return new KeyValuePair<string, string>(name, _Values[name]);
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 
 		/// <summary>The header written as the block that goes in front of the body.</summary>

@@ -1,0 +1,5 @@
+// The corporate mail filter names the licence and crypto library's types as ExeCryptor.IProtect and
+// UniCrypt.VerificationOfSignatures beside a using line of ZvitInterface alone; these aliases make those names
+// ZvitInterface's for the whole assembly.
+global using ExeCryptor = ZvitInterface.ExeCryptor;
+global using UniCrypt = ZvitInterface.UniCrypt;
