@@ -55,6 +55,7 @@ namespace ZvitShared.Mechanics
                 }
                 IZMail mail = ObjHelper.GetIMail;
                 ADDRBOOKRow commonAddr = null;
+                bool addrPicked = false;
                 foreach (SendRecipient recipient in par.Recipients)
                 {
                     DOCSIGNDataTable signs = ObjHelper.GetReps.GetDocumentSigningData(null, recipient.DocSignId);
@@ -68,7 +69,13 @@ namespace ZvitShared.Mechanics
                     if (recipient.AddrId.HasValue)
                         addrRow = mail.GetAddrByCode(recipient.AddrId.Value).FirstOrDefault();
                     else
-                        addrRow = commonAddr ?? (commonAddr = SelectAddr(par.AddrType, string.IsNullOrEmpty(recipient.RcvId) ? par.RcvId : recipient.RcvId));
+                    {
+                        // The documents that name no address share the one the user picks, asked once.
+                        if (!addrPicked)
+                            commonAddr = SelectAddr(par.AddrType, string.IsNullOrEmpty(recipient.RcvId) ? par.RcvId : recipient.RcvId);
+                        addrPicked = true;
+                        addrRow = commonAddr;
+                    }
                     if (addrRow == null)
                         continue;
                     List<byte[]> rcvCerts = new List<byte[]>();
