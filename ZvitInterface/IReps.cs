@@ -199,7 +199,7 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.IfrsFormCreateRow> GetIfrsFormCreateA(string charCode);
 		System.Collections.Generic.List<ZvitInterface.IfrsFormCreateRow> GetIfrsFormCreateAK(string charCode);
 		bool GetInTrashStatus(long tmp_code);
-		ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetJournalOperByName(string p1, int? p2, int p3);
+		ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetJournalOperByName(string p1, int p2, int p3);
 		System.Data.DataTable GetKnedpNames();
 		bool GetLastDocReceiver(long cardCode, ZvitInterface.DocSendStt sIGN, out int sender, out string rcvAddresses, out string rcvAddressWithCorrections);
 		System.DateTime GetLastUpdateDate(string docId);
@@ -224,7 +224,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetRROGrp();
 		long GetRTFCardCodeByFileName(object docOriginalName, object firmCode);
 		int GetRegsMaxRowsReq(object idUser);
-		System.Data.DataTable GetRepCode(int code);
+		object GetRepCode(int code);
 		System.Data.DataTable GetRepCodeByNum(string fPerCodeNum);
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default);
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, long formCode, long userID);
@@ -272,7 +272,7 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.ZOrgImpItem> ImportOrg(string fileName, byte[] fileBody, object userID, System.Collections.Generic.List<string> importedOrgs);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportRTFXMLViaXSDDoc(string fileName, byte[] fileBody, object p3, long iDOrg, object userID, ZvitInterface.DocMoveType moveType, bool isBakground, object currentFirm, System.Guid? progressId, object currentFirmEDRPOU);
 		ZvitInterface.ZDocImpItem ImportTNTXml(object currentFirm, object userID, byte[] xBuf2);
-		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default);
+		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUkrTeleComDoc(string pAKAGE_SUBS_SUBTREE, object currentFirm, object userID, object currentFirmEDRPOU, string sf);
 		ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default);
 		ZvitInterface.ZDocImpItem ImportXMLDocToConvert5thForm(string s, byte[] bArr, object currentFirm, object userID, object convertSettings);
@@ -350,7 +350,7 @@ namespace ZvitInterface
 		void SetCardJournalFileType(object cARDCODE, ZvitInterface.OperFileType dPI);
 		void SetConsRules(int formCode, System.Data.DataTable consRules);
 		void SetDocFormCode(long fCardCode, long formCode);
-		void SetDocReceiver(long fCardCode, ZvitInterface.MailAddrType? pdr, object rCVPARENT);
+		void SetDocReceiver(long fCardCode, ZvitInterface.MailAddrType pdr, object rCVPARENT);
 		void SetDocVer(object pImpFilesCardCode, long p2);
 		ZvitData.RepDS.DOCSIGNDataTable SetDocumentToSigningReestr(decimal cardCode, byte[] fileBody, string fileName, int? sign_type = default, string p5 = default);
 		void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref object dt, ref bool printStamp, ref object validationExeption, bool p8, ref object exportStreams, object docAttrs);

@@ -14,5 +14,17 @@ namespace ZvitInterface
 		{
 			reps.GetDocSendSttAndSignNum(fCardCode, out signSendStt, out signNum);
 		}
+
+		/// <summary>The journal operations of the file name, in the corporate filter's form with no receipt number (0).</summary>
+		public static ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetJournalOperByName(this IReps reps, string fileName, int? kvtNum, int p3)
+		{
+			return reps.GetJournalOperByName(fileName, kvtNum ?? 0, p3);
+		}
+
+		/// <summary>Clears the card's receiver, in the corporate filter's form with no address type (None).</summary>
+		public static void SetDocReceiver(this IReps reps, long cardCode, MailAddrType? addrType, object rcvParent)
+		{
+			reps.SetDocReceiver(cardCode, addrType ?? MailAddrType.None, rcvParent);
+		}
 	}
 }
