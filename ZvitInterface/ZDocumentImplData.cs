@@ -13,6 +13,8 @@ namespace ZvitInterface
 		public ZvitInterface.EnableOperations EnableOp;
 		public ZvitInterface.DocErrorInfoList ErrorInfo;
 		public string ExchangeDocID;
+		/// <summary>Where the document stands in an exchange with a partner.</summary>
+		public ZvitInterface.ExchangeStatus ExchangeStatus;
 		public long FCardCode;
 		public ZvitData.RepDS.CARDRow FCardData;
 		public decimal? FCtrlSum;
@@ -50,6 +52,18 @@ namespace ZvitInterface
 		public bool TemplateOwner;
 		/// <summary>The document's data as a data set, held in place of the document in the data-set mode (IsDSDataMode).</summary>
 		public System.Data.DataSet vDocumentDS;
+		/// <summary>The archive's record of an archived document (IsArchivedDoc), which the archive's readers take.</summary>
+		public string XMLArchive;
+
+		public ZDocumentImplData()
+		{
+		}
+
+		/// <summary>Data of a document held on the client only, as the template designer's preview makes it.</summary>
+		public ZDocumentImplData(MELVILIA.Document.VisualDocument document)
+		{
+			FDocument = document;
+		}
 
 		/// <summary>The open document.</summary>
 		public MELVILIA.Document.VisualDocument GetDocumentInstance()
@@ -80,6 +94,22 @@ namespace ZvitInterface
 		public void SaveDocument(ZvitInterface.IReps reps)
 		{
 			reps.Save(this, false);
+		}
+
+		/// <summary>The template of a primary document as its view reads it; null for a document of another kind.</summary>
+		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplate(long userId)
+		{
+			ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl = FTmpl as ZvitInterface.RTFDoc.ZRTFTemplateImplData;
+			return tmpl == null ? null : tmpl.GetRTFTemplate(userId);
+		}
+
+		/// <summary>
+		/// A copy of the document's data that goes to the server to be saved, so the open data the view keeps
+		/// working on is not the object handed over.
+		/// </summary>
+		public ZDocumentImplData GetPreparedForSaveCopy()
+		{
+			return (ZDocumentImplData)MemberwiseClone();
 		}
 
 		/// <summary>Lets go of what the open document holds; the data stays readable, marked disposed.</summary>

@@ -177,6 +177,26 @@ namespace ZvitShared.Helpers
 		public Func<PrintOtherDocInfoArgs, bool> CallFormPrintOtherDocInfoHandler;
 		public Action<string, string, string> ShowShutDownStationHandler;
 		public Action<NaklMainTableList, NaklMainTableList, SignerChecker> CorrectSignersHanlder;
+
+		private SignerChecker _SignerChecker, _RROSignerChecker, _RTFSignerChecker;
+
+		/// <summary>The firm's check of the signers of its tax invoices, made on first use and kept with the firm.</summary>
+		public SignerChecker SignerChecker
+		{
+			get { return _SignerChecker ?? (_SignerChecker = new SignerChecker(FirmCode, FirmEDRPOU)); }
+		}
+
+		/// <summary>The firm's check of the signers of its cash registers' documents (RRO).</summary>
+		public SignerChecker RROSignerChecker
+		{
+			get { return _RROSignerChecker ?? (_RROSignerChecker = new SignerChecker(FirmCode, FirmEDRPOU)); }
+		}
+
+		/// <summary>The firm's check of the signers its primary documents name.</summary>
+		public SignerChecker RTFSignerChecker
+		{
+			get { return _RTFSignerChecker ?? (_RTFSignerChecker = new SignerChecker(FirmCode, FirmEDRPOU)); }
+		}
 		public Func<DataTable, string, string, Dictionary<string, object>> GetRefBookRecordHandler;
 		public Func<string, string, string, string, DateTime?, List<SpecOpWebDocContact>> GetDocContactListHandler;
 		public Func<string> GetWarnMessageHandler;

@@ -42,6 +42,37 @@ namespace ZvitInterface.RTFDoc
 		public ZvitData.RTFTmplDS.RDTMPLLINKSRow TmplLinkRow;
 		public bool isCopied;
 
+		public ZRTFTemplateImplData()
+		{
+		}
+
+		/// <summary>A template known by its data set only, as the template designer's preview makes it.</summary>
+		public ZRTFTemplateImplData(ZvitData.RTFTmplDS tmplDS)
+		{
+			TmplDS = tmplDS;
+		}
+
+		/// <summary>The number of the document made from the template (its card's NUM).</summary>
+		public string DocNum
+		{
+			get { return TmplDS == null || TmplDS.RDCARD.Count == 0 || TmplDS.RDCARD[0].IsNUMNull() ? null : TmplDS.RDCARD[0].NUM; }
+		}
+
+		/// <summary>The date of the document made from the template (its card's DOCDATE).</summary>
+		public System.DateTime? DocDate
+		{
+			get { return TmplDS == null || TmplDS.RDCARD.Count == 0 || TmplDS.RDCARD[0].IsDOCDATENull() ? (System.DateTime?)null : TmplDS.RDCARD[0].DOCDATE; }
+		}
+
+		/// <summary>
+		/// What the template says of its documents, read from the template's document as it was opened for the user
+		/// (the server opens a template for a user, so the user's number names whose copy this is).
+		/// </summary>
+		public RTFTemplate GetRTFTemplate(long userId)
+		{
+			return new RTFTemplate(CharCode, RtfDocTmpl);
+		}
+
 		/// <summary>Lets go of the template's document.</summary>
 		public void Dispose()
 		{

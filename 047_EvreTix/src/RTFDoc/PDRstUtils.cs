@@ -19,7 +19,7 @@ namespace EvreTix.RTFDoc
     /// view shows), each document given as a DocInfo: what the register row (or the open document)
     /// says of it.
     /// </summary>
-    public static class PDRstUtils
+    public static partial class PDRstUtils
     {
         /// <summary>
         /// A document as a register sees it: its card, number, name, send states to the partner and to
@@ -343,6 +343,54 @@ namespace EvreTix.RTFDoc
             });
             if (showMsg)
                 ShowBlockingListMsg(actionName, blockedList);
+            return true;
+        }
+
+        private static bool? _CanAutoSendArchive;
+
+        /// <summary>
+        /// The items of the automatic export (the register of the automatic processing, the export to folders of
+        /// the sending) are shown when the current firm's documents are exported automatically (the server's
+        /// GetAutoExportPdfValue is set); asked once and kept until ResetCanAutoSendArchive.
+        /// </summary>
+        public static bool CanShowAutoExportItem()
+        {
+            if (_CanAutoSendArchive == null)
+                _CanAutoSendArchive = ObjHelper.GetReps.GetAutoExportPdfValue(Client.Globals.CurrentFirm) != 0;
+            return _CanAutoSendArchive.Value;
+        }
+
+        /// <summary>Forgets the kept answer of CanShowAutoExportItem (after the archives changed), so it is asked again.</summary>
+        public static void ResetCanAutoSendArchive()
+        {
+            _CanAutoSendArchive = null;
+        }
+
+        /// <summary>
+        /// A document with no signing queue of its own may be put for signing when the firm's signing settings give
+        /// it one (the signers of the sending side); otherwise, when asked, the user is told to set the signers up.
+        /// </summary>
+        public static bool CanSetDocumentForSign(long cardCode, SDoc sDocType, bool showMsg)
+        {
+            SignInfo[] queue = ObjHelper.GetReps.GetDocSignInfoQueue(cardCode, Client.Globals.CurrentFirm, RTFDocumentSignersSide.Counterpart);
+            if (queue != null && queue.Length > 0)
+                return true;
+            if (showMsg)
+                MsgBox.Show("Для документів цього типу (" + sDocType + ") не налаштовано підписантів. Налаштуйте підписання документів.",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>The tax invoices may be put for signing when each of them may; the user is told of the first that may not.</summary>
+        public static bool CanSetDocumentForSign(NaklMainTableList naklList)
+        {
+            if (naklList == null)
+                return false;
+            foreach (NaklMainTableItem item in naklList)
+            {
+                if (!CanSetDocumentForSign(item.CardCode, NaklFunction.IsPNForm(item.FormCode) ? SDoc.SDoc2DFColibtain : SDoc.SDoc2DFNdsCorrectionCalculation, true))
+                    return false;
+            }
             return true;
         }
 
