@@ -97,7 +97,7 @@ namespace ZvitInterface
 		}
 
 		/// <summary>The template of a primary document as its view reads it; null for a document of another kind.</summary>
-		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplate(long userId)
+		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplate(long userId = 0)
 		{
 			ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl = FTmpl as ZvitInterface.RTFDoc.ZRTFTemplateImplData;
 			return tmpl == null ? null : tmpl.GetRTFTemplate(userId);

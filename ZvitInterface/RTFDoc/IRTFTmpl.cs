@@ -31,6 +31,8 @@ namespace ZvitInterface.RTFDoc
 		System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default);
 		void GetTemplateParams(object rtfOrgCode, string charCode, string gUID, object p4, ref object tmplPar);
 		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplatesWithAccessCheck(int currentFirm, ZvitInterface.RTFDoc.RTFDocPart codePart, int userId, int idgrp, ZvitInterface.SDoc sDocType, string edrpou = null);
+		/// <summary>The templates of every type of the group that the user may reach (the type filter left out: SDoc.Undefined).</summary>
+		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplatesWithAccessCheck(int currentFirm, ZvitInterface.RTFDoc.RTFDocPart codePart, int userId, int idgrp, string edrpou);
 		ZvitData.RTFTmplDS.RDTMPLGRPDataTable GetTmplGroups(long currentFirm, string currentFirmEDRPOU);
 		ZvitData.RTFTmplDS GetTmplGroups2(object currentFirm, object userID, string currentFirmEDRPOU, ZvitInterface.RTFDoc.RTFDocPart aLL, object oNLY_NOT_SHOW, System.Collections.Generic.List<ZvitInterface.SDoc> showSdocList);
 		void InsertDocExpPdf(long cardCode, long idorg);

@@ -68,7 +68,7 @@ namespace ZvitInterface.RTFDoc
 		/// What the template says of its documents, read from the template's document as it was opened for the user
 		/// (the server opens a template for a user, so the user's number names whose copy this is).
 		/// </summary>
-		public RTFTemplate GetRTFTemplate(long userId)
+		public RTFTemplate GetRTFTemplate(long userId = 0)
 		{
 			return new RTFTemplate(CharCode, RtfDocTmpl);
 		}

@@ -43,6 +43,11 @@ namespace ZvitPublishedObjects.Server
 			return DataFactory.GetZInterface<IRTFsDataMgr>().GetTemplatesWithAccessCheck(currentFirm, codePart, userId, idgrp, sDocType, edrpou);
 		}
 
+		public RTFDocDS.RDTEMPLATEDataTable GetTemplatesWithAccessCheck(int currentFirm, RTFDocPart codePart, int userId, int idgrp, string edrpou)
+		{
+			return GetTemplatesWithAccessCheck(currentFirm, codePart, userId, idgrp, SDoc.Undefined, edrpou);
+		}
+
 		public void AddTmplGrp(int getParentId, string getParentName, bool p3, object currentFirm) { throw new NotImplementedException(); }
 
 		public bool CheckIsGrpChild(int idGrp, int getParentId) { throw new NotImplementedException(); }

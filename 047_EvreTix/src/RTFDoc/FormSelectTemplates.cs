@@ -58,7 +58,7 @@ namespace EvreTix.RTFDoc
       /// Панель вибору
       /// </summary>
       /// <param name="idGrp"></param>
-      public FormSelectTemplates(int? idGrp)
+      public FormSelectTemplates(int? idGrp = null)
       {
          InitializeComponent();
          if (Client.Globals.InteropMode != PrgInteropMode.Standalone)
