@@ -132,5 +132,49 @@ namespace EvreTix.RTFDoc
             BuildAndShowProtocol(proto, true);
             return sent;
         }
+        /// <summary>
+        /// Opens an archived document for reading: a form document in the form editor, a primary document in its RTF
+        /// view on the part asked; the tab is made the current one when asked.
+        /// </summary>
+        public static void OpenDocViewFromArchive(long cardCode, RTFDocPart rtfPart, bool isNakl, string charCode, bool activateControl)
+        {
+            ZDocumentImplData docData = ObjHelper.GetReps.OpenDocumentFromArchive(cardCode);
+            if (docData == null)
+                return;
+            docData.IsArchivedDoc = true;
+            docData.ReadOnly = true;
+            if (isNakl)
+            {
+                DocManager.OpenDocView(docData, null, SubSystems.RTFDocs, false, null, activateControl);
+                return;
+            }
+            RTFView.UCDoc view = new RTFView.UCDoc(cardCode, rtfPart, docData, null, null, true, true, false, SubSystems.RTFDocs);
+            Client.Globals.MainWindow.LinkControl(view);
+            if (activateControl)
+                Client.Globals.MainWindow.ActivateControl(view);
+        }
+
+        /// <summary>
+        /// Opens a document of the register for editing, when the user may view the register's documents: a
+        /// document whose card has a form in the form editor, else (a primary document of the type sDocType) in
+        /// its RTF view; the tab is made the current one when asked.
+        /// </summary>
+        public static void edit_Execute(long cardCode, object sDocType, RTFDocPart rtfPart, SubSystemSettingsCollection accessSettings,
+            string charCode, bool activateControl = true)
+        {
+            if (!IsUserAccessible(SettingsType.PrimaryDocsView, accessSettings, true))
+                return;
+            long formCode = ObjHelper.GetReps.GetFormCodeByCardCode(cardCode);
+            if (formCode > 0)
+            {
+                DocManager.OpenDocView(ObjHelper.GetReps.OpenDocument(cardCode, false), null, SubSystems.RTFDocs, false, null, activateControl);
+                return;
+            }
+            ZDocumentImplData docData = ObjHelper.GetReps.OpenDocument(cardCode, false);
+            RTFView.UCDoc view = new RTFView.UCDoc(cardCode, rtfPart, docData, null, null, false, false, false, SubSystems.RTFDocs);
+            Client.Globals.MainWindow.LinkControl(view);
+            if (activateControl)
+                Client.Globals.MainWindow.ActivateControl(view);
+        }
     }
 }

@@ -395,6 +395,112 @@ namespace EvreTix.RTFDoc
         }
 
         /// <summary>
+        /// The template's lost body named by an error, whether it came as it is or wrapped by the call that met it;
+        /// null for any other error.
+        /// </summary>
+        public static RTFBlobMissingException GetCustomException(Exception ex)
+        {
+            for (Exception e = ex; e != null; e = e.InnerException)
+            {
+                RTFBlobMissingException missing = e as RTFBlobMissingException;
+                if (missing != null)
+                    return missing;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The state of the open document as the register's panel tells it: its send state, then how many of its
+        /// signing queue's stages have signed, and each stage by the signing settings' name of its signer.
+        /// </summary>
+        public static string GetDocStateText(ZDocumentImplData docData, IList<SignInfo> signQueue)
+        {
+            if (docData == null)
+                return string.Empty;
+            StringBuilder sb = new StringBuilder();
+            sb.Append("Стан: ").Append(docData.FDocSendStt);
+            if (signQueue == null || signQueue.Count == 0)
+                return sb.ToString();
+            int signed = docData.FDocSignData == null || docData.FDocSignData.IsSIGNNUMNull() ? 0 : docData.FDocSignData.SIGNNUM;
+            sb.AppendLine().Append("Підписано ").Append(Math.Min(signed, signQueue.Count)).Append(" з ").Append(signQueue.Count);
+            ISignSettings settings = MELVILIAEnvironment.GetObject<ISignSettings>();
+            Dictionary<DocSignState, string> names = settings == null ? null : settings.GetSignerDefNames();
+            for (int i = 0; i < signQueue.Count; i++)
+            {
+                string name;
+                if (names == null || !names.TryGetValue(signQueue[i].SignState, out name))
+                    name = signQueue[i].SignState.ToString();
+                sb.AppendLine().Append(i < signed ? "+ " : "- ").Append(name);
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Deletes the documents: those in the recycle bin for good, the others into the recycle bin; a document on
+        /// its way (signing for sending, being sent) or held open elsewhere is left and named to the user. Needs the
+        /// recycle bin's right and the user's yes; true when at least one was deleted.
+        /// </summary>
+        public static bool del_Execute(DocInfoList docInfoList, SubSystemSettingsCollection accessSettings)
+        {
+            if (docInfoList == null || docInfoList.Count == 0 || !IsUserAccessible(SettingsType.PrTrash, accessSettings, true))
+                return false;
+            bool forGood = docInfoList.TrueForAll(d => d.InTrash);
+            if (MsgBox.Show(forGood ? "Видалити обрані документи остаточно?" : "Перемістити обрані документи до кошика?",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return false;
+            List<BlockedDocInfo> blocked = null;
+            bool done = false;
+            foreach (DocInfo info in docInfoList)
+            {
+                if (!CanProcessDeleteOperation(info))
+                {
+                    if (blocked == null)
+                        blocked = new List<BlockedDocInfo>();
+                    blocked.Add(new BlockedDocInfo { CardCode = (int)info.CardCode, BlockingMessage = info.DocName + " № " + info.DocNum });
+                    continue;
+                }
+                if (CheckForBlocking(info.CardCode, info.DocNum, info.DocName, "Видалення", ref blocked, false))
+                    continue;
+                if (info.InTrash)
+                {
+                    ObjHelper.GetReps.DeleteDocument(info.CardCode);
+                    ObjHelper.GetReps.AddDelDocFromTrashEvent((int)info.CardCode, Client.Globals.UserID);
+                }
+                else
+                {
+                    ObjHelper.GetReps.SaveInTrashStatus(Client.Globals.UserID, info.CardCode, true);
+                }
+                done = true;
+            }
+            if (blocked != null && blocked.Count > 0)
+                ShowBlockingListMsg("Видалення", blocked);
+            return done;
+        }
+
+        /// <summary>
+        /// Copies the documents for the current firm (the server's CopyDocument), those not held open elsewhere;
+        /// the copies' data, or null when the user may not create documents in the register or nothing was copied.
+        /// </summary>
+        public static List<ZDocumentImplData> copy_Execute(RTFDocPart rtfPart, DocInfoList docInfoList, SubSystemSettingsCollection accessSettings)
+        {
+            if (docInfoList == null || docInfoList.Count == 0 || !IsUserAccessible(SettingsType.PrimaryDocsCreate, accessSettings, true))
+                return null;
+            List<ZDocumentImplData> copies = new List<ZDocumentImplData>();
+            List<BlockedDocInfo> blocked = null;
+            foreach (DocInfo info in docInfoList)
+            {
+                if (CheckForBlocking(info.CardCode, info.DocNum, info.DocName, "Копіювання", ref blocked, false))
+                    continue;
+                ZDocumentImplData copy = ObjHelper.GetReps.CopyDocument(info.CardCode, Client.Globals.CurrentFirm);
+                if (copy != null)
+                    copies.Add(copy);
+            }
+            if (blocked != null && blocked.Count > 0)
+                ShowBlockingListMsg("Копіювання", blocked);
+            return copies.Count > 0 ? copies : null;
+        }
+
+        /// <summary>
         /// Shows the protocol of a sending: a line for each document (only the failed ones when asked),
         /// with what the sending said of it and its warning; modal, or left open beside the work.
         /// </summary>
