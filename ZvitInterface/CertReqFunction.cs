@@ -19,5 +19,18 @@ namespace ZvitInterface
 		{
 			return IsCertReqForm(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
 		}
+		/// <summary>
+		/// A request to cancel (or block) certificates: the forms 003 and 004 of the Z01 and Z02 families (Z0100301,
+		/// Z0100401, Z0200301, Z0200401), whose table TAB1 lists the certificates the request is about.
+		/// </summary>
+		public static bool IsCertCancelForm(string charCode)
+		{
+			return IsCertReqForm(charCode) && (charCode.Substring(3, 3) == "003" || charCode.Substring(3, 3) == "004");
+		}
+
+		public static bool IsCertCancelForm(long formCode)
+		{
+			return IsCertCancelForm(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
+		}
 	}
 }
