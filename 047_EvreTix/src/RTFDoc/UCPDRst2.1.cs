@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using ZvitClientInterface;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using static ZvitData.RTFDocDS;
+
+namespace EvreTix.RTFDoc
+{
+    /// <summary>
+    /// The register's members its other pieces call and the first commit lacks: the third stage of its filtering
+    /// (the documents of the chosen state), the blocked documents' check, the rows of a group and the grids' and
+    /// timer's handlers.
+    /// </summary>
+    public partial class UCPDRst2
+    {
+        private bool _BlinkOn;
+
+        /// <summary>
+        /// The third stage of the filtering: the documents of the chosen part, type and state, over the register's
+        /// period (the month of its date, or the year), or the whole recycle bin.
+        /// </summary>
+        protected virtual void PerformFilterStage3(bool checkForLock)
+        {
+            if (checkForLock && (_lockReloadGrid != 0 || _lockFilterStage3 != 0))
+                return;
+            PDNavFltrItem filter = CurStateFilter;
+            if (filter == null)
+                return;
+            DateTime perDate = _params == null ? DateTime.Today : _params.PerDate;
+            bool byMonth = _params == null || _params.PerChkType == PeriodChkType.pctMonth;
+            RTFGalsaRixParams prms = new RTFGalsaRixParams
+            {
+                IDOrg = Client.Globals.CurrentFirm,
+                UserID = Client.Globals.UserID,
+                PartCode = _RtfPartMode,
+                Route = filter.Route,
+                DocSendStts = filter.States.Count > 0 ? filter.States.ToArray() : null,
+                DocStatuses = filter.Statuses.Count > 0 ? filter.Statuses.ToArray() : null,
+                NaklSendDpaStatuses = filter.NaklSendDpaStatuses.Count > 0 ? filter.NaklSendDpaStatuses.ToArray() : null,
+                DocTypeCode = (SDoc)DocTypeCodeFilter,
+                IsJournalAutoProc = _IsAutoProc,
+                DateBeg = byMonth ? new DateTime(perDate.Year, perDate.Month, 1) : new DateTime(perDate.Year, 1, 1),
+            };
+            prms.DateEnd = byMonth ? prms.DateBeg.AddMonths(1) : prms.DateBeg.AddYears(1);
+            _lockReloadGrid++;
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                SwitchToGridData(filter.InRecycle ? DataSwitch.RecycleData : DataSwitch.PrimaryDocsData, filter.RstFilter, prms);
+            }
+            finally
+            {
+                _lockReloadGrid--;
+                Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// True when the row's document is held open elsewhere: it is added to the blocked list, shown at once when
+        /// asked.
+        /// </summary>
+        protected virtual bool CheckForBlocking(RDRSTRow row, string actionName, ref List<string> blockedList, bool showMsg)
+        {
+            if (row == null || !ObjHelper.GetBlockedResource.IsResourceBlocking(row.CARDCODE))
+                return false;
+            if (blockedList == null)
+                blockedList = new List<string>();
+            string name = row.IsDOCNAMENull() ? string.Empty : row.DOCNAME;
+            blockedList.Add(row.IsNUMNull() || string.IsNullOrEmpty(row.NUM) ? name : name + " № " + row.NUM);
+            if (showMsg)
+                ShowBlockingListMsg(actionName, blockedList);
+            return true;
+        }
+
+        /// <summary>Lists the documents the action left alone because they were blocked; nothing when none were.</summary>
+        protected virtual void ShowBlockingListMsg(string actionName, List<string> blockedList)
+        {
+            if (blockedList == null || blockedList.Count == 0)
+                return;
+            MsgBox.Show("Операцію \"" + actionName + "\" не виконано для заблокованих документів:" + Environment.NewLine
+                + string.Join(Environment.NewLine, blockedList), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>The data rows under a group-by row, through the groups inside it.</summary>
+        protected virtual void FillRowsForGroup(UltraGridGroupByRow groupRow, ref List<UltraGridRow> rows)
+        {
+            if (rows == null)
+                rows = new List<UltraGridRow>();
+            foreach (UltraGridRow row in groupRow.Rows)
+            {
+                UltraGridGroupByRow inner = row as UltraGridGroupByRow;
+                if (inner != null)
+                    FillRowsForGroup(inner, ref rows);
+                else
+                    rows.Add(row);
+            }
+        }
+
+        /// <summary>A change of the selection brings the operations' menu items to the rows now selected.</summary>
+        private void ugRst_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
+        {
+            RefreshRowOpMenuItems();
+        }
+
+        /// <summary>The states with unread documents blink in the tree: bold and plain in turn.</summary>
+        private void timerBlinkNew_Tick(object sender, EventArgs e)
+        {
+            _BlinkOn = !_BlinkOn;
+            foreach (Infragistics.Win.UltraWinTree.UltraTreeNode node in tvStt.Nodes)
+                BlinkNode(node);
+        }
+
+        private void BlinkNode(Infragistics.Win.UltraWinTree.UltraTreeNode node)
+        {
+            PDNavFltrItem item = node.Tag as PDNavFltrItem;
+            if (item != null && item.HasUnread)
+                node.Override.NodeAppearance.FontData.Bold = _BlinkOn ? Infragistics.Win.DefaultableBoolean.True : Infragistics.Win.DefaultableBoolean.False;
+            foreach (Infragistics.Win.UltraWinTree.UltraTreeNode child in node.Nodes)
+                BlinkNode(child);
+        }
+
+        /// <summary>A double click on a document waiting for its operation opens the document.</summary>
+        private void ugOpWaitRst_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
+        {
+            if (e.Row == null || e.Row.Cells["CARDCODE"].Value == null || e.Row.Cells["CARDCODE"].Value is DBNull)
+                return;
+            OpenDocView(Convert.ToInt64(e.Row.Cells["CARDCODE"].Value), false, false);
+        }
+    }
+}
