@@ -36,6 +36,52 @@ namespace ZvitShared.TextControl
 			return null;
 		}
 
+		/// <summary>The text field under the point of the text control; null when the point is on no field.</summary>
+		public static TXTextControl.TextField GetTextFieldFromLocation(TXTextControlAdapterCommon adapter, System.Drawing.Point location)
+		{
+			TXTextControl.TextControl tc = adapter.TextControl;
+			int index = tc.GetCharIndexFromPosition(location);
+			foreach (TXTextControl.TextField field in tc.TextFields)
+			{
+				if (index >= field.Start - 1 && index < field.Start - 1 + field.Length)
+					return field;
+			}
+			return null;
+		}
+
+		/// <summary>True when the table cell holds nothing but the data field.</summary>
+		public static bool HasTableCellSingleDBData(TXTextControl.TableCell cell, TXTextControl.TextField field)
+		{
+			return cell != null && field != null && cell.Text.Trim() == field.Text.Trim();
+		}
+
+		/// <summary>
+		/// Gives each table of the document's description the number of the text's table that shows its fields (the
+		/// field's extended property tableid), as the designer finds a table's description by the table under the
+		/// caret.
+		/// </summary>
+		public static void CalcTableID(TXTextControlAdapterCommon adapter, MELVILIA.Document.RTFDocument doc)
+		{
+			if (doc == null || doc.Properties == null)
+				return;
+			TXTextControl.TextControl tc = adapter.TextControl;
+			foreach (TXTextControl.Table table in tc.Tables)
+			{
+				foreach (TXTextControl.TextField field in tc.TextFields)
+				{
+					if (field.Start < table.Start || field.Start >= table.Start + table.Length)
+						continue;
+					string name = ZvitInterface.RTFDoc.RtfFieldsHelper.RemoveLeftAndRightCharField(field.Text);
+					foreach (PropertyInfo prop in doc.Properties)
+					{
+						PropertyXInfo xProp = prop as PropertyXInfo;
+						if (xProp != null && prop.Type == TypeProperty.Table && FindPropertyInfo(prop.PropertyTable, name) != null)
+							xProp.ExtendedProperties["tableid"] = table.ID;
+					}
+				}
+			}
+		}
+
 		static PctDS.HBPCTTYPDataTable _HBPCType;
 		static PctDS.HBOPTYPDataTable _HBOpType;
 
