@@ -11,13 +11,12 @@ namespace ZvitShared.TextControl
 {
 	/// <summary>
 	/// A primary document shown as its template's text with the fields filled in, on the desktop: the template's
-	/// text goes into a text control, each field (|NAME|) shows the document's value, a value typed in a field goes
+	/// text goes into the view (a text control itself), each field (|NAME|) shows the document's value, a value typed in a field goes
 	/// back to the document, and the current field is told to the host. The view is its own controller.
 	/// </summary>
-	public class TXTextDesktopControlAdapter : UserControl, ITXController
+	public class TXTextDesktopControlAdapter : TXTextControl.TextControl, ITXController
 	{
 		private readonly ZDocumentImplData _DocImpl;
-		private readonly TXTextControl.TextControl _TextControl;
 		private int _BuiltImages;
 		private bool _Building;
 
@@ -25,10 +24,8 @@ namespace ZvitShared.TextControl
 		public TXTextDesktopControlAdapter(Ctx ctx, ZDocumentImplData docImpl)
 		{
 			_DocImpl = docImpl;
-			_TextControl = new TXTextControl.TextControl { Dock = DockStyle.Fill };
-			_TextControl.TextFieldEntered += TextControl_TextFieldEntered;
-			_TextControl.Changed += TextControl_Changed;
-			Controls.Add(_TextControl);
+			TextFieldEntered += TextControl_TextFieldEntered;
+			Changed += TextControl_Changed;
 		}
 
 		public ITXController Controller { get { return this; } }
@@ -48,7 +45,7 @@ namespace ZvitShared.TextControl
 		}
 
 		/// <summary>True when the pictures in the text changed since it was built.</summary>
-		public bool ImagesUpdated { get { return _TextControl.Images.Count != _BuiltImages; } }
+		public bool ImagesUpdated { get { return Images.Count != _BuiltImages; } }
 
 		public event SelectedTxtEdChangedEventHandler SelectedTxtEdChanged;
 
@@ -61,18 +58,18 @@ namespace ZvitShared.TextControl
 			try
 			{
 				if (!string.IsNullOrEmpty(rtf))
-					_TextControl.Load(rtf, TXTextControl.StringStreamType.RichTextFormat);
+					Load(rtf, TXTextControl.StringStreamType.RichTextFormat);
 				VisualDocument doc = _DocImpl == null ? null : _DocImpl.GetDocumentInstance();
 				if (doc != null)
 				{
-					foreach (TXTextControl.TextField field in _TextControl.TextFields)
+					foreach (TXTextControl.TextField field in TextFields)
 					{
 						string name = FieldName(field);
 						if (doc.GetPropertyInfoByName(name) != null)
 							field.Text = doc.GetTableField("MAIN", 0, name, false) ?? string.Empty;
 					}
 				}
-				_BuiltImages = _TextControl.Images.Count;
+				_BuiltImages = Images.Count;
 			}
 			finally
 			{
@@ -84,19 +81,19 @@ namespace ZvitShared.TextControl
 		public void BuildedReportPostproc()
 		{
 			bool readOnly = _DocImpl == null || _DocImpl.ReadOnly || _DocImpl.IsArchivedDoc;
-			foreach (TXTextControl.TextField field in _TextControl.TextFields)
+			foreach (TXTextControl.TextField field in TextFields)
 				field.Editable = !readOnly;
 		}
 
 		public void SetInputFocus()
 		{
-			_TextControl.Focus();
+			Focus();
 		}
 
 		/// <summary>A row added to the table of the current field, the text built again.</summary>
 		public void InsertNewDocTableRow()
 		{
-			TXTextControl.TextField field = _TextControl.TextFields.GetItem();
+			TXTextControl.TextField field = TextFields.GetItem();
 			string table = field == null ? null : TableOf(FieldName(field));
 			if (table == null)
 				return;
@@ -141,7 +138,7 @@ namespace ZvitShared.TextControl
 		{
 			if (_Building || _DocImpl == null || _DocImpl.ReadOnly)
 				return;
-			TXTextControl.TextField field = _TextControl.TextFields.GetItem();
+			TXTextControl.TextField field = TextFields.GetItem();
 			VisualDocument doc = _DocImpl.GetDocumentInstance();
 			if (field == null || doc == null)
 				return;
