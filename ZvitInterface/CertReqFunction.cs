@@ -37,11 +37,18 @@ namespace ZvitInterface
 			return IsCertExtensionReqForm((long)formCode);
 		}
 
-		/// <summary>The forms that list certificates to cancel or block: the Z01003, Z01004, Z02003 and Z02004 families.</summary>
+		/// <summary>
+		/// A request to cancel (or block) certificates: the forms 003 and 004 of the Z01 and Z02 families (Z0100301,
+		/// Z0100401, Z0200301, Z0200401), whose table TAB1 lists the certificates the request is about.
+		/// </summary>
 		public static bool IsCertCancelForm(string charCode)
 		{
-			return charCode != null && charCode.Length == 8
-				&& (charCode.StartsWith("Z01003") || charCode.StartsWith("Z01004") || charCode.StartsWith("Z02003") || charCode.StartsWith("Z02004"));
+			return IsCertReqForm(charCode) && (charCode.Substring(3, 3) == "003" || charCode.Substring(3, 3) == "004");
+		}
+
+		public static bool IsCertCancelForm(long formCode)
+		{
+			return IsCertCancelForm(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode));
 		}
 	}
 }
