@@ -10,3 +10,7 @@ global using Const = ZvitShared.Const;
 // The journal of the automatic processing and the licence information name the document flow's parameters as
 // IDFDocParams beside no using line of ZvitInterface.DocFlow; this alias makes that name ZvitInterface.DocFlow's.
 global using IDFDocParams = ZvitInterface.DocFlow.IDFDocParams;
+// The document core names the texts of the monthly personification as MonthPers beside using lines of both ZvitData
+// (whose data set has that name too, always written in full there) and EvreTix.Properties; this alias makes the
+// name the texts' for the whole assembly.
+global using MonthPers = EvreTix.Properties.MonthPers;

@@ -65,5 +65,6 @@ namespace ZvitInterface
 		SaveCryptDoc = 1L << 56,
 		Move = 1L << 57,
 		AddNaklDoc = 1L << 58,
+		Notes = 1L << 59,
 	}
 }

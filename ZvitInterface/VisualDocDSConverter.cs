@@ -120,5 +120,29 @@ namespace ZvitInterface
 		{
 			return value == DBNull.Value ? null : value;
 		}
+
+		/// <summary>The type of a document's property that holds the values of a data column of this type.</summary>
+		public static TypeProperty GetPropertyInfoByType(Type dataType)
+		{
+			return ConvertorPropertyValue.MapType(dataType);
+		}
+
+		/// <summary>The cell of the form's layout that shows the document's own field (of no table), or null.</summary>
+		public static MELVILIA.Report.ReportDBCell GetReportDBCell(MELVILIA.Report.ReportShema shema, PropertyInfo property)
+		{
+			if (shema == null || property == null)
+				return null;
+			foreach (MELVILIA.Report.ReportRow row in shema.Rows)
+			{
+				foreach (MELVILIA.Report.ReportCell cell in row.Cells)
+				{
+					MELVILIA.Report.ReportDBCell dbCell = cell as MELVILIA.Report.ReportDBCell;
+					if (dbCell != null && string.IsNullOrEmpty(dbCell.Table)
+						&& string.Equals(dbCell.FieldName, property.Name, StringComparison.OrdinalIgnoreCase))
+						return dbCell;
+				}
+			}
+			return null;
+		}
 	}
 }

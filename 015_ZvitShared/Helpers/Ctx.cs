@@ -104,6 +104,13 @@ namespace ZvitShared.Helpers
 			return QueryCommentHandler != null ? QueryCommentHandler(documentName, caption, check, partnerEdrpou) : null;
 		}
 
+		/// <summary>Shows the names of the documents whose partner has no tax number, under the caption.</summary>
+		public void ShowFormAbsentIPN(List<string> docNames, string caption)
+		{
+			if (ShowFormAbsentIPNHandler != null)
+				ShowFormAbsentIPNHandler(docNames, caption);
+		}
+
 		public string GetWarnMessageRet()
 		{
 			return GetWarnMessageRetHandler != null ? GetWarnMessageRetHandler() : null;
@@ -183,6 +190,9 @@ namespace ZvitShared.Helpers
 		public Func<string> GetWarnMessageRetHandler;
 		public Func<long, bool, bool> DocFlowSubSysEnabledHandler;
 		public Action ExportPlannedPdfDocumentsHandler;
+		public Action<List<string>> ShowErrorHandler;
+		public Action<List<string>, string> ShowFormAbsentIPNHandler;
+		public Action<ZvitShared.Mechanics.ResolvePartnerFormParams> ResolvePartnerInfoMismatchHandler;
 		public Func<string, Dictionary<string, string>> _GetUserConfigHandler;
 		public Action<string, Dictionary<string, string>> _SaveUserConfigHandler;
 

@@ -56,6 +56,49 @@ namespace ZvitShared.Helpers
 			}
 		}
 
+		/// <summary>
+		/// The context of the main organisation of the given context's firm (the firm itself when it has no main
+		/// organisation), for the same user and settings: the checkers of the signers are kept there.
+		/// </summary>
+		public static CtxDetached GetMainOrgInstance(Ctx ctx)
+		{
+			long orgCode = ctx.MainOrg > 0 ? ctx.MainOrg : ctx.FirmCode;
+			return GetInstance(orgCode, ctx.IdUser, ctx.UseOCSP_TSP, ctx.UseGovTSP, ctx.PrintDocRek, orgCode == ctx.FirmCode ? ctx : null);
+		}
+
+		/// <summary>The context already made for the organisation with this EDRPOU code, or null.</summary>
+		public static CtxDetached GetExistingInstance(string edrpou)
+		{
+			lock (_Instances)
+			{
+				foreach (CtxDetached ctx in _Instances.Values)
+				{
+					if (!string.IsNullOrEmpty(edrpou) && ctx.FirmEDRPOU == edrpou)
+						return ctx;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>Drops the sessional keys of every context made so far.</summary>
+		public static void ClearAllTempKeys()
+		{
+			lock (_Instances)
+			{
+				foreach (CtxDetached ctx in _Instances.Values)
+					ctx.ClearTempKeys();
+			}
+		}
+
+		/// <summary>The checker of the signers of tax invoices.</summary>
+		public SignerChecker SignerChecker { get; } = new SignerChecker();
+
+		/// <summary>The checker of the signers of primary (RTF) documents.</summary>
+		public SignerChecker RTFSignerChecker { get; } = new SignerChecker();
+
+		/// <summary>The checker of the signers of cash register (RRO) documents.</summary>
+		public SignerChecker RROSignerChecker { get; } = new SignerChecker();
+
 		public override SharedKeysCache KeysCache
 		{
 			get { return _KeysCache; }

@@ -181,6 +181,12 @@ namespace ZvitClientInterface.Client
                 .CurrentEvent(eventType, eventText, (int)UserID, Environment.MachineName, CurrentFirm, cardcode);
         }
 
+        /// <summary>Writes to the server's journal that the card was made as a copy of a document.</summary>
+        public static void CopyEventDoc(long cardCode)
+        {
+            CurrentEvent(LogEnum.Created, "Документ створено копіюванням", cardCode);
+        }
+
         /// <summary>
         /// True when the licence of the current organisation lets the subsystem run, as the main window
         /// asks before it opens one.

@@ -675,7 +675,7 @@ namespace MELVILIA.Document.MetaInfo
         /// must already be boxed enums or ints of the right type, because they are cast, not
         /// converted.
         /// </summary>
-        private void SetParam(string name, object value)
+        protected void SetParam(string name, object value)
         {
             switch (name)
             {

@@ -653,5 +653,11 @@ namespace MELVILIA.Document.MetaInfo
                     return string.Empty;
             }
         }
+
+        /// <summary>Applies one named setting of the property ("name", "type", "dictionary", ...), as the editors of a form's fields set them.</summary>
+        public new void SetParam(string name, object value)
+        {
+            base.SetParam(name, value);
+        }
     }
 }
