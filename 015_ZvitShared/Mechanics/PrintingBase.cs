@@ -1,6 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using MELVILIA.Report;
 using ZvitInterface;
+using ZvitInterface.MessageParsingData;
 using ZvitShared.Helpers;
+using ZvitShared.MessageParsing;
 
 namespace ZvitShared.Mechanics
 {
@@ -61,6 +69,195 @@ namespace ZvitShared.Mechanics
 				ObjHelper.GetUser.GetPrintPageNumsSettings(_Ctx.IdUser, out pageNumbers, out firstPageNumber);
 				return firstPageNumber;
 			}
+		}
+
+		/// <summary>
+		/// The signers of the document as its layout shows them (ReportShema.QrSignerInfoImage): the QR code of its
+		/// first signer when the context prints the signers as QR codes, else none.
+		/// </summary>
+		public static void SetDocInfoQR(Ctx ctx, ZDocumentImplData docData, MELVILIA.Document.VisualDocument visualDoc)
+		{
+			if (visualDoc == null)
+				return;
+			Image image = null;
+			OpInfo opInfo = ctx.ShowSignersInQR ? GetSignOpInfo(docData) : null;
+			if (opInfo != null)
+			{
+				List<Image> images = null;
+				SignersInfoQR.FillSignersInfo_QR(opInfo, docData.FCardCode, docData, ctx, ref images);
+				if (images != null && images.Count > 0)
+					image = images[0];
+			}
+			visualDoc.Report.QrSignerInfoImage = image;
+		}
+
+		/// <summary>
+		/// The text of the document's signers that its layout prints beside the QR code (ReportShema.SignersText),
+		/// one line a signer, when the context fills the signers' information; with <paramref name="refresh"/> the
+		/// shown report is rebuilt with it.
+		/// </summary>
+		public static void FillSigners(Ctx ctx, bool refresh, ZDocumentImplData docData, MethodInvoker rebuild, bool forPrint)
+		{
+			MELVILIA.Document.VisualDocument visualDoc = docData.GetDocumentInstance();
+			if (visualDoc == null)
+				return;
+			OpInfo opInfo = ctx.FillSignerInfo ? GetSignOpInfo(docData) : null;
+			string text = null;
+			if (opInfo != null && opInfo.Signers != null && opInfo.Signers.Count > 0)
+			{
+				StringBuilder sb = new StringBuilder("Підписи документа:");
+				sb.AppendLine();
+				foreach (OpSigner signer in opInfo.Signers)
+				{
+					sb.AppendFormat("{0}; {1}; {2}; {3}; SN: {4}", string.IsNullOrEmpty(signer.DRFO) ? signer.EDRPOU : signer.DRFO,
+						signer.Name, signer.Title, signer.Issuer, signer.SN);
+					sb.AppendLine();
+				}
+				text = sb.ToString();
+			}
+			visualDoc.Report.SignersText = text;
+			if (refresh && rebuild != null)
+				rebuild();
+		}
+
+		/// <summary>
+		/// The picture cells of the layout that show a signature (file names with IMGBUHSIGN, IMGDIRSIGN, IMGPREDSTAMP)
+		/// by the signing state that shows them, each with its own IsSign; they are hidden until that state is
+		/// reached (as UCDocEdit's own check does it). Null when the layout has none.
+		/// </summary>
+		public static Dictionary<DocSignState, object[]> CheckForSignImages(ZDocumentImplData docData, MELVILIA.Document.VisualDocument visualDoc)
+		{
+			Dictionary<DocSignState, object[]> signImageList = null;
+			if (visualDoc == null || !docData.FTmpl.HasImages)
+				return null;
+			foreach (ReportRow row in visualDoc.Report.Rows)
+			{
+				foreach (ReportCell cell in row.Cells)
+				{
+					ReportImageCell imgCell = cell as ReportImageCell;
+					if (imgCell == null)
+						continue;
+					string ext = Path.GetExtension(imgCell.FileName);
+					if (string.IsNullOrEmpty(ext))
+						continue;
+					string fn = imgCell.FileName.Replace(ext, "").ToUpper();
+					DocSignState state;
+					if (fn.Contains("IMGBUHSIGN"))
+						state = DocSignState.BuhgalterSigned;
+					else if (fn.Contains("IMGDIRSIGN"))
+						state = DocSignState.DirectorSigned;
+					else if (fn.Contains("IMGPREDSTAMP"))
+						state = DocSignState.FullSigned;
+					else
+						continue;
+					if (signImageList == null)
+						signImageList = new Dictionary<DocSignState, object[]>();
+					imgCell.CanDraw = false;
+					signImageList.Add(state, new object[] { imgCell.IsSign, imgCell });
+					imgCell.IsSign = true;
+				}
+			}
+			return signImageList;
+		}
+
+		/// <summary>
+		/// Shows the signature pictures of the signing states the document has reached (its signers' roles in the
+		/// signature block; the stamp's also once it is signed in full) and hides the others.
+		/// </summary>
+		public static void RefreshDocSignImages(Ctx ctx, ZDocumentImplData docData, MELVILIA.Designer.Control.ViewVisualDocument view,
+			Dictionary<DocSignState, object[]> signImageList)
+		{
+			if (signImageList == null)
+				return;
+			List<DocSignState> reached = GetReachedSignStates(docData);
+			foreach (KeyValuePair<DocSignState, object[]> item in signImageList)
+			{
+				ReportImageCell cell = (ReportImageCell)item.Value[1];
+				bool show = reached.Contains(item.Key);
+				cell.CanDraw = show;
+				cell.IsSign = show ? (bool)item.Value[0] : true;
+			}
+		}
+
+		/// <summary>
+		/// The report's pictures of the signatures (Report.SignerImages) by the stamp they stand for: those of the
+		/// signing states the document has reached.
+		/// </summary>
+		public static void RefreshDocSignImages(Ctx ctx, ZDocumentImplData docData, Dictionary<StampKind, List<Image>> signerImages,
+			Dictionary<DocSignState, object[]> signImageList)
+		{
+			signerImages.Clear();
+			if (signImageList == null)
+				return;
+			List<DocSignState> reached = GetReachedSignStates(docData);
+			foreach (KeyValuePair<DocSignState, object[]> item in signImageList)
+			{
+				ReportImageCell cell = (ReportImageCell)item.Value[1];
+				if (!reached.Contains(item.Key) || cell.FileBuff == null || cell.FileBuff.Length == 0)
+					continue;
+				StampKind kind = item.Key == DocSignState.BuhgalterSigned ? StampKind.BuhSign
+					: item.Key == DocSignState.DirectorSigned ? StampKind.DirSign : StampKind.Stamp;
+				List<Image> images;
+				if (!signerImages.TryGetValue(kind, out images))
+					signerImages[kind] = images = new List<Image>();
+				images.Add(Image.FromStream(new MemoryStream(cell.FileBuff)));
+			}
+		}
+
+		/// <summary>Places the signature pictures of the document being printed, when the settings print them.</summary>
+		public void PlaceSigns(ZDocumentImplData docData)
+		{
+			if (_ViewVisualDoc == null)
+				return;
+			Dictionary<DocSignState, object[]> signImageList = CheckForSignImages(docData, _ViewVisualDoc.VisualDocument);
+			if (PrintSignImages)
+				RefreshDocSignImages(_Ctx, docData, _ViewVisualDoc, signImageList);
+		}
+
+		/// <summary>The signing states whose pictures show: the roles of the signers in the card's signature block.</summary>
+		private static List<DocSignState> GetReachedSignStates(ZDocumentImplData docData)
+		{
+			List<DocSignState> reached = new List<DocSignState>();
+			if (docData.FDocSendStt == DocSendStt.Signed)
+				reached.Add(DocSignState.FullSigned);
+			OpInfo opInfo = GetSignOpInfo(docData);
+			if (opInfo == null || opInfo.Signers == null)
+				return reached;
+			foreach (OpSigner signer in opInfo.Signers)
+			{
+				switch (ZvitInterface.RTFDoc.RDUtils.GetSendSttForSignState(signer.SignState))
+				{
+					case DocSendStt.ForBuhSign:
+						reached.Add(DocSignState.BuhgalterSigned);
+						break;
+					case DocSendStt.NadForDirSign:
+						reached.Add(DocSignState.DirectorSigned);
+						break;
+					case DocSendStt.PosForStampSign:
+						reached.Add(DocSignState.FullSigned);
+						break;
+				}
+			}
+			return reached;
+		}
+
+		/// <summary>The signers of the card's signature block (its first signed row in the signing register), or null.</summary>
+		private static OpInfo GetSignOpInfo(ZDocumentImplData docData)
+		{
+			if (docData == null || docData.FCardCode <= 0)
+				return null;
+			ZvitData.RepDS.DOCSIGNDataTable dt = ObjHelper.GetReps.GetDocumentSigningData(docData.FCardCode, null);
+			if (dt == null)
+				return null;
+			foreach (ZvitData.RepDS.DOCSIGNRow row in dt)
+			{
+				if (row.IsSIGNFILENull() || row.SIGNFILE == null || row.SIGNFILE.Length == 0)
+					continue;
+				OpInfo opInfo;
+				DocOpParser.ParseOpBlock(row.SIGNFILE, false, out opInfo, true, true);
+				return opInfo;
+			}
+			return null;
 		}
 
 		public virtual void Dispose()

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using ZvitClientInterface;
+using ZvitData;
+using ZvitInterface;
+
+namespace EvreTix.Doc
+{
+    // The signing of a list of documents, which the sending and the registers call and the first commit lacks.
+    public static partial class DocManager
+    {
+        /// <summary>
+        /// Puts each document into the signing register (its entry kept, or made from its export) and keeps the
+        /// register's row in the document's FDocSignData.
+        /// </summary>
+        public static void SetDocToSignReestr(List<ZDocumentImplData> docs, SubSystems subSystem)
+        {
+            foreach (ZDocumentImplData doc in docs)
+            {
+                RepDS.DOCSIGNDataTable dt = DocOperations.PrepareForSignData(doc.FCardCode, subSystem);
+                doc.FDocSignData = dt != null && dt.Count > 0 ? dt[0] : null;
+            }
+        }
+
+        /// <summary>
+        /// Signs the documents as one packet (one choice of keys for each signing role) in one crypto session;
+        /// with <paramref name="skipSignedDocs"/> the documents already signed in full are left as they are.
+        /// False when a document cannot be put into the signing register or the signing stops.
+        /// </summary>
+        public static bool SignDocumentList(List<ZDocumentImplData> docs, bool skipSignedDocs, bool isBackground, Guid? transId, SubSystems subSystem)
+        {
+            RepDS.DOCSIGNDataTable itemsToSign = new RepDS.DOCSIGNDataTable();
+            ZFormPartSubSys subSystemType = default(ZFormPartSubSys);
+            foreach (ZDocumentImplData doc in docs)
+            {
+                if (skipSignedDocs && doc.FDocSendStt == DocSendStt.Signed)
+                    continue;
+                SetDocToSignReestr(new List<ZDocumentImplData> { doc }, subSystem);
+                if (doc.FDocSignData == null)
+                {
+                    if (!isBackground)
+                        MsgBox.Show(string.Format("Документ {0} не вдалося підготувати до підпису.", doc.FDocumentName));
+                    return false;
+                }
+                itemsToSign.ImportRow(doc.FDocSignData);
+                subSystemType = doc.SubSystemType;
+            }
+            if (itemsToSign.Count == 0)
+                return true;
+            Guid? ownTrans = transId == null ? DocSigner.BeginCryptoTrans() : null;
+            try
+            {
+                return DocSigner.MakePackDocsSign(itemsToSign, subSystemType, subSystem, transId ?? ownTrans);
+            }
+            finally
+            {
+                if (ownTrans != null)
+                    DocSigner.EndCryptoTrans(ownTrans);
+            }
+        }
+
+        /// <summary>The signing of <see cref="SignDocumentList(List{ZDocumentImplData}, bool, bool, Guid?, SubSystems)"/> for cards given by their codes.</summary>
+        public static bool SignDocumentList(List<long> cardCodes, bool skipSignedDocs, SubSystems subSystem)
+        {
+            List<ZDocumentImplData> docs = new List<ZDocumentImplData>();
+            try
+            {
+                foreach (long cardCode in cardCodes)
+                    docs.Add(RepManagerObject.OpenDocumentWithoutData(cardCode, true));
+                return SignDocumentList(docs, skipSignedDocs, false, null, subSystem);
+            }
+            finally
+            {
+                foreach (ZDocumentImplData doc in docs)
+                    RepManagerObject.CloseDocument(doc.FCardCode);
+            }
+        }
+    }
+}
