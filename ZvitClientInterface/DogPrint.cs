@@ -1,25 +1,86 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Text;
 using System.Windows.Forms;
+using ZvitInterface;
+using ZvitShared.Helpers;
+using ZvitShared.MessageParsing;
 
 namespace ZvitClientInterface
 {
     /// <summary>
-    /// Prints the text of a text box on the printer the user chooses, page after page, in the box's font.
+    /// Prints the text of a text box on the printer the user chooses, page after page, in the box's font; or the
+    /// texts of documents' receipts.
     /// </summary>
     public class DogPrint : IDisposable
     {
         private readonly PrintDocument _Document = new PrintDocument();
-        private readonly string _Text;
+        private string _Text;
         private readonly Font _Font;
         private int _Printed;
+        private bool _PrinterRefused;
 
         public DogPrint(TextBoxBase textBox)
         {
-            _Text = textBox.Text ?? string.Empty;
-            _Font = textBox.Font;
+            _Text = textBox?.Text ?? string.Empty;
+            _Font = textBox?.Font ?? Control.DefaultFont;
             _Document.PrintPage += Document_PrintPage;
+        }
+
+        /// <summary>A printer of the documents' receipts (<see cref="PrintOtherDocInfo(bool, long, PrintDocAddInfo, bool)"/>).</summary>
+        public DogPrint()
+            : this(null)
+        {
+        }
+
+        /// <summary>Prints on the printer of these settings (a document's print hands on its own).</summary>
+        public DogPrint(TextBoxBase textBox, PrinterSettings printerSettings)
+            : this(textBox)
+        {
+            if (printerSettings != null)
+                _Document.PrinterSettings = printerSettings;
+        }
+
+        /// <summary>
+        /// Prints the texts of the card's receipts that <paramref name="info"/> asks for (Kvt1, Kvt2: the receipts of
+        /// that number in the card's journal); with <paramref name="askPrinter"/> the printer is asked for first, and
+        /// when the user refuses it nothing more is printed by this printer.
+        /// </summary>
+        public void PrintOtherDocInfo(bool askPrinter, long cardCode, PrintDocAddInfo info, bool isArchivedDoc = false)
+        {
+            if (askPrinter)
+            {
+                using (PrintDialog dialog = new PrintDialog { Document = _Document, UseEXDialog = true })
+                {
+                    _PrinterRefused = dialog.ShowDialog() != DialogResult.OK;
+                }
+            }
+            if (_PrinterRefused)
+                return;
+            StringBuilder text = new StringBuilder();
+            ZvitData.DocJournalDS.CARDJOURNALOPERDataTable receipts = ObjHelper.GetReps.GetCardJournalOnlyKvtData(cardCode, (int)Client.Globals.UserID);
+            foreach (ZvitData.DocJournalDS.CARDJOURNALOPERRow row in receipts)
+            {
+                int number = row.IsKVTNUMNull() ? 0 : row.KVTNUM;
+                bool wanted = (number == 1 && (info & PrintDocAddInfo.Kvt1) != 0) || (number == 2 && (info & PrintDocAddInfo.Kvt2) != 0);
+                if (!wanted || row.IsDATAFILENull())
+                    continue;
+                if (text.Length > 0)
+                    text.AppendLine().AppendLine();
+                text.Append(DocOpParser.ParseOpBlock(row.DATAFILE));
+            }
+            if (text.Length == 0)
+                return;
+            _Text = text.ToString();
+            _Printed = 0;
+            _Document.Print();
+        }
+
+        /// <summary>The print of <see cref="PrintOtherDocInfo(bool, long, PrintDocAddInfo, bool)"/> on the printer already chosen.</summary>
+        public void PrintOtherDocInfo(long cardCode, PrintDocAddInfo info)
+        {
+            PrintOtherDocInfo(false, cardCode, info);
         }
 
         /// <summary>Asks for the printer, then prints the whole text on it.</summary>

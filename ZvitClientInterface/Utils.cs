@@ -235,5 +235,36 @@ namespace ZvitClientInterface
         {
             return CultureInfo.InstalledUICulture.NumberFormat.NumberDecimalSeparator[0];
         }
+
+        /// <summary>
+        /// Before the signatures of a card are dropped (its return to editing): true when the card holds none, or
+        /// when the user agrees to drop the signatures of its signers, whom the question names; with
+        /// <paramref name="showMessageResult"/> a card with no signatures is told too.
+        /// </summary>
+        public static bool CheckSigners(long cardCode, bool showMessageResult)
+        {
+            List<string> signers = new List<string>();
+            ZvitData.RepDS.DOCSIGNDataTable dt = ZvitInterface.ObjHelper.GetReps.GetDocumentSigningData(cardCode, null);
+            foreach (ZvitData.RepDS.DOCSIGNRow row in dt)
+            {
+                if (row.IsSIGNFILENull() || row.SIGNFILE == null || row.SIGNFILE.Length == 0)
+                    continue;
+                ZvitInterface.MessageParsingData.OpInfo opInfo;
+                ZvitShared.MessageParsing.DocOpParser.ParseOpBlock(row.SIGNFILE, false, out opInfo, true, true);
+                if (opInfo != null && opInfo.Signers != null)
+                {
+                    foreach (ZvitInterface.MessageParsingData.OpSigner signer in opInfo.Signers)
+                        signers.Add(signer.Name + (string.IsNullOrEmpty(signer.Title) ? "" : " (" + signer.Title + ")"));
+                }
+            }
+            if (signers.Count == 0)
+            {
+                if (showMessageResult)
+                    MsgBox.Show("Документ не містить підписів.", MessageBoxIcon.Information);
+                return true;
+            }
+            return MsgBox.Show("Документ підписано:" + Environment.NewLine + string.Join(Environment.NewLine, signers) + Environment.NewLine
+                + "Підписи буде видалено. Продовжити?", MessageBoxButtons.YesNo) == DialogResult.Yes;
+        }
     }
 }

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using MELVILIA.Config;
+using ZvitClientInterface;
+using ZvitInterface;
+using ZvitInterface.Adm;
+using ZvitInterface.Doc;
+using ZvitInterface.ExeCryptor;
+using ZvitShared.Client;
+using EvreTix.Doc;
+
+namespace EvreTix
+{
+    // The export of the edited document to its XML file, which the menu's "export" runs and the first commit lacks
+    // in this editor; it goes as UCDocEdit's own export does.
+    public partial class UCDocEdit2
+    {
+        public virtual void ExportDocument()
+        {
+            if (!IsToolBaseAccess("export"))
+                return;
+            if (!SubSystemAccess.IsAccess(_SubSystem, SettingsType.ExportDoc, true))
+                return;
+            if (_EditParams != null)
+            {
+                PerformActionEventArgs e = new PerformActionEventArgs();
+                _EditParams.OnExportDocument(this, e);
+                if (e.Performed)
+                    return;
+            }
+
+            IProtect prot = MELVILIAEnvironment.GetObject<IProtect>();
+            SubSystems modUfile = SubSystems.UFile;
+            SubSystems modNedoc = _SubSystem;
+            if (ObjHelper.GetReps.GetFormPart(FDocData.FormCode) == 58)
+            {
+                modNedoc = SubSystems.NaturalMen;
+                modUfile = SubSystems.NaturalMen;
+            }
+            KeyChkResult res = prot.CanProcessDocDate(Client.Globals.CurrentFirm, FDocData.FTmpl.FTmplData.CHARCODE, FDocData.FCardData.PERDATE,
+                FDocData.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization, modNedoc, Client.Globals.InteropMode == PrgInteropMode.ZvitAllTax);
+            if (res == KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.ZvitAllTax && !prot.CanRunModule(Client.Globals.CurrentFirm, modUfile))
+            {
+                MsgBox.Show("Потрібно придбати ліцензію на доступ до сервісу ZALSARIA Звітність до НБУ. Зверніться, будь ласка, до свого обслуговуючого партнера", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (res != KeyChkResult.Ok)
+                return;
+
+            string dirName;
+            string defFileName;
+            ZDocExportKind kind;
+            bool exportWithKvt;
+            ZFormPart formPart = (ZFormPart)ObjHelper.GetReps.GetFormPart(FDocData.FormCode);
+            FormExportParams frm;
+            if (FDocData.FTmpl.FTmplData.EMAILABLE != 1 || formPart == ZFormPart.Form2175 || formPart == ZFormPart.FormUFP || formPart == ZFormPart.FormPart3)
+                frm = new FormExportParams(false, true);
+            else if (CertReqFunction.IsCertReqForm(FDocData.FormCode))
+                frm = new FormExportParams(true);
+            else if (!ObjHelper.GetReps.IsEDocsPart(formPart))
+                frm = new FormExportParams(false, true);
+            else
+                frm = new FormExportParams();
+            using (frm)
+            {
+                frm.MultiFile = false;
+                if (NaklFunction.IsRNNForm(FDocData.FormCode))
+                    frm.isRnn = true;
+                frm.CharCodeFileName = FDocData.FTmpl.FTmplData.CHARCODE;
+                if (frm.ShowDialog(Client.Globals.MainWindow.Win32Window) != DialogResult.OK)
+                    return;
+                dirName = frm.Dir;
+                defFileName = frm.FileName;
+                kind = frm.ExportKind;
+                exportWithKvt = frm.ExportWithKvt;
+            }
+            SaveDocument(false);
+
+            List<ZDocExpItem> xmlForSend = new List<ZDocExpItem>();
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                try
+                {
+                    if (kind == ZDocExportKind.OneFile)
+                    {
+                        if (IsFSSMainForm || IsFSSDodForm)
+                        {
+                            xmlForSend.Add(FormSelectFSSExpDoc.ShowForm(FDocData.FCardData.PERDATE));
+                        }
+                        else
+                        {
+                            WRITE_YOUR_ID writeId = WRITE_YOUR_ID.InCss;
+                            if (!String.IsNullOrEmpty(dirName) && !Client.Globals.InZvit && ObjHelper.GetReps.GetFormPart(FDocData.FormCode) == 0)
+                                writeId = WRITE_YOUR_ID.NotMiga;
+                            xmlForSend = DocOperations.ExportToXml(FDocData.FCardCode, true, writeId);
+                        }
+                    }
+                    else
+                    {
+                        if (exportWithKvt)
+                        {
+                            List<long> cardcodes = new List<long>();
+                            if (NaklFunction.IsRNNForm(FDocData.FormCode))
+                            {
+                                NaklGalsaRixType rstType = NaklFunction.GetRstTypeByForm(FDocData.FormCode);
+                                foreach (long cd in ObjHelper.GetNakl.GetAllCardcodesByPeriodAndNaklType(FDocData.FCardData.PERDATE, FDocData.FCardData.PERTYPE,
+                                    Client.Globals.CurrentFirm, rstType, Client.Globals.IsCurrFirmJur, false))
+                                {
+                                    if (!cardcodes.Contains(cd))
+                                        cardcodes.Add(cd);
+                                }
+                            }
+                            if (!cardcodes.Contains(FDocData.FCardCode))
+                                cardcodes.Add(FDocData.FCardCode);
+                            ZDocExpItem zDoc;
+                            List<long> cardCodes;
+                            RepManagerObject.ExportListToXmlV3WithClassif(cardcodes, exportWithKvt, out zDoc, out cardCodes);
+                            xmlForSend.Add(zDoc);
+                        }
+                        else
+                        {
+                            xmlForSend.Add(RepManagerObject.ExportToXmlV3WithClassif(FDocData.FCardCode, exportWithKvt));
+                        }
+                        xmlForSend[0].FileName = defFileName;
+                    }
+                }
+                catch (Exception innerEx)
+                {
+                    throw innerEx.InnerException?.InnerException ?? innerEx;
+                }
+            }
+            catch (ExportZDocXMlException ex)
+            {
+                if (ex.ExportErrorCode == 10)
+                    throw;
+                MsgBox.Show(ex.Message, Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            catch (Exception ex)
+            {
+                MsgBox.Show(ex.Message);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+            if (xmlForSend == null || xmlForSend.Count == 0 || xmlForSend[0] == null)
+                return;
+
+            if (DocManager.SaveExportDocument(dirName, xmlForSend, FDocData.FTmpl.FTmplData.CHARCODE, FDocData.FCardCode, FDocData.FCardData.PERDATE,
+                FDocData.FCardData.PERTYPE, _SubSystem, !exportWithKvt))
+            {
+                StringBuilder info = new StringBuilder();
+                foreach (ZDocExpItem zdoc in xmlForSend)
+                {
+                    if (zdoc == null)
+                        continue;
+                    if (info.Length > 0)
+                        info.AppendLine();
+                    info.AppendLine(DocEdit.SaveExpFileMess);
+                    info.AppendLine(Path.Combine(Path.GetFullPath(dirName), zdoc.FileName));
+                }
+                MsgBox.Show(info.ToString(), Client.Globals.PrgName);
+            }
+        }
+    }
+}
