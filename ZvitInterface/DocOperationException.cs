@@ -8,5 +8,17 @@ namespace ZvitInterface
 		public DocOperationException(string message) : base(message) { }
 		public DocOperationException(string message, Exception innerException) : base(message, innerException) { }
 		public int OperErrorCode;
+
+		/// <summary>
+		/// The codes of OperErrorCode that the checks of the VAT accounts give (numbered from 1 in the order the
+		/// register's handler names them; 0 stays the unset code).
+		/// </summary>
+		public enum ExceptionOperationErr
+		{
+			CheckAccountNDSHT_AVIP = 1,
+			CheckAccountNDSHT_NotAssetOst = 2,
+			CheckAccountNDSHT_WorkShopNull = 3,
+			CheckAccountNDSHT_DocNotFinancial = 4,
+		}
 	}
 }

@@ -9,6 +9,8 @@ namespace ZvitInterface
 
 		public ZvitInterface.DocSignState SignState;
 		public string[] Signers;
+		/// <summary>The signing level of each named signer, by the signer's place in Signers; where it is shorter, the stage's own level.</summary>
+		public int[] SignersLevel;
 		public bool SendEmail;
 		public bool SaveNextStt;
 

@@ -13,6 +13,8 @@ namespace ZvitInterface
 		public ZvitInterface.EnableOperations EnableOp;
 		public ZvitInterface.DocErrorInfoList ErrorInfo;
 		public string ExchangeDocID;
+		/// <summary>Where the document stands in the exchange with the accounting system (IReps.SaveExchangeStatus).</summary>
+		public ZvitInterface.ExchangeStatus ExchangeStatus;
 		public long FCardCode;
 		public ZvitData.RepDS.CARDRow FCardData;
 		public decimal? FCtrlSum;
@@ -50,6 +52,14 @@ namespace ZvitInterface
 		public bool TemplateOwner;
 		/// <summary>The document's data as a data set, held in place of the document in the data-set mode (IsDSDataMode).</summary>
 		public System.Data.DataSet vDocumentDS;
+		/// <summary>The archive an archived document (IsArchivedDoc) was opened from, which its journal and signatures are read from.</summary>
+		public string XMLArchive;
+
+		/// <summary>The copy of the document's data that is handed to the server's save, so that the server never holds the open one.</summary>
+		public ZDocumentImplData GetPreparedForSaveCopy()
+		{
+			return (ZDocumentImplData)MemberwiseClone();
+		}
 
 		/// <summary>The open document.</summary>
 		public MELVILIA.Document.VisualDocument GetDocumentInstance()
