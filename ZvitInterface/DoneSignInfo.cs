@@ -1,4 +1,5 @@
 using System;
+using ZvitData;
 
 namespace ZvitInterface
 {
@@ -11,6 +12,14 @@ namespace ZvitInterface
 		public string PosName;
 		public ZvitInterface.DocSignState SignState;
 		public string SignerName;
+		/// <summary>The certificate's code in the register, where the signature was made by a registered certificate.</summary>
+		public long CertCode;
+		public string Serial;
+		/// <summary>The answer of an approval made in place of a signature (full response, refusal), with its comment.</summary>
+		public ZvitInterface.DocSendStt Response;
+		public string Comment;
+		/// <summary>The last signature before this one that names its signer.</summary>
+		public DoneSignInfo LastSignInfo;
 
 		public DoneSignInfo()
 		{
@@ -21,6 +30,47 @@ namespace ZvitInterface
 		{
 			CertSk = certSk;
 			SignState = signState;
+		}
+
+		/// <summary>An approval at the signing stage (no key): the answer, who gave it and the comment.</summary>
+		public DoneSignInfo(DocSignState signState, DocSendStt response, string drfo, string signerName, string comment)
+		{
+			SignState = signState;
+			Response = response;
+			Drfo = drfo;
+			SignerName = signerName;
+			Comment = comment;
+		}
+
+		/// <summary>A signature by the registered certificate of this code (0 when none) and serial.</summary>
+		public DoneSignInfo(long certCode, DocSignState signState, string serial, string drfo, string signerName, string posName)
+		{
+			CertCode = certCode;
+			SignState = signState;
+			Serial = serial;
+			Drfo = drfo;
+			SignerName = signerName;
+			PosName = posName;
+		}
+
+		/// <summary>A signature by the registered certificate of this code, its serial, codes and name taken from its first row.</summary>
+		public DoneSignInfo(long certCode, DocSignState signState, CertDS.CERTIFDataTable certTable, string posName)
+			: this(certCode, signState, null, null, null, posName)
+		{
+			if (certTable != null && certTable.Count > 0)
+			{
+				Serial = certTable[0].SERIAL;
+				Drfo = certTable[0].DRFO;
+				SignerName = certTable[0]["ISNAME"] as string;
+			}
+		}
+
+		/// <summary>The signer's name: the one given, else the key's certificate's.</summary>
+		public string GetSignerName()
+		{
+			if (!string.IsNullOrEmpty(SignerName))
+				return SignerName;
+			return CertSk != null ? CertSk.SignerName : null;
 		}
 	}
 }
