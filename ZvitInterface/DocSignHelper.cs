@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.IO;
+using ZvitData;
+using ZvitInterface.UniCrypt;
 
 namespace ZvitInterface
 {
@@ -97,6 +101,99 @@ namespace ZvitInterface
 		public static SignInfo[] CreateSignQueueList(long firmCode, ZFormPartSubSys subSystemType = default)
 		{
 			return MELVILIA.Config.MELVILIAEnvironment.GetObject<ISignSettings>().GetSignInfoList(firmCode, subSystemType);
+		}
+
+		/// <summary>
+		/// The picture (PNG) of a firm's stamp that has no image of its own: the firm's name and its EDRPOU code on two
+		/// lines, drawn as a signature's label is.
+		/// </summary>
+		public static byte[] GetStampImageData(string name, string edrpou)
+		{
+			return GetImgFileBuffer((name ?? String.Empty) + Environment.NewLine + (edrpou ?? String.Empty), DocSignState.Stamp, 96);
+		}
+
+		/// <summary>
+		/// A certificate's description for the journal and the messages: its serial number and its term.
+		/// Empty when the row or its serial is missing.
+		/// </summary>
+		public static string GetCertDescr(CertDS.CERTIFRow certRow)
+		{
+			if (certRow == null || certRow.RowState == DataRowState.Deleted || certRow.RowState == DataRowState.Detached
+				|| certRow.IsNull("SERIAL"))
+				return String.Empty;
+			string descr = certRow["SERIAL"].ToString();
+			if (!certRow.IsNull("DTFROM") && !certRow.IsNull("DTEND"))
+				descr += String.Format(" ({0:dd.MM.yyyy} - {1:dd.MM.yyyy})", certRow["DTFROM"], certRow["DTEND"]);
+			return descr;
+		}
+
+		/// <summary>
+		/// The name of the set of signatures that signs the subsystem's documents. The set of the tax invoices (dn)
+		/// and of the primary documents (unddoc) carry the names the signing settings give them; any other set is
+		/// named by its subsystem.
+		/// </summary>
+		public static string GetSignCmplName(ZFormPartSubSys subSys)
+		{
+			switch (subSys)
+			{
+				case ZFormPartSubSys.dn:
+					return "Податкові накладні, Додаток 2 та Первинні документи";
+				case ZFormPartSubSys.unddoc:
+					return "Первинні документи";
+				default:
+					return subSys.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Writes a signature made on a document to its signing row: the number of signatures made (signNum) and the
+		/// signer's kind. With saveDocSign the row goes to the server (IReps.SaveDocSignRow); with saveDocStatus the
+		/// document's status becomes Signed; with addJournalOper the signature is entered in the document's journal
+		/// under the user's login and the signer's name is stored as the document's signer. Returns the document's
+		/// status after the signature. The network version saves through the same server object.
+		/// </summary>
+		public static DocSendStt SaveDocSignRow(RepDS.DOCSIGNRow docSignRow, DoneSignInfo doneSignInfo, int signNum, string userLogin,
+			bool isNetRealization, bool saveDocSign = true, bool saveDocStatus = true, bool addJournalOper = false)
+		{
+			IReps reps = ObjHelper.GetReps;
+			docSignRow.SIGNNUM = signNum;
+			if (doneSignInfo != null)
+				docSignRow.SIGNTYPE = (int)doneSignInfo.SignState;
+			DocSendStt sendStt = DocSendStt.Signed;
+			if (saveDocSign)
+				reps.SaveDocSignRow(docSignRow.Table as RepDS.DOCSIGNDataTable);
+			if (docSignRow.IsCARDCODENull())
+				return sendStt;
+			if (saveDocStatus)
+				reps.SaveDocSTT(docSignRow.CARDCODE, (int)sendStt);
+			if (addJournalOper)
+			{
+				reps.AddCardJournalOper(docSignRow.CARDCODE, docSignRow.IsFILENAMENull() ? null : docSignRow.FILENAME, OperFileType.none,
+					sendStt, null, null, 0, 0, doneSignInfo?.CertSk?.CertEDRPOU, null, userLogin);
+				string signerName = doneSignInfo?.SignerName ?? doneSignInfo?.CertSk?.SignerName;
+				if (!String.IsNullOrEmpty(signerName))
+					reps.SaveDocSigner(docSignRow.CARDCODE, signerName);
+			}
+			return sendStt;
+		}
+
+		/// <summary>
+		/// Stores the pictures of the signatures made on an outgoing document of the firm: the server draws them from the
+		/// signers' certificates (IReps.SaveDocSignImages, route 2, outgoing).
+		/// </summary>
+		public static void SaveSignImages(long cardCode, long orgCode, List<DoneSignInfo> doneSignInfoList)
+		{
+			List<UAExtCertInfo> signCertList = new List<UAExtCertInfo>();
+			if (doneSignInfoList != null)
+			{
+				foreach (DoneSignInfo doneSignInfo in doneSignInfoList)
+				{
+					UAExtCertInfo certInfo = default(UAExtCertInfo);
+					if (doneSignInfo?.CertSk?.Cert != null && UniCryptWrapper.UCL_Cert_GetExtStructB(doneSignInfo.CertSk.Cert, ref certInfo) == 0)
+						signCertList.Add(certInfo);
+				}
+			}
+			ObjHelper.GetReps.SaveDocSignImages(orgCode, cardCode, null, signCertList, false, 2);
 		}
 	}
 }

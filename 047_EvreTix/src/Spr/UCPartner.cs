@@ -131,6 +131,35 @@ namespace EvreTix.Spr
         }
 
         /// <summary>
+        /// A list of the card (the card itself, its addresses, accounts, history, extra data, phones) changed: the
+        /// card is checked for changes, and the record tools serve the list of the open tab while it has rows.
+        /// Called with no sender by UpdateMenu, only the tools are set.
+        /// </summary>
+        private void bSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (sender != null)
+                DataChanged(sender, e);
+            if (_MainWindow == null || tabPages.SelectedTab == null)
+                return;
+            BindingSource list = null;
+            switch (tabPages.SelectedTab.Index)
+            {
+                case BANKACC_TAB_KEY: list = Bnk_bSource; break;
+                case ADDRESS_TAB_KEY: list = Adr_bSource; break;
+                case HISTORY_TAB_KEY: list = History_bSource; break;
+                case EXT_DATA_TAB_KEY: list = Ext_bSource; break;
+                case CONTACTS_TAB_KEY: list = AdrTel_bSource; break;
+            }
+            bool hasRows = list != null && list.Count > 0;
+            foreach (string key in new[] { "edit_rec", "del_rec" })
+            {
+                ButtonTool btn = _MainWindow.GetButtonToolByName(key);
+                if (btn != null)
+                    btn.SharedProps.Enabled = hasRows;
+            }
+        }
+
+        /// <summary>
         /// Each key indexes both tabPages.Tabs and ulvNav.Items, so the tab and navigation item
         /// orders must match.
         /// </summary>

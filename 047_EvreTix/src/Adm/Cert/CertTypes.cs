@@ -28,11 +28,6 @@ namespace EvreTix.Adm.Cert
         TwoYear
     }
 
-    public interface ICertRefreshCtrl
-    {
-        UCCertReest CertReesrtCtrl { get; }
-    }
-
     /// <summary>
     /// Values are implicit, so ForDrfo is 0 and the default; inserting a member renumbers those
     /// after it.

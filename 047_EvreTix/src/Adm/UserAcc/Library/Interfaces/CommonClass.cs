@@ -178,6 +178,11 @@ namespace EvreTix.Adm.UserAcc.Library.Interfaces
         public ICtrlSerialize CtrlSerializeObject { get; set; }
 
         /// <summary>
+        /// The organisation whose data the panel shows (UCOrgInfo loads its card by this code).
+        /// </summary>
+        public long OrgId { get; set; }
+
+        /// <summary>
         /// Зміна стану чекера
         /// </summary>
         /// <param name="sender"></param>

@@ -1,0 +1,7 @@
+namespace EvreTix.Adm.Cert
+{
+    public interface ICertRefreshCtrl
+    {
+        UCCertReest CertReesrtCtrl { get; }
+    }
+}
