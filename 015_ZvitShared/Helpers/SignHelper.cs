@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.Text;
+using MELVILIA.Config;
+using ZvitInterface;
+using ZvitInterface.UniCrypt;
+
+namespace ZvitShared.Helpers
+{
+	/// <summary>
+	/// The signing of a document's data and of its appendixes with a signer's key, through the crypto engine
+	/// (UniCryptWrapper).
+	/// </summary>
+	public static class SignHelper
+	{
+		/// <summary>
+		/// Signs the data with the key (its buffer, or its token) and certificate, with a time stamp unless ignoreTSP
+		/// and the OCSP and time-stamp service when useOcspTsp, in the interop mode of the settings; CAdES when
+		/// useCades. Returns the engine's result (0 is success) and the signed data. addToSigned (the data already
+		/// holds signatures), the part of the form, the certificate-request flag, the firm, the subsystem, the remote
+		/// signing and the last two options are the callers' account of the signature; the engine takes none of them.
+		/// </summary>
+		public static int MakeSignWithTSP(Ctx ctx, byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert,
+			string sKeyPwd, bool addToSigned, ZFormPart formPart, bool ignoreTSP, bool isCertReq, long orgCode, SubSystems subSystem,
+			bool remoteSign, bool useCades, bool option1, bool useOcspTsp)
+		{
+			return MakeSignWithTSP(ctx, data, out signedData, sKeyBuffer, token, cert, sKeyPwd, addToSigned, formPart, ignoreTSP, isCertReq,
+				orgCode, subSystem, remoteSign, useCades, option1, false, useOcspTsp);
+		}
+
+		/// <summary>MakeSignWithTSP with a further option; result, when given, gets the engine's message of a failure.</summary>
+		public static int MakeSignWithTSP(Ctx ctx, byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert,
+			string sKeyPwd, bool addToSigned, ZFormPart formPart, bool ignoreTSP, bool isCertReq, long orgCode, SubSystems subSystem,
+			bool remoteSign, bool useCades, bool option1, bool option2, bool useOcspTsp, StringBuilder result = null)
+		{
+			int res = UniCryptWrapper.MakeSign(data, out signedData, sKeyBuffer, token, cert, sKeyPwd, useOcspTsp, ctx.IdUser, !ignoreTSP,
+				false, useCades, ObjHelper.GetGlobalConfig.InteropMode);
+			if (res != 0)
+				result?.Append(UniCryptWrapper.GetCryptErrorString(res));
+			return res;
+		}
+
+		/// <summary>
+		/// Signs every appendix of the card that has data with the keys of the signatures made, one after the other
+		/// over the appendix's earlier signature, and stores each signed appendix (IAppendixRD.UpdateSignFile). A
+		/// failure is written to the protocol and ends the signing with false.
+		/// </summary>
+		public static bool SignAttachments(Ctx ctx, long cardCode, List<DoneSignInfo> doneSignInfoList, StringBuilder signProto)
+		{
+			IAppendixRD appendixes = MELVILIAEnvironment.GetObject<IAppendixRD>();
+			IEnumerable<RtfAppendixe> list = appendixes.GetAppendixesForDoc(cardCode);
+			if (list == null || doneSignInfoList == null)
+				return true;
+			foreach (RtfAppendixe appendix in list)
+			{
+				if (appendix.Data == null)
+					continue;
+				byte[] data = appendix.Sign?.DataWithSign ?? appendix.Data;
+				DoneSignInfo lastSign = null;
+				foreach (DoneSignInfo doneSign in doneSignInfoList)
+				{
+					CertSk certSk = doneSign?.CertSk;
+					if (certSk == null)
+						continue;
+					int res = UniCryptWrapper.MakeSign(data, out byte[] signedData, certSk.Sk, certSk.Token, certSk.Cert, certSk.Pwd, ObjHelper.GetGlobalConfig.InteropMode);
+					if (res != 0)
+					{
+						signProto?.AppendLine("Помилка підписання " + appendix.FileName + ": " + UniCryptWrapper.GetCryptErrorString(res));
+						return false;
+					}
+					data = signedData;
+					lastSign = doneSign;
+				}
+				if (lastSign == null)
+					continue;
+				appendix.Sign = new RtfSign(appendix.Code)
+				{
+					DataWithSign = data,
+					SignState = lastSign.SignState,
+					SignerName = lastSign.SignerName ?? lastSign.CertSk.SignerName,
+					SignerDrfo = lastSign.Drfo ?? lastSign.CertSk.CertDRFO
+				};
+				appendixes.UpdateSignFile(appendix.Sign, appendix.IsPDF);
+			}
+			return true;
+		}
+
+		/// <summary>The card of the document stored under the file name (IReps.GetCardCodeByFileName).</summary>
+		public static long? GetCardCodeByFileName(string fileName)
+		{
+			return ObjHelper.GetReps.GetCardCodeByFileName(fileName);
+		}
+	}
+}
