@@ -43,7 +43,7 @@ namespace ZvitInterface
 		ZvitData.CertDS GetSertData(string edrpouInn);
 		ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm);
 		ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm, ZvitInterface.EPeriodType periodType, System.DateTime? singleDate, System.DateTime dtBeg, System.DateTime dtEnd, bool isPrro);
-		ZvitInterface.PartnerCertState DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID);
+		System.Collections.Generic.List<ZvitInterface.PartnerInfo> DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID);
 		ZvitInterface.Cert.CertExtInfo ExtGetAdmRegIdAndCheckMoney(long userID, string currentFirmEDRPOU, bool isCurrFirmJur, int certDaysRemain, long currentFirm);
 	}
 }

@@ -43,6 +43,17 @@ namespace ZvitInterface.UniCrypt
 		public string issuer;
 		public string serialNumber;
 		public string subjectKeyIdentifier;
+		/// <summary>The algorithm of the public key.</summary>
+		public TenPublicKeyAlgorithm pkAlg;
+		/// <summary>The qualifier of the owner's name.</summary>
+		public string Qualifier;
+		/// <summary>Where the centre's full and partial lists of revoked certificates are published.</summary>
+		public string CRLDistributionPoints;
+		public string CRLDeltaDistributionPoints;
+		/// <summary>A qualified certificate's limit of financial operations: amount times ten to the exponent, in the currency.</summary>
+		public string currencyCode;
+		public long amount;
+		public int exponent;
 
 		/// <summary>The certificate's serial number (serialNumber) under the name the certificate requests read.</summary>
 		public string SN => serialNumber;

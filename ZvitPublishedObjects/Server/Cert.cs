@@ -59,7 +59,7 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.CertDS GetSertData(string edrpouInn) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm, ZvitInterface.EPeriodType periodType, System.DateTime? singleDate, System.DateTime dtBeg, System.DateTime dtEnd, bool isPrro) { throw new NotImplementedException(); }
-		public ZvitInterface.PartnerCertState DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID) { throw new NotImplementedException(); }
 		public ZvitInterface.Cert.CertExtInfo ExtGetAdmRegIdAndCheckMoney(long userID, string currentFirmEDRPOU, bool isCurrFirmJur, int certDaysRemain, long currentFirm) { throw new NotImplementedException(); }
 	}
 }

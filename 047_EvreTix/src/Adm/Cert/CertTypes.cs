@@ -39,7 +39,8 @@ namespace EvreTix.Adm.Cert
         ForEdrpou,
         ForEdrpouBySign,
         ForEdrpouByCript,
-        ForEdrpouPRRO
+        ForEdrpouPRRO,
+        NoSelect
     }
 
     public enum ShowOnlyCertType

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MELVILIA;
 using ZvitData;
 using ZvitInterface;
-using DocData = ZvitData.ZDBDataCaller;
 using ZvitClientInterface;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;

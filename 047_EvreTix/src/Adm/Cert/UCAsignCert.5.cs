@@ -134,7 +134,7 @@ namespace EvreTix.Adm.Cert
             this.panelBtn = new Panel();
             this.btnCert = new Infragistics.Win.Misc.UltraButton();
             ultraGridCert.BeginInit();
-            certBS.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)certBS).BeginInit();
             certDS.BeginInit();
             ultraPanel1.ClientArea.SuspendLayout();
             ultraPanel1.SuspendLayout();
@@ -605,7 +605,7 @@ namespace EvreTix.Adm.Cert
             base.Size = new Size(0x337, 0x1d4);
             base.Load += new EventHandler(this.UCAsignCert_Load);
             ultraGridCert.EndInit();
-            certBS.EndInit();
+            ((System.ComponentModel.ISupportInitialize)certBS).EndInit();
             certDS.EndInit();
             ultraPanel1.ClientArea.ResumeLayout(false);
             ultraPanel1.ClientArea.PerformLayout();

@@ -12,7 +12,6 @@ using ZvitClientInterface.Client;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitData;
-using ZvitData.CertDSTableAdapters;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using Infragistics.Win.UltraWinDock;
@@ -20,7 +19,6 @@ using System.Runtime.Remoting.Activation;
 using Infragistics.Win.UltraWinEditors;
 using ZvitInterface;
 using DevExpress.XtraEditors.Controls;
-using MELVILIA.Config.AppConfiguration;
 using ZvitInterface.UniCrypt;
 
 namespace EvreTix.Adm.Cert
@@ -50,7 +48,7 @@ namespace EvreTix.Adm.Cert
 		{
 			// Assumes a row is active in UaGrid; with no active row, ActiveRow is null and this
 			// line throws.
-			UAExtCertInfo info = UaGrid.ActiveRow.ListObject as UAExtCertInfo;
+			UAExtCertInfo info = (UAExtCertInfo)UaGrid.ActiveRow.ListObject;
 			FormSmartIdEnterNewPswd frm = new FormSmartIdEnterNewPswd();
 			if (frm.ShowDialog() == DialogResult.OK)
 			{

@@ -15,6 +15,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridRow Row { get; private set; }
-        public bool RowFilteredOut { get; private set; }
+        public bool RowFilteredOut { get; set; }
     }
 }
