@@ -653,6 +653,16 @@ namespace ZvitClientInterface
                 action(row);
         }
 
+        /// <summary>Does the work for each selected row (the active one when none is) while the work answers true.</summary>
+        public static void ForEachSelectedRow(UltraGrid grid, Func<UltraGridRow, bool> action)
+        {
+            foreach (UltraGridRow row in GetSelectedRows(grid))
+            {
+                if (!action(row))
+                    break;
+            }
+        }
+
         /// <summary>Makes the row the only selected and the active one.</summary>
         public static void SetSelectedRow(UltraGrid grid, UltraGridRow row)
         {
