@@ -145,6 +145,12 @@ namespace ZvitClientInterface.Client
         /// </summary>
         public static bool InZvit { get; set; }
 
+        /// <summary>Whether the user of the session is an administrator (the server's IUser.CheckUserAdministrator).</summary>
+        public static bool IsAdministrator()
+        {
+            return ObjHelper.GetUser.CheckUserAdministrator(UserID);
+        }
+
         /// <summary>
         /// True when the modern look of the main window is on.
         /// </summary>

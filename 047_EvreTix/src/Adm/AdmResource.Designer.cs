@@ -49,6 +49,30 @@ namespace EvreTix.Adm
             }
         }
         
+        internal static string UCEditRolesCantSaveDueNoRoleNameMessage {
+            get {
+                return ResourceManager.GetString("UCEditRolesCantSaveDueNoRoleNameMessage", resourceCulture);
+            }
+        }
+        
+        internal static string UCEditRolesCantSaveDueNoSubsystemAccessMessage {
+            get {
+                return ResourceManager.GetString("UCEditRolesCantSaveDueNoSubsystemAccessMessage", resourceCulture);
+            }
+        }
+        
+        internal static string UCEditRolesCantSaveDueRoleNameTakenMessage {
+            get {
+                return ResourceManager.GetString("UCEditRolesCantSaveDueRoleNameTakenMessage", resourceCulture);
+            }
+        }
+        
+        internal static string UCEditRolesCantSaveDueSystemNamesMessage {
+            get {
+                return ResourceManager.GetString("UCEditRolesCantSaveDueSystemNamesMessage", resourceCulture);
+            }
+        }
+        
         internal static string AskUserHaveRoleMakeAdmin {
             get {
                 return ResourceManager.GetString("AskUserHaveRoleMakeAdmin", resourceCulture);
