@@ -15,5 +15,17 @@ namespace ZvitClientInterface
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
         }
+
+        /// <summary>
+        /// Centres the form on the working area of its own monitor; a form larger than that area keeps to its top-left
+        /// corner.
+        /// </summary>
+        public void ReallyCenterToScreen()
+        {
+            System.Drawing.Rectangle workingArea = Screen.FromControl(this).WorkingArea;
+            Location = new System.Drawing.Point(
+                System.Math.Max(workingArea.X, workingArea.X + (workingArea.Width - Width) / 2),
+                System.Math.Max(workingArea.Y, workingArea.Y + (workingArea.Height - Height) / 2));
+        }
     }
 }

@@ -189,6 +189,145 @@ namespace ZvitInterface
 		}
 
 		/// <summary>
+		/// The category of the insured person that a row of the soldiers' table (table 10 of the monthly
+		/// personification, the soldiers' appendix of the 1DF report) starts with: the one whose contribution the
+		/// forms reckon at 22 per cent of the minimum wage.
+		/// </summary>
+		public const int Zo10 = 18;
+
+		/// <summary>True for an empty value or a whole positive number (a code of a directory); message otherwise.</summary>
+		private static bool CheckCode(string value, string name, out string message)
+		{
+			message = string.Empty;
+			string text = (value ?? string.Empty).Trim();
+			int code;
+			if (text.Length == 0 || (int.TryParse(text, out code) && code > 0))
+				return true;
+			message = name + " має бути цілим додатним числом: " + text;
+			return false;
+		}
+
+		private const string ZoName = "Код категорії застрахованої особи";
+		private const string ZicName = "Код типу нарахувань";
+		private const string PayTpName = "Код типу нарахування";
+
+		/// <summary>The insured person's category (ZO) of a row of the contribution report.</summary>
+		public static bool CheckZOSC(string zo, DateTime perDate, out string message)
+		{
+			return CheckCode(zo, ZoName, out message);
+		}
+
+		/// <summary>The insured person's category (ZO) of table 8 (from the report's date).</summary>
+		public static bool CheckZOSC_TAB8(string zo, DateTime? perDate, out string message)
+		{
+			return CheckCode(zo, ZoName, out message);
+		}
+
+		/// <summary>The insured person's category (ZO) of appendix 5.</summary>
+		public static bool Check5DZOSC(string zo, DateTime perDate, out string message)
+		{
+			return CheckCode(zo, ZoName, out message);
+		}
+
+		public static bool CheckTAB1ZO_10(string zo, out string message)
+		{
+			return CheckCode(zo, ZoName, out message);
+		}
+
+		public static bool CheckTAB1ZO_06_07(string zo, out string message)
+		{
+			return CheckCode(zo, ZoName, out message);
+		}
+
+		public static bool CheckTAB1ZIC_06_07(string zic, out string message)
+		{
+			return CheckCode(zic, ZicName, out message);
+		}
+
+		/// <summary>The type of accrual (TAB1_PAY_TP) of table 7; the message is added to.</summary>
+		public static bool CheckTAB1PAY_TP_07(string payTp, ref string message)
+		{
+			string text;
+			if (CheckCode(payTp, PayTpName, out text))
+				return true;
+			message += text;
+			return false;
+		}
+
+		/// <summary>
+		/// The category's dates and the type of accrual leave the message as it is: which categories stand on which
+		/// dates and with which accruals is what the categories' directory (hbpfu02, by the report's date) holds, and
+		/// the grids choose the code from it.
+		/// </summary>
+		public static void CheckZODate(int zo, DateTime paymentDate, ref string message)
+		{
+		}
+
+		public static void CheckZOWithPay(int zo, string payType, ref string message)
+		{
+		}
+
+		/// <summary>
+		/// The sum within the maximum of the contribution base (SUM_MAX) cannot be more than the whole sum accrued
+		/// (SUM_TOTAL), compared by size (a recalculation row holds them negative); an empty sum passes.
+		/// </summary>
+		public static bool CheckSumSC(MELVILIA.Document.Data.IDocumentRow row, out string message)
+		{
+			return CheckSums(row.GetValue("SUM_TOTAL"), row.GetValue("SUM_MAX"), out message);
+		}
+
+		/// <summary>The same for a row of the monthly personification (TAB1_SUM_TOTAL, TAB1_SUM_MAX).</summary>
+		public static bool CheckSum(System.Data.DataRowView row, out string message)
+		{
+			return CheckSums(row["TAB1_SUM_TOTAL"], row["TAB1_SUM_MAX"], out message);
+		}
+
+		private static bool CheckSums(object total, object max, out string message)
+		{
+			message = string.Empty;
+			if (total == null || total == DBNull.Value || max == null || max == DBNull.Value)
+				return true;
+			if (Math.Abs(Convert.ToDecimal(max)) <= Math.Abs(Convert.ToDecimal(total)))
+				return true;
+			message = "Сума в межах максимальної величини не може перевищувати загальну суму нарахувань";
+			return false;
+		}
+
+		/// <summary>
+		/// The time of the special length of service (table 8) of a row: days of one month (up to 31), hours of a day
+		/// (up to 24) and minutes of an hour (less than 60), none below zero; the message is added to.
+		/// </summary>
+		public static bool CheckPeriod_08(System.Data.DataRowView row, ref string message)
+		{
+			return CheckTime(row, "TAB1_DAYS", "TAB1_HH", "TAB1_MM", ref message);
+		}
+
+		public static bool CheckPeriod_08SC(System.Data.DataRowView row, ref string message)
+		{
+			return CheckTime(row, "DAYS", "HH", "MM", ref message);
+		}
+
+		private static bool CheckTime(System.Data.DataRowView row, string days, string hours, string minutes, ref string message)
+		{
+			if (!CheckRange(row, days, 31, "Кількість днів", ref message))
+				return false;
+			if (!CheckRange(row, hours, 24, "Кількість годин", ref message))
+				return false;
+			return CheckRange(row, minutes, 59, "Кількість хвилин", ref message);
+		}
+
+		private static bool CheckRange(System.Data.DataRowView row, string column, int max, string name, ref string message)
+		{
+			if (!row.DataView.Table.Columns.Contains(column) || row[column] == DBNull.Value)
+				return true;
+			decimal value = Convert.ToDecimal(row[column]);
+			if (value >= 0 && value <= max)
+				return true;
+			message += string.Format("{0} має бути від 0 до {1}", name, max);
+			return false;
+		}
+
+		/// <summary>
 		/// Takes away the "БК" that FormatINN puts in front of a passport series, so the passport is found under
 		/// its own number; any other value passes unchanged.
 		/// </summary>

@@ -1566,6 +1566,8 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FORMDataTable : global::System.Data.TypedTableBase<FORMRow> {
 
+            private global::System.Data.DataColumn columnNOTUSED;
+
             private global::System.Data.DataColumn columnCANDUPLICATE;
 
             private global::System.Data.DataColumn columnCHARCODE;
@@ -1671,6 +1673,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn NOTUSEDColumn {
+                get {
+                    return this.columnNOTUSED;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1733,6 +1741,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnNOTUSED = base.Columns["NOTUSED"];
                 this.columnCANDUPLICATE = base.Columns["CANDUPLICATE"];
                 this.columnCHARCODE = base.Columns["CHARCODE"];
                 this.columnCODE = base.Columns["CODE"];
@@ -1747,6 +1756,8 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnNOTUSED = new global::System.Data.DataColumn("NOTUSED", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTUSED);
                 this.columnCANDUPLICATE = new global::System.Data.DataColumn("CANDUPLICATE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCANDUPLICATE);
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
@@ -2899,6 +2910,12 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FORMPRTUSRDataTable : global::System.Data.TypedTableBase<FORMPRTUSRRow> {
 
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnFORM;
+
+            private global::System.Data.DataColumn columnGRP;
+
             private global::System.Data.DataColumn columnIDORG;
 
             private global::System.Data.DataColumn columnPART;
@@ -2948,6 +2965,24 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn FORMColumn {
+                get {
+                    return this.columnFORM;
+                }
+            }
+
+            public global::System.Data.DataColumn GRPColumn {
+                get {
+                    return this.columnGRP;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2992,6 +3027,9 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnFORM = base.Columns["FORM"];
+                this.columnGRP = base.Columns["GRP"];
                 this.columnIDORG = base.Columns["IDORG"];
                 this.columnPART = base.Columns["PART"];
             }
@@ -2999,6 +3037,12 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnFORM = new global::System.Data.DataColumn("FORM", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFORM);
+                this.columnGRP = new global::System.Data.DataColumn("GRP", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGRP);
                 this.columnIDORG = new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDORG);
                 this.columnPART = new global::System.Data.DataColumn("PART", typeof(int), null, global::System.Data.MappingType.Element);
@@ -3717,6 +3761,28 @@ namespace ZvitData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FORMPRTJOINDataTable : global::System.Data.TypedTableBase<FORMPRTJOINRow> {
 
+            private global::System.Data.DataColumn columnFORMCODE;
+
+            private global::System.Data.DataColumn columnFORMNAME;
+
+            private global::System.Data.DataColumn columnFORMCHARCODE;
+
+            private global::System.Data.DataColumn columnGROUPCODE;
+
+            private global::System.Data.DataColumn columnGROUPNAME;
+
+            private global::System.Data.DataColumn columnPARTCODE;
+
+            private global::System.Data.DataColumn columnPARTNAME;
+
+            private global::System.Data.DataColumn columnFORMGRPCODE;
+
+            private global::System.Data.DataColumn columnISSELECTED;
+
+            private global::System.Data.DataColumn columnDATEBEG;
+
+            private global::System.Data.DataColumn columnDATEEND;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FORMPRTJOINDataTable() {
@@ -3748,6 +3814,72 @@ namespace ZvitData {
             protected FORMPRTJOINDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
+            }
+
+            public global::System.Data.DataColumn FORMCODEColumn {
+                get {
+                    return this.columnFORMCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn FORMNAMEColumn {
+                get {
+                    return this.columnFORMNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn FORMCHARCODEColumn {
+                get {
+                    return this.columnFORMCHARCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn GROUPCODEColumn {
+                get {
+                    return this.columnGROUPCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn GROUPNAMEColumn {
+                get {
+                    return this.columnGROUPNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTCODEColumn {
+                get {
+                    return this.columnPARTCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn PARTNAMEColumn {
+                get {
+                    return this.columnPARTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn FORMGRPCODEColumn {
+                get {
+                    return this.columnFORMGRPCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn ISSELECTEDColumn {
+                get {
+                    return this.columnISSELECTED;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEBEGColumn {
+                get {
+                    return this.columnDATEBEG;
+                }
+            }
+
+            public global::System.Data.DataColumn DATEENDColumn {
+                get {
+                    return this.columnDATEEND;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -3805,11 +3937,44 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnFORMCODE = base.Columns["FORMCODE"];
+                this.columnFORMNAME = base.Columns["FORMNAME"];
+                this.columnFORMCHARCODE = base.Columns["FORMCHARCODE"];
+                this.columnGROUPCODE = base.Columns["GROUPCODE"];
+                this.columnGROUPNAME = base.Columns["GROUPNAME"];
+                this.columnPARTCODE = base.Columns["PARTCODE"];
+                this.columnPARTNAME = base.Columns["PARTNAME"];
+                this.columnFORMGRPCODE = base.Columns["FORMGRPCODE"];
+                this.columnISSELECTED = base.Columns["ISSELECTED"];
+                this.columnDATEBEG = base.Columns["DATEBEG"];
+                this.columnDATEEND = base.Columns["DATEEND"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnFORMCODE = new global::System.Data.DataColumn("FORMCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFORMCODE);
+                this.columnFORMNAME = new global::System.Data.DataColumn("FORMNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFORMNAME);
+                this.columnFORMCHARCODE = new global::System.Data.DataColumn("FORMCHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFORMCHARCODE);
+                this.columnGROUPCODE = new global::System.Data.DataColumn("GROUPCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGROUPCODE);
+                this.columnGROUPNAME = new global::System.Data.DataColumn("GROUPNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGROUPNAME);
+                this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTCODE);
+                this.columnPARTNAME = new global::System.Data.DataColumn("PARTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTNAME);
+                this.columnFORMGRPCODE = new global::System.Data.DataColumn("FORMGRPCODE", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFORMGRPCODE);
+                this.columnISSELECTED = new global::System.Data.DataColumn("ISSELECTED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISSELECTED);
+                this.columnDATEBEG = new global::System.Data.DataColumn("DATEBEG", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEBEG);
+                this.columnDATEEND = new global::System.Data.DataColumn("DATEEND", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATEEND);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4729,6 +4894,29 @@ namespace ZvitData {
             public void SetEMAILABLENull() {
                 this[this.tableFORM.EMAILABLEColumn] = global::System.Convert.DBNull;
             }
+            /// <summary>1 when the template is no longer used (copying the document is blocked).</summary>
+            public int NOTUSED {
+                get {
+                    try {
+                        return ((int)(this[this.tableFORM.NOTUSEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTUSED\' в таблице \'FORM\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORM.NOTUSEDColumn] = value;
+                }
+            }
+
+            public bool IsNOTUSEDNull() {
+                return this.IsNull(this.tableFORM.NOTUSEDColumn);
+            }
+
+            public void SetNOTUSEDNull() {
+                this[this.tableFORM.NOTUSEDColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         /// <summary>
@@ -5348,6 +5536,72 @@ namespace ZvitData {
                     this[this.tableFORMPRTUSR.PARTColumn] = value;
                 }
             }
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFORMPRTUSR.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'FORMPRTUSR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTUSR.CODEColumn] = value;
+                }
+            }
+
+            public bool IsCODENull() {
+                return this.IsNull(this.tableFORMPRTUSR.CODEColumn);
+            }
+
+            public void SetCODENull() {
+                this[this.tableFORMPRTUSR.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public long FORM {
+                get {
+                    try {
+                        return ((long)(this[this.tableFORMPRTUSR.FORMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FORM\' в таблице \'FORMPRTUSR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTUSR.FORMColumn] = value;
+                }
+            }
+
+            public bool IsFORMNull() {
+                return this.IsNull(this.tableFORMPRTUSR.FORMColumn);
+            }
+
+            public void SetFORMNull() {
+                this[this.tableFORMPRTUSR.FORMColumn] = global::System.Convert.DBNull;
+            }
+
+            public int GRP {
+                get {
+                    try {
+                        return ((int)(this[this.tableFORMPRTUSR.GRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GRP\' в таблице \'FORMPRTUSR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTUSR.GRPColumn] = value;
+                }
+            }
+
+            public bool IsGRPNull() {
+                return this.IsNull(this.tableFORMPRTUSR.GRPColumn);
+            }
+
+            public void SetGRPNull() {
+                this[this.tableFORMPRTUSR.GRPColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         /// <summary>
@@ -5512,6 +5766,253 @@ namespace ZvitData {
                     base(rb) {
                 this.tableFORMPRTJOIN = ((FORMPRTJOINDataTable)(this.Table));
             }
+            /// <summary>The form's code.</summary>
+            public long FORMCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableFORMPRTJOIN.FORMCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMCODE\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.FORMCODEColumn] = value;
+                }
+            }
+
+            public bool IsFORMCODENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.FORMCODEColumn);
+            }
+
+            public void SetFORMCODENull() {
+                this[this.tableFORMPRTJOIN.FORMCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string FORMNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMPRTJOIN.FORMNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMNAME\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.FORMNAMEColumn] = value;
+                }
+            }
+
+            public bool IsFORMNAMENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.FORMNAMEColumn);
+            }
+
+            public void SetFORMNAMENull() {
+                this[this.tableFORMPRTJOIN.FORMNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string FORMCHARCODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMPRTJOIN.FORMCHARCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMCHARCODE\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.FORMCHARCODEColumn] = value;
+                }
+            }
+
+            public bool IsFORMCHARCODENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.FORMCHARCODEColumn);
+            }
+
+            public void SetFORMCHARCODENull() {
+                this[this.tableFORMPRTJOIN.FORMCHARCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            /// <summary>The group of the part that the form stands in.</summary>
+            public int GROUPCODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableFORMPRTJOIN.GROUPCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GROUPCODE\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.GROUPCODEColumn] = value;
+                }
+            }
+
+            public bool IsGROUPCODENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.GROUPCODEColumn);
+            }
+
+            public void SetGROUPCODENull() {
+                this[this.tableFORMPRTJOIN.GROUPCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string GROUPNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMPRTJOIN.GROUPNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'GROUPNAME\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.GROUPNAMEColumn] = value;
+                }
+            }
+
+            public bool IsGROUPNAMENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.GROUPNAMEColumn);
+            }
+
+            public void SetGROUPNAMENull() {
+                this[this.tableFORMPRTJOIN.GROUPNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            /// <summary>The part of the forms (the tree's node) that the form stands in.</summary>
+            public int PARTCODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableFORMPRTJOIN.PARTCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTCODE\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.PARTCODEColumn] = value;
+                }
+            }
+
+            public bool IsPARTCODENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.PARTCODEColumn);
+            }
+
+            public void SetPARTCODENull() {
+                this[this.tableFORMPRTJOIN.PARTCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string PARTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMPRTJOIN.PARTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PARTNAME\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.PARTNAMEColumn] = value;
+                }
+            }
+
+            public bool IsPARTNAMENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.PARTNAMEColumn);
+            }
+
+            public void SetPARTNAMENull() {
+                this[this.tableFORMPRTJOIN.PARTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string FORMGRPCODE {
+                get {
+                    try {
+                        return ((string)(this[this.tableFORMPRTJOIN.FORMGRPCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FORMGRPCODE\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.FORMGRPCODEColumn] = value;
+                }
+            }
+
+            public bool IsFORMGRPCODENull() {
+                return this.IsNull(this.tableFORMPRTJOIN.FORMGRPCODEColumn);
+            }
+
+            public void SetFORMGRPCODENull() {
+                this[this.tableFORMPRTJOIN.FORMGRPCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            /// <summary>Whether the organisation's set of blanks holds the form.</summary>
+            public bool ISSELECTED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFORMPRTJOIN.ISSELECTEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISSELECTED\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.ISSELECTEDColumn] = value;
+                }
+            }
+
+            public bool IsISSELECTEDNull() {
+                return this.IsNull(this.tableFORMPRTJOIN.ISSELECTEDColumn);
+            }
+
+            public void SetISSELECTEDNull() {
+                this[this.tableFORMPRTJOIN.ISSELECTEDColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DATEBEG {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFORMPRTJOIN.DATEBEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEBEG\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.DATEBEGColumn] = value;
+                }
+            }
+
+            public bool IsDATEBEGNull() {
+                return this.IsNull(this.tableFORMPRTJOIN.DATEBEGColumn);
+            }
+
+            public void SetDATEBEGNull() {
+                this[this.tableFORMPRTJOIN.DATEBEGColumn] = global::System.Convert.DBNull;
+            }
+
+            /// <summary>The last day the form is in force.</summary>
+            public System.DateTime DATEEND {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableFORMPRTJOIN.DATEENDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATEEND\' в таблице \'FORMPRTJOIN\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFORMPRTJOIN.DATEENDColumn] = value;
+                }
+            }
+
+            public bool IsDATEENDNull() {
+                return this.IsNull(this.tableFORMPRTJOIN.DATEENDColumn);
+            }
+
+            public void SetDATEENDNull() {
+                this[this.tableFORMPRTJOIN.DATEENDColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         /// <summary>

@@ -328,6 +328,33 @@ namespace EvreTix {
         return GetRecord(dictName, "NUM", num, dateBegin, DateEnd, filterID);
     }
 
+    /// <summary>The record of the book by its number, among the records in force within the dates.</summary>
+    public static Dictionary<string, object> GetRecord(string dictName, string num, DateTime? dateBegin, DateTime? DateEnd) {
+        return GetRecord(dictName, "NUM", num, dateBegin, DateEnd, null);
+    }
+
+    /// <summary>The record of the book by its number, among the records in force on the date.</summary>
+    public static Dictionary<string, object> GetRecord(string dictName, string num, DateTime? date) {
+        return GetRecord(dictName, "NUM", num, date, date, null);
+    }
+
+    /// <summary>The record of the book by the value of the column colNumName, among the records in force within the dates.</summary>
+    public static Dictionary<string, object> GetRecord(string dictName, string colNumName, string num, DateTime? dateBegin, DateTime? DateEnd) {
+        return GetRecord(dictName, colNumName, num, dateBegin, DateEnd, null);
+    }
+
+    //DictionaryID, among the records in force within the dates
+    public static Dictionary<string, object> GetRecord(int dictID, string value, DateTime? dateBegin, DateTime? DateEnd) {
+        Dictionary<string, object> res = new Dictionary<string, object>();
+        System.Data.DataRow dr = FormZvitSpr.GetRecordRow(dictID, value, dateBegin, DateEnd);
+        if (dr != null) {
+            foreach (System.Data.DataColumn column in dr.Table.Columns) {
+                res.Add(column.ColumnName, dr[column]);
+            }
+        }
+        return res;
+    }
+
     public static List<Dictionary<string, object>> GetRecords(string dictName, string colNumName, List<string> num) {
         FormZvitSpr form = new FormZvitSpr(num) {
             dictName = dictName,

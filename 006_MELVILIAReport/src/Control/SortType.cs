@@ -19,7 +19,8 @@ namespace MELVILIA.Report.Control
 		Unsort	= None,
 		NoSort	= None,
 		Ascending	= Asc,
-		SortAsc	= Asc
+		SortAsc	= Asc,
+		Descending	= Desc
 	}
 	#endregion
 }

@@ -9,7 +9,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A summary of a band: what it works out over which column, and where it is shown.</summary>
-    public class SummarySettings : KeyedSubObjectBase
+    public class SummarySettings : UltraGridSummary
     {
         public SummarySettings() { }
 
@@ -31,7 +31,6 @@ namespace Infragistics.Win.UltraWinGrid
         public SummaryType SummaryType { get; set; }
         public ICustomSummaryCalculator CustomSummaryCalculator { get; set; }
         public SummaryPosition SummaryPosition { get; set; }
-        public string DisplayFormat { get; set; } = "{0}";
         public string Formula { get; set; }
         public SummaryDisplayAreas SummaryDisplayArea { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();

@@ -104,6 +104,15 @@ namespace Infragistics.Win.UltraWinToolbars
             ToolClick?.Invoke(this, args);
         }
 
+        /// <summary>Raises the event named by id with the given arguments (the forms call it by reflection).</summary>
+        protected virtual void FireEvent(ToolbarEventIds id, EventArgs e)
+        {
+            if (id == ToolbarEventIds.ToolClick)
+            {
+                RaiseToolClick(((ToolClickEventArgs)e).Tool);
+            }
+        }
+
         internal void RaiseToolValueChanged(ToolBase tool)
         {
             ToolValueChanged?.Invoke(this, new ToolEventArgs(tool));
