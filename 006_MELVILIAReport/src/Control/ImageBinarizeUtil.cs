@@ -37,7 +37,7 @@ namespace MELVILIA.Report.Control
             }
         }
 
-        public Bitmap GetBinarized(bool fromGrayScale, Color? toColor = null)
+        public Bitmap GetBinarized(bool fromGrayScale = true, Color? toColor = null)
         {
             // The cached result is thrown away only when the options change. The threshold itself
             // is computed once per instance.

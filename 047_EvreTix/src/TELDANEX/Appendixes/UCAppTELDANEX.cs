@@ -1434,7 +1434,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 						docP0504IndCan.SaveDocument(Reps);
 					}
 					//Создание формы P0504001
-					DocCrtParam formP0504CrtParam = new DocCrtParam();
+					formP0504CrtParam = new DocCrtParam();
 					formP0504CrtParam.FormCode = 5851;
 					formP0504CrtParam.PerDate = perDate;
 					formP0504CrtParam.PerType = perType;
@@ -1508,7 +1508,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 						docP0505IndCan.SaveDocument(Reps);
 					}
 					//Создание формы P0505001
-					DocCrtParam formP0505CrtParam = new DocCrtParam();
+					formP0505CrtParam = new DocCrtParam();
 					formP0505CrtParam.FormCode = 5852;
 					formP0505CrtParam.PerDate = perDate;
 					formP0505CrtParam.PerType = perType;
@@ -1517,7 +1517,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 					formP0505CrtParam.IDParent = formP0505CanceledCardCode;
 					formP0505CrtParam.CtrlSum = -1;
 					formP0505CrtParam.CrtUserId = (int)ZC.Client.Globals.UserID;
-					long formP0505CardCode = Reps.CreateDocument(formP0505CrtParam);
+					formP0505CardCode = Reps.CreateDocument(formP0505CrtParam);
 					//Открытие документа
 					using (ZvitInterface.ZDocumentImplData cardP0505 = Reps.OpenDocument(formP0505CardCode, false)) {
 						//Получение таблицы с данными таб. 1
@@ -1575,7 +1575,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 						cardP0600Can.SaveDocument(Reps);
 					}
 					//Создание формы P0600001
-					DocCrtParam formP0600CrtParam = new DocCrtParam();
+					formP0600CrtParam = new DocCrtParam();
 					formP0600CrtParam.FormCode = 5856;
 					formP0600CrtParam.PerDate = perDate;
 					formP0600CrtParam.PerType = perType;
@@ -1584,7 +1584,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 					formP0600CrtParam.IDParent = formP0602CanceledCardCode;
 					formP0600CrtParam.CtrlSum = -1;
 					formP0600CrtParam.CrtUserId = (int)ZC.Client.Globals.UserID;
-					long formP0600CardCode = Reps.CreateDocument(formP0600CrtParam);
+					formP0600CardCode = Reps.CreateDocument(formP0600CrtParam);
 					//Открытие документа
 					using (ZvitInterface.ZDocumentImplData cardP0600 = Reps.OpenDocument(formP0600CardCode, false)) {
 						//Установка начального типа формы
@@ -1642,7 +1642,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 						docP0701IndCan.SaveDocument(Reps);
 					}
 					//Создание формы P0701001
-					DocCrtParam formP0701CrtParam = new DocCrtParam();
+					formP0701CrtParam = new DocCrtParam();
 					formP0701CrtParam.FormCode = 5857;
 					formP0701CrtParam.PerDate = perDate;
 					formP0701CrtParam.PerType = perType;
@@ -1651,7 +1651,7 @@ namespace EvreTix.TELDANEX.Appendixes {
 					formP0701CrtParam.IDParent = formP0702CanceledCardCode;
 					formP0701CrtParam.CtrlSum = -1;
 					formP0701CrtParam.CrtUserId = (int)ZC.Client.Globals.UserID;
-					long formP0701CardCode = Reps.CreateDocument(formP0701CrtParam);
+					formP0701CardCode = Reps.CreateDocument(formP0701CrtParam);
 					//Открытие документа
 					using (ZvitInterface.ZDocumentImplData cardP0701 = Reps.OpenDocument(formP0701CardCode, false)) {
 						//Получение таблицы с данными таб. 1

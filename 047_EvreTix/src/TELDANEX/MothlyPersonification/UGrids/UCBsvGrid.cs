@@ -1210,7 +1210,6 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
                                     }
 
                                     data_row["TAB1_A2"] = mnthPersMain.FormatINN(record["NUM"].ToString(), true).ToUpper();
-                                    string ln_name, fst_name, f_thr_name;
                                     mnthPersMain.GetFIOApart(record["NAME"].ToString(), out ln_name, out fst_name, out f_thr_name);
                                     data_row["TAB1_LN"] = ln_name.ToUpper();
                                     data_row["TAB1_NM"] = fst_name.ToUpper();

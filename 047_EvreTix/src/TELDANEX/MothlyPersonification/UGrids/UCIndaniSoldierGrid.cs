@@ -99,7 +99,7 @@ namespace EvreTix.TELDANEX.MothlyPersonification.UGrids
             reper.uGridDocTable.DataSource = reper.TAB1;
             reper.uGridDocTable.DataBind();
 
-            reper.mnthPersMain = new MonthPersMain(reper.FDocData.FCardData.PERTYPE, reper.FDocData.FCardData.PERDATE);
+            reper.mnthPersMain = new MonthPersMain((EPeriodType)reper.FDocData.FCardData.PERTYPE, reper.FDocData.FCardData.PERDATE);
             // The number of days in the report month caps both day columns. February 2024, for
             // example, gives 29.
             int daysInMonth = DateTime.DaysInMonth(reper.mnthPersMain.PerDate.Year, reper.mnthPersMain.PerDate.Month);
