@@ -8,15 +8,15 @@ namespace ZvitInterface
 	{
 		public long? CardCode { get; set; }
 		public string CharCode { get; set; }
-		public int Consoled { get; set; }
+		public int? Consoled { get; set; }
 		public long FormCode { get; set; }
 		public bool IsVirtual { get; set; }
 		public System.DateTime? PerDate { get; set; }
 		public ZvitInterface.EPeriodType PerType { get; set; }
-		public ZvitInterface.DocFlags RepType { get; set; }
+		public ZvitInterface.DocFlags? RepType { get; set; }
 		public ZvitInterface.DocSendStt? SendStt { get; set; }
 		/// <summary>The send state's name as the register shows it.</summary>
 		public string SendSttName { get; set; }
-		public int Status { get; set; }
+		public int? Status { get; set; }
 	}
 }

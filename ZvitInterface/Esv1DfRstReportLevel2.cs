@@ -8,5 +8,7 @@ namespace ZvitInterface
 	public class Esv1DfRstReportLevel2 : Esv1DfRstReport
 	{
 		public List<Esv1DfRstReport> ChildReps { get; set; }
+		/// <summary>Whether the row is ticked in the register (the one column the user edits).</summary>
+		public bool Checked { get; set; }
 	}
 }

@@ -949,7 +949,7 @@ namespace EvreTix.TELDANEX.Contribution.UGrids
       }
 
       if (needSaveCtrlSum)
-        this.FDocData.FCtrlSum = Utl.CRC32VD.ComputeDocumentCheckSum(this.visualDoc);
+        this.FDocData.FCtrlSum = ZvitInterface.Utl.CRC32VD.ComputeDocumentCheckSum(this.visualDoc);
       return needSaveCtrlSum;
     }
 

@@ -77,6 +77,12 @@ namespace Infragistics.Win.UltraWinGrid
             PerformAutoResizeColumns(sizeHiddenColumns, autoSizeType);
         }
 
+        /// <summary>As above, with or without the headers (this stand-in measures the cells only).</summary>
+        public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType autoSizeType, bool includeHeader)
+        {
+            PerformAutoResizeColumns(sizeHiddenColumns, autoSizeType);
+        }
+
         public void RefreshSummaries()
         {
             if (Grid != null) Grid.RefreshView();
