@@ -8,8 +8,8 @@ namespace ZvitInterface
 	{
 		public long? CardCode { get; set; }
 		public string CharCode { get; set; }
-		public int? Consoled { get; set; }
-		public long FormCode { get; set; }
+		public ZvitInterface.ConsolidateStatus? Consoled { get; set; }
+		public int FormCode { get; set; }
 		public bool IsVirtual { get; set; }
 		public System.DateTime? PerDate { get; set; }
 		public ZvitInterface.EPeriodType PerType { get; set; }
