@@ -6,6 +6,8 @@ namespace ZvitInterface
 	{
 		(System.Data.DataTable, string) GetDBFTable(object serverFileName, ZvitInterface.CodePage currCodePage, ref string errors, bool p4);
 		string Import1DFDocumentList(System.Collections.Generic.List<ZvitInterface.FileNamesSrv> files, string currentFirmEDRPOU, long userId, long currentFirm, bool isCurrFirmJur, bool demoMode);
+		/// <summary>Imports whole contribution reports of the period from the DBF files on the server; the error message and the message.</summary>
+		(string, string) ImportESVDBF(System.Guid progressParamId, string[] serverPathes, ZvitInterface.CodePage encoding, bool autoCalc1, bool autoCalc2, bool autoCalc3, bool recalcTab1, bool recalcTab2, bool recalcTab3, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, ZvitInterface.EPeriodType perType, System.DateTime perDate, ref string message, bool p17);
 		System.Data.DataTable Import5_TAB1(object cardCode, System.Data.DataTable dbfTable, System.Text.StringBuilder sB, System.Data.DataTable tab1);
 		System.Data.DataTable Import5_TAB1(object cardCode, int formCode, System.Data.DataTable tblRst, System.Text.StringBuilder sB, System.Data.DataTable tblOutData);
 		System.Data.DataTable Import6_TAB1(object cardCode, System.Data.DataTable dbfTable, System.Text.StringBuilder sB, System.Data.DataTable tab1);
