@@ -17,6 +17,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using EvreTix.Spr.Export;
+using EvreTix.Spr.Import;
 using EvreTix.Utl;
 using ZvitInterface;
 using ZvitInterface.Adm;
@@ -833,7 +834,7 @@ namespace EvreTix
                         object ob = null;
                         try
                         {
-                            ob = Client.Globals.MainWindow.ShowWait(Resources.WaitExport);
+                            ob = Client.Globals.MainWindow.ShowWait(EvreTix.Properties.Resources.WaitExport);
                             (ob as UserControl).Refresh();
                             string sprId = (ubLeft.ActiveGroup.Container.Controls[0] as UltraListView).ActiveItem.Key;
                             DataTable dt = null;
@@ -880,7 +881,7 @@ namespace EvreTix
                     object ob = null;
                     try
                     {
-                        ob = Client.Globals.MainWindow.ShowWait(Resources.WaitExport);
+                        ob = Client.Globals.MainWindow.ShowWait(EvreTix.Properties.Resources.WaitExport);
                         (ob as UserControl).Refresh();
                         DataTable dt = new DataTable();
                         XmlReaderSettings xmlSettings = new XmlReaderSettings();

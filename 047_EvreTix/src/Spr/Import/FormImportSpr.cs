@@ -74,5 +74,48 @@ namespace EvreTix.Spr.Import
             }
             return table;
         }
+
+        /// <summary>
+        /// The import of reference books from DBF files, the counterpart of FormExportSpr: each chosen file is read
+        /// and its rows replace the rows of the book whose table it was written from (the file is named by the
+        /// table's name, cut to 8 characters), and the counts of the rows imported and refused are shown.
+        /// </summary>
+        public static void CallFormImportSpr()
+        {
+            using (System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog { Filter = "DBF файли (*.dbf)|*.dbf", Multiselect = true })
+            {
+                if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
+                ZvitInterface.IRefBook refBook = MELVILIA.Config.MELVILIAEnvironment.GetObject<ZvitInterface.IRefBook>();
+                var tables = new System.Collections.Generic.List<string>();
+                foreach (var item in refBook.GetZvitSprList())
+                    if (item.Value.ContainsKey("tablename") && !string.IsNullOrEmpty(item.Value["tablename"]))
+                        tables.Add(item.Value["tablename"].ToUpper());
+                var result = new StringBuilder();
+                foreach (string fileName in dlg.FileNames)
+                {
+                    string name = Path.GetFileNameWithoutExtension(fileName).ToUpper();
+                    string tableName = tables.Find(t => t == name) ?? tables.Find(t => t.Length > 8 && t.Remove(8) == name);
+                    if (tableName == null)
+                    {
+                        result.AppendLine(Path.GetFileName(fileName) + ": довідник не знайдено");
+                        continue;
+                    }
+                    try
+                    {
+                        int nImport, nError;
+                        refBook.ImportFromDBF(GetDBFTable(fileName), tableName, true, ZvitClientInterface.Client.Globals.CurrentFirm, out nImport, out nError);
+                        result.AppendLine(string.Format("{0}: імпортовано записів: {1}{2}", Path.GetFileName(fileName), nImport,
+                            nError > 0 ? ", не вдалося імпортувати - " + nError : string.Empty));
+                    }
+                    catch (Exception ex)
+                    {
+                        result.AppendLine(Path.GetFileName(fileName) + ": не вдалося виконати імпорт довідника. " + ex.Message);
+                    }
+                }
+                ZvitClientInterface.MsgBox.Show(result.ToString(), ZvitClientInterface.Client.Globals.PrgName,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            }
+        }
     }
 }

@@ -258,6 +258,11 @@ namespace Infragistics.Win.UltraWinGrid
             width = old;
             return result;
         }
+        /// <summary>The width that fits the header and the values of the first rows (this stand-in measures all the band's rows).</summary>
+        public int CalculateAutoResizeWidth(int rowsToScan, bool includeHeader)
+        {
+            return CalculateAutoResizeWidth(PerformAutoSizeType.AllRowsInBand, includeHeader);
+        }
         /// <summary>The shown column next to (or first/last of) this one's band.</summary>
         public UltraGridColumn GetRelatedVisibleColumn(VisibleRelation relation)
         {

@@ -40,6 +40,13 @@ namespace Infragistics.Win.UltraWinListView
             item.View.Selected = true;
         }
 
+        /// <summary>Selects the item, after clearing the selection when asked.</summary>
+        public void Add(UltraListViewItem item, bool clearExistingSelection)
+        {
+            if (clearExistingSelection) Clear();
+            Add(item);
+        }
+
         public void AddRange(UltraListViewItem[] items)
         {
             foreach (UltraListViewItem item in items) item.View.Selected = true;
