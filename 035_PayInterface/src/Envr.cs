@@ -726,7 +726,14 @@ namespace PayInterface
             HOLIDAY = 3,
             TRUANCY = 4
             ,
-            WORKDAY = WORK, WEAKEND = WEEKEND, HOLYDAY = HOLIDAY
+            WORKDAY = WORK, WEAKEND = WEEKEND, HOLYDAY = HOLIDAY,
+            /// <summary>
+            /// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+            /// numbers, in the order the files first name them.
+            /// </summary>
+            OFF = 5, NODATA, EXISTS, OFFICIALHOLIDAY, OFFICIALHOLIDAY2, PNIGHT, HDT_SATURDAY, HDT_VACATION, PRE_HOLIDAY,
+            EMPTY, NIGHT, DAY, WORK_AFTER_WORK, rg_work_day, rg_holiday, rg_weekday, rg_holidayPrior, DAY_HOLIDAY,
+            DAY_HOLIDAY_PUBLIC, DAY_WORKTIME_ABSENT
         }
 
         /// <summary>

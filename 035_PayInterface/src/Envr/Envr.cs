@@ -48,7 +48,26 @@ namespace PayInterface.Envr
 		/// </summary>
 		_00_NOTDEF = UNKNOWN, _05_SYSVO001 = OKLAD, _08_SYSVO021 = LIC, _15_SYSVO005 = AVANS, _36_SYSVO047 = VIDRYADNA,
 		_37_SYSVO048 = IND_NARYAD, _38_SYSVO057 = LIC_PREGN, _40_ANOT13 = TARIF, _51_SYSVO112 = CPX,
-
+		/// <summary>
+		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+		/// numbers, in the order the files first name them.
+		/// </summary>
+		VOC_BOARD_CALC_TABEL = 498, VOC_SERVICE_TIME_SHEET_MODIF, VOC_BOARD_CALC_YEAR, VOC_PAY_YEAR,
+		VOC_HOLIDAY_OUR_YEAR, VOC_HOLIDAY_MATERNITY, VOC_SICKNESS_LIST, VOCGROUP_ALGORITM_BOARD,
+		VOC_DEDUCATE_BOARD_TABEL, VOC_DEDUCATE_BOARD_YEAR, VOC_DEDUCATE_PAY_YEAR, VOC_DEDUCATE_HOLIDAY_OUR_YEAR,
+		VOC_DEDUCATE_HOLIDAY_MATERNITY, VOC_DEDUCATE_SICKNESS_LIST, VOC_BALANCE_DEBET, VOC_BOARD_ALL,
+		VOCGROUP_ALGORITM_DEDUCATE_BOARD, OB, NB, Decrease, M_RP, CALC_METHOD_GROUP, VO_NO_INITIALS, VO_NO_DIVISION,
+		VO_NO_TABEL, VO_NO_STAFF, VO_NO_TURN, VO_NO_RATE, AddHoliday, Premia, AddWork, AddNotWork, AddNotTable,
+		AddNotEnoughTime, AddDayOff, AddRepeal, AddPutevaya, AddProfessorship, AddProzent, Sick, PeriodPayment,
+		Uderjanie, KeepSopute, HandSaldoParent, VO_SPECCALC_1, PREGN_VACC_38, ARREAR_PP, ARREAR_PP_2, LEAVEDAY_11,
+		LEAVE_HALF_36, LEAVE_DOUBLE_42, LEAVEDAY_52, NOCALC_29, OVERTIME, PAY_LESS, VAC_PAY, ADD_FORM, CHAB_HLP,
+		COMPENSAT_HLP, MED_DOCTOR, PATHS_AGAINST, RESIDENT, RISK_PAY, SHOLO, SOLDIER, SUPPLEMENT_DISABLITY, VAC_ADD,
+		CHAB, SocPayment, EnLeave, SickPayment, ListNfPDFO, V_PTLIST, VONUM_LICCHILD, VONUM_LIC_SCHOOL, VONUM_VIP,
+		VONUM_DELAY, NOTPAYLEAVES, CHERNOBYLLEAVES, MEDICALREF, SENIORITY_NESH, SENIORITY_SPECIAL, CALCPAPER_OSN,
+		CALCPAPER_ADD, CALCPAPER_ADMIN, LEAVE_NESH, VOC_IM, VO_NUM_BY_VAC, VO_NUM_BY_BOLN_ANTIDOT,
+		VO_NUM_BY_BOLN_CH_OLD, VO_NUM_BY_BOLN_OLD, VO_NUM_BY_DPP, PLUS_RANK, PLUS_GOROD, CATEG, INTENSCE, APROF, _22,
+		_23, SalaryCPH, StavkaT, StudStavkaT, TECH_VAKANTION, CodeAvans, CodeAlimony, CodeIntpay, CodeAllNach, VO_22,
+		VO_23, NORM, EPV, KASSA, WOB126, WOB123, WOB111
 	}
 
 	/// <summary>
@@ -68,7 +87,13 @@ namespace PayInterface.Envr
 		Deducate = DEDUCATE, VO_DEDUCAT = DEDUCATE, VO_DEDUCATE = DEDUCATE, DEDUCATIONS = DEDUCATE, DEDUCATION = DEDUCATE, Deducted = DEDUCATE,
 		UTRYM = DEDUCATE, UTRYMANNJA = DEDUCATE, Utrimannja = DEDUCATE, SUTRIMANNJA = DEDUCATE,
 		Rest = REST, VO_REST = REST,
-		VO_FUND = FUND, FONDSAL = FUND, VIDERZANN = FUND
+		VO_FUND = FUND, FONDSAL = FUND, VIDERZANN = FUND,
+		/// <summary>
+		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+		/// numbers, in the order the files first name them.
+		/// </summary>
+		VOC_RECEIPT = 55, VOC_BOOKKEEPING, NULL, FORMULA, FUNCTION, VO_DOC, COMPUTATION, TYPE_RD, CLASS_COEF_VO, ZVO,
+		NOTDEFINED, VT__SICK, VT__TRAVEL, VT__HOLIDAY_YR, Prognoz, ALL, VO_UNKNOWN, VO_ALL
 	}
 
 	/// <summary>
@@ -122,7 +147,12 @@ namespace PayInterface.Envr
 		scPOSTING_F = 6,
 		scImpVO = 7
 		,
-		Avans = scAVANS, Salary = scSALARY, Alimony = scALIMONY, Posting = scPOSTING_NU, PostingFond = scPOSTING_F
+		Avans = scAVANS, Salary = scSALARY, Alimony = scALIMONY, Posting = scPOSTING_NU, PostingFond = scPOSTING_F,
+        /// <summary>
+        /// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+        /// numbers, in the order the files first name them.
+        /// </summary>
+        Payment = 8
     }
 
 	/// <summary>
@@ -190,7 +220,14 @@ namespace PayInterface.Envr
         /// </summary>
         GRP__NULL = NONE, GRP_PAYSLIP = REESTR, GRP_PAYCARD = LICSCHET, GRP_PAYROLL = CALCPAPER, GRP_PAYDOC = DOC,
         GRP_TABEL = BOARD, GRP_BRDTOOL = BOARDTOOL, GRP_DOCJOUR = TMPLDOC,
-        CalcPaperScheme = CALCPAPER, Docs = DOC, PayDoc = DOC, ZRP_DOC = DOC, Board = BOARD, BOARDS = BOARD
+        CalcPaperScheme = CALCPAPER, Docs = DOC, PayDoc = DOC, ZRP_DOC = DOC, Board = BOARD, BOARDS = BOARD,
+        /// <summary>
+        /// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+        /// numbers, in the order the files first name them.
+        /// </summary>
+        VHOURS = 8, DSCHEME, VO, PersonCode, BoardCode, ALL, CONTRACT, PAY, INV, ACT, TITUL, RS, SVS, Calc,
+        TableSums, LicSchets, Doc_Rs, SchetScheme, REESTR_PERSON, PAYREESTR, TAB_PAY, PAY_CARDS, UNI, LS, LSGRP,
+        PLAT, PLATGRP, PLATEZ, All_ReestrStatement, All_ReestrToDoc, BRD, LIC, VPAY, CPAY, HPAY, RREP
     };
 
 	/// <summary>
@@ -223,7 +260,14 @@ namespace PayInterface.Envr
 		TRANSFER,
 		POSTING,
 		DEFVAL,
-		FUNDS = 70
+		FUNDS = 70,
+		/// <summary>
+		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+		/// numbers, in the order the files first name them.
+		/// </summary>
+		OSOBRAXUNOK = 71, TABELRABOCHOGOHASU, NARUX, UTRUM, FOND, SUMARNO, RAZDATOCHNYJ, PERERAH, Source,
+		DefaultValue, Sum, Date, Payment, S_DEPART, S_LICSCHET, S_MAIN, S_OBJSERV, S_SCHET, S_PLATEZ, VedFlds,
+		VedSubFlds, DetFlds, FormFlds, DocFlds, Graphs, CalcBuild
 	}
 
 	/// <summary>
@@ -310,7 +354,15 @@ namespace PayInterface.Envr
 		/// </summary>
 		H_OVERWORK = 11
 		,
-		NIGHTBEG = H_NIGHT_BEG, EVENING = H_EVENING, NIGHTEND = H_NIGHT_END, WEEKEND = H_WEEKEND, HOLIDAY = H_HOLIDAY, ABSENT = H_ABSENT
+		NIGHTBEG = H_NIGHT_BEG, EVENING = H_EVENING, NIGHTEND = H_NIGHT_END, WEEKEND = H_WEEKEND, HOLIDAY = H_HOLIDAY, ABSENT = H_ABSENT,
+		/// <summary>
+		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+		/// numbers, in the order the files first name them.
+		/// </summary>
+		MANUAL_COUNT = 12, WRK_COUNT, WRK_NIGHT, NORMP, MANUAL_NIGHT, EXTRAHOUR, HANDHOLIDAY, NODOP, NORMHOUR,
+		NOTWORK, HALFWT, ONSICK, UNJUSTABS, DOWNTIME, VALUE_1, VALUE_1NIGHT, SUPERNORMAL, NULL, NT_Overtime,
+		N_HOUR_DAY_NIGHT, N_HOUR_EVENING_NIGHT, N_HOUR_NORM, N_HOUR_ZERO, N_HOUR_SHORT, N_HOUR_TB, NH_DAY,
+		NH_SATURDAY, NH_SUNDAY, NH_FACT, NH_OVERTIME, PRE_HOLIDAY
 	}
 
 	public enum TExpDbfType
@@ -397,7 +449,13 @@ namespace PayInterface.Envr
 		/// The names the time sheets use for the same kinds, as the firm's RECALCBOARD parameter numbers them (0 none,
 		/// 1 full, 2 daily, 3 only where a board exists).
 		/// </summary>
-		NONE = NOT_RECALC, FULL = FULL_BRD, BYDAY = FULL_BYDAY, ALL = FULL_IFEXIST
+		NONE = NOT_RECALC, FULL = FULL_BRD, BYDAY = FULL_BYDAY, ALL = FULL_IFEXIST,
+		/// <summary>
+		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+		/// numbers, in the order the files first name them.
+		/// </summary>
+		NOTUSERHAND = 5, IMPORT, SCHEME, STD, GRAPHIC, Time, RB_RESULT, RB_PERIOD_ALL, RST_CALC, ACTUAL, Issue,
+		Required, RB_TYPE_FOR30DAYS, CALCULATE_BOARD, CALC, PAYDOC, REVENUE, RB_BOARD
 	}
 
 	/// <summary>
@@ -407,7 +465,12 @@ namespace PayInterface.Envr
 	{
 		CALC_NOTSPEC = 0, 
 		CALC_AUTO, 
-		CALC_HAND
+		CALC_HAND,
+		/// <summary>
+		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+		/// numbers, in the order the files first name them.
+		/// </summary>
+		NEWREC = 3, Polny
 	}
 
 	public enum TRecalc
@@ -448,7 +511,12 @@ namespace PayInterface.Envr
 		/// </summary>
 		TSR_MASTER = 1, 
 		TSR_DETAIL,
-		TSR_STORNO
+		TSR_STORNO,
+		/// <summary>
+		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
+		/// numbers, in the order the files first name them.
+		/// </summary>
+		IS_Vyp_Dni = 4
 	}
 
 

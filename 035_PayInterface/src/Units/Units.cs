@@ -33,6 +33,11 @@ namespace PayInterface.Units
         _00_CHARGE = CHARGE, _01_DEDUCATE = DEDUCATE, _02_FUND = FUND, _03_SENIORITY = SENIORITY, _04_INDPRICES = INDPRICES,
         _05_PILGI = PILGI, _06_CATZO = CATZO,
         UI_LICCHARGE = CHARGE, UI_LICDEDUCATE = DEDUCATE, UI_LICFUND = FUND, UI_LICSENIORITY = SENIORITY, UI_INDPRICES = INDPRICES,
-        UI_LICPILGI = PILGI, UI_LICCATZO = CATZO, INDPRICE = INDPRICES, PILGA = PILGI
+        UI_LICPILGI = PILGI, UI_LICCATZO = CATZO, INDPRICE = INDPRICES, PILGA = PILGI,
+        /// <summary>
+        /// The same items as the windows name them by what they load: a person's seniority (taken as LICSENIORITYDataTable),
+        /// funds (a fund's unit) and charges (loaded into the charges).
+        /// </summary>
+        ZRP_SENIORITY = SENIORITY, LS_SENIORITY_P1 = SENIORITY, PFUND = FUND, UNIT_LICSCH = CHARGE
     }
 }
