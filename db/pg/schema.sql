@@ -933,3 +933,208 @@ CREATE TABLE ZRPLICCATCH (
   VYDDOC varchar(250),
   DT_BEG timestamp
 );
+
+-- The firm's payroll environment (PayEnvr) as the server loads it: the calculation methods (ZRPCALCMETHOD, each of a
+-- type named in the keywords' group 5, ZRPHBKEYWORD), the kinds of pay's groups, parameters' types and parameters (ZRPVOGROUP, ZRPHBVOPARAMS, ZRPVOPARAMS),
+-- the table entries' parts, entries and their kinds of pay (ZRPLISTENTERPART, ZRPLISTENTER, ZRPLISTENTERVO), the work graphics with their week cycle,
+-- hand-set days and monthly plan (ZRPHBGRAPHIC, ZRPHBGRAPHICCYCLE, ZRPHBGRAPHICHAND, ZRPHBGRAPHICPLAN), and a person's charges, deductions, funds,
+-- privileges, insurance categories, indexing bases and seniorities (ZRPLIC*, with the seniorities' book ZRPHBSENIORITY).
+CREATE TABLE ZRPHBKEYWORD (
+  PART integer,
+  NUM integer,
+  NAME varchar(250)
+);
+
+CREATE TABLE ZRPCALCMETHOD (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NUM smallint,
+  NAME varchar(250),
+  CM_TYPE integer,
+  CM_SYS integer,
+  PRG text,
+  EXPLAN text,
+  POSTPRG text
+);
+
+CREATE TABLE ZRPVOGROUP (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NUM smallint,
+  NAME varchar(250),
+  VO_TYPE smallint
+);
+
+CREATE TABLE ZRPHBVOPARAMS (
+  CODE integer PRIMARY KEY,
+  PTYPE smallint,
+  NAME varchar(250)
+);
+
+CREATE TABLE ZRPVOPARAMS (
+  FIRM bigint,
+  CDVO integer,
+  CD_PARAM smallint,
+  VAL_PARAM double precision
+);
+
+CREATE TABLE ZRPLISTENTERPART (
+  FIRM bigint,
+  NUM integer,
+  NAME varchar(250),
+  DOX integer,
+  PREADONLY integer
+);
+
+CREATE TABLE ZRPLISTENTER (
+  FIRM bigint,
+  ENT_PART integer,
+  ENT_SUBPART integer,
+  NAME varchar(250)
+);
+
+CREATE TABLE ZRPLISTENTERVO (
+  FIRM bigint,
+  CDVO integer,
+  ENT_PART integer,
+  ENT_SUBPART integer,
+  PCHECK integer
+);
+
+CREATE TABLE ZRPHBGRAPHIC (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NUM smallint,
+  NAME varchar(250),
+  SORTCODE integer,
+  SHORTENDAY smallint,
+  LONGDAY double precision,
+  SHORTENLONGDAY double precision,
+  HOLISWORKDAY smallint,
+  DAYCALCULATION smallint,
+  TRANSWEEKEND smallint,
+  NOTUSEDPLAN smallint,
+  USETRANSDAYS smallint,
+  USEDOP smallint,
+  USEDOPINMAIN smallint,
+  DT_BEG timestamp,
+  GRAPHICPLAN integer
+);
+
+CREATE TABLE ZRPHBGRAPHICCYCLE (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  GRAPHIC integer,
+  DAYSWEEK smallint,
+  CNT_HOURS double precision,
+  NIGHTBEG double precision,
+  DAYLEN double precision,
+  EVENING double precision,
+  NIGHTEND double precision,
+  TM_BEG timestamp,
+  TM_END timestamp
+);
+
+CREATE TABLE ZRPHBGRAPHICHAND (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  GRAPHIC integer,
+  DT_RP timestamp,
+  CNT_HOURS double precision,
+  NIGHTBEG double precision,
+  DAYLEN double precision,
+  EVENING double precision,
+  NIGHTEND double precision
+);
+
+CREATE TABLE ZRPHBGRAPHICPLAN (
+  FIRM bigint,
+  GRAPHIC integer,
+  DT_RP timestamp,
+  DAYS integer,
+  HOURS double precision
+);
+
+CREATE TABLE ZRPLICCHARGE (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CDVO integer,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  CLASSVO smallint,
+  DAYS smallint,
+  HOURS double precision,
+  RPERCENT double precision,
+  RSUM double precision,
+  ACCOUNT varchar(50),
+  GRAPHIC integer,
+  FILLTN integer,
+  INTT integer,
+  ISCALCALL boolean,
+  AUTOADD boolean,
+  ISUNCHECK smallint
+);
+
+CREATE TABLE ZRPLICDEDUCATE (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CDVO integer,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  CLASSVO smallint,
+  DAYS smallint,
+  HOURS double precision,
+  RPERCENT double precision,
+  RSUM double precision,
+  ACCOUNT varchar(50),
+  GRAPHIC integer,
+  TINRECIPIENT varchar(20),
+  NAMERECIPIENT varchar(250),
+  ISCALCALL boolean,
+  ISUNCHECK smallint
+);
+
+CREATE TABLE ZRPLICFUNDS (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CDFD integer
+);
+
+CREATE TABLE ZRPLICPILGI (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CD_PRIV integer,
+  DT_BEG timestamp,
+  DT_END timestamp
+);
+
+CREATE TABLE ZRPLICCATZO (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  STSTRAX integer,
+  INVALID smallint,
+  DT_BEG timestamp,
+  DT_END timestamp
+);
+
+CREATE TABLE ZRPLICINDPRICES (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_BEG timestamp
+);
+
+CREATE TABLE ZRPHBSENIORITY (
+  CODE serial PRIMARY KEY,
+  NUM integer,
+  NAME varchar(250)
+);
+
+CREATE TABLE ZRPLICSENIORITY (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CD_SENIORITY integer,
+  DT_BEG timestamp,
+  YEARS integer,
+  MONTHS integer,
+  DAYS integer
+);

@@ -1,0 +1,65 @@
+using System.Data.Common;
+using MELVILIA.Config;
+using MELVILIA.Config.ClassConfig;
+using PayInterface;
+using PayInterface.Envr;
+using Xunit;
+using ZvitServerData;
+
+namespace Tests.PayPublishedObjects
+{
+    /// <summary>
+    /// A firm's payroll environment through the server's object (IPayEnvr, as ifaces.config publishes it) on the
+    /// PostgreSQL test database (db/pg/create.sh): it loads the firm's methods and kinds of pay through their own objects, and tells a kind of pay of the sick list's
+    /// method, or of a method that depends on it, as medical.
+    /// </summary>
+    public class PayEnvrTests
+    {
+        private const long Firm = 920000010;
+
+        static PayEnvrTests()
+        {
+            IObjectProvider provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(global::ZvitInterface.IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IPayEnvr), "PayPublishedObjects.Envr.PayEnvr, PayPublishedObjects", null, null, false);
+            foreach (string name in new[] { "Methods", "Posting", "Vos", "Funds", "TableEntrieces", "Graphics", "Units" })
+                provider.AddSimpleType(typeof(IPayEnvr).Assembly.GetType("PayInterface.IPay" + name),
+                    "PayPublishedObjects.Server.Pay" + name + ", PayPublishedObjects", null, null, false);
+            provider.AddSimpleType(typeof(IZrpInit), "PayPublishedObjects.Server.ZrpInit, PayPublishedObjects", null, null, false);
+        }
+
+        [Fact]
+        public void AKindOfPayIsMedicalWhenItsMethodIsTheSickListsOrDependsOnIt()
+        {
+            System.Transactions.Transaction.Current = null;
+            int medical, salary;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPVO WHERE FIRM = " + Firm + "; DELETE FROM ZRPCALCMETHOD WHERE FIRM = " + Firm
+                    + "; DELETE FROM ZRPHBKEYWORD WHERE PART = 5 AND NUM = 1; INSERT INTO ZRPHBKEYWORD VALUES (5, 1, 'Системний')"
+                    + "; INSERT INTO ZRPCALCMETHOD (FIRM, NUM, NAME, CM_TYPE, CM_SYS) VALUES (" + Firm + ", " + (int)VO_NUM.LIC
+                    + ", 'Лікарняний', 1, 0) RETURNING CODE";
+                int sick = System.Convert.ToInt32(cmd.ExecuteScalar());
+                cmd.CommandText = "INSERT INTO ZRPCALCMETHOD (FIRM, NUM, NAME, CM_TYPE, CM_SYS) VALUES (" + Firm + ", 900, 'Лікарняний фірми', 1, "
+                    + sick + ") RETURNING CODE";
+                int own = System.Convert.ToInt32(cmd.ExecuteScalar());
+                medical = AddVo(cmd, 1, "Лікарняні", own);
+                salary = AddVo(cmd, 2, "Оклад", 0);
+            }
+            IPayEnvr envr = MELVILIAEnvironment.GetObject<IPayEnvr>();
+            envr.ReInitEnvr(Firm);
+
+            Assert.True(envr.IsMedVo(Firm, medical));
+            Assert.False(envr.IsMedVo(Firm, salary));
+        }
+
+        private static int AddVo(DbCommand cmd, int num, string name, int method)
+        {
+            cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,"
+                + " MAKEFUTURE, TYPEPOSTING, USECLASS8, EXPLAIN) VALUES (" + Firm + ", " + num + ", 'В" + num + "', '" + name + "', " + method
+                + ", 0, " + (int)VO_TYPE.CHARGE + ", 0, " + num + ", 0, 0, 0, 0, 0, 0, 0, '') RETURNING CODE";
+            return System.Convert.ToInt32(cmd.ExecuteScalar());
+        }
+    }
+}
