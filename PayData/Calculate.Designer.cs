@@ -1607,7 +1607,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, int DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
+            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, short DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
                 CALCPAPEREXTRow rowCALCPAPEREXTRow = ((CALCPAPEREXTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ASSOCIATED,
@@ -1731,7 +1731,7 @@ namespace PayData {
                 base.Columns.Add(this.columnCODEGROUP);
                 this.columnCODEPOSTVO = new global::System.Data.DataColumn("CODEPOSTVO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODEPOSTVO);
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
                 this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_BEG);
@@ -2926,6 +2926,26 @@ namespace PayData {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class LICDIVDataTable : global::System.Data.TypedTableBase<LICDIVRow> {
 
+            private global::System.Data.DataColumn columnDAYS_PP;
+
+            private global::System.Data.DataColumn columnHOURS_PP;
+
+            private global::System.Data.DataColumn columnRSUM_PP;
+
+            private global::System.Data.DataColumn columnDAYS_SS;
+
+            private global::System.Data.DataColumn columnHOURS_SS;
+
+            private global::System.Data.DataColumn columnRSUM_SS;
+
+            private global::System.Data.DataColumn columnRSUMEV_SS;
+
+            private global::System.Data.DataColumn columnRSUMPDFO_SS;
+
+            private global::System.Data.DataColumn columnRSUMVZB_SS;
+
+            private global::System.Data.DataColumn columnRSUMPAY_SS;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public LICDIVDataTable() {
@@ -2980,6 +3000,66 @@ namespace PayData {
 
             public event LICDIVRowChangeEventHandler LICDIVRowDeleted;
 
+            public global::System.Data.DataColumn DAYS_PPColumn {
+                get {
+                    return this.columnDAYS_PP;
+                }
+            }
+
+            public global::System.Data.DataColumn HOURS_PPColumn {
+                get {
+                    return this.columnHOURS_PP;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUM_PPColumn {
+                get {
+                    return this.columnRSUM_PP;
+                }
+            }
+
+            public global::System.Data.DataColumn DAYS_SSColumn {
+                get {
+                    return this.columnDAYS_SS;
+                }
+            }
+
+            public global::System.Data.DataColumn HOURS_SSColumn {
+                get {
+                    return this.columnHOURS_SS;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUM_SSColumn {
+                get {
+                    return this.columnRSUM_SS;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMEV_SSColumn {
+                get {
+                    return this.columnRSUMEV_SS;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMPDFO_SSColumn {
+                get {
+                    return this.columnRSUMPDFO_SS;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMVZB_SSColumn {
+                get {
+                    return this.columnRSUMVZB_SS;
+                }
+            }
+
+            public global::System.Data.DataColumn RSUMPAY_SSColumn {
+                get {
+                    return this.columnRSUMPAY_SS;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void AddLICDIVRow(LICDIVRow row) {
@@ -3014,11 +3094,41 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDAYS_PP = base.Columns["DAYS_PP"];
+                this.columnHOURS_PP = base.Columns["HOURS_PP"];
+                this.columnRSUM_PP = base.Columns["RSUM_PP"];
+                this.columnDAYS_SS = base.Columns["DAYS_SS"];
+                this.columnHOURS_SS = base.Columns["HOURS_SS"];
+                this.columnRSUM_SS = base.Columns["RSUM_SS"];
+                this.columnRSUMEV_SS = base.Columns["RSUMEV_SS"];
+                this.columnRSUMPDFO_SS = base.Columns["RSUMPDFO_SS"];
+                this.columnRSUMVZB_SS = base.Columns["RSUMVZB_SS"];
+                this.columnRSUMPAY_SS = base.Columns["RSUMPAY_SS"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDAYS_PP = new global::System.Data.DataColumn("DAYS_PP", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYS_PP);
+                this.columnHOURS_PP = new global::System.Data.DataColumn("HOURS_PP", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHOURS_PP);
+                this.columnRSUM_PP = new global::System.Data.DataColumn("RSUM_PP", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUM_PP);
+                this.columnDAYS_SS = new global::System.Data.DataColumn("DAYS_SS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDAYS_SS);
+                this.columnHOURS_SS = new global::System.Data.DataColumn("HOURS_SS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHOURS_SS);
+                this.columnRSUM_SS = new global::System.Data.DataColumn("RSUM_SS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUM_SS);
+                this.columnRSUMEV_SS = new global::System.Data.DataColumn("RSUMEV_SS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUMEV_SS);
+                this.columnRSUMPDFO_SS = new global::System.Data.DataColumn("RSUMPDFO_SS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUMPDFO_SS);
+                this.columnRSUMVZB_SS = new global::System.Data.DataColumn("RSUMVZB_SS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUMVZB_SS);
+                this.columnRSUMPAY_SS = new global::System.Data.DataColumn("RSUMPAY_SS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRSUMPAY_SS);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4850,10 +4960,10 @@ namespace PayData {
                 }
             }
 
-            public int DAYS {
+            public short DAYS {
                 get {
                     try {
-                        return ((int)(this[this.tableCALCPAPEREXT.DAYSColumn]));
+                        return ((short)(this[this.tableCALCPAPEREXT.DAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);
@@ -6385,6 +6495,146 @@ namespace PayData {
             internal LICDIVRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableLICDIV = ((LICDIVDataTable)(this.Table));
+            }
+
+            public int DAYS_PP {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICDIV.DAYS_PPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS_PP\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.DAYS_PPColumn] = value;
+                }
+            }
+
+            public double HOURS_PP {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.HOURS_PPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS_PP\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.HOURS_PPColumn] = value;
+                }
+            }
+
+            public double RSUM_PP {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.RSUM_PPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM_PP\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.RSUM_PPColumn] = value;
+                }
+            }
+
+            public int DAYS_SS {
+                get {
+                    try {
+                        return ((int)(this[this.tableLICDIV.DAYS_SSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS_SS\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.DAYS_SSColumn] = value;
+                }
+            }
+
+            public double HOURS_SS {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.HOURS_SSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS_SS\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.HOURS_SSColumn] = value;
+                }
+            }
+
+            public double RSUM_SS {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.RSUM_SSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM_SS\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.RSUM_SSColumn] = value;
+                }
+            }
+
+            public double RSUMEV_SS {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.RSUMEV_SSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUMEV_SS\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.RSUMEV_SSColumn] = value;
+                }
+            }
+
+            public double RSUMPDFO_SS {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.RSUMPDFO_SSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUMPDFO_SS\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.RSUMPDFO_SSColumn] = value;
+                }
+            }
+
+            public double RSUMVZB_SS {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.RSUMVZB_SSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUMVZB_SS\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.RSUMVZB_SSColumn] = value;
+                }
+            }
+
+            public double RSUMPAY_SS {
+                get {
+                    try {
+                        return ((double)(this[this.tableLICDIV.RSUMPAY_SSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUMPAY_SS\' в таблице \'LICDIV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICDIV.RSUMPAY_SSColumn] = value;
+                }
             }
         }
 

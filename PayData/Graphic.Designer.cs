@@ -1779,7 +1779,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PLANTIMERow AddPLANTIMERow(string GRAPHIC, global::System.DateTime DT_RP, int DAYS, double HOURS) {
+            public PLANTIMERow AddPLANTIMERow(string GRAPHIC, global::System.DateTime DT_RP, short DAYS, double HOURS) {
                 PLANTIMERow rowPLANTIMERow = ((PLANTIMERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         GRAPHIC,
@@ -1822,7 +1822,7 @@ namespace PayData {
                 base.Columns.Add(this.columnGRAPHIC);
                 this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_RP);
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
                 this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
@@ -3485,10 +3485,10 @@ namespace PayData {
                 }
             }
 
-            public int DAYS {
+            public short DAYS {
                 get {
                     try {
-                        return ((int)(this[this.tablePLANTIME.DAYSColumn]));
+                        return ((short)(this[this.tablePLANTIME.DAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'PLANTIME\' равно DBNull.", e);

@@ -1051,7 +1051,7 @@ CREATE TABLE ZRPHBGRAPHICPLAN (
   FIRM bigint,
   GRAPHIC integer,
   DT_RP timestamp,
-  DAYS integer,
+  DAYS smallint,
   HOURS double precision
 );
 
@@ -1137,4 +1137,22 @@ CREATE TABLE ZRPLICSENIORITY (
   YEARS integer,
   MONTHS integer,
   DAYS integer
+);
+
+-- The payroll windows' schemes of display (PayUni): a firm's schemes by group (SC_TYPE, a SchemeGroups value).
+CREATE TABLE ZRPSCHEME (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  SC_TYPE smallint,
+  NAME varchar(250),
+  COL_DELETE smallint,
+  COL_FROZEN smallint,
+  AUTOVO smallint,
+  VO_NUM integer,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  DT_RP timestamp,
+  RPERCENT double precision,
+  RSUM double precision,
+  FIXED smallint DEFAULT 0
 );
