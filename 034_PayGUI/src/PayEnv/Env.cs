@@ -2,8 +2,9 @@ namespace PayGUI.PayEnv
 {
     /// <summary>
     /// The payroll subsystem's environment in the client: one instance holds the settings (EnvIni), the
-    /// user's account (EnvUAcc), the helpers (Utils) and the loaded units (personal accounts, registers,
-    /// boards, calculation papers and documents). Each part is made on first use, so the units load from
+    /// user's account (EnvUAcc), the helpers (Utils), the loaded units (personal accounts, registers,
+    /// boards, calculation papers and documents), the grids' look (EnvView), the hand books (Handbooks) and the
+    /// calculations (EnvCalc). Each part is made on first use, so the units load from
     /// the server only when a payroll window first needs them.
     /// </summary>
     public class Env
@@ -14,6 +15,9 @@ namespace PayGUI.PayEnv
         EnvUAcc envUAcc;
         Utils utils;
         Units unit;
+        EnvView envView;
+        Handbooks handbooks;
+        EnvCalc envCalc;
 
         public static Env Instance()
         {
@@ -41,5 +45,26 @@ namespace PayGUI.PayEnv
         {
             get { return unit ?? (unit = new Units()); }
         }
+
+        public EnvView EnvView
+        {
+            get { return envView ?? (envView = new EnvView()); }
+        }
+
+        public Handbooks Handbooks
+        {
+            get { return handbooks ?? (handbooks = new Handbooks()); }
+        }
+
+        public EnvCalc EnvCalc
+        {
+            get { return envCalc ?? (envCalc = new EnvCalc()); }
+        }
+
+        /// <summary>
+        /// The check of the 1DF report the report functions ask for (1 or 2) and the report's loader takes, then sets
+        /// back to 0 (none).
+        /// </summary>
+        public int Checks { get; set; }
     }
 }
