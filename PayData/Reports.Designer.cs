@@ -776,7 +776,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ZRPZVITRow AddZRPZVITRow(long CODE, string CHARCODE, string NAME, short PARAM1, short PARAM2, short REPTYPE, short ZVITZRP, short ZRPNOTDELETED, short NEEDCALCULATIONS, short NEEDFONDS, short NEEDPOSTINGS, string PART, short EXPANDED) {
+            public ZRPZVITRow AddZRPZVITRow(long CODE, string CHARCODE, string NAME, bool PARAM1, short PARAM2, short REPTYPE, short ZVITZRP, short ZRPNOTDELETED, bool NEEDCALCULATIONS, bool NEEDFONDS, bool NEEDPOSTINGS, string PART, short EXPANDED) {
                 ZRPZVITRow rowZRPZVITRow = ((ZRPZVITRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -845,7 +845,7 @@ namespace PayData {
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
-                this.columnPARAM1 = new global::System.Data.DataColumn("PARAM1", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnPARAM1 = new global::System.Data.DataColumn("PARAM1", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARAM1);
                 this.columnPARAM2 = new global::System.Data.DataColumn("PARAM2", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARAM2);
@@ -855,11 +855,11 @@ namespace PayData {
                 base.Columns.Add(this.columnZVITZRP);
                 this.columnZRPNOTDELETED = new global::System.Data.DataColumn("ZRPNOTDELETED", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnZRPNOTDELETED);
-                this.columnNEEDCALCULATIONS = new global::System.Data.DataColumn("NEEDCALCULATIONS", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnNEEDCALCULATIONS = new global::System.Data.DataColumn("NEEDCALCULATIONS", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNEEDCALCULATIONS);
-                this.columnNEEDFONDS = new global::System.Data.DataColumn("NEEDFONDS", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnNEEDFONDS = new global::System.Data.DataColumn("NEEDFONDS", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNEEDFONDS);
-                this.columnNEEDPOSTINGS = new global::System.Data.DataColumn("NEEDPOSTINGS", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnNEEDPOSTINGS = new global::System.Data.DataColumn("NEEDPOSTINGS", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNEEDPOSTINGS);
                 this.columnPART = new global::System.Data.DataColumn("PART", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPART);
@@ -1032,10 +1032,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short PARAM1 {
+            public bool PARAM1 {
                 get {
                     try {
-                        return ((short)(this[this.tableZRPZVIT.PARAM1Column]));
+                        return ((bool)(this[this.tableZRPZVIT.PARAM1Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PARAM1\' в таблице \'ZRPZVIT\' равно DBNull.", e);
@@ -1112,10 +1112,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short NEEDCALCULATIONS {
+            public bool NEEDCALCULATIONS {
                 get {
                     try {
-                        return ((short)(this[this.tableZRPZVIT.NEEDCALCULATIONSColumn]));
+                        return ((bool)(this[this.tableZRPZVIT.NEEDCALCULATIONSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NEEDCALCULATIONS\' в таблице \'ZRPZVIT\' равно DBNull.", e);
@@ -1128,10 +1128,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short NEEDFONDS {
+            public bool NEEDFONDS {
                 get {
                     try {
-                        return ((short)(this[this.tableZRPZVIT.NEEDFONDSColumn]));
+                        return ((bool)(this[this.tableZRPZVIT.NEEDFONDSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NEEDFONDS\' в таблице \'ZRPZVIT\' равно DBNull.", e);
@@ -1144,10 +1144,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short NEEDPOSTINGS {
+            public bool NEEDPOSTINGS {
                 get {
                     try {
-                        return ((short)(this[this.tableZRPZVIT.NEEDPOSTINGSColumn]));
+                        return ((bool)(this[this.tableZRPZVIT.NEEDPOSTINGSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NEEDPOSTINGS\' в таблице \'ZRPZVIT\' равно DBNull.", e);

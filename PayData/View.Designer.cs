@@ -1169,7 +1169,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SCHEMERow AddSCHEMERow(long CODE, short SC_TYPE, string NAME, short COL_DELETE, short COL_FROZEN, short AUTOVO, int VO_NUM, System.DateTime DT_BEG, System.DateTime DT_END, System.DateTime DT_RP, double RPERCENT, double RSUM, short FIXED) {
+            public SCHEMERow AddSCHEMERow(int CODE, short SC_TYPE, string NAME, bool COL_DELETE, short COL_FROZEN, bool AUTOVO, int VO_NUM, System.DateTime DT_BEG, System.DateTime DT_END, System.DateTime DT_RP, double RPERCENT, double RSUM, short FIXED) {
                 SCHEMERow rowSCHEMERow = ((SCHEMERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1232,17 +1232,17 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSC_TYPE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
-                this.columnCOL_DELETE = new global::System.Data.DataColumn("COL_DELETE", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_DELETE = new global::System.Data.DataColumn("COL_DELETE", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_DELETE);
                 this.columnCOL_FROZEN = new global::System.Data.DataColumn("COL_FROZEN", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_FROZEN);
-                this.columnAUTOVO = new global::System.Data.DataColumn("AUTOVO", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnAUTOVO = new global::System.Data.DataColumn("AUTOVO", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAUTOVO);
                 this.columnVO_NUM = new global::System.Data.DataColumn("VO_NUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVO_NUM);
@@ -1377,10 +1377,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableSCHEME.CODEColumn]));
+                        return ((int)(this[this.tableSCHEME.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'SCHEME\' равно DBNull.", e);
@@ -1425,10 +1425,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_DELETE {
+            public bool COL_DELETE {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEME.COL_DELETEColumn]));
+                        return ((bool)(this[this.tableSCHEME.COL_DELETEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_DELETE\' в таблице \'SCHEME\' равно DBNull.", e);
@@ -1457,10 +1457,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short AUTOVO {
+            public bool AUTOVO {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEME.AUTOVOColumn]));
+                        return ((bool)(this[this.tableSCHEME.AUTOVOColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'AUTOVO\' в таблице \'SCHEME\' равно DBNull.", e);
@@ -1975,7 +1975,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SCHEMEFLDRow AddSCHEMEFLDRow(long CODE, int SCHEME, int NUM, string NAME, string SHORTNAME, string COL_SRC, short COL_SHOW, short COL_SYS, int COL_WIDTH, int COL_LEN, short COL_TYPE, short COL_ALLIGN, short COL_GROUP, short COL_SORT, short PART_SORT) {
+            public SCHEMEFLDRow AddSCHEMEFLDRow(long CODE, int SCHEME, int NUM, string NAME, string SHORTNAME, string COL_SRC, bool COL_SHOW, bool COL_SYS, int COL_WIDTH, int COL_LEN, short COL_TYPE, short COL_ALLIGN, short COL_GROUP, short COL_SORT, short PART_SORT) {
                 SCHEMEFLDRow rowSCHEMEFLDRow = ((SCHEMEFLDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -2054,9 +2054,9 @@ namespace PayData {
                 base.Columns.Add(this.columnSHORTNAME);
                 this.columnCOL_SRC = new global::System.Data.DataColumn("COL_SRC", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SRC);
-                this.columnCOL_SHOW = new global::System.Data.DataColumn("COL_SHOW", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_SHOW = new global::System.Data.DataColumn("COL_SHOW", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SHOW);
-                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SYS);
                 this.columnCOL_WIDTH = new global::System.Data.DataColumn("COL_WIDTH", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_WIDTH);
@@ -2287,10 +2287,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_SHOW {
+            public bool COL_SHOW {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEMEFLD.COL_SHOWColumn]));
+                        return ((bool)(this[this.tableSCHEMEFLD.COL_SHOWColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SHOW\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
@@ -2303,10 +2303,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_SYS {
+            public bool COL_SYS {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEMEFLD.COL_SYSColumn]));
+                        return ((bool)(this[this.tableSCHEMEFLD.COL_SYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SYS\' в таблице \'SCHEMEFLD\' равно DBNull.", e);

@@ -40,7 +40,7 @@ namespace Tests.PayPublishedObjects
             uni.AddSchemeView(Firm, (short)SchemeGroups.BOARD, "Табель", false, 0, false);
 
             var scheme = uni.GetSchemeViews(Firm, (short)SchemeGroups.LICSCHET).Single();
-            Assert.Equal((code, "Основна", (short)2, (short)1), ((int)scheme.CODE, scheme.NAME, scheme.COL_FROZEN, scheme.AUTOVO));
+            Assert.Equal((code, "Основна", (short)2, true), (scheme.CODE, scheme.NAME, scheme.COL_FROZEN, scheme.AUTOVO));
 
             uni.DelSchemeView(code);
             Assert.Empty(uni.GetSchemeViews(Firm, (short)SchemeGroups.LICSCHET));
