@@ -10503,6 +10503,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class LICSCHETADDRDataTable : global::System.Data.TypedTableBase<LICSCHETADDRRow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -10673,6 +10675,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -10751,6 +10759,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnIDPERS = base.Columns["IDPERS"];
                 this.columnADDRTYPE = base.Columns["ADDRTYPE"];
@@ -10773,6 +10782,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
@@ -10922,6 +10933,20 @@ namespace PayData {
             internal LICSCHETADDRRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableLICSCHETADDR = ((LICSCHETADDRDataTable)(this.Table));
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableLICSCHETADDR.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -283,6 +283,18 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class REPGROUPDataTable : global::System.Data.TypedTableBase<REPGROUPRow> {
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnNOTDELETED;
+
+            private global::System.Data.DataColumn columnZVITZRP;
+
+            private global::System.Data.DataColumn columnVISIBLE;
+
+            private global::System.Data.DataColumn columnEXPANDED;
+
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCHARCODE;
 
@@ -330,6 +342,42 @@ namespace PayData {
             public global::System.Data.DataColumn NAMEColumn {
                 get {
                     return this.columnNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn NOTDELETEDColumn {
+                get {
+                    return this.columnNOTDELETED;
+                }
+            }
+
+            public global::System.Data.DataColumn ZVITZRPColumn {
+                get {
+                    return this.columnZVITZRP;
+                }
+            }
+
+            public global::System.Data.DataColumn VISIBLEColumn {
+                get {
+                    return this.columnVISIBLE;
+                }
+            }
+
+            public global::System.Data.DataColumn EXPANDEDColumn {
+                get {
+                    return this.columnEXPANDED;
+                }
+            }
+
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
                 }
             }
 
@@ -389,6 +437,12 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnNOTDELETED = base.Columns["NOTDELETED"];
+                this.columnZVITZRP = base.Columns["ZVITZRP"];
+                this.columnVISIBLE = base.Columns["VISIBLE"];
+                this.columnEXPANDED = base.Columns["EXPANDED"];
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCHARCODE = base.Columns["CHARCODE"];
                 this.columnNAME = base.Columns["NAME"];
             }
@@ -396,6 +450,18 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnNOTDELETED = new global::System.Data.DataColumn("NOTDELETED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNOTDELETED);
+                this.columnZVITZRP = new global::System.Data.DataColumn("ZVITZRP", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnZVITZRP);
+                this.columnVISIBLE = new global::System.Data.DataColumn("VISIBLE", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVISIBLE);
+                this.columnEXPANDED = new global::System.Data.DataColumn("EXPANDED", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXPANDED);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
@@ -510,6 +576,90 @@ namespace PayData {
                 this.tableREPGROUP = ((REPGROUPDataTable)(this.Table));
             }
 
+            public long CODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableREPGROUP.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'REPGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPGROUP.CODEColumn] = value;
+                }
+            }
+
+            public bool NOTDELETED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableREPGROUP.NOTDELETEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NOTDELETED\' в таблице \'REPGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPGROUP.NOTDELETEDColumn] = value;
+                }
+            }
+
+            public short ZVITZRP {
+                get {
+                    try {
+                        return ((short)(this[this.tableREPGROUP.ZVITZRPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ZVITZRP\' в таблице \'REPGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPGROUP.ZVITZRPColumn] = value;
+                }
+            }
+
+            public bool VISIBLE {
+                get {
+                    try {
+                        return ((bool)(this[this.tableREPGROUP.VISIBLEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'VISIBLE\' в таблице \'REPGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPGROUP.VISIBLEColumn] = value;
+                }
+            }
+
+            public bool EXPANDED {
+                get {
+                    try {
+                        return ((bool)(this[this.tableREPGROUP.EXPANDEDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXPANDED\' в таблице \'REPGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPGROUP.EXPANDEDColumn] = value;
+                }
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableREPGROUP.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'REPGROUP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREPGROUP.ISCHANGEColumn] = value;
+                }
+            }
+
             public string CHARCODE {
                 get {
                     try {
@@ -609,6 +759,12 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ZRPZVITDataTable : global::System.Data.TypedTableBase<ZRPZVITRow> {
+            private global::System.Data.DataColumn columnTMPL;
+
+            private global::System.Data.DataColumn columnZVITZRP_STR;
+
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -747,6 +903,24 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
+            public global::System.Data.DataColumn TMPLColumn {
+                get {
+                    return this.columnTMPL;
+                }
+            }
+
+            public global::System.Data.DataColumn ZVITZRP_STRColumn {
+                get {
+                    return this.columnZVITZRP_STR;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -821,6 +995,9 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnTMPL = base.Columns["TMPL"];
+                this.columnZVITZRP_STR = base.Columns["ZVITZRP_STR"];
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnCHARCODE = base.Columns["CHARCODE"];
                 this.columnNAME = base.Columns["NAME"];
@@ -839,6 +1016,12 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnTMPL = new global::System.Data.DataColumn("TMPL", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTMPL);
+                this.columnZVITZRP_STR = new global::System.Data.DataColumn("ZVITZRP_STR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnZVITZRP_STR);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
@@ -980,6 +1163,48 @@ namespace PayData {
             internal ZRPZVITRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableZRPZVIT = ((ZRPZVITDataTable)(this.Table));
+            }
+
+            public string TMPL {
+                get {
+                    try {
+                        return ((string)(this[this.tableZRPZVIT.TMPLColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPL\' в таблице \'ZRPZVIT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPZVIT.TMPLColumn] = value;
+                }
+            }
+
+            public string ZVITZRP_STR {
+                get {
+                    try {
+                        return ((string)(this[this.tableZRPZVIT.ZVITZRP_STRColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ZVITZRP_STR\' в таблице \'ZRPZVIT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPZVIT.ZVITZRP_STRColumn] = value;
+                }
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableZRPZVIT.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'ZRPZVIT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPZVIT.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -296,6 +296,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FILTERFLDDataTable : global::System.Data.TypedTableBase<FILTERFLDRow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -426,6 +428,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -492,6 +500,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnCOL_GROUP = base.Columns["COL_GROUP"];
                 this.columnCOL_SRC = base.Columns["COL_SRC"];
@@ -509,6 +518,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCOL_GROUP = new global::System.Data.DataColumn("COL_GROUP", typeof(int), null, global::System.Data.MappingType.Element);
@@ -641,6 +652,20 @@ namespace PayData {
             internal FILTERFLDRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFILTERFLD = ((FILTERFLDDataTable)(this.Table));
+            }
+
+            public int ISCHANGE {
+                get {
+                    try {
+                        return ((int)(this[this.tableFILTERFLD.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'FILTERFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTERFLD.ISCHANGEColumn] = value;
+                }
             }
 
             public long CODE {
@@ -1002,6 +1027,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEDataTable : global::System.Data.TypedTableBase<SCHEMERow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -1140,6 +1167,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1214,6 +1247,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSC_TYPE = base.Columns["SC_TYPE"];
                 this.columnNAME = base.Columns["NAME"];
@@ -1232,6 +1266,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
@@ -1373,6 +1409,20 @@ namespace PayData {
             internal SCHEMERow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEME = ((SCHEMEDataTable)(this.Table));
+            }
+
+            public int ISCHANGE {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEME.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1792,6 +1842,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEFLDDataTable : global::System.Data.TypedTableBase<SCHEMEFLDRow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -1946,6 +1998,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2022,6 +2080,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSCHEME = base.Columns["SCHEME"];
                 this.columnNUM = base.Columns["NUM"];
@@ -2042,6 +2101,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSCHEME = new global::System.Data.DataColumn("SCHEME", typeof(int), null, global::System.Data.MappingType.Element);
@@ -2187,6 +2248,20 @@ namespace PayData {
             internal SCHEMEFLDRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEMEFLD = ((SCHEMEFLDDataTable)(this.Table));
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3052,6 +3127,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEEXPDataTable : global::System.Data.TypedTableBase<SCHEMEEXPRow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -3166,6 +3243,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3237,6 +3320,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSC_TYPE = base.Columns["SC_TYPE"];
                 this.columnNAME = base.Columns["NAME"];
@@ -3252,6 +3336,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
@@ -3387,6 +3473,20 @@ namespace PayData {
             internal SCHEMEEXPRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEMEEXP = ((SCHEMEEXPDataTable)(this.Table));
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXP.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3722,6 +3822,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEEXPFLDDataTable : global::System.Data.TypedTableBase<SCHEMEEXPFLDRow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -3868,6 +3970,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3943,6 +4051,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSCHEME_ID = base.Columns["SCHEME_ID"];
                 this.columnNUM = base.Columns["NUM"];
@@ -3962,6 +4071,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSCHEME_ID = new global::System.Data.DataColumn("SCHEME_ID", typeof(long), null, global::System.Data.MappingType.Element);
@@ -4105,6 +4216,20 @@ namespace PayData {
             internal SCHEMEEXPFLDRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEMEEXPFLD = ((SCHEMEEXPFLDDataTable)(this.Table));
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXPFLD.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
