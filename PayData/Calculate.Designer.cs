@@ -1895,6 +1895,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CALCPERIODDataTable : global::System.Data.TypedTableBase<CALCPERIODRow> {
+            private global::System.Data.DataColumn columnDT_UP;
+
 
             private global::System.Data.DataColumn columnDAYS;
 
@@ -1950,6 +1952,12 @@ namespace PayData {
             public global::System.Data.DataColumn RSUMColumn {
                 get {
                     return this.columnRSUM;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_UPColumn {
+                get {
+                    return this.columnDT_UP;
                 }
             }
 
@@ -2010,6 +2018,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDT_UP = base.Columns["DT_UP"];
                 this.columnDAYS = base.Columns["DAYS"];
                 this.columnHOURS = base.Columns["HOURS"];
                 this.columnRSUM = base.Columns["RSUM"];
@@ -2018,6 +2027,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDT_UP = new global::System.Data.DataColumn("DT_UP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_UP);
                 this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
                 this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(int), null, global::System.Data.MappingType.Element);
@@ -2357,6 +2368,12 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class JOBSDataTable : global::System.Data.TypedTableBase<JOBSRow> {
+            private global::System.Data.DataColumn columnOP_CHAR;
+
+            private global::System.Data.DataColumn columnOP_NAME;
+
+            private global::System.Data.DataColumn columnSCHETNAME;
+
 
             private global::System.Data.DataColumn columnCD_OP;
 
@@ -2487,6 +2504,24 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn OP_CHARColumn {
+                get {
+                    return this.columnOP_CHAR;
+                }
+            }
+
+            public global::System.Data.DataColumn OP_NAMEColumn {
+                get {
+                    return this.columnOP_NAME;
+                }
+            }
+
+            public global::System.Data.DataColumn SCHETNAMEColumn {
+                get {
+                    return this.columnSCHETNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2553,6 +2588,9 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnOP_CHAR = base.Columns["OP_CHAR"];
+                this.columnOP_NAME = base.Columns["OP_NAME"];
+                this.columnSCHETNAME = base.Columns["SCHETNAME"];
                 this.columnCD_OP = base.Columns["CD_OP"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnDT_ORDER = base.Columns["DT_ORDER"];
@@ -2570,6 +2608,12 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnOP_CHAR = new global::System.Data.DataColumn("OP_CHAR", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOP_CHAR);
+                this.columnOP_NAME = new global::System.Data.DataColumn("OP_NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOP_NAME);
+                this.columnSCHETNAME = new global::System.Data.DataColumn("SCHETNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSCHETNAME);
                 this.columnCD_OP = new global::System.Data.DataColumn("CD_OP", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_OP);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
@@ -3813,6 +3857,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class RESTDataTable : global::System.Data.TypedTableBase<RESTRow> {
+            private global::System.Data.DataColumn columnDT_RP;
+
 
             private global::System.Data.DataColumn columnCDVO;
 
@@ -3879,6 +3925,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3937,6 +3989,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnDT_RP = base.Columns["DT_RP"];
                 this.columnCDVO = base.Columns["CDVO"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnHAND = base.Columns["HAND"];
@@ -3946,6 +3999,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
                 this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDVO);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
@@ -5877,6 +5932,28 @@ namespace PayData {
                 this.tableCALCPERIOD = ((CALCPERIODDataTable)(this.Table));
             }
 
+            public System.DateTime DT_UP {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableCALCPERIOD.DT_UPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_UP\' в таблице \'CALCPERIOD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPERIOD.DT_UPColumn] = value;
+                }
+            }
+
+            public bool IsDT_UPNull() {
+                return this.IsNull(this.tableCALCPERIOD.DT_UPColumn);
+            }
+
+            public void SetDT_UPNull() {
+                this[this.tableCALCPERIOD.DT_UPColumn] = global::System.Convert.DBNull;
+            }
+
             public int DAYS {
                 get {
                     try {
@@ -6061,6 +6138,72 @@ namespace PayData {
             internal JOBSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableJOBS = ((JOBSDataTable)(this.Table));
+            }
+
+            public string OP_CHAR {
+                get {
+                    try {
+                        return ((string)(this[this.tableJOBS.OP_CHARColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OP_CHAR\' в таблице \'JOBS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBS.OP_CHARColumn] = value;
+                }
+            }
+
+            public bool IsOP_CHARNull() {
+                return this.IsNull(this.tableJOBS.OP_CHARColumn);
+            }
+
+            public void SetOP_CHARNull() {
+                this[this.tableJOBS.OP_CHARColumn] = global::System.Convert.DBNull;
+            }
+
+            public string OP_NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableJOBS.OP_NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'OP_NAME\' в таблице \'JOBS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBS.OP_NAMEColumn] = value;
+                }
+            }
+
+            public bool IsOP_NAMENull() {
+                return this.IsNull(this.tableJOBS.OP_NAMEColumn);
+            }
+
+            public void SetOP_NAMENull() {
+                this[this.tableJOBS.OP_NAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string SCHETNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableJOBS.SCHETNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SCHETNAME\' в таблице \'JOBS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBS.SCHETNAMEColumn] = value;
+                }
+            }
+
+            public bool IsSCHETNAMENull() {
+                return this.IsNull(this.tableJOBS.SCHETNAMEColumn);
+            }
+
+            public void SetSCHETNAMENull() {
+                this[this.tableJOBS.SCHETNAMEColumn] = global::System.Convert.DBNull;
             }
 
             public int CD_OP {
@@ -7096,6 +7239,28 @@ namespace PayData {
             internal RESTRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableREST = ((RESTDataTable)(this.Table));
+            }
+
+            public System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableREST.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'REST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableREST.DT_RPColumn] = value;
+                }
+            }
+
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableREST.DT_RPColumn);
+            }
+
+            public void SetDT_RPNull() {
+                this[this.tableREST.DT_RPColumn] = global::System.Convert.DBNull;
             }
 
             public int CDVO {

@@ -559,6 +559,12 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ZRPLICPOSTDataTable : global::System.Data.TypedTableBase<ZRPLICPOSTRow> {
+            private global::System.Data.DataColumn columnCODE;
+
+            private global::System.Data.DataColumn columnPOST;
+
+            private global::System.Data.DataColumn columnDT_BEG;
+
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -591,6 +597,24 @@ namespace PayData {
             protected ZRPLICPOSTDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
+            }
+
+            public global::System.Data.DataColumn CODEColumn {
+                get {
+                    return this.columnCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn POSTColumn {
+                get {
+                    return this.columnPOST;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_BEGColumn {
+                get {
+                    return this.columnDT_BEG;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -648,11 +672,20 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODE = base.Columns["CODE"];
+                this.columnPOST = base.Columns["POST"];
+                this.columnDT_BEG = base.Columns["DT_BEG"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODE);
+                this.columnPOST = new global::System.Data.DataColumn("POST", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPOST);
+                this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_BEG);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1010,6 +1043,72 @@ namespace PayData {
             internal ZRPLICPOSTRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableZRPLICPOST = ((ZRPLICPOSTDataTable)(this.Table));
+            }
+
+            public int CODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPLICPOST.CODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'ZRPLICPOST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPLICPOST.CODEColumn] = value;
+                }
+            }
+
+            public bool IsCODENull() {
+                return this.IsNull(this.tableZRPLICPOST.CODEColumn);
+            }
+
+            public void SetCODENull() {
+                this[this.tableZRPLICPOST.CODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public int POST {
+                get {
+                    try {
+                        return ((int)(this[this.tableZRPLICPOST.POSTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'POST\' в таблице \'ZRPLICPOST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPLICPOST.POSTColumn] = value;
+                }
+            }
+
+            public bool IsPOSTNull() {
+                return this.IsNull(this.tableZRPLICPOST.POSTColumn);
+            }
+
+            public void SetPOSTNull() {
+                this[this.tableZRPLICPOST.POSTColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DT_BEG {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableZRPLICPOST.DT_BEGColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_BEG\' в таблице \'ZRPLICPOST\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableZRPLICPOST.DT_BEGColumn] = value;
+                }
+            }
+
+            public bool IsDT_BEGNull() {
+                return this.IsNull(this.tableZRPLICPOST.DT_BEGColumn);
+            }
+
+            public void SetDT_BEGNull() {
+                this[this.tableZRPLICPOST.DT_BEGColumn] = global::System.Convert.DBNull;
             }
         }
 

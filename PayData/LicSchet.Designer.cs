@@ -2383,6 +2383,10 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ACCOUNTDataTable : global::System.Data.TypedTableBase<ACCOUNTRow> {
+            private global::System.Data.DataColumn columnIDPERS;
+
+            private global::System.Data.DataColumn columnDT_RP;
+
 
             private global::System.Data.DataColumn columnBANK;
 
@@ -2481,6 +2485,18 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn IDPERSColumn {
+                get {
+                    return this.columnIDPERS;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2539,6 +2555,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnIDPERS = base.Columns["IDPERS"];
+                this.columnDT_RP = base.Columns["DT_RP"];
                 this.columnBANK = base.Columns["BANK"];
                 this.columnBANKNUM = base.Columns["BANKNUM"];
                 this.columnBANKNAME = base.Columns["BANKNAME"];
@@ -2552,6 +2570,10 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIDPERS);
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
                 this.columnACCOUNT = new global::System.Data.DataColumn("ACCOUNT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnACCOUNT);
                 this.columnRPERCENT = new global::System.Data.DataColumn("RPERCENT", typeof(double), null, global::System.Data.MappingType.Element);
@@ -7777,6 +7799,50 @@ namespace PayData {
                 this.tableACCOUNT = ((ACCOUNTDataTable)(this.Table));
             }
 
+            public long IDPERS {
+                get {
+                    try {
+                        return ((long)(this[this.tableACCOUNT.IDPERSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'IDPERS\' в таблице \'ACCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACCOUNT.IDPERSColumn] = value;
+                }
+            }
+
+            public bool IsIDPERSNull() {
+                return this.IsNull(this.tableACCOUNT.IDPERSColumn);
+            }
+
+            public void SetIDPERSNull() {
+                this[this.tableACCOUNT.IDPERSColumn] = global::System.Convert.DBNull;
+            }
+
+            public System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((System.DateTime)(this[this.tableACCOUNT.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'ACCOUNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableACCOUNT.DT_RPColumn] = value;
+                }
+            }
+
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableACCOUNT.DT_RPColumn);
+            }
+
+            public void SetDT_RPNull() {
+                this[this.tableACCOUNT.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
             public int BANK {
                 get {
                     try {
@@ -10503,6 +10569,22 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class LICSCHETADDRDataTable : global::System.Data.TypedTableBase<LICSCHETADDRRow> {
+            private global::System.Data.DataColumn columnCOUNTRYNAME;
+
+            private global::System.Data.DataColumn columnREGIONNAME;
+
+            private global::System.Data.DataColumn columnREGIONNUM;
+
+            private global::System.Data.DataColumn columnAREANAME;
+
+            private global::System.Data.DataColumn columnDISTRICTNAME;
+
+            private global::System.Data.DataColumn columnLOCALITYNAME;
+
+            private global::System.Data.DataColumn columnSTREETCATNAME;
+
+            private global::System.Data.DataColumn columnSTREETNAME;
+
             private global::System.Data.DataColumn columnISCHANGE;
 
 
@@ -10681,6 +10763,54 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn COUNTRYNAMEColumn {
+                get {
+                    return this.columnCOUNTRYNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn REGIONNAMEColumn {
+                get {
+                    return this.columnREGIONNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn REGIONNUMColumn {
+                get {
+                    return this.columnREGIONNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn AREANAMEColumn {
+                get {
+                    return this.columnAREANAME;
+                }
+            }
+
+            public global::System.Data.DataColumn DISTRICTNAMEColumn {
+                get {
+                    return this.columnDISTRICTNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn LOCALITYNAMEColumn {
+                get {
+                    return this.columnLOCALITYNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETCATNAMEColumn {
+                get {
+                    return this.columnSTREETCATNAME;
+                }
+            }
+
+            public global::System.Data.DataColumn STREETNAMEColumn {
+                get {
+                    return this.columnSTREETNAME;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -10759,6 +10889,14 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCOUNTRYNAME = base.Columns["COUNTRYNAME"];
+                this.columnREGIONNAME = base.Columns["REGIONNAME"];
+                this.columnREGIONNUM = base.Columns["REGIONNUM"];
+                this.columnAREANAME = base.Columns["AREANAME"];
+                this.columnDISTRICTNAME = base.Columns["DISTRICTNAME"];
+                this.columnLOCALITYNAME = base.Columns["LOCALITYNAME"];
+                this.columnSTREETCATNAME = base.Columns["STREETCATNAME"];
+                this.columnSTREETNAME = base.Columns["STREETNAME"];
                 this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnIDPERS = base.Columns["IDPERS"];
@@ -10782,6 +10920,22 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCOUNTRYNAME = new global::System.Data.DataColumn("COUNTRYNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCOUNTRYNAME);
+                this.columnREGIONNAME = new global::System.Data.DataColumn("REGIONNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREGIONNAME);
+                this.columnREGIONNUM = new global::System.Data.DataColumn("REGIONNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnREGIONNUM);
+                this.columnAREANAME = new global::System.Data.DataColumn("AREANAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAREANAME);
+                this.columnDISTRICTNAME = new global::System.Data.DataColumn("DISTRICTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDISTRICTNAME);
+                this.columnLOCALITYNAME = new global::System.Data.DataColumn("LOCALITYNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLOCALITYNAME);
+                this.columnSTREETCATNAME = new global::System.Data.DataColumn("STREETCATNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREETCATNAME);
+                this.columnSTREETNAME = new global::System.Data.DataColumn("STREETNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTREETNAME);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
@@ -10933,6 +11087,182 @@ namespace PayData {
             internal LICSCHETADDRRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableLICSCHETADDR = ((LICSCHETADDRDataTable)(this.Table));
+            }
+
+            public string COUNTRYNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.COUNTRYNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'COUNTRYNAME\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.COUNTRYNAMEColumn] = value;
+                }
+            }
+
+            public bool IsCOUNTRYNAMENull() {
+                return this.IsNull(this.tableLICSCHETADDR.COUNTRYNAMEColumn);
+            }
+
+            public void SetCOUNTRYNAMENull() {
+                this[this.tableLICSCHETADDR.COUNTRYNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string REGIONNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.REGIONNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REGIONNAME\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.REGIONNAMEColumn] = value;
+                }
+            }
+
+            public bool IsREGIONNAMENull() {
+                return this.IsNull(this.tableLICSCHETADDR.REGIONNAMEColumn);
+            }
+
+            public void SetREGIONNAMENull() {
+                this[this.tableLICSCHETADDR.REGIONNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string REGIONNUM {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.REGIONNUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'REGIONNUM\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.REGIONNUMColumn] = value;
+                }
+            }
+
+            public bool IsREGIONNUMNull() {
+                return this.IsNull(this.tableLICSCHETADDR.REGIONNUMColumn);
+            }
+
+            public void SetREGIONNUMNull() {
+                this[this.tableLICSCHETADDR.REGIONNUMColumn] = global::System.Convert.DBNull;
+            }
+
+            public string AREANAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.AREANAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'AREANAME\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.AREANAMEColumn] = value;
+                }
+            }
+
+            public bool IsAREANAMENull() {
+                return this.IsNull(this.tableLICSCHETADDR.AREANAMEColumn);
+            }
+
+            public void SetAREANAMENull() {
+                this[this.tableLICSCHETADDR.AREANAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string DISTRICTNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.DISTRICTNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DISTRICTNAME\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.DISTRICTNAMEColumn] = value;
+                }
+            }
+
+            public bool IsDISTRICTNAMENull() {
+                return this.IsNull(this.tableLICSCHETADDR.DISTRICTNAMEColumn);
+            }
+
+            public void SetDISTRICTNAMENull() {
+                this[this.tableLICSCHETADDR.DISTRICTNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string LOCALITYNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.LOCALITYNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'LOCALITYNAME\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.LOCALITYNAMEColumn] = value;
+                }
+            }
+
+            public bool IsLOCALITYNAMENull() {
+                return this.IsNull(this.tableLICSCHETADDR.LOCALITYNAMEColumn);
+            }
+
+            public void SetLOCALITYNAMENull() {
+                this[this.tableLICSCHETADDR.LOCALITYNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string STREETCATNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.STREETCATNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREETCATNAME\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.STREETCATNAMEColumn] = value;
+                }
+            }
+
+            public bool IsSTREETCATNAMENull() {
+                return this.IsNull(this.tableLICSCHETADDR.STREETCATNAMEColumn);
+            }
+
+            public void SetSTREETCATNAMENull() {
+                this[this.tableLICSCHETADDR.STREETCATNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            public string STREETNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableLICSCHETADDR.STREETNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STREETNAME\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableLICSCHETADDR.STREETNAMEColumn] = value;
+                }
+            }
+
+            public bool IsSTREETNAMENull() {
+                return this.IsNull(this.tableLICSCHETADDR.STREETNAMEColumn);
+            }
+
+            public void SetSTREETNAMENull() {
+                this[this.tableLICSCHETADDR.STREETNAMEColumn] = global::System.Convert.DBNull;
             }
 
             public short ISCHANGE {

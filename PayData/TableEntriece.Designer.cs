@@ -1339,6 +1339,10 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class TABENTRVODataTable : global::System.Data.TypedTableBase<TABENTRVORow> {
+            private global::System.Data.DataColumn columnENT_PART;
+
+            private global::System.Data.DataColumn columnENT_SUBPART;
+
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1371,6 +1375,18 @@ namespace PayData {
             protected TABENTRVODataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
                     base(info, context) {
                 this.InitVars();
+            }
+
+            public global::System.Data.DataColumn ENT_PARTColumn {
+                get {
+                    return this.columnENT_PART;
+                }
+            }
+
+            public global::System.Data.DataColumn ENT_SUBPARTColumn {
+                get {
+                    return this.columnENT_SUBPART;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -1428,11 +1444,17 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnENT_PART = base.Columns["ENT_PART"];
+                this.columnENT_SUBPART = base.Columns["ENT_SUBPART"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnENT_PART = new global::System.Data.DataColumn("ENT_PART", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnENT_PART);
+                this.columnENT_SUBPART = new global::System.Data.DataColumn("ENT_SUBPART", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnENT_SUBPART);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2081,6 +2103,50 @@ namespace PayData {
             internal TABENTRVORow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableTABENTRVO = ((TABENTRVODataTable)(this.Table));
+            }
+
+            public int ENT_PART {
+                get {
+                    try {
+                        return ((int)(this[this.tableTABENTRVO.ENT_PARTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ENT_PART\' в таблице \'TABENTRVO\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableTABENTRVO.ENT_PARTColumn] = value;
+                }
+            }
+
+            public bool IsENT_PARTNull() {
+                return this.IsNull(this.tableTABENTRVO.ENT_PARTColumn);
+            }
+
+            public void SetENT_PARTNull() {
+                this[this.tableTABENTRVO.ENT_PARTColumn] = global::System.Convert.DBNull;
+            }
+
+            public int ENT_SUBPART {
+                get {
+                    try {
+                        return ((int)(this[this.tableTABENTRVO.ENT_SUBPARTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ENT_SUBPART\' в таблице \'TABENTRVO\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableTABENTRVO.ENT_SUBPARTColumn] = value;
+                }
+            }
+
+            public bool IsENT_SUBPARTNull() {
+                return this.IsNull(this.tableTABENTRVO.ENT_SUBPARTColumn);
+            }
+
+            public void SetENT_SUBPARTNull() {
+                this[this.tableTABENTRVO.ENT_SUBPARTColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -296,6 +296,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FILTERFLDDataTable : global::System.Data.TypedTableBase<FILTERFLDRow> {
+            private global::System.Data.DataColumn columnFILTER_ID;
+
             private global::System.Data.DataColumn columnISCHANGE;
 
 
@@ -434,6 +436,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn FILTER_IDColumn {
+                get {
+                    return this.columnFILTER_ID;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -500,6 +508,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnFILTER_ID = base.Columns["FILTER_ID"];
                 this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnCOL_GROUP = base.Columns["COL_GROUP"];
@@ -518,6 +527,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnFILTER_ID = new global::System.Data.DataColumn("FILTER_ID", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFILTER_ID);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
@@ -652,6 +663,28 @@ namespace PayData {
             internal FILTERFLDRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFILTERFLD = ((FILTERFLDDataTable)(this.Table));
+            }
+
+            public long FILTER_ID {
+                get {
+                    try {
+                        return ((long)(this[this.tableFILTERFLD.FILTER_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FILTER_ID\' в таблице \'FILTERFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTERFLD.FILTER_IDColumn] = value;
+                }
+            }
+
+            public bool IsFILTER_IDNull() {
+                return this.IsNull(this.tableFILTERFLD.FILTER_IDColumn);
+            }
+
+            public void SetFILTER_IDNull() {
+                this[this.tableFILTERFLD.FILTER_IDColumn] = global::System.Convert.DBNull;
             }
 
             public int ISCHANGE {
@@ -3127,6 +3160,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEEXPDataTable : global::System.Data.TypedTableBase<SCHEMEEXPRow> {
+            private global::System.Data.DataColumn columnPAY_ALLSUM;
+
             private global::System.Data.DataColumn columnISCHANGE;
 
 
@@ -3249,6 +3284,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn PAY_ALLSUMColumn {
+                get {
+                    return this.columnPAY_ALLSUM;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3320,6 +3361,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnPAY_ALLSUM = base.Columns["PAY_ALLSUM"];
                 this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSC_TYPE = base.Columns["SC_TYPE"];
@@ -3336,6 +3378,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnPAY_ALLSUM = new global::System.Data.DataColumn("PAY_ALLSUM", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPAY_ALLSUM);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
@@ -3473,6 +3517,28 @@ namespace PayData {
             internal SCHEMEEXPRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEMEEXP = ((SCHEMEEXPDataTable)(this.Table));
+            }
+
+            public bool PAY_ALLSUM {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSCHEMEEXP.PAY_ALLSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PAY_ALLSUM\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.PAY_ALLSUMColumn] = value;
+                }
+            }
+
+            public bool IsPAY_ALLSUMNull() {
+                return this.IsNull(this.tableSCHEMEEXP.PAY_ALLSUMColumn);
+            }
+
+            public void SetPAY_ALLSUMNull() {
+                this[this.tableSCHEMEEXP.PAY_ALLSUMColumn] = global::System.Convert.DBNull;
             }
 
             public short ISCHANGE {

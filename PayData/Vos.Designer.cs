@@ -792,6 +792,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class VOPARAMTYPEDataTable : global::System.Data.TypedTableBase<VOPARAMTYPERow> {
+            private global::System.Data.DataColumn columnNAME;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -839,6 +841,12 @@ namespace PayData {
             public global::System.Data.DataColumn PTYPEColumn {
                 get {
                     return this.columnPTYPE;
+                }
+            }
+
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
                 }
             }
 
@@ -898,6 +906,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnNAME = base.Columns["NAME"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnPTYPE = base.Columns["PTYPE"];
             }
@@ -905,6 +914,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnPTYPE = new global::System.Data.DataColumn("PTYPE", typeof(short), null, global::System.Data.MappingType.Element);
@@ -1690,6 +1701,28 @@ namespace PayData {
             internal VOPARAMTYPERow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableVOPARAMTYPE = ((VOPARAMTYPEDataTable)(this.Table));
+            }
+
+            public string NAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableVOPARAMTYPE.NAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'NAME\' в таблице \'VOPARAMTYPE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVOPARAMTYPE.NAMEColumn] = value;
+                }
+            }
+
+            public bool IsNAMENull() {
+                return this.IsNull(this.tableVOPARAMTYPE.NAMEColumn);
+            }
+
+            public void SetNAMENull() {
+                this[this.tableVOPARAMTYPE.NAMEColumn] = global::System.Convert.DBNull;
             }
 
             public int CODE {
