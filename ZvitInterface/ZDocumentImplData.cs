@@ -55,12 +55,6 @@ namespace ZvitInterface
 		/// <summary>The archive an archived document (IsArchivedDoc) was opened from, which its journal and signatures are read from.</summary>
 		public string XMLArchive;
 
-		/// <summary>The copy of the document's data that is handed to the server's save, so that the server never holds the open one.</summary>
-		public ZDocumentImplData GetPreparedForSaveCopy()
-		{
-			return (ZDocumentImplData)MemberwiseClone();
-		}
-
 		public ZDocumentImplData()
 		{
 		}
