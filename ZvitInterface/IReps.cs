@@ -155,6 +155,8 @@ namespace ZvitInterface
 		int GetDocStatus(long fCardCode);
 		bool GetDocStatuses(long cardCode, out int currStatus, out int chainStatus);
 		object GetDocsFromVALREREL(object currentFirm, object userID);
+		/// <summary>The organisation's documents waiting to be sent to the register of documents (VALREREL).</summary>
+		System.Data.DataTable GetVALRERELDocsToSend(long idOrg);
 		byte[] GetDocumentSigningBlob(long? blobCode, long? docSignCode = null);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? doc_sign_code);
 		ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn);

@@ -890,6 +890,11 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetDocsFromVALREREL(Convert.ToInt64(currentFirm), Convert.ToInt64(userID));
 		}
 
+		public System.Data.DataTable GetVALRERELDocsToSend(long idOrg)
+		{
+			return Data.GetVALRERELDocsToSend(idOrg);
+		}
+
 		public byte[] GetDocumentSigningBlob(long? blobCode, long? docSignCode = null)
 		{
 			throw new NotImplementedException();
