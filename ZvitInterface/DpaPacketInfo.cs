@@ -6,7 +6,7 @@ namespace ZvitInterface
 	public class DpaPacketInfo
 	{
 		public System.Collections.Generic.List<long> Appendixes;
-		public decimal MainForm;
+		public long MainForm;
 		public System.Data.DataTable ParentFormsTable;
 	}
 }

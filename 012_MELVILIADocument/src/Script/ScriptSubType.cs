@@ -51,7 +51,10 @@ namespace MELVILIA.Document.Script
     /// дает возможность провести дополнительную проверку перед началом саммо процесса 
     /// подсчета.
     /// </summary>
-    Check = 128
+    Check = 128,
+
+    // the table cell's value check, which the invoice register's import switches off (the next free bit)
+    OnYCellValueValidating = 256
   }
 
   //Event component

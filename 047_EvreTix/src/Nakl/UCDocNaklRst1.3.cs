@@ -18,7 +18,7 @@ namespace EvreTix.Nakl
 			// This relies on the declared order of DocNaklRstType: every type ranked below RstBas
 			// counts as a simple register and loses all footer totals. Reordering or inserting
 			// enum members changes which types land in this branch.
-			if (FDocNaklRst.RstType < NaklGalsaRixType.RstBas)
+			if (FDocNaklRst.RstType < ZvitInterface.NaklGalsaRixType.RstBas)
 			{
 				// Removing a summary that was never added is expected here, because this list
 				// covers every footer the detailed branch can create.
