@@ -36,6 +36,8 @@ namespace ZvitInterface
 		System.Data.DataSet FillNNStatusDS(System.Data.DataSet nnQuery);
 		bool FormatINN(long curFirm, ref System.Data.DataTable dt);
 		int GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur);
+		/// <summary>The form current at the date of the tax invoice (or, isDod2, its Appendix 2) with export provision: its code and character code.</summary>
+		ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur);
 		System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6 = default);
 		long[] GetAllCorrespDod1(long fCardCode);
 		System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetArcTableDataList(System.Collections.Generic.List<long> docs);
