@@ -67,18 +67,79 @@ namespace Tests.ZvitShared
     [Collection("CurrentConfig")]
     public class MailerTests
     {
+        private static MailAddrBookDS.MAILSERVERSDataTable Settings(int smtpPort)
+        {
+            var settings = new MailAddrBookDS.MAILSERVERSDataTable();
+            var settingsRow = settings.NewMAILSERVERSRow();
+            settingsRow.EMAIL = "firm@localhost";
+            settingsRow.SMTP_SERVER = "127.0.0.1";
+            settingsRow.SMTP_PORT = smtpPort;
+            settings.AddMAILSERVERSRow(settingsRow);
+            return settings;
+        }
+
+        private static MailHeader ReceivedBlock(SmtpSink sink, string to, string fileName, out byte[] body)
+        {
+            Assert.True(sink.Received.Wait(10000));
+            MimeMessage message = MimeMessage.Load(new MemoryStream(Encoding.ASCII.GetBytes(sink.Received.Result)));
+            Assert.Equal(to, message.To.Mailboxes.Single().Address);
+            MimePart attachment = (MimePart)message.Attachments.Single();
+            Assert.Equal(fileName, attachment.FileName);
+            var block = new MemoryStream();
+            attachment.Content.DecodeTo(block);
+            // The block is the transport header and the packed file, as the receiving side reads it back.
+            body = DocOpParser.ParseOpBlock(block.ToArray(), false, out OpInfo opInfo, true);
+            return opInfo.TransHeader;
+        }
+
+        [Fact]
+        public void BlockOfAPrimaryDocumentGoesToItsAddressBookEntryAndIsJournaledAsSent()
+        {
+            byte[] data = Encoding.UTF8.GetBytes("<ROOT>акт</ROOT>");
+            using (SmtpSink sink = new SmtpSink())
+            {
+                var settings = Settings(sink.Port);
+                var addrBook = new MailAddrBookDS.ADDRBOOKDataTable();
+                var addr = addrBook.NewADDRBOOKRow();
+                addr.CODE = 5;
+                addr.RCVEMAIL = "partner@localhost";
+                addr.CERTSERIAL = "12345678";
+                addrBook.AddADDRBOOKRow(addr);
+                var server = new ServerObjects();
+                var reps = new ServerCalls(typeof(IReps), (name, args) => null);
+                server.Objects[typeof(IReps)] = reps;
+                server.Objects[typeof(ICert)] = new ServerCalls(typeof(ICert), (name, args) => null);
+                server.Objects[typeof(IZMail)] = new ServerCalls(typeof(IZMail), (name, args) =>
+                    name == "GetMailSettings" ? settings : name == "GetAddrByCode" && (long)args[0] == 5 ? (object)addrBook : null);
+                var oldProvider = MELVILIAEnvironment.CurrEnvironment.Provider;
+                try
+                {
+                    MELVILIAEnvironment.CurrEnvironment.Provider = server;
+                    var recipient = new Mailer.SendBlockRecipient("ACT1.XML", data, "12345678") { CardCode = 22, AddrBookId = 5 };
+
+                    Mailer.SendBlockResultList results = new Mailer(new AutoProcCtx { FirmCode = 3, FirmEDRPOU = "87654321" })
+                        .SendBlock(new SendParams(new Mailer.SendBlockRecipientList { recipient }, MailAddrType.eaMail) { HideMsgBoxes = true });
+
+                    Assert.Equal(Mailer.SendResult.SendOk, results["ACT1.XML"]);
+                    MailHeader header = ReceivedBlock(sink, "partner@localhost", "ACT1.XML", out byte[] body);
+                    Assert.Equal(data, body);
+                    Assert.Equal("12345678", header.GetValue(MailHeader.HeaderKeys.RcvrEDRPOU));
+                    Assert.Contains(reps.Calls, call => call.StartsWith("AddCardJournalOperWithSendStt(22,ACT1.XML,Sent,Sended,"));
+                }
+                finally
+                {
+                    MELVILIAEnvironment.CurrEnvironment.Provider = oldProvider;
+                }
+            }
+        }
+
         [Fact]
         public void SignedDocumentGoesToThePickedAddressThroughTheFirmsMailServerAndIsJournaledAsSent()
         {
             byte[] signFile = Encoding.GetEncoding(1251).GetBytes("<DECLAR>звіт</DECLAR>");
             using (SmtpSink sink = new SmtpSink())
             {
-                var settings = new MailAddrBookDS.MAILSERVERSDataTable();
-                var settingsRow = settings.NewMAILSERVERSRow();
-                settingsRow.EMAIL = "firm@localhost";
-                settingsRow.SMTP_SERVER = "127.0.0.1";
-                settingsRow.SMTP_PORT = sink.Port;
-                settings.AddMAILSERVERSRow(settingsRow);
+                var settings = Settings(sink.Port);
                 var signs = new RepDS.DOCSIGNDataTable();
                 var sign = signs.NewDOCSIGNRow();
                 sign.CODE = 11;
@@ -105,18 +166,10 @@ namespace Tests.ZvitShared
                         MailAddrType.Gov) { RcvId = "2", HideMsgBoxes = true });
 
                     Assert.Equal(Mailer.SendResult.Sended, results[11]);
-                    Assert.True(sink.Received.Wait(10000));
-                    MimeMessage message = MimeMessage.Load(new MemoryStream(Encoding.ASCII.GetBytes(sink.Received.Result)));
-                    Assert.Equal("inspection@localhost", message.To.Mailboxes.Single().Address);
-                    MimePart attachment = (MimePart)message.Attachments.Single();
-                    Assert.Equal("J1201.XML", attachment.FileName);
-                    var block = new MemoryStream();
-                    attachment.Content.DecodeTo(block);
-                    // The block is the transport header and the packed file, as the receiving side reads it back.
-                    byte[] body = DocOpParser.ParseOpBlock(block.ToArray(), false, out OpInfo opInfo, true);
+                    MailHeader header = ReceivedBlock(sink, "inspection@localhost", "J1201.XML", out byte[] body);
                     Assert.Equal(signFile, body);
-                    Assert.Equal("J1201.XML", opInfo.TransHeader.GetValue(MailHeader.HeaderKeys.FileName));
-                    Assert.Equal("87654321", opInfo.TransHeader.GetValue(MailHeader.HeaderKeys.SndrEDRPOU));
+                    Assert.Equal("J1201.XML", header.GetValue(MailHeader.HeaderKeys.FileName));
+                    Assert.Equal("87654321", header.GetValue(MailHeader.HeaderKeys.SndrEDRPOU));
                     Assert.Contains(reps.Calls, call => call.StartsWith("AddCardJournalOperWithSendStt(22,J1201.XML,Sent,Sended,"));
                     Assert.Contains("SaveDocSTT(22," + (int)DocSendStt.Sended + ")", reps.Calls);
                 }

@@ -515,7 +515,7 @@ namespace ZvitShared.Mechanics
       }
     }
 
-    public void AddBratavexRcvCert(long userId, List<byte[]> rcvCertsList, bool sendToPartner)
+    public void AddBratavexRcvCert(long userId, List<byte[]> rcvCertsList, bool sendToPartner = true)
     {
       CERTIFDataTable encryptCert;
       if (!sendToPartner || (encryptCert = ObjHelper.GetWebSupport.GetBratavexEncryptCert(userId)).Count == 0)
