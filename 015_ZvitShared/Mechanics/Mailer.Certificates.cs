@@ -79,7 +79,7 @@ namespace ZvitShared.Mechanics
         /// </summary>
         public CertSk GetMailRcvCertInfo(bool queryUser, bool showMessages = true)
         {
-            CERTIFDataTable certs = MailerCommons.GetOrgCertBySignLevelForEncipher(_Ctx, DocSignState.desValid, true);
+            CERTIFDataTable certs = MailerCommons.GetOrgCertBySignLevelForEncipher(_Ctx, DocSignState.desValid, true) ?? new CERTIFDataTable();
             foreach (CERTIFRow row in certs)
             {
                 if (row.IsSERIALNull())

@@ -104,7 +104,8 @@ namespace ZvitShared.Mechanics
 				return true;
 			if (OrgCertSk == null)
 			{
-				CertDS.CERTIFDataTable certs = MailerCommons.GetOrgCertBySignLevelForEncipher(Ctx, DocSignState.desValid, true);
+				CertDS.CERTIFDataTable certs = MailerCommons.GetOrgCertBySignLevelForEncipher(Ctx, DocSignState.desValid, true)
+					?? new CertDS.CERTIFDataTable();
 				foreach (CertDS.CERTIFRow row in certs)
 				{
 					if (row.IsSERIALNull())

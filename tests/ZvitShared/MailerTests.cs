@@ -12,6 +12,8 @@ using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Mail;
 using ZvitInterface.MessageParsingData;
+using ZvitShared.Helpers;
+using ZvitShared.MailFiltering;
 using ZvitShared.Mechanics;
 using ZvitShared.MessageParsing;
 
@@ -64,9 +66,135 @@ namespace Tests.ZvitShared
         }
     }
 
+    /// <summary>A mail box on loopback that serves its messages by POP3 and keeps what the client deleted.</summary>
+    public class Pop3Box : IDisposable
+    {
+        private readonly TcpListener _Listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly Task<string> Deleted;
+
+        public Pop3Box(params string[] messages)
+        {
+            _Listener.Start();
+            Deleted = Task.Run(() =>
+            {
+                StringBuilder deleted = new StringBuilder();
+                using (TcpClient client = _Listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
+                using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
+                {
+                    writer.WriteLine("+OK ready");
+                    for (string line; (line = reader.ReadLine()) != null;)
+                    {
+                        string[] words = line.Split(' ');
+                        switch (words[0].ToUpperInvariant())
+                        {
+                            case "STAT":
+                                writer.WriteLine("+OK " + messages.Length + " " + messages.Sum(m => m.Length));
+                                break;
+                            case "RETR":
+                                writer.WriteLine("+OK");
+                                foreach (string body in messages[int.Parse(words[1]) - 1].Split(new[] { "\r\n" }, StringSplitOptions.None))
+                                    writer.WriteLine(body.StartsWith(".") ? "." + body : body);
+                                writer.WriteLine(".");
+                                break;
+                            case "DELE":
+                                deleted.Append(words[1]).Append(' ');
+                                writer.WriteLine("+OK");
+                                break;
+                            case "UIDL":
+                            case "LIST":
+                                bool uidl = words[0].ToUpperInvariant() == "UIDL";
+                                if (words.Length > 1)
+                                    writer.WriteLine("+OK " + words[1] + " " + (uidl ? "m" + words[1] : messages[int.Parse(words[1]) - 1].Length.ToString()));
+                                else
+                                {
+                                    writer.WriteLine("+OK");
+                                    for (int n = 1; n <= messages.Length; n++)
+                                        writer.WriteLine(n + " " + (uidl ? "m" + n : messages[n - 1].Length.ToString()));
+                                    writer.WriteLine(".");
+                                }
+                                break;
+                            case "CAPA":
+                                writer.WriteLine("-ERR");
+                                break;
+                            case "QUIT":
+                                writer.WriteLine("+OK bye");
+                                return deleted.ToString();
+                            default:
+                                writer.WriteLine("+OK");
+                                break;
+                        }
+                    }
+                    return deleted.ToString();
+                }
+            });
+        }
+
+        public int Port => ((IPEndPoint)_Listener.LocalEndpoint).Port;
+
+        public void Dispose()
+        {
+            _Listener.Stop();
+        }
+    }
+
+    /// <summary>The context of a firm whose keys' cache the receiving reads.</summary>
+    public class RcvCtx : AutoProcCtx
+    {
+        private readonly SharedKeysCache _KeysCache = new SharedKeysCache();
+
+        public override SharedKeysCache KeysCache { get { return _KeysCache; } }
+    }
+
     [Collection("CurrentConfig")]
     public class MailerTests
     {
+        [Fact]
+        public void ReceivedFileThatNoKeyDeciphersIsMarkedInTheProtocolAndLeftInTheBox()
+        {
+            MailHeader sent = new MailHeader();
+            sent.Add(MailHeader.HeaderKeys.FileName, "J1201.XML");
+            // An enciphered body (a DER structure): there is no key here to decipher it.
+            byte[] block = sent.GetBlock().Concat(new byte[] { 0x30, 0x82, 0x01, 0x00, 0x06, 0x09 }).ToArray();
+            var message = new MimeMessage();
+            message.From.Add(MailboxAddress.Parse("inspection@localhost"));
+            message.To.Add(MailboxAddress.Parse("firm@localhost"));
+            var builder = new BodyBuilder { TextBody = "" };
+            builder.Attachments.Add("J1201.XML", block);
+            message.Body = builder.ToMessageBody();
+            using (Pop3Box box = new Pop3Box(message.ToString()))
+            {
+                var settings = new MailAddrBookDS.MAILSERVERSDataTable();
+                var settingsRow = settings.NewMAILSERVERSRow();
+                settingsRow.EMAIL = "firm@localhost";
+                settingsRow.POP3_SERVER = "127.0.0.1";
+                settingsRow.POP3_PORT = box.Port;
+                settings.AddMAILSERVERSRow(settingsRow);
+                var server = new ServerObjects();
+                server.Objects[typeof(ICert)] = new ServerCalls(typeof(ICert), (name, args) => null);
+                server.Objects[typeof(IZMail)] = new ServerCalls(typeof(IZMail), (name, args) => name == "GetMailSettings" ? settings : null);
+                var oldProvider = MELVILIAEnvironment.CurrEnvironment.Provider;
+                try
+                {
+                    MELVILIAEnvironment.CurrEnvironment.Provider = server;
+
+                    MailRcvPrt prt = new Mailer(new RcvCtx { FirmCode = 3, FirmEDRPOU = "87654321" }).Receive(false);
+
+                    Assert.Empty(prt.Items.Select(item => item.Text));
+                    ZMailFile file = prt.CertProtoItems.Values.SelectMany(item => item.Files).Single();
+                    Assert.Equal("J1201.XML", file.Name);
+                    Assert.True(file.NotDecrypted);
+                    Assert.True(box.Deleted.Wait(10000));
+                    Assert.Equal("", box.Deleted.Result);
+                }
+                finally
+                {
+                    MELVILIAEnvironment.CurrEnvironment.Provider = oldProvider;
+                }
+            }
+        }
+
         private static MailAddrBookDS.MAILSERVERSDataTable Settings(int smtpPort)
         {
             var settings = new MailAddrBookDS.MAILSERVERSDataTable();
