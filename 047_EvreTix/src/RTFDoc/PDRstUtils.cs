@@ -501,6 +501,28 @@ namespace EvreTix.RTFDoc
         }
 
         /// <summary>
+        /// Whether a document made from the template is calculated on its own: the user's saved choice of its
+        /// editor (the RTF view's, or the form editor's, key user-cardcode-auto-calc_user_template in the user's
+        /// settings), on when none is saved or no template is named.
+        /// </summary>
+        public static bool IsAutocalcEnabled(string charCode, bool isRtfDoc = true)
+        {
+            if (string.IsNullOrEmpty(charCode))
+                return true;
+            try
+            {
+                Dictionary<string, string> config = UserConfig.GetConfig(isRtfDoc ? "UCDoc" : "UCDocEdit2");
+                string value;
+                if (config.TryGetValue("user-cardcode-auto-calc_" + Client.Globals.UserID + "_" + charCode, out value) && !string.IsNullOrEmpty(value))
+                    return value != "0";
+            }
+            catch
+            {
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Shows the protocol of a sending: a line for each document (only the failed ones when asked),
         /// with what the sending said of it and its warning; modal, or left open beside the work.
         /// </summary>
