@@ -296,6 +296,10 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FILTERFLDDataTable : global::System.Data.TypedTableBase<FILTERFLDRow> {
+            private global::System.Data.DataColumn columnFILTER_ID;
+
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -426,6 +430,18 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
+            public global::System.Data.DataColumn FILTER_IDColumn {
+                get {
+                    return this.columnFILTER_ID;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -492,6 +508,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnFILTER_ID = base.Columns["FILTER_ID"];
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnCOL_GROUP = base.Columns["COL_GROUP"];
                 this.columnCOL_SRC = base.Columns["COL_SRC"];
@@ -509,6 +527,10 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnFILTER_ID = new global::System.Data.DataColumn("FILTER_ID", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFILTER_ID);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCOL_GROUP = new global::System.Data.DataColumn("COL_GROUP", typeof(int), null, global::System.Data.MappingType.Element);
@@ -641,6 +663,42 @@ namespace PayData {
             internal FILTERFLDRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableFILTERFLD = ((FILTERFLDDataTable)(this.Table));
+            }
+
+            public long FILTER_ID {
+                get {
+                    try {
+                        return ((long)(this[this.tableFILTERFLD.FILTER_IDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'FILTER_ID\' в таблице \'FILTERFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTERFLD.FILTER_IDColumn] = value;
+                }
+            }
+
+            public bool IsFILTER_IDNull() {
+                return this.IsNull(this.tableFILTERFLD.FILTER_IDColumn);
+            }
+
+            public void SetFILTER_IDNull() {
+                this[this.tableFILTERFLD.FILTER_IDColumn] = global::System.Convert.DBNull;
+            }
+
+            public int ISCHANGE {
+                get {
+                    try {
+                        return ((int)(this[this.tableFILTERFLD.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'FILTERFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFILTERFLD.ISCHANGEColumn] = value;
+                }
             }
 
             public long CODE {
@@ -1002,6 +1060,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEDataTable : global::System.Data.TypedTableBase<SCHEMERow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -1140,6 +1200,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1169,7 +1235,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SCHEMERow AddSCHEMERow(long CODE, short SC_TYPE, string NAME, short COL_DELETE, short COL_FROZEN, short AUTOVO, int VO_NUM, System.DateTime DT_BEG, System.DateTime DT_END, System.DateTime DT_RP, double RPERCENT, double RSUM, short FIXED) {
+            public SCHEMERow AddSCHEMERow(int CODE, short SC_TYPE, string NAME, bool COL_DELETE, short COL_FROZEN, bool AUTOVO, int VO_NUM, System.DateTime DT_BEG, System.DateTime DT_END, System.DateTime DT_RP, double RPERCENT, double RSUM, short FIXED) {
                 SCHEMERow rowSCHEMERow = ((SCHEMERow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1214,6 +1280,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSC_TYPE = base.Columns["SC_TYPE"];
                 this.columnNAME = base.Columns["NAME"];
@@ -1232,17 +1299,19 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSC_TYPE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
-                this.columnCOL_DELETE = new global::System.Data.DataColumn("COL_DELETE", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_DELETE = new global::System.Data.DataColumn("COL_DELETE", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_DELETE);
                 this.columnCOL_FROZEN = new global::System.Data.DataColumn("COL_FROZEN", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_FROZEN);
-                this.columnAUTOVO = new global::System.Data.DataColumn("AUTOVO", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnAUTOVO = new global::System.Data.DataColumn("AUTOVO", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAUTOVO);
                 this.columnVO_NUM = new global::System.Data.DataColumn("VO_NUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVO_NUM);
@@ -1375,12 +1444,26 @@ namespace PayData {
                 this.tableSCHEME = ((SCHEMEDataTable)(this.Table));
             }
 
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long CODE {
+            public int ISCHANGE {
                 get {
                     try {
-                        return ((long)(this[this.tableSCHEME.CODEColumn]));
+                        return ((int)(this[this.tableSCHEME.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEME\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEME.ISCHANGEColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int CODE {
+                get {
+                    try {
+                        return ((int)(this[this.tableSCHEME.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'SCHEME\' равно DBNull.", e);
@@ -1425,10 +1508,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_DELETE {
+            public bool COL_DELETE {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEME.COL_DELETEColumn]));
+                        return ((bool)(this[this.tableSCHEME.COL_DELETEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_DELETE\' в таблице \'SCHEME\' равно DBNull.", e);
@@ -1457,10 +1540,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short AUTOVO {
+            public bool AUTOVO {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEME.AUTOVOColumn]));
+                        return ((bool)(this[this.tableSCHEME.AUTOVOColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'AUTOVO\' в таблице \'SCHEME\' равно DBNull.", e);
@@ -1792,6 +1875,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEFLDDataTable : global::System.Data.TypedTableBase<SCHEMEFLDRow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -1946,6 +2031,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1975,7 +2066,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SCHEMEFLDRow AddSCHEMEFLDRow(long CODE, int SCHEME, int NUM, string NAME, string SHORTNAME, string COL_SRC, short COL_SHOW, short COL_SYS, int COL_WIDTH, int COL_LEN, short COL_TYPE, short COL_ALLIGN, short COL_GROUP, short COL_SORT, short PART_SORT) {
+            public SCHEMEFLDRow AddSCHEMEFLDRow(long CODE, int SCHEME, int NUM, string NAME, string SHORTNAME, string COL_SRC, bool COL_SHOW, bool COL_SYS, int COL_WIDTH, int COL_LEN, short COL_TYPE, short COL_ALLIGN, short COL_GROUP, short COL_SORT, short PART_SORT) {
                 SCHEMEFLDRow rowSCHEMEFLDRow = ((SCHEMEFLDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -2022,6 +2113,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSCHEME = base.Columns["SCHEME"];
                 this.columnNUM = base.Columns["NUM"];
@@ -2042,6 +2134,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSCHEME = new global::System.Data.DataColumn("SCHEME", typeof(int), null, global::System.Data.MappingType.Element);
@@ -2054,9 +2148,9 @@ namespace PayData {
                 base.Columns.Add(this.columnSHORTNAME);
                 this.columnCOL_SRC = new global::System.Data.DataColumn("COL_SRC", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SRC);
-                this.columnCOL_SHOW = new global::System.Data.DataColumn("COL_SHOW", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_SHOW = new global::System.Data.DataColumn("COL_SHOW", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SHOW);
-                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SYS);
                 this.columnCOL_WIDTH = new global::System.Data.DataColumn("COL_WIDTH", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_WIDTH);
@@ -2189,6 +2283,20 @@ namespace PayData {
                 this.tableSCHEMEFLD = ((SCHEMEFLDDataTable)(this.Table));
             }
 
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEFLD.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEFLD.ISCHANGEColumn] = value;
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public long CODE {
@@ -2287,10 +2395,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_SHOW {
+            public bool COL_SHOW {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEMEFLD.COL_SHOWColumn]));
+                        return ((bool)(this[this.tableSCHEMEFLD.COL_SHOWColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SHOW\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
@@ -2303,10 +2411,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_SYS {
+            public bool COL_SYS {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEMEFLD.COL_SYSColumn]));
+                        return ((bool)(this[this.tableSCHEMEFLD.COL_SYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SYS\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
@@ -3052,6 +3160,10 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEEXPDataTable : global::System.Data.TypedTableBase<SCHEMEEXPRow> {
+            private global::System.Data.DataColumn columnPAY_ALLSUM;
+
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -3166,6 +3278,18 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
+            public global::System.Data.DataColumn PAY_ALLSUMColumn {
+                get {
+                    return this.columnPAY_ALLSUM;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3237,6 +3361,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnPAY_ALLSUM = base.Columns["PAY_ALLSUM"];
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSC_TYPE = base.Columns["SC_TYPE"];
                 this.columnNAME = base.Columns["NAME"];
@@ -3252,6 +3378,10 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnPAY_ALLSUM = new global::System.Data.DataColumn("PAY_ALLSUM", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPAY_ALLSUM);
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);
@@ -3387,6 +3517,42 @@ namespace PayData {
             internal SCHEMEEXPRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEMEEXP = ((SCHEMEEXPDataTable)(this.Table));
+            }
+
+            public bool PAY_ALLSUM {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSCHEMEEXP.PAY_ALLSUMColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PAY_ALLSUM\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.PAY_ALLSUMColumn] = value;
+                }
+            }
+
+            public bool IsPAY_ALLSUMNull() {
+                return this.IsNull(this.tableSCHEMEEXP.PAY_ALLSUMColumn);
+            }
+
+            public void SetPAY_ALLSUMNull() {
+                this[this.tableSCHEMEEXP.PAY_ALLSUMColumn] = global::System.Convert.DBNull;
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXP.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXP.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3722,6 +3888,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class SCHEMEEXPFLDDataTable : global::System.Data.TypedTableBase<SCHEMEEXPFLDRow> {
+            private global::System.Data.DataColumn columnISCHANGE;
+
 
             private global::System.Data.DataColumn columnCODE;
 
@@ -3868,6 +4036,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn ISCHANGEColumn {
+                get {
+                    return this.columnISCHANGE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3943,6 +4117,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnISCHANGE = base.Columns["ISCHANGE"];
                 this.columnCODE = base.Columns["CODE"];
                 this.columnSCHEME_ID = base.Columns["SCHEME_ID"];
                 this.columnNUM = base.Columns["NUM"];
@@ -3962,6 +4137,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnISCHANGE);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSCHEME_ID = new global::System.Data.DataColumn("SCHEME_ID", typeof(long), null, global::System.Data.MappingType.Element);
@@ -4105,6 +4282,20 @@ namespace PayData {
             internal SCHEMEEXPFLDRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEMEEXPFLD = ((SCHEMEEXPFLDDataTable)(this.Table));
+            }
+
+            public short ISCHANGE {
+                get {
+                    try {
+                        return ((short)(this[this.tableSCHEMEEXPFLD.ISCHANGEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ISCHANGE\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSCHEMEEXPFLD.ISCHANGEColumn] = value;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,16 +1,14 @@
-using System;
-
 namespace ZvitInterface
 {
 	/// <summary>
-	/// Where a document stands in an exchange with a partner (IReps.SaveExchangeStatus, ZDocumentImplData.ExchangeStatus).
-	/// No stored value shows the numbers: they follow the order in which the files first name the states.
+	/// Where a document stands in the exchange with the accounting system: New (not handed over, as an edited
+	/// document becomes again), Commited (taken by it), Sent, WAIT (waiting for its answer).
 	/// </summary>
 	public enum ExchangeStatus
 	{
+		New,
+		Commited,
 		Sent,
 		WAIT,
-		Commited,
-		New,
 	}
 }

@@ -36,6 +36,20 @@ namespace ZvitShared.Helpers
 				HideStatusProgressHandler();
 		}
 
+		/// <summary>Turns the host's menu items of the keys on or off.</summary>
+		public void SetMenuItemsEnabled(string[] keys, bool enabled)
+		{
+			if (SetMenuItemsEnabledHandler != null)
+				SetMenuItemsEnabledHandler(keys, enabled);
+		}
+
+		/// <summary>Shows or hides the host's menu items of the keys.</summary>
+		public void SetMenuItemsVisible(string[] keys, bool visible)
+		{
+			if (SetMenuItemsVisibleHandler != null)
+				SetMenuItemsVisibleHandler(keys, visible);
+		}
+
 		// The calls of the mechanics into their host, each through its handler below; with no handler set, a call
 		// does nothing and a question gets no answer.
 
@@ -102,6 +116,13 @@ namespace ZvitShared.Helpers
 		public string QueryComment(string documentName, string caption, bool check, string partnerEdrpou)
 		{
 			return QueryCommentHandler != null ? QueryCommentHandler(documentName, caption, check, partnerEdrpou) : null;
+		}
+
+		/// <summary>Shows the names of the documents whose partner has no tax number, under the caption.</summary>
+		public void ShowFormAbsentIPN(List<string> docNames, string caption)
+		{
+			if (ShowFormAbsentIPNHandler != null)
+				ShowFormAbsentIPNHandler(docNames, caption);
 		}
 
 		public string GetWarnMessageRet()
@@ -203,6 +224,9 @@ namespace ZvitShared.Helpers
 		public Func<string> GetWarnMessageRetHandler;
 		public Func<long, bool, bool> DocFlowSubSysEnabledHandler;
 		public Action ExportPlannedPdfDocumentsHandler;
+		public Action<List<string>> ShowErrorHandler;
+		public Action<List<string>, string> ShowFormAbsentIPNHandler;
+		public Action<ZvitShared.Mechanics.ResolvePartnerFormParams> ResolvePartnerInfoMismatchHandler;
 		public Func<string, Dictionary<string, string>> _GetUserConfigHandler;
 		public Action<string, Dictionary<string, string>> _SaveUserConfigHandler;
 
