@@ -176,5 +176,51 @@ namespace EvreTix.RTFDoc
             if (activateControl)
                 Client.Globals.MainWindow.ActivateControl(view);
         }
+        /// <summary>
+        /// "Add a tax invoice": the tax invoice's form of the date's period (with its annex 2 when asked, of the
+        /// forms of 2022 when asked, as RTFDocMain picks them), made for the current firm and opened in the form
+        /// editor, when the user may create in the register; its card code, 0 when none was made. The period check
+        /// kind names how the caller took the date; the form is that of the date given.
+        /// </summary>
+        private static long AddNakl(bool isDod2, bool is22, PeriodChkType perChkType, DateTime perDate, SubSystemSettingsCollection accessSettings)
+        {
+            if (!IsUserAccessible(SettingsType.PrimaryDocsCreate, accessSettings, true))
+                return 0;
+            int formCode = is22 ? RTFView.RTFDocMain.GetNewFormCodeForNakl22(perDate, isDod2) : RTFView.RTFDocMain.GetNewFormCodeForNakl(perDate, isDod2);
+            if (formCode <= 0)
+                return 0;
+            long cardCode = ObjHelper.GetReps.CreateDocument(new DocCrtParam
+            {
+                FormCode = formCode,
+                PerDate = perDate,
+                PerType = EPeriodType.Year,
+                IDOrg = Client.Globals.CurrentFirm,
+                OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU,
+                CrtUserId = Client.Globals.UserID,
+            });
+            if (cardCode > 0)
+                OpenDocView(cardCode, true, true, Client.Globals.CurrentFirmResolved, false, true, SubSystems.RTFDocs);
+            return cardCode;
+        }
+
+        public static long addnakl_Execute(RTFDocPart rtfPart, PeriodChkType perChkType, DateTime perDate, SubSystemSettingsCollection accessSettings)
+        {
+            return AddNakl(false, false, perChkType, perDate, accessSettings);
+        }
+
+        public static long adddodnakl_Execute(RTFDocPart rtfPart, PeriodChkType perChkType, DateTime perDate, SubSystemSettingsCollection accessSettings)
+        {
+            return AddNakl(true, false, perChkType, perDate, accessSettings);
+        }
+
+        public static long addnakl22_Execute(RTFDocPart rtfPart, PeriodChkType perChkType, DateTime perDate, SubSystemSettingsCollection accessSettings)
+        {
+            return AddNakl(false, true, perChkType, perDate, accessSettings);
+        }
+
+        public static long adddodnakl22_Execute(RTFDocPart rtfPart, PeriodChkType perChkType, DateTime perDate, SubSystemSettingsCollection accessSettings)
+        {
+            return AddNakl(true, true, perChkType, perDate, accessSettings);
+        }
     }
 }
