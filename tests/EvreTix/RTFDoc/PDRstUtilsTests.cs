@@ -38,5 +38,26 @@ namespace Tests.EvreTix.RTFDoc
             Assert.False(inTrash.CanSendPartner || inTrash.CanResendPartner);
             Assert.False(PDRstUtils.CanProcessSendOperation(RegisterRow(DBNull.Value, false, 6), 5, null));
         }
+        /// <summary>
+        /// The register's panel tells the open document's state: its send state, how many stages of its signing
+        /// queue have signed (the document's DOCSIGN.SIGNNUM), and each stage, signed or waiting.
+        /// </summary>
+        [Fact]
+        public void ThePanelTellsTheSendStateAndTheSignedStages()
+        {
+            var sign = new global::ZvitData.RepDS.DOCSIGNDataTable();
+            global::ZvitData.RepDS.DOCSIGNRow row = sign.NewDOCSIGNRow();
+            row.SIGNNUM = 1;
+            var doc = new ZDocumentImplData { FDocSendStt = DocSendStt.NeedSign, FDocSignData = row };
+            var queue = new[] { new SignInfo(DocSignState.SIGN_DIRECTOR), new SignInfo(DocSignState.SIGN_STAMP) };
+
+            string[] lines = PDRstUtils.GetDocStateText(doc, queue).Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.None);
+
+            Assert.Equal("Стан: NeedSign", lines[0]);
+            Assert.Equal("Підписано 1 з 2", lines[1]);
+            Assert.StartsWith("+ ", lines[2]);
+            Assert.StartsWith("- ", lines[3]);
+            Assert.Equal("Стан: NeedSign", PDRstUtils.GetDocStateText(doc, new SignInfo[0]));
+        }
     }
 }
