@@ -374,7 +374,7 @@ namespace EvreTix.Adm.Cert
                         // After a failed login the token info is re-read, so the lock flag
                         // reflects this attempt. That lets the message tell a plain wrong password
                         // apart from one that has just blocked the token.
-                        ZvitInterface.UniCrypt.UniCryptWrapper.Dongles_GetTokenInfo(id, ref info);
+                        ZvitInterface.UniCrypt.UniCryptWrapper.Dongles_GetTokenInfo(id, out info);
                         _TokenKeys = info;
 
                         string msg;

@@ -207,7 +207,7 @@ namespace EvreTix.Adm.Cert
 						// After a failed connect the token info is read again, because the flags
 						// may now show the PIN as locked; the message then matches the token's new
 						// state.
-						UniCryptWrapper.Dongles_GetTokenInfo(dongleId, ref activeToken);
+						UniCryptWrapper.Dongles_GetTokenInfo(dongleId, out activeToken);
 						_Token = activeToken;
 
 						string message;

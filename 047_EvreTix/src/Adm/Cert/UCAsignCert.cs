@@ -710,7 +710,7 @@ namespace EvreTix.Adm.Cert
                     if (frm.Token.HasValue)
                     {
                         //костыль 22.05.2024, до проходження сертифікаційних випробувань при зміні пароля
-                        if ((frm.Token.Value.TokenFlags & ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPINTryOne) == ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPINTryOne)
+                        if (((ZvitInterface.UniCrypt.UADongleFlags)frm.Token.Value.TokenFlags & ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPINTryOne) == ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPINTryOne)
                         {
                             if (ZvitClientInterface.MsgBox.Show(EvreTix.Properties.Resources.TokenUserPinFinalTry, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Error) == DialogResult.No)
                             {
@@ -732,7 +732,7 @@ namespace EvreTix.Adm.Cert
                             // After a failure the token is queried again, so the message can tell
                             // a plain wrong password apart from a token that is now PIN-locked.
                             ZvitInterface.UniCrypt.UniCryptWrapper.Dongles_GetTokenInfo(ZvitInterface.UniCrypt.UADongleId.FromInfo(frm.Token.Value), out info);
-                            ZvitClientInterface.MsgBox.Show(((info.TokenFlags & ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPIN) == ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPIN) ?
+                            ZvitClientInterface.MsgBox.Show((((ZvitInterface.UniCrypt.UADongleFlags)info.TokenFlags & ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPIN) == ZvitInterface.UniCrypt.UADongleFlags.Dongle_Flags_LockForUserPIN) ?
                                 EvreTix.Properties.Resources.TokenWrongPasswordBlocked : EvreTix.Properties.Resources.TokenWrongPassword);
                         }
                     }
