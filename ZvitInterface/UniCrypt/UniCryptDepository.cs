@@ -11,6 +11,23 @@ namespace ZvitInterface.UniCrypt
 		public static string LastErrorStr { get; private set; }
 
 		/// <summary>
+		/// Asks the depository to send a confirmation code to the user's phone. The depository is reached through the
+		/// engine, which is not loaded here: ErrLibraryNotLoaded, with its text in err.
+		/// </summary>
+		public static int SendPhoneValidationReq(string phone, long userId, ref string err)
+		{
+			err = LastErrorStr = UniCryptWrapper.GetCryptErrorString(UniCryptWrapper.ErrLibraryNotLoaded);
+			return UniCryptWrapper.ErrLibraryNotLoaded;
+		}
+
+		/// <summary>Checks the code the phone received, as SendPhoneValidationReq asks: ErrLibraryNotLoaded here.</summary>
+		public static int CheckPhoneValidationReq(string phone, string code, long userId, ref string err)
+		{
+			err = LastErrorStr = UniCryptWrapper.GetCryptErrorString(UniCryptWrapper.ErrLibraryNotLoaded);
+			return UniCryptWrapper.ErrLibraryNotLoaded;
+		}
+
+		/// <summary>
 		/// Changes the password of the user's key that the depository keeps (by its key identifier). The depository is
 		/// reached through the crypto engine, which is not loaded here: the answer is ErrLibraryNotLoaded.
 		/// </summary>
