@@ -46,6 +46,11 @@ namespace EvreTix.Properties
 			get { return "Consolidate process"; }
 		}
 
+		public static string ContainsShareholder
+		{
+			get { return "Contains shareholder"; }
+		}
+
 		public static string CopiedDoc
 		{
 			get { return "Copied doc: {0}"; }
@@ -99,6 +104,21 @@ namespace EvreTix.Properties
 		public static string LocalBlockMess
 		{
 			get { return "Local block mess"; }
+		}
+
+		public static string NewESVCopyDeny
+		{
+			get { return "New ESV copy deny"; }
+		}
+
+		public static string NewESVTab2_5CopyDeny
+		{
+			get { return "New ESV tab2 5 copy deny"; }
+		}
+
+		public static string NoCopyESVOldPeriod
+		{
+			get { return "No copy ESV old period"; }
 		}
 
 		public static string NoCyrillicFIO
