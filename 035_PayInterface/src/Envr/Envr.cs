@@ -126,14 +126,15 @@ namespace PayInterface.Envr
 		NONE = NOT_EDIT_OR_SAVE, NEW = ADD, CHANGED = EDIT, REMOVE = DELETE,
 		/// <summary>
 		/// The names the payroll's windows use for the same states of a row's ISCHANGE (as SCHEME_FLD_ACT, SC_ACT,
-		/// CHECKSTATE, RowAction, Ch_Status and REC_STATUS): a stored row removed in a window keeps DELETE until saved.
+		/// CHECKSTATE, RowAction, Ch_Status, REC_STATUS and Changes): a stored row removed in a window keeps DELETE until saved.
 		/// </summary>
 		SC_FLD_ACT__NONE = NONE, SC_FLD_ACT__INS = ADD, SC_FLD_ACT__UPD = EDIT, SC_FLD_ACT__DEL = DELETE,
 		SC_ACT__NONE = NONE, SC_ACT__INS = ADD, SC_ACT__UPD = EDIT, SC_ACT__DEL = DELETE,
 		INSERT = ADD,
 		RA_NON = NONE, RA_ADD = ADD, RA_UPD = EDIT, RA_DEL = DELETE,
 		OldRow = NONE, NewRow = ADD, ChangeRow = EDIT, TmpRow = DELETE,
-		Changed = EDIT, Deleted = DELETE
+		Changed = EDIT, Deleted = DELETE,
+		None = NONE, Add = ADD, Edit = EDIT, Delete = DELETE
 	}
 
     public enum TYPE_PARAM
