@@ -36,6 +36,20 @@ namespace ZvitShared.Helpers
 				HideStatusProgressHandler();
 		}
 
+		/// <summary>Turns the host's menu items of the keys on or off.</summary>
+		public void SetMenuItemsEnabled(string[] keys, bool enabled)
+		{
+			if (SetMenuItemsEnabledHandler != null)
+				SetMenuItemsEnabledHandler(keys, enabled);
+		}
+
+		/// <summary>Shows or hides the host's menu items of the keys.</summary>
+		public void SetMenuItemsVisible(string[] keys, bool visible)
+		{
+			if (SetMenuItemsVisibleHandler != null)
+				SetMenuItemsVisibleHandler(keys, visible);
+		}
+
 		// The calls of the mechanics into their host, each through its handler below; with no handler set, a call
 		// does nothing and a question gets no answer.
 
@@ -102,6 +116,13 @@ namespace ZvitShared.Helpers
 		public string QueryComment(string documentName, string caption, bool check, string partnerEdrpou)
 		{
 			return QueryCommentHandler != null ? QueryCommentHandler(documentName, caption, check, partnerEdrpou) : null;
+		}
+
+		/// <summary>Shows the names of the documents whose partner has no tax number, under the caption.</summary>
+		public void ShowFormAbsentIPN(List<string> docNames, string caption)
+		{
+			if (ShowFormAbsentIPNHandler != null)
+				ShowFormAbsentIPNHandler(docNames, caption);
 		}
 
 		public string GetWarnMessageRet()
@@ -177,12 +198,35 @@ namespace ZvitShared.Helpers
 		public Func<PrintOtherDocInfoArgs, bool> CallFormPrintOtherDocInfoHandler;
 		public Action<string, string, string> ShowShutDownStationHandler;
 		public Action<NaklMainTableList, NaklMainTableList, SignerChecker> CorrectSignersHanlder;
+
+		private SignerChecker _SignerChecker, _RROSignerChecker, _RTFSignerChecker;
+
+		/// <summary>The firm's check of the signers of its tax invoices, made on first use and kept with the firm.</summary>
+		public SignerChecker SignerChecker
+		{
+			get { return _SignerChecker ?? (_SignerChecker = new SignerChecker(FirmCode, FirmEDRPOU)); }
+		}
+
+		/// <summary>The firm's check of the signers of its cash registers' documents (RRO).</summary>
+		public SignerChecker RROSignerChecker
+		{
+			get { return _RROSignerChecker ?? (_RROSignerChecker = new SignerChecker(FirmCode, FirmEDRPOU)); }
+		}
+
+		/// <summary>The firm's check of the signers its primary documents name.</summary>
+		public SignerChecker RTFSignerChecker
+		{
+			get { return _RTFSignerChecker ?? (_RTFSignerChecker = new SignerChecker(FirmCode, FirmEDRPOU)); }
+		}
 		public Func<DataTable, string, string, Dictionary<string, object>> GetRefBookRecordHandler;
 		public Func<string, string, string, string, DateTime?, List<SpecOpWebDocContact>> GetDocContactListHandler;
 		public Func<string> GetWarnMessageHandler;
 		public Func<string> GetWarnMessageRetHandler;
 		public Func<long, bool, bool> DocFlowSubSysEnabledHandler;
 		public Action ExportPlannedPdfDocumentsHandler;
+		public Action<List<string>> ShowErrorHandler;
+		public Action<List<string>, string> ShowFormAbsentIPNHandler;
+		public Action<ZvitShared.Mechanics.ResolvePartnerFormParams> ResolvePartnerInfoMismatchHandler;
 		public Func<string, Dictionary<string, string>> _GetUserConfigHandler;
 		public Action<string, Dictionary<string, string>> _SaveUserConfigHandler;
 

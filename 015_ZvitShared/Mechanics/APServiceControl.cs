@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using MELVILIA.Config;
 using ZvitInterface;
+using ZvitInterface.UniCrypt;
 using ZvitShared.AutomaticProcessing;
 using ZvitShared.AutomaticProcessing.Processors;
 using ZvitShared.AutomaticProcessing.Settings;
@@ -126,6 +127,83 @@ namespace ZvitShared.Mechanics
 		{
 			lock (_Lock)
 				return _Initiator;
+		}
+
+		public void UpdateLocalStoredParams(bool useOCSP_TSP, bool printDocRek)
+		{
+			lock (_Lock)
+				foreach (AutoProcStartParams prm in _Config.Values)
+				{
+					if (prm.CommonParams == null)
+						prm.CommonParams = new AutoProcCommonParams();
+					prm.CommonParams.UseOCSP_TSP = useOCSP_TSP;
+					prm.CommonParams.PrintDocRek = printDocRek;
+				}
+		}
+
+		/// <summary>
+		/// Puts each key into the key cache of its organisation's context, the one its jobs sign with (a key not
+		/// saved is sessional: ClearTempKeys forgets it).
+		/// </summary>
+		public void AddSKeys(List<SendingKey> keys, bool save, List<string> selectedSerials)
+		{
+			lock (_Lock)
+				foreach (SendingKey key in keys)
+				{
+					AutoProcStartParams prm;
+					if (!_Config.TryGetValue(key.IdOrg, out prm)
+						|| (selectedSerials != null && selectedSerials.Count > 0 && !selectedSerials.Contains(key.Serial)))
+						continue;
+					AutoProcCommonParams common = prm.CommonParams ?? new AutoProcCommonParams();
+					Ctx ctx = CtxDetached.GetInstance(prm.IdOrg, prm.IdUser, common.UseOCSP_TSP, common.UseGovTSP, common.PrintDocRek, null);
+					ctx.KeysCache.Put(new CertSk(key.Serial, key.Appointment, key.SkBody, key.SkPwd) { Token = key.Token, Sessional = !save });
+				}
+		}
+
+		public int CheckSKMatchCert(byte[] sKey, byte[] cert, string sKeyPwd)
+		{
+			return UniCryptWrapper.CheckSKMatchCert(sKey, cert, sKeyPwd);
+		}
+
+		/// <summary>
+		/// Connects to the device with the password; it matches when it holds a key of the certificate's subject key
+		/// identifier (ErrBadCertificate when not).
+		/// </summary>
+		public int CheckSKMatchCert(UADongleId token, byte[] cert, string password)
+		{
+			UACertInfo certInfo = default(UACertInfo);
+			int error = UniCryptWrapper.UCL_Cert_GetStructB(cert, ref certInfo);
+			if (error != 0)
+				return error;
+			int handle;
+			error = UniCryptWrapper.Dongles_ConnectKey(token, password, out handle);
+			if (error != 0)
+				return error;
+			try
+			{
+				return UniCryptWrapper.Dongles_NamedKeyExists(token, certInfo.subjectKeyIdentifier) ? 0 : UniCryptWrapper.ErrBadCertificate;
+			}
+			finally
+			{
+				UniCryptWrapper.Dongles_DisconnectKey(handle);
+			}
+		}
+
+		public void GetTokenInfo(UADongleId token, ref UADonglesTokenInfo info)
+		{
+			UniCryptWrapper.Dongles_GetTokenInfo(token, out info);
+		}
+
+		public UADonglesTokenInfo? FindToken(byte[] cert)
+		{
+			UACertInfo certInfo = default(UACertInfo);
+			UADonglesTokenInfo[] tokens;
+			if (UniCryptWrapper.UCL_Cert_GetStructB(cert, ref certInfo) != 0 || UniCryptWrapper.Dongles_EnumTokens(out tokens) != 0 || tokens == null)
+				return null;
+			foreach (UADonglesTokenInfo token in tokens)
+				if (UniCryptWrapper.Dongles_NamedKeyExists(UADongleId.FromInfo(token), certInfo.subjectKeyIdentifier))
+					return token;
+			return null;
 		}
 
 		public string GetLastStartProtocol()

@@ -145,6 +145,12 @@ namespace ZvitClientInterface.Client
         /// </summary>
         public static bool InZvit { get; set; }
 
+        /// <summary>Whether the user of the session is an administrator (the server's IUser.CheckUserAdministrator).</summary>
+        public static bool IsAdministrator()
+        {
+            return ObjHelper.GetUser.CheckUserAdministrator(UserID);
+        }
+
         /// <summary>
         /// True when the modern look of the main window is on.
         /// </summary>
@@ -179,6 +185,12 @@ namespace ZvitClientInterface.Client
         {
             MELVILIA.Config.MELVILIAEnvironment.GetObject<IJournalEvents>()
                 .CurrentEvent(eventType, eventText, (int)UserID, Environment.MachineName, CurrentFirm, cardcode);
+        }
+
+        /// <summary>Writes to the server's journal that the card was made as a copy of a document.</summary>
+        public static void CopyEventDoc(long cardCode)
+        {
+            CurrentEvent(LogEnum.Created, "Документ створено копіюванням", cardCode);
         }
 
         /// <summary>
