@@ -55,7 +55,7 @@ public class PayUi
     /// Centres the buttons vertically with a 3-pixel gap and keeps their X. Two 24-high buttons in
     /// a 60-high panel span 51, so their tops are 4 and 31.
     /// </summary>
-    public static void UpdateFldToolsLayout(UltraPanel panel, UltraButton[] buttons)
+    public static void UpdateFldToolsLayout(UltraPanel panel, params UltraButton[] buttons)
     {
         int num = 0;
         for (int i = 0; i < buttons.Length; i++)

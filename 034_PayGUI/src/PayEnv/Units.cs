@@ -551,6 +551,16 @@ namespace PayGUI.PayEnv
             return AddColumn(tab, name, type, caption, def_val, rd_only, invisible, summary, formatdouble2, allign, 0);
         }
 
+        public DataColumn AddColumn(DataTable tab, string name, Type type, string caption)
+        {
+            return AddColumn(tab, name, type, caption, null, false, false, false, false);
+        }
+
+        public DataColumn AddColumn(DataTable tab, string name, Type type, string caption, object def_val, bool rd_only, bool invisible, bool summary)
+        {
+            return AddColumn(tab, name, type, caption, def_val, rd_only, invisible, summary, false);
+        }
+
         public DataColumn AddColumn(DataTable tab, string name, Type type, string caption, object def_val, bool rd_only, bool invisible, bool summary, bool formatdouble2)
         {
             return AddColumn(tab, name, type, caption, def_val, rd_only, invisible, summary, formatdouble2, 0);

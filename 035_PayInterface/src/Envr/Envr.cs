@@ -233,6 +233,10 @@ namespace PayInterface.Envr
         GRP_TABEL = BOARD, GRP_BRDTOOL = BOARDTOOL, GRP_DOCJOUR = TMPLDOC,
         CalcPaperScheme = CALCPAPER, Docs = DOC, PayDoc = DOC, ZRP_DOC = DOC, Board = BOARD, BOARDS = BOARD,
         /// <summary>
+        /// The scheme editor's names (as SCHEME_TYPE): no group (all of them in a query), the board tools' group.
+        /// </summary>
+        SCH__NULL = NONE, SCH_BRDTOOL = BOARDTOOL,
+        /// <summary>
         /// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
         /// numbers, in the order the files first name them.
         /// </summary>

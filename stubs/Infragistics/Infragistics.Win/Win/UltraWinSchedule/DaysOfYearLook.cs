@@ -23,5 +23,11 @@ namespace Infragistics.Win.UltraWinSchedule
                 return look;
             }
         }
+
+        /// <summary>The look of the date's day of the year (its month and day).</summary>
+        public DayOfYearLook this[DateTime date]
+        {
+            get { return this[date.Month, date.Day]; }
+        }
     }
 }
