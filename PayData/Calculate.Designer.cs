@@ -1607,7 +1607,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, short DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
+            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, long CODE, long CODEGROUP, int CODEPOSTVO, short DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
                 CALCPAPEREXTRow rowCALCPAPEREXTRow = ((CALCPAPEREXTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ASSOCIATED,
@@ -1725,7 +1725,7 @@ namespace PayData {
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnCLASSVO = new global::System.Data.DataColumn("CLASSVO", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCLASSVO);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCODEGROUP = new global::System.Data.DataColumn("CODEGROUP", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODEGROUP);
@@ -4973,10 +4973,10 @@ namespace PayData {
                 }
             }
 
-            public int CODE {
+            public long CODE {
                 get {
                     try {
-                        return ((int)(this[this.tableCALCPAPEREXT.CODEColumn]));
+                        return ((long)(this[this.tableCALCPAPEREXT.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);

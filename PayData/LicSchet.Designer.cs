@@ -10840,7 +10840,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public LICSCHETADDRRow AddLICSCHETADDRRow(long CODE, long IDPERS, short ADDRTYPE, long COUNTRY, string ZIP, long REGION, long AREA, long LOCALITY, long DISTRICT, long STREET, long STREETCAT, string BUILDNUM, string BUILDLETTER, string CORPSNUM, string APARTNUM, string ADDADDR, short APARTTYPE) {
+            public LICSCHETADDRRow AddLICSCHETADDRRow(int CODE, long IDPERS, short ADDRTYPE, int COUNTRY, string ZIP, int REGION, int AREA, int LOCALITY, int DISTRICT, int STREET, int STREETCAT, string BUILDNUM, string BUILDLETTER, string CORPSNUM, string APARTNUM, string ADDADDR, short APARTTYPE) {
                 LICSCHETADDRRow rowLICSCHETADDRRow = ((LICSCHETADDRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -10938,27 +10938,27 @@ namespace PayData {
                 base.Columns.Add(this.columnSTREETNAME);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnIDPERS = new global::System.Data.DataColumn("IDPERS", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPERS);
                 this.columnADDRTYPE = new global::System.Data.DataColumn("ADDRTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnADDRTYPE);
-                this.columnCOUNTRY = new global::System.Data.DataColumn("COUNTRY", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCOUNTRY = new global::System.Data.DataColumn("COUNTRY", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOUNTRY);
                 this.columnZIP = new global::System.Data.DataColumn("ZIP", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnZIP);
-                this.columnREGION = new global::System.Data.DataColumn("REGION", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnREGION = new global::System.Data.DataColumn("REGION", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnREGION);
-                this.columnAREA = new global::System.Data.DataColumn("AREA", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnAREA = new global::System.Data.DataColumn("AREA", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAREA);
-                this.columnLOCALITY = new global::System.Data.DataColumn("LOCALITY", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnLOCALITY = new global::System.Data.DataColumn("LOCALITY", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLOCALITY);
-                this.columnDISTRICT = new global::System.Data.DataColumn("DISTRICT", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnDISTRICT = new global::System.Data.DataColumn("DISTRICT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDISTRICT);
-                this.columnSTREET = new global::System.Data.DataColumn("STREET", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnSTREET = new global::System.Data.DataColumn("STREET", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTREET);
-                this.columnSTREETCAT = new global::System.Data.DataColumn("STREETCAT", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnSTREETCAT = new global::System.Data.DataColumn("STREETCAT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTREETCAT);
                 this.columnBUILDNUM = new global::System.Data.DataColumn("BUILDNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBUILDNUM);
@@ -11281,10 +11281,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.CODEColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
@@ -11329,10 +11329,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long COUNTRY {
+            public int COUNTRY {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.COUNTRYColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.COUNTRYColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COUNTRY\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
@@ -11361,10 +11361,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long REGION {
+            public int REGION {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.REGIONColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.REGIONColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'REGION\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
@@ -11377,10 +11377,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long AREA {
+            public int AREA {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.AREAColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.AREAColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'AREA\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
@@ -11393,10 +11393,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long LOCALITY {
+            public int LOCALITY {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.LOCALITYColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.LOCALITYColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'LOCALITY\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
@@ -11409,10 +11409,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long DISTRICT {
+            public int DISTRICT {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.DISTRICTColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.DISTRICTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DISTRICT\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
@@ -11425,10 +11425,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long STREET {
+            public int STREET {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.STREETColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.STREETColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STREET\' в таблице \'LICSCHETADDR\' равно DBNull.", e);
@@ -11441,10 +11441,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long STREETCAT {
+            public int STREETCAT {
                 get {
                     try {
-                        return ((long)(this[this.tableLICSCHETADDR.STREETCATColumn]));
+                        return ((int)(this[this.tableLICSCHETADDR.STREETCATColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STREETCAT\' в таблице \'LICSCHETADDR\' равно DBNull.", e);

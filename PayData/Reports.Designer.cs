@@ -450,7 +450,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnNOTDELETED = new global::System.Data.DataColumn("NOTDELETED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNOTDELETED);
@@ -576,10 +576,10 @@ namespace PayData {
                 this.tableREPGROUP = ((REPGROUPDataTable)(this.Table));
             }
 
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableREPGROUP.CODEColumn]));
+                        return ((int)(this[this.tableREPGROUP.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'REPGROUP\' равно DBNull.", e);
@@ -950,7 +950,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public ZRPZVITRow AddZRPZVITRow(long CODE, string CHARCODE, string NAME, bool PARAM1, short PARAM2, short REPTYPE, short ZVITZRP, short ZRPNOTDELETED, bool NEEDCALCULATIONS, bool NEEDFONDS, bool NEEDPOSTINGS, string PART, short EXPANDED) {
+            public ZRPZVITRow AddZRPZVITRow(int CODE, string CHARCODE, string NAME, bool PARAM1, short PARAM2, short REPTYPE, short ZVITZRP, short ZRPNOTDELETED, bool NEEDCALCULATIONS, bool NEEDFONDS, bool NEEDPOSTINGS, string PART, short EXPANDED) {
                 ZRPZVITRow rowZRPZVITRow = ((ZRPZVITRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1022,7 +1022,7 @@ namespace PayData {
                 base.Columns.Add(this.columnZVITZRP_STR);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
@@ -1209,10 +1209,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableZRPZVIT.CODEColumn]));
+                        return ((int)(this[this.tableZRPZVIT.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'ZRPZVIT\' равно DBNull.", e);

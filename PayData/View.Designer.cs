@@ -2066,7 +2066,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SCHEMEFLDRow AddSCHEMEFLDRow(long CODE, int SCHEME, int NUM, string NAME, string SHORTNAME, string COL_SRC, bool COL_SHOW, bool COL_SYS, int COL_WIDTH, int COL_LEN, short COL_TYPE, short COL_ALLIGN, short COL_GROUP, short COL_SORT, short PART_SORT) {
+            public SCHEMEFLDRow AddSCHEMEFLDRow(int CODE, int SCHEME, int NUM, string NAME, string SHORTNAME, string COL_SRC, bool COL_SHOW, bool COL_SYS, int COL_WIDTH, int COL_LEN, short COL_TYPE, short COL_ALLIGN, short COL_GROUP, short COL_SORT, short PART_SORT) {
                 SCHEMEFLDRow rowSCHEMEFLDRow = ((SCHEMEFLDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -2136,7 +2136,7 @@ namespace PayData {
             private void InitClass() {
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSCHEME = new global::System.Data.DataColumn("SCHEME", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSCHEME);
@@ -2299,10 +2299,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public long CODE {
+            public int CODE {
                 get {
                     try {
-                        return ((long)(this[this.tableSCHEMEFLD.CODEColumn]));
+                        return ((int)(this[this.tableSCHEMEFLD.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'SCHEMEFLD\' равно DBNull.", e);
