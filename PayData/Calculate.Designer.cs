@@ -2551,7 +2551,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public JOBSRow AddJOBSRow(int CD_OP, long CODE, global::System.DateTime DT_ORDER, int NORMTIME, string NUM_ORDER, int PRICE, int QUANTITY, int RKOEF, int RSUM, int SCHET, int STTIME, short ISCHANGE) {
+            public JOBSRow AddJOBSRow(int CD_OP, long CODE, global::System.DateTime DT_ORDER, int NORMTIME, string NUM_ORDER, double PRICE, double QUANTITY, double RKOEF, int RSUM, int SCHET, double STTIME, short ISCHANGE) {
                 JOBSRow rowJOBSRow = ((JOBSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CD_OP,
@@ -2624,17 +2624,17 @@ namespace PayData {
                 base.Columns.Add(this.columnNORMTIME);
                 this.columnNUM_ORDER = new global::System.Data.DataColumn("NUM_ORDER", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM_ORDER);
-                this.columnPRICE = new global::System.Data.DataColumn("PRICE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnPRICE = new global::System.Data.DataColumn("PRICE", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPRICE);
-                this.columnQUANTITY = new global::System.Data.DataColumn("QUANTITY", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnQUANTITY = new global::System.Data.DataColumn("QUANTITY", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQUANTITY);
-                this.columnRKOEF = new global::System.Data.DataColumn("RKOEF", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnRKOEF = new global::System.Data.DataColumn("RKOEF", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRKOEF);
                 this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
                 this.columnSCHET = new global::System.Data.DataColumn("SCHET", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSCHET);
-                this.columnSTTIME = new global::System.Data.DataColumn("STTIME", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnSTTIME = new global::System.Data.DataColumn("STTIME", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTTIME);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
@@ -6276,10 +6276,10 @@ namespace PayData {
                 }
             }
 
-            public int PRICE {
+            public double PRICE {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.PRICEColumn]));
+                        return ((double)(this[this.tableJOBS.PRICEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PRICE\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6290,10 +6290,10 @@ namespace PayData {
                 }
             }
 
-            public int QUANTITY {
+            public double QUANTITY {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.QUANTITYColumn]));
+                        return ((double)(this[this.tableJOBS.QUANTITYColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'QUANTITY\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6304,10 +6304,10 @@ namespace PayData {
                 }
             }
 
-            public int RKOEF {
+            public double RKOEF {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.RKOEFColumn]));
+                        return ((double)(this[this.tableJOBS.RKOEFColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RKOEF\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6346,10 +6346,10 @@ namespace PayData {
                 }
             }
 
-            public int STTIME {
+            public double STTIME {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.STTIMEColumn]));
+                        return ((double)(this[this.tableJOBS.STTIMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STTIME\' в таблице \'JOBS\' равно DBNull.", e);

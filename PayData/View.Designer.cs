@@ -4071,7 +4071,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SCHEMEEXPFLDRow AddSCHEMEEXPFLDRow(long CODE, long SCHEME_ID, int NUM, string NAME, string TAB, string COL_SRC, short COL_SYS, short COL_GROUP, string EXP_SRC, short EXP_TYPE, int EXP_LEN, int EXP_DEC, short PART_SORT, string VAL) {
+            public SCHEMEEXPFLDRow AddSCHEMEEXPFLDRow(long CODE, long SCHEME_ID, int NUM, string NAME, string TAB, string COL_SRC, bool COL_SYS, int COL_GROUP, string EXP_SRC, short EXP_TYPE, int EXP_LEN, int EXP_DEC, short PART_SORT, string VAL) {
                 SCHEMEEXPFLDRow rowSCHEMEEXPFLDRow = ((SCHEMEEXPFLDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -4151,9 +4151,9 @@ namespace PayData {
                 base.Columns.Add(this.columnTAB);
                 this.columnCOL_SRC = new global::System.Data.DataColumn("COL_SRC", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SRC);
-                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_SYS = new global::System.Data.DataColumn("COL_SYS", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_SYS);
-                this.columnCOL_GROUP = new global::System.Data.DataColumn("COL_GROUP", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnCOL_GROUP = new global::System.Data.DataColumn("COL_GROUP", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCOL_GROUP);
                 this.columnEXP_SRC = new global::System.Data.DataColumn("EXP_SRC", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXP_SRC);
@@ -4396,10 +4396,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_SYS {
+            public bool COL_SYS {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEMEEXPFLD.COL_SYSColumn]));
+                        return ((bool)(this[this.tableSCHEMEEXPFLD.COL_SYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_SYS\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
@@ -4412,10 +4412,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short COL_GROUP {
+            public int COL_GROUP {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEMEEXPFLD.COL_GROUPColumn]));
+                        return ((int)(this[this.tableSCHEMEEXPFLD.COL_GROUPColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'COL_GROUP\' в таблице \'SCHEMEEXPFLD\' равно DBNull.", e);
