@@ -2368,6 +2368,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class JOBSDataTable : global::System.Data.TypedTableBase<JOBSRow> {
+            private global::System.Data.DataColumn columnCHECK;
+
             private global::System.Data.DataColumn columnOP_CHAR;
 
             private global::System.Data.DataColumn columnOP_NAME;
@@ -2522,6 +2524,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn CHECKColumn {
+                get {
+                    return this.columnCHECK;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2588,6 +2596,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCHECK = base.Columns["CHECK"];
                 this.columnOP_CHAR = base.Columns["OP_CHAR"];
                 this.columnOP_NAME = base.Columns["OP_NAME"];
                 this.columnSCHETNAME = base.Columns["SCHETNAME"];
@@ -2608,6 +2617,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCHECK = new global::System.Data.DataColumn("CHECK", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECK);
                 this.columnOP_CHAR = new global::System.Data.DataColumn("OP_CHAR", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOP_CHAR);
                 this.columnOP_NAME = new global::System.Data.DataColumn("OP_NAME", typeof(string), null, global::System.Data.MappingType.Element);
@@ -6138,6 +6149,28 @@ namespace PayData {
             internal JOBSRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableJOBS = ((JOBSDataTable)(this.Table));
+            }
+
+            public bool CHECK {
+                get {
+                    try {
+                        return ((bool)(this[this.tableJOBS.CHECKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECK\' в таблице \'JOBS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBS.CHECKColumn] = value;
+                }
+            }
+
+            public bool IsCHECKNull() {
+                return this.IsNull(this.tableJOBS.CHECKColumn);
+            }
+
+            public void SetCHECKNull() {
+                this[this.tableJOBS.CHECKColumn] = global::System.Convert.DBNull;
             }
 
             public string OP_CHAR {

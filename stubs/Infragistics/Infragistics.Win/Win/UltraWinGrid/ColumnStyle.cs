@@ -22,5 +22,8 @@ namespace Infragistics.Win.UltraWinGrid
         IntegerNonNegative,
         Time,
         Button,
+        DoubleWithSpin,
+        IntegerWithSpin,
+        TextBoxWithButton,
     }
 }
