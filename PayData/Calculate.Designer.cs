@@ -1607,7 +1607,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, int CODE, long CODEGROUP, int CODEPOSTVO, short DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
+            public CALCPAPEREXTRow AddCALCPAPEREXTRow(int ASSOCIATED, string BOARD, int CDVO, string CHARCODE, string CLASSVO, long CODE, long CODEGROUP, int CODEPOSTVO, short DAYS, global::System.DateTime DT_BEG, global::System.DateTime DT_BEGNEXT, global::System.DateTime DT_END, global::System.DateTime DT_ENDNEXT, global::System.DateTime DT_PAY, global::System.DateTime DT_RP, global::System.DateTime DT_UP, string EXPLAN, int GROUPPAY, string HAND, int HOURS, long IDPERS, int INTT, string NAME, string NEXTMONTH, string NUMMEDCERTIF, int PLANDAYS, double PLANHOURS, double PLANREVENUE, int PRIVILAGE, double RPERCENT, double RSUM1, double RSUM2, double RSUMCALC, int RSUM, double RSUMPRIVILAGE, string STATUSIMPORT, string STORNOREC, decimal TMPDAYS, decimal TMPHOURS) {
                 CALCPAPEREXTRow rowCALCPAPEREXTRow = ((CALCPAPEREXTRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         ASSOCIATED,
@@ -1725,7 +1725,7 @@ namespace PayData {
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnCLASSVO = new global::System.Data.DataColumn("CLASSVO", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCLASSVO);
-                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnCODEGROUP = new global::System.Data.DataColumn("CODEGROUP", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODEGROUP);
@@ -2368,6 +2368,8 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class JOBSDataTable : global::System.Data.TypedTableBase<JOBSRow> {
+            private global::System.Data.DataColumn columnCHECK;
+
             private global::System.Data.DataColumn columnOP_CHAR;
 
             private global::System.Data.DataColumn columnOP_NAME;
@@ -2522,6 +2524,12 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn CHECKColumn {
+                get {
+                    return this.columnCHECK;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2551,7 +2559,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public JOBSRow AddJOBSRow(int CD_OP, long CODE, global::System.DateTime DT_ORDER, int NORMTIME, string NUM_ORDER, int PRICE, int QUANTITY, int RKOEF, int RSUM, int SCHET, int STTIME, short ISCHANGE) {
+            public JOBSRow AddJOBSRow(int CD_OP, long CODE, global::System.DateTime DT_ORDER, int NORMTIME, string NUM_ORDER, double PRICE, double QUANTITY, double RKOEF, int RSUM, int SCHET, double STTIME, short ISCHANGE) {
                 JOBSRow rowJOBSRow = ((JOBSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CD_OP,
@@ -2588,6 +2596,7 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCHECK = base.Columns["CHECK"];
                 this.columnOP_CHAR = base.Columns["OP_CHAR"];
                 this.columnOP_NAME = base.Columns["OP_NAME"];
                 this.columnSCHETNAME = base.Columns["SCHETNAME"];
@@ -2608,6 +2617,8 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCHECK = new global::System.Data.DataColumn("CHECK", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCHECK);
                 this.columnOP_CHAR = new global::System.Data.DataColumn("OP_CHAR", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOP_CHAR);
                 this.columnOP_NAME = new global::System.Data.DataColumn("OP_NAME", typeof(string), null, global::System.Data.MappingType.Element);
@@ -2624,17 +2635,17 @@ namespace PayData {
                 base.Columns.Add(this.columnNORMTIME);
                 this.columnNUM_ORDER = new global::System.Data.DataColumn("NUM_ORDER", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM_ORDER);
-                this.columnPRICE = new global::System.Data.DataColumn("PRICE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnPRICE = new global::System.Data.DataColumn("PRICE", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPRICE);
-                this.columnQUANTITY = new global::System.Data.DataColumn("QUANTITY", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnQUANTITY = new global::System.Data.DataColumn("QUANTITY", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQUANTITY);
-                this.columnRKOEF = new global::System.Data.DataColumn("RKOEF", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnRKOEF = new global::System.Data.DataColumn("RKOEF", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRKOEF);
                 this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
                 this.columnSCHET = new global::System.Data.DataColumn("SCHET", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSCHET);
-                this.columnSTTIME = new global::System.Data.DataColumn("STTIME", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnSTTIME = new global::System.Data.DataColumn("STTIME", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTTIME);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
@@ -4973,10 +4984,10 @@ namespace PayData {
                 }
             }
 
-            public int CODE {
+            public long CODE {
                 get {
                     try {
-                        return ((int)(this[this.tableCALCPAPEREXT.CODEColumn]));
+                        return ((long)(this[this.tableCALCPAPEREXT.CODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CODE\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);
@@ -6140,6 +6151,28 @@ namespace PayData {
                 this.tableJOBS = ((JOBSDataTable)(this.Table));
             }
 
+            public bool CHECK {
+                get {
+                    try {
+                        return ((bool)(this[this.tableJOBS.CHECKColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CHECK\' в таблице \'JOBS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJOBS.CHECKColumn] = value;
+                }
+            }
+
+            public bool IsCHECKNull() {
+                return this.IsNull(this.tableJOBS.CHECKColumn);
+            }
+
+            public void SetCHECKNull() {
+                this[this.tableJOBS.CHECKColumn] = global::System.Convert.DBNull;
+            }
+
             public string OP_CHAR {
                 get {
                     try {
@@ -6276,10 +6309,10 @@ namespace PayData {
                 }
             }
 
-            public int PRICE {
+            public double PRICE {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.PRICEColumn]));
+                        return ((double)(this[this.tableJOBS.PRICEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PRICE\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6290,10 +6323,10 @@ namespace PayData {
                 }
             }
 
-            public int QUANTITY {
+            public double QUANTITY {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.QUANTITYColumn]));
+                        return ((double)(this[this.tableJOBS.QUANTITYColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'QUANTITY\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6304,10 +6337,10 @@ namespace PayData {
                 }
             }
 
-            public int RKOEF {
+            public double RKOEF {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.RKOEFColumn]));
+                        return ((double)(this[this.tableJOBS.RKOEFColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RKOEF\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6346,10 +6379,10 @@ namespace PayData {
                 }
             }
 
-            public int STTIME {
+            public double STTIME {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.STTIMEColumn]));
+                        return ((double)(this[this.tableJOBS.STTIMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'STTIME\' в таблице \'JOBS\' равно DBNull.", e);
