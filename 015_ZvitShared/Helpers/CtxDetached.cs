@@ -58,7 +58,7 @@ namespace ZvitShared.Helpers
 
 		/// <summary>
 		/// The context of the main organisation of the given context's firm (the firm itself when it has no main
-		/// organisation), for the same user and settings: the checkers of the signers are kept there.
+		/// organisation), for the same user and settings: the checkers of the signers (Ctx's) are kept there.
 		/// </summary>
 		public static CtxDetached GetMainOrgInstance(Ctx ctx)
 		{
@@ -89,15 +89,6 @@ namespace ZvitShared.Helpers
 					ctx.ClearTempKeys();
 			}
 		}
-
-		/// <summary>The checker of the signers of tax invoices.</summary>
-		public SignerChecker SignerChecker { get; } = new SignerChecker();
-
-		/// <summary>The checker of the signers of primary (RTF) documents.</summary>
-		public SignerChecker RTFSignerChecker { get; } = new SignerChecker();
-
-		/// <summary>The checker of the signers of cash register (RRO) documents.</summary>
-		public SignerChecker RROSignerChecker { get; } = new SignerChecker();
 
 		public override SharedKeysCache KeysCache
 		{
