@@ -11,15 +11,18 @@ namespace EvreTix.Doc
     {
         /// <summary>
         /// Puts each document into the signing register (its entry kept, or made from its export) and keeps the
-        /// register's row in the document's FDocSignData.
+        /// register's row in the document's FDocSignData; true when every document has its row.
         /// </summary>
-        public static void SetDocToSignReestr(List<ZDocumentImplData> docs, SubSystems subSystem)
+        public static bool SetDocToSignReestr(List<ZDocumentImplData> docs, SubSystems subSystem)
         {
+            bool all = true;
             foreach (ZDocumentImplData doc in docs)
             {
                 RepDS.DOCSIGNDataTable dt = DocOperations.PrepareForSignData(doc.FCardCode, subSystem);
                 doc.FDocSignData = dt != null && dt.Count > 0 ? dt[0] : null;
+                all &= doc.FDocSignData != null;
             }
+            return all;
         }
 
         /// <summary>

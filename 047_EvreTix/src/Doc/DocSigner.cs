@@ -28,7 +28,7 @@ using ZvitInterface.RTFDoc;
 namespace EvreTix.Doc
 {
     using Utils = ZvitClientInterface.Utils;
-    public class DocSigner
+    public partial class DocSigner
     {
         public long orgCode;
         public string orgEDRPOU;
