@@ -14,10 +14,55 @@ using EvreTix.Doc;
 
 namespace EvreTix
 {
-    // The export of the edited document to its XML file, which the menu's "export" runs and the first commit lacks
-    // in this editor; it goes as UCDocEdit's own export does.
+    // What the first commit lacks in this editor and UCDocEdit has: the export of the edited document to its XML file
+    // (the menu's "export"), the checks before a send to the partner; and whether its view may be made editable.
     public partial class UCDocEdit2
     {
+        /// <summary>The view may be made editable: neither the template (by the user's rights) nor the document itself is read-only.</summary>
+        private bool CanUnsetReadonly
+        {
+            get { return !_templateReadOnly && !FDocData.ReadOnly; }
+        }
+
+        /// <summary>
+        /// Before a send to the partner, as UCDocEdit checks it: the right to send, the document flow's licence of
+        /// an invoice form, the licence of the document's date, then the partner.
+        /// </summary>
+        private bool CheckCanSendPartner(bool disableUsePostamt)
+        {
+            if (_EditParams != null)
+            {
+                AccessSettingsEventArgs args = new AccessSettingsEventArgs { SettingsType = SettingsType.SendDocuments, ShowMsg = true };
+                _EditParams.OnAccessSettingCheck(this, args);
+                if (!args.CanAccess)
+                    return false;
+            }
+            if (NaklFunction.IsNaklForm(FDocData.FormCode)
+                && !EvreTix.RTFDoc.DocFlowSubSys.IsEnabled(Client.Globals.CurrentFirm, NaklFunction.IsExciseForm(FDocData.FormCode)))
+            {
+                MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            IProtect protector = MELVILIAEnvironment.GetObject<IProtect>();
+            KeyChkResult procResult = protector.CanProcessDocDate(Client.Globals.CurrentFirm, FDocData.FCardData.CHARCODE,
+                FDocData.FCardData.PERDATE, FDocData.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization,
+                _SubSystem, Client.Globals.InteropMode == PrgInteropMode.Gemalto);
+            if (procResult == KeyChkResult.Ok && Client.Globals.InteropMode == PrgInteropMode.Gemalto
+                && !protector.CanRunModule(Client.Globals.CurrentFirm, SubSystems.Server))
+            {
+                procResult = KeyChkResult.ErrKeyAbsent;
+            }
+            if (procResult != KeyChkResult.Ok)
+            {
+                if (procResult == KeyChkResult.ErrDateExpired)
+                    MsgBox.Show(Properties.Resources.CmplInvalid, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                else
+                    MsgBox.Show(LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            return CheckPartnerExist(disableUsePostamt);
+        }
+
         public virtual void ExportDocument()
         {
             if (!IsToolBaseAccess("export"))
