@@ -6,9 +6,16 @@ using ZvitInterface;
 
 namespace EvreTix.Doc
 {
-    // The signing of a list of documents, which the sending and the registers call and the first commit lacks.
+    // The signing of a list of documents, which the sending and the registers call, and the FSS appendix check of the
+    // sending; the first commit lacks them.
     public static partial class DocManager
     {
+        /// <summary>An FSS appendix form that is not sent on its own (by the document's form, as the editors ask NaklFunction).</summary>
+        private static bool IsFssDodFormNoSend(ZDocumentImplData doc)
+        {
+            return NaklFunction.IsFssDodFormNoSend(doc.FTmpl.FTmplData.CHARCODE);
+        }
+
         /// <summary>
         /// Puts each document into the signing register (its entry kept, or made from its export) and keeps the
         /// register's row in the document's FDocSignData; true when every document has its row.
