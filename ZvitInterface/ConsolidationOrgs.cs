@@ -1,0 +1,13 @@
+using System;
+
+namespace ZvitInterface
+{
+	/// <summary>One organisation taken into a consolidation (its card code, EDRPOU and short name).</summary>
+	[Serializable]
+	public class ConsolidationOrgs
+	{
+		public long Code;
+		public string EDRPOU;
+		public string ShortName;
+	}
+}
