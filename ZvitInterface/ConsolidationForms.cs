@@ -12,6 +12,6 @@ namespace ZvitInterface
 		public long IdParent;
 		public string Name;
 		public object Sections;
-		public ZvitInterface.SortableBindingList Sort;
+		public ZvitInterface.SortableBindingList<ZvitInterface.ConsolidationSort> Sort;
 	}
 }
