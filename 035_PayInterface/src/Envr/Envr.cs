@@ -335,7 +335,9 @@ namespace PayInterface.Envr
         /// ZRPHBMINWAGE, ZRPHBPERCPRIV; MINTS the hourly minimum, read from ZRPHBMINSLR).
         /// </summary>
         MAXFOT = SPR_MAXFOT, GLOBAL_MAXFOT = SPR_MAXFOT, MINSLR = SPR_MINSLR, MAXSLR = SPR_MINTAX, MINZP = SPR_MINWAGE,
-        STAVKA_MIN_ZP = SPR_MINWAGE, OBLPP = SPR_PERCPRIV, MINTS = SPR_MINSLR_HOUR
+        STAVKA_MIN_ZP = SPR_MINWAGE, OBLPP = SPR_PERCPRIV, MINTS = SPR_MINSLR_HOUR,
+        /// <summary>The book whose value × 1.4 (rounded to 10) is the yearly limit of the tax social privilege income (CalcZvit.FillForm2011).</summary>
+        TITAREAGLB = 7
     }
 
     //Унаследованные типы начислений и удержаний

@@ -825,5 +825,28 @@ namespace PayPublishedObjects.Calculation
           // the query returns an empty result instead of failing on an empty IN list.
           return index > 0 ? names.ToString() : "NULL";
       }
+      /// <summary>
+      /// The payment types (CDVO) of the firm's list entry part/subpart (ZRPLISTENTERVO), as CalcZvit.VoInListener reads them.
+      /// </summary>
+      public DataTable GetListenerVo(long orgId, int part, int subpart)
+      {
+          DataTable dt = new DataTable();
+          using (DbConnection conn = ZvData.DB.NewConnect())
+          {
+              using (DbCommand cmd = ZvData.DB.Instance.GetCommand(conn))
+              {
+                  cmd.CommandText = @"select E.CDVO from ZRPLISTENTERVO E
+                                      where E.FIRM = :IDORG and E.ENT_PART = :ENT_PART and E.ENT_SUBPART = :ENT_SUBPART";
+                  DB.AddParam(cmd, "IDORG", DbType.Int64).Value = orgId;
+                  DB.AddParam(cmd, "ENT_PART", DbType.Int32).Value = part;
+                  DB.AddParam(cmd, "ENT_SUBPART", DbType.Int32).Value = subpart;
+                  using (DbDataReader reader = cmd.ExecuteReader())
+                  {
+                      dt.Load(reader);
+                  }
+              }
+          }
+          return dt;
+      }
     }
 }

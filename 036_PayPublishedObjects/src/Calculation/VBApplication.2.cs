@@ -9,9 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static PayData.LicSchet.LicSchetItem;
 using static PayInterface.Envr.CalculationList;
-using static PayInterface.PayTypes;
 
 namespace PayPublishedObjects.Calculation
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 
-using PayData.Report;
 using MELVILIA.Config;
 using static PayData.Calculate;
 using PayInterface;

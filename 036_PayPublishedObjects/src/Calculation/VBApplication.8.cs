@@ -5,7 +5,7 @@ using MELVILIA.Document.Script.VB;
 using MELVILIA.Report;
 using PayInterface;
 using PayInterface.Envr;
-using PayInterface.Period;
+using static PayInterface.Period;
 using PayInterface.Units;
 using static PayData.LicSchet;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using PayInterface.Units;
 
 using PayData;
 using static PayData.Calculate;
-using PayData.Report;
 using static PayData.TableEntriece;
 using static PayData.LicSchet;
 using static PayData.Graphic;

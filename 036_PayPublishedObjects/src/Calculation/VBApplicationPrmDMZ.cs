@@ -7,7 +7,7 @@ using static PayData.Graphic;
 using static PayData.LicSchet;
 using PayInterface;
 using PayInterface.Envr;
-using PayInterface.Period;
+using static PayInterface.Period;
 using PayPublishedObjects.Envr;
 using System;
 using System.Collections.Generic;
