@@ -215,7 +215,8 @@ namespace ZvitInterface
 		long GetPacketParentDoc(long curCardCode);
 		int GetPartByDocSign(long docSignCode);
 		System.Data.DataTable GetParts();
-		ZvitData.OrgDS.PDFEXPORTPARAMSDataTable GetPdfExportParams(object currentFirm, object p2 = default);
+		ZvitData.OrgDS.PDFEXPORTPARAMSDataTable GetPdfExportParams(object currentFirm);
+		ZvitInterface.PdfExportParams[] GetPdfExportParams(long currentFirm, System.Collections.Generic.List<ZvitInterface.PdfExportPart> parts);
 		System.Collections.Generic.List<ZvitInterface.PeriodInfo> GetPeriodList(bool bAll);
 		System.Data.DataTable GetPeriodTable(System.Data.DataTable clone, long code);
 		byte[] GetPhysPersImage(object dRFO, object firmCode);
@@ -226,7 +227,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetRROGrp();
 		long GetRTFCardCodeByFileName(object docOriginalName, object firmCode);
 		int GetRegsMaxRowsReq(object idUser);
-		object GetRepCode(int code);
+		System.Data.DataTable GetRepCode(int code);
 		System.Data.DataTable GetRepCodeByNum(string fPerCodeNum);
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default);
 		ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, long formCode, long userID);
@@ -274,7 +275,7 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.ZOrgImpItem> ImportOrg(string fileName, byte[] fileBody, object userID, System.Collections.Generic.List<string> importedOrgs);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportRTFXMLViaXSDDoc(string fileName, byte[] fileBody, object p3, long iDOrg, object userID, ZvitInterface.DocMoveType moveType, bool isBakground, object currentFirm, System.Guid? progressId, object currentFirmEDRPOU);
 		ZvitInterface.ZDocImpItem ImportTNTXml(object currentFirm, object userID, byte[] xBuf2);
-		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default);
+		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUkrTeleComDoc(string pAKAGE_SUBS_SUBTREE, object currentFirm, object userID, object currentFirmEDRPOU, string sf);
 		ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default);
 		ZvitInterface.ZDocImpItem ImportXMLDocToConvert5thForm(string s, byte[] bArr, object currentFirm, object userID, object convertSettings);

@@ -16,7 +16,8 @@ namespace ZvitInterface
 
         public byte[] FileData { get; set; }
 
-        public byte[] XmlData { get; set; }
+        /// <summary>The portable XML the server made of the document (IReps.ExportPortableXML), by the id of its stored file.</summary>
+        public Guid XmlData { get; set; }
 
         public PdfExpItemKind Kind { get; set; }
 
@@ -39,5 +40,28 @@ namespace ZvitInterface
         public MailAddrType RcvType { get; set; }
 
         public bool IsRTFDoc { get; set; }
+
+        public ZvitInterface.RTFDoc.RTFDocRoute Route { get; set; }
+
+        /// <summary>The kind of report the file name shows (GalsaRix.RepTypeZ, RepTypeNewZ, RepTypeCorrect), or empty.</summary>
+        public string ZvitType { get; set; }
+
+        /// <summary>Takes the naming fields of <paramref name="item"/> (a second print of the same document takes the first's).</summary>
+        public void UpdateBy(PdfDocExportItem item)
+        {
+            Kind = item.Kind;
+            Part = item.Part;
+            BaseFilename = item.BaseFilename;
+            DocTypeName = item.DocTypeName;
+            DocStatus = item.DocStatus;
+            PartnerEdrpou = item.PartnerEdrpou;
+            PartnerIPN = item.PartnerIPN;
+            PerDate = item.PerDate;
+            Flags = item.Flags;
+            RcvType = item.RcvType;
+            IsRTFDoc = item.IsRTFDoc;
+            Route = item.Route;
+            ZvitType = item.ZvitType;
+        }
     }
 }

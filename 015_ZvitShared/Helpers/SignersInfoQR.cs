@@ -5,6 +5,7 @@ using System.Text;
 using QRCoder;
 using ZvitInterface;
 using ZvitInterface.MessageParsingData;
+using ZvitShared.MessageParsing;
 
 namespace ZvitShared.Helpers
 {
@@ -21,6 +22,14 @@ namespace ZvitShared.Helpers
             List<Image> images;
             FillSignersInfo_QR(opInfo, cardCode, docData, ctx.FirmCode, out images);
             qrImageList = images;
+        }
+
+        /// <summary>The QR images of the signers of a signed block (the card's journal data, parsed as its operation block).</summary>
+        public static void FillSignersInfo_QR(byte[] signData, long cardCode, ZDocumentImplData docData, long firmCode, out List<Image> qrImageList)
+        {
+            OpInfo opInfo;
+            DocOpParser.ParseOpBlock(signData, false, out opInfo, true, true);
+            FillSignersInfo_QR(opInfo, cardCode, docData, firmCode, out qrImageList);
         }
 
         /// <summary>One image for each signer of opInfo; an empty list where it has none.</summary>

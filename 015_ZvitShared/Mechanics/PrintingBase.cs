@@ -260,6 +260,82 @@ namespace ZvitShared.Mechanics
 			return null;
 		}
 
+		/// <summary>
+		/// Prints the documents to PDF through the report engine: each document's layout filled with its values (one
+		/// with an RTF layout through the PDF export's renderer, with its signs and stamps), then the receipt of the card that
+		/// <paramref name="kvtType"/> asks for as a last section. Each PDF goes into <paramref name="exportResult"/> when
+		/// one is given, else into a file named after the card in ExportPath. The client's print asks for that folder
+		/// first when <paramref name="askExportPath"/>; here there is no one to ask. False when nothing was printed.
+		/// </summary>
+		public virtual bool PrintDocumentsToPdf(List<ZDocumentImplData> docs, SubSystems subSystem, List<long> parentCodes = null,
+			PdfDocExportResult exportResult = null, PdfKvtPrintType kvtType = PdfKvtPrintType.None, bool askExportPath = true, bool printDocument = true)
+		{
+			if (docs == null || docs.Count == 0)
+				return false;
+			if (exportResult == null && !Directory.Exists(ExportPath))
+				return false;
+			foreach (ZDocumentImplData doc in docs)
+			{
+				byte[] pdf = null;
+				if (printDocument)
+				{
+					MELVILIA.Document.VisualDocument visualDoc = doc.GetDocumentInstance();
+					MELVILIA.Document.RTFDocument rtfDoc = visualDoc as MELVILIA.Document.RTFDocument;
+					if (rtfDoc != null && rtfDoc.RTFReport != null && !string.IsNullOrEmpty(rtfDoc.RTFReport.RTFShema))
+					{
+						pdf = PDFExport.ExportToPdfWithSignsAndStamps(_Ctx, doc, PrintSignImages);
+					}
+					else if (visualDoc != null)
+					{
+						SetDocInfoQR(_Ctx, doc, visualDoc);
+						FillSigners(_Ctx, false, doc, null, true);
+						Report report = new Report(visualDoc.Report) { Document = visualDoc };
+						using (MemoryStream ms = new MemoryStream())
+						{
+							ReportDraw.DrawAllToPdf(report, null, null, ms);
+							pdf = ms.ToArray();
+						}
+					}
+				}
+				if (pdf == null)
+					continue;
+				MELVILIA.Report.Control.ReportAddInfo addInfo = GetReportAddInfo(doc.FCardCode, kvtType);
+				if (addInfo != null)
+					pdf = ReportDraw.ExtendDocumentWithSection(pdf, addInfo, new SizeF(1000, 800),
+						new ReportMargin() { Left = 0.25f, Top = 0.25f, Right = 0.25f, Bottom = 0.25f });
+				if (exportResult != null)
+					exportResult.Add(new PdfDocExportItem(doc.FCardCode, pdf));
+				else
+					File.WriteAllBytes(Path.Combine(ExportPath, doc.FCardCode + ".pdf"), pdf);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// The receipts of the card printed after the document (as the receipts' print of the client, DogPrint, reads
+		/// them from the card's journal): one section a receipt, its number as caption and its text as value; null when
+		/// <paramref name="kvtType"/> prints none (None, NotPrint, Timestamp, Document_OwerPage) or the card has none.
+		/// </summary>
+		public MELVILIA.Report.Control.ReportAddInfo GetReportAddInfo(long cardCode, PdfKvtPrintType kvtType)
+		{
+			if (kvtType == PdfKvtPrintType.None || kvtType == PdfKvtPrintType.NotPrint || kvtType == PdfKvtPrintType.Timestamp
+				|| kvtType == PdfKvtPrintType.Document_OwerPage)
+				return null;
+			ZvitData.DocJournalDS.CARDJOURNALOPERDataTable receipts = ObjHelper.GetReps.GetCardJournalOnlyKvtData(cardCode, (int)_Ctx.IdUser);
+			if (receipts == null)
+				return null;
+			MELVILIA.Report.Control.ReportAddInfo addInfo = new MELVILIA.Report.Control.ReportAddInfo { Sections = new List<MELVILIA.Report.Control.ReportAddSection>() };
+			foreach (ZvitData.DocJournalDS.CARDJOURNALOPERRow row in receipts)
+			{
+				if (row.IsDATAFILENull())
+					continue;
+				int number = row.IsKVTNUMNull() ? 0 : row.KVTNUM;
+				addInfo.Sections.Add(new MELVILIA.Report.Control.ReportAddSection(new List<string> { "Квитанція " + number },
+					new List<string> { DocOpParser.ParseOpBlock(row.DATAFILE) }) { Name = "pg_SUMMARY" });
+			}
+			return addInfo.Sections.Count > 0 ? addInfo : null;
+		}
+
 		public virtual void Dispose()
 		{
 		}

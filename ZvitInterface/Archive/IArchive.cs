@@ -6,6 +6,10 @@ namespace ZvitInterface.Archive
 	{
 		ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalOper(object xMLArchive, long fCardCode, bool p3);
 		ZvitData.RTFTmplDS.RDIMAGEDataTable GetDocImagesPD(long fCardCode);
+		/// <summary>The signers' pictures of an archived card (its CARDSIGNIMG rows).</summary>
+		ZvitData.SignImagesDS.CARDSIGNIMGDataTable GetDocImages(long fCardCode);
+		/// <summary>The appendixes of an archived document, with their bodies when <paramref name="withData"/>.</summary>
+		System.Collections.Generic.IEnumerable<ZvitInterface.RtfAppendixe> GetAppendixes(long fCardCode, bool withData);
 
 		bool CheckArchiveAccess(string fileName);
 		bool CheckWriteAccess(string path);

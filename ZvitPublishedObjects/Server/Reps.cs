@@ -1185,7 +1185,12 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public ZvitData.OrgDS.PDFEXPORTPARAMSDataTable GetPdfExportParams(object currentFirm, object p2 = default)
+		public ZvitData.OrgDS.PDFEXPORTPARAMSDataTable GetPdfExportParams(object currentFirm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.PdfExportParams[] GetPdfExportParams(long currentFirm, System.Collections.Generic.List<ZvitInterface.PdfExportPart> parts)
 		{
 			throw new NotImplementedException();
 		}
@@ -1240,7 +1245,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public object GetRepCode(int code)
+		public System.Data.DataTable GetRepCode(int code)
 		{
 			throw new NotImplementedException();
 		}
@@ -1480,7 +1485,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default)
+		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default)
 		{
 			throw new NotImplementedException();
 		}

@@ -174,6 +174,9 @@ namespace Tests.ZvitShared
                 var server = new ServerObjects();
                 server.Objects[typeof(ICert)] = new ServerCalls(typeof(ICert), (name, args) => null);
                 server.Objects[typeof(IZMail)] = new ServerCalls(typeof(IZMail), (name, args) => name == "GetMailSettings" ? settings : null);
+                // The mail filters are inited for the receipt: the corporate one reads the program's kind and the licence's modules.
+                server.Objects[typeof(IGlobalConfig)] = new ServerCalls(typeof(IGlobalConfig), (name, args) => null);
+                server.Objects[typeof(global::ZvitInterface.ExeCryptor.IProtect)] = new ServerCalls(typeof(global::ZvitInterface.ExeCryptor.IProtect), (name, args) => new System.Collections.Generic.List<int>());
                 var oldProvider = MELVILIAEnvironment.CurrEnvironment.Provider;
                 try
                 {

@@ -1323,7 +1323,7 @@ namespace ZvitShared.Mechanics
         #region Supplementary methods
         private static void CreateSignInfo(long cardCode, ZDocumentImplData docImplData, out string signInfo, out Image signImage)
         {
-            int docState = ObjHelper.GetReps.GetDocSTT(cardCode);
+            int docState = (int)ObjHelper.GetReps.GetDocSTT(cardCode);
             signInfo = null;
             signImage = null;
 
