@@ -19,6 +19,10 @@ namespace PayInterface
         BOARDSDataTable GetBoards(long firm, DateTime dt_rp);
         BOARDSDataTable GetBoard(DateTime dt_rp, long idpers, int cdvo, int graphic);
         /// <summary>
+        /// The person's states for the period, of every kind of pay and schedule.
+        /// </summary>
+        BOARDSDataTable GetBoard(DateTime dt_rp, long idpers);
+        /// <summary>
         /// Same selection as the overload above, further narrowed to a single state by idboard.
         /// </summary>
         BOARDSDataTable GetBoard(DateTime dt_rp, long idpers, int cdvo, int graphic, long idboard);

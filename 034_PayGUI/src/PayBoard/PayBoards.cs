@@ -1041,7 +1041,7 @@ namespace PayGUI.PayBoard
 
             DepartmentDS.HBDEPARTDataTable dr = null;
             if (node == null)
-                dr = _ReestrEdit.LoadDepart();
+                dr = _ReestrEdit.LoadDepart(null);
             else
                 dr = _ReestrEdit.LoadDepart(Convert.ToInt64(node.Key));
 

@@ -694,7 +694,7 @@ namespace PayGUI.PayEnv
                 if (uc is PayBoards || uc is Board ||
                     uc is PayCalcPapers || uc is CalcPaperMng ||
                     uc is PayDoc.PayDoc || 
-                    uc is PayLicSchets || uc is LicSchet ||
+                    uc is PayLicSchets || uc is PayLicSchet.LicSchet ||
                     uc is ReestrStatement ||
                     uc is PayReports ||
                     uc is PayTools.PayTools)

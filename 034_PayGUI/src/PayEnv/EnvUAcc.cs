@@ -153,9 +153,9 @@ namespace PayGUI.PayEnv
                     uc is PayLicSchets)
                 {
                 }
-                else if (uc is LicSchet)
+                else if (uc is PayLicSchet.LicSchet)
                 {
-                    if ((uc as LicSchet).IsChange())
+                    if ((uc as PayLicSchet.LicSchet).IsChange())
                         return true;
                 }
                 else if (uc is ReestrStatement || uc is PayReports)

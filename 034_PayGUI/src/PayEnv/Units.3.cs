@@ -856,7 +856,7 @@ namespace PayGUI.PayEnv
 			}
 			if(filter == 1 || filter == 2)
 			{
-				foreach(DataRow dr in ElreNor.Rows)
+				foreach(DataRow dr in ZrpReestrStat.Rows)
 				{
 					bool check = dr["CHECK"] != DBNull.Value && bool.Parse(dr["CHECK"].ToString());
 					pers = dr["IDPERS"] == DBNull.Value ? 0 : int.Parse(dr["IDPERS"].ToString());

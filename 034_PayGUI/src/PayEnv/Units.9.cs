@@ -199,8 +199,8 @@ namespace PayGUI.PayEnv
 
                 ToolReestrView(Env.Instance().EnvIni.GetActiveScheme(PayInterface.Envr.SchemeGroups.REESTR_PERSON),result);
 
-                AddColumn(result, GetBoardDName(), zrpLicSchet.CDVOColumn.DataType, "Система оплати", 0);
-                AddColumn(result, tabBoard.ISSUMColumn.ColumnName, tabBoard.ISSUMColumn.DataType, "Сумовий облік", 0);
+                AddColumn(result, GetBoardDName(), zrpLicSchet.CDVOColumn.DataType, "Система оплати", 0, false, false, false);
+                AddColumn(result, tabBoard.ISSUMColumn.ColumnName, tabBoard.ISSUMColumn.DataType, "Сумовий облік", 0, false, false, false);
                 AddColumn(result, tabBoard.ISRECALCMNColumn.ColumnName, tabBoard.ISRECALCMNColumn.DataType, "Перерахунок", null);
                 AddColumn(result, tabBoard.DT_EDITColumn.ColumnName, tabBoard.DT_EDITColumn.DataType, "Дата заповнення", null);
 
@@ -308,7 +308,6 @@ namespace PayGUI.PayEnv
                                         {
                                             if (!enve.IsCalcBoardVO(Globals.CurrentFirm, r.CODE, r.CDVO, r.GRAPHIC, dt_rp,row.CDVO, row.GRAPHIC))
                                                 continue;
-                                            var gk = row[tabBoard.GRAPHICColumn.ColumnName] == DBNull.Value ? 0 : row.GRAPHIC;
                                             if (!planBoardTimes.ContainsKey(iplang))
                                                 planBoardTimes.Add(iplang, pereRs.GetPlanTime(Globals.CurrentFirm, iplang, dt_rp, Env.Instance().EnvUAcc._UserID));
                                             

@@ -346,25 +346,25 @@ namespace PayGUI.PayLicSchet
             }
 
             Dictionary<string, object> rowNew = new Dictionary<string, object>();
-            Dictionary<string, Dictionary<string, HandBook.FLT_LIT>> filter = new Dictionary<string, Dictionary<string, HandBook.FLT_LIT>>();
+            Dictionary<string, Dictionary<string, PayTools.HandBook.FLT_LIT>> filter = new Dictionary<string, Dictionary<string, PayTools.HandBook.FLT_LIT>>();
             // The exclusion filter is built only when ZrpTabPilgi has rows. In that case it lists
             // every kind not marked as deleted, with a not-equal condition.
             if (LSEdit.ZrpTabPilgi.Rows.Count > 0)
             {
-                Dictionary<string, HandBook.FLT_LIT> fltVal = new Dictionary<string, HandBook.FLT_LIT>();
+                Dictionary<string, PayTools.HandBook.FLT_LIT> fltVal = new Dictionary<string, PayTools.HandBook.FLT_LIT>();
                 foreach (LICSENIORITYRow row in LSEdit.ZrpTabSeniority.Rows)
                 {
                     if (row.ISCHANGE < 3)
-                        fltVal.Add(row.CD_SENIORITY.ToString(), HandBook.FLT_LIT.NOT_EQUAL);
+                        fltVal.Add(row.CD_SENIORITY.ToString(), PayTools.HandBook.FLT_LIT.NOT_EQUAL);
                 }
                 filter.Add("CODE", fltVal);
             }
-            rowNew = HandBook.HandBookEdit.GetRecord(420, (long)selid, (List<string>)null, filter);
+            rowNew = PayTools.HandBook.HandBookEdit.GetRecord(420, (long)selid, (List<string>)null, filter);
             if (!rowNew.TryGetValue(LSEdit.ZrpTabSeniority.CODEColumn.ColumnName, out object sval))
                 return;
             
             selid = Convert.ToInt32(sval);
-            DataRow row1 = Utils.GetRec(LSEdit.ZrpTabSeniority, LSEdit.ZrpTabSeniority.CD_SENIORITYColumn.ColumnName, selid);
+            DataRow row1 = PayEnv.Utils.GetRec(LSEdit.ZrpTabSeniority, LSEdit.ZrpTabSeniority.CD_SENIORITYColumn.ColumnName, selid);
             // A kind already present and not marked as deleted is rejected. A deleted kind may be
             // chosen again and gets a new row.
             if (row1 != null && Int16.Parse(row1[LSEdit.ZrpTabSeniority.ISCHANGEColumn.ColumnName].ToString()) < 3)

@@ -86,6 +86,11 @@ namespace PayPublishedObjects.Server
         /// <param name="cdvo">Код вида оплаты</param>
         /// <param name="graphic">ИД графика работ</param>
         /// <returns>БДТ табелей</returns>
+        public BOARDSDataTable GetBoard(DateTime dt_rp, long idpers)
+        {
+            return GetBoard(dt_rp, idpers, 0, 0, 0);
+        }
+
         public BOARDSDataTable GetBoard(DateTime dt_rp, long idpers, int cdvo, int graphic)
         {
             // Passing 0 for idboard drops the CODE filter, so this overload matches on period,

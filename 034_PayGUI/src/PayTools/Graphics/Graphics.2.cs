@@ -241,8 +241,8 @@ public partial class Graphics : UserControl, ITabUserControl2, ITabUserControl
 		}
 		rbDays.Checked = graphicRow.DAYCALCULATION != 0;
 		rbHours.Checked = !rbDays.Checked;
-		SetCBChecked(cbShortenDay.Checked, hour: false);
-		SetCBChecked(rbHours.Checked, hour: true);
+		SetCBChecked(cbShortenDay.Checked, false);
+		SetCBChecked(rbHours.Checked, true);
 		upNotEdit.Visible = readOnly;
 		uccBegin.Enabled = !readOnly;
 		upShortenDay.Enabled = !readOnly;
@@ -271,7 +271,7 @@ public partial class Graphics : UserControl, ITabUserControl2, ITabUserControl
 			// object are replaced by what GetPlanYear returns, so any earlier reference to graphic
 			// is stale after this call.
 			IPayEnvr payEnvr = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayEnvr)) as IPayEnvr;
-			(Graphic.PLANTIMEDataTable, GraphicList) planYear = payEnvr.GetPlanYear(Globals.CurrentFirm, graphicRow.CODE, CurrYear, flag_onlyzero: false, flag_allyear: true, ref graphic, Env.Instance().EnvUAcc._UserID);
+			(Graphic.PLANTIMEDataTable, GraphicList) planYear = payEnvr.GetPlanYear(Globals.CurrentFirm, graphicRow.CODE, CurrYear, false, true, ref graphic, Env.Instance().EnvUAcc._UserID);
 			dtbindingSourcePlan.DataSource = planYear.Item1;
 			graphic = planYear.Item2;
 			_GridCtrlPlan.FilterOff();

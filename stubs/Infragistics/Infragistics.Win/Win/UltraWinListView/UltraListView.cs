@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinListView
 {
     /// <summary>A list view of keyed items with sub-item columns, an active item and the list view's events.</summary>
-    public class UltraListView : UltraControlBase, ISupportInitialize
+    public class UltraListView : UltraControlBase, ISupportInitialize, IUltraControl
     {
         /// <summary>The Windows Forms list view that shows the items.</summary>
         internal readonly ListViewHost Host;

@@ -12,14 +12,23 @@ namespace Infragistics.Win.UltraWinSchedule
     /// <summary>A day of the calendar.</summary>
     public class Day
     {
-        internal Day(DateTime date)
+        private readonly UltraCalendarInfo info;
+
+        internal Day(DateTime date, UltraCalendarInfo info)
         {
             Date = date.Date;
+            this.info = info;
         }
 
         public DateTime Date { get; private set; }
         public Appearance Appearance { get; set; } = new Appearance();
         public bool Selected { get; set; }
         public object Tag { get; set; }
+
+        /// <summary>The calendar's notes on this day.</summary>
+        public List<Note> Notes
+        {
+            get { return info.Notes.FindAll(note => note.Date == Date); }
+        }
     }
 }

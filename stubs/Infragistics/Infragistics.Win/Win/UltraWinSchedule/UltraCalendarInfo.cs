@@ -27,7 +27,7 @@ namespace Infragistics.Win.UltraWinSchedule
         public DateTime MaxDate { get; set; } = new DateTime(2100, 12, 31);
         public string SettingsKey { get; set; }
         public SelectedDateRanges SelectedDateRanges { get; } = new SelectedDateRanges();
-        public List<object> Notes { get; } = new List<object>();
+        public NotesCollection Notes { get; } = new NotesCollection();
         public DataBindings DataBindingsForOwners { get; } = new DataBindings();
         public DataBindings DataBindingsForAppointments { get; } = new DataBindings();
 
@@ -48,13 +48,13 @@ namespace Infragistics.Win.UltraWinSchedule
         public Day GetDay(DateTime date, bool create)
         {
             Day day;
-            if (!days.TryGetValue(date.Date, out day) && create) days[date.Date] = day = new Day(date);
+            if (!days.TryGetValue(date.Date, out day) && create) days[date.Date] = day = new Day(date, this);
             return day;
         }
 
         public void BeginInit() { }
         public void EndInit() { }
 
-        public List<object> SelectedNotes { get; } = new List<object>();
+        public List<Note> SelectedNotes { get; } = new List<Note>();
     }
 }

@@ -41,6 +41,12 @@ namespace Infragistics.Win.UltraWinSchedule
             SetDate(date);
         }
 
+        /// <summary>Brings the date into view; the calendar itself is scrolled to it either way.</summary>
+        public void ScrollDayIntoView(DateTime date, bool scrollCalendar)
+        {
+            SetDate(date);
+        }
+
         public void ScrollDayIntoView(Day day)
         {
             SetDate(day.Date);
