@@ -134,7 +134,11 @@ namespace PayInterface.Envr
 		RA_NON = NONE, RA_ADD = ADD, RA_UPD = EDIT, RA_DEL = DELETE,
 		OldRow = NONE, NewRow = ADD, ChangeRow = EDIT, TmpRow = DELETE,
 		Changed = EDIT, Deleted = DELETE,
-		None = NONE, Add = ADD, Edit = EDIT, Delete = DELETE
+		None = NONE, Add = ADD, Edit = EDIT, Delete = DELETE,
+		/// <summary>
+		/// The time sheet editor's names (as InstanceSetValueEnum): a board row not changed, or edited.
+		/// </summary>
+		WasNotChange = NONE, WasEdit = EDIT
 	}
 
     public enum TYPE_PARAM

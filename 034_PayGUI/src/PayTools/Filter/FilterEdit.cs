@@ -3,7 +3,6 @@ namespace PayGUI.PayTools.Filter
 	using System;
 	using System.Data;
 	using System.Drawing;
-	using System.Windows;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	

@@ -50,6 +50,8 @@ namespace Infragistics.Win
         }
 
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+        /// <summary>A key typed into the editor.</summary>
+        public event KeyPressEventHandler KeyPress;
         public int SelectionStart { get { return owner is TextBoxBase ? ((TextBoxBase)owner).SelectionStart : 0; } set { if (owner is TextBoxBase) ((TextBoxBase)owner).SelectionStart = value; } }
         public int TextLength { get { return owner == null ? 0 : owner.Text.Length; } }
         public void SelectAll() { if (owner is TextBoxBase) ((TextBoxBase)owner).SelectAll(); }

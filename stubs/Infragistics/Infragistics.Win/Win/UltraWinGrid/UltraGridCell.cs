@@ -76,7 +76,7 @@ namespace Infragistics.Win.UltraWinGrid
             return true;
         }
 
-        public object EditorResolved { get { return EditorComponent; } }
+        public EmbeddableEditorBase EditorResolved { get { return Column.Editor; } }
 
         public string Text
         {
