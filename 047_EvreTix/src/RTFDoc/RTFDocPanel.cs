@@ -10,7 +10,6 @@ using EvreTix.Nakl.Exchange;
 using EvreTix.Mail;
 using EvreTix.Doc;
 using ZvitShared;
-using ZvitShared.Document;
 using MELVILIA.Config;
 
 namespace EvreTix.RTFDoc

@@ -13,9 +13,7 @@ using DevExpress.XtraRichEdit;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.Pdf;
 using MELVILIA.Document.Script.VB;
-using MELVILIA.Printing;
 using MELVILIA.Report.Document;
 using ICSharpCode.SharpZipLib.Zip;
 using Infragistics.Win.Misc;
@@ -26,7 +24,6 @@ using ZvitClientInterface.Printing;
 using ZvitData;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Helpers;
 using EvreTix.Nakl;
 using EvreTix.RTFDoc.RTFView;
 using EvreTix.RTFDoc.RTFView.ControlAdapter;
@@ -51,6 +48,7 @@ using ZvitShared.TextControl;
 namespace EvreTix.RTFDoc
 {
     using Utils = ZvitClientInterface.Utils;
+    using DocSigner = EvreTix.Doc.DocSigner;
     /// <summary>
     /// Wraps one document card for its RTF view and props tab. It builds a non-visual navigator and
     /// runs sign, send, accept, archive, versioning, trash and print actions on that card. Dispose

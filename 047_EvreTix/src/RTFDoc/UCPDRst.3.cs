@@ -25,9 +25,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
 using ZvitData;
-using ZvitData.DS;
-using ZvitData.RTFDocDSTableAdapters;
-using ZvitData.AdmDSTableAdapters;
 using ZvitShared.Resource;
 
 using TXTextControl;

@@ -8,8 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
 using ZvitData;
-using ZvitData.DocJournalDSTableAdapters;
-using ZvitData.RTFDocDSTableAdapters;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.galsarix;
@@ -21,7 +19,6 @@ using ZvitInterface.Doc;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;
-using MELVILIA.Config.Options;
 
 namespace EvreTix.RTFDoc
 {

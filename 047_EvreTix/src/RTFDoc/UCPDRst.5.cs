@@ -29,9 +29,6 @@ namespace EvreTix.RTFDoc
 {
   public partial class UCPDRst : UserControl, IRTFGalsaRix, ITabUserControl, ITabUserControl4, ITabUserControl2, ITabPropsDocEditAdapter, ITabUserClose
   {
-    protected GalsaRixHandlerParams _params;
-    protected int _lockReloadGrid;
-    protected bool _IsAutoProc;
     /// <summary>
     /// Rebuilds the whole server-side filter from every column filter on each change: both lists
     /// are cleared first, so conditions from earlier calls never accumulate.

@@ -119,7 +119,6 @@ namespace EvreTix.RTFDoc
         #endregion
 
         #region controls
-        private System.ComponentModel.IContainer components;
         protected Infragistics.Win.UltraWinGrid.UltraGrid ugRst;
         protected System.Windows.Forms.BindingSource bsRst;
         private Infragistics.Win.Misc.UltraPanel ultraPanel1;

@@ -17,18 +17,14 @@ using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
 using ZvitShared;
-using ZvitShared.DocSend;
 using ZvitShared.Helpers;
 using MELVILIA.Document;
-using ZvitData.ExportRtfDocs;
 using EvreTix.Nakl;
 using MELVILIA.Config;
 using MELVILIA.Report.Document;
 using EvreTix.RTFDoc.RTFView;
 using Infragistics.Shared;
-using ZvitShared.Helpers.Cache;
 using ZvitShared.Report.DynamicReport;
-using ZvitData.ReportDSTableAdapters;
 using ZvitDocFlowInterface;
 using EvreTix.Reports;
 

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using ZvitClientInterface;
 using ZvitData;
-using ZvitData.SearchDSTableAdapters;
 
 using ZvitInterface;
 using EvreTix.Doc;

@@ -26,6 +26,38 @@ namespace EvreTix.Doc.DocProps
 		/// </summary>
 		private object _Tag;
 
+		#region Имена действий
+		// the names the props tab's tools and links raise (e.Tool.Key, e.LinkRef)
+		public const string Edit = "Edit";
+		public const string ToSign = "ToSign";
+		public const string Sign = "Sign";
+		public const string Approve = "Approve";
+		public const string SignHref = "SignHref";
+		public const string ApproveHref = "ApproveHref";
+		public const string SendDocForTheFirstSignHref = "SendDocForTheFirstSignHref";
+		public const string sendFS = "sendFS";
+		public const string Send = "Send";
+		public const string SendAgain = "SendAgain";
+		public const string SendAny = "SendAny";
+		public const string SetEditForReSent = "SetEditForReSent";
+		public const string Accept = "Accept";
+		public const string Archive = "Archive";
+		public const string Discuss = "Discuss";
+		public const string Cancel = "Cancel";
+		public const string CheckMail = "CheckMail";
+		public const string Open = "Open";
+		public const string Copy = "Copy";
+		public const string SetExecuted = "SetExecuted";
+		public const string SetRevoked = "SetRevoked";
+		public const string SetTerminated = "SetTerminated";
+		public const string Print = "Print";
+		public const string MoveToTrash = "MoveToTrash";
+		public const string RestoreFromTrash = "RestoreFromTrash";
+		public const string MoveDocToArchive = "MoveDocToArchive";
+		public const string Revoke = "Revoke";
+		public const string SendDocUrl = "SendDocUrl";
+		#endregion
+
 		#region Конструкторы
 		//обычный конструктор
 		public DocPropsActionEventArgs(String name)

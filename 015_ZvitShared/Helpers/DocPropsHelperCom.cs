@@ -1,0 +1,73 @@
+using System;
+using System.Text;
+using System.Xml;
+using ZvitInterface;
+
+namespace ZvitShared.Helpers
+{
+    /// <summary>
+    /// The texts of a document's journal that the props tab, the receipts' view and the mail protocol show alike
+    /// (how a message went or came, what a receipt says). The client's DocPropsHelper builds on it.
+    /// </summary>
+    public class DocPropsHelperCom
+    {
+        /// <summary>
+        /// The way a message of the journal went or came, in words; the address kind is named after it when the
+        /// message did not go straight to its addressee.
+        /// </summary>
+        public static string GetExchangeMsgWayStr(ExchangeMsgWay way, MailAddrType addrType, bool isReceive)
+        {
+            string text;
+            switch (way)
+            {
+                case ExchangeMsgWay.emwInternet:
+                    text = "Інтернет";
+                    break;
+                case ExchangeMsgWay.emwPostamt:
+                    text = "поштамт";
+                    break;
+                case ExchangeMsgWay.WayEMail:
+                case ExchangeMsgWay.Mail:
+                    text = "електронна пошта";
+                    break;
+                case ExchangeMsgWay.Direct:
+                    text = "напряму";
+                    break;
+                case ExchangeMsgWay.Local:
+                    text = "локально";
+                    break;
+                default:
+                    text = way.ToString();
+                    break;
+            }
+            if (addrType != MailAddrType.DirectWay && addrType != MailAddrType.Direct)
+                text += " (" + addrType + ")";
+            return text;
+        }
+
+        /// <summary>
+        /// What a receipt in XML says, one "name: value" line for each element that holds text; an empty
+        /// string when the text is not XML. The form code and the operation pick nothing yet: every receipt
+        /// is read the same way.
+        /// </summary>
+        public static string GetDocKVTInfo(long formCode, string xmlText, DocSendStt operType)
+        {
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlText);
+            }
+            catch (XmlException)
+            {
+                return string.Empty;
+            }
+            StringBuilder sb = new StringBuilder();
+            foreach (XmlNode node in doc.SelectNodes("//*[not(*)]"))
+            {
+                if (!String.IsNullOrWhiteSpace(node.InnerText))
+                    sb.AppendLine(node.Name + ": " + node.InnerText.Trim());
+            }
+            return sb.ToString().TrimEnd();
+        }
+    }
+}
