@@ -21,6 +21,15 @@ namespace ZvitClientInterface
         private int _Printed;
         private bool _PrinterRefused;
 
+        /// <summary>
+        /// A group print of documents (the register's print of several cards): the printer, the pages and the
+        /// kind of pages asked once for the whole group, and whether such a print is running.
+        /// </summary>
+        public static PrinterSettings _PrinterSettings;
+        public static MELVILIA.Common.WinApi.PRINTPAGERANGE[] _Ranges;
+        public static ZvitClientInterface.Printing.PrintingPages _PagesKind;
+        public static bool _GroupPrint;
+
         public DogPrint(TextBoxBase textBox)
         {
             _Text = textBox?.Text ?? string.Empty;

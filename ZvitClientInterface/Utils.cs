@@ -237,6 +237,20 @@ namespace ZvitClientInterface
         }
 
         /// <summary>
+        /// Whether the card holds a signature: a row of its signing data with a signature file.
+        /// </summary>
+        public static bool IsDocSigned(long cardCode)
+        {
+            ZvitData.RepDS.DOCSIGNDataTable dt = ZvitInterface.ObjHelper.GetReps.GetDocumentSigningData(cardCode, null);
+            foreach (ZvitData.RepDS.DOCSIGNRow row in dt)
+            {
+                if (!row.IsSIGNFILENull() && row.SIGNFILE != null && row.SIGNFILE.Length > 0)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
         /// Before the signatures of a card are dropped (its return to editing): true when the card holds none, or
         /// when the user agrees to drop the signatures of its signers, whom the question names; with
         /// <paramref name="showMessageResult"/> a card with no signatures is told too.

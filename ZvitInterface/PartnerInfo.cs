@@ -16,6 +16,8 @@ namespace ZvitInterface
 		public bool DFDenied;
 		/// <summary>The date of the central directory's record of the partner; none when the directory has no record.</summary>
 		public System.DateTime? DateFrom;
+		/// <summary>When the partner was added to the address book.</summary>
+		public System.DateTime? AddDate;
 		public string Dept;
 		public ZvitInterface.PartnerCheckDocResult DocCheckResult;
 		public System.DateTime? DocDate;
@@ -94,6 +96,31 @@ namespace ZvitInterface
 		public bool IsMissingCentralRefBookInfo()
 		{
 			return !DateFrom.HasValue;
+		}
+
+		/// <summary>
+		/// The partner a primary document names, into <paramref name="target"/> (this one when null): its code from the
+		/// document's field SIDE_EDRPOU_K and its name from SIDE_CD_K, as the RTF view posts them to the operation's
+		/// row; the card is the document's.
+		/// </summary>
+		public void GetInfoFromRTFDoc(ZvitInterface.ZDocumentImplData docData, PartnerInfo target)
+		{
+			PartnerInfo info = target ?? this;
+			info.CardCode = docData.FCardCode;
+			MELVILIA.Document.VisualDocument doc = docData.GetDocumentInstance();
+			foreach (MELVILIA.Document.MetaInfo.PropertyInfo propInfo in doc.Properties)
+			{
+				object value = doc.GetValue(propInfo);
+				switch (propInfo.Name.ToUpper())
+				{
+					case "SIDE_EDRPOU_K":
+						info.EDRPOU = value == null ? null : value.ToString();
+						break;
+					case "SIDE_CD_K":
+						info.Name = value == null ? null : value.ToString();
+						break;
+				}
+			}
 		}
 
 		/// <summary>The partner of the code and branch (dept) whose data is asked for.</summary>

@@ -1019,6 +1019,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSIDESIGN;
 
+            private global::System.Data.DataColumn columnROUTEPOSITION;
+
             private global::System.Data.DataColumn columnPARTCODE;
 
             private global::System.Data.DataColumn columnPCTPEXCFIO;
@@ -1112,6 +1114,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn ROUTEPOSITIONColumn {
+                get {
+                    return this.columnROUTEPOSITION;
+                }
+            }
+
             public global::System.Data.DataColumn PARTCODEColumn {
                 get {
                     return this.columnPARTCODE;
@@ -1177,7 +1185,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, int SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, string SDOCTYPE, string NAME) {
+            public RDCARDRow AddRDCARDRow(string CHARCODE, global::System.DateTime DOCDATE, string GUID, long IDORG, string NUM, string OUTID, string OWNEREDRPOU, int SIDESIGN, int PARTCODE, string PCTPEXCFIO, string PSNDEDRPOU, int ROUTE, short SDOCTYPE, string NAME) {
                 RDCARDRow rowRDCARDRow = ((RDCARDRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CHARCODE,
@@ -1224,6 +1232,7 @@ namespace ZvitData {
                 this.columnOUTID = base.Columns["OUTID"];
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
                 this.columnSIDESIGN = base.Columns["SIDESIGN"];
+                this.columnROUTEPOSITION = base.Columns["ROUTEPOSITION"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnPCTPEXCFIO = base.Columns["PCTPEXCFIO"];
                 this.columnPSNDEDRPOU = base.Columns["PSNDEDRPOU"];
@@ -1251,6 +1260,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnOWNEREDRPOU);
                 this.columnSIDESIGN = new global::System.Data.DataColumn("SIDESIGN", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIDESIGN);
+                this.columnROUTEPOSITION = new global::System.Data.DataColumn("ROUTEPOSITION", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnROUTEPOSITION);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
                 this.columnPCTPEXCFIO = new global::System.Data.DataColumn("PCTPEXCFIO", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1259,7 +1270,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPSNDEDRPOU);
                 this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnROUTE);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
@@ -2559,6 +2570,8 @@ namespace ZvitData {
             private global::System.Data.DataColumn columnOWNEREDRPOU;
 
             private global::System.Data.DataColumn columnRTFDOC;
+            private global::System.Data.DataColumn columnRTFXSD;
+            private global::System.Data.DataColumn columnRTFPDF;
             private global::System.Data.DataColumn columnPARTCODE;
 
             private global::System.Data.DataColumn columnORGCODE;
@@ -2648,6 +2661,18 @@ namespace ZvitData {
             public global::System.Data.DataColumn RTFDOCColumn {
                 get {
                     return this.columnRTFDOC;
+                }
+            }
+
+            public global::System.Data.DataColumn RTFXSDColumn {
+                get {
+                    return this.columnRTFXSD;
+                }
+            }
+
+            public global::System.Data.DataColumn RTFPDFColumn {
+                get {
+                    return this.columnRTFPDF;
                 }
             }
 
@@ -2766,6 +2791,8 @@ namespace ZvitData {
                 this.columnISUSER = base.Columns["ISUSER"];
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
                 this.columnRTFDOC = base.Columns["RTFDOC"];
+                this.columnRTFXSD = base.Columns["RTFXSD"];
+                this.columnRTFPDF = base.Columns["RTFPDF"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnORGCODE = base.Columns["ORGCODE"];
                 this.columnGB_ACCESS = base.Columns["GB_ACCESS"];
@@ -2793,6 +2820,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnOWNEREDRPOU);
                 this.columnRTFDOC = new global::System.Data.DataColumn("RTFDOC", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRTFDOC);
+                this.columnRTFXSD = new global::System.Data.DataColumn("RTFXSD", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRTFXSD);
+                this.columnRTFPDF = new global::System.Data.DataColumn("RTFPDF", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRTFPDF);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
                 this.columnORGCODE = new global::System.Data.DataColumn("ORGCODE", typeof(int), null, global::System.Data.MappingType.Element);
@@ -4736,6 +4767,19 @@ namespace ZvitData {
                     this[this.tableRDCARD.SIDESIGNColumn] = value;
                 }
             }
+            public int ROUTEPOSITION {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDCARD.ROUTEPOSITIONColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTEPOSITION\' в таблице \'RDCARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARD.ROUTEPOSITIONColumn] = value;
+                }
+            }
 
             public int PARTCODE {
                 get {
@@ -4793,10 +4837,10 @@ namespace ZvitData {
                 }
             }
 
-            public string SDOCTYPE {
+            public short SDOCTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableRDCARD.SDOCTYPEColumn]));
+                        return ((short)(this[this.tableRDCARD.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'RDCARD\' равно DBNull.", e);
@@ -4909,6 +4953,12 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSIDESIGNNull() {
                 return this.IsNull(this.tableRDCARD.SIDESIGNColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsROUTEPOSITIONNull() {
+                return this.IsNull(this.tableRDCARD.ROUTEPOSITIONColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6096,6 +6146,41 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsRTFDOCNull() {
                 return this.IsNull(this.tableRDTEMPLATE.RTFDOCColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public byte[] RTFXSD {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableRDTEMPLATE.RTFXSDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RTFXSD\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.RTFXSDColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool IsRTFXSDNull() {
+                return this.IsNull(this.tableRDTEMPLATE.RTFXSDColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public byte[] RTFPDF {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableRDTEMPLATE.RTFPDFColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'RTFPDF\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.RTFPDFColumn] = value;
+                }
             }
 
             public int PARTCODE {

@@ -105,5 +105,11 @@ namespace ZvitInterface.RTFDoc
 		System.Collections.Generic.List<string> GetCharCodesForSDoc(ZvitInterface.SDoc sDocType, long currentFirm);
 		/// <summary>The template of a document by its global id, its owner's EDRPOU and its code, with its RTF.</summary>
 		ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId);
+		/// <summary>The department code of the firm's side of a primary document (its card).</summary>
+		string GetDeptCode(long cardCode);
+		/// <summary>The partners' accounts of their VAT registration by the request date; the list says when a request must go first.</summary>
+		ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false);
+		/// <summary>Makes the primary documents of one Vega import from its server temporary files; the protocol's text.</summary>
+		string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal);
 	}
 }

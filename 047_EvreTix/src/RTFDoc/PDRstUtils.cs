@@ -32,7 +32,8 @@ namespace EvreTix.RTFDoc
             public long CardCode;
             public string DocNum;
             public string DocName;
-            public object SendStt;
+            /// <summary>The send state to the partner as a DocSendStt number; a row with none reads as NotSend.</summary>
+            public int SendStt;
             public object Status;
             public int SDocType;
             public int Route;
@@ -61,7 +62,7 @@ namespace EvreTix.RTFDoc
             /// <summary>A document known by its send state, exchange and route only.</summary>
             public DocInfo(object sendStt, object sendDpa, object status, DFXchgCode? xchgCode, int route)
             {
-                SendStt = sendStt;
+                SendStt = sendStt == null || sendStt is DBNull ? (int)DocSendStt.NotSend : Convert.ToInt32(sendStt);
                 SendDpa = sendDpa;
                 Status = status;
                 XchgCode = xchgCode;
@@ -277,7 +278,7 @@ namespace EvreTix.RTFDoc
         {
             if (docInfo == null)
                 return false;
-            DocSendStt? stt = docInfo.SendStt == null || docInfo.SendStt is DBNull ? (DocSendStt?)null : (DocSendStt)Convert.ToInt32(docInfo.SendStt);
+            DocSendStt stt = (DocSendStt)docInfo.SendStt;
             return stt != DocSendStt.Sending && stt != DocSendStt.SendWait;
         }
 
