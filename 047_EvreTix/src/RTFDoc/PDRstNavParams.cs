@@ -23,7 +23,7 @@ namespace EvreTix.RTFDoc
 {
     using Utils = ZvitClientInterface.Utils;
     /// <summary>Набор элементов navbar для распечатанных питерадов</summary>
-    public class PDRstNavParams : Dictionary<PDRstFilter, PDNavFltrItem>
+    public partial class PDRstNavParams : Dictionary<PDRstFilter, PDNavFltrItem>
     {
         /// <summary>Задача для которой задается параметры: входящие/исходящие.</summary>
         protected RTFDocRoute _Route;

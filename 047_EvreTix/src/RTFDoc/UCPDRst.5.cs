@@ -212,7 +212,7 @@ namespace EvreTix.RTFDoc
     /// b sets both Enabled and Visible. Items the user has no right for are always disabled and
     /// hidden, whatever b is. Nothing changes during automatic processing.
     /// </summary>
-    public virtual void UpdateMenuStatusEnabled(bool b, string[] menuItems)
+    public virtual void UpdateMenuStatusEnabled(bool b, params string[] menuItems)
     {
       if (_IsAutoProc) return;
 

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using ZvitClientInterface;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
+using EvreTix.RTFDoc.RTFView;
 using static ZvitData.RTFDocDS;
 
 namespace EvreTix.RTFDoc
@@ -99,10 +101,49 @@ namespace EvreTix.RTFDoc
             }
         }
 
-        /// <summary>A change of the selection brings the operations' menu items to the rows now selected.</summary>
+        /// <summary>
+        /// A change of the selection enables the row operations while a row is chosen (RefreshRowOpMenuItems ends by
+        /// calling this handler, so it does not call that back).
+        /// </summary>
         private void ugRst_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
         {
-            RefreshRowOpMenuItems();
+            bool rowChosen = ugRst.Selected.Rows.Count > 0 || ugRst.ActiveRow != null;
+            RTFDocMenus.UpdateMenuStatusEnabled(rowChosen, "del", "edit", "copy");
+        }
+
+        /// <summary>The counts by document type of both routes, as ReloadCntTable last read them (read now when it has not).</summary>
+        protected virtual RDRSTCNTDataTable LoadPartCntTable()
+        {
+            if (_InCntTable == null && _OutCntTable == null)
+                ReloadCntTable(DocTypeCodeFilter);
+            RDRSTCNTDataTable table = new RDRSTCNTDataTable();
+            if (_InCntTable != null)
+                table.Merge(_InCntTable);
+            if (_OutCntTable != null)
+                table.Merge(_OutCntTable);
+            return table;
+        }
+
+        /// <summary>
+        /// The state of the route where the document the register is to position on now stands (its send state,
+        /// status and tax office state, as SaveNewDocPosition kept them); null when there is none or no state holds it.
+        /// </summary>
+        protected virtual PDNavFltrItem NewPositionedRstFilter
+        {
+            get
+            {
+                if (!_NewPositionCardCode.HasValue)
+                    return null;
+                IEnumerable<PDNavFltrItem> items = Enumerable.Empty<PDNavFltrItem>();
+                if (_InNavParams != null)
+                    items = items.Concat(_InNavParams.Values);
+                if (_OutNavParams != null)
+                    items = items.Concat(_OutNavParams.Values);
+                return items.FirstOrDefault(item => item.Route == _NewPositionDocRoute && !item.InRecycle
+                    && item.States.Contains(_NewPositionDocSendStt)
+                    && (!_NewPositionDocStatus.HasValue || item.Statuses.Count == 0 || item.Statuses.Contains(_NewPositionDocStatus.Value))
+                    && (!_NewPositionNaklSendDpaStt.HasValue || item.NaklSendDpaStatuses.Count == 0 || item.NaklSendDpaStatuses.Contains(_NewPositionNaklSendDpaStt.Value)));
+            }
         }
 
         /// <summary>The states with unread documents blink in the tree: bold and plain in turn.</summary>

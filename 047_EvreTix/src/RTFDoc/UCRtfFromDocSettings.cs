@@ -21,6 +21,9 @@ using static ZvitInterface.ObjHelper;
 using static ZvitInterface.RTFDoc.RTFDocPart;
 using System.Security.Cryptography;
 using System.Linq;
+using CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction;
+using SelectType = Infragistics.Win.UltraWinGrid.SelectType;
+using ShowExpansionIndicator = Infragistics.Win.UltraWinGrid.ShowExpansionIndicator;
 
 #endregion
 

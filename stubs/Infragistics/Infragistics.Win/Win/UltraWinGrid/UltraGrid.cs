@@ -540,6 +540,21 @@ namespace Infragistics.Win.UltraWinGrid
             print.Print();
         }
 
+        /// <summary>
+        /// Prints the shown rows as a table on the printer and pages of <paramref name="document"/> (its orientation
+        /// and margins); the layout is the grid's own copy, so the grid prints as it is shown.
+        /// </summary>
+        public void Print(UltraGridLayout layout, System.Drawing.Printing.PrintDocument document)
+        {
+            UltraGridPrintDocument print = new UltraGridPrintDocument { Grid = this };
+            if (document != null)
+            {
+                print.PrinterSettings = document.PrinterSettings;
+                print.DefaultPageSettings = document.DefaultPageSettings;
+            }
+            print.Print();
+        }
+
         public void PrintPreview()
         {
             using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = new UltraGridPrintDocument { Grid = this } })

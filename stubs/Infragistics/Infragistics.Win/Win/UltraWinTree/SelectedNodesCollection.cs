@@ -39,6 +39,13 @@ namespace Infragistics.Win.UltraWinTree
             tree.SelectionChanged(range.Length > 0 ? range[0] : null);
         }
 
+        /// <summary>Selects the nodes, the earlier selection dropped first when <paramref name="clearExistingSelection"/>.</summary>
+        public void AddRange(UltraTreeNode[] range, bool clearExistingSelection)
+        {
+            if (clearExistingSelection) nodes.Clear();
+            AddRange(range);
+        }
+
         public void Remove(UltraTreeNode node)
         {
             nodes.Remove(node);
