@@ -127,5 +127,30 @@ namespace EvreTix.RTFDoc
         {
             return Client.BlankAccess.CheckBlankAccess(formCode, true);
         }
+
+        /// <summary>
+        /// A document goes to its partner only with the fields its template marks required filled: the missing ones
+        /// (their descriptions, else names) are told to the user and false is returned.
+        /// </summary>
+        public static bool CheckSevOvvReqFields(ZDocumentImplData docData)
+        {
+            if (docData == null)
+                return false;
+            MELVILIA.Document.VisualDocument doc = docData.GetDocumentInstance();
+            List<string> missing = new List<string>();
+            foreach (MELVILIA.Document.MetaInfo.PropertyInfo property in doc.Properties)
+            {
+                if (property.Type == MELVILIA.Document.MetaInfo.TypeProperty.Table || property.Required != true)
+                    continue;
+                object value = doc.GetValue(property);
+                if (value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()))
+                    missing.Add(string.IsNullOrEmpty(property.Description) ? property.Name : property.Description);
+            }
+            if (missing.Count == 0)
+                return true;
+            MsgBox.Show("Не заповнено обов'язкові поля:" + Environment.NewLine + string.Join(Environment.NewLine, missing),
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
     }
 }

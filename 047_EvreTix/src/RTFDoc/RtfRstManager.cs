@@ -35,7 +35,6 @@ using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Sign;
 using ZvitShared.Client;
 using ZvitShared.Helpers;
 using ZvitShared.MailFiltering;

@@ -15,7 +15,6 @@ using ZvitInterface.RTFDoc;
 
 using EvreTix.Doc.DocProps;
 
-using ZvitShared.RTFDoc;
 
 using ZvitClientInterface;
 using Infragistics.Win.UltraWinTree;
@@ -23,7 +22,6 @@ using ZvitData;
 using static ZvitData.RTFDocDS;
 using ZvitDocFlowInterface;
 using System.Linq;
-using ZvitClientInterface.RTFDoc;
 
 namespace EvreTix.RTFDoc
 {

@@ -28,7 +28,6 @@ namespace EvreTix.RTFDoc {
     using EvreTix.RTFDoc.RTFView;
     using ZvitInterface;
     using ZvitInterface.Adm;
-    using ZvitInterface.Interfaces;
     using ZvitInterface.RstCommon;
     using ZvitInterface.RTFDoc;
     using ZvitShared;

@@ -26,7 +26,6 @@ using EvreTix.RTFDoc.RTFView;
 using Infragistics.Shared;
 using ZvitShared.Report.DynamicReport;
 using ZvitDocFlowInterface;
-using EvreTix.Reports;
 
 namespace EvreTix.RTFDoc
 {
