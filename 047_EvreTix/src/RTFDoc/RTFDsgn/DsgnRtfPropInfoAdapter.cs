@@ -1,9 +1,6 @@
 using MELVILIA.Document;
-using MELVILIA.Document.Format;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Setter;
-using MELVILIA.Document.TextControl.Info;
-using MELVILIA.Document.TextControl.Info.Field;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

@@ -18,7 +18,6 @@ using NPOI.HSSF.UserModel;
 
 using EvreTix.RTFDoc.RTFDsgn;
 
-using EvreTix.Reports;
 
 using ZvitShared;
 using ZvitShared.TextControl;
@@ -33,7 +32,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Setter;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
-using MELVILIA.Interfaces.DAO;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {

@@ -1,18 +1,11 @@
 using DevExpress.Spreadsheet;
-using MELVILIA.Common.DocEngine;
-using MELVILIA.Common.LogEngine;
 using MELVILIA.Config;
-using MELVILIA.Data;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Setter;
-using MELVILIA.Document.Setter.Reader;
-using MELVILIA.Document.Setter.Writer;
-using MELVILIA.Local;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
-using MELVILIA.View.Grid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
@@ -33,8 +26,6 @@ using TXTextControl;
 using ZvitClientInterface;
 using ZvitData;
 using EvreTix.RTFDoc.RTFView;
-using static ZvitShared.Common.MessageFormsHelper;
-using static ZvitShared.Common.SignatureCryptoAPI;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {    
@@ -390,7 +381,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             // Before leaving the current view, the edited state is written back into the current
             // template: RTF schema, script, operation schema or cleared debug data. Only then is
             // the other template loaded.
-            if (_CurrentView == ViewKind.Print)
+            if (_CurrentView == ViewKind.Template)
             {
                 ClearUnusedFiedls();
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.Document.MetaInfo.Event;
 using MELVILIA.Document.Setter;
 using ZvitShared.TextControl;
 using ZvitClientInterface;
@@ -18,11 +17,6 @@ using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using MELVILIA.Report;
 using TXTextControl;
-using MELVILIA.Utils;
-using MELVILIA.Data;
-using MELVILIA.Pivot;
-using MELVILIA.Pivot.Utils;
-using MELVILIA.Pivot.Dialog;
 using ScintillaNet;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
@@ -32,19 +26,14 @@ using EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 using MELVILIA.Document.Script;
-using EvreTix.Reports;
-using MELVILIA.Pivot.OLAP;
 using Infragistics.Win.UltraWinEditors;
 using System.Linq;
 
 using GD = MELVILIA;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
-using static EvreTix.RTFDoc.RTFView.RTFPropEditInfoLib.CommonTypeEdit.CBaseTabEditPanel;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Documents.Report.Section;
 
-using Infragistics.Documents.Report.Document;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
@@ -146,7 +135,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             string fieldName = GetNodePropInfoName(curNode, out kind);
             if (string.IsNullOrEmpty(fieldName))
                 return;
-            if (_CurrentView == ViewKind.RdOriented)
+            if (_CurrentView == ViewKind.Template)
             {
                 if (RTFTreeNodeFields.Contains(kind))
                 {
@@ -309,7 +298,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             string fieldName = GetNodePropInfoName(curNode, out kind);
             if (string.IsNullOrEmpty(fieldName))
                 return;
-            if (_CurrentView == ViewKind.RdOriented)
+            if (_CurrentView == ViewKind.Template)
             {
                 if (RTFTreeNodeFields.Contains(kind))
                 {

@@ -375,7 +375,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             if (_SelectedMode == DsgnMode.DebugMode)
                 return;
 
-            if (_CurrentView == ViewKind.Edit || _CurrentView == ViewKind.EditPreview)
+            if (_CurrentView == ViewKind.Template || _CurrentView == ViewKind.EditPreview)
             {
                 if (this._UCRtfDocDsgnContainer.TxTC.Selection.Length > 0)
                 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using MELVILIA.Document.Extensions;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
@@ -19,11 +18,8 @@ using MELVILIA.Document.Data;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitShared.Resource;
 using ZvitInterface.RTFDoc;
-using ZvitShared.TextControl.RTFEvents;
 using ZvitShared.TextControl.RTFFieldPropsHandlers;
-using MELVILIA.Document.Filter;
 using MELVILIA.Document.Setter;
-using MELVILIA.Document.Engine;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
@@ -428,7 +424,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 		{
 			// Field highlighting applies only in the first view; in other views the tree is left
 			// as it is.
-			if (_CurrentView != ViewKind.View1)
+			if (_CurrentView != ViewKind.Template)
 			{
 				return;
 			}

@@ -11,7 +11,6 @@ using System.Xml.Linq;
 
 using TXTextControl;
 using MELVILIA.Document;
-using MELVILIA.Document.Getter;
 using MELVILIA.Document.Setter;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -23,12 +22,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Web.WebView2.WinForms;
-using ZvitClientInterface.Doc;
-using static MELVILIA.Document.Setter.RTFSections;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Helpers;
-using ZvitShared.Classes.RepDoc;
 using EvreTix.RTFDoc.RTFView;
 
 namespace EvreTix.RTFDoc.RTFDsgn
@@ -82,7 +78,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       PostScript(true);
       if (_EditPropHandler != null && _EditPropHandler.PropProvider != null)
         _EditPropHandler.PropProvider.Save(_EditPropHandler);
-      if (_CurrentView == ViewKind.Report)
+      if (_CurrentView == ViewKind.Template)
       {
         ClearUnusedFiedls();
         var rtfRepSchema = new MELVILIA.Report.RTFReportShema(TxControlGetRtf(_UCRtfDocDsgnContainer.TxTC));

@@ -9,14 +9,8 @@ using System.Xml.Serialization;
 using TXTextControl;
 using ZvitData;
 using ZvitShared;
-using ZvitData.Wait;
-using ZvitData.Wait.Models;
 using MELVILIA.Document;
-using MELVILIA.Document.Metadata.SourceTables;
 using MELVILIA.Document.MetaInfo;
-using MELVILIA.Document.TypedValue;
-using MELVILIA.REData;
-using MELVILIA.REPrint;
 using ZvitInterface;
 using ZvitClientInterface;
 using ZvitShared.TextControl;
@@ -25,13 +19,10 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Md = MELVILIA.Document.Metadata;
-using ZvitShared.DSI;
 using Ing = Infragistics.Win;
-using ZvitData.Templates;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
-using MELVILIA.Document.MetaInfo.TypedValues;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {

@@ -15,24 +15,15 @@ using ZvitData;
 using ZvitShared;
 using Infragistics.Win;
 using ZvitClientInterface;
-using ZvitClientInterface.DocFlow;
-using ZvitData.Documents;
 using DevExpress.XtraEditors;
-using ZvitData.CachedData;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using MELVILIA.Document.CrossDocumentCheck;
 using System.Reflection;
-using ZvitData.ZClassifiers;
-using ZvitOleDbCaller;
 using MELVILIA.VbScript;
 using Infragistics.Win.UltraWinStatusBar;
-using ZvitOleDbCaller.DS_TableAdapters;
 
-using ZvitClientInterface.Forms;
-using ZvitClientInterface.RTFDoc;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
@@ -318,7 +309,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
         void InsertActiveFieldInsteadSelectedText(TreeNodeDragType treeNodeType, bool insertInNullLength)
         {
-            if (_CurrentView == ViewKind.RtfDsg)
+            if (_CurrentView == ViewKind.Template)
             {
                 // A non-empty selection is cleared before insertion so that the field replaces the
                 // selected text. With nothing selected, a field is inserted only when

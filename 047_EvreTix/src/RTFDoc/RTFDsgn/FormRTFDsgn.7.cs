@@ -32,7 +32,7 @@ public partial class FormRTFDsgn : ZvitClientInterface.FormZBase
         {
             // Copying from a schema changes the template structure, so it runs only in the Editing
             // view.
-            if (_CurrentView != ZvitShared.TextControl.ViewKind.Editing) return;
+            if (_CurrentView != ViewKind.Template) return;
 
             ZvitShared.TextControl.RTFTreeNodeKind nodeDblKind;
             string propInfoName = GetNodePropInfoName(_UCRtfDocDsgnContainer.TreeDocsShema.ActiveNode, out nodeDblKind);
@@ -53,7 +53,7 @@ public partial class FormRTFDsgn : ZvitClientInterface.FormZBase
 
         if (treeNodeType == TreeNodeDragType.SysShemaList)
         {
-            if (_CurrentView != ZvitShared.TextControl.ViewKind.Editing) return;
+            if (_CurrentView != ViewKind.Template) return;
 
             ZvitShared.TextControl.RTFTreeNodeKind nodeDblKind;
             string propInfoName = GetNodePropInfoName(_UCRtfDocDsgnContainer.SysDocsShema.ActiveNode, out nodeDblKind);
@@ -81,7 +81,7 @@ public partial class FormRTFDsgn : ZvitClientInterface.FormZBase
 
         switch (_CurrentView)
         {
-            case ZvitShared.TextControl.ViewKind.Editing:
+            case ViewKind.Template:
                 // Tables with ID below START_DYN_TBL, or no table at the caret, count as plain
                 // text. Only IDs at or above it are dynamic tables whose columns live in a table
                 // property.

@@ -17,11 +17,9 @@ using DevExpress.XtraPrinting;
 using TXTextControl;
 
 using MELVILIA.Common;
-using MELVILIA.Common.Enums;
 using MELVILIA.Config;
 using MELVILIA.Document.Data;
 using MELVILIA.Document;
-using MELVILIA.Document.Getter;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Setter;
 using MELVILIA.DocEngine;
@@ -666,7 +664,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             SetEditActionsState();
             SetInputForNodeProps();
 
-            if (_CurrentView != ViewKind.Document)
+            if (_CurrentView != ViewKind.Template)
                 return;
 
             // A positive counter means the tree is being activated from the editor side. Selecting

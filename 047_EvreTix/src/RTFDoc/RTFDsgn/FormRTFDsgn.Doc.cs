@@ -14,13 +14,9 @@ using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitShared;
-using ZvitShared.DocumentMetaInfo;
-using ZvitShared.FormEditRTFSpr;
-using ZvitShared.Report;
 using ZvitShared.Resource;
 using ZvitShared.TextControl;
 using ZvitShared.TextControl.RTFFieldPropsHandlers;
-using ZvitShared.VBScript;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
@@ -639,7 +635,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
             // Dragging is only allowed in the document view and only for field kinds. Group nodes
             // and other views start no drag.
-            if (_CurrentView == ViewKind.Doc
+            if (_CurrentView == ViewKind.Template
                     && RTFTreeNodeFields.Contains(nodeKind))
             {
                 _DragTreeNodeFieldStruct = new DragTreeNodeFieldStruct

@@ -9,26 +9,20 @@ using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitData.DocPlace;
 using static ZvitData.RTFDocDS;
 using EvreTix.RTFDoc.RTFView;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinListView;
-using ZvitData.ReportScripts;
 using MELVILIA.Document;
 using MELVILIA.Document.Script;
 using EvreTix.RTFDoc.RTFDsgn;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
-using ZvitData.Sprav;
 using System.Text;
 using Infragistics.Win.UltraWinToolTip;
-using MELVILIA.Document.Exceptions;
 using TXTextControl;
-using ZvitData.DocProp;
-using ZvitData.Sprav.DocField_Sprav;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {

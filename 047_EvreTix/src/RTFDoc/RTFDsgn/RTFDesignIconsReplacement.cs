@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 
 using Infragistics.Win.UltraWinToolbars;
-using ZvitClientInterface.Properties;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {

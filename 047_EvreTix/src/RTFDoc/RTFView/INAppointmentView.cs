@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinSchedule;
-using Infragistics.Win.UltraWinSchedule.DayView;
 
 using ZvitData;
 using ZvitClientInterface;

@@ -19,7 +19,6 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
-using EvreTix.Controls;
 
 
 namespace EvreTix.RTFDoc.RTFView

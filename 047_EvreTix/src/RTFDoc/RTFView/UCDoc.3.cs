@@ -7,8 +7,6 @@ namespace EvreTix.RTFDoc.RTFView
     using Google.Apis.Gmail.v1;
     using Google.Apis.Gmail.v1.Data;
     using Google.Apis.Services;
-    using Infragistics.Documents.Report.Document;
-    using Infragistics.Documents.Report.Text;
     using Infragistics.Win;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinDock;
@@ -46,7 +44,6 @@ namespace EvreTix.RTFDoc.RTFView
     using ZvitShared.Client;
     using ZvitShared.Helpers;
     using ZvitShared.Resource;
-    using static EvreTix.Doc.VisualDoc.DictionaryFields;
     using Infragistics.Win.Printing;
     using DevExpress.XtraPdfViewer;
 

@@ -1,8 +1,5 @@
-using Common.Core;
 using Common.UI;
 using MELVILIA.Document;
-using MELVILIA.Document.Core;
-using MELVILIA.Document.RTF;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinGrid;
@@ -14,20 +11,16 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZvitClientInterface;
-using ZvitClientInterface.Forms;
 using ZvitData;
 using static ZvitData.RTFDocDS;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Reports;
 using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitShared;
 using ZvitShared.Helpers;
 using static ZvitInterface.RTFDoc.RTFExtFilesDef;
-using static ZvitShared.Mechanics.CdoDocManagerShared;
-using static ZvitShared.ObjFactories.ZRTFCFactory;
 
 
 namespace EvreTix.RTFDoc.RTFView

@@ -11,8 +11,6 @@ using EvreTix.RTFDoc.RTFView.ControlAdapter;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitData.Helpers;
-using ZvitData.MailFilter;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.RTFDoc;

@@ -15,7 +15,6 @@ using TXTextControl;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitData.DataSetExt;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using ZvitInterface;
@@ -24,15 +23,10 @@ using ZvitInterface.ExeCryptor;
 using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using EvreTix.RTFDoc.RTFView.ControlAdapter;
-using ZvitInterface.Utils;
 using ZvitShared;
 using ZvitShared.Client;
-using ZvitShared.Constants;
-using ZvitShared.DataList;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
-using ZvitShared.ReportTools;
-using ZvitShared.RTFDoc.Context;
 
 namespace EvreTix.RTFDoc.RTFView
 {

@@ -10,14 +10,6 @@ using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.File;
-using MELVILIA.Document.Form;
-using MELVILIA.Document.Function;
-using MELVILIA.Document.Output;
-using MELVILIA.Document.Schema;
-using MELVILIA.Document.Template;
-using MELVILIA.Document.Template.Output.FormatPortable;
-using MELVILIA.DocumentInstance.Converter;
 using static global::ZvitData.RTFDocDS;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -36,12 +28,8 @@ using ZvitShared;
 using ZvitShared.Client;
 using ZvitShared.Helpers;
 using ZvitShared.MailFiltering.Filters;
-using ZvitShared.Repository;
 using ZvitShared.Resource;
-using ZvitShared.RTFDoc;
 using static ZvitData.RepDS;
-using ZvitClientInterface.Resource;
-using TX.Framework.WindowServices;
 using ZvitShared.Mechanics;
 
 #endregion

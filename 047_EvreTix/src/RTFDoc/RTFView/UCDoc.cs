@@ -1,7 +1,6 @@
 using DevExpress.XtraPrinting;
 using Google.Apis.Gmail.v1;
 using Google.Apis.Gmail.v1.Data;
-using Infragistics.Documents.Report.Section;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
@@ -25,24 +24,17 @@ using System.Windows.Forms;
 using TXTextControl;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using EvreTix.Common;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc.RTFView.ControlAdapter;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.Client;
-using ZvitInterface.Data;
-using ZvitInterface.Docflow;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
 using ZvitShared;
 using ZvitShared.Client;
 using ZvitShared.Helpers;
-using ZvitShared.Helpers.DocSendHelpers;
-using ZvitShared.Helpers.DocSendHelpers.DocSendAccountData;
 using ZvitShared.Resource;
-using ZvitShared.Utils;
 using ClGlob = ZvitClientInterface.Client.Globals;
 
 namespace EvreTix.RTFDoc.RTFView

@@ -18,7 +18,6 @@ using ZvitShared.Resource;
 using MELVILIA.Document.Setter;
 using Infragistics.Win.UltraWinDock;
 using MELVILIA.Report.Info;
-using ZvitData.AutoIncrement;
 using MELVILIA.Config;
 using System.Text.RegularExpressions;
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using ZvitClientInterface.Client;
 using static ZvitData.RepDS;
-using EvreTix.RTFDoc.RTFView.Interface;
 using ZvitInterface;
 using ZvitShared.Helpers;
 

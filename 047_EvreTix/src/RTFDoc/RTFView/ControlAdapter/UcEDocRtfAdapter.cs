@@ -3,7 +3,6 @@ using MELVILIA.Document;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
-using ZvitData.Helpers;
 using static ZvitData.RepDS;
 using ZvitInterface;
 using ZvitShared.Helpers;
