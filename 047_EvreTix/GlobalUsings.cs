@@ -14,3 +14,6 @@ global using IDFDocParams = ZvitInterface.DocFlow.IDFDocParams;
 // (whose data set has that name too, always written in full there) and EvreTix.Properties; this alias makes the
 // name the texts' for the whole assembly.
 global using MonthPers = EvreTix.Properties.MonthPers;
+// The primary document's view names the document's property tabs as DocProps.ITabPropsDocEditAdapter beside a using line
+// of EvreTix.Doc alone; this alias makes that name EvreTix.Doc.DocProps for the whole assembly.
+global using DocProps = EvreTix.Doc.DocProps;

@@ -8,9 +8,10 @@ namespace ZvitClientInterface
 {
     /// <summary>
     /// The main window of the client as the subsystems see it: its tabs, wait and progress windows,
-    /// colours of the subsystems, status line and safe calls from other threads.
+    /// colours of the subsystems, status line and safe calls from other threads. The document views take it as their zoom
+    /// (IZoom): its trackbar and percent.
     /// </summary>
-    public partial interface IMainWindow
+    public partial interface IMainWindow : MELVILIA.DocEngine.OnScreen.IZoom
     {
         /// <summary>The main window as the owner of dialogs.</summary>
         IWin32Window Win32Window { get; }

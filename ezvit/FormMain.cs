@@ -347,6 +347,11 @@ namespace ezvit
             set { if (ZoomControl != null) ZoomControl.Visible = value; }
         }
 
+        public bool IsZoomVisible
+        {
+            set { tbZoomVisible = value; }
+        }
+
         public int Percent
         {
             get { return _Percent; }

@@ -30,7 +30,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -101,7 +101,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (this._CurrentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -198,7 +198,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -255,7 +255,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -304,7 +304,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);

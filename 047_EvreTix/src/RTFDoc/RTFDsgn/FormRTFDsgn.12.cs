@@ -549,13 +549,13 @@ namespace EvreTix.RTFDoc.RTFDsgn
                             _UCRtfDocDsgnContainer.PanelFieldProp.Visible = true;
                             SwitchToMOriented();
 
-                            if (_SelectedMode == DsgnMode.DesignMode)
+                            if (_SelectedMode == DsgnMode.EditMode)
                                 _UCRtfDocDsgnContainer.BtSeparator.Visible = true;
 
 
                             if (_UCMOriented != null)
                             {
-                                UCMOrientedBase.Mode mod = _SelectedMode == DsgnMode.DesignMode ? UCMOrientedBase.Mode.DsgnMode : UCMOrientedBase.Mode.EditMode;
+                                UCMOrientedBase.Mode mod = _SelectedMode == DsgnMode.EditMode ? UCMOrientedBase.Mode.DsgnMode : UCMOrientedBase.Mode.EditMode;
                                 _UCMOriented.SetMode(mod);
                             }
                         }
@@ -620,7 +620,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
                             if (_UCOpPlanning != null)
                             {
-                                DsgnPlanningMode mode = _SelectedMode == DsgnMode.DesignMode ? DsgnPlanningMode.DsgnMode : DsgnPlanningMode.DsgnReadOnlyMode;
+                                DsgnPlanningMode mode = _SelectedMode == DsgnMode.EditMode ? DsgnPlanningMode.DsgnMode : DsgnPlanningMode.DsgnReadOnlyMode;
                                 // Operations of a template that is not the parent template are
                                 // always shown read-only, whatever the mode.
                                 if (ParentRtfTmpl != ActualRtfTmpl)
@@ -694,7 +694,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 // Stage2 and Stage5 share one stage slot: design mode always uses Stage2, every
                 // other mode uses Stage5. This getter has the side effect of storing the corrected
                 // value.
-                if (_SelectedMode == DsgnMode.DesignMode)
+                if (_SelectedMode == DsgnMode.EditMode)
                 {
                     if (_SelectedStage == Stages.Stage5)
                         _SelectedStage = Stages.Stage2;

@@ -472,7 +472,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         {
             if (uTxEdFldName.Tag == null)
                 return;
-            if (!string.IsNullOrEmpty(uTxEdFldName.Tag.ToString()) && !_EnterEditEvaluation && _SelectedMode == DsgnMode.Edit)
+            if (!string.IsNullOrEmpty(uTxEdFldName.Tag.ToString()) && !_EnterEditEvaluation && _SelectedMode == DsgnMode.EditMode)
             {
                 _EnterEditEvaluation = true;
                 _UCRtfDocDsgnContainer.TreeStruct.MouseMove += TreeStruct_MouseMove;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 
 using Infragistics.Win.UltraWinToolbars;
+using ZvitClientInterface.Properties;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {
