@@ -10,7 +10,8 @@ namespace ZvitShared.TextControl
 	public interface ITXController
 	{
 		Control Adapter { get; }
-		ZDocumentImplData DocImpl { get; }
+		/// <summary>The document shown, as the designer clears and saves it (its RTF document).</summary>
+		MELVILIA.Document.RTFDocument DocImpl { get; }
 		int PrDpi { get; }
 		bool ImagesUpdated { get; }
 		event SelectedTxtEdChangedEventHandler SelectedTxtEdChanged;

@@ -32,7 +32,7 @@ namespace ZvitShared.TextControl
 
 		public Control Adapter { get { return this; } }
 
-		public ZDocumentImplData DocImpl { get { return _DocImpl; } }
+		public RTFDocument DocImpl { get { return _DocImpl == null ? null : _DocImpl.GetDocumentInstance() as RTFDocument; } }
 
 		/// <summary>The resolution of the screen the view is laid out for.</summary>
 		public int PrDpi

@@ -22,6 +22,15 @@ namespace ScintillaNet
             FindReplace = new FindReplace(this);
         }
 
+        /// <summary>The text changed (ScintillaNET's typed event in place of the control's).</summary>
+        public new event System.EventHandler<System.EventArgs> TextChanged;
+
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            TextChanged?.Invoke(this, e);
+        }
+
         /// <summary>The designer's batch of settings: the text box applies each setting at once, so there is nothing to hold back.</summary>
         public void BeginInit()
         {

@@ -40,6 +40,9 @@ namespace TXTextControl
 
         public bool CanSplit { get { return Grid.Count > 1; } }
 
+        /// <summary>Selects the table's text.</summary>
+        public void Select() { Owner.Control.Select(Start - 1, Length); }
+
         public bool CanMergeCells { get { return false; } }
 
         internal int ColumnCount { get { return Grid.Count == 0 ? 0 : Grid[0].Count; } }

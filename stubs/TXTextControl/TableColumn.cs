@@ -25,6 +25,15 @@ namespace TXTextControl
                 for (int c = 1; c < Column; c++) pos += new TableColumn(_table, c).Width;
                 return pos;
             }
+            set
+            {
+                // The left edge moves by widening or narrowing the column before it; the first column's edge is the table's.
+                if (Column > 1)
+                {
+                    TableColumn before = new TableColumn(_table, Column - 1);
+                    before.Width = System.Math.Max(0, before.Width + value - Position);
+                }
+            }
         }
 
         public TableCellFormat CellFormat

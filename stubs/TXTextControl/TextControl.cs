@@ -234,6 +234,9 @@ namespace TXTextControl
 
         public DialogResult SectionFormatDialog() { return DialogResult.Cancel; }
 
+        /// <summary>The dialog opened at one of its tabs; as the dialog without one.</summary>
+        public DialogResult SectionFormatDialog(int tab) { return SectionFormatDialog(); }
+
         public DialogResult TableFormatDialog() { return DialogResult.Cancel; }
 
         public DialogResult TextFrameAttributesDialog() { return DialogResult.Cancel; }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace TXTextControl
 {
-    public class TextFrameCollection : IEnumerable
+    public class TextFrameCollection : FrameBaseCollection
     {
         private readonly TextControl _control;
         private readonly List<TextFrame> _items = new List<TextFrame>();
@@ -39,6 +39,6 @@ namespace TXTextControl
 
         public void DeactivateItem() { Active = null; }
 
-        public IEnumerator GetEnumerator() { return _items.ToList().GetEnumerator(); }
+        internal override IList<TextFrame> Frames { get { return _items; } }
     }
 }

@@ -80,7 +80,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         // The form's handler is detached before disposal, so the controller no longer calls back
         // into this form.
         ucRtfDocDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
-        this.ClearDocData(ucRtfDocDebugView.InputControl.Controller.DocImpl);
+        ClearDocData(ucRtfDocDebugView.InputControl.Controller.DocImpl);
         ((Component) ucRtfDocDebugView).Dispose();
         this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) ucRtfDocDebugView);
       }
@@ -337,7 +337,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (docDebugView != null)
       {
         docDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
-        this.ClearDocData(docDebugView.InputControl.Controller.DocImpl);
+        ClearDocData(docDebugView.InputControl.Controller.DocImpl);
         ((Component) docDebugView).Dispose();
         this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) docDebugView);
       }

@@ -18,6 +18,7 @@ using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using TreeNodeFindHandler = Common.UI.Ultra.TreeNodeFindHandler;
+using ItemKind = EvreTix.RTFDoc.RTFView.UCMOrientedBase.ItemKind;
 using ZvitClientInterface;
 
 namespace EvreTix.RTFDoc.RTFDsgn {

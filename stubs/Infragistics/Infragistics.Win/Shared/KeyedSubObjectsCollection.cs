@@ -18,6 +18,12 @@ namespace Infragistics.Shared
             get { return (T)GetItem(key); }
         }
 
+        /// <summary>The item at the index, as the indexer gives it.</summary>
+        public new T GetItem(int index)
+        {
+            return (T)base.GetItem(index);
+        }
+
         public virtual int Add(T item)
         {
             return InternalAdd(item);

@@ -46,5 +46,15 @@ namespace Infragistics.Win.UltraWinDock
         public string TextTab { get; set; }
         public void Pin() { Pinned = true; }
         public void Unpin() { Pinned = false; }
+
+        /// <summary>Slides an unpinned pane out: its control is shown and brought to the front.</summary>
+        public void Flyout()
+        {
+            Control window = Control == null ? null : Control.Parent as DockableWindow;
+            Control host = window ?? Control;
+            if (host == null) return;
+            host.Visible = true;
+            host.BringToFront();
+        }
     }
 }

@@ -53,7 +53,11 @@ namespace Infragistics.Win.UltraWinDock
             }
         }
 
-        public DockableControlPane ControlPanes(string key) { return this[key]; }
+        /// <summary>The control panes of every dock area.</summary>
+        public DockableControlPanesCollection ControlPanes
+        {
+            get { return new DockableControlPanesCollection(this); }
+        }
 
         public void BeginInit() { }
         public void EndInit() { }
