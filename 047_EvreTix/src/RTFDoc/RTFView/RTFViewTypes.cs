@@ -52,7 +52,8 @@ namespace EvreTix.RTFDoc.RTFView
     public enum ESection
     {
         MainSection,
-        OtherSection
+        OtherSection,
+        NONE
     }
 
     public enum PlanningMode

@@ -9,7 +9,7 @@ using ZvitInterface.RTFDoc;
 using EvreTix.Doc;
 using EvreTix.RTFDoc.RTFView.ControlAdapter;
 using ZvitClientInterface;
-using DocOpenMode = ZvitClientInterface.DocOpenMode;
+using DocOpenMode = EvreTix.DocOpenMode;
 
 namespace EvreTix.RTFDoc.RTFView.BankDoc
 {
@@ -81,7 +81,7 @@ namespace EvreTix.RTFDoc.RTFView.BankDoc
             }
             else
             {
-                _DocumentView = new UCDocEdit2(docImplData, 0, false, new DocEditParams(), null, SubSystems.BankingDoc, ZvitClientInterface.DocOpenMode.Edit)
+                _DocumentView = new UCDocEdit2(docImplData, 0, false, new DocEditParams(), null, SubSystems.BankingDoc, DocOpenMode.Edit)
                 {
                     Parent = panel,
                     Dock = DockStyle.Fill
