@@ -2,7 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
+using ZvitClientInterface;
+using ZvitInterface;
+using ZvitInterface.DocFlow;
+using ZvitClientInterface.Client;
 using DevExpress.XtraEditors;
+using ZvitData;
 using MELVILIA.Config;
 using Common;
 
@@ -109,7 +114,7 @@ namespace EvreTix.Adm
         // The exchange mode is read after the key is saved, so it reflects the new licence.
         blockCode = MELVILIAEnvironment.GetObject<IDFDocParams>().GetNNXchgMode(Globals.CurrentFirm);
         RTFDoc.DocFlowSubSys.Reset();
-        CalvoraInterface.Utl.IDDSubSys.Reset(Globals.CurrentFirm);
+        ZvitInterface.Utl.IDDSubSys.Reset(Globals.CurrentFirm);
         RTFDoc.DocFlowSubSys.CheckSwitchRoute(Globals.CurrentFirm);
       }
       // Demo mode and route warnings apply only to the organisation open in the main window.
@@ -121,7 +126,7 @@ namespace EvreTix.Adm
         if (nnRouteEnabled && !RTFDoc.DocFlowSubSys.IsEnabled(Globals.CurrentFirm, false) && blockCode != NNXchgMode.None)
         {
           //Ніби ми вимкали ннх
-          var tp = Globals.MainWindow.RetrieveType("CalvoraDocFlowGUI", "CalvoraDocFlowGUI.Rst.FormDocParams");
+          var tp = Globals.MainWindow.RetrieveType("ZvitDocFlowGUI", "ZvitDocFlowGUI.Rst.FormDocParams");
           if (tp != null)
           {
             var mi = tp.GetMethod("RunShowChangeRoute");

@@ -4,6 +4,10 @@ using System.Windows.Forms;
 using Common;
 using Common.UI;
 using DevExpress.XtraEditors;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitInterface.Adm;
 
 namespace EvreTix.Adm
 {

@@ -21,6 +21,7 @@ using ZvitInterface.Cert;
 using ZvitInterface.Doc;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Helpers;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix.Adm.Cert
 {

@@ -21,6 +21,7 @@ using EvreTix.Doc;
 using ZvitClientInterface;
 using ZvitInterface.Doc;
 using ZvitData;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix.Adm.Cert
 {

@@ -28,6 +28,7 @@ using EvreTix.Org;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinDock;
 using DevExpress.XtraEditors;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix.Adm.Cert
 {

@@ -331,5 +331,276 @@ namespace EvreTix.Adm.UserAcc {
                 return ResourceManager.GetString("UCWaitMsg", resourceCulture);
             }
         }
+    
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Подтвердить.
+        /// </summary>
+        internal static string FrmBtnAccept {
+            get {
+                return ResourceManager.GetString("FrmBtnAccept", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Роли пользователей.
+        /// </summary>
+        internal static string FrmEditRolesForUsersTitle {
+            get {
+                return ResourceManager.GetString("FrmEditRolesForUsersTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Подтвердить.
+        /// </summary>
+        internal static string FrmEduBtnAccept {
+            get {
+                return ResourceManager.GetString("FrmEduBtnAccept", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Пользователь.
+        /// </summary>
+        internal static string FrmEduCaption {
+            get {
+                return ResourceManager.GetString("FrmEduCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Сертификат:.
+        /// </summary>
+        internal static string FrmEduCert {
+            get {
+                return ResourceManager.GetString("FrmEduCert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на &lt;b&gt;Некорректны поля для изменения пользователя!&lt;/b&gt;.
+        /// </summary>
+        internal static string FrmEduErrorCfEdit {
+            get {
+                return ResourceManager.GetString("FrmEduErrorCfEdit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на &lt;b&gt;Некорректны поля для ввода нового пользователя!&lt;/b&gt;.
+        /// </summary>
+        internal static string FrmEduErrorCfNotEdit {
+            get {
+                return ResourceManager.GetString("FrmEduErrorCfNotEdit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на ФИО:.
+        /// </summary>
+        internal static string FrmEduFio {
+            get {
+                return ResourceManager.GetString("FrmEduFio", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Должность:.
+        /// </summary>
+        internal static string FrmEduJob {
+            get {
+                return ResourceManager.GetString("FrmEduJob", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Логин:.
+        /// </summary>
+        internal static string FrmEduLogin {
+            get {
+                return ResourceManager.GetString("FrmEduLogin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Телефоны:.
+        /// </summary>
+        internal static string FrmEduPhone {
+            get {
+                return ResourceManager.GetString("FrmEduPhone", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Пароль:.
+        /// </summary>
+        internal static string FrmEduPwd {
+            get {
+                return ResourceManager.GetString("FrmEduPwd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Организации.
+        /// </summary>
+        internal static string UCItemOrg {
+            get {
+                return ResourceManager.GetString("UCItemOrg", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Группа.
+        /// </summary>
+        internal static string UCListUsers_GridGroups_GroupName {
+            get {
+                return ResourceManager.GetString("UCListUsers_GridGroups_GroupName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Сертификат.
+        /// </summary>
+        internal static string UCListUsers_GridUsers_Cert {
+            get {
+                return ResourceManager.GetString("UCListUsers_GridUsers_Cert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на ФИО.
+        /// </summary>
+        internal static string UCListUsers_GridUsers_FIO {
+            get {
+                return ResourceManager.GetString("UCListUsers_GridUsers_FIO", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Должность.
+        /// </summary>
+        internal static string UCListUsers_GridUsers_Job {
+            get {
+                return ResourceManager.GetString("UCListUsers_GridUsers_Job", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Пароль.
+        /// </summary>
+        internal static string UCListUsers_GridUsers_Passwd {
+            get {
+                return ResourceManager.GetString("UCListUsers_GridUsers_Passwd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Телефоны.
+        /// </summary>
+        internal static string UCListUsers_GridUsers_Phones {
+            get {
+                return ResourceManager.GetString("UCListUsers_GridUsers_Phones", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Логин.
+        /// </summary>
+        internal static string UCListUsers_GridUsers_UserName {
+            get {
+                return ResourceManager.GetString("UCListUsers_GridUsers_UserName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Удалить роль?.
+        /// </summary>
+        internal static string UCRoleEditorDelRoleMsg {
+            get {
+                return ResourceManager.GetString("UCRoleEditorDelRoleMsg", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на ФИО.
+        /// </summary>
+        internal static string UCRoleEditor_GridFIO {
+            get {
+                return ResourceManager.GetString("UCRoleEditor_GridFIO", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Логин.
+        /// </summary>
+        internal static string UCRoleEditor_GridLogin {
+            get {
+                return ResourceManager.GetString("UCRoleEditor_GridLogin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Роли.
+        /// </summary>
+        internal static string UclrRolesCaption {
+            get {
+                return ResourceManager.GetString("UclrRolesCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Роль не удалена..
+        /// </summary>
+        internal static string UclrRowDelError {
+            get {
+                return ResourceManager.GetString("UclrRowDelError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Пользователи.
+        /// </summary>
+        internal static string UcluFormCaption {
+            get {
+                return ResourceManager.GetString("UcluFormCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Запись не удалена..
+        /// </summary>
+        internal static string UcluRowDelError {
+            get {
+                return ResourceManager.GetString("UcluRowDelError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Удалить группу?.
+        /// </summary>
+        internal static string UcluRowDelQuestionGroup {
+            get {
+                return ResourceManager.GetString("UcluRowDelQuestionGroup", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Удалить пользователя?.
+        /// </summary>
+        internal static string UcluRowDelQuestionUser {
+            get {
+                return ResourceManager.GetString("UcluRowDelQuestionUser", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Запись удалена..
+        /// </summary>
+        internal static string UcluRowDelSuccess {
+            get {
+                return ResourceManager.GetString("UcluRowDelSuccess", resourceCulture);
+            }
+        }
     }
 }
