@@ -9,6 +9,7 @@ namespace ZvitInterface
 		ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models);
 		void DeleteCertByCode(int p1);
 		System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default);
+		System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default);
 		ZvitData.CertDS.CERTIFDataTable GetCertByCode(long certCode);
 		void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin);
 		ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign);

@@ -41,5 +41,8 @@ namespace ZvitInterface
 		bool UsePostConnection { get; set; }
 		string AppData { get; }
 		string SDOAddr { get; }
+		string CMPHost { get; }
+		int CMPPort { get; }
+		bool TELDANEXArm { get; }
 	}
 }

@@ -39,6 +39,7 @@ namespace ZvitInterface
 		bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter);
 		void UpdateFDMU(object fdmuOneDS);
 		long UpdateOrg(object ds);
+		void ChangeOrgFormPackage(long currentFirm, int formPackage);
 		void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm);
 		void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm);
 		void UpdateRawOrg(System.Data.DataSet orgSetDS);

@@ -208,6 +208,12 @@ namespace ZvitClientInterface.Client
         public static bool DemoMode { get; set; }
 
         /// <summary>
+        /// The demonstration flag that the licence form clears when it saves a key; a flag of its own, not DemoMode,
+        /// which the licence form sets from the key's validity.
+        /// </summary>
+        public static bool DMODE { get; set; }
+
+        /// <summary>
         /// True when the user may edit the forms of reports.
         /// </summary>
         public static bool EditForm { get; set; }

@@ -88,6 +88,7 @@ namespace ZvitPublishedObjects.Server
 		public bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter) { throw new NotImplementedException(); }
 		public void UpdateFDMU(object fdmuOneDS) { throw new NotImplementedException(); }
 		public long UpdateOrg(object ds) { throw new NotImplementedException(); }
+		public void ChangeOrgFormPackage(long currentFirm, int formPackage) { throw new NotImplementedException(); }
 		public void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm) { throw new NotImplementedException(); }
 		public void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm) { throw new NotImplementedException(); }
 		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }

@@ -8,6 +8,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitInterface.Adm;
+using static ZvitInterface.ObjHelper;
 
 namespace EvreTix.Adm
 {

@@ -44,6 +44,7 @@ using ZvitShared.Module;
 using ZvitShared.Resource;
 using ZvitClientInterface.Client;
 using ClientGlobals = ZvitClientInterface.Client.Globals;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix.Signing
 {

@@ -67,8 +67,8 @@ namespace EvreTix.Adm.Cert
                 (int)ZvitInterface.UniCrypt.UAToolPolicyTsp.None,
                 GetCertTermTwoYears(vDoc),
                 (int)ZvitInterface.UniCrypt.UAToolStoreKey.fat16,
-                (_CertReqRow.REQTYPE == (int)CertReqType.ToServiceCenterSmartId ||
-                _CertReqRow.REQTYPE == (int)CertReqType.CreateKeyToServiceCenterSmartId) || _CertReqRow.REQTYPE == (int)CertReqType.CreateKeyToServiceCenterSmartIdESeal);
+                (_CertReqRow.REQTYPE == (int)CertReqTypes.ToServiceCenterSmartId ||
+                _CertReqRow.REQTYPE == (int)CertReqTypes.CreateKeyToServiceCenterSmartId) || _CertReqRow.REQTYPE == (int)CertReqTypes.CreateKeyToServiceCenterSmartIdESeal);
         }
 
         private void CreateRequest()
@@ -114,8 +114,8 @@ namespace EvreTix.Adm.Cert
                                             cert1Id: out cert1Id,
                                             requestP10Buff2: out requestP10Buff2,
                                             cert2Id: out cert2Id,
-                                            EsealCert: _CertReqRow.REQTYPE >= (int)CertReqType.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartIdESeal || _CertReqRow.REQTYPE == (int)CertReqType.ProductionCertificateEseal,
-                                            Version1Cert: _CertReqRow.REQTYPE >= (int)CertReqType.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartId && (_CertReqRow.REQTYPE != (int)CertReqType.ProductionCertificateEseal),
+                                            EsealCert: _CertReqRow.REQTYPE >= (int)CertReqTypes.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartIdESeal || _CertReqRow.REQTYPE == (int)CertReqTypes.ProductionCertificateEseal,
+                                            Version1Cert: _CertReqRow.REQTYPE >= (int)CertReqTypes.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartId && (_CertReqRow.REQTYPE != (int)CertReqTypes.ProductionCertificateEseal),
                                             keyId: ref keyName,
                                             certReissue: certReissue, certCounts: certCounts, selectedCertDrfos: selectedCertDrfos, selectedCertSerials: selectedCertSerials);
 
@@ -139,8 +139,8 @@ namespace EvreTix.Adm.Cert
                                     out cert1Id,
                                     out requestP10Buff2,
                                     out cert2Id,
-                                    _CertReqRow.REQTYPE >= (int)CertReqType.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartIdESeal,
-                                    _CertReqRow.REQTYPE >= (int)CertReqType.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartId && _CertReqRow.REQTYPE != (int)CertReqType.ProductionCertificateEseal);
+                                    _CertReqRow.REQTYPE >= (int)CertReqTypes.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartIdESeal,
+                                    _CertReqRow.REQTYPE >= (int)CertReqTypes.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartId && _CertReqRow.REQTYPE != (int)CertReqTypes.ProductionCertificateEseal);
                                 // The free-space recovery runs only when selected DRFO codes were
                                 // given and this is not a reissue.
                                 if (res == 65585 && selectedCertDrfos != null && !certReissue)//ERR_NO_MORE_SIZE
@@ -209,8 +209,8 @@ namespace EvreTix.Adm.Cert
                                                     out cert1Id,
                                                     out requestP10Buff2,
                                                     out cert2Id,
-                                                    _CertReqRow.REQTYPE >= (int)CertReqType.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartIdESeal,
-                                                    _CertReqRow.REQTYPE >= (int)CertReqType.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartId && _CertReqRow.REQTYPE != (int)CertReqType.ProductionCertificateEseal);
+                                                    _CertReqRow.REQTYPE >= (int)CertReqTypes.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartIdESeal,
+                                                    _CertReqRow.REQTYPE >= (int)CertReqTypes.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartId && _CertReqRow.REQTYPE != (int)CertReqTypes.ProductionCertificateEseal);
                                                 return;
                                             }
                                         }
@@ -232,8 +232,8 @@ namespace EvreTix.Adm.Cert
                                 out cert1Id,
                                 out requestP10Buff2,
                                 out cert2Id,
-                                _CertReqRow.REQTYPE >= (int)CertReqType.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartIdESeal,
-                                _CertReqRow.REQTYPE >= (int)CertReqType.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqType.CreateKeyToServiceCenterSmartId && _CertReqRow.REQTYPE != (int)CertReqType.ProductionCertificateEseal);
+                                _CertReqRow.REQTYPE >= (int)CertReqTypes.EsealKeyGenerate && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartIdESeal,
+                                _CertReqRow.REQTYPE >= (int)CertReqTypes.CreateKeyToTerminalServer && _CertReqRow.REQTYPE <= (int)CertReqTypes.CreateKeyToServiceCenterSmartId && _CertReqRow.REQTYPE != (int)CertReqTypes.ProductionCertificateEseal);
                         }
         }
 
