@@ -29,7 +29,7 @@ namespace ZvitInterface
 		long GetMaxUserCode();
 		ZvitData.ManageRolesDS.OrgDataTable GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg);
 		ZvitData.ManageRolesDS.OrgDataTable GetOrgByUserIdRoleId(long userId, long roleId);
-		System.Data.DataTable GetOrgs();
+		ZvitData.ManageRolesDS.OrgDataTable GetOrgs();
 		ZvitData.OrgDS.OrgShortListDataTable GetOrgsWithChildCnt();
 		ZvitData.ManageRolesDS.RDAccessDataTable GetRDBannedTemplates(long roleId);
 		System.Data.DataTable GetRDGroups(long currentFirm);

@@ -18,6 +18,7 @@ namespace ZvitInterface.UniCrypt
 		public string SerialVALREREL;
 		public int Type;
 		public string subjectKeyIdentifier;
+		public string Title;
 		public string UnitName;
 	}
 }

@@ -224,6 +224,7 @@ namespace ZvitInterface.UniCrypt
 				Name = Part(subject, "CN"),
 				Email = Part(subject, "E"),
 				UnitName = Part(subject, "OU"),
+				Title = Part(subject, "T"),
 				DRFO = Code(Part(subject, "SERIALNUMBER"), "TINUA-"),
 				EDRPOU = Code(Part(subject, "OID.2.5.4.97"), "NTRUA-"),
 				GetDateBeg = x509.NotBefore,

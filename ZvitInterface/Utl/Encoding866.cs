@@ -18,5 +18,16 @@ namespace ZvitInterface.Utl
 				return UkrLetters[b - 0xF0];
 			return Encoding.GetEncoding(866).GetChars(new[] { b })[0];
 		}
+
+		/// <summary>
+		/// The text of bytes in the Ukrainian DOS code page, byte by byte as UkrGetChar reads them.
+		/// </summary>
+		public static string UkrGetString(byte[] bytes)
+		{
+			StringBuilder text = new StringBuilder(bytes.Length);
+			foreach (byte b in bytes)
+				text.Append(UkrGetChar(b));
+			return text.ToString();
+		}
 	}
 }

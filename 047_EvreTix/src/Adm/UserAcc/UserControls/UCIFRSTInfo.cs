@@ -7,6 +7,7 @@ using System.Data;
 using Infragistics.Win.UltraWinGrid;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
+using ZvitClientInterface.Properties;
 using ZvitData;
 using static ZvitData.ManageRolesDS;
 using EvreTix.Adm.UserAcc.Library.Classes;

@@ -19,6 +19,9 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public UltraTab() { }
 
+        /// <summary>A tab whose appearance objects are made on first use, as the parameterless one does.</summary>
+        public UltraTab(bool allocateAppearances) { }
+
         public UltraTab(string key, string text)
         {
             Key = key;

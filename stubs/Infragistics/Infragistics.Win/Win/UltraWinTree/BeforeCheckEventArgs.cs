@@ -17,6 +17,6 @@ namespace Infragistics.Win.UltraWinTree
 
         public UltraTreeNode TreeNode { get; private set; }
         public CheckState CurrentValue { get; private set; }
-        public CheckState NewValue { get; private set; }
+        public CheckState NewValue { get; set; }
     }
 }

@@ -39,6 +39,13 @@ namespace Infragistics.Win.UltraWinTree
             tree.SelectionChanged(range.Length > 0 ? range[0] : null);
         }
 
+        /// <summary>Adds the nodes; with clearExisting the selection holds them alone.</summary>
+        public void AddRange(UltraTreeNode[] range, bool clearExisting)
+        {
+            if (clearExisting) nodes.Clear();
+            AddRange(range);
+        }
+
         public void Remove(UltraTreeNode node)
         {
             nodes.Remove(node);
