@@ -148,5 +148,11 @@ namespace ZvitInterface
 		AddDocSendEvt,
 		Updated,
 		DocumentProcessing,
+		Подання,
+		Реєстр,
+		Довідник,
+		НалаштуваннябазиданихtoletoAPI,
+		ВхідніЕдокументиАТБ,
+		АдмініструванняСистеми,
 	}
 }

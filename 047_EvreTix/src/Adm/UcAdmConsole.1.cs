@@ -36,6 +36,22 @@ namespace EvreTix.Adm
             InitializeComponent();
         }
 
+        /// <summary>Opens the console as a tab of the main window, or brings forward the one already open.</summary>
+        public static void Run(IMainWindow w)
+        {
+            UserControl console = null;
+            foreach (UserControl panel in w.TabUserControls)
+                if (panel is UcAdmConsole)
+                    console = panel;
+            if (console == null)
+            {
+                console = new UcAdmConsole();
+                w.LinkControl(console);
+            }
+            w.ActivateControl(console);
+            w.ApplySubSysSubColor(SubSystems.Administration, console);
+        }
+
         public string Caption
         {
             get { return _caption; }
