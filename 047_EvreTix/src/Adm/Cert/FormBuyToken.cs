@@ -10,6 +10,7 @@ using ZvitInterface;
 using static ZvitInterface.ObjHelper;
 using ZvitClientInterface;
 using EvreTix.Properties;
+using ZvitInterface.Model;
 
 namespace EvreTix.Adm.Cert
 {

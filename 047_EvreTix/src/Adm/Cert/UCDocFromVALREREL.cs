@@ -29,6 +29,7 @@ using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
 using EvreTix.VALRERELDoc;
 using ZvitShared.Helpers;
+using ZvitShared.MailFiltering.IsolatedProcessing;
 using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix.Adm.Cert

@@ -12,6 +12,7 @@ using ZvitData;
 using EvreTix.Doc;
 using ZvitInterface;
 using ZvitInterface.UniCrypt;
+using ZvitShared.MessageParsing;
 
 namespace EvreTix.Adm.Cert
 {

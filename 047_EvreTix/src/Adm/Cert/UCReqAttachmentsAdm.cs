@@ -8,6 +8,7 @@ using ZvitClientInterface;
 using EvreTix.Signing;
 using ZvitInterface;
 using ZvitInterface.MessageParsingData;
+using ZvitShared.MessageParsing;
 
 namespace EvreTix.Adm.Cert
 {
