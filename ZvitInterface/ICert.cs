@@ -9,6 +9,8 @@ namespace ZvitInterface
 		ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models);
 		void DeleteCertByCode(int p1);
 		System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default);
+		/// <summary>The administrative registration ids of the organisation's certificates (its code in place of the requests' numbers).</summary>
+		System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, long currentFirm, bool isRRO = false, bool addClientId = false);
 		ZvitData.CertDS.CERTIFDataTable GetCertByCode(long certCode);
 		void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin);
 		ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign);

@@ -44,5 +44,7 @@ namespace ZvitInterface
 		void UpdateRawOrg(System.Data.DataSet orgSetDS);
 		System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm);
 		ZvitData.OrgDS GetLinksOrgList(long currentFirm);
+		/// <summary>The organisation's log-in to the SEV OVV exchange; null when none is stored.</summary>
+		ZvitInterface.OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm);
 	}
 }

@@ -355,7 +355,7 @@ namespace EvreTix {
 
       var signSettBLL=MELVILIAEnvironment.GetObject<ZvitInterface.ISignSettings>();
       signSettData=signSettBLL.GetAllSettings(Client.Globals.CurrentFirm);
-      ucSignSettings.Init(Client.Globals.CurrentFirm,Client.Globals.IsCurrFirmJur,signSettData,null,canEdit: true);
+      ucSignSettings.Init(Client.Globals.CurrentFirm,Client.Globals.IsCurrFirmJur,signSettData,null,true);
 
       var config=MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>();
 

@@ -34,6 +34,7 @@ using Google.Apis.Util.Store;
 using System.Diagnostics.Eventing.Reader;
 using EvreTix.Backup;
 using Infragistics.Win.UltraWinTree;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix
 {

@@ -24,7 +24,6 @@ using MELVILIA.Report;
 using MELVILIA.Report.Control;
 using MELVILIA.Report.Document;
 using MELVILIA.VbScript;
-using ZvitOleDbCaller;
 
 namespace EvreTix
 {

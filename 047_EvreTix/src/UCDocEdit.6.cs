@@ -25,6 +25,7 @@ using EvreTix.Blnk;
 using ZvitShared.MailFiltering.Filters;
 using Control = System.Windows.Forms.Control;
 using UserControl = System.Windows.Forms.UserControl;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix
 {

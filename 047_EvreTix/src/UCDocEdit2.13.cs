@@ -31,6 +31,8 @@ using ZvitDocFlowInterface.Rst;
 using ZvitClientInterface;
 using EvreTix.Doc;
 using EvreTix.Properties;
+using DocSigner = EvreTix.Doc.DocSigner;
+using static ZvitShared.Mechanics.Mailer;
 
 namespace EvreTix
 {

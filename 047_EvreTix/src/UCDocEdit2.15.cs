@@ -10,6 +10,7 @@ using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.RTFDoc;
 using static EvreTix.RTFDoc.PDRstUtils;
+using DocSigner = EvreTix.Doc.DocSigner;
 
 namespace EvreTix
 {

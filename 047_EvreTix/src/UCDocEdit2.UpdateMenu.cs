@@ -49,7 +49,7 @@ public partial class UCDocEdit2
                 (
                     (FDocData != null && FDocData.FCardData != null && !FDocData.FCardData.IsIDPARENTNull()) ||
                     (
-                        !Client.SubSystemAccess.IsAccess(_SubSystem, SettingsType.DeleteOwnDoc) ||
+                        !ZvitClientInterface.SubSystemAccess.IsAccess(_SubSystem, SettingsType.DeleteOwnDoc) ||
                         ReadOnly
                     )
                 )

@@ -734,5 +734,43 @@ namespace ZvitClientInterface.Client
             Directory.CreateDirectory(path);
             return path;
         }
+
+        /// <summary>
+        /// The organisation's parameters that the client keeps here, read again from its ORG row (after the settings
+        /// window saved them, or when another organisation is chosen): the key type, the rows fetched in the
+        /// registers, the signers' checks, the partner's sending, the signs' pictures, the group rejection, the
+        /// priority of the partner's card, the shown limits and the start of work.
+        /// </summary>
+        public static void LoadOrgParams(long orgCode)
+        {
+            ZvitData.OrgDS org = ObjHelper.GetOrg.GetOrgByCode(orgCode);
+            if (org == null || org.ORG.Rows.Count == 0)
+                return;
+            ZvitData.OrgDS.ORGRow row = org.ORG[0];
+            if (!row.IsSIGNKEYTYPENull())
+                SignKeyType = row.SIGNKEYTYPE;
+            if (!row.IsROWCNTRNNNull())
+                FetchRowCntRNN = row.ROWCNTRNN;
+            SendPartnerIfReg = !row.IsSEND_PARTNER_IFREGNull() && row.SEND_PARTNER_IFREG != 0;
+            BinarizeSignImages = !row.IsBINARIZEIMGNull() && row.BINARIZEIMG != 0;
+            AllowGrpReject = !row.IsALLOWGRPREJECTNull() && row.ALLOWGRPREJECT != 0;
+            LowEDKPriority = !row.IsLOWEDKPRIORITYNull() && row.LOWEDKPRIORITY != 0;
+            RTFCheckSigner = !row.IsRTFSIGNERCHECKNull() && row.RTFSIGNERCHECK != 0;
+            RROCheckSigner = !row.IsRROSIGNERCHECKNull() && row.RROSIGNERCHECK != 0;
+            ShowRegLimit = row.IsREGLIMITHIDENull() || row.REGLIMITHIDE == 0;
+            ShowExciseSpoiler = row.IsEXCISESPOILERHIDENull() || row.EXCISESPOILERHIDE == 0;
+            WorkDateBeg = ObjHelper.GetOrg.GetOrgDateBeg(orgCode);
+        }
+
+        /// <summary>
+        /// The parameters of the signatures' check (OCSP, CRL) of the current key type, read again from where the
+        /// settings window saved them.
+        /// </summary>
+        public static void ResetSignCheckParams()
+        {
+            SignCheckParams checkParams;
+            MELVILIA.Config.MELVILIAEnvironment.GetObject<IDocSignStatus>().LoadChkParams(SignKeyType, out checkParams);
+            SignCheckParams = checkParams;
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
 		public void DeleteCertByCode(int p1) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, long currentFirm, bool isRRO = false, bool addClientId = false) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertByCode(long certCode) { throw new NotImplementedException(); }
 		public void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }

@@ -93,5 +93,6 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm) { throw new NotImplementedException(); }
 		public ZvitData.OrgDS GetLinksOrgList(long currentFirm) { throw new NotImplementedException(); }
+		public OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm) { throw new NotImplementedException(); }
 	}
 }

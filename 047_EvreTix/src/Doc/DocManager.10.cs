@@ -369,7 +369,7 @@ namespace EvreTix.Doc {
             value = null;
             try {
                 string keyName = "user-cardcode-auto-calc_" + Client.Globals.UserID + "_" + vFormName;
-                var cfgUCDocEdit2 = Client.UserConfig.GetConfig(typeof(UCDocEdit2).Name);
+                var cfgUCDocEdit2 = ZvitClientInterface.UserConfig.GetConfig(typeof(UCDocEdit2).Name);
                 if (cfgUCDocEdit2.ContainsKey(keyName)) {
                     value = cfgUCDocEdit2[keyName];
                     return true;

@@ -16,6 +16,7 @@ using ZvitInterface.UniCrypt;
 using ZvitShared.Client;
 using ZvitShared.Mechanics;
 using ZvitShared.Resource;
+using static ZvitShared.Mechanics.Mailer;
 
 namespace EvreTix.Doc
 {

@@ -365,7 +365,7 @@ public static partial class DocManager
     }
 
     private static bool IDDCheck(ZDocumentImplData docData, SubSystems subSys) =>
-        Utl.IDDSubSys.Check(docData.FCardData.IDORG, subSys, Client.Globals.InteropMode == PrgInteropMode.Lite);
+        ZvitInterface.Utl.IDDSubSys.Check(docData.FCardData.IDORG, subSys, Client.Globals.InteropMode == PrgInteropMode.Lite);
 
     /// <summary>
     /// Проверка даты окончания сертификата

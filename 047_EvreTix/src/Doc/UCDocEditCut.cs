@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 namespace EvreTix.Doc
 {
-    using Utils = ZvitShared.Utils;
     [ToolboxItem(false), DesignTimeVisible(false)]
     public partial class UCDocEditCut : UserControl, ITabUserControl3, ITabUserControl2, ITabUserControl
     {

@@ -25,6 +25,7 @@ using ZvitInterface;
 using ZvitShared.Client;
 using static ZvitClientInterface.GridController;
 using ZvitData;
+using ZvitInterface.Adm;
 namespace EvreTix.Doc
 {
     using Utils = ZvitClientInterface.Utils;

@@ -24,6 +24,7 @@ using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 using ZvitShared.Mechanics;
+using static ZvitShared.Mechanics.Mailer;
 
 namespace EvreTix.VALRERELDoc
 {

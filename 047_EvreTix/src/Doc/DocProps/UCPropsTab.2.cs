@@ -21,7 +21,6 @@ using ZvitClientInterface;
 using System.Windows.Forms.Layout;
 using MELVILIA.Config;
 using EvreTix.Doc;
-using ZvitOleDbCaller;
 
 using DXXtraEditors = DevExpress.XtraEditors;
 using Infragistics.Shared;

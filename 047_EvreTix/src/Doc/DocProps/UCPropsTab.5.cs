@@ -16,7 +16,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
 using EvreTix.RTFDoc;
-using ZvitOleDbCaller;
 using EvreTix.Properties;
 using ZvitShared;
 using static ZvitInterface.ObjHelper;

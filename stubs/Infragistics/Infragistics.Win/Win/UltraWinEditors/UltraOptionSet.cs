@@ -29,6 +29,7 @@ namespace Infragistics.Win.UltraWinEditors
         public new UIElementBorderStyle BorderStyle { get; set; }
         public int ItemSpacingVertical { get; set; }
         public int ItemSpacingHorizontal { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
         public Point ItemOrigin { get; set; }
         public bool ReadOnly { get; set; }
         public EditCheckStyle Style { get; set; }
