@@ -463,6 +463,12 @@ namespace ZvitClientInterface
                 SetActiveFilterOperation(!IsFilterRowOn, IsFilterRowOn);
         }
 
+        /// <summary>Both filter buttons enabled or both disabled (an editor with no filter of its own).</summary>
+        public static void SetActiveFilterOperation(bool enabled)
+        {
+            SetActiveFilterOperation(enabled, enabled);
+        }
+
         /// <summary>Enables the main window's buttons that turn the filter on and off.</summary>
         public static void SetActiveFilterOperation(bool filterOnEnabled, bool filterOffEnabled)
         {

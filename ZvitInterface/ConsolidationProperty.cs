@@ -32,9 +32,12 @@ namespace ZvitInterface
 			Name = source.Name;
 			SrcConsPeriodType = source.SrcConsPeriodType;
 			consOrgLinkType = source.consOrgLinkType;
+			Flags = source.Flags;
 		}
 
 		public bool AddCons;
+		/// <summary>The card flags the consolidated card takes (the callers set them from the source card's FLAGS).</summary>
+		public int Flags;
 		public System.DateTime ConsDate;
 		public ZvitInterface.ConsolidateStatus Consoled;
 		public System.Collections.Generic.List<ZvitInterface.ConsolidationForms> Forms;

@@ -34,7 +34,7 @@ namespace ZvitInterface
 		public decimal pImpFilesIdForm;
 		public int pImpFilesIsError;
 		public bool pImpFilesIsErrorAccessDenied;
-		public long pImpFilesOrgCode;
+		public decimal pImpFilesOrgCode;
 		public string pImpFilesOrgEDRPOU;
 		public System.DateTime pImpFilesPerDate;
 		public int pImpFilesPerType;

@@ -179,6 +179,7 @@ namespace ZvitShared.Helpers
 		public Action<string[], bool> SetMenuItemsVisibleHandler;
 		public Action<int> SetPercentTxtHandler;
 		public Action<bool> SetZoomVisibleHandler;
+		public Action<Infragistics.Win.UltraWinEditors.UltraTrackBar> SetZoomCtrlHandler;
 		public Func<long, bool> CheckIsDocOpenInEFORMHandler;
 		public Func<bool, bool> ExitMainHandler;
 		public Action DoEventsHandler;

@@ -214,6 +214,100 @@ namespace ZvitShared.Mechanics
 				RefreshDocSignImages(_Ctx, docData, _ViewVisualDoc, signImageList);
 		}
 
+		/// <summary>
+		/// The stamps of the document being printed, as its editor shows them: the status stamp of its sending (an
+		/// invoice's and an excise invoice's own pictures; the approval, or the tax office's answer of a covering form),
+		/// the partner's stamp of an invoice this side did not send, and the trash stamp.
+		/// </summary>
+		public void RefreshStatusStamps(ZDocumentImplData docData)
+		{
+			if (_ViewVisualDoc == null || _ViewVisualDoc.Report == null)
+				return;
+			bool accepted = false, notAccepted = false, naklForm = false;
+			int statusNakl = 0, statusPerson = -1;
+			bool exciseForm = NaklFunction.IsExciseForm((long)docData.FormCode);
+			if (NaklFunction.IsCoveringForm(docData.FormCode))
+			{
+				naklForm = NaklFunction.IsNaklForm(docData.FormCode);
+				if (!docData.IsArchivedDoc)
+					ObjHelper.GetNakl.GetNaklSendStatuses(docData.FCardCode, docData.FormCode, out statusNakl, out statusPerson);
+				else
+					ObjHelper.GetRDHistory.GetNaklSendStatuses(docData.FCardCode, docData.FormCode, out statusNakl, out statusPerson);
+				if ((NaklStatus)statusNakl == NaklStatus.Accepted)
+					accepted = true;
+				else if ((NaklStatus)statusNakl == NaklStatus.NotAccepted)
+					notAccepted = true;
+
+				NaklMoveType naklType = NaklMoveType.Incoming;
+				MELVILIA.Document.VisualDocument visualDoc = _ViewVisualDoc.VisualDocument;
+				var propInfo = visualDoc == null ? null : visualDoc.GetPropertyInfoByName(ZvitInterface.Doc.DocData.NAKL_TYPE);
+				if (propInfo != null)
+					naklType = (NaklMoveType)visualDoc.GetLongValue(propInfo);
+				if (naklType == NaklMoveType.Outcoming)
+				{
+					if (docData.FDocSendStt == DocSendStt.AcceptedFromImported)
+						statusPerson = (int)NaklResultMessageStatusEnum.IMPORTED;
+					else if (docData.FDocSendStt == DocSendStt.NotAcceptedFromImported)
+						statusPerson = (int)NaklResultMessageStatusEnum.NOT_IMPORTED;
+				}
+			}
+
+			Bitmap stamp = null;
+			switch (docData.FDocSendStt)
+			{
+				case DocSendStt.SentAndAccepted:
+					stamp = exciseForm ? ZvitInterface.Doc.DocEdit.ERAN_Reg : naklForm ? ZvitInterface.Doc.DocEdit.imageAccepted3 : ZvitInterface.Doc.DocEdit.imgAccepted2;
+					break;
+				case DocSendStt.SentAndNotAccepted:
+					stamp = naklForm ? ZvitInterface.Doc.DocEdit.imageReturned3 : ZvitInterface.Doc.DocEdit.imgNotAccepted2;
+					break;
+				case DocSendStt.Revoked:
+					stamp = ZvitInterface.Doc.DocEdit.imageReturned3;
+					break;
+				case DocSendStt.ServerRejected:
+					stamp = ZvitInterface.Doc.DocEdit.docRejected;
+					break;
+				default:
+					if (ObjHelper.GetRTFs.CheckDocumentApproved(docData.FCardCode))
+						stamp = ZvitInterface.Doc.DocEdit.docApproved;
+					else if (exciseForm && accepted)
+						stamp = ZvitInterface.Doc.DocEdit.ERAN_Reg;
+					else if (accepted)
+						stamp = naklForm ? ZvitInterface.Doc.DocEdit.imageAccepted3 : ZvitInterface.Doc.DocEdit.imgAccepted2;
+					else if (notAccepted)
+						stamp = naklForm ? ZvitInterface.Doc.DocEdit.imageReturned3 : ZvitInterface.Doc.DocEdit.imgNotAccepted2;
+					break;
+			}
+			if (stamp != null)
+				stamp.SetResolution(250, 250);
+			_ViewVisualDoc.Report.StatusStamp = stamp;
+
+			Bitmap stampPerson = null;
+			int senderType = naklForm ? (int)ObjHelper.GetNakl.GetNaklSender(docData.FCardCode, docData.FormCode) : (int)MailAddrType.Sender;
+			if (senderType != (int)MailAddrType.Sender)
+			{
+				if (statusPerson == (int)NaklResultMessageStatusEnum.IMPORTED)
+					stampPerson = ZvitInterface.Doc.DocEdit.imgPartnImported2;
+				else if (statusPerson == (int)NaklResultMessageStatusEnum.NOT_IMPORTED)
+					stampPerson = ZvitInterface.Doc.DocEdit.imgPartnReturned2;
+				else if (statusPerson == (int)NaklResultMessageStatusEnum.DELIVERED)
+					stampPerson = ZvitInterface.Doc.DocEdit.imgPartnDelivered2;
+			}
+			if (stampPerson != null)
+				stampPerson.SetResolution(250, 250);
+			_ViewVisualDoc.Report.StatusStampPerson = stampPerson;
+
+			Bitmap stampTrash = null;
+			var cardRow = docData.FCardData;
+			if (cardRow != null && !cardRow.IsINTRASHNull() && cardRow.INTRASH == 1)
+				stampTrash = ZvitInterface.Doc.DocEdit.docInTrash;
+			else if (cardRow != null && !cardRow.IsINTRASHDATENull())
+				stampTrash = ZvitInterface.Doc.DocEdit.docRestoreFromTrash;
+			if (stampTrash != null)
+				stampTrash.SetResolution(250, 250);
+			_ViewVisualDoc.Report.StatusTrash = stampTrash;
+		}
+
 		/// <summary>The signing states whose pictures show: the roles of the signers in the card's signature block.</summary>
 		private static List<DocSignState> GetReachedSignStates(ZDocumentImplData docData)
 		{

@@ -12,6 +12,7 @@ using MELVILIA.Config;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
+using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
 using ZvitInterface;
 using ZvitInterface.Mail;
@@ -21,6 +22,7 @@ using ZvitShared;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
 using ZvitShared.Resource;
+using ZvitShared.Services;
 
 namespace EvreTix.Doc
 {

@@ -210,7 +210,7 @@ namespace EvreTix.Doc
       this.ultraTabPageControl1.SuspendLayout();
       this.ultraTabPageControl4.SuspendLayout();
       this.grData.BeginInit();
-      this.gOVQRYDataTableBindingSource.BeginInit();
+      ((ISupportInitialize) this.gOVQRYDataTableBindingSource).BeginInit();
       this.pnlProps.SuspendLayout();
       this.tcProps.BeginInit();
       this.tcProps.SuspendLayout();
@@ -1290,7 +1290,7 @@ namespace EvreTix.Doc
       this.ultraTabPageControl1.ResumeLayout(false);
       this.ultraTabPageControl4.ResumeLayout(false);
       this.grData.EndInit();
-      this.gOVQRYDataTableBindingSource.EndInit();
+      ((ISupportInitialize) this.gOVQRYDataTableBindingSource).EndInit();
       this.pnlProps.ResumeLayout(false);
       this.tcProps.EndInit();
       this.tcProps.ResumeLayout(false);
