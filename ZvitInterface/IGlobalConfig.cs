@@ -41,5 +41,9 @@ namespace ZvitInterface
 		bool UsePostConnection { get; set; }
 		string AppData { get; }
 		string SDOAddr { get; }
+		/// <summary>The tax office's server of the exchange of invoices' registrations (the gates' check tries it).</summary>
+		string PostamtAddr { get; }
+		/// <summary>The remote signing service's address (the gates' check names it when it fails).</summary>
+		string SmartIdUrl { get; }
 	}
 }

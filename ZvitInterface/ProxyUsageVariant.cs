@@ -6,6 +6,8 @@ namespace ZvitInterface
     public enum ProxyUsageVariant
     {
         NO_PROXY,
-        USE_PROXY
+        USE_PROXY,
+        /// <summary>The gates' check names NO_PROXY so.</summary>
+        DontUseProxy = NO_PROXY
     }
 }

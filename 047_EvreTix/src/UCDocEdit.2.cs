@@ -15,6 +15,7 @@ using MELVILIA.Report.Document;
 using System.Linq;
 using MELVILIA.Document.Data;
 using System.IO;
+using EvreTix.Adm.Cert;
 
 namespace EvreTix
 {

@@ -30,7 +30,6 @@ using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
-using Path = MELVILIA.Library.Path;
 
 namespace EvreTix;
 

@@ -18,6 +18,13 @@ namespace EvreTix
     // (the menu's "export"), the checks before a send to the partner; and whether its view may be made editable.
     public partial class UCDocEdit2
     {
+        /// <summary>The editor of a document shown apart from any register (the request's document that FormShowGovQry
+        /// shows), in the documents' subsystem, for viewing.</summary>
+        public UCDocEdit2(ZDocumentImplData doc_data, int width, bool focus)
+            : this(doc_data, width, focus, null, null, SubSystems.DOC, DocOpenMode.View)
+        {
+        }
+
         /// <summary>The view may be made editable: neither the template (by the user's rights) nor the document itself is read-only.</summary>
         private bool CanUnsetReadonly
         {

@@ -36,6 +36,7 @@ using static EvreTix.RTFDoc.PDRstUtils;
 using Infragistics.Win.UltraWinToolbars;
 using MELVILIA.Report;
 using Infragistics.Shared;
+using ZvitShared.MailFiltering;
 
 
 namespace EvreTix

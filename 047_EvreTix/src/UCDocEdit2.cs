@@ -36,8 +36,6 @@ using ZvitShared;
 
 using DESIGNER = MELVILIA.Designer.Control;
 using DGDOT = ZvitInterface.DocGroup;
-using EdrpouInfo = ZvitClientInterface.Service.CompanyInfo;
-using NaklVisualDocLoader = EvreTix.MForms.NaklF.NaklVisualDocLoader;
 
 namespace EvreTix
 {

@@ -33,6 +33,7 @@ using EvreTix.Properties;
 using ZvitShared.Helpers;
 using RichTextBox = System.Windows.Forms.RichTextBox;
 using TXTextControl;
+using static ZvitClientInterface.StyleOverridingFilter;
 
 namespace EvreTix
 {
