@@ -21,6 +21,22 @@ namespace ZvitInterface
 		}
 
 		/// <summary>
+		/// True for a form of the new version of the register's declaration (РНН new: everything kept as XML), the forms
+		/// the report's own fallback list names (MELVILIA.Report.Report.IsNewRnnDoc).
+		/// </summary>
+		public static bool IsNewRNNForm(string charCode)
+		{
+			return Array.IndexOf(NewRNNCharCodes, charCode) >= 0;
+		}
+
+		private static readonly string[] NewRNNCharCodes =
+		{
+			"J1201505", "J1200805", "J1209005", "J1209405", "F1201505",
+			"J1201506", "J1200806", "J1209006", "J1209406", "F1201506",
+			"J1201507", "J1200807", "J1209007", "J1209407", "F1201507"
+		};
+
+		/// <summary>
 		/// Lets the template go: its row and text are dropped.
 		/// </summary>
 		public void Dispose()

@@ -28,6 +28,7 @@ using ZvitInterface.UniCrypt;
 using MELVILIA.Config;
 using ZvitInterface.GovAPI;
 using Infragistics.Win.UltraWinTabControl;
+using Nullable = System.Nullable;
 
 namespace EvreTix.Doc
 {
