@@ -35,6 +35,7 @@ namespace ZvitInterface
 		ZvitInterface.ZSprImpResult ImportSpr(object currentFirm, int currentGrpCode, byte[] fileBody, object userID, object canUseBankStatementsFeatures, object id);
 		void SavePartnerHistoryEvent(long cODE, object eventKind);
 		void SavePartnerIfrsKey(object ptnCode, object downlLicKey);
+		void SavePartnerIfrsInfo(ZvitInterface.PartnerIfrsInfo info);
 		void SetPartnerCertActual(object currentFirm, string edrpou);
 		void SetPartnerCertNull(object currentFirm, string eDRPOU);
 		(ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr);

@@ -44,7 +44,7 @@ namespace ZvitInterface
 		public bool SendDocUrl;
 		public string ShotName;
 		public ZvitInterface.PartnerSyncResult SyncStatus;
-		public System.DateTime UpdateDate;
+		public System.DateTime? UpdateDate;
 		public ZvitInterface.RTFDoc.RefBookUpdateError UpdateError;
 		public bool UpdatedFromCertif;
 		public bool UpdatedFromEDK;

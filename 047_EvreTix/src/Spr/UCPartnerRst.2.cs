@@ -340,7 +340,7 @@ namespace EvreTix.Spr
             if (ugPartner.ActiveRow != null && ugPartner.ActiveRow.IsDataRow)
             {
                 currCode = Convert.ToInt32(ugPartner.ActiveRow.Cells["CODE"].Value);
-                ShowModalPartner(currCode);
+                ShowModalPartner(currCode, false);
                 DataSetUpdate(true);
                 RefreshGrid();
                 // RefreshGrid replaces the rows, so the edited partner is located again by CODE to

@@ -302,7 +302,7 @@ namespace EvreTix.Spr
                 if (frm.IsAllItemsUpdating)
                     rows = ugPartner.Rows.Cast<UltraGridRow>();
                 else
-                    rows = this.GetSelectedRowsExt(ugPartner); // выбранные
+                    rows = GetSelectedRowsExt(ugPartner); // выбранные
             }
             else
                 rows = ugPartner.Rows; // все
@@ -440,7 +440,7 @@ namespace EvreTix.Spr
             int checkedCount = 0;
             Object numObj = null;
             StringBuilder checkedSigns = new StringBuilder();
-            var rows = this.GetSelectedRowsExt(ugPartner);
+            var rows = GetSelectedRowsExt(ugPartner);
             if (rows == null || rows.Length == 0)
                 return;
             // A certificate counts only when GetCert succeeds and returns server certificate

@@ -540,6 +540,12 @@ namespace Infragistics.Win.UltraWinGrid
             print.Print();
         }
 
+        /// <summary>Prints the shown rows as a table; the layout of the print is the grid's own.</summary>
+        public void Print(UltraGridLayout layout, System.Drawing.Printing.PrintDocument document)
+        {
+            Print(document);
+        }
+
         public void PrintPreview()
         {
             using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = new UltraGridPrintDocument { Grid = this } })

@@ -242,7 +242,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool HasCellAppearance { get { return CellAppearance != null && (!CellAppearance.BackColor.IsEmpty || !CellAppearance.ForeColor.IsEmpty); } }
         private EmbeddableEditorBase editor;
         /// <summary>The editor of the column's cells.</summary>
-        public EmbeddableEditorBase Editor { get { return editor ?? (editor = new EditorWithText()); } }
+        public EmbeddableEditorBase Editor { get { return editor ?? (editor = new EditorWithText()); } set { editor = value; } }
         public void ResetMinWidth() { MinWidth = 0; }
         public void ResetMaxWidth() { MaxWidth = 0; }
         public void ResetStyle() { Style = ColumnStyle.Default; }

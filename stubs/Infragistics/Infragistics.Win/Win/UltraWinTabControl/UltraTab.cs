@@ -19,6 +19,9 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public UltraTab() { }
 
+        /// <summary>A tab that is to make its own page; the designer code hands it its page (TabPage) after.</summary>
+        public UltraTab(bool createTabPage) { }
+
         public UltraTab(string key, string text)
         {
             Key = key;
