@@ -39,6 +39,8 @@ namespace ZvitInterface
 		void SetPartnerCertActual(object currentFirm, string edrpou);
 		void SetPartnerCertNull(object currentFirm, string eDRPOU);
 		(ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr);
+		/// <summary>The synchronisation as the partner list runs it: with its progress, and PartnerExistsException when throwExceptionIfExists and a partner to add stands in the book already.</summary>
+		(ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid progressId, bool p9, ref ZvitInterface.PartnerInfo[] pInfoEDKArr, bool throwExceptionIfExists, bool p12, bool p13, bool p14);
 		void UpdateAddressAndCertificate(string currentEdrpou, string adres, string certificate);
 		void UpdateAddressByIPN(string p1, string p2);
 		void UpdateCertificateByEdrpou(string p1, string p2);

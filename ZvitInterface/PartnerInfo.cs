@@ -12,6 +12,8 @@ namespace ZvitInterface
 		public ZvitInterface.PartnerCertState CertState;
 		public bool CheckManualUpdateEdrpou;
 		public string CodeNds;
+		/// <summary>The number of the VAT payer's certificate, as the VAT register gives it.</summary>
+		public string SVD;
 		public bool CreatedDuringEDKCheck;
 		public bool DFDenied;
 		/// <summary>The date of the central directory's record of the partner; none when the directory has no record.</summary>
@@ -39,7 +41,7 @@ namespace ZvitInterface
 		public long PartnerId;
 		public System.DateTime PartnerQrySendDate;
 		public bool ProcessFinished;
-		public short QryStt;
+		public ZvitInterface.PartnerQryStatus QryStt;
 		public ZvitInterface.PartnerInfo ResolvedPartner;
 		public bool SendDocUrl;
 		public string ShotName;

@@ -9,5 +9,7 @@ namespace ZvitInterface.RegisterContragentInDPA
 		public string INN;
 		public System.DateTime dtBeg;
 		public System.DateTime dtEnd;
+		public string Name;
+		public string Svd;
 	}
 }

@@ -178,12 +178,12 @@ namespace EvreTix.Org
                         // while the first one is still waiting for an answer.
                         if (_CannotUseSpecOp && !dataQueryByMailFailed) return;
 
-                        bool err;
+                        bool sent;
                         string errText;
-                        EvreTix.Spr.PartnerQrySenderMail.Send(Globals.Ctx, letter, out err, out errText);
+                        EvreTix.Spr.PartnerQrySenderMail.Send(Globals.Ctx, letter, out sent, out errText);
                         // The flag is set only after a successful send. A failed send leaves it
                         // false, so the next SyncWithEDK call tries again.
-                        if (!err) _HistoryQuerySentByMail = true; //уже не пытаемся отправить снова - в течение жизни контрола
+                        if (sent) _HistoryQuerySentByMail = true; //уже не пытаемся отправить снова - в течение жизни контрола
                     }
                     catch
                     {
