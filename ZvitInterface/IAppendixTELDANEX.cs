@@ -8,7 +8,7 @@ namespace ZvitInterface
 		void DeleteYrlByCardCode(System.Collections.Generic.List<long> details);
 		System.Data.DataTable FormatingDocTreeNodesApp5(long appendixUnitCode, int p2, System.DateTime perDate, long cARDCODE, bool useNewCalcMethod, int formCode);
 		System.Data.DataTable GetAllTELDANEXAppendixes(long curFirmCode, int p2, System.DateTime perDate);
-		object GetAppendix5Table(decimal p1, long iDParent, int form_type);
+		System.Data.DataTable GetAppendix5Table(decimal p1, long iDParent, int form_type);
 		System.Data.DataTable GetAppendix7Table(long cardCode);
 		System.Data.DataTable GetDocByFormCode(int rEPORT, long supplCode, int p3, System.DateTime perDate);
 		System.Data.DataTable GetKvts(long cardCode);

@@ -20,6 +20,17 @@ namespace ZvitShared.Helpers
         PrintPrimaryDocument_D1 = 64,
         PrintPurchaseDocument_D2 = 128,
         ExportNaklOrigToPDF = 256,
-        ExportNaklVerToPDF = 512
+        ExportNaklVerToPDF = 512,
+        none = None,
+        addDos = 1024,
+        oneAddToIP = 2048,
+        NotSet = None,
+        OnlyIdentParent = 4096,
+        NotPersonIdent = 8192,
+        OnlyIdentChild = 16384,
+        PrintDocSelected = 32768,
+        PrintPackCover = 65536,
+        NotApprovedBackground = 131072,
+        AddPrintText = 262144
     }
 }

@@ -116,6 +116,11 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode)
+		{
+			return MakeSign(data, out signedData, sKeyBuffer, null, cert, sKeyPwd, useOcspTsp, userID, p9, p10, p11, interopMode);
+		}
+
 		public static int MakeSign(byte[] data, ref byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, PrgInteropMode interopMode)
 		{
 			signedData = null;

@@ -970,7 +970,7 @@ namespace EvreTix.Doc
             }
         }
 
-        public static CertSKeyInfo GetCertKeyInfoBySignInfo(DocSignState signState, string certSerial, Guid? transId)
+        public static CertSKeyInfo GetCertKeyInfoBySignInfo(DocSignState signState, string certSerial = null, Guid? transId = null)
         {
             return GetCertKeyInfoBySignInfo(signState, certSerial, CertAppointment.Sign, transId);
         }
@@ -979,7 +979,7 @@ namespace EvreTix.Doc
         /// in favour of the transaction list. With an empty serial the first entry of the same role
         /// whose appointment fits is returned. "All" on either side fits any appointment.
         /// </summary>
-        public static CertSKeyInfo GetCertKeyInfoBySignInfo(DocSignState signState, string certSerial, CertAppointment certApp, Guid? transId)
+        public static CertSKeyInfo GetCertKeyInfoBySignInfo(DocSignState signState, string certSerial, CertAppointment certApp, Guid? transId = null)
         {
             long orgCode = 0;
             CertSKeyInfo certInfo;
@@ -1891,7 +1891,7 @@ namespace EvreTix.Doc
         /// and the signers they carry are recorded. Each queue step from SIGNNUM on is applied to
         /// every file, then the files are packed again and, if asked, the archive is signed.
         /// </summary>
-        public virtual bool MakeSpecialDocAllSign(bool sign_archive, bool sign_archive_files, bool save_sign_data_in_reestr, SubSystems subSys, Guid? transId)
+        public virtual bool MakeSpecialDocAllSign(bool sign_archive, bool sign_archive_files, bool save_sign_data_in_reestr, SubSystems subSys, Guid? transId = null)
         {
             if (!sign_archive && !sign_archive_files) 
                 return false;

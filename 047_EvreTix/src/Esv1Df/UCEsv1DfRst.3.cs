@@ -18,6 +18,7 @@ using ZvitShared.Client;
 using ZvitClientInterface.Client;
 using MsgBox = ZvitClientInterface.MsgBox;
 
+using DocSigner = EvreTix.Doc.DocSigner;
 namespace EvreTix.Esv1Df {
     public partial class UCEsv1DfRst : UserControl, ITabUserControl2, ITabPropsDocEditAdapter {
 

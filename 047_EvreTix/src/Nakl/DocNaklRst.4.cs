@@ -467,7 +467,7 @@ namespace EvreTix.Nakl
 				};
 				if (Client.Globals.ModernView) {
 					control = new UCDocEdit2(doc, 0, false, eParams, null,
-						SubSystems.downDahovEdit, Doc.DocOpenMode.Edit);
+						SubSystems.downDahovEdit, DocOpenMode.Edit);
 				} else {
 					control = new UCDocEdit(doc, 0, false, SubSystems.downDahovEdit);
 				}

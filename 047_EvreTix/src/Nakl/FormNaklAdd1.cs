@@ -370,7 +370,7 @@ namespace EvreTix.Nakl
         private System.Windows.Forms.BindingSource dtbindingSource;
         private Infragistics.Win.Misc.UltraLabel ulblDate;
         private Infragistics.Win.Misc.UltraLabel ulblNum;
-        private MonthPers monthPers1;
+        private ZvitData.MonthPers monthPers1;
 
         protected override void Dispose(bool disposing)
         {

@@ -300,5 +300,15 @@ namespace EvreTix.Properties
 		{
 			get { return "Wrong tab1 days val"; }
 		}
+
+		public static string DuplicateFormType
+		{
+			get { return "Duplicate form type"; }
+		}
+
+		public static string UpdateSysFields
+		{
+			get { return "Update sys fields"; }
+		}
 	}
 }

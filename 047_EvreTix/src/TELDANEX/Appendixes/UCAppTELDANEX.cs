@@ -31,6 +31,7 @@ using ZS = ZvitShared;
 using Infragistics.Win.UltraWinGrid;
 
 
+using DocSigner = EvreTix.Doc.DocSigner;
 namespace EvreTix.TELDANEX.Appendixes {
 	
 	/// <summary>

@@ -97,7 +97,7 @@ namespace EvreTix.TELDANEX.Contribution
             // calls return at once even if the firm or license changes.
             if (!licInfoLoaded)
             {
-                int[] prtcts = MELVILIAEnvironment.GetObject<IProtect>().GetEnabledModules(Globals.CurrentFirm);
+                int[] prtcts = MELVILIAEnvironment.GetObject<IProtect>().GetEnabledModules(Globals.CurrentFirm).ToArray();
 
                 // Paid access is only considered when the module list for the current firm
                 // contains 49153; otherwise isPayExists keeps its previous value.

@@ -503,7 +503,7 @@ namespace EvreTix.TELDANEX.Contribution
                         foreach (KeyValuePair<long, ShardMailer.SendResult> r in retList)
                             isAllSend &= r.Value == ShardMailer.SendResult.OK;
                         if (isAllSend)
-                            this.AddLogEvent(DocYrl.FCardCode, LogEnum.ESV_SendACCESS);
+                            AddLogEvent(DocYrl.FCardCode, LogEnum.ESV_SendACCESS);
                     }
                     else
                         if (ZvitClientInterface.Utils.GetMailer().Send(DocYrl.FDocSignData.CODE, null, MailAddrType.OnLine, "1"))

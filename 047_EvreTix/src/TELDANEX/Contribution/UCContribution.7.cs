@@ -656,7 +656,7 @@ namespace EvreTix.TELDANEX.Contribution
         /// Перевірка актуальності форми у період
         /// </summary>
         /// <returns></returns>
-        private bool CheckActualForm(int formcode)
+        private bool CheckActualForm(int formcode = 0)
         {
             // A formcode of 0 is taken from the active cell's row first, then from the active row.
             // If neither has it, it stays 0 and is checked as it is.

@@ -34,6 +34,7 @@ using MELVILIA.Common;
 using DevExpress.Spreadsheet;
 
 
+using ClientGlobals = ZvitClientInterface.Client.Globals;
 namespace EvreTix.TELDANEX.Contribution
 {
     public partial class UCContribution: UserControl, ITabUserControl2, ITabUserControl, Doc.DocProps.ITabPropsDocEditAdapter
@@ -483,7 +484,7 @@ namespace EvreTix.TELDANEX.Contribution
 
 			int check = 0;
 			var protect = MELVILIAEnvironment.GetObject<IProtect>();
-			check = protect.CanProcessDocDate(Client.Globals.CurrentFirm, DocYrl.FTmpl.FTmplData.CHARCODE, DocYrl.FCardData.PERDATE, DocYrl.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization
+			check = (int)protect.CanProcessDocDate(Client.Globals.CurrentFirm, DocYrl.FTmpl.FTmplData.CHARCODE, DocYrl.FCardData.PERDATE, DocYrl.FCardData.PERTYPE, ResourceLifeTimeManager.IsNetRealization
 				, SubSystems.FSZNMODUL, Client.Globals.InteropMode == PrgInteropMode.Interop1C);
 			// When the licence check passes in 1C interop mode, the Schedule module must also be
 			// allowed. Otherwise check becomes -14 and the export is refused.

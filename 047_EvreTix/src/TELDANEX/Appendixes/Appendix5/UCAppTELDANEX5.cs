@@ -38,6 +38,7 @@ using EvreTix.TELDANEX.Personification;
 using EvreTix.TELDANEX.MothlyPersonification;
 using EvreTix.Mail;
 
+using DocSigner = EvreTix.Doc.DocSigner;
 namespace EvreTix.TELDANEX.Appendixes.Appendix5
 {
     using Utils = ZvitClientInterface.Utils;

@@ -43,6 +43,7 @@ using MELVILIA.Document.Data;
 using MELVILIA.Report.Document;
 using MELVILIA.Config;
 
+using DocSigner = EvreTix.Doc.DocSigner;
 namespace EvreTix.TELDANEX.Appendixes.Appendix6
 {
     using Utils = ZvitClientInterface.Utils;

@@ -38,6 +38,7 @@ using ZvitInterface.UniCrypt;
 using EvreTix.TELDANEX;
 using Infragistics.Win.UltraWinGrid;
 
+using DocSigner = EvreTix.Doc.DocSigner;
 namespace EvreTix.TELDANEX.Appendixes.Appendix7
 {
 	using Utils = ZvitClientInterface.Utils;

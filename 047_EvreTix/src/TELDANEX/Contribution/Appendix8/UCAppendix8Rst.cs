@@ -23,6 +23,7 @@ using ZvitInterface.Doc;
 using ZvitInterface.Mail;
 using ZvitShared.Client;
 
+using DocSigner = EvreTix.Doc.DocSigner;
 namespace EvreTix.TELDANEX.Contribution.Appendix8
 {
 	/// <summary>
