@@ -20,7 +20,7 @@ namespace ZvitInterface
 		long ConvertDocNaklToLine(System.Collections.Generic.Dictionary<string, object> parms);
 		void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType);
 		long CreateDeliveredByPostamtOper(byte[] docBody, object firmCode, object p3);
-		ZvitInterface.ZDocumentImplData CreateERANQuery(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, bool queryDocs, System.Collections.Generic.List<long> reqanscardcodes, System.DateTime dt, bool p8, bool isAlco);
+		ZvitInterface.ZDocumentImplData CreateERANQuery(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, bool queryDocs, System.Collections.Generic.List<long> reqanscardcodes, System.DateTime? dt, bool p8, bool isAlco);
 		void DeleteJ1201102(long currCardCode);
 		void DeleteNaklSendStatuses(long cardCode1, object p2);
 		void DeleteOldSignedKvt(string fileName);

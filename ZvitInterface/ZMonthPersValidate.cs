@@ -254,6 +254,33 @@ namespace ZvitInterface
 			return false;
 		}
 
+		/// <summary>The insured person's category (ZO) of table 9 of the monthly personification; the message is added to.</summary>
+		public static bool CheckTAB1ZO_09(string zo, ref string message)
+		{
+			return AddCheck(zo, ZoName, ref message);
+		}
+
+		/// <summary>The type of accrual (ZIC) of table 9; the message is added to.</summary>
+		public static bool CheckTAB1ZIC_09(string zic, ref string message)
+		{
+			return AddCheck(zic, ZicName, ref message);
+		}
+
+		/// <summary>The type of accrual (ZIC) of table 10 (the soldiers); the message is added to.</summary>
+		public static bool CheckTAB1ZIC_10(string zic, ref string message)
+		{
+			return AddCheck(zic, ZicName, ref message);
+		}
+
+		private static bool AddCheck(string value, string name, ref string message)
+		{
+			string text;
+			if (CheckCode(value, name, out text))
+				return true;
+			message += text;
+			return false;
+		}
+
 		/// <summary>
 		/// The category's dates and the type of accrual leave the message as it is: which categories stand on which
 		/// dates and with which accruals is what the categories' directory (hbpfu02, by the report's date) holds, and

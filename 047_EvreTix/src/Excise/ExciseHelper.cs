@@ -3,7 +3,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using static ZvitData.RepDS;
 using EvreTix.Doc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;
 
 namespace EvreTix.Excise

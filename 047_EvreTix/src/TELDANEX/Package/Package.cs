@@ -15,6 +15,7 @@ namespace EvreTix.TELDANEX.Package
     using ZvitShared.Mechanics;
     using ZvitShared.Resource;
     using ZvitShared.Helpers;
+    using ExeCryptor = ZvitInterface.ExeCryptor;
 
     internal class Package
     {

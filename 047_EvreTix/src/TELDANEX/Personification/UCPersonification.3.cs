@@ -335,7 +335,7 @@ namespace EvreTix.TELDANEX.Personification
             {
                 ZDocumentImplData docData = reps.OpenDocument(cardCode, false);
                 docData.EnableOp = EnableOperations.All;
-                DocManager.OpenDocView(docData);
+                DocManager.OpenDocView(docData, SubSystems.TELDANEX);
             }
             finally
             {
@@ -640,7 +640,7 @@ namespace EvreTix.TELDANEX.Personification
                                     "del" 
                                 });
 
-                                DocManager.OpenDocView(docData);
+                                DocManager.OpenDocView(docData, SubSystems.TELDANEX);
                             }
                             catch (Exception ex)
                             {
@@ -728,7 +728,7 @@ namespace EvreTix.TELDANEX.Personification
                                             }
                                         }
 
-                                        DocManager.OpenDocView(docData);
+                                        DocManager.OpenDocView(docData, SubSystems.TELDANEX);
                                     }
                                 }
                                 catch (Exception ex)

@@ -91,7 +91,7 @@ namespace EvreTix.TELDANEX.Personification
 							&& PackRow.Cells["CODEKVT1"].Value != DBNull.Value
 							&& Convert.ToInt64(PackRow.Cells["CODEKVT1"].Value) > 0) continue;
 
-						ArrayList AList = GetRowsFromPackage(c.Row);
+						System.Collections.Generic.List<UltraGridRow> AList = GetRowsFromPackage(c.Row);
 						foreach (UltraGridRow row in AList)
 						{
 							//--------------------------------------------------------

@@ -3453,7 +3453,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix6
                                 int code = ObjHelper.GetReps.GetPartByDocSign(Convert.ToInt64(docinf.CODE));
                                 if (code >= 0)
                                 {
-                                    addr = FormSelAddr.ShowSelAddr(MailAddrType.FilialSabt, code);
+                                    addr = FormSelAddr.ShowSelAddr(MailAddrType.FilialSabt, code, false);
                                 }
                                 else
                                 {

@@ -425,7 +425,7 @@ namespace EvreTix.TELDANEX.Appendixes.Appendix7
 
 			// Deletion is blocked for the whole report when the parent's send status is one of
 			// these. The check uses IDParent, so the selected rows' own statuses play no part.
-			DocSendStt sendstt = ((ZvitInterface.ObjHelper.GetReps.GetDocSendStt(this.IDParent)));
+			DocSendStt sendstt = ((DocSendStt)ZvitInterface.ObjHelper.GetReps.GetDocSendStt(this.IDParent));
 			if (sendstt == DocSendStt.A11 ||
 				sendstt == DocSendStt.A16 ||
 				sendstt == DocSendStt.A18 ||
