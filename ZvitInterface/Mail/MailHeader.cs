@@ -551,6 +551,7 @@ namespace ZvitInterface.Mail
 			Zvit,
 			Act,
 			ElRep,
+			INP,
 		}
 
 		public enum StType

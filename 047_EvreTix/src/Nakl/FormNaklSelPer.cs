@@ -139,7 +139,7 @@ namespace EvreTix.Nakl
             }
             // The period and year must be set before uComboYear_ValueChanged, because that handler
             // builds the type list from PerCombos.UPerDate.
-            PerCombos.InitCombos(docNaklRst.PerDate, docNaklRst.PerType, uComboPer, uComboYear);
+            PerCombos.InitCombos(docNaklRst.PerDate, docNaklRst.PerType, uComboPer, uComboYear, false);
             isRVODDoc = ZvitInterface.NaklFunction.IsRDForm(docNaklRst.RstType);
             if (ZvitClientInterface.Client.Globals.InteropMode == ZvitInterface.PrgInteropMode.None)
             {
@@ -301,7 +301,7 @@ namespace EvreTix.Nakl
             {
                 Common.UI.CustomControls.SetButtonsStyle(btnCancel);
             }
-            PerCombos.InitCombos(pPerDate, (ZvitInterface.EPeriodType)pPerType, uComboPer, uComboYear);
+            PerCombos.InitCombos(pPerDate, (ZvitInterface.EPeriodType)pPerType, uComboPer, uComboYear, false);
             this.isRVODDoc = isRVODDoc;
             if (ZvitClientInterface.Client.Globals.InteropMode == ZvitInterface.PrgInteropMode.None)
             {
