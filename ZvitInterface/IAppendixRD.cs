@@ -4,7 +4,7 @@ namespace ZvitInterface
 {
 	public interface IAppendixRD
 	{
-		long AddFile(long currentFirm, ZvitInterface.RtfAppendixe appendixe, int oK = default);
+		long AddFile(long currentFirm, ZvitInterface.RtfAppendixe appendixe, ZvitInterface.FileStatuses status = ZvitInterface.FileStatuses.OK);
 		void DeleteAllApendixes(object fCardCode, bool p2);
 		void DeleteAllSigns(long cardCode);
 		bool DeleteAppendix(long code);

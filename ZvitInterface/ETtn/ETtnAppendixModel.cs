@@ -7,5 +7,7 @@ namespace ZvitInterface.ETtn
 	{
 		public ZvitInterface.DocSendStt Status;
 		public string FileName;
+		/// <summary>The stored appendix's code, by which the e-waybill's service gives, sends, rejects and deletes it.</summary>
+		public long Code;
 	}
 }
