@@ -14,7 +14,6 @@ using MELVILIA.Config;
 
 using ZvitInterface;
 using ZvitData;
-using ZvitData.RepDSTableAdapters;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared;

@@ -10,7 +10,6 @@ using MELVILIA.Config;
 
 using ZvitData;
 using ZvitInterface;
-using MELVILIA.Document.Win;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix.Spr;
