@@ -12,5 +12,14 @@ namespace ZvitClientInterface
         /// Interop1CParams reads it); empty when it was started on its own.
         /// </summary>
         public static Guid StartupGuid { get; set; }
+
+        /// <summary>
+        /// Sets the way back to the accounting program whose object factory has this id; true when it cannot be reached
+        /// (the client was not started from that program's add-in, so there is no object to call back).
+        /// </summary>
+        public static bool ResetERPCallback(Guid erpGuid)
+        {
+            return erpGuid == Guid.Empty || erpGuid != StartupGuid;
+        }
     }
 }

@@ -29,5 +29,12 @@ namespace ZvitInterface
 			Text = text;
 			DocsSent = count;
 		}
+
+		/// <summary>An entry about one document, with the error's text when it failed.</summary>
+		public AutoProcessLoggerEventArgs(long? cardCode, long idOrg, long idUsr, string text, string errMsg)
+			: this(idOrg, idUsr, cardCode, text)
+		{
+			ErrMsg = errMsg;
+		}
 	}
 }

@@ -16,7 +16,7 @@ namespace ZvitInterface
 		ZvitInterface.UserInfo GetUserInfo(System.Guid resourceId);
 		void ReconfigureProxy(object userID);
 		void ReleaseResource(System.Guid docResourceID);
-		void SetTask(object blockUserID, object communications);
+		void SetTask(object blockUserID, RunningTask task);
 		string GetCurrVersion();
 	}
 }

@@ -5,7 +5,10 @@ namespace ZvitInterface
 	public interface IWebSupport
 	{
 		void BratavexApiImportSpr(object userID, string p2, string token, System.Collections.Generic.Dictionary<string, string> data);
-		void CloseChat(int value, int? phone, object text = default, int? p4 = default);
+		/// <summary>Ends the chat; questionId is the frequent question whose answer the user found helpful.</summary>
+		void CloseChat(int webChatId, int? questionId);
+		/// <summary>Ends the chat with a request to call the user back at the phone, with the text of the question.</summary>
+		void CloseChat(int webChatId, string phone, string text, int? questionId);
 		void ConnectChat(int value);
 		int? CreateWebChat(object userID, object userLogin, object currentFirmEDRPOU, object currentFirmDept, object currentFirmName);
 		void DownloadNews(object currentFirmEDRPOU, object userID);
@@ -36,6 +39,16 @@ namespace ZvitInterface
 		byte[] TransferToBratavex(object userID, string url, object p3);
 		void UpdateNewsBBStat(object userID, object currentFirmEDRPOU, long id);
 		void UpdateNewsVBStat(object userID, object currentFirmEDRPOU, long id);
+		/// <summary>Opens the chat with an operator: the polling times and the frequent questions.</summary>
+		ZvitInterface.WebChatParam ChatOpen(int webChatId);
+		/// <summary>Opens the chat on one of the frequent questions.</summary>
+		ZvitInterface.WebChatParam ChatOpenWithQuestionId(int webChatId, int questionId);
+		/// <summary>The chat's messages after the one numbered lastId.</summary>
+		System.Collections.Generic.List<ZvitInterface.WebChatItem> ChatReceive(int webChatId, int lastId);
+		/// <summary>Sends the user's text; the answer is the message as the chat shows it.</summary>
+		ZvitInterface.WebChatItem ChatSend(int webChatId, string text, int? questionId);
+		/// <summary>Sends a file (as base64 text); the answer is the message as the chat shows it.</summary>
+		ZvitInterface.WebChatItem ChatSendAttachment(int webChatId, string fileBase64, int? questionId);
 		string GetNewsItemText(ZvitInterface.MeNewsDBItem dBItem, long userID);
 	}
 }

@@ -13,6 +13,8 @@ namespace ZvitInterface
 		public int[] SignersLevel;
 		public bool SendEmail;
 		public bool SaveNextStt;
+		/// <summary>The set of signatures of the user's settings that this stage comes from; null when none.</summary>
+		public SignSettingsItem SettingsItem;
 
 		public SignInfo()
 		{

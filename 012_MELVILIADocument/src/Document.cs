@@ -17,7 +17,7 @@ namespace MELVILIA.Document {
     /// трактовать как запись.
     /// </summary>
     [Serializable()]
-    public class Document : Data.AbstractDocumentRow, IDisposable, ISerializable
+    public class Document : Data.AbstractDocumentRow, IDisposable, ISerializable, IDocObject
     {
         public Document() : this(false)
         { }

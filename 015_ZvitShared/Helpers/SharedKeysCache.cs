@@ -26,6 +26,16 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>
+		/// The key loaded for the sign level (the signer's role in the certificate) whose appointment shares a flag with the
+		/// one asked; null when none.
+		/// </summary>
+		public CertSk Get(DocSignState signState, CertAppointment appointment)
+		{
+			lock (_Keys)
+				return _Keys.FirstOrDefault(k => k.SignState == signState && (k.CertAppointment & appointment) != 0);
+		}
+
+		/// <summary>
 		/// Keeps the key, in place of an earlier one of the same certificate and appointment.
 		/// </summary>
 		public void Put(CertSk certSk)

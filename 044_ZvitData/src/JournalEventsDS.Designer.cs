@@ -1296,6 +1296,13 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public LogsRow AddLogsRow(string LOGNUM, string NAME) {
+                LogsRow rowLogsRow = ((LogsRow)(this.NewRow()));
+                rowLogsRow.ItemArray = new object[] { LOGNUM, NAME };
+                this.Rows.Add(rowLogsRow);
+                return rowLogsRow;
+            }
+
             public LogsRow AddLogsRow() {
                 LogsRow rowLogsRow = ((LogsRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
@@ -1322,11 +1329,35 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnLOGNUM = base.Columns["LOGNUM"];
+                this.columnNAME = base.Columns["NAME"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnLOGNUM = new global::System.Data.DataColumn("LOGNUM", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLOGNUM);
+                this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNAME);
+            }
+
+            private global::System.Data.DataColumn columnLOGNUM;
+
+            private global::System.Data.DataColumn columnNAME;
+
+            /// <summary>The job's code (a LogEnum name).</summary>
+            public global::System.Data.DataColumn LOGNUMColumn {
+                get {
+                    return this.columnLOGNUM;
+                }
+            }
+
+            /// <summary>The job's name as the journal shows it.</summary>
+            public global::System.Data.DataColumn NAMEColumn {
+                get {
+                    return this.columnNAME;
+                }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

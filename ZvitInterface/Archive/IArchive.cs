@@ -12,6 +12,8 @@ namespace ZvitInterface.Archive
 		System.Collections.Generic.IEnumerable<ZvitInterface.RtfAppendixe> GetAppendixes(long fCardCode, bool withData);
 
 		bool CheckArchiveAccess(string fileName);
+		/// <summary>Connects the archive base in the file to the firm's register of documents.</summary>
+		ConnectResult ConnectArhive(string fileName, long firm, string firmEDRPOU, string firmDept, string prgVersion);
 		bool CheckWriteAccess(string path);
 		System.Guid ExportDocument(string docID);
 		string GetPathforDoc(long fCardCode, out bool isArchPresent);

@@ -18,7 +18,7 @@ namespace ZvitInterface.Archive
 		ZvitData.RTFTmplDS.RDCARDDataTable GetRDCard(long code);
 		bool IsCardHistory(long curCardCode, out bool p2);
 		void SaveAutoArchiveParams(object currentFirm, object @checked, object p3, int period);
-		void SetArch_Status(string arch_IDENT, object con);
+		void SetArch_Status(string arch_IDENT, ArchStatuse status);
 		void SetNotation(System.Collections.Generic.List<long> archCardCodesList, string notation, object userLogin);
 		int GetAutoArchivePeriod(long currentFirm);
 		System.DateTime GetMinPeriodDate(long currentFirm);

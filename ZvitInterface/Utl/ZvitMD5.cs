@@ -14,6 +14,14 @@ namespace ZvitInterface.Utl
 		}
 
 		/// <summary>
+		/// The hash of the text (UTF-8).
+		/// </summary>
+		public static byte[] ComputeHash(string text)
+		{
+			return ComputeHash(System.Text.Encoding.UTF8.GetBytes(text));
+		}
+
+		/// <summary>
 		/// The hash of the data as lower-case hexadecimal text.
 		/// </summary>
 		public static string ComputeHashString(byte[] data)

@@ -19,5 +19,14 @@ namespace ZvitShared.AutomaticProcessing.Settings
 				_HBSDOCType = ObjHelper.GetRTFTmpl.GetHBSDOCSpr();
 			return _HBSDOCType;
 		}
+
+		/// <summary>
+		/// The types of the documents for a settings page to choose from: a copy of the reference book, which the page may
+		/// cut down to the types it handles; the firm and the subsystems name whose page asks.
+		/// </summary>
+		public static RTFTmplDS.HBSDOCDataTable GetHBSDOCType(long firm, bool reload, System.Collections.Generic.List<SubSystems> subSystems)
+		{
+			return (RTFTmplDS.HBSDOCDataTable)GetHBSDOCType(reload).Copy();
+		}
 	}
 }

@@ -50,6 +50,29 @@ namespace miveno
             EndPrimaryDocImport();
         }
 
+        [DllImport("primdoc.dll", CharSet = CharSet.Unicode)]
+        extern static int PrimaryDocExport(int docType, string charCode, string docText, [MarshalAs(UnmanagedType.I1)] bool isNew, ref int newDocId);
+
+        /// <summary>
+        /// Hands a document (its XML text) to the accounting program's import; newDocId is the number it got there, 0
+        /// when none.
+        /// </summary>
+        public static void ExportDoc(int docType, string charCode, string docText, bool isNew, ref int newDocId)
+        {
+            PrimaryDocExport(docType, charCode, docText, isNew, ref newDocId);
+        }
+
+        [DllImport("primdoc.dll", CharSet = CharSet.Unicode)]
+        extern static int PrimaryDocSetStatuses(string docId, int docType, int docStatus, int signatureStatus);
+
+        /// <summary>
+        /// Tells the accounting program the state of a document it got earlier (-1 for a status with no value).
+        /// </summary>
+        public static void SetDocStatuses(string docId, int docType, int docStatus, int signatureStatus)
+        {
+            PrimaryDocSetStatuses(docId, docType, docStatus, signatureStatus);
+        }
+
         [DllImport("primdoc.dll")]
         [return: MarshalAsAttribute(UnmanagedType.I1)]
         extern static bool CanPrimaryDocImport();

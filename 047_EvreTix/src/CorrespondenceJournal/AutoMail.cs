@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using ZvitInterface;
-using ZvitShared.Doc;
 using ZvitShared.Resource;
 using ZvitClientInterface;
 using EvreTix.Doc;

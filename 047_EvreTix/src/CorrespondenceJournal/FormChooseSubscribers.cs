@@ -10,9 +10,7 @@ using ZvitClientInterface;
 using ZvitData;
 using ZvitInterface;
 using ZvitShared;
-using ZvitShared.Class;
 using ZvitShared.Resource;
-using static Common.Data.ServicesExtensions;
 using static Common.UI.CustomControls;
 
 namespace EvreTix.CorrespondenceJournal

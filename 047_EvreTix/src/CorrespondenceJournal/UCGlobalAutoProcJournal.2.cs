@@ -293,9 +293,9 @@ namespace EvreTix.CorrespondenceJournal
             {
                 if (Visible)
                 {
-                    var maxHeight = this.GetMaxVirtualHeight(uPanelSettContainer) + Utils.DPIUtil.RD(30);
+                    var maxHeight = this.GetMaxVirtualHeight(uPanelSettContainer) + DPIUtil.RD(30);
 
-                    var minExpHeight = Utils.DPIUtil.RD(24);
+                    var minExpHeight = DPIUtil.RD(24);
 
                     // When the settings box runs past the bottom, it is shrunk to leave
                     // minExpHeight, 24 DPI-scaled pixels, below it, and the shrink is remembered.

@@ -9,7 +9,6 @@ using ZvitInterface.UniCrypt;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitData.RepDSTableAdapters;
 using ZvitShared;
 using ZvitShared.MailFiltering;
 using ZvitShared.Mechanics;

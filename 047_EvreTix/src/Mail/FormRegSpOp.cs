@@ -8,7 +8,6 @@ using ZvitShared.Mechanics;
 using ZvitClientInterface;
 using ZvitShared.Resource;
 using EvreTix.Doc;
-using ZvitShared.XML2Delphi;
 using ZvitData;
 
 namespace EvreTix.Mail

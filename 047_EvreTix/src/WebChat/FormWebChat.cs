@@ -397,8 +397,8 @@ namespace EvreTix.WebChat
             {
                 if (image != null)
                 {
-                    this.WebChatBanner.Image = image;
-                    this.WebChatBanner.HoverImage = imageHover;
+                    WebChatBanner.Image = image;
+                    WebChatBanner.HoverImage = imageHover;
                 }
             }
         }

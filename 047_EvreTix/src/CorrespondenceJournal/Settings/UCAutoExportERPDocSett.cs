@@ -6,10 +6,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using ZvitClientInterface;
 using ZvitInterface;
-using ZvitShared.ServiceModel.MessageManager;
 using System.Windows.Forms;
 using ZvitShared.AutomaticProcessing.Settings;
-using ZvitData.Classes;
 using EvreTix.Properties;
 
 namespace EvreTix.CorrespondenceJournal.Settings
