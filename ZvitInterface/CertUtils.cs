@@ -94,5 +94,54 @@ namespace ZvitInterface
 			string result = publicKeyId.Replace(" ", string.Empty).TrimStart('0');
 			return result.Length == 0 && publicKeyId.Length > 0 ? "0" : result;
 		}
+
+		/// <summary>
+		/// The partner's certificate for the exchange (encryption) among the register's rows of the EDRPOU: of the issuer
+		/// type asked (any when negative), the one that ends last; data is null when the row holds no certificate's bytes.
+		/// </summary>
+		public static bool GetCertForExchange(ZvitData.CertDS.CERTIFDataTable certs, ACSKType acsk, string edrpou, out long code, out string drfo, out string name, out byte[] data)
+		{
+			code = 0;
+			drfo = name = null;
+			data = null;
+			ZvitData.CertDS.CERTIFRow found = null;
+			foreach (ZvitData.CertDS.CERTIFRow row in certs)
+			{
+				if (row.RowState == System.Data.DataRowState.Deleted || row.IsEDRPOUNull() || row.EDRPOU != edrpou)
+					continue;
+				if (row.IsFORCRYPTNull() || row.FORCRYPT == 0)
+					continue;
+				if ((int)acsk >= 0 && (row.IsISSUERTYPENull() || row.ISSUERTYPE != (short)acsk))
+					continue;
+				if (found == null || (!row.IsDTENDNull() && (found.IsDTENDNull() || row.DTEND > found.DTEND)))
+					found = row;
+			}
+			if (found == null)
+				return false;
+			code = found.CODE;
+			drfo = found.IsDRFONull() ? null : found.DRFO;
+			name = found.IsNAMENull() ? null : found.NAME;
+			data = found.IsCERTDATANull() ? null : found.CERTDATA;
+			return true;
+		}
+
+		/// <summary>
+		/// The partner's certificate among the downloaded ones: the first whose owner has the EDRPOU (read by the signing
+		/// library); false when none.
+		/// </summary>
+		public static bool GetCertForExchange(System.Collections.Generic.List<byte[]> certs, string edrpou, ref string drfo, ref string name, ref byte[] data)
+		{
+			foreach (byte[] cert in certs)
+			{
+				UniCrypt.UACertInfo info = new UniCrypt.UACertInfo();
+				if (UniCrypt.UniCryptWrapper.UCL_Cert_GetStructB(cert, ref info) != 0 || info.EDRPOU != edrpou)
+					continue;
+				drfo = info.DRFO;
+				name = info.Name;
+				data = cert;
+				return true;
+			}
+			return false;
+		}
 	}
 }

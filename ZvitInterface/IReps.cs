@@ -254,7 +254,11 @@ namespace ZvitInterface
 		object GetUMSpr();
 		long GetURExtraction(object fCardCode, object formCode, object i, out int line);
 		System.Data.DataTable GetUReadOp(int nAKL, long userID, long cARDCODE);
+		/// <summary>Marks as read (or unread) for userID the operations on the cards created or last changed by ownerUserId.</summary>
+		void UpdateUReadByCrtUser(long userID, long ownerUserId, bool read);
 		System.Data.DataTable GetUReadOp(ZvitInterface.UreadDocType ureadDocType, long userID, long cardCode);
+		/// <summary>The operations (JOURNALCODE) on the firm's cards created or last changed by ownerUserId that userID has not read.</summary>
+		System.Data.DataTable GetUReadOpByCrtUser(long userID, long ownerUserId, long firm);
 		System.Collections.Generic.List<long> GetUnusualPacketDocsWithoutCurrent(long cardCode);
 		ZvitData.TmplDS.FORMCODESDataTable GetUsedTemplates(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, int p5, int p6, bool p7);
 		ZvitData.TmplDS.FormPRTDataTable GetUsedTmplsFormPrt(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, bool p5);

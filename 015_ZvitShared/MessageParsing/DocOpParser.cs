@@ -57,6 +57,15 @@ namespace ZvitShared.MessageParsing
             return data;
         }
 
+        /// <summary>The document inside the block, with the file name its transport header gives and its text.</summary>
+        public static byte[] ParseOpBlock(byte[] block, bool is1C, out string fileName, out string docText)
+        {
+            byte[] data = ParseOpBlock(block, is1C, new SignCheckParams(), -1L, out OpInfo opInfo, false, false);
+            fileName = opInfo.TransHeader?.GetValue(MailHeader.HeaderKeys.FileName, string.Empty) ?? string.Empty;
+            docText = opInfo.Text;
+            return data;
+        }
+
         public static byte[] ParseOpBlock(byte[] block, bool is1C, SignCheckParams signCheckParams, long userId, ref OpInfo opInfo)
         {
             return ParseOpBlock(block, is1C, signCheckParams, userId, out opInfo, false, false);

@@ -11,6 +11,12 @@ namespace ZvitShared.Resource
 			get { return "Отримання пошти..."; }
 		}
 
+		/// <summary>The mail was received and nothing new came.</summary>
+		public static string NoIncomingMail
+		{
+			get { return "Нових повідомлень немає."; }
+		}
+
 		public static string WaitSend
 		{
 			get { return "Відправка пошти..."; }

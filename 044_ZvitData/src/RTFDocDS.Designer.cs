@@ -1980,6 +1980,30 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnUREADCNT;
 
+            private global::System.Data.DataColumn columnCNT;
+
+            public global::System.Data.DataColumn CNTColumn {
+                get {
+                    return this.columnCNT;
+                }
+            }
+
+            private global::System.Data.DataColumn columnSENDSTT;
+
+            public global::System.Data.DataColumn SENDSTTColumn {
+                get {
+                    return this.columnSENDSTT;
+                }
+            }
+
+            private global::System.Data.DataColumn columnSTATUS;
+
+            public global::System.Data.DataColumn STATUSColumn {
+                get {
+                    return this.columnSTATUS;
+                }
+            }
+
             private global::System.Data.DataColumn columnPARTCODE;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2092,6 +2116,9 @@ namespace ZvitData {
             internal void InitVars() {
                 this.columnDOCTYPECODE = base.Columns["DOCTYPECODE"];
                 this.columnUREADCNT = base.Columns["UREADCNT"];
+                this.columnCNT = base.Columns["CNT"];
+                this.columnSENDSTT = base.Columns["SENDSTT"];
+                this.columnSTATUS = base.Columns["STATUS"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
             }
 
@@ -2104,6 +2131,12 @@ namespace ZvitData {
                 base.Columns.Add(this.columnUREADCNT);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
+                this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCNT);
+                this.columnSENDSTT = new global::System.Data.DataColumn("SENDSTT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSENDSTT);
+                this.columnSTATUS = new global::System.Data.DataColumn("STATUS", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSTATUS);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5703,6 +5736,60 @@ namespace ZvitData {
                 set {
                     this[this.tableRDRSTCNT.UREADCNTColumn] = value;
                 }
+            }
+
+            public int CNT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRSTCNT.CNTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CNT\' в таблице \'RDRSTCNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRSTCNT.CNTColumn] = value;
+                }
+            }
+
+            public bool IsCNTNull() {
+                return this.IsNull(this.tableRDRSTCNT.CNTColumn);
+            }
+
+            public int SENDSTT {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRSTCNT.SENDSTTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SENDSTT\' в таблице \'RDRSTCNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRSTCNT.SENDSTTColumn] = value;
+                }
+            }
+
+            public bool IsSENDSTTNull() {
+                return this.IsNull(this.tableRDRSTCNT.SENDSTTColumn);
+            }
+
+            public int STATUS {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDRSTCNT.STATUSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'STATUS\' в таблице \'RDRSTCNT\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDRSTCNT.STATUSColumn] = value;
+                }
+            }
+
+            public bool IsSTATUSNull() {
+                return this.IsNull(this.tableRDRSTCNT.STATUSColumn);
             }
 
             public long PARTCODE {

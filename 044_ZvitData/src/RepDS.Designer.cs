@@ -1121,7 +1121,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public CARDFULLRow AddCARDFULLRow(long CODE, global::System.DateTime CRTDATE, string CRTUSER, string DOCID, string DOCNAME, byte FLAGS, long FORM, long IDPARENT, string MODUSER, int PACKPRNT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTT, global::System.DateTime MODDATE, int STATUS) {
+            public CARDFULLRow AddCARDFULLRow(long CODE, global::System.DateTime CRTDATE, int CRTUSER, string DOCID, string DOCNAME, byte FLAGS, long FORM, long IDPARENT, int MODUSER, int PACKPRNT, global::System.DateTime PERDATE, int PERTYPE, int SENDSTT, global::System.DateTime MODDATE, int STATUS) {
                 CARDFULLRow rowCARDFULLRow = ((CARDFULLRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -1185,7 +1185,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCRTDATE);
-                this.columnCRTUSER = new global::System.Data.DataColumn("CRTUSER", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCRTUSER = new global::System.Data.DataColumn("CRTUSER", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCRTUSER);
                 this.columnDOCID = new global::System.Data.DataColumn("DOCID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDOCID);
@@ -1197,7 +1197,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columnFORM);
                 this.columnIDPARENT = new global::System.Data.DataColumn("IDPARENT", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDPARENT);
-                this.columnMODUSER = new global::System.Data.DataColumn("MODUSER", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnMODUSER = new global::System.Data.DataColumn("MODUSER", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnMODUSER);
                 this.columnPACKPRNT = new global::System.Data.DataColumn("PACKPRNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPACKPRNT);
@@ -3828,10 +3828,10 @@ namespace ZvitData {
                 }
             }
 
-            public string CRTUSER {
+            public int CRTUSER {
                 get {
                     try {
-                        return ((string)(this[this.tableCARDFULL.CRTUSERColumn]));
+                        return ((int)(this[this.tableCARDFULL.CRTUSERColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTUSER\' в таблице \'CARDFULL\' равно DBNull.", e);
@@ -3912,10 +3912,10 @@ namespace ZvitData {
                 }
             }
 
-            public string MODUSER {
+            public int MODUSER {
                 get {
                     try {
-                        return ((string)(this[this.tableCARDFULL.MODUSERColumn]));
+                        return ((int)(this[this.tableCARDFULL.MODUSERColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'MODUSER\' в таблице \'CARDFULL\' равно DBNull.", e);

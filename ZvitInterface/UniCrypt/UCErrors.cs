@@ -2,8 +2,11 @@ using System;
 
 namespace ZvitInterface.UniCrypt
 {
-	public enum UCErrors
+	/// <summary>
+	/// The return codes of the signing library's calls, as the callers compare the int results with them.
+	/// </summary>
+	public static class UCErrors
 	{
-		SC_ERR_NO_ERROR,
+		public const int SC_ERR_NO_ERROR = 0;
 	}
 }

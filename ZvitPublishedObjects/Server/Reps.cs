@@ -1385,6 +1385,16 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetUReadOp(ureadDocType, userID, cardCode);
 		}
 
+		public System.Data.DataTable GetUReadOpByCrtUser(long userID, long ownerUserId, long firm)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void UpdateUReadByCrtUser(long userID, long ownerUserId, bool read)
+		{
+			throw new NotImplementedException();
+		}
+
 		public System.Collections.Generic.List<long> GetUnusualPacketDocsWithoutCurrent(long cardCode)
 		{
 			throw new NotImplementedException();

@@ -14,6 +14,7 @@ using ZvitShared.MailFiltering;
 using ZvitShared.Mechanics;
 using MessageParsing = ZvitShared.MessageParsing;
 using ZvitShared.Helpers;
+using Resource = ZvitShared.Resource;
 
 namespace EvreTix.Mail
 {
