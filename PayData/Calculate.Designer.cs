@@ -494,6 +494,14 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CALCEVDataTable : global::System.Data.TypedTableBase<CALCEVRow> {
+            private global::System.Data.DataColumn columnEVNUT;
+
+            private global::System.Data.DataColumn columnEVYUT;
+
+            private global::System.Data.DataColumn columnEVZUT;
+
+            private global::System.Data.DataColumn columnDT_RP;
+
 
             private global::System.Data.DataColumn columnEVN;
 
@@ -549,6 +557,30 @@ namespace PayData {
             public global::System.Data.DataColumn EVZColumn {
                 get {
                     return this.columnEVZ;
+                }
+            }
+
+            public global::System.Data.DataColumn DT_RPColumn {
+                get {
+                    return this.columnDT_RP;
+                }
+            }
+
+            public global::System.Data.DataColumn EVZUTColumn {
+                get {
+                    return this.columnEVZUT;
+                }
+            }
+
+            public global::System.Data.DataColumn EVYUTColumn {
+                get {
+                    return this.columnEVYUT;
+                }
+            }
+
+            public global::System.Data.DataColumn EVNUTColumn {
+                get {
+                    return this.columnEVNUT;
                 }
             }
 
@@ -609,6 +641,10 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnEVNUT = base.Columns["EVNUT"];
+                this.columnEVYUT = base.Columns["EVYUT"];
+                this.columnEVZUT = base.Columns["EVZUT"];
+                this.columnDT_RP = base.Columns["DT_RP"];
                 this.columnEVN = base.Columns["EVN"];
                 this.columnEVY = base.Columns["EVY"];
                 this.columnEVZ = base.Columns["EVZ"];
@@ -617,6 +653,14 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnEVNUT = new global::System.Data.DataColumn("EVNUT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEVNUT);
+                this.columnEVYUT = new global::System.Data.DataColumn("EVYUT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEVYUT);
+                this.columnEVZUT = new global::System.Data.DataColumn("EVZUT", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEVZUT);
+                this.columnDT_RP = new global::System.Data.DataColumn("DT_RP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDT_RP);
                 this.columnEVN = new global::System.Data.DataColumn("EVN", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEVN);
                 this.columnEVY = new global::System.Data.DataColumn("EVY", typeof(double), null, global::System.Data.MappingType.Element);
@@ -1086,25 +1130,25 @@ namespace PayData {
                 base.Columns.Add(this.columnDT_RP);
                 this.columnDT_UP = new global::System.Data.DataColumn("DT_UP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_UP);
-                this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnCDVO = new global::System.Data.DataColumn("CDVO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCDVO);
                 this.columnDT_BEG = new global::System.Data.DataColumn("DT_BEG", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_BEG);
                 this.columnDT_END = new global::System.Data.DataColumn("DT_END", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_END);
-                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
-                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
-                this.columnPLANDAYS = new global::System.Data.DataColumn("PLANDAYS", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnPLANDAYS = new global::System.Data.DataColumn("PLANDAYS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLANDAYS);
-                this.columnPLANHOURS = new global::System.Data.DataColumn("PLANHOURS", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnPLANHOURS = new global::System.Data.DataColumn("PLANHOURS", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLANHOURS);
-                this.columnRPERCENT = new global::System.Data.DataColumn("RPERCENT", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRPERCENT = new global::System.Data.DataColumn("RPERCENT", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRPERCENT);
-                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(decimal), null, global::System.Data.MappingType.Element);
+                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
-                this.columnRSUMCALC = new global::System.Data.DataColumn("RSUMCALC", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRSUMCALC = new global::System.Data.DataColumn("RSUMCALC", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUMCALC);
                 this.columnNEXTMONTH = new global::System.Data.DataColumn("NEXTMONTH", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNEXTMONTH);
@@ -1128,7 +1172,7 @@ namespace PayData {
                 base.Columns.Add(this.columnSTATUSIMPORT);
                 this.columnCODEPOSTVO = new global::System.Data.DataColumn("CODEPOSTVO", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODEPOSTVO);
-                this.columnPLANREVENUE = new global::System.Data.DataColumn("PLANREVENUE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPLANREVENUE = new global::System.Data.DataColumn("PLANREVENUE", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPLANREVENUE);
             }
 
@@ -1895,6 +1939,16 @@ namespace PayData {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class CALCPERIODDataTable : global::System.Data.TypedTableBase<CALCPERIODRow> {
+            private global::System.Data.DataColumn columnCODEPOSTVO;
+
+            private global::System.Data.DataColumn columnEXPLAN;
+
+            private global::System.Data.DataColumn columnTMPHOURS;
+
+            private global::System.Data.DataColumn columnTMPDAYS;
+
+            private global::System.Data.DataColumn columnPERIOD;
+
             private global::System.Data.DataColumn columnDT_UP;
 
 
@@ -1961,6 +2015,36 @@ namespace PayData {
                 }
             }
 
+            public global::System.Data.DataColumn PERIODColumn {
+                get {
+                    return this.columnPERIOD;
+                }
+            }
+
+            public global::System.Data.DataColumn TMPDAYSColumn {
+                get {
+                    return this.columnTMPDAYS;
+                }
+            }
+
+            public global::System.Data.DataColumn TMPHOURSColumn {
+                get {
+                    return this.columnTMPHOURS;
+                }
+            }
+
+            public global::System.Data.DataColumn EXPLANColumn {
+                get {
+                    return this.columnEXPLAN;
+                }
+            }
+
+            public global::System.Data.DataColumn CODEPOSTVOColumn {
+                get {
+                    return this.columnCODEPOSTVO;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2018,6 +2102,11 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
+                this.columnCODEPOSTVO = base.Columns["CODEPOSTVO"];
+                this.columnEXPLAN = base.Columns["EXPLAN"];
+                this.columnTMPHOURS = base.Columns["TMPHOURS"];
+                this.columnTMPDAYS = base.Columns["TMPDAYS"];
+                this.columnPERIOD = base.Columns["PERIOD"];
                 this.columnDT_UP = base.Columns["DT_UP"];
                 this.columnDAYS = base.Columns["DAYS"];
                 this.columnHOURS = base.Columns["HOURS"];
@@ -2027,13 +2116,23 @@ namespace PayData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                this.columnCODEPOSTVO = new global::System.Data.DataColumn("CODEPOSTVO", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCODEPOSTVO);
+                this.columnEXPLAN = new global::System.Data.DataColumn("EXPLAN", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnEXPLAN);
+                this.columnTMPHOURS = new global::System.Data.DataColumn("TMPHOURS", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTMPHOURS);
+                this.columnTMPDAYS = new global::System.Data.DataColumn("TMPDAYS", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTMPDAYS);
+                this.columnPERIOD = new global::System.Data.DataColumn("PERIOD", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPERIOD);
                 this.columnDT_UP = new global::System.Data.DataColumn("DT_UP", typeof(System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_UP);
                 this.columnDAYS = new global::System.Data.DataColumn("DAYS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDAYS);
-                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
-                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
             }
 
@@ -4130,6 +4229,94 @@ namespace PayData {
                 this.tableCALCEV = ((CALCEVDataTable)(this.Table));
             }
 
+            public double EVNUT {
+                get {
+                    try {
+                        return ((double)(this[this.tableCALCEV.EVNUTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVNUT\' в таблице \'CALCEV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCEV.EVNUTColumn] = value;
+                }
+            }
+
+            public bool IsEVNUTNull() {
+                return this.IsNull(this.tableCALCEV.EVNUTColumn);
+            }
+
+            public void SetEVNUTNull() {
+                this[this.tableCALCEV.EVNUTColumn] = global::System.Convert.DBNull;
+            }
+
+            public double EVYUT {
+                get {
+                    try {
+                        return ((double)(this[this.tableCALCEV.EVYUTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVYUT\' в таблице \'CALCEV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCEV.EVYUTColumn] = value;
+                }
+            }
+
+            public bool IsEVYUTNull() {
+                return this.IsNull(this.tableCALCEV.EVYUTColumn);
+            }
+
+            public void SetEVYUTNull() {
+                this[this.tableCALCEV.EVYUTColumn] = global::System.Convert.DBNull;
+            }
+
+            public double EVZUT {
+                get {
+                    try {
+                        return ((double)(this[this.tableCALCEV.EVZUTColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EVZUT\' в таблице \'CALCEV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCEV.EVZUTColumn] = value;
+                }
+            }
+
+            public bool IsEVZUTNull() {
+                return this.IsNull(this.tableCALCEV.EVZUTColumn);
+            }
+
+            public void SetEVZUTNull() {
+                this[this.tableCALCEV.EVZUTColumn] = global::System.Convert.DBNull;
+            }
+
+            public global::System.DateTime DT_RP {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableCALCEV.DT_RPColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DT_RP\' в таблице \'CALCEV\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCEV.DT_RPColumn] = value;
+                }
+            }
+
+            public bool IsDT_RPNull() {
+                return this.IsNull(this.tableCALCEV.DT_RPColumn);
+            }
+
+            public void SetDT_RPNull() {
+                this[this.tableCALCEV.DT_RPColumn] = global::System.Convert.DBNull;
+            }
+
             public double EVN {
                 get {
                     try {
@@ -4279,10 +4466,10 @@ namespace PayData {
                 }
             }
 
-            public string CDVO {
+            public int CDVO {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.CDVOColumn]));
+                        return ((int)(this[this.tableCALCPAPER.CDVOColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CDVO\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4321,10 +4508,10 @@ namespace PayData {
                 }
             }
 
-            public decimal DAYS {
+            public int DAYS {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCALCPAPER.DAYSColumn]));
+                        return ((int)(this[this.tableCALCPAPER.DAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4335,10 +4522,10 @@ namespace PayData {
                 }
             }
 
-            public decimal HOURS {
+            public double HOURS {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCALCPAPER.HOURSColumn]));
+                        return ((double)(this[this.tableCALCPAPER.HOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4349,10 +4536,10 @@ namespace PayData {
                 }
             }
 
-            public decimal PLANDAYS {
+            public int PLANDAYS {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCALCPAPER.PLANDAYSColumn]));
+                        return ((int)(this[this.tableCALCPAPER.PLANDAYSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANDAYS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4363,10 +4550,10 @@ namespace PayData {
                 }
             }
 
-            public decimal PLANHOURS {
+            public double PLANHOURS {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCALCPAPER.PLANHOURSColumn]));
+                        return ((double)(this[this.tableCALCPAPER.PLANHOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANHOURS\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4377,10 +4564,10 @@ namespace PayData {
                 }
             }
 
-            public string RPERCENT {
+            public double RPERCENT {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.RPERCENTColumn]));
+                        return ((double)(this[this.tableCALCPAPER.RPERCENTColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RPERCENT\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4391,10 +4578,10 @@ namespace PayData {
                 }
             }
 
-            public decimal RSUM {
+            public double RSUM {
                 get {
                     try {
-                        return ((decimal)(this[this.tableCALCPAPER.RSUMColumn]));
+                        return ((double)(this[this.tableCALCPAPER.RSUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4405,10 +4592,10 @@ namespace PayData {
                 }
             }
 
-            public string RSUMCALC {
+            public double RSUMCALC {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.RSUMCALCColumn]));
+                        return ((double)(this[this.tableCALCPAPER.RSUMCALCColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUMCALC\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -4573,10 +4760,10 @@ namespace PayData {
                 }
             }
 
-            public string PLANREVENUE {
+            public double PLANREVENUE {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPER.PLANREVENUEColumn]));
+                        return ((double)(this[this.tableCALCPAPER.PLANREVENUEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PLANREVENUE\' в таблице \'CALCPAPER\' равно DBNull.", e);
@@ -5943,6 +6130,116 @@ namespace PayData {
                 this.tableCALCPERIOD = ((CALCPERIODDataTable)(this.Table));
             }
 
+            public long CODEPOSTVO {
+                get {
+                    try {
+                        return ((long)(this[this.tableCALCPERIOD.CODEPOSTVOColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CODEPOSTVO\' в таблице \'CALCPERIOD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPERIOD.CODEPOSTVOColumn] = value;
+                }
+            }
+
+            public bool IsCODEPOSTVONull() {
+                return this.IsNull(this.tableCALCPERIOD.CODEPOSTVOColumn);
+            }
+
+            public void SetCODEPOSTVONull() {
+                this[this.tableCALCPERIOD.CODEPOSTVOColumn] = global::System.Convert.DBNull;
+            }
+
+            public string EXPLAN {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPERIOD.EXPLANColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'EXPLAN\' в таблице \'CALCPERIOD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPERIOD.EXPLANColumn] = value;
+                }
+            }
+
+            public bool IsEXPLANNull() {
+                return this.IsNull(this.tableCALCPERIOD.EXPLANColumn);
+            }
+
+            public void SetEXPLANNull() {
+                this[this.tableCALCPERIOD.EXPLANColumn] = global::System.Convert.DBNull;
+            }
+
+            public double TMPHOURS {
+                get {
+                    try {
+                        return ((double)(this[this.tableCALCPERIOD.TMPHOURSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPHOURS\' в таблице \'CALCPERIOD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPERIOD.TMPHOURSColumn] = value;
+                }
+            }
+
+            public bool IsTMPHOURSNull() {
+                return this.IsNull(this.tableCALCPERIOD.TMPHOURSColumn);
+            }
+
+            public void SetTMPHOURSNull() {
+                this[this.tableCALCPERIOD.TMPHOURSColumn] = global::System.Convert.DBNull;
+            }
+
+            public short TMPDAYS {
+                get {
+                    try {
+                        return ((short)(this[this.tableCALCPERIOD.TMPDAYSColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'TMPDAYS\' в таблице \'CALCPERIOD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPERIOD.TMPDAYSColumn] = value;
+                }
+            }
+
+            public bool IsTMPDAYSNull() {
+                return this.IsNull(this.tableCALCPERIOD.TMPDAYSColumn);
+            }
+
+            public void SetTMPDAYSNull() {
+                this[this.tableCALCPERIOD.TMPDAYSColumn] = global::System.Convert.DBNull;
+            }
+
+            public string PERIOD {
+                get {
+                    try {
+                        return ((string)(this[this.tableCALCPERIOD.PERIODColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PERIOD\' в таблице \'CALCPERIOD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCALCPERIOD.PERIODColumn] = value;
+                }
+            }
+
+            public bool IsPERIODNull() {
+                return this.IsNull(this.tableCALCPERIOD.PERIODColumn);
+            }
+
+            public void SetPERIODNull() {
+                this[this.tableCALCPERIOD.PERIODColumn] = global::System.Convert.DBNull;
+            }
+
             public System.DateTime DT_UP {
                 get {
                     try {
@@ -5979,10 +6276,10 @@ namespace PayData {
                 }
             }
 
-            public int HOURS {
+            public double HOURS {
                 get {
                     try {
-                        return ((int)(this[this.tableCALCPERIOD.HOURSColumn]));
+                        return ((double)(this[this.tableCALCPERIOD.HOURSColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HOURS\' в таблице \'CALCPERIOD\' равно DBNull.", e);
@@ -5993,10 +6290,10 @@ namespace PayData {
                 }
             }
 
-            public int RSUM {
+            public double RSUM {
                 get {
                     try {
-                        return ((int)(this[this.tableCALCPERIOD.RSUMColumn]));
+                        return ((double)(this[this.tableCALCPERIOD.RSUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM\' в таблице \'CALCPERIOD\' равно DBNull.", e);

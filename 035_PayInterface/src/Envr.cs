@@ -733,7 +733,9 @@ namespace PayInterface
             /// </summary>
             OFF = 5, NODATA, EXISTS, OFFICIALHOLIDAY, OFFICIALHOLIDAY2, PNIGHT, HDT_SATURDAY, HDT_VACATION, PRE_HOLIDAY,
             EMPTY, NIGHT, DAY, WORK_AFTER_WORK, rg_work_day, rg_holiday, rg_weekday, rg_holidayPrior, DAY_HOLIDAY,
-            DAY_HOLIDAY_PUBLIC, DAY_WORKTIME_ABSENT
+            DAY_HOLIDAY_PUBLIC, DAY_WORKTIME_ABSENT,
+            /// <summary>The calculation engine's names: a working day under two more names, then the next free numbers.</summary>
+            RABOCH_DAY = WORK, Work = WORK, PREAZN = 25, SOCPREAZN
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace PayInterface
         long InsertVo(long code, long person, int voType, DateTime dtRp, DateTime dtUp, int cdvo, int days, double hours, double rpercent,
             double rsum, bool hand, string explan, double sumcalc, int privilage, double rsumprivilage, double rsum1, double rsum2, int isstorno,
             int idpost, int board, int plandays, double planhours, double planrevenue, int associated, int tmpdays, double tmphours,
-            DateTime dtBeg, DateTime dtEnd, DateTime dtBegnext, DateTime dtEndnext, int intt, DateTime dtPay, int cdmethod, long codegroup, string nummedcertif,
-            DateTime dt_storno);
+            DateTime dtBeg, DateTime dtEnd, DateTime dtBegnext, DateTime dtEndnext, int intt, DateTime dtPay, int cdmethod, long codegroup, string nummedcertif = null,
+            DateTime dt_storno = default(DateTime));
 
         /// <summary>
         /// Same as the full InsertVo but also takes rsum20, declared here as int while the other
@@ -32,7 +32,7 @@ namespace PayInterface
             double rsum, bool hand, string explan, double sumcalc, int privilage, double rsumprivilage, double rsum1, double rsum2, int isstorno,
             int idpost, int board, int plandays, double planhours, double planrevenue, int associated, int tmpdays, double tmphours,
             DateTime dtBeg, DateTime dtEnd, DateTime dtBegnext, DateTime dtEndnext, int intt, DateTime dtPay, int cdmethod, long codegroup, string nummedcertif, int rsum20,
-            DateTime dt_storno);
+            DateTime dt_storno = default(DateTime));
 
         /// <summary>
         /// Shorter insert; dtBeg and dtEnd default to DateTime.MinValue, so callers that omit them

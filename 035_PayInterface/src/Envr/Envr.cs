@@ -67,7 +67,13 @@ namespace PayInterface.Envr
 		CALCPAPER_ADD, CALCPAPER_ADMIN, LEAVE_NESH, VOC_IM, VO_NUM_BY_VAC, VO_NUM_BY_BOLN_ANTIDOT,
 		VO_NUM_BY_BOLN_CH_OLD, VO_NUM_BY_BOLN_OLD, VO_NUM_BY_DPP, PLUS_RANK, PLUS_GOROD, CATEG, INTENSCE, APROF, _22,
 		_23, SalaryCPH, StavkaT, StudStavkaT, TECH_VAKANTION, CodeAvans, CodeAlimony, CodeIntpay, CodeAllNach, VO_22,
-		VO_23, NORM, EPV, KASSA, WOB126, WOB123, WOB111
+		VO_23, NORM, EPV, KASSA, WOB126, WOB123, WOB111,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the same codes under other names, then the next free numbers in the order the files first name them.
+		/// </summary>
+		MAT_HELP = MATHELP, SICK = LIC,
+		OAMOUNT = 613, EVZЕмп, EVYМn, EVNЕвн, VO_PRICH, VO_NODOPL, VO_CALENDAR, PRESENTONCE, DEATH_FAMILY_HELP, BALANCE, ZAR,
+		UCH_NAS, GOD, FSS, ESV, DR_TRUD, DOG, INCOME_NDFL
 	}
 
 	/// <summary>
@@ -93,7 +99,11 @@ namespace PayInterface.Envr
 		/// numbers, in the order the files first name them.
 		/// </summary>
 		VOC_RECEIPT = 55, VOC_BOOKKEEPING, NULL, FORMULA, FUNCTION, VO_DOC, COMPUTATION, TYPE_RD, CLASS_COEF_VO, ZVO,
-		NOTDEFINED, VT__SICK, VT__TRAVEL, VT__HOLIDAY_YR, Prognoz, ALL, VO_UNKNOWN, VO_ALL
+		NOTDEFINED, VT__SICK, VT__TRAVEL, VT__HOLIDAY_YR, Prognoz, ALL, VO_UNKNOWN, VO_ALL,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the next free numbers in the order the files first name them.
+		/// </summary>
+		VO_CALC = 73, VO_RECALC, VO_PAY, VO_PRWORK, ESV, _Vo
 	}
 
 	/// <summary>
@@ -316,8 +326,12 @@ namespace PayInterface.Envr
         /// <summary>
         /// The names the server's hot reference books use, by the tables they read (ZRPHBCHPENS, ZRPHBCHEMPLOY, ...).
         /// </summary>
-        CHPACK = SPR_PENS, CHEMPLOYM = SPR_EMPLOY, CHEVFATALITY = SPR_FATALITY, CHSOCINS = SPR_SOCINS
-    }
+        CHPACK = SPR_PENS, CHEMPLOYM = SPR_EMPLOY, CHEVFATALITY = SPR_FATALITY, CHSOCINS = SPR_SOCINS,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the next free numbers in the order the files first name them.
+		/// </summary>
+		PENS_STRAX = 4, SPR_818
+	}
 
     /// <summary>
     /// Константы определенных первым числом (номером)
@@ -341,8 +355,13 @@ namespace PayInterface.Envr
         MAXFOT = SPR_MAXFOT, GLOBAL_MAXFOT = SPR_MAXFOT, MINSLR = SPR_MINSLR, MAXSLR = SPR_MINTAX, MINZP = SPR_MINWAGE,
         STAVKA_MIN_ZP = SPR_MINWAGE, OBLPP = SPR_PERCPRIV, MINTS = SPR_MINSLR_HOUR,
         /// <summary>The book whose value × 1.4 (rounded to 10) is the yearly limit of the tax social privilege income (CalcZvit.FillForm2011).</summary>
-        TITAREAGLB = 7
-    }
+        TITAREAGLB = 7,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the minimal salary and its hourly form under other names, then the next free numbers in the order the files first name them.
+		/// </summary>
+		ZARPLATA_MIN = SPR_MINSLR, ZARPLATA_MIN_HOUR = SPR_MINSLR_HOUR,
+		PROG_MIN_BY_PERS = 8, BOUND_RATE, TAX_INN_FOT, POHRDOHMIN, IS_PILGA
+	}
 
     //Унаследованные типы начислений и удержаний
     [Obsolete]
@@ -383,7 +402,12 @@ namespace PayInterface.Envr
 		MANUAL_COUNT = 12, WRK_COUNT, WRK_NIGHT, NORMP, MANUAL_NIGHT, EXTRAHOUR, HANDHOLIDAY, NODOP, NORMHOUR,
 		NOTWORK, HALFWT, ONSICK, UNJUSTABS, DOWNTIME, VALUE_1, VALUE_1NIGHT, SUPERNORMAL, NULL, NT_Overtime,
 		N_HOUR_DAY_NIGHT, N_HOUR_EVENING_NIGHT, N_HOUR_NORM, N_HOUR_ZERO, N_HOUR_SHORT, N_HOUR_TB, NH_DAY,
-		NH_SATURDAY, NH_SUNDAY, NH_FACT, NH_OVERTIME, PRE_HOLIDAY
+		NH_SATURDAY, NH_SUNDAY, NH_FACT, NH_OVERTIME, PRE_HOLIDAY,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the same hours under other names, then the next free numbers in the order the files first name them.
+		/// </summary>
+		NIGHT_BEGIN = H_NIGHT_BEG, NIGHT_END = H_NIGHT_END, OVERHOURS = H_OVERWORK,
+		NORMAL = 43, RESERVE, NORM, h6, HAND_WEEKEND, HAND_HOLIDAY, lZPPDSkor
 	}
 
 	public enum TExpDbfType
@@ -415,7 +439,11 @@ namespace PayInterface.Envr
 		CALC_FULL = 1,
 		CALC_SELECTIVE,
 		CALC_EXPLAN,
-		CALC_LIST
+		CALC_LIST,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the next free numbers in the order the files first name them.
+		/// </summary>
+		ENDVACESC_Grid = 5, ENDVACESC_SaveData, ONE_CDVO, PREDVIDRAHUNOK, CalcPlan
 	}
 
 	/// <summary>
@@ -426,7 +454,11 @@ namespace PayInterface.Envr
 		mdVO = 1,
 		mdFUND,
 		mdPOSTINGVO,
-		mdPOSTINGFUND
+		mdPOSTINGFUND,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: UNDEFINED the mode of no calculation yet (VBScriptParams.Init), then the next free number.
+		/// </summary>
+		UNDEFINED = 0, RECALC = 5
 	}
 
 	public enum CALC_TYPE
@@ -434,7 +466,11 @@ namespace PayInterface.Envr
 		CALC_VO = 1,
 		CALC_FUND,
 		HAND_VO,
-		HAND_FUND
+		HAND_FUND,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the calculated kinds of pay (VO, CALC, BASE, PERSON), the calculated funds (FUND), the hand-entered records (MASTER, LIKVID_VO: the records UpdateVo rewrites beside the calculated ones).
+		/// </summary>
+		VO = CALC_VO, CALC = CALC_VO, BASE = CALC_VO, PERSON = CALC_VO, FUND = CALC_FUND, MASTER = HAND_VO, LIKVID_VO = HAND_VO
 	}
 
 	public enum POSTING_TYPE
@@ -476,7 +512,11 @@ namespace PayInterface.Envr
 		/// numbers, in the order the files first name them.
 		/// </summary>
 		NOTUSERHAND = 5, IMPORT, SCHEME, STD, GRAPHIC, Time, RB_RESULT, RB_PERIOD_ALL, RST_CALC, ACTUAL, Issue,
-		Required, RB_TYPE_FOR30DAYS, CALCULATE_BOARD, CALC, PAYDOC, REVENUE, RB_BOARD
+		Required, RB_TYPE_FOR30DAYS, CALCULATE_BOARD, CALC, PAYDOC, REVENUE, RB_BOARD,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the next free numbers in the order the files first name them.
+		/// </summary>
+		NORMAL = 23, NORM_HOUR, FACT, FREE_TIME, RB_CALC, RB_RENUM, UNIT
 	}
 
 	/// <summary>
@@ -491,7 +531,11 @@ namespace PayInterface.Envr
 		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
 		/// numbers, in the order the files first name them.
 		/// </summary>
-		NEWREC = 3, Polny
+		NEWREC = 3, Polny,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the same kinds under other names.
+		/// </summary>
+		CALC_MANUAL = CALC_HAND, NEW = NEWREC
 	}
 
 	public enum TRecalc
@@ -500,7 +544,11 @@ namespace PayInterface.Envr
 		/// Numbered from 1.
 		/// </summary>
 		dtDed = 1,
-		dtFund
+		dtFund,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the next free numbers in the order the files first name them.
+		/// </summary>
+		RECALC_SCHET = 3, RECALC_SOG, BY_PERSON
 	}
 
 
@@ -537,7 +585,11 @@ namespace PayInterface.Envr
 		/// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
 		/// numbers, in the order the files first name them.
 		/// </summary>
-		IS_Vyp_Dni = 4
+		IS_Vyp_Dni = 4,
+		/// <summary>
+		/// Names the calculation engine (036's VBApplication) uses: the same roles under other names (IsStornoExistM/D/S: main, detail, storno).
+		/// </summary>
+		MASTER = TSR_MASTER, DETAIL = TSR_DETAIL, MAIN = TSR_MASTER, DET = TSR_DETAIL, SCHET = TSR_STORNO
 	}
 
 

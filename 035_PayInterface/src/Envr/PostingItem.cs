@@ -183,5 +183,22 @@ namespace PayInterface.Envr
             // CALC_SUM, so Post_calc holds one of those two values.
             this.post_calc = (POSTING_SUM)(ppost_calc == (short)POSTING_SUM.ABS_SUM ? (short)POSTING_SUM.ABS_SUM : (short)POSTING_SUM.CALC_SUM);
         }
+    
+        /// <summary>
+        /// A posting template's type (ZRPHBPOSTING.POST_TYPE) as the calculation scripts add one (AddPostingHB): the
+        /// next free number, none stored.
+        /// </summary>
+        public enum POST_TYPE_CODE
+        {
+            HOZR
+        }
+
+        /// <summary>
+        /// A posting template's group (ZRPHBPOSTING.POST_SUBDIV) as the calculation scripts add one: the next free number.
+        /// </summary>
+        public enum GROUP_TYPE_CODE
+        {
+            DF
+        }
     }
 }

@@ -286,5 +286,15 @@ namespace PayInterface.Envr
             this.ischange = 0;
         }
         #endregion
+    
+        /// <summary>
+        /// The parameters of a kind of pay the calculation asks by name (GetVoByParam): the income that the single
+        /// contribution and the income tax take; the next free numbers, none stored.
+        /// </summary>
+        public enum VO_PARAMS
+        {
+            ESV,
+            NDFL
+        }
     }
 }

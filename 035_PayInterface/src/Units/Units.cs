@@ -11,7 +11,9 @@ namespace PayInterface.Units
         /// <summary>
         /// The names the server's environment uses: not dismissed by the month, dismissed in it, dismissed before it.
         /// </summary>
-        ACTIVE = stWORKING, IN = stDISMISSING, OUT = stDISMISSED
+        ACTIVE = stWORKING, IN = stDISMISSING, OUT = stDISMISSED,
+        /// <summary>The calculation engine's name of a non-resident: the next free number.</summary>
+        NOT_RESIDENT = 3
     }
 
     /// <summary>
@@ -38,6 +40,8 @@ namespace PayInterface.Units
         /// The same items as the windows name them by what they load: a person's seniority (taken as LICSENIORITYDataTable),
         /// funds (a fund's unit) and charges (loaded into the charges).
         /// </summary>
-        ZRP_SENIORITY = SENIORITY, LS_SENIORITY_P1 = SENIORITY, PFUND = FUND, UNIT_LICSCH = CHARGE
+        ZRP_SENIORITY = SENIORITY, LS_SENIORITY_P1 = SENIORITY, PFUND = FUND, UNIT_LICSCH = CHARGE,
+        /// <summary>The categories of insured persons (the calculation reads them as LICCATZODataTable).</summary>
+        ZO = CATZO
     }
 }

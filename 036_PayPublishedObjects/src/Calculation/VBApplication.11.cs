@@ -549,7 +549,7 @@ namespace PayPublishedObjects.Calculation
             }
         }
         // получить сумму дней наиболее эффективным способом
-        public Int32 GetCountDaysVos(Double person, DateTime dt_beg, DateTime dt_end, List<Int32> lstCdVo, Int32 num)
+        public Int32 GetCountDaysVos(Double person, DateTime dt_beg, DateTime dt_end, List<Int32> lstCdVo, Int32 num = 0)
         {
             Int32 days = 0;
             Double hours = 0;
@@ -557,7 +557,7 @@ namespace PayPublishedObjects.Calculation
             return days;
         }
         // получить сумму часов
-        public Double GetCountHoursVos(Double person, DateTime dt_beg, DateTime dt_end, List<Int32> lstCdVo, Int32 num)
+        public Double GetCountHoursVos(Double person, DateTime dt_beg, DateTime dt_end, List<Int32> lstCdVo, Int32 num = 0)
         {
             Int32 days = 0;
             Double hours = 0;

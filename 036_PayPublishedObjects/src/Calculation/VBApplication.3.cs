@@ -292,7 +292,7 @@ namespace PayPublishedObjects.Calculation
                           double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue, int associated,
                           int tmpdays, double tmphours, DateTime dt_beg, DateTime dt_end, DateTime dt_begnext, DateTime dt_endnext, int intt, double codegroup, String nummedcertif)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, ParamsVo.iVoType, dt_rp,
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays, 
                       planhours, planrevenue, associated, tmpdays, tmphours, dt_beg, dt_end, dt_begnext, dt_endnext, intt, GetInitVo(cdvo, 308) ? DateTime.MinValue : dt_rp, ParamsVo.iCdMethod, (long)codegroup, nummedcertif);
 
@@ -304,7 +304,7 @@ namespace PayPublishedObjects.Calculation
                           double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue, int associated,
                           int tmpdays, double tmphours, DateTime dt_beg, DateTime dt_end, DateTime dt_begnext, DateTime dt_endnext, int intt, double codegroup)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, ParamsVo.iVoType, dt_rp,
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays, 
                       planhours, planrevenue, associated, tmpdays, tmphours, dt_beg, dt_end, dt_begnext, dt_endnext, intt, GetInitVo(cdvo, 308) ? DateTime.MinValue : dt_rp, ParamsVo.iCdMethod, (long)codegroup);
 
@@ -316,7 +316,7 @@ namespace PayPublishedObjects.Calculation
                           double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue, int associated,
                           int tmpdays, double tmphours, DateTime dt_beg, DateTime dt_end, DateTime dt_begnext, DateTime dt_endnext, int intt, double codegroup, int rsum20)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVoRS20(0, (long)person, ParamsVo.iVoType, dt_rp,
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVoRS20(0, (long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays,
                       planhours, planrevenue, associated, tmpdays, tmphours, dt_beg, dt_end, dt_begnext, dt_endnext, intt, GetInitVo(cdvo, 308) ? DateTime.MinValue : dt_rp, ParamsVo.iCdMethod, (long)codegroup,"", rsum20);
 
@@ -328,7 +328,7 @@ namespace PayPublishedObjects.Calculation
                           double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue, int associated,
                           int tmpdays, double tmphours, DateTime dt_beg, DateTime dt_end, DateTime dt_begnext, DateTime dt_endnext, int intt, double codegroup, DateTime dt_storno)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, ParamsVo.iVoType, dt_rp,
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays,
                       planhours, planrevenue, associated, tmpdays, tmphours, dt_beg, dt_end, dt_begnext, dt_endnext, intt, GetInitVo(cdvo, 308) ? DateTime.MinValue : dt_rp, ParamsVo.iCdMethod, (long)codegroup, "", dt_storno);
 
@@ -343,7 +343,7 @@ namespace PayPublishedObjects.Calculation
         public double InsertVoEx(double person, DateTime dt_rp, DateTime dt_up, int cdvo, int days, double hours, double rpercent, double rsum, bool hand, string explan, double rsumcalc, int privilage,
             double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, ParamsVo.iVoType, dt_rp, 
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, (int)ParamsVo.iVoType, dt_rp, 
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays, planhours, planrevenue, ParamsVo.dtPay, ParamsVo.iCdMethod, 0);
 
             Envr._Calculation.SetCalc(CALC_TYPE.VO, cdvo, res, ParamsVo.iCodePostVo, dt_up, rsum, rsumcalc);
@@ -353,7 +353,7 @@ namespace PayPublishedObjects.Calculation
         public double InsertVoEx(double person, DateTime dt_rp, DateTime dt_up, int cdvo, int days, double hours, double rpercent, double rsum, bool hand, string explan, double rsumcalc, int privilage,
             double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue, DateTime dt_beg, DateTime dt_end, DateTime dt_begnext, DateTime dt_endnext)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, ParamsVo.iVoType, dt_rp,
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays, planhours, planrevenue, ParamsVo.dtPay, ParamsVo.iCdMethod, 0, dt_beg, dt_end, dt_begnext, dt_endnext);
 
             Envr._Calculation.SetCalc(CALC_TYPE.VO, cdvo, res, ParamsVo.iCodePostVo, dt_up, rsum, rsumcalc);
@@ -363,14 +363,14 @@ namespace PayPublishedObjects.Calculation
         public bool ContainsVo(double person, DateTime dt_rp, DateTime dt_up, int cdvo, int days, double hours, double rpercent, double rsum, bool hand, string explan, double rsumcalc,
                                int privilage, double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue)
         {
-            return (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).ContainsVo((long)person, ParamsVo.iVoType, dt_rp,
+            return (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).ContainsVo((long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays, planhours, planrevenue, ParamsVo.dtPay, ParamsVo.iCdMethod, 0);
         }
 
         public double InsertVoEx(double person, DateTime dt_rp, DateTime dt_up, int cdvo, int days, double hours, double rpercent, double rsum, bool hand, string explan, double rsumcalc, int privilage,
                                double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue, double rsum20)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, ParamsVo.iVoType, dt_rp,
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays, planhours, planrevenue, ParamsVo.dtPay, ParamsVo.iCdMethod, 0, rsum20);
 
             Envr._Calculation.SetCalc(CALC_TYPE.VO, cdvo, res, ParamsVo.iCodePostVo, dt_up, rsum, rsumcalc);
@@ -380,7 +380,7 @@ namespace PayPublishedObjects.Calculation
         public double InsertVoEx(double person, DateTime dt_rp, DateTime dt_up, int cdvo, int days, double hours, double rpercent, double rsum, bool hand, string explan, double rsumcalc, int privilage,
                                double rsumprivilage, double rsum1, double rsum2, int isstorno, int idpost, int board, int plandays, double planhours, double planrevenue, int intt)
         {
-            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, ParamsVo.iVoType, dt_rp,
+            long res = (MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(IPayVBApplication)) as IPayVBApplication).InsertVo(0, (long)person, (int)ParamsVo.iVoType, dt_rp,
                       dt_up, cdvo, days, hours, rpercent, rsum, hand, explan, rsumcalc, privilage, rsumprivilage, rsum1, rsum2, isstorno, idpost, board, plandays, planhours, planrevenue, ParamsVo.dtPay, ParamsVo.iCdMethod, intt);
 
             Envr._Calculation.SetCalc(CALC_TYPE.VO, cdvo, res, ParamsVo.iCodePostVo, dt_up, rsum, rsumcalc);

@@ -276,8 +276,8 @@ namespace PayPublishedObjects.Calculation
                     list.Add(CDVOSS);
                     break;
                 default:
-                    CDVOPR = GetLicCD(false);
-                    CDVOSS = GetLicCD(true);
+                    CDVOPR = (long)GetLicCD(false);
+                    CDVOSS = (long)GetLicCD(true);
 
                     list.Add(CDVOPR);
                     list.Add(CDVOSS);

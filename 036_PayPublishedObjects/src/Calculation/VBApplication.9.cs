@@ -7,6 +7,10 @@ using static PayData.Calculate;
 using ZvitInterface;
 using MELVILIA.VbScript;
 using PayInterface.Envr;
+// The file names the payroll environment's enums by their kinds: Tus (time units), Doc (documents), Vo (kinds of pay).
+using Tus = PayInterface.Envr;
+using Doc = PayInterface.Envr;
+using Vo = PayInterface.Envr;
 
 namespace PayPublishedObjects.Calculation {
     public partial class VBApplication {

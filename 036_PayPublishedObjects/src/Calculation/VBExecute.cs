@@ -637,7 +637,7 @@ namespace PayPublishedObjects.Calculation
         #region GetCodeRec
         public long GetCodeRec()
         {
-            return VBApp.GetCodeRec();
+            return (long)VBApp.GetCodeRec();
         }
         #endregion
 
