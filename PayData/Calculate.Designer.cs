@@ -1795,7 +1795,7 @@ namespace PayData {
                 base.Columns.Add(this.columnEXPLAN);
                 this.columnGROUPPAY = new global::System.Data.DataColumn("GROUPPAY", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGROUPPAY);
-                this.columnHAND = new global::System.Data.DataColumn("HAND", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnHAND = new global::System.Data.DataColumn("HAND", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHAND);
                 this.columnHOURS = new global::System.Data.DataColumn("HOURS", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHOURS);
@@ -2724,13 +2724,13 @@ namespace PayData {
                 base.Columns.Add(this.columnOP_NAME);
                 this.columnSCHETNAME = new global::System.Data.DataColumn("SCHETNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSCHETNAME);
-                this.columnCD_OP = new global::System.Data.DataColumn("CD_OP", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnCD_OP = new global::System.Data.DataColumn("CD_OP", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCD_OP);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnDT_ORDER = new global::System.Data.DataColumn("DT_ORDER", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDT_ORDER);
-                this.columnNORMTIME = new global::System.Data.DataColumn("NORMTIME", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnNORMTIME = new global::System.Data.DataColumn("NORMTIME", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNORMTIME);
                 this.columnNUM_ORDER = new global::System.Data.DataColumn("NUM_ORDER", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM_ORDER);
@@ -2740,7 +2740,7 @@ namespace PayData {
                 base.Columns.Add(this.columnQUANTITY);
                 this.columnRKOEF = new global::System.Data.DataColumn("RKOEF", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRKOEF);
-                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
                 this.columnSCHET = new global::System.Data.DataColumn("SCHET", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSCHET);
@@ -5353,10 +5353,10 @@ namespace PayData {
                 }
             }
 
-            public string HAND {
+            public bool HAND {
                 get {
                     try {
-                        return ((string)(this[this.tableCALCPAPEREXT.HANDColumn]));
+                        return ((bool)(this[this.tableCALCPAPEREXT.HANDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'HAND\' в таблице \'CALCPAPEREXT\' равно DBNull.", e);
@@ -6536,10 +6536,10 @@ namespace PayData {
                 this[this.tableJOBS.SCHETNAMEColumn] = global::System.Convert.DBNull;
             }
 
-            public int CD_OP {
+            public long CD_OP {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.CD_OPColumn]));
+                        return ((long)(this[this.tableJOBS.CD_OPColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'CD_OP\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6578,10 +6578,10 @@ namespace PayData {
                 }
             }
 
-            public int NORMTIME {
+            public double NORMTIME {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.NORMTIMEColumn]));
+                        return ((double)(this[this.tableJOBS.NORMTIMEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NORMTIME\' в таблице \'JOBS\' равно DBNull.", e);
@@ -6648,10 +6648,10 @@ namespace PayData {
                 }
             }
 
-            public int RSUM {
+            public double RSUM {
                 get {
                     try {
-                        return ((int)(this[this.tableJOBS.RSUMColumn]));
+                        return ((double)(this[this.tableJOBS.RSUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RSUM\' в таблице \'JOBS\' равно DBNull.", e);

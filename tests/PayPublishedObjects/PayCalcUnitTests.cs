@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using MELVILIA.Config;
+using MELVILIA.Config.ClassConfig;
+using PayInterface;
+using PayInterface.Envr;
+using PayInterface.Units;
+using Xunit;
+using ZvitServerData;
+
+namespace Tests.PayPublishedObjects
+{
+    /// <summary>
+    /// A month's calculation through the server's object (IPayCalcUnit, as ifaces.config publishes it) on the PostgreSQL test
+    /// database: a kind of pay runs its method's script (the script engine here is a stand-in that fails every run, so the
+    /// run reports it), one whose method has no script is passed over.
+    /// </summary>
+    public class PayCalcUnitTests
+    {
+        private const long Firm = 920000021;
+
+        static PayCalcUnitTests()
+        {
+            IObjectProvider provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(global::ZvitInterface.IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IPayEnvr), "PayPublishedObjects.Envr.PayEnvr, PayPublishedObjects", null, null, false);
+            foreach (string name in new[] { "Methods", "Posting", "Vos", "Funds", "TableEntrieces", "Graphics", "Units", "Uni", "LicSchets", "Boards" })
+                provider.AddSimpleType(typeof(IPayEnvr).Assembly.GetType("PayInterface.IPay" + name),
+                    "PayPublishedObjects.Server.Pay" + name + ", PayPublishedObjects", null, null, false);
+            provider.AddSimpleType(typeof(IZrpInit), "PayPublishedObjects.Server.ZrpInit, PayPublishedObjects", null, null, false);
+            foreach (string name in new[] { "CalcUnit", "Calculate", "VBApplication" })
+                provider.AddSimpleType(typeof(IPayEnvr).Assembly.GetType("PayInterface.IPay" + name),
+                    "PayPublishedObjects.Calculation.Pay" + name + ", PayPublishedObjects", null, null, false);
+        }
+
+        [Fact]
+        public void AKindOfPayWithAScriptRunsItAndOneWithoutIsPassedOver()
+        {
+            System.Transactions.Transaction.Current = null;
+            int scripted, plain;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPVO WHERE FIRM = " + Firm + "; DELETE FROM ZRPCALCMETHOD WHERE FIRM = " + Firm
+                    + "; DELETE FROM ZRPPARAMS WHERE FIRM = " + Firm + "; INSERT INTO ZRPPARAMS VALUES (" + Firm + ", '2024-03-01', '2024-01-01', 0, 0, 0, 0, 0, 0, 0, 0, 0, false, '2024-03-01', '2024-03-01', 0, 0, 0, 0, 0)"
+                    + "; DELETE FROM ZRPHBKEYWORD WHERE PART = 5 AND NUM = 1; INSERT INTO ZRPHBKEYWORD VALUES (5, 1, 'Системний')"
+                    + "; INSERT INTO ZRPCALCMETHOD (FIRM, NUM, NAME, CM_TYPE, CM_SYS, PRG) VALUES (" + Firm
+                    + ", 901, 'Оклад', 1, 0, 'Sub ExecScript' || chr(10) || 'App.SetResult 100' || chr(10) || 'End Sub') RETURNING CODE";
+                int withScript = Convert.ToInt32(cmd.ExecuteScalar());
+                cmd.CommandText = "INSERT INTO ZRPCALCMETHOD (FIRM, NUM, NAME, CM_TYPE, CM_SYS, PRG) VALUES (" + Firm
+                    + ", 902, 'Ручна', 1, 0, '') RETURNING CODE";
+                int withoutScript = Convert.ToInt32(cmd.ExecuteScalar());
+                scripted = AddVo(cmd, 1, "Оклад за місяць", withScript);
+                plain = AddVo(cmd, 2, "Ручна сума", withoutScript);
+            }
+            MELVILIAEnvironment.GetObject<IPayEnvr>().ReInitEnvr(Firm);
+
+            LicSchetItem person = new LicSchetItem();
+            person.IdOrg = Firm;
+            person.Code = 920000021;
+            person.Name = "Петренко";
+            DateTime period = new DateTime(2024, 3, 1);
+            var items = new Dictionary<int, LicVoItem>
+            {
+                { scripted, new LicVoItem { Cdvo = scripted, Vo_type = VO_TYPE.CHARGE, Result = 7 } },
+                { plain, new LicVoItem { Cdvo = plain, Vo_type = VO_TYPE.CHARGE, Result = 7 } }
+            };
+
+            var (errors, result) = MELVILIAEnvironment.GetObject<IPayCalcUnit>().CalculateExplan(Firm, "Admin", person, period, items,
+                CALC_ENTER.CALC_AUTO);
+
+            Assert.Contains("Оклад за місяць", errors);
+            Assert.DoesNotContain("Ручна сума", errors);
+            Assert.Equal(7, result[plain].Result);
+        }
+
+        private static int AddVo(DbCommand cmd, int num, string name, int method)
+        {
+            cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,"
+                + " MAKEFUTURE, TYPEPOSTING, USECLASS8, EXPLAIN) VALUES (" + Firm + ", " + num + ", 'В" + num + "', '" + name + "', " + method
+                + ", 0, " + (int)VO_TYPE.CHARGE + ", 0, " + num + ", 0, 0, 0, 0, 0, 0, 0, '') RETURNING CODE";
+            return Convert.ToInt32(cmd.ExecuteScalar());
+        }
+    }
+}
