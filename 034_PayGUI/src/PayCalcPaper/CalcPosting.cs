@@ -243,7 +243,7 @@ namespace PayGUI.PayCalcPaper
 
             // The charge total adds every "$CALC"+number column for charge kinds. Missing or null
             // columns count as zero, for example $CALC10 = 1200.5, $CALC11 null, gives "1200.50".
-            int[] chargeVo = iVoList.GetVoByMethod(PayInterface.Envr.VO_NUM.CHARGE, iMethods.GetVOMethods(PayInterface.Envr.VO_NUM.CHARGE));
+            int[] chargeVo = iVoList.GetVoByMethod(PayInterface.Envr.VO_NUM.CHARGE, iMethods.GetVOMethods(PayInterface.Envr.VO_NUM.CHARGE)).ToArray();
 
             foreach (int vo_num in chargeVo)
             {
@@ -261,7 +261,7 @@ namespace PayGUI.PayCalcPaper
 
             // Reset so deductions are not added on top of charges.
             dSum = 0;
-            int[] deducateVo = iVoList.GetVoByMethod(PayInterface.Envr.VO_NUM.DEDUCATE, iMethods.GetVOMethods(PayInterface.Envr.VO_NUM.DEDUCATE));
+            int[] deducateVo = iVoList.GetVoByMethod(PayInterface.Envr.VO_NUM.DEDUCATE, iMethods.GetVOMethods(PayInterface.Envr.VO_NUM.DEDUCATE)).ToArray();
 
             foreach (int vo_num in deducateVo)
             {

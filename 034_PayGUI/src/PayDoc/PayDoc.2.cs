@@ -23,6 +23,8 @@ using FastReport;
 using static PayData.Calculate;
 using MELVILIA.Report;
 using Environment = System.Environment;
+// The departments' tree column's button style (the grid's namespace holds one of the same name).
+using ButtonDisplayStyle = Infragistics.Win.UltraWinTree.ButtonDisplayStyle;
 
 namespace PayGUI.PayDoc
 {

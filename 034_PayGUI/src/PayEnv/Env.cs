@@ -65,6 +65,6 @@ namespace PayGUI.PayEnv
         /// The check of the 1DF report the report functions ask for (1 or 2) and the report's loader takes, then sets
         /// back to 0 (none).
         /// </summary>
-        public int Checks { get; set; }
+        public byte Checks { get; set; }
     }
 }

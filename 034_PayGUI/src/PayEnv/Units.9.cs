@@ -484,7 +484,7 @@ namespace PayGUI.PayEnv
         /// Asks the environment to build or recalculate one timesheet for the employee, work code
         /// and schedule. The recalc argument selects the action.
         /// </summary>
-        public BoardItem GetBoard(LICSCHETRow person, DateTime dt_rp, int cdvo, int graphic, RB_TYPE recalc)
+        public BoardItem GetBoard(LICSCHETRow person, DateTime dt_rp, int cdvo, int graphic, RB_TYPE recalc = RB_TYPE.CALC)
         {
             var envr = (PayInterface.IPayEnvr) MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(PayInterface.IPayEnvr));
 

@@ -26,6 +26,8 @@ using MELVILIA.Document;
 
 
 using PayGUI.PayTools.HandBook;
+// The grid's event (Infragistics.Win holds one of the same name).
+using BeforeExitEditModeEventHandler = Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventHandler;
 
 #endregion
 

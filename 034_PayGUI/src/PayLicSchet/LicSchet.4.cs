@@ -535,7 +535,7 @@ namespace PayGUI.PayLicSchet {
         /// </summary>
         private void IgnoreChange() {
             bool flag2 = false;
-            short oldCDVO = rowLS[tabLS.CDVOColumn.ColumnName] == DBNull.Value ? (short)0 : rowLS.CDVO;
+            short oldCDVO = rowLS[tabLS.CDVOColumn.ColumnName] == DBNull.Value ? (short)0 : (short)rowLS.CDVO;
             foreach (MenuItem menuItem in LSMenu._MenuList) {
                 if (menuItem.IsChange) {
                     switch (menuItem.Key) {

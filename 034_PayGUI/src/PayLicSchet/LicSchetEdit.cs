@@ -1504,7 +1504,7 @@ namespace PayGUI.PayLicSchet
             // first if the ids have changed.
             string strAdr = AddressToStr(row, false);
 
-            int res = AddLSAddr(row.IDPERS, row.ADDRTYPE, country, zip, region, area, locality, district, street, streetcat,
+            int res = AddLSAddr((int)row.IDPERS, row.ADDRTYPE, country, zip, region, area, locality, district, street, streetcat,
                     buildnum, buildlatter, corpsnum, apartnum, addaddr, aparttype, strAdr);
 
             return res;

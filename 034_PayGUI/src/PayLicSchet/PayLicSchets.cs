@@ -437,7 +437,7 @@ namespace PayGUI.PayLicSchet
           foreach (DataRow r in _ReestrEnv.Unit.ZrpLicSchet.Select("CHECK = 'True'"))
           {
             long code = r["CODE"] == System.DBNull.Value ? 0 : long.Parse(r["CODE"].ToString());
-            _ReestrEnv.Unit.CopyLicShet(dt, _ReestrEnv.Unit.ZrpLicSchet.FindByCODE(code));
+            _ReestrEnv.Unit.CopyLicShet(dt, _ReestrEnv.Unit.ZrpLicSchet.FindByCODE((int)code));
           }
           if (dt.Rows.Count == 0)
           {

@@ -26,6 +26,8 @@ using PayGUI.PayLicSchet;
 using PayGUI.PayTools.Params;
 using PayGUI.PayTools.HandBook;
 using ZvitInterface.UniCrypt;
+// The personal accounts' data set (the personal account window is LicSchet too).
+using LicSchet = PayData.LicSchet;
 
 namespace PayGUI.PayTools.ReportSet
 {

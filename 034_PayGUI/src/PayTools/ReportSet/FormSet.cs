@@ -25,6 +25,8 @@ using PayInterface.Envr;
 using PayGUI.PayCalcPaper;
 using PayGUI.PayTools.HandBook;
 using PayGUI.PayTools.Params;
+// The grids' click action (the tree's namespace holds one of the same name).
+using CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction;
 
 namespace PayGUI.PayTools.ReportSet
 {

@@ -24,5 +24,7 @@ namespace PayGUI.PayTools.ReportSet
     /// <summary>
     /// The values skip 1, and ALL is set apart at 100.
     /// </summary>
-    public enum RepSubSystem { BUHZVIT = 0, DOC = 2, LIC = 3, ALL = 100 };
+    public enum RepSubSystem { BUHZVIT = 0, DOC = 2, LIC = 3, ALL = 100,
+        /// <summary>The reports of the accounting of wages (PayReports names it beside ALL): the free number 1.</summary>
+        ZKU = 1 };
 }

@@ -32,7 +32,15 @@ namespace Infragistics.Win
                 if (control != null) return control.Value;
                 return owner == null ? null : owner.Text;
             }
+            set
+            {
+                Infragistics.Win.UltraWinEditors.EditorButtonControlBase control = owner == null ? null : owner.Parent as Infragistics.Win.UltraWinEditors.EditorButtonControlBase;
+                if (control != null) control.Value = value;
+                else if (owner != null) owner.Text = value == null ? string.Empty : value.ToString();
+            }
         }
+        /// <summary>The element being edited while the editor is in edit mode, none otherwise.</summary>
+        public EmbeddableUIElementBase ElementBeingEdited { get { return IsInEditMode ? new EmbeddableUIElementBase(this) : null; } }
         public bool SupportsSelectableText { get { return true; } }
 
         /// <summary>Leaves editing: focus moves on to the next control.</summary>

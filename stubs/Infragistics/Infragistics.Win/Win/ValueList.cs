@@ -83,6 +83,12 @@ namespace Infragistics.Win
             return item != null ? item.ToString() : (dataValue == null ? string.Empty : dataValue.ToString());
         }
 
+        /// <summary>The value of the entry at the index, none when there is no such entry.</summary>
+        public object GetValue(int index)
+        {
+            return index >= 0 && index < items.Count ? items[index].DataValue : null;
+        }
+
         /// <summary>The value that a text stands for, or the text itself when no entry shows it.</summary>
         public object GetValue(string text)
         {

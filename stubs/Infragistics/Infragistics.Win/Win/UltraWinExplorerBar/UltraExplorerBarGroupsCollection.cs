@@ -50,5 +50,29 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             bar.Rebuild();
         }
+
+        /// <summary>The groups in their order, as a typed enumerator.</summary>
+        public new UltraExplorerBarGroupEnumerator GetEnumerator()
+        {
+            return new UltraExplorerBarGroupEnumerator(this);
+        }
+
+        /// <summary>Walks the groups of the collection in their order.</summary>
+        public class UltraExplorerBarGroupEnumerator : IEnumerator<UltraExplorerBarGroup>
+        {
+            private readonly UltraExplorerBarGroupsCollection groups;
+            private int index = -1;
+
+            public UltraExplorerBarGroupEnumerator(UltraExplorerBarGroupsCollection groups)
+            {
+                this.groups = groups;
+            }
+
+            public UltraExplorerBarGroup Current { get { return groups[index]; } }
+            object System.Collections.IEnumerator.Current { get { return Current; } }
+            public bool MoveNext() { return ++index < groups.Count; }
+            public void Reset() { index = -1; }
+            public void Dispose() { }
+        }
     }
 }

@@ -33,6 +33,8 @@ namespace Infragistics.Win.UltraWinListView
         public UltraListViewItem this[int index] { get { return Items[index]; } }
         public bool Contains(UltraListViewItem item) { return item.View.Selected; }
         public UltraListViewItem[] All { get { return Items.ToArray(); } }
+        /// <summary>The first selected item, none when nothing is selected.</summary>
+        public UltraListViewItem First { get { return Count == 0 ? null : this[0]; } }
 
         public void Add(UltraListViewItem item)
         {
