@@ -1237,3 +1237,45 @@ CREATE TABLE ZRPBOARD (
   DT_EDIT timestamp,
   GRAPHICPLAN integer
 );
+
+-- A person's calculated and hand-entered records of kinds of pay by month (ZRPCALCVO: the calculation's scripts write
+-- them through PayVBApplication.InsertVo, a saving calculation first removes the month's automatic ones, HAND = 0).
+CREATE TABLE ZRPCALCVO (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  VO_TYPE smallint,
+  DT_RP timestamp,
+  DT_UP timestamp,
+  CDVO integer,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  DAYS smallint,
+  HOURS double precision,
+  RPERCENT double precision,
+  RSUM double precision,
+  HAND smallint,
+  EXPLAN varchar(4000),
+  RSUMCALC double precision,
+  PRIVILAGE integer,
+  RSUMPRIVILAGE double precision,
+  RSUM1 double precision,
+  RSUM2 double precision,
+  STORNOREC integer,
+  CODEPOSTVO bigint,
+  CODEGROUP bigint,
+  BOARD integer,
+  PLANDAYS integer,
+  PLANHOURS double precision,
+  PLANREVENUE double precision,
+  ASSOCIATED bigint,
+  TMPDAYS integer,
+  TMPHOURS double precision,
+  NUMMEDCERTIF varchar(50),
+  DT_BEGNEXT timestamp,
+  DT_ENDNEXT timestamp,
+  INTT integer,
+  DT_PAY timestamp,
+  CDMETHOD integer,
+  DT_STORNO timestamp,
+  RSUM20 double precision
+);

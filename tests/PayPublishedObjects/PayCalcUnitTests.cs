@@ -73,6 +73,40 @@ namespace Tests.PayPublishedObjects
             Assert.Contains("Оклад за місяць", errors);
             Assert.DoesNotContain("Ручна сума", errors);
             Assert.Equal(7, result[plain].Result);
+            Assert.Equal(7, result[scripted].Result);
+        }
+
+        [Fact]
+        public void ASavingRunRemovesTheMonthsAutomaticRecordsAndKeepsHandOnes()
+        {
+            System.Transactions.Transaction.Current = null;
+            const long person = 920000022;
+            DateTime period = new DateTime(2024, 3, 1);
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPCALCVO WHERE IDPERS = " + person + "; DELETE FROM ZRPPARAMS WHERE FIRM = " + Firm
+                    + "; INSERT INTO ZRPPARAMS VALUES (" + Firm + ", '2024-03-01', '2024-01-01', 0, 0, 0, 0, 0, 0, 0, 0, 0, false, '2024-03-01', '2024-03-01', 0, 0, 0, 0, 0)"
+                    + "; INSERT INTO ZRPCALCVO (IDPERS, VO_TYPE, DT_RP, CDVO, RSUM, HAND, ASSOCIATED) VALUES"
+                    + " (" + person + ", " + (int)VO_TYPE.CHARGE + ", '2024-03-01', 1, 100, 0, 0),"
+                    + " (" + person + ", " + (int)VO_TYPE.CHARGE + ", '2024-03-01', 2, 50, 1, 0),"
+                    + " (" + person + ", " + (int)VO_TYPE.CHARGE + ", '2024-02-01', 1, 90, 0, 0)";
+                cmd.ExecuteNonQuery();
+            }
+            MELVILIAEnvironment.GetObject<IPayEnvr>().ReInitEnvr(Firm);
+            LicSchetItem account = new LicSchetItem();
+            account.IdOrg = Firm;
+            account.Code = person;
+            var items = new Dictionary<int, LicVoItem> { { 1, new LicVoItem { Cdvo = 1, Vo_type = VO_TYPE.CHARGE } } };
+
+            MELVILIAEnvironment.GetObject<IPayCalcUnit>().CalculateVo(Firm, "Admin", account, period, ref items);
+
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT STRING_AGG(TO_CHAR(DT_RP, 'MM') || ':' || HAND, ',' ORDER BY DT_RP, HAND) FROM ZRPCALCVO WHERE IDPERS = " + person;
+                Assert.Equal("02:0,03:1", cmd.ExecuteScalar());
+            }
         }
 
         private static int AddVo(DbCommand cmd, int num, string name, int method)
