@@ -30,7 +30,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -80,7 +80,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         // The form's handler is detached before disposal, so the controller no longer calls back
         // into this form.
         ucRtfDocDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
-        this.ClearDocData(ucRtfDocDebugView.InputControl.Controller.DocImpl);
+        ClearDocData(ucRtfDocDebugView.InputControl.Controller.DocImpl);
         ((Component) ucRtfDocDebugView).Dispose();
         this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) ucRtfDocDebugView);
       }
@@ -101,7 +101,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (this._CurrentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -198,7 +198,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -255,7 +255,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -304,7 +304,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (currentView == ViewKind.EditPreview)
       {
         this.ClearUnusedFiedls();
-        RTFReportShema rtfReportShema = new RTFReportShema(this.TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
+        RTFReportShema rtfReportShema = new RTFReportShema(TxControlGetRtf(this._UCRtfDocDsgnContainer.TxTC));
         VisualDocument actualRtfDoc = (VisualDocument) this.ActualRtfDoc;
         SetterVisualDocument.SetParam(actualRtfDoc, "rtfreport", (object) rtfReportShema);
         this._UCRtfDocDsgnContainer.SaveClauseShema(this.ActualRtfDoc);
@@ -337,7 +337,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
       if (docDebugView != null)
       {
         docDebugView.InputControl.Controller.SelectedTxtEdChanged -= new SelectedTxtEdChangedEventHandler(this.InputControl_SelectedTxtEdChanged);
-        this.ClearDocData(docDebugView.InputControl.Controller.DocImpl);
+        ClearDocData(docDebugView.InputControl.Controller.DocImpl);
         ((Component) docDebugView).Dispose();
         this._UCRtfDocDsgnContainer.PanelContainer.ClientArea.Controls.Remove((Control) docDebugView);
       }

@@ -1,18 +1,11 @@
 using DevExpress.Spreadsheet;
-using MELVILIA.Common.DocEngine;
-using MELVILIA.Common.LogEngine;
 using MELVILIA.Config;
-using MELVILIA.Data;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Document.MetaInfo;
 using MELVILIA.Document.Setter;
-using MELVILIA.Document.Setter.Reader;
-using MELVILIA.Document.Setter.Writer;
-using MELVILIA.Local;
 using MELVILIA.Report;
 using MELVILIA.Report.Info;
-using MELVILIA.View.Grid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
@@ -33,8 +26,6 @@ using TXTextControl;
 using ZvitClientInterface;
 using ZvitData;
 using EvreTix.RTFDoc.RTFView;
-using static ZvitShared.Common.MessageFormsHelper;
-using static ZvitShared.Common.SignatureCryptoAPI;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {    
@@ -390,7 +381,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
             // Before leaving the current view, the edited state is written back into the current
             // template: RTF schema, script, operation schema or cleared debug data. Only then is
             // the other template loaded.
-            if (_CurrentView == ViewKind.Print)
+            if (_CurrentView == ViewKind.Template)
             {
                 ClearUnusedFiedls();
 
@@ -558,13 +549,13 @@ namespace EvreTix.RTFDoc.RTFDsgn
                             _UCRtfDocDsgnContainer.PanelFieldProp.Visible = true;
                             SwitchToMOriented();
 
-                            if (_SelectedMode == DsgnMode.DesignMode)
+                            if (_SelectedMode == DsgnMode.EditMode)
                                 _UCRtfDocDsgnContainer.BtSeparator.Visible = true;
 
 
                             if (_UCMOriented != null)
                             {
-                                UCMOrientedBase.Mode mod = _SelectedMode == DsgnMode.DesignMode ? UCMOrientedBase.Mode.DsgnMode : UCMOrientedBase.Mode.EditMode;
+                                UCMOrientedBase.Mode mod = _SelectedMode == DsgnMode.EditMode ? UCMOrientedBase.Mode.DsgnMode : UCMOrientedBase.Mode.EditMode;
                                 _UCMOriented.SetMode(mod);
                             }
                         }
@@ -629,7 +620,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
 
                             if (_UCOpPlanning != null)
                             {
-                                DsgnPlanningMode mode = _SelectedMode == DsgnMode.DesignMode ? DsgnPlanningMode.DsgnMode : DsgnPlanningMode.DsgnReadOnlyMode;
+                                DsgnPlanningMode mode = _SelectedMode == DsgnMode.EditMode ? DsgnPlanningMode.DsgnMode : DsgnPlanningMode.DsgnReadOnlyMode;
                                 // Operations of a template that is not the parent template are
                                 // always shown read-only, whatever the mode.
                                 if (ParentRtfTmpl != ActualRtfTmpl)
@@ -703,7 +694,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
                 // Stage2 and Stage5 share one stage slot: design mode always uses Stage2, every
                 // other mode uses Stage5. This getter has the side effect of storing the corrected
                 // value.
-                if (_SelectedMode == DsgnMode.DesignMode)
+                if (_SelectedMode == DsgnMode.EditMode)
                 {
                     if (_SelectedStage == Stages.Stage5)
                         _SelectedStage = Stages.Stage2;
