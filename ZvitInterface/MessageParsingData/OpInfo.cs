@@ -9,7 +9,7 @@ namespace ZvitInterface.MessageParsingData
 		public System.Collections.Generic.List<ZvitInterface.UniCrypt.UAOCSPCertInfo> OCSP;
 		public byte[] SignedBlock;
 		public string Text;
-		public System.Collections.Generic.List<System.DateTime> TimeStamps;
+		public System.Collections.Generic.List<System.DateTime> TimeStamps = new System.Collections.Generic.List<System.DateTime>();
 		public ZvitInterface.Mail.MailHeader TransHeader;
 	}
 }

@@ -10,6 +10,11 @@ using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
 using static ZvitData.RTFDocDS;
+using static ZvitData.RepDS;
+using EvreTix.Doc;
+using EvreTix.Doc.DocProps;
+using EvreTix.Nakl;
+using ZvitShared.Helpers;
 
 namespace EvreTix.RTFDoc
 {
@@ -288,6 +293,156 @@ namespace EvreTix.RTFDoc
             if (e.Row == null || e.Row.Cells["CARDCODE"].Value == null || e.Row.Cells["CARDCODE"].Value is DBNull)
                 return;
             OpenDocView(Convert.ToInt64(e.Row.Cells["CARDCODE"].Value), false, false);
+        }
+
+        /// <summary>
+        /// Prints the chosen documents (UCPDRst2's print): primary documents through RtfRstManager's group print, tax
+        /// invoices through the form of what else to print; the blocked are named.
+        /// </summary>
+        public void print_Execute(ToolBase t) {
+            if (bsRst.Current == null) {
+                return;
+            }
+            long? cCode = null;
+            List<UltraGridRow> sgrows = this.SelectedGridRows;
+            try {
+                this._lockReloadGrid++;
+                List<long> docs = new List<long>();
+                List<RDRSTRow> naklDocs = new List<RDRSTRow>();
+                List<string> lst = new List<string>();
+                foreach (UltraGridRow ugRow in sgrows) {
+                    RDRSTRow rdrstrow = ((DataRowView) ugRow.ListObject).Row as RDRSTRow;
+                    if ((rdrstrow != null) && !this.CheckForBlocking(rdrstrow, "Print", ref lst, true)) {
+                        cCode = rdrstrow.CARDCODE;
+                        if (this.IsNaklDoc(rdrstrow)) {
+                            naklDocs.Add(rdrstrow);
+                        }
+                        else {
+                            docs.Add(cCode.Value);
+                        }
+                    }
+                }
+                this.ShowBlockingListMsg("Print", lst);
+                // Only non-nakl documents are printed here. Nakl documents take the separate path
+                // below.
+                RtfRstManager.PrintDocumentList(docs, this._PropsTabViewer, this._RtfPartMode, false, true, false);
+                if (naklDocs.Count > 0) {
+                    bool showform = false;
+                    PrintDocAddInfo ideaFileOrTvos = PrintDocAddInfo.None;
+                    // If the dialog returns false, nothing extra is printed for nakl documents.
+                    if (EvreTix.Doc.FormPrintOtherDocInfo.CallFormPrintOtherDocInfo(ref showform, ref ideaFileOrTvos)) {
+                        // With showform set, the nakl action handles printing. Otherwise extra
+                        // info is printed directly, and only if a kind was chosen.
+                        if (showform) {
+                            NaklManager.OnActionNaklDoc(naklDocs, new PrintDocPropsActionEventArgs(ideaFileOrTvos));
+                        }
+                        else if (ideaFileOrTvos != PrintDocAddInfo.None) {
+                            using (ZvitClientInterface.DogPrint dogPrint = new ZvitClientInterface.DogPrint()) {
+                                bool first = true;
+                                foreach (RDRSTRow row in naklDocs) {
+                                    // The first document uses the overload with the leading true
+                                    // argument and the rest use the short overload. One DogPrint
+                                    // instance serves all rows and is disposed at the end.
+                                    if (first) {
+                                        dogPrint.PrintOtherDocInfo(true, row.CARDCODE, ideaFileOrTvos);
+                                        first = false;
+                                    }
+                                    else {
+                                        dogPrint.PrintOtherDocInfo(row.CARDCODE, ideaFileOrTvos);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                this._lockReloadGrid--;
+            }
+            if (!cCode.HasValue) {
+                this.RefreshView();
+            }
+            else {
+                this._CurDocData = null;
+                this.ugRst_AfterRowActivate(null, null);
+                this.SaveNewDocPosition(new long?(cCode.Value));
+                this.PerformFilterStage1(true);
+            }
+            if (!this.SelectMode) {
+                this.RefreshRowOpMenuItems();
+                EvreTix.RTFDoc.RTFView.RTFDocMenus.UpdateMenuStatusVisible(false, new string[] { "import1DF" });
+            }
+        }
+
+        /// <summary>Exports the chosen documents to files (UCPDRst2's export, through DocManager.ExportDocumentList).</summary>
+        public void export_Execute(ToolBase tool) {
+            List<UltraGridRow> gridRows = this.SelectedGridRows;
+            if (gridRows.Count != 0) {
+                List<DataRow> listOPZ = new List<DataRow>();
+                REPRST2DataTable dtOther = new REPRST2DataTable();
+                List<DataRow> listOtherModule = new List<DataRow>();
+
+                foreach (UltraGridRow ugRow in gridRows) {
+                    if (ugRow.ListObject != null) {
+                        RDRSTRow dr = (RDRSTRow) ((DataRowView) ugRow.ListObject).Row;
+                        // Each selected document is opened to read its card data for the export
+                        // row. Non-nakl rows are collected separately from nakl rows.
+                        ZDocumentImplData zdi = ObjHelper.GetReps.OpenDocumentForProp(dr.CARDCODE);
+                        REPRST2Row row = dtOther.NewREPRST2Row();
+                        row.CODE = zdi.FCardCode;
+                        row["CHARCODE"] = ((DataRow) zdi.FCardData)["CHARCODE"];
+                        row.PERTYPE = zdi.FCardData.PERTYPE;
+                        row.PERDATE = zdi.FCardData.PERDATE;
+                        row.SENDSTTNAME = 0;
+                        row.FORM = (long) zdi.FormCode;
+                        if (!this.IsNaklDoc(dr)) {
+                            listOtherModule.Add(row);
+                        }
+                        else {
+                            listOPZ.Add(row);
+                        }
+                    }
+                }
+                object wndWaiting = null;
+                try {
+                    try {
+                        wndWaiting = ZvitClientInterface.Client.Globals.MainWindow.ShowWait(ZvitShared.Resource.NaklResource.Waiting);
+                        (wndWaiting as UserControl).Refresh();
+                        if (listOPZ.Count > 0) {
+                            DocManager.ExportDocumentList(listOPZ, SubSystems.OPZ | SubSystems.KVT1outXML, true, null);
+                        }
+                        if (listOtherModule.Count > 0) {
+                            DocManager.ExportDocumentList(listOtherModule, SubSystems.OPZ | SubSystems.KVT1outXML, true, null);
+                        }
+                    }
+                    catch (Exception err) {
+                        // Unwraps at most two levels of InnerException so that an export error
+                        // wrapped twice still reaches the typed catch below. For example,
+                        // wrapper(wrapper(X)) rethrows X, but wrapper(X) has no second level and
+                        // rethrows the outer wrapper unchanged.
+                        throw err?.InnerException?.InnerException ?? err;
+                    }
+                }
+                catch (ExportZDocXMlException ex) {
+                    // Export error code 10 goes up to the caller. Any other export error is shown
+                    // to the user and ends the action.
+                    if (ex.ExportErrorCode == 10) {
+                        throw ex;
+                    }
+                    MsgBox.Show(ex.Message, ZvitClientInterface.Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+                catch (Exception ex) {
+                    MsgBox.Show(ex.Message);
+                    return;
+                }
+                finally {
+                    // The wait window is hidden only if it was actually shown.
+                    if (wndWaiting != null) {
+                        ZvitClientInterface.Client.Globals.MainWindow.HideWait(wndWaiting);
+                    }
+                }
+            }
         }
     }
 }

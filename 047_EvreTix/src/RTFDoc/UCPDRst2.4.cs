@@ -24,7 +24,6 @@ using MELVILIA.Config;
 using MELVILIA.Report.Document;
 using EvreTix.RTFDoc.RTFView;
 using Infragistics.Shared;
-using ZvitShared.Report.DynamicReport;
 using ZvitDocFlowInterface;
 
 namespace EvreTix.RTFDoc
