@@ -6,34 +6,31 @@ using ZvitInterface.ExeCryptor;
 namespace ZvitInterface.Utl
 {
 	/// <summary>
-	/// Whether the licence lets an organisation use a subsystem. The callers name it as a static class (Check before
-	/// signing or choosing a certificate, Reset after the licence or the organisation's settings change); the answer is
-	/// the licence check's (IProtect.CanRunModule), kept per organisation until Reset.
+	/// Whether a firm's licence lets it run a subsystem, as the licence check (IProtect) that the server publishes
+	/// answers; the answers are kept per firm until Reset, which the licence forms call after a key is saved.
 	/// </summary>
 	public static class IDDSubSys
 	{
-		private static readonly Dictionary<long, Dictionary<SubSystems, bool>> _Checked = new Dictionary<long, Dictionary<SubSystems, bool>>();
+		private static readonly Dictionary<long, Dictionary<SubSystems, bool>> Answers = new Dictionary<long, Dictionary<SubSystems, bool>>();
 
-		/// <param name="quiet">The callers pass true for a run with no user (the batch server); the check itself is
-		/// the same.</param>
-		public static bool Check(long currentFirm, SubSystems newSubSys, bool quiet)
+		public static bool Check(long currentFirm, SubSystems subSystems, bool p3)
 		{
-			lock (_Checked)
+			lock (Answers)
 			{
 				Dictionary<SubSystems, bool> firm;
-				if (!_Checked.TryGetValue(currentFirm, out firm))
-					_Checked[currentFirm] = firm = new Dictionary<SubSystems, bool>();
+				if (!Answers.TryGetValue(currentFirm, out firm))
+					Answers[currentFirm] = firm = new Dictionary<SubSystems, bool>();
 				bool allowed;
-				if (!firm.TryGetValue(newSubSys, out allowed))
-					firm[newSubSys] = allowed = MELVILIAEnvironment.GetObject<IProtect>().CanRunModule(currentFirm, newSubSys);
+				if (!firm.TryGetValue(subSystems, out allowed))
+					firm[subSystems] = allowed = MELVILIAEnvironment.GetObject<IProtect>().CanRunModule(currentFirm, subSystems);
 				return allowed;
 			}
 		}
 
 		public static void Reset(long currentFirm)
 		{
-			lock (_Checked)
-				_Checked.Remove(currentFirm);
+			lock (Answers)
+				Answers.Remove(currentFirm);
 		}
 	}
 }

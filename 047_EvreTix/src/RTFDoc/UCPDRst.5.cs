@@ -29,9 +29,6 @@ namespace EvreTix.RTFDoc
 {
   public partial class UCPDRst : UserControl, IRTFGalsaRix, ITabUserControl, ITabUserControl4, ITabUserControl2, ITabPropsDocEditAdapter, ITabUserClose
   {
-    protected GalsaRixHandlerParams _params;
-    protected int _lockReloadGrid;
-    protected bool _IsAutoProc;
     /// <summary>
     /// Rebuilds the whole server-side filter from every column filter on each change: both lists
     /// are cleared first, so conditions from earlier calls never accumulate.
@@ -215,7 +212,7 @@ namespace EvreTix.RTFDoc
     /// b sets both Enabled and Visible. Items the user has no right for are always disabled and
     /// hidden, whatever b is. Nothing changes during automatic processing.
     /// </summary>
-    public virtual void UpdateMenuStatusEnabled(bool b, string[] menuItems)
+    public virtual void UpdateMenuStatusEnabled(bool b, params string[] menuItems)
     {
       if (_IsAutoProc) return;
 
