@@ -210,12 +210,12 @@ namespace EvreTix.Adm.Cert
         {
             string fName = string.Empty;
             if (!string.IsNullOrEmpty(edrpou))
-                fName += Utl.TextUtil.ConvertCyrillicToLatin(edrpou);
+                fName += ZvitInterface.Utl.TextUtil.ConvertCyrillicToLatin(edrpou);
             if (!string.IsNullOrEmpty(drfo))
             {
                 if (!string.IsNullOrEmpty(fName))
                     fName += "_";
-                fName += Utl.TextUtil.ConvertCyrillicToLatin(drfo);
+                fName += ZvitInterface.Utl.TextUtil.ConvertCyrillicToLatin(drfo);
             }
             return fName;
         }

@@ -223,7 +223,7 @@ namespace EvreTix.RTFDoc.RTFView {
 
         #region Menu status methods
 
-        internal string RefreshDocSendStt(EvreTix.Doc.DocProps.IPropsTabViewer propsTabViewer, IRTFDocOperFilter docOperFilter) {
+        internal string RefreshDocSendStt(EvreTix.Doc.DocProps.IPropsTabViewer propsTabViewer, IRTFDocOperFilter docOperFilter = null) {
             DisableAllMenuItems();
             if (_DicDocNavControl[RTFDocNavEnum.PrintForm].DocImplData.IsBlocked) {
                 RTFDocMenus.DisableMenu("save", "saveall", "del", "RtfOp_1", "RtfOp_2", "RtfOp_3", "RtfOp_4", "RtfOp_5",
