@@ -1173,7 +1173,7 @@ namespace EvreTix.Adm.Cert
 
 			// The checksum is taken after every field is set, and before validation adds its error
 			// list.
-			docData.FCtrlSum = (decimal)Utl.CRC32VD.ComputeDocumentCheckSum(vd);
+			docData.FCtrlSum = (decimal)ZvitInterface.Utl.CRC32VD.ComputeDocumentCheckSum(vd);
 			vd.Check();
 			docEditParams.CheckDocument(vd);
 
