@@ -39,10 +39,10 @@ namespace Infragistics.Win.UltraWinTree
             tree.SelectionChanged(range.Length > 0 ? range[0] : null);
         }
 
-        /// <summary>Adds the nodes; with clearExisting the selection holds them alone.</summary>
-        public void AddRange(UltraTreeNode[] range, bool clearExisting)
+        /// <summary>Selects the nodes, the earlier selection dropped first when <paramref name="clearExistingSelection"/>.</summary>
+        public void AddRange(UltraTreeNode[] range, bool clearExistingSelection)
         {
-            if (clearExisting) nodes.Clear();
+            if (clearExistingSelection) nodes.Clear();
             AddRange(range);
         }
 
