@@ -425,7 +425,11 @@ namespace PayInterface.Envr
 		/// <summary>
 		/// The same types by the DBF letter of the field.
 		/// </summary>
-		TE_I = tpInteger, TE_N = tpNumeric, TE_C = tpChar, TE_D = tpDate, TE_M = tpMemo, TE_L = tmBoolean
+		TE_I = tpInteger, TE_N = tpNumeric, TE_C = tpChar, TE_D = tpDate, TE_M = tpMemo, TE_L = tmBoolean,
+		/// <summary>
+		/// The bank export's names of a field's type (ExpType: (С)Строка a string, N a number), by their meaning.
+		/// </summary>
+		S = tpChar, N = tpNumeric
 	}
 
 	/// <summary>
