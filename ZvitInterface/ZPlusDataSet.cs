@@ -5,20 +5,19 @@ using MELVILIA.Document.Script.VB;
 namespace ZvitInterface
 {
 	/// <summary>
-	/// A data set handed to the calculation scripts (ZDataset over IZDataSet): the payroll's script functions wrap the
-	/// server's tables in it, so it reads them as ZPDataSet does.
+	/// A data set that a document's script reads through ZDataset (IZDataSet): the document engine's ZPDataSet
+	/// over the table or the first table of the set that the server or the program hands on.
 	/// </summary>
 	[Serializable]
 	public class ZPlusDataSet : ZPDataSet
 	{
-		public ZPlusDataSet(DataSet z_ds) : base(z_ds)
+		public ZPlusDataSet(DataTable table)
+			: base(table)
 		{
 		}
 
-		/// <summary>
-		/// One table: it is read in a data set of its own (a copy when it already belongs to one).
-		/// </summary>
-		public ZPlusDataSet(DataTable table) : base(new DataSet { Tables = { table.DataSet == null ? table : table.Copy() } })
+		public ZPlusDataSet(DataSet dataSet)
+			: base(dataSet)
 		{
 		}
 	}
