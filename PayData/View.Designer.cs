@@ -1325,7 +1325,7 @@ namespace PayData {
                 base.Columns.Add(this.columnRPERCENT);
                 this.columnRSUM = new global::System.Data.DataColumn("RSUM", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRSUM);
-                this.columnFIXED = new global::System.Data.DataColumn("FIXED", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnFIXED = new global::System.Data.DataColumn("FIXED", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFIXED);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnCODE}, true));
@@ -1652,10 +1652,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public short FIXED {
+            public bool FIXED {
                 get {
                     try {
-                        return ((short)(this[this.tableSCHEME.FIXEDColumn]));
+                        return ((bool)(this[this.tableSCHEME.FIXEDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'FIXED\' в таблице \'SCHEME\' равно DBNull.", e);

@@ -22,6 +22,8 @@ using System.Linq;
 using System.Windows.Forms;
 using EvreTix;
 using ZvitInterface;
+// The reference books of an account's fields.
+using HB = PayPublishedObjects.Envr.EnvrLicSchetBase.HB;
 
 namespace PayGUI.PayLicSchet
 {
