@@ -13,6 +13,8 @@ namespace Infragistics.Win
     {
         string GetText(object dataValue);
         object GetValue(string text);
+        /// <summary>The value of the entry at the index.</summary>
+        object GetValue(int index);
         IList Items { get; }
 
         int SelectedItemIndex { get; set; }

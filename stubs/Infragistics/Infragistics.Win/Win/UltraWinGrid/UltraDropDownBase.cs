@@ -52,6 +52,13 @@ namespace Infragistics.Win.UltraWinGrid
             return text;
         }
 
+        /// <summary>The value of the row at the index, none when there is no such row.</summary>
+        public object GetValue(int index)
+        {
+            UltraGridColumn value = Column(ValueMember);
+            return value != null && index >= 0 && index < Rows.Count ? Rows[index].GetCellValue(value) : null;
+        }
+
         IList IValueList.Items { get { return new List<UltraGridRow>(Rows); } }
 
         public int SelectedItemIndex { get { return ActiveRow == null ? -1 : ActiveRow.Index; } set { ActiveRow = value >= 0 && value < Rows.Count ? Rows[value] : null; } }
