@@ -194,7 +194,7 @@ namespace APMonitor
           {
             var skb1 = File.ReadAllBytes(file);  //*повертає вміст файлу sk
             string skSerial1 = null, skSerial2 = null;
-            int error = UniCryptWrapper.GetCertIdByKey(skb1, pwd, ref skSerial1, ref skSerial2);
+            int error = UniCryptWrapper.GetCertIdByKey(skb1, pwd, out skSerial1, out skSerial2);
             // Codes 0 and 8 both yield key serials, so with a wrong password the file can still be
             // matched against the certificate's serial and rejected early without a full check.
             if (error == 0 || error == 8)
@@ -260,13 +260,13 @@ namespace APMonitor
 
         // A locked PIN is reported before any attempt is made, and on the last allowed try the
         // user must confirm, so a further wrong PIN is not sent without consent.
-        if ((_Token.Value.TokenFlags & UAToken_Flags.UATF_AUTH_LOCKED) == UAToken_Flags.UATF_AUTH_LOCKED)
+        if ((_Token.Value.TokenFlags & UADonglesTokenFlags.UA_TOKEN_FLAG_LOCKED) == UADonglesTokenFlags.UA_TOKEN_FLAG_LOCKED)
         {
           MsgBox.Show(Resources.TokenUserPinLocked, MessageBoxButtons.OK, MessageBoxIcon.Error);
           e.Cancel = true;
           return;
         }
-        else if ((_Token.Value.TokenFlags & UAToken_Flags.UATF_AUTH_1_TRY) == UAToken_Flags.UATF_AUTH_1_TRY)
+        else if ((_Token.Value.TokenFlags & UADonglesTokenFlags.UA_TOKEN_FLAG_FINALTRY) == UADonglesTokenFlags.UA_TOKEN_FLAG_FINALTRY)
         {
           if (MsgBox.Show(Resources.TokenUserPinFinalTry, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
           {
@@ -304,7 +304,7 @@ namespace APMonitor
           if (_Token.Value.UseNamedKeys())
             MsgBox.Show(Resources.NamedTokenWrongPassword, MessageBoxButtons.OK, MessageBoxIcon.Error);
           else
-            MsgBox.Show((_Token.Value.TokenFlags & UAToken_Flags.UATF_AUTH_LOCKED) == UAToken_Flags.UATF_AUTH_LOCKED ? Resources.TokenWrongPasswordBlocked : Resources.TokenWrongPassword, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MsgBox.Show((_Token.Value.TokenFlags & UADonglesTokenFlags.UA_TOKEN_FLAG_LOCKED) == UADonglesTokenFlags.UA_TOKEN_FLAG_LOCKED ? Resources.TokenWrongPasswordBlocked : Resources.TokenWrongPassword, MessageBoxButtons.OK, MessageBoxIcon.Error);
           e.Cancel = true;
         }
 

@@ -471,6 +471,15 @@ namespace ZvitInterface.UniCrypt
 			return string.IsNullOrEmpty(namedTokenUser) ? namedTokenPass : namedTokenUser + ":" + namedTokenPass;
 		}
 
+		/// <summary>
+		/// The password of a token as the library takes it: with named keys, the key's password joined to the token's
+		/// PIN (as the three-argument form joins user and password); else the PIN alone.
+		/// </summary>
+		public static string Dongles_Pass(bool useNamedKeys, string namedTokenUser, string namedTokenPass, string tokenPin)
+		{
+			return useNamedKeys ? Dongles_Pass(default(UADongleId), string.IsNullOrEmpty(namedTokenUser) ? tokenPin : namedTokenUser, namedTokenPass) : tokenPin;
+		}
+
 		public static DongleType Dongles_GetType(UADonglesTokenInfo token)
 		{
 			return DongleType.Arbitrary;

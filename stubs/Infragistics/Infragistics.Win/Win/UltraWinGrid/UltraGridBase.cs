@@ -210,9 +210,22 @@ namespace Infragistics.Win.UltraWinGrid
             InitializeLayout?.Invoke(this, e);
         }
 
+        private UltraGridRow initializingRow;
+
+        /// <summary>Raises InitializeRow; a change the handler makes to the row it initializes raises none again.</summary>
         internal void RaiseInitializeRow(UltraGridRow row, bool reInitialize)
         {
-            InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+            if (row == initializingRow) return;
+            UltraGridRow outer = initializingRow;
+            initializingRow = row;
+            try
+            {
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+            }
+            finally
+            {
+                initializingRow = outer;
+            }
         }
 
         internal bool RaiseError(ErrorEventArgs e)

@@ -45,7 +45,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ScrollStyle ScrollStyle { get; set; }
         public UIElementBorderStyle BorderStyle { get; set; }
         public AutoFitStyle AutoFitStyle { get; set; }
-        public ViewStyle ViewStyle { get; set; }
+        public ViewStyle ViewStyle { get; set; } = ViewStyle.MultiBand;
         public ViewStyleBand ViewStyleBand { get; set; }
         public NewBandLoadStyle NewBandLoadStyle { get; set; }
         public NewColumnLoadStyle NewColumnLoadStyle { get; set; }

@@ -3,6 +3,8 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum ViewStyle
     {
+        /// <summary>The grid's default: related lists show as child bands under their rows.</summary>
+        MultiBand,
         SingleBand,
     }
 }
