@@ -116,6 +116,11 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode)
+		{
+			return MakeSign(data, out signedData, sKeyBuffer, null, cert, sKeyPwd, useOcspTsp, userID, p9, p10, p11, interopMode);
+		}
+
 		public static int MakeSign(byte[] data, ref byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, PrgInteropMode interopMode)
 		{
 			signedData = null;
@@ -224,6 +229,7 @@ namespace ZvitInterface.UniCrypt
 				Name = Part(subject, "CN"),
 				Email = Part(subject, "E"),
 				UnitName = Part(subject, "OU"),
+				Title = Part(subject, "T"),
 				DRFO = Code(Part(subject, "SERIALNUMBER"), "TINUA-"),
 				EDRPOU = Code(Part(subject, "OID.2.5.4.97"), "NTRUA-"),
 				GetDateBeg = x509.NotBefore,
