@@ -904,7 +904,7 @@ namespace EvreTix.Doc
         /// firm. An existing entry for the same role and serial is updated in place, so objects
         /// already handed out see the new key and password.
         /// </summary>
-        public static void SaveCertKeyInfoBySignInfo(CertSKeyInfo newInfo, Guid? transId)
+        public static void SaveCertKeyInfoBySignInfo(CertSKeyInfo newInfo, Guid? transId = null)
         {
             long orgCode = 0;
             CtxDetached orgCtx = CtxDetached.GetExistingInstance(newInfo.CertSk.CertEDRPOU);
