@@ -72,6 +72,12 @@ namespace ZvitInterface
 			set { FieldValues[field] = value; }
 		}
 
+		/// <summary>Sets a field of the partner's data, as the indexer does (the bank statements give the partner by its code).</summary>
+		public void AddValue(ZvitInterface.PartnerField field, string value)
+		{
+			FieldValues[field] = value;
+		}
+
 		/// <summary>
 		/// The fields whose values differ between this partner and the one the directory resolved it to; none
 		/// while it is not resolved.
