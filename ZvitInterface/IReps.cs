@@ -181,6 +181,8 @@ namespace ZvitInterface
 		int GetFormGroup(long cODE);
 		bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom);
 		ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long? userID, bool inZvit);
+		/// <summary>The parts of the forms of a package's table (tblName; FORMPRT when no package), with their joins to the forms, as a TmplDS to merge.</summary>
+		ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm);
 		int GetFormPart(long code);
 		void GetFormPartGroup(object formCode, out string partName, out string groupName);
 		string GetFormPerFieldByType(ZvitInterface.EPeriodType perType, System.DateTime perDate);

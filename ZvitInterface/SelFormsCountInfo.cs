@@ -14,7 +14,7 @@ namespace ZvitInterface
 
 		public int Grp { get; set; }
 
-		public List<int> Selected { get; set; } = new List<int>();
+		public List<long> Selected { get; set; } = new List<long>();
 
 		public int CountAll { get; set; }
 

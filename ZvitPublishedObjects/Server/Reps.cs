@@ -1015,6 +1015,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		public ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm)
+		{
+			throw new NotImplementedException();
+		}
+
 		public int GetFormPart(long code)
 		{
 			throw new NotImplementedException();

@@ -263,7 +263,7 @@ namespace EvreTix.Org
                     if (row["OSONUM"] != DBNull.Value)
                         currentNum = Convert.ToInt64(row["OSONUM"]);
                     System.Collections.Generic.Dictionary<string, object> dic =
-                        FormZvitSpr.GetRecord("hbpfu23", currentNum, null, DateTime.Now);
+                        FormZvitSpr.GetRecord("hbpfu23", currentNum, null, DateTime.Now, null);
 
                     if (dic.Count > 1)
                     {

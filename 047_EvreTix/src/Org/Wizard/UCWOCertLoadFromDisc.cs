@@ -262,7 +262,7 @@ namespace EvreTix.Org.Wizard
                         orgRow.EDRPOU = cert_info.EDRPOU;
                         orgRow.NAME = cert_info.Name;
                         orgRow.SHORTNAME = cert_info.Name;
-                        orgRow.SHORTLAT = Utl.TextUtil.ConvertCyrillicToLatin(cert_info.Name);
+                        orgRow.SHORTLAT = ZvitInterface.Utl.TextUtil.ConvertCyrillicToLatin(cert_info.Name);
 
                         if (!orgInstance.IsJur)
                         {
@@ -293,7 +293,7 @@ namespace EvreTix.Org.Wizard
                     {
                         orgRow.NAME = cert_info.Name;
                         orgRow.EDRPOU = cert_info.DRFO;
-                        orgRow.SHORTLAT = Utl.TextUtil.ConvertCyrillicToLatin(cert_info.Name);
+                        orgRow.SHORTLAT = ZvitInterface.Utl.TextUtil.ConvertCyrillicToLatin(cert_info.Name);
                     }
 
                     if (!string.IsNullOrEmpty(cert_info.Email))
@@ -731,7 +731,7 @@ namespace EvreTix.Org.Wizard
                     return;
                 }
 
-                Utl.ZvitDirInfo dirInfo = new Utl.ZvitDirInfo(orgInstance.CertPath);
+                ZvitInterface.Utl.ZvitDirInfo dirInfo = new ZvitInterface.Utl.ZvitDirInfo(orgInstance.CertPath);
 
                 List<FileInfo> fileList = new List<FileInfo>();
                 fileList.AddRange(dirInfo.GetFiles("*.cer", SearchOption.AllDirectories));

@@ -602,7 +602,7 @@ namespace EvreTix.Org.Wizard
             this.edBankFinId.BeginInit();
             this.utxtKatottgCode.BeginInit();
             this.utxtKatottg.BeginInit();
-            this.orgBS.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orgBS)).BeginInit();
             this.ultraCheckEditorOZNKOAT.BeginInit();
             this.ultraCheckEditorOZNKODIF.BeginInit();
             this.SuspendLayout();
@@ -777,7 +777,7 @@ namespace EvreTix.Org.Wizard
             this.edBankFinId.EndInit();
             this.utxtKatottgCode.EndInit();
             this.utxtKatottg.EndInit();
-            this.orgBS.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orgBS)).EndInit();
             this.ultraCheckEditorOZNKOAT.EndInit();
             this.ultraCheckEditorOZNKODIF.EndInit();
             this.ResumeLayout(false);

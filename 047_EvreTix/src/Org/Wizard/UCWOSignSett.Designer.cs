@@ -37,7 +37,7 @@ namespace EvreTix.Org.Wizard
             this.splt = new System.Windows.Forms.Splitter();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.ucSignSettings = new EvreTix.Org.Wizard.UCSignSettings();
+            this.ucSignSettings = new EvreTix.UCSignSettings();
             this.ultraPanel1.ClientArea.SuspendLayout();
             this.ultraPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uCheckTxEditor)).BeginInit();
