@@ -1,6 +1,7 @@
 namespace ZvitInterface
 {
-	/// <summary>Which request an APIErrorInfo collects the errors of.</summary>
+	/// <summary>Which request of a web service's call an error belongs to (numbers in the order the files first name
+	/// the values).</summary>
 	public enum ErrorRequestType
 	{
 		Undefined,

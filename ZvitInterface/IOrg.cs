@@ -39,10 +39,13 @@ namespace ZvitInterface
 		bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter);
 		void UpdateFDMU(object fdmuOneDS);
 		long UpdateOrg(object ds);
+		void ChangeOrgFormPackage(long currentFirm, int formPackage);
 		void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm);
 		void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm);
 		void UpdateRawOrg(System.Data.DataSet orgSetDS);
 		System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm);
 		ZvitData.OrgDS GetLinksOrgList(long currentFirm);
+		/// <summary>The organisation's log-in to the SEV OVV exchange; null when none is stored.</summary>
+		ZvitInterface.OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm);
 	}
 }

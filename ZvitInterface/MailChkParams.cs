@@ -2,42 +2,43 @@ using System;
 
 namespace ZvitInterface
 {
-	/// <summary>The mail box settings that IZMail.CheckMailSettings tries: receiving (POP3 or IMAP4) and sending
-	/// (SMTP) servers, ports, logins, passwords, SSL, and the address.</summary>
+	/// <summary>
+	/// The mail servers' parameters that a check of the mail settings tries (receiving and sending), as the settings
+	/// window and the organisation wizard fill them.
+	/// </summary>
 	[Serializable]
 	public class MailChkParams : ICloneable
 	{
 		public MailProto PopProto;
 		public string Pop3Srv;
-		public ushort Pop3Port;
+		public int Pop3Port;
 		public string Pop3User;
 		public string Pop3Pwd;
 		public bool Pop3SSL;
 		public string SmtpSrv;
-		public ushort SmtpPort;
+		public int SmtpPort;
 		public string SmtpUser;
 		public string SmtpPwd;
 		public bool SmtpSSL;
 		public string EMail;
 
-		/// <summary>The settings alone, as a plain MailChkParams (whatever class derives from it), for the server.</summary>
+		/// <summary>A copy of the parameters alone, as the base type, to hand to the server.</summary>
 		public object Clone()
 		{
-			return new MailChkParams
-			{
-				PopProto = PopProto,
-				Pop3Srv = Pop3Srv,
-				Pop3Port = Pop3Port,
-				Pop3User = Pop3User,
-				Pop3Pwd = Pop3Pwd,
-				Pop3SSL = Pop3SSL,
-				SmtpSrv = SmtpSrv,
-				SmtpPort = SmtpPort,
-				SmtpUser = SmtpUser,
-				SmtpPwd = SmtpPwd,
-				SmtpSSL = SmtpSSL,
-				EMail = EMail
-			};
+			MailChkParams copy = new MailChkParams();
+			copy.PopProto = PopProto;
+			copy.Pop3Srv = Pop3Srv;
+			copy.Pop3Port = Pop3Port;
+			copy.Pop3User = Pop3User;
+			copy.Pop3Pwd = Pop3Pwd;
+			copy.Pop3SSL = Pop3SSL;
+			copy.SmtpSrv = SmtpSrv;
+			copy.SmtpPort = SmtpPort;
+			copy.SmtpUser = SmtpUser;
+			copy.SmtpPwd = SmtpPwd;
+			copy.SmtpSSL = SmtpSSL;
+			copy.EMail = EMail;
+			return copy;
 		}
 	}
 }

@@ -4,32 +4,28 @@ using System.Text;
 namespace ZvitInterface.Utl
 {
 	/// <summary>
-	/// Keeps a mail box password in the settings table not as plain text: the UTF-8 bytes of the text XOR-ed with
-	/// the bytes of the key, repeated, written as Base64; Decode turns it back with the same key.
+	/// The stored form of the mail servers' passwords (the rows' IS_ENCODE marks it): the text's UTF-8 bytes, each
+	/// XORed with the key's bytes in turn, kept as Base64 so that the column holds plain characters.
 	/// </summary>
 	[Serializable]
 	public class XOREncoding
 	{
 		public static string Encode(string text, string key)
 		{
-			if (String.IsNullOrEmpty(text))
-				return String.Empty;
-			return Convert.ToBase64String(Xor(Encoding.UTF8.GetBytes(text), key));
+			return Convert.ToBase64String(Xor(Encoding.UTF8.GetBytes(text ?? string.Empty), key));
 		}
 
-		public static string Decode(string text, string key)
+		public static string Decode(string data, string key)
 		{
-			if (String.IsNullOrEmpty(text))
-				return String.Empty;
-			return Encoding.UTF8.GetString(Xor(Convert.FromBase64String(text), key));
+			return Encoding.UTF8.GetString(Xor(Convert.FromBase64String(data ?? string.Empty), key));
 		}
 
-		private static byte[] Xor(byte[] data, string key)
+		private static byte[] Xor(byte[] bytes, string key)
 		{
-			byte[] k = Encoding.UTF8.GetBytes(String.IsNullOrEmpty(key) ? " " : key);
-			byte[] result = new byte[data.Length];
-			for (int i = 0; i < data.Length; i++)
-				result[i] = (byte)(data[i] ^ k[i % k.Length]);
+			byte[] keyBytes = Encoding.UTF8.GetBytes(key ?? string.Empty);
+			byte[] result = new byte[bytes.Length];
+			for (int i = 0; i < bytes.Length; i++)
+				result[i] = keyBytes.Length == 0 ? bytes[i] : (byte)(bytes[i] ^ keyBytes[i % keyBytes.Length]);
 			return result;
 		}
 	}

@@ -19,8 +19,8 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public UltraTab() { }
 
-        /// <summary>A tab that is to make its own page; the designer code hands it its page (TabPage) after.</summary>
-        public UltraTab(bool createTabPage) { }
+        /// <summary>A tab whose appearance objects are made on first use, as the parameterless one does.</summary>
+        public UltraTab(bool allocateAppearances) { }
 
         public UltraTab(string key, string text)
         {
