@@ -11,6 +11,8 @@ namespace ZvitInterface
 		int GetDocTypeByFormcode(int fr);
 		object GetDocsToImport(int docType, object currentFirm, object currentFirmEDRPOU);
 		System.Data.DataSet GetTemplateByCode(int codeTmpl);
+		/// <summary>The universal import's templates the firm may use (its own and the system ones): CODE and NAME a row.</summary>
+		System.Data.DataTable GetTemplateList(long currentFirm);
 		ZvitInterface.UniversalImportDocPrms GetTemplateParams(ZvitInterface.UniversalImportDocPrms uidp);
 		System.Data.DataTable GetTmplFormCodeAndFileType(int tmplCode);
 		int GetTmplTabCnt(int tmplCode);
