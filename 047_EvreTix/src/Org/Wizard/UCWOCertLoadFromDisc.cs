@@ -731,7 +731,7 @@ namespace EvreTix.Org.Wizard
                     return;
                 }
 
-                Utl.ZvitDirInfo dirInfo = new Utl.ZvitDirInfo(orgInstance.CertPath);
+                ZvitInterface.Utl.ZvitDirInfo dirInfo = new ZvitInterface.Utl.ZvitDirInfo(orgInstance.CertPath);
 
                 List<FileInfo> fileList = new List<FileInfo>();
                 fileList.AddRange(dirInfo.GetFiles("*.cer", SearchOption.AllDirectories));
