@@ -12,10 +12,14 @@ namespace ZvitInterface
 		public ZvitInterface.PartnerCertState CertState;
 		public bool CheckManualUpdateEdrpou;
 		public string CodeNds;
+		/// <summary>The number of the VAT payer's certificate, as the VAT register gives it.</summary>
+		public string SVD;
 		public bool CreatedDuringEDKCheck;
 		public bool DFDenied;
 		/// <summary>The date of the central directory's record of the partner; none when the directory has no record.</summary>
 		public System.DateTime? DateFrom;
+		/// <summary>When the partner was added to the address book.</summary>
+		public System.DateTime? AddDate;
 		public string Dept;
 		public ZvitInterface.PartnerCheckDocResult DocCheckResult;
 		public System.DateTime? DocDate;
@@ -39,12 +43,12 @@ namespace ZvitInterface
 		public long PartnerId;
 		public System.DateTime PartnerQrySendDate;
 		public bool ProcessFinished;
-		public short QryStt;
+		public ZvitInterface.PartnerQryStatus QryStt;
 		public ZvitInterface.PartnerInfo ResolvedPartner;
 		public bool SendDocUrl;
 		public string ShotName;
 		public ZvitInterface.PartnerSyncResult SyncStatus;
-		public System.DateTime UpdateDate;
+		public System.DateTime? UpdateDate;
 		public ZvitInterface.RTFDoc.RefBookUpdateError UpdateError;
 		public bool UpdatedFromCertif;
 		public bool UpdatedFromEDK;
@@ -94,6 +98,31 @@ namespace ZvitInterface
 		public bool IsMissingCentralRefBookInfo()
 		{
 			return !DateFrom.HasValue;
+		}
+
+		/// <summary>
+		/// The partner a primary document names, into <paramref name="target"/> (this one when null): its code from the
+		/// document's field SIDE_EDRPOU_K and its name from SIDE_CD_K, as the RTF view posts them to the operation's
+		/// row; the card is the document's.
+		/// </summary>
+		public void GetInfoFromRTFDoc(ZvitInterface.ZDocumentImplData docData, PartnerInfo target)
+		{
+			PartnerInfo info = target ?? this;
+			info.CardCode = docData.FCardCode;
+			MELVILIA.Document.VisualDocument doc = docData.GetDocumentInstance();
+			foreach (MELVILIA.Document.MetaInfo.PropertyInfo propInfo in doc.Properties)
+			{
+				object value = doc.GetValue(propInfo);
+				switch (propInfo.Name.ToUpper())
+				{
+					case "SIDE_EDRPOU_K":
+						info.EDRPOU = value == null ? null : value.ToString();
+						break;
+					case "SIDE_CD_K":
+						info.Name = value == null ? null : value.ToString();
+						break;
+				}
+			}
 		}
 
 		/// <summary>The partner of the code and branch (dept) whose data is asked for.</summary>

@@ -9,12 +9,12 @@ using ZvitInterface.UniCrypt;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitData.RepDSTableAdapters;
 using ZvitShared;
 using ZvitShared.MailFiltering;
 using ZvitShared.Mechanics;
 using MessageParsing = ZvitShared.MessageParsing;
 using ZvitShared.Helpers;
+using Resource = ZvitShared.Resource;
 
 namespace EvreTix.Mail
 {
