@@ -85,6 +85,14 @@ namespace ScintillaNet
 
         public Range GetRange(int start, int end) { return new Range(this, start, end); }
 
+        /// <summary>Inserts the text at the caret, which moves past it.</summary>
+        public void InsertText(string text)
+        {
+            int caret = SelectionStart;
+            InsertText(caret, text);
+            Select(caret + (text ?? string.Empty).Length, 0);
+        }
+
         public void InsertText(int position, string text)
         {
             int caret = SelectionStart;
