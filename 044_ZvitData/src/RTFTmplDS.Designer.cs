@@ -1020,6 +1020,8 @@ namespace ZvitData {
             private global::System.Data.DataColumn columnSIDESIGN;
 
             private global::System.Data.DataColumn columnROUTEPOSITION;
+            private global::System.Data.DataColumn columnCARDCODE;
+            private global::System.Data.DataColumn columnDATA;
 
             private global::System.Data.DataColumn columnPARTCODE;
 
@@ -1117,6 +1119,18 @@ namespace ZvitData {
             public global::System.Data.DataColumn ROUTEPOSITIONColumn {
                 get {
                     return this.columnROUTEPOSITION;
+                }
+            }
+
+            public global::System.Data.DataColumn CARDCODEColumn {
+                get {
+                    return this.columnCARDCODE;
+                }
+            }
+
+            public global::System.Data.DataColumn DATAColumn {
+                get {
+                    return this.columnDATA;
                 }
             }
 
@@ -1233,6 +1247,8 @@ namespace ZvitData {
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
                 this.columnSIDESIGN = base.Columns["SIDESIGN"];
                 this.columnROUTEPOSITION = base.Columns["ROUTEPOSITION"];
+                this.columnCARDCODE = base.Columns["CARDCODE"];
+                this.columnDATA = base.Columns["DATA"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnPCTPEXCFIO = base.Columns["PCTPEXCFIO"];
                 this.columnPSNDEDRPOU = base.Columns["PSNDEDRPOU"];
@@ -1262,6 +1278,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSIDESIGN);
                 this.columnROUTEPOSITION = new global::System.Data.DataColumn("ROUTEPOSITION", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnROUTEPOSITION);
+                this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCARDCODE);
+                this.columnDATA = new global::System.Data.DataColumn("DATA", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDATA);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
                 this.columnPCTPEXCFIO = new global::System.Data.DataColumn("PCTPEXCFIO", typeof(string), null, global::System.Data.MappingType.Element);
@@ -2571,6 +2591,7 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnRTFDOC;
             private global::System.Data.DataColumn columnRTFXSD;
+            private global::System.Data.DataColumn columnSDOCTYPE;
             private global::System.Data.DataColumn columnRTFPDF;
             private global::System.Data.DataColumn columnPARTCODE;
 
@@ -2667,6 +2688,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn RTFXSDColumn {
                 get {
                     return this.columnRTFXSD;
+                }
+            }
+
+            public global::System.Data.DataColumn SDOCTYPEColumn {
+                get {
+                    return this.columnSDOCTYPE;
                 }
             }
 
@@ -2792,6 +2819,7 @@ namespace ZvitData {
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
                 this.columnRTFDOC = base.Columns["RTFDOC"];
                 this.columnRTFXSD = base.Columns["RTFXSD"];
+                this.columnSDOCTYPE = base.Columns["SDOCTYPE"];
                 this.columnRTFPDF = base.Columns["RTFPDF"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnORGCODE = base.Columns["ORGCODE"];
@@ -2822,6 +2850,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnRTFDOC);
                 this.columnRTFXSD = new global::System.Data.DataColumn("RTFXSD", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRTFXSD);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSDOCTYPE);
                 this.columnRTFPDF = new global::System.Data.DataColumn("RTFPDF", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRTFPDF);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
@@ -4961,6 +4991,50 @@ namespace ZvitData {
                 return this.IsNull(this.tableRDCARD.ROUTEPOSITIONColumn);
             }
 
+            public long CARDCODE {
+                get {
+                    try {
+                        return ((long)(this[this.tableRDCARD.CARDCODEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CARDCODE\' в таблице \'RDCARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARD.CARDCODEColumn] = value;
+                }
+            }
+
+            public bool IsCARDCODENull() {
+                return this.IsNull(this.tableRDCARD.CARDCODEColumn);
+            }
+
+            public void SetCARDCODENull() {
+                this[this.tableRDCARD.CARDCODEColumn] = global::System.Convert.DBNull;
+            }
+
+            public byte[] DATA {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableRDCARD.DATAColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'DATA\' в таблице \'RDCARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARD.DATAColumn] = value;
+                }
+            }
+
+            public bool IsDATANull() {
+                return this.IsNull(this.tableRDCARD.DATAColumn);
+            }
+
+            public void SetDATANull() {
+                this[this.tableRDCARD.DATAColumn] = global::System.Convert.DBNull;
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetSIDESIGNNull() {
@@ -6166,6 +6240,24 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsRTFXSDNull() {
                 return this.IsNull(this.tableRDTEMPLATE.RTFXSDColumn);
+            }
+
+            public short SDOCTYPE {
+                get {
+                    try {
+                        return ((short)(this[this.tableRDTEMPLATE.SDOCTYPEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'RDTEMPLATE\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTEMPLATE.SDOCTYPEColumn] = value;
+                }
+            }
+
+            public bool IsSDOCTYPENull() {
+                return this.IsNull(this.tableRDTEMPLATE.SDOCTYPEColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
