@@ -27,7 +27,7 @@ namespace ZvitInterface.RTFDoc
 		public int ModUser;
 		public string NullFormatedValue;
 		public string OwnerEDRPOU;
-		public object PartName;
+		public string PartName;
 		public int PctOpType;
 		public int PctType;
 		public string PrevCharCode;

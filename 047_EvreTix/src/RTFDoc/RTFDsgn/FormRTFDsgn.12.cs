@@ -26,6 +26,8 @@ using TXTextControl;
 using ZvitClientInterface;
 using ZvitData;
 using EvreTix.RTFDoc.RTFView;
+using ZvitInterface.RTFDoc;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 
 namespace EvreTix.RTFDoc.RTFDsgn
 {    

@@ -514,10 +514,10 @@ namespace EvreTix.RTFDoc.RTFDsgn
             // properties are edited here, with no field replacement and no text rename.
             if (nodeKind == RTFTreeNodeKind.TableGroup)
             {
-                var pInfo = ActualRtfDoc.Class.GetPropertyByName((node.DataKey as RTFTreeNodeData).Data.ToString()) as PropertyXInfo;
-                if (pInfo != null)
+                var tableInfo = ActualRtfDoc.Class.GetPropertyByName((node.DataKey as RTFTreeNodeData).Data.ToString()) as PropertyXInfo;
+                if (tableInfo != null)
                 {
-                    var dlg = new FormEditTableName(pInfo, false);
+                    var dlg = new FormEditTableName(tableInfo, false);
                     if (dlg.ShowDialog() != DialogResult.OK)
                     {
                         return;

@@ -22,6 +22,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using System.Text;
 using Infragistics.Win.UltraWinToolTip;
+using ToolTip = System.Windows.Forms.ToolTip;
 using TXTextControl;
 
 namespace EvreTix.RTFDoc.RTFDsgn

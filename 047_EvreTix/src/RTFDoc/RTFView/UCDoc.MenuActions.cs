@@ -651,7 +651,7 @@ namespace EvreTix.RTFDoc.RTFView
             if (newCardCode > 0)
             {
                 ZvitClientInterface.Client.Globals.MainWindow.RefreshViewSpecial(RefreshEventKind.Common);
-                this.Run(new UCDocRunParams
+                Run(new UCDocRunParams
                 {
                     CardCode = newCardCode,
                     RtfPartMode = _RtfPartMode,
