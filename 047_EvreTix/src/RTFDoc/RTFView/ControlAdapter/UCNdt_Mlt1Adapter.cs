@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using ZvitClientInterface.Client;
 using static ZvitData.RepDS;
+using Interface = EvreTix.RTFDoc.RTFView.ControlAdapter;
 using ZvitInterface;
 using ZvitShared.Helpers;
 
