@@ -16,7 +16,7 @@ namespace ZvitShared.TextControl
 		/// A copy of the field with all its settings and table fields, made through its own serialization, so
 		/// that editing the copy leaves the scheme's field as it was.
 		/// </summary>
-		public static PropertyXInfo GetCloneProperty(PropertyXInfo pInfo)
+		public static PropertyXInfo GetCloneProperty(this PropertyXInfo pInfo)
 		{
 			if (pInfo == null)
 				return null;
