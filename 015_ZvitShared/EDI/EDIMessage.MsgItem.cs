@@ -24,6 +24,9 @@ namespace ZvitShared.EDI
 
             public byte[] Body { get; set; }
 
+            /// <summary>The file the item carries; written as its FILENAME header field when the header has none.</summary>
+            public string FileName { get; set; }
+
             public List<MsgItem> NestedItems { get; private set; }
 
             public void AddNested(MsgItem item)

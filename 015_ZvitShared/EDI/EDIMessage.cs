@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using ZvitInterface;
 
 namespace ZvitShared.EDI
 {
@@ -98,6 +100,62 @@ namespace ZvitShared.EDI
             parent.NestedItems.Add(item);
         }
 
+        private const string FileNameKey = "FILENAME";
+
+        /// <summary>
+        /// Puts under the item of parentId the pictures of the signatures and stamps (with who signed, in what state,
+        /// for which side) and the appendixes: a signed PDF as a picture of the document, any other file as an
+        /// attachment (its signed data when signed in CAdES); a file with no data is left out.
+        /// </summary>
+        public void CreateEDIContainer(int parentId, IEnumerable<SignImageInfo> signImages, List<RtfAppendixe> appendixes)
+        {
+            MsgItem parent = FindItem(parentId) ?? MessageRoot;
+            foreach (SignImageInfo image in signImages ?? Enumerable.Empty<SignImageInfo>())
+            {
+                MsgItem imageItem = new MsgItem(MsgItemType.DOC_SIGN_IMAGE);
+                imageItem.Body = image.Data;
+                imageItem.HeaderItems.Add("SIGNSTATE", ((int)image.SignState).ToString());
+                if (image.Name != null)
+                    imageItem.HeaderItems.Add("SIGNERNAME", image.Name);
+                if (image.Drfo != null)
+                    imageItem.HeaderItems.Add("DRFO", image.Drfo);
+                if (image.PosName != null)
+                    imageItem.HeaderItems.Add("SIGNERPOSNAME", image.PosName);
+                if (image.Side > -1)
+                    imageItem.HeaderItems.Add("SIDE", image.Side.ToString());
+                imageItem.ParentID = parent.ID;
+                AddItem(imageItem);
+            }
+            foreach (RtfAppendixe appendix in appendixes ?? new List<RtfAppendixe>())
+            {
+                if (appendix.FileName == null)
+                    continue;
+                if (appendix.IsPDF)
+                {
+                    if (appendix.Sign == null)
+                        continue;
+                    MsgItem pdfItem = new MsgItem(MsgItemType.DOC_IMAGE);
+                    pdfItem.HeaderItems["FILENAME"] = appendix.FileName;
+                    pdfItem.Body = appendix.Sign.DataWithSign;
+                    pdfItem.ParentID = parent.ID;
+                    AddItem(pdfItem);
+                    continue;
+                }
+                MsgItem attachmentItem = new MsgItem(MsgItemType.DOC_ATTACHMENT);
+                attachmentItem.Body = appendix.CadesUsed && appendix.Sign != null ? appendix.Sign.DataWithSign : appendix.Data;
+                if (attachmentItem.Body == null)
+                    continue;
+                attachmentItem.HeaderItems.Add("FILENAME", appendix.FileName);
+                attachmentItem.HeaderItems.Add("CADES", appendix.CadesUsed ? "1" : "0");
+                if (appendix.Batch > 0)
+                    attachmentItem.HeaderItems["BATCH"] = appendix.Batch.ToString();
+                if (appendix.AppendixType > 0)
+                    attachmentItem.HeaderItems["APTYPE"] = appendix.AppendixType.ToString();
+                attachmentItem.ParentID = parent.ID;
+                AddItem(attachmentItem);
+            }
+        }
+
         /// <summary>The item of the given id, or null.</summary>
         public MsgItem FindItem(int id)
         {
@@ -133,6 +191,8 @@ namespace ZvitShared.EDI
             writer.Write(item.ID);
             writer.Write(item.ParentID);
             var header = item.HeaderItems ?? new Dictionary<string, string>();
+            if (!String.IsNullOrEmpty(item.FileName) && !header.ContainsKey(FileNameKey))
+                header = new Dictionary<string, string>(header) { { FileNameKey, item.FileName } };
             writer.Write(header.Count);
             foreach (var pair in header)
             {
@@ -157,6 +217,9 @@ namespace ZvitShared.EDI
                 string key = TextEncoding.GetString(ReadBytes(reader));
                 item.HeaderItems[key] = TextEncoding.GetString(ReadBytes(reader));
             }
+            string fileName;
+            if (item.HeaderItems.TryGetValue(FileNameKey, out fileName))
+                item.FileName = fileName;
             item.Body = ReadBytes(reader);
             int nestedCount = reader.ReadInt32();
             for (int i = 0; i < nestedCount; i++)

@@ -125,6 +125,34 @@ namespace ZvitShared.Helpers
 				ShowFormAbsentIPNHandler(docNames, caption);
 		}
 
+		/// <summary>The host's text of the licence's warning (why an action is refused); null with no host.</summary>
+		public string GetWarnMessage()
+		{
+			return GetWarnMessageHandler != null ? GetWarnMessageHandler() : null;
+		}
+
+		/// <summary>Opens the firm's parameters at the page (the host's window; nothing with no host).</summary>
+		public void ShowFirmParams(FirmParamsPage page)
+		{
+			if (ShowFirmParamsHandler != null)
+				ShowFirmParamsHandler(page);
+		}
+
+		/// <summary>
+		/// True while the context collects the blocks to send, ready for encryption, in ReadyForCryptDocs instead of
+		/// signing and sending them at once.
+		/// </summary>
+		public bool CollectReadyForCryptBlocks { get; set; }
+
+		/// <summary>The blocks collected while CollectReadyForCryptBlocks is on.</summary>
+		public ReadyForCryptDocList ReadyForCryptDocs
+		{
+			get { return _ReadyForCryptDocs ?? (_ReadyForCryptDocs = new ReadyForCryptDocList()); }
+		}
+
+		[NonSerialized]
+		private ReadyForCryptDocList _ReadyForCryptDocs;
+
 		public string GetWarnMessageRet()
 		{
 			return GetWarnMessageRetHandler != null ? GetWarnMessageRetHandler() : null;

@@ -4,6 +4,8 @@ namespace ZvitShared.Helpers
 	public enum FirmParamsPage
 	{
 		Common,
-		Sings
+		Sings,
+		/// <summary>The signers' page, under the name the primary documents' answers use (RtfRpl).</summary>
+		SIGNERS = Sings
 	}
 }

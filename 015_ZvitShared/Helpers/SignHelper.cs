@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitInterface.Mail;
+using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
 using ZvitShared.MessageParsing;
 
@@ -84,6 +86,53 @@ namespace ZvitShared.Helpers
 				appendixes.UpdateSignFile(appendix.Sign, appendix.IsPDF);
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// The pictures of the signatures and stamps placed on the document (IRTFs.GetDocImages), with who signed, in
+		/// what state, for which route and side; for a firm at a position of a many-sided route (currentPosition > -1),
+		/// only those of the sides up to its own (the signatures made so far) and those of no side.
+		/// </summary>
+		public static List<SignImageInfo> CollectDocImages(long cardCode, int currentPosition)
+		{
+			List<SignImageInfo> images = new List<SignImageInfo>();
+			foreach (ZvitData.RTFTmplDS.RDIMAGERow row in ObjHelper.GetRTFs.GetDocImages(cardCode))
+			{
+				int side = row.IsSIDENull() ? -1 : row.SIDE;
+				if (currentPosition > -1 && side > currentPosition)
+					continue;
+				images.Add(new SignImageInfo
+				{
+					Data = row.IsIMGDATANull() ? null : row.IMGDATA,
+					SignState = row.IsSIGNSTATENull() ? default(DocSignState) : (DocSignState)row.SIGNSTATE,
+					Drfo = row.IsDRFONull() ? null : row.DRFO,
+					Name = row.IsSIGNERNAMENull() ? null : row.SIGNERNAME,
+					PosName = row.IsSIGNERPOSNAMENull() ? null : row.SIGNERPOSNAME,
+					Route = row.IsROUTENull() ? default(RTFDocRoute) : (RTFDocRoute)row.ROUTE,
+					Side = side
+				});
+			}
+			return images;
+		}
+
+		/// <summary>The appendixes of the document with their data and signatures (IAppendixRD.GetAppendixesForDoc).</summary>
+		public static List<RtfAppendixe> GetAppendixesDataByDoc(long cardCode)
+		{
+			IEnumerable<RtfAppendixe> appendixes = MELVILIAEnvironment.GetObject<IAppendixRD>().GetAppendixesForDoc(cardCode);
+			return appendixes == null ? new List<RtfAppendixe>() : appendixes.ToList();
+		}
+
+		/// <summary>
+		/// Keeps the answers that were signed and carry no error with their cards (IRTFs.SaveUncompletedReply), so that a
+		/// later sending finds them (IRTFs.GetUncompletedReply) instead of building them again.
+		/// </summary>
+		public static void SaveSignedReplies(IEnumerable<UncompletedReply> replies)
+		{
+			foreach (UncompletedReply reply in replies)
+			{
+				if (!reply.HasReplyError && reply.Body != null)
+					ObjHelper.GetRTFs.SaveUncompletedReply(reply);
+			}
 		}
 
 		/// <summary>The card of the document stored under the file name (IReps.GetCardCodeByFileName).</summary>

@@ -25,6 +25,29 @@ namespace ZvitShared.Mechanics
                 EDRPOU = edrpou;
             }
 
+            /// <summary>
+            /// The block under its file name for the recipient of that EDRPOU, sent as a message of the given file name
+            /// and message code (2: an answer to a primary document; -1: the document passed forward along its route).
+            /// </summary>
+            public SendBlockRecipient(string fileName, byte[] block, string edrpou, string msgFileName, int msgCode)
+                : this(fileName, block, edrpou)
+            {
+                MsgFileName = msgFileName;
+                MsgCode = msgCode;
+            }
+
+            /// <summary>The file name the block goes out under in the message.</summary>
+            public string MsgFileName { get; set; }
+
+            /// <summary>The code of the message the block goes in (see the constructor).</summary>
+            public int MsgCode { get; set; }
+
+            /// <summary>The document's code on the portal, for the link to it.</summary>
+            public string PortalCode { get; set; }
+
+            /// <summary>The signing record (DOCSIGN row) the block was made from.</summary>
+            public long OptDocSignId { get; set; }
+
             public long CardCode { get; set; }
 
             public string FileName { get; set; }

@@ -70,11 +70,15 @@ namespace ZvitInterface.RTFDoc
 		ZvitInterface.RTFDoc.SendMessageProtoItem Import_Norneno(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
 		string Import_Seltaro(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
 		string Import_DORVOZO(System.Guid serverStreamGuid, System.Collections.Generic.Dictionary<string, string> ipns, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId);
+		/// <summary>The answer of the type to the card that was built earlier and not sent (signNum: its signature number; null: any); null when none.</summary>
+		ZvitInterface.RTFDoc.UncompletedReply GetUncompletedReply(long cardCode, ZvitInterface.OperFileType fileType, int? signNum = null);
+		/// <summary>Keeps the built (and signed) answer with its card until it is sent; GetUncompletedReply finds it.</summary>
+		void SaveUncompletedReply(ZvitInterface.RTFDoc.UncompletedReply reply);
 		bool IsCoveringForm(long formCode);
 		bool IsLastVersionDoc(long fCardCode);
 		bool IsRTFDoc(long fCardCode);
 		void LinkDocsTogether(object lDocLI, object currentFirm);
-		System.Collections.Generic.IEnumerable<ZvitInterface.RTFDoc.PrimaryDocInfo> ReadRTFDocData(System.Collections.Generic.List<long> cardCodeList, int idUser);
+		ZvitInterface.RTFDoc.PrimaryDocInfoList ReadRTFDocData(System.Collections.Generic.List<long> cardCodeList, long idUser);
 		void ReturnRTFDocsToInProc(object currentFirm);
 		void RollbackDocNum(string docnum, long iDORG, ZvitInterface.SDoc docType);
 		void SaveAutoNumParams(object rDAUTONUM);

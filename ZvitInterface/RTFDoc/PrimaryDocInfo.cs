@@ -6,7 +6,7 @@ namespace ZvitInterface.RTFDoc
 	public class PrimaryDocInfo
 	{
 		public string CharCode;
-		public int CheckPartnerResult;
+		public ZvitInterface.PartnerCheckDocResult CheckPartnerResult;
 		public long Code;
 		public string ContactEmail;
 		public string Dept;
@@ -27,8 +27,27 @@ namespace ZvitInterface.RTFDoc
 		public string OutId;
 		public string PortalCode;
 		public ZvitInterface.RTFDoc.RTFDocRoute RtfRoute;
-		public string SDoc;
+		/// <summary>The document's type (SDOCTYPE of its card, an SDoc value).</summary>
+		public short SDoc;
 		public ZvitInterface.DocSendStt SendStt;
 		public int SideSign;
+		/// <summary>Why the document cannot be handled (its card lacks what it needs); null when it can.</summary>
+		public string ErrorText;
+		/// <summary>This firm's line in a many-sided document's route; -1 when none.</summary>
+		public int CurrentPosition = -1;
+
+		/// <summary>The partner the document goes to, as the document names it (its EDRPOU, department and name).</summary>
+		public PartnerInfo GetPartnerInfo()
+		{
+			PartnerInfo partnerInfo = new PartnerInfo();
+			partnerInfo.EDRPOU = Edrpou;
+			partnerInfo.Dept = Dept;
+			partnerInfo.Name = DocPtnName;
+			partnerInfo.CardCode = Code;
+			partnerInfo.FileName = DocName;
+			partnerInfo.DocDate = DocDate;
+			partnerInfo.FormCode = FormCode;
+			return partnerInfo;
+		}
 	}
 }

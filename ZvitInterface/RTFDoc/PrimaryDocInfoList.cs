@@ -11,5 +11,11 @@ namespace ZvitInterface.RTFDoc
 	public class PrimaryDocInfoList : List<PrimaryDocInfo>
 	{
 		public int AllDocsCount;
+
+		/// <summary>True when the list holds a document of the same card as the item.</summary>
+		public bool CheckByCardCode(PrimaryDocInfo item)
+		{
+			return Exists(info => info.Code == item.Code);
+		}
 	}
 }

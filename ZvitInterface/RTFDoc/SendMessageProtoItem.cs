@@ -13,6 +13,12 @@ namespace ZvitInterface.RTFDoc
 		public long CardCode;
 		public string Message;
 		public string Charcode;
+		/// <summary>The document's name, and its short form, for the journal's line of the sending.</summary>
+		public string DocName;
+		public string ShortDocName;
+		/// <summary>The start and kind of the document's period.</summary>
+		public System.DateTime PerStart;
+		public ZvitInterface.EPeriodType PerType;
 
 		public SendMessageProtoItem()
 		{

@@ -7,6 +7,7 @@ namespace ZvitInterface.RTFDoc
 	/// signed and sent: its body, the file it goes under, the signature number it takes, and the route sides
 	/// it goes to.
 	/// </summary>
+	[System.Serializable]
 	public class UncompletedReply
 	{
 		public long CardCode;

@@ -1,5 +1,6 @@
 using ZvitInterface;
 using ZvitInterface.Mail;
+using ZvitShared.Helpers;
 
 namespace ZvitShared.MailFiltering.IsolatedProcessing
 {
@@ -15,6 +16,18 @@ namespace ZvitShared.MailFiltering.IsolatedProcessing
         public string FileName { get; set; }
 
         public string ReceiverEdrpou { get; set; }
+
+        public string ReceiverDept { get; set; }
+
+        /// <summary>The signing record (DOCSIGN row) of the document sent.</summary>
+        public long DocSignCode { get; set; }
+
+        /// <summary>True when the document goes as one the receiver is not to process (RtfDocManagerShared's ENDPROCESS).</summary>
+        public bool Unprocessable { get; set; }
+
+        public string ErrorMessage { get; set; }
+
+        public string WarnMessage { get; set; }
 
         public DocSendStt SendStt { get; set; }
 
