@@ -83,15 +83,15 @@ namespace ZvitClientInterface
                 }
                 return dt;
             }
-            object table = null;
+            RepDS.DOCSIGNDataTable table = null;
             bool printStamp = false;
-            object validationException = null;
-            object exportStreams = null;
+            List<ExportZDocXMLValidationException> validationException = null;
+            XMLServerExportStreams exportStreams = null;
             rep.SetDocumentToSigningReestrEx(cardCode, NewFileName(), @override, ref itemsInfo, ref table, ref printStamp,
                 ref validationException, false, ref exportStreams, null);
-            if (validationException is Exception exception)
-                throw exception;
-            return table as RepDS.DOCSIGNDataTable;
+            if (validationException != null && validationException.Count > 0)
+                throw validationException[0];
+            return table;
         }
 
         /// <summary>The card's rows of the signing register, made when it has none.</summary>

@@ -12,6 +12,8 @@ namespace ZvitInterface
 		ZvitInterface.RtfAppendixe GetAppendixForCode(long code);
 		object GetAppendixesDataTableForDoc(long cardCode);
 		System.Collections.Generic.IEnumerable<ZvitInterface.RtfAppendixe> GetAppendixesForDoc(long fCardCode);
+		/// <summary>The document's appendixes with what the parameter asks of them.</summary>
+		System.Collections.Generic.IEnumerable<ZvitInterface.RtfAppendixe> GetAppendixesForDoc(ZvitInterface.GetAppendixParam param);
 		long GetAttachmentsSize(long cardcode);
 		System.Collections.Generic.List<long> GetCardcodeByAppxs(object fCardCode);
 		System.Data.DataSet GetStatementsDS(object p);

@@ -4,7 +4,7 @@ namespace ZvitInterface
 {
 	public interface IReps
 	{
-		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
+		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin);
 		void AddDelDocFromTrashEvent(int cardCode, object userID);
@@ -61,7 +61,7 @@ namespace ZvitInterface
 		void DelXBRL(long iDParent);
 		void DeleteAllFromCardJournalOper(long cardCode1);
 		void DeleteClassifCard(object currentFirm, int perType, System.DateTime perDate, long formCode, ZvitInterface.DocMoveType dmtIN);
-		void DeleteDocSign(object p1, object fCardCode, bool p3);
+		void DeleteDocSign(object p1, object fCardCode, bool p3 = false);
 		void DeleteDocument(long cardCode);
 		void DeleteDocumentIgnoringBlocking(long id);
 		void DeleteDuplicateRDIMAGEByCardCode(long cardCode);
@@ -362,7 +362,7 @@ namespace ZvitInterface
 		void SetDocReceiver(long fCardCode, ZvitInterface.MailAddrType pdr, object rCVPARENT);
 		void SetDocVer(object pImpFilesCardCode, long p2);
 		ZvitData.RepDS.DOCSIGNDataTable SetDocumentToSigningReestr(decimal cardCode, byte[] fileBody, string fileName, int? sign_type = default, string p5 = default);
-		void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref object dt, ref bool printStamp, ref object validationExeption, bool p8, ref object exportStreams, object docAttrs);
+		void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref ZvitData.RepDS.DOCSIGNDataTable dt, ref bool printStamp, ref System.Collections.Generic.List<ZvitInterface.ExportZDocXMLValidationException> validationExeption, bool p8, ref ZvitInterface.XMLServerExportStreams exportStreams, object docAttrs);
 		void SetFineAcc(System.Collections.Generic.List<long> docsNotUse, int p2);
 		void SetIdParentByCardCode(long code, long? mainLinkedCode);
 		void SetIdParentByIdParent(long cardcode, object p2);

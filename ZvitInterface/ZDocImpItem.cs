@@ -13,15 +13,16 @@ namespace ZvitInterface
 		public const string UNIXML_CADES = "CADES";
 		public const string UNIXML_VALUE = "VALUE";
 
-		/// <summary>The two blocks one after the other (a message's header, then its body); a missing block counts as empty.</summary>
-		public static byte[] ConcatenateBlocks(byte[] first, byte[] second)
+		/// <summary>The blocks one after the other (a message's header, then its body); a missing block counts as empty.</summary>
+		public static byte[] ConcatenateBlocks(params byte[][] blocks)
 		{
-			first = first ?? new byte[0];
-			second = second ?? new byte[0];
-			byte[] result = new byte[first.Length + second.Length];
-			System.Buffer.BlockCopy(first, 0, result, 0, first.Length);
-			System.Buffer.BlockCopy(second, 0, result, first.Length, second.Length);
-			return result;
+			System.IO.MemoryStream result = new System.IO.MemoryStream();
+			foreach (byte[] block in blocks)
+			{
+				if (block != null)
+					result.Write(block, 0, block.Length);
+			}
+			return result.ToArray();
 		}
 
 		public System.Collections.Generic.List<long> CreatedOperations;

@@ -8,6 +8,11 @@ namespace ZvitShared.Resource
 	/// </summary>
 	public static class NaklResource
 	{
+		public static string DocPreparing
+		{
+			get { return "Підготовка документів..."; }
+		}
+
 		public static string DBFImportCancel
 		{
 			get { return "Перервати імпорт даних з DBF файлів?"; }

@@ -140,7 +140,7 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE CARD SET " + String.Join(", ", sets) + " WHERE CODE = @code", prms.ToArray());
 		}
 
-		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
 		{
 			throw new NotImplementedException();
 		}
@@ -1905,7 +1905,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref object dt, ref bool printStamp, ref object validationExeption, bool p8, ref object exportStreams, object docAttrs)
+		public void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref ZvitData.RepDS.DOCSIGNDataTable dt, ref bool printStamp, ref System.Collections.Generic.List<ZvitInterface.ExportZDocXMLValidationException> validationExeption, bool p8, ref ZvitInterface.XMLServerExportStreams exportStreams, object docAttrs)
 		{
 			throw new NotImplementedException();
 		}
