@@ -33,6 +33,18 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>
+		/// True when the template of the document (its primary-document template) is marked for auto-edition: its
+		/// attribute doc_autoedition is "1", as the template attributes' dialog stores its box.
+		/// </summary>
+		public static bool HasAutoEditionAttribute(ZDocumentImplData document, UncompletedReply reply)
+		{
+			ZRTFTemplateImplData template = document == null ? null : document.FTmpl as ZRTFTemplateImplData;
+			string value;
+			return template != null && template.RtfDocTmpl != null && template.RtfDocTmpl.Attributes != null
+				&& template.RtfDocTmpl.Attributes.TryGetValue("doc_autoedition", out value) && value == "1";
+		}
+
+		/// <summary>
 		/// The journal's note of a document sent as a link: the link, then each contact it went to (e-mail, phone);
 		/// null when no link was made.
 		/// </summary>
