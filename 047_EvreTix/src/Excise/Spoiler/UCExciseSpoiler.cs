@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MELVILIA.Config;
 using ZvitClientInterface.Client;
 using ZvitDocFlowInterface.Rst.V2;
-using EvreTix.Common;
 using EvreTix.Doc;
 using ZvitInterface;
 

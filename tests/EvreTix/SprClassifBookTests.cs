@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using EvreTix.Spr.Classif;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinToolbars;
+using Tests.ZvitCorpGUI;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitInterface.Adm;
+using ZvitShared.Helpers;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The classifiers' book (UCClassif), as its Run opens it: the server's classifiers are listed (all but the
+    /// ones the book keeps back), the first is chosen and its codes are shown; adding is offered only for a
+    /// classifier with a reference book type.
+    /// </summary>
+    public class SprClassifBookTests
+    {
+        // The main window: its tabs and its tools by key.
+        private sealed class MainWindow : RealProxy
+        {
+            public readonly List<UserControl> Tabs = new List<UserControl>();
+            public readonly Dictionary<string, ButtonTool> Tools = new Dictionary<string, ButtonTool>();
+
+            public MainWindow() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = null;
+                switch (call.MethodName)
+                {
+                    case "get_TabUserControls": result = Tabs.ToArray(); break;
+                    case "LinkControl": Tabs.Add((UserControl)call.Args[0]); break;
+                    case "ActivateControl": case "ApplySubSysSubColor": break;
+                    case "GetSubSysColor": result = Color.White; break;
+                    case "GetLeftPartWidth": result = 200; break;
+                    case "GetMenuItemByName": case "GetButtonToolByName":
+                        ButtonTool tool;
+                        if (!Tools.TryGetValue((string)call.Args[0], out tool))
+                            Tools[(string)call.Args[0]] = tool = new ButtonTool((string)call.Args[0]);
+                        result = tool;
+                        break;
+                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
+                }
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void ClassifiersAreListedAndTheChosenOnesCodesShown()
+        {
+            var classifiers = new DataTable();
+            classifiers.Columns.Add("CODE", typeof(int));
+            classifiers.Columns.Add("NAME", typeof(string));
+            classifiers.Columns.Add("IDHBTYPE", typeof(int));
+            classifiers.Rows.Add(3, "КВЕД", DBNull.Value);
+            classifiers.Rows.Add(5, "Тимчасовий", 4);
+            classifiers.Rows.Add(6, "SP", 4);
+            classifiers.Rows.Add(8, "Бюджетні коди", 9);
+            var asked = new List<int>();
+            Func<int, DataTable> codes = c =>
+            {
+                var table = new DataTable();
+                table.Columns.Add("CODE", typeof(long));
+                table.Columns.Add("NUM", typeof(string));
+                table.Columns.Add("NAME", typeof(string));
+                table.Rows.Add(1L, c + ".1", "Перший код");
+                table.Rows.Add(2L, c + ".2", "Другий код");
+                return table;
+            };
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IReps>("GetCLASSIFTable", a => classifiers)
+                    .Serve<IReps>("GetRepCode", a => { asked.Add((int)a[0]); return codes((int)a[0]); })
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                {
+                    UCClassif.Run(Globals.MainWindow);
+                    var view = (UCClassif)window.Tabs.Single();
+                    var list = (UltraListView)typeof(UCClassif).GetField("ulClassif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    Assert.Equal(new[] { "КВЕД", "Бюджетні коди" }, list.Items.Cast<UltraListViewItem>().Select(i => i.Text).ToArray());
+
+                    view.UpdateMenu();
+                    typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                    Assert.Equal(3, asked.Last());
+                    var ucCls = (UCCls)typeof(UCClassif).GetField("ucCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    var shown = (BindingSource)typeof(UCCls).GetField("bsCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucCls);
+                    Assert.Equal(2, shown.Count);
+                    Assert.False(window.Tools["add_rec"].SharedProps.Enabled); // КВЕД has no book type
+
+                    list.ActiveItem = list.Items[1];
+                    typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                    Assert.Equal(8, asked.Last());
+                    Assert.True(window.Tools["add_rec"].SharedProps.Enabled);
+                    view.Dispose();
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+    }
+}
