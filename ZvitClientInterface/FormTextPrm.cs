@@ -123,6 +123,19 @@ namespace ZvitClientInterface
         }
 
         /// <summary>
+        /// Shows the protocol modally from any thread (on the main window's thread), with the given answer buttons.
+        /// </summary>
+        public static DialogResult CallFormTextPrmSafe(int year, string text, string caption, string saveFileName, string[] variantsAnswer)
+        {
+            DialogResult result = DialogResult.None;
+            Utils.RunInMainThread(() =>
+            {
+                result = CallFormTextPrm(new FormTextShowConfig { Caption = caption, Text = text, SaveFileName = saveFileName, VariantsAnswer = variantsAnswer });
+            });
+            return result;
+        }
+
+        /// <summary>
         /// Shows the protocol without waiting for the user to close it.
         /// </summary>
         public static void CallFormTextPrmNoModal(string text, string caption, string saveFileName)

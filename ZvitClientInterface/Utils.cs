@@ -18,6 +18,9 @@ namespace ZvitClientInterface
         private const string SETK_FILTER_ENABLED = "filter-enabled";
         private const string SETK_FILTER_CONFIG = "filter-config";
 
+        /// <summary>The name of the shared memory that holds the user's proxy (Globals.WriteUserProxyToSHMem).</summary>
+        public const string SH_GET_USER_PROXY_CONFIG_INSTANCE = "SH_GET_USER_PROXY_CONFIG_INSTANCE";
+
         public Utils()
         {
         }

@@ -28,5 +28,7 @@ namespace ZvitInterface
 		NaklMarkSended,
 		Outcome,
 		ChildToLeftTab,
+		Прихід,
+		Витрата,
 	}
 }

@@ -44,5 +44,7 @@ namespace ZvitInterface
 		SupplierFL1,
 		PayRecipient,
 		Supplier,
+		КП_із_ПДВ,
+		ЗП_із_ПДВ,
 	}
 }

@@ -126,5 +126,8 @@ namespace ZvitInterface
 		SigningError,
 		ReportFirst,
 		ReportLast,
+		Приймається,
+		Погоджено,
+		Повертається,
 	}
 }

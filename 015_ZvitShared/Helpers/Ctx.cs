@@ -198,6 +198,7 @@ namespace ZvitShared.Helpers
 		public Func<string, string, IEnumerable<string>, Dictionary<string, string>> QueryAutoProcParamsHandler;
 		public Func<PrintOtherDocInfoArgs, bool> CallFormPrintOtherDocInfoHandler;
 		public Action<string, string, string> ShowShutDownStationHandler;
+		public Func<int, string, string, string[], System.Windows.Forms.DialogResult> CallFrmTextPrmDelegateHandler;
 		public Action<NaklMainTableList, NaklMainTableList, SignerChecker> CorrectSignersHanlder;
 
 		private SignerChecker _SignerChecker, _RROSignerChecker, _RTFSignerChecker;

@@ -778,5 +778,37 @@ namespace ZvitClientInterface.Client
             MELVILIA.Config.MELVILIAEnvironment.GetObject<IDocSignStatus>().LoadChkParams(SignKeyType, out checkParams);
             SignCheckParams = checkParams;
         }
+
+        /// <summary>
+        /// The text of the licence offer the support service handed to the client (WebSupportActionHelper's XML).
+        /// </summary>
+        public static string Action { get; set; }
+
+        /// <summary>
+        /// True when the client's blocks are made with the time stamp and the certificate's status (OCSP/TSP).
+        /// </summary>
+        public static bool ApplicationRSA { get; set; }
+
+        /// <summary>
+        /// Puts the current user's proxy, as the server keeps it, into the shared memory of that name, where the
+        /// programs beside the client read it.
+        /// </summary>
+        public static void WriteUserProxyToSHMem(string name)
+        {
+            UserProxyDesc proxy = ObjHelper.GetUser.GetUserProxy(UserID) ?? new UserProxyDesc();
+            byte[] data;
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(UserProxyDesc)).Serialize(stream, proxy);
+                data = stream.ToArray();
+            }
+            using (MELVILIA.Common.SharedMemory memory = new MELVILIA.Common.SharedMemory(name, (uint)data.Length + 4))
+            {
+                byte[] block = new byte[data.Length + 4];
+                BitConverter.GetBytes(data.Length).CopyTo(block, 0);
+                data.CopyTo(block, 4);
+                memory.Write(block);
+            }
+        }
     }
 }

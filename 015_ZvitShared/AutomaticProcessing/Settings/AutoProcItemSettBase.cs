@@ -204,6 +204,13 @@ namespace ZvitShared.AutomaticProcessing.Settings
 				SaveSettings();
 		}
 
+		/// <summary>The value of the settings' property of that name; null where they have none.</summary>
+		public object GetPropValue(string name)
+		{
+			PropertyInfo property = GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+			return property == null ? null : property.GetValue(this, null);
+		}
+
 		/// <summary>Reads the settings kept by SaveSettings; with none kept they stay as they are.</summary>
 		public virtual void LoadSettings()
 		{
