@@ -34,7 +34,9 @@ namespace ZvitShared.Mechanics
             NoCertificate,
             NoFile,
             SUCCESS,
-            Ok
+            Ok,
+            WrongSerial,
+            FormatNotSupports
         }
     }
 }

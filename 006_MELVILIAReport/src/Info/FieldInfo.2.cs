@@ -11,6 +11,7 @@ namespace MELVILIA.Report.Info
 		period = 1,
 		formtype = 2,
 		undefined = 3,
+		visible = 4,
 		chkPeriod = period,
 		chkChangeTypeDoc = formtype,
 		CheckItemPrint = undefined,
