@@ -135,7 +135,7 @@ namespace ZvitInterface
 		long GetCodebyExDocID(string exDocID);
 		System.Data.DataTable GetConsDocs(object idProp, ZvitInterface.PacketFormType isPacket = default);
 		ZvitInterface.ConsolidationProperty GetConsProp(long idProp);
-		void GetConsPropByCardCode(long fCardCode, out object iD, out object name);
+		void GetConsPropByCardCode(long fCardCode, out long iD, out string name);
 		System.Data.DataTable GetConsRst(int p1, System.DateTime perDate);
 		void GetConsRules(int codeFI, out System.Data.DataTable tab_rule, out MELVILIA.Document.VisualDocument tab_rule_ocr);
 		System.Data.DataTable GetConsTmpl();

@@ -790,7 +790,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public void GetConsPropByCardCode(long fCardCode, out object iD, out object name)
+		public void GetConsPropByCardCode(long fCardCode, out long iD, out string name)
 		{
 			throw new NotImplementedException();
 		}

@@ -699,7 +699,7 @@ public partial class UCPropsTab : UserControl, IPropsTabViewer, IPropsTabCustomT
             partnerSigners = layoutPanel.GetControlFromPosition(1, 1) as RichTextBox;
         }
 
-        private static void FillDocSignersTab(RichTextBox richTextBox, List<(OpSigner, DateTime, DateTime)> signers)
+        internal static void FillDocSignersTab(RichTextBox richTextBox, List<(OpSigner, DateTime, DateTime)> signers)
         {
             if (richTextBox == null)
                 return;
