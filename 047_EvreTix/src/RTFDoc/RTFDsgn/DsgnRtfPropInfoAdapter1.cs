@@ -19,7 +19,7 @@ using EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers;
 namespace EvreTix.RTFDoc.RTFDsgn
 {
   //********************************************************** DsgnRtfPropInfoAdapter1
-  public class DsgnRtfPropInfoAdapter1 : IDsgnRtfPropInfoAdapter, IDisposable
+  public class DsgnRtfPropInfoAdapter1 : IEditProperties, IDisposable
   {
     protected IDsgnPropProvider   _PropProvider;
     private   bool                _CancelValidate;
