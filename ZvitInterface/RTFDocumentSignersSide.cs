@@ -24,5 +24,7 @@ namespace ZvitInterface
 		Service,
 		SenderSigners,
 		ReceiverSigners,
+		// the document's creator (written with a Cyrillic first letter by UCDoc): the sending side
+		Сreator = Sender,
 	}
 }

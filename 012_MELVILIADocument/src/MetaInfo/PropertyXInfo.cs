@@ -659,5 +659,20 @@ namespace MELVILIA.Document.MetaInfo
         {
             base.SetParam(name, value);
         }
+
+        /// <summary>
+        /// Whether the field takes only its book's values, as the template designer shows and sets it: not specified
+        /// for a field with no book, else restricted when the value is checked against the book (NeedCheckSprVal).
+        /// </summary>
+        public ERestrictedNonSprValue IsNonSprValuesRestricted
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(Dictionary))
+                    return ERestrictedNonSprValue.NotSpecified;
+                return NeedCheckSprVal ? ERestrictedNonSprValue.Restricted : ERestrictedNonSprValue.NotRestricted;
+            }
+            set { NeedCheckSprVal = value == ERestrictedNonSprValue.Restricted; }
+        }
     }
 }

@@ -5,7 +5,7 @@ using MELVILIA.Document.MetaInfo;
 namespace MELVILIA.Document.Setter
 {
 	//Хак для получения доступа к дмф-методам из VBScript
-	public class SetterClassInfo
+	public static class SetterClassInfo
 	{
 		/// <summary>
 		/// Cached once per type; each GetMethod returns null if the named non-public instance
@@ -38,16 +38,16 @@ namespace MELVILIA.Document.Setter
 		/// <summary>
 		/// Exceptions thrown inside the target method arrive wrapped in TargetInvocationException.
 		/// </summary>
-		public static void SetParam(ClassInfo obj, string name, object value)
+		public static void SetParam(this ClassInfo obj, string name, object value)
 		{
 			prSetParam.Invoke(obj, new object[] { name, value });
 		}
-		public static void AddPropertyInfo(ClassInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
+		public static void AddPropertyInfo(this ClassInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
 		{
 			prAddPropertyInfo.Invoke(obj, new object[] { propertyInfo });
 
 		}
-		public static void RemovePropertyInfo(ClassInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
+		public static void RemovePropertyInfo(this ClassInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
 		{
 			prRemovePropertyInfo.Invoke(obj, new object[] { propertyInfo });
 
@@ -56,18 +56,18 @@ namespace MELVILIA.Document.Setter
 		/// The argument order, propertyInfo then oldname, must match the target method's parameter
 		/// order.
 		/// </summary>
-		public static void UpdatePropertyInfo(ClassInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo, string oldname)
+		public static void UpdatePropertyInfo(this ClassInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo, string oldname)
 		{
 			prUpdatePropertyInfo.Invoke(obj, new object[] { propertyInfo, oldname });
 		}
 
 		//Событие
-		public static void AddEvent(ClassInfo obj, string name, string script)
+		public static void AddEvent(this ClassInfo obj, string name, string script)
 		{
 			prAddEvent.Invoke(obj, new object[] { name, script });
 
 		}
-		public static void RemoveEvent(ClassInfo obj, string name)
+		public static void RemoveEvent(this ClassInfo obj, string name)
 		{
 			prRemoveEvent.Invoke(obj, new object[] { name });
 
@@ -102,39 +102,39 @@ namespace MELVILIA.Document.Setter
 			prRemoveEvent = propType.GetMethod("RemoveEvent", BindingFlags.NonPublic | BindingFlags.Instance);
 		}
 
-		public static void SetParam(MELVILIA.Document.MetaInfo.PropertyInfo obj, string name, object value)
+		public static void SetParam(this MELVILIA.Document.MetaInfo.PropertyInfo obj, string name, object value)
 		{
 			prSetParam.Invoke(obj, new object[] { name, value });
 		}
-		public static void AddPropertyInfo(MELVILIA.Document.MetaInfo.PropertyInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
+		public static void AddPropertyInfo(this MELVILIA.Document.MetaInfo.PropertyInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
 		{
 			prAddPropertyInfo.Invoke(obj, new object[] { propertyInfo });
 
 		}
-		public static void RemovePropertyInfo(MELVILIA.Document.MetaInfo.PropertyInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
+		public static void RemovePropertyInfo(this MELVILIA.Document.MetaInfo.PropertyInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo)
 		{
 			prRemovePropertyInfo.Invoke(obj, new object[] { propertyInfo });
 
 		}
-		public static void UpdatePropertyInfo(MELVILIA.Document.MetaInfo.PropertyInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo, string oldname)
+		public static void UpdatePropertyInfo(this MELVILIA.Document.MetaInfo.PropertyInfo obj, MELVILIA.Document.MetaInfo.PropertyInfo propertyInfo, string oldname)
 		{
 			prUpdatePropertyInfo.Invoke(obj, new object[] { propertyInfo, oldname });
 		}
 
 		//Событие
-		public static void AddEvent(MELVILIA.Document.MetaInfo.PropertyInfo obj, string name, string script)
+		public static void AddEvent(this MELVILIA.Document.MetaInfo.PropertyInfo obj, string name, string script)
 		{
 			prAddEvent.Invoke(obj, new object[] { name, script });
 
 		}
-		public static void RemoveEvent(MELVILIA.Document.MetaInfo.PropertyInfo obj, string name)
+		public static void RemoveEvent(this MELVILIA.Document.MetaInfo.PropertyInfo obj, string name)
 		{
 			prRemoveEvent.Invoke(obj, new object[] { name });
 
 		}
 	}
 
-	public class SetterVisualDocument
+	public static class SetterVisualDocument
 	{
 		readonly static MethodInfo prSetParam;
 
@@ -147,7 +147,7 @@ namespace MELVILIA.Document.Setter
 			prSetParam = docType.GetMethod("SetParam", BindingFlags.NonPublic | BindingFlags.Instance);
 		}
 
-		public static void SetParam(VisualDocument obj, string name, object value)
+		public static void SetParam(this VisualDocument obj, string name, object value)
 		{
 			prSetParam.Invoke(obj, new object[] { name, value });
 		}

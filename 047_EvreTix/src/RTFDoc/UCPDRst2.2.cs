@@ -410,7 +410,7 @@ namespace EvreTix.RTFDoc {
                                         if (j != 0)
                                             newRowIndex = newTable.NewRow();
                                         var newDocRow = newTable.GetRow(newRowIndex);
-                                        for (int i = 0; i < p.PropertyTable.Count; i++) {
+                                        for (int i = 0; i < p.PropertyTable.Length; i++) {
                                             string tmpName = p.PropertyTable[i].Name;
                                             if (copiedN.Contains(tmpName)) {
                                                 var pr = newTable.GetPropertyByName(tmpName);

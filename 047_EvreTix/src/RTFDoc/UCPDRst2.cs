@@ -279,7 +279,7 @@ public partial class UCPDRst2 : UserControl, IRTFGalsaRix, ITabUserControl, ITab
 		}
 		if (!SelectMode)
 		{
-			RTFDocMenus.UpdateMenuStatusVisible(inTrash: false, new string[1] { "import1DF" });
+			RTFDocMenus.UpdateMenuStatusVisible(false, new string[1] { "import1DF" });
 		}
 	}
 

@@ -12,7 +12,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// Enables Toolbar Buttons and menu items
         /// </summary>
         /// <param name="menuItems"></param>
-        public static void EnableMenu(string[] menuItems)
+        public static void EnableMenu(params string[] menuItems)
         {
             UpdateMenuStatusEnabled(true, menuItems);
         }
@@ -21,7 +21,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// Disables Toolbar Buttons and menu items
         /// </summary>
         /// <param name="menuItems"></param>
-        public static void DisableMenu(string[] menuItems)
+        public static void DisableMenu(params string[] menuItems)
         {
             UpdateMenuStatusEnabled(false, menuItems);
         }
@@ -30,7 +30,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// Hides Toolbar Buttons and menu items
         /// </summary>
         /// <param name="menuItems"></param>
-        public static void HideMenu(string[] menuItems)
+        public static void HideMenu(params string[] menuItems)
         {
             UpdateMenuStatusVisible(false, menuItems);
         }
@@ -39,7 +39,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// Shows Toolbar Buttons and menu items
         /// </summary>
         /// <param name="menuItems"></param>
-        public static void ShowMenu(string[] menuItems)
+        public static void ShowMenu(params string[] menuItems)
         {
             UpdateMenuStatusVisible(true, menuItems);
         }

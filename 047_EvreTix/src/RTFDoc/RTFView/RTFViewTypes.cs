@@ -72,7 +72,11 @@ namespace EvreTix.RTFDoc.RTFView
         OpPlanning,
         Correspondence,
         History,
-        Organizer
+        Organizer,
+        // All: every view at once (RTFDocNav.ResetTreeContent enables every node); RTF: the RTF text's view,
+        // which the view registers under PrintForm (its TxTextControlAdapter).
+        All,
+        RTF = PrintForm
     }
 
     public delegate void SelectedOperationChangedEventHandler(object sender, SelectedOperationEventArgs args);

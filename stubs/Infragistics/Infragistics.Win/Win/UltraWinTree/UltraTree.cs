@@ -51,6 +51,8 @@ namespace Infragistics.Win.UltraWinTree
         public bool Scrollable { get { return View.Scrollable; } set { View.Scrollable = value; } }
 
         public void ExpandAll() { View.ExpandAll(); }
+        // Either kind expands every node: a node without children shows nothing more when expanded.
+        public void ExpandAll(ExpandAllType expandType) { View.ExpandAll(); }
         public void CollapseAll() { View.CollapseAll(); }
 
         protected override void OnContextMenuStripChanged(EventArgs e)
