@@ -1202,5 +1202,6 @@ namespace ZvitInterface
 		ProcessingError,
 		Delete,
 		SignedError,
+		SRepOnlyHrefSent,
 	}
 }

@@ -23,5 +23,6 @@ namespace ZvitInterface
 		Telephone,
 		A1,
 		OrgName,
+		NAME,
 	}
 }

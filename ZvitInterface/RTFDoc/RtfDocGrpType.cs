@@ -16,5 +16,6 @@ namespace ZvitInterface.RTFDoc
 		OP,
 		OP_TMPL,
 		TK,
+		TK2Doc,
 	}
 }

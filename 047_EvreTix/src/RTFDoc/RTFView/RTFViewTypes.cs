@@ -20,7 +20,9 @@ namespace EvreTix.RTFDoc.RTFView
         Location = 4,
         StartTime = 8,
         EndTime = 16,
-        DocName = 32
+        DocName = 32,
+        // the calendar's own text, left as the library draws it (INAppointmentView rewrites no element for it)
+        Default = 64
     }
 
     /// <summary>

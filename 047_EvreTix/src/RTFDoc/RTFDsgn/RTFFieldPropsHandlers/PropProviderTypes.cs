@@ -24,7 +24,9 @@ namespace EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers
         ComboBoxEd,
         DateTimeEd,
         CheckBoxEd,
-        NumericEd
+        NumericEd,
+        // no editor of its own: FormRTFDsgn.14 reads no value for it
+        None
     }
 
     /// <summary>
