@@ -5,6 +5,7 @@ namespace ZvitInterface
 	public interface ISevOvv
 	{
 		string GetLogin(object userID, object currentFirmEDRPOU);
+		SEVOVV_PurpType GetPurpTypeByCardCode(long cardCode);
 		void SaveDenyReason(System.Collections.Generic.List<long> cardCodes, string reason);
 		void SaveRegInfo(System.Collections.Generic.List<long> cardCodes, string regNum, System.DateTime regDate);
 		void SendMsg(System.Collections.Generic.List<long> cardCodes, object receipt, object userID, object currentFirm, object prm, object currentFirmEDRPOU);
