@@ -20,7 +20,9 @@ namespace EvreTix.RTFDoc.RTFView
         Location = 4,
         StartTime = 8,
         EndTime = 16,
-        DocName = 32
+        DocName = 32,
+        // the calendar's own text, left as the library draws it (INAppointmentView rewrites no element for it)
+        Default = 64
     }
 
     /// <summary>
@@ -72,7 +74,11 @@ namespace EvreTix.RTFDoc.RTFView
         OpPlanning,
         Correspondence,
         History,
-        Organizer
+        Organizer,
+        // All: every view at once (RTFDocNav.ResetTreeContent enables every node); RTF: the RTF text's view,
+        // which the view registers under PrintForm (its TxTextControlAdapter).
+        All,
+        RTF = PrintForm
     }
 
     public delegate void SelectedOperationChangedEventHandler(object sender, SelectedOperationEventArgs args);
