@@ -239,6 +239,12 @@ namespace ZvitClientInterface
         /// <summary>
         /// Whether the card holds a signature: a row of its signing data with a signature file.
         /// </summary>
+        /// <summary>The user has seen the document's operation: the server drops it from the user's unread ones.</summary>
+        public static void MarkDocOpReaded(ZvitInterface.UreadDocType docType, long docId, long idUser, ZvitInterface.DocSendStt op)
+        {
+            ZvitInterface.ObjHelper.GetReps.MarkDocOpReaded(docType, docId, idUser, op);
+        }
+
         public static bool IsDocSigned(long cardCode)
         {
             ZvitData.RepDS.DOCSIGNDataTable dt = ZvitInterface.ObjHelper.GetReps.GetDocumentSigningData(cardCode, null);

@@ -21,6 +21,33 @@ namespace ZvitInterface
 		/// <summary>The last signature before this one that names its signer.</summary>
 		public DoneSignInfo LastSignInfo;
 
+		/// <summary>
+		/// The name of a signer's level as the journal's notes put it before the signer's code and name: the director's,
+		/// the chief accountant's, the stamp's (grouped as RDUtils groups them), any other a plain signature.
+		/// </summary>
+		public static string GetSignLevelName(DocSignState signState)
+		{
+			switch (signState)
+			{
+				case DocSignState.Director:
+				case DocSignState.Dir:
+				case DocSignState.SSDirector:
+				case DocSignState.Chief:
+					return "Директор";
+				case DocSignState.Buh:
+				case DocSignState.Accountant:
+				case DocSignState.SSChiefAccountant:
+					return "Головний бухгалтер";
+				case DocSignState.Stamp:
+				case DocSignState.Seal:
+				case DocSignState.SignState_Stamp:
+				case DocSignState.StateSignerStamp:
+					return "Печатка";
+				default:
+					return "Підпис";
+			}
+		}
+
 		public DoneSignInfo()
 		{
 		}

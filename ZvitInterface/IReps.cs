@@ -259,6 +259,8 @@ namespace ZvitInterface
 		/// <summary>Marks as read (or unread) for userID the operations on the cards created or last changed by ownerUserId.</summary>
 		void UpdateUReadByCrtUser(long userID, long ownerUserId, bool read);
 		System.Data.DataTable GetUReadOp(ZvitInterface.UreadDocType ureadDocType, long userID, long cardCode);
+		/// <summary>The user has seen the document's operation: it leaves the user's list of unread ones.</summary>
+		void MarkDocOpReaded(ZvitInterface.UreadDocType docType, long docId, long idUser, ZvitInterface.DocSendStt op);
 		/// <summary>The operations (JOURNALCODE) on the firm's cards created or last changed by ownerUserId that userID has not read.</summary>
 		System.Data.DataTable GetUReadOpByCrtUser(long userID, long ownerUserId, long firm);
 		System.Collections.Generic.List<long> GetUnusualPacketDocsWithoutCurrent(long cardCode);
@@ -281,6 +283,7 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.ZOrgImpItem> ImportOrg(string fileName, byte[] fileBody, object userID, System.Collections.Generic.List<string> importedOrgs);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportRTFXMLViaXSDDoc(string fileName, byte[] fileBody, object p3, long iDOrg, object userID, ZvitInterface.DocMoveType moveType, bool isBakground, object currentFirm, System.Guid? progressId, object currentFirmEDRPOU);
 		ZvitInterface.ZDocImpItem ImportTNTXml(object currentFirm, object userID, byte[] xBuf2);
+		ZvitInterface.ImportVATReturnItem[] ImportVATReturn(string fileName, byte[] fileBody, object currentFirm, object userID);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUkrTeleComDoc(string pAKAGE_SUBS_SUBTREE, object currentFirm, object userID, object currentFirmEDRPOU, string sf);
 		ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default);

@@ -66,6 +66,16 @@ namespace ZvitShared.MessageParsing
             return data;
         }
 
+        /// <summary>
+        /// The document inside the block with its signers checked: by OCSP where checkByOcsp (the long-term OCSP
+        /// interop mode), by the certificate lists otherwise.
+        /// </summary>
+        public static byte[] ParseOpBlockValidateSigners(byte[] block, bool checkByOcsp, ref OpInfo opInfo, bool ignoreBlockInfoText, bool skipRootCheck)
+        {
+            SignCheckParams signCheckParams = new SignCheckParams { CheckByOCSP = checkByOcsp, CheckByCRL = !checkByOcsp };
+            return ParseOpBlock(block, false, signCheckParams, -1L, out opInfo, ignoreBlockInfoText, skipRootCheck);
+        }
+
         public static byte[] ParseOpBlock(byte[] block, bool is1C, SignCheckParams signCheckParams, long userId, ref OpInfo opInfo)
         {
             return ParseOpBlock(block, is1C, signCheckParams, userId, out opInfo, false, false);

@@ -1390,6 +1390,11 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetUReadOp(ureadDocType, userID, cardCode);
 		}
 
+		public void MarkDocOpReaded(ZvitInterface.UreadDocType docType, long docId, long idUser, ZvitInterface.DocSendStt op)
+		{
+			Data.MarkDocOpReaded(docType, docId, idUser, op);
+		}
+
 		public System.Data.DataTable GetUReadOpByCrtUser(long userID, long ownerUserId, long firm)
 		{
 			throw new NotImplementedException();
@@ -1496,6 +1501,11 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitInterface.ZDocImpItem ImportTNTXml(object currentFirm, object userID, byte[] xBuf2)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ImportVATReturnItem[] ImportVATReturn(string fileName, byte[] fileBody, object currentFirm, object userID)
 		{
 			throw new NotImplementedException();
 		}

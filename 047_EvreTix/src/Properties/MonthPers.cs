@@ -11,6 +11,11 @@ namespace EvreTix.Properties
 			get { return "Additional doc crt"; }
 		}
 
+		public static string DuplicateImpFormType
+		{
+			get { return "Duplicate imp form type"; }
+		}
+
 		public static string BlockDoc
 		{
 			get { return "Block doc"; }

@@ -1,9 +1,0 @@
-using System;
-
-namespace ZvitInterface
-{
-	[Serializable]
-	public class XSDValidator
-	{
-	}
-}
