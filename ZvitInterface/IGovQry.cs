@@ -17,6 +17,10 @@ namespace ZvitInterface
 		int GetFormAnswerCode(long formCode);
 		long GetFormCode(long cardCode);
 		System.Collections.Generic.List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref object error);
+		/// <summary>The tax offices, payment names and last update of the firm's budget accounts statement of the year.</summary>
+		ZvitInterface.GovAPI.GovBudgetParameters GetGovBudgetParameters(int year, long currentFirm);
+		/// <summary>The detail of a budget account's line (year, tax office, payment) under the signed authorisation.</summary>
+		System.Collections.Generic.List<ZvitInterface.GovAPI.GovBudgetDetItem> GetGovBudgetDet(int year, int sti, string idPayment, byte[] signedData, long userID, ref ZvitInterface.APIErrorInfo error);
 		ZvitData.GovQryDS.GOVQRYDataTable GetQrysByChildCardcode(long fCardCode);
 		ZvitData.GovQryDS.GOVQRYDataTable GetQrysByParentCardcode(long fCardCode);
 		System.Data.DataSet GetQrysDS(ZvitInterface.GovQryRstParams filter);

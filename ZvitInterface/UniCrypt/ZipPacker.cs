@@ -6,8 +6,45 @@ using SharpCompress.Compressors.LZMA;
 namespace ZvitInterface.UniCrypt
 {
 	[Serializable]
-	public class ZipPacker
+	public class ZipPacker : IDisposable
 	{
+		/// <summary>The file of the archive that Repack rewrites (the stream's file; the stream may be closed by then).</summary>
+		private readonly string _FileName;
+
+		public ZipPacker()
+		{
+		}
+
+		public ZipPacker(FileStream archive)
+		{
+			_FileName = archive.Name;
+		}
+
+		/// <summary>Writes the archive of the file again, each entry read back and packed anew under its own name.</summary>
+		public void Repack()
+		{
+			byte[] packed;
+			using (MemoryStream target = new MemoryStream())
+			{
+				using (ZipArchive source = ZipFile.OpenRead(_FileName))
+				using (ZipArchive output = new ZipArchive(target, ZipArchiveMode.Create, true))
+				{
+					foreach (ZipArchiveEntry entry in source.Entries)
+					{
+						using (Stream from = entry.Open())
+						using (Stream to = output.CreateEntry(entry.FullName, CompressionLevel.Optimal).Open())
+							from.CopyTo(to);
+					}
+				}
+				packed = target.ToArray();
+			}
+			File.WriteAllBytes(_FileName, packed);
+		}
+
+		public void Dispose()
+		{
+		}
+
 		/// <summary>
 		/// Unpacks the zip archive of the stream into the folder (made when missing), closing the
 		/// stream afterwards when closeStream is set; false when the stream holds no zip archive.

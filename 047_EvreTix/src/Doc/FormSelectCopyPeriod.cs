@@ -14,7 +14,6 @@ using EvreTix.Doc.DocProps;
 using EvreTix.Properties;
 
 using MsgBox = ZvitClientInterface.MsgBox;
-using DpaDS = ZvitData.DpaDS;
 using System.Linq;
 
 namespace EvreTix.Doc
