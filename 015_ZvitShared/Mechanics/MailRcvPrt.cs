@@ -46,6 +46,12 @@ namespace ZvitShared.Mechanics
             _Items.Add(new MailRcvPrtItem(MailRcvPrtItemKind.Normal, operationId, caption, text));
         }
 
+        /// <summary>Drops the operations done as usual (the processed documents), so that what is left tells what went wrong.</summary>
+        public void ClearRegularItems()
+        {
+            _Items.RemoveAll(i => i.Kind == MailRcvPrtItemKind.Operation);
+        }
+
         public void AddFromPrt(IMailReceivePrt prt)
         {
             _Items.AddRange(prt.Items);
