@@ -26,5 +26,34 @@ namespace ZvitShared.MessageParsing
 				report?.Append("Сертифікат не пройшов перевірку кореневими сертифікатами");
 			return 0;
 		}
+
+		/// <summary>
+		/// Checks every signature of the document's block (DocOpParser.ParseOpBlock with the check parameters) and
+		/// writes each signer, with its check's result, to the result. True when the check ran; verif: NoSignatures
+		/// when the block holds none, VerifFalse when a signature or a signer did not hold, else VerifiedPositively.
+		/// </summary>
+		public static bool CheckTotalDoc(byte[] data, DateTime? docDate, SignCheckParams checkParams, long userId,
+			out StringBuilder result, out VerificationOfSignatures verif)
+		{
+			result = new StringBuilder();
+			ZvitInterface.MessageParsingData.OpInfo opInfo;
+			byte[] content = DocOpParser.ParseOpBlock(data, false, checkParams ?? new SignCheckParams(), userId, out opInfo, true);
+			if (opInfo.Signers.Count == 0)
+			{
+				verif = VerificationOfSignatures.NoSignatures;
+				return true;
+			}
+			bool allHold = content != null;
+			foreach (ZvitInterface.MessageParsingData.OpSigner signer in opInfo.Signers)
+			{
+				bool holds = signer.Verif != VerificationOfSignatures.VerifFalse && signer.Verif != VerificationOfSignatures.Invalid
+					&& signer.Verif != VerificationOfSignatures.False && signer.Verif != VerificationOfSignatures.CannotVerify;
+				allHold &= holds;
+				result.AppendLine(string.Format("{0} ({1}): {2}", signer.Name, signer.DRFO ?? signer.EDRPOU,
+					holds ? "підпис дійсний" : "підпис не пройшов перевірку"));
+			}
+			verif = allHold ? VerificationOfSignatures.VerifiedPositively : VerificationOfSignatures.VerifFalse;
+			return true;
+		}
 	}
 }
