@@ -17,6 +17,7 @@ using MELVILIA.Report.Control;
 using ICSharpCode.SharpZipLib.Zip;
 
 using ZvitData;
+using static ZvitData.TmplDS;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
