@@ -21,7 +21,6 @@ using ZvitShared;
 using ZvitShared.Client;
 using ZvitShared.Helpers;
 using CertUtils = ZvitInterface.CertUtils;
-using DateTimeUtils = MELVILIA.DateTimeUtils;
 
 namespace EvreTix.Doc
 {
