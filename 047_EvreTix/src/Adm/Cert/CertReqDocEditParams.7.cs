@@ -9,6 +9,7 @@ using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using MELVILIA.Config;
 using System.Runtime.InteropServices;
+using ZvitInterface;
 using ZvitInterface.UniCrypt;
 
 namespace EvreTix.Adm.Cert

@@ -75,7 +75,7 @@ namespace EvreTix.Adm.Cert
 
         #endregion
 
-        public FormCrtCertExtReq(Dictionary<string, string> olddrfos, bool reissue, bool customExtension, ZvitData.CertDS.CERTIFDataTable badCertEmailsTable, bool isRRO, bool? isSmartId, bool prolongEndedAfter2402)
+        public FormCrtCertExtReq(Dictionary<string, string> olddrfos, bool reissue, bool customExtension = false, ZvitData.CertDS.CERTIFDataTable badCertEmailsTable = null, bool isRRO = false, bool? isSmartId = null, bool prolongEndedAfter2402 = false)
         {
             InitializeComponent();
 

@@ -69,7 +69,7 @@ namespace EvreTix.Adm.Cert
         /// The dialog edits invoiceInfo in place. Counts, term and payment mode are written to it
         /// only when the user presses OK.
         /// </summary>
-        public static bool CallFormGenInvoceCert(InvoceInfo invoiceInfo, bool reissue, bool showTokenMess, bool isSmartId)
+        public static bool CallFormGenInvoceCert(InvoceInfo invoiceInfo, bool reissue, bool showTokenMess, bool isSmartId = false)
         {
             bool result = false;
             using (var frm = new FormGenInvoceCert())

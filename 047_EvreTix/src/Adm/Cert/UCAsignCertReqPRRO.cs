@@ -2631,7 +2631,7 @@ namespace EvreTix.Adm.Cert
             // The tag records the card code of the open editor tab.
             if (ucDoc == null)
                 return;
-            ((ucDoc as UserControl).Tag = new DocCodeTag(ucDoc.Doc.FCardCode));
+            (ucDoc as UserControl).Tag = new DocCodeTag(ucDoc.Doc.FCardCode);
         }
 
         /// <summary>
