@@ -25,6 +25,6 @@ namespace ZvitInterface.UniCrypt
 		public string Adres;
 		public int KeyUsage;
 		public int ExtKeyUsage;
-		public bool isKeyInDevice;
+		public int isKeyInDevice;
 	}
 }

@@ -99,7 +99,7 @@ namespace EvreTix.Adm.Cert
 
         private void LoadToken(object sender, EditorButtonEventArgs e)
         {
-            using var frmKeyType = new FormSelectToken(Mode.TokenOnly);
+            using var frmKeyType = new FormSelectToken(FormSelectToken.Mode.TokenOnly);
             if (frmKeyType.ShowDialog() == DialogResult.OK)
             {
                 ZvitInterface.UniCrypt.UniCryptWrapper.Dongles_GetType(frmKeyType.Selected.Value);

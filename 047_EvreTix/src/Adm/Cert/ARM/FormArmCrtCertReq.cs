@@ -1129,7 +1129,7 @@ namespace EvreTix.Adm.Cert.ARM
         /// </summary>
         private bool CheckUkrainianLetters(string PIB)
         {
-            for (String.CharEnumerator e = PIB.GetEnumerator(); e.MoveNext();)
+            for (CharEnumerator e = PIB.GetEnumerator(); e.MoveNext();)
             {
                 char c = e.Current;
                 // 0x0430-0x044F is lowercase а-я. Three letters are excluded, so text using them
