@@ -4,6 +4,16 @@ namespace ZvitInterface
 {
 	public interface IWebSupport
 	{
+		/// <summary>Whether an account with the phone exists on the web service at url.</summary>
+		ZvitInterface.ResponseBratavexApiAccountExist BratavexApiAccountExist(object userID, string url, System.Collections.Specialized.NameValueCollection data);
+		/// <summary>Logs in (grant_type password) and answers the token and the account's enterprises.</summary>
+		ZvitInterface.ResponseBratavexApiAccessToken BratavexApiAccountLogin(object userID, string url, System.Collections.Specialized.NameValueCollection data);
+		ZvitInterface.ResponseBratavexApiRegistryAccount BratavexApiRegistryAccount(object userID, string url, System.Collections.Specialized.NameValueCollection data);
+		ZvitInterface.ResponseBratavexApiAccountVerifyPhone BratavexApiAccountVerifyPhone(object userID, string url, System.Collections.Specialized.NameValueCollection data);
+		ZvitInterface.ResponseBratavexApiEnterpriseSet BratavexApiEnterpriseSet(object userID, string url, string token, System.Collections.Specialized.NameValueCollection data);
+		ZvitInterface.ResponseBratavexApiEnterpriseEula BratavexApiEnterpriseEula(object userID, string url, string token, System.Collections.Specialized.NameValueCollection data);
+		/// <summary>Imports one document (its export, status and dates) into the enterprise on the web service.</summary>
+		ZvitInterface.ResponseBratavexApiEnterpriseSet BratavexApiImportDoc(object userID, string url, string token, System.Collections.Generic.Dictionary<string, string> data);
 		void BratavexApiImportSpr(object userID, string p2, string token, System.Collections.Generic.Dictionary<string, string> data);
 		/// <summary>Ends the chat; questionId is the frequent question whose answer the user found helpful.</summary>
 		void CloseChat(int webChatId, int? questionId);

@@ -26,15 +26,8 @@ namespace EvreTix.Adm
 
 	using ZvitClientInterface;
 	using ZvitClientInterface.Client;
-	using ZvitClientInterface.Common;
 
 	using ZvitData;
-	using ZvitData.CertDSTableAdapters;
-	using ZvitData.NsiDSTableAdapters;
-	using ZvitData.NsiLocalDSTableAdapters;
-	using ZvitData.RefDSTableAdapters;
-	using ZvitData.RepDSTableAdapters;
-	using ZvitData.ZvitDSTableAdapters;
 
 	using EvreTix.Doc;
 	using EvreTix.Properties;
@@ -600,7 +593,7 @@ namespace EvreTix.Adm
 
 		private void SaveExportedItems(ZSprExportResult res, string dir)
 		{
-			foreach (ZSprExpItem item in res.ExportItems)
+			foreach (ZSprExportItem item in res.ExportItems)
 			{
 				// Only the file name is taken from each export item, so every file goes into dir
 				// whatever path the exporter gave; an item with no body still creates an empty
