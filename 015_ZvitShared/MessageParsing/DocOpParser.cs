@@ -131,6 +131,28 @@ namespace ZvitShared.MessageParsing
             return 0;
         }
 
+        /// <summary>The body under a transport header (ZPostTrans): 0; 1, and the data unchanged, where no header stands there.</summary>
+        public static int SkipZPostTrans(byte[] block, out byte[] data)
+        {
+            MailHeader header = new MailHeader();
+            if (header.ParseBlock(block, out data))
+                return 0;
+            data = block;
+            return 1;
+        }
+
+        /// <summary>
+        /// The content of a signed (PKCS#7) block and its signer: the crypto library's result of the check, 0 where the
+        /// signature is valid (the signer is null where it is not).
+        /// </summary>
+        public static int SkipSign(byte[] block, out byte[] content, out OpSigner signer, DateTime timestamp,
+            SignCheckParams signCheckParams, long userId)
+        {
+            int result = UniCryptWrapper.SignCheckValid(block, out content, out byte[] cert, out int confirmDegree);
+            signer = result == 0 ? new OpSigner { Cert = cert } : null;
+            return result;
+        }
+
         /// <summary>
         /// The content of a CAdES signature, its signers added to opInfo: the crypto library's result, 0 where the
         /// signature is checked (the content is null where it is not).

@@ -127,7 +127,7 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
-		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool? p9, bool p10, bool p11, PrgInteropMode interopMode, bool p13)
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool? p9, bool p10, bool p11, PrgInteropMode interopMode, bool p13, bool p14 = false)
 		{
 			signedData = null;
 			return ErrLibraryNotLoaded;
