@@ -43,6 +43,23 @@ namespace ZvitInterface
 		/// The symbol a request type gives its files' names: S for a key that only signs, C for one that only encrypts,
 		/// none for the others (both uses, or a request with no use in its name).
 		/// </summary>
+		/// <summary>
+		/// The secret key among the files of the keys' folder that matches the certificate under the password (the
+		/// crypto library's check); null when the folder holds none.
+		/// </summary>
+		public static byte[] GetSKeyFromDirWithPassword(string dir, byte[] certData, string pwd)
+		{
+			if (string.IsNullOrEmpty(dir) || certData == null || !System.IO.Directory.Exists(dir))
+				return null;
+			foreach (string file in System.IO.Directory.GetFiles(dir))
+			{
+				byte[] sKey = System.IO.File.ReadAllBytes(file);
+				if (ZvitInterface.UniCrypt.UniCryptWrapper.CheckSKMatchCert(sKey, certData, pwd) == 0)
+					return sKey;
+			}
+			return null;
+		}
+
 		public static string GetReqTypeSymbol(CertReqTypes reqType)
 		{
 			string name = reqType.ToString();

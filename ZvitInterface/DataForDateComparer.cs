@@ -16,5 +16,21 @@ namespace ZvitInterface
 		public string DocId;
 		public string LockedText;
 		public string DocName;
+
+		public DataForDateComparer()
+		{
+		}
+
+		/// <summary>The dates of a document as the online service lists them (its id, name, form and states).</summary>
+		public DataForDateComparer(string docId, string docName, string charCode, int sentStat, System.DateTime lastUpdateDate, System.DateTime lastModificatedDate, int status)
+		{
+			DocId = docId;
+			DocName = docName;
+			CharCode = charCode;
+			SentStat = sentStat;
+			LastUpdateDate = lastUpdateDate;
+			LastModificatedDate = lastModificatedDate;
+			Status = status;
+		}
 	}
 }

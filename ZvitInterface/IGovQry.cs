@@ -16,7 +16,7 @@ namespace ZvitInterface
 		System.Data.DataTable GetData(long code);
 		int GetFormAnswerCode(long formCode);
 		long GetFormCode(long cardCode);
-		System.Collections.Generic.List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref object error);
+		System.Collections.Generic.List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref ZvitInterface.APIErrorInfo error);
 		/// <summary>The tax offices, payment names and last update of the firm's budget accounts statement of the year.</summary>
 		ZvitInterface.GovAPI.GovBudgetParameters GetGovBudgetParameters(int year, long currentFirm);
 		/// <summary>The detail of a budget account's line (year, tax office, payment) under the signed authorisation.</summary>
@@ -26,7 +26,8 @@ namespace ZvitInterface
 		System.Data.DataSet GetQrysDS(ZvitInterface.GovQryRstParams filter);
 		System.Data.DataTable GetQrysKindCurrent(bool isCurrFirmJur, long userID, long currentFirm, int reqType);
 		ZvitData.GovQryDS.GOVQRYDataTable GetQrysNotInCARD(long currentFirm);
-		void InsertQry(int p1, object decSec1, System.DateTime now, System.DateTime p4, object p5, object p6, long fCardCode, object p8, long formCode);
+		/// <summary>Enters a state query in the register; the rows entered come back (the file import reads whether any did).</summary>
+		System.Data.DataTable InsertQry(int p1, object decSec1, System.DateTime now, System.DateTime p4, object p5, object p6, long? fCardCode, object p8, long formCode);
 		System.Text.StringBuilder ReplaceRequestAnswerCharcode(System.Text.StringBuilder session, long p2, int p3);
 		void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3);
 		void SaveGovQryEmptyReadDoc(long cardCode);

@@ -4,6 +4,8 @@ namespace ZvitInterface
 {
 	public interface IOrg
 	{
+		/// <summary>The organisation's main parameters (its department for the state register, its exchange certificate's holder).</summary>
+		ZvitInterface.MainOrgParams GetMainOrgParams(long currentFirm);
 		bool CheckExistORG(string p1, object text);
 		bool CheckExistORGParams(string[] keys, string[] values, out long id);
 		int CheckNeedSEND_EDC_INFO(long currOrg);

@@ -4,7 +4,7 @@ namespace ZvitInterface
 {
 	public interface IReps
 	{
-		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
+		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin);
 		void AddDelDocFromTrashEvent(int cardCode, object userID);
@@ -224,6 +224,12 @@ namespace ZvitInterface
 		byte[] GetPhysPersImage(object dRFO, object firmCode);
 		string GetPortalCode(object cardCode);
 		long[] GetPortionCodeList(long value);
+		/// <summary>The signing rows of a packet's portion, with the portion's packed data.</summary>
+		ZvitData.RepDS.PACKETDOCSIGNDataTable GetPacketDocSign(object packetCode, long portionCode, out byte[] packedData);
+		/// <summary>The VAT accounts the card's document names, checked against their VAT accessory; every account read goes to lstAll.</summary>
+		ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long cardCode, long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> lstAll);
+		/// <summary>A document of the given form made from the template with no card stored (to show an imported file).</summary>
+		ZvitInterface.ZDocumentImplData CreateNonCardDocument(ZvitInterface.DocCrtParam crtParam);
 		System.Data.DataTable GetPositiveDecisions(System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentFirm);
 		object GetRROForms(bool isCurrFirmJur, int p2);
 		System.Data.DataTable GetRROGrp();
@@ -400,7 +406,7 @@ namespace ZvitInterface
 		System.Data.DataSet GetCardTableData(long cardCode, int p2);
 		System.Data.DataTable GetCmpServersAddresses();
 		System.Data.DataTable GetFormPrtUsrByOrg(long currentFirm);
-		System.Data.DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4);
+		ZvitData.RepDS.REPRST2DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4);
 		int GetSdoLastVer(long cardCode);
 		ZvitData.SignImagesDS.CARDSIGNIMGDataTable GetSignImages(long fCardCode);
 		System.Data.DataTable GetTagHistory(long cardCode);

@@ -2,7 +2,7 @@ using System;
 
 namespace ZvitInterface
 {
-	public interface IZMail
+	public interface IZMail : IMailGetter
 	{
 		bool CheckDomainMailAddress(string mail, ref string comment);
 		bool CheckExistsEdrpouInAddrBook(string edrpou, long currentFirm, ZvitInterface.MailAddrType fNS);

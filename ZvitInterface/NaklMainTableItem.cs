@@ -7,7 +7,7 @@ namespace ZvitInterface
 	{
 		public string CHARCODE;
 		public long CardCode;
-		public System.DateTime CorrPnDate;
+		public System.DateTime? CorrPnDate;
 		public string CorrPnNum;
 		public System.DateTime DocDate;
 		public string DocName;

@@ -10,6 +10,12 @@ namespace ZvitInterface
 			reps.GetConsRules(codeFI, out tab_rule, out tab_rule_ocr);
 		}
 
+		/// <summary>The packet portion's signing rows, in the packet signer's form that passes the packed data by ref.</summary>
+		public static ZvitData.RepDS.PACKETDOCSIGNDataTable GetPacketDocSign(this IReps reps, object packetCode, long portionCode, ref byte[] packedData)
+		{
+			return reps.GetPacketDocSign(packetCode, portionCode, out packedData);
+		}
+
 		public static void GetDocSendSttAndSignNum(this IReps reps, long fCardCode, ref int signSendStt, ref int signNum)
 		{
 			reps.GetDocSendSttAndSignNum(fCardCode, out signSendStt, out signNum);

@@ -26,6 +26,17 @@ namespace ZvitInterface
 			Signers = signers;
 		}
 
+		/// <summary>
+		/// The name of the stage's signer at that place in Signers: the stage's Name (the one name a stage keeps), else
+		/// the signer's code; null when there is no such signer.
+		/// </summary>
+		public string GetSignerName(int index)
+		{
+			if (Signers == null || index < 0 || index >= Signers.Length)
+				return Name;
+			return string.IsNullOrEmpty(Name) ? Signers[index] : Name;
+		}
+
 		/// <summary>Whether this sign stage is the given state.</summary>
 		public bool ContainsState(DocSignState state)
 		{

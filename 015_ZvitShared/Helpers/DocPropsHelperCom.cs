@@ -69,5 +69,20 @@ namespace ZvitShared.Helpers
             }
             return sb.ToString().TrimEnd();
         }
+
+        /// <summary>
+        /// The parts of a journal operation's notes, one a line: the time the message went, its text and the remark
+        /// that goes with it (the props tab shows them as "Час відправки", "Текст" and "Увага!"). A part the notes do
+        /// not hold leaves its argument as it was.
+        /// </summary>
+        public static void CheckParseOperNotes(string notes, ref string sentTime, ref string text, ref string remark)
+        {
+            if (string.IsNullOrEmpty(notes))
+                return;
+            string[] parts = notes.Replace("\r", string.Empty).Split('\n');
+            if (parts.Length > 0 && parts[0].Length > 0) sentTime = parts[0];
+            if (parts.Length > 1 && parts[1].Length > 0) text = parts[1];
+            if (parts.Length > 2 && parts[2].Length > 0) remark = parts[2];
+        }
     }
 }

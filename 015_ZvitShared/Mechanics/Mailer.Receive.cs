@@ -111,6 +111,23 @@ namespace ZvitShared.Mechanics
         }
 
         /// <summary>
+        /// ProcessMessage for the callers that keep the message id as a number (the state queries' import): the id
+        /// handed on as text and read back as a number when it is one.
+        /// </summary>
+        public long ProcessMessage(CertSk orgCertSk, IncomingMailFilters filters, ZMailFile mf, string dataFileName, Stream message,
+            MailRcvPrt prt, IMailAnswTransport answTransport, bool isolated, MailXchgMode mode, string senderEmail, string subject,
+            bool deleteAfterProcess, bool showMessages, List<CertSk> tempKeys, bool checkSign, RejectedCertificates rejected,
+            MessageTargetSubsystem targetSubsystem, EDIMessage ediMessage, string answerFileName, ref long msgId)
+        {
+            string id = msgId == 0 ? null : msgId.ToString();
+            long result = ProcessMessage(orgCertSk, filters, mf, dataFileName, message, prt, answTransport, isolated, mode, senderEmail,
+                subject, deleteAfterProcess, showMessages, tempKeys, checkSign, rejected, targetSubsystem, ediMessage, answerFileName, ref id);
+            if (long.TryParse(id, out long parsed))
+                msgId = parsed;
+            return result;
+        }
+
+        /// <summary>
         /// Processes one received file: its transport header read, deciphered with the firm's key (or one of the
         /// temporary keys or the keys' cache) where it is enciphered, its packing and signatures stripped, and handed to
         /// the mail filters. The journal code of the operation the filter that took it made; -1 where none took it or

@@ -125,6 +125,12 @@ namespace ZvitShared.Mechanics
             return results;
         }
 
+        /// <summary>SendMailDirect to the address book entry of that code (the document core's form).</summary>
+        public SendResultList SendMailDirect(SendRecipientList docs, MailAddrType addrType, long rcvId)
+        {
+            return SendMailDirect(docs, addrType, rcvId.ToString());
+        }
+
         /// <summary>Sends the signed documents as they are, not encrypted, to the address the type and id pick.</summary>
         public SendResultList SendMailDirect(SendRecipientList docs, MailAddrType addrType, string rcvId)
         {

@@ -17,6 +17,29 @@ namespace ZvitShared.MessageParsing
     /// </summary>
     public static class DocOpParser
     {
+        /// <summary>
+        /// The reason an OCSP answer gives for a revoked certificate, in words, its code in front: 1 gives
+        /// "(1) компрометація особистого ключа"; a code with no case of its own reads as 0 (as the invoice's PDF view
+        /// words it).
+        /// </summary>
+        public static string OSCPCertSttToString(int stt)
+        {
+            string desc;
+            switch (stt)
+            {
+                case 1: desc = "компрометація особистого ключа"; break;
+                case 2: desc = "компрометація особистого ключа акредитованого центру"; break;
+                case 3: desc = "зміна даних про власника сертифіката"; break;
+                case 4: desc = "сертифікат ключа замінений"; break;
+                case 5: desc = "припинення операцій"; break;
+                case 6: desc = "сертифікат ключа блоковано"; break;
+                case 8: desc = "сертифікат ключа поновлено"; break;
+                case 9: desc = "повноваження скасовано"; break;
+                default: desc = "причина не визначена"; break;
+            }
+            return "(" + stt + ") " + desc;
+        }
+
         private static readonly byte[] PackedZipPrefix = Encoding.GetEncoding(1251).GetBytes("PACKED_ZIP\x0");
 
         public static byte[] ParseOpBlock(byte[] block, bool is1C, out OpInfo opInfo)
@@ -74,6 +97,23 @@ namespace ZvitShared.MessageParsing
         {
             SignCheckParams signCheckParams = new SignCheckParams { CheckByOCSP = checkByOcsp, CheckByCRL = !checkByOcsp };
             return ParseOpBlock(block, false, signCheckParams, -1L, out opInfo, ignoreBlockInfoText, skipRootCheck);
+        }
+
+        /// <summary>
+        /// ParseOpBlock of a block enciphered for the given key (the online service's answers): the block is
+        /// deciphered with the certificate, key and password (on the device when a token is given) where it is
+        /// enciphered, then parsed as ever.
+        /// </summary>
+        public static byte[] ParseOpBlock(byte[] block, bool is1C, SignCheckParams signCheckParams, long userId, ref OpInfo opInfo,
+            byte[] cert, byte[] sKey, string sKeyPwd, bool ignoreBlockInfoText, bool skipRootCheck, bool onlyContent, UADongleId token)
+        {
+            byte[] data = ParseOpBlock(block, is1C, signCheckParams, userId, out opInfo, ignoreBlockInfoText, skipRootCheck);
+            if (data != null || cert == null)
+                return data;
+            byte[] decrypted = null;
+            if (UniCryptWrapper.CryptDecrypt(userId, block, ref decrypted, cert, sKey, token, sKeyPwd, null) != 0 || decrypted == null)
+                return null;
+            return ParseOpBlock(decrypted, is1C, signCheckParams, userId, out opInfo, ignoreBlockInfoText, skipRootCheck);
         }
 
         public static byte[] ParseOpBlock(byte[] block, bool is1C, SignCheckParams signCheckParams, long userId, ref OpInfo opInfo)

@@ -2064,6 +2064,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnPERDATE;
 
+            private global::System.Data.DataColumn columnMODDATE;
+
             private global::System.Data.DataColumn columnPERTYPE;
 
             private global::System.Data.DataColumn columnSENDSTTIMG;
@@ -2166,6 +2168,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn PERDATEColumn {
                 get {
                     return this.columnPERDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
                 }
             }
 
@@ -2285,6 +2293,7 @@ namespace ZvitData {
                 this.columnSTATUS = base.Columns["STATUS"];
                 this.columnKVT = base.Columns["KVT"];
                 this.columnPERDATE = base.Columns["PERDATE"];
+                this.columnMODDATE = base.Columns["MODDATE"];
                 this.columnPERTYPE = base.Columns["PERTYPE"];
                 this.columnSENDSTTIMG = base.Columns["SENDSTTIMG"];
                 this.columnSENDSTTNAME = base.Columns["SENDSTTNAME"];
@@ -2328,6 +2337,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDCLASSIF);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

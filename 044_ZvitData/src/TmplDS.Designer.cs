@@ -1018,6 +1018,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnTOCNT;
 
+            private global::System.Data.DataColumn columnCDOCCNT;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public FORMCNTDataTable() {
@@ -1078,6 +1080,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn TOCNTColumn {
                 get {
                     return this.columnTOCNT;
+                }
+            }
+
+            public global::System.Data.DataColumn CDOCCNTColumn {
+                get {
+                    return this.columnCDOCCNT;
                 }
             }
 
@@ -1145,6 +1153,7 @@ namespace ZvitData {
                 this.columnPERDATE = base.Columns["PERDATE"];
                 this.columnPERTYPE = base.Columns["PERTYPE"];
                 this.columnTOCNT = base.Columns["TOCNT"];
+                this.columnCDOCCNT = base.Columns["CDOCCNT"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1160,6 +1169,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPERTYPE);
                 this.columnTOCNT = new global::System.Data.DataColumn("TOCNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTOCNT);
+                this.columnCDOCCNT = new global::System.Data.DataColumn("CDOCCNT", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCDOCCNT);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using MELVILIA.Config;
 
 namespace ZvitInterface.ExeCryptor
 {

@@ -49,6 +49,32 @@ namespace ZvitInterface.Mail
 			Add(HeaderKeys.LOTUSCDOCUMENTID, Guid.NewGuid().ToString("N").ToUpperInvariant());
 		}
 
+		/// <summary>
+		/// A header of a message of a form part (the export of the documents of one sender part); the flag as the
+		/// first form's second one.
+		/// </summary>
+		public MailHeader(ZFormPart formPart, bool isP2PMode)
+			: this(false, isP2PMode)
+		{
+			FormPart = formPart;
+		}
+
+		/// <summary>
+		/// A header with the client's two mode flags named as the register's sending names them, and the kind of
+		/// query the message is (the certification centre's register attachments).
+		/// </summary>
+		public MailHeader(bool MailClienGRACE, bool MailClientGrace2, MailTypeVs MailQueryType)
+			: this(MailClienGRACE, MailClientGrace2)
+		{
+			QueryType = MailQueryType;
+		}
+
+		/// <summary>The form part the message's documents belong to, when the header was made for one.</summary>
+		public ZFormPart FormPart { get; private set; }
+
+		/// <summary>The kind of query the message is, when the header was made for one.</summary>
+		public MailTypeVs QueryType { get; private set; }
+
 		public bool IsAdmin
 		{
 			get { return _IsAdmin; }
@@ -101,6 +127,13 @@ namespace ZvitInterface.Mail
 			if (!_Values.ContainsKey(name))
 				_Order.Add(name);
 			_Values[name] = value ?? string.Empty;
+		}
+
+		/// <summary>The value of that name (null when the header holds none); setting it is SetValue.</summary>
+		public string this[string name]
+		{
+			get { return GetValue(name); }
+			set { SetValue(name, value); }
 		}
 
 		public void SetValue(HeaderKeys key, string value)

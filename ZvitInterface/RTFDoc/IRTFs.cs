@@ -49,6 +49,8 @@ namespace ZvitInterface.RTFDoc
 		string GetDocName(decimal pImpFilesCardCode);
 		ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRoute(long cARDCODE);
+		/// <summary>The sides of a two-sided document's route, in their order.</summary>
+		System.Collections.Generic.List<ZvitInterface.RTFDoc.DocRoute> GetDocRoutes(long cardCode);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRouteByCardCode(long fCardCode);
 		long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default);
 		string GetNextDocNum(long fCardCode, object currentFirm);

@@ -127,6 +127,13 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>Signs with the key of a device connected by Dongles_ConnectKey (its handle) or the key's buffer (needs the engine).</summary>
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, int connectedKey, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode, bool p13, bool p14, bool p15)
+		{
+			signedData = null;
+			return ErrLibraryNotLoaded;
+		}
+
 		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool? p9, bool p10, bool p11, PrgInteropMode interopMode, bool p13, bool p14 = false)
 		{
 			signedData = null;
@@ -164,6 +171,21 @@ namespace ZvitInterface.UniCrypt
 		public static int CryptDecrypt(byte[] buffer, ref byte[] decrypted, byte[] certBuffer, byte[] certSKeyBuffer, string certSKeyPwd, byte[] senderCert)
 		{
 			decrypted = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>Decrypts the buffer with the user's key (file or device), the sender's certificate given.</summary>
+		public static int CryptDecrypt(long userID, byte[] buffer, ref byte[] decrypted, byte[] certBuffer, byte[] certSKeyBuffer, UADongleId token, string certSKeyPwd, byte[] senderCert)
+		{
+			decrypted = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>Decrypts a CAdES block with the user's key (file or device); its content and the sender's public key come back.</summary>
+		public static int CadesDecrypt(long userID, byte[] encryptedBlock, ref byte[] decContent, ref byte[] senderPublicKey, byte[] sKeyBuffer, UADongleId token, string sKeyPwd, byte[] selectedCert)
+		{
+			decContent = null;
+			senderPublicKey = null;
 			return ErrLibraryNotLoaded;
 		}
 
@@ -241,6 +263,13 @@ namespace ZvitInterface.UniCrypt
 				subjectKeyIdentifier = SubjectKeyIdentifier(x509)
 			};
 			return 0;
+		}
+
+		/// <summary>The owner's details of an X.509 certificate in the short form (as UCL_Cert_GetStructB reads them).</summary>
+		public static int UCL_Cert_GetExtStructB(byte[] cert, out UACertInfo certInfo)
+		{
+			certInfo = null;
+			return UCL_Cert_GetStructB(cert, ref certInfo);
 		}
 
 		/// <summary>
@@ -370,6 +399,12 @@ namespace ZvitInterface.UniCrypt
 		}
 
 		public static int CheckSKMatchCert(byte[] sKey, byte[] cert)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>Whether the key on the device matches the certificate (needs the engine).</summary>
+		public static int CheckSKMatchCert(UADongleId token, byte[] cert, string sKeyPwd)
 		{
 			return ErrLibraryNotLoaded;
 		}

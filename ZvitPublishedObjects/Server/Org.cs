@@ -59,6 +59,7 @@ namespace ZvitPublishedObjects.Server
 
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public bool CheckExistORG(string p1, object text) { throw new NotImplementedException(); }
+		public ZvitInterface.MainOrgParams GetMainOrgParams(long currentFirm) { throw new NotImplementedException(); }
 		public bool CheckExistORGParams(string[] keys, string[] values, out long id) { throw new NotImplementedException(); }
 		public int CheckNeedSEND_EDC_INFO(long currOrg) { throw new NotImplementedException(); }
 		public bool CheckNewSentOrgHistory(object currentFirm) { throw new NotImplementedException(); }

@@ -140,7 +140,7 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE CARD SET " + String.Join(", ", sets) + " WHERE CODE = @code", prms.ToArray());
 		}
 
-		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
 		{
 			throw new NotImplementedException();
 		}
@@ -1225,6 +1225,21 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		public ZvitData.RepDS.PACKETDOCSIGNDataTable GetPacketDocSign(object packetCode, long portionCode, out byte[] packedData)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long cardCode, long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> lstAll)
+		{
+			throw new NotImplementedException();
+		}
+
+		public ZvitInterface.ZDocumentImplData CreateNonCardDocument(ZvitInterface.DocCrtParam crtParam)
+		{
+			throw new NotImplementedException();
+		}
+
 		public System.Data.DataTable GetPositiveDecisions(System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentFirm)
 		{
 			throw new NotImplementedException();
@@ -2090,7 +2105,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public System.Data.DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4)
+		public ZvitData.RepDS.REPRST2DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4)
 		{
 			throw new NotImplementedException();
 		}

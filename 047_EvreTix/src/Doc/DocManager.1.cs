@@ -10,6 +10,27 @@ namespace EvreTix.Doc
     // sending; the first commit lacks them.
     public static partial class DocManager
     {
+        /// <summary>
+        /// The document's signed data as it goes to its receiver (the send to the state register, the export to a
+        /// file): the signing register row's signed file, read from the server when the row was loaded without it
+        /// (the registers whose signed data is loaded lazily). Null when the document holds no signed data; the
+        /// user is told so when <paramref name="showMessages"/> (the export asks; the send reports it in its protocol).
+        /// </summary>
+        private static byte[] PrepareNativeSignedDoc(ZDocumentImplData doc, string fileName, SubSystems subSys, bool showMessages)
+        {
+            byte[] data = null;
+            if (doc.FDocSignData != null)
+            {
+                if (!doc.FDocSignData.IsSIGNFILENull() && doc.FDocSignData.SIGNFILE.Length > 0)
+                    data = doc.FDocSignData.SIGNFILE;
+                else
+                    data = RepManagerObject.GetDocumentSigningBlob(doc.FCardCode);
+            }
+            if ((data == null || data.Length == 0) && showMessages)
+                MsgBox.Show("Документ " + fileName + " не містить підписаних даних", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            return data == null || data.Length == 0 ? null : data;
+        }
+
         /// <summary>An FSS appendix form that is not sent on its own (by the document's form, as the editors ask NaklFunction).</summary>
         private static bool IsFssDodFormNoSend(ZDocumentImplData doc)
         {

@@ -223,7 +223,7 @@ namespace EvreTix.Doc {
                                     // Four copies are printed by default, and one copy for Part1
                                     // forms outside InZvit.
                                     WRITE_YOUR_ID printStandart = WRITE_YOUR_ID.CountFour;
-                                    if (!Client.Globals.InZvit && ObjHelper.GetReps.GetFormPart(cmpImpFormCode) == ZFormPart.Part1)
+                                    if (!Client.Globals.InZvit && ObjHelper.GetReps.GetFormPart(cmpImpFormCode) == (int)ZFormPart.Part1)
                                         printStandart = WRITE_YOUR_ID.CountOne;
                                     
                                     List<ZDocExpItem> docExpItems = null;

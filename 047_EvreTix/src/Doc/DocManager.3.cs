@@ -12,6 +12,7 @@ using ZvitInterface.UniCrypt;
 using ZvitData;
 using ZvitShared;
 using ZvitShared.Mechanics;
+using Mechanics = ZvitShared.Mechanics;
 using static ZvitShared.Mechanics.Mailer;
 
 using MELVILIA.Document;

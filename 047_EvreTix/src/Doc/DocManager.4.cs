@@ -90,7 +90,7 @@ public static partial class DocManager
                     {
                         // needRout2Reg is overwritten, not OR-ed, on each D2 or excise form, so
                         // only the last one checked counts unless the loop breaks on a true value.
-                        needRout2Reg = ObjHelper.GetRTFs.GetDocRoute(docDataOne.FCardCode) == RTFDoc.RTFDocRoute.ROUTE_2REG &&
+                        needRout2Reg = ObjHelper.GetRTFs.GetDocRoute(docDataOne.FCardCode) == ZvitInterface.RTFDoc.RTFDocRoute.ROUTE_2REG &&
                             ObjHelper.GetNakl.IsAdd2RegisteringByBuyer(docDataOne.FCardCode);
                         if (needRout2Reg)
                             break;

@@ -2230,8 +2230,8 @@ namespace EvreTix.Doc
         }
 
         public virtual bool MakeDocSign(SignInfo signInfo, bool save_sign_data, int signNum, bool ignoreTSP,
-            SubSystems subSys, StringBuilder signProto, SignerChecker signerChecker,
-            bool useCadesSign, Guid? transId)
+            SubSystems subSys, StringBuilder signProto = null, SignerChecker signerChecker = null,
+            bool useCadesSign = false, Guid? transId = null)
         {
             return MakeDocSign(signInfo, save_sign_data, signNum, ignoreTSP, subSys, true, true, true, signProto,
                                useCadesSign, false, signerChecker, transId);

@@ -7,6 +7,7 @@ using MELVILIA.Config;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 using ZvitClientInterface;
+using EvreTix.Properties;
 using static ZvitData.RepDS;
 using ZvitInterface;
 using ZvitInterface.ExeCryptor;

@@ -136,11 +136,11 @@ namespace EvreTix.Doc
       // temporary file. The temporary file is deleted even if reading it fails.
       if (Reps.GetFormCodeByCardCode(cardCode) == 0)
       {
-        List<RTFDoc.PrimaryDocInfoMin> listPrimaryDocInfoMin = new List<RTFDoc.PrimaryDocInfoMin>
+        List<ZvitInterface.RTFDoc.PrimaryDocInfoMin> listPrimaryDocInfoMin = new List<ZvitInterface.RTFDoc.PrimaryDocInfoMin>
         {
-          new RTFDoc.PrimaryDocInfoMin
+          new ZvitInterface.RTFDoc.PrimaryDocInfoMin
           {
-            ExpKind = RTFDoc.PrimaryDocKind.Unknown,
+            ExpKind = ZvitInterface.RTFDoc.PrimaryDocKind.Unknown,
             FormCode = 0,
             CardCode = cardCode
           }

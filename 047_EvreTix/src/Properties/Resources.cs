@@ -374,6 +374,16 @@ namespace EvreTix.Properties
 			get { return "Cert req wrong length error msg: {0}, {1}, {2}"; }
 		}
 
+		internal static string CadesTSPOCSPError
+		{
+			get { return "Cades TSP OCSP error"; }
+		}
+
+		internal static string GovTSPError
+		{
+			get { return "Gov TSP error"; }
+		}
+
 		internal static string CertVerifyError
 		{
 			get { return "Cert verify error: {0}, {1}, {2}, {3}"; }

@@ -791,7 +791,7 @@ namespace EvreTix.Doc.DocProps
                 }
                 else if (bufType == VALRERELBuffType.CERTIFICATE_BUFFER)
                 {
-                    Byte[] outBlock;
+                    Byte[] outBlock = null;
                     cryptError = (CryptErrors)UniCryptWrapper.GetCryptCert(ref encryptedBlock, ref outBlock);
                 }
                 else if (bufType == VALRERELBuffType.BUFFER_CRYPTOED_DATA

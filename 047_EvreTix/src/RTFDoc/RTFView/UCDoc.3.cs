@@ -512,7 +512,7 @@ namespace EvreTix.RTFDoc.RTFView
         private bool checkPDFPrint = true;
 
         public UCDoc(long cardCode, RTFDocPart rtfPartMode, ZDocumentImplData docImplData, IRTFDocOperFilter docOpFilter,
-            EventHandler<DocPropsActionEventArgs> actionHandler, bool readOnlyMode, bool isArchive, bool disableSendPartner, SubSystems subSystem)
+            EventHandler<DocPropsActionEventArgs> actionHandler, bool readOnlyMode, bool isArchive, bool disableSendPartner = false, SubSystems subSystem = SubSystems.RTFDocs)
         {
             // Removing the handler before adding it keeps exactly one subscription on the static
             // event, however many UCDoc instances are built.

@@ -11,11 +11,11 @@ namespace Infragistics.Shared
         public object Tag { get; set; }
 
         /// <summary>Raised when a property of this object changes.</summary>
-        public event EventHandler SubObjectPropChanged;
+        public event SubObjectPropChangeEventHandler SubObjectPropChanged;
 
         protected void NotifyPropChange()
         {
-            SubObjectPropChanged?.Invoke(this, EventArgs.Empty);
+            SubObjectPropChanged?.Invoke(new PropChangeInfo(this));
         }
     }
 }

@@ -22,6 +22,14 @@ namespace Infragistics.Win.UltraWinGrid
             SummaryValues = new SummaryValuesCollection(this);
         }
 
+        /// <summary>A collection of the given rows as they stand (a grid's selected rows read as rows).</summary>
+        internal static RowsCollection OfRows(IEnumerable<UltraGridRow> items)
+        {
+            RowsCollection collection = new RowsCollection(null, null, null);
+            collection.rows.AddRange(items);
+            return collection;
+        }
+
         public UltraGridBase Grid { get; private set; }
         public UltraGridBand Band { get; private set; }
         public UltraGridRow ParentRow { get; private set; }

@@ -20,6 +20,12 @@ namespace Infragistics.Win.UltraWinGrid
             this.owner = owner;
         }
 
+        /// <summary>The selected rows read as a rows collection (the selection's callers hand it on as one).</summary>
+        public static implicit operator RowsCollection(SelectedRowsCollection selected)
+        {
+            return selected == null ? null : RowsCollection.OfRows(selected.rows);
+        }
+
         public int Count { get { return rows.Count; } }
         public UltraGridRow this[int index] { get { return rows[index]; } }
         public bool Contains(UltraGridRow row) { return rows.Contains(row); }

@@ -1,0 +1,10 @@
+namespace ZvitInterface
+{
+	/// <summary>
+	/// The states of a card's PDF export (SetPdfExpStt): sent by e-mail first.
+	/// </summary>
+	public enum PdfSendStt
+	{
+		SSToEmail,
+	}
+}
