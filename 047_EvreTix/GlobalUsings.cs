@@ -17,3 +17,8 @@ global using MonthPers = EvreTix.Properties.MonthPers;
 // The primary document's view names the document's property tabs as DocProps.ITabPropsDocEditAdapter beside a using line
 // of EvreTix.Doc alone; this alias makes that name EvreTix.Doc.DocProps for the whole assembly.
 global using DocProps = EvreTix.Doc.DocProps;
+// The document editors name the card's send state (DocSendStt) also as DocSendState and DocSendStatus beside a using
+// line of ZvitInterface alone (UCDocEdit's "present for sending", UCDocMain2's "not saved"); these aliases make both
+// names DocSendStt for the whole assembly.
+global using DocSendState = ZvitInterface.DocSendStt;
+global using DocSendStatus = ZvitInterface.DocSendStt;

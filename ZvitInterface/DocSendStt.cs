@@ -1203,5 +1203,7 @@ namespace ZvitInterface
 		Delete,
 		SignedError,
 		SRepOnlyHrefSent,
+		Present,
+		NotSaved,
 	}
 }

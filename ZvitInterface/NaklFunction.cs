@@ -335,6 +335,7 @@ namespace ZvitInterface
 
 		/// <summary>An e-waybill (ТТН) form.</summary>
 		public static bool IsWaybill(long formCode) { return InGroups(WaybillGroups, formCode); }
+		public static bool IsWaybill(string charCode) { return InGroups(WaybillGroups, charCode); }
 
 		/// <summary>The forms of the excise licences, requests, refills, inventory acts and data of the e-excise system: the tree names none of their codes.</summary>
 		public static bool IsExicseLicenseForm(long formCode) { return false; }

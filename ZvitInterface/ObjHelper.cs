@@ -8,6 +8,15 @@ namespace ZvitInterface
 	/// </summary>
 	public static class ObjHelper
 	{
+		/// <summary>
+		/// A document's route as the registers' ROUTE holds it: 2 the document flow's route (the route whose
+		/// documents the editors give the flow's signer checks).
+		/// </summary>
+		public enum SendRoute : byte
+		{
+			DocFlow = 2,
+		}
+
 		/// <summary>The automatic processing service (APService) the client works with.</summary>
 		public static IAPServiceControl APControl
 		{

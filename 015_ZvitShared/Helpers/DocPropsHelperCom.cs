@@ -15,6 +15,22 @@ namespace ZvitShared.Helpers
         /// The way a message of the journal went or came, in words; the address kind is named after it when the
         /// message did not go straight to its addressee.
         /// </summary>
+        /// <summary>
+        /// Whether a journal operation gets a tab of its own among a document's properties: every operation but the
+        /// document's own "not sent" state (thin evidence: no file lists the kinds; the callers keep only the
+        /// operations that came with a file).
+        /// </summary>
+        public static bool IsPropsOper(DocSendStt operType)
+        {
+            return operType != DocSendStt.NotSend && operType != DocSendStt.None;
+        }
+
+        /// <summary>The same for an e-waybill's operations (no file shows a kind of theirs that differs).</summary>
+        public static bool IsPropsETtnOper(DocSendStt operType)
+        {
+            return IsPropsOper(operType);
+        }
+
         public static string GetExchangeMsgWayStr(ExchangeMsgWay way, MailAddrType addrType, bool isReceive)
         {
             string text;

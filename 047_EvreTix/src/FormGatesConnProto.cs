@@ -114,7 +114,7 @@ namespace EvreTix
                 // signing-service check.
                 if (!needSmartConnection)
                 {
-                    CertifContDS certifTbl2 = iCertifHelper.GetSertReestr((int)CertContType.USER_CONTINGENT, Client.Globals.CurrentFirmEDRPOU, null);
+                    CertDS certifTbl2 = iCertifHelper.GetSertReestr((int)CertContType.USER_CONTINGENT, Client.Globals.CurrentFirmEDRPOU, null);
                     if (certifTbl2 != null)
                     {
                         foreach (CertDS.CERTIFRow row in certifTbl2.CERTIF)

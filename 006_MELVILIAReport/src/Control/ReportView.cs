@@ -3213,7 +3213,4 @@ namespace MELVILIA.Report.Control
 
 
     }
-    #region eventhandler declride
-    public delegate void FocusControlHandler(Object sender);
-    #endregion
 }

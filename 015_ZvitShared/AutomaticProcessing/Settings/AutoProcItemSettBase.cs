@@ -42,7 +42,8 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		/// <summary>Makes the settings page of these settings, with the user's rights on the subsystem.</summary>
 		public object CreateControl(ZvitInterface.Adm.SubSystemSettingsCollection accessSettings)
 		{
-			Type type = ControlTypeName == null ? null : Type.GetType(ControlTypeName);
+			string typeName = _PageTypeName ?? ControlTypeName;
+			Type type = typeName == null ? null : Type.GetType(typeName);
 			if (type == null)
 				return null;
 			object control = Activator.CreateInstance(type, this);
@@ -209,6 +210,20 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		{
 			PropertyInfo property = GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
 			return property == null ? null : property.GetValue(this, null);
+		}
+
+		private string _PageTypeName;
+
+		/// <summary>
+		/// Reads the settings kept by SaveSettings, as LoadSettings(); <paramref name="pageTypeName"/>, where given, is the
+		/// settings page (assembly-qualified) that CreateControl makes for them. The settings are kept in the user's own
+		/// file, so the firm and user (both callers give none) change nothing.
+		/// </summary>
+		public void LoadSettings(object firm, object user, string pageTypeName)
+		{
+			if (!string.IsNullOrEmpty(pageTypeName))
+				_PageTypeName = pageTypeName;
+			LoadSettings();
 		}
 
 		/// <summary>Reads the settings kept by SaveSettings; with none kept they stay as they are.</summary>

@@ -1472,7 +1472,7 @@ namespace EvreTix.Doc
         }
 
         public static bool MakePackDocsSign(DOCSIGNDataTable doc_sign_table,
-            ZFormPartSubSys sub_system_type, SubSystems subSys, Guid? transId)
+            ZFormPartSubSys sub_system_type, SubSystems subSys, Guid? transId = null)
         {
             bool stop_sign;
 

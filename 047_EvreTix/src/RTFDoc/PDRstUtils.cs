@@ -37,8 +37,9 @@ namespace EvreTix.RTFDoc
             public object Status;
             public int SDocType;
             public int Route;
-            public object SendPerson;
-            public object SendDpa;
+            /// <summary>The send states to the partner (person) and to the DPA as numbers; null where the row holds none.</summary>
+            public int? SendPerson;
+            public int? SendDpa;
             public bool InTrash;
             public string CharCode;
             public string PartnerName;
@@ -63,7 +64,7 @@ namespace EvreTix.RTFDoc
             public DocInfo(object sendStt, object sendDpa, object status, DFXchgCode? xchgCode, int route)
             {
                 SendStt = sendStt == null || sendStt is DBNull ? (int)DocSendStt.NotSend : Convert.ToInt32(sendStt);
-                SendDpa = sendDpa;
+                SendDpa = StateNumber(sendDpa);
                 Status = status;
                 XchgCode = xchgCode;
                 Route = route;
@@ -92,7 +93,7 @@ namespace EvreTix.RTFDoc
                 DocNum = ValueText(num);
                 DocName = ValueText(docName);
                 SDocType = sDocType;
-                SendPerson = sendPerson;
+                SendPerson = StateNumber(sendPerson);
                 InTrash = inTrash;
                 CharCode = charCode;
                 PartnerName = ValueText(partnerName);
@@ -147,6 +148,11 @@ namespace EvreTix.RTFDoc
                 if (state is DocSendStt)
                     return (DocSendStt)state;
                 return (DocSendStt)Convert.ToInt32(state);
+            }
+
+            private static int? StateNumber(object state)
+            {
+                return state == null || state is DBNull ? (int?)null : Convert.ToInt32(state);
             }
 
             private static string ValueText(object value)

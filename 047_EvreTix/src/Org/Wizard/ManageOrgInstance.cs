@@ -517,7 +517,7 @@ namespace EvreTix.Org.Wizard
         /// </summary>
         /// <param name="w"></param>
         /// <returns></returns>
-        public static DialogResult ManageLawBlanks(IMainWindow w)
+        public static DialogResult ManageLawBlanks(IMainWindow w = null)
         {
             FormSheetMain f = new FormSheetMain();
             IOrg ibl = ObjHelper.GetOrg;
