@@ -4,7 +4,7 @@ namespace ZvitInterface
 {
 	public interface IReps
 	{
-		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
+		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin);
 		void AddDelDocFromTrashEvent(int cardCode, object userID);

@@ -234,6 +234,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnIMG;
 
+            private global::System.Data.DataColumn columnSIGNSTATE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public CARDSIGNIMGDataTable() {
@@ -270,6 +272,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn IMGColumn {
                 get {
                     return this.columnIMG;
+                }
+            }
+
+            public global::System.Data.DataColumn SIGNSTATEColumn {
+                get {
+                    return this.columnSIGNSTATE;
                 }
             }
 
@@ -318,6 +326,7 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnIMG = base.Columns["IMG"];
+                this.columnSIGNSTATE = base.Columns["SIGNSTATE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -325,6 +334,8 @@ namespace ZvitData {
             private void InitClass() {
                 this.columnIMG = new global::System.Data.DataColumn("IMG", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIMG);
+                this.columnSIGNSTATE = new global::System.Data.DataColumn("SIGNSTATE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSIGNSTATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -459,6 +470,29 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetIMGNull() {
                 this[this.tableCARDSIGNIMG.IMGColumn] = global::System.Convert.DBNull;
+            }
+
+            /// <summary>The sign state (DocSignState) whose signer the image is, as UCDocEdit places the images.</summary>
+            public int SIGNSTATE {
+                get {
+                    try {
+                        return ((int)(this[this.tableCARDSIGNIMG.SIGNSTATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value of column 'SIGNSTATE' in table 'CARDSIGNIMG' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCARDSIGNIMG.SIGNSTATEColumn] = value;
+                }
+            }
+
+            public bool IsSIGNSTATENull() {
+                return this.IsNull(this.tableCARDSIGNIMG.SIGNSTATEColumn);
+            }
+
+            public void SetSIGNSTATENull() {
+                this[this.tableCARDSIGNIMG.SIGNSTATEColumn] = global::System.Convert.DBNull;
             }
         }
 

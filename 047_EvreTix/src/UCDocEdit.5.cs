@@ -69,7 +69,7 @@ namespace EvreTix
         }
         // The classic view is rebuilt when there is no e-form or the e-form is hidden. The active
         // page row is kept where there is one.
-        if (!IsEFormMode || !eForm?.FormVisible ?? true)
+        if (!IsEFormMode || (!eForm?.FormVisible ?? true))
         {
           if (viewVisualDocument.ActivePage == null || viewVisualDocument.ActivePage.Row == -1)
             viewVisualDocument.RebuildReport();

@@ -326,7 +326,7 @@ namespace EvreTix
             // A single crypto transaction wraps the whole signing so that key and certificate
             // choices made in nested dialogs are shared; the finally block ends it even if signing
             // throws or returns early.
-            Guid? cryptTrans = DocSigner.BeginCryptoTrans(withMessage: true);
+            Guid? cryptTrans = DocSigner.BeginCryptoTrans(true);
             try
             {
                 SetDocSigned(cryptTrans);
@@ -474,7 +474,7 @@ namespace EvreTix
 
                 if (IsFSSMainForm)
                     signResult = docSigner.MakeSpecialDocAllSign(
-                                _setChooseCerSkey: false, _saveDocInSigning: true, true, SubSystems.FSS, null);
+                                false, true, true, SubSystems.FSS, null);
                 else
                 {
                     #region Specific

@@ -221,7 +221,7 @@ public partial class UCDocEdit2: UserControl, IDocumentOperation, ITabUserContro
 			// query helper reads them from the card.
 			FDocData.FCardData.SENDSTT = (int)FDocData.FDocSendStt;
 			FDocData.FCardData.STATUS = (int)FDocData.FStatus;
-			_PossibleActions = GovQryHelper.SetActionLabels(FDocData.FCardData, FDocData.FTmpl.FTmplData.EMAILABLE != 0, isOut: true, FDocData.EnableOp, (_ScriptsMenu != null) && (_ScriptsMenu.MenuItems.Count > 0), out text, out actions, out head);
+			_PossibleActions = GovQryHelper.SetActionLabels(FDocData.FCardData, FDocData.FTmpl.FTmplData.EMAILABLE != 0, true, FDocData.EnableOp, (_ScriptsMenu != null) && (_ScriptsMenu.MenuItems.Count > 0), out text, out actions, out head);
 		}
 		else
 		{
@@ -237,8 +237,8 @@ public partial class UCDocEdit2: UserControl, IDocumentOperation, ITabUserContro
 			_PossibleActions = DocPropsHelper.SetDefaultActionLabels(FDocData.FCardCode, FDocData.FormCode, FDocData.FDocSendStt, FDocData.FStatus, FDocData.EnableOp,
 				isSigned, _ScriptsMenu != null && _ScriptsMenu.MenuItems.Count > 0, IsFSSMainForm, FDocData.FTmpl.AllowSendWithError,
 				FDocData.FTmpl.FTmplData.EMAILABLE != 0, inTrash, idrepcode, movetype,
-				isOut: false, 
-				isShowVariants: true, 
+				false, 
+				true, 
 				out head, out text, out actions, _SubSystem, FDocData.DisabledMenuItemsList);
 		}
         // The menu is rebuilt only after _PossibleActions has been set, because the buttons come

@@ -634,7 +634,7 @@ namespace EvreTix
             foreach (var item in items)
             {
                 var toolBase = Client.Globals.MainWindow.GetMenuItemByName(item) as Infragistics.Win.UltraWinToolbars.ToolBase ??
-                    Client.Globals.MainWindow.GetButtonToolByName(item) ??
+                    (Infragistics.Win.UltraWinToolbars.ToolBase)Client.Globals.MainWindow.GetButtonToolByName(item) ??
                     Client.Globals.MainWindow.GetPopupMenuToolByName(item);
                 if (toolBase != null)
                 {

@@ -801,7 +801,7 @@ namespace EvreTix
             }
 
             EnableDocEditCtrlActions(false);
-            EnableDocReestrActions(low: true, high: true, part: false);
+            EnableDocReestrActions(true, true, false);
         }
 
         private void btExportToFile_Click(object sender, EventArgs e)

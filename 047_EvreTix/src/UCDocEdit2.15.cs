@@ -684,7 +684,7 @@ namespace EvreTix
                                 var infoList = new DocInfoList();
                                 infoList.Add(PDRstUtils.GetDocInfo(docCode, openDocType));
 
-                                var resList = copy_Execute(RTFDocPart.Forms, infoList, AccessSettingsRTFDocs);
+                                var resList = PDRstUtils.copy_Execute(RTFDocPart.Forms, infoList, AccessSettingsRTFDocs);
                                 if(resList?.Count > 0)
                                 {
                                     DocManager.OpenDocView(resList[0], EditParams, this._SubSystem, false, null, true);

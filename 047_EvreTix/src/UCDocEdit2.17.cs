@@ -198,7 +198,7 @@ namespace EvreTix
 
                 if (ZvitShared.Client.ResourceLifeTimeManager.IsNetRealization && FDocData != null)
                 {
-                    long rid = FDocData.DocResourceID;
+                    Guid rid = FDocData.DocResourceID;
                     if (ZvitShared.Client.ResourceLifeTimeManager.ClientLifeTimeResourceInstance.IsResourceExists(FDocData.DocResourceID))
                     {                     
                         ZvitShared.Client.ResourceLifeTimeManager.ClientLifeTimeResourceInstance.ReleaseResource(FDocData.DocResourceID);                        
