@@ -25,8 +25,6 @@ using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
 using EvreTix.Doc;
 
-using mc = EvreTix.Doc.MenuCreator;
-using Settings = EvreTix.Settings;
 using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Linq;
@@ -517,7 +515,7 @@ namespace EvreTix
             viewVisualDocument.DocFieldChanging -= viewVisualDocument_DocFieldChanging;
             viewVisualDocument.DocFieldChanged -= viewVisualDocument_DocFieldChangedHandler;
             viewVisualDocument.FocusControl -= viewVisualDocument_FocusControl;
-            ((MELVILIA.Document.Document)viewVisualDocument.VisualDocument).BackFieldPaint -= DrawFielForeground;
+            viewVisualDocument.VisualDocument.BackFieldPaint -= DrawFielForeground;
 
             viewVisualDocument.ViewCellClick -= ViewCellClickHandler;
 

@@ -11,8 +11,6 @@ using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using DevProps = EvreTix.Doc.DocProps.DevProps;
-using DevPropsForm = EvreTix.Doc.DocProps.DevPropsForm;
 
 using MELVILIA.Common;
 using MELVILIA.Config;
