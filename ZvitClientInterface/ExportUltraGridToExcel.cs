@@ -17,10 +17,23 @@ namespace ZvitClientInterface
     public class ExportUltraGridToExcel
     {
         private readonly Dictionary<UltraGrid, string> _Grids;
+        private readonly bool _WithHeaders = true;
+        private readonly bool _AllRows;
+        private readonly bool _SelectedOnly;
 
         public ExportUltraGridToExcel(UltraGrid grid)
         {
             _Grids = new Dictionary<UltraGrid, string> { { grid, null } };
+        }
+
+        /// <summary>One grid: with or without the header row; every row of its data (allRows) or the rows it shows; or,
+        /// with selectedOnly, only the rows selected in it.</summary>
+        public ExportUltraGridToExcel(UltraGrid grid, bool withHeaders, bool allRows, bool selectedOnly = false)
+            : this(grid)
+        {
+            _WithHeaders = withHeaders;
+            _AllRows = allRows;
+            _SelectedOnly = selectedOnly;
         }
 
         /// <summary>Several grids, each with the name of its file (without extension).</summary>
@@ -38,7 +51,7 @@ namespace ZvitClientInterface
                     if (!String.IsNullOrEmpty(Globals.MyDocuments))
                         dialog.InitialDirectory = Globals.MyDocuments;
                     if (dialog.ShowDialog(Globals.MainForm) == DialogResult.OK)
-                        Write(_Grids.Keys.First(), dialog.FileName);
+                        Write(_Grids.Keys.First(), dialog.FileName, _WithHeaders, _AllRows, _SelectedOnly);
                 }
                 return;
             }
@@ -49,11 +62,11 @@ namespace ZvitClientInterface
                 if (dialog.ShowDialog(Globals.MainForm) != DialogResult.OK)
                     return;
                 foreach (KeyValuePair<UltraGrid, string> grid in _Grids)
-                    Write(grid.Key, Path.Combine(dialog.SelectedPath, grid.Value + ".xlsx"));
+                    Write(grid.Key, Path.Combine(dialog.SelectedPath, grid.Value + ".xlsx"), _WithHeaders, _AllRows, _SelectedOnly);
             }
         }
 
-        private static void Write(UltraGrid grid, string fileName)
+        private static void Write(UltraGrid grid, string fileName, bool withHeaders, bool allRows, bool selectedOnly)
         {
             IWorkbook book = new XSSFWorkbook();
             ISheet sheet = book.CreateSheet(String.IsNullOrEmpty(grid.Text) ? "Sheet1" : grid.Text);
@@ -61,13 +74,16 @@ namespace ZvitClientInterface
             dateStyle.DataFormat = book.CreateDataFormat().GetFormat("dd.mm.yyyy");
             List<UltraGridColumn> columns = grid.DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>()
                 .Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ToList();
-            IRow header = sheet.CreateRow(0);
-            for (int i = 0; i < columns.Count; i++)
-                header.CreateCell(i).SetCellValue(columns[i].Header.Caption);
-            int r = 1;
+            int r = 0;
+            if (withHeaders)
+            {
+                IRow header = sheet.CreateRow(r++);
+                for (int i = 0; i < columns.Count; i++)
+                    header.CreateCell(i).SetCellValue(columns[i].Header.Caption);
+            }
             foreach (UltraGridRow row in grid.Rows)
             {
-                if (row.HiddenResolved)
+                if (selectedOnly ? !row.Selected : row.HiddenResolved && !allRows)
                     continue;
                 IRow line = sheet.CreateRow(r++);
                 for (int i = 0; i < columns.Count; i++)

@@ -7,6 +7,12 @@ namespace ZvitInterface
 		void CertRootAdd(byte[] certBuf, int iACSKNum, string name, string subjectKeyIdentifier, string userSerialNumber, System.DateTime dateBeg, System.DateTime dateEnd, System.DateTime dateAdd);
 		void ClearProxyMessage();
 		ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models);
+		/// <summary>The demand for the ordered tokens (FormBuyToken), beside the invoice CreatePD010152.</summary>
+		ZvitInterface.ZDocumentImplData CreatePD010161(object currentFirm, object userID, object models);
+		/// <summary>The contract for the ordered tokens of a budget organisation.</summary>
+		ZvitInterface.ZDocumentImplData CreatePD010182(object currentFirm, object userID, object models);
+		/// <summary>The contract for the ordered tokens of an organisation on self-supporting accounts.</summary>
+		ZvitInterface.ZDocumentImplData CreatePD010172(object currentFirm, object userID, object models);
 		void DeleteCertByCode(int p1);
 		System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default);
 		System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default);

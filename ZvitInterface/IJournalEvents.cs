@@ -21,5 +21,12 @@ namespace ZvitInterface
 		void SetLogsOn(System.Collections.Generic.List<string> currentEventsOnLog);
 		System.Data.DataTable GetLogsGroup();
 		System.Collections.Generic.List<string> GetCurrentCodeOnLog();
+		/// <summary>How many records the merged journal holds (the full export's count).</summary>
+		int GetMergedLogsCount();
+		/// <summary>The name of the file the next export writes (its extension picks the Excel format).</summary>
+		void GetFileName(string fileName);
+		/// <summary>Writes the whole journal to an Excel file on the server, as a temporary file (IProgress) whose id it
+		/// returns; the progress goes to the progress parameters of the given id.</summary>
+		System.Guid GetLogsExportedXLS(LogsSeekParamsShort seekParams, System.Collections.Generic.List<JrnlColumnHeader> colHeaders, System.Guid progressId);
 	}
 }

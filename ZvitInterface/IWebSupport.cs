@@ -44,6 +44,8 @@ namespace ZvitInterface
 		byte[] MobiAccessGetListSignData(string currentFirmEDRPOU, string currentFirmDept);
 		/// <summary>The firm's phones, for the signed and encrypted request of MobiAccessGetListSignData.</summary>
 		System.Collections.Generic.List<ZvitInterface.MobiAccessPhone> MobiAccessGetList(long userID, byte[] signedData);
+		/// <summary>The tokens the web service offers the organisation, with their prices (FormBuyToken).</summary>
+		ZvitInterface.Model.TokensModel getTokenInfo(string edrpou, long userID);
 		void SendRequestToIsPro(string p1, object userID, object currentFirm, object p4, object p5);
 		bool SendToIsProIntegration(object userID, System.Collections.Generic.Dictionary<string, string> inputParams);
 		byte[] TransferToBratavex(object userID, string url, object p3);

@@ -20,5 +20,7 @@ namespace ZvitInterface
 		public bool ReturnLongDocName;
 		public bool SelectSystemEvents;
 		public bool SelectUserEvents;
+		/// <summary>Whether dtFltBeg/dtFltEnd bound the period (the journal's view sets it with its period filter).</summary>
+		public bool isUseFilterPeriod;
 	}
 }

@@ -65,5 +65,17 @@ namespace ZvitShared.Resource
 		{
 			get { return "Шаблон документа має ознаку автоматичного редагування, тому документ не можна прийняти."; }
 		}
+
+		/// <summary>The action on a received document: accept it.</summary>
+		public static string AcceptAction
+		{
+			get { return "Прийняти документ"; }
+		}
+
+		/// <summary>The action on a received document: refuse it with a comment (discuss).</summary>
+		public static string DiscussAction
+		{
+			get { return "Відмовити з коментарем"; }
+		}
 	}
 }

@@ -494,5 +494,65 @@ namespace ZvitShared.Resource
 		{
 			get { return "Реєстри податкових накладних за періоди після 01.12.2014 не відправляються."; }
 		}
+
+		/// <summary>No document is selected in the register.</summary>
+		public static string NoDoc
+		{
+			get { return "Документ не обрано."; }
+		}
+
+		/// <summary>The second action on a delivered document: wait for the partner's answer.</summary>
+		public static string ActDelivered2
+		{
+			get { return "Очікуйте на відповідь контрагента."; }
+		}
+
+		/// <summary>The state of a new document (a template not yet sent).</summary>
+		public static string ActNew1
+		{
+			get { return "Новий документ."; }
+		}
+
+		/// <summary>The state of a received document.</summary>
+		public static string ActionReceived1
+		{
+			get { return "Документ отримано."; }
+		}
+
+		/// <summary>The action on a received document: accept it.</summary>
+		public static string ActionReceived
+		{
+			get { return "Прийняти документ"; }
+		}
+
+		/// <summary>The second action on a received document: reject it.</summary>
+		public static string ActionReceived2
+		{
+			get { return "Відхилити документ"; }
+		}
+
+		/// <summary>The state of an imported received document.</summary>
+		public static string ActionImported
+		{
+			get { return "Документ імпортовано."; }
+		}
+
+		/// <summary>The action on an accepted document: none is left.</summary>
+		public static string ActAcepted
+		{
+			get { return "Документ прийнято, дії відсутні."; }
+		}
+
+		/// <summary>The state of a returned document.</summary>
+		public static string ActionReturned1
+		{
+			get { return "Документ повернуто."; }
+		}
+
+		/// <summary>The action on a returned document: correct and send it again.</summary>
+		public static string ActionReturned
+		{
+			get { return "Виправте документ та надішліть повторно"; }
+		}
 	}
 }

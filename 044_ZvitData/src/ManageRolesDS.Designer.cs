@@ -2797,7 +2797,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDAccessRow FindByCHARCODE_SDOC_ISSYSTMPL(string CHARCODE, short SDOC, short ISSYSTMPL) {
+            public RDAccessRow FindByCHARCODESDOCISSYSTMPL(string CHARCODE, short SDOC, short ISSYSTMPL) {
                 return ((RDAccessRow)(this.Rows.Find(new object[] {
                             CHARCODE,
                             SDOC,

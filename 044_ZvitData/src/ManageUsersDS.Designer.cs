@@ -489,7 +489,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public IUserRow AddIUserRow(short blocked, int cd, int cdst, int certid, string email, string fio, long idwg, string job, short LIMITACCESS, short limitorg, string name, string passwd, string phones, int partcode, long rcd) {
+            public IUserRow AddIUserRow(short blocked, int cd, int cdst, long certid, string email, string fio, long idwg, string job, short LIMITACCESS, short limitorg, string name, string passwd, string phones, int partcode, long rcd) {
                 IUserRow rowIUserRow = ((IUserRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         blocked,
@@ -555,7 +555,7 @@ namespace ZvitData {
                 base.Columns.Add(this.columncd);
                 this.columncdst = new global::System.Data.DataColumn("cdst", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncdst);
-                this.columncertid = new global::System.Data.DataColumn("certid", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columncertid = new global::System.Data.DataColumn("certid", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncertid);
                 this.columnemail = new global::System.Data.DataColumn("email", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnemail);
@@ -1448,10 +1448,10 @@ namespace ZvitData {
                 }
             }
 
-            public int certid {
+            public long certid {
                 get {
                     try {
-                        return ((int)(this[this.tableIUser.certidColumn]));
+                        return ((long)(this[this.tableIUser.certidColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'certid\' в таблице \'IUser\' равно DBNull.", e);

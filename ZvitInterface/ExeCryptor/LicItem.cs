@@ -12,6 +12,8 @@ namespace ZvitInterface.ExeCryptor
 	{
 		public string Key;
 		public string PrgTypeName;
+		/// <summary>The kind of program the key is for (PrgTypeName names it).</summary>
+		public LicPrgType PrgType;
 		public string CmplName;
 		public uint RegKey;
 		public int Discount;
@@ -21,6 +23,8 @@ namespace ZvitInterface.ExeCryptor
 		[Serializable]
 		public class PriceItem
 		{
+			/// <summary>The service's code (the program's own prices compare their Num with it).</summary>
+			public int Code;
 			public string Name;
 			public DateTime EndDate;
 		}

@@ -509,7 +509,7 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
-		public static int CreateSimpleCertRequestDepository(long userID, string edrpou, bool p3, int importType, UAReqInfo regInfo, string pswd, out byte[] requestP10Buff, out string cert1Id, out byte[] requestP10Buff2, out string cert2Id, bool esealCert, bool version1Cert, ref string keyId, bool certReissue, ZvitInterface.Cert.CertCounts certCounts, List<string> selectedCertDrfos, List<string> selectedCertSerials)
+		public static int CreateSimpleCertRequestDepository(long userID, string edrpou, bool p3, int importType, UAReqInfo regInfo, string pswd, out byte[] requestP10Buff, out string cert1Id, out byte[] requestP10Buff2, out string cert2Id, bool EsealCert, bool Version1Cert, ref string keyId, bool certReissue, ZvitInterface.Cert.CertCounts certCounts, List<string> selectedCertDrfos, List<string> selectedCertSerials)
 		{
 			requestP10Buff = null;
 			cert1Id = null;

@@ -23,6 +23,9 @@ namespace ZvitPublishedObjects.Server
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ClearProxyMessage() { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData CreatePD010161(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData CreatePD010182(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData CreatePD010172(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
 		public void DeleteCertByCode(int p1) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default) { throw new NotImplementedException(); }

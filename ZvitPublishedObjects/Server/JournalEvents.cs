@@ -105,5 +105,20 @@ namespace ZvitPublishedObjects.Server
 		{
 			throw new NotImplementedException();
 		}
+
+		public int GetMergedLogsCount()
+		{
+			throw new NotImplementedException();
+		}
+
+		public void GetFileName(string fileName)
+		{
+			throw new NotImplementedException();
+		}
+
+		public Guid GetLogsExportedXLS(LogsSeekParamsShort seekParams, System.Collections.Generic.List<JrnlColumnHeader> colHeaders, Guid progressId)
+		{
+			throw new NotImplementedException();
+		}
 	}
 }

@@ -14,13 +14,12 @@ using ZvitShared.Client;
 namespace EvreTix.Adm
 {
     using LicItem = ZvitInterface.ExeCryptor.LicItem;
-    using LicInfo = ZvitInterface.ExeCryptor.LicInfo;
     using Globals = ZvitClientInterface.Client.Globals;
 
     public class UpdateLicOnline
     {
         private static UpdateLicOnline _updaterLicOnline;
-        private LicInfo _licInfo = new LicInfo();
+        private ZvitInterface.ExeCryptor.LicInfo _licInfo = new ZvitInterface.ExeCryptor.LicInfo();
         private bool _licValid;
         private string _key;
         private LicList _lics;
@@ -74,7 +73,7 @@ namespace EvreTix.Adm
             bool allprices_OK = true;
             // Prices are read only outside demo mode. In demo mode the online check always runs.
             if (!Globals.DemoMode && Globals.MainWindow.LicenseInfo != null && Globals.MainWindow.LicenseInfo.Prices != null)
-                foreach (LicInfo.PriceItem price in Globals.MainWindow.LicenseInfo.Prices)
+                foreach (ZvitInterface.ExeCryptor.LicInfo.PriceItem price in Globals.MainWindow.LicenseInfo.Prices)
                     if (price.Expiry < DateTime.Now.AddDays(daysBeforeExpired))
                     {
                         allprices_OK = false;

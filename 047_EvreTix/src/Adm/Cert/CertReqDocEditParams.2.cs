@@ -414,7 +414,7 @@ namespace EvreTix.Adm.Cert
                                                         createReqOption.Pswd,
                                                         out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                         _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
-                                                        _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc),
+                                                        _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc),
                                                         ref keyName,
                                                         certReissue,
                                                         certCounts,
@@ -437,7 +437,7 @@ namespace EvreTix.Adm.Cert
                                                 UADongleId.FromInfo(createReqOption.Token.Value),
                                                 out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                 _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
-                                                _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
+                                                _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc)
                                                 );
                                             // 65585 means there is not enough room on the secure
                                             // medium. Only for a USB token, outside reissue and
@@ -492,7 +492,7 @@ namespace EvreTix.Adm.Cert
                                                             UADongleId.FromInfo(createReqOption.Token.Value),
                                                             out requestP10Buff, out cert1Id, out requestP10Buff2, out cert2Id,
                                                             _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
-                                                            _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
+                                                            _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc)
                                                             );
                                                         }
                                                     }
@@ -510,7 +510,7 @@ namespace EvreTix.Adm.Cert
                                             out requestP10Buff2,
                                             out cert2Id,
                                             _CertReqRow.REQTYPE >= 11 && _CertReqRow.REQTYPE <= 18 || _CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc,
-                                            _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE is (long)CertReqTypes.CertFizOsobaSc)
+                                            _CertReqRow.REQTYPE >= 0 && _CertReqRow.REQTYPE <= 5 && !(_CertReqRow.REQTYPE == (long)CertReqTypes.CertFizOsobaSc)
                                             );
                                     }
                                 });

@@ -178,11 +178,11 @@ namespace EvreTix.Adm.Cert
                     );
 
                 // GlobalVar is copied from docData before the view renders the document.
-                vDoc.Document.GlobalVar = docData.GlobalVar;
+                vDoc.GlobalVar = docData.GlobalVar;
                 ViewVisualDocument report = new ViewVisualDocument
                 {
                     VisualDocument = vDoc,
-                    UmDigit = Convert.ToInt32(vDoc.Document.GetAttribute("um_digit")),
+                    UmDigit = Convert.ToInt32(vDoc.GetAttribute("um_digit")),
                     NullFormatedValue = docData.FTmpl.NullFormatedValue,
                     AllNullFormatedValue = docData.FTmpl.AllNullFormatedValue,
                     UserShortCurrencyFormat = false,

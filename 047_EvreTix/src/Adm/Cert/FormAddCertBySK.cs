@@ -862,7 +862,7 @@ namespace EvreTix.Adm.Cert
         {
             switch (certType)
             {
-                case (int)UAExtensions.CertType.Employee:
+                case (int)ZvitInterface.CertType.Employee:
                     if (forSign && forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.RoleSignCrypt);
                     if (forSign)
@@ -870,7 +870,7 @@ namespace EvreTix.Adm.Cert
                     if (forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.RoleCrypt);
                     break;
-                case (int)UAExtensions.CertType.Autonomus:
+                case (int)ZvitInterface.CertType.Autonomus:
                     if (forSign && forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.SelfSignCrypt);
                     if (forSign)
@@ -878,7 +878,7 @@ namespace EvreTix.Adm.Cert
                     if (forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.SelfCrypt);
                     break;
-                case (int)UAExtensions.CertType.Entity:
+                case (int)ZvitInterface.CertType.Entity:
                     if (forSign && forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.UsersSignCrypt);
                     if (forSign)
@@ -886,7 +886,7 @@ namespace EvreTix.Adm.Cert
                     if (forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.UsersCrypt);
                     break;
-                case (int)UAExtensions.CertType.OCSP:
+                case (int)ZvitInterface.CertType.OCSP:
                     if (forSign && forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.OcspSignCrypt);
                     if (forSign)
@@ -894,7 +894,7 @@ namespace EvreTix.Adm.Cert
                     if (forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.OcspCrypt);
                     break;
-                case (int)UAExtensions.CertType.TSA:
+                case (int)ZvitInterface.CertType.TSA:
                     if (forSign && forCrypt)
                         return CertUtils.GetReqTypeSymbol(CertReqTypes.TsaSignCrypt);
                     if (forSign)

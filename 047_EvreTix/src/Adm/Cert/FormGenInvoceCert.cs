@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win;
 using Common.UI;
 using MELVILIA;
 using ZvitClientInterface.Client;

@@ -39,6 +39,13 @@ namespace EvreTix.Adm.Cert
         {
         }
 
+        /// <summary>The key's choice for the registration office's requests (UCCertExtReq); the flag marks the automatic
+        /// acceptance's choice, which the key's choice shows alike.</summary>
+        public FormSelectCert(DocSignState signState, CertDS.CERTIFDataTable certs, bool autoAccept, Guid? transId)
+            : base(signState, certs, transId)
+        {
+        }
+
         public FormSelectCert(SelectMode mode, string filterInn, bool visibleToolbar, string positionInn)
             : this(mode, filterInn, visibleToolbar, positionInn, false, DocSignState.EDoc, false)
         {

@@ -703,7 +703,7 @@ namespace EvreTix.Adm.Cert
       {
         try
         {
-          UCCertReest.OpenDoc(сardCode, isPrimaryDoc, (DocEditParams) null);
+          UCCertReest.OpenDoc(сardCode, isPrimaryDoc, (AddCertDocInfo) null);
           return;
         }
         catch (Exception ex)
@@ -759,7 +759,7 @@ namespace EvreTix.Adm.Cert
         this.ultraGrid2.Selected.Rows.Add(this.ultraGrid2.ActiveRow);
       if (this.ultraGrid2.Selected.Rows.Count == 0)
         return;
-      foreach (Infragistics.Win.UltraWinGrid.UltraGridRow selectedRow in (SelectedRowCollection) this.ultraGrid2.Selected.Rows)
+      foreach (Infragistics.Win.UltraWinGrid.UltraGridRow selectedRow in (SelectedRowsCollection) this.ultraGrid2.Selected.Rows)
       {
         if (this.CanOpWithDoc(selectedRow))
           longList.Add(Convert.ToInt64(selectedRow.Cells["CODE"].Value));
@@ -810,7 +810,7 @@ namespace EvreTix.Adm.Cert
         return;
       long int64 = Convert.ToInt64((this.bsDocVALREREL.Current as DataRowView)["CODE"]);
       DocType int32 = (DocType) Convert.ToInt32((this.bsDocVALREREL.Current as DataRowView)["DOCTYPE"]);
-      if (int32 == DocType.Document)
+      if (int32 == DocType.Zvit)
       {
         ZDocumentImplData docData = ObjHelper.GetReps.OpenDocument(int64, false);
         if (!NaklFunction.IsNaklForm((long) docData.FormCode))
@@ -927,7 +927,7 @@ namespace EvreTix.Adm.Cert
       if (this.ultraGrid2.ActiveRow == null)
         return;
       DocType type = (DocType) this.ultraGrid2.ActiveRow.Cells["DOCTYPE"].Value;
-      if (type == DocType.Document)
+      if (type == DocType.Zvit)
       {
         Guid? cryptoToken = DocSigner.BeginCryptoTrans(true);
         try
@@ -960,7 +960,7 @@ namespace EvreTix.Adm.Cert
       if (this.ultraGrid2.ActiveRow == null)
         return;
       DocType type = (DocType) this.ultraGrid2.ActiveRow.Cells["DOCTYPE"].Value;
-      if (type == DocType.Document)
+      if (type == DocType.Zvit)
       {
         Guid? cryptoToken = DocSigner.BeginCryptoTrans(true);
         try
@@ -1054,7 +1054,7 @@ namespace EvreTix.Adm.Cert
       actionText = "Дії відсутні.";
       if (docData != null && docData.FDocSendStt == DocSendStt.RECEIVED && docData.FormCode == 0)
       {
-        short route = (docData.FTmpl as ZRTFTemplateImplData).TmplDS.RDCARD[0].ROUTE;
+        int route = (docData.FTmpl as ZRTFTemplateImplData).TmplDS.RDCARD[0].ROUTE;
         StringBuilder stringBuilder = new StringBuilder();
         stringBuilder.Append(DocEditAction.DOT);
         stringBuilder.Append(DocResource.AcceptAction);

@@ -14,7 +14,6 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitClientInterface;
 using Infragistics.Win.UltraWinToolbars;
-using ZvitData.ManageUsersDSTableAdapters;
 using EvreTix.Adm.UserAcc;
 
 namespace EvreTix.Adm.UserAcc
@@ -868,7 +867,7 @@ namespace EvreTix.Adm.UserAcc
                 if (Client.Globals.UserID == 0)
                 {
                     string newpasw;
-                    if (EvreTix.Adm.UserAcc.FormChgPass.ShowForm(uname, Client.Globals.MainWindow.Win32Window, out newpasw) == System.Windows.Forms.DialogResult.OK)
+                    if (EvreTix.Adm.FormChgPass.ShowForm(uname, Client.Globals.MainWindow.Win32Window, out newpasw) == System.Windows.Forms.DialogResult.OK)
                     {
                         MsgBox.Show("Пароль користувача " + uname + " змінено", MessageBoxIcon.Information);
                     }

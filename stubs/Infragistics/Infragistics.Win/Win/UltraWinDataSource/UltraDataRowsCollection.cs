@@ -33,7 +33,7 @@ namespace Infragistics.Win.UltraWinDataSource
             return Add(new object[0]);
         }
 
-        public UltraDataRow Add(object[] cellValues)
+        public UltraDataRow Add(params object[] cellValues)
         {
             UltraDataRow row = new UltraDataRow();
             for (int i = 0; i < cellValues.Length && Band != null && i < Band.Columns.Count; i++)
