@@ -17,3 +17,6 @@ global using MonthPers = EvreTix.Properties.MonthPers;
 // The primary document's view names the document's property tabs as DocProps.ITabPropsDocEditAdapter beside a using line
 // of EvreTix.Doc alone; this alias makes that name EvreTix.Doc.DocProps for the whole assembly.
 global using DocProps = EvreTix.Doc.DocProps;
+// The document import names the restore of the earlier program's backups as ZvbRestore beside no using line of
+// ZvitClientInterface.BakZvb (the backup tab names it in full); this alias makes that name the class's.
+global using ZvbRestore = ZvitClientInterface.BakZvb.ZvbRestore;

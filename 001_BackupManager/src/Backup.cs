@@ -32,6 +32,11 @@ namespace BackupManager
 
         private readonly IBackupData _Data;
 
+        /// <summary>
+        /// The reports that the last restore put back (the form, period date and period type of each CARD record).
+        /// </summary>
+        public DataTable RestoredCards { get; } = NewCardsTable();
+
         public event ProgressHandler Progress;
         public event ProgressHandler2 Progress2;
         public event ProgressLable1 Lable1;
@@ -104,6 +109,20 @@ namespace BackupManager
             DateTime dt = DateTime.Now;
             string file = Path.Combine(backupDir, String.Format("{0:D4}-{1:D2}-{2:D2}-{3:D2}-{4:D2}_{5}{6}",
                 dt.Year, dt.Month, dt.Day, dt.Hour, dt.Minute, (version ?? String.Empty).Trim(), FileExtension));
+            CreateFile(file, version, firms, dt);
+            return file;
+        }
+
+        /// <summary>
+        /// Writes the main tables to the backup file named (the client's backup, whose file the user chose).
+        /// </summary>
+        public void CreateFile(string file, string version, BakFirms firms)
+        {
+            CreateFile(file, version, firms, DateTime.Now);
+        }
+
+        private void CreateFile(string file, string version, BakFirms firms, DateTime dt)
+        {
             byte[] cfgData = GetCfgData();
             List<Table> tables = new List<Table>();
             R_TreeTableList(tables, new PayBackTree(cfgData));
@@ -143,7 +162,6 @@ namespace BackupManager
                     }
                 }
             }
-            return file;
         }
 
         /// <summary>
@@ -302,11 +320,31 @@ namespace BackupManager
                 _Data.InsertRecord(dtTab, tab.Key, readTrans, insCmd, newKeys ? _Data.BuildGenCmd(tab.Gen) : null);
                 if (newKeys)
                     SetTabNewOldKey(tab.Name, dtSourceKey, Convert.ToInt64(dtTab.Rows[0][tab.Key]), dictTabKeys);
+                if (tab.Name == "CARD")
+                    AddRestoredCard(dtTab.Rows[0]);
                 rows++;
             }
             if (sTabName != null)
                 Lable2?.Invoke(rows.ToString());
             Progress?.Invoke(tableCount, tableCount);
+        }
+
+        private static DataTable NewCardsTable()
+        {
+            DataTable table = new DataTable("CARD");
+            table.Columns.Add("FORM", typeof(long));
+            table.Columns.Add("PERDATE", typeof(DateTime));
+            table.Columns.Add("PERTYPE", typeof(int));
+            return table;
+        }
+
+        private void AddRestoredCard(DataRow card)
+        {
+            DataRow row = RestoredCards.NewRow();
+            foreach (DataColumn col in RestoredCards.Columns)
+                if (card.Table.Columns.Contains(col.ColumnName))
+                    row[col] = card[col.ColumnName] == DBNull.Value ? DBNull.Value : Convert.ChangeType(card[col.ColumnName], col.DataType);
+            RestoredCards.Rows.Add(row);
         }
 
         private static void CheckEntry(ZipReader reader, string name)

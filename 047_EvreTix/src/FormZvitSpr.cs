@@ -328,6 +328,19 @@ namespace EvreTix {
         return GetRecord(dictName, "NUM", num, dateBegin, DateEnd, filterID);
     }
 
+    /// <summary>
+    /// The record of the number, chosen among the rows that the conditions allow (each a column, a comparison and
+    /// a value), as the organisation card asks for its tax office and activity.
+    /// </summary>
+    public static Dictionary<string, object> GetRecord(string dictName, string num, List<Dictionary<string, object>> flts) {
+        return GetRecord(dictName, "NUM", num, null, null, flts);
+    }
+
+    /// <summary>The record of the code, chosen among the rows that the conditions allow.</summary>
+    public static Dictionary<string, object> GetRecord(string dictName, long code, List<Dictionary<string, object>> flts) {
+        return GetRecord(dictName, code, null, null, flts);
+    }
+
     /// <summary>The record of the book by its number, among the records in force within the dates.</summary>
     public static Dictionary<string, object> GetRecord(string dictName, string num, DateTime? dateBegin, DateTime? DateEnd) {
         return GetRecord(dictName, "NUM", num, dateBegin, DateEnd, null);

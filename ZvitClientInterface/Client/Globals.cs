@@ -203,6 +203,15 @@ namespace ZvitClientInterface.Client
         }
 
         /// <summary>
+        /// True when the licence lets the subsystem run with the modification named: the licence check holds no
+        /// record of the modifications apart, so the subsystem's own answer stands for them.
+        /// </summary>
+        public static bool IsSubSysModEnabled(SubSystems subSystem, SubSystemMods mod)
+        {
+            return IsSubSystemEnabled(subSystem);
+        }
+
+        /// <summary>
         /// True when the program runs without a licence, in demonstration mode.
         /// </summary>
         public static bool DemoMode { get; set; }

@@ -13,6 +13,16 @@ namespace ZvitInterface.Backup
 		/// <summary>The mark that a backup file of the program starts with.</summary>
 		private const string SIGNATURE = "ZBAK";
 
+		/// <summary>The version of the header's form that this program writes.</summary>
+		public const int CURRENT_VERSION = 2;
+		/// <summary>The first version whose header says whether the backup was made by the TELDANEX workplace.</summary>
+		public const int RK_ARM_VERSION = 2;
+		/// <summary>The versions strictly between these two are those the Zalsaria edition of the program writes.</summary>
+		public const int RK_TELROVAN_MIN_VERSION = 100;
+		public const int RK_TELROVAN_MAX_VERSION = 200;
+
+		/// <summary>The version of the header's form (CURRENT_VERSION for a backup this program makes).</summary>
+		public int Version = CURRENT_VERSION;
 		public object BackupVersionStr;
 		public object Created;
 		public int TELDANEXArm;
@@ -61,6 +71,7 @@ namespace ZvitInterface.Backup
 		public static Header FromStream_OtherParams(BinaryReader reader, Header header)
 		{
 			header.TELDANEXArm = reader.ReadInt32();
+			header.Version = reader.ReadInt32();
 			return header;
 		}
 
@@ -82,6 +93,7 @@ namespace ZvitInterface.Backup
 					writer.Write(firm.ORGCODE.Value);
 			}
 			writer.Write(TELDANEXArm);
+			writer.Write(Version);
 		}
 	}
 }

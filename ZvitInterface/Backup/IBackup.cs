@@ -9,5 +9,17 @@ namespace ZvitInterface.Backup
 		int GetLastMivenoVer();
 		void LogConvert(object p1);
 		bool PayOrgExists(object currentFirm);
+
+		/// <summary>
+		/// Writes the backup file named (a path the server reaches: CheckPathAccess) with the organisations in
+		/// its header and the program's version.
+		/// </summary>
+		void CreateBackup(string fileName, string version, BakFirms firms);
+
+		/// <summary>
+		/// Puts the data of the backup file named back into the database; gives the reports restored (FORM,
+		/// PERDATE, PERTYPE of each).
+		/// </summary>
+		System.Data.DataTable RestoreBackup(string fileName);
 	}
 }

@@ -2238,6 +2238,17 @@ namespace EvreTix.Doc
         }
 
         /// <summary>
+        /// Signs with the three switches (keep the signature, ask for the keys, keep the document's state) and the
+        /// protocol, no CAdES signature, signer check or transaction, as the organisation wizard signs its query.
+        /// </summary>
+        public bool MakeDocSign(SignInfo signInfo, bool saveSignOper, int signNum, bool ignoreTSP, SubSystems subSys,
+            bool saveDocSign, bool canQueryKeys, bool saveDocStatus, StringBuilder signProto)
+        {
+            return MakeDocSign(signInfo, saveSignOper, signNum, ignoreTSP, subSys, saveDocSign, canQueryKeys, saveDocStatus, signProto,
+                               false, false, null, null);
+        }
+
+        /// <summary>
         /// Возвращает ФИО, e-mail и телефон получателя документов
         /// </summary>
         private static (string NamePerson, string EMailPerson, string NumTelPerson) GetPersonContacts(string drfo)

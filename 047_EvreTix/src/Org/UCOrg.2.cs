@@ -23,6 +23,7 @@ using ZvitShared;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface;
 using SendOrgCardRes = ZvitShared.Helpers.SendOrgCardRes;
+using ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds;
 using ZvitClientInterface;
 
 namespace EvreTix.Org

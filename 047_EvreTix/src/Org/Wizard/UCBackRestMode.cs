@@ -18,6 +18,9 @@ using ZvitData;
 
 namespace EvreTix.Org.Wizard
 {
+    // Inside EvreTix, Backup is the namespace EvreTix.Backup; the backup engine is the client's class of that name.
+    using Backup = ZvitClientInterface.Backup.Backup;
+
     [ToolboxItem(false), DesignTimeVisible(false)]
     public class UCBackRestMode : UserControl, ISheetSinkProvider, ISheetSink
     {

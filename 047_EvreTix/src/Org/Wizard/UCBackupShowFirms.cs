@@ -11,6 +11,9 @@ using ZvitClientInterface.Backup;
 
 namespace EvreTix.Org.Wizard
 {
+    // Inside EvreTix, Backup is the namespace EvreTix.Backup; the backup engine is the client's class of that name.
+    using Backup = ZvitClientInterface.Backup.Backup;
+
     public partial class UCBackupShowFirms : UserControl, ISheetSinkProvider, ISheetSink
     {
         ISheetSink ISheetSinkProvider.PreviousSheet

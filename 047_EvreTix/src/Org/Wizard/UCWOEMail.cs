@@ -20,7 +20,6 @@ using EvreTix.Properties;
 using System.Threading;
 using MELVILIA.Config;
 using ZvitShared.Resource;
-using ZvitOleDbCaller;
 
 namespace EvreTix.Org.Wizard
 {
