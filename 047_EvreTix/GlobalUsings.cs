@@ -22,3 +22,6 @@ global using DocProps = EvreTix.Doc.DocProps;
 // names DocSendStt for the whole assembly.
 global using DocSendState = ZvitInterface.DocSendStt;
 global using DocSendStatus = ZvitInterface.DocSendStt;
+// The document import names the restore of the earlier program's backups as ZvbRestore beside no using line of
+// ZvitClientInterface.BakZvb (the backup tab names it in full); this alias makes that name the class's.
+global using ZvbRestore = ZvitClientInterface.BakZvb.ZvbRestore;
