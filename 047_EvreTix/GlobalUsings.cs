@@ -17,3 +17,7 @@ global using MonthPers = EvreTix.Properties.MonthPers;
 // The primary document's view names the document's property tabs as DocProps.ITabPropsDocEditAdapter beside a using line
 // of EvreTix.Doc alone; this alias makes that name EvreTix.Doc.DocProps for the whole assembly.
 global using DocProps = EvreTix.Doc.DocProps;
+// The joint report's register and its migration name the register's row as GalsaRixDataSet and DocRow (the names of its
+// ModDate, Notes and Checked columns); these aliases make them the row type that the register binds.
+global using GalsaRixDataSet = ZvitInterface.Esv1DfRstReport;
+global using DocRow = ZvitInterface.Esv1DfRstReportLevel2;

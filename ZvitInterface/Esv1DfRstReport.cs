@@ -18,5 +18,9 @@ namespace ZvitInterface
 		/// <summary>The send state's name as the register shows it.</summary>
 		public string SendSttName { get; set; }
 		public int? Status { get; set; }
+		/// <summary>When the report was last changed (the register's ModDate column).</summary>
+		public System.DateTime? ModDate { get; set; }
+		/// <summary>The report's notes (the register's Notes column).</summary>
+		public string Notes { get; set; }
 	}
 }

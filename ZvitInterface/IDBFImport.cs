@@ -27,6 +27,11 @@ namespace ZvitInterface
 		void ImportVodokanalAct776(System.DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid iD, System.IO.FileStream[] all, string[] fileNames);
 		void ImportVodokanalPD802(System.DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid progressId, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9);
 		void ImportVodokanalRah(ZvitInterface.RTFDoc.RTFDocCrtParam par, System.Guid id, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9);
+		/// <summary>Imports the joint report (ЄСВ and 1ДФ) of the period from its appendixes' DBF files on the server, into the
+		/// existing report or a new one of the given flags and number; the error message and the message.</summary>
+		(string, string) ImportEsv1Df(long? existingYrCode, System.Guid progressParamId, ZvitInterface.Esv1DfDbfFile[] files, ZvitInterface.CodePage encoding, bool autoCalcYr1, bool autoCalcYr2, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, ZvitInterface.EPeriodType perType, System.DateTime perDate, ZvitInterface.DocFlags newFlags, long? pNum, ref string message);
+		/// <summary>Imports the rows of a DBF table into the 1ДФ appendix (appendix 4) of the card; the import's protocol.</summary>
+		string ImportEsv1DF_1DF_Document(long cardCode, System.Data.DataTable table, ZvitInterface.Esv1DfDbfFile file, string currentFirmEDRPOU, long userID, long currentFirm, bool isCurrFirmJur, bool demoMode, bool p9);
 		System.Tuple<int, string, System.Collections.Generic.List<string>> ImportPartnerDBF(System.Collections.Generic.List<string> srvFiles, System.Guid id, int currentGrpCode, long currentFirm, int codePage, int tableCnt, ref int duplicatesCount, ref string resultMessage, ref System.Collections.Generic.List<string> lstDuplicates, long userID, bool canUseBankStatementsFeatures);
 	}
 }

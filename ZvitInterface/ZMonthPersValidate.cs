@@ -195,6 +195,15 @@ namespace ZvitInterface
 		/// </summary>
 		public const int Zo10 = 18;
 
+		/// <summary>
+		/// The codes a new row of table 9 (category ZO, code ZIC) and of table 10 (code ZIC) starts with: no file of the
+		/// tree names them, so a new row starts with none and the user picks them from the books hbpfu01/hbpfu02, as
+		/// the rows' forms do.
+		/// </summary>
+		public static readonly object Zo9 = DBNull.Value;
+		public static readonly object Zic9 = DBNull.Value;
+		public static readonly object Zic10 = DBNull.Value;
+
 		/// <summary>True for an empty value or a whole positive number (a code of a directory); message otherwise.</summary>
 		private static bool CheckCode(string value, string name, out string message)
 		{

@@ -406,6 +406,43 @@ namespace ZvitShared.Mechanics
 		}
 
 		/// <summary>
+		/// Prints the cards' receipts alone to PDF (the registers' "receipts only"): for each document the receipts of its
+		/// card (GetReportAddInfo, both the partner's and the tax authority's) as pages of their own, into
+		/// <paramref name="exportResult"/> when one is given, else into a file named after the card in ExportPath. A card
+		/// without receipts gives none. False when nothing could be printed.
+		/// </summary>
+		public virtual bool PrintDocumentsKvtToPdf(List<ZDocumentImplData> docs, SubSystems subSystem, List<long> parentCodes = null,
+			PdfDocExportResult exportResult = null)
+		{
+			if (docs == null || docs.Count == 0)
+				return false;
+			if (exportResult == null && !Directory.Exists(ExportPath))
+				return false;
+			foreach (ZDocumentImplData doc in docs)
+			{
+				MELVILIA.Report.Control.ReportAddInfo addInfo = GetReportAddInfo(doc.FCardCode, PdfKvtPrintType.Both);
+				if (addInfo == null)
+					continue;
+				byte[] pdf;
+				using (MemoryStream ms = new MemoryStream())
+				{
+					using (SkiaSharp.SKDocument pdfDoc = SkiaSharp.SKDocument.CreatePdf(ms))
+					{
+						ReportDraw.PdfMakeAddSection(pdfDoc, addInfo);
+						pdfDoc.EndPage();
+						pdfDoc.Close();
+					}
+					pdf = ms.ToArray();
+				}
+				if (exportResult != null)
+					exportResult.Add(new PdfDocExportItem(doc.FCardCode, pdf));
+				else
+					File.WriteAllBytes(Path.Combine(ExportPath, doc.FCardCode + "_kvt.pdf"), pdf);
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// The receipts of the card printed after the document (as the receipts' print of the client, DogPrint, reads
 		/// them from the card's journal): one section a receipt, its number as caption and its text as value; null when
 		/// <paramref name="kvtType"/> prints none (None, NotPrint, Timestamp, Document_OwerPage) or the card has none.

@@ -13,6 +13,15 @@ namespace ZvitInterface.DBF
 	/// </summary>
 	public class DBFExportBase
 	{
+		/// <summary>When set, an empty value of a written column takes ReplaceNullValue's value for that column.</summary>
+		protected bool _CheckReplaceNulls;
+
+		/// <summary>The value an empty cell of the named column is written with (null: it stays empty).</summary>
+		protected virtual object ReplaceNullValue(string propName)
+		{
+			return null;
+		}
+
 		/// <summary>
 		/// Writes table to dir\tableName.DBF (or, with onlyToResult, only into result); the file's name is
 		/// appended to msg.
@@ -35,7 +44,7 @@ namespace ZvitInterface.DBF
 			}
 		}
 
-		private static byte[] WriteTable(DataTable table, bool useFoxFormat)
+		private byte[] WriteTable(DataTable table, bool useFoxFormat)
 		{
 			Encoding enc = Encoding.GetEncoding(1251);
 			int n = table.Columns.Count;
@@ -101,7 +110,7 @@ namespace ZvitInterface.DBF
 				{
 					w.Write((byte)' ');
 					for (int i = 0; i < n; i++)
-						w.Write(FieldBytes(enc, types[i], lengths[i], decimals[i], row.IsNull(i) ? null : row[i]));
+						w.Write(FieldBytes(enc, types[i], lengths[i], decimals[i], row.IsNull(i) ? (_CheckReplaceNulls ? ReplaceNullValue(table.Columns[i].ColumnName) : null) : row[i]));
 				}
 				w.Write((byte)0x1A);
 				return ms.ToArray();

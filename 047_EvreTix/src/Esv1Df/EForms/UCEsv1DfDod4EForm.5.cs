@@ -56,7 +56,7 @@ namespace EvreTix.Esv1Df.EForms
                 return;
             }
 
-            MELVILIA.Document.Document dData = ObjHelper.GetReps.OpenDocumentWithoutBlocking(dod1DocId, false);
+            ZDocumentImplData dData = ObjHelper.GetReps.OpenDocumentWithoutBlocking(dod1DocId, false);
             Dod1Tab1Table table1 = new Dod1Tab1Table(((AbstractDocumentRow)dData.GetDocumentInstance()).GetTable("TAB1"));
 
             if (table1.Tab.GetRowCount() == 0)

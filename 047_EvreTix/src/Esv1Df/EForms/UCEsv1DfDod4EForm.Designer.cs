@@ -639,7 +639,7 @@ namespace EvreTix.Esv1Df.EForms
 
             // Ниже нужно перенумеровать строки, так чтобы раскладка строк визуального документа совпало с раскладкой док документа.
             // Реализовано для 4 дод, все табл док. документов (визуальных документов разные)
-            if (CurDocFlags == MELVILIA.Report.Control.MELVILIAReportFlags.None)
+            if (CurDocFlags == ZvitInterface.DocFlags.None)
             {
                 int cnt = 1;
                 // Перенумеровать строки таблицы 1

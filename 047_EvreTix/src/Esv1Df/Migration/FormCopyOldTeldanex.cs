@@ -318,7 +318,7 @@ namespace EvreTix.Esv1Df.Migration
             }
             else if (rep.Status != null)
             {
-                switch (rep.Status)
+                switch ((DocStatus?)rep.Status)
                 {
                     case DocStatus.Error:
                         e.Row.Appearance.ForeColor = ZvitColors.RecError;

@@ -233,7 +233,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8.UGrids
             int currPos = this.uGridDocTable.ActiveRow.Index + 1;          
             DataTable coll = TAB1.GetChanges();
        
-            List<Dictionary<string, object>> selectedRecords = FormZvitSpr.GetRecords<string>("physpersons", new List<string>());           
+            List<Dictionary<string, object>> selectedRecords = FormZvitSpr.GetRecords("physpersons", new List<string>());           
             if (selectedRecords.Count > 0)
             {                
                 // Records are taken last to first and each is inserted at the same position, so
@@ -1195,7 +1195,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8.UGrids
                     {
                         numident = e.Cell.Row.Cells["NUMIDENT"].Value.ToString();
                     }
-                    var physPesson = FormZvitSpr.GetRecord<string>("physpersons", numident);
+                    var physPesson = FormZvitSpr.GetRecord("physpersons", numident);
                     // A lookup result with more than one entry is treated as a found person. All
                     // four columns are overwritten in upper case, and a DBNull name becomes an
                     // empty string.
