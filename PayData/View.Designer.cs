@@ -3319,7 +3319,7 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public SCHEMEEXPRow AddSCHEMEEXPRow(long CODE, short SC_TYPE, string NAME, string EXP_FOLDER, string EXP_FILE, short FILE_TYPE, int VO_NUM, int BANK, string BANKNUM, string BANKNAME) {
+            public SCHEMEEXPRow AddSCHEMEEXPRow(long CODE, short SC_TYPE, string NAME, string EXP_FOLDER, string EXP_FILE, short FILE_TYPE, int VO_NUM, long BANK, string BANKNUM, string BANKNAME) {
                 SCHEMEEXPRow rowSCHEMEEXPRow = ((SCHEMEEXPRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CODE,
@@ -3396,7 +3396,7 @@ namespace PayData {
                 base.Columns.Add(this.columnFILE_TYPE);
                 this.columnVO_NUM = new global::System.Data.DataColumn("VO_NUM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnVO_NUM);
-                this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnBANK = new global::System.Data.DataColumn("BANK", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBANK);
                 this.columnBANKNUM = new global::System.Data.DataColumn("BANKNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBANKNUM);
@@ -3517,6 +3517,13 @@ namespace PayData {
             internal SCHEMEEXPRow(global::System.Data.DataRowBuilder rb) :
                     base(rb) {
                 this.tableSCHEMEEXP = ((SCHEMEEXPDataTable)(this.Table));
+            }
+
+            /// <summary>The row's table as its typed table (the bank export reads the columns through the row).</summary>
+            public new SCHEMEEXPDataTable Table {
+                get {
+                    return ((SCHEMEEXPDataTable)(base.Table));
+                }
             }
 
             public bool PAY_ALLSUM {
@@ -3669,10 +3676,10 @@ namespace PayData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public int BANK {
+            public long BANK {
                 get {
                     try {
-                        return ((int)(this[this.tableSCHEMEEXP.BANKColumn]));
+                        return ((long)(this[this.tableSCHEMEEXP.BANKColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'BANK\' в таблице \'SCHEMEEXP\' равно DBNull.", e);
