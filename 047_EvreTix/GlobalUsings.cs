@@ -25,3 +25,7 @@ global using DocSendStatus = ZvitInterface.DocSendStt;
 // The document import names the restore of the earlier program's backups as ZvbRestore beside no using line of
 // ZvitClientInterface.BakZvb (the backup tab names it in full); this alias makes that name the class's.
 global using ZvbRestore = ZvitClientInterface.BakZvb.ZvbRestore;
+// The joint report's register and its migration name the register's row as GalsaRixDataSet and DocRow (the names of its
+// ModDate, Notes and Checked columns); these aliases make them the row type that the register binds.
+global using GalsaRixDataSet = ZvitInterface.Esv1DfRstReport;
+global using DocRow = ZvitInterface.Esv1DfRstReportLevel2;
