@@ -3,3 +3,5 @@
 // ZvitInterface's for the whole assembly.
 global using ExeCryptor = ZvitInterface.ExeCryptor;
 global using UniCrypt = ZvitInterface.UniCrypt;
+// RtfDocManagerShared takes IRTFs.GetSDocType's answer as RTFDocType: the document kinds are SDoc's.
+global using RTFDocType = ZvitInterface.SDoc;

@@ -48,5 +48,7 @@ namespace ZvitInterface
 		string PostamtAddr { get; }
 		/// <summary>The remote signing service's address (the gates' check names it when it fails).</summary>
 		string SmartIdUrl { get; }
+		/// <summary>The program's version as it goes to the central partner directory (the client's Globals.PrgVersionRaw).</summary>
+		string VersionRaw { get; }
 	}
 }

@@ -100,6 +100,26 @@ namespace ZvitInterface
 			}
 		}
 
+		/// <summary>The partner's EDRPOU is a code: 8, 9 or 10 digits (as the certificate request checks one).</summary>
+		public bool ValidateByEdrpou()
+		{
+			return EDRPOU != null && System.Text.RegularExpressions.Regex.IsMatch(EDRPOU.Trim(), "^[0-9]{8,10}$");
+		}
+
+		/// <summary>The central directory holds a record of the partner (a date of its record).</summary>
+		public bool ValidateByCentralRefBook()
+		{
+			return !IsMissingCentralRefBookInfo();
+		}
+
+		/// <summary>The partner's codes are usable: a valid EDRPOU, or, with none, a tax number of 10 or 12 digits.</summary>
+		public bool Validate()
+		{
+			if (!string.IsNullOrEmpty(EDRPOU))
+				return ValidateByEdrpou();
+			return IPN != null && System.Text.RegularExpressions.Regex.IsMatch(IPN.Trim(), "^([0-9]{10}|[0-9]{12})$");
+		}
+
 		/// <summary>The central directory holds no record of the partner (no date of its record).</summary>
 		public bool IsMissingCentralRefBookInfo()
 		{

@@ -181,5 +181,7 @@ namespace ZvitInterface
 		Warrant,
 		Undefined,
 		NNUET,
+		// a primary document that cancels another (sending it archives the one it cancels)
+		RTFDocCancelingDoc,
 	}
 }

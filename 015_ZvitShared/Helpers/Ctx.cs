@@ -119,6 +119,17 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>Shows the names of the documents whose partner has no tax number, under the caption.</summary>
+		/// <summary>
+		/// The partner book's updater of the host (the client's asks the user through its dialogs); with no host's,
+		/// the one of the automatic processing, which asks no one.
+		/// </summary>
+		public ZvitInterface.Utl.RefBookUpdater GetRefBookUpdater()
+		{
+			return GetRefBookUpdaterHandler != null ? GetRefBookUpdaterHandler(this) : new ZvitInterface.Utl.RefBookUpdaterAutoProc(this);
+		}
+
+		public Func<Ctx, ZvitInterface.Utl.RefBookUpdater> GetRefBookUpdaterHandler;
+
 		public void ShowFormAbsentIPN(List<string> docNames, string caption)
 		{
 			if (ShowFormAbsentIPNHandler != null)

@@ -61,5 +61,68 @@ namespace ZvitShared.Helpers
 			}
 			return notes.ToString();
 		}
+
+		/// <summary>
+		/// Whether the partner the document goes to can receive it: the partner (and, for a route of many sides, each
+		/// side's firm but the own one) checked in the partner book by the updater given, else the context's
+		/// (the automatic processing's when no message may be shown), as the sending of documents checks its
+		/// partners; a failure is named in the protocol. checkExistsOnly: only that the partner is there.
+		/// </summary>
+		public static bool CheckPartnerExist(Ctx ctx, PrimaryDocInfo docInfo, PartnerInfo pInfo, SendProto proto, bool checkExistsOnly,
+			ZvitInterface.Utl.RefBookUpdater updater, bool hideMsgBoxes, List<DocRouteSide> sides = null)
+		{
+			if (updater == null)
+				updater = hideMsgBoxes ? new ZvitInterface.Utl.RefBookUpdaterAutoProc(ctx) : ctx.GetRefBookUpdater();
+			updater.CheckPartnerExists = checkExistsOnly;
+			updater.ProtocolMode = proto != null;
+			pInfo.CardCode = docInfo.Code;
+			var partners = new List<PartnerInfo> { pInfo };
+			if (sides != null)
+			{
+				foreach (DocRouteSide side in sides)
+				{
+					if (String.IsNullOrEmpty(side.SideEDRPOU) || side.SideEDRPOU == ctx.FirmEDRPOU || side.SideEDRPOU == pInfo.EDRPOU)
+						continue;
+					partners.Add(new PartnerInfo(side.SideEDRPOU, side.SideDept) { CardCode = docInfo.Code, Name = side.SideName });
+				}
+			}
+			updater.PartnersInfo = partners;
+			updater.Update();
+			bool passed = partners.TrueForAll(p => !p.IsFailed);
+			if (proto != null)
+				proto.AddRange(updater.Proto);
+			if (!passed)
+				docInfo.CheckPartnerResult = PartnerCheckDocResult.NoCert;
+			return passed;
+		}
+
+		/// <summary>
+		/// The receiving partner's requisites as the document names them: its EDRPOU (SIDE_EDRPOU_K), its name
+		/// (SIDE_CD_K) and its branch (SIDE_DEPT_K), as RTFDocMain fills a document's info from them.
+		/// </summary>
+		public static void GetRcvPartnerRek(ZDocumentImplData docData, out string edrpou, out string name, out string dept)
+		{
+			MELVILIA.Document.VisualDocument doc = docData.GetDocumentInstance();
+			edrpou = doc.GetStringValue("SIDE_EDRPOU_K");
+			name = doc.GetStringValue("SIDE_CD_K");
+			dept = doc.GetStringValue("SIDE_DEPT_K");
+		}
+
+		/// <summary>
+		/// The document goes to the partner for the first signature: the own side has not signed it (no signing row
+		/// of the card has a signature made, SIGNNUM above 0).
+		/// </summary>
+		public static bool IsFirstSignCondition(long cardCode)
+		{
+			using (ZvitData.RepDS.DOCSIGNDataTable signs = ObjHelper.GetReps.GetDocumentSigningData(cardCode, null))
+			{
+				if (signs == null)
+					return true;
+				foreach (ZvitData.RepDS.DOCSIGNRow row in signs)
+					if (!row.IsSIGNNUMNull() && row.SIGNNUM > 0)
+						return false;
+				return true;
+			}
+		}
 	}
 }

@@ -1743,6 +1743,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSIGNNUM;
 
+            private global::System.Data.DataColumn columnHREFWASSEND;
+
             private global::System.Data.DataColumn columnSTATE;
 
             private global::System.Data.DataColumn columnTSPOCSP;
@@ -1821,6 +1823,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn SIGNNUMColumn {
                 get {
                     return this.columnSIGNNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn HREFWASSENDColumn {
+                get {
+                    return this.columnHREFWASSEND;
                 }
             }
 
@@ -1913,6 +1921,7 @@ namespace ZvitData {
                 this.columnGOVFILENM = base.Columns["GOVFILENM"];
                 this.columnSIGNFILE = base.Columns["SIGNFILE"];
                 this.columnSIGNNUM = base.Columns["SIGNNUM"];
+                this.columnHREFWASSEND = base.Columns["HREFWASSEND"];
                 this.columnSTATE = base.Columns["STATE"];
                 this.columnTSPOCSP = base.Columns["TSPOCSP"];
                 this.columnSIGNTYPE = base.Columns["SIGNTYPE"];
@@ -1941,6 +1950,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTSPOCSP);
                 this.columnSIGNTYPE = new global::System.Data.DataColumn("SIGNTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNTYPE);
+                this.columnHREFWASSEND = new global::System.Data.DataColumn("HREFWASSEND", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHREFWASSEND);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4503,6 +4514,10 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSIGNNUMNull() {
                 return this.IsNull(this.tableDOCSIGN.SIGNNUMColumn);
+            }
+
+            public bool IsHREFWASSENDNull() {
+                return this.IsNull(this.tableDOCSIGN.HREFWASSENDColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -2,7 +2,7 @@ using System;
 using ZvitData;
 using ZvitInterface.UniCrypt;
 
-namespace EvreTix.Spr
+namespace ZvitInterface.Utl
 {
     /// <summary>
     /// What a partner's certificate tells of it, for the update of the partner book from certificates: the legal
@@ -10,7 +10,7 @@ namespace EvreTix.Spr
     /// address line is the caller's), and the name of a person (surname, then given names; else the certificate's
     /// common name).
     /// </summary>
-    public class CertifParserForPartnerInfo
+    public class CertifParserForPartnerInfo : IDisposable
     {
         public readonly UAExtCertInfo _CertInfo;
         public readonly PartnerDS.HBPARTNERADRDataTable AddrTable = new PartnerDS.HBPARTNERADRDataTable();
@@ -40,6 +40,27 @@ namespace EvreTix.Spr
             if (!String.IsNullOrEmpty(certInfo.Email))
                 AddrRow.EMAIL = certInfo.Email.Trim();
             AddrTable.AddHBPARTNERADRRow(AddrRow);
+        }
+
+        /// <summary>
+        /// The address line (ADDADDRESS) made of the parts the certificate holds, comma-separated in the order of a
+        /// postal address: post code, region, district, the rest of the address (Adres); left as it is when the row has one already.
+        /// </summary>
+        public void GetFullAddress()
+        {
+            if (!AddrRow.IsADDADDRESSNull() && AddrRow.ADDADDRESS.Length > 0)
+                return;
+            var parts = new System.Collections.Generic.List<string>();
+            foreach (string part in new[] { _CertInfo.PostalCode, _CertInfo.Obl, _CertInfo.Rayon, _CertInfo.Adres })
+                if (!String.IsNullOrWhiteSpace(part))
+                    parts.Add(part.Trim());
+            if (parts.Count > 0)
+                AddrRow.ADDADDRESS = String.Join(", ", parts);
+        }
+
+        public void Dispose()
+        {
+            AddrTable.Dispose();
         }
     }
 }
