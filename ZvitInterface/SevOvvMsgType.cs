@@ -14,5 +14,7 @@ namespace ZvitInterface
 		Reject,
 		AcceptDoc,
 		UnacceptDoc,
+		// the signed document itself, sent on its way through the channel
+		Document,
 	}
 }

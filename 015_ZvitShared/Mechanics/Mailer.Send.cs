@@ -248,7 +248,7 @@ namespace ZvitShared.Mechanics
                 message.To.Add(MailboxAddress.Parse(address.Trim()));
             message.Subject = subject ?? fileName;
             BodyBuilder builder = new BodyBuilder { TextBody = body ?? string.Empty };
-            builder.Attachments.Add(fileName, block, new ContentType("application", "octet-stream"));
+            builder.Attachments.Add(fileName, block, new MimeKit.ContentType("application", "octet-stream"));
             message.Body = builder.ToMessageBody();
             try
             {

@@ -21,6 +21,9 @@ namespace ZvitClientInterface.Interop1C
         /// <summary>The entries of 1C that make up the value of the report's cell.</summary>
         IZvit1CRepDetails ShowRepCellDetails(long cardCode, string reportCell, int line);
 
+        /// <summary>Passes the document of the card (of its kind) to 1C; false when 1C did not take it.</summary>
+        bool ExportDocument(long cardCode, SDoc docType);
+
         /// <summary>Opens a group of loads that share one session of 1C.</summary>
         void BeginRepGroup();
 

@@ -48,6 +48,8 @@ namespace ZvitInterface.RTFDoc
 		int GetCurrentPosition(long cardCode);
 		string GetDocName(decimal pImpFilesCardCode);
 		ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode);
+		/// <summary>Keeps the state of the request of the document's paper copy, with the time of the change (GetPQStatusChangeTime).</summary>
+		void SaveDocPrnStt(long cardCode, ZvitInterface.PrnQryStt status);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRoute(long cARDCODE);
 		ZvitInterface.RTFDoc.RTFDocRoute GetDocRouteByCardCode(long fCardCode);
 		long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default);

@@ -27,7 +27,7 @@ using static ZvitData.RepDS;
 
 namespace ZvitShared.Mechanics
 {
-    public class RtfDocManagerShared
+    public partial class RtfDocManagerShared
     {
         ZvitShared.Helpers.Ctx _Ctx;
 
