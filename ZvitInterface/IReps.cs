@@ -224,6 +224,12 @@ namespace ZvitInterface
 		byte[] GetPhysPersImage(object dRFO, object firmCode);
 		string GetPortalCode(object cardCode);
 		long[] GetPortionCodeList(long value);
+		/// <summary>The signing rows of a packet's portion, with the portion's packed data.</summary>
+		ZvitData.RepDS.PACKETDOCSIGNDataTable GetPacketDocSign(object packetCode, long portionCode, out byte[] packedData);
+		/// <summary>The VAT accounts the card's document names, checked against their VAT accessory; every account read goes to lstAll.</summary>
+		ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long cardCode, long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> lstAll);
+		/// <summary>A document of the given form made from the template with no card stored (to show an imported file).</summary>
+		ZvitInterface.ZDocumentImplData CreateNonCardDocument(ZvitInterface.DocCrtParam crtParam);
 		System.Data.DataTable GetPositiveDecisions(System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentFirm);
 		object GetRROForms(bool isCurrFirmJur, int p2);
 		System.Data.DataTable GetRROGrp();
@@ -400,7 +406,7 @@ namespace ZvitInterface
 		System.Data.DataSet GetCardTableData(long cardCode, int p2);
 		System.Data.DataTable GetCmpServersAddresses();
 		System.Data.DataTable GetFormPrtUsrByOrg(long currentFirm);
-		System.Data.DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4);
+		ZvitData.RepDS.REPRST2DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4);
 		int GetSdoLastVer(long cardCode);
 		ZvitData.SignImagesDS.CARDSIGNIMGDataTable GetSignImages(long fCardCode);
 		System.Data.DataTable GetTagHistory(long cardCode);
