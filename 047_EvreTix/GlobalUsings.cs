@@ -17,3 +17,8 @@ global using MonthPers = EvreTix.Properties.MonthPers;
 // The primary document's view names the document's property tabs as DocProps.ITabPropsDocEditAdapter beside a using line
 // of EvreTix.Doc alone; this alias makes that name EvreTix.Doc.DocProps for the whole assembly.
 global using DocProps = EvreTix.Doc.DocProps;
+
+// The client's files name their texts as Resources beside using lines of both EvreTix.Properties and the grid's
+// namespace (whose Resources are the grid's own texts, always written in full there); this alias makes the name the
+// texts' for the whole assembly.
+global using Resources = EvreTix.Properties.Resources;

@@ -332,6 +332,13 @@ namespace ZvitShared.Helpers
 		/// <summary>Whether the monitor of the automatic processing runs it in its own process, with no server (its start sets it).</summary>
 		public static bool IsLocalAutoProc { get; set; }
 
+		/// <summary>The program's edition the DBF imports of the utilities' invoices and acts hand to the server (which
+		/// reads the files by it): the major version of the running program.</summary>
+		public int GetBaseEdition()
+		{
+			return typeof(Ctx).Assembly.GetName().Version.Major;
+		}
+
 		/// <summary>This computer's IP address (its first IPv4 one, else the loopback), as an operation's initiator records it.</summary>
 		public static string GetMachineIP()
 		{

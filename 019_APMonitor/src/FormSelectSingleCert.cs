@@ -13,6 +13,7 @@ using ZvitClientInterface;
 using ZvitInterface;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.UniCrypt;
+using Resources = APMonitor.Properties.Resources;
 
 namespace APMonitor
 {

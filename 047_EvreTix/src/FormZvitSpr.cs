@@ -539,6 +539,10 @@ namespace EvreTix {
         return new Dictionary<string, object>();
     }
 
+    public static Dictionary<string, object> GetRecord(int dictID, long code, DateTime? dateBegin, DateTime? DateEnd) {
+        return GetRecord(dictID, code, dateBegin, DateEnd, null);
+    }
+
     public static Dictionary<string, object> GetRecord(int dictID, long code) {
         FormZvitSpr form = new FormZvitSpr(new List<long>() {
             code

@@ -9,5 +9,7 @@ namespace ZvitInterface.ETtn
 		public string FileName;
 		/// <summary>The stored appendix's code, by which the e-waybill's service gives, sends, rejects and deletes it.</summary>
 		public long Code;
+		/// <summary>The appendix's kind, as the user chose it when adding the file.</summary>
+		public ETtpAppendixKind Kind;
 	}
 }

@@ -14,5 +14,7 @@ namespace ZvitInterface.ETtn
 		ZvitInterface.ETtn.ETtnSendResultBase SendAppendix(long code, long userID, byte[] header);
 		/// <summary>Rejects the received appendix under the signed header.</summary>
 		ZvitInterface.ETtn.ETtnSendResultBase RejectAppendix(long code, long userID, byte[] header);
+		/// <summary>Receives the e-waybills addressed to the firm under its signed identification and query.</summary>
+		ZvitInterface.ETtn.ETtnSendResultBase ReceiveDocs(long firm, long userID, byte[] signedId, byte[] signedHeader);
 	}
 }

@@ -214,10 +214,29 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		/// <summary>Reads the settings kept by SaveSettings; with none kept they stay as they are.</summary>
 		public virtual void LoadSettings()
 		{
-			if (!File.Exists(SettingsFile))
+			LoadSettingsFile(SettingsFile);
+		}
+
+		/// <summary>
+		/// Reads the settings kept in the folder and file given (null: the user's folder, the file of their type) for
+		/// the settings page named (null: their own page); settings of another page stay as they are.
+		/// </summary>
+		public void LoadSettings(string folder, string fileName, string controlTypeName)
+		{
+			if (controlTypeName != null && ControlTypeName != null && controlTypeName != ControlTypeName)
+				return;
+			string file = SettingsFile;
+			if (folder != null || fileName != null)
+				file = Path.Combine(folder ?? Path.GetDirectoryName(SettingsFile), fileName ?? Path.GetFileName(SettingsFile));
+			LoadSettingsFile(file);
+		}
+
+		private void LoadSettingsFile(string file)
+		{
+			if (!File.Exists(file))
 				return;
 			XmlDocument doc = new XmlDocument();
-			doc.Load(SettingsFile);
+			doc.Load(file);
 			Dictionary<string, string> props = new Dictionary<string, string>();
 			foreach (XmlElement param in doc.DocumentElement.SelectNodes("param"))
 				props[param.GetAttribute("key")] = param.GetAttribute("value");

@@ -14,7 +14,6 @@ using ZvitInterface.ETtn;
 using System.Windows.Forms;
 using System.Threading;
 using ZvitShared.ETtn;
-using ZvitShared.ETtn.Kvt.Visitors;
 using EvreTix.Doc;
 
 namespace EvreTix.ETtn {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using ZvitClientInterface;
-using ZvitData.AsuZvit;
 using EvreTix.Doc;
 using ZvitInterface.ETtn;
 using Common.UI;

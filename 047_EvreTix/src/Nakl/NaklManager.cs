@@ -17,18 +17,12 @@ using EvreTix.Doc;
 using ZvitShared.Client;
 using ZvitInterface.Mail;
 using ZvitDocFlowInterface.Rst;
-using ZvitShared.ExeCryptor;
-using ZvitShared.Global;
 using ZvitShared.Mechanics;
 using ZvitShared.MailFiltering;
 using ZvitShared.MailFiltering.Filters;
 using EvreTix.RTFDoc;
-using ZvitData.SchedulerDS;
 using ZvitShared.Resource;
 using EvreTix.Doc.DocProps;
-using ZvitShared.Data;
-using ZvitData.ArchiveDS;
-using ZvitData.SpiderDS;
 using ZvitInterface.ExeCryptor;
 using EvreTix.Properties;
 using MELVILIA.Document;
@@ -37,7 +31,6 @@ using MELVILIA.Document.MetaInfo;
 using ZvitInterface.DocFlow;
 using MELVILIA.Config;
 using ZvitInterface.Archive;
-using ZvitInterface.Log;
 
 namespace EvreTix.Nakl
 {

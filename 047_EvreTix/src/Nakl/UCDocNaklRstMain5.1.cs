@@ -20,6 +20,8 @@ namespace EvreTix.Nakl
     /// </summary>
     public partial class UCDocNaklRstMain5 : UserControl, ITabUserControl2, ITabPropsDocEditAdapter, IDocNaklRstTab, IVATDocView, ICustomToolCaption, ITabUserPopUp, ITabUserClose
     {
+        /// <summary>The VAT sum the register asks the invoice's registration state with: no cap (no file gives one).</summary>
+        private const decimal MAX_SUM_PDV = decimal.MaxValue;
         private DocNaklRst _DocNaklRst;
         private UCDocNaklRst1 _DocNaklRst1;
         private UCDocNaklRst2 _DocNaklRst2;

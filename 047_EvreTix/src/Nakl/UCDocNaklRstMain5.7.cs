@@ -7,7 +7,6 @@ using System.Data;
 using Infragistics.Win.UltraWinToolbars;
 using EvreTix.Doc.DocProps;
 using Infragistics.Win.UltraWinTabControl;
-using ZvitOleDbCaller;
 using ZvitShared.Resource;
 using Common;
 using Infragistics.Shared;

@@ -23,15 +23,12 @@ using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid.DocumentExport;
 
 using MELVILIA.Common;
-using MELVILIA.Data;
 using MELVILIA.Document;
 using MELVILIA.Report;
 using MELVILIA.Config;
-using MELVILIA.Utils;
 
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Reporting;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 
@@ -49,10 +46,6 @@ using static EvreTix.Nakl.RegLimitNds.UCRegNdsLimitBanner;
 using EvreTix.Adm;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
-using Infragistics.Documents.Report;
-using Infragistics.Documents.Report.Document;
-using Infragistics.Documents.Report.Section;
-using Infragistics.Documents.Report.Table;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;

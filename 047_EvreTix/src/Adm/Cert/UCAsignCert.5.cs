@@ -18,6 +18,7 @@ namespace EvreTix.Adm.Cert
     using Appearance = Infragistics.Win.Appearance;
     using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
     using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+    using Resources = EvreTix.Properties.Resources;
 
     public partial class UCAsignCert : UserControl, ITabUserControl2, ITabUserControl, ITabUserControl4, ICustomToolCaption, IFilterConfigOperator, ICertRefreshCtrl, ISubSysFilter
     {

@@ -4,7 +4,7 @@ using Infragistics.Shared;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>The grid's display strings, which callers may override.</summary>
-    internal static class Resources
+    public static class Resources
     {
         public static readonly ResourceCustomizer Customizer = new ResourceCustomizer();
     }
