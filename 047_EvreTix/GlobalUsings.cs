@@ -29,3 +29,8 @@ global using ZvbRestore = ZvitClientInterface.BakZvb.ZvbRestore;
 // ModDate, Notes and Checked columns); these aliases make them the row type that the register binds.
 global using GalsaRixDataSet = ZvitInterface.Esv1DfRstReport;
 global using DocRow = ZvitInterface.Esv1DfRstReportLevel2;
+
+// The client's files name their texts as Resources beside using lines of both EvreTix.Properties and the grid's
+// namespace (whose Resources are the grid's own texts, always written in full there); this alias makes the name the
+// texts' for the whole assembly.
+global using Resources = EvreTix.Properties.Resources;
