@@ -65,5 +65,30 @@ namespace ZvitInterface
 		{
 			return GetFormPartByFormCode((long)formCode);
 		}
+
+		/// <summary>
+		/// The signers' queue a template keeps for a side, as the designer writes it (FormRTFDsgn.SetSignerQueue): the
+		/// own side's signing states ("signqueue") each with its signer's DRFO code when one is kept
+		/// ("sign-queue-drfo-list"), the partner's states ("sign-queue-receiver"); null when the template keeps none.
+		/// </summary>
+		public static SignInfo[] GetRTFDocSignQueue(MELVILIA.Document.RTFDocument doc, RTFDocumentSignersSide side)
+		{
+			if (doc == null)
+				return null;
+			bool own = side != RTFDocumentSignersSide.Counterparty && side != RTFDocumentSignersSide.Counterpart
+				&& side != RTFDocumentSignersSide.Reciever && side != RTFDocumentSignersSide.Receiver;
+			System.Collections.Generic.Queue<int> states = own ? doc.SignQueueList : doc.SignQueueListReciever;
+			if (states == null)
+				return null;
+			string[] drfos = own && doc.SignQueueDRFOList != null ? doc.SignQueueDRFOList.ToArray() : null;
+			int[] stateArray = states.ToArray();
+			SignInfo[] queue = new SignInfo[stateArray.Length];
+			for (int i = 0; i < stateArray.Length; i++)
+			{
+				string drfo = drfos != null && i < drfos.Length ? drfos[i] : null;
+				queue[i] = new SignInfo((DocSignState)stateArray[i], drfo != null ? new[] { drfo } : null);
+			}
+			return queue;
+		}
 	}
 }

@@ -1122,6 +1122,21 @@ namespace MELVILIA.Document
 			return value;
 		}
 
+		/// <summary>
+		/// Keeps the route's sides from being lost: the lists of the sides' EDRPOU codes and departments are made when
+		/// missing, and the departments' list gets an empty department for each side it lacks, so that every side's
+		/// record stands in both lists (the designer calls it before it shows and saves a template).
+		/// </summary>
+		public virtual void FixNoLosingSidesRecords()
+		{
+			if (_ExchangeSidesEDRPOU == null)
+				_ExchangeSidesEDRPOU = new List<string>();
+			if (_ExchangeSidesDEPT == null)
+				_ExchangeSidesDEPT = new List<string>();
+			while (_ExchangeSidesDEPT.Count < _ExchangeSidesEDRPOU.Count)
+				_ExchangeSidesDEPT.Add(string.Empty);
+		}
+
 		public virtual void GenerateDefaultMShema()
 		{
 			using (MemoryStream mStream = new MemoryStream())

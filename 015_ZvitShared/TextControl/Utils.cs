@@ -120,6 +120,17 @@ namespace ZvitShared.TextControl
 			return string.Empty;
 		}
 
+		/// <summary>
+		/// The name of a periodical operation's period (RDOPERS.PERINTERVALTYPE): days is the one period the files name;
+		/// another code is shown as its number.
+		/// </summary>
+		public static string GetHBPerIntervalName(short code)
+		{
+			if (code == (short)ZvitInterface.RTFDoc.RtfOperPerIntervalType.ptDays)
+				return "Дні";
+			return code.ToString();
+		}
+
 		static T Fill<T>(T table, string refBook) where T : DataTable
 		{
 			DataTable rows = ObjHelper.GetRefBook.GetSprTable(refBook);

@@ -23,6 +23,9 @@ namespace ZvitClientInterface.Client
         /// </summary>
         public static IMainWindow MainWindow { get; set; }
 
+        /// <summary>The session's server objects by their kind (the users, the templates of primary documents).</summary>
+        public static HelperObjectCollection HelperObjects { get; } = new HelperObjectCollection();
+
         /// <summary>
         /// The main form, the owner of dialogs shown from background work.
         /// </summary>

@@ -29,7 +29,9 @@ namespace ZvitInterface.RTFDoc
 		int GetIdGenDOCEXPPDF();
 		ZvitData.RTFDocDS.RDPARTDataTable GetParts(System.Collections.Generic.List<ZvitInterface.RTFDoc.RTFDocPart> showPartList = default);
 		System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default);
-		void GetTemplateParams(object rtfOrgCode, string charCode, string gUID, object p4, ref object tmplPar);
+		void GetTemplateParams(object rtfOrgCode, string charCode, string gUID, object p4, ref ZvitInterface.RTFDoc.TemplateParams tmplPar);
+		/// <summary>The templates of the firm in a part (the designer's lists of templates and appendices).</summary>
+		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplates(int currentFirm, ZvitInterface.RTFDoc.RTFDocPart codePart);
 		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplatesWithAccessCheck(int currentFirm, ZvitInterface.RTFDoc.RTFDocPart codePart, int userId, int idgrp, ZvitInterface.SDoc sDocType, string edrpou = null);
 		/// <summary>The templates of every type of the group that the user may reach (the type filter left out: SDoc.Undefined).</summary>
 		ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplatesWithAccessCheck(int currentFirm, ZvitInterface.RTFDoc.RTFDocPart codePart, int userId, int idgrp, string edrpou);

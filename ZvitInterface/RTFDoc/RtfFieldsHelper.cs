@@ -19,7 +19,7 @@ namespace ZvitInterface.RTFDoc
 		}
 
 		/// <summary>The field's name from its text in the template: the marks at its two ends taken off.</summary>
-		public static string RemoveLeftAndRightCharField(string fieldText)
+		public static string RemoveLeftAndRightCharField(this string fieldText)
 		{
 			if (string.IsNullOrEmpty(fieldText))
 				return fieldText;

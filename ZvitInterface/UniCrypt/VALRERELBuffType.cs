@@ -92,5 +92,8 @@ namespace ZvitInterface.UniCrypt
 		P7S_F_Type,
 		SignedType,
 		CadesType,
+		// A CAdES-signed buffer, as the crypto library numbers it: the mail filter checks a body of type 1000 as a
+		// self-signed appendix and the two-sided document's view names it BufferType.CADES.
+		CADES = 1000,
 	}
 }

@@ -98,7 +98,18 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default) { throw new NotImplementedException(); }
 
-		public void GetTemplateParams(object rtfOrgCode, string charCode, string gUID, object p4, ref object tmplPar) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The parameters of the organisation's template by its code and GUID (and owner's EDRPOU), through the data
+		/// layer's query; the caller's value stays when none is found.
+		/// </summary>
+		public void GetTemplateParams(object rtfOrgCode, string charCode, string gUID, object p4, ref TemplateParams tmplPar)
+		{
+			TemplateParams found;
+			if (DataFactory.GetZInterface<IRTFsDataMgr>().GetTemplateParams(Convert.ToInt64(rtfOrgCode), charCode, gUID, p4 as string, out found))
+				tmplPar = found;
+		}
+
+		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplates(int currentFirm, RTFDocPart codePart) { throw new NotImplementedException(); }
 
 		public ZvitData.RTFTmplDS GetTmplGroups2(object currentFirm, object userID, string currentFirmEDRPOU, ZvitInterface.RTFDoc.RTFDocPart aLL, object oNLY_NOT_SHOW, System.Collections.Generic.List<ZvitInterface.SDoc> showSdocList) { throw new NotImplementedException(); }
 

@@ -68,6 +68,8 @@ namespace ScintillaNet
 
         public MarkerCollection Markers { get; } = new MarkerCollection();
 
+        public MarginCollection Margins { get; } = new MarginCollection();
+
         public IndicatorCollection Indicators { get; } = new IndicatorCollection();
 
         public INativeScintilla NativeInterface { get { return this; } }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace TXTextControl
 {
-    public class TableCollection : IEnumerable
+    public class TableCollection : TableBaseCollection, IEnumerable
     {
         private readonly List<Table> _items = new List<Table>();
 
@@ -56,7 +56,9 @@ namespace TXTextControl
             return true;
         }
 
-        public IEnumerator GetEnumerator() { return _items.ToList().GetEnumerator(); }
+        public TableEnumerator GetEnumerator() { return new TableEnumerator(_items.ToList()); }
+
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
         internal int NextId() { return _items.Count == 0 ? 1 : _items.Max(t => t.ID) + 1; }
 

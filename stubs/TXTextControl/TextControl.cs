@@ -89,6 +89,19 @@ namespace TXTextControl
 
         public bool CanCopy { get { return SelectionLength > 0; } }
 
+        /// <summary>Whether the clipboard holds text or RTF to paste.</summary>
+        public new bool CanPaste { get { return !ReadOnly && (Clipboard.ContainsText() || Clipboard.ContainsData(DataFormats.Rtf)); } }
+
+        /// <summary>Asks the text to find and selects its next occurrence after the input position.</summary>
+        public void Find()
+        {
+            string text = Microsoft.VisualBasic.Interaction.InputBox("Знайти:", "Пошук", SelectedText);
+            if (string.IsNullOrEmpty(text)) return;
+            int start = SelectionStart + SelectionLength;
+            int found = start < TextLength ? Find(text, start, RichTextBoxFinds.None) : -1;
+            if (found < 0) Find(text, 0, RichTextBoxFinds.None);
+        }
+
         public DisplayColors DisplayColors { get; } = new DisplayColors();
 
         /// <summary>The scroll bars shown, as Windows Forms names them.</summary>

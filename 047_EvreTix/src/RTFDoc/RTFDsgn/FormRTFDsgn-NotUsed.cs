@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinTree;
 
 using TXTextControl;
 
-using NPOI.HSSF.UserModel;
 
 using EvreTix.RTFDoc.RTFDsgn;
 

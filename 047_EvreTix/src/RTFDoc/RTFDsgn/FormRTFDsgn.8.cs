@@ -31,7 +31,6 @@ using ZvitClientInterface.Client;
 using ZvitClientInterface;
 using EvreTix.RTFDoc.RTFDsgn.RTFFieldPropsHandlers;
 using RTFDsgn_ns = EvreTix.RTFDoc.RTFDsgn;
-using DocGen_ns = ZvitShared.DocGen;
 using static ZvitData.RTFDocDS;
 
 namespace EvreTix.RTFDoc.RTFDsgn

@@ -30,6 +30,7 @@ using ZvitInterface;
 using ZvitInterface.RTFDoc;
 
 using ZvitInterface.UniCrypt;
+using BufferType = ZvitInterface.UniCrypt.VALRERELBuffType;
 
 using ZvitShared;
 using ZvitShared.Helpers;

@@ -133,7 +133,7 @@ namespace EvreTix.RTFDoc.RTFView._2SIDEDOC
         /// Stored only; they take effect on the next SetData or Print. Empty or null info selects
         /// the unsigned path.
         /// </summary>
-        public void SetSignInfo(string info, Image image, List<Image> lstSignQRImage)
+        public void SetSignInfo(string info, Image image, List<Image> lstSignQRImage = null)
         {
             _SignInfo = info;
             _SignImage = image;

@@ -1,0 +1,20 @@
+using MELVILIA.DocEngine.OnScreen;
+using ZvitInterface;
+
+namespace EvreTix.RTFDoc.RTFView
+{
+    /// <summary>
+    /// The view of the Ndt_Mlt1 document: its fields and its appendices (PDF, spreadsheets, text, other files) with the
+    /// signers' stamp, zoom, adding, deleting, saving and printing of appendices. Written from its one caller, its
+    /// adapter in ControlAdapter, whose text is the two-sided document's adapter's (the same members called:
+    /// UpdateZoom, EndEdit, SetReadonly, ActiveAppendixies, SetAppendixItems, DocView_DeleteAttachment,
+    /// SetRefreshDelegate, SetContextMenuDelegate); the two-sided document's view is taken under this name.
+    /// </summary>
+    public class UCNdt_Mlt1Doc : UC2SIDEDoc
+    {
+        public UCNdt_Mlt1Doc(ZDocumentImplData doc, IZoom zoom)
+            : base(doc, zoom)
+        {
+        }
+    }
+}
