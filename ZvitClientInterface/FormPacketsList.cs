@@ -17,6 +17,7 @@ namespace ZvitClientInterface
         private readonly DataGridView grid = new DataGridView();
         private readonly Button btnOK = new Button();
         private readonly Button btnCancel = new Button();
+        private readonly CheckBox cbKeepChoice = new CheckBox();
 
         public FormPacketsList()
         {
@@ -42,7 +43,11 @@ namespace ZvitClientInterface
             btnCancel.DialogResult = DialogResult.Cancel;
             AcceptButton = btnOK;
             CancelButton = btnCancel;
-            Controls.AddRange(new Control[] { rbNew, rbExisting, grid, btnOK, btnCancel });
+            cbKeepChoice.Text = "Застосувати вибір до наступних документів";
+            cbKeepChoice.SetBounds(12, 348, 400, 22);
+            cbKeepChoice.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            cbKeepChoice.Visible = false;
+            Controls.AddRange(new Control[] { rbNew, rbExisting, grid, cbKeepChoice, btnOK, btnCancel });
             rbNew.CheckedChanged += (s, e) => RefreshState();
             rbExisting.CheckedChanged += (s, e) => RefreshState();
         }
@@ -133,6 +138,28 @@ namespace ZvitClientInterface
                     if (row.Table.Columns.Contains("FORM") && row["FORM"] != DBNull.Value)
                         packetFormCode = Convert.ToInt64(row["FORM"]);
                 }
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// The import's form of the choice: <paramref name="parentCode"/> is the chosen packet (0 for a new one,
+        /// <paramref name="mainFormCode"/> then its packet form); with <paramref name="offerKeepChoice"/> the user may
+        /// keep the choice for the following files, which <paramref name="packetExists"/> tells.
+        /// </summary>
+        public static bool CallFormPacketsList(long formCode, long cardCode, long idOrg, DateTime perDate, EPeriodType perType,
+            ref long parentCode, ref long mainFormCode, ref bool packetExists, bool offerKeepChoice, DocMoveType moveType)
+        {
+            using (FormPacketsList frm = new FormPacketsList())
+            {
+                frm.Packets = ObjHelper.GetReps.GetAllPacketsByPeriod(formCode, perDate, perType, idOrg, moveType);
+                frm.cbKeepChoice.Visible = offerKeepChoice;
+                if (frm.ShowDialog() != DialogResult.OK)
+                    return false;
+                DataRow row = frm.SelectedPacket;
+                parentCode = row == null ? 0 : Convert.ToInt64(row["CODE"]);
+                mainFormCode = parentCode == 0 ? formCode : 0;
+                packetExists = offerKeepChoice && frm.cbKeepChoice.Checked;
                 return true;
             }
         }
