@@ -119,6 +119,17 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>Shows the names of the documents whose partner has no tax number, under the caption.</summary>
+		/// <summary>
+		/// The partner book's updater of the host (the client's asks the user through its dialogs); with no host's,
+		/// the one of the automatic processing, which asks no one.
+		/// </summary>
+		public ZvitInterface.Utl.RefBookUpdater GetRefBookUpdater()
+		{
+			return GetRefBookUpdaterHandler != null ? GetRefBookUpdaterHandler(this) : new ZvitInterface.Utl.RefBookUpdaterAutoProc(this);
+		}
+
+		public Func<Ctx, ZvitInterface.Utl.RefBookUpdater> GetRefBookUpdaterHandler;
+
 		public void ShowFormAbsentIPN(List<string> docNames, string caption)
 		{
 			if (ShowFormAbsentIPNHandler != null)
@@ -331,6 +342,13 @@ namespace ZvitShared.Helpers
 
 		/// <summary>Whether the monitor of the automatic processing runs it in its own process, with no server (its start sets it).</summary>
 		public static bool IsLocalAutoProc { get; set; }
+
+		/// <summary>The program's edition the DBF imports of the utilities' invoices and acts hand to the server (which
+		/// reads the files by it): the major version of the running program.</summary>
+		public int GetBaseEdition()
+		{
+			return typeof(Ctx).Assembly.GetName().Version.Major;
+		}
 
 		/// <summary>This computer's IP address (its first IPv4 one, else the loopback), as an operation's initiator records it.</summary>
 		public static string GetMachineIP()

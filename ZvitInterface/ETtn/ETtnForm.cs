@@ -1,8 +1,8 @@
 namespace ZvitInterface.ETtn
 {
 	/// <summary>
-	/// Whether a form is an electronic waybill (e-TTN): the waybill forms of NaklFunction, which the signer signs
-	/// through the e-TTN's signer and the export does not pack.
+	/// The e-waybill (е-ТТН) forms: those of the waybill groups (NaklFunction.IsWaybill), by form code or by the
+	/// form's character code.
 	/// </summary>
 	public static class ETtnForm
 	{
