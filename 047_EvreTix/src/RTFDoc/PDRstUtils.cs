@@ -59,6 +59,12 @@ namespace EvreTix.RTFDoc
             public int SideSign;
             public NaklProcSpeciality NaklProcSpec;
             public bool SendPossiblityChecked;
+            /// <summary>The document's GUID (the exchange names the document by it).</summary>
+            public string GUID;
+            /// <summary>The signatures the document holds (its signing row's count).</summary>
+            public int SignNum;
+            /// <summary>The partner's department.</summary>
+            public string PartnerDept;
 
             /// <summary>A document known by its send state, exchange and route only.</summary>
             public DocInfo(object sendStt, object sendDpa, object status, DFXchgCode? xchgCode, int route)
@@ -110,6 +116,7 @@ namespace EvreTix.RTFDoc
                 PartnerEDRPOU = partnerEdrpou;
                 FormCode = formCode;
                 SideSign = sideSign;
+                PartnerDept = ValueText(ptnDept);
             }
 
             /// <summary>Not sent to the partner yet, and not in the recycle bin.</summary>
@@ -225,7 +232,11 @@ namespace EvreTix.RTFDoc
                     info.DocDate = Convert.ToDateTime(card["DOCDATE"]);
                 if (card.Table.Columns.Contains("CHARCODE") && !card.IsNull("CHARCODE"))
                     info.CharCode = card["CHARCODE"].ToString();
+                if (card.Table.Columns.Contains("GUID") && !card.IsNull("GUID"))
+                    info.GUID = card["GUID"].ToString();
             }
+            if (docData.FDocSignData != null && !docData.FDocSignData.IsSIGNNUMNull())
+                info.SignNum = docData.FDocSignData.SIGNNUM;
             info.SendPossiblityChecked = true;
             return info;
         }
