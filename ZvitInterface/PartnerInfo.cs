@@ -131,6 +131,40 @@ namespace ZvitInterface
 			}
 		}
 
+		/// <summary>
+		/// The partner of a tax invoice as its editor sends it: the seller's tax number (HKSEL) of an incoming invoice
+		/// (NAKL_TYPE 0, as the invoices' monitor opens such in the incoming editor), the buyer's (HKBUY) of any other;
+		/// the invoice's card, form and date. The status at the tax service changes nothing (no field here holds it).
+		/// </summary>
+		public static PartnerInfo GetInfoFromNaklDoc(ZvitInterface.ZDocumentImplData docData, NaklStatus status)
+		{
+			PartnerInfo info = new PartnerInfo();
+			info.CardCode = docData.FCardCode;
+			info.FormCode = docData.FormCode;
+			MELVILIA.Document.VisualDocument doc = docData.GetDocumentInstance();
+			string seller = null, buyer = null;
+			bool incoming = false;
+			foreach (MELVILIA.Document.MetaInfo.PropertyInfo propInfo in doc.Properties)
+			{
+				object value = doc.GetValue(propInfo);
+				switch (propInfo.Name.ToUpper())
+				{
+					case "NAKL_TYPE":
+						incoming = value != null && value != DBNull.Value && Convert.ToInt64(value) == 0;
+						break;
+					case "HKSEL":
+						seller = value == null ? null : value.ToString();
+						break;
+					case "HKBUY":
+						buyer = value == null ? null : value.ToString();
+						break;
+				}
+			}
+			info.MoveType = incoming ? NaklMoveType.Прихід : NaklMoveType.Витрата;
+			info.IPN = incoming ? seller : buyer;
+			return info;
+		}
+
 		/// <summary>The partner of the code and branch (dept) whose data is asked for.</summary>
 		public PartnerInfo(string edrpou, string dept)
 		{
