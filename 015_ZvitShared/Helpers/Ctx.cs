@@ -118,18 +118,18 @@ namespace ZvitShared.Helpers
 			return QueryCommentHandler != null ? QueryCommentHandler(documentName, caption, check, partnerEdrpou) : null;
 		}
 
-		/// <summary>Shows the names of the documents whose partner has no tax number, under the caption.</summary>
 		/// <summary>
 		/// The partner book's updater of the host (the client's asks the user through its dialogs); with no host's,
 		/// the one of the automatic processing, which asks no one.
 		/// </summary>
 		public ZvitInterface.Utl.RefBookUpdater GetRefBookUpdater()
 		{
-			return GetRefBookUpdaterHandler != null ? GetRefBookUpdaterHandler(this) : new ZvitInterface.Utl.RefBookUpdaterAutoProc(this);
+			return GetRefBookUpdaterHandler != null ? GetRefBookUpdaterHandler() : new ZvitInterface.Utl.RefBookUpdaterAutoProc(this);
 		}
 
-		public Func<Ctx, ZvitInterface.Utl.RefBookUpdater> GetRefBookUpdaterHandler;
+		public Func<ZvitInterface.Utl.RefBookUpdater> GetRefBookUpdaterHandler;
 
+		/// <summary>Shows the names of the documents whose partner has no tax number, under the caption.</summary>
 		public void ShowFormAbsentIPN(List<string> docNames, string caption)
 		{
 			if (ShowFormAbsentIPNHandler != null)
