@@ -2734,7 +2734,7 @@ namespace EvreTix.Signing
           }
           if (sigInfos.Length != 0)
           {
-            DocSigner.CertSKeyInfoList keys = DocSigner.GetCertSkInfoListBySignInfo(sigInfos[sigInfos.Length - 1], CertAppointment.END_DOC);
+            DocSigner.CertSKeyInfoList keys = DocSigner.GetCertSkInfoListBySignInfo(sigInfos[sigInfos.Length - 1], CertAppointment.END_DOC, null);
             if (keys != null)
             {
               foreach (DocSigner.CertSKeyInfo key in keys)
