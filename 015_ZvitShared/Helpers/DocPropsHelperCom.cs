@@ -15,6 +15,22 @@ namespace ZvitShared.Helpers
         /// The way a message of the journal went or came, in words; the address kind is named after it when the
         /// message did not go straight to its addressee.
         /// </summary>
+        /// <summary>
+        /// Whether a journal operation gets a tab of its own among a document's properties: every operation but the
+        /// document's own "not sent" state (thin evidence: no file lists the kinds; the callers keep only the
+        /// operations that came with a file).
+        /// </summary>
+        public static bool IsPropsOper(DocSendStt operType)
+        {
+            return operType != DocSendStt.NotSend && operType != DocSendStt.None;
+        }
+
+        /// <summary>The same for an e-waybill's operations (no file shows a kind of theirs that differs).</summary>
+        public static bool IsPropsETtnOper(DocSendStt operType)
+        {
+            return IsPropsOper(operType);
+        }
+
         public static string GetExchangeMsgWayStr(ExchangeMsgWay way, MailAddrType addrType, bool isReceive)
         {
             string text;
@@ -68,6 +84,21 @@ namespace ZvitShared.Helpers
                     sb.AppendLine(node.Name + ": " + node.InnerText.Trim());
             }
             return sb.ToString().TrimEnd();
+        }
+
+        /// <summary>
+        /// The parts of a journal operation's notes, one a line: the time the message went, its text and the remark
+        /// that goes with it (the props tab shows them as "Час відправки", "Текст" and "Увага!"). A part the notes do
+        /// not hold leaves its argument as it was.
+        /// </summary>
+        public static void CheckParseOperNotes(string notes, ref string sentTime, ref string text, ref string remark)
+        {
+            if (string.IsNullOrEmpty(notes))
+                return;
+            string[] parts = notes.Replace("\r", string.Empty).Split('\n');
+            if (parts.Length > 0 && parts[0].Length > 0) sentTime = parts[0];
+            if (parts.Length > 1 && parts[1].Length > 0) text = parts[1];
+            if (parts.Length > 2 && parts[2].Length > 0) remark = parts[2];
         }
     }
 }

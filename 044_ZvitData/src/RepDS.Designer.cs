@@ -1743,6 +1743,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnSIGNNUM;
 
+            private global::System.Data.DataColumn columnHREFWASSEND;
+
             private global::System.Data.DataColumn columnSTATE;
 
             private global::System.Data.DataColumn columnTSPOCSP;
@@ -1821,6 +1823,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn SIGNNUMColumn {
                 get {
                     return this.columnSIGNNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn HREFWASSENDColumn {
+                get {
+                    return this.columnHREFWASSEND;
                 }
             }
 
@@ -1913,6 +1921,7 @@ namespace ZvitData {
                 this.columnGOVFILENM = base.Columns["GOVFILENM"];
                 this.columnSIGNFILE = base.Columns["SIGNFILE"];
                 this.columnSIGNNUM = base.Columns["SIGNNUM"];
+                this.columnHREFWASSEND = base.Columns["HREFWASSEND"];
                 this.columnSTATE = base.Columns["STATE"];
                 this.columnTSPOCSP = base.Columns["TSPOCSP"];
                 this.columnSIGNTYPE = base.Columns["SIGNTYPE"];
@@ -1941,6 +1950,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTSPOCSP);
                 this.columnSIGNTYPE = new global::System.Data.DataColumn("SIGNTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNTYPE);
+                this.columnHREFWASSEND = new global::System.Data.DataColumn("HREFWASSEND", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHREFWASSEND);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2064,6 +2075,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnPERDATE;
 
+            private global::System.Data.DataColumn columnMODDATE;
+
             private global::System.Data.DataColumn columnPERTYPE;
 
             private global::System.Data.DataColumn columnSENDSTTIMG;
@@ -2166,6 +2179,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn PERDATEColumn {
                 get {
                     return this.columnPERDATE;
+                }
+            }
+
+            public global::System.Data.DataColumn MODDATEColumn {
+                get {
+                    return this.columnMODDATE;
                 }
             }
 
@@ -2285,6 +2304,7 @@ namespace ZvitData {
                 this.columnSTATUS = base.Columns["STATUS"];
                 this.columnKVT = base.Columns["KVT"];
                 this.columnPERDATE = base.Columns["PERDATE"];
+                this.columnMODDATE = base.Columns["MODDATE"];
                 this.columnPERTYPE = base.Columns["PERTYPE"];
                 this.columnSENDSTTIMG = base.Columns["SENDSTTIMG"];
                 this.columnSENDSTTNAME = base.Columns["SENDSTTNAME"];
@@ -2328,6 +2348,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDCLASSIF);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4503,6 +4525,10 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsSIGNNUMNull() {
                 return this.IsNull(this.tableDOCSIGN.SIGNNUMColumn);
+            }
+
+            public bool IsHREFWASSENDNull() {
+                return this.IsNull(this.tableDOCSIGN.HREFWASSENDColumn);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

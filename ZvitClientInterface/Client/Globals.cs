@@ -23,6 +23,9 @@ namespace ZvitClientInterface.Client
         /// </summary>
         public static IMainWindow MainWindow { get; set; }
 
+        /// <summary>The session's server objects by their kind (the users, the templates of primary documents).</summary>
+        public static HelperObjectCollection HelperObjects { get; } = new HelperObjectCollection();
+
         /// <summary>
         /// The main form, the owner of dialogs shown from background work.
         /// </summary>
@@ -200,6 +203,15 @@ namespace ZvitClientInterface.Client
         public static bool IsSubSystemEnabled(SubSystems subSystem)
         {
             return MELVILIA.Config.MELVILIAEnvironment.GetObject<ZvitInterface.ExeCryptor.IProtect>().CanRunModule(CurrentFirm, subSystem);
+        }
+
+        /// <summary>
+        /// True when the licence lets the subsystem run with the modification named: the licence check holds no
+        /// record of the modifications apart, so the subsystem's own answer stands for them.
+        /// </summary>
+        public static bool IsSubSysModEnabled(SubSystems subSystem, SubSystemMods mod)
+        {
+            return IsSubSystemEnabled(subSystem);
         }
 
         /// <summary>

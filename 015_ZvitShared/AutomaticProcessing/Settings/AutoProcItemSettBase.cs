@@ -42,7 +42,8 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		/// <summary>Makes the settings page of these settings, with the user's rights on the subsystem.</summary>
 		public object CreateControl(ZvitInterface.Adm.SubSystemSettingsCollection accessSettings)
 		{
-			Type type = ControlTypeName == null ? null : Type.GetType(ControlTypeName);
+			string typeName = _PageTypeName ?? ControlTypeName;
+			Type type = typeName == null ? null : Type.GetType(typeName);
 			if (type == null)
 				return null;
 			object control = Activator.CreateInstance(type, this);
@@ -211,13 +212,46 @@ namespace ZvitShared.AutomaticProcessing.Settings
 			return property == null ? null : property.GetValue(this, null);
 		}
 
+		private string _PageTypeName;
+
+		/// <summary>
+		/// Reads the settings kept by SaveSettings, as LoadSettings(); <paramref name="pageTypeName"/>, where given, is the
+		/// settings page (assembly-qualified) that CreateControl makes for them. The settings are kept in the user's own
+		/// file, so the firm and user (both callers give none) change nothing.
+		/// </summary>
+		public void LoadSettings(object firm, object user, string pageTypeName)
+		{
+			if (!string.IsNullOrEmpty(pageTypeName))
+				_PageTypeName = pageTypeName;
+			LoadSettings();
+		}
+
 		/// <summary>Reads the settings kept by SaveSettings; with none kept they stay as they are.</summary>
 		public virtual void LoadSettings()
 		{
-			if (!File.Exists(SettingsFile))
+			LoadSettingsFile(SettingsFile);
+		}
+
+		/// <summary>
+		/// Reads the settings kept in the folder and file given (null: the user's folder, the file of their type) for
+		/// the settings page named (null: their own page); settings of another page stay as they are.
+		/// </summary>
+		public void LoadSettings(string folder, string fileName, string controlTypeName)
+		{
+			if (controlTypeName != null && ControlTypeName != null && controlTypeName != ControlTypeName)
+				return;
+			string file = SettingsFile;
+			if (folder != null || fileName != null)
+				file = Path.Combine(folder ?? Path.GetDirectoryName(SettingsFile), fileName ?? Path.GetFileName(SettingsFile));
+			LoadSettingsFile(file);
+		}
+
+		private void LoadSettingsFile(string file)
+		{
+			if (!File.Exists(file))
 				return;
 			XmlDocument doc = new XmlDocument();
-			doc.Load(SettingsFile);
+			doc.Load(file);
 			Dictionary<string, string> props = new Dictionary<string, string>();
 			foreach (XmlElement param in doc.DocumentElement.SelectNodes("param"))
 				props[param.GetAttribute("key")] = param.GetAttribute("value");
