@@ -106,5 +106,14 @@ namespace EvreTix.Doc
                     RepManagerObject.CloseDocument(doc.FCardCode);
             }
         }
+
+        /// <summary>
+        /// Opens a document made apart from any register (FormBuyToken's invoice, demand and contract for the tokens) in
+        /// the documents' subsystem.
+        /// </summary>
+        public static IUCDocEdit OpenDocView(ZDocumentImplData Doc)
+        {
+            return OpenDocView(Doc, SubSystems.ZVIT);
+        }
     }
 }
