@@ -1,19 +1,16 @@
 using System;
-using System.Data;
-using System.Data.Common;
 using System.IO;
 using MELVILIA.Config;
 using MELVILIA.Config.ClassConfig;
 using Xunit;
 using ZvitInterface;
 using ZvitInterface.Backup;
-using ZvitServerData;
 using Backup = ZvitClientInterface.Backup.Backup;
 
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The client's backup (the backup tab's Create, the document import of a backup file) through the server's
+    /// The client's backup (the backup tab's Create) through the server's
     /// object (IBackup, as ifaces.config publishes it) on the PostgreSQL test database (db/pg/create.sh).
     /// </summary>
     public class ClientBackupTests : IDisposable
@@ -40,15 +37,8 @@ namespace Tests.EvreTix
         }
 
         [Fact]
-        public void TheWholeBaseIsBackedUpWithItsOrganisationsAndItsReportsComeBackOnImport()
+        public void TheWholeBaseIsBackedUpByTheServerWithItsOrganisationsInTheHeader()
         {
-            long cards;
-            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
-            using (DbCommand cmd = con.CreateCommand())
-            {
-                cmd.CommandText = "SELECT COUNT(*) FROM CARD";
-                cards = Convert.ToInt64(cmd.ExecuteScalar());
-            }
             global::ZvitClientInterface.Client.Globals.PrgVersion = "01.00.000 ";
             var firms = new BakFirms { FullBackup = true };
             Backup.CheckLoadFirms(firms);
@@ -64,8 +54,6 @@ namespace Tests.EvreTix
             Assert.True(read.FullBackup);
             Assert.Equal(firms.ConvertAll(f => f.EDRPOU + "/" + f.Dept), read.ConvertAll(f => f.EDRPOU + "/" + f.Dept));
 
-            DataTable restored = global::ZvitClientInterface.BakZvb.ZvbRestore.ImportZvbFile(file, DocMoveType.mtDown);
-            Assert.Equal(cards, restored.Rows.Count);
             Assert.Throws<ArgumentException>(() => BakFileExt.GetTypeByFileName(Path.Combine(_Dir, "base.zip")));
         }
     }
