@@ -1,52 +1,63 @@
-using System.ComponentModel;
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
+using ZvitClientInterface;
 
 namespace EvreTix.Signing
 {
-    /// <summary>
-    /// The folder dialog of the signed files' register (UCSignFile): made with a name, it asks the folder's name
-    /// (a new folder, a renamed one) and gives it as FolderName; made with a tree of the folders, it shows that tree
-    /// for the folder the files move to, which the caller reads as the tree's active node.
-    /// </summary>
-    [ToolboxItem(false), DesignTimeVisible(false)]
-    public class UCFolderDlg : Form
-    {
-        private readonly TextBox _Name;
+	/// <summary>
+	/// The folder dialog of the files for signing (UCSignFile): with a name, the new or renamed folder's name
+	/// (FolderName, OK only when it is not empty); with the folders' tree, the folder a file moves to (the tree's
+	/// active node on OK). Written from its caller; laid out in code.
+	/// </summary>
+	public class UCFolderDlg : FormZBase
+	{
+		private readonly TextBox txtName;
+		private readonly Button btnOk;
 
-        public string FolderName => _Name == null ? null : _Name.Text.Trim();
+		private UCFolderDlg()
+		{
+			StartPosition = FormStartPosition.CenterParent;
+			MinimizeBox = MaximizeBox = false;
+			FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 40 };
+			Button cancel = new Button { Text = "Скасувати", DialogResult = DialogResult.Cancel };
+			btnOk = new Button { Text = "OK", DialogResult = DialogResult.OK };
+			buttons.Controls.AddRange(new Control[] { cancel, btnOk });
+			Controls.Add(buttons);
+			AcceptButton = btnOk;
+			CancelButton = cancel;
+		}
 
-        public UCFolderDlg(string folderName)
-        {
-            Init("Папка", new Size(360, 90));
-            _Name = new TextBox { Text = folderName, Location = new Point(12, 14), Width = 336 };
-            Controls.Add(_Name);
-        }
+		/// <summary>The name of a folder, starting with the name given.</summary>
+		public UCFolderDlg(string folderName)
+			: this()
+		{
+			Text = "Папка";
+			ClientSize = new Size(360, 90);
+			txtName = new TextBox { Dock = DockStyle.Top, Text = folderName };
+			txtName.TextChanged += (s, e) => btnOk.Enabled = FolderName.Length > 0;
+			Controls.Add(txtName);
+			btnOk.Enabled = FolderName.Length > 0;
+		}
 
-        public UCFolderDlg(UltraTree tree)
-        {
-            Init("Перемістити до папки", new Size(360, 320));
-            tree.Dock = DockStyle.Fill;
-            Controls.Add(tree);
-            tree.BringToFront();
-        }
+		/// <summary>The choice of a folder in the tree; its active node is the folder chosen.</summary>
+		public UCFolderDlg(UltraTree tree)
+			: this()
+		{
+			Text = "Перемістити до папки";
+			ClientSize = new Size(360, 400);
+			tree.Dock = DockStyle.Fill;
+			tree.AfterSelect += (s, e) => btnOk.Enabled = tree.ActiveNode != null;
+			Controls.Add(tree);
+			tree.BringToFront();
+			btnOk.Enabled = tree.ActiveNode != null;
+		}
 
-        private void Init(string caption, Size size)
-        {
-            Text = caption;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = size;
-            MinimizeBox = false;
-            MaximizeBox = false;
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-            Button cancel = new Button { Text = "Скасувати", DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            buttons.Controls.Add(cancel);
-            buttons.Controls.Add(ok);
-            Controls.Add(buttons);
-            AcceptButton = ok;
-            CancelButton = cancel;
-        }
-    }
+		/// <summary>The folder's name as entered, without the spaces around it.</summary>
+		public string FolderName
+		{
+			get { return txtName == null ? String.Empty : txtName.Text.Trim(); }
+		}
+	}
 }
