@@ -17,6 +17,7 @@ namespace PayGUI.PayTools.ReportSet
 
    using PayGUI.PayEnv;
    using PayGUI.Properties;
+   using Resources = PayGUI.Properties.Resources;
 
    using ZvitClientInterface;
    using ZvitClientInterface.Client;
