@@ -21,5 +21,17 @@ namespace ZvitClientInterface
         {
             return erpGuid == Guid.Empty || erpGuid != StartupGuid;
         }
+
+        /// <summary>
+        /// Whether the accounting program's add-in (ISPRO) that the export goes through is there: the client was started
+        /// from it and it handed in its export's receiver; otherwise the user is told.
+        /// </summary>
+        public static bool CheckISPROAddins()
+        {
+            if (StartupGuid != Guid.Empty && ExportERP.Target != null)
+                return true;
+            MsgBox.Show("Не знайдено доповнення облікової програми для експорту документів", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            return false;
+        }
     }
 }

@@ -306,7 +306,7 @@ namespace ZvitInterface
 		void MarkDocOpUnreaded(object unrd1, long pImpFilesCardCode, ZvitInterface.DocSendStt operType, string idMess);
 		bool NeedCardTables(long formCode);
 		bool NeedToValidate();
-		ZvitInterface.ZDocumentImplData OpenDocument(long cardCode, bool signed = default, object docAttributes = default);
+		ZvitInterface.ZDocumentImplData OpenDocument(long cardCode, bool forDataEdit = default, object docAttributes = default);
 		ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default);
 		ZvitInterface.ZDocumentImplData OpenDocumentForPropFromArchive(long cardCode);
 		ZvitInterface.ZDocumentImplData OpenDocumentFromArchive(long code);

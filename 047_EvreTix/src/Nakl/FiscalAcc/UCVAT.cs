@@ -1160,7 +1160,7 @@ namespace EvreTix.Nakl.FiscalAcc
                     // It is skipped when the editor is read-only.
                     if (!_DocEdit.ReadOnly)
                     {
-                        _DocEdit.SaveDocument(showMsg: true);
+                        _DocEdit.SaveDocument(doCheck: true);
                     }
                     _DocEdit.UpdateMenu();
                     _DocEdit.RefreshControlStateOperation();
@@ -1230,7 +1230,7 @@ namespace EvreTix.Nakl.FiscalAcc
             _Doc.GetDocumentInstance().AutoCalcEnabled = true;
             // The editor owns its control. Events are attached below only when a visual document
             // exists.
-            _DocEdit = new UCDocEdit2(_Doc, Client.Globals.MainWindow.MainWindowWidth, controlOwner: true, docEditParams, null, new Padding(24, 24, 24, 24), (SubSystems)4097, DocOpenMode.Edit, true);
+            _DocEdit = new UCDocEdit2(_Doc, Client.Globals.MainWindow.MainWindowWidth, focus: true, docEditParams, null, new Padding(24, 24, 24, 24), (SubSystems)4097, DocOpenMode.Edit, true);
             _DocEdit.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             _DocEdit.Parent = pnlDoc.ClientArea;
             _DocEdit.Dock = DockStyle.Fill;
@@ -1963,8 +1963,8 @@ namespace EvreTix.Nakl.FiscalAcc
         {
             IFiscalAcc objObject = MELVILIAEnvironment.GetObject<IFiscalAcc>();
             long cardcodeByPeriodAndNaklType = MELVILIAEnvironment.GetObject<INakl>().GetCardcodeByPeriodAndNaklType(_PerCombo.PerDate, (int)_PerCombo.PerType, Client.Globals.CurrentFirm, (int)naklRstType, Client.Globals.IsCurrFirmJur);
-            _DocEdit.ClearDocument(isLoad: false);
-            _DocEdit.SaveDocument();
+            _DocEdit.ClearDocument(rebuild: false);
+            _DocEdit.SaveDocument(true);
             bool flag = true;
             // With no register for the period, answering No closes the tab. Answering Yes keeps
             // the cleared return with no fill. Users without access skip the question and still go
@@ -2041,8 +2041,8 @@ namespace EvreTix.Nakl.FiscalAcc
         {
             IFiscalAcc objObject = MELVILIAEnvironment.GetObject<IFiscalAcc>();
             long cardcodeByPeriodAndNaklType = MELVILIAEnvironment.GetObject<INakl>().GetCardcodeByPeriodAndNaklType(_PerCombo.PerDate, (int)_PerCombo.PerType, Client.Globals.CurrentFirm, (int)naklRstType, Client.Globals.IsCurrFirmJur);
-            _DocEdit.ClearDocument(isLoad: false);
-            _DocEdit.SaveDocument(showMsg: false);
+            _DocEdit.ClearDocument(rebuild: false);
+            _DocEdit.SaveDocument(doCheck: false);
             bool flag = true;
             if (cardcodeByPeriodAndNaklType == 0)
             {
@@ -2107,8 +2107,8 @@ namespace EvreTix.Nakl.FiscalAcc
         {
             IFiscalAcc objObject = MELVILIAEnvironment.GetObject<IFiscalAcc>();
             long cardcodeByPeriodAndNaklType = MELVILIAEnvironment.GetObject<INakl>().GetCardcodeByPeriodAndNaklType(_PerCombo.PerDate, (int)_PerCombo.PerType, Client.Globals.CurrentFirm, (int)naklRstType, Client.Globals.IsCurrFirmJur);
-            _DocEdit.ClearDocument(isLoad: false);
-            _DocEdit.SaveDocument(showMsg: false);
+            _DocEdit.ClearDocument(rebuild: false);
+            _DocEdit.SaveDocument(doCheck: false);
             bool flag = true;
             if (cardcodeByPeriodAndNaklType == 0)
             {
@@ -2167,8 +2167,8 @@ namespace EvreTix.Nakl.FiscalAcc
         {
             IFiscalAcc objObject = MELVILIAEnvironment.GetObject<IFiscalAcc>();
             long cardcodeByPeriodAndNaklType = MELVILIAEnvironment.GetObject<INakl>().GetCardcodeByPeriodAndNaklType(_PerCombo.PerDate, (int)_PerCombo.PerType, Client.Globals.CurrentFirm, (int)naklRstType, Client.Globals.IsCurrFirmJur);
-            _DocEdit.ClearDocument(isLoad: false);
-            _DocEdit.SaveDocument(showMsg: false);
+            _DocEdit.ClearDocument(rebuild: false);
+            _DocEdit.SaveDocument(doCheck: false);
             bool flag = true;
             if (cardcodeByPeriodAndNaklType == 0)
             {
@@ -2356,24 +2356,24 @@ namespace EvreTix.Nakl.FiscalAcc
                 string strActionNext;
                 string strStatus;
                 string strAction;
-                DocPropsHelper.SetDefaultActionLabels(blankCode: _Doc.FCardCode, 
+                DocPropsHelper.SetDefaultActionLabels(cardCode: _Doc.FCardCode, 
 															 formCode: Convert.ToInt64(_Doc.FormCode), 
-                                                             docSendStt: _Doc.FDocSendStt, 
+                                                             sendStt: _Doc.FDocSendStt, 
                                                              docStatus: (DocStatus)docStatuses, 
-                                                             eOp: eOp, 
+                                                             enableOp: eOp, 
                                                              readOnly: _Doc.ReadOnly, 
-                                                             isService: false, 
-                                                             isAgr: false, 
-                                                             isOldFilial: false, 
-                                                             emailSendEnabled: (_Doc.FTmpl.FTmplData.EMAILABLE != 0), 
-                                                             isIDREPCODE: (fCardData.INTRASH > 0), 
-                                                             idREPCODE: fCardData.IsIDREPCODENull() ? 0 : fCardData.IDREPCODE, 
+                                                             hasAdditionalScripts: false, 
+                                                             isFSSMainForm: false, 
+                                                             allowSendWithError: false, 
+                                                             emailable: (_Doc.FTmpl.FTmplData.EMAILABLE != 0), 
+                                                             inTrash: (fCardData.INTRASH > 0), 
+                                                             idRepCode: fCardData.IsIDREPCODENull() ? 0 : fCardData.IDREPCODE, 
                                                              moveType: fCardData.MOVETYPE, 
-                                                             telegramSendEnabled: false, 
-                                                             isProtocolMDO: false, 
-                                                             strActionNext: out strActionNext, 
-                                                             strStatus: out strStatus, 
-                                                             strAction: out strAction,
+                                                             isDocument: false, 
+                                                             forOpenedDoc: false, 
+                                                             docStateName: out strActionNext, 
+                                                             actionsCaption: out strStatus, 
+                                                             actionNames: out strAction,
                                                              (SubSystems)4097);
                 DocSendStt docSendStt = _Doc.FDocSendStt;
                 // Send state 0 means not sent. Document statuses 1 and 5 show as new, 4 as
