@@ -17,6 +17,18 @@ global using MonthPers = EvreTix.Properties.MonthPers;
 // The primary document's view names the document's property tabs as DocProps.ITabPropsDocEditAdapter beside a using line
 // of EvreTix.Doc alone; this alias makes that name EvreTix.Doc.DocProps for the whole assembly.
 global using DocProps = EvreTix.Doc.DocProps;
+// The document editors name the card's send state (DocSendStt) also as DocSendState and DocSendStatus beside a using
+// line of ZvitInterface alone (UCDocEdit's "present for sending", UCDocMain2's "not saved"); these aliases make both
+// names DocSendStt for the whole assembly.
+global using DocSendState = ZvitInterface.DocSendStt;
+global using DocSendStatus = ZvitInterface.DocSendStt;
+// The document import names the restore of the earlier program's backups as ZvbRestore beside no using line of
+// ZvitClientInterface.BakZvb (the backup tab names it in full); this alias makes that name the class's.
+global using ZvbRestore = ZvitClientInterface.BakZvb.ZvbRestore;
+// The joint report's register and its migration name the register's row as GalsaRixDataSet and DocRow (the names of its
+// ModDate, Notes and Checked columns); these aliases make them the row type that the register binds.
+global using GalsaRixDataSet = ZvitInterface.Esv1DfRstReport;
+global using DocRow = ZvitInterface.Esv1DfRstReportLevel2;
 
 // The client's files name their texts as Resources beside using lines of both EvreTix.Properties and the grid's
 // namespace (whose Resources are the grid's own texts, always written in full there); this alias makes the name the

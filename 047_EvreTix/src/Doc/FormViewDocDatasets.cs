@@ -5,29 +5,32 @@ using ZvitClientInterface;
 
 namespace EvreTix.Doc
 {
-	/// <summary>
-	/// The document's data set as it stands (the editors' "view the data sets" tool): a page a table, its rows in a
-	/// grid, for reading.
-	/// </summary>
-	public class FormViewDocDatasets : FormZBase
-	{
-		public FormViewDocDatasets(DataSet ds)
-		{
-			Text = "Набори даних документа";
-			StartPosition = FormStartPosition.CenterParent;
-			ClientSize = new Size(900, 600);
-			var tabs = new TabControl { Dock = DockStyle.Fill };
-			if (ds != null) {
-				foreach (DataTable table in ds.Tables) {
-					var page = new TabPage(table.TableName + " (" + table.Rows.Count + ")");
-					page.Controls.Add(new DataGridView {
-						Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-						DataSource = table
-					});
-					tabs.TabPages.Add(page);
-				}
-			}
-			Controls.Add(tabs);
-		}
-	}
+    /// <summary>
+    /// The document's data (its data set, ZDocumentImplData.GetDocumentDS) as the editor's "view data sets" tool shows
+    /// it: the tables to choose from, the chosen one's rows in a grid, read only.
+    /// </summary>
+    public class FormViewDocDatasets : FormZBase
+    {
+        public FormViewDocDatasets(DataSet documentData)
+        {
+            Text = documentData == null ? "Дані документа" : "Дані документа: " + documentData.DataSetName;
+            Size = new Size(800, 560);
+            ListBox tables = new ListBox();
+            tables.Dock = DockStyle.Left;
+            tables.Width = 200;
+            DataGridView grid = new DataGridView();
+            grid.Dock = DockStyle.Fill;
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            Controls.Add(grid);
+            Controls.Add(tables);
+            if (documentData != null)
+                foreach (DataTable table in documentData.Tables)
+                    tables.Items.Add(table.TableName);
+            tables.SelectedIndexChanged += (s, e) =>
+                grid.DataSource = tables.SelectedItem == null ? null : documentData.Tables[(string)tables.SelectedItem];
+            if (tables.Items.Count > 0)
+                tables.SelectedIndex = 0;
+        }
+    }
 }
