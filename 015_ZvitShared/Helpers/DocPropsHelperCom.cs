@@ -69,5 +69,34 @@ namespace ZvitShared.Helpers
             }
             return sb.ToString().TrimEnd();
         }
+
+        private static ZvitData.DocJournalDS.CARDSENDSTTDataTable _SendSttNames;
+
+        /// <summary>
+        /// Whether a journal's operation gets its own tab in a register's property panel: the operations the book of
+        /// send states (CARDSENDSTT) names, as the document's props tab lists only those (UCPropsTab.GetOperName).
+        /// </summary>
+        public static bool IsPropsOper(DocSendStt opType)
+        {
+            return FindSendSttName(opType) != null;
+        }
+
+        /// <summary>The operation's name in the book of send states; the state's own name when the book has none.</summary>
+        public static string GetOperName(DocSendStt opType)
+        {
+            return FindSendSttName(opType) ?? opType.ToString();
+        }
+
+        private static string FindSendSttName(DocSendStt opType)
+        {
+            if (_SendSttNames == null)
+                _SendSttNames = ObjHelper.GetReps.GetCardSttNames();
+            foreach (ZvitData.DocJournalDS.CARDSENDSTTRow row in _SendSttNames)
+            {
+                if (row.CODE == (long)opType && !row.IsNAMENull() && row.NAME.Length > 0)
+                    return row.NAME;
+            }
+            return null;
+        }
     }
 }

@@ -25,6 +25,7 @@ using Document = MELVILIA.Document.Document;
 using SelectType = Infragistics.Win.UltraWinTree.SelectType;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
+using RTFDocumentPart = ZvitInterface.ZFormPartSubSys;
 
 namespace EvreTix.RTFDoc.RTFView {
     using Utils = ZvitClientInterface.Utils;

@@ -150,7 +150,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// error while in prepare state, or a signer mismatch while preparing or awaiting
         /// signature. Errors in other states still return true.
         /// </summary>
-        private bool Check(bool isBackground)
+        private bool Check(bool isBackground = false)
         {
             PostDocumentData();
             bool rzlt = true;

@@ -58,7 +58,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
         /// <summary>
         /// Returns bool, so the caller can act on whether the action was carried out.
         /// </summary>
-        bool ExecuteAction(ExecAction execAction, ToolBase toolBase);
+        bool ExecuteAction(ExecAction execAction, ToolBase toolBase = null);
         void SetFilter(string navFilter);
         void SelectEvent(ZvitInterface.RTFDoc.EventType eventType, long eventCode);
         void SetFocus();

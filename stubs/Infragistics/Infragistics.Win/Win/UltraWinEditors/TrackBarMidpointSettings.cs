@@ -12,7 +12,7 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public class TrackBarMidpointSettings
     {
-        public int Value { get; set; }
+        public int? Value { get; set; }
         public DefaultableBoolean Visible { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
     }
