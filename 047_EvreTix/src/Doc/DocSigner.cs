@@ -1472,7 +1472,7 @@ namespace EvreTix.Doc
         }
 
         public static bool MakePackDocsSign(DOCSIGNDataTable doc_sign_table,
-            ZFormPartSubSys sub_system_type, SubSystems subSys, Guid? transId)
+            ZFormPartSubSys sub_system_type, SubSystems subSys, Guid? transId = null)
         {
             bool stop_sign;
 
@@ -2230,11 +2230,22 @@ namespace EvreTix.Doc
         }
 
         public virtual bool MakeDocSign(SignInfo signInfo, bool save_sign_data, int signNum, bool ignoreTSP,
-            SubSystems subSys, StringBuilder signProto, SignerChecker signerChecker,
-            bool useCadesSign, Guid? transId)
+            SubSystems subSys, StringBuilder signProto = null, SignerChecker signerChecker = null,
+            bool useCadesSign = false, Guid? transId = null)
         {
             return MakeDocSign(signInfo, save_sign_data, signNum, ignoreTSP, subSys, true, true, true, signProto,
                                useCadesSign, false, signerChecker, transId);
+        }
+
+        /// <summary>
+        /// Signs with the three switches (keep the signature, ask for the keys, keep the document's state) and the
+        /// protocol, no CAdES signature, signer check or transaction, as the organisation wizard signs its query.
+        /// </summary>
+        public bool MakeDocSign(SignInfo signInfo, bool saveSignOper, int signNum, bool ignoreTSP, SubSystems subSys,
+            bool saveDocSign, bool canQueryKeys, bool saveDocStatus, StringBuilder signProto)
+        {
+            return MakeDocSign(signInfo, saveSignOper, signNum, ignoreTSP, subSys, saveDocSign, canQueryKeys, saveDocStatus, signProto,
+                               false, false, null, null);
         }
 
         /// <summary>
