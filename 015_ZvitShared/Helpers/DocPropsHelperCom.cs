@@ -88,15 +88,6 @@ namespace ZvitShared.Helpers
 
         private static ZvitData.DocJournalDS.CARDSENDSTTDataTable _SendSttNames;
 
-        /// <summary>
-        /// Whether a journal's operation gets its own tab in a register's property panel: the operations the book of
-        /// send states (CARDSENDSTT) names, as the document's props tab lists only those (UCPropsTab.GetOperName).
-        /// </summary>
-        public static bool IsPropsOper(DocSendStt opType)
-        {
-            return FindSendSttName(opType) != null;
-        }
-
         /// <summary>The operation's name in the book of send states; the state's own name when the book has none.</summary>
         public static string GetOperName(DocSendStt opType)
         {

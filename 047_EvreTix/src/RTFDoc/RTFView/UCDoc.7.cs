@@ -18,6 +18,8 @@ using ZvitData;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using ZvitInterface;
+using ZvitInterface.Adm;
+using DocSigner = EvreTix.Doc.DocSigner;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitInterface.Mail;
@@ -27,6 +29,7 @@ using ZvitShared;
 using ZvitShared.Client;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
+using static ZvitShared.Mechanics.Mailer;
 
 namespace EvreTix.RTFDoc.RTFView
 {

@@ -1,6 +1,7 @@
 #region
 
 using System;
+using System.Data;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -18,6 +19,7 @@ using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.Properties;
 using EvreTix.RTFDoc.RTFView.ControlAdapter;
+using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
