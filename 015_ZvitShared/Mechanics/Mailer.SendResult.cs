@@ -36,7 +36,12 @@ namespace ZvitShared.Mechanics
             SUCCESS,
             Ok,
             WrongSerial,
-            FormatNotSupports
+            FormatNotSupports,
+            // the RTF view's failures of a send (a send's error, the send's conditions broken off, the free exchange's
+            // limit used up): the next numbers, in the order UCDoc.7 names them
+            ErrorSend,
+            SendCondInterrupted,
+            LimForDemIsOver
         }
     }
 }
