@@ -86,6 +86,26 @@ namespace ZvitShared.Helpers
             return sb.ToString().TrimEnd();
         }
 
+        private static ZvitData.DocJournalDS.CARDSENDSTTDataTable _SendSttNames;
+
+        /// <summary>The operation's name in the book of send states; the state's own name when the book has none.</summary>
+        public static string GetOperName(DocSendStt opType)
+        {
+            return FindSendSttName(opType) ?? opType.ToString();
+        }
+
+        private static string FindSendSttName(DocSendStt opType)
+        {
+            if (_SendSttNames == null)
+                _SendSttNames = ObjHelper.GetReps.GetCardSttNames();
+            foreach (ZvitData.DocJournalDS.CARDSENDSTTRow row in _SendSttNames)
+            {
+                if (row.CODE == (long)opType && !row.IsNAMENull() && row.NAME.Length > 0)
+                    return row.NAME;
+            }
+            return null;
+        }
+
         /// <summary>
         /// The parts of a journal operation's notes, one a line: the time the message went, its text and the remark
         /// that goes with it (the props tab shows them as "Час відправки", "Текст" and "Увага!"). A part the notes do
