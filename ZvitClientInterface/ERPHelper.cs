@@ -14,6 +14,19 @@ namespace ZvitClientInterface
         public static Guid StartupGuid { get; set; }
 
         /// <summary>
+        /// The accounting program's add-in is there to take documents: the client was started from it (its object
+        /// factory known); else the user is told and false.
+        /// </summary>
+        public static bool CheckISPROAddins()
+        {
+            if (StartupGuid != Guid.Empty)
+                return true;
+            MsgBox.Show("Відсутнє з'єднання з обліковою системою: програму запущено не з її модуля", System.Windows.Forms.MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
         /// Sets the way back to the accounting program whose object factory has this id; true when it cannot be reached
         /// (the client was not started from that program's add-in, so there is no object to call back).
         /// </summary>

@@ -71,6 +71,10 @@ namespace ZvitInterface.RTFDoc
 		ZvitInterface.UniversalImportDocPrms Import_ELSATEC(ZvitInterface.UniversalImportDocPrms impUnitPrm);
 		ZvitInterface.RTFDoc.SendMessageProtoItem Import_Norneno(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
 		string Import_Seltaro(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
+		/// <summary>Imports the XML file of the server stream as the customer's format reads it (Import_Seltaro's answer: empty, or a status character then the text).</summary>
+		string Import_Custom(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, ZvitInterface.CustomImport.CustomImportType importType, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> parameters);
+		/// <summary>Imports the XML file of the server stream from the Winner program (the same answer).</summary>
+		string Import_Winner(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc);
 		string Import_DORVOZO(System.Guid serverStreamGuid, System.Collections.Generic.Dictionary<string, string> ipns, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId);
 		/// <summary>The answer of the type to the card that was built earlier and not sent (signNum: its signature number; null: any); null when none.</summary>
 		ZvitInterface.RTFDoc.UncompletedReply GetUncompletedReply(long cardCode, ZvitInterface.OperFileType fileType, int? signNum = null);

@@ -248,5 +248,42 @@ namespace EvreTix.RTFDoc
             File.WriteAllBytes(Path.Combine(folder, charCode + ".xsd"), schema);
             MsgBox.Show("Метадані шаблону збережено: " + Path.Combine(folder, charCode + ".xsd"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        /// <summary>
+        /// The documents exported to the accounting program, as the newer register's own ExportERP does it: each by
+        /// its type, a document on the tax office's route then given the send state 13 and the exchange state WAIT;
+        /// one message at the end (all went, or an error).
+        /// </summary>
+        public static void exportERP_Execute(DocInfoList docInfoList)
+        {
+            if (docInfoList == null || docInfoList.Count == 0 || !ExportERP.Available)
+                return;
+            if (!ERPHelper.CheckISPROAddins())
+                return;
+            bool result = true;
+            object wait = null;
+            try
+            {
+                wait = Client.Globals.MainWindow.ShowWait(NaklResource.ExpWait);
+                Application.DoEvents();
+                ExportERP.Start();
+                foreach (DocInfo info in docInfoList)
+                {
+                    bool exported = ExportERP.ExportDoc(info.SDocType, info.CardCode) == 0;
+                    if (exported && info.Route == (int)RTFDocRoute.DPA)
+                    {
+                        ObjHelper.GetReps.SaveDocSTT(info.CardCode, 13);
+                        ObjHelper.GetReps.SaveExchangeStatus(ExchangeStatus.WAIT, info.CardCode);
+                    }
+                    result &= exported;
+                }
+            }
+            finally
+            {
+                Client.Globals.MainWindow.HideWait(wait);
+                ExportERP.End();
+            }
+            MsgBox.Show(result ? NaklResource.ExportOk : NaklResource.ExpErr, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
     }
 }

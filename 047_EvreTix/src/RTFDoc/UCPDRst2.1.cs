@@ -170,5 +170,71 @@ namespace EvreTix.RTFDoc
                 return;
             OpenDocView(Convert.ToInt64(e.Row.Cells["CARDCODE"].Value), false, false);
         }
+
+        /// <summary>The documents of the chosen rows, as the register's operations take them.</summary>
+        private PDRstUtils.DocInfoList GetSelectedDocInfoList()
+        {
+            var cards = new List<long>();
+            foreach (UltraGridRow row in SelectedGridRows)
+            {
+                RDRSTRow rst = row.ListObject is System.Data.DataRowView view ? view.Row as RDRSTRow : null;
+                if (rst != null && !rst.IsCARDCODENull())
+                    cards.Add(rst.CARDCODE);
+            }
+            return PDRstUtils.GetDocInfoList(cards);
+        }
+
+        /// <summary>The chosen documents sent again after the user agrees, as UCPDRst's handler does it.</summary>
+        public void sendAgain_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
+        {
+            PDRstUtils.DocInfoList docsInfo = GetSelectedDocInfoList();
+            if (docsInfo == null || docsInfo.Count == 0)
+                return;
+            _lockReloadGrid++;
+            try
+            {
+                if (MsgBox.Show("Обрані документи будуть відправлені повторно. Продовжити?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                    PDRstUtils.SendAgain(docsInfo, null, null, null);
+            }
+            finally
+            {
+                _lockReloadGrid--;
+            }
+            RefreshView();
+        }
+
+        /// <summary>The chosen documents passed to 1C, as UCPDRst's handler does it.</summary>
+        public void send_to_1C_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool)
+        {
+            PDRstUtils.send_to_1C_Execute(GetSelectedDocInfoList());
+        }
+
+        /// <summary>
+        /// The grid's column filters kept as the register's filter of the server's rows (the new conditions for the
+        /// column being changed): each condition by its column, operator (by name) and value, the columns the
+        /// register does not filter by (DOCTYPE, STAN, NNSTAN) left out; the rows are read again.
+        /// </summary>
+        private void ugRst_BeforeRowFilterChanged(object sender, BeforeRowFilterChangedEventArgs e)
+        {
+            _FilterConditionList.Clear();
+            foreach (ColumnFilter columnFilter in ugRst.DisplayLayout.Bands[0].ColumnFilters)
+            {
+                ColumnFilter current = columnFilter.Column.Key == e.NewColumnFilter.Column.Key ? e.NewColumnFilter : columnFilter;
+                if (current.FilterConditions == null || current.Column.Key == "DOCTYPE" || current.Column.Key == "STAN" || current.Column.Key == "NNSTAN")
+                    continue;
+                foreach (FilterCondition condition in current.FilterConditions)
+                {
+                    if (condition.CompareValue == null)
+                        continue;
+                    _FilterConditionList.Add(new PrimaryDocsFilterCondition
+                    {
+                        CompareName = current.Column.Key,
+                        CompareOperator = (CustomFilterComparisionOperator)Enum.Parse(typeof(CustomFilterComparisionOperator), condition.ComparisionOperator.ToString()),
+                        CompareValue = condition.CompareValue,
+                    });
+                }
+            }
+            PerformFilterStage3(true);
+        }
     }
 }

@@ -115,7 +115,7 @@ public partial class UCPDRst2 : UserControl, IRTFGalsaRix, ITabUserControl, ITab
 
 	protected Bitmap MARK_BMP = Properties.Resources.urmark;
 
-	protected bool _ERPAvailable = ExportERP.Available;
+	protected bool _ERPAvailable = ZvitClientInterface.ExportERP.Available;
 
 	protected string _ActionTextInSelMode = "в режимі вибору документа операції не доступні";
 

@@ -388,12 +388,12 @@ namespace EvreTix.RTFDoc.RTFView
             return rzlt;
         }
 
-        public static void Run(UCDocRunParams runParams)
+        public static UCDoc Run(UCDocRunParams runParams)
         {
-            Run(runParams, true);
+            return Run(runParams, true);
         }
 
-        public static void Run(UCDocRunParams runParams, bool activateControl)
+        public static UCDoc Run(UCDocRunParams runParams, bool activateControl)
         {
             UCDoc nfo = SeekCreateControl(runParams.CardCode, runParams.RtfPartMode, runParams.OperId,
                 runParams.DocImplData, runParams.OpFilter, runParams.ActionHandler, runParams.ReadOnly,
@@ -413,6 +413,7 @@ namespace EvreTix.RTFDoc.RTFView
                     nfo._PropsTabViewer.OpenDocOperation(null);
                 }
             }
+            return nfo;
         }
 
         public void OpenDocOperation(long? operId)
