@@ -6,47 +6,40 @@ using ZvitClientInterface;
 namespace EvreTix
 {
     /// <summary>
-    /// The window that names the documents that cannot go to their partner because the partner's codes (EDRPOU or
-    /// tax number, IPN) are missing: the message on top (by default, the codes are missing), the documents listed
-    /// under it, one button to close it. Written from its callers (the document editors' sending, RTFDocPanel, the
-    /// context's ShowFormAbsentIPNHandler).
+    /// The notice that documents cannot be sent because their partner's tax number (IPN/EDRPOU) is absent, or, with a
+    /// caption of the caller's, for the reason that caption gives; the documents' names are listed under it.
     /// </summary>
     public class FormAbsentIPN : FormZBase
     {
-        private const string DefaultMessage = "Відправка неможлива: у документах не вказано код ЄДРПОУ або ІПН контрагента.";
+        /// <summary>The caption shown when the caller gives none.</summary>
+        public const string DefaultCaption = "Відправка неможлива: у документах не вказано ІПН (код ЄДРПОУ) контрагента.";
 
         public FormAbsentIPN(List<string> docNames) : this(docNames, null)
         {
         }
 
-        public FormAbsentIPN(List<string> docNames, string message)
+        public FormAbsentIPN(List<string> docNames, string caption)
         {
-            Text = "Не вказано код контрагента";
-            StartPosition = FormStartPosition.CenterParent;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MinimizeBox = MaximizeBox = false;
-            ClientSize = new Size(480, 300);
-
-            var label = new Label
-            {
-                Dock = DockStyle.Top,
-                Height = 60,
-                Padding = new Padding(8),
-                Text = string.IsNullOrEmpty(message) ? DefaultMessage : message,
-            };
-            var list = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+            Text = Client.Globals.PrgName;
+            Size = new Size(520, 340);
+            Label label = new Label();
+            label.Text = string.IsNullOrEmpty(caption) ? DefaultCaption : caption;
+            label.SetBounds(12, 10, 480, 48);
+            label.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            ListBox list = new ListBox();
+            list.SetBounds(12, 62, 480, 190);
+            list.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             if (docNames != null)
                 foreach (string name in docNames)
                     list.Items.Add(name ?? string.Empty);
-            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Right | AnchorStyles.Bottom };
-            var bottom = new Panel { Dock = DockStyle.Bottom, Height = 40 };
-            ok.Location = new Point(bottom.Width - ok.Width - 10, 8);
-            bottom.Controls.Add(ok);
-            Controls.Add(list);
-            Controls.Add(label);
-            Controls.Add(bottom);
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.SetBounds(407, 262, 85, 26);
+            ok.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             AcceptButton = ok;
             CancelButton = ok;
+            Controls.AddRange(new Control[] { label, list, ok });
         }
     }
 }
