@@ -3,9 +3,8 @@ using System;
 namespace ZvitInterface.RTFDoc
 {
 	/// <summary>
-	/// A template as it goes to the server of global templates (IRTFTmpl.PublishGlobalTemplate): its GUID, code, owner,
-	/// document kind, access, name, date and its bodies (RTF text, XML schema, PDF); the designer and the templates' list
-	/// fill it so.
+	/// A template published to the central service for every firm (IRTFTmpl.PublishGlobalTemplate): its GUID, code,
+	/// owner's EDRPOU, document kind, access, name, date of change and bodies (the RTF, its XML schema, its PDF).
 	/// </summary>
 	[Serializable]
 	public class GlobalTemplateItem
@@ -19,6 +18,7 @@ namespace ZvitInterface.RTFDoc
 		public string Charcode { get; set; }
 		public string EDRPOU { get; set; }
 		public int Doctype { get; set; }
+		/// <summary>A GlobalTemplateAccessEnum value (the template's GB_ACCESS).</summary>
 		public int Access { get; set; }
 		public string Name { get; set; }
 		public DateTime ModDate { get; set; }

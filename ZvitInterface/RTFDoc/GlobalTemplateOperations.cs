@@ -1,12 +1,8 @@
 namespace ZvitInterface.RTFDoc
 {
-	/// <summary>
-	/// What is asked of the server of global templates: publishing a template (the designer) and putting it in or
-	/// renewing it (the templates' list's publishing of many); numbered in the order the files name them.
-	/// </summary>
+	/// <summary>What the publication does with the central service's template of the GUID: InsertOrUpdate adds it or replaces it.</summary>
 	public enum GlobalTemplateOperations
 	{
-		PUBLISH,
-		InsertOrUpdate
+		InsertOrUpdate,
 	}
 }

@@ -114,6 +114,14 @@ namespace ZvitInterface.UniCrypt
 			}
 		}
 
+		/// <summary>The data packed as raw LZMA, as PackXmlLZMA packs it (the form UnpackRawLZMA reads).</summary>
+		public static byte[] PackToRawLZMA(byte[] data)
+		{
+			byte[] packed;
+			PackXmlLZMA(data, out packed);
+			return packed;
+		}
+
 		/// <summary>
 		/// Unpacks data that PackXmlLZMA packed; false, with unpacked null, when the data is no such LZMA
 		/// (plain data is then used as it is by the callers).

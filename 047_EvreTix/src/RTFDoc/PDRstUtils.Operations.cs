@@ -16,8 +16,8 @@ namespace EvreTix.RTFDoc
     public static partial class PDRstUtils
     {
         /// <summary>
-        /// The order of the paid tariff after the free exchange is used up: the dealer's invoice (PD010125) of the
-        /// licence's dealers, with the business tariff.
+        /// The order of the paid tariff after the free exchange is used up (the free documents' banner): the dealer's
+        /// invoice (PD010125) of the licence's dealers, as the banners' queue makes it (CreatePD01, in its tab).
         /// </summary>
         public static void CreatePD010125WithBusiness()
         {
@@ -27,47 +27,7 @@ namespace EvreTix.RTFDoc
                 MsgBox.Show("Відсутній звязок з сервером. Спробуйте пізніше");
                 return;
             }
-            CreatePD01(actionParams.Dealers, "PD010125", true);
-        }
-
-        /// <summary>
-        /// Creates the firm's primary document of the template (a dealer's invoice of the PD01 group) and opens it in
-        /// its view, the first dealer as its other side (SIDE_EDRPOU_K, SIDE_CD_K); withBusiness marks the business
-        /// tariff in the document's field BUSINESS (1).
-        /// </summary>
-        public static void CreatePD01(DealersList dealers, string charCode, bool withBusiness)
-        {
-            if (dealers == null || dealers.Count == 0 || string.IsNullOrEmpty(dealers[0].EDRPOU))
-                return;
-            RTFDocCrtParam param = new RTFDocCrtParam
-            {
-                CharCode = charCode,
-                IDOrg = Client.Globals.CurrentFirm,
-                OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU,
-                CrtUserId = Client.Globals.UserID,
-                _RtfDocPart = RTFDocPart.RTFType,
-                GenGUID = true,
-            };
-            long cardCode = ObjHelper.GetRTFs.CreateRTFDocument(param, true);
-            if (cardCode <= 0)
-                return;
-            using (ZDocumentImplData docData = ObjHelper.GetReps.OpenDocument(cardCode, false))
-            {
-                MELVILIA.Document.VisualDocument doc = docData.GetDocumentInstance();
-                SetIfPresent(doc, "SIDE_EDRPOU_K", dealers[0].EDRPOU);
-                SetIfPresent(doc, "SIDE_CD_K", dealers[0].Name);
-                if (withBusiness)
-                    SetIfPresent(doc, "BUSINESS", 1);
-                ObjHelper.GetReps.Save(docData, false);
-            }
-            OpenDocView(cardCode, false, true, charCode, Client.Globals.CurrentFirmResolved, false, true, SubSystems.RTFDocs);
-        }
-
-        private static void SetIfPresent(MELVILIA.Document.VisualDocument doc, string field, object value)
-        {
-            var property = doc.GetPropertyInfoByName(field);
-            if (property != null)
-                doc.SetValue(property, value);
+            CreatePD01(actionParams.Dealers, "PD010125", false);
         }
 
         /// <summary>
