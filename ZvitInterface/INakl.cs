@@ -35,7 +35,8 @@ namespace ZvitInterface
 		void FillDeptInIncomingRNN(long currCode, object currentFirmDept);
 		System.Data.DataSet FillNNStatusDS(System.Data.DataSet nnQuery);
 		bool FormatINN(long curFirm, ref System.Data.DataTable dt);
-		int GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur);
+		/// <summary>The tax invoice's form in force on the date (Appendix 2's when isDod2), for a legal person or not: its code and char code.</summary>
+		ZvitInterface.FormInfo GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur);
 		/// <summary>The form current at the date of the tax invoice (or, isDod2, its Appendix 2) with export provision: its code and character code.</summary>
 		ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur);
 		System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6 = default);
