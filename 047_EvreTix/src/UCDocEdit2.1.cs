@@ -70,6 +70,60 @@ namespace EvreTix
             return CheckPartnerExist(disableUsePostamt);
         }
 
+        /// <summary>
+        /// Signs the open document with its packet, as the certificate requests' forms ask the editor to (their
+        /// agreement is checked, then signed, then read back): the key's licence of the firm in the host mode, as
+        /// UCDocEdit checks it; the documents onto the signing register; their signing rows signed in one crypto
+        /// transaction; the send state read back and the view's state, journal and signatures refreshed.
+        /// </summary>
+        public void SetDocSigned()
+        {
+            if (Client.Globals.InteropMode == PrgInteropMode.Host)
+            {
+                KeyChkResult result = MELVILIAEnvironment.GetObject<IProtect>().CanProcess(Client.Globals.CurrentFirm, ResourceLifeTimeManager.IsNetRealization);
+                if (result != KeyChkResult.Ok)
+                {
+                    MsgBox.Show(result == KeyChkResult.ErrDemoKey ? Properties.Resources.CmplInvalid : LicenseMessage.GetWarnMessage(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+            Guid? cryptTrans = EvreTix.Doc.DocSigner.BeginCryptoTrans(true);
+            try
+            {
+                List<long> packetDocs = GetPacketDocsWithCurrent();
+                if (!SetDocToSignReestr(packetDocs))
+                    return;
+                ZvitData.RepDS.DOCSIGNDataTable signTable = null;
+                foreach (long cardCode in packetDocs)
+                {
+                    ZvitData.RepDS.DOCSIGNDataTable rows = RepManagerObject.GetDocumentSigningData(cardCode);
+                    if (rows == null || rows.Count == 0)
+                        continue;
+                    if (cardCode == FDocData.FCardCode)
+                        FDocData.FDocSignData = rows[0];
+                    if (signTable == null)
+                        signTable = rows;
+                    else
+                        signTable.Merge(rows);
+                }
+                if (signTable == null)
+                    return;
+                StringBuilder message = new StringBuilder();
+                bool stopSign;
+                if (!EvreTix.Doc.DocSigner.MakePackDocsSign(signTable, FDocData.SubSystemType, out stopSign, SignerChecker, _SubSystem, message, cryptTrans)
+                    && message.Length > 0)
+                    MsgBox.Show(message.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                FDocData.FDocSendStt = RepManagerObject.GetDocSTT(FDocData.FCardCode);
+                RefreshControlStateOperation();
+                RefreshDocSendStt();
+                RefreshCardJournalAndDocSign();
+            }
+            finally
+            {
+                EvreTix.Doc.DocSigner.EndCryptoTrans(cryptTrans);
+            }
+        }
+
         public virtual void ExportDocument()
         {
             if (!IsToolBaseAccess("export"))

@@ -23,6 +23,19 @@ namespace ZvitInterface.RTFDoc
 
 		private readonly Dictionary<int, Item> _Items = new Dictionary<int, Item>();
 
+		private RDStatusGroup()
+		{
+		}
+
+		/// <summary>A group of its own of the organisation's statuses, made from the status names given (as GetInstance makes
+		/// the kept one), for one register's filter (UCEvalByUCGS).</summary>
+		public RDStatusGroup(long idOrg, Dictionary<int, RDStatusDescr> statusNames)
+		{
+			if (statusNames != null)
+				foreach (var status in statusNames)
+					_Items[status.Key] = new Item { SendStt = status.Key, Caption = status.Value.Name };
+		}
+
 		/// <summary>The group of the organisation, made from the status names on first use; null without names.</summary>
 		public static RDStatusGroup GetInstance(long idOrg, Dictionary<int, RDStatusDescr> statusNames)
 		{

@@ -87,7 +87,7 @@ namespace EvreTix.Adm.UserAcc {
             this.ucRolesTree2.Size = new System.Drawing.Size(998, 405);
             this.ucRolesTree2.TabIndex = 0;
             this.ucRolesTree2.ModifiedData += new EvreTix.Adm.UserAcc.Library.Interfaces.ModifiedData(this.ModifiedDataMethod);
-            this.ucRolesTree2.RoleNameLeave += new EvreTix.Adm.UserAcc.Library.Delegates.RoleNameLeave(this.UcRolesTree2RoleNameLeave);
+            this.ucRolesTree2.RoleNameLeave += new EvreTix.Adm.UserAcc.RoleNameLeave(this.UcRolesTree2RoleNameLeave);
             // 
             // ultraTabPageControl5
             // 
