@@ -55,5 +55,33 @@ namespace ZvitShared.MessageParsing
 			verif = allHold ? VerificationOfSignatures.VerifiedPositively : VerificationOfSignatures.VerifFalse;
 			return true;
 		}
+
+		/// <summary>
+		/// Checks the detached signatures of the table's rows (column SIGNDATA, as UCSignFile keeps them) against the
+		/// data (UniCryptWrapper.SignCheckValidExt) and writes each signer's name with its check's result to the
+		/// result. True when the check ran; verif as CheckTotalDoc gives it.
+		/// </summary>
+		public static bool ProcessP7sSign(System.Data.DataTable p7s, byte[] data, DateTime? docDate, SignCheckParams checkParams,
+			long userId, out StringBuilder result, out VerificationOfSignatures verif)
+		{
+			result = new StringBuilder();
+			if (p7s.Rows.Count == 0)
+			{
+				verif = VerificationOfSignatures.NoSignatures;
+				return true;
+			}
+			bool allHold = true;
+			foreach (System.Data.DataRow row in p7s.Rows)
+			{
+				byte[] cert = null;
+				bool holds = UniCryptWrapper.SignCheckValidExt(data, (byte[])row["SIGNDATA"], ref cert) == 0;
+				UACertInfo certInfo = default(UACertInfo);
+				string name = cert != null && UniCryptWrapper.UCL_Cert_GetStructB(cert, ref certInfo) == 0 ? certInfo.Name : "?";
+				allHold &= holds;
+				result.AppendLine(string.Format("{0}: {1}", name, holds ? "підпис дійсний" : "підпис не пройшов перевірку"));
+			}
+			verif = allHold ? VerificationOfSignatures.VerifiedPositively : VerificationOfSignatures.VerifFalse;
+			return true;
+		}
 	}
 }

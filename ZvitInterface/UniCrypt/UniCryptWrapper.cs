@@ -168,6 +168,13 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>The same, in the form of the online publishing (OnlineManager) that takes the result by out and passes no ninth value.</summary>
+		public static int CryptEncrypt(long userID, byte[] buffer, out byte[] crypt, byte[] receiverCert, byte[] certBuffer, byte[] certSKeyBuffer, UADongleId token, string certSKeyPwd)
+		{
+			crypt = null;
+			return CryptEncrypt(userID, buffer, ref crypt, receiverCert, certBuffer, certSKeyBuffer, token, certSKeyPwd, false);
+		}
+
 		public static int CryptDecrypt(byte[] buffer, ref byte[] decrypted, byte[] certBuffer, byte[] certSKeyBuffer, string certSKeyPwd, byte[] senderCert)
 		{
 			decrypted = null;

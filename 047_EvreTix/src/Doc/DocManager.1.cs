@@ -115,5 +115,49 @@ namespace EvreTix.Doc
         {
             return OpenDocView(Doc, SubSystems.ZVIT);
         }
+    
+
+        /// <summary>
+        /// The export of the documents that go to the state (or of the form alone): each document's XML
+        /// (DocOperations.ExportToXml) with its signed native data and its state signature (AddNativeSigns) and its
+        /// receipts (AddNativeKvt) added to its card, saved to the folder the user picks (remembered as the export
+        /// folder); the saved paths go to the map, the protocol of the saves is shown.
+        /// </summary>
+        private static void SaveCryptedDocGov(List<ZDocumentImplData> docs, ZvitData.MailAddrBookDS.ADDRBOOKRow addrRow,
+            ref Dictionary<long, string> FullPathFileNameByCardCode, SignerChecker signerChecker, SubSystems subSys)
+        {
+            Dictionary<string, string> confSett = UserConfig.GetConfig(nameof(DocManager));
+            using System.Windows.Forms.FolderBrowserDialog fb = new();
+            fb.SelectedPath = confSett.ContainsKey(SETK_EXPORTDIR) && System.IO.Directory.Exists(confSett[SETK_EXPORTDIR])
+                ? confSett[SETK_EXPORTDIR] : Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            if (fb.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                return;
+            IReps reps = ObjHelper.GetReps;
+            System.Text.StringBuilder protocol = new();
+            foreach (ZDocumentImplData docData in docs)
+            {
+                foreach (ZDocExpItem exp in DocOperations.ExportToXml(docData.FCardCode))
+                {
+                    System.Xml.XmlDocument outDoc = new();
+                    using (System.IO.MemoryStream ms = new(exp.FileBody))
+                        outDoc.Load(ms);
+                    string govFName = docData.FDocSignData == null || docData.FDocSignData.IsGOVFILENMNull() ? exp.FileName : docData.FDocSignData.GOVFILENM;
+                    AddNativeSigns(outDoc, docData, exp.FileName, govFName, reps);
+                    AddNativeKvt(outDoc, docData, exp.FileName, govFName, reps);
+                    string path = System.IO.Path.Combine(fb.SelectedPath, exp.FileName);
+                    using (System.IO.MemoryStream outMs = new())
+                    {
+                        outDoc.Save(outMs);
+                        protocol.AppendLine(SaveCryptedDocToFileSystem(path, outMs.ToArray()));
+                    }
+                    FullPathFileNameByCardCode[docData.FCardCode] = path;
+                }
+            }
+            confSett[SETK_EXPORTDIR] = fb.SelectedPath;
+            UserConfig.SaveConfig(nameof(DocManager), confSett);
+            if (protocol.Length > 0)
+                _ = ZvitClientInterface.FormTextPrm.CallFormTextPrm(DateTime.Today.Year, protocol.ToString(),
+                    ZvitInterface.Doc.DocEdit.SaveCryptedDoc, $"SaveCryprDocProtocol[{DateTime.Now:dd.MM.yyyy HH-mm}]");
+        }
     }
 }

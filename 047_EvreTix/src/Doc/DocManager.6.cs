@@ -849,7 +849,7 @@ namespace EvreTix.Doc
                             foreach (var p in pExport)
                             {
                                 string appendixesInfo = null;
-                                PDAppendixHelper.ExportAppendixes(path, p.CardCode, ref appendixesInfo);
+                                PDAppendixHelper.ExportAppendixes(path, p.CardCode, out appendixesInfo);
                                 if (!string.IsNullOrEmpty(appendixesInfo))
                                 {
                                     if (pExport.Count == 1)
