@@ -94,6 +94,16 @@ namespace ZvitShared.Helpers
             return FindSendSttName(opType) ?? opType.ToString();
         }
 
+        /// <summary>
+        /// The document's state in words as the props tab shows it (DocPropsHelper.GetStateName): the send state's name in
+        /// the book of send states (thin evidence: the firm, the status, the flags and the subsystem change no text that a
+        /// file shows).
+        /// </summary>
+        public static string GetStateName(long firm, DocSendStt sendStt, DocStatus docStatus, bool sendRepsToMain, ZFormPartSubSys subsys, int p6)
+        {
+            return GetOperName(sendStt);
+        }
+
         private static string FindSendSttName(DocSendStt opType)
         {
             if (_SendSttNames == null)

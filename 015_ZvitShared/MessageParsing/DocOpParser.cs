@@ -192,6 +192,19 @@ namespace ZvitShared.MessageParsing
         }
 
         /// <summary>
+        /// The content of a timestamped block and its time (the block's first timestamp, as the crypto library reads
+        /// it): the library's result, 0 where the block is read (the time is DateTime.MinValue where it holds none).
+        /// </summary>
+        public static int SkipTimestamp(byte[] block, out byte[] content, out DateTime timestamp)
+        {
+            List<byte[]> certificates;
+            List<UATSInfo> timeStamps;
+            int result = UniCryptWrapper.CadesCheckSign(block, out certificates, out timeStamps, out content);
+            timestamp = result == 0 && timeStamps != null && timeStamps.Count > 0 ? timeStamps[0].GetGenTime : DateTime.MinValue;
+            return result;
+        }
+
+        /// <summary>
         /// The content of a signed (PKCS#7) block and its signer: the crypto library's result of the check, 0 where the
         /// signature is valid (the signer is null where it is not).
         /// </summary>
