@@ -22,7 +22,6 @@ using ZvitInterface.RTFDoc;
 using ZvitInterface.MessageParsingData;
 
 using ZvitData;
-using ZvitData.RepDSTableAdapters;
 using ZvitDocFlowInterface;
 
 namespace ZvitShared.MailFiltering.Filters

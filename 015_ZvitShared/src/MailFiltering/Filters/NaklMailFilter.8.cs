@@ -13,7 +13,6 @@ using PdfSharp.Pdf;
 using QRCoder;
 
 using ZvitInterface;
-using ZvitInterface.DocFlowPostamtSupport;
 using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;
