@@ -17,5 +17,7 @@ namespace ZvitInterface
 		public List<NaklKvtData> KvtData;
 		/// <summary>The certificates of the message's signers.</summary>
 		public List<UAExtCertInfo> SignCertList;
+		/// <summary>The fields the mail filter gives the import beside the document's own (the sides' EDRPOU and department).</summary>
+		public List<NaklField> ProvidedFields;
 	}
 }

@@ -22,6 +22,7 @@ using ZvitInterface.RTFDoc;
 using ZvitInterface.MessageParsingData;
 
 using ZvitData;
+using ZvitData.RepDSTableAdapters;
 using ZvitDocFlowInterface;
 
 namespace ZvitShared.MailFiltering.Filters

@@ -7,6 +7,7 @@ namespace ZvitShared.MailFiltering.Filters
     using System;
     using System.Security.Principal;
     using ZvitInterface;
+    using ZvitInterface.DocFlowPostamtSupport;
     using ZvitInterface.Mail;
     using ZvitInterface.RTFDoc;
     using ZvitInterface.UniCrypt;

@@ -13,6 +13,7 @@ using PdfSharp.Pdf;
 using QRCoder;
 
 using ZvitInterface;
+using ZvitInterface.DocFlowPostamtSupport;
 using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.UniCrypt;

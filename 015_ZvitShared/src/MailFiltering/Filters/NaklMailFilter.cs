@@ -14,6 +14,7 @@ using System.Threading;
 using SIColib = ZvitInterface;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
+using ZvitData.DocJournalDSTableAdapters;
 using static ZvitData.DocJournalDS;
 using ZvitDocFlowInterface;
 using MELVILIA.Config;
