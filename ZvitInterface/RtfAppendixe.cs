@@ -5,7 +5,7 @@ namespace ZvitInterface
 	[Serializable]
 	public class RtfAppendixe
 	{
-		public int AppendixType;
+		public AppendixType AppendixType;
 		public long Batch;
 		public bool CadesUsed;
 		public long CardCode;

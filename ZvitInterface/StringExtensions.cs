@@ -23,5 +23,14 @@ namespace ZvitInterface
 		{
 			return string.Format(format, args);
 		}
+
+		/// <summary>
+		/// True when the template's code is a bank document's (NaklFunction.IsBankDoc; UCDoc.6 asks it of the
+		/// card's code as <c>CharCode.IsBankDoc()</c>).
+		/// </summary>
+		public static bool IsBankDoc(this string charCode)
+		{
+			return NaklFunction.IsBankDoc(charCode);
+		}
 	}
 }

@@ -150,7 +150,7 @@ namespace ZvitShared.EDI
                 if (appendix.Batch > 0)
                     attachmentItem.HeaderItems["BATCH"] = appendix.Batch.ToString();
                 if (appendix.AppendixType > 0)
-                    attachmentItem.HeaderItems["APTYPE"] = appendix.AppendixType.ToString();
+                    attachmentItem.HeaderItems["APTYPE"] = ((int)appendix.AppendixType).ToString();
                 attachmentItem.ParentID = parent.ID;
                 AddItem(attachmentItem);
             }

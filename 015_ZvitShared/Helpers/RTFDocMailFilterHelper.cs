@@ -97,6 +97,16 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>
+		/// The same check for the RTF view's sending (UCDoc): the route's other sides checked with the partner, by the
+		/// context's updater, messages shown; skipPartnerStateCheck: only that the partner is there (checkExistsOnly).
+		/// </summary>
+		public static bool CheckPartnerExist(Ctx ctx, PrimaryDocInfo docInfo, PartnerInfo pInfo, List<DocRouteSide> routeSides = null,
+			bool skipPartnerStateCheck = false)
+		{
+			return CheckPartnerExist(ctx, docInfo, pInfo, null, skipPartnerStateCheck, null, false, routeSides);
+		}
+
+		/// <summary>
 		/// The receiving partner's requisites as the document names them: its EDRPOU (SIDE_EDRPOU_K), its name
 		/// (SIDE_CD_K) and its branch (SIDE_DEPT_K), as RTFDocMain fills a document's info from them.
 		/// </summary>

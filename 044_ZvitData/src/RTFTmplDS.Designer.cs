@@ -3210,6 +3210,10 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnISUSER;
 
+            private global::System.Data.DataColumn columnUSERID;
+
+            private global::System.Data.DataColumn columnCRTDATE;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public RDTMPLLINKSDataTable() {
@@ -3261,6 +3265,18 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn USERIDColumn {
+                get {
+                    return this.columnUSERID;
+                }
+            }
+
+            public global::System.Data.DataColumn CRTDATEColumn {
+                get {
+                    return this.columnCRTDATE;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3290,13 +3306,13 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public RDTMPLLINKSRow AddRDTMPLLINKSRow(int DSTTMPLCODE, long SRCTMPLCODE, bool ISUSER) {
+            public RDTMPLLINKSRow AddRDTMPLLINKSRow(long SRCTMPLCODE, int USERID, global::System.DateTime CRTDATE, long DSTTMPLCODE, bool ISUSER) {
                 RDTMPLLINKSRow rowRDTMPLLINKSRow = ((RDTMPLLINKSRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                        DSTTMPLCODE,
-                        SRCTMPLCODE,
-                        ISUSER};
-                rowRDTMPLLINKSRow.ItemArray = columnValuesArray;
+                rowRDTMPLLINKSRow.SRCTMPLCODE = SRCTMPLCODE;
+                rowRDTMPLLINKSRow.USERID = USERID;
+                rowRDTMPLLINKSRow.CRTDATE = CRTDATE;
+                rowRDTMPLLINKSRow.DSTTMPLCODE = DSTTMPLCODE;
+                rowRDTMPLLINKSRow.ISUSER = ISUSER;
                 this.Rows.Add(rowRDTMPLLINKSRow);
                 return rowRDTMPLLINKSRow;
             }
@@ -3321,17 +3337,23 @@ namespace ZvitData {
                 this.columnDSTTMPLCODE = base.Columns["DSTTMPLCODE"];
                 this.columnSRCTMPLCODE = base.Columns["SRCTMPLCODE"];
                 this.columnISUSER = base.Columns["ISUSER"];
+                this.columnUSERID = base.Columns["USERID"];
+                this.columnCRTDATE = base.Columns["CRTDATE"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnDSTTMPLCODE = new global::System.Data.DataColumn("DSTTMPLCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnDSTTMPLCODE = new global::System.Data.DataColumn("DSTTMPLCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDSTTMPLCODE);
                 this.columnSRCTMPLCODE = new global::System.Data.DataColumn("SRCTMPLCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSRCTMPLCODE);
                 this.columnISUSER = new global::System.Data.DataColumn("ISUSER", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISUSER);
+                this.columnUSERID = new global::System.Data.DataColumn("USERID", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUSERID);
+                this.columnCRTDATE = new global::System.Data.DataColumn("CRTDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCRTDATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6559,10 +6581,10 @@ namespace ZvitData {
                 this.tableRDTMPLLINKS = ((RDTMPLLINKSDataTable)(this.Table));
             }
 
-            public int DSTTMPLCODE {
+            public long DSTTMPLCODE {
                 get {
                     try {
-                        return ((int)(this[this.tableRDTMPLLINKS.DSTTMPLCODEColumn]));
+                        return ((long)(this[this.tableRDTMPLLINKS.DSTTMPLCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'DSTTMPLCODE\' в таблице \'RDTMPLLINKS\' равно DBNull.", e);
@@ -6598,6 +6620,34 @@ namespace ZvitData {
                 }
                 set {
                     this[this.tableRDTMPLLINKS.ISUSERColumn] = value;
+                }
+            }
+
+            public int USERID {
+                get {
+                    try {
+                        return ((int)(this[this.tableRDTMPLLINKS.USERIDColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'USERID\' в таблице \'RDTMPLLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLLINKS.USERIDColumn] = value;
+                }
+            }
+
+            public global::System.DateTime CRTDATE {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableRDTMPLLINKS.CRTDATEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'CRTDATE\' в таблице \'RDTMPLLINKS\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDTMPLLINKS.CRTDATEColumn] = value;
                 }
             }
 

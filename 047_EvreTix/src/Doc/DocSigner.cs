@@ -1490,7 +1490,7 @@ namespace EvreTix.Doc
         }
         
         public static bool MakePackDocsSignAdaptive(DOCSIGNDataTable doc_sign_table, ZFormPartSubSys sub_system_type,
-            SignerChecker signerChecker, SubSystems subSys, StringBuilder signProto, bool useCadesSign, Guid? transId, bool stopAfterApprove)
+            SignerChecker signerChecker, SubSystems subSys, StringBuilder signProto, bool useCadesSign, Guid? transId, bool stopAfterApprove = false)
         {
             return
                 MakePackDocsSignAdaptive(doc_sign_table, sub_system_type,
@@ -1505,7 +1505,7 @@ namespace EvreTix.Doc
         /// </summary>
         public static bool MakePackDocsSignAdaptive(DOCSIGNDataTable doc_sign_table, ZFormPartSubSys sub_system_type,
             SignerChecker signerChecker, SubSystems subSys, bool isBackground, bool canQueryKeys, StringBuilder signProto,
-            bool saveSendStt, bool useCadesSign, Guid? transId, bool stopAfterApprove)
+            bool saveSendStt, bool useCadesSign, Guid? transId, bool stopAfterApprove = false)
         {
             if (!PDRstUtils.CheckSubsystem(subSys)) return false;
             

@@ -267,7 +267,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// Opens the crypto session, runs the inner Send overload inside it and always closes it,
         /// even if sending throws. The menu is refreshed only after the session has ended.
         /// </summary>
-        private bool Send(RTFDocNav nav, DocSendStt docSendStt, bool unprocessable, bool stopAfterApprove)
+        private bool Send(RTFDocNav nav, DocSendStt docSendStt, bool unprocessable = false, bool stopAfterApprove = false)
         {
             bool result = false;
             var cpgba = DocSigner.BeginCryptoTrans(true);

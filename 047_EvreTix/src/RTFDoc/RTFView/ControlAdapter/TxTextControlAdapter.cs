@@ -19,7 +19,6 @@ using ZvitShared.Client;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
 using ZvitShared.TextControl;
-using Server=ZvitClientInterface.Server;
 using MELVILIA.Document;
 using MELVILIA.DocEngine.OnScreen;
 using DevExpress.XtraRichEdit;
