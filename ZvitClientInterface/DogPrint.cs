@@ -92,6 +92,26 @@ namespace ZvitClientInterface
             PrintOtherDocInfo(false, cardCode, info);
         }
 
+        /// <summary>
+        /// Prints the text of a document's protocol (the RTF view's print of its journal's decisions); with
+        /// <paramref name="askPrinter"/> the printer is asked for first, and nothing is printed when the user refuses.
+        /// </summary>
+        public void PrintProtocol(string text, bool askPrinter)
+        {
+            if (askPrinter)
+            {
+                using (PrintDialog dialog = new PrintDialog { Document = _Document, UseEXDialog = true })
+                {
+                    _PrinterRefused = dialog.ShowDialog() != DialogResult.OK;
+                }
+            }
+            if (_PrinterRefused || string.IsNullOrEmpty(text))
+                return;
+            _Text = text;
+            _Printed = 0;
+            _Document.Print();
+        }
+
         /// <summary>Asks for the printer, then prints the whole text on it.</summary>
         public void Print()
         {

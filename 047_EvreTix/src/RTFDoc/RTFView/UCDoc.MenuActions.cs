@@ -20,7 +20,7 @@ namespace EvreTix.RTFDoc.RTFView
         /// Прийняття вхідного документа
         /// </summary>
         /// <param name="stopAfterApprove">останній узгоджувач</param>
-        private void AcceptIncomingDoc(bool stopAfterApprove)
+        private void AcceptIncomingDoc(bool stopAfterApprove = false)
         {
             // Read the stored state before any change, so a cancelled send can put the document
             // back in NEEDCHG or NEEDREDO instead of the generic RCPTMORESGNMCSN.
