@@ -533,7 +533,7 @@ namespace EvreTix.Org.Wizard
                 Help.ShowHelp(this, prgPath, HelpNavigator.Topic, "Creation_07.htm");
             else if (currentSheet is UCWOCertQuery)
                 Help.ShowHelp(this, prgPath, HelpNavigator.Topic, "Creation_01.htm");
-            else if (currentSheet is UCWOLawBlanks)
+            else if (currentSheet is UCWOLawBlanks2)
                 Help.ShowHelp(this, prgPath, HelpNavigator.Topic, "Creation_14.htm");
             else if (currentSheet is UCWONewPayer)
                 Help.ShowHelp(this, prgPath, HelpNavigator.Topic, "Creation_05.htm");

@@ -579,7 +579,7 @@ namespace EvreTix.Org.Wizard
                 }
             }
 
-            UCWOLawBlanks cont = (UCWOLawBlanks)new UCWOLawBlanks().CreateSheetSink(f.OrgInstance);
+            UCWOLawBlanks2 cont = (UCWOLawBlanks2)new UCWOLawBlanks2().CreateSheetSink(f.OrgInstance);
 
             cont.ShowCaptionPanel = false;
 
@@ -736,7 +736,7 @@ namespace EvreTix.Org.Wizard
             if (Client.Globals.TELDANEXArm)
             {
                 f.OrgInstance.FormPackageTable = new TmplDS.FORMPACKAGEDataTable(); ;
-                sheet = new UCWOLawBlanks().CreateSheetSink(f.OrgInstance);
+                sheet = new UCWOLawBlanks2().CreateSheetSink(f.OrgInstance);
             }
             else
             {

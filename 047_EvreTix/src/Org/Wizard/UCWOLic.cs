@@ -133,7 +133,7 @@ namespace EvreTix.Org.Wizard
                     // The key is stored on the organisation only when a matching package was
                     // found.
                     orgInstance.OrgLicKey = this._UCLicInfo.Key;
-                    nextSheet = new UCWOLawBlanks().CreateSheetSink(orgInstance, this);
+                    nextSheet = new UCWOLawBlanks2().CreateSheetSink(orgInstance, this);
                 }
             }
             else
@@ -162,7 +162,7 @@ namespace EvreTix.Org.Wizard
                     }
                     if (this.orgInstance.FormPackageTable.Count > 0)
                     {
-                        nextSheet = new UCWOLawBlanks().CreateSheetSink(this.orgInstance, this);
+                        nextSheet = new UCWOLawBlanks2().CreateSheetSink(this.orgInstance, this);
                     }
                 }
                 else

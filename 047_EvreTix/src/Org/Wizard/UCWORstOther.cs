@@ -106,13 +106,13 @@ namespace EvreTix.Org.Wizard
             // Editing an existing firm, or running with Globals.TELDANEXArm, goes to UCWOLawBlanks;
             // otherwise the next page is UCWOLic.
             if (this.orgInstance.EditCurrFirm)
-                sheetSink = new UCWOLawBlanks().CreateSheetSink(this.orgInstance, (ISheetSink)this);
+                sheetSink = new UCWOLawBlanks2().CreateSheetSink(this.orgInstance, (ISheetSink)this);
             else if (Globals.TELDANEXArm)
             {
                 // UCWOLawBlanks is given a FormPackageTable here even when none was loaded.
                 if (this.orgInstance.FormPackageTable == null)
                     this.orgInstance.FormPackageTable = new TmplDS.FORMPACKAGEDataTable();
-                sheetSink = new UCWOLawBlanks().CreateSheetSink(this.orgInstance, (ISheetSink)this);
+                sheetSink = new UCWOLawBlanks2().CreateSheetSink(this.orgInstance, (ISheetSink)this);
             }
             else
                 sheetSink = new UCWOLic().CreateSheetSink(this.orgInstance, (ISheetSink)this);

@@ -62,7 +62,7 @@ namespace EvreTix.Org.Wizard
                     this.Cursor = Cursors.WaitCursor;
                     // A new next sheet is built on each pass and gets this sheet as its previous
                     // one.
-                    ISheetSink next_sheet = ((ISheetSinkProvider)new UCWOLawBlanks()).CreateSheetSink(orgInstance, this);
+                    ISheetSink next_sheet = ((ISheetSinkProvider)new UCWOLawBlanks2()).CreateSheetSink(orgInstance, this);
                     next_sheet.Activate(this.Parent as FormSheetMain);
                 }
                 finally

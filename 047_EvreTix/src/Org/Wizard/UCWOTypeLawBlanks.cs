@@ -142,7 +142,7 @@ namespace EvreTix.Org.Wizard
                 return;
 
             SaveCurrentPackageFormType();
-            ISheetSinkProvider next = new EvreTix.Org.Wizard.UCWOLawBlanks();
+            ISheetSinkProvider next = new EvreTix.Org.Wizard.UCWOLawBlanks2();
             next.CreateSheetSink(orgInstance, this).Activate(this.Parent as FormSheetMain);
         }
 
