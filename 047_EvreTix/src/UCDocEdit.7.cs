@@ -544,7 +544,7 @@ namespace EvreTix
                                             byte[] newFileBuffer = null;
                                             ZvitShared.Helpers.SignHelper.MakeSignWithTSP(Client.Globals.Ctx,
                                                                                           fileBuffer,
-                                                                                          ref newFileBuffer,
+                                                                                          out newFileBuffer,
                                                                                           frm.SelSKeyBuffer,
                                                                                           frm.TokenId,
                                                                                           frm.SelCertBuffer,

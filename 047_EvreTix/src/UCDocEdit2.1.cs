@@ -10,12 +10,15 @@ using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using ZvitShared.Client;
+using ZvitShared.Mechanics;
+using ZvitData;
 using EvreTix.Doc;
 
 namespace EvreTix
 {
     // What the first commit lacks in this editor and UCDocEdit has: the export of the edited document to its XML file
-    // (the menu's "export"), the checks before a send to the partner; and whether its view may be made editable.
+    // (the menu's "export"), the checks before a send to the partner; whether its view may be made editable; the state
+    // steps its actions take (SetNewDocStateOperation and the steps it calls), its PDF for the RTF view's export.
     public partial class UCDocEdit2
     {
         /// <summary>The editor of a document shown apart from any register (the request's document that FormShowGovQry
@@ -23,6 +26,154 @@ namespace EvreTix
         public UCDocEdit2(ZDocumentImplData doc_data, int width, bool focus)
             : this(doc_data, width, focus, null, null, SubSystems.DOC, DocOpenMode.View)
         {
+        }
+
+        /// <summary>The editor of a document that is not shown (the RTF view's PDF export of a form document builds it to
+        /// print the document), as the invoices' sending builds one: in the documents' subsystem, as a worker.</summary>
+        public UCDocEdit2(ZDocumentImplData doc_data)
+            : this(doc_data, 0, false, null, null, SubSystems.DOC, DocOpenMode.DocOperController)
+        {
+        }
+
+        /// <summary>
+        /// The document printed to PDF as the menu's PDF export prints it (every page, into a file of the system's
+        /// temporary folder that is dropped afterwards); the file name is the one the export offers (the form's code
+        /// and name).
+        /// </summary>
+        public byte[] ConvertToPDF(out string fileName)
+        {
+            if (needViewReport)
+            {
+                viewVisualDocument.ViewReport(true);
+                needViewReport = false;
+            }
+            fileName = Doc.FCardData["CHARCODE"]?.ToString() + " " + Doc.FCardData["FORMNAME"] + ".pdf";
+            foreach (char invalidChar in Path.GetInvalidFileNameChars())
+                fileName = fileName.Replace(invalidChar, '_');
+            string tempFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                viewVisualDocument.PrintPagesToPDF(0, 8999, null, tempFile);
+                return File.ReadAllBytes(tempFile);
+            }
+            finally
+            {
+                if (File.Exists(tempFile))
+                    File.Delete(tempFile);
+            }
+        }
+
+        /// <summary>
+        /// The document's step to the state the action chose, as UCDocEdit takes its steps: back to editing (New, and
+        /// Credited: the signature withdrawn), checked, signed, sent to the partner (Send), handed to the state body
+        /// (Transfered and its IERS, NBU and audit forms, all through the editor's one send to the state body); then the
+        /// view's state, journal and menu are refreshed.
+        /// </summary>
+        private void SetNewDocStateOperation(DocState new_doc_state)
+        {
+            switch (new_doc_state)
+            {
+                case DocState.New:
+                case DocState.Credited:
+                    SetDocPrepared(new_doc_state == DocState.Credited);
+                    break;
+                case DocState.Checked:
+                    PostDocumentData();
+                    CheckDocument(true);
+                    break;
+                case DocState.Signed:
+                    SetDocSigned();
+                    break;
+                case DocState.Send:
+                    SetDocSentSender();
+                    break;
+                case DocState.Transfered:
+                case DocState.TransferedToIers:
+                case DocState.TransferedToNBU:
+                case DocState.TransferedToAudit:
+                    SendDPAAction();
+                    break;
+            }
+            RefreshControlStateOperation();
+            RefreshDocSendStt();
+            RefreshCardJournalAndDocSign();
+            UpdateSpecMenuItem();
+            UpdateMenu();
+        }
+
+        /// <summary>
+        /// The document (with its packet) taken back to editing, as UCDocEdit's SetDocPrepared does it: the signing
+        /// rows and the journal's signatures dropped, the status new and the send state none; askSigners asks the user
+        /// first when the card holds signatures (Utils.CheckSigners, once, on the first such document), as a user's
+        /// step does; the callers that put the document on the register anew at once pass false.
+        /// </summary>
+        private void SetDocPrepared(bool askSigners)
+        {
+            bool firstSigned = true;
+            foreach (long cardCode in GetPacketDocsWithCurrent())
+            {
+                RepDS.DOCSIGNDataTable signRows = RepManagerObject.GetDocumentSigningData(cardCode);
+                if (signRows != null && signRows.Count > 0)
+                {
+                    if (askSigners && firstSigned)
+                    {
+                        firstSigned = false;
+                        if (!Utils.CheckSigners(cardCode, false))
+                            return;
+                    }
+                    foreach (RepDS.DOCSIGNRow row in signRows)
+                        RepManagerObject.DeleteFromDocSigningReestr(row.CODE, null);
+                    RepManagerObject.DeleteFromCardJournalAllSign(cardCode);
+                }
+                RepManagerObject.SaveDocStatus(cardCode, (int)DocStatus.dsNew);
+                RepManagerObject.SaveDocSTT(cardCode, (int)DocSendStt.None);
+            }
+            FDocData.FDocSignData = null;
+            FDocData.FStatus = DocStatus.dsNew;
+            FDocData.FDocSendStt = DocSendStt.None;
+            FDocData.AskBeforeSave = true;
+            if (_SignerChecker != null)
+                _SignerChecker.Clear();
+            if (ReadOnly && CanUnsetReadonly)
+                ReadOnly = false;
+        }
+
+        /// <summary>
+        /// The document sent to its partner (the invoices' sending to the branches asks it of a worker editor, the
+        /// partner's send action of this editor): the checks before a send to the partner, then the send.
+        /// </summary>
+        public void SetDocSentSender()
+        {
+            if (CheckCanSendPartner(false))
+                SendPartner(false, null);
+        }
+
+        /// <summary>
+        /// The tax invoice sent to the state body again, as UCDocEdit's "send again" button does it (the user asked
+        /// first): PDRstUtils.SendAgain over the document's info, the view refreshed after.
+        /// </summary>
+        private void ReSendNNDoc()
+        {
+            if (_DocInfo == null)
+                return;
+            if (MsgBox.Show("Документ буде відправлено повторно. Продовжити?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                return;
+            EvreTix.RTFDoc.PDRstUtils.SendAgain(new EvreTix.RTFDoc.PDRstUtils.DocInfoList { _DocInfo }, () => { }, () => { }, () => Client.Globals.MainWindow.RefreshView(true));
+        }
+
+        /// <summary>
+        /// The signed document sent to the corporation's head office (whose answer comes back as the corporate
+        /// receipt, CorpMailFilter), as SendDPA sends to the state body: its signing row through the mailer; the send
+        /// state read back.
+        /// </summary>
+        private void SendToCorpKvtAction()
+        {
+            if (FDocData.FDocSignData == null)
+                return;
+            Mailer.SendRecipientList recipients = new Mailer.SendRecipientList();
+            recipients.Add(new Mailer.SendRecipient(FDocData.FDocSignData.CODE, string.Empty));
+            Utils.GetMailer().Send(new SendParams(recipients, MailAddrType.HeadOffice));
+            FDocData.FDocSendStt = (DocSendStt)RepManagerObject.GetDocSendStt(FDocData.FCardCode);
         }
 
         /// <summary>The view may be made editable: neither the template (by the user's rights) nor the document itself is read-only.</summary>
