@@ -1085,7 +1085,7 @@ namespace EvreTix.Signing
                             {
                               byte[] block = null;
                               string subjectName = string.Empty;
-                              if (UnwrapUtils.SkipSign(outBuffer, out zipBuffer, out subjectName, out block) == 0)
+                              if (UnwrapUtils.SkipSign(outBuffer, ref zipBuffer, ref subjectName, ref block) == 0)
                                 outBuffer = zipBuffer;
                             }
                             List<UACertInfo> uACertInfos;
