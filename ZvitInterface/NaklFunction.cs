@@ -333,6 +333,19 @@ namespace ZvitInterface
 			return false;
 		}
 
+		/// <summary>
+		/// The subsystem whose rights (SubSystemAccessShared) govern the actions on a form's documents: the excise
+		/// invoices', the e-waybills', else the tax invoices'.
+		/// </summary>
+		public static SubSystems GetSubSystem(long formCode)
+		{
+			if (IsExciseForm(formCode))
+				return SubSystems.Excise;
+			if (IsWaybill(formCode))
+				return SubSystems.NaklWayBill;
+			return SubSystems.Nakl;
+		}
+
 		/// <summary>An e-waybill (ТТН) form.</summary>
 		public static bool IsWaybill(long formCode) { return InGroups(WaybillGroups, formCode); }
 		public static bool IsWaybill(string charCode) { return InGroups(WaybillGroups, charCode); }

@@ -9,5 +9,7 @@ namespace ZvitInterface
 		public bool MinusDod2;
 		public bool RegisteringByBuyer;
 		public int SendDPA;
+		/// <summary>The partner's status of the invoice (a NaklStatus number; 100 where none, as the actions' rules read it).</summary>
+		public int SendPerson;
 	}
 }

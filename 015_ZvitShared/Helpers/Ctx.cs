@@ -43,6 +43,18 @@ namespace ZvitShared.Helpers
 				SetMenuItemsEnabledHandler(keys, enabled);
 		}
 
+		/// <summary>
+		/// While set, the shared code leaves the host's menu items as they are (RTFDocMenusShared changes none); the
+		/// actions' preparer lifts it for the items it must always set.
+		/// </summary>
+		public bool MenuUpdateDisabled { get; set; }
+
+		/// <summary>
+		/// Whether the documents' actions offer the signing by a link (the signer gets the document's link to sign it);
+		/// off unless the host sets it (no file sets it).
+		/// </summary>
+		public bool SignHRefEnabled { get; set; }
+
 		/// <summary>Shows or hides the host's menu items of the keys.</summary>
 		public void SetMenuItemsVisible(string[] keys, bool visible)
 		{

@@ -554,5 +554,311 @@ namespace ZvitShared.Resource
 		{
 			get { return "Виправте документ та надішліть повторно"; }
 		}
+
+		// The invoices' actions and states as the actions' preparer (PossibleActionsPreparer) writes them.
+		public static string ActAcceptedByPartner
+		{
+			get { return "Накладну прийнято контрагентом"; }
+		}
+
+		public static string ActAcepted1
+		{
+			get { return "Накладну прийнято"; }
+		}
+
+		public static string ActChecked
+		{
+			get { return "Перевірити накладну"; }
+		}
+
+		public static string ActChecked1
+		{
+			get { return "Накладну перевірено"; }
+		}
+
+		public static string ActChecked2
+		{
+			get { return "Перевірити реєстрацію накладної в ЄРПН"; }
+		}
+
+		public static string ActDelivered
+		{
+			get { return "Накладну доставлено"; }
+		}
+
+		public static string ActError
+		{
+			get { return "Виправити накладну"; }
+		}
+
+		public static string ActError1
+		{
+			get { return "Накладна містить помилки"; }
+		}
+
+		public static string ActForBuhSign
+		{
+			get { return "Підписати накладну (бухгалтер)"; }
+		}
+
+		public static string ActForBuhSign1
+		{
+			get { return "Накладна очікує підпису бухгалтера"; }
+		}
+
+		public static string ActForDirSign
+		{
+			get { return "Підписати накладну (директор)"; }
+		}
+
+		public static string ActForDirSign1
+		{
+			get { return "Накладна очікує підпису директора"; }
+		}
+
+		public static string ActForEmployeeSign
+		{
+			get { return "Підписати накладну (співробітник)"; }
+		}
+
+		public static string ActForEmployeeSign1
+		{
+			get { return "Накладна очікує підпису співробітника"; }
+		}
+
+		public static string ActForStampSign
+		{
+			get { return "Накласти печатку підприємства"; }
+		}
+
+		public static string ActForStampSign1
+		{
+			get { return "Накладна очікує печатки підприємства"; }
+		}
+
+		public static string ActForVOSign
+		{
+			get { return "Підписати накладну (відповідальна особа)"; }
+		}
+
+		public static string ActForVOSign1
+		{
+			get { return "Накладна очікує підпису відповідальної особи"; }
+		}
+
+		public static string ActImported
+		{
+			get { return "Обробити імпортовану накладну"; }
+		}
+
+		public static string ActImported1
+		{
+			get { return "Накладну імпортовано"; }
+		}
+
+		public static string ActNeedSendToGov
+		{
+			get { return "Накладну потрібно відправити на реєстрацію до ДПС"; }
+		}
+
+		public static string ActNeedSendToGovExcise
+		{
+			get { return "Акцизну накладну потрібно відправити на реєстрацію до ДПС"; }
+		}
+
+		public static string ActNeedSendToGovWaybill
+		{
+			get { return "Накладну потрібно відправити до ДПС"; }
+		}
+
+		public static string ActNeedSentToPartnerForRegister
+		{
+			get { return "Накладну потрібно відправити контрагенту для реєстрації"; }
+		}
+
+		public static string ActNeedSentToPartnerRegistered
+		{
+			get { return "Зареєстровану накладну потрібно відправити контрагенту"; }
+		}
+
+		public static string ActNeedToCheckWithGov
+		{
+			get { return "Накладну потрібно звірити з ЄРПН"; }
+		}
+
+		public static string ActNeedToCheckWithGovExcise
+		{
+			get { return "Акцизну накладну потрібно звірити з ЄРПН"; }
+		}
+
+		public static string ActProcessingEnded
+		{
+			get { return "Обробку накладної завершено"; }
+		}
+
+		public static string ActReceived2
+		{
+			get { return "Накладну отримано"; }
+		}
+
+		public static string ActRegisteredGov
+		{
+			get { return "Накладну зареєстровано в ЄРПН"; }
+		}
+
+		public static string ActRegisteredGovExcise
+		{
+			get { return "Акцизну накладну зареєстровано в ЄРПН"; }
+		}
+
+		public static string ActRejectedByGov
+		{
+			get { return "ДПС відмовила в реєстрації накладної"; }
+		}
+
+		public static string ActReturnedExplanationIncoming
+		{
+			get { return "Контрагент повернув накладну з поясненням"; }
+		}
+
+		public static string ActReturnedPartner
+		{
+			get { return "Контрагент повернув накладну"; }
+		}
+
+		public static string ActReturnedPartnerIncoming
+		{
+			get { return "Накладну повернуто контрагенту"; }
+		}
+
+		public static string ActReturnedPartnerWithRegGov
+		{
+			get { return "Контрагент повернув накладну, зареєстровану в ЄРПН"; }
+		}
+
+		public static string ActReturnedPartnerWithoutRegGov
+		{
+			get { return "Контрагент повернув накладну, не зареєстровану в ЄРПН"; }
+		}
+
+		public static string ActSaveSignedDocGov
+		{
+			get { return "Зберегти підписаний документ для ДПС"; }
+		}
+
+		public static string ActSendPartner
+		{
+			get { return "Відправити накладну контрагенту"; }
+		}
+
+		public static string ActSendPartnerAgain
+		{
+			get { return "Відправити накладну контрагенту повторно"; }
+		}
+
+		public static string ActSent
+		{
+			get { return "Перевірити стан накладної"; }
+		}
+
+		public static string ActSent1
+		{
+			get { return "Накладну відправлено контрагенту {0}"; }
+		}
+
+		public static string ActSent1ToGov
+		{
+			get { return "Накладну відправлено до ДПС {0}"; }
+		}
+
+		public static string ActSent2
+		{
+			get { return "Відправити накладну повторно"; }
+		}
+
+		public static string ActSent3
+		{
+			get { return "Накладну відправлено"; }
+		}
+
+		public static string ActSetNaklEditForReSend
+		{
+			get { return "Повернути накладну на редагування для повторної відправки"; }
+		}
+
+		public static string ActSignAddAnybody
+		{
+			get { return "Додати підпис"; }
+		}
+
+		public static string ActSigned
+		{
+			get { return "Відправити підписану накладну"; }
+		}
+
+		public static string ActSigned1
+		{
+			get { return "Накладну підписано"; }
+		}
+
+		public static string ActSigned2
+		{
+			get { return "Відправити підписану накладну контрагенту"; }
+		}
+
+		public static string ActSigned3
+		{
+			get { return "Відправити підписану накладну до ДПС"; }
+		}
+
+		public static string ActSuggestionToSendToPartner
+		{
+			get { return "Рекомендуємо відправити накладну контрагенту"; }
+		}
+
+		public static string ActUnarchiveSendDpa
+		{
+			get { return "Повернути накладну з архіву та відправити до ДПС"; }
+		}
+
+		public static string ActionArchive
+		{
+			get { return "Накладна в архіві"; }
+		}
+
+		public static string ActionArchive2
+		{
+			get { return "Повернути накладну з архіву"; }
+		}
+
+		public static string ActionImported2
+		{
+			get { return "Накладну імпортовано з іншої системи"; }
+		}
+
+		public static string ActionImportedCanERP
+		{
+			get { return "Завантажити накладну до облікової системи"; }
+		}
+
+		public static string CptAdd2DocFromOtherSystem
+		{
+			get { return "Додаток 2 з іншої системи"; }
+		}
+
+		public static string CptPNDocFromOtherSystem
+		{
+			get { return "Податкова накладна з іншої системи"; }
+		}
+
+		public static string OpenERPNExtraction
+		{
+			get { return "Відкрити витяг з ЄРПН"; }
+		}
+
+		public static string OpenZvit
+		{
+			get { return "Відкрити у звітності"; }
+		}
 	}
 }

@@ -1013,6 +1013,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNUM;
 
+            private global::System.Data.DataColumn columnPNAME;
+
             private global::System.Data.DataColumn columnOUTID;
 
             private global::System.Data.DataColumn columnOWNEREDRPOU;
@@ -1095,6 +1097,12 @@ namespace ZvitData {
             public global::System.Data.DataColumn NUMColumn {
                 get {
                     return this.columnNUM;
+                }
+            }
+
+            public global::System.Data.DataColumn PNAMEColumn {
+                get {
+                    return this.columnPNAME;
                 }
             }
 
@@ -1243,6 +1251,7 @@ namespace ZvitData {
                 this.columnGUID = base.Columns["GUID"];
                 this.columnIDORG = base.Columns["IDORG"];
                 this.columnNUM = base.Columns["NUM"];
+                this.columnPNAME = base.Columns["PNAME"];
                 this.columnOUTID = base.Columns["OUTID"];
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
                 this.columnSIDESIGN = base.Columns["SIDESIGN"];
@@ -1270,6 +1279,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDORG);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
+                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPNAME);
                 this.columnOUTID = new global::System.Data.DataColumn("OUTID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOUTID);
                 this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
@@ -4778,6 +4789,20 @@ namespace ZvitData {
                 }
             }
 
+            public string PNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDCARD.PNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDCARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARD.PNAMEColumn] = value;
+                }
+            }
+
             public string OUTID {
                 get {
                     try {
@@ -4975,6 +5000,18 @@ namespace ZvitData {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void SetNUMNull() {
                 this[this.tableRDCARD.NUMColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNAMENull() {
+                return this.IsNull(this.tableRDCARD.PNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNAMENull() {
+                this[this.tableRDCARD.PNAMEColumn] = global::System.Convert.DBNull;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -17,6 +17,9 @@ namespace ZvitInterface.RTFDoc
 		public int DocRouteSides;
 		public List<DocRouteSide> Sides = new List<DocRouteSide>();
 		public bool HasCheckScript;
+		/// <summary>The template forbids a new edition of its documents (attribute doc_forbidedition "1", as the template
+		/// attributes' dialog stores its box and the RTF view reads it).</summary>
+		public bool HasForbidEdition;
 		public List<string> SignChekerFields = new List<string>();
 		public List<string> PartnerSignChekerFields = new List<string>();
 
@@ -38,6 +41,7 @@ namespace ZvitInterface.RTFDoc
 			HasMultiSides = multisided || sides > 0;
 			DocRouteSides = sides > 0 ? sides : Sides.Count;
 			HasCheckScript = tmpl.GlbCheckItem != null && tmpl.GlbCheckItem.Count > 0;
+			HasForbidEdition = attrs != null && attrs.TryGetValue("doc_forbidedition", out value) && value == "1";
 			AddFields(tmpl.Properties);
 		}
 
