@@ -63,7 +63,7 @@ namespace EvreTix.Doc
             // Zero means the envelope parsed. contentSign then receives the content inside the
             // CAdES envelope. Any other result returns early, leaving the buttons disabled and no
             // signer listed.
-            int parseRes = ZvitShared.MessageParsing.DocOpParser.SkipCadesSign(content, ref contentSign, opInfo, signCheckParams, Client.Globals.UserID, false, false);
+            int parseRes = ZvitShared.MessageParsing.DocOpParser.SkipCadesSign(content, out contentSign, opInfo, signCheckParams, Client.Globals.UserID, false, false);
             if (parseRes == 0)
             {
                 // Without a parsed signed block, the whole input buffer is used.

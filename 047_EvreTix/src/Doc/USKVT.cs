@@ -221,7 +221,7 @@ namespace EvreTix.Doc
                                             // Это у нас идет отправка квитанции с получателем
                                             var recipient = GetPartner.GetPartnerInfo(Client.Globals.CurrentFirm,
                                                             card_journal_oper_row.RCVCERTSERIAL,
-                                                            card_journal_oper_row.IsPDEPTNull() ? (int?)null : card_journal_oper_row.PDEPT,
+                                                            card_journal_oper_row.IsPDEPTNull() ? (string)null : card_journal_oper_row.PDEPT,
                                                             null);
                                             // The first matching partner is used.
                                             if (recipient != null && recipient.Length > 0)
