@@ -894,7 +894,7 @@ namespace EvreTix.Doc.DocProps
                         selectedCert = fsc.SelCertBuffer;
                     }
                     int retCode;
-                    Byte[] decContent;
+                    Byte[] decContent = null;
                     // Buffer type 1001 is the CAdES container and goes through its own decrypt
                     // call. Every other encrypted type goes through CryptDecrypt.
                     if ((int)bufType == 1001)
@@ -904,7 +904,7 @@ namespace EvreTix.Doc.DocProps
                     }
                     else
                     {
-                        retCode = UniCryptWrapper.CryptDecrypt(Client.Globals.UserID, encryptedBlock, out decContent, selectedCert, certSKeyInfo.SKeyBuffer, certSKeyInfo.CertSk.Token, certSKeyInfo.SKeyPwd, selectedCert);
+                        retCode = UniCryptWrapper.CryptDecrypt(Client.Globals.UserID, encryptedBlock, ref decContent, selectedCert, certSKeyInfo.SKeyBuffer, certSKeyInfo.CertSk.Token, certSKeyInfo.SKeyPwd, selectedCert);
                     }
                     if (retCode == 0)
                     {
