@@ -48,6 +48,12 @@ namespace ZvitInterface
 			Pwd = pwd;
 		}
 
+		/// <summary>A certificate of the register whose key is not read yet (SkLoader's preloaded certificates).</summary>
+		public CertSk(CertDS.CERTIFRow certRow)
+			: this(certRow, (byte[])null, null)
+		{
+		}
+
 		/// <summary>The key of a certificate of the register that stays on a key device.</summary>
 		public CertSk(CertDS.CERTIFRow certRow, ZvitInterface.UniCrypt.UADongleId token, string pwd)
 			: this(certRow, (byte[])null, pwd)

@@ -195,5 +195,34 @@ namespace ZvitInterface
 			}
 			ObjHelper.GetReps.SaveDocSignImages(orgCode, cardCode, null, signCertList, false, 2);
 		}
+
+		/// <summary>The signer of a stage named by its role, as the props tab lists the signatures still missing.</summary>
+		public static string SignerName(DocSignState state)
+		{
+			switch (state)
+			{
+				case DocSignState.Director: return "директор";
+				case DocSignState.Buh:
+				case DocSignState.Accountant: return "бухгалтер";
+				case DocSignState.Stamp: return "печатка";
+				case DocSignState.Employee: return "співробітник";
+				case DocSignState.Reader:
+				case DocSignState.Other:
+				case DocSignState.ControllerIncToSign: return "відповідальна особа";
+				default: return state.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Whether the document's signing row holds every signature that the organisation's signing settings for the
+		/// subsystem ask for: its count of signatures (SIGNNUM) reaches the settings' stages; never with no row.
+		/// </summary>
+		public static bool IsAllSignMake(long idOrg, RepDS.DOCSIGNRow signRow, ZFormPartSubSys subSys)
+		{
+			if (signRow == null || signRow.IsSIGNNUMNull())
+				return false;
+			SignInfo[] stages = ObjHelper.SignSettings.GetSignInfoList(idOrg, subSys);
+			return signRow.SIGNNUM >= (stages == null ? 0 : stages.Length);
+		}
 	}
 }

@@ -142,5 +142,7 @@ namespace ZvitInterface
 		/// <summary>Exports the invoices to SAP's files (by the chosen fields, file type, code page, FoxPro or Excel 97-2003
 		/// format): the files of each group of forms, stored in the server's temporary store.</summary>
 		System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<ZvitInterface.ExpSAPFileInfo>> ExportSAPInfo(System.Collections.Generic.List<long> cardCodes, ZvitInterface.FileExtExpSAPType fileType, System.Collections.Generic.List<ZvitInterface.ExpSapInfo> lstExpInfo, ZvitInterface.CodePage codePage, bool useFoxProFormat, bool bVer97_2003);
+		/// <summary>The card of the tax service's risk answer to the firm's tax invoice of the card; 0 when there is none.</summary>
+		long SeekRiskAnswerByNakl(long naklCardCode, long firmCode);
 	}
 }

@@ -679,5 +679,14 @@ namespace ZvitInterface
 		/// <summary>The form that takes an older excise form's place: the same form, while no older excise form is known.</summary>
 		public static int GetNewExciseFormCodes(int formCode) { return formCode; }
 		public static string GetNewExciseCharCodes(string charCode) { return charCode; }
+
+		/// <summary>
+		/// The subsystem whose rights govern a tax document of the form (the props tab's invoice actions): excise
+		/// invoices the excise flow's, every other the tax invoices' flow (as CustomizedLicBehaviour picks them).
+		/// </summary>
+		public static SubSystems GetSubSystem(long formCode)
+		{
+			return IsExciseForm(formCode) ? SubSystems.DocFlowExcise : SubSystems.DocFlowNakl;
+		}
 	}
 }

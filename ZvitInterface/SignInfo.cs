@@ -53,5 +53,11 @@ namespace ZvitInterface
 					return true;
 			return false;
 		}
+
+		/// <summary>What a stage asks of its signer, put before the signer's name: an approval or a signature.</summary>
+		public static string GetStatePfx(DocSignState state)
+		{
+			return state == DocSignState.ControllerIncToSign || state == DocSignState.Reader ? "погодження " : "підпис ";
+		}
 	}
 }

@@ -53,12 +53,12 @@ namespace ZvitShared.Resource
 
 		public static string MoveToTrashAction
 		{
-			get { return "Перемістити до кошика"; }
+			get { return "<a href=\"MoveToTrash\">Перемістити до кошика</a>"; }
 		}
 
 		public static string RestoreFromTrashAction
 		{
-			get { return "Відновити з кошика"; }
+			get { return "<a href=\"RestoreFromTrash\">Відновити з кошика</a>"; }
 		}
 
 		public static string HasAutoEdition
@@ -76,6 +76,246 @@ namespace ZvitShared.Resource
 		public static string DiscussAction
 		{
 			get { return "Відмовити з коментарем"; }
+		}
+
+		public static string AcceptActionSev
+		{
+			get { return "<a href=\"Accept\">Погодити договір</a>"; }
+		}
+
+		public static string AcceptPctAction
+		{
+			get { return "<a href=\"Accept\">Погодити договір</a>"; }
+		}
+
+		public static string AcceptPctAction1
+		{
+			get { return "<a href=\"Accept\">Погодити договір</a>"; }
+		}
+
+		public static string ApproveAction
+		{
+			get { return "<a href=\"Approve\">Погодити документ</a>"; }
+		}
+
+		public static string ApproveIncoming
+		{
+			get { return "<a href=\"Approve\">Погодити вхідний документ</a>"; }
+		}
+
+		public static string ArchivePctAction
+		{
+			get { return "<a href=\"Archive\">Перемістити договір до архіву</a>"; }
+		}
+
+		public static string CancelAction
+		{
+			get { return "<a href=\"Cancel\">Анулювати документ</a>"; }
+		}
+
+		public static string CreateAnswerSev
+		{
+			get { return "<a href=\"CreateAnswerSev\">Створити відповідь</a>"; }
+		}
+
+		public static string DiscussActionSev
+		{
+			get { return "<a href=\"Discuss\">Відмовити з коментарем</a>"; }
+		}
+
+		public static string DiscussPctAction
+		{
+			get { return "<a href=\"Discuss\">Повернути договір з коментарем</a>"; }
+		}
+
+		public static string EditAction
+		{
+			get { return "<a href=\"Edit\">Редагувати документ</a>"; }
+		}
+
+		public static string EditPctAction
+		{
+			get { return "<a href=\"Edit\">Редагувати договір</a>"; }
+		}
+
+		public static string EditRevisionAction
+		{
+			get { return "<a href=\"Edit\">Створити нову редакцію документа</a>"; }
+		}
+
+		public static string EditRevisionPctAction
+		{
+			get { return "<a href=\"Edit\">Створити нову редакцію договору</a>"; }
+		}
+
+		public static string ExecutedPctAction
+		{
+			get { return "<a href=\"SetExecuted\">Договір виконано</a>"; }
+		}
+
+		public static string ForSignAction
+		{
+			get { return "<a href=\"ToSign\">Передати на підпис</a>"; }
+		}
+
+		public static string ForSignPctAction
+		{
+			get { return "<a href=\"ToSign\">Передати договір на підпис</a>"; }
+		}
+
+		public static string OpenAction
+		{
+			get { return "<a href=\"Open\">Відкрити документ</a>"; }
+		}
+
+		public static string OpenPctAction
+		{
+			get { return "<a href=\"Open\">Відкрити договір</a>"; }
+		}
+
+		public static string RespAction
+		{
+			get { return "<a href=\"Approve\">Надати відповідь</a>"; }
+		}
+
+		public static string RespHrefAction
+		{
+			get { return "<a href=\"ApproveHref\">Надіслати посилання для відповіді</a>"; }
+		}
+
+		public static string RevokedPctAction
+		{
+			get { return "<a href=\"SetRevoked\">Відкликати договір</a>"; }
+		}
+
+		public static string SendAction
+		{
+			get { return "<a href=\"Send\">Відправити документ</a>"; }
+		}
+
+		public static string SendPctAction
+		{
+			get { return "<a href=\"Send\">Відправити договір контрагенту</a>"; }
+		}
+
+		public static string SignAction
+		{
+			get { return "<a href=\"Sign\">Підписати документ</a>"; }
+		}
+
+		public static string SignHrefAction
+		{
+			get { return "<a href=\"SignHref\">Надіслати посилання для підписання</a>"; }
+		}
+
+		public static string SignPctAction
+		{
+			get { return "<a href=\"Sign\">Підписати договір</a>"; }
+		}
+
+		public static string TerminatedPctAction
+		{
+			get { return "<a href=\"SetTerminated\">Розірвати договір</a>"; }
+		}
+
+		public static string DocRevoked
+		{
+			get { return "Документ відкликано"; }
+		}
+
+		public static string TitleAccepted
+		{
+			get { return "Документ прийнято"; }
+		}
+
+		public static string TitleArchive
+		{
+			get { return "Документ в архіві"; }
+		}
+
+		public static string TitleCanceled
+		{
+			get { return "Документ анульовано"; }
+		}
+
+		public static string TitleChecked
+		{
+			get { return "Документ перевірено"; }
+		}
+
+		public static string TitleDelivered
+		{
+			get { return "Документ доставлено"; }
+		}
+
+		public static string TitleForAnybodyNotStampSign
+		{
+			get { return "Документ очікує на підпис"; }
+		}
+
+		public static string TitleForBuhSign
+		{
+			get { return "Документ очікує на підпис бухгалтера"; }
+		}
+
+		public static string TitleForDirSign
+		{
+			get { return "Документ очікує на підпис керівника"; }
+		}
+
+		public static string TitleForEmplSign
+		{
+			get { return "Документ очікує на підпис співробітника"; }
+		}
+
+		public static string TitleForResponse
+		{
+			get { return "Документ очікує на відповідь"; }
+		}
+
+		public static string TitleForStampSign
+		{
+			get { return "Документ очікує на підпис печаткою"; }
+		}
+
+		public static string TitleImported
+		{
+			get { return "Документ імпортовано"; }
+		}
+
+		public static string TitleNew
+		{
+			get { return "Новий документ"; }
+		}
+
+		public static string TitleReceived
+		{
+			get { return "Документ отримано"; }
+		}
+
+		public static string TitleRejected
+		{
+			get { return "Документ відхилено"; }
+		}
+
+		public static string TitleReturned
+		{
+			get { return "Документ повернуто"; }
+		}
+
+		public static string TitleSent
+		{
+			get { return "Документ відправлено"; }
+		}
+
+		public static string TitleSigned
+		{
+			get { return "Документ підписано"; }
+		}
+
+		public static string TitleTryCancel
+		{
+			get { return "Документ очікує на анулювання"; }
 		}
 	}
 }

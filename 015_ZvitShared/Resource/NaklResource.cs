@@ -554,5 +554,310 @@ namespace ZvitShared.Resource
 		{
 			get { return "Виправте документ та надішліть повторно"; }
 		}
+
+		public static string ActChecked
+		{
+			get { return "<a href=\"Sign\">Підписати документ</a>"; }
+		}
+
+		public static string ActChecked2
+		{
+			get { return "<a href=\"Sign\">Підписати документ</a>"; }
+		}
+
+		public static string ActDelivered
+		{
+			get { return "Очікуйте на реєстрацію документа в ЄРПН."; }
+		}
+
+		public static string ActError
+		{
+			get { return "Виправте помилки в документі та перевірте його знову."; }
+		}
+
+		public static string ActForBuhSign
+		{
+			get { return "<a href=\"Sign\">Підписати документ ЕП бухгалтера</a>"; }
+		}
+
+		public static string ActForDirSign
+		{
+			get { return "<a href=\"Sign\">Підписати документ ЕП керівника</a>"; }
+		}
+
+		public static string ActForEmployeeSign
+		{
+			get { return "<a href=\"Sign\">Підписати документ ЕП співробітника</a>"; }
+		}
+
+		public static string ActForStampSign
+		{
+			get { return "<a href=\"Sign\">Підписати документ ЕП печатки</a>"; }
+		}
+
+		public static string ActForVOSign
+		{
+			get { return "<a href=\"Sign\">Підписати документ ЕП відповідальної особи</a>"; }
+		}
+
+		public static string ActImported
+		{
+			get { return "Перевірте імпортований документ."; }
+		}
+
+		public static string ActSaveSignedDocGov
+		{
+			get { return "Збережіть підписаний документ для подання до ДПС."; }
+		}
+
+		public static string ActSendPartner
+		{
+			get { return "<a href=\"Send\">Відправити документ контрагенту</a>"; }
+		}
+
+		public static string ActSendPartnerAgain
+		{
+			get { return "<a href=\"SendAgain\">Відправити документ контрагенту повторно</a>"; }
+		}
+
+		public static string ActSent
+		{
+			get { return "Очікуйте на квитанцію."; }
+		}
+
+		public static string ActSent2
+		{
+			get { return "Очікуйте на квитанцію від ДПС."; }
+		}
+
+		public static string ActSent3
+		{
+			get { return "Очікуйте на відповідь контрагента."; }
+		}
+
+		public static string ActSetNaklEditForReSend
+		{
+			get { return "<a href=\"SetEditForReSent\">Повернути документ на редагування для повторної відправки</a>"; }
+		}
+
+		public static string ActSignAddAnybody
+		{
+			get { return "<a href=\"SignAddAnybody\">Додати підпис</a>"; }
+		}
+
+		public static string ActSigned
+		{
+			get { return "<a href=\"Send\">Відправити документ</a>"; }
+		}
+
+		public static string ActSigned2
+		{
+			get { return "<a href=\"Send\">Відправити документ до ДПС</a>"; }
+		}
+
+		public static string ActSigned3
+		{
+			get { return "<a href=\"Send\">Відправити документ контрагенту</a>"; }
+		}
+
+		public static string ActUnarchiveSendDpa
+		{
+			get { return "Поверніть документ з архіву, щоб відправити його до ДПС."; }
+		}
+
+		public static string ActionArchive2
+		{
+			get { return "Документ в архіві, дії відсутні."; }
+		}
+
+		public static string ActionImportedCanERP
+		{
+			get { return "Документ імпортовано; його можна зареєструвати в ЄРПН."; }
+		}
+
+		public static string OpenERPNExtraction
+		{
+			get { return "Відкрийте витяг з ЄРПН."; }
+		}
+
+		public static string OpenZvit
+		{
+			get { return "<a href=\"Open\">Відкрити документ</a>"; }
+		}
+
+		public static string ActAcceptedByPartner
+		{
+			get { return "Документ прийнято контрагентом."; }
+		}
+
+		public static string ActAcepted1
+		{
+			get { return "Документ прийнято."; }
+		}
+
+		public static string ActChecked1
+		{
+			get { return "Документ перевірено, помилок немає."; }
+		}
+
+		public static string ActError1
+		{
+			get { return "Документ містить помилки."; }
+		}
+
+		public static string ActForBuhSign1
+		{
+			get { return "Документ очікує на підпис бухгалтера."; }
+		}
+
+		public static string ActForDirSign1
+		{
+			get { return "Документ очікує на підпис керівника."; }
+		}
+
+		public static string ActForEmployeeSign1
+		{
+			get { return "Документ очікує на підпис співробітника."; }
+		}
+
+		public static string ActForStampSign1
+		{
+			get { return "Документ очікує на підпис печаткою."; }
+		}
+
+		public static string ActForVOSign1
+		{
+			get { return "Документ очікує на підпис відповідальної особи."; }
+		}
+
+		public static string ActImported1
+		{
+			get { return "Документ імпортовано."; }
+		}
+
+		public static string ActNeedSendToGov
+		{
+			get { return "Документ потрібно відправити на реєстрацію до ДПС."; }
+		}
+
+		public static string ActNeedSendToGovExcise
+		{
+			get { return "Акцизну накладну потрібно відправити на реєстрацію до ДПС."; }
+		}
+
+		public static string ActNeedSendToGovWaybill
+		{
+			get { return "Накладну потрібно відправити до ДПС."; }
+		}
+
+		public static string ActNeedSentToPartnerForRegister
+		{
+			get { return "Документ потрібно відправити контрагенту для реєстрації."; }
+		}
+
+		public static string ActNeedSentToPartnerRegistered
+		{
+			get { return "Зареєстрований документ потрібно відправити контрагенту."; }
+		}
+
+		public static string ActNeedToCheckWithGov
+		{
+			get { return "Перевірте реєстрацію документа в ДПС."; }
+		}
+
+		public static string ActNeedToCheckWithGovExcise
+		{
+			get { return "Перевірте реєстрацію акцизної накладної в ДПС."; }
+		}
+
+		public static string ActProcessingEnded
+		{
+			get { return "Обробку документа завершено."; }
+		}
+
+		public static string ActReceived2
+		{
+			get { return "Документ отримано від контрагента."; }
+		}
+
+		public static string ActRegisteredGov
+		{
+			get { return "Документ зареєстровано в ЄРПН."; }
+		}
+
+		public static string ActRegisteredGovExcise
+		{
+			get { return "Акцизну накладну зареєстровано в ДПС."; }
+		}
+
+		public static string ActRejectedByGov
+		{
+			get { return "ДПС відмовила в реєстрації документа."; }
+		}
+
+		public static string ActReturnedExplanationIncoming
+		{
+			get { return "Контрагент повернув документ з поясненням."; }
+		}
+
+		public static string ActReturnedPartner
+		{
+			get { return "Документ повернуто контрагентом."; }
+		}
+
+		public static string ActReturnedPartnerIncoming
+		{
+			get { return "Документ повернуто контрагенту."; }
+		}
+
+		public static string ActReturnedPartnerWithRegGov
+		{
+			get { return "Документ повернуто контрагентом після реєстрації в ЄРПН."; }
+		}
+
+		public static string ActReturnedPartnerWithoutRegGov
+		{
+			get { return "Документ повернуто контрагентом без реєстрації в ЄРПН."; }
+		}
+
+		public static string ActSent1
+		{
+			get { return "Документ відправлено ({0})."; }
+		}
+
+		public static string ActSent1ToGov
+		{
+			get { return "Документ відправлено до ДПС ({0})."; }
+		}
+
+		public static string ActSigned1
+		{
+			get { return "Документ підписано."; }
+		}
+
+		public static string ActSuggestionToSendToPartner
+		{
+			get { return "Документ можна відправити контрагенту."; }
+		}
+
+		public static string ActionArchive
+		{
+			get { return "Документ в архіві."; }
+		}
+
+		public static string ActionImported2
+		{
+			get { return "Документ імпортовано з іншої системи."; }
+		}
+
+		public static string CptAdd2DocFromOtherSystem
+		{
+			get { return "Розрахунок коригування отримано з іншої системи."; }
+		}
+
+		public static string CptPNDocFromOtherSystem
+		{
+			get { return "Податкову накладну отримано з іншої системи."; }
+		}
 	}
 }

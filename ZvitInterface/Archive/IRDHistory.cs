@@ -23,5 +23,7 @@ namespace ZvitInterface.Archive
 		int GetAutoArchivePeriod(long currentFirm);
 		System.DateTime GetMinPeriodDate(long currentFirm);
 		System.Data.DataTable GetCardCodesByParentDocId(long parentDocId);
+		/// <summary>The identifier of the archive that holds the document (the props tab names it for an archived document).</summary>
+		string GetARCH_IDENTForDocument(long cardCode);
 	}
 }

@@ -2,7 +2,8 @@ namespace ZvitInterface.Doc
 {
 	/// <summary>
 	/// Texts of the document editor's actions and captions. The first commit holds no texts for them; each text is the plain wording of its name,
-	/// with the places that the callers' string.Format fills.
+	/// with the places that the callers' string.Format fills. BR and DOT are the line break and the bullet of the
+	/// formatted action text (PossibleActionsPreparer drops "<br/>" to tell an empty one).
 	/// </summary>
 	public static class DocEditAction
 	{
@@ -13,7 +14,7 @@ namespace ZvitInterface.Doc
 
 		public static string BR
 		{
-			get { return "Br"; }
+			get { return "<br/>"; }
 		}
 
 		public static string CertReqTitle
@@ -58,7 +59,7 @@ namespace ZvitInterface.Doc
 
 		public static string DOT
 		{
-			get { return "Dot"; }
+			get { return "• "; }
 		}
 
 		public static string DocArchived
@@ -333,7 +334,7 @@ namespace ZvitInterface.Doc
 
 		public static string SingleBR
 		{
-			get { return "Single br"; }
+			get { return "<br/>"; }
 		}
 
 		public static string TitleAccepted

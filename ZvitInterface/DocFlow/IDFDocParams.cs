@@ -13,5 +13,7 @@ namespace ZvitInterface.DocFlow
 		System.Collections.Generic.Dictionary<int, string> GetSprValues(string p1, long currentFirmResolved);
 		void SaveLimitTable(object currentFirm, object p2);
 		void SaveNNXchgMode(object currentFirm, ZvitInterface.DocFlow.NNXchgMode xchgMode);
+		/// <summary>The registration state (in the tax service's register) of the document of the card.</summary>
+		ZvitInterface.DocFlow.RIStatus GetDocRiStatus(long cardCode);
 	}
 }

@@ -8,12 +8,15 @@ namespace ZvitInterface.RTFDoc
 	/// <summary>
 	/// What a document's template says of the document: its code, its route sides (a multi-sided template: the
 	/// attributes doc_Multisided and doc_TTNsides, the sides' EDRPOU and department fields), whether it has a check
-	/// script, and its fields that name the document's signers (the designer's SignerField and PartnerSignerField).
+	/// script, whether it forbids new editions, and its fields that name the document's signers (the designer's
+	/// SignerField and PartnerSignerField).
 	/// </summary>
 	public class RTFTemplate
 	{
 		public string Charcode;
 		public bool HasMultiSides;
+		/// <summary>The template forbids new editions of its documents (its attribute doc_ForbidEdition).</summary>
+		public bool HasForbidEdition;
 		public int DocRouteSides;
 		public List<DocRouteSide> Sides = new List<DocRouteSide>();
 		public bool HasCheckScript;
@@ -36,6 +39,7 @@ namespace ZvitInterface.RTFDoc
 			for (int i = 0; i < Math.Max(edrpous.Count, depts.Count); i++)
 				Sides.Add(new DocRouteSide { SideEDRPOU = i < edrpous.Count ? edrpous[i] : null, SideDept = i < depts.Count ? depts[i] : null });
 			HasMultiSides = multisided || sides > 0;
+			HasForbidEdition = attrs != null && attrs.TryGetValue("doc_ForbidEdition", out value) && string.Equals(value, "true", StringComparison.OrdinalIgnoreCase);
 			DocRouteSides = sides > 0 ? sides : Sides.Count;
 			HasCheckScript = tmpl.GlbCheckItem != null && tmpl.GlbCheckItem.Count > 0;
 			AddFields(tmpl.Properties);

@@ -9,6 +9,8 @@ namespace ZvitInterface.UniCrypt
 		public bool UseNamedKeys;
 		public string TokenSerialNumber;
 		public string TokenLabel;
+		/// <summary>The name of the device's provider (the token information's), as the key loader logs it.</summary>
+		public string ProviderName;
 
 		/// <summary>
 		/// The id of the device a token information describes.
@@ -19,6 +21,7 @@ namespace ZvitInterface.UniCrypt
 			{
 				TokenSerialNumber = info.TokenSerialNumber,
 				TokenLabel = info.TokenLabel,
+				ProviderName = info.ProviderName,
 				IsDepository = (info.SlotFlags & UADonglesTokenInfo.SlotFlagsEnum.UADONGLES_SLOT_FLG_DEPOSITORY) != 0,
 				UseNamedKeys = info.UseNamedKeys()
 			};

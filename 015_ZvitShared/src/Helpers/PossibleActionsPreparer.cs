@@ -1172,7 +1172,7 @@ namespace ZvitShared.Helpers
             if (route == RTFDocRoute.Income && propDocData != null)
             {
                 bool reject = false;
-                SignInfo[] signArr = ObjHelper.GetReps.GetDocSignInfoQueue(propDocData.FCardCode, context.FirmCode, RTFDocumentSignersSide.Donor, ref reject);
+                SignInfo[] signArr = ObjHelper.GetReps.GetDocSignInfoQueue(propDocData.FCardCode, context.FirmCode, RTFDocumentSignersSide.Donor, out reject);
                 // Lists the partner's required signature set, joined with hyphens, before an
                 // incoming document is approved.
                 if (reject && signArr != null && signArr.Length != 0 && propDocData.FDocSendStt != DocSendStt.Accepted && propDocData.FDocSendStt != DocSendStt.Returned)
@@ -1808,7 +1808,7 @@ namespace ZvitShared.Helpers
                 FillNaklTabActionIn(context, propDocData, route, ERPAvailable, forOpenedDoc, labelSrc, labelState);
             }
 
-            if (ObjHelper.GetReps.GetURExtraction(propDocData.FCardCode, propDocData.FormCode, NaklFunction.IsCoveringForm(propDocData.FormCode), ref extractionCount) > 0)
+            if (ObjHelper.GetReps.GetURExtraction(propDocData.FCardCode, propDocData.FormCode, NaklFunction.IsCoveringForm(propDocData.FormCode), out extractionCount) > 0)
             {
                 // Avoids doubling the line break before the extraction link when the text already
                 // ends with one.
@@ -2638,8 +2638,8 @@ namespace ZvitShared.Helpers
             string goOperStates = reps.GetCardOperNotes(propDocData.FCardCode, DocSendStt.SentPacket);
             if (!string.IsNullOrEmpty(goOperStates))
             {
-                string dummy1, dummy2;
-                DocPropsHelperCom.CheckParseOperNotes(goOperStates, out dummy1, out dummy2, out goOperStates);
+                string dummy1 = null, dummy2 = null;
+                DocPropsHelperCom.CheckParseOperNotes(goOperStates, ref dummy1, ref dummy2, ref goOperStates);
 
                 if (!string.IsNullOrEmpty(goOperStates))
                 {

@@ -272,7 +272,7 @@ namespace ZvitShared.Helpers
                                     else
                                     {
                                         UADonglesKeyInfo[] keys = null;
-                                        if (UniCryptWrapper.Dongles_EnumTokenKeys(tokenID, ref keys) == 0 && keys != null)
+                                        if (UniCryptWrapper.Dongles_EnumTokenKeys(tokenID, out keys) == 0 && keys != null)
                                         {
                                             foreach (UADonglesKeyInfo key in keys)
                                             {
@@ -424,7 +424,7 @@ namespace ZvitShared.Helpers
                                 {
                                     if (tk.Keys == null)
                                     {
-                                        if (UniCryptWrapper.Dongles_EnumTokenKeys(tokenID, ref keyInfos) != 0 || keyInfos == null)
+                                        if (UniCryptWrapper.Dongles_EnumTokenKeys(tokenID, out keyInfos) != 0 || keyInfos == null)
                                             continue;
                                         tk.Keys = keyInfos;
                                     }
