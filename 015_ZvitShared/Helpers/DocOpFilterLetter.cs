@@ -4,9 +4,9 @@ using ZvitInterface.RTFDoc;
 namespace ZvitShared.Helpers
 {
 	/// <summary>
-	/// The actions' preparer's default rule for letters (the documents of the letters' group). No file shows what a
-	/// letter's own actions are, so it claims no document and the general rules stand (thin evidence: its name and its
-	/// place among the default filters only).
+	/// The fallback rule PossibleActionsPreparer asks after the view's own for a letter. No file of the first commit
+	/// shows what a letter's actions are, so it handles no document and the general rules stand (thin evidence: its
+	/// name and its place among the fallbacks).
 	/// </summary>
 	public class DocOpFilterLetter : IRTFDocOperFilter
 	{

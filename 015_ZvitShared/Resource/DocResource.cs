@@ -53,12 +53,12 @@ namespace ZvitShared.Resource
 
 		public static string MoveToTrashAction
 		{
-			get { return "Перемістити до кошика"; }
+			get { return "<a href=\"MoveToTrash\">Перемістити до кошика</a>"; }
 		}
 
 		public static string RestoreFromTrashAction
 		{
-			get { return "Відновити з кошика"; }
+			get { return "<a href=\"RestoreFromTrash\">Відновити з кошика</a>"; }
 		}
 
 		public static string HasAutoEdition
@@ -78,150 +78,149 @@ namespace ZvitShared.Resource
 			get { return "Відмовити з коментарем"; }
 		}
 
-		// The documents' actions and states as the actions' preparer (PossibleActionsPreparer) writes them.
 		public static string AcceptActionSev
 		{
-			get { return "Прийняти документ СЕВ ОВВ"; }
+			get { return "<a href=\"Accept\">Погодити договір</a>"; }
 		}
 
 		public static string AcceptPctAction
 		{
-			get { return "Погодити договір"; }
+			get { return "<a href=\"Accept\">Погодити договір</a>"; }
 		}
 
 		public static string AcceptPctAction1
 		{
-			get { return "Погодити"; }
+			get { return "<a href=\"Accept\">Погодити договір</a>"; }
 		}
 
 		public static string ApproveAction
 		{
-			get { return "Погодити документ"; }
+			get { return "<a href=\"Approve\">Погодити документ</a>"; }
 		}
 
 		public static string ApproveIncoming
 		{
-			get { return "Погодити вхідний документ"; }
+			get { return "<a href=\"Approve\">Погодити вхідний документ</a>"; }
 		}
 
 		public static string ArchivePctAction
 		{
-			get { return "Перемістити договір до архіву"; }
+			get { return "<a href=\"Archive\">Перемістити договір до архіву</a>"; }
 		}
 
 		public static string CancelAction
 		{
-			get { return "Скасувати документ"; }
+			get { return "<a href=\"Cancel\">Анулювати документ</a>"; }
 		}
 
 		public static string CreateAnswerSev
 		{
-			get { return "Створити відповідь"; }
+			get { return "<a href=\"CreateAnswerSev\">Створити відповідь</a>"; }
 		}
 
 		public static string DiscussActionSev
 		{
-			get { return "Повернути документ СЕВ ОВВ з коментарем"; }
+			get { return "<a href=\"Discuss\">Відмовити з коментарем</a>"; }
 		}
 
 		public static string DiscussPctAction
 		{
-			get { return "Повернути договір на обговорення"; }
+			get { return "<a href=\"Discuss\">Повернути договір з коментарем</a>"; }
+		}
+
+		public static string EditAction
+		{
+			get { return "<a href=\"Edit\">Редагувати документ</a>"; }
+		}
+
+		public static string EditPctAction
+		{
+			get { return "<a href=\"Edit\">Редагувати договір</a>"; }
+		}
+
+		public static string EditRevisionAction
+		{
+			get { return "<a href=\"Edit\">Створити нову редакцію документа</a>"; }
+		}
+
+		public static string EditRevisionPctAction
+		{
+			get { return "<a href=\"Edit\">Створити нову редакцію договору</a>"; }
+		}
+
+		public static string ExecutedPctAction
+		{
+			get { return "<a href=\"SetExecuted\">Договір виконано</a>"; }
+		}
+
+		public static string ForSignAction
+		{
+			get { return "<a href=\"ToSign\">Передати на підпис</a>"; }
+		}
+
+		public static string ForSignPctAction
+		{
+			get { return "<a href=\"ToSign\">Передати договір на підпис</a>"; }
+		}
+
+		public static string OpenAction
+		{
+			get { return "<a href=\"Open\">Відкрити документ</a>"; }
+		}
+
+		public static string OpenPctAction
+		{
+			get { return "<a href=\"Open\">Відкрити договір</a>"; }
+		}
+
+		public static string RespAction
+		{
+			get { return "<a href=\"Approve\">Надати відповідь</a>"; }
+		}
+
+		public static string RespHrefAction
+		{
+			get { return "<a href=\"ApproveHref\">Надіслати посилання для відповіді</a>"; }
+		}
+
+		public static string RevokedPctAction
+		{
+			get { return "<a href=\"SetRevoked\">Відкликати договір</a>"; }
+		}
+
+		public static string SendAction
+		{
+			get { return "<a href=\"Send\">Відправити документ</a>"; }
+		}
+
+		public static string SendPctAction
+		{
+			get { return "<a href=\"Send\">Відправити договір контрагенту</a>"; }
+		}
+
+		public static string SignAction
+		{
+			get { return "<a href=\"Sign\">Підписати документ</a>"; }
+		}
+
+		public static string SignHrefAction
+		{
+			get { return "<a href=\"SignHref\">Надіслати посилання для підписання</a>"; }
+		}
+
+		public static string SignPctAction
+		{
+			get { return "<a href=\"Sign\">Підписати договір</a>"; }
+		}
+
+		public static string TerminatedPctAction
+		{
+			get { return "<a href=\"SetTerminated\">Розірвати договір</a>"; }
 		}
 
 		public static string DocRevoked
 		{
 			get { return "Документ відкликано"; }
-		}
-
-		public static string EditAction
-		{
-			get { return "Редагувати документ"; }
-		}
-
-		public static string EditPctAction
-		{
-			get { return "Редагувати договір"; }
-		}
-
-		public static string EditRevisionAction
-		{
-			get { return "Створити нову редакцію документа"; }
-		}
-
-		public static string EditRevisionPctAction
-		{
-			get { return "Створити нову редакцію договору"; }
-		}
-
-		public static string ExecutedPctAction
-		{
-			get { return "Договір виконано"; }
-		}
-
-		public static string ForSignAction
-		{
-			get { return "Передати на підпис"; }
-		}
-
-		public static string ForSignPctAction
-		{
-			get { return "Передати договір на підпис"; }
-		}
-
-		public static string OpenAction
-		{
-			get { return "Відкрити документ"; }
-		}
-
-		public static string OpenPctAction
-		{
-			get { return "Відкрити договір"; }
-		}
-
-		public static string RespAction
-		{
-			get { return "Погодити (відповідальна особа)"; }
-		}
-
-		public static string RespHrefAction
-		{
-			get { return "Надіслати посилання для погодження"; }
-		}
-
-		public static string RevokedPctAction
-		{
-			get { return "Договір відкликано"; }
-		}
-
-		public static string SendAction
-		{
-			get { return "Відправити документ"; }
-		}
-
-		public static string SendPctAction
-		{
-			get { return "Відправити договір"; }
-		}
-
-		public static string SignAction
-		{
-			get { return "Підписати документ"; }
-		}
-
-		public static string SignHrefAction
-		{
-			get { return "Надіслати посилання для підписання"; }
-		}
-
-		public static string SignPctAction
-		{
-			get { return "Підписати договір"; }
-		}
-
-		public static string TerminatedPctAction
-		{
-			get { return "Договір припинено"; }
 		}
 
 		public static string TitleAccepted
@@ -236,7 +235,7 @@ namespace ZvitShared.Resource
 
 		public static string TitleCanceled
 		{
-			get { return "Документ скасовано"; }
+			get { return "Документ анульовано"; }
 		}
 
 		public static string TitleChecked
@@ -251,32 +250,32 @@ namespace ZvitShared.Resource
 
 		public static string TitleForAnybodyNotStampSign
 		{
-			get { return "Документ очікує підпису"; }
+			get { return "Документ очікує на підпис"; }
 		}
 
 		public static string TitleForBuhSign
 		{
-			get { return "Документ очікує підпису бухгалтера"; }
+			get { return "Документ очікує на підпис бухгалтера"; }
 		}
 
 		public static string TitleForDirSign
 		{
-			get { return "Документ очікує підпису директора"; }
+			get { return "Документ очікує на підпис керівника"; }
 		}
 
 		public static string TitleForEmplSign
 		{
-			get { return "Документ очікує підпису співробітника"; }
+			get { return "Документ очікує на підпис співробітника"; }
 		}
 
 		public static string TitleForResponse
 		{
-			get { return "Документ очікує погодження"; }
+			get { return "Документ очікує на відповідь"; }
 		}
 
 		public static string TitleForStampSign
 		{
-			get { return "Документ очікує печатки підприємства"; }
+			get { return "Документ очікує на підпис печаткою"; }
 		}
 
 		public static string TitleImported
@@ -316,7 +315,7 @@ namespace ZvitShared.Resource
 
 		public static string TitleTryCancel
 		{
-			get { return "Документ очікує скасування"; }
+			get { return "Документ очікує на анулювання"; }
 		}
 	}
 }

@@ -1,14 +1,13 @@
 namespace ZvitInterface.RTFDoc
 {
 	/// <summary>
-	/// The internal state of a contract's document in its flow (PossibleActionsPreparer.UpdatePctMenuStatus offers its
-	/// actions by it): the extra states of a document being agreed, with bookmarks, sent, in progress, closed,
-	/// cancelled, refused, archived, a pattern, a break. No stored value shows the numbers: they follow in the order the
-	/// file first names them.
+	/// The stages of a contract (the contract workflow's documents) that PossibleActionsPreparer builds the contract's
+	/// menu for: in preparation, under signing, sent to the partner, in execution, closed (executed, cancelled,
+	/// refused), archived, received as a pattern for agreement; Extra_Rift an agreement broken off. The numbers are
+	/// this build's (no stored value shows them: the stage is read from the send state each time).
 	/// </summary>
 	public enum RtfDocStatus
 	{
-		Extra_Rift,
 		Extra,
 		Extra_Bookmarks,
 		Extra_Sent,
@@ -18,5 +17,6 @@ namespace ZvitInterface.RTFDoc
 		Extra_Refused,
 		Extra_Archive,
 		Extra_Pattern,
+		Extra_Rift,
 	}
 }
