@@ -104,18 +104,6 @@ namespace ZvitInterface
 		}
 
 		/// <summary>
-		/// Whether a signing row holds every signature the firm's sign queue for the subsystem asks (its SIGNNUM, the
-		/// signatures made, against the stages of CreateSignQueueList); false for no row.
-		/// </summary>
-		public static bool IsAllSignMake(long firmCode, ZvitData.RepDS.DOCSIGNRow signRow, ZFormPartSubSys subSystemType)
-		{
-			if (signRow == null || signRow.IsSIGNNUMNull())
-				return false;
-			SignInfo[] queue = CreateSignQueueList(firmCode, subSystemType);
-			return signRow.SIGNNUM >= (queue == null ? 0 : queue.Length);
-		}
-
-		/// <summary>
 		/// The picture (PNG) of a firm's stamp that has no image of its own: the firm's name and its EDRPOU code on two
 		/// lines, drawn as a signature's label is.
 		/// </summary>

@@ -9,8 +9,6 @@ namespace ZvitInterface
 		void AutoBindRNN(object currentFirm, object perDate, object perType, object rstType, object isCurrFirmJur, long fIDOrg_Orig, bool fakeRNN);
 		System.Data.DataSet BuildNNStatusDS();
 		bool CanSendDPAIncomingExciseInvoice(long fCardCode);
-		/// <summary>The card of the tax service's answer on the risk of an invoice, 0 when none (the invoice's actions offer to open it).</summary>
-		long SeekRiskAnswerByNakl(long cardCode, long firm);
 		void ChangeRSTTYPEAndFormCodeInRNN(decimal pImpFilesCardCode, object rstType, object dateBeg, object isCurrFirmJur, bool p5);
 		void ChangeWMDTYPE_STR_KM_ByCardcode(long currentCARDCODE, object isOutgoing, object rnn);
 		long CheckDocByFileName(string docFileName, long firmCode);

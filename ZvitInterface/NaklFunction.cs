@@ -693,13 +693,5 @@ namespace ZvitInterface
 		public static int GetNewExciseFormCodes(int formCode) { return formCode; }
 		public static string GetNewExciseCharCodes(string charCode) { return charCode; }
 
-		/// <summary>
-		/// The subsystem whose rights govern a tax document of the form (the props tab's invoice actions): excise
-		/// invoices the excise flow's, every other the tax invoices' flow (as CustomizedLicBehaviour picks them).
-		/// </summary>
-		public static SubSystems GetSubSystem(long formCode)
-		{
-			return IsExciseForm(formCode) ? SubSystems.DocFlowExcise : SubSystems.DocFlowNakl;
-		}
 	}
 }

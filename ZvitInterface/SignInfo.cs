@@ -37,16 +37,6 @@ namespace ZvitInterface
 			return string.IsNullOrEmpty(Name) ? Signers[index] : Name;
 		}
 
-		/// <summary>
-		/// The mark of a stage's kind put before its signer under the new rules of the document exchange: a visa
-		/// (dssSendOut, the steps the automatic visa covers, as the signing settings' tree tells them) or a signature.
-		/// Thin evidence: only its two callers, which put it before the signer's name.
-		/// </summary>
-		public static string GetStatePfx(DocSignState state)
-		{
-			return state == DocSignState.dssSendOut ? "Віза:" : "Підпис:";
-		}
-
 		/// <summary>Whether this sign stage is the given state.</summary>
 		public bool ContainsState(DocSignState state)
 		{

@@ -161,15 +161,6 @@ namespace ZvitShared.Helpers
 				ShowFirmParamsHandler(page);
 		}
 
-		/// <summary>While set, the menus of the document views stay as they are (RTFDocMenusShared changes none).</summary>
-		public bool MenuUpdateDisabled { get; set; }
-
-		/// <summary>
-		/// Whether the firm signs documents by a link sent to the signer (the props tab then offers the link's action
-		/// beside the signature); set by the host from the firm's settings.
-		/// </summary>
-		public bool SignHRefEnabled { get; set; }
-
 		/// <summary>
 		/// True while the context collects the blocks to send, ready for encryption, in ReadyForCryptDocs instead of
 		/// signing and sending them at once.

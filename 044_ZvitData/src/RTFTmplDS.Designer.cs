@@ -1024,7 +1024,6 @@ namespace ZvitData {
             private global::System.Data.DataColumn columnROUTEPOSITION;
             private global::System.Data.DataColumn columnCARDCODE;
             private global::System.Data.DataColumn columnDATA;
-            private global::System.Data.DataColumn columnPNAME;
 
             private global::System.Data.DataColumn columnPARTCODE;
 
@@ -1140,12 +1139,6 @@ namespace ZvitData {
             public global::System.Data.DataColumn DATAColumn {
                 get {
                     return this.columnDATA;
-                }
-            }
-
-            public global::System.Data.DataColumn PNAMEColumn {
-                get {
-                    return this.columnPNAME;
                 }
             }
 
@@ -1265,7 +1258,6 @@ namespace ZvitData {
                 this.columnROUTEPOSITION = base.Columns["ROUTEPOSITION"];
                 this.columnCARDCODE = base.Columns["CARDCODE"];
                 this.columnDATA = base.Columns["DATA"];
-                this.columnPNAME = base.Columns["PNAME"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnPCTPEXCFIO = base.Columns["PCTPEXCFIO"];
                 this.columnPSNDEDRPOU = base.Columns["PSNDEDRPOU"];
@@ -1301,8 +1293,6 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCARDCODE);
                 this.columnDATA = new global::System.Data.DataColumn("DATA", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDATA);
-                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPNAME);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
                 this.columnPCTPEXCFIO = new global::System.Data.DataColumn("PCTPEXCFIO", typeof(string), null, global::System.Data.MappingType.Element);
@@ -5076,25 +5066,6 @@ namespace ZvitData {
 
             public bool IsCARDCODENull() {
                 return this.IsNull(this.tableRDCARD.CARDCODEColumn);
-            }
-
-            /// <summary>The name of the primary side of the document's route (the partner it goes to or comes from).</summary>
-            public string PNAME {
-                get {
-                    try {
-                        return ((string)(this[this.tableRDCARD.PNAMEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDCARD\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARD.PNAMEColumn] = value;
-                }
-            }
-
-            public bool IsPNAMENull() {
-                return this.IsNull(this.tableRDCARD.PNAMEColumn);
             }
 
             public void SetCARDCODENull() {

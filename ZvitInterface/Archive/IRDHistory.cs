@@ -11,8 +11,6 @@ namespace ZvitInterface.Archive
 		void GetArchiveStatusAndPathByCode(long cardCode, ref string archivePath, ref int status);
 		string GetAutoArchivePath(object currentFirm);
 		string GetDOCIDFromCode(long cardCode);
-		/// <summary>The identifier of the archive an archived document went into (the archived document's caption shows it).</summary>
-		string GetARCH_IDENTForDocument(long cardCode);
 		string GetDocName(long p1);
 		ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> p1, System.DateTime? dtStart, System.DateTime? dtEnd);
 		System.Data.DataTable GetListArchives(object currentFirm);

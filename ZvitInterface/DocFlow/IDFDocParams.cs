@@ -9,8 +9,6 @@ namespace ZvitInterface.DocFlow
 		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFLimitXhgCodesSDocs> GetLimits(long idOrg);
 		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFSettSDoc> GetDFSett(long idOrg);
 		ZvitInterface.DocFlow.NNXchgMode GetNNXchgMode(object currentFirm);
-		/// <summary>The route information's state of the document in the flow (the actions' texts say by it what it waits for).</summary>
-		ZvitInterface.DocFlow.RIStatus GetDocRiStatus(long cardCode);
 		System.Collections.Generic.Dictionary<int, string> GetRIStatusNames();
 		System.Collections.Generic.Dictionary<int, string> GetSprValues(string p1, long currentFirmResolved);
 		void SaveLimitTable(object currentFirm, object p2);

@@ -15,8 +15,6 @@ namespace ZvitInterface.RTFDoc
 	{
 		public string Charcode;
 		public bool HasMultiSides;
-		/// <summary>The template forbids new editions of its documents (its attribute doc_ForbidEdition).</summary>
-		public bool HasForbidEdition;
 		public int DocRouteSides;
 		public List<DocRouteSide> Sides = new List<DocRouteSide>();
 		public bool HasCheckScript;
@@ -42,7 +40,6 @@ namespace ZvitInterface.RTFDoc
 			for (int i = 0; i < Math.Max(edrpous.Count, depts.Count); i++)
 				Sides.Add(new DocRouteSide { SideEDRPOU = i < edrpous.Count ? edrpous[i] : null, SideDept = i < depts.Count ? depts[i] : null });
 			HasMultiSides = multisided || sides > 0;
-			HasForbidEdition = attrs != null && attrs.TryGetValue("doc_ForbidEdition", out value) && string.Equals(value, "true", StringComparison.OrdinalIgnoreCase);
 			DocRouteSides = sides > 0 ? sides : Sides.Count;
 			HasCheckScript = tmpl.GlbCheckItem != null && tmpl.GlbCheckItem.Count > 0;
 			HasForbidEdition = attrs != null && attrs.TryGetValue("doc_forbidedition", out value) && value == "1";
