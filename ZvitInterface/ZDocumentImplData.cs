@@ -26,7 +26,7 @@ namespace ZvitInterface
 		public MELVILIA.Document.VisualDocument FDocument;
 		public string FDocumentName;
 		public ZvitInterface.DocStatus FStatus;
-		public ZvitInterface.RTFDoc.ZRTFTemplateImplData FTmpl;
+		public ZvitInterface.ZTemplateImplData FTmpl;
 		public int FormCode;
 		public System.Collections.Hashtable GlobalVar;
 		public byte[] HelpFileBuff;

@@ -8,8 +8,20 @@ namespace ZvitInterface
 	[Serializable]
 	public class ZTemplateImplData : IDisposable
 	{
+		public string AllNullFormatedValue;
+		public bool AllowSendWithError;
+		public string CharCode;
+		public bool DisableNegativeValues;
 		public string DocTemp;
+		public bool ExistsFileExt;
+		public bool ExistsHelpFields;
 		public ZvitData.TmplDS.FORMRow FTmplData;
+		public int FormPart;
+		public int FormPrtGrp;
+		public bool HasImages;
+		public string NullFormatedValue;
+		public string OwnerEDRPOU;
+		public ZvitInterface.ZFormPartSubSys SubSystemType;
 
 		/// <summary>
 		/// True for a form of the register of tax invoices (РНН), told by its character code as NaklFunction.IsRNNForm
@@ -39,7 +51,7 @@ namespace ZvitInterface
 		/// <summary>
 		/// Lets the template go: its row and text are dropped.
 		/// </summary>
-		public void Dispose()
+		public virtual void Dispose()
 		{
 			FTmplData = null;
 			DocTemp = null;

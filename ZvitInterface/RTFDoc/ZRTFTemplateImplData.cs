@@ -2,31 +2,20 @@ using System;
 
 namespace ZvitInterface.RTFDoc
 {
+	/// <summary>A primary document's template: the form template's members and the RTF template's own.</summary>
 	[Serializable]
-	public class ZRTFTemplateImplData : IDisposable
+	public class ZRTFTemplateImplData : ZTemplateImplData, IDisposable
 	{
-		public string AllNullFormatedValue;
-		public bool AllowSendWithError;
 		public string Caption;
-		public string CharCode;
 		public string Comment;
 		public object CrtDate;
 		public int CrtUser;
-		public bool DisableNegativeValues;
 		public string DocName;
-		public bool ExistsFileExt;
-		public bool ExistsHelpFields;
-		public ZvitData.TmplDS.FORMRow FTmplData;
-		public int FormPart;
-		public int FormPrtGrp;
 		public string GUID;
-		public bool HasImages;
 		public int IdGrp;
 		public bool Import;
 		public System.DateTime ModDate;
 		public int ModUser;
-		public string NullFormatedValue;
-		public string OwnerEDRPOU;
 		public string PartName;
 		public int PctOpType;
 		public int PctType;
@@ -37,7 +26,6 @@ namespace ZvitInterface.RTFDoc
 		public MELVILIA.Document.RTFDocument RtfDocTmpl;
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.ZRTFTemplateImplData> RtfDodTmplList;
 		public int SDocType;
-		public ZvitInterface.ZFormPartSubSys SubSystemType;
 		public ZvitData.RTFTmplDS TmplDS;
 		public ZvitData.RTFTmplDS.RDTMPLLINKSRow TmplLinkRow;
 		public bool isCopied;
@@ -74,13 +62,14 @@ namespace ZvitInterface.RTFDoc
 		}
 
 		/// <summary>Lets go of the template's document.</summary>
-		public void Dispose()
+		public override void Dispose()
 		{
 			if (RtfDocTmpl != null)
 			{
 				RtfDocTmpl.Dispose();
 				RtfDocTmpl = null;
 			}
+			base.Dispose();
 		}
 	}
 }
