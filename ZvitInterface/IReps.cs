@@ -417,6 +417,8 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm);
 		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> FindFormCodesInCmpl(string tableName, long currentFirm, string p3, bool findByCode, string findKeyText, short p6);
 		int GetAccountNDSSttForNakl(long cardCode, bool isInvoiceNakl);
+		/// <summary>The sums of the primary documents asked (their cards' total and VAT); a card with no total is left out.</summary>
+		System.Collections.Generic.List<ZvitInterface.RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes);
 		string GetCardSttName(int operType);
 		string GetSignsName(int subSystemType);
 		ZvitInterface.DocSendStt GetDocKvtStt(long fCardCode);

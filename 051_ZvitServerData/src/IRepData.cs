@@ -35,6 +35,7 @@ namespace ZvitServerData
         bool ExistsExchDocId(string exchDocId);
         bool SeekByExDocId(long idOrg, string exDocId, out long cardCode);
         string GetCardSttName(int sttCode);
+        List<RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes);
         DocJournalDS.CARDSENDSTTDataTable GetCardSttNames();
         List<string> GetDocSignActionNames(long cardCode);
         string GetDocIdByCardCode(long cardCode);

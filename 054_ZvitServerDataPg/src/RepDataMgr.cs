@@ -668,6 +668,33 @@ namespace ZvitServerDataPg
 			return String.Empty;
 		}
 
+		/// <summary>The cards' total (DOCSUM) and VAT (SUMPDV, none read as 0) of the primary documents asked that have a total.</summary>
+		public List<RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes)
+		{
+			List<RDAdditionalInfo> result = new List<RDAdditionalInfo>();
+			if (cardCodes == null || cardCodes.Length == 0)
+				return result;
+			using (NpgsqlConnection connection = DBConnect.NewConnect())
+			{
+				using (NpgsqlCommand command = connection.CreateCommand())
+				{
+					command.CommandText = "select CARDCODE, DOCSUM, SUMPDV from RDCARD where CARDCODE = any(:codes) and DOCSUM is not null";
+					command.Parameters.AddWithValue("codes", cardCodes);
+					using (NpgsqlDataReader reader = command.ExecuteReader(CommandBehavior.Default))
+					{
+						while (reader.Read())
+							result.Add(new RDAdditionalInfo
+							{
+								CardCode = reader.GetInt64(0),
+								AllSum = Convert.ToDecimal(reader.GetValue(1)),
+								SumPdv = reader.IsDBNull(2) ? 0m : Convert.ToDecimal(reader.GetValue(2))
+							});
+					}
+				}
+			}
+			return result;
+		}
+
 		public DocJournalDS.CARDSENDSTTDataTable GetCardSttNames()
 		{
 			using (NpgsqlConnection connection = DBConnect.NewConnect())

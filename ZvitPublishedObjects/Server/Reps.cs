@@ -2160,6 +2160,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		public System.Collections.Generic.List<ZvitInterface.RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes)
+		{
+			return Data.GetRDAdditionalInfo(cardCodes);
+		}
+
 		public string GetCardSttName(int operType)
 		{
 			return Data.GetCardSttName(operType);
