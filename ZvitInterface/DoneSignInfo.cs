@@ -59,6 +59,17 @@ namespace ZvitInterface
 			SignState = signState;
 		}
 
+		/// <summary>A signature read from a received message: the signer named by the signature's certificate.</summary>
+		public DoneSignInfo(ref ZvitInterface.UniCrypt.UAExtCertInfo cert, DocSignState signState)
+		{
+			SignState = signState;
+			SignerName = cert.Name;
+			Drfo = cert.DRFO;
+			EDRPOU = cert.EDRPOU;
+			PosName = cert.Title;
+			Serial = cert.serialNumber;
+		}
+
 		/// <summary>An approval at the signing stage (no key): the answer, who gave it and the comment.</summary>
 		public DoneSignInfo(DocSignState signState, DocSendStt response, string drfo, string signerName, string comment)
 		{

@@ -155,6 +155,13 @@ namespace ZvitShared.Helpers
 		/// </summary>
 		public bool CollectReadyForCryptBlocks { get; set; }
 
+		/// <summary>
+		/// The firm works in the new exchange of multi-sided documents (its own outgoing copies come back through the
+		/// mail and are told from the incoming by the sender's EDRPOU and department); the mail filters read it. Off
+		/// unless the context is told so.
+		/// </summary>
+		public bool NewSdoXchg { get; set; }
+
 		/// <summary>The blocks collected while CollectReadyForCryptBlocks is on.</summary>
 		public ReadyForCryptDocList ReadyForCryptDocs
 		{

@@ -119,6 +119,45 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>
+		/// The document's place in its route moved to the position a receipt names when it is further on; the place
+		/// the document stands at comes back.
+		/// </summary>
+		public static int UpdateCurrentRoutePosition(long cardCode, int position)
+		{
+			IRTFs rtfs = ObjHelper.GetRTFs;
+			int current = rtfs.GetCurrentPosition(cardCode);
+			if (position <= current)
+				return current;
+			rtfs.SetCurrentPosition(cardCode, position);
+			return position;
+		}
+
+		/// <summary>The route's sides of the document's template (EDRPOU and department, in the route's order).</summary>
+		public static List<DocRouteSide> GetSidesFromDocument(long cardCode)
+		{
+			RTFTemplate template = GetTemplateByCode(cardCode);
+			return template == null ? new List<DocRouteSide>() : template.Sides;
+		}
+
+		/// <summary>The route ends with the side at the position: the header says so, or no side stands after it.</summary>
+		public static bool IsRouteTerminated(List<DocRouteSide> sides, ZvitInterface.Mail.MailHeader header, int position)
+		{
+			if (header.GetValue(ZvitInterface.Mail.MailHeader.HeaderKeys.DocRouteTerminated, "0") == "1")
+				return true;
+			return position > -1 && position + 1 >= sides.Count;
+		}
+
+		/// <summary>The side after the position is this firm (its EDRPOU and department): the document comes to it to sign next.</summary>
+		public static bool ThisOrgNextInRoute(List<DocRouteSide> sides, int position, string edrpou, string dept)
+		{
+			int next = position + 1;
+			if (next < 0 || next >= sides.Count)
+				return false;
+			return string.Compare(sides[next].SideEDRPOU, edrpou, true) == 0
+				&& string.Compare(sides[next].SideDept ?? string.Empty, dept ?? string.Empty, true) == 0;
+		}
+
+		/// <summary>
 		/// The document goes to the partner for the first signature: the own side has not signed it (no signing row
 		/// of the card has a signature made, SIGNNUM above 0).
 		/// </summary>

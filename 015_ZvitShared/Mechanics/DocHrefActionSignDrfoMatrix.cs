@@ -18,12 +18,18 @@ namespace ZvitShared.Mechanics
         /// <summary>The action is done by the automatic processing, not by a person.</summary>
         public bool IsAutoProcessing { get; set; }
 
+        /// <summary>The signing level the action stands for (the signer's place in the queue: director, accountant, stamp ...).</summary>
+        public ZvitInterface.DocSignState SignState { get; set; }
+
         protected override void ReadXml(XmlElement element)
         {
             base.ReadXml(element);
             Drfo = element.GetAttribute("DRFO");
             SendEmail = element.GetAttribute("SENDEMAIL") == "1";
             IsAutoProcessing = element.GetAttribute("AUTOPROC") == "1";
+            int signState;
+            if (int.TryParse(element.GetAttribute("SIGNSTATE"), out signState))
+                SignState = (ZvitInterface.DocSignState)signState;
         }
 
         protected override void WriteXml(XmlElement element)
@@ -32,6 +38,7 @@ namespace ZvitShared.Mechanics
             element.SetAttribute("DRFO", Drfo ?? string.Empty);
             element.SetAttribute("SENDEMAIL", SendEmail ? "1" : "0");
             element.SetAttribute("AUTOPROC", IsAutoProcessing ? "1" : "0");
+            element.SetAttribute("SIGNSTATE", ((int)SignState).ToString());
         }
     }
 }

@@ -47,6 +47,15 @@ namespace ZvitShared.Mechanics
 		public List<DoneSignInfo> DoneSignList { get; } = new List<DoneSignInfo>();
 
 		/// <summary>Signs every signing row of the table through the stages its card's queue still lacks.</summary>
+		/// <summary>
+		/// Keeps when the next signer of the signing matrix (by the personal code) was given the document to sign, as
+		/// the server keeps the document's next send state.
+		/// </summary>
+		public static void UpdateNextSignSttDetails(long cardCode, long idOrg, string drfo, DateTime time)
+		{
+			ObjHelper.GetRTFs.SaveNextSignSttDetails(cardCode, idOrg, drfo, time);
+		}
+
 		public bool MakeAllSigns(RepDS.DOCSIGNDataTable docSignTable, SubSystems subSys, RTFDocumentSignersSide side)
 		{
 			var keys = new Dictionary<int, CertSk>();

@@ -57,6 +57,15 @@ namespace ZvitShared.MessageParsing
             return ParseOpBlock(block, is1C, new SignCheckParams(), -1L, out opInfo, ignoreBlockInfoText, skipRootCheck);
         }
 
+        /// <summary>
+        /// The receipt's block as the primary documents' mail filter reads it (the parameters named as it names them):
+        /// checked with the check's parameters, with no user's own settings; the file's size takes no part in it.
+        /// </summary>
+        public static byte[] ParseOpBlock(byte[] buff, bool isWeldanix, SignCheckParams oscp_vfp, int file_size, out OpInfo opItems)
+        {
+            return ParseOpBlock(buff, isWeldanix, oscp_vfp, 0, out opItems, false, false);
+        }
+
         public static byte[] ParseOpBlock(byte[] block, bool is1C, SignCheckParams signCheckParams, long userId, out OpInfo opInfo,
             bool ignoreBlockInfoText)
         {

@@ -66,6 +66,16 @@ namespace ZvitShared.Resource
 			get { return "Шаблон документа має ознаку автоматичного редагування, тому документ не можна прийняти."; }
 		}
 
+		/// <summary>
+		/// The receipt of a received primary document: {0} the sender's EDRPOU, {1} and {2} its author's name and
+		/// e-mail, {3} and {4} the receiver's EDRPOU and name, {5} when it was sent, {6} and {7} the date and time it
+		/// was received, {8} the template's code, {9} the document's name.
+		/// </summary>
+		public static string DocKvt1
+		{
+			get { return "Документ \"{9}\" ({8}), надісланий {5} відправником з кодом ЄДРПОУ {0} ({1}, {2}), отримано {6} о {7} одержувачем з кодом ЄДРПОУ {3} ({4})."; }
+		}
+
 		/// <summary>The action on a received document: accept it.</summary>
 		public static string AcceptAction
 		{

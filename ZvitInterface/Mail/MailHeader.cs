@@ -141,6 +141,17 @@ namespace ZvitInterface.Mail
 			SetValue(GetHeaderKeyName(key), value);
 		}
 
+		public void SetValue(HeaderKeys key, int value)
+		{
+			SetValue(GetHeaderKeyName(key), value.ToString(CultureInfo.InvariantCulture));
+		}
+
+		/// <summary>The header's values by name (names compare without case), as a filter reads a value the keys do not name.</summary>
+		public static explicit operator Dictionary<string, string>(MailHeader header)
+		{
+			return header == null ? null : new Dictionary<string, string>(header._Values, StringComparer.OrdinalIgnoreCase);
+		}
+
 		public void SetValue(string name, string value)
 		{
 			if (value == null)
@@ -520,6 +531,19 @@ namespace ZvitInterface.Mail
 			H_CLIENTTYPE,
 			SignNum,
 			OldCheckFlag,
+			OrigFileName,
+			OutId,
+			CharCode,
+			addresseeEDRPOU,
+			addresseeDepartmentName,
+			SenderAuthorName,
+			SenderAuthorEmail,
+			SendTime,
+			Sdo_Version,
+			Revocation_DocSignVersion,
+			DocRouteTerminated,
+			KVTTYPE,
+			RCARDCODE,
 		}
 
 		public enum KvtDocType

@@ -46,6 +46,8 @@ namespace ZvitInterface.RTFDoc
 		ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode);
 		string GetCharcodeByCardcode(long newCardCode);
 		int GetCurrentPosition(long cardCode);
+		/// <summary>The document's place in its route (RDCARD.ROUTEPOSITION) set to the position given.</summary>
+		void SetCurrentPosition(long cardCode, int position);
 		string GetDocName(decimal pImpFilesCardCode);
 		ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode);
 		/// <summary>Keeps the state of the request of the document's paper copy, with the time of the change (GetPQStatusChangeTime).</summary>
@@ -105,7 +107,11 @@ namespace ZvitInterface.RTFDoc
 		string GetDocNameOnly(long cardCode);
 		ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode);
 		int GetAutoprocThrdCnt();
-		void CreateVerRef(long fCardCode, long newCardCode, bool p3);
+		int CreateVerRef(long fCardCode, long newCardCode, bool p3);
+		/// <summary>The primary document's card as a PrimaryDocInfo (its name, number, date ...), as the register's rows give it.</summary>
+		ZvitInterface.RTFDoc.PrimaryDocInfo FillPrimaryDocInfo(long cardCode);
+		/// <summary>When the signer of the DRFO was given the document to sign (the signing matrix's next signer).</summary>
+		void SaveNextSignSttDetails(long cardCode, long idOrg, string drfo, System.DateTime time);
 		void CreateVerRef(long fCardCode, long oldCardCode);
 		ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter);
 		ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams);

@@ -211,6 +211,26 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>The CAdES signature's check with its contents, time stamps and OCSP answers (the engine's; not loaded here).</summary>
+		public static int CadesCheckSign(byte[] data, bool checkContent, ref List<byte[]> contents, ref UATSInfo mainTspInfo, ref List<UATSInfo> signTspInfos,
+			ref List<UAOCSPCertInfo> ocspCertInfos, ref byte[] signerTsp)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The detached signatures merged with the data into one signature (the engine's; not loaded here).</summary>
+		public static int MergeSignedData(byte[] data, List<byte[]> signs, bool detached, ref byte[] mergedSign)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The signers of a CAdES signature as the engine reads them (not loaded here).</summary>
+		public static int CadesGetInfo(byte[] data, out UACadesInfo info)
+		{
+			info = null;
+			return ErrLibraryNotLoaded;
+		}
+
 		public static int P7SFromCades(byte[] cades, out byte[] p7s, out List<byte[]> certs)
 		{
 			p7s = null;

@@ -660,7 +660,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public long GetCardCodeFromJournalWithOper(object p1, int p2, object firmCode, bool p4)
+		public long GetCardCodeFromJournalWithOper(object p1, int? p2, object firmCode, bool p4 = false)
 		{
 			throw new NotImplementedException();
 		}
@@ -1521,6 +1521,11 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitInterface.ImportVATReturnItem[] ImportVATReturn(string fileName, byte[] fileBody, object currentFirm, object userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType, bool ignoreCheckErrors, bool onlyPreview, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> attoutlist, bool forceDocProcess, ZvitInterface.TypeImpDup typeImpDup, long orgs_new_kod, long orgd_new_kod, bool addKeystoHeader, bool crlcheck, string Grpid, string RecipientPortalId, bool IsDeleted, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> replacement_attoutlist, string usr_org_dept_cod)
 		{
 			throw new NotImplementedException();
 		}

@@ -777,7 +777,7 @@ namespace ZvitShared.Mechanics
 
         }
 
-        public static void ExportDocumentFromMailFilter(Ctx context, long cardCode, long formCode, bool willBePrintedTwice = false)
+        public static void ExportDocumentFromMailFilter(Ctx context, long cardCode, long formCode = 0L, bool willBePrintedTwice = false)
         {
             IReps reps = ObjHelper.GetReps;
             try

@@ -26,7 +26,7 @@ namespace ZvitShared.MailFiltering.Filters
         /// printable copy is saved only when the signing data did not set the critical exchange
         /// flag, so that flag must be settled in the loop before the final store.
         /// </summary>
-        private void ImportAdditionalItems(long cardCode, string fileName, SDoc sDocType, List<UAExtCertInfo> docCertInfo, List<EDIMessage.MsgItem> childItems, bool forDocument, DocMoveType moveType, int routePosition, bool isKvt)
+        private void ImportAdditionalItems(long cardCode, string fileName, SDoc sDocType, List<UAExtCertInfo> docCertInfo, List<EDIMessage.MsgItem> childItems, bool forDocument, DocMoveType moveType, int routePosition = -1, bool isKvt = false)
         {
             byte[] signerTsp = null;
             List<byte[]> contents = null;
@@ -72,7 +72,7 @@ namespace ZvitShared.MailFiltering.Filters
                     // Without a FILENAME header the item ID serves as the file name.
                     string inFileName;
                     if (!mItem.HeaderItems.TryGetValue("FILENAME", out inFileName))
-                        inFileName = mItem.ID;
+                        inFileName = mItem.ID.ToString();
                     byte[] buff = mItem.Body;
 
                     byte[] cadesBuf = null;

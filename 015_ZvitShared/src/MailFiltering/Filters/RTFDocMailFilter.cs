@@ -6,7 +6,6 @@ using MELVILIA.Config;
 using MELVILIA.Document.MetaInfo;
 using ZvitShared.EDI;
 using Resources = ZvitShared.Resource.ZvitSharedResource;
-using UniCrypt = ZvitInterface.UniCrypt;
 using static ZvitInterface.Mail.MailHeader;
 
 #pragma warning disable 1591
@@ -66,7 +65,7 @@ namespace ZvitShared.MailFiltering.Filters
                     if (buff_type == UniCrypt.VALRERELBuffType.CONTENT_INFO) // zPost transaction detected
                     {
                         var stub_header = new ZvitInterface.Mail.MailHeader();
-                        var res = SkipZPostTrans(item.Body, out var zp_trans);
+                        var res = MessageParsing.DocOpParser.SkipZPostTrans(item.Body, out var zp_trans);
                         if (res == 0)
                         {
                             item.Body = zp_trans;
@@ -317,7 +316,7 @@ namespace ZvitShared.MailFiltering.Filters
                                         else
                                         {
                                             blockedId = Guid.Empty;
-                                            isOpened = reps.IsDocumentOpened(prevCardCode, ref openingUser);
+                                            isOpened = reps.IsDocumentOpened(prevCardCode, out openingUser);
                                         }
 
                                         if (isOpened)
