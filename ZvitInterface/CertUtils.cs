@@ -60,6 +60,25 @@ namespace ZvitInterface
 			return null;
 		}
 
+		/// <summary>
+		/// The signer's role a certificate's title (position) names, for a certificate whose type names none: the
+		/// director's (director, head), the accountant's, the stamp's (seal), else an employee's; unknown with no title.
+		/// The second argument (the organisation) is not read: no caller gives one.
+		/// </summary>
+		public static DocSignState GetIDDCertType(string title, string organization)
+		{
+			if (string.IsNullOrEmpty(title))
+				return DocSignState.StateSignerUnk;
+			string t = title.ToLowerInvariant();
+			if (t.Contains("директор") || t.Contains("керівник") || t.Contains("голова"))
+				return DocSignState.SIGN_DIRECTOR;
+			if (t.Contains("бухгалтер"))
+				return DocSignState.SIGN_ACCOUNTANT;
+			if (t.Contains("печатка") || t.Contains("печать"))
+				return DocSignState.SIGN_STAMP;
+			return DocSignState.SIGN_EMPLOYEE;
+		}
+
 		public static string GetReqTypeSymbol(CertReqTypes reqType)
 		{
 			string name = reqType.ToString();

@@ -5,7 +5,7 @@ namespace ZvitInterface
 	public interface IReps
 	{
 		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
-		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
+		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object ctxFirmUserLogin = default, ZvitInterface.ExchangeMsgWay exchangeMsgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin);
 		void AddDelDocFromTrashEvent(int cardCode, object userID);
 		long AddForm(object currentFirm);
@@ -325,7 +325,7 @@ namespace ZvitInterface
 		ZvitInterface.RegisterContragentInDPA.RegVATActualRow[] RegVATCheck(object userID, System.Collections.Generic.List<ZvitInterface.RegisterContragentInDPA.RegVATReqRow> reqRowList);
 		void ReleasePdfExportResource(object currentFirm, object userID);
 		void RemoveUnreadedMsgs(object currentFirm, object userID, int p3, long cODE);
-		void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck);
+		void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck = false);
 		void SaveCardCtrlSumData(decimal p1, long cARDCODE);
 		void SaveCardFieldsData(long fCardCode, System.Collections.Generic.Dictionary<string, object> fields);
 		void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode);

@@ -674,6 +674,7 @@ namespace ZvitInterface
 		public static bool IsRROFree(long formCode) { return false; }
 		public static bool IsSMKORDoc(string charCode) { return false; }
 		public static bool IsGNAUNNRKGrpCode(long formCode) { return false; }
+		public static bool IsGNAUNNRKGrpCode(string charCode) { return false; }
 		public static bool IsExpProvisionDod2Form(long formCode) { return false; }
 
 		/// <summary>The form that takes an older excise form's place: the same form, while no older excise form is known.</summary>

@@ -33,6 +33,10 @@ namespace ZvitInterface
 		public long? SEND_PERSON;
 		public ZvitInterface.DocSendStt SendStt;
 		public ZvitInterface.MailAddrType Sender;
+		/// <summary>The buyer's branch (the invoice's DEPT_POK field).</summary>
+		public string DEPT_POK;
+		/// <summary>The invoice's kind by its way (NAKL_TYPE of its card: 0 incoming, as the registers open them).</summary>
+		public int NAKL_TYPE;
 
 		public NaklMainTableItem()
 		{

@@ -186,7 +186,7 @@ namespace ZvitInterface
 		}
 
 		/// <summary>The partner of the code and branch (dept) whose data is asked for.</summary>
-		public PartnerInfo(string edrpou, string dept)
+		public PartnerInfo(string edrpou, string dept = null)
 		{
 			EDRPOU = edrpou;
 			Dept = dept;

@@ -34,6 +34,20 @@ namespace ZvitInterface
 				partnerObject.DataSetUpdate(partnerDS);
 		}
 
+		/// <summary>
+		/// The partners of the invoices' rows, one a row in their order: the partner's EDRPOU, tax number and name as the
+		/// invoice names them (the mail filter then clears the fields it is not to write and hands the first to Update).
+		/// </summary>
+		public static System.Collections.Generic.List<PartnerInfo> GetPartnerInfoForNaklDocs(System.Collections.Generic.List<NaklMainTableItem> naklRows)
+		{
+			var result = new System.Collections.Generic.List<PartnerInfo>();
+			if (naklRows == null)
+				return result;
+			foreach (NaklMainTableItem item in naklRows)
+				result.Add(new PartnerInfo(item.PartnerEdrpou) { IPN = item.PartnerIpn, Name = item.PartnerName });
+			return result;
+		}
+
 		private static void SetText(System.Data.DataRow row, string column, string value)
 		{
 			if (string.IsNullOrEmpty(value))

@@ -361,6 +361,12 @@ namespace ZvitShared.Helpers
 			return System.Net.IPAddress.Loopback.ToString();
 		}
 
+		/// <summary>
+		/// Whether the firm works by the new exchange of the document flow (SDO), under which the mail filters tell the
+		/// copies of the firm's own documents from the incoming ones; off unless the host sets it (no file sets it).
+		/// </summary>
+		public bool NewSdoXchg { get; set; }
+
 		/// <summary>Whether the licence information of the firm has been read in this context (the corporate reports' filter reads it once).</summary>
 		public bool LicInfoLoaded { get; set; }
 

@@ -26,6 +26,12 @@ namespace ZvitShared.Helpers
 
 		public string RcvDept { get; set; }
 
+		/// <summary>The receiver's certificates the block is encrypted to.</summary>
+		public System.Collections.Generic.List<byte[]> ReceiverCerts { get; set; }
+
+		/// <summary>The document's code on the portal, for the link to it.</summary>
+		public string PortalCode { get; set; }
+
 		public ContinuationProps ContinuationProps { get; set; } = new ContinuationProps();
 	}
 }

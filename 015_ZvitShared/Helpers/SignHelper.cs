@@ -166,5 +166,36 @@ namespace ZvitShared.Helpers
 				return VerificationOfSignatures.Valid;
 			return result == UniCryptWrapper.ErrLibraryNotLoaded ? VerificationOfSignatures.CannotVerify : VerificationOfSignatures.Invalid;
 		}
+
+		/// <summary>
+		/// The signer of the document among its signatures: the first whose certificate is of the EDRPOU given and of a
+		/// person (a DRFO, not the stamp's), else the first of that EDRPOU; null where none is.
+		/// </summary>
+		public static UAExtCertInfo? GetDocSignerCert(List<UAExtCertInfo> signers, string edrpou)
+		{
+			if (signers == null)
+				return null;
+			List<UAExtCertInfo> own = signers.Where(s => SameEdrpou(s.EDRPOU, edrpou)).ToList();
+			if (own.Count == 0)
+				return null;
+			foreach (UAExtCertInfo signer in own)
+				if (!string.IsNullOrEmpty(signer.DRFO))
+					return signer;
+			return own[0];
+		}
+
+		/// <summary>As for the certificates' details, over the signers a message's parsing gives.</summary>
+		public static ZvitInterface.MessageParsingData.OpSigner GetDocSignerCert(List<ZvitInterface.MessageParsingData.OpSigner> signers, string edrpou)
+		{
+			if (signers == null)
+				return null;
+			List<ZvitInterface.MessageParsingData.OpSigner> own = signers.Where(s => s != null && SameEdrpou(s.EDRPOU, edrpou)).ToList();
+			return own.FirstOrDefault(s => !string.IsNullOrEmpty(s.DRFO)) ?? own.FirstOrDefault();
+		}
+
+		private static bool SameEdrpou(string a, string b)
+		{
+			return string.Compare((a ?? string.Empty).Trim().TrimStart('0'), (b ?? string.Empty).Trim().TrimStart('0'), true) == 0;
+		}
 	}
 }

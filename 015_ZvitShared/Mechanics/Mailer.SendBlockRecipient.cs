@@ -36,6 +36,13 @@ namespace ZvitShared.Mechanics
                 MsgCode = msgCode;
             }
 
+            /// <summary>As the form above, for the recipient of the address book's row (its code) instead of an EDRPOU.</summary>
+            public SendBlockRecipient(string fileName, byte[] block, long addrBookId, string msgFileName, int msgCode)
+                : this(fileName, block, (string)null, msgFileName, msgCode)
+            {
+                AddrBookId = addrBookId;
+            }
+
             /// <summary>The file name the block goes out under in the message.</summary>
             public string MsgFileName { get; set; }
 

@@ -37,6 +37,12 @@ namespace ZvitShared.Mechanics
 
         public bool IsFinalAnsw { get; set; }
 
+        /// <summary>
+        /// Asks the result of each block by its file name (the tax invoices' answers match their results so); the
+        /// sending of blocks gives it in any case.
+        /// </summary>
+        public bool SendOkDetailedList { get; set; }
+
         public int SDocType { get; set; }
 
         /// <summary>Refreshes the journals once the sending is over.</summary>

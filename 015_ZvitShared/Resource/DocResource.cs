@@ -77,5 +77,11 @@ namespace ZvitShared.Resource
 		{
 			get { return "Відмовити з коментарем"; }
 		}
+
+		/// <summary>The caption of the question for the reason a received document is returned.</summary>
+		public static string ReturnCommentCaption
+		{
+			get { return "Причина повернення документа"; }
+		}
 	}
 }

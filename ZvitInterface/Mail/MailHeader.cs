@@ -585,6 +585,8 @@ namespace ZvitInterface.Mail
 			Act,
 			ElRep,
 			INP,
+			/// <summary>A package whose body is an EDI container of a tax invoice with its receipts (NaklMailFilter imports it whole).</summary>
+			doiPackageEDIContainer,
 		}
 
 		public enum StType

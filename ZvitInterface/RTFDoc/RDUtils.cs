@@ -31,5 +31,29 @@ namespace ZvitInterface.RTFDoc
 					return DocSendStt.ForManagerSign;
 			}
 		}
+
+		/// <summary>
+		/// The journal state of a signature made on an answer, by the signer's role (as the document's own signing
+		/// journals it): the accountant's, the director's, the stamp's, the employee's, the registrator's, the
+		/// individual's; any other the accountant's.
+		/// </summary>
+		public static DocSendStt GetRplSendSttForSignState(DocSignState signState)
+		{
+			switch (signState)
+			{
+				case DocSignState.SIGN_DIRECTOR:
+					return DocSendStt.SignedDirector;
+				case DocSignState.SIGN_STAMP:
+					return DocSendStt.SignedStamp;
+				case DocSignState.SIGN_EMPLOYEE:
+					return DocSendStt.SignedEmployee;
+				case DocSignState.SIGN_REGISTRATOR:
+					return DocSendStt.SignedRegistrator;
+				case DocSignState.SIGN_INDIVIDUAL:
+					return DocSendStt.SignedIndividual;
+				default:
+					return DocSendStt.SignedAccountant;
+			}
+		}
 	}
 }

@@ -226,6 +226,32 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>The signed buffer's content and the signer's certificate (the check's confirmation degree left out).</summary>
+		public static int SignCheckValid(byte[] buffer, ref byte[] content, ref byte[] signerCert)
+		{
+			return SignCheckValid(buffer, out content, out signerCert, out int _);
+		}
+
+		/// <summary>The content of a block under a time-stamp (the engine reads it).</summary>
+		public static int Timestamp_RemoveP(byte[] buffer, out byte[] content)
+		{
+			content = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The content of a transportable (encrypted for transport) block (the engine opens it).</summary>
+		public static int SkipTransportable(byte[] buffer, ref byte[] content)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The kind of a buffer as Buffer_GetType reads it: 0.</summary>
+		public static int Buffer_GetTypeEx(byte[] data, ref VALRERELBuffType type)
+		{
+			type = Buffer_GetType(data);
+			return 0;
+		}
+
 		public static int SignCheckValidExt(byte[] fileBytes, byte[] signature, ref byte[] cert)
 		{
 			return ErrLibraryNotLoaded;

@@ -44,5 +44,14 @@ namespace ZvitShared.MailFiltering.IsolatedProcessing
         public bool BuildRplProto { get; set; }
 
         public bool IsAutoRpl { get; set; }
+
+        /// <summary>The card's state to set once the block is sent (none: left as it is).</summary>
+        public DocSendStt? SetSendStt { get; set; }
+
+        /// <summary>The invoice's partner-side sending status to set once the block is sent (none: left as it is).</summary>
+        public NaklStatus? SetNaklStatusPartner { get; set; }
+
+        /// <summary>The invoice's tax-office-side sending status to set once the block is sent (none: left as it is).</summary>
+        public NaklStatus? SetNaklStatusDPA { get; set; }
     }
 }

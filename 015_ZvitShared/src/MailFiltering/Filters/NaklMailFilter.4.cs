@@ -22,7 +22,6 @@ using ZvitInterface.RTFDoc;
 using ZvitInterface.MessageParsingData;
 
 using ZvitData;
-using ZvitData.RepDSTableAdapters;
 using ZvitDocFlowInterface;
 
 namespace ZvitShared.MailFiltering.Filters
@@ -442,7 +441,7 @@ namespace ZvitShared.MailFiltering.Filters
                         return result;
                     }
 
-                    if (NaklFunction.IsCoveringForm(doc_imp_item.pImpFilesIdForm))
+                    if (NaklFunction.IsCoveringForm((long)doc_imp_item.pImpFilesIdForm))
                     {
                         string buyerIPN, sellerIPN;
                         String SND_DEPT = String.Empty;
@@ -688,7 +687,7 @@ namespace ZvitShared.MailFiltering.Filters
                                 txt.Append(subjText);
                             }
 
-                            if (!_Ctx.AutoProcMailReceiving && !cardNotChanged && !cardAlreadyDeleted)
+                            if (!_Ctx.InAutoRcvMail && !cardNotChanged && !cardAlreadyDeleted)
                             {
                                 _RepsIntf.MarkDocOpUnreaded(UreadDocType.Nakl, doc_imp_item.pImpFilesCardCode, DocSendStt.Invoice, txt.ToString());
                             }
@@ -812,7 +811,7 @@ namespace ZvitShared.MailFiltering.Filters
                                     {
                                         if (cardNotChanged)
                                         {
-                                            if (NaklFunction.IsExciseForm(doc_imp_item.pImpFilesIdForm))
+                                            if (NaklFunction.IsExciseForm((long)doc_imp_item.pImpFilesIdForm))
                                             {
                                                 errTxt = NaklResource.NaklAlreadyReceivedFromERAN + Environment.NewLine;
                                             }
@@ -1021,7 +1020,7 @@ namespace ZvitShared.MailFiltering.Filters
 
                         _NaklIntf.UpdateNaklRegStatusForSingleDocument(doc_imp_item.pImpFilesCardCode,
                             (moveType == DocMoveType.MD_MOVE_FROM_RCP) ? NaklMoveType.NaklMarkReceived : NaklMoveType.NaklMarkSended,
-                            doc_imp_item.pImpFilesIdForm, NaklFunction.IsCoveringForm(doc_imp_item.pImpFilesIdForm));
+                            doc_imp_item.pImpFilesIdForm, NaklFunction.IsCoveringForm((long)doc_imp_item.pImpFilesIdForm));
 
                         // The government file name is stored only for a created card whose import
                         // was not cancelled.
@@ -1030,7 +1029,7 @@ namespace ZvitShared.MailFiltering.Filters
                             _RepsIntf.SaveImpFileName(doc_imp_item.pImpFilesCardCode, header.GetValue(MailHeader.HeaderKeys.GovFileName));
                         }
 
-                        PDFExport.ExportDocumentFromMailFilter(_Ctx, doc_imp_item.pImpFilesCardCode, doc_imp_item.pImpFilesIdForm, false);
+                        PDFExport.ExportDocumentFromMailFilter(_Ctx, doc_imp_item.pImpFilesCardCode, (long)doc_imp_item.pImpFilesIdForm, false);
                     }
                     else
                     {

@@ -10,7 +10,6 @@ using ZvitInterface;
 using ZvitInterface.DocFlow;
 using ZvitInterface.Mail;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Utils;
 using ZvitInterface.Nakl;
 using ZvitDocFlowInterface.Rst;
 using ZvitShared.Helpers;

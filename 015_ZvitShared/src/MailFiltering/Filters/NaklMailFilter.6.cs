@@ -607,7 +607,7 @@ public partial class NaklMailFilter : IMailProcessor
 
                 if (stt)
                 {
-                    reps.SaveDocSTT(o.Value.CardCode, (int)DocStt.StopedByProccError);
+                    reps.SaveDocSTT(o.Value.CardCode, (int)DocSendStt.ProccessError);
                 }
             }
         }

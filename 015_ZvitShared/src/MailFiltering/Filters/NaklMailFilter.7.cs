@@ -21,7 +21,7 @@ namespace ZvitShared.MailFiltering.Filters
         /// Failed sends return early unless the reply was automatic; in that case they are
         /// journaled under the DppFault way.
         /// </summary>
-        public static void ProcessSendPartnerAcrossSDOResult(ZvitShared.Helpers.Ctx ctx, SendProto sendProto, ZvitShared.Mechanics.Mailer.SendResult sendResult, bool buildRplProto, bool disableJournal, bool isAutoRpl, ExchangeMsgWay msgWay, long cardCode, MailHeader mailHeader, byte[] docSignData, DocSendStt sendStt, bool imported, string edrpou, string dept, string fileName, string errorMessage, string sysMessage, IMailReceivePrt prt, bool duplicate, string clientIp)
+        public static void ProcessSendPartnerAcrossSDOResult(ZvitShared.Helpers.Ctx ctx, SendProto sendProto, ZvitShared.Mechanics.Mailer.SendResult sendResult, bool buildRplProto, bool disableJournal, bool isAutoRpl, ExchangeMsgWay msgWay, long cardCode, MailHeader mailHeader, byte[] docSignData, DocSendStt sendStt, bool imported, string edrpou, string dept, string fileName, string errorMessage, string sysMessage, IMailReceivePrt prt, bool duplicate, string clientIp = null)
         {
             if (sendResult == ZvitShared.Mechanics.Mailer.SendResult.SendErr || sendResult == ZvitShared.Mechanics.Mailer.SendResult.SendNo || sendResult == ZvitShared.Mechanics.Mailer.SendResult.SendErrOldVersion)
             {

@@ -432,13 +432,13 @@ namespace ZvitShared.MailFiltering.Filters {
                         // Order is sign, then a second signature for auto replies, then encryption
                         // to the receiver certificate. msg is reused as the output buffer at each
                         // step.
-                        CryptErrors cryptRes = (CryptErrors)UniCryptWrapper.MakeSign(kvtData, out msg, certSK.Sk, certSK.Token, certSK.Cert, certSK.Pwd, (CryptInteropMode)globCfg.InteropMode);
+                        CryptErrors cryptRes = (CryptErrors)UniCryptWrapper.MakeSign(kvtData, out msg, certSK.Sk, certSK.Token, certSK.Cert, certSK.Pwd, (PrgInteropMode)globCfg.InteropMode);
                         if (cryptRes == CryptErrors.NoError)
                         {
                             kvtData = msg;
                             if (isAutoRpl)
                             {
-                                cryptRes = (CryptErrors)UniCryptWrapper.MakeSign(kvtData, out msg, certSK.Sk, certSK.Token, certSK.Cert, certSK.Pwd, (CryptInteropMode)globCfg.InteropMode);
+                                cryptRes = (CryptErrors)UniCryptWrapper.MakeSign(kvtData, out msg, certSK.Sk, certSK.Token, certSK.Cert, certSK.Pwd, (PrgInteropMode)globCfg.InteropMode);
                                 kvtData = msg;
                             }
 
@@ -643,7 +643,7 @@ namespace ZvitShared.MailFiltering.Filters {
                     // is written either way.
                     if (pi != null)
                     {
-                        doc.SetValue(pi, (int)DocRoute.Incoming);
+                        doc.SetValue(pi, (int)RTFDocRoute.Incoming);
                         ObjHelper.GetReps.Save(docData);
                     }
                     ObjHelper.GetReps.CloseDocument(impItem.pImpFilesCardCode);

@@ -14,7 +14,6 @@ using System.Threading;
 using SIColib = ZvitInterface;
 using ZvitShared.Helpers;
 using ZvitShared.Mechanics;
-using ZvitData.DocJournalDSTableAdapters;
 using static ZvitData.DocJournalDS;
 using ZvitDocFlowInterface;
 using MELVILIA.Config;
@@ -280,13 +279,13 @@ namespace ZvitShared.MailFiltering.Filters
               // the send throws.
               if (_Ctx.SendKvtToMain)
               {
-                CARDJOURNALOPERDataTable t = _RepsIntf.GetCardJournalByCode(kd.OperationID);
-                if (t != null && t.Count > 0)
+                CARDJOURNALOPERDataTable kt = _RepsIntf.GetCardJournalByCode(kd.OperationID);
+                if (kt != null && kt.Count > 0)
                 {
                   _Ctx.LockRefreshView();
                   try
                   {
-                    ZvitShared.Mechanics.RepSender.SendDocumentWithKvtToPdr((long)t[0].CARDCODE, false,
+                    ZvitShared.Mechanics.RepSender.SendDocumentWithKvtToPdr((long)kt[0].CARDCODE, false,
                       (SubSystems.ZvitExch | (SubSystems)SubSystems.UnkSubSys));
                   }
                   finally
@@ -398,7 +397,7 @@ namespace ZvitShared.MailFiltering.Filters
               sb.Append(ZvitSharedResource.FromTxtRplc);
               sb.Append(kd.TrHeadFields["SND_NAME"]);
             }
-            if (!_Ctx.AutoProcMailReceiving)
+            if (!_Ctx.InAutoRcvMail)
               _RepsIntf.MarkDocOpUnreaded(UreadDocType.Document, kd.CardCode, kd.OperType, sb.ToString());
           }
         }
@@ -488,7 +487,7 @@ namespace ZvitShared.MailFiltering.Filters
         // containers and zip bundles. So MessageProcessingCompleted is always paired with this
         // wait for the same realSender.
         mailAnswTransport.WaitMessageProcessed(realSender);
-        if (header.HdrKvtDocType == MailMsgKvtDocType.doiPackageEDIContainer)  // Начало обработки пакета с контейнером EDI
+        if (header.HdrKvtDocType == MailHeader.KvtDocType.doiPackageEDIContainer)  // Начало обработки пакета с контейнером EDI
         {
           result = ImportFromEDIContainer(mf, EDIMessage, docBody, header, mailAnswTransport, mailProto, exchangeMsgWay, mailSender, charCode, docMoveType);
           return result;
