@@ -327,5 +327,11 @@ namespace ZvitShared.Resource
 		{
 			get { return "Документ очікує на анулювання"; }
 		}
+
+		/// <summary>The caption of the question for the reason a received document is returned.</summary>
+		public static string ReturnCommentCaption
+		{
+			get { return "Причина повернення документа"; }
+		}
 	}
 }
