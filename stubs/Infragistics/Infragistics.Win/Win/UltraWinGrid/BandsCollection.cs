@@ -25,6 +25,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             band.Layout = layout;
             int existing = IndexOf(band.Key);
+            // The designer's root band takes the place of the one the grid made for a list bound before it.
+            if (existing < 0 && band.ParentBandIndex < 0 && Count > 0 && this[0].AutoMade)
+                existing = 0;
             if (existing >= 0)
             {
                 RemoveAt(existing);

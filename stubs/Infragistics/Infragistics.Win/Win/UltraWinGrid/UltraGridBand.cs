@@ -31,6 +31,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal int ParentBandIndex;
+        /// <summary>Made by the grid for a list bound before the designer's bands came in.</summary>
+        internal bool AutoMade;
         internal PropertyDescriptor ListProperty;
 
         public UltraGridLayout Layout { get; internal set; }

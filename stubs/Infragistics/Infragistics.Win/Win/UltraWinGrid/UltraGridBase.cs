@@ -128,7 +128,7 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridBand EnsureBand(string key)
         {
             if (layout.Bands.Count == 0)
-                layout.Bands.Add(new UltraGridBand(string.IsNullOrEmpty(key) ? "Band 0" : key, -1));
+                layout.Bands.Add(new UltraGridBand(string.IsNullOrEmpty(key) ? "Band 0" : key, -1) { AutoMade = true });
             return layout.Bands[0];
         }
 

@@ -1,0 +1,57 @@
+using System.Linq;
+using ezvit;
+using EvreTix.Adm.UserAcc;
+using Infragistics.Win.UltraWinGrid;
+using Tests.Station;
+using Xunit;
+using ZvitClientInterface.Client;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The main window's administration menu: its users' item opens the users' view (UCAdminUsers) as a tab with the
+    /// users of the stored groups, once the licence allows the administration module.
+    /// </summary>
+    public class AdmMenuUsersTests
+    {
+        [Fact]
+        public void TheUsersItemOpensTheUsersOfTheGroups()
+        {
+            using (var services = new FakeServices())
+            {
+                services.Add<IOrg>((method, args) =>
+                {
+                    var orgs = new OrgDS();
+                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                    return orgs;
+                });
+                services.Add<IProtect>((method, args) => method == "CanRunModule" && (SubSystems)args[1] == SubSystems.Administration);
+                services.Add<IUser>((method, args) => new global::ZvitInterface.Adm.SecureParams());
+                services.Add<IManageUsersData>((method, args) =>
+                {
+                    if (method == "GetTableWorkGroups")
+                    {
+                        var groups = new ManageUsersDS.WorkgroupsDataTable();
+                        groups.AddWorkgroupsRow(1, 0, "Бухгалтерія", "");
+                        return groups;
+                    }
+                    var users = new ManageUsersDS.IUserDataTable();
+                    users.AddIUserRow(0, 0, 0, 0, "", "Адміністратор", 0, "", 0, 0, "Admin", "", "", 0, 0);
+                    users.AddIUserRow(0, 0, 0, 0, "", "Бухгалтер Іван", 1, "", 0, 0, "buh", "", "", 0, 7);
+                    return users;
+                });
+
+                using (var main = new FormMain())
+                {
+                    Assert.True(main.RunCommand("mnuAdmUsers"));
+                    var view = (UCAdminUsers)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCAdminUsers>());
+                    UltraGrid grid = (UltraGrid)view.Controls.Find("gridUsers", true).Single();
+                    Assert.Equal(new[] { "Admin", "buh" }, grid.Rows.Select(r => (string)r.Cells["name"].Value).ToArray());
+                }
+            }
+        }
+    }
+}
