@@ -12,13 +12,13 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The main window's administration menu: its users' item opens the users' view (UCAdminUsers) as a tab with the
-    /// users of the stored groups, once the licence allows the administration module.
+    /// The main window's administration menu: its roles' item opens the roles (UCManageRoles) and its users' item the
+    /// users of the stored groups (UCAdminUsers), each as a tab, once the licence allows the administration module.
     /// </summary>
-    public class AdmMenuUsersTests
+    public class AdmMenuTests
     {
         [Fact]
-        public void TheUsersItemOpensTheUsersOfTheGroups()
+        public void TheRolesAndUsersItemsOpenTheirViews()
         {
             using (var services = new FakeServices())
             {
@@ -44,8 +44,23 @@ namespace Tests.EvreTix
                     return users;
                 });
 
+                services.Add<IManageRolesData>((method, args) =>
+                {
+                    if (method != "GetRoleCust")
+                        return null;
+                    var roles = new ManageRolesDS.RoleCustDataTable();
+                    roles.AddRoleCustRow(-1, "Адміністратор");
+                    roles.AddRoleCustRow(5, "Бухгалтерія");
+                    return roles;
+                });
+
                 using (var main = new FormMain())
                 {
+                    Assert.True(main.RunCommand("mnuAdmRoles"));
+                    var roles = (UCManageRoles)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCManageRoles>());
+                    UltraGrid rolesGrid = (UltraGrid)roles.Controls.Find("gridRoles", true).Single();
+                    Assert.Equal(new[] { "Адміністратор", "Бухгалтерія" }, rolesGrid.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
+
                     Assert.True(main.RunCommand("mnuAdmUsers"));
                     var view = (UCAdminUsers)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCAdminUsers>());
                     UltraGrid grid = (UltraGrid)view.Controls.Find("gridUsers", true).Single();
