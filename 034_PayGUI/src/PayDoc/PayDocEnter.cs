@@ -466,7 +466,7 @@ namespace PayGUI.PayDoc
                 item.Dt_up = this._ShowPeriod;
             }
 
-            item.Class_vo = (VOTYPE)vo.Useclass8;
+            item.Class_vo = (short)vo.Useclass8;
             item.Vo_const = false;
             item.Vo_type = vo.Vo_type;
             item.Iscalcall = true;

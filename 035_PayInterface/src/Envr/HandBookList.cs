@@ -11,6 +11,12 @@ namespace PayInterface.Envr
     [Serializable]
     public class HandBookList
     {
+        /// <summary>
+        /// The reference book of postings (HandBookEdit.GetRecord's id), from which the kinds of pay window links a
+        /// posting; numbered after REFERENCE.HandECHEV (9026), none stored.
+        /// </summary>
+        public const int Posting = 9027;
+
         Dictionary<DateTime, Dictionary<int, string>> sprUseDox;
         Dictionary<long, ChevItem> sprChev;
         Dictionary<DateTime, double> sprChPens;
