@@ -55,5 +55,40 @@ namespace Tests.PayPublishedObjects
             lic.UpdCatCh(person, 3, "ВГ", "654321", "РВ", new DateTime(2026, 4, 1));
             Assert.Equal((short)3, lic.GetCatCh(Firm, person).Single().CATEGORY);
         }
+
+        [Fact]
+        public void APersonalAccountIsAddedListedWithItsBooksNamesAndEdited()
+        {
+            const long firm = 920000032;
+            System.Transactions.Transaction.Current = null;
+            int rank;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPLICACCOUNT WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = " + firm
+                    + "); DELETE FROM PHYSPERSONS WHERE IDORG = " + firm + "; DELETE FROM ZRPHBRANK WHERE FIRM = " + firm
+                    + "; INSERT INTO ZRPHBRANK (FIRM, NUM, NAME, RSUM) VALUES (" + firm + ", 3, 'Третій ранг', 150) RETURNING CODE";
+                rank = Convert.ToInt32(cmd.ExecuteScalar());
+            }
+            IPayLicSchets lic = MELVILIAEnvironment.GetObject<IPayLicSchets>();
+            var person = new global::PayInterface.Units.LicSchetItem
+            {
+                IdOrg = firm, Tn = 7, Num = "1234567890", LastName = "Петренко", FirstName = "Петро", MiddleName = "Петрович",
+                Name = "Петренко Петро Петрович", Rank = rank, Salary = 12000, DateAdd = new DateTime(2024, 1, 10)
+            };
+
+            int code = lic.AddLicSchet(person);
+            lic.AddAccount(code, new DateTime(2024, 3, 1), 0, 0, 100, "UA213223130000026007233566001");
+
+            var row = lic.GetLicSchets(firm, 0, 0).Single();
+            Assert.Equal((code, 7, "Петренко Петро Петрович", "Третій ранг", 150.0, 12000.0, "UA213223130000026007233566001"),
+                (row.CODE, row.TN, row.NAME, row.RANKNAME, row.RANKSUM, row.SALARY, row.ACCOUNT));
+
+            person.Code = code;
+            person.Salary = 13500;
+            person.NotUsed = 1;
+            lic.UpdLicSchet(person);
+            Assert.Empty(lic.GetLicSchets(firm, 0, 0));
+        }
     }
 }

@@ -9,9 +9,11 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinSchedule
 {
-    /// <summary>A date picker with quick date buttons.</summary>
-    public class UltraCalendarCombo : DateTimePicker
+    /// <summary>A date picker with quick date buttons; the designers' BeginInit/EndInit do nothing.</summary>
+    public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public List<CalendarCombo.DateButton> DateButtons { get; } = new List<CalendarCombo.DateButton>();
         public Appearance Appearance { get; set; } = new Appearance();
         public int NonAutoSizeHeight { get; set; }
