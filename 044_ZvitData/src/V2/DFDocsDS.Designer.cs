@@ -2842,7 +2842,7 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, string SDOCTYPE, int STATE, short ISINPROC, string ERR, string ROUTE) {
+            public REPCOUNTSRow AddREPCOUNTSRow(int CNT, int SDOCTYPE, int STATE, short ISINPROC, int ERR, int ROUTE) {
                 REPCOUNTSRow rowREPCOUNTSRow = ((REPCOUNTSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CNT,
@@ -2886,15 +2886,15 @@ namespace ZvitData.V2 {
             private void InitClass() {
                 this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCNT);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
                 this.columnSTATE = new global::System.Data.DataColumn("STATE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSTATE);
                 this.columnISINPROC = new global::System.Data.DataColumn("ISINPROC", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISINPROC);
-                this.columnERR = new global::System.Data.DataColumn("ERR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnERR = new global::System.Data.DataColumn("ERR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnERR);
-                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnROUTE);
             }
 
@@ -6767,10 +6767,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string SDOCTYPE {
+            public int SDOCTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableREPCOUNTS.SDOCTYPEColumn]));
+                        return ((int)(this[this.tableREPCOUNTS.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'REPCOUNTS\' равно DBNull.", e);
@@ -6809,10 +6809,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string ERR {
+            public int ERR {
                 get {
                     try {
-                        return ((string)(this[this.tableREPCOUNTS.ERRColumn]));
+                        return ((int)(this[this.tableREPCOUNTS.ERRColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ERR\' в таблице \'REPCOUNTS\' равно DBNull.", e);
@@ -6823,10 +6823,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string ROUTE {
+            public int ROUTE {
                 get {
                     try {
-                        return ((string)(this[this.tableREPCOUNTS.ROUTEColumn]));
+                        return ((int)(this[this.tableREPCOUNTS.ROUTEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'REPCOUNTS\' равно DBNull.", e);

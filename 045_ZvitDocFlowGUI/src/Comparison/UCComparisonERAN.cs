@@ -22,9 +22,6 @@ using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Reporting;
-using ZvitShared.RTF;
-using ZvitShared.RTF.DocControls;
 
 namespace ZvitDocFlowGUI.Comparison
 {

@@ -3,6 +3,7 @@ using System.Data;
 using MELVILIA.Config;
 using ZvitClientInterface.Client;
 using ZvitData;
+using ZvitData.V2;
 using ZvitDocFlowInterface.Rst;
 using ZvitInterface.RTFDoc;
 
@@ -185,17 +186,17 @@ namespace ZvitDocFlowGUI.Helpers
                             // the whole report with an exception.
                             switch ((DFState)row.STATE)
                             {
-                                case DFState.InProc:
+                                case DFState.InProcess:
                                     {
                                         dsc.InProc += row.CNT;
                                         break;
                                     }
-                                case DFState.PartnAcc:
+                                case DFState.AcceptedByPartner:
                                     {
                                         dsc.PartnAcc += row.CNT;
                                         break;
                                     }
-                                case DFState.PartnRet:
+                                case DFState.ReturnedByPartner:
                                     {
                                         dsc.PartnRet += row.CNT;
                                         break;
@@ -227,48 +228,48 @@ namespace ZvitDocFlowGUI.Helpers
                             
                             switch ((DFState)row.STATE)
                             {
-                                case DFState.InProc:
+                                case DFState.InProcess:
                                     {
                                         // This continues the outer loop: the row adds nothing, not
                                         // even to Err or the processing split.
                                         continue;
                                     }
-                                case DFState.ProcCompleted:
+                                case DFState.ProcessCompleted:
                                     {
                                         dsc.ProcCompleted += row.CNT;
                                         break;
                                     }
-                                case DFState.PartnSent:
+                                case DFState.NotAnsweredByPartner:
                                     {
                                         dsc.PartnSent += row.CNT;
                                         break;
                                     }
-                                case DFState.DpaSent:
+                                case DFState.NotAnsweredByDpa:
                                     {
                                         dsc.DpaSent += row.CNT;
                                         break;
                                     }
-                                case DFState.PartnNotSent:
+                                case DFState.NotSentToPartner:
                                     {
                                         dsc.PartnNotSent += row.CNT;
                                         break;
                                     }
-                                case DFState.DpaNotSent:
+                                case DFState.NotSentToDpa:
                                     {
                                         dsc.DpaNotSent += row.CNT;
                                         break;
                                     }
-                                case DFState.PartnRet:
+                                case DFState.ReturnedByPartner:
                                     {
                                         dsc.PartnRet += row.CNT;
                                         break;
                                     }
-                                case DFState.DpaRet:
+                                case DFState.ReturnedByDpa:
                                     {
                                         dsc.DpaRet += row.CNT;
                                         break;
                                     }
-                                case DFState.PartnAcc:
+                                case DFState.AcceptedByPartner:
                                     {
                                         dsc.PartnAcc += row.CNT;
                                         break;

@@ -17,46 +17,32 @@ using MELVILIA.Report.Document;
 using Common.UI;
 
 using ZvitInterface;
-using ZvitInterface.Utils;
 using ZvitInterface.Doc;
-using ZvitInterface.Data;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Log;
 using ZvitInterface.Adm;
 using ZvitInterface.Rst;
 using ZvitData;
+using ZvitData.V2;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitShared;
 
 using EvreTix;
 using EvreTix.Adm;
-using EvreTix.Utils;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Tree;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
-using EvreTix.RTFDoc.RSTView;
 using EvreTix.Backup;
 using EvreTix.Nakl;
-using EvreTix.Nakl.HeapDoc.NakDataFilter;
-using EvreTix.DocPostList;
 
-using ZvitDocFlow;
-using ZvitDocFlow.CorpRep;
 
 using ZvitDocFlowInterface.Rst;
-using ZvitCorpInterface;
 
 using ZvitDocFlowGUI;
 using ZvitDocFlowInterface;
 using ZvitDocFlowGUI.Rst;
-using ZvitDocFlowInterface.Exchg;
-using ZvitDocFlowInterface.Mag;
-using ZvitDocFlowGUI.EDF;
 
-using ZvitDocFlowGUI.DocPostList;
 
 namespace ZvitDocFlowGUI.Rst
 {

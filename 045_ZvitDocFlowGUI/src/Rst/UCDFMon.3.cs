@@ -12,10 +12,9 @@ using ZvitInterface.Adm;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
+using ZvitData.V2;
 using EvreTix.Adm;
-using EvreTix.RTF;
 using static EvreTix.RTFDoc.PDRstUtils;
-using ZvitShared.DocFlow;
 using ZvitInterface;
 
 namespace ZvitDocFlowGUI.Rst
@@ -377,16 +376,6 @@ namespace ZvitDocFlowGUI.Rst
             }
 
             base.Dispose(disposing);
-        }
-
-        /// <summary>
-        /// Перечень типов фильтров
-        /// </summary>
-        private enum FilterView
-        {
-            Oper = 0,
-            Partner = 1,
-            Firm = 2
         }
     }
 }

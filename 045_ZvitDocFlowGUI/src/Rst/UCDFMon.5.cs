@@ -8,11 +8,7 @@ using Common.UI;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
-using MELVILIA.Config.Utils;
 using MELVILIA.Document;
-using MELVILIA.Utils;
-using FastReport;
-using FastReport.Data;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -25,28 +21,17 @@ using Infragistics.Win.UltraWinTree;
 using Newtonsoft.Json;
 using ZvitClientInterface;
 using ZvitClientInterface.Controls;
-using ZvitClientInterface.Data;
-using ZvitCorpGUI.Rst.Docs.BankMD;
-using ZvitData.Document;
-using ZvitData.Documents;
-using ZvitData.Plugins;
 using ZvitDocFlowGUI.Rst.V2;
 using ZvitDocFlowInterface;
-using ZvitDocFlowInterface.Document;
-using ZvitDocFlowInterface.Document.Loses;
-using ZvitDocFlowInterface.MainFund;
 using ZvitDocFlowInterface.Rst;
 using ZvitDocFlowInterface.Rst.V2;
 using EvreTix;
 using EvreTix.Doc;
-using ZvitInterface.Data;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Services;
 using ZvitShared;
-using ZvitShared.Crypto;
 
 namespace ZvitDocFlowGUI.Rst;
-public partial class UCDFMon : UserControl, ITabUserControl, ITabUserControl4, ITabUserControl2, DocProps.ITabPropsDocEditAdapter, IConditionalFullyUpdatingTab
+public partial class UCDFMon : UserControl, ITabUserControl, ITabUserControl4, ITabUserControl2, EvreTix.Doc.DocProps.ITabPropsDocEditAdapter, IConditionalFullyUpdatingTab
 {
 	private class TreeDrawFilter : IUIElementDrawFilter
 	{

@@ -13,34 +13,22 @@ using Infragistics.Win.Misc;
 using Newtonsoft.Json;
 
 using MELVILIA.Config;
-using MELVILIA.Cache;
 using MELVILIA.Document;
 
-using ZvitDocFlowGUI.Doc;
 using ZvitDocFlowGUI.Rst;
 using ZvitDocFlowGUI.Helpers;
 using ZvitDocFlowGUI.V2.HelperForms;
-using ZvitDocFlowGUI.V2.HelperFunctions;
 using EvreTix;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Rst;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Rst.V2;
 using ZvitDocFlowInterface;
-using ZvitDocFlowInterface.Doc;
-using ZvitDocFlowInterface.Doc.FSD;
 using ZvitDocFlowInterface.Rst;
 using ZvitDocFlowInterface.Rst.V2;
-using ZvitDocFlowInterface.Rst.V2.FilterConditions;
-using ZvitDocFlowInterface.Rst.V2.ParametersCollector;
 using ZvitData;
 
-using ZvitCorpGUI.Corp.ContextMenuTemplates;
 
-using Common.UI.ParamsCollector;
-using Common.UI.V2;
 
 using Constants = ZvitDocFlowInterface.Constants;
 using MessageBox = Infragistics.Win.Misc.MessageBox;

@@ -8,7 +8,6 @@ using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
-using ZvitClientInterface.Rst;
 using ZvitData;
 using ZvitData.V2;
 using ZvitDocFlowGUI.V2;

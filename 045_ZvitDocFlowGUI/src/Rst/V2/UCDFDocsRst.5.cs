@@ -27,8 +27,6 @@ using ZvitClientInterface.Client;
 using System.Reflection;
 using EvreTix.Doc;
 using ZvitDocFlowGUI.V2.HelperForms;
-using ZvitShared.Client.Setting;
-using ZvitDocFlowGUI.RTF;
 
 using PrimaryDocInfo = ZvitInterface.RTFDoc.PrimaryDocInfo;
 using RTFDocLinks = ZvitInterface.RTFDoc.RTFDocLinks;

@@ -12,26 +12,17 @@ using MELVILIA.Config;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitCorpGUI;
-using ZvitData.RTFDocDSTableAdapters;
 using EvreTix;
-using EvreTix.ADM;
-using EvreTix.CustomControls;
-using EvreTix.Rst;
 using EvreTix.RTFDoc;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.Filters.Data;
-using EvreTix.ProgClasses.Data;
-using EvreTix.Rpt;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;
-using ZvitInterface.Rpt;
 using MELVILIA.Document;
 using ZvitData.V2;
-using ZvitData.V2.DFDocsDSTableAdapters;
 using ZvitDocFlowInterface.Rst.V2;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -12,27 +12,18 @@ using EvreTix;
 using EvreTix.VALRERELDoc;
 using ZvitInterface.Doc;
 using ZvitClientInterface;
-using EvreTix.Doc.DocView2;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.CommonDocSearch2;
 using EvreTix.RTFDoc.RTFView;
 
 using EvreTix.Doc;
 using EvreTix.Nakl;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.CustomData;
-using EvreTix.RTFDoc.DocsFlowSendEmail;
-using EvreTix.RTFDoc.DocFlowArchiveUI;
 using ZvitInterface.RTFDoc;
-using EvreTix.HelperForms;
 using ZvitData.V2;
 using OpenExcel = ZvitShared.Excel1;
 using CuteExcel = ZvitShared.Excel;
 using System.Collections.Generic;
-using EvreTix.Rst.Rptal;
 using ZvitData;
-using ZvitData.BDRequests;
-using EvreTix.V2.HelperForms;
 using Infragistics.Win.UltraWinToolbars;
 using Adm = ZvitInterface.Adm;
 

@@ -19,7 +19,6 @@ using ZvitData.V2;
 using EvreTix;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.OutNakl.V2;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
 using EvreTix.VALRERELDoc;

@@ -16,19 +16,14 @@ using ZvitClientInterface.Client;
 using ZvitData.V2;
 using ZvitDocFlowGUI.V2.HelperForms;
 using ZvitDocFlowInterface.Rst.V2;
-using EvreTix.AsyncProvider;
-using EvreTix.Commands;
 using EvreTix.Doc.DocProps;
-using EvreTix.Doc.FormImageParams;
 using EvreTix.Nakl;
 using EvreTix.RTFDoc;
-using EvreTix.Windows;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.RstCommon;
-using ZvitInterface.RTF;
 using ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -14,28 +14,17 @@ using Infragistics.Win.UltraWinTree;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
-using ZvitData.Attributes;
-using ZvitData.RTF;
 using static ZvitData.V2.DFDocsDS;
-using ZvitData.VzkDS;
-using ZvitDocFlowGUI.Props;
 using EvreTix;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.ExportObj;
-using EvreTix.GetObj;
-using EvreTix.GetObj.Dummies;
 using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.Rst.V2;
 using ZvitShared.Mechanics;
 using ItemStatus = Infragistics.Win.Misc.ItemStatus;
-using ZvitSharedPublic.Constants;
 using ZvitShared.Helpers;
-using ZvitCorpGUI.Hermes;
 using static EvreTix.Corp.CorpConsts;
-using Common.UI.Filter;
 using RTFDoc = ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -14,13 +14,8 @@ using Infragistics.Win;
 using ZvitInterface;
 using ZvitInterface.RstCommon;
 using ZvitClientInterface;
-using ZvitClientInterface.Rst;
 
 using ZvitData;
-using ZvitDocFlowInterface.ControlsTypes;
-using ZvitDocFlowInterface.RecordsBase;
-using ZvitDocFlowInterface.Client;
-using ZvitDocFlowInterface.InterfaceLocksGUI;
 
 
 namespace ZvitDocFlowGUI.Rst.V2

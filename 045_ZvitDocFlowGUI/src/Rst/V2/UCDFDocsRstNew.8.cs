@@ -18,23 +18,19 @@ using Infragistics.Win.UltraWinToolbars;
 using Newtonsoft.Json.Linq;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitCorpGUI.Frames;
 using ZvitData.V2;
 using ZvitDocFlowInterface.Rst.V2;
 using EvreTix;
-using EvreTix.Commands;
 using EvreTix.Doc.DocProps;
 using EvreTix.Nakl;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
-using EvreTix.Rst;
 using EvreTix.VALRERELDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
-using ZvitShared.Filters;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

@@ -18,35 +18,21 @@ using Infragistics.Win.UltraWinToolbars;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using static ZvitData.RTFDocDS;
-using ZvitData.RTFTaskLinksDS;
-using ZvitData.SysDataSet;
 using ZvitData.V2;
 using static ZvitData.V2.DFDocsDS;
 using ZvitDocFlowInterface.Rst.V2;
 using EvreTix;
-using EvreTix.BPCS;
-using EvreTix.CryptPanel;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
-using EvreTix.ERP;
-using EvreTix.FXControl;
-using EvreTix.Help;
-using EvreTix.Reports;
 using EvreTix.RTFDoc;
-using EvreTix.SAP;
-using EvreTix.SignCertsRpt;
 using ZvitInterface.Adm;
 using ZvitInterface.DocFlow;
 using ZvitInterface.ExeCryptor;
 using static ZvitInterface.ObjHelper;
 using ZvitInterface.RstCommon;
-using ZvitInterface.Forms;
-using ZvitDocFlowGUI.Utils;
 using ZvitDocFlowGUI.V2;
-using ZvitDocFlowGUI.V2.Forms;
 using ZvitDocFlowGUI.V2.HelperForms;
 
-using Common.Language;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

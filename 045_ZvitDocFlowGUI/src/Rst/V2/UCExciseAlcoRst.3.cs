@@ -21,15 +21,9 @@ using MELVILIA.Config;
 using Infragistics.Win.UltraWinListView;
 using Common.UI;
 using Newtonsoft.Json;
-using EvreTix.Nakl.Tara;
 using EvreTix.RTFDoc;
-using EvreTix.Rst;
 using ZvitData;
-using EvreTix.Doc.DocList;
 using DevExpress.XtraEditors;
-using EvreTix.Nakl.Alco;
-using EvreTix.Doc.Mail;
-using EvreTix.Doc.Strahovka;
 
 namespace ZvitDocFlowGUI.Rst.V2 {
     public partial class UCExciseAlcoRst : UserControl, ITabUserControl, ITabUserControl2, ITabUserControl4, ITabUserControl5, EvreTix.Doc.DocProps.ITabPropsDocEditAdapter, IConditionalFullyUpdatingTab, ITabUserControlPopupOnly, ITabUserPopUp {

@@ -12,7 +12,6 @@ using ZvitDocFlowInterface.Rst.V2;
 using EvreTix;
 using ZvitInterface;
 using Infragistics.Win.UltraWinEditors;
-using ZvitInterface.Utils;
 using UITypeEditor = Infragistics.Win.UltraWinGrid.UITypeEditor;
 using System.Collections.Generic;
 using System.Threading;
@@ -27,7 +26,6 @@ using Newtonsoft.Json.Linq;
 using ZvitInterface.RstCommon;
 using ZvitInterface.Adm;
 using ZvitInterface.DocFlow;
-using ZvitData.Rst.V2;
 using MELVILIA.Config;
 
 namespace ZvitDocFlowGUI.Rst.V2

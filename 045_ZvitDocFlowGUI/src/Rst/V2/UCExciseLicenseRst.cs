@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinListView;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
-using ZvitDataModel;
 using ZvitData;
 using EvreTix;
 using EvreTix.RTFDoc;
@@ -26,7 +25,6 @@ using MELVILIA.Report.Document;
 using MELVILIA.Document;
 using ZvitDocFlowInterface.Rst.V2;
 using ZvitDocFlowGUI.V2.HelperForms;
-using ZvitDocFlowGUI.V2.Reports;
 using MELVILIA.Config;
 using Common.UI;
 

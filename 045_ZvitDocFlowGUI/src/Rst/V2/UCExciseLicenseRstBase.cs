@@ -7,7 +7,6 @@ using ZvitInterface.Utl;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using System.Data;
-using ZvitDocFlowInterface.UI;
 using ZvitShared.Resource;
 using ZvitInterface.RstCommon;
 using static ZvitInterface.ObjHelper;

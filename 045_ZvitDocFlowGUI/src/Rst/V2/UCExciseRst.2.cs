@@ -5,26 +5,22 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZvitClientInterface.Client;
 using ZvitClientInterface;
-using ZvitDocFlowInterface.Forms;
 using EvreTix;
 using EvreTix.Doc;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.DocFlow;
-using EvreTix.ReportsContext;
 using EvreTix.Excise;
 using EvreTix.Nakl;
 using ZvitDocFlowGUI.V2.HelperForms;
 using EvreTix.Doc.DocProps;
 using EvreTix.RTFDoc;
 using EvreTix.RTFDoc.RTFView;
-using EvreTix.Report;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using EvreTix.Doc.DocProps.DFTax;
 using System.Linq;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -6,15 +6,10 @@ using System.Text;
 using System.Windows.Forms;
 
 using MELVILIA.Document;
-using MELVILIA.Document.Edit;
-using MELVILIA.Document.Generator;
-using MELVILIA.Document.Structures;
 
 using MELVILIA.Report;
 
 using MELVILIA.Config;
-using MELVILIA.Gui.Interfaces;
-using MELVILIA.Xml;
 
 
 using Infragistics.Win;
@@ -22,9 +17,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
 
-using ZvitData.RepDSTableAdapters;
-using ZvitData.TmplDSTableAdapters;
-using ZvitData.DataDS;
 using ZvitData;
 
 
@@ -42,7 +34,6 @@ using EvreTix.Spr;
 using EvreTix.Doc.DocProps;
 using EvreTix.Ifrs;
 using EvreTix;
-using MELVILIA.Config.Xml;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

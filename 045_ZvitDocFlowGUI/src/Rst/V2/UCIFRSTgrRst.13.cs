@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using clientTabDocFlow;
 using MELVILIA;
 using MELVILIA.Config;
 using System;

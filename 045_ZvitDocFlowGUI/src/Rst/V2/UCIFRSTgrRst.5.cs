@@ -3,7 +3,6 @@ using MELVILIA.Document;
 using MELVILIA.Document.Data;
 using EvreTix;
 using EvreTix.Doc;
-using EvreTix.DocEdit.V2;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

@@ -13,7 +13,6 @@ using ZvitInterface.RTFDoc;
 using ZvitDocFlowInterface;
 using ZvitDocFlowInterface.Rst;
 using ZvitDocFlowInterface.Rst.V2;
-using ZvitDocFlowInterface.ZReport;
 
 using ZvitClientInterface;
 
@@ -21,7 +20,6 @@ using ZvitDocFlowGUI.V2.Rst;
 
 using ZvitData;
 
-using ZvitDocFlowGUI.V2.ZReport;
 
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
@@ -29,7 +27,6 @@ using MELVILIA.Document.MetaInfo;
 
 using EvreTix;
 using EvreTix.Ifrs;
-using EvreTix.Rst;
 using EvreTix.RTFDoc;
 using EvreTix.Doc;
 

@@ -11,10 +11,7 @@ using MELVILIA.Document;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix;
-using EvreTix.Config;
-using EvreTix.Sys;
 using ZvitShared.Client;
-using EvreTix.Commands;
 using Infragistics.Win;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
@@ -25,9 +22,7 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinMaskedEdit;
-using Infragistics.Win.UltraWinMaskedEdit.Design;
 using Infragistics.Win.UltraWinProgressBar;
-using Infragistics.Win.UltraWinMaskEdit;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using DevExpress.Utils;
@@ -37,7 +32,6 @@ using DevExpress.XtraEditors.Repository;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Data.Common;
-using ZvitShared.Client.Services;
 using ZvitCorpGUI;
 
 namespace ZvitDocFlowGUI.Rst.V2 {

@@ -26,7 +26,6 @@ using ZvitInterface.DocFlow;
 using EvreTix.Doc;
 using EvreTix;
 using EvreTix.Doc.DocProps;
-using EvreTix.CorporatePacks;
 using EvreTix.RTFDoc;
 
 using ZvitClientInterface;
@@ -39,9 +38,7 @@ using Common.UI;
 using ZvitDocFlowInterface;
 
 
-using ZvitDocFlowGUI.Rst.GridMenuManagers;
 using ZvitDocFlowGUI.V2.HelperForms;
-using EvreTix.Doc.DocCrt;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

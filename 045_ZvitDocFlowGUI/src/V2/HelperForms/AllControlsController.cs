@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinGrid;
 using EvreTix;
 using ZvitInterface;
 using ZvitClientInterface;
-using DocFlowInterface;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
 {

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZvitCommonDataBase;
 using EvreTix;
 using ZvitInterface;
-using ZvitInterface.Interfaces;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitClientInterface.Client;
-using ZvitCorpGUI.ZvitDocFlowGUI.V2.HelperForms;
 using System.Linq;
 using System.Text;
 

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using MELVILIA.Document;
-using MELVILIA.Document.Impl;
-using MELVILIA.Document.Interface;
 using MELVILIA.Report;
 using ZvitClientInterface;
 using ZvitDocFlowInterface;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.RstCommon;
-using ZvitInterface.Spr;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using MELVILIA.Document;
-using MELVILIA.Document.Impl;
-using MELVILIA.Document.Interface;
 using MELVILIA.Report;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
@@ -13,7 +11,6 @@ using ZvitDocFlowInterface;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.RstCommon;
-using ZvitInterface.Spr;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
 {

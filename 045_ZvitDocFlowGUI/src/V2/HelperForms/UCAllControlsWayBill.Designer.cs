@@ -34,8 +34,8 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             this.scrollPanel = new Infragistics.Win.Misc.UltraPanel();
             this.routes = new ZvitDocFlowGUI.V2.HelperForms.UCRoutes();
             this.pgroup = new ZvitDocFlowGUI.V2.HelperForms.UCSprComboVert();
-            this.partnerName = new EvreTix.Common.UCSprEditorHor();
-            this.pedrpou = new EvreTix.Common.UCSprEditorHor();
+            this.partnerName = new UCSprEditorHor();
+            this.pedrpou = new UCSprEditorHor();
             this.zclPartner = new ZvitClientInterface.ZvitColorLabel();
             this.uname = new ZvitDocFlowGUI.V2.HelperForms.UCSprComboVert();
             this.lastoperdate = new ZvitDocFlowGUI.V2.HelperForms.UCDTE2();
@@ -278,8 +278,8 @@ namespace ZvitDocFlowGUI.V2.HelperForms
         private UCDTE2 lastoperdate;
         private UCSprComboVert sendstt;
         private UCSprComboVert pgroup;
-        private EvreTix.Common.UCSprEditorHor partnerName;
-        private EvreTix.Common.UCSprEditorHor pedrpou;
+        private UCSprEditorHor partnerName;
+        private UCSprEditorHor pedrpou;
         private ZvitClientInterface.ZvitColorLabel zclPartner;
         private UCRoutes routes;
     }

@@ -9,9 +9,6 @@ using ZvitData;
 using ZvitInterface.RstCommon;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using ZvitDocFlowInterface.RstCommon;
-using ZvitDocFlowGUI.V2.Utilities;
-using ZvitDocFlowInterface.RstDoc;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
 {

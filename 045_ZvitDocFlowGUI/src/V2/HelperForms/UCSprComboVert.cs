@@ -14,9 +14,6 @@ using ZvitInterface.DocFlow;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.Utl;
-using ZvitDocFlowInterface.Control;
-using ZvitDocFlowGUI.V2.FormMain;
-using ZvitDocFlowGUI.UcRTFDocFlowControl;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
 {

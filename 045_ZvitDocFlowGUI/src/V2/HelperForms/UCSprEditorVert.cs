@@ -10,9 +10,8 @@ using System.Windows.Forms;
 using ZvitData;
 using EvreTix;
 using EvreTix.HelperForm;
-using EvreTix.V2;
-using EvreTix.V2.Helper;
 using ZvitInterface.RstCommon;
+using ToolTip = System.Windows.Forms.ToolTip;
 
 namespace ZvitDocFlowGUI.V2.HelperForms
 {
@@ -149,7 +148,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
         protected override List<ZvitInterface.RstCommon.Condition> PrepareOwnConditions()
         {
             List<ZvitInterface.RstCommon.Condition> ret = new List<ZvitInterface.RstCommon.Condition>();
-            ConditionType condType = ConditionType.Equals;
+            ConditionType condType = ConditionType.Equal;
 
             if (this.SprName == "HBTAG")
             {
