@@ -10,7 +10,8 @@ namespace ZvitInterface.DocFlow
 		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFSettSDoc> GetDFSett(long idOrg);
 		ZvitInterface.DocFlow.NNXchgMode GetNNXchgMode(object currentFirm);
 		System.Collections.Generic.Dictionary<int, string> GetRIStatusNames();
-		System.Collections.Generic.Dictionary<int, string> GetSprValues(string p1, long currentFirmResolved);
+		System.Collections.Generic.Dictionary<int, string> GetSprValues(string sprName, long? idOrg);
+		ZvitInterface.DocFlow.RIStatus GetDocRiStatus(long cardCode);
 		void SaveLimitTable(object currentFirm, object p2);
 		void SaveNNXchgMode(object currentFirm, ZvitInterface.DocFlow.NNXchgMode xchgMode);
 	}
