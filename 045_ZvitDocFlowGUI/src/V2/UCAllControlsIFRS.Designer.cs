@@ -2,6 +2,7 @@ using System;
 using ZvitInterface;
 using ZvitInterface.RstCommon;
 using Common.UI;
+using ZvitDocFlowGUI.V2.HelperForms;
 using System.Windows.Forms;
 
 namespace ZvitDocFlowGUI.V2
@@ -38,12 +39,12 @@ namespace ZvitDocFlowGUI.V2
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             this.scrollPanel = new Infragistics.Win.Misc.UltraPanel();
-            this.routes = new ZvitDocFlowGUI.V2.UCIfrsRoutes();
-            this.partnerName = new ZvitDocFlowGUI.V2.UCSprEditorHor();
-            this.pedrpou = new ZvitDocFlowGUI.V2.UCSprEditorHor();
+            this.routes = new UCIfrsRoutes();
+            this.partnerName = new UCSprEditorHor();
+            this.pedrpou = new UCSprEditorHor();
             this.zclPartner = new ZvitClientInterface.ZvitColorLabel();
-            this.ucOptions = new ZvitDocFlowGUI.V2.UCOptionsIFRS();
-            this.dtSelect = new ZvitDocFlowGUI.V2.UCDTESwitch();
+            this.ucOptions = new UCOptionsIFRS();
+            this.dtSelect = new UCDTESwitch();
             this.zclDoc = new ZvitClientInterface.ZvitColorLabel();
             this.scrollPanel.ClientArea.SuspendLayout();
             this.scrollPanel.SuspendLayout();

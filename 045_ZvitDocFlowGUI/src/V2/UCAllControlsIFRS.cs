@@ -10,6 +10,7 @@ using ZvitInterface;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
 using ZvitShared;
+using ZvitDocFlowGUI.V2.HelperForms;
 
 namespace ZvitDocFlowGUI.V2
 {

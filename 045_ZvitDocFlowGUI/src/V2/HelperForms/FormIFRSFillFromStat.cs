@@ -18,6 +18,7 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitShared;
+using Appearance = Infragistics.Win.Appearance;
 
 #endregion
 

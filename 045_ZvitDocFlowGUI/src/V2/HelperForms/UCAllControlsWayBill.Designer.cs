@@ -233,7 +233,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             this.dtSelect.Name = "dtSelect";
             this.dtSelect.Padding = new System.Windows.Forms.Padding(0, 0, 3, 0);
             this.dtSelect.Period = new System.DateTime(2019, 10, 1, 0, 0, 0, 0);
-            this.dtSelect.RstPerMode = ZvitInterface.RstPerType.Period;
+            this.dtSelect.RstPerMode = RstPerType.Period;
             this.dtSelect.Size = new System.Drawing.Size(261, 202);
             this.dtSelect.TabIndex = 22;
             // 
