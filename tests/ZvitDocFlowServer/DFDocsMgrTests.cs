@@ -105,5 +105,34 @@ namespace Tests.ZvitDocFlowServer
                 Assert.Equal("Доставлено", statusNav[Org].GetEntry((global::ZvitInterface.DocSendStt)20).Caption);
             }
         }
+
+        [Fact]
+        public void ThePeriodReportCountsEachTypesDocumentsByRouteAndState()
+        {
+            var types = new global::ZvitData.RTFTmplDS.HBSDOCDataTable();
+            types.AddHBSDOCRow(20, "Акт", "20", false);
+            types.AddHBSDOCRow(10100, "Податкова накладна", "10100", false);
+            long firm = global::ZvitClientInterface.Client.Globals.CurrentFirm;
+            global::ZvitClientInterface.Client.Globals.CurrentFirm = Org;
+            try
+            {
+                using (new Tests.ZvitCorpGUI.ServedObjects().Serve<global::ZvitInterface.RTFDoc.IRTFTmpl>("GetHBSDOCSpr", args => types))
+                {
+                    // March: the incoming act in the works, three outgoing acts and the outgoing invoice done.
+                    var report = new global::ZvitDocFlowGUI.Helpers.ReportHelper(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                    var details = report.GetRepDetails();
+                    Assert.Equal(new object[] { "Акт", 0, 0, 1, 0, 3 }, details.Rows[0].ItemArray.Take(6).ToArray());
+                    Assert.Equal(new object[] { "Податкова накладна", DBNull.Value, 1 }, new[] { details.Rows[1]["c1"], details.Rows[1]["c2"], details.Rows[1]["c6"] });
+
+                    report.GetCntAll(RTFDocRoute.In, true);
+                    report.GetCntAll(RTFDocRoute.Out, true);
+                    Assert.Equal((1, 4), (report.AllIn, report.AllOut));
+                }
+            }
+            finally
+            {
+                global::ZvitClientInterface.Client.Globals.CurrentFirm = firm;
+            }
+        }
     }
 }
