@@ -14,7 +14,5 @@ namespace ZvitInterface.DocFlow
 		ZvitInterface.DocFlow.RIStatus GetDocRiStatus(long cardCode);
 		void SaveLimitTable(object currentFirm, object p2);
 		void SaveNNXchgMode(object currentFirm, ZvitInterface.DocFlow.NNXchgMode xchgMode);
-		/// <summary>The registration state (in the tax service's register) of the document of the card.</summary>
-		ZvitInterface.DocFlow.RIStatus GetDocRiStatus(long cardCode);
 	}
 }
