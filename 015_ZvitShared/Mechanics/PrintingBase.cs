@@ -19,6 +19,16 @@ namespace ZvitShared.Mechanics
 	[Serializable]
 	public class PrintingBase : IDisposable
 	{
+		/// <summary>
+		/// The open invoice changed for the print of an instance (the first of two when firstOfTwo, else the second or
+		/// the only one), to be given back by the transform's RevertChanges; see NaklVerTransform (no field shows the
+		/// instance, so nothing changes).
+		/// </summary>
+		public static NaklVerTransform PerformNaklTransform(ZDocumentImplData doc, bool firstOfTwo)
+		{
+			return new NaklVerTransform();
+		}
+
 		protected readonly Ctx _Ctx;
 
 		public string ExportPath;
