@@ -333,6 +333,19 @@ namespace ZvitInterface
 			return false;
 		}
 
+		/// <summary>
+		/// The subsystem whose rights (SubSystemAccessShared) govern the actions on a form's documents: the excise
+		/// invoices', the e-waybills', else the tax invoices'.
+		/// </summary>
+		public static SubSystems GetSubSystem(long formCode)
+		{
+			if (IsExciseForm(formCode))
+				return SubSystems.Excise;
+			if (IsWaybill(formCode))
+				return SubSystems.NaklWayBill;
+			return SubSystems.Nakl;
+		}
+
 		/// <summary>An e-waybill (ТТН) form.</summary>
 		public static bool IsWaybill(long formCode) { return InGroups(WaybillGroups, formCode); }
 		public static bool IsWaybill(string charCode) { return InGroups(WaybillGroups, charCode); }
@@ -679,14 +692,5 @@ namespace ZvitInterface
 		/// <summary>The form that takes an older excise form's place: the same form, while no older excise form is known.</summary>
 		public static int GetNewExciseFormCodes(int formCode) { return formCode; }
 		public static string GetNewExciseCharCodes(string charCode) { return charCode; }
-
-		/// <summary>
-		/// The subsystem whose rights govern a tax document of the form (the props tab's invoice actions): excise
-		/// invoices the excise flow's, every other the tax invoices' flow (as CustomizedLicBehaviour picks them).
-		/// </summary>
-		public static SubSystems GetSubSystem(long formCode)
-		{
-			return IsExciseForm(formCode) ? SubSystems.DocFlowExcise : SubSystems.DocFlowNakl;
-		}
 	}
 }

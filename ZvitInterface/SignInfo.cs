@@ -37,6 +37,16 @@ namespace ZvitInterface
 			return string.IsNullOrEmpty(Name) ? Signers[index] : Name;
 		}
 
+		/// <summary>
+		/// The mark of a stage's kind put before its signer under the new rules of the document exchange: a visa
+		/// (dssSendOut, the steps the automatic visa covers, as the signing settings' tree tells them) or a signature.
+		/// Thin evidence: only its two callers, which put it before the signer's name.
+		/// </summary>
+		public static string GetStatePfx(DocSignState state)
+		{
+			return state == DocSignState.dssSendOut ? "Віза:" : "Підпис:";
+		}
+
 		/// <summary>Whether this sign stage is the given state.</summary>
 		public bool ContainsState(DocSignState state)
 		{
@@ -52,12 +62,6 @@ namespace ZvitInterface
 				if (info != null && info.ContainsState(state))
 					return true;
 			return false;
-		}
-
-		/// <summary>What a stage asks of its signer, put before the signer's name: an approval or a signature.</summary>
-		public static string GetStatePfx(DocSignState state)
-		{
-			return state == DocSignState.ControllerIncToSign || state == DocSignState.Reader ? "погодження " : "підпис ";
 		}
 	}
 }

@@ -1013,6 +1013,8 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnNUM;
 
+            private global::System.Data.DataColumn columnPNAME;
+
             private global::System.Data.DataColumn columnOUTID;
 
             private global::System.Data.DataColumn columnOWNEREDRPOU;
@@ -1022,7 +1024,6 @@ namespace ZvitData {
             private global::System.Data.DataColumn columnROUTEPOSITION;
             private global::System.Data.DataColumn columnCARDCODE;
             private global::System.Data.DataColumn columnDATA;
-            private global::System.Data.DataColumn columnPNAME;
 
             private global::System.Data.DataColumn columnPARTCODE;
 
@@ -1099,6 +1100,12 @@ namespace ZvitData {
                 }
             }
 
+            public global::System.Data.DataColumn PNAMEColumn {
+                get {
+                    return this.columnPNAME;
+                }
+            }
+
             public global::System.Data.DataColumn OUTIDColumn {
                 get {
                     return this.columnOUTID;
@@ -1132,12 +1139,6 @@ namespace ZvitData {
             public global::System.Data.DataColumn DATAColumn {
                 get {
                     return this.columnDATA;
-                }
-            }
-
-            public global::System.Data.DataColumn PNAMEColumn {
-                get {
-                    return this.columnPNAME;
                 }
             }
 
@@ -1250,13 +1251,13 @@ namespace ZvitData {
                 this.columnGUID = base.Columns["GUID"];
                 this.columnIDORG = base.Columns["IDORG"];
                 this.columnNUM = base.Columns["NUM"];
+                this.columnPNAME = base.Columns["PNAME"];
                 this.columnOUTID = base.Columns["OUTID"];
                 this.columnOWNEREDRPOU = base.Columns["OWNEREDRPOU"];
                 this.columnSIDESIGN = base.Columns["SIDESIGN"];
                 this.columnROUTEPOSITION = base.Columns["ROUTEPOSITION"];
                 this.columnCARDCODE = base.Columns["CARDCODE"];
                 this.columnDATA = base.Columns["DATA"];
-                this.columnPNAME = base.Columns["PNAME"];
                 this.columnPARTCODE = base.Columns["PARTCODE"];
                 this.columnPCTPEXCFIO = base.Columns["PCTPEXCFIO"];
                 this.columnPSNDEDRPOU = base.Columns["PSNDEDRPOU"];
@@ -1278,6 +1279,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDORG);
                 this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
+                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPNAME);
                 this.columnOUTID = new global::System.Data.DataColumn("OUTID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOUTID);
                 this.columnOWNEREDRPOU = new global::System.Data.DataColumn("OWNEREDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1290,8 +1293,6 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCARDCODE);
                 this.columnDATA = new global::System.Data.DataColumn("DATA", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDATA);
-                this.columnPNAME = new global::System.Data.DataColumn("PNAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPNAME);
                 this.columnPARTCODE = new global::System.Data.DataColumn("PARTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPARTCODE);
                 this.columnPCTPEXCFIO = new global::System.Data.DataColumn("PCTPEXCFIO", typeof(string), null, global::System.Data.MappingType.Element);
@@ -4788,6 +4789,20 @@ namespace ZvitData {
                 }
             }
 
+            public string PNAME {
+                get {
+                    try {
+                        return ((string)(this[this.tableRDCARD.PNAMEColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDCARD\' равно DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRDCARD.PNAMEColumn] = value;
+                }
+            }
+
             public string OUTID {
                 get {
                     try {
@@ -4989,6 +5004,18 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsPNAMENull() {
+                return this.IsNull(this.tableRDCARD.PNAMEColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetPNAMENull() {
+                this[this.tableRDCARD.PNAMEColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool IsOUTIDNull() {
                 return this.IsNull(this.tableRDCARD.OUTIDColumn);
             }
@@ -5039,25 +5066,6 @@ namespace ZvitData {
 
             public bool IsCARDCODENull() {
                 return this.IsNull(this.tableRDCARD.CARDCODEColumn);
-            }
-
-            /// <summary>The name of the primary side of the document's route (the partner it goes to or comes from).</summary>
-            public string PNAME {
-                get {
-                    try {
-                        return ((string)(this[this.tableRDCARD.PNAMEColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Значение для столбца \'PNAME\' в таблице \'RDCARD\' равно DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRDCARD.PNAMEColumn] = value;
-                }
-            }
-
-            public bool IsPNAMENull() {
-                return this.IsNull(this.tableRDCARD.PNAMEColumn);
             }
 
             public void SetCARDCODENull() {

@@ -9,11 +9,11 @@ namespace ZvitInterface.DocFlow
 		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFLimitXhgCodesSDocs> GetLimits(long idOrg);
 		System.Collections.Generic.Dictionary<ZvitInterface.RTFDoc.RTFDocRoute, ZvitInterface.DocFlow.DFSettSDoc> GetDFSett(long idOrg);
 		ZvitInterface.DocFlow.NNXchgMode GetNNXchgMode(object currentFirm);
+		/// <summary>The route information's state of the document in the flow (the actions' texts say by it what it waits for).</summary>
+		ZvitInterface.DocFlow.RIStatus GetDocRiStatus(long cardCode);
 		System.Collections.Generic.Dictionary<int, string> GetRIStatusNames();
 		System.Collections.Generic.Dictionary<int, string> GetSprValues(string p1, long currentFirmResolved);
 		void SaveLimitTable(object currentFirm, object p2);
 		void SaveNNXchgMode(object currentFirm, ZvitInterface.DocFlow.NNXchgMode xchgMode);
-		/// <summary>The registration state (in the tax service's register) of the document of the card.</summary>
-		ZvitInterface.DocFlow.RIStatus GetDocRiStatus(long cardCode);
 	}
 }

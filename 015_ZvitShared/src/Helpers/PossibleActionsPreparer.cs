@@ -2512,7 +2512,7 @@ namespace ZvitShared.Helpers
                             {
                                 strSigners.Append(", ");
                             }
-                            strSigners.Append(DocSignHelper.SignerName(signInfo[i].SignState));
+                            strSigners.Append(SignerName(signInfo[i].SignState));
                         }
                     }
 
@@ -2554,7 +2554,7 @@ namespace ZvitShared.Helpers
                             if (arrayToSign.Length > 0)
                                 arrayToSign.Append(", ");
 
-                            arrayToSign.Append(DocSignHelper.SignerName(signInfo[i].SignState));
+                            arrayToSign.Append(SignerName(signInfo[i].SignState));
                         }
 
                         if (arrayToSign.Length == 0)
@@ -2574,7 +2574,7 @@ namespace ZvitShared.Helpers
                             if (arrayToSign.Length > 0)
                                 arrayToSign.Append(", ");
 
-                            arrayToSign.Append(DocSignHelper.SignerName(signInfo[i].SignState));
+                            arrayToSign.Append(SignerName(signInfo[i].SignState));
                         }
 
                         if (arrayToSign.Length == 0)
@@ -2928,7 +2928,7 @@ namespace ZvitShared.Helpers
                             {
                                 strSigners.Append(", ");
                             }
-                            strSigners.Append(DocSignHelper.SignerName(signInfo[i].SignState));
+                            strSigners.Append(SignerName(signInfo[i].SignState));
                         }
                     }
 
@@ -2973,7 +2973,7 @@ namespace ZvitShared.Helpers
                             if (arrayToSign.Length > 0)
                                 arrayToSign.Append(", ");
 
-                            arrayToSign.Append(DocSignHelper.SignerName(signInfo[i].SignState));
+                            arrayToSign.Append(SignerName(signInfo[i].SignState));
                         }
 
                         if (arrayToSign.Length == 0)
@@ -3023,7 +3023,7 @@ namespace ZvitShared.Helpers
                             if (arrayToSign.Length > 0)
                                 arrayToSign.Append(", ");
 
-                            arrayToSign.Append(DocSignHelper.SignerName(signInfo[i].SignState));
+                            arrayToSign.Append(SignerName(signInfo[i].SignState));
                         }
 
                         if (arrayToSign.Length == 0)
