@@ -188,7 +188,7 @@ namespace ZvitShared.Helpers
                 if (!demoMode && isAccess(subsystem, SettingsType.Send, false))
                 {
                     AddAction(actions, DocActions.Send, "Відправити документ", disabledMenuItemList);
-                    if (sendRepsToMain)
+                    if (sendRepsToMain && !forOpenedDoc)
                         AddAction(actions, DocActions.SendCorp, "Відправити до головної організації", disabledMenuItemList);
                 }
                 AddAction(actions, DocActions.CancelSign, "Зняти підписи", disabledMenuItemList);
