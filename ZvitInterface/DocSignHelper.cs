@@ -104,18 +104,6 @@ namespace ZvitInterface
 		}
 
 		/// <summary>
-		/// Whether a signing row holds every signature the firm's sign queue for the subsystem asks (its SIGNNUM, the
-		/// signatures made, against the stages of CreateSignQueueList); false for no row.
-		/// </summary>
-		public static bool IsAllSignMake(long firmCode, ZvitData.RepDS.DOCSIGNRow signRow, ZFormPartSubSys subSystemType)
-		{
-			if (signRow == null || signRow.IsSIGNNUMNull())
-				return false;
-			SignInfo[] queue = CreateSignQueueList(firmCode, subSystemType);
-			return signRow.SIGNNUM >= (queue == null ? 0 : queue.Length);
-		}
-
-		/// <summary>
 		/// The picture (PNG) of a firm's stamp that has no image of its own: the firm's name and its EDRPOU code on two
 		/// lines, drawn as a signature's label is.
 		/// </summary>
@@ -206,6 +194,35 @@ namespace ZvitInterface
 				}
 			}
 			ObjHelper.GetReps.SaveDocSignImages(orgCode, cardCode, null, signCertList, false, 2);
+		}
+
+		/// <summary>The signer of a stage named by its role, as the props tab lists the signatures still missing.</summary>
+		public static string SignerName(DocSignState state)
+		{
+			switch (state)
+			{
+				case DocSignState.Director: return "директор";
+				case DocSignState.Buh:
+				case DocSignState.Accountant: return "бухгалтер";
+				case DocSignState.Stamp: return "печатка";
+				case DocSignState.Employee: return "співробітник";
+				case DocSignState.Reader:
+				case DocSignState.Other:
+				case DocSignState.ControllerIncToSign: return "відповідальна особа";
+				default: return state.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Whether the document's signing row holds every signature that the organisation's signing settings for the
+		/// subsystem ask for: its count of signatures (SIGNNUM) reaches the settings' stages; never with no row.
+		/// </summary>
+		public static bool IsAllSignMake(long idOrg, RepDS.DOCSIGNRow signRow, ZFormPartSubSys subSys)
+		{
+			if (signRow == null || signRow.IsSIGNNUMNull())
+				return false;
+			SignInfo[] stages = ObjHelper.SignSettings.GetSignInfoList(idOrg, subSys);
+			return signRow.SIGNNUM >= (stages == null ? 0 : stages.Length);
 		}
 	}
 }

@@ -1,9 +1,9 @@
 namespace ZvitShared.Helpers
 {
 	/// <summary>
-	/// The host's menu items of a document's view turned on or off, shown or hidden from the shared code (the actions'
-	/// preparer), through the context's menu handlers (the main window's items by key, as CtxProvider sets them); none
-	/// while the context holds menu updates back (MenuUpdateDisabled).
+	/// The menu items of the opened primary document (by their keys) turned on, off, shown or hidden through the host
+	/// of the context, as PossibleActionsPreparer sets them for a document's state; nothing changes while the context's
+	/// MenuUpdateDisabled is set (a view that fills its props tab for a document not on screen).
 	/// </summary>
 	public static class RTFDocMenusShared
 	{

@@ -8,7 +8,8 @@ namespace ZvitInterface.RTFDoc
 	/// <summary>
 	/// What a document's template says of the document: its code, its route sides (a multi-sided template: the
 	/// attributes doc_Multisided and doc_TTNsides, the sides' EDRPOU and department fields), whether it has a check
-	/// script, and its fields that name the document's signers (the designer's SignerField and PartnerSignerField).
+	/// script, whether it forbids new editions, and its fields that name the document's signers (the designer's
+	/// SignerField and PartnerSignerField).
 	/// </summary>
 	public class RTFTemplate
 	{
