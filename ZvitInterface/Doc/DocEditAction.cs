@@ -3,7 +3,10 @@ namespace ZvitInterface.Doc
 	/// <summary>
 	/// Texts of the document editor's actions and captions. The first commit holds no texts for them; each text is the plain wording of its name,
 	/// with the places that the callers' string.Format fills. BR and DOT are the line break and the bullet of the
-	/// formatted action text (PossibleActionsPreparer drops "<br/>" to tell an empty one).
+	/// formatted action text (PossibleActionsPreparer drops "<br/>" to tell an empty one). The actions whose handler
+	/// names them are links to those names: GoToParent, Fill_1100101_Dod, Exp_1100101_Json, Exp_1100101_JsonFileName
+	/// (ExpC1100101ToJSON's paper form) and OpenGnauRiskAnswerLinkedDoc with the card's code (UCDocEdit2's ActionExecute),
+	/// MoveDocToArchive and SendDocUrl (the RTF view's), RunScript (UCVAT's).
 	/// </summary>
 	public static class DocEditAction
 	{
@@ -84,7 +87,7 @@ namespace ZvitInterface.Doc
 
 		public static string DocSendUrl
 		{
-			get { return "Doc send url"; }
+			get { return "<a href=\"SendDocUrl\">Надіслати посилання на документ</a>"; }
 		}
 
 		public static string DocTitleAccepted
@@ -124,17 +127,17 @@ namespace ZvitInterface.Doc
 
 		public static string ExpC1100101ToJSON
 		{
-			get { return "Exp c1100101 to json"; }
+			get { return "<a href=\"Exp_1100101_Json\">Експортувати в JSON</a>"; }
 		}
 
 		public static string ExpC1100101ToJSONPaper
 		{
-			get { return "Exp c1100101 to json paper"; }
+			get { return "<a href=\"Exp_1100101_JsonFileName\">Експортувати в JSON для паперової форми</a>"; }
 		}
 
 		public static string FillC1100101Dod
 		{
-			get { return "Fill c1100101 dod"; }
+			get { return "<a href=\"Fill_1100101_Dod\">Заповнити додаток</a>"; }
 		}
 
 		public static string ForSign
@@ -199,7 +202,7 @@ namespace ZvitInterface.Doc
 
 		public static string MoveDocToArchive
 		{
-			get { return "Move doc to archive"; }
+			get { return "<a href=\"MoveDocToArchive\">Перемістити документ до архіву</a>"; }
 		}
 
 		public static string NDLimited
@@ -209,7 +212,7 @@ namespace ZvitInterface.Doc
 
 		public static string OpenGnauRiskAnswer
 		{
-			get { return "Open gnau risk answer: {0}"; }
+			get { return "<a href=\"OpenGnauRiskAnswerLinkedDoc{0}\">Відкрити відповідь ДПС щодо ризиковості</a>"; }
 		}
 
 		public static string OpenNaklByCheck
@@ -249,7 +252,7 @@ namespace ZvitInterface.Doc
 
 		public static string QryOpen
 		{
-			get { return "Qry open"; }
+			get { return "<a href=\"GoToParent\">Відкрити пов'язаний запит</a>"; }
 		}
 
 		public static string ReadKvt1
@@ -279,7 +282,7 @@ namespace ZvitInterface.Doc
 
 		public static string RunScript
 		{
-			get { return "Run script"; }
+			get { return "<a href=\"RunScript\">Виконати додаткові дії</a>"; }
 		}
 
 		public static string SaveCryptDoc
