@@ -106,6 +106,28 @@ namespace ZvitShared.MailFiltering.Filters
             return 0;
         }
 
+        /// <summary>
+        /// A template's body as the templates' export writes it, made plain in place: Base64 of the raw LZMA of the
+        /// body's windows-1251 text when packing made it smaller, else the text itself (left as it is).
+        /// </summary>
+        public static void UnCompressTemplate(ref string template)
+        {
+            if (string.IsNullOrEmpty(template))
+                return;
+            byte[] packed;
+            try
+            {
+                packed = Convert.FromBase64String(template);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
+            byte[] plain = ZipPacker.UnpackRawLZMA(packed);
+            if (plain != null)
+                template = System.Text.Encoding.GetEncoding(1251).GetString(plain);
+        }
+
         /// <summary>The document's attachments of the names received replaced by the received ones (a receipt's attachments).</summary>
         private void RewriteAttachments(List<RtfAppendixe> attachments, long cardCode)
         {
