@@ -115,6 +115,12 @@ namespace ZvitInterface
 		void SetNaklNextNumber(object fCardCode, object currentFirm, object formCode);
 		void SetNaklPer(long pImpFilesCardCode, long currentFirm, ZvitInterface.EPeriodType perType, System.DateTime perDate);
 		void SetNaklSendStatus(object cardCode, long? formCode, ZvitInterface.NaklStatus naklStt);
+		/// <summary>Sets the sending status of the invoice of the file name (the partner's or the tax office's, by the status).</summary>
+		void SetNaklSendStatus(string fileName, ZvitInterface.NaklStatus naklStt);
+		/// <summary>How the invoice came through the post office (its id there, the sender's EDRPOU and branch); null when it did not.</summary>
+		ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetPostamtDocInfo(long cardCode);
+		/// <summary>How the invoice came through the document flow's exchange (SDO), in the post office's terms; null when it did not.</summary>
+		ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetSDODocInfo(long cardCode);
 		void SetNaklSender(object pImpFilesCardCode, object pImpFilesIdForm, ZvitInterface.MailAddrType p2PMailbox);
 		void SetNdsRegLimit(object currentFirm, ZvitInterface.NdsRegLimit ndsRegLimit);
 		void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp);
@@ -142,11 +148,5 @@ namespace ZvitInterface
 		/// <summary>Exports the invoices to SAP's files (by the chosen fields, file type, code page, FoxPro or Excel 97-2003
 		/// format): the files of each group of forms, stored in the server's temporary store.</summary>
 		System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<ZvitInterface.ExpSAPFileInfo>> ExportSAPInfo(System.Collections.Generic.List<long> cardCodes, ZvitInterface.FileExtExpSAPType fileType, System.Collections.Generic.List<ZvitInterface.ExpSapInfo> lstExpInfo, ZvitInterface.CodePage codePage, bool useFoxProFormat, bool bVer97_2003);
-		/// <summary>Sets the sending status of the invoice of the file name (the partner's or the tax office's, by the status).</summary>
-		void SetNaklSendStatus(string fileName, ZvitInterface.NaklStatus naklStt);
-		/// <summary>How the invoice came through the post office (its id there, the sender's EDRPOU and branch); null when it did not.</summary>
-		ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetPostamtDocInfo(long cardCode);
-		/// <summary>How the invoice came through the document flow's exchange (SDO), in the post office's terms; null when it did not.</summary>
-		ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetSDODocInfo(long cardCode);
 	}
 }

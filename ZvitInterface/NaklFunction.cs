@@ -76,6 +76,9 @@ namespace ZvitInterface
 			return Array.IndexOf(PNGroupCodes, groupCode) >= 0 || Array.IndexOf(D2GroupCodes, groupCode) >= 0;
 		}
 
+		/// <summary>The tax office's NN/RK group rule by the character code: no codes in the tree, as its form-code twin.</summary>
+		public static bool IsGNAUNNRKGrpCode(string charCode) { return false; }
+
 		/// <summary>A form of the register of tax invoices (РНН).</summary>
 		public static bool IsRNNForm(long formCode)
 		{
@@ -674,7 +677,6 @@ namespace ZvitInterface
 		public static bool IsRROFree(long formCode) { return false; }
 		public static bool IsSMKORDoc(string charCode) { return false; }
 		public static bool IsGNAUNNRKGrpCode(long formCode) { return false; }
-		public static bool IsGNAUNNRKGrpCode(string charCode) { return false; }
 		public static bool IsExpProvisionDod2Form(long formCode) { return false; }
 
 		/// <summary>The form that takes an older excise form's place: the same form, while no older excise form is known.</summary>

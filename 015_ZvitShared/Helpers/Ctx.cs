@@ -155,6 +155,13 @@ namespace ZvitShared.Helpers
 		/// </summary>
 		public bool CollectReadyForCryptBlocks { get; set; }
 
+		/// <summary>
+		/// The firm works in the new exchange of multi-sided documents (its own outgoing copies come back through the
+		/// mail and are told from the incoming by the sender's EDRPOU and department); the mail filters read it. Off
+		/// unless the context is told so.
+		/// </summary>
+		public bool NewSdoXchg { get; set; }
+
 		/// <summary>The blocks collected while CollectReadyForCryptBlocks is on.</summary>
 		public ReadyForCryptDocList ReadyForCryptDocs
 		{
@@ -360,12 +367,6 @@ namespace ZvitShared.Helpers
 			}
 			return System.Net.IPAddress.Loopback.ToString();
 		}
-
-		/// <summary>
-		/// Whether the firm works by the new exchange of the document flow (SDO), under which the mail filters tell the
-		/// copies of the firm's own documents from the incoming ones; off unless the host sets it (no file sets it).
-		/// </summary>
-		public bool NewSdoXchg { get; set; }
 
 		/// <summary>Whether the licence information of the firm has been read in this context (the corporate reports' filter reads it once).</summary>
 		public bool LicInfoLoaded { get; set; }

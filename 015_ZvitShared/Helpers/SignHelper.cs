@@ -89,6 +89,54 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>
+		/// The signing row (DOCSIGN) of a primary document received with its signatures, as the tax invoice's filter
+		/// makes one: the file's name and signed body, no signature counted yet, the state of the firm's signing queue
+		/// for the document's kind at the number of signers received (12 when none signed).
+		/// </summary>
+		public static ZvitData.RepDS.DOCSIGNDataTable CreateDocSignFromMail(long firmCode, long cardCode, string fileName, SDoc sDocType, byte[] body,
+			List<UAExtCertInfo> signers)
+		{
+			var table = new ZvitData.RepDS.DOCSIGNDataTable();
+			ZvitData.RepDS.DOCSIGNRow row = table.NewDOCSIGNRow();
+			row.CODE = -1;
+			row.CARDCODE = cardCode;
+			row.SIGNNUM = 0;
+			row.FILENAME = fileName;
+			row.SIGNFILE = body;
+			row.SIGNTYPE = 0;
+			row.FILETYPE = (int)OperFileType.ft_TXTFile;
+			row.TSPOCSP = 0;
+			row.STATE = 12;
+			if (signers != null && signers.Count > 0)
+			{
+				SignInfo[] queue = ObjHelper.SignSettings.GetSignInfoList(firmCode, SignSettHelper.GetFormPartForSDocType(sDocType));
+				for (int i = 0; queue != null && i < queue.Length && i < signers.Count; i++)
+					row.STATE = (int)RDUtils.GetSendSttForSignState(queue[i].SignState);
+			}
+			table.AddDOCSIGNRow(row);
+			return table;
+		}
+
+		/// <summary>
+		/// The signer of the firm among the signatures' certificates: the first of the firm's EDRPOU that names a
+		/// person (a personal code; the stamp's certificate has none), else the first of the firm's; null when none is.
+		/// </summary>
+		public static UAExtCertInfo? GetDocSignerCert(List<UAExtCertInfo> certs, string firmEdrpou)
+		{
+			UAExtCertInfo? firmCert = null;
+			foreach (UAExtCertInfo cert in certs ?? new List<UAExtCertInfo>())
+			{
+				if (string.Compare(cert.EDRPOU, firmEdrpou, true) != 0)
+					continue;
+				if (!string.IsNullOrEmpty(cert.DRFO))
+					return cert;
+				if (firmCert == null)
+					firmCert = cert;
+			}
+			return firmCert;
+		}
+
+		/// <summary>
 		/// The pictures of the signatures and stamps placed on the document (IRTFs.GetDocImages), with who signed, in
 		/// what state, for which route and side; for a firm at a position of a many-sided route (currentPosition > -1),
 		/// only those of the sides up to its own (the signatures made so far) and those of no side.
@@ -168,34 +216,15 @@ namespace ZvitShared.Helpers
 		}
 
 		/// <summary>
-		/// The signer of the document among its signatures: the first whose certificate is of the EDRPOU given and of a
-		/// person (a DRFO, not the stamp's), else the first of that EDRPOU; null where none is.
+		/// The signer of the EDRPOU given among the signers a message's parsing gives: the first that names a person (a
+		/// DRFO; the stamp's certificate has none), else the first of that EDRPOU; null where none is.
 		/// </summary>
-		public static UAExtCertInfo? GetDocSignerCert(List<UAExtCertInfo> signers, string edrpou)
-		{
-			if (signers == null)
-				return null;
-			List<UAExtCertInfo> own = signers.Where(s => SameEdrpou(s.EDRPOU, edrpou)).ToList();
-			if (own.Count == 0)
-				return null;
-			foreach (UAExtCertInfo signer in own)
-				if (!string.IsNullOrEmpty(signer.DRFO))
-					return signer;
-			return own[0];
-		}
-
-		/// <summary>As for the certificates' details, over the signers a message's parsing gives.</summary>
 		public static ZvitInterface.MessageParsingData.OpSigner GetDocSignerCert(List<ZvitInterface.MessageParsingData.OpSigner> signers, string edrpou)
 		{
 			if (signers == null)
 				return null;
-			List<ZvitInterface.MessageParsingData.OpSigner> own = signers.Where(s => s != null && SameEdrpou(s.EDRPOU, edrpou)).ToList();
+			List<ZvitInterface.MessageParsingData.OpSigner> own = signers.Where(s => s != null && string.Compare(s.EDRPOU, edrpou, true) == 0).ToList();
 			return own.FirstOrDefault(s => !string.IsNullOrEmpty(s.DRFO)) ?? own.FirstOrDefault();
-		}
-
-		private static bool SameEdrpou(string a, string b)
-		{
-			return string.Compare((a ?? string.Empty).Trim().TrimStart('0'), (b ?? string.Empty).Trim().TrimStart('0'), true) == 0;
 		}
 	}
 }

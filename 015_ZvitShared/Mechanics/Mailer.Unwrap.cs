@@ -45,24 +45,5 @@ namespace ZvitShared.Mechanics
             }
             return 0;
         }
-
-        /// <summary>
-        /// The content of a CAdES (S/MIME) signature with its signers' certificates and their details: the library's
-        /// result, 0 where the signature is checked.
-        /// </summary>
-        public static int CadesSkipSign(byte[] block, out byte[] content, out List<byte[]> certificates, out List<UAExtCertInfo> signers)
-        {
-            signers = new List<UAExtCertInfo>();
-            int result = UniCryptWrapper.CadesCheckSign(block, out certificates, out List<UATSInfo> _, out content);
-            if (result != 0)
-                return result;
-            foreach (byte[] cert in certificates)
-            {
-                UAExtCertInfo info = default(UAExtCertInfo);
-                if (UniCryptWrapper.UCL_Cert_GetExtStructB(cert, ref info) == 0)
-                    signers.Add(info);
-            }
-            return 0;
-        }
     }
 }

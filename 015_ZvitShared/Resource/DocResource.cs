@@ -6,6 +6,12 @@ namespace ZvitShared.Resource
 	/// </summary>
 	public static class DocResource
 	{
+		/// <summary>The caption of the question for the reason a received document is returned.</summary>
+		public static string ReturnCommentCaption
+		{
+			get { return "Причина повернення документа"; }
+		}
+
 		public static string waittext
 		{
 			get { return "Зачекайте, будь ласка..."; }
@@ -76,12 +82,6 @@ namespace ZvitShared.Resource
 		public static string DiscussAction
 		{
 			get { return "Відмовити з коментарем"; }
-		}
-
-		/// <summary>The caption of the question for the reason a received document is returned.</summary>
-		public static string ReturnCommentCaption
-		{
-			get { return "Причина повернення документа"; }
 		}
 	}
 }

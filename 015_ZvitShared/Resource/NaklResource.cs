@@ -8,6 +8,102 @@ namespace ZvitShared.Resource
 	/// </summary>
 	public static class NaklResource
 	{
+		/// <summary>The answer to a partner's ban (revocation) of a tax invoice: refused.</summary>
+		public static string NaklKvtBanFailed
+		{
+			get { return "Відкликання податкової накладної відхилено"; }
+		}
+
+		/// <summary>The answer to a partner's ban (revocation) of a tax invoice: accepted.</summary>
+		public static string NaklKvtBanSuccess
+		{
+			get { return "Відкликання податкової накладної прийнято"; }
+		}
+
+		/// <summary>The receipt of a received tax invoice: {0} sender's code, {1} name, {2} mailbox (e-mail), {3} receiver's code, {4} name, {5} mailbox, {6} date, {7} time, {8} form, {9} document.</summary>
+		public static string NaklKvt1
+		{
+			get { return "КВИТАНЦІЯ\r\nВідправник: {0} {1} ({2})\r\nОдержувач: {3} {4} ({5})\r\nДокумент {8} \"{9}\" отримано {6} о {7}"; }
+		}
+
+		/// <summary>The receipt of a received tax invoice in the tax office's short form (the arguments as NaklKvt1).</summary>
+		public static string NaklKvt1Raw
+		{
+			get { return "{0};{1};{2};{3};{4};{5};{6};{7};{8};{9}"; }
+		}
+
+		/// <summary>The journal's comment of a receipt on a received tax invoice.</summary>
+		public static string NaklIn
+		{
+			get { return "Отримано квитанцію на податкову накладну"; }
+		}
+
+		/// <summary>The error of an invoice received again while a request on it is open.</summary>
+		public static string NaklAlreadyReceivedFromQry
+		{
+			get { return "Податкову накладну вже отримано за запитом."; }
+		}
+
+		/// <summary>The error of an excise invoice received again from the excise register.</summary>
+		public static string NaklAlreadyReceivedFromERAN
+		{
+			get { return "Акцизну накладну вже отримано з Єдиного реєстру акцизних накладних."; }
+		}
+
+		/// <summary>The error of a document received again whose receipt has come ({0} the document).</summary>
+		public static string DocReceivedKVT
+		{
+			get { return "Документ {0} уже отримано, на нього надійшла квитанція."; }
+		}
+
+		/// <summary>The error of a document received again while the tax office processes it ({0} the document).</summary>
+		public static string DocInDPAProcessing
+		{
+			get { return "Документ {0} перебуває на обробці в ДПС."; }
+		}
+
+		/// <summary>The answer to a tax invoice imported (an invoice or an excise invoice): {0} sender's code, {1} name, {2} receiver's code, {3} name, {4} date, {5} time, {6} form, {7} document.</summary>
+		public static string NaklRPLImportCont
+		{
+			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} податковий документ {6} \"{7}\" отримано та прийнято до обробки."; }
+		}
+
+		/// <summary>The answer to a document imported (the arguments as NaklRPLImportCont).</summary>
+		public static string NaklRPLImport
+		{
+			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" отримано та імпортовано."; }
+		}
+
+		/// <summary>The answer to a document blocked: {0} the firm's code, {1} name, {2} the partner's code, {3} name, {4} date, {5} time, {6} form, {7} document, {8} reason.</summary>
+		public static string NaklRPLBlocked
+		{
+			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" заблоковано. Причина: {8}"; }
+		}
+
+		/// <summary>The answer to a document returned (the arguments as NaklRPLImportCont, {8} the reason).</summary>
+		public static string NaklRPLReturned
+		{
+			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" повернуто. Причина: {8}"; }
+		}
+
+		/// <summary>The answer to a document returned with no reason (the arguments as NaklRPLImportCont).</summary>
+		public static string NaklRplReturedWithoutReason
+		{
+			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" повернуто."; }
+		}
+
+		/// <summary>The reason of a return the user gave none of.</summary>
+		public static string notset
+		{
+			get { return "не вказано"; }
+		}
+
+		/// <summary>The warning that in the demo mode the answer goes to the partner unsigned.</summary>
+		public static string WarnReplDemoMode
+		{
+			get { return "Програма працює в демонстраційному режимі: відповідь не буде надіслано контрагенту."; }
+		}
+
 		public static string DocPreparing
 		{
 			get { return "Підготовка документів..."; }
@@ -553,102 +649,6 @@ namespace ZvitShared.Resource
 		public static string ActionReturned
 		{
 			get { return "Виправте документ та надішліть повторно"; }
-		}
-
-		/// <summary>The answer to a partner's ban (revocation) of a tax invoice: refused.</summary>
-		public static string NaklKvtBanFailed
-		{
-			get { return "Відкликання податкової накладної відхилено"; }
-		}
-
-		/// <summary>The answer to a partner's ban (revocation) of a tax invoice: accepted.</summary>
-		public static string NaklKvtBanSuccess
-		{
-			get { return "Відкликання податкової накладної прийнято"; }
-		}
-
-		/// <summary>The receipt of a received tax invoice: {0} sender's code, {1} name, {2} mailbox (e-mail), {3} receiver's code, {4} name, {5} mailbox, {6} date, {7} time, {8} form, {9} document.</summary>
-		public static string NaklKvt1
-		{
-			get { return "КВИТАНЦІЯ\r\nВідправник: {0} {1} ({2})\r\nОдержувач: {3} {4} ({5})\r\nДокумент {8} \"{9}\" отримано {6} о {7}"; }
-		}
-
-		/// <summary>The receipt of a received tax invoice in the tax office's short form (the arguments as NaklKvt1).</summary>
-		public static string NaklKvt1Raw
-		{
-			get { return "{0};{1};{2};{3};{4};{5};{6};{7};{8};{9}"; }
-		}
-
-		/// <summary>The journal's comment of a receipt on a received tax invoice.</summary>
-		public static string NaklIn
-		{
-			get { return "Отримано квитанцію на податкову накладну"; }
-		}
-
-		/// <summary>The error of an invoice received again while a request on it is open.</summary>
-		public static string NaklAlreadyReceivedFromQry
-		{
-			get { return "Податкову накладну вже отримано за запитом."; }
-		}
-
-		/// <summary>The error of an excise invoice received again from the excise register.</summary>
-		public static string NaklAlreadyReceivedFromERAN
-		{
-			get { return "Акцизну накладну вже отримано з Єдиного реєстру акцизних накладних."; }
-		}
-
-		/// <summary>The error of a document received again whose receipt has come ({0} the document).</summary>
-		public static string DocReceivedKVT
-		{
-			get { return "Документ {0} уже отримано, на нього надійшла квитанція."; }
-		}
-
-		/// <summary>The error of a document received again while the tax office processes it ({0} the document).</summary>
-		public static string DocInDPAProcessing
-		{
-			get { return "Документ {0} перебуває на обробці в ДПС."; }
-		}
-
-		/// <summary>The answer to a tax invoice imported (an invoice or an excise invoice): {0} sender's code, {1} name, {2} receiver's code, {3} name, {4} date, {5} time, {6} form, {7} document.</summary>
-		public static string NaklRPLImportCont
-		{
-			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} податковий документ {6} \"{7}\" отримано та прийнято до обробки."; }
-		}
-
-		/// <summary>The answer to a document imported (the arguments as NaklRPLImportCont).</summary>
-		public static string NaklRPLImport
-		{
-			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" отримано та імпортовано."; }
-		}
-
-		/// <summary>The answer to a document blocked: {0} the firm's code, {1} name, {2} the partner's code, {3} name, {4} date, {5} time, {6} form, {7} document, {8} reason.</summary>
-		public static string NaklRPLBlocked
-		{
-			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" заблоковано. Причина: {8}"; }
-		}
-
-		/// <summary>The answer to a document returned (the arguments as NaklRPLImportCont, {8} the reason).</summary>
-		public static string NaklRPLReturned
-		{
-			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" повернуто. Причина: {8}"; }
-		}
-
-		/// <summary>The answer to a document returned with no reason (the arguments as NaklRPLImportCont).</summary>
-		public static string NaklRplReturedWithoutReason
-		{
-			get { return "Від {0} {1} до {2} {3}\r\n{4} {5} документ {6} \"{7}\" повернуто."; }
-		}
-
-		/// <summary>The reason of a return the user gave none of.</summary>
-		public static string notset
-		{
-			get { return "не вказано"; }
-		}
-
-		/// <summary>The warning that in the demo mode the answer goes to the partner unsigned.</summary>
-		public static string WarnReplDemoMode
-		{
-			get { return "Програма працює в демонстраційному режимі: відповідь не буде надіслано контрагенту."; }
 		}
 	}
 }

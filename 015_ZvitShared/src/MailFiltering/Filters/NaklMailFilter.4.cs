@@ -969,7 +969,7 @@ namespace ZvitShared.MailFiltering.Filters
 
                             if (snder != null)
                             {
-                                CheckUpdate.CheckUpdatePartner(_Ctx, header, snder.Value, mailAnswTransport.EncipherCert, buyerIPN, null);
+                                CheckUpdate.CheckUpdatePartner(_Ctx, header, snder.Value, mailAnswTransport.EncipherCert, buyerIPN);
                             }
 
                             List<NaklMainTableItem> naklTbl = null;
