@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using ZvitInterface.UniCrypt;
 using ZvitShared.MessageParsing;
 
