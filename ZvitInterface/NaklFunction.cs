@@ -76,9 +76,6 @@ namespace ZvitInterface
 			return Array.IndexOf(PNGroupCodes, groupCode) >= 0 || Array.IndexOf(D2GroupCodes, groupCode) >= 0;
 		}
 
-		/// <summary>The tax office's NN/RK group rule by the character code: no codes in the tree, as its form-code twin.</summary>
-		public static bool IsGNAUNNRKGrpCode(string charCode) { return false; }
-
 		/// <summary>A form of the register of tax invoices (РНН).</summary>
 		public static bool IsRNNForm(long formCode)
 		{
@@ -334,6 +331,19 @@ namespace ZvitInterface
 		public static bool SkipSignerCheck(long formCode)
 		{
 			return false;
+		}
+
+		/// <summary>
+		/// The subsystem whose rights (SubSystemAccessShared) govern the actions on a form's documents: the excise
+		/// invoices', the e-waybills', else the tax invoices'.
+		/// </summary>
+		public static SubSystems GetSubSystem(long formCode)
+		{
+			if (IsExciseForm(formCode))
+				return SubSystems.Excise;
+			if (IsWaybill(formCode))
+				return SubSystems.NaklWayBill;
+			return SubSystems.Nakl;
 		}
 
 		/// <summary>An e-waybill (ТТН) form.</summary>
@@ -677,10 +687,12 @@ namespace ZvitInterface
 		public static bool IsRROFree(long formCode) { return false; }
 		public static bool IsSMKORDoc(string charCode) { return false; }
 		public static bool IsGNAUNNRKGrpCode(long formCode) { return false; }
+		public static bool IsGNAUNNRKGrpCode(string charCode) { return false; }
 		public static bool IsExpProvisionDod2Form(long formCode) { return false; }
 
 		/// <summary>The form that takes an older excise form's place: the same form, while no older excise form is known.</summary>
 		public static int GetNewExciseFormCodes(int formCode) { return formCode; }
 		public static string GetNewExciseCharCodes(string charCode) { return charCode; }
+
 	}
 }

@@ -34,8 +34,8 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             this.scrollPanel = new Infragistics.Win.Misc.UltraPanel();
             this.routes = new ZvitDocFlowGUI.V2.HelperForms.UCRoutes();
             this.pgroup = new ZvitDocFlowGUI.V2.HelperForms.UCSprComboVert();
-            this.partnerName = new EvreTix.Common.UCSprEditorHor();
-            this.pedrpou = new EvreTix.Common.UCSprEditorHor();
+            this.partnerName = new UCSprEditorHor();
+            this.pedrpou = new UCSprEditorHor();
             this.zclPartner = new ZvitClientInterface.ZvitColorLabel();
             this.uname = new ZvitDocFlowGUI.V2.HelperForms.UCSprComboVert();
             this.lastoperdate = new ZvitDocFlowGUI.V2.HelperForms.UCDTE2();
@@ -233,7 +233,7 @@ namespace ZvitDocFlowGUI.V2.HelperForms
             this.dtSelect.Name = "dtSelect";
             this.dtSelect.Padding = new System.Windows.Forms.Padding(0, 0, 3, 0);
             this.dtSelect.Period = new System.DateTime(2019, 10, 1, 0, 0, 0, 0);
-            this.dtSelect.RstPerMode = ZvitInterface.RstPerType.Period;
+            this.dtSelect.RstPerMode = RstPerType.Period;
             this.dtSelect.Size = new System.Drawing.Size(261, 202);
             this.dtSelect.TabIndex = 22;
             // 
@@ -278,8 +278,8 @@ namespace ZvitDocFlowGUI.V2.HelperForms
         private UCDTE2 lastoperdate;
         private UCSprComboVert sendstt;
         private UCSprComboVert pgroup;
-        private EvreTix.Common.UCSprEditorHor partnerName;
-        private EvreTix.Common.UCSprEditorHor pedrpou;
+        private UCSprEditorHor partnerName;
+        private UCSprEditorHor pedrpou;
         private ZvitClientInterface.ZvitColorLabel zclPartner;
         private UCRoutes routes;
     }
