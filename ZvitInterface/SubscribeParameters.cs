@@ -7,6 +7,6 @@ namespace ZvitInterface
 	{
 		public string Email;
 		public bool Enabled;
-		public int Options;
+		public ZvitInterface.SubscribeOptions Options;
 	}
 }
