@@ -6,7 +6,7 @@ namespace ZvitInterface.RTFDoc
 	public class HBSignsDrfoMatrix
 	{
 		public int Code;
-		public int SendEmail;
+		public int? SendEmail;
 		public int OrgSignsMatrixCode;
 		public string SignerDrfo;
 		public string Email;
