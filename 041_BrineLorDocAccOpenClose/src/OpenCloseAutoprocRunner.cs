@@ -4,7 +4,6 @@ using ZvitShared.AutomaticProcessing.Processors;
 using ZvitShared.AutomaticProcessing.Settings;
 using ZvitClientInterface;
 using ZvitData;
-using ZvitInterface.Documents;
 
 namespace BrineLorDoc.AccOpenClose
 {

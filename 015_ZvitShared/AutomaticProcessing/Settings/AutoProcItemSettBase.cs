@@ -236,9 +236,9 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		/// Reads the settings kept in the folder and file given (null: the user's folder, the file of their type) for
 		/// the settings page named (null: their own page); settings of another page stay as they are.
 		/// </summary>
-		public void LoadSettings(string folder, string fileName, string controlTypeName)
+		public void LoadSettings(string folder = null, string fileName = null, string control = null)
 		{
-			if (controlTypeName != null && ControlTypeName != null && controlTypeName != ControlTypeName)
+			if (control != null && ControlTypeName != null && control != ControlTypeName)
 				return;
 			string file = SettingsFile;
 			if (folder != null || fileName != null)
