@@ -611,6 +611,30 @@ namespace EvreTix.Org
             foreach (System.Data.DataColumn column in this.fdmuOneDS.FDMU_CP.Columns)
                 BindRegistryEditor(column.ColumnName);
 
+            // The general page: the organisation's code and branch code (checked as the pair EDRPOU, DEPT) and its short
+            // and full names, bound to its ORG row.
+            UltraLabel lblFiliya = new UltraLabel();
+            this.ultraLabel1.Text = "Код ЄДРПОУ:";
+            lblFiliya.Text = "Код філії:";
+            this.ultraLabel2.Text = "Скорочена назва:";
+            this.ultraLabel4.Text = "Повна назва:";
+            Control[][] general = {
+                new Control[] { this.ultraLabel1, this.utxtEdprou },
+                new Control[] { lblFiliya, this.utxtFIliyaCode },
+                new Control[] { this.ultraLabel2, this.utxtShortName },
+                new Control[] { this.ultraLabel4, this.utxtFullName } };
+            for (int i = 0; i < general.Length; i++)
+            {
+                general[i][0].SetBounds(10, 14 + 30 * i, 160, 22);
+                general[i][1].SetBounds(180, 10 + 30 * i, 420, 22);
+                this.ultraTabPageControl1.Controls.Add(general[i][0]);
+                this.ultraTabPageControl1.Controls.Add(general[i][1]);
+            }
+            this.utxtEdprou.DataBindings.Add("Text", this.orgBindingSource, "EDRPOU", true);
+            this.utxtFIliyaCode.DataBindings.Add("Text", this.orgBindingSource, "DEPT", true);
+            this.utxtShortName.DataBindings.Add("Text", this.orgBindingSource, "SHORTNAME", true);
+            this.utxtFullName.DataBindings.Add("Text", this.orgBindingSource, "NAME", true);
+
             // The tab control with its pages, the left list of its sections, the grids on the pages.
             UltraTabPageControl[] pages = { this.ultraTabPageControl1, this.ultraTabPageControl2, this.ultraTabPageControl3, this.ultraTabPageControl4, this.ultraTabPageControl5, this.ultraTabPageControl6, this.ultraTabPageControl7, this.ultraTabPageControl8, this.ultraTabPageControl9, this.ultraTabPageControl10, this.ultraTabPageControl11, this.ultraTabPageControl12, this.ultraTabPageControl13, this.ultraTabPageControl14, this.ultraTabPageControl15, this.ultraTabPageControl16, this.ultraTabPageControl17, this.ultraTabPageControl18 };
             this.utcOrg.Controls.Add(this.ultraTabSharedControlsPage1);
@@ -621,6 +645,10 @@ namespace EvreTix.Org
                 tab.TabPage = pages[i];
                 this.ulvLeft.Items.Add(i.ToString(), SectionCaption(i));
             }
+            // The sections that the constructor shows only where their conditions hold (the state registry's four with
+            // its module in the licence, the pension fund's in the reports' program) start hidden.
+            foreach (string key in new[] { "9", "10", "11", "12", "13" })
+                this.ulvLeft.Items[key].Visible = false;
             this.utcOrg.Dock = DockStyle.Fill;
             this.ulvLeft.Dock = DockStyle.Fill;
             this.ulvLeft.ItemActivated += new ItemActivatedEventHandler(this.UlvLeftItemActivated);
