@@ -172,9 +172,9 @@ namespace ezvit
         }
 
         /// <summary>
-        /// Opens the subsystem of the menu item of that key: its static method runs with this window
-        /// (and the item's parameters). False, with nothing opened, when the licence of the current
-        /// organisation does not allow the item's module.
+        /// Opens the subsystem of the menu item of that key: its static method runs with this window (and the
+        /// item's parameters; with nothing where it takes nothing). False, with nothing opened, when the licence
+        /// of the current organisation does not allow the item's module.
         /// </summary>
         public bool RunCommand(string key)
         {
@@ -188,7 +188,8 @@ namespace ezvit
             MethodInfo run = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .First(m => m.Name == command.GetAttribute("METHOD") && m.GetParameters().Length <= 2);
             var prms = command.SelectNodes("PARAM").OfType<XmlElement>().ToDictionary(p => p.GetAttribute("NAME"), p => (object)p.GetAttribute("VALUE"));
-            run.Invoke(null, run.GetParameters().Length == 1 ? new object[] { this } : new object[] { this, prms });
+            run.Invoke(null, run.GetParameters().Length == 0 ? new object[0]
+                : run.GetParameters().Length == 1 ? new object[] { this } : new object[] { this, prms });
             return true;
         }
 
