@@ -5,7 +5,7 @@ namespace ZvitInterface
 	public interface IReps
 	{
 		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
-		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
+		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object ctxFirmUserLogin = default, ZvitInterface.ExchangeMsgWay exchangeMsgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin);
 		void AddDelDocFromTrashEvent(int cardCode, object userID);
 		long AddForm(object currentFirm);
@@ -108,7 +108,7 @@ namespace ZvitInterface
 		long GetCardCodeByFileName(string sf);
 		bool GetCardCodeCopyByCardCode(long cARDCODE, ref long cARDCODECOPY, ref long cARDCODECOPYINT);
 		long GetCardCodeForOper(object cODE);
-		long GetCardCodeFromJournalWithOper(object p1, int p2, object firmCode, bool p4);
+		long GetCardCodeFromJournalWithOper(object p1, int? p2, object firmCode, bool p4 = false);
 		System.Data.DataTable GetCardCodesByIdParent(long fCardCode);
 		System.Collections.Generic.List<long> GetCardCodesByParam(string charCode, int p2, object perDate, object currentFirm, bool p5, bool p6, bool p7);
 		System.Collections.Generic.List<long> GetCardCodesForSynchBratavex(object currentFirm, ref System.DateTime begin, ref System.DateTime end);
@@ -290,6 +290,8 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportRTFXMLViaXSDDoc(string fileName, byte[] fileBody, object p3, long iDOrg, object userID, ZvitInterface.DocMoveType moveType, bool isBakground, object currentFirm, System.Guid? progressId, object currentFirmEDRPOU);
 		ZvitInterface.ZDocImpItem ImportTNTXml(object currentFirm, object userID, byte[] xBuf2);
 		ZvitInterface.ImportVATReturnItem[] ImportVATReturn(string fileName, byte[] fileBody, object currentFirm, object userID);
+		/// <summary>The universal import of a received document with its attachments (the mail filter of primary documents names its parameters).</summary>
+		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType, bool ignoreCheckErrors, bool onlyPreview, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> attoutlist, bool forceDocProcess, ZvitInterface.TypeImpDup typeImpDup, long orgs_new_kod, long orgd_new_kod, bool addKeystoHeader, bool crlcheck, string Grpid, string RecipientPortalId, bool IsDeleted, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> replacement_attoutlist, string usr_org_dept_cod);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default);
 		System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUkrTeleComDoc(string pAKAGE_SUBS_SUBTREE, object currentFirm, object userID, object currentFirmEDRPOU, string sf);
 		ZvitInterface.ZDocImpItem ImportXMLDoc(string fileName, object fileBody, long iDOrg, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType = default, bool isBakground = default, bool recalcNN = default, long iDParent = default, bool p12 = default, bool p13 = default, bool setNaklInERPN = default, string grpId = default, object checkDuplicates = default, bool p17 = default, ZvitInterface.EPeriodType? p18 = default, bool p19 = default, ZvitInterface.NaklPacketData packet = default, bool docFromDpaQry = default);
@@ -325,7 +327,7 @@ namespace ZvitInterface
 		ZvitInterface.RegisterContragentInDPA.RegVATActualRow[] RegVATCheck(object userID, System.Collections.Generic.List<ZvitInterface.RegisterContragentInDPA.RegVATReqRow> reqRowList);
 		void ReleasePdfExportResource(object currentFirm, object userID);
 		void RemoveUnreadedMsgs(object currentFirm, object userID, int p3, long cODE);
-		void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck);
+		void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck = false);
 		void SaveCardCtrlSumData(decimal p1, long cARDCODE);
 		void SaveCardFieldsData(long fCardCode, System.Collections.Generic.Dictionary<string, object> fields);
 		void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode);
@@ -417,6 +419,8 @@ namespace ZvitInterface
 		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm);
 		System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> FindFormCodesInCmpl(string tableName, long currentFirm, string p3, bool findByCode, string findKeyText, short p6);
 		int GetAccountNDSSttForNakl(long cardCode, bool isInvoiceNakl);
+		/// <summary>The sums of the primary documents asked (their cards' total and VAT); a card with no total is left out.</summary>
+		System.Collections.Generic.List<ZvitInterface.RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes);
 		string GetCardSttName(int operType);
 		string GetSignsName(int subSystemType);
 		ZvitInterface.DocSendStt GetDocKvtStt(long fCardCode);

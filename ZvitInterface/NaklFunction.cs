@@ -333,6 +333,19 @@ namespace ZvitInterface
 			return false;
 		}
 
+		/// <summary>
+		/// The subsystem whose rights (SubSystemAccessShared) govern the actions on a form's documents: the excise
+		/// invoices', the e-waybills', else the tax invoices'.
+		/// </summary>
+		public static SubSystems GetSubSystem(long formCode)
+		{
+			if (IsExciseForm(formCode))
+				return SubSystems.Excise;
+			if (IsWaybill(formCode))
+				return SubSystems.NaklWayBill;
+			return SubSystems.Nakl;
+		}
+
 		/// <summary>An e-waybill (ТТН) form.</summary>
 		public static bool IsWaybill(long formCode) { return InGroups(WaybillGroups, formCode); }
 		public static bool IsWaybill(string charCode) { return InGroups(WaybillGroups, charCode); }
@@ -674,10 +687,12 @@ namespace ZvitInterface
 		public static bool IsRROFree(long formCode) { return false; }
 		public static bool IsSMKORDoc(string charCode) { return false; }
 		public static bool IsGNAUNNRKGrpCode(long formCode) { return false; }
+		public static bool IsGNAUNNRKGrpCode(string charCode) { return false; }
 		public static bool IsExpProvisionDod2Form(long formCode) { return false; }
 
 		/// <summary>The form that takes an older excise form's place: the same form, while no older excise form is known.</summary>
 		public static int GetNewExciseFormCodes(int formCode) { return formCode; }
 		public static string GetNewExciseCharCodes(string charCode) { return charCode; }
+
 	}
 }

@@ -211,6 +211,26 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>The CAdES signature's check with its contents, time stamps and OCSP answers (the engine's; not loaded here).</summary>
+		public static int CadesCheckSign(byte[] data, bool checkContent, ref List<byte[]> contents, ref UATSInfo mainTspInfo, ref List<UATSInfo> signTspInfos,
+			ref List<UAOCSPCertInfo> ocspCertInfos, ref byte[] signerTsp)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The detached signatures merged with the data into one signature (the engine's; not loaded here).</summary>
+		public static int MergeSignedData(byte[] data, List<byte[]> signs, bool detached, ref byte[] mergedSign)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The signers of a CAdES signature as the engine reads them (not loaded here).</summary>
+		public static int CadesGetInfo(byte[] data, out UACadesInfo info)
+		{
+			info = null;
+			return ErrLibraryNotLoaded;
+		}
+
 		public static int P7SFromCades(byte[] cades, out byte[] p7s, out List<byte[]> certs)
 		{
 			p7s = null;
@@ -224,6 +244,32 @@ namespace ZvitInterface.UniCrypt
 			signerCert = null;
 			confirmDegree = 0;
 			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The signed buffer's content and the signer's certificate (the check's confirmation degree left out).</summary>
+		public static int SignCheckValid(byte[] buffer, ref byte[] content, ref byte[] signerCert)
+		{
+			return SignCheckValid(buffer, out content, out signerCert, out int _);
+		}
+
+		/// <summary>The content of a block under a time-stamp (the engine reads it).</summary>
+		public static int Timestamp_RemoveP(byte[] buffer, out byte[] content)
+		{
+			content = null;
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The content of a transportable (encrypted for transport) block (the engine opens it).</summary>
+		public static int SkipTransportable(byte[] buffer, ref byte[] content)
+		{
+			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The kind of a buffer as Buffer_GetType reads it: 0.</summary>
+		public static int Buffer_GetTypeEx(byte[] data, ref VALRERELBuffType type)
+		{
+			type = Buffer_GetType(data);
+			return 0;
 		}
 
 		public static int SignCheckValidExt(byte[] fileBytes, byte[] signature, ref byte[] cert)

@@ -660,7 +660,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public long GetCardCodeFromJournalWithOper(object p1, int p2, object firmCode, bool p4)
+		public long GetCardCodeFromJournalWithOper(object p1, int? p2, object firmCode, bool p4 = false)
 		{
 			throw new NotImplementedException();
 		}
@@ -1525,6 +1525,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType moveType, bool ignoreCheckErrors, bool onlyPreview, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> attoutlist, bool forceDocProcess, ZvitInterface.TypeImpDup typeImpDup, long orgs_new_kod, long orgd_new_kod, bool addKeystoHeader, bool crlcheck, string Grpid, string RecipientPortalId, bool IsDeleted, System.Collections.Generic.List<ZvitInterface.RtfAppendixe> replacement_attoutlist, string usr_org_dept_cod)
+		{
+			throw new NotImplementedException();
+		}
+
 		public System.Collections.Generic.List<ZvitInterface.ZDocImpItem> ImportUNIXMLDoc(string filename, byte[] docData, System.Guid? fileStreamID, long firmCode, bool updateSysField, bool checkForDuplicate, ZvitInterface.ZDocNaklImpInfo naklImpInfo, object userID, ZvitInterface.DocMoveType incoming, bool ignoreCheckErrors, object warnings, object onlyPreview, object typeImpDup = default, object gttCode = default, long anotherFirmCode = default, object currentFirm = default, bool setNaklInERPN = default, bool p18 = default, object p19 = default, System.Guid? progressId = default, bool p21 = default, byte[] signedDocBody = default, object currentFirmEDRPOU = default)
 		{
 			throw new NotImplementedException();
@@ -2158,6 +2163,11 @@ namespace ZvitPublishedObjects.Server
 		public int GetAccountNDSSttForNakl(long cardCode, bool isInvoiceNakl)
 		{
 			throw new NotImplementedException();
+		}
+
+		public System.Collections.Generic.List<ZvitInterface.RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes)
+		{
+			return Data.GetRDAdditionalInfo(cardCodes);
 		}
 
 		public string GetCardSttName(int operType)
