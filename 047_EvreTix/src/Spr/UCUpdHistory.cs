@@ -112,7 +112,6 @@ namespace EvreTix.Spr
 
                     using (var strm = new MemoryStream())
                     {
-                      strm.Write(wr, 0, wr.Length);
                       if(wr.Length > 0)
                       {
                         wr = Encoding.GetEncoding(1251).GetBytes(Encoding.GetEncoding(1251).GetString(wr));
