@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -16,8 +17,9 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The update history (UCUpdHistory), opened from the main window's menu: the versions the server lists without
-    /// their descriptions; a version's description is fetched when its row is first activated, and kept.
+    /// The update histories opened from the main window's menu: the program's (UCUpdHistory) lists the versions without
+    /// their descriptions and fetches a version's description when its row is first activated, and keeps it; the
+    /// forms' (UCUpdTmplHistory) tells when the forms were last updated.
     /// </summary>
     public class SprUpdHistoryTests
     {
@@ -74,6 +76,49 @@ namespace Tests.EvreTix
                     Click(versions, grid, 1);
                     Assert.Equal(1, fetched.Count(c => c == 2L));
                     Assert.Equal("Version 2", viewer.Text.Trim());
+                }
+            }
+        }
+
+        [Fact]
+        public void TheFormsUpdateJournalTellsWhenTheFormsWereLastUpdated()
+        {
+            using (var services = new FakeServices())
+            {
+                services.Add<IOrg>((method, args) =>
+                {
+                    var orgs = new OrgDS();
+                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                    return orgs;
+                });
+                services.Add<IProtect>((method, args) =>
+                {
+                    if (method == "CanRunModule")
+                        return true;
+                    args[5] = null;
+                    return false;
+                });
+                services.Add<IManageUsersData>((method, args) =>
+                {
+                    var table = new DataTable();
+                    if (method == "GetFormver")
+                    {
+                        table.Columns.Add("GETUPD", typeof(int));
+                        table.Columns.Add("GETUPDDATE", typeof(DateTime));
+                        table.Rows.Add(1, new DateTime(2026, 12, 14, 9, 30, 0));
+                        return table;
+                    }
+                    table.Columns.Add("CODE", typeof(long));
+                    table.Columns.Add("RELEASEFORM", typeof(object));
+                    return table;
+                });
+
+                using (var main = new FormMain())
+                {
+                    Assert.True(main.RunCommand("mnuUpdTmplHistory"));
+                    var view = Assert.IsType<UCUpdTmplHistory>(main.TabUserControls.Single());
+                    var status = (Control)typeof(UCUpdTmplHistory).GetField("ultraLabel3", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    Assert.Equal("Бланки оновлено станом на: 14.12.2026 09:30", status.Text);
                 }
             }
         }
