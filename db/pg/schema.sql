@@ -1450,3 +1450,23 @@ CREATE TABLE ZRPBOARDVIEW (
   SYMBOL varchar(10),
   COLOR integer
 );
+
+-- The fields of a scheme of display (PayUni.GetSchemeFld/AddSchemeFld): their order, names, source column, shown and
+-- system flags, width, length, type, alignment, group and sort.
+CREATE TABLE ZRPSCHEMEFLD (
+  CODE serial PRIMARY KEY,
+  SCHEME integer,
+  NUM integer,
+  NAME varchar(250),
+  SHORTNAME varchar(100),
+  COL_SRC varchar(100),
+  COL_SHOW smallint,
+  COL_SYS smallint,
+  COL_WIDTH integer,
+  COL_LEN integer,
+  COL_TYPE smallint,
+  COL_ALLIGN smallint,
+  COL_GROUP smallint,
+  COL_SORT smallint,
+  PART_SORT integer
+);

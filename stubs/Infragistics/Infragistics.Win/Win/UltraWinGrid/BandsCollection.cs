@@ -21,6 +21,18 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridLayout Layout { get { return layout; } }
 
+        /// <summary>The band at the index; an unbound grid has its first band ("Band 0") already, as the forms' constructors
+        /// set its appearance before any data comes (binding then fills that band).</summary>
+        public new UltraGridBand this[int index]
+        {
+            get
+            {
+                if (index == 0 && Count == 0)
+                    Add(new UltraGridBand("Band 0", -1));
+                return base[index];
+            }
+        }
+
         public override int Add(UltraGridBand band)
         {
             band.Layout = layout;
