@@ -66,7 +66,7 @@ namespace Tests.PayPublishedObjects
             using (DbCommand cmd = con.CreateCommand())
             {
                 cmd.CommandText = "DELETE FROM ZRPLICACCOUNT WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = " + firm
-                    + "); DELETE FROM PHYSPERSONS WHERE IDORG = " + firm + "; DELETE FROM ZRPHBRANK WHERE FIRM = " + firm
+                    + "); DELETE FROM ZRPLICHISTORY WHERE IDORG = " + firm + "; DELETE FROM PHYSPERSONS WHERE IDORG = " + firm + "; DELETE FROM ZRPHBRANK WHERE FIRM = " + firm
                     + "; INSERT INTO ZRPHBRANK (FIRM, NUM, NAME, RSUM) VALUES (" + firm + ", 3, 'Третій ранг', 150) RETURNING CODE";
                 rank = Convert.ToInt32(cmd.ExecuteScalar());
             }
@@ -84,8 +84,15 @@ namespace Tests.PayPublishedObjects
             Assert.Equal((code, 7, "Петренко Петро Петрович", "Третій ранг", 150.0, 12000.0, "UA213223130000026007233566001"),
                 (row.CODE, row.TN, row.NAME, row.RANKNAME, row.RANKSUM, row.SALARY, row.ACCOUNT));
 
+            // The month's history keeps the salary the account had then; the list of that month reads it in place of today's.
             person.Code = code;
+            lic.AddLicHistory(person, new DateTime(2024, 2, 1), 0);
             person.Salary = 13500;
+            lic.UpdLicSchet(person);
+            var february = lic.GetLicHistory(firm, new DateTime(2024, 2, 1), 0, 0).Single();
+            Assert.Equal((code, 12000.0, "Третій ранг"), (february.CODE, february.SALARY, february.RANKNAME));
+            Assert.Equal(13500, lic.GetLicSchets(firm, 0, code).Single().SALARY);
+
             person.NotUsed = 1;
             lic.UpdLicSchet(person);
             Assert.Empty(lic.GetLicSchets(firm, 0, 0));
