@@ -1528,3 +1528,29 @@ CREATE TABLE ZRPLICHISTORY (
   REASONSZV varchar(250),
   UNIQEDR varchar(50)
 );
+
+-- The calculation's funds by month (PayVBApplication.InsertFund and the fund scripts' reads; HAND 1 a record set by hand, which a
+-- saving calculation keeps).
+CREATE TABLE ZRPCALCFUND (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_RP timestamp,
+  DT_UP timestamp,
+  CDFD integer,
+  RSUM double precision,
+  RSUMCALC double precision,
+  RSUM1 double precision,
+  RPERCENT double precision,
+  EXTSUM double precision,
+  HAND smallint,
+  RPERCENT1 double precision
+);
+
+-- The taxes of a calculation record (ZRPCALCVO's CODE as CDREC) by the tax's kind of pay (PayVBApplication's InsertTax/GetTax;
+-- HAND 1 a sum set by hand).
+CREATE TABLE ZRPCALCTAX (
+  CDREC bigint,
+  CDVO integer,
+  RSUM double precision,
+  HAND smallint
+);
