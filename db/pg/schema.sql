@@ -1554,3 +1554,13 @@ CREATE TABLE ZRPCALCTAX (
   RSUM double precision,
   HAND smallint
 );
+
+-- A time sheet's days (PayBoards' *BoardByDay): the day, its kind of time (DTYPE, RB_DAY) and hours, HANDVO 1 a day set by hand.
+CREATE TABLE ZRPBOARDBYDAY (
+  CODE serial PRIMARY KEY,
+  IDBOARD bigint,
+  DT_RP timestamp,
+  DTYPE smallint,
+  DHOUR double precision,
+  HANDVO smallint
+);
