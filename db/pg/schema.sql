@@ -1564,3 +1564,23 @@ CREATE TABLE ZRPBOARDBYDAY (
   DHOUR double precision,
   HANDVO smallint
 );
+
+-- The payroll's reports (PayReports): the firm's (FIRM -1 the system's, FindLostReports gives a firm the ones it lacks by
+-- CHARCODE), their flags and group (PART), and the report's template text (TMPL).
+CREATE TABLE ZRPZVIT (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  CHARCODE varchar(50),
+  NAME varchar(250),
+  PARAM1 smallint,
+  PARAM2 smallint,
+  REPTYPE smallint,
+  ZVITZRP smallint,
+  ZRPNOTDELETED smallint,
+  NEEDCALCULATIONS smallint,
+  NEEDFONDS smallint,
+  NEEDPOSTINGS smallint,
+  PART varchar(100),
+  EXPANDED smallint,
+  TMPL text
+);

@@ -1,0 +1,48 @@
+using System;
+using System.Data.Common;
+using System.Linq;
+using MELVILIA.Config;
+using MELVILIA.Config.ClassConfig;
+using PayInterface;
+using Xunit;
+using ZvitServerData;
+
+namespace Tests.PayPublishedObjects
+{
+    /// <summary>
+    /// The payroll's reports through the server's object (IPayReports, as ifaces.config publishes it) on the PostgreSQL test
+    /// database: a firm's report is added with its template, and the system's reports the firm lacks (by their code) are found.
+    /// </summary>
+    public class PayReportsTests
+    {
+        static PayReportsTests()
+        {
+            IObjectProvider provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(global::ZvitInterface.IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IPayReports), "PayPublishedObjects.Server.PayReports, PayPublishedObjects", null, null, false);
+        }
+
+        [Fact]
+        public void AReportIsAddedWithItsTemplateAndTheSystemsReportsTheFirmLacksAreFound()
+        {
+            System.Transactions.Transaction.Current = null;
+            const long firm = 920000035;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPZVIT WHERE FIRM = " + firm + " OR (FIRM = -1 AND CHARCODE LIKE 'T35%')";
+                cmd.ExecuteNonQuery();
+            }
+            IPayReports reports = MELVILIAEnvironment.GetObject<IPayReports>();
+            reports.AddReport(-1, "T35-1", "Відомість", 0, 0, 0, 1, 1, 0, 0, "Відомості", 0);
+            reports.AddReport(-1, "T35-2", "Зведення", 0, 0, 0, 1, 1, 0, 0, "Відомості", 0);
+
+            int code = reports.AddReport(firm, "T35-1", "Відомість", 0, 0, 0, 1, 1, 0, 0, "Відомості", 0);
+            reports.UpdReport(code, "<report/>");
+
+            Assert.Equal("<report/>", reports.GetTmpl(code));
+            Assert.Equal("T35-1", reports.GetReports(firm).Single().CHARCODE);
+            Assert.Equal(new[] { "T35-2" }, reports.FindLostReports(firm).Select(r => r.CHARCODE).Where(c => c.StartsWith("T35")));
+        }
+    }
+}
