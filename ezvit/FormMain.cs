@@ -573,9 +573,14 @@ namespace ezvit
                 tool.SharedProps.Enabled = enabled;
         }
 
+        /// <summary>
+        /// The current tab's view; none while a first tab is being added (Mono's tab control selects it before the page is
+        /// among its controls, and the selection's event asks for it then).
+        /// </summary>
         public UserControl GetCurTab()
         {
-            return Ui(() => _Tabs.SelectedTab?.Controls.OfType<UserControl>().FirstOrDefault());
+            return Ui(() => _Tabs.SelectedIndex < 0 || _Tabs.SelectedIndex >= _Tabs.Controls.Count ? null
+                : _Tabs.SelectedTab?.Controls.OfType<UserControl>().FirstOrDefault());
         }
 
         public Type CurrentTabControlType()
