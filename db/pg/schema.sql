@@ -1584,3 +1584,15 @@ CREATE TABLE ZRPZVIT (
   EXPANDED smallint,
   TMPL text
 );
+
+-- A person's rests by month and kind of pay (PayVBApplication.InsertRest, PayCalculate's GetSaldo/DelSaldo; HAND 1 a rest set
+-- by hand, CDMETHOD the method that wrote it).
+CREATE TABLE ZRPCALCREST (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_RP timestamp,
+  CDVO integer,
+  RSUM double precision,
+  HAND smallint,
+  CDMETHOD integer
+);
