@@ -1596,3 +1596,19 @@ CREATE TABLE ZRPCALCREST (
   HAND smallint,
   CDMETHOD integer
 );
+
+-- A calculation record's reversal links (PayVBApplication.InsertStorno/IsStornoRecord): the master record and kind of pay, the
+-- detail record and kind of pay, the reversing record, its period, days, hours and sum.
+CREATE TABLE ZRPCALCSTORNO (
+  CODE serial PRIMARY KEY,
+  CD_MASTER bigint,
+  CDVOMASTER integer,
+  CD_DETAIL bigint,
+  CDVODETAIL integer,
+  CD_STORNO bigint,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  DAYS integer,
+  HOURS double precision,
+  RSUM double precision
+);

@@ -10,7 +10,8 @@ namespace Tests.PayPublishedObjects
 {
     /// <summary>
     /// The calculation's taxes of a record (IPayVBApplication, as ifaces.config publishes it) on the PostgreSQL test database:
-    /// a tax not stored yet is to be inserted, an automatic one to be rewritten, one set by hand kept as it is.
+    /// a tax not stored yet is to be inserted, an automatic one to be rewritten, one set by hand kept as it is; a record's
+    /// reversal link is found by the role asked (master, detail, reversing record), never one without a master.
     /// </summary>
     public class PayVBApplicationTaxTests
     {
@@ -44,6 +45,27 @@ namespace Tests.PayPublishedObjects
             Assert.Equal((true, false), (update, insert));
             app.CheckTax(record, 50, out update, out insert);
             Assert.Equal((false, false), (update, insert));
+        }
+
+        [Fact]
+        public void AReversalLinkIsFoundByTheRoleAskedAndNotWithoutAMaster()
+        {
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPCALCSTORNO WHERE CD_DETAIL IN (920000037, 920000038)";
+                cmd.ExecuteNonQuery();
+            }
+            IPayVBApplication app = MELVILIAEnvironment.GetObject<IPayVBApplication>();
+            app.InsertStorno(920000039, 5, 920000037, 5, 920000040, new DateTime(2024, 2, 1), new DateTime(2024, 2, 29), 20, 160, 9000);
+            app.InsertStorno(0, 0, 920000038, 5, 920000041, DateTime.MinValue, DateTime.MinValue, 0, 0, 0);
+
+            Assert.True(app.IsStornoRecord(920000039, global::PayInterface.Envr.TYPE_STORNO_REC.MASTER));
+            Assert.True(app.IsStornoRecord(920000037, global::PayInterface.Envr.TYPE_STORNO_REC.DETAIL));
+            Assert.True(app.IsStornoRecord(920000040, global::PayInterface.Envr.TYPE_STORNO_REC.SCHET));
+            Assert.False(app.IsStornoRecord(920000037, global::PayInterface.Envr.TYPE_STORNO_REC.SCHET));
+            Assert.False(app.IsStornoRecord(920000038, global::PayInterface.Envr.TYPE_STORNO_REC.DETAIL));
         }
     }
 }
