@@ -1406,3 +1406,29 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPCALCSTORNO_ID;
 END^
 SET TERM ;^
+/* The payroll reports' configuration tree (PayReports' Fill*CfgTree): a form's nodes (FORM the form's code, NUM and
+NUM_PARENT the tree, ITEM_TYPE and VO_TYPE what a node takes), and the firm's kinds of pay set to a node (ZRPREPCFG). */
+CREATE SEQUENCE GEN_ZRPHBREPCFG_ID;
+CREATE TABLE ZRPHBREPCFG (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  FORM VARCHAR(50),
+  NUM INTEGER,
+  NUM_PARENT INTEGER,
+  NAME VARCHAR(250),
+  DESCRIPTION VARCHAR(1000),
+  ITEM_TYPE INTEGER,
+  VO_TYPE INTEGER
+);
+SET TERM ^;
+CREATE TRIGGER ZRPHBREPCFG_BI FOR ZRPHBREPCFG BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPHBREPCFG_ID;
+END^
+SET TERM ;^
+/* The firm's kinds of pay set to a node of the reports' configuration tree (PayReports' *RepTool*; VO_TYPE the node's use). */
+CREATE TABLE ZRPREPCFG (
+  HBREP INTEGER,
+  CDVO INTEGER,
+  FIRM BIGINT,
+  VO_TYPE INTEGER
+);

@@ -1612,3 +1612,24 @@ CREATE TABLE ZRPCALCSTORNO (
   HOURS double precision,
   RSUM double precision
 );
+
+-- The payroll reports' configuration tree (PayReports' Fill*CfgTree): a form's nodes (FORM the form's code, NUM and
+-- NUM_PARENT the tree, ITEM_TYPE and VO_TYPE what a node takes), and the firm's kinds of pay set to a node (ZRPREPCFG).
+CREATE TABLE ZRPHBREPCFG (
+  CODE serial PRIMARY KEY,
+  FORM varchar(50),
+  NUM integer,
+  NUM_PARENT integer,
+  NAME varchar(250),
+  DESCRIPTION varchar(1000),
+  ITEM_TYPE integer,
+  VO_TYPE integer
+);
+
+-- The firm's kinds of pay set to a node of the reports' configuration tree (PayReports' *RepTool*; VO_TYPE the node's use).
+CREATE TABLE ZRPREPCFG (
+  HBREP integer,
+  CDVO integer,
+  FIRM bigint,
+  VO_TYPE integer
+);
