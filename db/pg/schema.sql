@@ -1450,3 +1450,186 @@ CREATE TABLE ZRPBOARDVIEW (
   SYMBOL varchar(10),
   COLOR integer
 );
+
+-- The fields of a scheme of display (PayUni.GetSchemeFld/AddSchemeFld): their order, names, source column, shown and
+-- system flags, width, length, type, alignment, group and sort.
+CREATE TABLE ZRPSCHEMEFLD (
+  CODE serial PRIMARY KEY,
+  SCHEME integer,
+  NUM integer,
+  NAME varchar(250),
+  SHORTNAME varchar(100),
+  COL_SRC varchar(100),
+  COL_SHOW smallint,
+  COL_SYS smallint,
+  COL_WIDTH integer,
+  COL_LEN integer,
+  COL_TYPE smallint,
+  COL_ALLIGN smallint,
+  COL_GROUP smallint,
+  COL_SORT smallint,
+  PART_SORT integer
+);
+
+-- The personal accounts' history by month (PayLicSchets.AddLicHistory/GetLicHistory): an account's fields as they stood in
+-- the month (DT_RP), the ones the month's list reads in place of the account's own.
+CREATE TABLE ZRPLICHISTORY (
+  CODE serial PRIMARY KEY,
+  IDORG bigint,
+  IDPERS bigint,
+  DT_RP timestamp,
+  DT_EDIT timestamp,
+  NUM varchar(20),
+  SEX integer,
+  NUMTEL varchar(50),
+  WOFEE integer,
+  TAXINSPNUM varchar(20),
+  WORKBOOK integer,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  SPFU integer,
+  SPD integer,
+  NRC integer,
+  EMAIL varchar(250),
+  MOBTEL varchar(50),
+  EDRPOU varchar(20),
+  DEPID bigint,
+  LASTNAME varchar(100),
+  FIRSTNAME varchar(100),
+  MIDDLENAME varchar(100),
+  UKR_GROMAD boolean,
+  TN integer,
+  SALARY double precision,
+  SPSOST integer,
+  POST integer,
+  GRAPHIC integer,
+  STSTRAX integer,
+  INVALID smallint,
+  ACCEXPENSES integer,
+  RISEMINZP smallint,
+  CATPENS smallint,
+  RANK integer,
+  TITLE integer,
+  QUALIF integer,
+  DIFF integer,
+  PROFY integer,
+  NOTINDEXING smallint,
+  PRIVDOX smallint,
+  PRIVCHRN smallint,
+  RNSTRAX varchar(50),
+  CDVO integer,
+  PROFNAME varchar(250),
+  PROFZKPP varchar(50),
+  PROFKP varchar(50),
+  NAKAZPR varchar(50),
+  DATEPR timestamp,
+  NAKAZZV varchar(50),
+  DATEZV timestamp,
+  REASONSZV varchar(250),
+  UNIQEDR varchar(50)
+);
+
+-- The calculation's funds by month (PayVBApplication.InsertFund and the fund scripts' reads; HAND 1 a record set by hand, which a
+-- saving calculation keeps).
+CREATE TABLE ZRPCALCFUND (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_RP timestamp,
+  DT_UP timestamp,
+  CDFD integer,
+  RSUM double precision,
+  RSUMCALC double precision,
+  RSUM1 double precision,
+  RPERCENT double precision,
+  EXTSUM double precision,
+  HAND smallint,
+  RPERCENT1 double precision
+);
+
+-- The taxes of a calculation record (ZRPCALCVO's CODE as CDREC) by the tax's kind of pay (PayVBApplication's InsertTax/GetTax;
+-- HAND 1 a sum set by hand).
+CREATE TABLE ZRPCALCTAX (
+  CDREC bigint,
+  CDVO integer,
+  RSUM double precision,
+  HAND smallint
+);
+
+-- A time sheet's days (PayBoards' *BoardByDay): the day, its kind of time (DTYPE, RB_DAY) and hours, HANDVO 1 a day set by hand.
+CREATE TABLE ZRPBOARDBYDAY (
+  CODE serial PRIMARY KEY,
+  IDBOARD bigint,
+  DT_RP timestamp,
+  DTYPE smallint,
+  DHOUR double precision,
+  HANDVO smallint
+);
+
+-- The payroll's reports (PayReports): the firm's (FIRM -1 the system's, FindLostReports gives a firm the ones it lacks by
+-- CHARCODE), their flags and group (PART), and the report's template text (TMPL).
+CREATE TABLE ZRPZVIT (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  CHARCODE varchar(50),
+  NAME varchar(250),
+  PARAM1 smallint,
+  PARAM2 smallint,
+  REPTYPE smallint,
+  ZVITZRP smallint,
+  ZRPNOTDELETED smallint,
+  NEEDCALCULATIONS smallint,
+  NEEDFONDS smallint,
+  NEEDPOSTINGS smallint,
+  PART varchar(100),
+  EXPANDED smallint,
+  TMPL text
+);
+
+-- A person's rests by month and kind of pay (PayVBApplication.InsertRest, PayCalculate's GetSaldo/DelSaldo; HAND 1 a rest set
+-- by hand, CDMETHOD the method that wrote it).
+CREATE TABLE ZRPCALCREST (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_RP timestamp,
+  CDVO integer,
+  RSUM double precision,
+  HAND smallint,
+  CDMETHOD integer
+);
+
+-- A calculation record's reversal links (PayVBApplication.InsertStorno/IsStornoRecord): the master record and kind of pay, the
+-- detail record and kind of pay, the reversing record, its period, days, hours and sum.
+CREATE TABLE ZRPCALCSTORNO (
+  CODE serial PRIMARY KEY,
+  CD_MASTER bigint,
+  CDVOMASTER integer,
+  CD_DETAIL bigint,
+  CDVODETAIL integer,
+  CD_STORNO bigint,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  DAYS integer,
+  HOURS double precision,
+  RSUM double precision
+);
+
+-- The payroll reports' configuration tree (PayReports' Fill*CfgTree): a form's nodes (FORM the form's code, NUM and
+-- NUM_PARENT the tree, ITEM_TYPE and VO_TYPE what a node takes), and the firm's kinds of pay set to a node (ZRPREPCFG).
+CREATE TABLE ZRPHBREPCFG (
+  CODE serial PRIMARY KEY,
+  FORM varchar(50),
+  NUM integer,
+  NUM_PARENT integer,
+  NAME varchar(250),
+  DESCRIPTION varchar(1000),
+  ITEM_TYPE integer,
+  VO_TYPE integer
+);
+
+-- The firm's kinds of pay set to a node of the reports' configuration tree (PayReports' *RepTool*; VO_TYPE the node's use).
+CREATE TABLE ZRPREPCFG (
+  HBREP integer,
+  CDVO integer,
+  FIRM bigint,
+  VO_TYPE integer
+);
