@@ -738,6 +738,10 @@ CREATE TABLE RDCARD (
   TTN_NUM varchar,
   ISLASTVER integer
 );
+-- The side that signs a two-sided document first (SIDESIGN) and the firm's line in a many-sided document's route
+-- (ROUTEPOSITION), as IRTFs reads and sets them.
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS SIDESIGN integer;
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS ROUTEPOSITION integer;
 
 -- The kinds of primary documents (RDCARD.SDOCTYPE) and the names of the cards' sending states (CARD.SENDSTT).
 CREATE TABLE HBSDOC (
@@ -797,6 +801,37 @@ CREATE TABLE RDDOCXCHGLIM (
   XCHGCODE integer,
   HASLIMIT integer,
   TIMELIMIT integer
+);
+
+-- The route information's states of documents in the flow (RISTT, a ZvitInterface.DocFlow.RIStatus each) and the
+-- state an organisation gives a card by its exchange code (any when null), send status and document type (any when
+-- -1); the exchange routes' names (RDXCHGROUTES); the e-mail notices of documents stuck in the exchange by route and
+-- type (RDDFSETT).
+CREATE TABLE RISTT (
+  CODE integer PRIMARY KEY,
+  NAME varchar,
+  SORTORDER integer
+);
+
+CREATE TABLE RISTTORG (
+  IDORG bigint,
+  XCHGCODE integer,
+  SENDSTT integer,
+  SDOCTYPE integer,
+  RISTTCODE integer
+);
+
+CREATE TABLE RDXCHGROUTES (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+
+CREATE TABLE RDDFSETT (
+  IDORG bigint,
+  ROUTE integer,
+  SDOCTYPE integer,
+  SENDEMAIL smallint,
+  EMAILADDR varchar
 );
 
 -- Payroll (PayPublishedObjects): a firm's chart of accounts (ZRPHBSCHET), its posting templates (ZRPHBPOSTING),

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Npgsql;
+using ZvitServerData;
+
+namespace ZvitServerDataPg
+{
+    /// <summary>
+    /// The document flow's parameters of an organisation over PostgreSQL (IDFDocParamsData).
+    /// </summary>
+    public class DFDocParamsDataMgr : IDFDocParamsData
+    {
+        /// <summary>
+        /// The card's state as the flow's monitor joins it (DFDocsMgr.GetMonOpers): the RISTTORG row of the card's
+        /// organisation, exchange code (any when null), send status and type (any when -1); the row for the card's
+        /// own type and exchange code goes before the general ones.
+        /// </summary>
+        public int? GetDocRiStatus(long cardCode)
+        {
+            using (NpgsqlConnection con = DBConnect.NewConnect())
+            using (NpgsqlCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = @"SELECT RSO.RISTTCODE FROM RDCARD RC
+                      INNER JOIN CARD C ON C.CODE = RC.CARDCODE
+                      LEFT JOIN RDINPROC RI ON RI.CARDCODE = RC.CARDCODE
+                      INNER JOIN RISTTORG RSO ON RSO.IDORG = RC.IDORG
+                            AND (RSO.XCHGCODE IS NULL OR RSO.XCHGCODE = RI.XCHGCODE)
+                            AND RSO.SENDSTT = C.SENDSTT AND (RSO.SDOCTYPE = -1 OR RSO.SDOCTYPE = RC.SDOCTYPE)
+                      WHERE RC.CARDCODE = :CD
+                      ORDER BY RSO.SDOCTYPE DESC, RSO.XCHGCODE NULLS LAST LIMIT 1";
+                cmd.Parameters.AddWithValue("CD", cardCode);
+                object v = cmd.ExecuteScalar();
+                return v == null || v == DBNull.Value ? (int?)null : Convert.ToInt32(v);
+            }
+        }
+
+        public Dictionary<int, string> GetRIStatusNames()
+        {
+            return ReadValues("SELECT CODE, NAME FROM RISTT ORDER BY SORTORDER, CODE", null);
+        }
+
+        public DataTable GetXchgLimits(long idOrg)
+        {
+            return Fill("SELECT SDOCTYPE, XCHGCODE, TIMELIMIT FROM RDDOCXCHGLIM WHERE IDORG = :IDORG AND HASLIMIT = 1 ORDER BY XCHGCODE, SDOCTYPE", idOrg);
+        }
+
+        public DataTable GetDFSett(long idOrg)
+        {
+            return Fill("SELECT ROUTE, SDOCTYPE, SENDEMAIL, EMAILADDR FROM RDDFSETT WHERE IDORG = :IDORG", idOrg);
+        }
+
+        /// <summary>
+        /// DEPTS: the organisation and its branches (ORG.ORGMAIN), each as its department code and short name joined by
+        /// '~' (UCSelDept splits them); another list name is refused.
+        /// </summary>
+        public Dictionary<int, string> GetSprValues(string sprName, long? idOrg)
+        {
+            switch (sprName)
+            {
+                case "DEPTS":
+                    return ReadValues("SELECT CODE, COALESCE(DEPT, '') || '~' || COALESCE(SHORTNAME, NAME, '') FROM ORG WHERE (CODE = :IDORG OR ORGMAIN = :IDORG) AND COALESCE(DELETED, 0) = 0 ORDER BY CODE", idOrg);
+                default:
+                    throw new ArgumentException("Unknown list " + sprName, nameof(sprName));
+            }
+        }
+
+        private static DataTable Fill(string sql, long idOrg)
+        {
+            var table = new DataTable();
+            using (NpgsqlConnection con = DBConnect.NewConnect())
+            using (NpgsqlCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.Parameters.AddWithValue("IDORG", idOrg);
+                using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                    table.Load(dr);
+            }
+            foreach (DataColumn c in table.Columns)
+                c.ColumnName = c.ColumnName.ToUpperInvariant();
+            return table;
+        }
+
+        private static Dictionary<int, string> ReadValues(string sql, long? idOrg)
+        {
+            var values = new Dictionary<int, string>();
+            using (NpgsqlConnection con = DBConnect.NewConnect())
+            using (NpgsqlCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                if (idOrg.HasValue)
+                    cmd.Parameters.AddWithValue("IDORG", idOrg.Value);
+                using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                        values[Convert.ToInt32(dr[0])] = dr.IsDBNull(1) ? string.Empty : dr.GetString(1);
+            }
+            return values;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

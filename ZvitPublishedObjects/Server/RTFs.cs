@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using ZvData;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The primary (RTF) documents, published for IRTFs: their cards (RDCARD beside CARD) read as the client's jobs
+	/// ask for them (route, type, name, number and date, send state, place in the route, the fields of the card),
+	/// the registers' counts and the operations waiting, over the data layer's IRTFsDataMgr of the database that
+	/// global.xml names (ZvitServerData.DataFactory), and plain reads and writes of RDCARD. The members for which no
+	/// caller shows a query throw NotImplementedException.
+	/// </summary>
+	public class RTFs : MarshalByRefObject, IRTFs
+	{
+		private static IRTFsDataMgr Data
+		{
+			get { return DataFactory.GetZInterface<IRTFsDataMgr>(); }
+		}
+
+		/// <summary>The card's row of RDCARD with its CARD's name, ids, form and send status; null where none.</summary>
+		private static DataRow ReadCard(long cardCode)
+		{
+			var card = new DataTable();
+			DB.FillTableNC(card, "SELECT RC.*, C.DOCNAME, C.DOCID, C.EXDOCID, C.FORM, C.GRPID, C.PORTALCODE, C.SENDSTT FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE WHERE RC.CARDCODE = @code", "code", cardCode);
+			DB.TabColsToUpper(card);
+			return card.Rows.Count > 0 ? card.Rows[0] : null;
+		}
+
+		private static string Text(DataRow row, string column)
+		{
+			return row[column] == DBNull.Value ? null : Convert.ToString(row[column]);
+		}
+
+		public ZvitInterface.RTFDoc.RTFDocRoute GetDocRoute(long cARDCODE)
+		{
+			return Data.GetDocRouteByCardCode(cARDCODE);
+		}
+
+		public ZvitInterface.RTFDoc.RTFDocRoute GetDocRouteByCardCode(long fCardCode)
+		{
+			return Data.GetDocRouteByCardCode(fCardCode);
+		}
+
+		/// <summary>The card's document type (RDCARD.SDOCTYPE); Undefined for a card that has none.</summary>
+		public ZvitInterface.SDoc GetSDocType(long item)
+		{
+			object v = DB.ExecuteScalarNC("SELECT SDOCTYPE FROM RDCARD WHERE CARDCODE = @code", "code", item);
+			return v == null || v == DBNull.Value ? SDoc.Undefined : (SDoc)Convert.ToInt32(v);
+		}
+
+		public void SaveNextSendStt(long cARDCODE, ZvitInterface.DocSendStt? docSendStt)
+		{
+			Data.SaveNextSendStt(cARDCODE, docSendStt.HasValue ? (int?)(int)docSendStt.Value : null);
+		}
+
+		public bool IsRTFDoc(long fCardCode)
+		{
+			return Data.IsRTFDoc(fCardCode);
+		}
+
+		public string GetCharcodeByCardcode(long newCardCode)
+		{
+			return Data.GetCharcodeByCardcode(newCardCode);
+		}
+
+		public (ZvitInterface.DocSendStt _NewPositionDocSendStt, long cachedNewPositionCardCode) GetRtfDocSendStt(long value, ref long cachedNewPositionCardCode)
+		{
+			DocSendStt stt = Data.GetRtfDocSendStt(value, ref cachedNewPositionCardCode);
+			return (stt, cachedNewPositionCardCode);
+		}
+
+		/// <summary>The document's name (CARD.DOCNAME); empty where the card has none.</summary>
+		public string GetDocNameOnly(long cardCode)
+		{
+			object v = DB.ExecuteScalarNC("SELECT DOCNAME FROM CARD WHERE CODE = @code", "code", cardCode);
+			return v == null || v == DBNull.Value ? string.Empty : v.ToString();
+		}
+
+		/// <summary>The document's number and date as its name shows them ("№num від dd.MM.yyyy"), each part where the card has it.</summary>
+		public string GetRDCardNumDate(long cardCode)
+		{
+			var card = new DataTable();
+			DB.FillTableNC(card, "SELECT NUM, DOCDATE FROM RDCARD WHERE CARDCODE = @code", "code", cardCode);
+			DB.TabColsToUpper(card);
+			if (card.Rows.Count == 0)
+				return string.Empty;
+			string num = Text(card.Rows[0], "NUM");
+			string text = string.IsNullOrEmpty(num) ? string.Empty : "№" + num;
+			if (card.Rows[0]["DOCDATE"] != DBNull.Value)
+				text = (text + " від " + Convert.ToDateTime(card.Rows[0]["DOCDATE"]).ToString("dd.MM.yyyy")).Trim();
+			return text;
+		}
+
+		/// <summary>The document's name with its number and date, as the register and the PDF export name the document.</summary>
+		public string GetDocName(decimal pImpFilesCardCode)
+		{
+			long cardCode = (long)pImpFilesCardCode;
+			return (GetDocNameOnly(cardCode) + " " + GetRDCardNumDate(cardCode)).Trim();
+		}
+
+		/// <summary>The named columns of the card's RDCARD row (those the table has); empty where the card has none.</summary>
+		public System.Collections.Generic.Dictionary<string, object> GetRDCardFieldsData(long cardCode, params string[] fieldNames)
+		{
+			var result = new Dictionary<string, object>();
+			var card = new DataTable();
+			DB.FillTableNC(card, "SELECT * FROM RDCARD WHERE CARDCODE = @code", "code", cardCode);
+			DB.TabColsToUpper(card);
+			if (card.Rows.Count > 0)
+				foreach (string name in fieldNames)
+					if (card.Columns.Contains(name.ToUpperInvariant()))
+						result[name] = card.Rows[0][name.ToUpperInvariant()];
+			return result;
+		}
+
+		/// <summary>Sets one column of the card's RDCARD row (a column the table has; another name is refused).</summary>
+		public void UpdateRDCARDField(long cardCode, string sIDESIGN, object tipDoc)
+		{
+			var cols = new DataTable();
+			DB.FillTableNC(cols, "SELECT * FROM RDCARD WHERE 1 = 0");
+			DB.TabColsToUpper(cols);
+			string column = sIDESIGN.ToUpperInvariant();
+			if (!cols.Columns.Contains(column))
+				throw new ArgumentException("RDCARD has no column " + sIDESIGN, nameof(sIDESIGN));
+			DB.ExecuteNC("UPDATE RDCARD SET " + column + " = @value WHERE CARDCODE = @code", "value", tipDoc ?? DBNull.Value, "code", cardCode);
+		}
+
+		/// <summary>The firm's line in the document's route (RDCARD.ROUTEPOSITION); -1 where none is kept.</summary>
+		public int GetCurrentPosition(long cardCode)
+		{
+			object v = DB.ExecuteScalarNC("SELECT ROUTEPOSITION FROM RDCARD WHERE CARDCODE = @code", "code", cardCode);
+			return v == null || v == DBNull.Value ? -1 : Convert.ToInt32(v);
+		}
+
+		public void SetCurrentPosition(long cardCode, int position)
+		{
+			DB.ExecuteNC("UPDATE RDCARD SET ROUTEPOSITION = @pos WHERE CARDCODE = @code", "pos", position, "code", cardCode);
+		}
+
+		/// <summary>The primary documents of the cards (those that have an RDCARD row), in the order given.</summary>
+		public ZvitInterface.RTFDoc.PrimaryDocInfoList ReadRTFDocData(System.Collections.Generic.List<long> cardCodeList, long idUser)
+		{
+			var list = new PrimaryDocInfoList();
+			foreach (long cardCode in cardCodeList)
+			{
+				PrimaryDocInfo info = FillPrimaryDocInfo(cardCode);
+				if (info != null)
+					list.Add(info);
+			}
+			list.AllDocsCount = list.Count;
+			return list;
+		}
+
+		public ZvitInterface.RTFDoc.PrimaryDocInfo FillPrimaryDocInfo(long cardCode)
+		{
+			DataRow row = ReadCard(cardCode);
+			if (row == null)
+				return null;
+			var info = new PrimaryDocInfo
+			{
+				Code = cardCode,
+				CharCode = Text(row, "CHARCODE"),
+				Dept = Text(row, "PDEPT"),
+				DocDate = row["DOCDATE"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(row["DOCDATE"]),
+				DocId = Text(row, "DOCID"),
+				DocName = Text(row, "DOCNAME"),
+				DocNum = Text(row, "NUM"),
+				DocPtnName = Text(row, "PNAME"),
+				Edrpou = Text(row, "PEDRPOU"),
+				FormCode = row["FORM"] == DBNull.Value ? 0 : Convert.ToInt32(row["FORM"]),
+				GrpId = Text(row, "GRPID"),
+				GUID = Text(row, "GUID"),
+				OWNEREDRPOU = Text(row, "OWNEREDRPOU"),
+				OutId = Text(row, "EXDOCID"),
+				PortalCode = Text(row, "PORTALCODE"),
+				RtfRoute = row["ROUTE"] == DBNull.Value ? RTFDocRoute.OutDoc : (RTFDocRoute)Convert.ToInt32(row["ROUTE"]),
+				SDoc = row["SDOCTYPE"] == DBNull.Value ? (short)0 : Convert.ToInt16(row["SDOCTYPE"]),
+				SendStt = row["SENDSTT"] == DBNull.Value ? DocSendStt.Undefined : (DocSendStt)Convert.ToInt32(row["SENDSTT"]),
+				SideSign = row["SIDESIGN"] == DBNull.Value ? 0 : Convert.ToInt32(row["SIDESIGN"]),
+				CurrentPosition = row["ROUTEPOSITION"] == DBNull.Value ? -1 : Convert.ToInt32(row["ROUTEPOSITION"]),
+			};
+			return info;
+		}
+
+		/// <summary>
+		/// True when a role of the user withholds the template (its CHARCODE in RDACCESS); with no code given the check
+		/// has no template to look at and the user may edit.
+		/// </summary>
+		public bool CheckIsTemplateReadOnly(long initUser, string p2, object acts = null)
+		{
+			if (string.IsNullOrEmpty(p2))
+				return false;
+			object v = DB.ExecuteScalarNC("SELECT COUNT(*) FROM RDACCESS A INNER JOIN RELATIONS_ROLEUSER R ON R.IDROLE = A.IDROLE WHERE R.IDUSER = @user AND A.CHARCODE = @charcode",
+				"user", initUser, "charcode", p2);
+			return Convert.ToInt64(v) > 0;
+		}
+
+		public ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams)
+		{
+			return Data.GetGalsaRixCount(rstParams);
+		}
+
+		public object GetWaitOpRst(ZvitInterface.RTFDoc.RTFGalsaRixParams prms)
+		{
+			return Data.GetWaitOpRst(prms);
+		}
+
+		public void CheckDocForExistingLinks(long code, ref bool isCreateOk, ref bool isAccessed)
+		{
+			Data.CheckDocForExistingLinks(code, out isCreateOk, out isAccessed);
+		}
+
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetActualPublicTemplates() { throw new NotImplementedException(); }
+		public ZvitData.RTFDocDS.AutoProcRstDataTable GetAutoProcRst(System.DateTime dtStart, System.DateTime dtEnd, ZvitInterface.DocFlow.DFXchgCode rEP, long currentFirm) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<string> GetAllAccessibleCharcodesForOrg(long currentFirm, System.Collections.Generic.List<ZvitInterface.SDoc> docTypes) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetBankAccounts(object currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1) { throw new NotImplementedException(); }
+		public ZvitData.RTFTmplDS.RDIMAGEDataTable GetDocImages(long cardCode) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode) { throw new NotImplementedException(); }
+		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default) { throw new NotImplementedException(); }
+		public ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default) { throw new NotImplementedException(); }
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFTemplate(string charCode, long currentFirm, string tmplGuid) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetRegLimForms(object isCurrFirmJur) { throw new NotImplementedException(); }
+		public ZvitData.RTFDocDS.RDSYSVALSDataTable GetSysVals(long currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
+		public void AddRdcardLink(object cardCode, object fCardCode) { throw new NotImplementedException(); }
+		public void BreakRdcardLink(object cardCode) { throw new NotImplementedException(); }
+		public bool CheckCanArchiveDoc(long fCardCode) { throw new NotImplementedException(); }
+		public bool CheckDocHasNewRcvKvt(long fCardCode) { throw new NotImplementedException(); }
+		public bool CheckDocumentApproved(long fCardCode) { throw new NotImplementedException(); }
+		public bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode) { throw new NotImplementedException(); }
+		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs) { throw new NotImplementedException(); }
+		public bool CheckLastVer(long cardCode) { throw new NotImplementedException(); }
+		public void ClearImages(long cardCode) { throw new NotImplementedException(); }
+		public void ClearSendStatuses(object fCardCode) { throw new NotImplementedException(); }
+		public void ClearUncompletedReplies(long cardCode) { throw new NotImplementedException(); }
+		public long CreateCancelationForDocument(long cardCode, string charCode, string guid, object currentFirm, object userID, object currentFirmEDRPOU, out string error, string reason = default) { throw new NotImplementedException(); }
+		public long CreateDocProtocol(ZvitInterface.RTFDoc.RTFDocCrtParam param, long cODE, string cHARCODE, string docName, out string outFileName) { throw new NotImplementedException(); }
+		public long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, ZvitInterface.RTFDoc.RTFDocLinks linkManager, object userLogin, object currentFirmResolved, object actualFormInfo, object isCurrFirmJur, object currentFirmEDRPOU, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
+		public void CreateOpEvents(int p1, string sEvent, long fCardCode) { throw new NotImplementedException(); }
+		public long CreateProcuratory(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, object userLogin, object currentFirmResolved, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
+		public long CreateRTFDocument(ZvitInterface.RTFDoc.RTFDocCrtParam p, bool p2) { throw new NotImplementedException(); }
+		public string DCardCodeForChapters { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+		public void DeleteFromTMPLSIGNMPL(object gUID) { throw new NotImplementedException(); }
+		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
+		public long GetCardCodeByOUTID(string docId, object firmCode) { throw new NotImplementedException(); }
+		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { throw new NotImplementedException(); }
+		public ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode) { throw new NotImplementedException(); }
+		public void SaveDocPrnStt(long cardCode, ZvitInterface.PrnQryStt status) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.RTFDoc.DocRoute> GetDocRoutes(long cardCode) { throw new NotImplementedException(); }
+		public long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default) { throw new NotImplementedException(); }
+		public string GetNextDocNum(long fCardCode, object currentFirm) { throw new NotImplementedException(); }
+		public string GetOrigFilenamePartner(long cARDCODE) { throw new NotImplementedException(); }
+		public System.DateTime? GetPQStatusChangeTime(long fCardCode) { throw new NotImplementedException(); }
+		public long GetPrimaryDocCardCodeFromJrnByFileName(object fileName, object p2) { throw new NotImplementedException(); }
+		public ZvitInterface.RDRestrictionKind GetRTFDocumentStatus(long initUser, string p2, object currentFirm) { throw new NotImplementedException(); }
+		public byte[] GetRTFPDFByGuid(object gUID) { throw new NotImplementedException(); }
+		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID) { throw new NotImplementedException(); }
+		public byte[] GetRTFXSDByGuid(object gUID) { throw new NotImplementedException(); }
+		public void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType) { throw new NotImplementedException(); }
+		public void GetShortPartnerInfo(long cardCode, out string edrpou, out string email) { throw new NotImplementedException(); }
+		public ZvitInterface.SignInfo[] GetSignQueueList(long fCardCode, object initIdOrg, ZvitInterface.RTFDocumentSignersSide side, out bool signQueueFlag) { throw new NotImplementedException(); }
+		public void ImportRtfDocument(ZvitInterface.RTFDoc.RTFDocCrtParam rtfParam, string fName, byte[] unpackedFileBuff, ref string firmEdrpou, ref ZvitInterface.ZDocImpItem impDocItem, bool add2R, bool msgReplaceNom) { throw new NotImplementedException(); }
+		public ZvitInterface.UniversalImportDocPrms Import_ELSATEC(ZvitInterface.UniversalImportDocPrms impUnitPrm) { throw new NotImplementedException(); }
+		public ZvitInterface.RTFDoc.SendMessageProtoItem Import_Norneno(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc) { throw new NotImplementedException(); }
+		public string Import_Seltaro(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc) { throw new NotImplementedException(); }
+		public string Import_Custom(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, ZvitInterface.CustomImport.CustomImportType importType, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> parameters) { throw new NotImplementedException(); }
+		public string Import_Winner(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc) { throw new NotImplementedException(); }
+		public string Import_DORVOZO(System.Guid serverStreamGuid, System.Collections.Generic.Dictionary<string, string> ipns, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId) { throw new NotImplementedException(); }
+		public ZvitInterface.RTFDoc.UncompletedReply GetUncompletedReply(long cardCode, ZvitInterface.OperFileType fileType, int? signNum = null) { throw new NotImplementedException(); }
+		public void SaveUncompletedReply(ZvitInterface.RTFDoc.UncompletedReply reply) { throw new NotImplementedException(); }
+		public bool IsCoveringForm(long formCode) { throw new NotImplementedException(); }
+		public bool IsLastVersionDoc(long fCardCode) { throw new NotImplementedException(); }
+		public void LinkDocsTogether(object lDocLI, object currentFirm) { throw new NotImplementedException(); }
+		public void ReturnRTFDocsToInProc(object currentFirm) { throw new NotImplementedException(); }
+		public void RollbackDocNum(string docnum, long iDORG, ZvitInterface.SDoc docType) { throw new NotImplementedException(); }
+		public void SaveAutoNumParams(object rDAUTONUM) { throw new NotImplementedException(); }
+		public bool SaveMultisidedImagaes(object firmCode, long cardCode, object signs, System.Collections.Generic.List<ZvitInterface.UniCrypt.UAExtCertInfo> docCertInfo, int routePosition, ZvitInterface.RTFDoc.RTFDocRoute p6, bool isKvt) { throw new NotImplementedException(); }
+		public void SaveRDImages(object firmCode, object p2) { throw new NotImplementedException(); }
+		public void SaveSysVals(object rtfSysVal) { throw new NotImplementedException(); }
+		public void SetAutoprocThrdCnt(int curThrdCnt) { throw new NotImplementedException(); }
+		public void SetDocRoute(long cODE) { throw new NotImplementedException(); }
+		public void SetInitialDocStatusFromCancelationDoc(object navDocData, ZvitInterface.DocSendStt docSendStt, object currentFirm, object userLogin, object p5 = default, object p6 = default) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<int, ZvitInterface.RTFDoc.RDStatusDescr> StatusNames { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+		public void UpdateCentralRefBookCheckFlag(long fCardCode, long formCode, ZvitInterface.PartnerCheckDocResult noConnection) { throw new NotImplementedException(); }
+		public void UpdateRTFRDCard(object cardTable) { throw new NotImplementedException(); }
+		public ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode) { throw new NotImplementedException(); }
+		public int GetAutoprocThrdCnt() { throw new NotImplementedException(); }
+		public int CreateVerRef(long fCardCode, long newCardCode, bool p3) { throw new NotImplementedException(); }
+		public void SaveNextSignSttDetails(long cardCode, long idOrg, string drfo, System.DateTime time) { throw new NotImplementedException(); }
+		public void CreateVerRef(long fCardCode, long oldCardCode) { throw new NotImplementedException(); }
+		public ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetRDCARDWithoutData(long code) { throw new NotImplementedException(); }
+		public string GetRTFXSDByCode(long code) { throw new NotImplementedException(); }
+		public string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetAutoNumParams(long currentFirm) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<string> GetCharCodesForSDoc(ZvitInterface.SDoc sDocType, long currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId) { throw new NotImplementedException(); }
+		public string GetDeptCode(long cardCode) { throw new NotImplementedException(); }
+		public ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false) { throw new NotImplementedException(); }
+		public string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal) { throw new NotImplementedException(); }
+	}
+}

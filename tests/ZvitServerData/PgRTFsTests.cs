@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitInterface.DocFlow;
+using ZvitInterface.RTFDoc;
+using ZvitPublishedObjects.Server;
+using ZvitServerData;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>
+    /// The primary documents' cards (the published IRTFs) and the document flow's parameters (the published
+    /// IDFDocParams) on the PostgreSQL database of db/pg/create.sh.
+    /// </summary>
+    public class PgRTFsTests
+    {
+        private const long Org = 900000131;
+        private const long Branch = 900000132;
+        private const long Card = 900000131;
+
+        public PgRTFsTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgRTFsTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>A card of a primary document: CARD with its RDCARD row (route 2, type 10, sent state 5).</summary>
+        private static void MakeCard(IZvData db, DbConnection con)
+        {
+            db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Card);
+            db.Execute(con, "INSERT INTO CARD (CODE, IDORG, DOCNAME, SENDSTT) VALUES (@card, @org, 'Акт', 5)", "card", Card, "org", Org);
+            db.Execute(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, CHARCODE, NUM, DOCDATE, PEDRPOU) VALUES (@card, @org, 2, 10, 'AKT1', '17', @date, '12345678')",
+                "card", Card, "org", Org, "date", new DateTime(2024, 3, 5));
+        }
+
+        [Fact]
+        public void PrimaryDocumentsCardIsReadAndItsStateAndPlaceKept()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                MakeCard(db, con);
+            IRTFs rtfs = new RTFs();
+
+            PrimaryDocInfo doc = Assert.Single(rtfs.ReadRTFDocData(new List<long> { Card, Card + 1 }, 1));
+            Assert.Equal("AKT1", doc.CharCode);
+            Assert.Equal("12345678", doc.Edrpou);
+            Assert.Equal((short)10, doc.SDoc);
+            Assert.Equal(-1, doc.CurrentPosition);
+            Assert.Equal((RTFDocRoute)2, rtfs.GetDocRoute(Card));
+            Assert.Equal((SDoc)10, rtfs.GetSDocType(Card));
+            Assert.Equal("Акт №17 від 05.03.2024", rtfs.GetDocName(Card));
+
+            rtfs.SaveNextSendStt(Card, (DocSendStt)3);
+            rtfs.UpdateRDCARDField(Card, "SIDESIGN", 1);
+            rtfs.SetCurrentPosition(Card, 2);
+            var fields = rtfs.GetRDCardFieldsData(Card, "NEXTSIGNSTT", "SIDESIGN");
+            Assert.Equal(3, Convert.ToInt32(fields["NEXTSIGNSTT"]));
+            Assert.Equal(1, Convert.ToInt32(fields["SIDESIGN"]));
+            Assert.Equal(2, rtfs.GetCurrentPosition(Card));
+            Assert.Throws<ArgumentException>(() => rtfs.UpdateRDCARDField(Card, "NUM = NULL, IDORG", 1));
+        }
+
+        [Fact]
+        public void DocFlowGivesTheCardsStateByItsTypeTheLimitsAndTheBranches()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                MakeCard(db, con);
+                db.Execute(con, "DELETE FROM RISTTORG WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM RDDOCXCHGLIM WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @branch)", "org", Org, "branch", Branch);
+                db.Execute(con, "INSERT INTO RISTTORG (IDORG, XCHGCODE, SENDSTT, SDOCTYPE, RISTTCODE) VALUES (@org, NULL, 5, -1, @any), (@org, NULL, 5, 10, @own)",
+                    "org", Org, "any", (int)RIStatus.NotSend, "own", (int)RIStatus.Delivered);
+                db.Execute(con, "INSERT INTO RDDOCXCHGLIM (IDORG, SDOCTYPE, XCHGCODE, HASLIMIT, TIMELIMIT) VALUES (@org, 10, -1, 1, 24), (@org, 10, 3, 1, 48), (@org, 11, 3, 0, 5)", "org", Org);
+                db.Execute(con, "INSERT INTO ORG (CODE, SHORTNAME) VALUES (@org, 'Фірма')", "org", Org);
+                db.Execute(con, "INSERT INTO ORG (CODE, SHORTNAME, DEPT, ORGMAIN) VALUES (@branch, 'Філія', '2', @org)", "org", Org, "branch", Branch);
+            }
+            IDFDocParams prms = new DFDocParams();
+
+            Assert.Equal(RIStatus.Delivered, prms.GetDocRiStatus(Card));
+            Assert.Equal(RIStatus.No, prms.GetDocRiStatus(Card + 1));
+            var limits = prms.GetLimits(Org);
+            Assert.Equal(24, limits[(RTFDocRoute)1][(SDoc)10][(DFXchgCode)(-1)]);
+            Assert.Equal(48, Assert.Single(limits[(RTFDocRoute)2]).Value[(DFXchgCode)3]);
+            Assert.Equal(new Dictionary<int, string> { { (int)Org, "~Фірма" }, { (int)Branch, "2~Філія" } }, prms.GetSprValues("DEPTS", Org));
+        }
+    }
+}
