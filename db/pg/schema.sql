@@ -768,10 +768,32 @@ CREATE TABLE PROCURATIONDOC (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE
 );
 
+-- The partner book: an organisation's groups of partners (HBPARTNERGRP; NUM 99999 the group of those created
+-- automatically) and the partners (HBPARTNER; NUM the EDRPOU, with the department, IPN and the states the book shows).
+CREATE SEQUENCE GEN_HBPARTNERGRP_ID;
+CREATE TABLE HBPARTNERGRP (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBPARTNERGRP_ID'),
+  IDORG bigint,
+  NUM bigint,
+  NAME varchar
+);
+
+CREATE SEQUENCE GEN_HBPARTNER_ID;
 CREATE TABLE HBPARTNER (
-  NUM varchar PRIMARY KEY,
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBPARTNER_ID'),
+  IDPARTNERGRP bigint,
+  NUM varchar,
   NAME varchar,
-  IDPARTNERGRP bigint
+  SHORTNAME varchar,
+  DEPT varchar,
+  INDTAXNUM varchar,
+  CODENDS varchar,
+  ADR varchar,
+  DFDENIED integer,
+  CERTSTATE integer,
+  QRYSTT smallint,
+  CHECKSTATUS smallint,
+  ALTERED integer
 );
 
 -- Tax invoices (FJ1201002_MAIN) and their corrections, Appendix 2 (FJ1201202_MAIN): who sent them where.

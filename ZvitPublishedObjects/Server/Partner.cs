@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Globalization;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The partner book, published for IPartner: an organisation's groups (HBPARTNERGRP) and their partners (HBPARTNER),
+	/// a partner by its code or by its EDRPOU and department, the set's changes written back; the group of partners
+	/// created automatically, the search by IPN and the addresses' update through the data layer's IPartnerData of the
+	/// database that global.xml names (ZvitServerData.DataFactory). The members for which no caller shows a query throw
+	/// NotImplementedException.
+	/// </summary>
+	public class Partner : MarshalByRefObject, IPartner
+	{
+		private static IPartnerData NewData()
+		{
+			return DataFactory.GetZInterface<IPartnerData>();
+		}
+
+		/// <summary>The partner book's rows of the organisation's groups (HBPARTNERGRP.IDORG).</summary>
+		private const string OrgPartners = "SELECT P.* FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org";
+
+		/// <summary>Fills the typed table from the query: the columns of the same names, each value as its column's type.</summary>
+		private static void Fill(DataTable target, string sql, params object[] prms)
+		{
+			var rows = new DataTable();
+			DB.FillTableNC(rows, sql, prms);
+			DB.TabColsToUpper(rows);
+			foreach (DataRow r in rows.Rows)
+			{
+				DataRow n = target.NewRow();
+				foreach (DataColumn c in rows.Columns)
+					if (target.Columns.Contains(c.ColumnName))
+						n[c.ColumnName] = As(r[c], target.Columns[c.ColumnName].DataType);
+				target.Rows.Add(n);
+			}
+			target.AcceptChanges();
+		}
+
+		private static object As(object value, Type type)
+		{
+			return value == null || value == DBNull.Value ? DBNull.Value : Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>The firm's groups and their partners.</summary>
+		public ZvitData.PartnerDS GetPartnerDS(long currentFirm)
+		{
+			var ds = new PartnerDS();
+			ds.EnforceConstraints = false;
+			Fill(ds.HBPARTNERGRP, "SELECT * FROM HBPARTNERGRP WHERE IDORG = @org ORDER BY NUM, CODE", "org", currentFirm);
+			Fill(ds.HBPARTNER, OrgPartners + " ORDER BY P.NAME, P.CODE", "org", currentFirm);
+			return ds;
+		}
+
+		public ZvitData.PartnerDS.HBPARTNERGRPDataTable GetPartnerGroupsForOrg(long currentFirm)
+		{
+			var groups = new PartnerDS.HBPARTNERGRPDataTable();
+			Fill(groups, "SELECT * FROM HBPARTNERGRP WHERE IDORG = @org ORDER BY NUM, CODE", "org", currentFirm);
+			return groups;
+		}
+
+		/// <summary>The partners of one group (no filter is read: the callers pass none).</summary>
+		public ZvitData.PartnerDS GetPartnerDSByGrp(long grp, object filterHelper)
+		{
+			if (filterHelper != null)
+				throw new NotImplementedException();
+			var ds = new PartnerDS();
+			ds.EnforceConstraints = false;
+			Fill(ds.HBPARTNER, "SELECT * FROM HBPARTNER WHERE IDPARTNERGRP = @grp ORDER BY NAME, CODE", "grp", grp);
+			return ds;
+		}
+
+		/// <summary>The partner's row (HBPARTNERONE) by its code.</summary>
+		public ZvitData.PartnerDS GetPartnerDSByCode(long partnerId, bool p2 = default)
+		{
+			var ds = new PartnerDS();
+			ds.EnforceConstraints = false;
+			Fill(ds.HBPARTNERONE, "SELECT * FROM HBPARTNER WHERE CODE = @code", "code", partnerId);
+			return ds;
+		}
+
+		/// <summary>The firm's partner (HBPARTNERONE) of the EDRPOU and department (none and empty are one department).</summary>
+		public ZvitData.PartnerDS GetPartnerDSByEDRPOU(string sndrEdrpou, string dept, object firmCode)
+		{
+			var ds = new PartnerDS();
+			ds.EnforceConstraints = false;
+			Fill(ds.HBPARTNERONE, OrgPartners + " AND P.NUM = @edrpou AND COALESCE(P.DEPT, '') = @dept ORDER BY P.CODE",
+				"org", Convert.ToInt64(firmCode), "edrpou", sndrEdrpou, "dept", dept ?? string.Empty);
+			return ds;
+		}
+
+		/// <summary>The code of the firm's partner of the EDRPOU and department; 0 where there is none.</summary>
+		public long GetPartnerCodeByEDRPOU(string eDRPOU, string dept, object currentFirm)
+		{
+			object v = DB.ExecuteScalarNC("SELECT MIN(P.CODE) FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = @edrpou AND COALESCE(P.DEPT, '') = @dept",
+				"org", Convert.ToInt64(currentFirm), "edrpou", eDRPOU, "dept", dept ?? string.Empty);
+			return v == null || v == DBNull.Value ? 0 : Convert.ToInt64(v);
+		}
+
+		public bool CheckPartnerDSByEDRPOU(string edrpou, string empty, long firm)
+		{
+			return GetPartnerCodeByEDRPOU(edrpou, empty, firm) > 0;
+		}
+
+		/// <summary>
+		/// Writes the partners' rows of the set (HBPARTNERONE, HBPARTNER) to HBPARTNER: the changed by their code, the new
+		/// with a code of GEN_HBPARTNER_ID, the deleted removed; the columns HBPARTNER has. The set comes back accepted.
+		/// </summary>
+		public ZvitData.PartnerDS DataSetUpdate(ZvitData.PartnerDS partnerDS)
+		{
+			var cols = new DataTable();
+			DB.FillTableNC(cols, "SELECT * FROM HBPARTNER WHERE 1 = 0");
+			DB.TabColsToUpper(cols);
+			using (DbConnection con = DB.NewConnect())
+			{
+				foreach (DataTable table in new DataTable[] { partnerDS.HBPARTNERONE, partnerDS.HBPARTNER })
+				{
+					var names = new List<string>();
+					foreach (DataColumn c in table.Columns)
+						if (c.ColumnName != "CODE" && cols.Columns.Contains(c.ColumnName))
+							names.Add(c.ColumnName);
+					foreach (DataRow row in table.Rows)
+					{
+						if (row.RowState == DataRowState.Deleted)
+						{
+							DB.Execute(con, "DELETE FROM HBPARTNER WHERE CODE = @code", "code", row["CODE", DataRowVersion.Original]);
+							continue;
+						}
+						if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
+							continue;
+						var prms = new List<object>();
+						foreach (string name in names)
+						{
+							prms.Add(name);
+							prms.Add(As(row[name], cols.Columns[name].DataType));
+						}
+						if (row.RowState == DataRowState.Added)
+						{
+							if (row.IsNull("CODE") || Convert.ToInt64(row["CODE"]) <= 0)
+								row["CODE"] = DB.Gen_Id(con, "GEN_HBPARTNER_ID");
+							prms.Add("CODE");
+							prms.Add(row["CODE"]);
+							DB.Execute(con, "INSERT INTO HBPARTNER (CODE, " + string.Join(", ", names) + ") VALUES (@CODE, @" + string.Join(", @", names) + ")", prms.ToArray());
+						}
+						else
+						{
+							prms.Add("CODE");
+							prms.Add(row["CODE"]);
+							DB.Execute(con, "UPDATE HBPARTNER SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CODE = @CODE", prms.ToArray());
+						}
+					}
+				}
+			}
+			partnerDS.AcceptChanges();
+			return partnerDS;
+		}
+
+		/// <summary>The partners of the codes, as the reference lists' editors show them.</summary>
+		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> GetPartnersInfoByCode(System.Collections.Generic.List<long> sprCodes)
+		{
+			var list = new List<PartnerInfo>();
+			foreach (long code in sprCodes)
+			{
+				var one = GetPartnerDSByCode(code).HBPARTNERONE;
+				if (one.Count == 0)
+					continue;
+				DataRow r = one[0];
+				list.Add(new PartnerInfo
+				{
+					PartnerId = code,
+					EDRPOU = r["NUM"] as string,
+					IPN = r["INDTAXNUM"] as string,
+					Dept = r["DEPT"] as string,
+					Name = r["NAME"] as string,
+					ShotName = r["SHORTNAME"] as string,
+					CodeNds = r["CODENDS"] as string,
+				});
+			}
+			return list;
+		}
+
+		public long CheckExistsPartnerGrp(long idOrg)
+		{
+			using (IPartnerData data = NewData())
+				return data.CheckExistsPartnerGrp(idOrg);
+		}
+
+		public void CreateNewOrganizationPartnerGrp(long code)
+		{
+			using (IPartnerData data = NewData())
+				data.CreateNewOrganizationPartnerGrp(code);
+		}
+
+		public bool CheckPartnerDSByIPN(string p1, object currentFirm, string dept)
+		{
+			using (IPartnerData data = NewData())
+				return data.CheckPartnerDSByIPN(p1, Convert.ToInt64(currentFirm), dept);
+		}
+
+		/// <summary>The EDRPOU of the firm's partner of the IPN; ipnReg gets the partner's department.</summary>
+		public string GetEdrpouByIPN(string strNum, object currentFirm, out string ipnReg)
+		{
+			using (IPartnerData data = NewData())
+				return data.GetEdrpouByIPN(strNum, Convert.ToInt64(currentFirm), out ipnReg);
+		}
+
+		public void UpdateParnerAdrInfo(System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>> resultData, object currentFirm)
+		{
+			using (IPartnerData data = NewData())
+				data.UpdateParnerAdrInfo(resultData, Convert.ToInt64(currentFirm));
+		}
+
+		public bool CheckIfGlobalGroupsExists() { throw new NotImplementedException(); }
+		public void CheckPartner(string edrpou, string partnDept, string partnName, object currentFirm, object p5, object p6) { throw new NotImplementedException(); }
+		public void ClearPartnerGroup(int currentGrpCode) { throw new NotImplementedException(); }
+		public ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd) { throw new NotImplementedException(); }
+		public void GetDFStatuses(object dic, object currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.PartnerDS.HBPARTNERDataTable GetPartnerByCodes(System.Collections.Generic.List<long> p1) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<long> GetPartnerCodesRgn(int length) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.SpecOpWebDocContact> GetPartnerContacts(object currentFirm, object eDRPOU, object dept, bool p4) { throw new NotImplementedException(); }
+		public ZvitInterface.PartnerIfrsInfo GetPartnerIfrsInfo(object ptnCode) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.PartnerIfrsListItem> GetPartnerIfrsInfoList(long idOrg, long userID) { throw new NotImplementedException(); }
+		public ZvitInterface.PartnerInfo[] GetPartnerInfo(object firmCode, object eDRPOU, string dept, object iPN) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<string, System.DateTime> GetPartnerLicStates(long firmCode) { throw new NotImplementedException(); }
+		public object GetPartnerNameByIPN(object currentFirm, string ipn) { throw new NotImplementedException(); }
+		public ZvitInterface.PartnerInfo GetRecordForHistory(long partnerCode) { throw new NotImplementedException(); }
+		public object GetShortNameFromHBPartnerByEDRPOU(string edrpou) { throw new NotImplementedException(); }
+		public ZvitInterface.ZSprImpResult ImportSpr(object currentFirm, int currentGrpCode, byte[] fileBody, object userID, object canUseBankStatementsFeatures, object id) { throw new NotImplementedException(); }
+		public void SavePartnerHistoryEvent(long cODE, object eventKind) { throw new NotImplementedException(); }
+		public void SavePartnerIfrsKey(object ptnCode, object downlLicKey) { throw new NotImplementedException(); }
+		public void SavePartnerIfrsInfo(ZvitInterface.PartnerIfrsInfo info) { throw new NotImplementedException(); }
+		public void SetPartnerCertActual(object currentFirm, string edrpou) { throw new NotImplementedException(); }
+		public void SetPartnerCertNull(object currentFirm, string eDRPOU) { throw new NotImplementedException(); }
+		public (ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr) { throw new NotImplementedException(); }
+		public (ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid progressId, bool p9, ref ZvitInterface.PartnerInfo[] pInfoEDKArr, bool throwExceptionIfExists, bool p12, bool p13, bool p14) { throw new NotImplementedException(); }
+		public void UpdateAddressAndCertificate(string currentEdrpou, string adres, string certificate) { throw new NotImplementedException(); }
+		public void UpdateAddressByIPN(string p1, string p2) { throw new NotImplementedException(); }
+		public void UpdateCertificateByEdrpou(string p1, string p2) { throw new NotImplementedException(); }
+		public void UpdateCertificateByIPN(string p1, string p2) { throw new NotImplementedException(); }
+		public void UpdatePartnerColumn(System.Collections.Generic.Dictionary<long, object> p1, string p2, System.Type p3) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatePartnerLicStatuses(System.Collections.Generic.List<ZvitInterface.PartnerInfo> lPtn, object userID, bool p3) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetPartnerGrpDT(int p1) { throw new NotImplementedException(); }
+		public void ExecPartnerAction(long currentFirm, long grpId, System.Collections.Generic.List<long> partnerCodes, ZvitInterface.PartnerAction action) { throw new NotImplementedException(); }
+		public ZvitInterface.ZSprExportResult Export(ZvitInterface.PartnerExpType expType, long currentFirm, string currentFirmEDRPOU, bool p4, System.Collections.Generic.List<long> codes, bool useFoxFormat) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<string, object> GetPartnerAdrFields(string[] fields, long partnerCode, bool p3) { throw new NotImplementedException(); }
+	}
+}
