@@ -796,6 +796,27 @@ CREATE TABLE HBPARTNER (
   ALTERED integer
 );
 
+-- The appendixes (attached files) of primary documents (IAppendixRD): the file of a card with its organisation, kind,
+-- status, and the one signature it carries (SIGNDATA, the signer's state, DRFO and name).
+CREATE SEQUENCE GEN_RDAPPENDIX_ID;
+CREATE TABLE RDAPPENDIX (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_RDAPPENDIX_ID'),
+  CARDCODE bigint,
+  IDORG bigint,
+  FILENAME varchar,
+  DATA bytea,
+  APPTYPE smallint,
+  ISPDF smallint,
+  IMPDATE timestamp,
+  BATCH bigint,
+  CADESUSED smallint,
+  STATUS smallint,
+  SIGNDATA bytea,
+  SIGNSTATE integer,
+  SIGNERDRFO varchar,
+  SIGNERNAME varchar
+);
+
 -- Tax invoices (FJ1201002_MAIN) and their corrections, Appendix 2 (FJ1201202_MAIN): who sent them where.
 CREATE TABLE FJ1201002_MAIN (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,

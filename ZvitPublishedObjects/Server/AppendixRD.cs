@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using ZvData;
+using ZvitInterface;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The appendixes (attached files) of primary documents, published for IAppendixRD: each a row of RDAPPENDIX with
+	/// its card, organisation, file name and data, and the one signature it carries (the signed data and who signed,
+	/// replaced by each signing), in plain SQL as Reps reads CARD. The members for which no caller shows a query throw
+	/// NotImplementedException.
+	/// </summary>
+	public class AppendixRD : MarshalByRefObject, IAppendixRD
+	{
+		private const string Columns = "CODE, CARDCODE, IDORG, FILENAME, APPTYPE, ISPDF, IMPDATE, BATCH, CADESUSED, SIGNSTATE, SIGNERDRFO, SIGNERNAME";
+
+		/// <summary>Adds the file to its card with the status given; the new appendix's code.</summary>
+		public long AddFile(long currentFirm, RtfAppendixe appendixe, FileStatuses status = FileStatuses.OK)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				long code = DB.Gen_Id(con, "GEN_RDAPPENDIX_ID");
+				DB.Execute(con, "INSERT INTO RDAPPENDIX (CODE, CARDCODE, IDORG, FILENAME, DATA, APPTYPE, ISPDF, IMPDATE, BATCH, CADESUSED, STATUS)"
+					+ " VALUES (@code, @card, @org, @name, @data, @type, @pdf, @imp, @batch, @cades, @status)",
+					"code", code, "card", appendixe.CardCode, "org", currentFirm, "name", (object)appendixe.FileName ?? DBNull.Value,
+					"data", (object)appendixe.Data ?? DBNull.Value, "type", (int)appendixe.AppendixType, "pdf", appendixe.IsPDF ? 1 : 0,
+					"imp", appendixe.ImpDate == default(DateTime) ? DateTime.Now : appendixe.ImpDate, "batch", appendixe.Batch,
+					"cades", appendixe.CadesUsed ? 1 : 0, "status", (int)status);
+				return code;
+			}
+		}
+
+		public RtfAppendixe GetAppendixForCode(long code)
+		{
+			List<RtfAppendixe> found = Read("SELECT " + Columns + ", DATA, SIGNDATA FROM RDAPPENDIX WHERE CODE = @code", "code", code);
+			return found.Count > 0 ? found[0] : null;
+		}
+
+		/// <summary>The card's appendixes with their data and signatures, in the order they were added.</summary>
+		public IEnumerable<RtfAppendixe> GetAppendixesForDoc(long fCardCode)
+		{
+			return Read("SELECT " + Columns + ", DATA, SIGNDATA FROM RDAPPENDIX WHERE CARDCODE = @card ORDER BY CODE", "card", fCardCode);
+		}
+
+		/// <summary>The card's appendixes as the attachments' grid lists them (no data).</summary>
+		public object GetAppendixesDataTableForDoc(long cardCode)
+		{
+			var table = new DataTable("RDAPPENDIX");
+			DB.FillTableNC(table, "SELECT " + Columns + " FROM RDAPPENDIX WHERE CARDCODE = @card ORDER BY CODE", "card", cardCode);
+			DB.TabColsToUpper(table);
+			return table;
+		}
+
+		/// <summary>True when the card has an appendix of the file name (its case aside).</summary>
+		public bool ExistsAppendixesForDoc(long cardCode, string fileName)
+		{
+			object v = DB.ExecuteScalarNC("SELECT COUNT(*) FROM RDAPPENDIX WHERE CARDCODE = @card AND UPPER(FILENAME) = UPPER(@name)", "card", cardCode, "name", fileName);
+			return Convert.ToInt64(v) > 0;
+		}
+
+		/// <summary>The bytes of the card's appendixes.</summary>
+		public long GetAttachmentsSize(long cardcode)
+		{
+			object v = DB.ExecuteScalarNC("SELECT SUM(OCTET_LENGTH(DATA)) FROM RDAPPENDIX WHERE CARDCODE = @card", "card", cardcode);
+			return v == null || v == DBNull.Value ? 0 : Convert.ToInt64(v);
+		}
+
+		public bool DeleteAppendix(long code)
+		{
+			return DB.ExecuteNC("DELETE FROM RDAPPENDIX WHERE CODE = @code", "code", code) > 0;
+		}
+
+		public void DeleteAllSigns(long cardCode)
+		{
+			DB.ExecuteNC("UPDATE RDAPPENDIX SET SIGNDATA = NULL, SIGNSTATE = NULL, SIGNERDRFO = NULL, SIGNERNAME = NULL WHERE CARDCODE = @card", "card", cardCode);
+		}
+
+		/// <summary>Keeps the signature as the appendix's (its signed data and signer), with the appendix's PDF mark.</summary>
+		public void UpdateSignFile(object sign, object isPDF)
+		{
+			var s = (RtfSign)sign;
+			DB.ExecuteNC("UPDATE RDAPPENDIX SET SIGNDATA = @data, SIGNSTATE = @state, SIGNERDRFO = @drfo, SIGNERNAME = @name, ISPDF = @pdf WHERE CODE = @code",
+				"data", (object)s.DataWithSign ?? DBNull.Value, "state", (int)s.SignState, "drfo", (object)s.SignerDrfo ?? DBNull.Value,
+				"name", (object)s.SignerName ?? DBNull.Value, "pdf", Convert.ToBoolean(isPDF) ? 1 : 0, "code", s.AppendixCode);
+		}
+
+		private static List<RtfAppendixe> Read(string sql, params object[] prms)
+		{
+			var table = new DataTable();
+			DB.FillTableNC(table, sql, prms);
+			DB.TabColsToUpper(table);
+			var list = new List<RtfAppendixe>();
+			foreach (DataRow r in table.Rows)
+			{
+				var a = new RtfAppendixe
+				{
+					Code = Convert.ToInt64(r["CODE"]),
+					CardCode = r["CARDCODE"] == DBNull.Value ? 0 : Convert.ToInt64(r["CARDCODE"]),
+					IdOrg = r["IDORG"] == DBNull.Value ? 0 : Convert.ToInt64(r["IDORG"]),
+					FileName = r["FILENAME"] as string,
+					Data = r["DATA"] as byte[],
+					AppendixType = r["APPTYPE"] == DBNull.Value ? AppendixType.Origin : (AppendixType)Convert.ToInt32(r["APPTYPE"]),
+					IsPDF = r["ISPDF"] != DBNull.Value && Convert.ToInt32(r["ISPDF"]) != 0,
+					ImpDate = r["IMPDATE"] == DBNull.Value ? default(DateTime) : Convert.ToDateTime(r["IMPDATE"]),
+					Batch = r["BATCH"] == DBNull.Value ? 0 : Convert.ToInt64(r["BATCH"]),
+					CadesUsed = r["CADESUSED"] != DBNull.Value && Convert.ToInt32(r["CADESUSED"]) != 0,
+				};
+				if (r["SIGNDATA"] != DBNull.Value)
+					a.Sign = new RtfSign(a.Code)
+					{
+						DataWithSign = (byte[])r["SIGNDATA"],
+						SignState = r["SIGNSTATE"] == DBNull.Value ? default(DocSignState) : (DocSignState)Convert.ToInt32(r["SIGNSTATE"]),
+						SignerDrfo = r["SIGNERDRFO"] as string,
+						SignerName = r["SIGNERNAME"] as string,
+					};
+				list.Add(a);
+			}
+			return list;
+		}
+
+		public void DeleteAllApendixes(object fCardCode, bool p2) { throw new NotImplementedException(); }
+
+		public IEnumerable<RtfAppendixe> GetAppendixesForDoc(GetAppendixParam param) { throw new NotImplementedException(); }
+
+		public IEnumerable<RtfAppendixe> CreateAppendicesByDocument(CreateAppendiciesParams param) { throw new NotImplementedException(); }
+
+		public List<long> GetCardcodeByAppxs(object fCardCode) { throw new NotImplementedException(); }
+
+		public DataSet GetStatementsDS(object p) { throw new NotImplementedException(); }
+
+		public void UpdateAppendixe(object code, Dictionary<string, object> p2) { throw new NotImplementedException(); }
+	}
+}
