@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using ZvData;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
@@ -199,6 +200,66 @@ namespace ZvitPublishedObjects.Server
 			return Convert.ToInt64(v) > 0;
 		}
 
+		/// <summary>The pictures of the signatures and stamps placed on the document (RDIMAGE), in the order they were kept.</summary>
+		public ZvitData.RTFTmplDS.RDIMAGEDataTable GetDocImages(long cardCode)
+		{
+			var images = new ZvitData.RTFTmplDS.RDIMAGEDataTable();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT CODE, CARDCODE, DRFO, IMGDATA, SIDE, SIGNSTATE, ROUTE, SIGNERNAME, SIGNERPOSNAME FROM RDIMAGE WHERE CARDCODE = @code ORDER BY CODE", "code", cardCode);
+			DB.TabColsToUpper(rows);
+			foreach (DataRow r in rows.Rows)
+			{
+				DataRow n = images.NewRow();
+				foreach (DataColumn c in rows.Columns)
+					n[c.ColumnName] = r[c] == DBNull.Value ? DBNull.Value : Convert.ChangeType(r[c], images.Columns[c.ColumnName].DataType);
+				images.Rows.Add(n);
+			}
+			images.AcceptChanges();
+			return images;
+		}
+
+		/// <summary>
+		/// Keeps the changed pictures of the document (the rows of RDIMAGE the table gives): the new with a code of
+		/// GEN_RDIMAGE_ID and the firm, the changed by their code, the deleted removed.
+		/// </summary>
+		public void SaveRDImages(object firmCode, object p2)
+		{
+			var images = (DataTable)p2;
+			string[] cols = { "CARDCODE", "DRFO", "IMGDATA", "SIDE", "SIGNSTATE", "ROUTE", "SIGNERNAME", "SIGNERPOSNAME" };
+			using (DbConnection con = DB.NewConnect())
+				foreach (DataRow row in images.Rows)
+				{
+					if (row.RowState == DataRowState.Deleted)
+					{
+						DB.Execute(con, "DELETE FROM RDIMAGE WHERE CODE = @code", "code", row["CODE", DataRowVersion.Original]);
+						continue;
+					}
+					if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
+						continue;
+					var prms = new List<object>();
+					foreach (string c in cols)
+					{
+						prms.Add(c);
+						prms.Add(row.Table.Columns.Contains(c) ? row[c] : DBNull.Value);
+					}
+					if (row.RowState == DataRowState.Added)
+					{
+						prms.AddRange(new object[] { "CODE", DB.Gen_Id(con, "GEN_RDIMAGE_ID"), "IDORG", Convert.ToInt64(firmCode) });
+						DB.Execute(con, "INSERT INTO RDIMAGE (CODE, IDORG, " + string.Join(", ", cols) + ") VALUES (@CODE, @IDORG, @" + string.Join(", @", cols) + ")", prms.ToArray());
+					}
+					else
+					{
+						prms.AddRange(new object[] { "CODE", row["CODE"] });
+						DB.Execute(con, "UPDATE RDIMAGE SET " + string.Join(", ", Array.ConvertAll(cols, c => c + " = @" + c)) + " WHERE CODE = @CODE", prms.ToArray());
+					}
+				}
+		}
+
+		public void ClearImages(long cardCode)
+		{
+			DB.ExecuteNC("DELETE FROM RDIMAGE WHERE CARDCODE = @code", "code", cardCode);
+		}
+
 		public ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams)
 		{
 			return Data.GetGalsaRixCount(rstParams);
@@ -219,7 +280,6 @@ namespace ZvitPublishedObjects.Server
 		public System.Collections.Generic.List<string> GetAllAccessibleCharcodesForOrg(long currentFirm, System.Collections.Generic.List<ZvitInterface.SDoc> docTypes) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetBankAccounts(object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1) { throw new NotImplementedException(); }
-		public ZvitData.RTFTmplDS.RDIMAGEDataTable GetDocImages(long cardCode) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default) { throw new NotImplementedException(); }
 		public ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default) { throw new NotImplementedException(); }
@@ -235,7 +295,6 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode) { throw new NotImplementedException(); }
 		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs) { throw new NotImplementedException(); }
 		public bool CheckLastVer(long cardCode) { throw new NotImplementedException(); }
-		public void ClearImages(long cardCode) { throw new NotImplementedException(); }
 		public void ClearSendStatuses(object fCardCode) { throw new NotImplementedException(); }
 		public void ClearUncompletedReplies(long cardCode) { throw new NotImplementedException(); }
 		public long CreateCancelationForDocument(long cardCode, string charCode, string guid, object currentFirm, object userID, object currentFirmEDRPOU, out string error, string reason = default) { throw new NotImplementedException(); }
@@ -281,7 +340,6 @@ namespace ZvitPublishedObjects.Server
 		public void RollbackDocNum(string docnum, long iDORG, ZvitInterface.SDoc docType) { throw new NotImplementedException(); }
 		public void SaveAutoNumParams(object rDAUTONUM) { throw new NotImplementedException(); }
 		public bool SaveMultisidedImagaes(object firmCode, long cardCode, object signs, System.Collections.Generic.List<ZvitInterface.UniCrypt.UAExtCertInfo> docCertInfo, int routePosition, ZvitInterface.RTFDoc.RTFDocRoute p6, bool isKvt) { throw new NotImplementedException(); }
-		public void SaveRDImages(object firmCode, object p2) { throw new NotImplementedException(); }
 		public void SaveSysVals(object rtfSysVal) { throw new NotImplementedException(); }
 		public void SetAutoprocThrdCnt(int curThrdCnt) { throw new NotImplementedException(); }
 		public void SetDocRoute(long cODE) { throw new NotImplementedException(); }

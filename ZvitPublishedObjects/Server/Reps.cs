@@ -440,9 +440,15 @@ namespace ZvitPublishedObjects.Server
 			Data.DeleteDocument(id);
 		}
 
+		/// <summary>
+		/// Drops the document's pictures that repeat another (the same signer's state, DRFO, side and route), keeping
+		/// the first kept.
+		/// </summary>
 		public void DeleteDuplicateRDIMAGEByCardCode(long cardCode)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("DELETE FROM RDIMAGE WHERE CARDCODE = @code AND EXISTS (SELECT 1 FROM RDIMAGE F WHERE F.CARDCODE = RDIMAGE.CARDCODE"
+				+ " AND F.CODE < RDIMAGE.CODE AND COALESCE(F.SIGNSTATE, -1) = COALESCE(RDIMAGE.SIGNSTATE, -1) AND COALESCE(F.DRFO, '') = COALESCE(RDIMAGE.DRFO, '')"
+				+ " AND COALESCE(F.SIDE, -1) = COALESCE(RDIMAGE.SIDE, -1) AND COALESCE(F.ROUTE, -1) = COALESCE(RDIMAGE.ROUTE, -1))", "code", cardCode);
 		}
 
 		public void DeleteForm(long addedCode)
@@ -472,7 +478,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void DeleteRDIMAGEByCardCode(long cardCode)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("DELETE FROM RDIMAGE WHERE CARDCODE = @code", "code", cardCode);
 		}
 
 		public void DeleteSigningDocOpers(object cARDCODE)

@@ -796,6 +796,22 @@ CREATE TABLE HBPARTNER (
   ALTERED integer
 );
 
+-- The pictures of the signatures and stamps placed on primary documents (IRTFs.GetDocImages/SaveRDImages): the
+-- signer's state, DRFO, name and post, the side and route of the document they stand on.
+CREATE SEQUENCE GEN_RDIMAGE_ID;
+CREATE TABLE RDIMAGE (
+  CODE integer PRIMARY KEY DEFAULT nextval('GEN_RDIMAGE_ID'),
+  CARDCODE bigint,
+  IDORG bigint,
+  DRFO varchar,
+  IMGDATA bytea,
+  SIDE integer,
+  SIGNSTATE integer,
+  ROUTE integer,
+  SIGNERNAME varchar,
+  SIGNERPOSNAME varchar
+);
+
 -- The appendixes (attached files) of primary documents (IAppendixRD): the file of a card with its organisation, kind,
 -- status, and the one signature it carries (SIGNDATA, the signer's state, DRFO and name).
 CREATE SEQUENCE GEN_RDAPPENDIX_ID;

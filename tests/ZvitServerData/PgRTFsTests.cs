@@ -76,7 +76,7 @@ namespace Tests.ZvitServerData
                 MakeCard(db, con);
                 db.Execute(con, "DELETE FROM RISTTORG WHERE IDORG = @org", "org", Org);
                 db.Execute(con, "DELETE FROM RDDOCXCHGLIM WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @branch)", "org", Org, "branch", Branch);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @branch) OR ORGMAIN = @org", "org", Org, "branch", Branch);
                 db.Execute(con, "INSERT INTO RISTTORG (IDORG, XCHGCODE, SENDSTT, SDOCTYPE, RISTTCODE) VALUES (@org, NULL, 5, -1, @any), (@org, NULL, 5, 10, @own)",
                     "org", Org, "any", (int)RIStatus.NotSend, "own", (int)RIStatus.Delivered);
                 db.Execute(con, "INSERT INTO RDDOCXCHGLIM (IDORG, SDOCTYPE, XCHGCODE, HASLIMIT, TIMELIMIT) VALUES (@org, 10, -1, 1, 24), (@org, 10, 3, 1, 48), (@org, 11, 3, 0, 5)", "org", Org);
@@ -92,5 +92,36 @@ namespace Tests.ZvitServerData
             Assert.Equal(48, Assert.Single(limits[(RTFDocRoute)2]).Value[(DFXchgCode)3]);
             Assert.Equal(new Dictionary<int, string> { { (int)Org, "~Фірма" }, { (int)Branch, "2~Філія" } }, prms.GetSprValues("DEPTS", Org));
         }
-    }
+    
+        /// <summary>
+        /// As the document's signature pictures are placed (RtfDocImages): the new pictures kept with the card, a repeat
+        /// of the same signer's dropped, the rest read back.
+        /// </summary>
+        [Fact]
+        public void SignaturePicturesAreKeptOnceAndReadBack()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM RDIMAGE WHERE CARDCODE = @card", "card", Card);
+            IRTFs rtfs = new RTFs();
+            var images = rtfs.GetDocImages(Card);
+            Assert.Empty(images);
+            foreach (string drfo in new[] { "1111111111", "1111111111", "2222222222" })
+            {
+                var img = images.NewRDIMAGERow();
+                img.CODE = -images.Count - 1;
+                img.CARDCODE = (int)Card;
+                img.DRFO = drfo;
+                img.SIGNSTATE = 1;
+                img.IMGDATA = new byte[] { 7 };
+                images.AddRDIMAGERow(img);
+            }
+            rtfs.SaveRDImages(Org, images.GetChanges());
+            new Reps().DeleteDuplicateRDIMAGEByCardCode(Card);
+
+            var kept = rtfs.GetDocImages(Card);
+            Assert.Equal(new[] { "1111111111", "2222222222" }, new[] { kept[0].DRFO, kept[1].DRFO });
+            Assert.Equal(new byte[] { 7 }, kept[1].IMGDATA);
+        }
+}
 }
