@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using ZvData;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
@@ -260,6 +262,65 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("DELETE FROM RDIMAGE WHERE CARDCODE = @code", "code", cardCode);
 		}
 
+		/// <summary>The state of the request of the document's paper copy (RDCARD.PRNQRYSTT); Unknown where none was made.</summary>
+		public ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode)
+		{
+			object v = DB.ExecuteScalarNC("SELECT PRNQRYSTT FROM RDCARD WHERE CARDCODE = @code", "code", cardCode);
+			return v == null || v == DBNull.Value ? PrnQryStt.Unknown : (PrnQryStt)Convert.ToInt32(v);
+		}
+
+		public void SaveDocPrnStt(long cardCode, ZvitInterface.PrnQryStt status)
+		{
+			DB.ExecuteNC("UPDATE RDCARD SET PRNQRYSTT = @stt, PQSTTDATE = @time WHERE CARDCODE = @code", "stt", (int)status, "time", DateTime.Now, "code", cardCode);
+		}
+
+		public System.DateTime? GetPQStatusChangeTime(long fCardCode)
+		{
+			object v = DB.ExecuteScalarNC("SELECT PQSTTDATE FROM RDCARD WHERE CARDCODE = @code", "code", fCardCode);
+			return v == null || v == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(v);
+		}
+
+		/// <summary>
+		/// The answer of the type kept with the card (RDUNCOMPLREPLY, the reply as it was handed over); of the signature
+		/// number given, else the last kept; null when none.
+		/// </summary>
+		public ZvitInterface.RTFDoc.UncompletedReply GetUncompletedReply(long cardCode, ZvitInterface.OperFileType fileType, int? signNum = null)
+		{
+			var rows = new DataTable();
+			if (signNum.HasValue)
+				DB.FillTableNC(rows, "SELECT REPLY FROM RDUNCOMPLREPLY WHERE CARDCODE = @code AND FILETYPE = @type AND SIGNNUM = @num ORDER BY CODE DESC",
+					"code", cardCode, "type", (int)fileType, "num", signNum.Value);
+			else
+				DB.FillTableNC(rows, "SELECT REPLY FROM RDUNCOMPLREPLY WHERE CARDCODE = @code AND FILETYPE = @type ORDER BY CODE DESC", "code", cardCode, "type", (int)fileType);
+			if (rows.Rows.Count == 0)
+				return null;
+			using (var stream = new MemoryStream((byte[])rows.Rows[0][0]))
+				return (UncompletedReply)new BinaryFormatter().Deserialize(stream);
+		}
+
+		/// <summary>Keeps the answer with its card in place of an earlier one of the same type and signature number.</summary>
+		public void SaveUncompletedReply(ZvitInterface.RTFDoc.UncompletedReply reply)
+		{
+			byte[] body;
+			using (var stream = new MemoryStream())
+			{
+				new BinaryFormatter().Serialize(stream, reply);
+				body = stream.ToArray();
+			}
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM RDUNCOMPLREPLY WHERE CARDCODE = @code AND FILETYPE = @type AND SIGNNUM = @num",
+					"code", reply.CardCode, "type", (int)reply.FileType, "num", reply.SignNum);
+				DB.Execute(con, "INSERT INTO RDUNCOMPLREPLY (CODE, CARDCODE, FILETYPE, SIGNNUM, REPLY) VALUES (@id, @code, @type, @num, @reply)",
+					"id", DB.Gen_Id(con, "GEN_RDUNCOMPLREPLY_ID"), "code", reply.CardCode, "type", (int)reply.FileType, "num", reply.SignNum, "reply", body);
+			}
+		}
+
+		public void ClearUncompletedReplies(long cardCode)
+		{
+			DB.ExecuteNC("DELETE FROM RDUNCOMPLREPLY WHERE CARDCODE = @code", "code", cardCode);
+		}
+
 		public ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams)
 		{
 			return Data.GetGalsaRixCount(rstParams);
@@ -296,7 +357,6 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs) { throw new NotImplementedException(); }
 		public bool CheckLastVer(long cardCode) { throw new NotImplementedException(); }
 		public void ClearSendStatuses(object fCardCode) { throw new NotImplementedException(); }
-		public void ClearUncompletedReplies(long cardCode) { throw new NotImplementedException(); }
 		public long CreateCancelationForDocument(long cardCode, string charCode, string guid, object currentFirm, object userID, object currentFirmEDRPOU, out string error, string reason = default) { throw new NotImplementedException(); }
 		public long CreateDocProtocol(ZvitInterface.RTFDoc.RTFDocCrtParam param, long cODE, string cHARCODE, string docName, out string outFileName) { throw new NotImplementedException(); }
 		public long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, ZvitInterface.RTFDoc.RTFDocLinks linkManager, object userLogin, object currentFirmResolved, object actualFormInfo, object isCurrFirmJur, object currentFirmEDRPOU, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
@@ -309,13 +369,10 @@ namespace ZvitPublishedObjects.Server
 		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
 		public long GetCardCodeByOUTID(string docId, object firmCode) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { throw new NotImplementedException(); }
-		public ZvitInterface.PrnQryStt GetDocPrnStt(long cardCode) { throw new NotImplementedException(); }
-		public void SaveDocPrnStt(long cardCode, ZvitInterface.PrnQryStt status) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.DocRoute> GetDocRoutes(long cardCode) { throw new NotImplementedException(); }
 		public long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default) { throw new NotImplementedException(); }
 		public string GetNextDocNum(long fCardCode, object currentFirm) { throw new NotImplementedException(); }
 		public string GetOrigFilenamePartner(long cARDCODE) { throw new NotImplementedException(); }
-		public System.DateTime? GetPQStatusChangeTime(long fCardCode) { throw new NotImplementedException(); }
 		public long GetPrimaryDocCardCodeFromJrnByFileName(object fileName, object p2) { throw new NotImplementedException(); }
 		public ZvitInterface.RDRestrictionKind GetRTFDocumentStatus(long initUser, string p2, object currentFirm) { throw new NotImplementedException(); }
 		public byte[] GetRTFPDFByGuid(object gUID) { throw new NotImplementedException(); }
@@ -331,8 +388,6 @@ namespace ZvitPublishedObjects.Server
 		public string Import_Custom(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, ZvitInterface.CustomImport.CustomImportType importType, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> parameters) { throw new NotImplementedException(); }
 		public string Import_Winner(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc) { throw new NotImplementedException(); }
 		public string Import_DORVOZO(System.Guid serverStreamGuid, System.Collections.Generic.Dictionary<string, string> ipns, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId) { throw new NotImplementedException(); }
-		public ZvitInterface.RTFDoc.UncompletedReply GetUncompletedReply(long cardCode, ZvitInterface.OperFileType fileType, int? signNum = null) { throw new NotImplementedException(); }
-		public void SaveUncompletedReply(ZvitInterface.RTFDoc.UncompletedReply reply) { throw new NotImplementedException(); }
 		public bool IsCoveringForm(long formCode) { throw new NotImplementedException(); }
 		public bool IsLastVersionDoc(long fCardCode) { throw new NotImplementedException(); }
 		public void LinkDocsTogether(object lDocLI, object currentFirm) { throw new NotImplementedException(); }

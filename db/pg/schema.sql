@@ -796,6 +796,19 @@ CREATE TABLE HBPARTNER (
   ALTERED integer
 );
 
+-- The state of the request of a document's paper copy and when it changed (IRTFs.GetDocPrnStt/SaveDocPrnStt), and
+-- the answers to partners' documents built and not yet sent (IRTFs.SaveUncompletedReply: the reply as handed over).
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PRNQRYSTT integer;
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PQSTTDATE timestamp;
+CREATE SEQUENCE GEN_RDUNCOMPLREPLY_ID;
+CREATE TABLE RDUNCOMPLREPLY (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_RDUNCOMPLREPLY_ID'),
+  CARDCODE bigint,
+  FILETYPE integer,
+  SIGNNUM integer,
+  REPLY bytea
+);
+
 -- The pictures of the signatures and stamps placed on primary documents (IRTFs.GetDocImages/SaveRDImages): the
 -- signer's state, DRFO, name and post, the side and route of the document they stand on.
 CREATE SEQUENCE GEN_RDIMAGE_ID;

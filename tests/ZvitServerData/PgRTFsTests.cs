@@ -65,6 +65,11 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, Convert.ToInt32(fields["SIDESIGN"]));
             Assert.Equal(2, rtfs.GetCurrentPosition(Card));
             Assert.Throws<ArgumentException>(() => rtfs.UpdateRDCARDField(Card, "NUM = NULL, IDORG", 1));
+
+            Assert.Equal(PrnQryStt.Unknown, rtfs.GetDocPrnStt(Card));
+            rtfs.SaveDocPrnStt(Card, PrnQryStt.Sent);
+            Assert.Equal(PrnQryStt.Sent, rtfs.GetDocPrnStt(Card));
+            Assert.NotNull(rtfs.GetPQStatusChangeTime(Card));
         }
 
         [Fact]
@@ -122,6 +127,22 @@ namespace Tests.ZvitServerData
             var kept = rtfs.GetDocImages(Card);
             Assert.Equal(new[] { "1111111111", "2222222222" }, new[] { kept[0].DRFO, kept[1].DRFO });
             Assert.Equal(new byte[] { 7 }, kept[1].IMGDATA);
+        }
+
+        /// <summary>As the answer to a partner's document is kept until sent (SignHelper, RtfRpl): found by its type, cleared after.</summary>
+        [Fact]
+        public void AnswerBuiltAndNotSentIsKeptWithItsCardUntilCleared()
+        {
+            IRTFs rtfs = new RTFs();
+            rtfs.ClearUncompletedReplies(Card);
+            rtfs.SaveUncompletedReply(new UncompletedReply { CardCode = Card, FileType = OperFileType.RplSign, SignNum = 1, Body = new byte[] { 5 }, FileName = "a.p7s" });
+            UncompletedReply kept = rtfs.GetUncompletedReply(Card, OperFileType.RplSign);
+            Assert.Equal("a.p7s", kept.FileName);
+            Assert.Equal(new byte[] { 5 }, kept.Body);
+            Assert.Null(rtfs.GetUncompletedReply(Card, OperFileType.RplCanc));
+            Assert.Null(rtfs.GetUncompletedReply(Card, OperFileType.RplSign, 2));
+            rtfs.ClearUncompletedReplies(Card);
+            Assert.Null(rtfs.GetUncompletedReply(Card, OperFileType.RplSign));
         }
 }
 }
