@@ -738,6 +738,10 @@ CREATE TABLE RDCARD (
   TTN_NUM varchar,
   ISLASTVER integer
 );
+-- The side that signs a two-sided document first (SIDESIGN) and the firm's line in a many-sided document's route
+-- (ROUTEPOSITION), as IRTFs reads and sets them.
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS SIDESIGN integer;
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS ROUTEPOSITION integer;
 
 -- The kinds of primary documents (RDCARD.SDOCTYPE) and the names of the cards' sending states (CARD.SENDSTT).
 CREATE TABLE HBSDOC (
@@ -764,10 +768,82 @@ CREATE TABLE PROCURATIONDOC (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE
 );
 
+-- The partner book: an organisation's groups of partners (HBPARTNERGRP; NUM 99999 the group of those created
+-- automatically) and the partners (HBPARTNER; NUM the EDRPOU, with the department, IPN and the states the book shows).
+CREATE SEQUENCE GEN_HBPARTNERGRP_ID;
+CREATE TABLE HBPARTNERGRP (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBPARTNERGRP_ID'),
+  IDORG bigint,
+  NUM bigint,
+  NAME varchar
+);
+
+CREATE SEQUENCE GEN_HBPARTNER_ID;
 CREATE TABLE HBPARTNER (
-  NUM varchar PRIMARY KEY,
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBPARTNER_ID'),
+  IDPARTNERGRP bigint,
+  NUM varchar,
   NAME varchar,
-  IDPARTNERGRP bigint
+  SHORTNAME varchar,
+  DEPT varchar,
+  INDTAXNUM varchar,
+  CODENDS varchar,
+  ADR varchar,
+  DFDENIED integer,
+  CERTSTATE integer,
+  QRYSTT smallint,
+  CHECKSTATUS smallint,
+  ALTERED integer
+);
+
+-- The state of the request of a document's paper copy and when it changed (IRTFs.GetDocPrnStt/SaveDocPrnStt), and
+-- the answers to partners' documents built and not yet sent (IRTFs.SaveUncompletedReply: the reply as handed over).
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PRNQRYSTT integer;
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PQSTTDATE timestamp;
+CREATE SEQUENCE GEN_RDUNCOMPLREPLY_ID;
+CREATE TABLE RDUNCOMPLREPLY (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_RDUNCOMPLREPLY_ID'),
+  CARDCODE bigint,
+  FILETYPE integer,
+  SIGNNUM integer,
+  REPLY bytea
+);
+
+-- The pictures of the signatures and stamps placed on primary documents (IRTFs.GetDocImages/SaveRDImages): the
+-- signer's state, DRFO, name and post, the side and route of the document they stand on.
+CREATE SEQUENCE GEN_RDIMAGE_ID;
+CREATE TABLE RDIMAGE (
+  CODE integer PRIMARY KEY DEFAULT nextval('GEN_RDIMAGE_ID'),
+  CARDCODE bigint,
+  IDORG bigint,
+  DRFO varchar,
+  IMGDATA bytea,
+  SIDE integer,
+  SIGNSTATE integer,
+  ROUTE integer,
+  SIGNERNAME varchar,
+  SIGNERPOSNAME varchar
+);
+
+-- The appendixes (attached files) of primary documents (IAppendixRD): the file of a card with its organisation, kind,
+-- status, and the one signature it carries (SIGNDATA, the signer's state, DRFO and name).
+CREATE SEQUENCE GEN_RDAPPENDIX_ID;
+CREATE TABLE RDAPPENDIX (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_RDAPPENDIX_ID'),
+  CARDCODE bigint,
+  IDORG bigint,
+  FILENAME varchar,
+  DATA bytea,
+  APPTYPE smallint,
+  ISPDF smallint,
+  IMPDATE timestamp,
+  BATCH bigint,
+  CADESUSED smallint,
+  STATUS smallint,
+  SIGNDATA bytea,
+  SIGNSTATE integer,
+  SIGNERDRFO varchar,
+  SIGNERNAME varchar
 );
 
 -- Tax invoices (FJ1201002_MAIN) and their corrections, Appendix 2 (FJ1201202_MAIN): who sent them where.
@@ -797,6 +873,37 @@ CREATE TABLE RDDOCXCHGLIM (
   XCHGCODE integer,
   HASLIMIT integer,
   TIMELIMIT integer
+);
+
+-- The route information's states of documents in the flow (RISTT, a ZvitInterface.DocFlow.RIStatus each) and the
+-- state an organisation gives a card by its exchange code (any when null), send status and document type (any when
+-- -1); the exchange routes' names (RDXCHGROUTES); the e-mail notices of documents stuck in the exchange by route and
+-- type (RDDFSETT).
+CREATE TABLE RISTT (
+  CODE integer PRIMARY KEY,
+  NAME varchar,
+  SORTORDER integer
+);
+
+CREATE TABLE RISTTORG (
+  IDORG bigint,
+  XCHGCODE integer,
+  SENDSTT integer,
+  SDOCTYPE integer,
+  RISTTCODE integer
+);
+
+CREATE TABLE RDXCHGROUTES (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+
+CREATE TABLE RDDFSETT (
+  IDORG bigint,
+  ROUTE integer,
+  SDOCTYPE integer,
+  SENDEMAIL smallint,
+  EMAILADDR varchar
 );
 
 -- Payroll (PayPublishedObjects): a firm's chart of accounts (ZRPHBSCHET), its posting templates (ZRPHBPOSTING),
