@@ -316,10 +316,10 @@ namespace EvreTix.RTFDoc
                     certData = iCert.GetCertData(Convert.ToInt64(certTable.Rows[0]["CODE"]));
                 if (certData == null)
                     return false;
-                UAExtCertInfo ci;
+                UAExtCertInfo ci = new UAExtCertInfo();
                 // The address record is updated only when the certificate parses with result 0; a
                 // parse failure still returns true.
-                if (UniCryptWrapper.UCL_Cert_GetExtStructB(certData, out ci) == 0)
+                if (UniCryptWrapper.UCL_Cert_GetExtStructB(certData, ref ci) == 0)
                     ObjHelper.GetIMail.UpdateAddrCert(Convert.ToInt64(addrRow.CODE), certData, ci);
             }
             else

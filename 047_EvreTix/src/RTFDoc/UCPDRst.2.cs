@@ -508,7 +508,7 @@ namespace EvreTix.RTFDoc
                         if (pdvAmountData.TryGetValue(row.CARDCODE, out data))
                         {
                             row.BeginEdit();
-                            row.SUMPDV = data.SumPdv;
+                            row.SUMPDV = (double)data.SumPdv;
                             // The net sum is derived from the total. For example, AllSum 1200 and
                             // SumPdv 200 give SUMWITHOUTPDV 1000.
                             row.SUMWITHOUTPDV = data.AllSum - data.SumPdv;

@@ -553,7 +553,7 @@ namespace EvreTix.RTFDoc.RTFView
                         if (recipientList[0].ErrorMessage.Contains("Використаний ліміт безкоштовного обміну документами в цьому місяці.")
                             && Globals.InteropMode != PrgInteropMode.Opposite)
                         {
-                            using (FreeDocBanner.FreeDocBanner fBanner = new FreeDocBanner.FreeDocBanner(-1))
+                            using (FreeDocBanner fBanner = new FreeDocBanner(-1))
                             {
                                 if (fBanner.ShowDialog() == DialogResult.OK)
                                 {
@@ -706,7 +706,7 @@ namespace EvreTix.RTFDoc.RTFView
                         int n;
                         if (int.TryParse(recipientList[0].WarnMessage, out n) && Globals.InteropMode != PrgInteropMode.Opposite)
                         {
-                            using (FreeDocBanner.FreeDocBanner fBanner = new FreeDocBanner.FreeDocBanner(n))
+                            using (FreeDocBanner fBanner = new FreeDocBanner(n))
                             {
                                 if (fBanner.ShowDialog() == DialogResult.OK)
                                 {

@@ -538,7 +538,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                             if (OpTypes.Contains(currRow.OPERTYPE))
                             {
                                 //Собираем информацию о документе.
-                                switch (currRow.OPERTYPE)
+                                switch ((decimal)currRow.OPERTYPE)
                                 {
                                     case 16m:
                                         text += "\r\nВІДХИЛЕНИЙ\r\n";
@@ -706,7 +706,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                 // one, the bytes are kept only in _ExportBody and no file is written.
                 if (ExportPath != null)
                 {
-                    byte[] tempArr = PDFExport.ExportToPdf(Client.Globals.Ctx, _docImplData, cfgDic, ref kvtNumber);
+                    byte[] tempArr = PDFExport.ExportToPdf(Client.Globals.Ctx, _docImplData, cfgDic, out kvtNumber);
                     // The receipt number goes in just before the extension, so with "123" the name
                     // "Name (2).pdf" becomes "Name (2)-123.pdf".
                     if (kvtNumber != String.Empty)
@@ -717,7 +717,7 @@ namespace EvreTix.RTFDoc.RTFView.ControlAdapter
                 }
                 else
                 {
-                    arr = PDFExport.ExportToPdf(Client.Globals.Ctx, _docImplData, cfgDic, ref kvtNumber);
+                    arr = PDFExport.ExportToPdf(Client.Globals.Ctx, _docImplData, cfgDic, out kvtNumber);
                     _ExportBody = arr;
                 }
        
