@@ -38,6 +38,9 @@ namespace ZvitInterface
 		/// <summary>The invoice's kind by its way (NAKL_TYPE of its card: 0 incoming, as the registers open them).</summary>
 		public int NAKL_TYPE;
 
+		/// <summary>The invoice's VAT sum (a D2 form with none is not signed before its sending, as RtfRstManager's send reads it).</summary>
+		public decimal DocSumPdv;
+
 		public NaklMainTableItem()
 		{
 		}

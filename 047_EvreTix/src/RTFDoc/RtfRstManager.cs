@@ -2434,7 +2434,7 @@ namespace EvreTix.RTFDoc
                             // A D2 form is signed only when its VAT sum is positive. All other
                             // forms are always signed.
                             if (!NaklFunction.IsD2Form(naklData[0].FormCode) || naklData[0].DocSumPdv > 0)
-                                NaklManager.SignNaklAction(naklData, true, false, cryptoTransId: DocSigner.COM_TransId);
+                                NaklManager.SignNaklAction(naklData, true, false, cryptTrans: DocSigner.COM_TransId);
                         }
                     }
 

@@ -242,8 +242,8 @@ namespace EvreTix.RTFDoc.RTFView
                             RtfRstManager.UpdateToNormalDoc(_CurrNav.NavDocData.FCardCode, e.Tool.Key);
                         }
 
-                        // Approve means accepting with balance for an incoming document awaiting
-                        // approval or already sent, or for an outgoing one whose signature status
+                        // Approve accepts as the last approver (stopAfterApprove) an incoming document
+                        // awaiting approval or already sent, or an outgoing one whose signature status
                         // is available; in every other case it runs the ordinary sign operation.
                         if (this._CurrNav.Route == RTFDocRoute.Incoming && (
                             this._CurrNav.NavDocData.FDocSendStt == DocSendStt.SendedStatusAvliable ||
@@ -252,7 +252,7 @@ namespace EvreTix.RTFDoc.RTFView
                             this._CurrNav.NavDocData.FDocSendStt == DocSendStt.SignStatusAvliable)
                         {
 
-                            this.AcceptIncomingDoc(Balance:true);
+                            this.AcceptIncomingDoc(stopAfterApprove: true);
                         }
                         else
                         {
