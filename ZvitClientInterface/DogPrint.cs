@@ -11,7 +11,7 @@ namespace ZvitClientInterface
 {
     /// <summary>
     /// Prints the text of a text box on the printer the user chooses, page after page, in the box's font; or the
-    /// texts of documents' receipts.
+    /// texts of documents' receipts, or a document's pages (the RTF view's print).
     /// </summary>
     public class DogPrint : IDisposable
     {
@@ -20,6 +20,11 @@ namespace ZvitClientInterface
         private readonly Font _Font;
         private int _Printed;
         private bool _PrinterRefused;
+        private readonly ZDocumentImplData _DocData;
+        private readonly int _PageCount;
+        private readonly bool _AskPrinter;
+        private readonly int? _CurrentPage;
+        private Bitmap[] _PageImages = new Bitmap[0];
 
         /// <summary>
         /// A group print of documents (the register's print of several cards): the printer, the pages and the
@@ -41,6 +46,21 @@ namespace ZvitClientInterface
         public DogPrint()
             : this(null)
         {
+        }
+
+        /// <summary>
+        /// The print of a document (the RTF view's): its pages as the document engine draws them for print. With
+        /// <paramref name="askPrinter"/> the printer and the pages are asked first, among them the page the view shows
+        /// (<paramref name="currentPage"/>, from 1; none when the view shows none); else all pages go to the default
+        /// printer.
+        /// </summary>
+        public DogPrint(ZDocumentImplData docData, int pageCount, bool askPrinter, int? currentPage)
+            : this(null)
+        {
+            _DocData = docData;
+            _PageCount = pageCount;
+            _AskPrinter = askPrinter;
+            _CurrentPage = currentPage;
         }
 
         /// <summary>Prints on the printer of these settings (a document's print hands on its own).</summary>
@@ -115,6 +135,11 @@ namespace ZvitClientInterface
         /// <summary>Asks for the printer, then prints the whole text on it.</summary>
         public void Print()
         {
+            if (_DocData != null)
+            {
+                PrintDocument();
+                return;
+            }
             using (PrintDialog dialog = new PrintDialog { Document = _Document, UseEXDialog = true })
             {
                 if (dialog.ShowDialog() != DialogResult.OK)
@@ -122,6 +147,88 @@ namespace ZvitClientInterface
             }
             _Printed = 0;
             _Document.Print();
+        }
+
+        /// <summary>The document's print: the pages chosen (all, a range, or the page the view shows), one image a sheet.</summary>
+        private void PrintDocument()
+        {
+            int from = 1, to = Math.Max(_PageCount, 1);
+            PrinterSettings settings = _Document.PrinterSettings;
+            settings.MinimumPage = 1;
+            settings.MaximumPage = to;
+            settings.FromPage = 1;
+            settings.ToPage = to;
+            if (_AskPrinter)
+            {
+                using (PrintDialog dialog = new PrintDialog { Document = _Document, UseEXDialog = true, AllowSomePages = true, AllowCurrentPage = _CurrentPage.HasValue })
+                {
+                    if (dialog.ShowDialog() != DialogResult.OK)
+                        return;
+                }
+                if (settings.PrintRange == PrintRange.SomePages)
+                {
+                    from = Math.Max(settings.FromPage, 1);
+                    to = Math.Min(settings.ToPage, to);
+                }
+                else if (settings.PrintRange == PrintRange.CurrentPage && _CurrentPage.HasValue)
+                    from = to = _CurrentPage.Value;
+            }
+            if (from > to)
+                return;
+            MELVILIA.Document.RTFDocument document = _DocData.GetDocumentInstance() as MELVILIA.Document.RTFDocument;
+            if (document == null)
+                return;
+            ZvitShared.DocumentEngine.FormattedValuesProviderVDoc formatter =
+                new ZvitShared.DocumentEngine.FormattedValuesProviderVDoc(true, _DocData, document)
+                {
+                    PrintSignImages = Client.Globals.PrintSignImages,
+                    PrintStatusStamps = Client.Globals.PrintStampImages
+                };
+            RtfDocImages images = new RtfDocImages(Client.Globals.Ctx, _DocData.FCardCode, _DocData, false);
+            images.RefreshImages();
+            formatter.SignerImages = images.PrepareForDisplay();
+            formatter.FillTempStorage();
+            using (MELVILIA.DocEngine.Renderer renderer = new MELVILIA.DocEngine.Renderer())
+            {
+                renderer.ForPrint = true;
+                renderer.ReadOnly = true;
+                renderer.DisposeBitmaps = false;
+                using (var reader = new System.IO.StringReader(document.RTFReport.RTFShema))
+                {
+                    renderer.LoadTemplate(formatter, reader, -1);
+                }
+                renderer.Render();
+                renderer.Reflow(new MELVILIA.DocEngine.ChangedItemList());
+                if (from > renderer.PageCount)
+                    return;
+                to = Math.Min(to, renderer.PageCount);
+                renderer.Draw(from - 1, to - from + 1);
+                _PageImages = renderer.RenderedBitmaps;
+            }
+            _Printed = 0;
+            _Document.PrintPage -= Document_PrintPage;
+            _Document.PrintPage += Document_PrintPageImage;
+            try
+            {
+                _Document.Print();
+            }
+            finally
+            {
+                _Document.PrintPage -= Document_PrintPageImage;
+                _Document.PrintPage += Document_PrintPage;
+                foreach (Bitmap page in _PageImages)
+                    page?.Dispose();
+                _PageImages = new Bitmap[0];
+            }
+        }
+
+        private void Document_PrintPageImage(object sender, PrintPageEventArgs e)
+        {
+            Bitmap page = _Printed < _PageImages.Length ? _PageImages[_Printed] : null;
+            if (page != null)
+                e.Graphics.DrawImage(page, e.PageBounds);
+            _Printed++;
+            e.HasMorePages = _Printed < _PageImages.Length;
         }
 
         private void Document_PrintPage(object sender, PrintPageEventArgs e)
