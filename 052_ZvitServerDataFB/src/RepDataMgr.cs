@@ -56,5 +56,16 @@ namespace ZvitServerDataFB
                 return cardCode;
             }
         }
+
+        public bool DeleteDocument(long CardCode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM CARD WHERE CODE = @pCARDCODE";
+                cmd.Parameters.AddWithValue("pCARDCODE", CardCode);
+                return cmd.ExecuteNonQuery() != 0;
+            }
+        }
     }
 }

@@ -53,5 +53,15 @@ namespace ZvitServerDataOra
                 return Convert.ToInt64(cmd.Parameters["CODE"].Value);
             }
         }
+
+        public bool DeleteDocument(long CardCode)
+        {
+            using (OracleConnection con = DBConnect.NewConnect())
+            using (OracleCommand cmd = new OracleCommand("DELETE FROM CARD WHERE CODE = :pCARDCODE", con))
+            {
+                cmd.Parameters.AddWithValue("pCARDCODE", CardCode);
+                return cmd.ExecuteNonQuery() != 0;
+            }
+        }
     }
 }
