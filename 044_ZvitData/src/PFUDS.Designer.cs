@@ -961,6 +961,8 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The key the Firebird and Oracle layers draw from the table's sequence (UpdatePrepare).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element));
                 this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
                 this.columnKPU_FAM = new global::System.Data.DataColumn("KPU_FAM", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1198,6 +1200,9 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The key the Firebird and Oracle layers draw from the table's sequence (UpdatePrepare), and the card.
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element));
                 this.columnREP_DATE = new global::System.Data.DataColumn("REP_DATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnREP_DATE);
                 this.columnREPPAGES = new global::System.Data.DataColumn("REPPAGES", typeof(int), null, global::System.Data.MappingType.Element);
@@ -2699,6 +2704,8 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The key the Firebird and Oracle layers draw from the table's sequence (UpdatePrepare).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element));
                 this.columnA13 = new global::System.Data.DataColumn("A13", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnA13);
                 this.columnA14 = new global::System.Data.DataColumn("A14", typeof(string), null, global::System.Data.MappingType.Element);
@@ -3062,6 +3069,8 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The key the Firebird and Oracle layers draw from the table's sequence (UpdatePrepare).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element));
                 this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
                 this.columnFIRM_EDRPOU = new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
@@ -3700,6 +3709,8 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The key the Firebird and Oracle layers draw from the table's sequence (UpdatePrepare).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element));
                 this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
                 this.columnTab1_A2 = new global::System.Data.DataColumn("Tab1_A2", typeof(string), null, global::System.Data.MappingType.Element);
@@ -4183,6 +4194,8 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The key the Firebird and Oracle layers draw from the table's sequence (UpdatePrepare).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element));
                 this.columnFIRM_BUH = new global::System.Data.DataColumn("FIRM_BUH", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFIRM_BUH);
                 this.columnFIRM_BUHINN = new global::System.Data.DataColumn("FIRM_BUHINN", typeof(string), null, global::System.Data.MappingType.Element);

@@ -212,5 +212,47 @@ namespace Tests.ZvitServerData
             Assert.Equal(new DateTime(year, 5, 3), Convert.ToDateTime(may.Select("NAME = 'Перенесення'")[0]["DEND"]));
             Assert.Equal(new DateTime(year, 5, 1), Convert.ToDateTime(may.Select("NAME = 'Травневе'")[0]["DBEG"]));
         }
+
+        [Fact]
+        public void ReferencesOfForm899AreGatheredIntoTheSourcesOfTheirYear()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var perDate = new DateTime(2026, 12, 1);
+            long card;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FSPP_SRC WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "UPDATE OR INSERT INTO FORM (CODE, CHARCODE) VALUES (899, 'J0510108') MATCHING (CODE)");
+                card = db.Gen_Id(con, "GEN_CARD_ID");
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM) VALUES (@code, @org, 5, @pd, 899)",
+                    "code", card, "org", Org, "pd", perDate);
+            }
+
+            // The import saves a reference as its header and lines in new tables of the data set.
+            var pfu = Create<IPFUData>("TELDANEXDataMgr");
+            var main = new global::ZvitData.PFUDS.FSPP_MAINDataTable();
+            var lines = new global::ZvitData.PFUDS.FSPP_TAB1DataTable();
+            var head = main.NewRow();
+            head["CARDCODE"] = card;
+            main.Rows.Add(head);
+            var line = lines.NewRow();
+            line["CARDCODE"] = card;
+            line["TAB1_A2"] = "АБ";
+            line["TAB1_A3"] = "123456";
+            line["TAB1_A4"] = "7";
+            line["TAB1_A5"] = "1";
+            line["TAB1_SPRTYPE"] = "2";
+            lines.Rows.Add(line);
+            pfu.UpdateFSPP(main, lines);
+            Assert.Equal("123456", pfu.GetFSPP_TAB1(card)[0]["TAB1_A3"]);
+
+            // The year's gathering takes the reference into the sources and drops the card that no batch holds.
+            pfu.UpdateFSPP_SRC(Org, 5, perDate);
+            var src = pfu.GetFSPP_SRC(Org, 2026);
+            Assert.Single(src.Rows);
+            Assert.Equal("АБ1234567" + "1", string.Concat(src[0]["TAB1_A2"], src[0]["TAB1_A3"], src[0]["TAB1_A4"], src[0]["TAB1_A5"]));
+            Assert.Equal("2", src[0]["TAB1_SPRTYPE"]);
+            Assert.Empty(pfu.GetFSPP_TAB1(card).Rows);
+        }
     }
 }
