@@ -299,7 +299,7 @@ namespace EvreTix.RTFDoc.RTFView
                         this.Send_internal(null, isRepeatFst, true);
                         break;
                     case "SendAny":
-                        Send(_CurrNav, DocSendStt.PartnerCanPublished, InitiatorIsPartner: true);
+                        Send(_CurrNav, DocSendStt.PartnerCanPublished, unprocessable: true);
                         break;
                     case "SetEditForReSent":
                         SetEditForReSend();
