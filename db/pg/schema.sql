@@ -1633,3 +1633,43 @@ CREATE TABLE ZRPREPCFG (
   FIRM bigint,
   VO_TYPE integer
 );
+
+-- The banks' book as the payroll's export schemes and accounts join it (HBBANK: the bank's number and name by code).
+CREATE TABLE HBBANK (
+  CODE serial PRIMARY KEY,
+  NUM varchar(20),
+  NAME varchar(250)
+);
+
+-- The payroll's export schemes (PayUni's *SchemeExp): a firm's scheme of a type with its folder, file, file type, kind of
+-- pay and bank (HBBANK's code).
+CREATE TABLE ZRPSCHEMEEXP (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  SC_TYPE smallint,
+  NAME varchar(250),
+  EXP_FOLDER varchar(1000),
+  EXP_FILE varchar(250),
+  FILE_TYPE smallint,
+  VO_NUM integer,
+  BANK bigint
+);
+
+-- An export scheme's fields (PayUni's *SchemeExpFld): the source table and column, the exported name, type, length and
+-- decimals, the group, order and a fixed value.
+CREATE TABLE ZRPSCHEMEEXPFLD (
+  CODE serial PRIMARY KEY,
+  SCHEME_ID bigint,
+  NUM integer,
+  NAME varchar(250),
+  TAB varchar(100),
+  COL_SRC varchar(100),
+  COL_SYS smallint,
+  COL_GROUP integer,
+  EXP_SRC varchar(100),
+  EXP_TYPE smallint,
+  EXP_LEN integer,
+  EXP_DEC integer,
+  PART_SORT smallint,
+  VAL varchar(250)
+);

@@ -45,5 +45,30 @@ namespace Tests.PayPublishedObjects
             uni.DelSchemeView(code);
             Assert.Empty(uni.GetSchemeViews(Firm, (short)SchemeGroups.LICSCHET));
         }
+
+        [Fact]
+        public void ABankExportSchemeIsListedInItsTypeWithItsBanksNameAndItsFields()
+        {
+            System.Transactions.Transaction.Current = null;
+            const long firm = 920000042;
+            long bank;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPSCHEMEEXPFLD WHERE SCHEME_ID IN (SELECT CODE FROM ZRPSCHEMEEXP WHERE FIRM = " + firm
+                    + "); DELETE FROM ZRPSCHEMEEXP WHERE FIRM = " + firm
+                    + "; INSERT INTO HBBANK (NUM, NAME) VALUES ('305299', 'Банк 42') RETURNING CODE";
+                bank = System.Convert.ToInt64(cmd.ExecuteScalar());
+            }
+            IPayUni uni = MELVILIAEnvironment.GetObject<IPayUni>();
+            long scheme = uni.AddSchemeExp(firm, 2, "Зарплатний проект", "C:\\exp", "zp.dbf", 1, 0, bank);
+            uni.AddSchemeExp(firm, 3, "Інша", "", "", 1, 0, 0);
+            long field = uni.AddSchemeExpFld(scheme, "LICSCHET", 1, "ACCOUNT", "ACCOUNT", "ACC", 1, 29, 0, 1, false, 0, "");
+
+            var row = uni.GetSchemeExp(firm, 2).Single();
+            Assert.Equal((scheme, "Зарплатний проект", "Банк 42"), (row.CODE, row.NAME, row.BANKNAME));
+            Assert.Equal("ACC", uni.GetSchemeExpFld(scheme).Single().EXP_SRC);
+            Assert.Equal(field, uni.GetSchemeExpFld(scheme, 1));
+        }
     }
 }
