@@ -1673,3 +1673,26 @@ CREATE TABLE ZRPSCHEMEEXPFLD (
   PART_SORT smallint,
   VAL varchar(250)
 );
+
+-- The payroll registers' filters (PayUni's *Filter): a firm's filter of a scheme type by name.
+CREATE TABLE ZRPFILTER (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NAME varchar(250),
+  SC_TYPE smallint
+);
+
+-- A filter's conditions (PayUni's *FilterFld): the column, its type and group, the operation (a keyword's NUM), the value and
+-- how it joins the one before (COND 0 and, else or).
+CREATE TABLE ZRPFILTERFLD (
+  CODE serial PRIMARY KEY,
+  FILTER_ID bigint,
+  NUM integer,
+  NAME varchar(250),
+  COL_SRC varchar(100),
+  COL_TYPE smallint,
+  COL_GROUP smallint,
+  OPERATION integer,
+  VAL varchar(250),
+  COND smallint
+);

@@ -70,5 +70,27 @@ namespace Tests.PayPublishedObjects
             Assert.Equal("ACC", uni.GetSchemeExpFld(scheme).Single().EXP_SRC);
             Assert.Equal(field, uni.GetSchemeExpFld(scheme, 1));
         }
+
+        [Fact]
+        public void AFiltersConditionsAreListedWithHowEachJoinsTheOneBefore()
+        {
+            System.Transactions.Transaction.Current = null;
+            const long firm = 920000043;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPFILTERFLD WHERE FILTER_ID IN (SELECT CODE FROM ZRPFILTER WHERE FIRM = " + firm
+                    + "); DELETE FROM ZRPFILTER WHERE FIRM = " + firm;
+                cmd.ExecuteNonQuery();
+            }
+            IPayUni uni = MELVILIAEnvironment.GetObject<IPayUni>();
+            long filter = uni.AddFilter(firm, "Відділ 3", 2);
+            uni.AddFilter(firm, "Інший", 3);
+            uni.AddFilterFld(filter, 1, "Відділ", "DEPNUM", 1, 0, 9935, "3", 0);
+            uni.AddFilterFld(filter, 2, "Посада", "POSTNUM", 1, 0, 9935, "12", 1);
+
+            Assert.Equal(filter, uni.GetFilters(firm, 2).Single().CODE);
+            Assert.Equal(new[] { "І", "АБО" }, uni.GetFilterFld(filter).OrderBy(f => f.NUM).Select(f => f.COND_NAME));
+        }
     }
 }
