@@ -1525,3 +1525,9 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPFILTERFLD_ID;
 END^
 SET TERM ;^
+/* A person's fixed indexing base by month (PayCalculate's *IndFix: one sum a person and month, set again in place). */
+CREATE TABLE ZRPINDFIX (
+  IDPERS BIGINT,
+  DT_RP TIMESTAMP,
+  RSUM DOUBLE PRECISION
+);

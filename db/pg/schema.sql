@@ -1696,3 +1696,10 @@ CREATE TABLE ZRPFILTERFLD (
   VAL varchar(250),
   COND smallint
 );
+
+-- A person's fixed indexing base by month (PayCalculate's *IndFix: one sum a person and month, set again in place).
+CREATE TABLE ZRPINDFIX (
+  IDPERS bigint,
+  DT_RP timestamp,
+  RSUM double precision
+);

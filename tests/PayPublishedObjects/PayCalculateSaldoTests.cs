@@ -13,7 +13,8 @@ namespace Tests.PayPublishedObjects
     /// <summary>
     /// A person's rests through the calculation's server objects (IPayVBApplication writes them, IPayCalculate reads and
     /// deletes them, as ifaces.config publishes both) on the PostgreSQL test database: the month's rests of every kind with
-    /// the next month's of the kinds asked; a deletion of automatic rests keeps the ones set by hand.
+    /// the next month's of the kinds asked; a deletion of automatic rests keeps the ones set by hand; a fixed indexing base
+    /// is set again in place, and a month's bases go for everyone at once.
     /// </summary>
     public class PayCalculateSaldoTests
     {
@@ -49,6 +50,24 @@ namespace Tests.PayPublishedObjects
 
             calc.DelSaldo(person, march, new List<int> { 1, 2 }, 0);
             Assert.Equal(new[] { 40.0 }, calc.GetSaldo(person, march, new List<int> { 55 }).Where(r => r.DT_RP == march).Select(r => r.RSUM));
+        }
+
+        [Fact]
+        public void AnIndexingBaseIsSetAgainInPlaceAndAMonthsBasesAreDeletedForEveryone()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime march = new DateTime(2024, 3, 1);
+            IPayCalculate calc = MELVILIAEnvironment.GetObject<IPayCalculate>();
+            calc.DelIndFix(920000044, march);
+            calc.DelIndFix(920000045, march);
+
+            calc.SetIndFix(920000044, march, 4000);
+            calc.SetIndFix(920000044, march, 4200);
+            calc.SetIndFix(920000045, march, 3900);
+            Assert.Equal((4200.0, 3900.0), (calc.GetIndFix(920000044, march), calc.GetIndFix(920000045, march)));
+
+            calc.DelIndFix(0, march);
+            Assert.False(calc.IsIndFix(920000044, march) || calc.IsIndFix(920000045, march));
         }
     }
 }
