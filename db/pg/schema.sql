@@ -1740,3 +1740,73 @@ CREATE TABLE ZRPREPCFG (
   FIRM bigint,
   VO_TYPE integer
 );
+
+-- The banks' book as the payroll's export schemes and accounts join it (HBBANK: the bank's number and name by code).
+CREATE TABLE HBBANK (
+  CODE serial PRIMARY KEY,
+  NUM varchar(20),
+  NAME varchar(250)
+);
+
+-- The payroll's export schemes (PayUni's *SchemeExp): a firm's scheme of a type with its folder, file, file type, kind of
+-- pay and bank (HBBANK's code).
+CREATE TABLE ZRPSCHEMEEXP (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  SC_TYPE smallint,
+  NAME varchar(250),
+  EXP_FOLDER varchar(1000),
+  EXP_FILE varchar(250),
+  FILE_TYPE smallint,
+  VO_NUM integer,
+  BANK bigint
+);
+
+-- An export scheme's fields (PayUni's *SchemeExpFld): the source table and column, the exported name, type, length and
+-- decimals, the group, order and a fixed value.
+CREATE TABLE ZRPSCHEMEEXPFLD (
+  CODE serial PRIMARY KEY,
+  SCHEME_ID bigint,
+  NUM integer,
+  NAME varchar(250),
+  TAB varchar(100),
+  COL_SRC varchar(100),
+  COL_SYS smallint,
+  COL_GROUP integer,
+  EXP_SRC varchar(100),
+  EXP_TYPE smallint,
+  EXP_LEN integer,
+  EXP_DEC integer,
+  PART_SORT smallint,
+  VAL varchar(250)
+);
+
+-- The payroll registers' filters (PayUni's *Filter): a firm's filter of a scheme type by name.
+CREATE TABLE ZRPFILTER (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NAME varchar(250),
+  SC_TYPE smallint
+);
+
+-- A filter's conditions (PayUni's *FilterFld): the column, its type and group, the operation (a keyword's NUM), the value and
+-- how it joins the one before (COND 0 and, else or).
+CREATE TABLE ZRPFILTERFLD (
+  CODE serial PRIMARY KEY,
+  FILTER_ID bigint,
+  NUM integer,
+  NAME varchar(250),
+  COL_SRC varchar(100),
+  COL_TYPE smallint,
+  COL_GROUP smallint,
+  OPERATION integer,
+  VAL varchar(250),
+  COND smallint
+);
+
+-- A person's fixed indexing base by month (PayCalculate's *IndFix: one sum a person and month, set again in place).
+CREATE TABLE ZRPINDFIX (
+  IDPERS bigint,
+  DT_RP timestamp,
+  RSUM double precision
+);
