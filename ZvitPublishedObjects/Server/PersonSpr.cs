@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Globalization;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The book of physical persons (the firm's staff, PHYSPERSONS), published for IPersonSpr: the firm's persons and
+	/// their changes written back in plain SQL as Reps reads CARD, a person by tax number, the check of a repeated
+	/// number and the persons with no sick-leave mark through the data layer's IPersonSprData of the database that
+	/// global.xml names (ZvitServerData.DataFactory). The members for which no caller shows a query throw
+	/// NotImplementedException.
+	/// </summary>
+	public class PersonSpr : MarshalByRefObject, IPersonSpr
+	{
+		private static IPersonSprData NewData()
+		{
+			return DataFactory.GetZInterface<IPersonSprData>();
+		}
+
+		/// <summary>
+		/// The firm's persons (PHYSPERSONS); with the flag given, those whose NOTUSED mark equals it (thin: the callers
+		/// in the tree pass none or null, and read all).
+		/// </summary>
+		public ZvitData.PersonDS.PHYSPERSONSDataTable GetPersons(long currentFirm, bool? p2 = default)
+		{
+			var rows = new DataTable();
+			if (p2.HasValue)
+				DB.FillTableNC(rows, "SELECT * FROM PHYSPERSONS WHERE IDORG = @org AND COALESCE(NOTUSED, 0) = @notused ORDER BY NAME, CODE", "org", currentFirm, "notused", p2.Value ? 1 : 0);
+			else
+				DB.FillTableNC(rows, "SELECT * FROM PHYSPERSONS WHERE IDORG = @org ORDER BY NAME, CODE", "org", currentFirm);
+			DB.TabColsToUpper(rows);
+			var persons = new PersonDS.PHYSPERSONSDataTable();
+			foreach (DataColumn c in rows.Columns)
+				if (!persons.Columns.Contains(c.ColumnName))
+					persons.Columns.Add(c.ColumnName, c.DataType);
+			foreach (DataRow r in rows.Rows)
+			{
+				DataRow n = persons.NewRow();
+				foreach (DataColumn c in rows.Columns)
+					n[c.ColumnName] = As(r[c], persons.Columns[c.ColumnName].DataType);
+				persons.Rows.Add(n);
+			}
+			persons.AcceptChanges();
+			return persons;
+		}
+
+		/// <summary>
+		/// Writes the persons' rows to PHYSPERSONS: the changed by their CODE, the new with the code of the table's
+		/// default, the deleted removed; the columns PHYSPERSONS has.
+		/// </summary>
+		public void UpdatePersons(object mainDt)
+		{
+			var table = (DataTable)mainDt;
+			if (table == null)
+				return;
+			var cols = new DataTable();
+			DB.FillTableNC(cols, "SELECT * FROM PHYSPERSONS WHERE 1 = 0");
+			DB.TabColsToUpper(cols);
+			var names = new List<string>();
+			foreach (DataColumn c in table.Columns)
+				if (c.ColumnName.ToUpperInvariant() != "CODE" && cols.Columns.Contains(c.ColumnName.ToUpperInvariant()))
+					names.Add(c.ColumnName);
+			using (DbConnection con = DB.NewConnect())
+				foreach (DataRow row in table.Rows)
+				{
+					if (row.RowState == DataRowState.Deleted)
+					{
+						DB.Execute(con, "DELETE FROM PHYSPERSONS WHERE CODE = @CODE", "CODE", row["CODE", DataRowVersion.Original]);
+						continue;
+					}
+					if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
+						continue;
+					var prms = new List<object>();
+					foreach (string name in names)
+					{
+						prms.Add(name.ToUpperInvariant());
+						prms.Add(As(row[name], cols.Columns[name.ToUpperInvariant()].DataType));
+					}
+					var upper = names.ConvertAll(n => n.ToUpperInvariant());
+					if (row.RowState == DataRowState.Added)
+						DB.Execute(con, "INSERT INTO PHYSPERSONS (" + string.Join(", ", upper) + ") VALUES (@" + string.Join(", @", upper) + ")", prms.ToArray());
+					else
+					{
+						prms.Add("CODE");
+						prms.Add(row["CODE"]);
+						DB.Execute(con, "UPDATE PHYSPERSONS SET " + string.Join(", ", upper.ConvertAll(n => n + " = @" + n)) + " WHERE CODE = @CODE", prms.ToArray());
+					}
+				}
+		}
+
+		private static object As(object value, Type type)
+		{
+			return value == null || value == DBNull.Value ? DBNull.Value : Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+		}
+
+		public ZvitData.PersonDS.PHYSPERSONSDataTable GetPersonByINNAndIDORG(long currentFirm, string signerDrfo)
+		{
+			using (IPersonSprData data = NewData())
+				return data.GetPersonByINNAndIDORG(currentFirm, signerDrfo);
+		}
+
+		/// <summary>The firm's other persons of the tax number (the person being edited aside).</summary>
+		public System.Data.DataTable CheckPersons(long currentFirm, int currentPeopleID, string id)
+		{
+			using (IPersonSprData data = NewData())
+				return data.CheckPersons(currentFirm, currentPeopleID, id);
+		}
+
+		public bool ExistsPersonsByOrg(long code)
+		{
+			using (IPersonSprData data = NewData())
+				return data.ExistsPersonsByOrg(code);
+		}
+
+		public System.Data.DataTable GetPhysPersonsSPFUIsNull(object currentFirm)
+		{
+			using (IPersonSprData data = NewData())
+				return data.GetPhysPersonsSPFUIsNull(Convert.ToInt64(currentFirm));
+		}
+
+		public bool CheckExistsShareHolder(object currentFirm) { throw new NotImplementedException(); }
+		public void CheckPersonByOrgCertif(object currentFirm) { throw new NotImplementedException(); }
+		public void DeleteOtherPersonsByIdOrg(object currentFirm) { throw new NotImplementedException(); }
+		public void DeleteShareholdersByIdOrg(object currentFirm) { throw new NotImplementedException(); }
+		public bool ExistsPersonsMin(int p1) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetOtherPersons(long currentFirm) { throw new NotImplementedException(); }
+		public byte[] GetPersonImage(int id1, bool p2) { throw new NotImplementedException(); }
+		public ZvitData.PersonDS.PHYSPERSONSEXPDataTable GetPersonsExp(long person) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetPersonsMin(long person) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetShareholders(long currentFirm) { throw new NotImplementedException(); }
+		public void ImportOtherPersons(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount) { throw new NotImplementedException(); }
+		public void ImportShareholders(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount) { throw new NotImplementedException(); }
+		public void SavePersonImg(int id1, byte[] imageData, byte[] imageDataBinarized) { throw new NotImplementedException(); }
+		public void UpdateOtherPersons(System.Data.DataTable table) { throw new NotImplementedException(); }
+		public object UpdatePerson(object p1) { throw new NotImplementedException(); }
+		public void UpdatePersonsExp(object dt) { throw new NotImplementedException(); }
+		public void UpdatePersonsMin(System.Data.DataTable persMin) { throw new NotImplementedException(); }
+		public void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3) { throw new NotImplementedException(); }
+		public object UpdateShareholder(System.Data.DataTable p1) { throw new NotImplementedException(); }
+	}
+}
