@@ -1557,15 +1557,3 @@ CREATE TABLE ZRPBOARDVIEW (
   SYMBOL varchar(10),
   COLOR integer
 );
-
--- The tax inspections (HBTAXINSP by number) and the kinds of identity documents (HBDOCS) that a person's card names
--- (IPersonSprData.GetPersonByINNAndIDORG joins them).
-CREATE TABLE HBTAXINSP (
-  NUM varchar(20) PRIMARY KEY,
-  NAME varchar
-);
-
-CREATE TABLE HBDOCS (
-  CODE bigint PRIMARY KEY,
-  NAME varchar
-);

@@ -24,9 +24,9 @@ namespace Tests.ZvitServerData
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
         }
 
-        /// <summary>As the persons' book (UCPersonSpr) adds and edits a person, and the signer's check finds them by tax number.</summary>
+        /// <summary>As the persons' book (UCPersonSpr) adds and edits a person, and the card's check (PersonEdit) finds a repeated tax number.</summary>
         [Fact]
-        public void PersonIsAddedEditedAndFoundByTaxNumber()
+        public void PersonIsAddedEditedAndItsTaxNumberFoundRepeated()
         {
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
@@ -47,8 +47,8 @@ namespace Tests.ZvitServerData
             book[0].NAME = "Коваль Іван Петрович";
             persons.UpdatePersons(book.GetChanges());
 
-            PersonDS.PHYSPERSONSDataTable found = persons.GetPersonByINNAndIDORG(Org, "1234567890");
-            Assert.Equal("Коваль Іван Петрович", Assert.Single(found).NAME);
+            Assert.Empty(persons.CheckPersons(Org, System.Convert.ToInt32(book[0]["CODE"]), "1234567890").Rows);
+            Assert.Equal("Коваль Іван Петрович", ((DataRow)Assert.Single(persons.CheckPersons(Org, 0, "1234567890").Rows))["NAME"]);
             Assert.True(persons.ExistsPersonsByOrg(Org));
         }
     }
