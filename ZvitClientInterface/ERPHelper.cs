@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZvitClientInterface
 {
@@ -33,6 +34,19 @@ namespace ZvitClientInterface
         public static bool ResetERPCallback(Guid erpGuid)
         {
             return erpGuid == Guid.Empty || erpGuid != StartupGuid;
+        }
+
+        /// <summary>
+        /// The accounting program's databases the client can exchange with, by the id of their object factory: the one
+        /// the client was started from (StartupGuid), named after the organisation it was started for; empty when it
+        /// was started on its own.
+        /// </summary>
+        public static Dictionary<Guid, string> GetISPROConnInfo()
+        {
+            Dictionary<Guid, string> result = new Dictionary<Guid, string>();
+            if (StartupGuid != Guid.Empty)
+                result.Add(StartupGuid, Client.Globals.CurrentFirmName ?? string.Empty);
+            return result;
         }
     }
 }
