@@ -321,6 +321,13 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("DELETE FROM RDUNCOMPLREPLY WHERE CARDCODE = @code", "code", cardCode);
 		}
 
+		/// <summary>The firm's card of the document id the partner's document goes under (RDCARD.DOC_OUTID); 0 where none.</summary>
+		public long GetCardCodeByOUTID(string docId, object firmCode)
+		{
+			object v = DB.ExecuteScalarNC("SELECT MAX(CARDCODE) FROM RDCARD WHERE DOC_OUTID = @id AND IDORG = @org", "id", docId, "org", Convert.ToInt64(firmCode));
+			return v == null || v == DBNull.Value ? 0 : Convert.ToInt64(v);
+		}
+
 		public ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams)
 		{
 			return Data.GetGalsaRixCount(rstParams);
@@ -367,7 +374,6 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteFromTMPLSIGNMPL(object gUID) { throw new NotImplementedException(); }
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
-		public long GetCardCodeByOUTID(string docId, object firmCode) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.DocRoute> GetDocRoutes(long cardCode) { throw new NotImplementedException(); }
 		public long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default) { throw new NotImplementedException(); }

@@ -742,6 +742,8 @@ CREATE TABLE RDCARD (
 -- (ROUTEPOSITION), as IRTFs reads and sets them.
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS SIDESIGN integer;
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS ROUTEPOSITION integer;
+-- The id of the document that a received document answers or stands for (DOC_OUTID; IRTFs.GetCardCodeByOUTID).
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS DOC_OUTID varchar;
 
 -- The kinds of primary documents (RDCARD.SDOCTYPE) and the names of the cards' sending states (CARD.SENDSTT).
 CREATE TABLE HBSDOC (

@@ -64,6 +64,9 @@ namespace Tests.ZvitServerData
             Assert.Equal(3, Convert.ToInt32(fields["NEXTSIGNSTT"]));
             Assert.Equal(1, Convert.ToInt32(fields["SIDESIGN"]));
             Assert.Equal(2, rtfs.GetCurrentPosition(Card));
+            rtfs.UpdateRDCARDField(Card, "DOC_OUTID", "OUT-131");
+            Assert.Equal(Card, rtfs.GetCardCodeByOUTID("OUT-131", Org));
+            Assert.Equal(0, rtfs.GetCardCodeByOUTID("OUT-131", Org + 1));
             Assert.Throws<ArgumentException>(() => rtfs.UpdateRDCARDField(Card, "NUM = NULL, IDORG", 1));
 
             Assert.Equal(PrnQryStt.Unknown, rtfs.GetDocPrnStt(Card));
