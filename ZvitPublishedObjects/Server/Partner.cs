@@ -186,6 +186,24 @@ namespace ZvitPublishedObjects.Server
 			return list;
 		}
 
+		/// <summary>Marks the firm's partners of the EDRPOU as holding a current exchange certificate (CERTSTATE HasActualCert).</summary>
+		public void SetPartnerCertActual(object currentFirm, string edrpou)
+		{
+			SetCertState(currentFirm, edrpou, (int)PartnerCertState.HasActualCert);
+		}
+
+		/// <summary>Clears the certificate's state of the firm's partners of the EDRPOU.</summary>
+		public void SetPartnerCertNull(object currentFirm, string eDRPOU)
+		{
+			SetCertState(currentFirm, eDRPOU, DBNull.Value);
+		}
+
+		private static void SetCertState(object currentFirm, string edrpou, object state)
+		{
+			DB.ExecuteNC("UPDATE HBPARTNER SET CERTSTATE = @state WHERE NUM = @edrpou AND IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)",
+				"state", state, "edrpou", edrpou, "org", Convert.ToInt64(currentFirm));
+		}
+
 		public long CheckExistsPartnerGrp(long idOrg)
 		{
 			using (IPartnerData data = NewData())
@@ -236,8 +254,6 @@ namespace ZvitPublishedObjects.Server
 		public void SavePartnerHistoryEvent(long cODE, object eventKind) { throw new NotImplementedException(); }
 		public void SavePartnerIfrsKey(object ptnCode, object downlLicKey) { throw new NotImplementedException(); }
 		public void SavePartnerIfrsInfo(ZvitInterface.PartnerIfrsInfo info) { throw new NotImplementedException(); }
-		public void SetPartnerCertActual(object currentFirm, string edrpou) { throw new NotImplementedException(); }
-		public void SetPartnerCertNull(object currentFirm, string eDRPOU) { throw new NotImplementedException(); }
 		public (ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid empty, bool p9, object p10, ref ZvitInterface.PartnerInfo[] pInfoEDKArr) { throw new NotImplementedException(); }
 		public (ZvitInterface.PartnerSyncResult, ZvitInterface.PartnerInfo[]) SyncWithCentralRefBook(object sDOAddr, object sDOCertInn, object firmCode, object firmEDRPOU, object firmDept, object versionRaw, object idUser, System.Guid progressId, bool p9, ref ZvitInterface.PartnerInfo[] pInfoEDKArr, bool throwExceptionIfExists, bool p12, bool p13, bool p14) { throw new NotImplementedException(); }
 		public void UpdateAddressAndCertificate(string currentEdrpou, string adres, string certificate) { throw new NotImplementedException(); }

@@ -60,6 +60,9 @@ namespace Tests.ZvitServerData
             PartnerDS book = partner.GetPartnerDS(Org);
             Assert.Equal(grp, Assert.Single(book.HBPARTNERGRP).CODE);
             Assert.Equal("ТОВ Партнер", Assert.Single(book.HBPARTNER).NAME);
+
+            partner.SetPartnerCertActual(Org, "87654321");
+            Assert.Equal((int)PartnerCertState.HasActualCert, Assert.Single(partner.GetPartnerDSByCode(added.CODE).HBPARTNERONE).CERTSTATE);
         }
     }
 }
