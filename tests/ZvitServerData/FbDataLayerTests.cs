@@ -254,5 +254,40 @@ namespace Tests.ZvitServerData
             Assert.Equal("2", src[0]["TAB1_SPRTYPE"]);
             Assert.Empty(pfu.GetFSPP_TAB1(card).Rows);
         }
+
+        [Fact]
+        public void PersonsBookFindsAPersonWithTheNamesOfItsBooksAndMarksAndRemovesAnOrganisationsPersons()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "UPDATE OR INSERT INTO HBTAXINSP (NUM, NAME) VALUES ('9901', 'ДПІ у Печерському районі') MATCHING (NUM)");
+                db.Execute(con, "UPDATE OR INSERT INTO HBDOCS (CODE, NAME) VALUES (9901, 'Паспорт') MATCHING (CODE)");
+                db.Execute(con, "INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, TAXINSPNUM, DOCCODE, NOTUSED) VALUES (@org, '1234567890', 'Коваль Ганна', '9901', 9901, 0)", "org", Org);
+                db.Execute(con, "INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, NOTUSED, SPFU) VALUES (@org, '2222222222', 'Бондар Іван', 0, 2)", "org", Org);
+            }
+
+            // The type that the embedded ifaces.xml names for IPersonSprData.
+            using (var persons = Create<IPersonSprData>("PersonSprDataMgr"))
+            {
+                var found = persons.GetPersonByINNAndIDORG(Org, "1234567890");
+                Assert.Single(found.Rows);
+                Assert.Equal("ДПІ у Печерському районі", found.Rows[0]["TAXINSPNAME"]);
+                Assert.Equal("Паспорт", found.Rows[0]["DOCNAME"]);
+                Assert.Equal(0, Convert.ToInt32(found.Rows[0]["SPFU"]));
+
+                // Only the person whose PFU mark is unset is listed; once marked, none is.
+                var unset = persons.GetPhysPersonsSPFUIsNull(Org);
+                Assert.Single(unset.Rows);
+                Assert.Equal("1234567890", unset.Rows[0]["NUM"]);
+                persons.UpdatePhysPersonsSPFU(Org, "1234567890", 1);
+                Assert.Empty(persons.GetPhysPersonsSPFUIsNull(Org).Rows);
+
+                Assert.True(persons.ExistsPersonsByOrg(Org));
+                persons.DeletePersByIdOrg(Org);
+                Assert.False(persons.ExistsPersonsByOrg(Org));
+            }
+        }
     }
 }
