@@ -68,6 +68,8 @@ namespace ZvitInterface.RTFDoc
 		(ZvitInterface.DocSendStt _NewPositionDocSendStt, long cachedNewPositionCardCode) GetRtfDocSendStt(long value, ref long cachedNewPositionCardCode);
 		void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType);
 		ZvitInterface.SDoc GetSDocType(long item);
+		/// <summary>The group of the template of the char code (RDTMPLGRP's code, RDUSERTMPL.IDGRP), of its current version when asked; -1 where there is none.</summary>
+		int GetGroupId(string charCode, bool actualVersion);
 		void GetShortPartnerInfo(long cardCode, out string edrpou, out string email);
 		ZvitInterface.SignInfo[] GetSignQueueList(long fCardCode, object initIdOrg, ZvitInterface.RTFDocumentSignersSide side, out bool signQueueFlag);
 		object GetWaitOpRst(ZvitInterface.RTFDoc.RTFGalsaRixParams prms);

@@ -56,6 +56,14 @@ namespace ZvitPublishedObjects.Server
 			return v == null || v == DBNull.Value ? SDoc.Undefined : (SDoc)Convert.ToInt32(v);
 		}
 
+		/// <summary>The group (RDUSERTMPL.IDGRP) of the template of the char code, of its current version (ARCH_VER 0) when asked; -1 where there is none.</summary>
+		public int GetGroupId(string charCode, bool actualVersion)
+		{
+			object v = DB.ExecuteScalarNC("SELECT MAX(IDGRP) FROM RDUSERTMPL WHERE CHARCODE = @charcode" + (actualVersion ? " AND ARCH_VER = 0" : string.Empty),
+				"charcode", charCode);
+			return v == null || v == DBNull.Value ? -1 : Convert.ToInt32(v);
+		}
+
 		public void SaveNextSendStt(long cARDCODE, ZvitInterface.DocSendStt? docSendStt)
 		{
 			Data.SaveNextSendStt(cARDCODE, docSendStt.HasValue ? (int?)(int)docSendStt.Value : null);

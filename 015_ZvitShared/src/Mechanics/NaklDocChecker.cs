@@ -52,5 +52,19 @@ namespace ZvitShared.Mechanics
 				doc.ErrorInfo = null;
 			return passed;
 		}
+
+		/// <summary>
+		/// The check of a procuratory made by copying in the primary documents' register (its card's state
+		/// DuplicatePrimary): a warning on the document that it duplicates the procuratory it was copied from; null for
+		/// any other document.
+		/// </summary>
+		public static ErorrInfoImpl CheckProcuratoryDuplicate(Ctx ctx, ZDocumentImplData doc)
+		{
+			if (doc == null || doc.FCardCode <= 0 || doc.FDocSendStt != DocSendStt.DuplicatePrimary)
+				return null;
+			if (ObjHelper.GetRTFs.GetSDocType(doc.FCardCode) != SDoc.Procuratory)
+				return null;
+			return new ErorrInfoImpl(ErrorInfoKind.Warning, string.Empty, "Довіреність є дублікатом вихідної довіреності (створена копіюванням в реєстрі первинних документів).");
+		}
 	}
 }

@@ -530,6 +530,26 @@ namespace ZvitShared.Mechanics
             return ExportToPdf(ctx, docImplData, null, out _, isPrintSignsForNonImageFieldsDocs);
         }
         /// <summary>
+        /// The document's PDF as the plain export makes it, the failure's text in errorText instead of an exception
+        /// (null then), and the place of the signatures' stamp on its first page: the top left corner (5, 5) where
+        /// the stamping of exported PDFs draws the signers' images. signerInfo is kept as given.
+        /// </summary>
+        public static byte[] ExportToPdf(Ctx ctx, ZDocumentImplData docImplData, Dictionary<string, string> signerInfo, ref string errorText,
+            bool isPrintSignsForNonImageFieldsDocs, ref PointF stampPosition)
+        {
+            stampPosition = new PointF(5, 5);
+            try
+            {
+                return ExportToPdf(ctx, docImplData, null, out _, isPrintSignsForNonImageFieldsDocs);
+            }
+            catch (Exception ex)
+            {
+                errorText = ex.GetBaseException().Message;
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Експорт документу в PDF
         /// </summary>
         /// <param name="docImplData">Данные документа</param>

@@ -31,6 +31,45 @@ namespace EvreTix.RTFDoc
         }
 
         /// <summary>
+        /// The licence invoice to the dealer (the primary document of the template charCode, PD010125): made for the
+        /// current firm from the global template and opened in its RTF view, in a tab of the main window or, when
+        /// asked, in a window of its own. The dealers (their details, the licences sold) are not written into it: the
+        /// template's fields for them are not known here.
+        /// </summary>
+        public static void CreatePD01(DealersList dealers, string charCode, bool openModal)
+        {
+            RTFDocCrtParam param = new RTFDocCrtParam
+            {
+                IsUserTmpl = false,
+                CharCode = charCode,
+                IDOrg = Client.Globals.CurrentFirm,
+                OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU,
+                CrtUserId = Client.Globals.UserID,
+                _RtfDocPart = RTFDocPart.Data,
+                GenGUID = true,
+            };
+            long cardCode = ObjHelper.GetRTFs.CreateRTFDocument(param, true);
+            if (cardCode < 1)
+            {
+                MsgBox.Show("Неможливо завантажити шаблон, перевірте з’єднання з платформою ПТАХ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            OpenDocView(cardCode, false, true, charCode, Client.Globals.CurrentFirmResolved, openModal, true, SubSystems.RTFDocs);
+        }
+
+        /// <summary>
+        /// The group of the templates of the primary waybills (1-ТТН as an RTF document): the templates' choice of the
+        /// waybills' "add" shows only it, and an RTF document of its templates gets the waybills' create menu.
+        /// </summary>
+        public static int GetWayBillRTFGroup()
+        {
+            return WayBillRTFGroup;
+        }
+
+        /// <summary>The code of the waybills' group of templates (RDTMPLGRP.CODE, beside 100 and 102 of the common ones).</summary>
+        private const int WayBillRTFGroup = 101;
+
+        /// <summary>
         /// A supplementary invoice (Appendix 2) on the chosen tax invoice of the register, as UCPDRst2's own handler
         /// makes it: of an invoice of NAKL_TYPE 1, for the period picked, its fields carried over; opened in the
         /// form editor.

@@ -799,5 +799,26 @@ namespace EvreTix.RTFDoc.RTFView
         {
             return true;
         }
+
+        /// <summary>
+        /// The repair of a document's (or template's) VB script that the engine refused: its line breaks made the
+        /// engine's CR LF and the script set again; true when the text changed.
+        /// </summary>
+        private static bool CorrectScriptTxt(VisualDocument document)
+        {
+            MELVILIA.Document.Script.VBDocumentScript script = document.Script as MELVILIA.Document.Script.VBDocumentScript;
+            if (script == null || string.IsNullOrEmpty(script.VBScript))
+                return false;
+            string oldTxt = script.VBScript;
+            string newTxt = oldTxt.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "\r\n");
+            if (newTxt == oldTxt)
+                return false;
+            MELVILIA.Document.Setter.SetterClassInfo.RemoveEvent(document.Class, "basic");
+            MELVILIA.Document.Setter.SetterClassInfo.AddEvent(document.Class, "basic", newTxt);
+            RTFDocument rtfDocument = document as RTFDocument;
+            if (rtfDocument != null)
+                rtfDocument.ReInitScript();
+            return true;
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace EvreTix.RTFDoc.RTFView
                 return;
             long rowCode = 0;
 
-            if (data.Status == ZvitInterface.DataItemStatus.Normal)
+            if (data.Status == ZvitInterface.DocSendStt.kvkUnknown)
             {
                 if (prevUCKvt != null)
                 {
