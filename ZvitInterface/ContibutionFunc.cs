@@ -82,6 +82,16 @@ namespace ZvitInterface
 			return IsContributionForm(CharCode(formCode));
 		}
 
+		/// <summary>
+		/// A form of the Pension Fund's earlier reports (P0RTTB01), which from 2011 go to it no more through TELDANEX: its
+		/// sending asks the user first (GalsaRix.NoSendTELDANEXYear2011).
+		/// </summary>
+		public static bool IsNoSendTeldanexForm(long formCode)
+		{
+			string charCode = CharCode(formCode);
+			return charCode.StartsWith("P0") && Array.IndexOf(OtherContributionForms, charCode) >= 0;
+		}
+
 		/// <summary>The main part (tab 00, the "Yrl") of a contribution report.</summary>
 		public static bool IsContributionFormYrl(string charCode)
 		{

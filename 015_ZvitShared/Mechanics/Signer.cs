@@ -56,6 +56,37 @@ namespace ZvitShared.Mechanics
 			ObjHelper.GetRTFs.SaveNextSignSttDetails(cardCode, idOrg, drfo, time);
 		}
 
+		/// <summary>
+		/// The PRZ file of a packet of documents signed together (appendixes, agreements, acts of reconciliation, state
+		/// documents; the form part): a ZIP archive of the signed files of the signing rows under their file names, which
+		/// takes the first row's place; null when no signature was made or no row has a signed file.
+		/// </summary>
+		public static byte[] CreatePRZ(Ctx ctx, ZFormPart part, SubSystems subSys, List<DoneSignInfo> doneSignList, System.Data.DataRowCollection rows)
+		{
+			if (doneSignList == null || doneSignList.Count == 0 || rows == null)
+				return null;
+			bool any = false;
+			using (var target = new System.IO.MemoryStream())
+			{
+				using (var zip = new System.IO.Compression.ZipArchive(target, System.IO.Compression.ZipArchiveMode.Create, true))
+				{
+					var names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+					foreach (RepDS.DOCSIGNRow row in rows)
+					{
+						if (row.RowState == System.Data.DataRowState.Deleted || row.IsSIGNFILENull() || row.IsFILENAMENull())
+							continue;
+						string name = System.IO.Path.GetFileName(row.FILENAME);
+						if (!names.Add(name))
+							continue;
+						using (System.IO.Stream entry = zip.CreateEntry(name).Open())
+							entry.Write(row.SIGNFILE, 0, row.SIGNFILE.Length);
+						any = true;
+					}
+				}
+				return any ? target.ToArray() : null;
+			}
+		}
+
 		public bool MakeAllSigns(RepDS.DOCSIGNDataTable docSignTable, SubSystems subSys, RTFDocumentSignersSide side)
 		{
 			var keys = new Dictionary<int, CertSk>();

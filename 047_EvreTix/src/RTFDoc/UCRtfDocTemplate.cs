@@ -1570,7 +1570,7 @@ namespace EvreTix.RTFDoc
                 }
                 if (Client.Globals.MainWindow != null)
                 {
-                    var item = Client.Globals.MainWindow.GetButtonToolByName("print");
+                    ToolBase item = Client.Globals.MainWindow.GetButtonToolByName("print");
                     if (item != null)
                     {
                         item.SharedProps.Enabled = !isGroup && EvreTix.RTFDoc.RTFView.RTFDocMain.IsAccessible(AccessSettings, ZvitInterface.Adm.SettingsType.PRINT);
@@ -2143,9 +2143,9 @@ namespace EvreTix.RTFDoc
                     }
                     if (attr.ContainsKey("doc_gbaccess"))
                     {
-                        // int.Parse throws on a non-numeric value; the catch below reports this as
+                        // short.Parse throws on a non-numeric value; the catch below reports this as
                         // an import error for this file.
-                        tmpl.TmplDS.RDTEMPLATE[0].GB_ACCESS = int.Parse(attr["doc_gbaccess"]);
+                        tmpl.TmplDS.RDTEMPLATE[0].GB_ACCESS = short.Parse(attr["doc_gbaccess"]);
                     }
                     // The template name stored in the document overrides the file's NAME
                     // attribute.

@@ -2,23 +2,38 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZvitClientInterface;
+using ZvitData;
 
 namespace EvreTix.Spr
 {
     /// <summary>
     /// The partner card (UCPartner) in a dialog of the partner list: OK saves the card and closes with OK; closing
-    /// otherwise asks the card whether its changes may go, and gives Cancel.
+    /// otherwise asks the card whether its changes may go, and gives Cancel. Built from a PartnerDS (a partner not in
+    /// the directory, its card read-only but for the EDRPOU), OK stores nothing and closes with OK: the caller reads
+    /// the EDRPOU the user gave.
     /// </summary>
     public class UCPartnerDlg : FormZBase
     {
         private readonly UCPartner _Card;
+        private readonly bool _SaveOnOk;
 
         public UCPartnerDlg(IMainWindow w, long code, bool isNew)
+            : this(new UCPartner(w, code), isNew ? "Новий контрагент" : "Картка контрагента", true)
         {
-            Text = isNew ? "Новий контрагент" : "Картка контрагента";
-            ClientSize = new Size(820, 620);
-            _Card = new UCPartner(w, code);
             _Card.IsNew = isNew;
+        }
+
+        public UCPartnerDlg(IMainWindow w, PartnerDS partnerDS)
+            : this(new UCPartner(w, partnerDS), "Картка контрагента", false)
+        {
+        }
+
+        private UCPartnerDlg(UCPartner card, string caption, bool saveOnOk)
+        {
+            Text = caption;
+            ClientSize = new Size(820, 620);
+            _Card = card;
+            _SaveOnOk = saveOnOk;
             _Card.Dock = DockStyle.Fill;
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
             Button ok = new Button { Text = "Зберегти", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(ClientSize.Width - 170, 8) };
@@ -32,10 +47,16 @@ namespace EvreTix.Spr
             FormClosing += UCPartnerDlg_FormClosing;
         }
 
+        /// <summary>The card's EDRPOU (null when it is no code).</summary>
+        public string EDRPOU
+        {
+            get { return _Card.EDRPOU; }
+        }
+
         private void Ok_Click(object sender, EventArgs e)
         {
             _Card.EndEdit();
-            if (_Card.SaveData())
+            if (!_SaveOnOk || _Card.SaveData())
                 DialogResult = DialogResult.OK;
         }
 
