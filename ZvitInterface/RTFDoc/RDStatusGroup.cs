@@ -62,6 +62,25 @@ namespace ZvitInterface.RTFDoc
 				_Groups.Clear();
 		}
 
+		/// <summary>
+		/// The SQL condition of a register's filter by the statuses chosen: the card's send state (C.SENDSTT, as the
+		/// registers' SENDSTT column reads it) among the send states of the chosen statuses the group holds; "1 = 0" when
+		/// it holds none of them. The document kind and the route's expression (the section's ROUTE column) take no part:
+		/// the group's statuses are one for every kind and route.
+		/// </summary>
+		public string UnwrapStatus(IEnumerable<int> statusCodes, SDoc sdocType, string routeExpression)
+		{
+			var sendStts = new List<string>();
+			if (statusCodes != null)
+				foreach (int code in statusCodes)
+				{
+					Item item;
+					if (_Items.TryGetValue(code, out item) && !sendStts.Contains(item.SendStt.ToString()))
+						sendStts.Add(item.SendStt.ToString());
+				}
+			return sendStts.Count == 0 ? "1 = 0" : "C.SENDSTT IN (" + string.Join(", ", sendStts) + ")";
+		}
+
 		public Item GetEntry(DocSendStt sendStt)
 		{
 			Item item;
