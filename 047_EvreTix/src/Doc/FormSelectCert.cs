@@ -50,7 +50,7 @@ namespace EvreTix.Doc
         public string CertName { get; private set; }
         public string CertDRFO { get; private set; }
         public DocSignState CertSignLevel { get; private set; }
-        public short CertIssuerType { get; private set; }
+        public ACSKType CertIssuerType { get; private set; }
         public UAExtCertInfo? SelCertInfo { get; private set; }
 
         public byte[] SelCertBuffer { get; private set; }
@@ -201,7 +201,7 @@ namespace EvreTix.Doc
             CertName = row.IsISNAMENull() ? null : row.ISNAME;
             CertDRFO = row.IsDRFONull() ? null : row.DRFO;
             CertSignLevel = row.IsSIGNLEVELNull() ? _SignInfo.SignState : (DocSignState)row.SIGNLEVEL;
-            CertIssuerType = row.IsISSUERTYPENull() ? (short)0 : row.ISSUERTYPE;
+            CertIssuerType = row.IsISSUERTYPENull() ? ACSKType.UnDefined : (ACSKType)row.ISSUERTYPE;
         }
 
         private void btPath_Click(object sender, EventArgs e)
