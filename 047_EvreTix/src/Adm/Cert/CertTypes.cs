@@ -40,7 +40,9 @@ namespace EvreTix.Adm.Cert
         ForEdrpouBySign,
         ForEdrpouByCript,
         ForEdrpouPRRO,
-        NoSelect
+        NoSelect,
+        // the payroll's personal account picks its person's certificate from the tree of the register
+        Tree
     }
 
     public enum ShowOnlyCertType

@@ -51,6 +51,11 @@ namespace EvreTix.Adm.Cert
         {
         }
 
+        public FormSelectCert(SelectMode mode, string filterInn, bool visibleToolbar, string positionInn, bool isPhysPers)
+            : this(mode, filterInn, visibleToolbar, positionInn, isPhysPers, DocSignState.EDoc, false)
+        {
+        }
+
         public FormSelectCert(SelectMode mode, string filterInn, bool visibleToolbar, string positionInn, bool isPhysPers,
             DocSignState signState, bool showCertReq)
         {
