@@ -90,6 +90,30 @@ namespace ZvitInterface
 			new VisualDocDSConverter(GetDocumentInstance()).SetDS(ds);
 		}
 
+		/// <summary>
+		/// Runs the document's own check (the rules its template describes), as the document editor does: the status
+		/// becomes Error when the check finds errors, else Correct; with fillErrorInfo the errors and warnings found
+		/// are kept in ErrorInfo for the save. The report object is taken as the callers hand it; the check needs none.
+		/// </summary>
+		public void CheckDocument(bool fillErrorInfo, ZvitInterface.IReps reps)
+		{
+			MELVILIA.Document.VisualDocument visualDoc = GetDocumentInstance();
+			visualDoc.Check();
+
+			FStatus = visualDoc.ErrorInfoList.Count > 0 ? ZvitInterface.DocStatus.Error : ZvitInterface.DocStatus.Correct;
+
+			if (!fillErrorInfo)
+				return;
+			if (ErrorInfo == null)
+				ErrorInfo = new ZvitInterface.DocErrorInfoList();
+			else
+				ErrorInfo.Clear();
+			foreach (MELVILIA.Report.Document.ErorrInfo error in visualDoc.ErrorInfoList)
+				ErrorInfo.Add(new ZvitInterface.ErorrInfoImpl(ZvitInterface.ErrorInfoKind.Error, error.filedName, error.errorMessage, error.line));
+			foreach (MELVILIA.Report.Document.ErorrInfo warning in visualDoc.WarningList)
+				ErrorInfo.Add(new ZvitInterface.ErorrInfoImpl(ZvitInterface.ErrorInfoKind.Warning, warning.filedName, warning.errorMessage, warning.line));
+		}
+
 		/// <summary>Saves the document through the server's report object.</summary>
 		public void SaveDocument(ZvitInterface.IReps reps)
 		{

@@ -1451,12 +1451,12 @@ namespace ZvitClient1C
                     UniCryptWrapper.Crypt_ThrdInit();
                     try
                     {
-                        byte[] dataNoTransport;
-                        UniCryptWrapper.SkipTransportable(data, out dataNoTransport);
+                        byte[] dataNoTransport = null;
+                        UniCryptWrapper.SkipTransportable(data, ref dataNoTransport);
                         data = dataNoTransport;
                         // In online integrated mode the operation block is parsed in a different
                         // mode.
-                        DocOpParser.ParseOpBlock(data, Globals.InteropMode == PrgInteropMode.OnlineIntegratedMode, ref htmlBody, ref docText);
+                        DocOpParser.ParseOpBlock(data, Globals.InteropMode == PrgInteropMode.OnlineIntegratedMode, out htmlBody, out docText);
                     }
                     finally
                     {

@@ -92,7 +92,7 @@ namespace MELVILIA.Document.MetaInfo
   }
 
   /// <summary>
-  /// Explicit values 0 to 12. As with PIExtInfo, a type held as a number keeps its meaning only
+  /// Explicit values 0 to 21. As with PIExtInfo, a type held as a number keeps its meaning only
   /// while these values stay fixed.
   /// </summary>
   public enum TypeProperty
@@ -200,6 +200,11 @@ namespace MELVILIA.Document.MetaInfo
     TXTPageFld = 14,
     DtABDoc = 15,
     PERSONAL_DATA = 16,
-    Cardfield = 17
+    Cardfield = 17,
+    // the 1C add-in's names (its report tables switch on them beside the others, so each keeps a value of its own)
+    ComponentArray = 18,
+    Fogel = 19,
+    FChar = 20,
+    RChar = 21
   }
 }
