@@ -14,5 +14,7 @@ namespace ZvitInterface
 		public RstCommon.ConditionType Operation;
 		public object Val;
 		public object Val2;
+		/// <summary>The column's conditions are joined by Or: this one is one of a group of which any may hold.</summary>
+		public bool AnyOf;
 	}
 }

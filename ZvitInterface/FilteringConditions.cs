@@ -29,5 +29,14 @@ namespace ZvitInterface
 				|| columnType == typeof(byte) || columnType == typeof(int?) || columnType == typeof(long?) || columnType == typeof(short?);
 			AddCond(fldName, isInt ? FilteringConditionDataType.INT : FilteringConditionDataType.String, operation, val);
 		}
+
+		/// <summary>
+		/// Adds the condition on a grid column whose conditions are joined by Or (anyOf) or by And.
+		/// </summary>
+		public void AddCond(Type columnType, RstCommon.ConditionType operation, string fldName, object val, bool anyOf)
+		{
+			AddCond(columnType, operation, fldName, val);
+			this[Count - 1].AnyOf = anyOf;
+		}
 	}
 }

@@ -23,7 +23,6 @@ using ZvitInterface;
 using ZvitInterface.Archive;
 using ZvitInterface.RTFDoc;
 using ZvitShared.Client;
-using Client = ZvitClientInterface.Client;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

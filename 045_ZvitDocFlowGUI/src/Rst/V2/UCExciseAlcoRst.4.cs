@@ -12,7 +12,6 @@ using ZvitDocFlowInterface.Rst.V2;
 using EvreTix;
 using ZvitInterface;
 using Infragistics.Win.UltraWinEditors;
-using UITypeEditor = Infragistics.Win.UltraWinGrid.UITypeEditor;
 using System.Collections.Generic;
 using System.Threading;
 using EvreTix.Doc.DocProps;

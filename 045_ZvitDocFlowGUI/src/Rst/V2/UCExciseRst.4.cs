@@ -19,7 +19,7 @@ using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
 using EvreTix.Properties;
 using EvreTix.RTFDoc;
-using EvreTix.RTFDoc.PDRstUtils;
+using static EvreTix.RTFDoc.PDRstUtils;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.RstCommon;

@@ -27,7 +27,6 @@ using ZvitInterface.RTFDoc;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 
-using Transaction = Infragistics.Win.UltraWinGrid.Transaction;
 using EvreTix.Doc;
 using ZvitDocFlowGUI.V2.HelperForms;
 using EvreTix.Spr;

@@ -34,11 +34,6 @@ namespace ZvitDocFlowGUI.Rst.V2
         /// </summary>
         private const SubSystems ExportSubSystems = (SubSystems)159744;
 
-        private System.Windows.Forms.BindingSource bsDocs;
-        private Infragistics.Win.UltraWinGrid.UltraGrid ugDocs;
-
-        protected override UltraGrid UGDocs => ugDocs;
-
 
         public void groupby_action_Execute(ToolBase tool)
         {

@@ -6,7 +6,7 @@ using EvreTix.Doc;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {
-    public partial class UCIFRSTgrRst : UCRstBase, ITabUserControl, ITabUserControl2, ITabUserControl4, DocProps.ITabPropsDocEditAdapter, IConditionalFullyUpdatingTab, ITabUserControlPopupOnly, ITabUserPopUp
+    public partial class UCIFRSTgrRst : UCRstBase, ITabUserControl, ITabUserControl2, ITabUserControl4, EvreTix.Doc.DocProps.ITabPropsDocEditAdapter, IConditionalFullyUpdatingTab, ITabUserControlPopupOnly, ITabUserPopUp
     {
         /// <summary>
         /// Writes the filing for a fund's managing company. The root attributes must all be written

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
+using MELVILIA.Document;
+using MELVILIA.Document.Data;
 using System.Xml;
 using DevExpress.XtraEditors;
 using Infragistics.Win.UltraWinGrid;

@@ -54,9 +54,9 @@ namespace ZvitDocFlowGUI.Rst.V2
     {
         #region Заповнення даних
 
-        protected override DFDocSeekRstParams InitRstQryParams()
+        protected override ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams InitRstQryParams()
         {
-            return new DFDocSeekRstParams()
+            return new ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams()
             {
                 RstType = GalsaRixTypes.ifrs,
                 IdOrg = Client.Globals.CurrentFirmResolved,
@@ -123,7 +123,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             }
         }
 
-        protected override void SetupGridView(DFDocSeekRstParams sp)
+        protected override void SetupGridView(ZvitDocFlowInterface.Rst.V2.DFDocSeekRstParams sp)
         {
             var band = UGDocs.DisplayLayout.Bands[0];
 

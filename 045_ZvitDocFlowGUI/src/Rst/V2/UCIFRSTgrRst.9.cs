@@ -28,7 +28,6 @@ using ZvitInterface;
 using ZvitInterface.ExeCryptor;
 using static ZvitInterface.ObjHelper;
 using ZvitShared.Helpers;
-using SR = ZvitInterface.ObjHelper.GetCachedRolesManager;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

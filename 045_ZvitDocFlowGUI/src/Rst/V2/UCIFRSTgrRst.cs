@@ -31,7 +31,6 @@ using DataSet = System.Data.DataSet;
 using ZvitShared.Helpers;
 using ZvitShared.TextControl;
 using _FilterCondition = ZvitInterface.RstCommon.Condition;
-using _ITimeLimit = ZvitShared.TimeLimit.ITimeLimit;
 using TidyManaged;
 using AutoBool = TidyManaged.AutoBool;
 using Document = TidyManaged.Document;

@@ -29,8 +29,6 @@ using ZvitDocFlowGUI.V2.HelperForms;
 
 using ZvitDocFlowInterface.Rst.V2;
 
-using Client = ZvitClientInterface.Client;
-using RstCommon = ZvitInterface.RstCommon;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

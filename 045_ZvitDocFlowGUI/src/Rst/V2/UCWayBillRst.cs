@@ -22,7 +22,6 @@ using ZvitInterface.ExeCryptor;
 using ZvitInterface.RTFDoc;
 using ZvitInterface.RstCommon;
 using ZvitInterface.DocFlow;
-using Client = ZvitClientInterface.Client;
 using UserConfig = ZvitClientInterface.UserConfig;
 using Utils = ZvitClientInterface.Utils;
 
