@@ -266,7 +266,7 @@ namespace ZvitDocFlowGUI.Comparison
             }
             else
             {
-                cell.Appearance.Image = Resources.closesmallred;
+                cell.Appearance.Image = EvreTix.Properties.Resources.closesmallred;
                 cell.Value = null;
             }
         }
