@@ -630,6 +630,7 @@ namespace EvreTix.Blnk
 				}
 				catch { }
 				dtbindingSource.DataSource = ds;
+				dtbindingSource.DataMember = ds.Tables[0].TableName;
 				string filter = String.Empty;
 				if (this.Parent != null)
 					if (this.Parent.Name == "ultraTabPageControl1")
