@@ -355,6 +355,16 @@ namespace EvreTix.Adm.UserAcc.Library.Interfaces
                 MethodSetCBsCall(check);
         }
 
+        /// <summary>
+        /// Saves the panel's data through the given serializer (the older call of the role's form): the serializer
+        /// becomes the panel's helper, then MethodSave runs.
+        /// </summary>
+        public virtual void SaveData(ICtrlSerialize c)
+        {
+            CtrlSerializeObject = c;
+            MethodSave();
+        }
+
         public virtual void MethodSave()
         {
             if (this.IsEventMethodSaveDataCallNull == false)
