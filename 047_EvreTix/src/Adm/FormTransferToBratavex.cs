@@ -391,7 +391,7 @@ namespace EvreTix.Adm
 		private void SignContract()
 		{
 			// вимагаєм що сертифікат повинен належати керівнику
-			System.Data.DataTable dt = DocSigner.GetOrgCertBySignInfo(new SignInfo(DocSignState.NotSigned), true, CertAppointment.Head);
+			ZvitData.CertDS.CERTIFDataTable dt = DocSigner.GetOrgCertBySignInfo(new SignInfo(DocSignState.NotSigned), true, CertAppointment.Head);
 			byte[] Signature = null;
 			FormSelectCert frm = new FormSelectCert(new SignInfo(DocSignState.NotSigned), dt, SubSystems.Zvit1C, null);
 			if (frm.ShowDialog() == DialogResult.OK)
