@@ -384,7 +384,7 @@ namespace EvreTix.RTFDoc
                     ugRst.Show();
 
                     ugRst.BeginUpdate();
-                    ZvitData.RTFDocDS.RDRSTDataTable dataTable = null;
+                    ZvitData.RTFDocDS.RDRSTDataTable dataTable = ObjHelper.GetRtfDoc.GetGalsaRix2(prms, CurStateFilter.RstFilter);
                     InitializeGridData(dataTable);
                     dataTable.AcceptChanges();
                     bsRst.DataSource = dataTable;
@@ -427,7 +427,7 @@ namespace EvreTix.RTFDoc
                     prms.DateEnd = DateTime.MaxValue;
 
                     ugRst.BeginUpdate();
-                    ZvitData.RTFDocDS.RDRSTDataTable trashDataTable = null;
+                    ZvitData.RTFDocDS.RDRSTDataTable trashDataTable = ObjHelper.GetRtfDoc.GetGalsaRix2(prms, CurStateFilter.RstFilter);
                     InitializeGridData(trashDataTable);
                     trashDataTable.AcceptChanges();
                     bsRst.DataSource = trashDataTable;
