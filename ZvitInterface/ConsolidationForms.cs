@@ -7,11 +7,11 @@ namespace ZvitInterface
 	{
 		public string CharCode;
 		public long Code;
-		public object Filters;
+		public System.Collections.Generic.List<ZvitInterface.ConsolidationFilters> Filters;
 		public int Flags;
 		public long IdParent;
 		public string Name;
-		public object Sections;
+		public System.Collections.Generic.List<ZvitInterface.ConsolidationSections> Sections;
 		public ZvitInterface.SortableBindingList<ZvitInterface.ConsolidationSort> Sort;
 	}
 }

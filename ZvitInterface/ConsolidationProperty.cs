@@ -30,18 +30,48 @@ namespace ZvitInterface
 			SrcEndPerType = source.SrcEndPerType;
 			Tmpl = source.Tmpl;
 			Name = source.Name;
+			GroupName = source.GroupName;
 			SrcConsPeriodType = source.SrcConsPeriodType;
 			consOrgLinkType = source.consOrgLinkType;
 			Flags = source.Flags;
+			ExecuteScript = source.ExecuteScript;
+			Script = source.Script;
+			IncMainZvit = source.IncMainZvit;
+			AutoCalculate = source.AutoCalculate;
 		}
 
-		public bool AddCons;
+		/// <summary>0 when other holds the same setup as this one (every field and list entry alike), else non-zero: the two are
+		/// compared in their serialized form, the form in which the setup goes to the server.</summary>
+		public int CompareTo(ConsolidationProperty other)
+		{
+			if (other == null)
+				return 1;
+			byte[] a = Serialize(this);
+			byte[] b = Serialize(other);
+			if (a.Length != b.Length)
+				return a.Length.CompareTo(b.Length);
+			for (int i = 0; i < a.Length; i++)
+			{
+				if (a[i] != b[i])
+					return a[i].CompareTo(b[i]);
+			}
+			return 0;
+		}
+
+		private static byte[] Serialize(ConsolidationProperty p)
+		{
+			using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+			{
+				new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, p);
+				return ms.ToArray();
+			}
+		}
+
 		/// <summary>The card flags the consolidated card takes (the callers set them from the source card's FLAGS).</summary>
 		public int Flags;
 		public System.DateTime ConsDate;
 		public ZvitInterface.ConsolidateStatus Consoled;
 		public System.Collections.Generic.List<ZvitInterface.ConsolidationForms> Forms;
-		public bool GenInfoInc;
 		public System.Guid Id;
 		public long? IdOrg;
 		public long IdUser;
@@ -53,9 +83,18 @@ namespace ZvitInterface
 		public ZvitInterface.EPeriodType? SrcBegPerType;
 		public System.DateTime? SrcEndPerDate;
 		public ZvitInterface.EPeriodType? SrcEndPerType;
-		public bool Tmpl;
-		public string Name;
-		// properties, not fields: the properties' view binds its combos to them by name
+		// properties, not fields: the properties' view binds its editors and combos to them by name
+		public string Name { get; set; }
+		/// <summary>The group the setup is listed under among the saved templates.</summary>
+		public string GroupName { get; set; }
+		public bool GenInfoInc { get; set; }
+		public bool Tmpl { get; set; }
+		public bool AddCons { get; set; }
+		/// <summary>Whether the consolidated document runs Script after it is built, and that script's text.</summary>
+		public bool ExecuteScript { get; set; }
+		public string Script { get; set; }
+		public bool IncMainZvit { get; set; }
+		public bool AutoCalculate { get; set; }
 		public ZvitInterface.ConsPeriodType? SrcConsPeriodType { get; set; }
 		public ZvitInterface.ConsOrgLinkType? consOrgLinkType { get; set; }
 	}

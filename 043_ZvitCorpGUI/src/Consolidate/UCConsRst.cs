@@ -12,6 +12,7 @@ using EvreTix;
 using ZvitClientInterface;
 
 using ZvitCorpGUI.Properties;
+using Resources = ZvitCorpGUI.Properties.Resources;
 
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;

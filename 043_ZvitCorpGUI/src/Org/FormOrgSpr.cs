@@ -45,11 +45,29 @@ namespace ZvitCorpGUI.Org
         /// </summary>
         public static List<Dictionary<string, object>> GetRecords(List<string> selectOrgCodes)
         {
+            return GetRecords(null, selectOrgCodes);
+        }
+
+        /// <summary>
+        /// As GetRecords(selectOrgCodes), without the organisations already taken (a consolidation's organisations; may be
+        /// null).
+        /// </summary>
+        public static List<Dictionary<string, object>> GetRecords(List<ConsolidationOrgs> taken, List<string> selectOrgCodes)
+        {
             List<Dictionary<string, object>> result = new List<Dictionary<string, object>>();
 
             using (ZvitData.OrgDS ds = ObjHelper.GetOrg.GetFolderOrgsList(0))
             using (FormOrgSpr form = new FormOrgSpr())
             {
+                if (taken != null)
+                {
+                    foreach (DataRow row in ds.OrgShortList.Select())
+                    {
+                        if (taken.Exists(o => o.Code == Convert.ToInt64(row["CODE"])))
+                            row.Delete();
+                    }
+                    ds.OrgShortList.AcceptChanges();
+                }
                 form.Init(ds.OrgShortList, selectOrgCodes);
 
                 if (form.ShowDialog() != DialogResult.OK)

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitCorpGUI.Consolidate;
+using ZvitCorpGUI.Org;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.Adm;
+using ZvitShared.Helpers;
+
+namespace Tests.ZvitCorpGUI
+{
+    /// <summary>
+    /// A consolidation's properties (UCConsProp), as the register opens them: organisations are added from the directory,
+    /// which no longer offers those already taken, and the save hands the setup to the server's IReps.SaveConsProp.
+    /// </summary>
+    public class ConsPropOrgsTests
+    {
+        private sealed class MainWindow : RealProxy
+        {
+            public readonly List<UserControl> Tabs = new List<UserControl>();
+            public readonly Dictionary<string, ToolBase> Tools = new Dictionary<string, ToolBase>();
+
+            public MainWindow() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = null;
+                switch (call.MethodName)
+                {
+                    case "get_TabUserControls": result = Tabs.ToArray(); break;
+                    case "LinkControl": Tabs.Add((UserControl)call.Args[0]); break;
+                    case "ActivateControl": case "ApplySubSysSubColor": case "SetToolTipText": break;
+                    case "GetSubSysColor": result = Color.White; break;
+                    case "GetLeftPartWidth": result = 10; break;
+                    case "GetMenuItemByName":
+                        ToolBase tool;
+                        if (!Tools.TryGetValue((string)call.Args[0], out tool))
+                            Tools[(string)call.Args[0]] = tool = new ButtonTool((string)call.Args[0]);
+                        result = tool;
+                        break;
+                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
+                }
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // Adds organisations on the properties' page of organisations, choosing in the directory the rows of these EDRPOU;
+        // gives the EDRPOU the directory offered.
+        private static string[] AddOrgs(UCConsProp view, params string[] edrpou)
+        {
+            string[] offered = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<FormOrgSpr>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                var grid = (UltraGrid)Field(form, "ulgOrgs");
+                offered = grid.Rows.Select(r => (string)((System.Data.DataRowView)r.ListObject)["EDRPOU"]).ToArray();
+                foreach (UltraGridRow row in grid.Rows)
+                    row.Selected = edrpou.Contains((string)((System.Data.DataRowView)row.ListObject)["EDRPOU"]);
+                ((SimpleButton)Field(form, "ubtnOk")).PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                typeof(UCConsProp).GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new ButtonTool("add_rec") });
+            }
+            finally { timer.Dispose(); }
+            return offered;
+        }
+
+        [Fact]
+        public void OrganisationsAreAddedOnceAndSaved()
+        {
+            var orgs = new OrgDS();
+            orgs.OrgShortList.AddOrgShortListRow(0, 1, "", "11111111", "Перша установа", "Перша");
+            orgs.OrgShortList.AddOrgShortListRow(0, 2, "3", "22222222", "Друга установа", "Друга");
+            orgs.AcceptChanges();
+            ConsolidationProperty saved = null;
+            // The consolidation's documents, none yet: the reports and their organisations' data, as the register's query gives them.
+            Func<object[], object> docs = a =>
+            {
+                var t = new System.Data.DataTable(a[1].ToString());
+                foreach (string c in new[] { "CODE", "FORMCODE", "IDPARENT", "ORG", "ORGEDRPOU", "ORGNAME", "PERTYPE", "PERDATE", "SENDSTT", "STATUS", "CONSOLED", "IDCLASSIF", "UREAD" })
+                    t.Columns.Add(c);
+                return t;
+            };
+
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IOrg>("GetFolderOrgsList", a => orgs.Copy())
+                    .Serve<IReps>("GetPeriodList", a => Enumerable.Range(1, 12)
+                        .Select(m => new PeriodInfo { PerType = EPeriodType.Month, PerMonth = m, PerName = "M" + m, PerDesc = "M" + m }).ToList())
+                    .Serve<IReps>("GetConsDocs", docs)
+                    .Serve<IReps>("SaveConsProp", a => { saved = (ConsolidationProperty)a[0]; return null; })
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                {
+                    var cp = new ConsolidationProperty { Id = Guid.NewGuid(), Name = "Зведена", PerDate = new DateTime(2024, 3, 1), PerType = EPeriodType.Month,
+                        Forms = new List<ConsolidationForms>(), Orgs = new List<ConsolidationOrgs>() };
+                    UCConsProp.Run(Globals.MainWindow, cp);
+                    var view = (UCConsProp)window.Tabs.Single();
+                    var form = new Form();
+                    form.Controls.Add(view);
+                    form.Show();
+                    var tabs = (UltraTabControl)Field(view, "utcF");
+                    tabs.SelectedTab = tabs.Tabs["orgs"];
+
+                    Assert.Equal(new[] { "11111111", "22222222" }, AddOrgs(view, "22222222"));
+                    Assert.Equal(new[] { "11111111" }, AddOrgs(view, "11111111"));
+
+                    typeof(UCConsProp).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { new ButtonTool("save") });
+                    Assert.Same(cp, saved);
+                    Assert.Equal(new[] { "22222222/3/Друга", "11111111//Перша" }, saved.Orgs.Select(o => o.EDRPOU + "/" + o.DEPT + "/" + o.ShortName));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+    }
+}
