@@ -14,6 +14,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ZvitClientInterface;
+using ZvitClientInterface.Adm;
 using ZvitCorpGUI.Org;
 using ZvitCorpGUI.Properties;
 using static ZvitData.RepDS;

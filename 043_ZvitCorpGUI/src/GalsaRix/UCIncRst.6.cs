@@ -20,6 +20,7 @@ using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix;
+using EvreTix.Documents;
 
 namespace ZvitCorpGUI.GalsaRix
 {
