@@ -9,18 +9,20 @@ namespace ZvitInterface
 		{
 		}
 
-		/// <summary>A copy of another consolidation's setup (a template is run through a copy); the lists are copied.</summary>
+		/// <summary>A copy of another consolidation's setup (a template is run through a copy, the properties' view keeps one
+		/// to tell changes by); the lists are copied with their entries, so that a form's sections, filters and sort edited in
+		/// the one are not edited in the other.</summary>
 		public ConsolidationProperty(ConsolidationProperty source)
 		{
 			AddCons = source.AddCons;
 			ConsDate = source.ConsDate;
 			Consoled = source.Consoled;
-			Forms = source.Forms == null ? null : new System.Collections.Generic.List<ZvitInterface.ConsolidationForms>(source.Forms);
+			Forms = source.Forms == null ? null : Clone(source.Forms);
 			GenInfoInc = source.GenInfoInc;
 			Id = source.Id;
 			IdOrg = source.IdOrg;
 			IdUser = source.IdUser;
-			Orgs = source.Orgs == null ? null : new System.Collections.Generic.List<ZvitInterface.ConsolidationOrgs>(source.Orgs);
+			Orgs = source.Orgs == null ? null : Clone(source.Orgs);
 			ParentCardCode = source.ParentCardCode;
 			PerDate = source.PerDate;
 			PerType = source.PerType;
@@ -58,13 +60,19 @@ namespace ZvitInterface
 			return 0;
 		}
 
-		private static byte[] Serialize(ConsolidationProperty p)
+		private static byte[] Serialize(object o)
 		{
 			using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
 			{
-				new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, p);
+				new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, o);
 				return ms.ToArray();
 			}
+		}
+
+		private static T Clone<T>(T o)
+		{
+			using (System.IO.MemoryStream ms = new System.IO.MemoryStream(Serialize(o)))
+				return (T)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(ms);
 		}
 
 		/// <summary>The card flags the consolidated card takes (the callers set them from the source card's FLAGS).</summary>

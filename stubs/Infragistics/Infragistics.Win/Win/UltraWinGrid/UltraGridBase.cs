@@ -103,7 +103,15 @@ namespace Infragistics.Win.UltraWinGrid
             PropertyDescriptorCollection properties = BindingHelper.GetItemProperties(list);
             string listName = list is ITypedList ? ((ITypedList)list).GetListName(null) : this.dataMember;
             UltraGridBand band = EnsureBand(listName);
+            bool childBands = layout.MaxBandDepth > 1 && layout.ViewStyle != ViewStyle.SingleBand;
+            if (childBands)
+                for (int i = 1; i < layout.Bands.Count; i++) layout.Bands[i].ListProperty = null;
             BindColumns(band, list, properties, hideNewColumns || layout.NewColumnLoadStyle == NewColumnLoadStyle.Hide);
+            // The child bands are those of the bound list's relations: a band of the designer's or of a list bound before
+            // that this list does not give is dropped.
+            if (childBands)
+                for (int i = layout.Bands.Count - 1; i > 0; i--)
+                    if (layout.Bands[i].ListProperty == null) layout.Bands.RemoveAt(i);
             rows = new RowsCollection(this, band, null);
             boundList = list as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
