@@ -10,6 +10,9 @@ using DevExpress.XtraEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
+using MELVILIA.Document;
+using MELVILIA.Document.MetaInfo;
+using MELVILIA.Document.Setter;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -24,7 +27,8 @@ namespace Tests.ZvitCorpGUI
 {
     /// <summary>
     /// A consolidation's properties (UCConsProp), as the register opens them: organisations are added from the directory,
-    /// which no longer offers those already taken, and the save hands the setup to the server's IReps.SaveConsProp.
+    /// which no longer offers those already taken, and the save hands the setup to the server's IReps.SaveConsProp; a
+    /// form's sections are chosen among the organisation's fields and the form's own, each offered until it is taken.
     /// </summary>
     public class ConsPropOrgsTests
     {
@@ -90,6 +94,104 @@ namespace Tests.ZvitCorpGUI
             return offered;
         }
 
+        // Adds sections on the properties' page of sections, choosing in FormSelectField the fields of these names; gives
+        // the names it offered.
+        private static string[] AddSections(UCConsProp view, params string[] names)
+        {
+            string[] offered = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<FormSelectField>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                var grid = (UltraGrid)Field(form, "ulgFields");
+                offered = grid.Rows.Select(r => ((ConsolidateField)r.ListObject).Name).ToArray();
+                foreach (UltraGridRow row in grid.Rows)
+                    row.Selected = names.Contains(((ConsolidateField)row.ListObject).Name);
+                ((SimpleButton)Field(form, "ubtnOk")).PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                typeof(UCConsProp).GetMethod("add_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new ButtonTool("add_rec") });
+            }
+            finally { timer.Dispose(); }
+            return offered;
+        }
+
+        // The form's rules as the server gives them: a document whose own fields are NUMBER and SUMMA.
+        private static VisualDocument Rules()
+        {
+            var doc = new RTFDocument(true);
+            SetterVisualDocument.SetParam(doc, "class", new ClassInfo(true));
+            foreach (string name in new[] { "NUMBER", "SUMMA" })
+            {
+                var field = new PropertyXInfo { Description = name };
+                SetterPropertyInfo.SetParam(field, "name", name);
+                SetterPropertyInfo.SetParam(field, "type", TypeProperty.typeText);
+                SetterClassInfo.AddPropertyInfo(doc.Class, field);
+            }
+            doc.InitNewDoc();
+            return doc;
+        }
+
+        [Fact]
+        public void SectionsAreChosenAmongTheOrganisationsAndTheFormsFields()
+        {
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IReps>("GetPeriodList", a => Enumerable.Range(1, 12)
+                        .Select(m => new PeriodInfo { PerType = EPeriodType.Month, PerMonth = m, PerName = "M" + m, PerDesc = "M" + m }).ToList())
+                    .Serve<IReps>("GetConsDocs", Docs)
+                    .Serve<IReps>("GetConsRules", a => { Assert.Equal(101, a[0]); a[1] = null; a[2] = Rules(); return null; })
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                {
+                    var form = new ConsolidationForms { Code = 101, CharCode = "F1", Name = "Форма", Sort = new SortableBindingList<ConsolidationSort>() };
+                    var cp = new ConsolidationProperty { Id = Guid.NewGuid(), Name = "Зведена", PerDate = new DateTime(2024, 3, 1), PerType = EPeriodType.Month,
+                        Forms = new List<ConsolidationForms> { form }, Orgs = new List<ConsolidationOrgs>() };
+                    UCConsProp.Run(Globals.MainWindow, cp);
+                    var view = (UCConsProp)window.Tabs.Single();
+                    var host = new Form();
+                    host.Controls.Add(view);
+                    host.Show();
+                    var tabs = (UltraTabControl)Field(view, "utcF");
+                    tabs.SelectedTab = tabs.Tabs["sections"];
+                    var forms = (UltraGrid)Field(view, "ulgFS");
+                    forms.ActiveRow = forms.Rows[0];
+
+                    Assert.Equal(new[] { "EDRPOU", "DEPT", "SHORTNAME", "NAME", "NUMBER", "SUMMA" }, AddSections(view, "DEPT", "NUMBER"));
+                    Assert.Equal(new[] { "DEPT/True", "NUMBER/False" }, form.Sections.Select(x => x.FieldName + "/" + x.OrgField));
+                    Assert.Equal(new[] { "EDRPOU", "SHORTNAME", "NAME", "SUMMA" }, AddSections(view));
+                    host.Close();
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+
+        // The consolidation's documents, none yet: the reports and their organisations' data, as the register's query gives them.
+        private static object Docs(object[] a)
+        {
+            var t = new System.Data.DataTable(a[1].ToString());
+            foreach (string c in new[] { "CODE", "FORMCODE", "IDPARENT", "ORG", "ORGEDRPOU", "ORGNAME", "PERTYPE", "PERDATE", "SENDSTT", "STATUS", "CONSOLED", "IDCLASSIF", "UREAD" })
+                t.Columns.Add(c);
+            return t;
+        }
+
         [Fact]
         public void OrganisationsAreAddedOnceAndSaved()
         {
@@ -98,15 +200,6 @@ namespace Tests.ZvitCorpGUI
             orgs.OrgShortList.AddOrgShortListRow(0, 2, "3", "22222222", "Друга установа", "Друга");
             orgs.AcceptChanges();
             ConsolidationProperty saved = null;
-            // The consolidation's documents, none yet: the reports and their organisations' data, as the register's query gives them.
-            Func<object[], object> docs = a =>
-            {
-                var t = new System.Data.DataTable(a[1].ToString());
-                foreach (string c in new[] { "CODE", "FORMCODE", "IDPARENT", "ORG", "ORGEDRPOU", "ORGNAME", "PERTYPE", "PERDATE", "SENDSTT", "STATUS", "CONSOLED", "IDCLASSIF", "UREAD" })
-                    t.Columns.Add(c);
-                return t;
-            };
-
             IMainWindow mainWindow = Globals.MainWindow;
             Ctx ctx = Globals.Ctx;
             var window = new MainWindow();
@@ -119,7 +212,7 @@ namespace Tests.ZvitCorpGUI
                     .Serve<IOrg>("GetFolderOrgsList", a => orgs.Copy())
                     .Serve<IReps>("GetPeriodList", a => Enumerable.Range(1, 12)
                         .Select(m => new PeriodInfo { PerType = EPeriodType.Month, PerMonth = m, PerName = "M" + m, PerDesc = "M" + m }).ToList())
-                    .Serve<IReps>("GetConsDocs", docs)
+                    .Serve<IReps>("GetConsDocs", Docs)
                     .Serve<IReps>("SaveConsProp", a => { saved = (ConsolidationProperty)a[0]; return null; })
                     .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
                     .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))

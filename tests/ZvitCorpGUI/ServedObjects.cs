@@ -68,7 +68,10 @@ namespace Tests.ZvitCorpGUI
                 Func<object[], object> answer;
                 if (!Methods.TryGetValue(call.MethodName, out answer))
                     return new ReturnMessage(new NotSupportedException(call.MethodName), call);
-                return new ReturnMessage(answer(call.Args), null, 0, call.LogicalCallContext, call);
+                // The answer may set the out parameters in the arguments it is given.
+                object[] args = call.Args;
+                object result = answer(args);
+                return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
             }
         }
     }
