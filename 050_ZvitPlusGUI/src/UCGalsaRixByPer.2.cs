@@ -25,7 +25,7 @@ namespace ZvitPlusGUI
     /// <summary> 
     /// Документи на основі встановленого періоду
     /// </summary>
-    public partial class UCGalsaRixByPer : GalsaRixPlus, ITabUserControl2, ITabUserControl
+    public partial class UCGalsaRixByPer : ZvitPlusGUI.Doc.GalsaRixPlus, ITabUserControl2, ITabUserControl
     {
         #region Component Designer generated code
 

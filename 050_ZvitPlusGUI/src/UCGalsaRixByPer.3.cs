@@ -6,7 +6,7 @@ using ZvitShared;
 
 namespace ZvitPlusGUI
 {
-    public partial class UCGalsaRixByPer : GalsaRixPlus, ITabUserControl2, ITabUserControl
+    public partial class UCGalsaRixByPer : ZvitPlusGUI.Doc.GalsaRixPlus, ITabUserControl2, ITabUserControl
     {
         /// <summary>
         /// Static, so the chosen start date survives across tab instances for the session;

@@ -24,7 +24,7 @@ using ZvitShared.Mechanics;
 
 namespace ZvitPlusGUI
 {
-	public partial class UCGalsaRixByPer5 : GalsaRixPlus5, ITabUserControl2
+	public partial class UCGalsaRixByPer5 : EvreTix.galsarix.GalsaRixPlus5, ITabUserControl2
 	{
 		private void exportPDF_Execute(ToolBase tool)
 		{

@@ -13,13 +13,12 @@ using EvreTix.Doc;
 using EvreTix.UniImport;
 using ZvitInterface;
 using ZvitInterface.Adm;
-using ZvitInterface.Enums;
 using ZvitPlusGUI.Properties;
-using static ZvitClientInterface.Client;
+using ZvitClientInterface.Client;
 
 namespace ZvitPlusGUI
 {
-	public partial class UCGalsaRixByPer5 : GalsaRixPlus5, EvreTix.ITabUserControl2, EvreTix.ITabUserControl, EvreTix.ITabUserControl5, EvreTix.ITabUserClose, ZvitInterface.ISubSysFilter, EvreTix.ITabUserControl4
+	public partial class UCGalsaRixByPer5 : EvreTix.galsarix.GalsaRixPlus5, EvreTix.ITabUserControl2, EvreTix.ITabUserControl, EvreTix.ITabUserControl5, EvreTix.ITabUserClose, ZvitInterface.ISubSysFilter, EvreTix.ITabUserControl4
 	{
 		void EvreTix.ITabUserControl2.UpdateMenu()
 		{

@@ -6,11 +6,8 @@ using System.Collections.Generic;
 
 using EvreTix;
 using ZvitData;
-using EvreTix.Rs;
-using EvreTix.CTbl;
 using ZvitInterface;
 using EvreTix.ArchiveMngr;
-using ZvitShared.Classes;
 using ZvitClientInterface;
 
 using Infragistics.Win;
@@ -18,12 +15,11 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
 using ZvitClientInterface.Client;
-using ZvitShared.Extensions;
 using ZvitShared.Helpers;
 
 namespace ZvitPlusGUI
 {
-    public partial class UCGalsaRixByPer5 : GalsaRixPlus5, ITabUserControl2, ISubSysFilter
+    public partial class UCGalsaRixByPer5 : EvreTix.galsarix.GalsaRixPlus5, ITabUserControl2, ISubSysFilter
     {
         public void BeforeDropDownPopup()
         {

@@ -1,4 +1,3 @@
-using Common.UI.Extensions;
 using DevExpress.XtraEditors;
 using MELVILIA.Config;
 using MELVILIA.Document;
@@ -20,7 +19,7 @@ using EvreTix.RTFDoc;
 
 namespace ZvitPlusGUI
 {
-    public partial class UCGalsaRixByPer5 : GalsaRixPlus5, ITabUserControl2, ITabUserControl, ITabUserControl5, ITabUserClose, ISubSysFilter, ITabUserControl4
+    public partial class UCGalsaRixByPer5 : EvreTix.galsarix.GalsaRixPlus5, ITabUserControl2, ITabUserControl, ITabUserControl5, ITabUserClose, ISubSysFilter, ITabUserControl4
     {
         /// <summary>
         /// Creates a temporary protocol document for the active row, exports it, and deletes it in

@@ -17,7 +17,7 @@ using EvreTix.Doc;
 
 namespace ZvitPlusGUI
 {
-    public partial class UCGalsaRixByPer5 : GalsaRixPlus5, ITabUserControl2, ITabUserControl5, ITabUserClose, ISubSysFilter
+    public partial class UCGalsaRixByPer5 : EvreTix.galsarix.GalsaRixPlus5, ITabUserControl2, ITabUserControl5, ITabUserClose, ISubSysFilter
     {
         /// <summary>
         /// Shared blink state; the draw filter reads On on every paint, so toggling it and

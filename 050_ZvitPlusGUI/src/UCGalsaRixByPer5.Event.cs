@@ -26,7 +26,7 @@ using ZvitPlusGUI.Properties;
 
 namespace ZvitPlusGUI
 {
-    public partial class UCGalsaRixByPer5 : GalsaRixPlus5, ITabUserControl2, ITabUserControl, ITabUserControl5, ITabUserClose, ISubSysFilter, ITabUserControl4
+    public partial class UCGalsaRixByPer5 : EvreTix.galsarix.GalsaRixPlus5, ITabUserControl2, ITabUserControl, ITabUserControl5, ITabUserClose, ISubSysFilter, ITabUserControl4
     {
         #region Tool's Events
 

@@ -11,11 +11,9 @@ using MELVILIA.Document;
 using ZvitData;
 using static ZvitData.RepDS;
 using ZvitShared;
-using ZvitShared.Weblink;
 using ZvitPlusGUI.Properties;
 using ZvitInterface;
 using ZvitInterface.Doc;
-using ZvitInterface.Forms;
 
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -24,9 +22,6 @@ using EvreTix;
 using EvreTix.Org;
 using EvreTix.Org.Wizard;
 using EvreTix.Doc;
-using EvreTix.Dog;
-using EvreTix.NBU2GNAU;
-using EvreTix.VATReturn;
 using Common.UI;
 
 namespace ZvitPlusGUI

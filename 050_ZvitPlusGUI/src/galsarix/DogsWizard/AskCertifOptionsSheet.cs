@@ -131,7 +131,7 @@ namespace ZvitPlusGUI.galsarix.DogsWizard
 			}
 			this.Parent = (Control)(object)parent_form;
 			this.Dock = DockStyle.Fill;
-			parent_form.SetEnableOperation(enable_next: true, enable_prev: true);
+			parent_form.SetEnableOperation(true, true);
 			this.Show();
 		}
 

@@ -104,7 +104,7 @@ namespace ZvitPlusGUI.galsarix.DogsWizard
 			}
 			this.Parent = (Control)(object)parent_form;
 			this.Dock = DockStyle.Fill;
-			parent_form.SetEnableOperation(enable_next: true, enable_prev: true);
+			parent_form.SetEnableOperation(true, true);
 			// Overrides the designer default of "Так" with the answer saved on the form.
 			rbYes.Checked = mainfrm.DPSEnable;
 			this.Show();

@@ -108,6 +108,14 @@ namespace ZvitPlusGUI.galsarix.DogsWizard
             return result;
         }
 
+        /// <summary>
+        /// The wizard from the main window's menu (MAINMENU.XML mnuDogsWizard): the agreements are made for the period the
+        /// form starts with, the current month.
+        /// </summary>
+        public static void Run()
+        {
+            ShowDogWizard(EPeriodType.eptPeriod, new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1));
+        }
         
         internal void SetEnableOperation(bool next_oper, bool prev_oper)
         {
