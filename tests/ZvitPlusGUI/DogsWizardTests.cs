@@ -34,5 +34,25 @@ namespace Tests.ZvitPlusGUI
             }
             finally { Globals.IsCurrFirmJur = jur; }
         }
+
+        [Fact]
+        public void TheThreeAgreementTicksAnnounceTheAgreementAlone()
+        {
+            var codes = new List<long>();
+            using (var form = new FormSheetMain())
+            {
+                var sheet = new AskCertifOptionsSheet();
+                ((ISheetDogsProvider)sheet).CreateSheetSink(codes, null);
+                sheet.Activate(form);
+                foreach (string box in new[] { "chkEd1", "chkEd2", "chkEd3" })
+                    ((UltraCheckEditor)sheet.Controls.Find(box, true).Single()).Checked = true;
+
+                ((ISheetDogs)sheet).NextSheet();
+
+                var info = (Control)form.Controls.OfType<UCInfo>().Single();
+                Assert.Equal("По закінченню роботи майстра буде створено Договір „Про визнання електронних документів”",
+                    info.Controls.Find("ultraLabel1", true).Single().Text);
+            }
+        }
     }
 }

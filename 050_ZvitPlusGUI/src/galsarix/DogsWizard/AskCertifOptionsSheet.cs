@@ -80,15 +80,16 @@ namespace ZvitPlusGUI.galsarix.DogsWizard
 			}
 			ISheetDogs iSheetDogs = null;
 			string Msg = string.Empty;
-			if (chkEd1.Checked && chkEd2.Checked && chkEd3.Checked && chkEd4.Checked && chkEd5.Checked)
+			// The message names the documents the ticks above added: both, the notice only, or the agreement only.
+			if ((chkEd1.Checked || chkEd2.Checked || chkEd3.Checked) && (chkEd4.Checked || chkEd5.Checked))
 			{
 				Msg = "По закінченню роботи майстра буде створено Договір „Про визнання електронних документів” та ”Повідомлення про реєстрацію електронного підпису ”";
 			}
-			else if (chkEd1.Checked && chkEd2.Checked && chkEd3.Checked || chkEd4.Checked || chkEd5.Checked)
+			else if (chkEd4.Checked || chkEd5.Checked)
 			{
 				Msg = "По закінченню роботи майстра буде створено ”Повідомлення про реєстрацію електронного підпису” ";
 			}
-			else if (chkEd4.Checked && chkEd5.Checked || chkEd1.Checked || chkEd2.Checked || chkEd3.Checked)
+			else if (chkEd1.Checked || chkEd2.Checked || chkEd3.Checked)
 			{
 				Msg = "По закінченню роботи майстра буде створено Договір „Про визнання електронних документів”";
 			}
