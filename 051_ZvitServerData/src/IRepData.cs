@@ -85,6 +85,11 @@ namespace ZvitServerData
         DataTable GetAblincksCardTable(long CardCode, bool AddCons);
         DataTable GetAblincksCardTableWithoutMoveType(long CardCode);
         long SaveConsProp(ConsolidationProperty cp, long IDOrg, long UserId);
+        DataTable GetConsRst(int perType, DateTime perDate);
+        DataTable GetConsTmpl();
+        ConsolidationProperty GetConsProp(long code);
+        DataTable GetConsDocs(long code, string cpid, bool reports);
+        void DelConsProp(long code);
         RepDS.CARDTABLESDataTable GetRtfCardTables();
         List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent);
         void UpdateSOFTWAREAndFlagInCard(long cardcode, bool FillSoftware, string softStr);

@@ -2839,9 +2839,149 @@ order by o.code";
 		#region IBudgetRepData Members
 
 
+       /// <summary>
+       /// Stores a consolidation's setup under its Guid (a setup without one is given a new Guid): the columns its
+       /// register lists, and the whole setup serialized; a setup stored before keeps its code and creation date. The
+       /// setup's code.
+       /// </summary>
        public long SaveConsProp(ConsolidationProperty cp, long IDOrg, long UserId)
        {
-          return 0;
+          if (cp.Id == Guid.Empty)
+             cp.Id = Guid.NewGuid();
+          byte[] data;
+          using (MemoryStream ms = new MemoryStream())
+          {
+             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, cp);
+             data = ms.ToArray();
+          }
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlCommand command = connection.CreateCommand())
+             {
+                command.CommandText = @"INSERT INTO CONSPROP (CPID, IDORG, IDUSER, NAME, GROUPNAME, TMPL, PERTYPE, PERDATE, CRTDATE, LASTCONSDATE, DATA)
+                                    VALUES (:CPID, :IDORG, :IDUSER, :NAME, :GROUPNAME, :TMPL, :PERTYPE, :PERDATE, :CRTDATE, :LASTCONSDATE, :DATA)
+                                    ON CONFLICT (CPID) DO UPDATE SET IDORG = EXCLUDED.IDORG, IDUSER = EXCLUDED.IDUSER, NAME = EXCLUDED.NAME,
+                                      GROUPNAME = EXCLUDED.GROUPNAME, TMPL = EXCLUDED.TMPL, PERTYPE = EXCLUDED.PERTYPE, PERDATE = EXCLUDED.PERDATE,
+                                      LASTCONSDATE = EXCLUDED.LASTCONSDATE, DATA = EXCLUDED.DATA
+                                    RETURNING CODE";
+                command.Parameters.AddWithValue("CPID", cp.Id.ToString());
+                command.Parameters.AddWithValue("IDORG", IDOrg);
+                command.Parameters.AddWithValue("IDUSER", UserId);
+                command.Parameters.AddWithValue("NAME", (object)cp.Name ?? DBNull.Value);
+                command.Parameters.AddWithValue("GROUPNAME", (object)cp.GroupName ?? DBNull.Value);
+                command.Parameters.AddWithValue("TMPL", cp.Tmpl ? 1 : 0);
+                command.Parameters.Add("PERTYPE", NpgsqlDbType.Integer).Value = cp.PerType.HasValue ? (object)(int)cp.PerType.Value : DBNull.Value;
+                command.Parameters.Add("PERDATE", NpgsqlDbType.Timestamp).Value = (object)cp.PerDate ?? DBNull.Value;
+                command.Parameters.Add("CRTDATE", NpgsqlDbType.Timestamp).Value = DateTime.Now;
+                // a setup never run has no date of its last run
+                command.Parameters.Add("LASTCONSDATE", NpgsqlDbType.Timestamp).Value = cp.ConsDate == default(DateTime) ? (object)DBNull.Value : cp.ConsDate;
+                command.Parameters.AddWithValue("DATA", data);
+                return Convert.ToInt64(command.ExecuteScalar());
+             }
+          }
+       }
+
+       /// <summary>
+       /// The consolidation register of a period: the templates, and the setups made for that period (CODE, CPID, TMPL,
+       /// GROUPNAME, NAME, CRTDATE, LASTCONSDATE), by group and name.
+       /// </summary>
+       public DataTable GetConsRst(int perType, DateTime perDate)
+       {
+          DataTable dt = new DataTable("CONSPROP");
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlCommand command = connection.CreateCommand())
+             {
+                command.CommandText = @"SELECT CODE, CPID, TMPL, GROUPNAME, NAME, CRTDATE, LASTCONSDATE
+                                    FROM CONSPROP
+                                    WHERE TMPL = 1 OR (PERTYPE = :PERTYPE AND PERDATE = :PERDATE)
+                                    ORDER BY GROUPNAME, NAME";
+                command.Parameters.AddWithValue("PERTYPE", perType);
+                command.Parameters.Add("PERDATE", NpgsqlDbType.Timestamp).Value = perDate;
+                using (NpgsqlDataReader reader = command.ExecuteReader(CommandBehavior.Default))
+                   dt.Load(reader);
+             }
+          }
+          return dt;
+       }
+
+       /// <summary>The stored templates of consolidation (CODE, NAME, GROUPNAME), by group and name.</summary>
+       public DataTable GetConsTmpl()
+       {
+          DataTable dt = new DataTable("CONSPROP");
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlCommand command = connection.CreateCommand())
+             {
+                command.CommandText = @"SELECT CODE, NAME, GROUPNAME FROM CONSPROP WHERE TMPL = 1 ORDER BY GROUPNAME, NAME";
+                using (NpgsqlDataReader reader = command.ExecuteReader(CommandBehavior.Default))
+                   dt.Load(reader);
+             }
+          }
+          return dt;
+       }
+
+       /// <summary>The stored setup of the code; null where there is none.</summary>
+       public ConsolidationProperty GetConsProp(long code)
+       {
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlCommand command = connection.CreateCommand())
+             {
+                command.CommandText = @"SELECT DATA FROM CONSPROP WHERE CODE = :CODE";
+                command.Parameters.AddWithValue("CODE", code);
+                byte[] data = command.ExecuteScalar() as byte[];
+                if (data == null)
+                   return null;
+                using (MemoryStream ms = new MemoryStream(data))
+                   return (ConsolidationProperty)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(ms);
+             }
+          }
+       }
+
+       /// <summary>
+       /// The documents a setup's runs made (the setup named by its code, or by its Guid cpid), or with reports the
+       /// documents under them (IDPARENT their CODE): the card, its form, period, organisation and states. No table of
+       /// the schemas holds a card's unread mark or classifier, so UREAD and IDCLASSIF are empty.
+       /// </summary>
+       public DataTable GetConsDocs(long code, string cpid, bool reports)
+       {
+          DataTable dt = new DataTable("CONSDOCS");
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlCommand command = connection.CreateCommand())
+             {
+                command.CommandText = @"SELECT C.CODE, C.IDPARENT, C.FORM AS FORMCODE, F.CHARCODE, F.NAME, C.MODDATE AS IMPDATE,
+                                      C.PERTYPE, C.PERDATE, C.IDORG AS ORG, O.EDRPOU AS ORGEDRPOU, O.SHORTNAME AS ORGNAME,
+                                      C.SENDSTT, C.STATUS, C.CONSOLED, CAST(NULL AS integer) AS UREAD, CAST(NULL AS integer) AS IDCLASSIF
+                                    FROM CONSPROP P
+                                    INNER JOIN CONSPROPDOC D ON D.IDPROP = P.CODE
+                                    INNER JOIN CARD C ON " + (reports ? "C.IDPARENT" : "C.CODE") + @" = D.CARDCODE
+                                    LEFT JOIN FORM F ON F.CODE = C.FORM
+                                    LEFT JOIN ORG O ON O.CODE = C.IDORG
+                                    WHERE (P.CODE = :CODE OR P.CPID = :CPID)
+                                    ORDER BY F.CHARCODE, O.EDRPOU";
+                command.Parameters.AddWithValue("CODE", code);
+                command.Parameters.Add("CPID", NpgsqlDbType.Varchar).Value = (object)cpid ?? DBNull.Value;
+                using (NpgsqlDataReader reader = command.ExecuteReader(CommandBehavior.Default))
+                   dt.Load(reader);
+             }
+          }
+          return dt;
+       }
+
+       /// <summary>Deletes the setup of the code with its documents' links.</summary>
+       public void DelConsProp(long code)
+       {
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlCommand command = connection.CreateCommand())
+             {
+                command.CommandText = @"DELETE FROM CONSPROP WHERE CODE = :CODE";
+                command.Parameters.AddWithValue("CODE", code);
+                command.ExecuteNonQuery();
+             }
+          }
        }
 
        public RepDS.CARDTABLESDataTable GetRtfCardTables()

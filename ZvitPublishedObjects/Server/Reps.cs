@@ -407,7 +407,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void DelConsProp(long idProp, object userID)
 		{
-			throw new NotImplementedException();
+			Data.DelConsProp(idProp);
 		}
 
 		public void DelXBRL(long iDParent)
@@ -786,14 +786,23 @@ namespace ZvitPublishedObjects.Server
 			return ToLong(Read("SELECT MAX(CODE) FROM CARD WHERE EXDOCID = @code", exDocID));
 		}
 
+		/// <summary>
+		/// The documents of a consolidation setup, named by its code (the register) or by its Guid's text (the properties'
+		/// view): the consolidated documents (Consolidation, Report, IsPacket), or the reports under them (Reports,
+		/// OrgInfo).
+		/// </summary>
 		public System.Data.DataTable GetConsDocs(object idProp, ZvitInterface.PacketFormType isPacket = default)
 		{
-			throw new NotImplementedException();
+			bool reports = isPacket == PacketFormType.Reports || isPacket == PacketFormType.OrgInfo;
+			Guid cpid;
+			if (idProp is string && Guid.TryParse((string)idProp, out cpid))
+				return Data.GetConsDocs(0, cpid.ToString(), reports);
+			return Data.GetConsDocs(Convert.ToInt64(idProp), null, reports);
 		}
 
 		public ZvitInterface.ConsolidationProperty GetConsProp(long idProp)
 		{
-			throw new NotImplementedException();
+			return Data.GetConsProp(idProp);
 		}
 
 		public void GetConsPropByCardCode(long fCardCode, out long iD, out string name)
@@ -803,7 +812,7 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Data.DataTable GetConsRst(int p1, System.DateTime perDate)
 		{
-			throw new NotImplementedException();
+			return Data.GetConsRst(p1, perDate);
 		}
 
 		public void GetConsRules(int codeFI, out System.Data.DataTable tab_rule, out MELVILIA.Document.VisualDocument tab_rule_ocr)
@@ -813,7 +822,7 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Data.DataTable GetConsTmpl()
 		{
-			throw new NotImplementedException();
+			return Data.GetConsTmpl();
 		}
 
 		public ZvitInterface.DocFlow.DFXchgCode? GetCurXChgCode(long docCardCode, object firmCode)

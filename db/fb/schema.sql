@@ -145,6 +145,31 @@ CREATE TABLE CARD (
   DELETED INTEGER
 );
 
+/* Consolidation setups (IReps.SaveConsProp, the register's GetConsRst, GetConsProp): CPID the setup's Guid, the
+   organisation and user that saved it, its name and group, whether it is a template (TMPL 1), the period it is for,
+   when it was made and last run, and the whole setup serialized in DATA. CONSPROPDOC: the documents a setup's runs
+   made. */
+CREATE SEQUENCE GEN_CONSPROP_ID;
+CREATE TABLE CONSPROP (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  CPID VARCHAR(36) NOT NULL UNIQUE,
+  IDORG BIGINT,
+  IDUSER BIGINT,
+  NAME VARCHAR(500),
+  GROUPNAME VARCHAR(250),
+  TMPL INTEGER,
+  PERTYPE INTEGER,
+  PERDATE TIMESTAMP,
+  CRTDATE TIMESTAMP,
+  LASTCONSDATE TIMESTAMP,
+  DATA BLOB SUB_TYPE BINARY
+);
+
+CREATE TABLE CONSPROPDOC (
+  IDPROP BIGINT NOT NULL REFERENCES CONSPROP (CODE) ON DELETE CASCADE,
+  CARDCODE BIGINT NOT NULL
+);
+
 /* Corporate settings: CODE (CorpParamKind) beside its text value. */
 CREATE TABLE CORPPARAMS (
   CODE INTEGER NOT NULL PRIMARY KEY,

@@ -468,6 +468,31 @@ CREATE TABLE CARDJOURNALOPER (
   RCVTYPE integer
 );
 
+-- Consolidation setups (IReps.SaveConsProp, the register's GetConsRst, GetConsProp): CPID the setup's Guid, the
+-- organisation and user that saved it, its name and group, whether it is a template (TMPL 1), the period it is for,
+-- when it was made and last run, and the whole setup (its forms with their sections, filters and sort, its
+-- organisations, source periods, script) serialized in DATA. CONSPROPDOC: the documents a setup's runs made.
+CREATE SEQUENCE GEN_CONSPROP_ID;
+CREATE TABLE CONSPROP (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_CONSPROP_ID'),
+  CPID varchar(36) NOT NULL UNIQUE,
+  IDORG bigint,
+  IDUSER bigint,
+  NAME varchar,
+  GROUPNAME varchar,
+  TMPL integer,
+  PERTYPE integer,
+  PERDATE timestamp,
+  CRTDATE timestamp,
+  LASTCONSDATE timestamp,
+  DATA bytea
+);
+
+CREATE TABLE CONSPROPDOC (
+  IDPROP bigint NOT NULL REFERENCES CONSPROP (CODE) ON DELETE CASCADE,
+  CARDCODE bigint NOT NULL
+);
+
 -- Corporate settings: CODE (CorpParamKind) beside its text value.
 CREATE TABLE CORPPARAMS (
   CODE integer PRIMARY KEY,
