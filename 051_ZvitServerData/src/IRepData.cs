@@ -90,6 +90,8 @@ namespace ZvitServerData
         ConsolidationProperty GetConsProp(long code);
         DataTable GetConsDocs(long code, string cpid, bool reports);
         void DelConsProp(long code);
+        DataTable GetConsRules(int formCode);
+        void SetConsRules(int formCode, DataTable rules);
         RepDS.CARDTABLESDataTable GetRtfCardTables();
         List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent);
         void UpdateSOFTWAREAndFlagInCard(long cardcode, bool FillSoftware, string softStr);

@@ -2970,6 +2970,64 @@ order by o.code";
           return dt;
        }
 
+       /// <summary>
+       /// The consolidation rules of a form's fields: the field (NAME, in the table TABNUM, 0 the MAIN table), whether it
+       /// is consolidated (USED), by which function (FUNC, BlankConsFuncKind) and its place in the default sort (SORT).
+       /// </summary>
+       public DataTable GetConsRules(int formCode)
+       {
+          DataTable dt = new DataTable("CONSRULES");
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlCommand command = connection.CreateCommand())
+             {
+                command.CommandText = @"SELECT NAME, TABNUM, USED, FUNC, SORT FROM CONSRULES WHERE FORMCODE = :FORMCODE ORDER BY TABNUM, NAME";
+                command.Parameters.AddWithValue("FORMCODE", formCode);
+                using (NpgsqlDataReader reader = command.ExecuteReader(CommandBehavior.Default))
+                   dt.Load(reader);
+             }
+          }
+          return dt;
+       }
+
+       /// <summary>Stores a form's consolidation rules in place of those it had (the rows not deleted; a table without
+       /// SORT stores none).</summary>
+       public void SetConsRules(int formCode, DataTable rules)
+       {
+          using (NpgsqlConnection connection = DBConnect.NewConnect())
+          {
+             using (NpgsqlTransaction transaction = connection.BeginTransaction())
+             {
+                using (NpgsqlCommand command = connection.CreateCommand())
+                {
+                   command.Transaction = transaction;
+                   command.CommandText = @"DELETE FROM CONSRULES WHERE FORMCODE = :FORMCODE";
+                   command.Parameters.AddWithValue("FORMCODE", formCode);
+                   command.ExecuteNonQuery();
+                }
+                bool hasSort = rules.Columns.Contains("SORT");
+                foreach (DataRow row in rules.Rows)
+                {
+                   if (row.RowState == DataRowState.Deleted)
+                      continue;
+                   using (NpgsqlCommand command = connection.CreateCommand())
+                   {
+                      command.Transaction = transaction;
+                      command.CommandText = @"INSERT INTO CONSRULES (FORMCODE, NAME, TABNUM, USED, FUNC, SORT) VALUES (:FORMCODE, :NAME, :TABNUM, :USED, :FUNC, :SORT)";
+                      command.Parameters.AddWithValue("FORMCODE", formCode);
+                      command.Parameters.Add("NAME", NpgsqlDbType.Varchar).Value = row["NAME"];
+                      command.Parameters.Add("TABNUM", NpgsqlDbType.Smallint).Value = row["TABNUM"] == DBNull.Value ? (object)DBNull.Value : Convert.ToInt16(row["TABNUM"]);
+                      command.Parameters.Add("USED", NpgsqlDbType.Smallint).Value = row["USED"] == DBNull.Value ? (object)DBNull.Value : Convert.ToInt16(row["USED"]);
+                      command.Parameters.Add("FUNC", NpgsqlDbType.Smallint).Value = row["FUNC"] == DBNull.Value ? (object)DBNull.Value : Convert.ToInt16(row["FUNC"]);
+                      command.Parameters.Add("SORT", NpgsqlDbType.Smallint).Value = !hasSort || row["SORT"] == DBNull.Value ? (object)DBNull.Value : Convert.ToInt16(row["SORT"]);
+                      command.ExecuteNonQuery();
+                   }
+                }
+                transaction.Commit();
+             }
+          }
+       }
+
        /// <summary>Deletes the setup of the code with its documents' links.</summary>
        public void DelConsProp(long code)
        {

@@ -815,9 +815,12 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetConsRst(p1, perDate);
 		}
 
+		/// <summary>The consolidation rules of the form's fields (CONSRULES), and the form's blank, whose fields they name.</summary>
 		public void GetConsRules(int codeFI, out System.Data.DataTable tab_rule, out MELVILIA.Document.VisualDocument tab_rule_ocr)
 		{
-			throw new NotImplementedException();
+			tab_rule = Data.GetConsRules(codeFI);
+			ZvitInterface.ZTemplateImplData template;
+			OpenTemplate(codeFI, out template, out tab_rule_ocr);
 		}
 
 		public System.Data.DataTable GetConsTmpl()
@@ -1927,7 +1930,7 @@ namespace ZvitPublishedObjects.Server
 
 		public void SetConsRules(int formCode, System.Data.DataTable consRules)
 		{
-			throw new NotImplementedException();
+			Data.SetConsRules(formCode, consRules);
 		}
 
 		public void SetDocFormCode(long fCardCode, long formCode)

@@ -170,6 +170,18 @@ CREATE TABLE CONSPROPDOC (
   CARDCODE BIGINT NOT NULL
 );
 
+/* A form's consolidation rules (IReps.GetConsRules/SetConsRules): a field (NAME) of the form's table TABNUM (0 the MAIN
+   table), whether it is consolidated (USED), by which function (FUNC, BlankConsFuncKind), its place in the default
+   sort (SORT). */
+CREATE TABLE CONSRULES (
+  FORMCODE INTEGER NOT NULL,
+  NAME VARCHAR(250) NOT NULL,
+  TABNUM SMALLINT,
+  USED SMALLINT,
+  FUNC SMALLINT,
+  SORT SMALLINT
+);
+
 /* Corporate settings: CODE (CorpParamKind) beside its text value. */
 CREATE TABLE CORPPARAMS (
   CODE INTEGER NOT NULL PRIMARY KEY,

@@ -493,6 +493,18 @@ CREATE TABLE CONSPROPDOC (
   CARDCODE bigint NOT NULL
 );
 
+-- A form's consolidation rules (IReps.GetConsRules/SetConsRules): a field (NAME) of the form's table TABNUM (0 the MAIN
+-- table), whether it is consolidated (USED), by which function (FUNC, BlankConsFuncKind), its place in the default
+-- sort (SORT).
+CREATE TABLE CONSRULES (
+  FORMCODE integer NOT NULL,
+  NAME varchar NOT NULL,
+  TABNUM smallint,
+  USED smallint,
+  FUNC smallint,
+  SORT smallint
+);
+
 -- Corporate settings: CODE (CorpParamKind) beside its text value.
 CREATE TABLE CORPPARAMS (
   CODE integer PRIMARY KEY,

@@ -61,5 +61,29 @@ namespace Tests.ZvitServerData
             reps.DelConsProp(Convert.ToInt64(row["CODE"]), 1L);
             Assert.Null(reps.GetConsProp(Convert.ToInt64(row["CODE"])));
         }
+
+        [Fact]
+        public void FormsRulesAreStoredInPlaceOfTheFormerEvenWithoutASortColumn()
+        {
+            const int form = 900000043;
+            var data = DataFactory.GetZInterface<IRepData>();
+            var rules = new DataTable("CONSRULES");
+            rules.Columns.Add("NAME", typeof(string));
+            rules.Columns.Add("TABNUM", typeof(short));
+            rules.Columns.Add("USED", typeof(short));
+            rules.Columns.Add("FUNC", typeof(short));
+            rules.Rows.Add("R010", (short)0, (short)1, (short)2);
+            rules.Rows.Add("R020", (short)1, (short)0, (short)0);
+            data.SetConsRules(form, rules);
+            rules.Rows[1].Delete();
+            data.SetConsRules(form, rules);
+
+            DataRow row = data.GetConsRules(form).Rows.Cast<DataRow>().Single();
+            Assert.Equal("R010", row["NAME"]);
+            Assert.Equal((short)2, row["FUNC"]);
+            Assert.Equal(DBNull.Value, row["SORT"]);
+            data.SetConsRules(form, rules.Clone());
+            Assert.Empty(data.GetConsRules(form).Rows);
+        }
     }
 }
