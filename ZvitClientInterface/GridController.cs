@@ -428,6 +428,18 @@ namespace ZvitClientInterface
             finally { CanEnableMainWindowButtons = canEnable; }
         }
 
+        /// <summary>
+        /// Turns the filter row on as FilterOn(isTabControlPage); with clearConditions the conditions the grid holds
+        /// are dropped first (the registers pass false and put back the filter they kept).
+        /// </summary>
+        public void FilterOn(bool isTabControlPage, bool clearConditions)
+        {
+            if (clearConditions)
+                foreach (UltraGridBand band in _Grid.DisplayLayout.Bands)
+                    band.ColumnFilters.ClearAllFilters();
+            FilterOn(isTabControlPage);
+        }
+
         /// <summary>Turns the filter row off, the main window's buttons following it as for FilterOn.</summary>
         public void FilterOff(bool isTabControlPage)
         {

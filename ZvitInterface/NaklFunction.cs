@@ -694,5 +694,32 @@ namespace ZvitInterface
 		public static int GetNewExciseFormCodes(int formCode) { return formCode; }
 		public static string GetNewExciseCharCodes(string charCode) { return charCode; }
 
+		/// <summary>
+		/// A state before the sending: the document is new, waits for one of its signers or is signed and not sent yet
+		/// (the register sends only the rows in such a state).
+		/// </summary>
+		public static bool IsPreceedingSendStatus(DocSendStt sendStt)
+		{
+			switch (sendStt)
+			{
+				case DocSendStt.None:
+				case DocSendStt.Undefined:
+				case DocSendStt.NotSend:
+				case DocSendStt.NewOut:
+				case DocSendStt.UNPREPARED:
+				case DocSendStt.FORSIGN:
+				case DocSendStt.WaitToSign:
+				case DocSendStt.SendIsNotSigned:
+				case DocSendStt.ForManagerSign:
+				case DocSendStt.ForBuhSign:
+				case DocSendStt.NadForDirSign:
+				case DocSendStt.PosForStampSign:
+				case DocSendStt.Signed:
+					return true;
+				default:
+					return false;
+			}
+		}
+
 	}
 }

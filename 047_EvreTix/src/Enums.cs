@@ -30,13 +30,15 @@ namespace EvreTix
     }
 
     /// <summary>
-    /// None is -1, so No is 0, Yes 1 and Ddefault 2; an unset field reads as No, not None.
+    /// None is -1, so No is 0, Yes 1 and Ddefault 2; an unset field reads as No, not None. Add (3): the view's own popup
+    /// tools are added to the default ones.
     /// </summary>
     public enum PopupEnabledResult
     {
         None = -1,
         No,
         Yes,
-        Ddefault
+        Ddefault,
+        Add
     }
 }

@@ -1,10 +1,38 @@
 using System;
+using System.Collections.Generic;
 
 namespace ZvitInterface.RTFDoc
 {
 	[Serializable]
 	public class RDUtils
 	{
+		private static Dictionary<long, SDocItem> _DocTypeNames;
+
+		/// <summary>
+		/// The document kinds of the book HBSDOC (IRTFTmpl.GetHBSDOCSpr) by their codes, read from the server once.
+		/// </summary>
+		public static Dictionary<long, SDocItem> DocTypeNames
+		{
+			get
+			{
+				if (_DocTypeNames == null)
+				{
+					Dictionary<long, SDocItem> names = new Dictionary<long, SDocItem>();
+					foreach (ZvitData.RTFTmplDS.HBSDOCRow row in ObjHelper.GetRTFTmpl.GetHBSDOCSpr())
+					{
+						names[row.CODE] = new SDocItem()
+						{
+							Code = row.CODE,
+							Name = row.IsNAMENull() ? string.Empty : row.NAME,
+							Num = row.IsNUMNull() ? string.Empty : row.NUM
+						};
+					}
+					_DocTypeNames = names;
+				}
+				return _DocTypeNames;
+			}
+		}
+
 		/// <summary>
 		/// The state of a document whose signature is next due from the signer of this kind: for the director's,
 		/// the accountant's or the stamp's signature, or for a signature of anybody else.

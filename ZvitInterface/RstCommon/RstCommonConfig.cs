@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace ZvitInterface.RstCommon
 {
@@ -9,5 +10,55 @@ namespace ZvitInterface.RstCommon
 		public ZvitInterface.RstCommon.FieldDescriptionCollection Fields = new ZvitInterface.RstCommon.FieldDescriptionCollection();
 		public ZvitInterface.RstCommon.GalsaRixTypes RstType;
 		public bool IsDataSet;
+
+		/// <summary>
+		/// The configuration of a register of that type. The document flow registers (DocFlow, dfdocs, SubSys_Doc) show
+		/// the columns of the data set's GALSARIX table; the registers of the other types take their columns from the
+		/// data the server gives (their grids lay out again when the columns change). The registers that bind a data set's
+		/// "query" table (bank incomes, excise equipment and licences, fuel licences' notices, IFRS documents, RRO reports)
+		/// get a data set, the others one table.
+		/// </summary>
+		public static RstCommonConfig GetForType(GalsaRixTypes rstType)
+		{
+			RstCommonConfig cfg = new RstCommonConfig();
+			cfg.RstType = rstType;
+			switch (rstType)
+			{
+				case GalsaRixTypes.DocFlow:
+				case GalsaRixTypes.dfdocs:
+				case GalsaRixTypes.SubSys_Doc:
+					foreach (DataColumn column in new ZvitData.V2.DFDocsDS.GALSARIXDataTable().Columns)
+						cfg.Fields.Add(new FieldDescription() { Name = column.ColumnName, FieldType = column.DataType, Visual = true });
+					break;
+				case GalsaRixTypes.BankInc:
+				case GalsaRixTypes.ExciseEquipRst:
+				case GalsaRixTypes.ExciseLicence:
+				case GalsaRixTypes.ELS_FENOTICE:
+				case GalsaRixTypes.DocList:
+				case GalsaRixTypes.ZRIPAZV:
+					cfg.IsDataSet = true;
+					break;
+			}
+			return cfg;
+		}
+
+		/// <summary>
+		/// An empty source of the register's rows: a table with a column for each field that is not only a summary's
+		/// (GALSARIX), in a data set as its "query" table when the register binds a data set.
+		/// </summary>
+		public object CreateEmptyDataSource()
+		{
+			DataTable table = new DataTable(IsDataSet ? "query" : "GALSARIX");
+			foreach (FieldDescription field in Fields)
+			{
+				if (!field.OnlyInSummaries && !table.Columns.Contains(field.Name))
+					table.Columns.Add(field.Name, field.FieldType ?? typeof(string));
+			}
+			if (!IsDataSet)
+				return table;
+			DataSet ds = new DataSet();
+			ds.Tables.Add(table);
+			return ds;
+		}
 	}
 }

@@ -9,6 +9,14 @@ namespace EvreTix.Properties
 	/// </summary>
 	internal static class Resources
 	{
+		private static System.Resources.ResourceManager _ResourceManager;
+
+		/// <summary>The texts and pictures below by their names (the registers caption their columns from it).</summary>
+		internal static System.Resources.ResourceManager ResourceManager
+		{
+			get { return _ResourceManager ?? (_ResourceManager = new WordedResourceManager()); }
+		}
+
 		internal static Bitmap _90Povorot
 		{
 			get { return Draw("_90Povorot"); }
@@ -792,6 +800,11 @@ namespace EvreTix.Properties
 		internal static string ErrPathIsInvalid
 		{
 			get { return "Err path is invalid: {0}"; }
+		}
+
+		internal static Bitmap ex_mark
+		{
+			get { return Draw("ex_mark"); }
 		}
 
 		internal static Bitmap excel

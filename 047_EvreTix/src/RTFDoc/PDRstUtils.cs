@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -211,6 +212,25 @@ namespace EvreTix.RTFDoc
             return new DocInfo(cardCode, doc.DocNum, doc.DocName, doc.SendStt, null, (int)docType, (int)doc.RtfRoute,
                 null, null, false, doc.CharCode, doc.DocPtnName, false, false, 0, doc.DocDate ?? DateTime.MinValue, null, null,
                 null, null, 0, Client.Globals.CurrentFirm, doc.Edrpou, null, null, doc.FormCode, doc.Dept, null, doc.SideSign);
+        }
+
+        /// <summary>
+        /// The document of a row of a document flow register (the GALSARIX columns: CODE, DOCNUM, DOCNAME, SENDSTT, STATUS,
+        /// SDOCTYPE, ROUTE, SENDPERSON, SENDDPA, INTRASH, CHARCODE, PNAME, SUMPDV, DOCDATE, XCHGCODE, PEDRPOU, PDEPT); a
+        /// column the register lacks reads as empty. A null row gives null.
+        /// </summary>
+        public static DocInfo GetDocInfo(DataRow rw)
+        {
+            if (rw == null)
+                return null;
+            Func<string, object> col = name => rw.Table.Columns.Contains(name) && !rw.IsNull(name) ? rw[name] : null;
+            object xchg = col("XCHGCODE");
+            return new DocInfo(Convert.ToInt64(rw["CODE"]), col("DOCNUM"), col("DOCNAME"), col("SENDSTT"), col("STATUS"),
+                Convert.ToInt32(col("SDOCTYPE") ?? 0), Convert.ToInt32(col("ROUTE") ?? 0), col("SENDPERSON"), col("SENDDPA"),
+                Convert.ToInt32(col("INTRASH") ?? 0) != 0, col("CHARCODE") as string, col("PNAME"), false, false,
+                Convert.ToDouble(col("SUMPDV") ?? 0D), col("DOCDATE") == null ? DateTime.MinValue : Convert.ToDateTime(col("DOCDATE")),
+                null, null, null, xchg == null ? default(DFXchgCode?) : (DFXchgCode)Convert.ToInt32(xchg), 0,
+                Client.Globals.CurrentFirm, col("PEDRPOU") as string, null, null, -1, col("PDEPT"), null, 1);
         }
 
         /// <summary>The open document as the register would list it.</summary>

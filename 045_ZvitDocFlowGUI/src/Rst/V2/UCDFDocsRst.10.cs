@@ -24,14 +24,11 @@ using EvreTix.Doc.DocProps;
 using ZvitInterface;
 using ZvitInterface.RTFDoc;
 using ZvitDocFlowInterface;
-using ZvitDocFlowInterface.Rst;
 using ZvitDocFlowInterface.Rst.V2;
 using ZvitData;
 
 
 
-using Constants = ZvitDocFlowInterface.Constants;
-using MessageBox = Infragistics.Win.Misc.MessageBox;
 
 #pragma warning disable 0219
 // ReSharper disable LocalizableElement

@@ -20,8 +20,6 @@ using EvreTix.Nakl;
 using EvreTix.RTFDoc;
 using ZvitInterface.RTFDoc;
 using ZvitData.V2;
-using OpenExcel = ZvitShared.Excel1;
-using CuteExcel = ZvitShared.Excel;
 using System.Collections.Generic;
 using ZvitData;
 using Infragistics.Win.UltraWinToolbars;

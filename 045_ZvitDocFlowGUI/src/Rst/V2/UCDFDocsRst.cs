@@ -16,6 +16,7 @@ using ZvitClientInterface.Client;
 using ZvitData.V2;
 using ZvitDocFlowGUI.V2.HelperForms;
 using ZvitDocFlowInterface.Rst.V2;
+using EvreTix;
 using EvreTix.Doc.DocProps;
 using EvreTix.Nakl;
 using EvreTix.RTFDoc;

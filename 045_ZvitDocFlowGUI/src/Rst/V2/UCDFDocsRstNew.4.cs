@@ -22,9 +22,7 @@ using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitShared.Mechanics;
-using ItemStatus = Infragistics.Win.Misc.ItemStatus;
 using ZvitShared.Helpers;
-using static EvreTix.Corp.CorpConsts;
 using RTFDoc = ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -17,6 +17,9 @@ namespace ZvitDocFlowGUI.Rst.V2
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinTree;
+    using CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction;
+    using SelectType = Infragistics.Win.UltraWinGrid.SelectType;
+    using ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds;
     using Infragistics.Win.UltraWinTabControl;
     using Common.UI;
     using MELVILIA.Config;

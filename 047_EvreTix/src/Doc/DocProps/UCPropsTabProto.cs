@@ -38,6 +38,51 @@ namespace EvreTix.Doc.DocProps
 
         #endregion
 
+        #region IPropsTabViewer members, as the registers that hold the viewer set them
+
+        public event EventHandler<BuildContentEventArgs> EndContentBuild
+        {
+            add { InterfaceInstance.EndContentBuild += value; }
+            remove { InterfaceInstance.EndContentBuild -= value; }
+        }
+
+        public bool DisableIfHasNoData
+        {
+            get { return InterfaceInstance.DisableIfHasNoData; }
+            set { InterfaceInstance.DisableIfHasNoData = value; }
+        }
+
+        public bool SaveShowingTabSate
+        {
+            get { return InterfaceInstance.SaveShowingTabSate; }
+            set { InterfaceInstance.SaveShowingTabSate = value; }
+        }
+
+        public bool DoNotShowCheckStateProp
+        {
+            get { return InterfaceInstance.DoNotShowCheckStateProp; }
+            set { InterfaceInstance.DoNotShowCheckStateProp = value; }
+        }
+
+        public bool DoNotShowSendTerm
+        {
+            get { return InterfaceInstance.DoNotShowSendTerm; }
+            set { InterfaceInstance.DoNotShowSendTerm = value; }
+        }
+
+        public bool CheckUreadRDCardOp
+        {
+            get { return InterfaceInstance.CheckUreadRDCardOp; }
+            set { InterfaceInstance.CheckUreadRDCardOp = value; }
+        }
+
+        public void LockUpdateJournal(bool doLock)
+        {
+            InterfaceInstance.LockUpdateJournal(doLock);
+        }
+
+        #endregion
+
         #region Overrides
 
         protected override void Dispose(bool disposing)

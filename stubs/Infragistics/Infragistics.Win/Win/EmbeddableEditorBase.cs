@@ -42,6 +42,8 @@ namespace Infragistics.Win
         /// <summary>The element being edited while the editor is in edit mode, none otherwise.</summary>
         public EmbeddableUIElementBase ElementBeingEdited { get { return IsInEditMode ? new EmbeddableUIElementBase(this) : null; } }
         public bool SupportsSelectableText { get { return true; } }
+        /// <summary>Whether the text being edited makes a value: the stand-in's editors take any text, so an editor on a control has one.</summary>
+        public bool IsValid { get { return owner != null; } }
 
         /// <summary>Leaves editing: focus moves on to the next control.</summary>
         public bool ExitEditMode(bool forceExit, bool applyChanges)
