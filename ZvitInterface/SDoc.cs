@@ -183,5 +183,14 @@ namespace ZvitInterface
 		NNUET,
 		// a primary document that cancels another (sending it archives the one it cancels)
 		RTFDocCancelingDoc,
+		ВидІнша,
+		ЗРО,
+		// The kinds of the book HBSDOC as the list editors name them (ВидІнша, "other", and ЗРО, the RRO's Z report, have no
+		// other name).
+		ВидНакладная = Nakl,
+		ВидДод2 = Dodatok2,
+		ВидАкт = Akt,
+		ВидРахунок = Bill,
+		ВидДоручення = Procuratory,
 	}
 }
