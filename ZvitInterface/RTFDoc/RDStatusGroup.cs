@@ -81,6 +81,37 @@ namespace ZvitInterface.RTFDoc
 			return sendStts.Count == 0 ? "1 = 0" : "C.SENDSTT IN (" + string.Join(", ", sendStts) + ")";
 		}
 
+		/// <summary>
+		/// Writes into the register's rows (their SENDSTTNAME column) the caption of each row's state, from the status
+		/// group of the row's organisation (IDORG) or, for a register without it, the first group the server sent;
+		/// rows whose state no group names keep what they hold.
+		/// </summary>
+		public static void FillTable(Dictionary<long, RDStatusGroup> statusNav, System.Data.DataTable table, GalsaRixTypes rstType)
+		{
+			if (statusNav == null || statusNav.Count == 0 || table == null || !table.Columns.Contains("SENDSTTNAME") || !table.Columns.Contains("SENDSTT"))
+				return;
+			RDStatusGroup first = null;
+			foreach (RDStatusGroup group in statusNav.Values)
+			{
+				first = group;
+				break;
+			}
+			bool byOrg = table.Columns.Contains("IDORG");
+			foreach (System.Data.DataRow row in table.Rows)
+			{
+				if (row.IsNull("SENDSTT"))
+					continue;
+				RDStatusGroup group = first;
+				if (byOrg && !row.IsNull("IDORG") && !statusNav.TryGetValue(Convert.ToInt64(row["IDORG"]), out group))
+					group = first;
+				Func<string, int?> num = name => table.Columns.Contains(name) && !row.IsNull(name) ? Convert.ToInt32(row[name]) : (int?)null;
+				Item item = group == null ? null : group.GetEntry(num("ROUTE") ?? 0, num("STATUS"), Convert.ToInt32(row["SENDSTT"]), num("SENDPERSON"),
+					num("SENDDPA"), num("XCHGCODE"), num("KVTSTT"), num("SDOCTYPE") ?? 0, null, rstType);
+				if (item != null)
+					row["SENDSTTNAME"] = item.Caption;
+			}
+		}
+
 		public Item GetEntry(DocSendStt sendStt)
 		{
 			Item item;

@@ -65,6 +65,11 @@ namespace EvreTix.Doc
                     filter = Properties.Resources.ImpZDIFileFilter;
                     fltr = "*.zdi;";
                     break;
+                case ImportKind.WayBill:
+                    // the waybills come as XML documents
+                    filter = Properties.Resources.ImpXmlFileFilter;
+                    fltr = "*.xml;*.pfz";
+                    break;
             }
             // With byScriptTELDANEX false, only the dialog branch runs and the directory scan below is
             // never reached.

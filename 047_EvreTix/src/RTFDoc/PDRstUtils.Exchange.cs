@@ -114,22 +114,26 @@ namespace EvreTix.RTFDoc
 
         /// <summary>
         /// Passes each document to the 1C accounting program the client runs in (the main window's Interop1C); with
-        /// no 1C linked the user is told so.
+        /// no 1C linked the user is told so. True when at least one document went.
         /// </summary>
-        public static void send_to_1C_Execute(DocInfoList docInfoList)
+        public static bool send_to_1C_Execute(DocInfoList docInfoList)
         {
             var interop = Client.Globals.MainWindow.Interop1C;
             if (interop == null || !interop.Available)
             {
                 MsgBox.Show(ZvitInterface.Doc.DocEdit.CannotExportDocTo1C, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
             var failed = new StringBuilder();
+            int sent = 0;
             foreach (DocInfo info in docInfoList)
                 if (!interop.ExportDocument(info.CardCode, (SDoc)info.SDocType))
                     failed.AppendLine(string.IsNullOrEmpty(info.DocName) ? info.CardCode.ToString() : info.DocName + " " + info.DocNum);
+                else
+                    sent++;
             if (failed.Length > 0)
                 MsgBox.Show(ZvitInterface.Doc.DocEdit.CannotExportDocTo1C + Environment.NewLine + failed, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return sent > 0;
         }
 
         /// <summary>The register's refresh of the documents' system fields: nothing, as the newer register's own handler (UCPDRst2).</summary>

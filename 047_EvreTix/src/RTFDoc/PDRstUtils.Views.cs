@@ -58,16 +58,16 @@ namespace EvreTix.RTFDoc
 
         /// <summary>
         /// "Add": the user picks a template of the register's part (of the group when given) and may create in the
-        /// register; the new document made from it opens in its view.
+        /// register; the new document made from it opens in its view. Its card code, 0 when none was made.
         /// </summary>
-        public static void add_Execute(RTFDocPart rtfPart, SubSystemSettingsCollection accessSettings, int? idGrp = null,
+        public static long add_Execute(RTFDocPart rtfPart, SubSystemSettingsCollection accessSettings, int? idGrp = null,
             SubSystems subSystem = SubSystems.RTFDocs)
         {
             if (!IsUserAccessible(SettingsType.PrimaryDocsCreate, accessSettings, true))
-                return;
+                return 0;
             FormRtfDocTemplate form = FormRtfDocTemplate.GetRtfDocTmplForm(new List<RTFDocPart> { rtfPart }, idGrp, subSystem);
             if (form == null)
-                return;
+                return 0;
             RTFDocCrtParam param = new RTFDocCrtParam
             {
                 IsUserTmpl = form.IsUser,
@@ -83,18 +83,20 @@ namespace EvreTix.RTFDoc
             long cardCode = ObjHelper.GetRTFs.CreateRTFDocument(param, true);
             if (cardCode > 0)
                 OpenDocView(cardCode, false, true, form.CharCodeRtfDocTmpl, Client.Globals.CurrentFirmResolved, false, true, subSystem);
+            return cardCode;
         }
 
         /// <summary>
         /// Adds a waybill of the form group (J12041/F12041, J12042/F12042: of an organisation or a person): the
-        /// group's form of the current month, made for the current firm, opens in the form editor.
+        /// group's form of the current month, made for the current firm, opens in the form editor. Its card code, 0
+        /// when none was made.
         /// </summary>
-        public static void AddWayBillDoc(string grpCode)
+        public static long AddWayBillDoc(string grpCode)
         {
             DateTime perDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             long formCode = ObjHelper.GetReps.GetFormCodeByGrpCode(grpCode, false, false, perDate);
             if (formCode <= 0)
-                return;
+                return 0;
             long cardCode = ObjHelper.GetReps.CreateDocument(new DocCrtParam
             {
                 FormCode = formCode,
@@ -106,6 +108,7 @@ namespace EvreTix.RTFDoc
             });
             if (cardCode > 0)
                 OpenDocView(cardCode, true, true, Client.Globals.CurrentFirmResolved, false, true, SubSystems.NaklWayBill);
+            return cardCode;
         }
 
         /// <summary>
