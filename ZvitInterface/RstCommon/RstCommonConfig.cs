@@ -12,11 +12,11 @@ namespace ZvitInterface.RstCommon
 		public bool IsDataSet;
 
 		/// <summary>
-		/// The configuration of a register of that type. The document flow registers (DocFlow, dfdocs, SubSys_Doc) show
-		/// the columns of the data set's GALSARIX table; the registers of the other types take their columns from the
-		/// data the server gives (their grids lay out again when the columns change). The registers that bind a data set's
-		/// "query" table (bank incomes, excise equipment and licences, fuel licences' notices, IFRS documents, RRO reports)
-		/// get a data set, the others one table.
+		/// The configuration of a register of that type. The registers that bind a data set's "query" table (bank
+		/// incomes, excise equipment and licences, fuel licences' notices, IFRS documents, RRO reports) get a data set
+		/// and take their columns from the data the server gives (their grids lay out again when the columns change);
+		/// the others (the document flow, waybill, SEV OVV registers...) bind the one table GALSARIX and show the
+		/// columns of the data set's GALSARIX table.
 		/// </summary>
 		public static RstCommonConfig GetForType(GalsaRixTypes rstType)
 		{
@@ -24,12 +24,6 @@ namespace ZvitInterface.RstCommon
 			cfg.RstType = rstType;
 			switch (rstType)
 			{
-				case GalsaRixTypes.DocFlow:
-				case GalsaRixTypes.dfdocs:
-				case GalsaRixTypes.SubSys_Doc:
-					foreach (DataColumn column in new ZvitData.V2.DFDocsDS.GALSARIXDataTable().Columns)
-						cfg.Fields.Add(new FieldDescription() { Name = column.ColumnName, FieldType = column.DataType, Visual = true });
-					break;
 				case GalsaRixTypes.BankInc:
 				case GalsaRixTypes.ExciseEquipRst:
 				case GalsaRixTypes.ExciseLicence:
@@ -37,6 +31,10 @@ namespace ZvitInterface.RstCommon
 				case GalsaRixTypes.DocList:
 				case GalsaRixTypes.ZRIPAZV:
 					cfg.IsDataSet = true;
+					break;
+				default:
+					foreach (DataColumn column in new ZvitData.V2.DFDocsDS.GALSARIXDataTable().Columns)
+						cfg.Fields.Add(new FieldDescription() { Name = column.ColumnName, FieldType = column.DataType, Visual = true });
 					break;
 			}
 			return cfg;

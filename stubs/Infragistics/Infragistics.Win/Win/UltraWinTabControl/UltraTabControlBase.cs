@@ -79,12 +79,26 @@ namespace Infragistics.Win.UltraWinTabControl
             get { return sharedControlsPage; }
             set
             {
+                // the controls already shared (a designer fills SharedControls before it names the page) move over
+                UltraTabSharedControlsPage previous = sharedControlsPage;
                 sharedControlsPage = value;
+                if (previous != null && value != null && previous != value)
+                    while (previous.Controls.Count > 0)
+                        value.Controls.Add(previous.Controls[0]);
                 if (value != null) { value.Dock = DockStyle.Fill; ShowPage(); }
             }
         }
 
-        public Control.ControlCollection SharedControls { get { return sharedControlsPage == null ? null : sharedControlsPage.Controls; } }
+        /// <summary>The controls every tab shows: those of the shared page, made when none is named yet.</summary>
+        public Control.ControlCollection SharedControls
+        {
+            get
+            {
+                if (sharedControlsPage == null)
+                    SharedControlsPage = new UltraTabSharedControlsPage();
+                return sharedControlsPage.Controls;
+            }
+        }
 
         public UltraTab SelectedTab
         {
