@@ -22,7 +22,7 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The waybill register (a V2 register over UCRstBase): the main window's item opens it once the licence allows its
-    /// module, and it lists the waybills the server gives for the register's type.
+    /// module, and it lists the waybills the server gives for the register's type, each with the name of its state.
     /// </summary>
     public class WayBillRstTests
     {
@@ -66,6 +66,11 @@ namespace Tests.ZvitDocFlowGUI
                         row.INTRASH = 0;
                         row.READONLYTMPL = 0;
                         ds.GALSARIX.AddGALSARIXRow(row);
+                        // the organisation's state names come with the rows
+                        prms.StatusNav = new Dictionary<long, RDStatusGroup>
+                        {
+                            { 11, new RDStatusGroup(11, new Dictionary<int, RDStatusDescr> { { (int)DocSendStt.NotSend, new RDStatusDescr { Name = "Не відправлено" } } }) }
+                        };
                         return (new LightweightSerializableDS<DataSet>(ds), prms);
                     });
 
@@ -78,6 +83,7 @@ namespace Tests.ZvitDocFlowGUI
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
                         Assert.Equal(GalsaRixTypes.WayBill, asked);
                         Assert.Equal(new[] { "ТТН-7" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+                        Assert.Equal("Не відправлено", grid.Rows[0].Cells["SENDSTTNAME"].Value);
                     }
                 }
             }
