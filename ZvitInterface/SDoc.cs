@@ -183,5 +183,15 @@ namespace ZvitInterface
 		NNUET,
 		// a primary document that cancels another (sending it archives the one it cancels)
 		RTFDocCancelingDoc,
+		// The kinds of the document kinds' book (HBSDOC) as the register's list editor names them (UCSprComboVert):
+		// the tax invoice and its appendix 2 are _10100 and _10101, as UCEvalByUCGS lists the same two kinds as "ПН"
+		// and "Дод2"; the act, account, power of attorney, other and the cash register's report (ЗРО) no file numbers.
+		ВидНакладная = _10100,
+		ВидДод2 = _10101,
+		ВидАкт = RTFDocCancelingDoc + 1,
+		ВидРахунок,
+		ВидДоручення,
+		ВидІнша,
+		ЗРО,
 	}
 }

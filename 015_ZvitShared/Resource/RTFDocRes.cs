@@ -250,5 +250,67 @@ namespace ZvitShared.Resource
 		{
 			get { return "Усі"; }
 		}
+
+		// The SEVOVV documents' sending states (DocSendStt.ss*), worded from the states' names (the register's list
+		// editor, 045's UCSprComboVert, names them ShRTFDocRes).
+		public static string SevOvvSendSttName0
+		{
+			get { return "Не врегульовано"; }
+		}
+
+		public static string SevOvvSendSttName1
+		{
+			get { return "Врегульовано, строк не минув, не всі категорії"; }
+		}
+
+		public static string SevOvvSendSttName2
+		{
+			get { return "Врегульовано, строк не минув, всі категорії"; }
+		}
+
+		public static string SevOvvSendSttName3
+		{
+			get { return "Врегульовано, строк минув, не всі категорії"; }
+		}
+
+		public static string SevOvvSendSttName4
+		{
+			get { return "Врегульовано, строк минув, всі категорії"; }
+		}
+
+		public static string SevOvvSendSttName12
+		{
+			get { return "Врегульовано, строк не минув, всі категорії, скасовано"; }
+		}
+
+		public static string SevOvvSendSttName14
+		{
+			get { return "Врегульовано, строк минув, всі категорії, скасовано"; }
+		}
+
+		public static string SevOvvSendSttName16_Status1
+		{
+			get { return "Стан 16, статус 1"; }
+		}
+
+		public static string SevOvvSendSttName16_Status4
+		{
+			get { return "Стан 16, статус 4"; }
+		}
+
+		public static string SevOvvSendSttName19
+		{
+			get { return "Змінено реєстраційний номер"; }
+		}
+
+		public static string SevOvvSendSttName20_Status1
+		{
+			get { return "Стан 20, статус 1"; }
+		}
+
+		public static string SevOvvSendSttName20_Status4
+		{
+			get { return "Стан 20, статус 4"; }
+		}
 	}
 }
