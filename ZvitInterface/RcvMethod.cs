@@ -12,6 +12,9 @@ namespace ZvitInterface
         C,
         Internal,
         Postamt,
-        BankSys
+        BankSys,
+        // the receive threads the ERAN and ERPN comparisons wait on before they send their requests (UCComparisonERAN)
+        C12,
+        C13
     }
 }

@@ -20,13 +20,14 @@ namespace ZvitShared.Mechanics
     {
         public MailRcvPrt Receive()
         {
-            return Receive(true);
+            return Receive(false);
         }
 
-        /// <summary>Receives the firm's mail (see ReceiveCorrespondence), showing the protocol where asked.</summary>
-        public MailRcvPrt Receive(bool showProto)
+        /// <summary>Receives the firm's mail (see ReceiveCorrespondence), showing the protocol unless hideData is asked
+        /// (UCComparisonERAN names the flag; the menus' "check mail" pass false, to see what came).</summary>
+        public MailRcvPrt Receive(bool hideData)
         {
-            return ReceiveMail(null, showProto);
+            return ReceiveMail(null, !hideData);
         }
 
         /// <summary>

@@ -124,6 +124,8 @@ namespace MELVILIA.Document.MetaInfo
     Dictionary = typeDictionary,
     // the names the document views switch on
     tpInt = typeLong,
+    // the name the ERPN comparison's export gives a whole-number column
+    Integer = typeLong,
     tpNumeric = typeFloat,
     tpChar = typeText,
     tpDate = typeDate,

@@ -21,6 +21,7 @@ using ZvitInterface;
 using ZvitInterface.Doc;
 using ZvitInterface.ExeCryptor;
 using static ZvitInterface.ObjHelper;
+using Resources = EvreTix.Properties.Resources;
 using ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Comparison
