@@ -75,5 +75,28 @@ namespace ZvitShared.Mechanics
             container.AddItem(docItem);
             return container.ToBlock();
         }
+
+        /// <summary>
+        /// The name, e-mail and phone of a person of the firm (its persons' book, by the person's tax number), as the
+        /// signing link reaches the signer; empty strings where the book has none.
+        /// </summary>
+        public static (string NamePerson, string EMailPerson, string NumTelPerson) GetPersonContacts(string firmEdrpou, string drfo)
+        {
+            (string NamePerson, string EMailPerson, string NumTelPerson) result = (string.Empty, string.Empty, string.Empty);
+            if (string.IsNullOrEmpty(drfo))
+                return result;
+            long firm = ObjHelper.GetOrg.GetOrgCode(firmEdrpou, null);
+            PersonDS.PHYSPERSONSDataTable dt = ObjHelper.GetPersons.GetPersonByINNAndIDORG(firm, drfo);
+            if (dt == null || dt.Count == 0)
+                return result;
+            PersonDS.PHYSPERSONSRow person = dt[0];
+            if (!person.IsNAMENull())
+                result.NamePerson = person.NAME;
+            if (!person.IsEMAILNull())
+                result.EMailPerson = person.EMAIL;
+            if (!person.IsNUMTELNull())
+                result.NumTelPerson = person.NUMTEL;
+            return result;
+        }
     }
 }

@@ -7,5 +7,8 @@ namespace ZvitInterface.RTFDoc
 	{
 		public int MatrixCode;
 		public int Code;
+		// the document's sum from and to (either may be open)
+		public decimal? MinSum;
+		public decimal? MaxSum;
 	}
 }

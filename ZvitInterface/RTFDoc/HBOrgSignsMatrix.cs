@@ -8,7 +8,7 @@ namespace ZvitInterface.RTFDoc
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBSignsDrfoMatrix> Signers;
 		public int Code;
 		public int MatrixCode;
-		public int SignerCode;
+		public int? SignerCode;
 		public string Name;
 	}
 }

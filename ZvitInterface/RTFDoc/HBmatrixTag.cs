@@ -6,7 +6,7 @@ namespace ZvitInterface.RTFDoc
 	public class HBmatrixTag
 	{
 		public int Code;
-		public int Id;
+		public int? Id;
 		public int MatrixCode;
 		public string Name;
 		public string Tag;

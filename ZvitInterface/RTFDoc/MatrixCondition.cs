@@ -5,6 +5,7 @@ namespace ZvitInterface.RTFDoc
 	[Serializable]
 	public class MatrixCondition
 	{
+		public RTFSSConditionType Code;
 		public string Value;
 	}
 }

@@ -35,10 +35,12 @@ namespace ZvitInterface.RTFDoc
 		Input,
 		OutRTFDoc,
 		InRTFDoc,
-		dsrAll,
-		dsrOut,
-		dsrIn,
-		DocFlow,
+		// the routes of a signing rule as the signing settings store them (their route box: 0 all, 1 incoming, 2
+		// outgoing documents); DocFlow keeps the number it had, so the members after it keep theirs
+		dsrAll = 0,
+		dsrOut = 2,
+		dsrIn = 1,
+		DocFlow = 34,
 		EMailToRecipient,
 		Forward,
 		Send,

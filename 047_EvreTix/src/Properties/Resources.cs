@@ -694,6 +694,12 @@ namespace EvreTix.Properties
 			get { return Draw("down"); }
 		}
 
+		// the heading of the signers without an e-mail, to whom the signing link cannot go (045's FormSSSigner)
+		internal static string EmptyPersonEmail
+		{
+			get { return "Не вказано електронну пошту осіб, яким надсилається посилання для підписання:"; }
+		}
+
 		internal static string EditData
 		{
 			get { return "Edit data"; }

@@ -42,7 +42,10 @@ namespace EvreTix.Adm.Cert
         ForEdrpouPRRO,
         NoSelect,
         // the payroll's personal account picks its person's certificate from the tree of the register
-        Tree
+        Tree,
+        // the signing settings pick the firm's persons' certificates (one or several) for a signing role
+        Personal,
+        Persons
     }
 
     public enum ShowOnlyCertType

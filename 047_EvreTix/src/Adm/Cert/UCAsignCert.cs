@@ -183,7 +183,8 @@ namespace EvreTix.Adm.Cert
                 selMode = SelectMode.ForEdrpou;
                 this.IsForCriptMode = true;
             }
-            if (selMode == SelectMode.ForEdrpouBySign)
+            // the signing settings' choice of the firm's persons is a signing pick among the firm's certificates
+            if (selMode == SelectMode.ForEdrpouBySign || selMode == SelectMode.Personal || selMode == SelectMode.Persons)
             {
                 selMode = SelectMode.ForEdrpou;
                 this.IsForSignMode = true;

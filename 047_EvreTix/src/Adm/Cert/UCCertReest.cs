@@ -147,7 +147,7 @@ namespace EvreTix.Adm.Cert
         public void Init(SelectMode selMode, IMainWindow mainWnd, String filterInn, Boolean visible_toolbar, String positionInn, Boolean isPhysPers, DocSignState signState, bool showCertReq, ShowOnlyCertType sct)
         {
             _SelectMode = selMode;
-            if (selMode == SelectMode.ForEdrpouByCript || selMode == SelectMode.ForEdrpouBySign)
+            if (selMode == SelectMode.ForEdrpouByCript || selMode == SelectMode.ForEdrpouBySign || selMode == SelectMode.Personal || selMode == SelectMode.Persons)
             {
                 _SelectMode = SelectMode.ForEdrpou;
             }

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitDocFlowGUI.SignSettings;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitShared.Helpers;
+using Tests.ZvitCorpGUI;
+
+namespace Tests.ZvitDocFlowGUI
+{
+    /// <summary>
+    /// The signing settings of the firm's documents: the rules come from the server; a rule renamed is saved with its
+    /// route and steps as they were shown.
+    /// </summary>
+    public class SignSettingsTests
+    {
+        // The main window: the subsystem's colour and its menu's tools, made as they are asked.
+        private sealed class MainWindow : RealProxy
+        {
+            public MainWindow() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object value;
+                switch (call.MethodName)
+                {
+                    case "GetSubSysColor": value = Color.LightBlue; break;
+                    case "GetLeftPartWidth": value = 200; break;
+                    case "GetMenuItemByName": value = new ButtonTool((string)call.Args[0]); break;
+                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
+                }
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void ARenamedRuleIsSavedWithItsRouteAndSteps()
+        {
+            var saved = new List<HBSignsMatrix>();
+            var head = new List<HBSignsMatrix> { new HBSignsMatrix { Code = 5, Name = "Вихідні", Priority = 1, Org = 1, Route = RTFDocRoute.dsrOut } };
+            var step = new HBOrgSignsMatrix { Code = 7, MatrixCode = 5, SignerCode = (int)DocSignState.Director, Signers = new List<HBSignsDrfoMatrix>() };
+            IMainWindow oldWindow = Globals.MainWindow;
+            Ctx oldCtx = Globals.Ctx;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => null)
+                    .Serve<IRTFSignSettings>("GetSettingsHead", a => head)
+                    .Serve<IRTFSignSettings>("GetSettingsDetails", a => new HBSignsMatrix
+                    {
+                        Code = 5, Signs = new List<HBOrgSignsMatrix> { step }, Responsibles = new List<HBMatrixPerson>(),
+                        Conditions = new List<MatrixCondition> { new MatrixCondition { Code = RTFSSConditionType.csSum } }
+                    })
+                    .Serve<IRTFSignSettings>("SaveSettings", a => { saved.Add((HBSignsMatrix)a[0]); return new List<Tuple<int, int>>(); })
+                    .Serve<ISignSettings>("GetSignerDefNames", a => new Dictionary<DocSignState, string> { { DocSignState.Director, "Директор" } })
+                    .Serve<IJournalEvents>("CurrentEvent", a => null))
+                using (var form = new Form())
+                {
+                    var settings = new UCPDocSignSettings { Dock = DockStyle.Fill };
+                    form.Controls.Add(settings);
+                    form.Show();
+                    settings.RefreshView();
+                    // The user picks the rule in the list.
+                    var rules = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(settings, "ugSignsMatrix");
+                    rules.ActiveRow = rules.Rows[0];
+
+                    var name = (UltraTextEditor)Field(settings, "edMatrixName");
+                    Assert.Equal("Вихідні", name.Text);
+                    name.Value = "Вихідні (директор)";
+                    typeof(UCPDocSignSettings).GetMethod("save_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(settings, new object[] { null });
+
+                    HBSignsMatrix rule = Assert.Single(saved);
+                    Assert.Equal("Вихідні (директор)", rule.Name);
+                    Assert.Equal(RTFDocRoute.dsrOut, rule.Route);
+                    Assert.Same(step, Assert.Single(rule.Signs));
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = oldWindow;
+                Globals.Ctx = oldCtx;
+            }
+        }
+
+        private static object Field(UCPDocSignSettings settings, string name)
+        {
+            return typeof(UCPDocSignSettings).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(settings);
+        }
+    }
+}
