@@ -18,5 +18,9 @@ namespace Infragistics.Win
         public abstract object Image { get; set; }
 
         public string TextHAlignAsString { get { return ((Appearance)this).TextHAlignAsString; } set { ((Appearance)this).TextHAlignAsString = value; } }
+        public string TextVAlignAsString { get { return ((Appearance)this).TextVAlignAsString; } set { ((Appearance)this).TextVAlignAsString = value; } }
+        public HAlign TextHAlign { get { return ((Appearance)this).TextHAlign; } set { ((Appearance)this).TextHAlign = value; } }
+        public VAlign TextVAlign { get { return ((Appearance)this).TextVAlign; } set { ((Appearance)this).TextVAlign = value; } }
+        public Color BorderColor { get { return ((Appearance)this).BorderColor; } set { ((Appearance)this).BorderColor = value; } }
     }
 }

@@ -19,14 +19,14 @@ namespace Infragistics.Win.Misc
 
         private Appearance appearance;
 
-        public Appearance Appearance
+        public AppearanceBase Appearance
         {
             get { if (appearance == null) Appearance = new Appearance(); return appearance; }
             set
             {
-                appearance = value;
+                appearance = (Appearance)value;
                 if (value == null) return;
-                value.Changed += delegate { Apply(); };
+                appearance.Changed += delegate { Apply(); };
                 Apply();
             }
         }
