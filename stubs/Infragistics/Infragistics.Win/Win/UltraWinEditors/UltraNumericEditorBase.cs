@@ -66,8 +66,9 @@ namespace Infragistics.Win.UltraWinEditors
                     return;
                 }
                 decimal number = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
-                if (minValue != null && number < Convert.ToDecimal(minValue)) number = Convert.ToDecimal(minValue);
-                if (maxValue != null && number > Convert.ToDecimal(maxValue)) number = Convert.ToDecimal(maxValue);
+                // the bounds compared as doubles: a Double editor's may lie beyond decimal (double.MinValue/MaxValue)
+                if (minValue != null && (double)number < Convert.ToDouble(minValue)) number = Convert.ToDecimal(minValue);
+                if (maxValue != null && (double)number > Convert.ToDouble(maxValue)) number = Convert.ToDecimal(maxValue);
                 Text = Format(number);
             }
         }
