@@ -6,6 +6,8 @@ namespace ZvitInterface
 	public class CorpGalsaRixDSParams
 	{
 		public long? code;
+		/// <summary>The part (section) of forms whose documents are asked; -1: all parts.</summary>
+		public int partFilter = -1;
 		public long currentorg;
 		public bool isAdm;
 		public bool isFolder;

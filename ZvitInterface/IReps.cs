@@ -184,6 +184,8 @@ namespace ZvitInterface
 		/// <summary>The parts of the forms of a package's table (tblName; FORMPRT when no package), with their joins to the forms, as a TmplDS to merge.</summary>
 		ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm);
 		int GetFormPart(long code);
+		/// <summary>The budget classification code (REPCODE) of a document: its NUM and NAME.</summary>
+		System.Data.DataTable GetRepCodeName(long idRepCode);
 		void GetFormPartGroup(object formCode, out string partName, out string groupName);
 		string GetFormPerFieldByType(ZvitInterface.EPeriodType perType, System.DateTime perDate);
 		void GetFormPeriod(long doc_code, out System.Collections.Generic.List<ZvitInterface.EPeriodType> lstPeriodType, out System.Collections.Generic.List<ZvitInterface.EPeriodTypeDet> lstPeriodTypeDet);

@@ -25,6 +25,7 @@ namespace ZvitShared.Helpers
         addDos = 1024,
         oneAddToIP = 2048,
         NotSet = None,
+        pdaiNone = None,
         OnlyIdentParent = 4096,
         NotPersonIdent = 8192,
         OnlyIdentChild = 16384,

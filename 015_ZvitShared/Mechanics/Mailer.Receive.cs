@@ -29,6 +29,13 @@ namespace ZvitShared.Mechanics
             return ReceiveMail(null, showProto);
         }
 
+        /// <summary>Receives the firm's mail on the caller's own thread, its protocol not shown (the caller runs it on a
+        /// worker thread of its own).</summary>
+        public MailRcvPrt ReceiveNoThread()
+        {
+            return ReceiveMail(null, false);
+        }
+
         /// <summary>
         /// Receives the firm's mail for a part of the program with the keys given (put into the keys' cache first) and
         /// hands each received file to the mail filters; the protocol of what came.

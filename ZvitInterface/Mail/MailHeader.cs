@@ -611,6 +611,8 @@ namespace ZvitInterface.Mail
 			INP,
 			/// <summary>A package whose body is an EDI container of a tax invoice with its receipts (NaklMailFilter imports it whole).</summary>
 			doiPackageEDIContainer,
+			/// <summary>Documents sent to the receiver for information (ZvitCorpGUI's incoming register sends them so).</summary>
+			kdtInfo,
 		}
 
 		public enum StType

@@ -1043,6 +1043,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		public System.Data.DataTable GetRepCodeName(long idRepCode)
+		{
+			throw new NotImplementedException();
+		}
+
 		public void GetFormPartGroup(object formCode, out string partName, out string groupName)
 		{
 			throw new NotImplementedException();

@@ -110,6 +110,10 @@ namespace MELVILIA.Document.MetaInfo
     typeVBDictionary = 10,
     typeDictionary = 11,
     typeDecimalAsText = 12,
+    // the names ZvitCorpGUI's incoming register (UCIncRst) compares a field's stored and calculated values by
+    tInt = typeLong,
+    tBigInt = typeLong,
+    DTM = typeDictionary,
     typeNumber = typeFloat,
     Int = typeLong,
     Numeric = typeFloat,

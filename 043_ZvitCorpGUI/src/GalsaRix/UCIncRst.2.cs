@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MELVILIA;
 using MELVILIA.Config;
-using MELVILIA.Config.Service;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
@@ -16,12 +15,10 @@ using ZvitCorpGUI.Consolidate;
 using ZvitCorpGUI.Org;
 using ZvitData;
 using EvreTix;
-using EvreTix.Doc.ImportReceiveData;
 using EvreTix.Mail;
 using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
-using ZvitPlusGUI.Properties;
 using Image=System.Drawing.Image;
 
 namespace ZvitCorpGUI.GalsaRix
@@ -357,7 +354,7 @@ namespace ZvitCorpGUI.GalsaRix
 			// forms 5 and 6 are rejected.
 			if (forms.Count < 2)
 			{
-				MsgBox.Show(ZvitPlusGUI.Properties.GalsaRix.SelectMoreRows);
+				MsgBox.Show(ZvitCorpGUI.Properties.GalsaRix.SelectMoreRows);
 				return;
 			}
 

@@ -268,7 +268,7 @@ namespace ZvitCorpGUI.GalsaRix
             docCrtParam1.OrgEDRPOU = dataRow["EDRPOU"].ToString();
             docCrtParam1.DocId = string.Empty;
             if (dpap_code > 0L)
-              docCrtParam1.IDParent = new long?(dpap_code);
+              docCrtParam1.IDParent = dpap_code;
             // nullable holds the classifier lookup for the last form processed. Only that value
             // decides below whether a document is opened.
             nullable = provider1.GetFormCLASSIF((long) Convert.ToInt32(iDFORM));
@@ -349,7 +349,7 @@ namespace ZvitCorpGUI.GalsaRix
                   bool flag1 = !ZvitInterface.ConsolidateFormFilter.CanConsolidateWithoutRNN(num2);
                   if (!flag && !flag1)
                   {
-                    if (this.CheckUserPermForDoc(ultraGridRow, EvreTix.galsarix.EAccessTypeMess.Clear))
+                    if (CheckUserPermForDoc(ultraGridRow, EvreTix.galsarix.EAccessTypeMess.Clear))
                     {
                       // Moving to the trash still needs per-document Clear permission. Rows that
                       // fail the check are skipped silently.
@@ -373,7 +373,7 @@ namespace ZvitCorpGUI.GalsaRix
                         // Permanent deletion in the incoming subsystem also needs the
                         // DocumentExtCompare right. Without it, or without document permission,
                         // the row is skipped.
-                        if (!this.CheckUserPermForDoc(ultraGridRow, EvreTix.galsarix.EAccessTypeMess.Clear) || this._SubSys == ZvitInterface.ZFormPartSubSys.FormDocIn && !SubSystemAccess.IsAccess(ZvitInterface.SubSystems.GalsaRixInExport, ZvitInterface.Adm.SettingsType.DocumentExtCompare, true))
+                        if (!CheckUserPermForDoc(ultraGridRow, EvreTix.galsarix.EAccessTypeMess.Clear) || this._SubSys == ZvitInterface.ZFormPartSubSys.FormDocIn && !SubSystemAccess.IsAccess(ZvitInterface.SubSystems.GalsaRixInExport, ZvitInterface.Adm.SettingsType.DocumentExtCompare, true))
                           continue;
                         long code = cardCode;
                         // For a child of a packet, the delete is aimed at the parent. When that

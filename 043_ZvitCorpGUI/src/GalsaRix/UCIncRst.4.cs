@@ -16,6 +16,7 @@ using EvreTix.Doc.DocProps;
 using EvreTix.Mail;
 using ZvitInterface;
 using ZvitInterface.Adm;
+using Adm = ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
 using static ZvitInterface.Mail.MailHeader;
 using ZvitShared.Client;
@@ -564,7 +565,7 @@ namespace ZvitCorpGUI.GalsaRix
                                         // Only journal operations with a final receipt type,
                                         // either outgoing or incoming, are exported. Their data is
                                         // loaded on demand and then marked unchanged.
-                                        ZvitData.DocJournalDS.CARDJOURNALOPERRow[] fOperList = reps.GetCardJournalWithoutDataLite(fCode);
+                                        ZvitData.DocJournalDS.CARDJOURNALOPERDataTable fOperList = reps.GetCardJournalWithoutDataLite(fCode);
 
                                         foreach (ZvitData.DocJournalDS.CARDJOURNALOPERRow jr in fOperList)
                                         {

@@ -20,7 +20,6 @@ using ZvitInterface;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using EvreTix;
-using EvreTix.Documents;
 
 namespace ZvitCorpGUI.GalsaRix
 {

@@ -8,7 +8,6 @@ using MELVILIA.Document.MetaInfo;
 using MELVILIA.Report.Document;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
@@ -23,23 +22,12 @@ using System.Text;
 
 using ZvitClientInterface.Client;
 using EvreTix;
-using EvreTix.Forms;
 using EvreTix.Doc;
-using ZvitCorpGUI.Doc;
-using EvreTix.DocSend;
-using EvreTix.DocRpr;
-using EvreTix.RstDb.WmFavorite;
 using ZvitInterface;
-using ZvitInterface.Enums;
-using ZvitInterface.Forms;
 using ZvitInterface.Doc;
-using EvreTix.ControlWrap;
-using EvreTix.UserControlHelpers;
-using EvreTix.DocAcc;
 
 namespace ZvitCorpGUI.GalsaRix
 {
-    [System.ComponentModel.DesignTimeVisible(false)]
     public partial class UCIncRst : UserControl, ITabUserControl, ITabUserControl2, ITabUserControl5, ITabUserRefresh, ITabUserControlSubSystem
     {
         //-----------------------------------------

@@ -22,18 +22,16 @@ using ZvitInterface.Adm;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using IRep = ZvitInterface.IRep;
-using ZvitPlusClient = EvreTix.ZvitPlusClient;
 using ZvitShared.Client;
 using Common.UI;
 using ZvitCorpGUI.Properties;
+using Resources = ZvitCorpGUI.Properties.Resources;
 using EvreTix;
 using EvreTix.Doc;
-using EvreTix.Doc.NavigatorGrid;
 using EvreTix.Doc.DocProps;
 using EvreTix.galsarix;
 using ZvitInterface.ExeCryptor;
 using Microsoft.Win32;
-using ZvitPlusGUI.Doc;
 
 namespace ZvitCorpGUI.GalsaRix
 {

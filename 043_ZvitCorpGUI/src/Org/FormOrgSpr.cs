@@ -92,6 +92,38 @@ namespace ZvitCorpGUI.Org
             return result;
         }
 
+        /// <summary>
+        /// Shows the organisations, that of code chosen (or, with excludeCode, left out), and returns the row of the first
+        /// one chosen (CODE, EDRPOU, DEPT, SHORTNAME, NAME, CHILDCOUNT), or null when cancelled or none was chosen. With
+        /// withAddCons the row also has ADDCONS (whether a consolidation for the organisation adds to the one it has), which
+        /// the directory does not hold: it stays empty.
+        /// </summary>
+        public static DataRow GetRecordRow(long code, bool excludeCode, bool withAddCons)
+        {
+            using (ZvitData.OrgDS ds = ObjHelper.GetOrg.GetFolderOrgsList(0))
+            using (FormOrgSpr form = new FormOrgSpr())
+            {
+                DataTable orgs = ds.OrgShortList.Copy();
+                if (withAddCons)
+                    orgs.Columns.Add("ADDCONS", typeof(bool));
+                if (excludeCode)
+                {
+                    foreach (DataRow row in orgs.Select())
+                    {
+                        if (Convert.ToInt64(row["CODE"]) == code)
+                            row.Delete();
+                    }
+                    orgs.AcceptChanges();
+                }
+                form.ulgOrgs.DisplayLayout.Override.SelectTypeRow = SelectType.Single;
+                form.Init(orgs, excludeCode ? new List<string>() : new List<string> { code.ToString() });
+                if (form.ShowDialog() != DialogResult.OK)
+                    return null;
+                List<DataRow> chosen = form.GetSelectedRows();
+                return chosen.Count == 0 ? null : chosen[0];
+            }
+        }
+
         /// <summary>Binds the organisations and chooses the rows whose CODE is among selectOrgCodes.</summary>
         public void Init(DataTable orgs, List<string> selectOrgCodes)
         {

@@ -53,6 +53,12 @@ namespace ZvitCorpGUI.Properties {
             }
         }
         
+        internal static string SelectMoreRows {
+            get {
+                return ResourceManager.GetString("SelectMoreRows", resourceCulture);
+            }
+        }
+        
         internal static string DelQuery {
             get {
                 return ResourceManager.GetString("DelQuery", resourceCulture);

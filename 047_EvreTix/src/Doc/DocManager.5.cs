@@ -23,7 +23,7 @@ namespace EvreTix.Doc
         /// Prints a prepared list in place. The list can gain waybill copies and D2 clones, and its
         /// entries can be replaced.
         /// </summary>
-        public static bool PrintDocumentList(List<ZDocumentImplData> doc_data_list, PrintDocAddInfo pai, SubSystems subSystem, bool canDisposeDocs, int[] NCopies)
+        public static bool PrintDocumentList(List<ZDocumentImplData> doc_data_list, PrintDocAddInfo pai, SubSystems subSystem, bool canDisposeDocs, int[] NCopies = null)
         {
             bool flag = false;
 

@@ -66,7 +66,8 @@ namespace EvreTix.Doc
         FDMU,
         XmlPckZvb,
         XmlPckZvbZdi,
-        ZDI
+        ZDI,
+        XML = Xml
     }
 
     public enum ScriptEditMode

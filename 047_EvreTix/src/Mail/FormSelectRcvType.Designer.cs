@@ -58,7 +58,7 @@ namespace EvreTix.Mail
 		#region Vars declaration
 		#region Controls declaration
 		private System.Windows.Forms.Panel panel1;
-        private Infragistics.Win.UltraWinEditors.UltraOptionSet osRcv;
+        protected Infragistics.Win.UltraWinEditors.UltraOptionSet osRcv;
         private UltraLabel ultraLabel1;
         private SimpleButton btCancel;
         private SimpleButton btOk;

@@ -5,13 +5,17 @@ namespace EvreTix.galsarix
     /// </summary>
     public enum DocPropKind
     {
-        Actions = 0, Props = 1, Errors = 2, Operation = 3, Notes = 4
+        Actions = 0, Props = 1, Errors = 2, Operation = 3, Notes = 4,
+        // the names ZvitCorpGUI's incoming register (UCIncRst) gives its properties tabs
+        ActionsTab = Actions, PropsTab = Props, ErrorsTab = Errors, OperationsTab = Operation, NotesTab = Notes
     }
     /// <summary>
     /// Numbering is explicit, so reordering members keeps each action's value.
     /// </summary>
     public enum EAccessTypeMess
     {
-        Delete = 0, Send = 1, Sign = 2, Export = 3, Print = 4, Save = 5
+        Delete = 0, Send = 1, Sign = 2, Export = 3, Print = 4, Save = 5,
+        // the names of ZvitCorpGUI's incoming register (UCIncRst): its delete, send to the tax office and print
+        Clear = Delete, amSendGov = Send, amPrint = Print
     }
 }

@@ -109,6 +109,28 @@ namespace EvreTix.galsarix
         }
 
         /// <summary>
+        /// Whether the user's roles give access to the form of a document (as the registers ask IAccessToForms); if not, the
+        /// refusal of the action is shown with the form's code and the document's name.
+        /// </summary>
+        public static bool CheckUserPermForDoc(long formCode, string charCode, string name, EAccessTypeMess typeMess)
+        {
+            if (ObjHelper.GetAccessToForms.GetAccessToForm(formCode, Client.Globals.UserID, Client.Globals.CurrentFirm))
+                return true;
+            string message;
+            switch (typeMess)
+            {
+                case EAccessTypeMess.Delete: message = GalsaRix.AccessDeniedDelMess; break;
+                case EAccessTypeMess.Send: message = GalsaRix.AccessDeniedSendMess; break;
+                case EAccessTypeMess.Sign: message = GalsaRix.AccessDeniedSignMess; break;
+                case EAccessTypeMess.Export: message = GalsaRix.AccessDeniedExpMess; break;
+                case EAccessTypeMess.Print: message = GalsaRix.AccessDeniedPrintMess; break;
+                default: message = GalsaRix.AccessDeniedSaveMess; break;
+            }
+            MsgBox.Show(string.Format(message, charCode, name), Client.Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
+        /// <summary>
         /// True when the document may not be deleted: it is sent, or the receiver answered (receipts, messages, refusal).
         /// In the office of certificate requests a request received or refused may go. The warning is shown once for a
         /// batch: the flag tells that it was.
