@@ -79,12 +79,29 @@ namespace Infragistics.Win.UltraWinTabControl
             get { return sharedControlsPage; }
             set
             {
+                // The controls shared before a page was given (SharedControls makes one) go over to the page given.
+                UltraTabSharedControlsPage previous = sharedControlsPage;
                 sharedControlsPage = value;
+                if (previous != null && value != null && previous != value)
+                {
+                    Control[] moved = new Control[previous.Controls.Count];
+                    previous.Controls.CopyTo(moved, 0);
+                    value.Controls.AddRange(moved);
+                }
                 if (value != null) { value.Dock = DockStyle.Fill; ShowPage(); }
             }
         }
 
-        public Control.ControlCollection SharedControls { get { return sharedControlsPage == null ? null : sharedControlsPage.Controls; } }
+        /// <summary>The controls every tab shows: those of the shared page (made when none was given yet).</summary>
+        public Control.ControlCollection SharedControls
+        {
+            get
+            {
+                if (sharedControlsPage == null)
+                    SharedControlsPage = new UltraTabSharedControlsPage();
+                return sharedControlsPage.Controls;
+            }
+        }
 
         public UltraTab SelectedTab
         {
