@@ -67,7 +67,8 @@ namespace EvreTix.Doc
         XmlPckZvb,
         XmlPckZvbZdi,
         ZDI,
-        WayBill
+        WayBill,
+        XML = Xml
     }
 
     public enum ScriptEditMode
