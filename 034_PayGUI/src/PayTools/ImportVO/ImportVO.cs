@@ -57,6 +57,8 @@ namespace PayGUI.PayTools.ImportVO
             }
 
             this.Load += new EventHandler(Exports_Load);
+            // Closing the dialog saves the templates (CloseQuery), as nothing else asks it.
+            this.FormClosed += (s, e) => CloseQuery();
         }
 
         public static void Run(IMainWindow w)
