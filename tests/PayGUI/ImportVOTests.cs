@@ -89,5 +89,39 @@ namespace Tests.PayGUI
             Assert.Equal(12, sum[13]);
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void ClosingTheDialogKeepsItsTemplatesForTheNextOne()
+        {
+            string file = Path.Combine(Globals.GetSettingsLocalPath(), "ImpDBF.xml");
+            File.Delete(file);
+            var envr = new EnvrObjItem(7);
+            envr._Params.CalcPeriod = new DateTime(2026, 11, 1);
+            try
+            {
+                using (new ServedObjects().Serve<IPayEnvr>("GetParams", a => envr._Params))
+                {
+                    using (var form = new global::PayGUI.PayTools.ImportVO.ImportVO(null, 140))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Find<Button>(form, b => b.Text == "Додати").PerformClick();
+                        Find<TextBox>(form, t => true).Text = "Банк";
+                        form.Close();
+                    }
+                    using (var form = new global::PayGUI.PayTools.ImportVO.ImportVO(null, 0))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.Equal("Банк", Find<ComboBox>(form, c => true).Text);
+                        Assert.Equal("140", Find<TextBox>(form, t => t.Text == "140")?.Text);
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
