@@ -88,8 +88,9 @@ namespace PayPublishedObjects.Import
 
             var executingPath = new FileInfo(Assembly.GetEntryAssembly().Location).Directory.ToString();
             // The client assembly is loaded from the directory of the entry assembly, not from the
-            // directory of this library, so the file has to sit next to the executable.
-            Assembly asm = AppDomain.CurrentDomain.Load(executingPath + "\\FirebirdClientOld.dll");
+            // directory of this library, so the file has to sit next to the executable. It is loaded
+            // from its path (AppDomain.Load takes an assembly's name, and a path there never loads).
+            Assembly asm = Assembly.LoadFrom(Path.Combine(executingPath, "FirebirdClientOld.dll"));
 
             if (asm != null)
             {
