@@ -94,7 +94,13 @@ namespace PayGUI.PayTools.ImportVO
             });
             Controls.Add(rtbResult);
             Controls.Add(top);
-            Load += (s, e) => { dtpPeriod.Value = Params.Params.Param.CalcPeriod; UpdateMenu(); };
+            Load += (s, e) =>
+            {
+                // The firm's calculation month; a firm whose payroll is not set up yet has none.
+                DateTime calc = Params.Params.Param.CalcPeriod;
+                dtpPeriod.Value = calc > dtpPeriod.MinDate ? calc : DateTime.Today;
+                UpdateMenu();
+            };
         }
 
         private static string TmplPath
