@@ -89,5 +89,7 @@ namespace ZvitServerData
         List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent);
         void UpdateSOFTWAREAndFlagInCard(long cardcode, bool FillSoftware, string softStr);
         string GetSOFTWAREInCard(long cardcode);
+        List<string> GetCardTableNames(string charCode);
+        DataTable GetCardTable(long cardCode, string tableName);
     }
 }

@@ -982,7 +982,7 @@ order by o.code";
 						cardFilter.Append(" ( card.perdate = :cdatebeg and card.pertype = :cpertype ) ");
 
 						commonCardFilterParams.Add("cdatebeg", prms.PerDateBeg);
-						commonCardFilterParams.Add("cpertype", prms.PerType);
+						commonCardFilterParams.Add("cpertype", (int)prms.PerType);
 					}
 
 					if (calcard == RepListCalCard.CalendarFormPrtUsr || calcard == RepListCalCard.CalendarCardFormPrtUsr)
@@ -990,7 +990,7 @@ order by o.code";
 						formFilter.Append(" and ( calforms.pdate = :fdatebeg and calforms.ptype = :fptype ) ");
 
 						commonFormFilterParams.Add("fdatebeg", prms.PerDateBeg);
-						commonFormFilterParams.Add("fptype", prms.PerType);
+						commonFormFilterParams.Add("fptype", (int)prms.PerType);
 					}
 				}
 				
@@ -2950,6 +2950,50 @@ order by o.code";
 			}
 
 			return result;
+		}
+				/// <summary>
+		/// The tables that hold the values of a form's documents: those named F&lt;character code&gt;_&lt;table of the
+		/// form&gt; (FJ1201002_MAIN for the table MAIN of J1201002), as the database lists them, in upper case.
+		/// </summary>
+		public List<string> GetCardTableNames(string charCode)
+		{
+			List<string> names = new List<string>();
+			using (NpgsqlConnection connection = DBConnect.NewConnect())
+			using (NpgsqlCommand command = connection.CreateCommand())
+			{
+				command.CommandText = "SELECT UPPER(TABLE_NAME) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA = CURRENT_SCHEMA()"
+					+ " AND UPPER(TABLE_NAME) LIKE :pPrefix ESCAPE '!' ORDER BY 1";
+				command.Parameters.AddWithValue("pPrefix", "F" + charCode.ToUpper().Replace("!", "!!").Replace("_", "!_").Replace("%", "!%") + "!_%");
+				using (NpgsqlDataReader reader = command.ExecuteReader())
+					while (reader.Read())
+						names.Add(reader.GetString(0));
+			}
+			return names;
+		}
+
+		/// <summary>
+		/// A card's rows of one of its form's tables (a name GetCardTableNames gave), in their order (RECNO) where the
+		/// table numbers them; its columns named in upper case. A card code of no card gives the table's columns alone.
+		/// </summary>
+		public DataTable GetCardTable(long cardCode, string tableName)
+		{
+			DataTable table = new DataTable(tableName);
+			using (NpgsqlConnection connection = DBConnect.NewConnect())
+			using (NpgsqlCommand command = connection.CreateCommand())
+			{
+				command.CommandText = "SELECT * FROM " + tableName + " WHERE CARDCODE = :pCARDCODE";
+				command.Parameters.AddWithValue("pCARDCODE", cardCode);
+				using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(command))
+					adapter.Fill(table);
+			}
+			foreach (DataColumn column in table.Columns)
+				column.ColumnName = column.ColumnName.ToUpper();
+			if (table.Columns.Contains("RECNO"))
+			{
+				table.DefaultView.Sort = "RECNO";
+				table = table.DefaultView.ToTable(tableName);
+			}
+			return table;
 		}
 		#endregion
 	}

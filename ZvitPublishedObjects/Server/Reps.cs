@@ -290,11 +290,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public void CloseDocument(long fCardCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public void CloseFromOpenedDocuments(long cardCode)
 		{
 			throw new NotImplementedException();
@@ -741,11 +736,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalWithoutDataLite(long cardCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public string GetCardOperNotes(object fCardCode, ZvitInterface.DocSendStt sentPacket)
 		{
 			throw new NotImplementedException();
@@ -966,11 +956,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public System.Data.DataTable GetFormByCODE(int formCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public long? GetFormCLASSIF(long formCode)
 		{
 			throw new NotImplementedException();
@@ -1022,11 +1007,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm)
-		{
-			throw new NotImplementedException();
-		}
-
-		public int GetFormPart(long code)
 		{
 			throw new NotImplementedException();
 		}
@@ -1646,11 +1626,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public ZvitInterface.ZDocumentImplData OpenDocument(long cardCode, bool signed = default, object docAttributes = default)
-		{
-			throw new NotImplementedException();
-		}
-
 		public ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default)
 		{
 			throw new NotImplementedException();
@@ -1667,16 +1642,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2 = default)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutData(long cardCode, bool p2, object da = default)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitInterface.ZTemplateImplData OpenTemplate(int formCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -1707,11 +1672,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public void RemoveUnreadedMsgs(object currentFirm, object userID, int p3, long cODE)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck)
 		{
 			throw new NotImplementedException();
 		}
@@ -2205,5 +2165,187 @@ namespace ZvitPublishedObjects.Server
 		{
 			throw new NotImplementedException();
 		}
+
+		#region The document journal: a document opened, saved and closed, its form and journal of operations
+
+		/// <summary>The form's row (FORM), its columns as the forms' data set types them; no row where there is none.</summary>
+		private static ZvitData.TmplDS.FORMDataTable FormData(long formCode)
+		{
+			ZvitData.TmplDS.FORMDataTable form = new ZvitData.TmplDS.FORMDataTable();
+			form.Constraints.Clear();
+			foreach (DataColumn column in form.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(form, "SELECT * FROM FORM WHERE CODE = @code", "code", formCode);
+			return form;
+		}
+
+		/// <summary>
+		/// The document's values as a data set: each table of its form that the database holds for the card
+		/// (F&lt;character code&gt;_&lt;table&gt;, IRepData.GetCardTableNames) under the form's own table name (MAIN, ...),
+		/// without the card's key and row numbers.
+		/// </summary>
+		private static DataSet DocumentValues(long cardCode, string charCode)
+		{
+			DataSet values = new DataSet();
+			string prefix = "F" + charCode.ToUpper() + "_";
+			foreach (string tableName in Data.GetCardTableNames(charCode))
+			{
+				DataTable table = Data.GetCardTable(cardCode, tableName);
+				table.TableName = tableName.Substring(prefix.Length);
+				table.Columns.Remove("CARDCODE");
+				if (table.Columns.Contains("RECNO"))
+					table.Columns.Remove("RECNO");
+				values.Tables.Add(table);
+			}
+			return values;
+		}
+
+		/// <summary>
+		/// Opens the card's document: its card, its form (OpenTemplate) and its values (the card's rows of its form's
+		/// tables) as a data set (IsDSDataMode), which the client writes into the form's document; null where there is
+		/// no card. Opening holds no lock on the card.
+		/// </summary>
+		public ZvitInterface.ZDocumentImplData OpenDocument(long cardCode, bool forDataEdit = default, object docAttributes = default)
+		{
+			ZvitInterface.ZDocumentImplData doc = OpenDocumentWithoutData(cardCode, forDataEdit, docAttributes);
+			if (doc == null)
+				return null;
+			doc.vDocumentDS = DocumentValues(cardCode, doc.FTmpl.CharCode);
+			doc.DocDataLoaded = true;
+			return doc;
+		}
+
+		/// <summary>The card's document as OpenDocument gives it, without its values (no data set).</summary>
+		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutData(long cardCode, bool p2, object da = default)
+		{
+			ZvitData.RepDS.CARDDataTable card = CardData(cardCode);
+			if (card.Rows.Count == 0)
+				return null;
+			ZvitData.RepDS.CARDRow row = card[0];
+			int formCode = ToInt(row["FORM"]);
+			ZvitInterface.ZTemplateImplData tmpl = OpenTemplate(formCode);
+			ZvitInterface.ZDocumentImplData doc = new ZvitInterface.ZDocumentImplData();
+			doc.FCardCode = cardCode;
+			doc.FCardData = row;
+			doc.FormCode = formCode;
+			doc.FTmpl = tmpl;
+			doc.InitIdOrg = ToLong(row["IDORG"]);
+			doc.FStatus = (ZvitInterface.DocStatus)ToInt(row["STATUS"]);
+			doc.FDocSendStt = (ZvitInterface.DocSendStt)ToInt(row["SENDSTT"]);
+			doc.MoveType = (ZvitInterface.DocMoveType)ToInt(row["MOVETYPE"]);
+			doc.FCtrlSum = row["CTRLSUM"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(row["CTRLSUM"]);
+			doc.Notation = row["NOTATION"] as string;
+			doc.ExchangeDocID = row["EXDOCID"] as string;
+			doc.FDocumentName = (row["DOCNAME"] as string) ?? (tmpl.FTmplData == null ? null : tmpl.FTmplData["NAME"] as string);
+			doc.SubSystemType = tmpl.SubSystemType;
+			doc.IsPacketParent = ToInt(row["PACKPRNT"]) == 1;
+			doc.IsDSDataMode = true;
+			doc.IsVDocNull = true;
+			return doc;
+		}
+
+		/// <summary>The form of the code: its row of FORM, character code and part (GetFormPart); null where there is no form.</summary>
+		public ZvitInterface.ZTemplateImplData OpenTemplate(int formCode)
+		{
+			ZvitData.TmplDS.FORMDataTable form = FormData(formCode);
+			if (form.Rows.Count == 0)
+				return null;
+			ZvitInterface.ZTemplateImplData tmpl = new ZvitInterface.ZTemplateImplData();
+			tmpl.FTmplData = form[0];
+			tmpl.CharCode = form.Rows[0]["CHARCODE"] as string ?? string.Empty;
+			tmpl.FormPart = GetFormPart(formCode);
+			return tmpl;
+		}
+
+		/// <summary>
+		/// Saves the document: its values (the data set of the data-set mode, else those of its open document, checked
+		/// first with doCheck) into the card's rows of its form's tables, which are written anew; then the card's
+		/// status, flags, control sum, name, note and the time and user of the change.
+		/// </summary>
+		public void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck = false)
+		{
+			long cardCode = zDocImplData.FCardCode;
+			if (doCheck && zDocImplData.FDocument != null)
+				zDocImplData.CheckDocument(true, this);
+			string charCode = GetCHARCODEByCardCode(cardCode);
+			DataSet values = zDocImplData.GetDocumentDS();
+			DataSet rows = new DataSet();
+			string prefix = "F" + charCode.ToUpper() + "_";
+			foreach (string tableName in Data.GetCardTableNames(charCode))
+			{
+				DataTable source = values == null ? null : values.Tables[tableName.Substring(prefix.Length)];
+				if (source == null)
+					continue;
+				// The table's own columns, typed: a card code of no card reads none of its rows.
+				DataTable table = Data.GetCardTable(-1, tableName);
+				table.TableName = tableName;
+				table.Namespace = tableName;
+				int recNo = 0;
+				foreach (DataRow sourceRow in source.Rows)
+				{
+					if (sourceRow.RowState == DataRowState.Deleted)
+						continue;
+					DataRow row = table.NewRow();
+					foreach (DataColumn column in table.Columns)
+					{
+						if (column.ColumnName == "CARDCODE")
+							row[column] = cardCode;
+						else if (column.ColumnName == "RECNO")
+							row[column] = ++recNo;
+						else if (source.Columns.Contains(column.ColumnName))
+							row[column] = sourceRow[column.ColumnName] ?? DBNull.Value;
+					}
+					table.Rows.Add(row);
+				}
+				rows.Tables.Add(table);
+			}
+			if (rows.Tables.Count > 0)
+				Data.SaveCardTableData(rows, true, cardCode);
+
+			System.Collections.Generic.Dictionary<string, object> card = new System.Collections.Generic.Dictionary<string, object>();
+			card["STATUS"] = (int)zDocImplData.FStatus;
+			card["MODDATE"] = DateTime.Now;
+			if (zDocImplData.FCardData != null && zDocImplData.FCardData["MODUSER"] != DBNull.Value)
+				card["MODUSER"] = zDocImplData.FCardData["MODUSER"];
+			if (zDocImplData.NewFlags.HasValue)
+				card["FLAGS"] = zDocImplData.NewFlags.Value;
+			card["CTRLSUM"] = zDocImplData.FCtrlSum.HasValue ? (object)zDocImplData.FCtrlSum.Value : DBNull.Value;
+			card["DOCNAME"] = zDocImplData.FDocumentName;
+			card["NOTATION"] = zDocImplData.Notation;
+			SaveCardFields(cardCode, card);
+		}
+
+		/// <summary>Opening holds no lock on the card (OpenDocument), so closing has none to let go.</summary>
+		public void CloseDocument(long fCardCode)
+		{
+		}
+
+		/// <summary>The part (PART) the form stands in (FORMPRT), 0 for none.</summary>
+		public int GetFormPart(long code)
+		{
+			return ToInt(Read("SELECT MIN(PART) FROM FORMPRT WHERE FORM = @code", code));
+		}
+
+		/// <summary>The form's row of FORM.</summary>
+		public System.Data.DataTable GetFormByCODE(int formCode)
+		{
+			DataTable form = new DataTable("FORM");
+			DB.FillTableNC(form, "SELECT * FROM FORM WHERE CODE = @code", "code", formCode);
+			return form;
+		}
+
+		/// <summary>The card's journal of operations (CARDJOURNALOPER), without the files' bodies, in their order.</summary>
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalWithoutDataLite(long cardCode)
+		{
+			ZvitData.DocJournalDS.CARDJOURNALOPERDataTable journal = new ZvitData.DocJournalDS.CARDJOURNALOPERDataTable();
+			journal.Constraints.Clear();
+			foreach (DataColumn column in journal.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE FROM CARDJOURNALOPER"
+				+ " WHERE CARDCODE = @code ORDER BY OPERDATE, CODE", "code", cardCode);
+			return journal;
+		}
+
+		#endregion
 	}
 }

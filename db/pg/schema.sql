@@ -1812,3 +1812,37 @@ CREATE TABLE ZRPINDFIX (
   DT_RP timestamp,
   RSUM double precision
 );
+
+-- The reports' register of a period (IRepData.GetRepRst): a form's part and group (FORMPRT, GROUPS), the firm's marks of
+-- its forms (FORMUS), the forms' classifiers (FORMCLS) and their calendar of periods and send terms (CALFORMS); FORM's
+-- test and out-of-use marks and group code, PART's subsystem.
+CREATE TABLE GROUPS (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE FORMPRT (
+  FORM integer,
+  PART integer,
+  GRP integer
+);
+CREATE TABLE FORMUS (
+  FORM integer,
+  NOTUSED integer
+);
+CREATE TABLE FORMCLS (
+  IDFORM integer,
+  CFGNMR integer,
+  IDCLASSIF bigint
+);
+CREATE TABLE CALFORMS (
+  FORM integer,
+  PTYPE integer,
+  PDATE timestamp,
+  SDATE timestamp
+);
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS TEST integer;
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS NOTUSED integer;
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS GRPCODE varchar(20);
+ALTER TABLE PART ADD COLUMN IF NOT EXISTS SUBSYSTEM integer;
+-- A role's closed group of forms is closed within a part.
+ALTER TABLE ACCESSTOFORMS ADD COLUMN IF NOT EXISTS PART integer;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using MELVILIA.Config;
 using Xunit;
@@ -71,6 +72,65 @@ namespace Tests.ZvitServerData
             DateTime perDate;
             Assert.False(reps.MakePerDate((int)EPeriodType.Quarter, 5, 2024, out perDate));
             Assert.False(reps.MakePerDate((int)EPeriodType.Day, 1, 2024, out perDate));
+        }
+    
+
+        [Fact]
+        public void DocumentSavedForAPeriodIsListedInItsJournalOpensWithItsValuesAndIsGoneOnceDeleted()
+        {
+            const long org = 900000131;
+            const int form = 900000131, part = 900000131;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM GROUPS WHERE CODE = @part", "part", part);
+                db.Execute(con, "DELETE FROM PART WHERE CODE = @part", "part", part);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                // The tax invoice's form: its table MAIN is FJ1201002_MAIN.
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", form);
+                db.Execute(con, "INSERT INTO PART (CODE, NAME) VALUES (@part, 'Податкова')", "part", part);
+                db.Execute(con, "INSERT INTO GROUPS (CODE, NAME) VALUES (@part, 'ПДВ')", "part", part);
+                db.Execute(con, "INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @part, @part)", "form", form, "part", part);
+            }
+            IReps reps = new Reps();
+            DateTime perDate = new DateTime(2024, 3, 1);
+            long card = reps.CreateDocument(new DocCrtParam
+            {
+                IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = perDate, CrtUserId = 1
+            });
+
+            ZDocumentImplData doc = reps.OpenDocument(card, true);
+            Assert.Equal(part, doc.FTmpl.FormPart);
+            System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+            main.Rows.Add(main.NewRow());
+            main.Rows[0]["NAKL_TYPE"] = 2;
+            main.Rows[0]["N11"] = new DateTime(2024, 3, 15);
+            doc.FStatus = DocStatus.OK;
+            doc.FDocumentName = "ПН 15.03.2024";
+            reps.Save(doc, false);
+
+            var journal = new RepListForSignRstParams { IDOrg = org, PartCode = -1, PartSubSystem = -1, PerType = EPeriodType.Month, PerDateBeg = perDate };
+            var listed = Assert.Single(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+            Assert.Equal(card, listed.CODE);
+            Assert.Equal("ПН 15.03.2024", listed.NAME);
+            Assert.Empty(reps.GetRepRst(new RepListForSignRstParams { IDOrg = org, PartCode = -1, PartSubSystem = -1, PerType = EPeriodType.Month, PerDateBeg = perDate.AddMonths(1) }, RepListCalCard.CalendarCard, false, 1, true));
+
+            ZDocumentImplData opened = reps.OpenDocument(card, true);
+            Assert.Equal(DocStatus.OK, opened.FStatus);
+            System.Data.DataRow values = Assert.Single(opened.GetDocumentDS().Tables["MAIN"].AsEnumerable());
+            Assert.Equal(2, Convert.ToInt32(values["NAKL_TYPE"]));
+            Assert.Equal(new DateTime(2024, 3, 15), Convert.ToDateTime(values["N11"]));
+
+            reps.DeleteDocument(card);
+            Assert.Empty(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+            Assert.Null(reps.OpenDocument(card, true));
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+            }
         }
     }
 }
