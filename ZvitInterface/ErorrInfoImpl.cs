@@ -5,6 +5,7 @@ namespace ZvitInterface
 	/// <summary>
 	/// An error found in a document (the report's ErorrInfo), with the kind of check that found it.
 	/// </summary>
+	[Serializable]
 	public class ErorrInfoImpl : MELVILIA.Report.Document.ErorrInfo
 	{
 		public ZvitInterface.ErrorInfoKind Kind;

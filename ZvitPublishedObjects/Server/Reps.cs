@@ -716,11 +716,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCodeWithOutBlob(long rowCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public byte[] GetCardJournalData(long cODE)
 		{
 			throw new NotImplementedException();
@@ -1127,11 +1122,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public System.Data.DataTable GetMakePackFromPdfForms(bool isCurrFirmJur, System.DateTime perDate)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetMinCardJournal(decimal fCardCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -1591,11 +1581,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public void LoadDocErrorInfo(object cardCode, out ZvitInterface.DocErrorInfoList errors)
-		{
-			throw new NotImplementedException();
-		}
-
 		public ZvitInterface.ZDocumentImplData LoadNativeXml(ZvitInterface.ZDocumentImplData doc, string p2)
 		{
 			throw new NotImplementedException();
@@ -1686,11 +1671,6 @@ namespace ZvitPublishedObjects.Server
 			SaveCardFields(fCardCode, fields);
 		}
 
-		public void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable SaveCardJournal(object t, object userLogin = default, int p3 = default, string p4 = default)
 		{
 			throw new NotImplementedException();
@@ -1709,11 +1689,6 @@ namespace ZvitPublishedObjects.Server
 		public void SaveConsStatus(ZvitInterface.ConsolidateStatus newStatus, object fCardCode)
 		{
 			Data.SaveConsStatus(newStatus, Convert.ToInt64(fCardCode));
-		}
-
-		public void SaveDocErrorInfo(long cardCode, ZvitInterface.DocErrorInfoList errorInfo)
-		{
-			throw new NotImplementedException();
 		}
 
 		public void SaveDocFlowSTT(long fCardCode, int defSkrStt)
@@ -1792,11 +1767,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public void SaveImpFileName(object pImpFilesCardCode, object p2)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default)
 		{
 			throw new NotImplementedException();
 		}
@@ -1927,11 +1897,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public void SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void SetNotationInOpenedDoc(string text, long cardCode, object userLogin)
 		{
 			throw new NotImplementedException();
 		}
@@ -2232,6 +2197,7 @@ namespace ZvitPublishedObjects.Server
 			doc.InitIdOrg = ToLong(row["IDORG"]);
 			doc.FStatus = (ZvitInterface.DocStatus)ToInt(row["STATUS"]);
 			doc.FDocSendStt = (ZvitInterface.DocSendStt)ToInt(row["SENDSTT"]);
+			doc.FDocFlowStt = ToInt(row["DOCFLOWSTT"]);
 			doc.MoveType = (ZvitInterface.DocMoveType)ToInt(row["MOVETYPE"]);
 			doc.FCtrlSum = row["CTRLSUM"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(row["CTRLSUM"]);
 			doc.Notation = row["NOTATION"] as string;
@@ -2260,7 +2226,7 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// Saves the document: its values (the data set of the data-set mode, else those of its open document, checked
 		/// first with doCheck) into the card's rows of its form's tables, which are written anew; then the card's
-		/// status, flags, control sum, name, note and the time and user of the change.
+		/// status, document flow status, flags, control sum, name, note and the time and user of the change.
 		/// </summary>
 		public void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck = false)
 		{
@@ -2310,6 +2276,7 @@ namespace ZvitPublishedObjects.Server
 			if (zDocImplData.NewFlags.HasValue)
 				card["FLAGS"] = zDocImplData.NewFlags.Value;
 			card["CTRLSUM"] = zDocImplData.FCtrlSum.HasValue ? (object)zDocImplData.FCtrlSum.Value : DBNull.Value;
+			card["DOCFLOWSTT"] = zDocImplData.FDocFlowStt;
 			card["DOCNAME"] = zDocImplData.FDocumentName;
 			card["NOTATION"] = zDocImplData.Notation;
 			SaveCardFields(cardCode, card);
@@ -2344,6 +2311,88 @@ namespace ZvitPublishedObjects.Server
 			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE FROM CARDJOURNALOPER"
 				+ " WHERE CARDCODE = @code ORDER BY OPERDATE, CODE", "code", cardCode);
 			return journal;
+		}
+
+		/// <summary>
+		/// Keeps the errors and warnings the document's check found (CARDERRINFO), in their order, in place of those
+		/// kept before.
+		/// </summary>
+		public void SaveDocErrorInfo(long cardCode, ZvitInterface.DocErrorInfoList errorInfo)
+		{
+			DB.ExecuteNC("DELETE FROM CARDERRINFO WHERE CARDCODE = @code", "code", cardCode);
+			if (errorInfo == null)
+				return;
+			int num = 0;
+			foreach (ZvitInterface.ErorrInfoImpl error in errorInfo)
+				DB.ExecuteNC("INSERT INTO CARDERRINFO (CARDCODE, NUM, KIND, FIELDNAME, MESSAGE, LINE) VALUES (@code, @num, @kind, @field, @message, @line)",
+					"code", cardCode, "num", ++num, "kind", (int)error.Kind, "field", (object)error.filedName ?? DBNull.Value,
+					"message", (object)error.errorMessage ?? DBNull.Value, "line", error.line.HasValue ? (object)error.line.Value : DBNull.Value);
+		}
+
+		/// <summary>The errors and warnings kept for the document (SaveDocErrorInfo), in their order.</summary>
+		public void LoadDocErrorInfo(object cardCode, out ZvitInterface.DocErrorInfoList errors)
+		{
+			errors = new ZvitInterface.DocErrorInfoList();
+			DataTable rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT KIND, FIELDNAME, MESSAGE, LINE FROM CARDERRINFO WHERE CARDCODE = @code ORDER BY NUM", "code", Convert.ToInt64(cardCode));
+			foreach (DataRow row in rows.Rows)
+				errors.Add(new ZvitInterface.ErorrInfoImpl((ZvitInterface.ErrorInfoKind)ToInt(row["KIND"]), row["FIELDNAME"] as string, row["MESSAGE"] as string,
+					row["LINE"] == DBNull.Value ? (int?)null : Convert.ToInt32(row["LINE"])));
+		}
+
+		/// <summary>
+		/// Saves the card of a document that saved its values itself (the electronic form): the user of the change,
+		/// its flags, status, send status, document flow status, control sum, name and note, and the time.
+		/// </summary>
+		public void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode)
+		{
+			System.Collections.Generic.Dictionary<string, object> card = new System.Collections.Generic.Dictionary<string, object>();
+			card["MODUSER"] = p1;
+			card["FLAGS"] = value;
+			card["STATUS"] = p3;
+			card["SENDSTT"] = p4;
+			card["DOCFLOWSTT"] = p5;
+			card["CTRLSUM"] = p6 ?? DBNull.Value;
+			card["DOCNAME"] = fDocumentName;
+			card["NOTATION"] = notation;
+			card["MODDATE"] = DateTime.Now;
+			SaveCardFields(fCardCode, card);
+		}
+
+		/// <summary>
+		/// Puts the document into the recycle bin (p3), dated, or takes it back out; the registers leave out the cards
+		/// in the bin. The other flags change nothing here.
+		/// </summary>
+		public void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default)
+		{
+			System.Collections.Generic.Dictionary<string, object> card = new System.Collections.Generic.Dictionary<string, object>();
+			card["INTRASH"] = p3 ? 1 : 0;
+			card["INTRASHDATE"] = p3 ? (object)DateTime.Now : DBNull.Value;
+			SaveCardFields(fCardCode, card);
+		}
+
+		/// <summary>The card's journal of operations, as GetCardJournalWithoutDataLite reads it.</summary>
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetMinCardJournal(decimal fCardCode)
+		{
+			return GetCardJournalWithoutDataLite((long)fCardCode);
+		}
+
+		/// <summary>The journal's operation of the code, without its file's body.</summary>
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCodeWithOutBlob(long rowCode)
+		{
+			ZvitData.DocJournalDS.CARDJOURNALOPERDataTable journal = new ZvitData.DocJournalDS.CARDJOURNALOPERDataTable();
+			journal.Constraints.Clear();
+			foreach (DataColumn column in journal.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE FROM CARDJOURNALOPER"
+				+ " WHERE CODE = @code", "code", rowCode);
+			return journal;
+		}
+
+		/// <summary>The note of the document open in the editor, written to its card at once.</summary>
+		public void SetNotationInOpenedDoc(string text, long cardCode, object userLogin)
+		{
+			Data.SaveCardNotationData(text, cardCode);
 		}
 
 		#endregion

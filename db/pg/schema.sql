@@ -1846,3 +1846,15 @@ ALTER TABLE FORM ADD COLUMN IF NOT EXISTS GRPCODE varchar(20);
 ALTER TABLE PART ADD COLUMN IF NOT EXISTS SUBSYSTEM integer;
 -- A role's closed group of forms is closed within a part.
 ALTER TABLE ACCESSTOFORMS ADD COLUMN IF NOT EXISTS PART integer;
+
+-- A document's document flow status (ZDocumentImplData.FDocFlowStt), and the errors and warnings its check found
+-- (IReps.SaveDocErrorInfo/LoadDocErrorInfo), in their order.
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS DOCFLOWSTT integer;
+CREATE TABLE CARDERRINFO (
+  CARDCODE bigint NOT NULL REFERENCES CARD (CODE) ON DELETE CASCADE,
+  NUM integer,
+  KIND integer,
+  FIELDNAME varchar,
+  MESSAGE varchar,
+  LINE integer
+);

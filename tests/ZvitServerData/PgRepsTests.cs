@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -123,6 +124,11 @@ namespace Tests.ZvitServerData
             Assert.Equal(2, Convert.ToInt32(values["NAKL_TYPE"]));
             Assert.Equal(new DateTime(2024, 3, 15), Convert.ToDateTime(values["N11"]));
 
+            reps.SaveInTrashStatus(1, card, true);
+            Assert.Empty(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+            reps.SaveInTrashStatus(1, card, false);
+            Assert.Single(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+
             reps.DeleteDocument(card);
             Assert.Empty(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
             Assert.Null(reps.OpenDocument(card, true));
@@ -131,6 +137,37 @@ namespace Tests.ZvitServerData
                 db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
             }
+        }
+    
+
+        [Fact]
+        public void ACheckedDocumentsErrorsAreKeptInTheirOrderInPlaceOfTheEarlierOnes()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org + 1);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form + 1);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0042', 'Звіт')", "form", Form + 1);
+            }
+            IReps reps = new Reps();
+            long card = reps.CreateDocument(new DocCrtParam
+            {
+                IDOrg = Org + 1, FormCode = Form + 1, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 1, 1), CrtUserId = 1
+            });
+            reps.SaveDocErrorInfo(card, new DocErrorInfoList { new ErorrInfoImpl(ErrorInfoKind.Error, "N1", "old") });
+            reps.SaveDocErrorInfo(card, new DocErrorInfoList
+            {
+                new ErorrInfoImpl(ErrorInfoKind.Error, "N2", "Не заповнено", 3), new ErorrInfoImpl(ErrorInfoKind.Warning, "N5", "Перевірте")
+            });
+
+            DocErrorInfoList errors;
+            reps.LoadDocErrorInfo(card, out errors);
+            Assert.Equal(new[] { "N2", "N5" }, errors.Select(e => e.filedName));
+            Assert.Equal(ErrorInfoKind.Warning, errors[1].Kind);
+            Assert.Equal(3, errors[0].line);
+            Assert.Null(errors[1].line);
+            reps.DeleteDocument(card);
         }
     }
 }

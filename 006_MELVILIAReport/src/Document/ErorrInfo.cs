@@ -1,6 +1,7 @@
 namespace MELVILIA.Report.Document
 {
     /// <summary>A message about a document's field: the field, the text and the table line (1-based; none or 0 for MAIN).</summary>
+    [System.Serializable]
     public class ErorrInfo
     {
         public ErorrInfo(string filedName, string errorMessage, int? line = null)
