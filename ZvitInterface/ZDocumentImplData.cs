@@ -16,11 +16,13 @@ namespace ZvitInterface
 		/// <summary>Where the document stands in the exchange with the accounting system (IReps.SaveExchangeStatus).</summary>
 		public ZvitInterface.ExchangeStatus ExchangeStatus;
 		public long FCardCode;
+		[NonSerialized]
 		public ZvitData.RepDS.CARDRow FCardData;
 		public decimal? FCtrlSum;
 		public int FDocFlowStt;
 		public int FDocPrnQryStt;
 		public ZvitInterface.DocSendStt FDocSendStt;
+		[NonSerialized]
 		public ZvitData.RepDS.DOCSIGNRow FDocSignData;
 		public ZvitInterface.DocState FDocState;
 		public MELVILIA.Document.VisualDocument FDocument;
@@ -55,8 +57,45 @@ namespace ZvitInterface
 		/// <summary>The archive an archived document (IsArchivedDoc) was opened from, which its journal and signatures are read from.</summary>
 		public string XMLArchive;
 
+		/// <summary>The card's and the signing's rows as one-row tables while the data crosses to or from the server (a row alone is not serializable).</summary>
+		private System.Data.DataTable cardDataTransfer;
+		private System.Data.DataTable docSignDataTransfer;
+
 		public ZDocumentImplData()
 		{
+		}
+
+		[System.Runtime.Serialization.OnSerializing]
+		private void OnSerializing(System.Runtime.Serialization.StreamingContext context)
+		{
+			cardDataTransfer = RowTable(FCardData);
+			docSignDataTransfer = RowTable(FDocSignData);
+		}
+
+		[System.Runtime.Serialization.OnSerialized]
+		private void OnSerialized(System.Runtime.Serialization.StreamingContext context)
+		{
+			cardDataTransfer = null;
+			docSignDataTransfer = null;
+		}
+
+		[System.Runtime.Serialization.OnDeserialized]
+		private void OnDeserialized(System.Runtime.Serialization.StreamingContext context)
+		{
+			FCardData = cardDataTransfer == null ? null : (ZvitData.RepDS.CARDRow)cardDataTransfer.Rows[0];
+			FDocSignData = docSignDataTransfer == null ? null : (ZvitData.RepDS.DOCSIGNRow)docSignDataTransfer.Rows[0];
+			cardDataTransfer = null;
+			docSignDataTransfer = null;
+		}
+
+		/// <summary>A table of the row's kind holding a copy of the row alone; null for no row.</summary>
+		internal static System.Data.DataTable RowTable(System.Data.DataRow row)
+		{
+			if (row == null)
+				return null;
+			System.Data.DataTable table = row.Table.Clone();
+			table.ImportRow(row);
+			return table;
 		}
 
 		/// <summary>Data of a document held on the client only, as the template designer's preview makes it.</summary>

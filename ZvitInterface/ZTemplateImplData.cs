@@ -15,6 +15,7 @@ namespace ZvitInterface
 		public string DocTemp;
 		public bool ExistsFileExt;
 		public bool ExistsHelpFields;
+		[NonSerialized]
 		public ZvitData.TmplDS.FORMRow FTmplData;
 		public int FormPart;
 		public int FormPrtGrp;
@@ -22,6 +23,28 @@ namespace ZvitInterface
 		public string NullFormatedValue;
 		public string OwnerEDRPOU;
 		public ZvitInterface.ZFormPartSubSys SubSystemType;
+
+		/// <summary>The form's row as a one-row table while the template crosses to or from the server (a row alone is not serializable).</summary>
+		private System.Data.DataTable tmplDataTransfer;
+
+		[System.Runtime.Serialization.OnSerializing]
+		private void OnSerializing(System.Runtime.Serialization.StreamingContext context)
+		{
+			tmplDataTransfer = ZDocumentImplData.RowTable(FTmplData);
+		}
+
+		[System.Runtime.Serialization.OnSerialized]
+		private void OnSerialized(System.Runtime.Serialization.StreamingContext context)
+		{
+			tmplDataTransfer = null;
+		}
+
+		[System.Runtime.Serialization.OnDeserialized]
+		private void OnDeserialized(System.Runtime.Serialization.StreamingContext context)
+		{
+			FTmplData = tmplDataTransfer == null ? null : (ZvitData.TmplDS.FORMRow)tmplDataTransfer.Rows[0];
+			tmplDataTransfer = null;
+		}
 
 		/// <summary>
 		/// True for a form of the register of tax invoices (РНН), told by its character code as NaklFunction.IsRNNForm

@@ -118,7 +118,14 @@ namespace Tests.ZvitServerData
             Assert.Equal("ПН 15.03.2024", listed.NAME);
             Assert.Empty(reps.GetRepRst(new RepListForSignRstParams { IDOrg = org, PartCode = -1, PartSubSystem = -1, PerType = EPeriodType.Month, PerDateBeg = perDate.AddMonths(1) }, RepListCalCard.CalendarCard, false, 1, true));
 
-            ZDocumentImplData opened = reps.OpenDocument(card, true);
+            // The document crosses to the client as the server's remoting carries it (its card's and form's rows too).
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var stream = new System.IO.MemoryStream();
+            formatter.Serialize(stream, reps.OpenDocument(card, true));
+            stream.Position = 0;
+            ZDocumentImplData opened = (ZDocumentImplData)formatter.Deserialize(stream);
+            Assert.Equal(org, opened.FCardData.IDORG);
+            Assert.Equal("J1201002", opened.FTmpl.FTmplData.CHARCODE);
             Assert.Equal(DocStatus.OK, opened.FStatus);
             System.Data.DataRow values = Assert.Single(opened.GetDocumentDS().Tables["MAIN"].AsEnumerable());
             Assert.Equal(2, Convert.ToInt32(values["NAKL_TYPE"]));
