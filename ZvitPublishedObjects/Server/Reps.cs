@@ -140,16 +140,6 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE CARD SET " + String.Join(", ", sets) + " WHERE CODE = @code", prms.ToArray());
 		}
 
-		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
-		{
-			throw new NotImplementedException();
-		}
-
-		public long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
-		{
-			throw new NotImplementedException();
-		}
-
 		public void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin)
 		{
 			throw new NotImplementedException();
@@ -712,11 +702,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCode(long cardCode)
-		{
-			throw new NotImplementedException();
-		}
-
-		public byte[] GetCardJournalData(long cODE)
 		{
 			throw new NotImplementedException();
 		}
@@ -2308,7 +2293,7 @@ namespace ZvitPublishedObjects.Server
 			journal.Constraints.Clear();
 			foreach (DataColumn column in journal.Columns)
 				column.AllowDBNull = true;
-			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE FROM CARDJOURNALOPER"
+			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, FILETYPE, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE, NOTES, PEDRPOU, EXCHANGEWAY, REASON FROM CARDJOURNALOPER"
 				+ " WHERE CARDCODE = @code ORDER BY OPERDATE, CODE", "code", cardCode);
 			return journal;
 		}
@@ -2384,7 +2369,7 @@ namespace ZvitPublishedObjects.Server
 			journal.Constraints.Clear();
 			foreach (DataColumn column in journal.Columns)
 				column.AllowDBNull = true;
-			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE FROM CARDJOURNALOPER"
+			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, FILETYPE, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE, NOTES, PEDRPOU, EXCHANGEWAY, REASON FROM CARDJOURNALOPER"
 				+ " WHERE CODE = @code", "code", rowCode);
 			return journal;
 		}
@@ -2393,6 +2378,41 @@ namespace ZvitPublishedObjects.Server
 		public void SetNotationInOpenedDoc(string text, long cardCode, object userLogin)
 		{
 			Data.SaveCardNotationData(text, cardCode);
+		}
+
+		/// <summary>
+		/// Writes an operation into the card's journal (CARDJOURNALOPER): the file and its kind, the send status it
+		/// brought (OPERTYPE), the note, the file's body, the receipt's number, the way the file went (RCVTYPE) to whom
+		/// (PEDRPOU, the address) and how (EXCHANGEWAY), the reason, the user and station, dated by the receipt's date or
+		/// now; gives the operation's code.
+		/// </summary>
+		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		{
+			return ToLong(DB.ExecuteScalarNC("INSERT INTO CARDJOURNALOPER (CARDCODE, FILENAME, FILETYPE, OPERTYPE, NOTES, BODY, KVTNUM, RCVTYPE, PEDRPOU, MAIL,"
+				+ " USERNAME, EXCHANGEWAY, REASON, OPERDATE, CLIENTIP) VALUES (@card, @file, @filetype, @opertype, @notes, @body, @kvtnum, @rcvtype, @edrpou,"
+				+ " @mail, @user, @way, @reason, @operdate, @ip) RETURNING CODE",
+				"card", cardCode, "file", (object)fileName ?? DBNull.Value, "filetype", (int)transportMessage, "opertype", (int)sTTWasNo,
+				"notes", (object)empty ?? DBNull.Value, "body", (object)body ?? DBNull.Value, "kvtnum", (object)kvtNum ?? DBNull.Value,
+				"rcvtype", (object)domCode ?? DBNull.Value, "edrpou", (object)edrpou ?? DBNull.Value, "mail", (object)mail ?? DBNull.Value,
+				"user", userLogin == null ? DBNull.Value : (object)userLogin.ToString(), "way", (int)msgWay, "reason", (object)reason ?? DBNull.Value,
+				"operdate", receptDate ?? DateTime.Now, "ip", (object)clientIp ?? DBNull.Value));
+		}
+
+		/// <summary>Writes the operation into the card's journal (AddCardJournalOper) and gives the card that send status.</summary>
+		public long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		{
+			if (pImpFilesCardCode == null)
+				throw new ArgumentNullException("pImpFilesCardCode");
+			long code = AddCardJournalOper(pImpFilesCardCode.Value, fileName, rESOURCE, sendStt, empty, body, p7, domCode, edrpou, p10 == null ? null : p10.ToString(),
+				userLogin, msgWay, reason, receptDate, clientIp);
+			SaveDocSTT(pImpFilesCardCode.Value, (int)sendStt);
+			return code;
+		}
+
+		/// <summary>The file's body of the journal's operation; null where it has none.</summary>
+		public byte[] GetCardJournalData(long cODE)
+		{
+			return Read("SELECT BODY FROM CARDJOURNALOPER WHERE CODE = @code", cODE) as byte[];
 		}
 
 		#endregion

@@ -131,6 +131,12 @@ namespace Tests.ZvitServerData
             Assert.Equal(2, Convert.ToInt32(values["NAKL_TYPE"]));
             Assert.Equal(new DateTime(2024, 3, 15), Convert.ToDateTime(values["N11"]));
 
+            long op = reps.AddCardJournalOperWithSendStt(card, "J1201002.xml", OperFileType.Document, DocSendStt.Signed, string.Empty, new byte[] { 1, 2, 3 },
+                null, null, "12345678", null, "Admin");
+            Assert.Equal(op, Assert.Single(reps.GetCardJournalWithoutDataLite(card)).CODE);
+            Assert.Equal(new byte[] { 1, 2, 3 }, reps.GetCardJournalData(op));
+            Assert.Equal((int)DocSendStt.Signed, reps.GetDocSendStt(card));
+
             reps.SaveInTrashStatus(1, card, true);
             Assert.Empty(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
             reps.SaveInTrashStatus(1, card, false);
