@@ -195,11 +195,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public void CheckBlockingAndCloseDocument(object fCardCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public bool CheckCLSCard(long p1)
 		{
 			throw new NotImplementedException();
@@ -276,11 +271,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public void ClearReceivedImages(long pImpFilesCardCode)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void CloseFromOpenedDocuments(long cardCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -691,11 +681,6 @@ namespace ZvitPublishedObjects.Server
 			return CardFields(cardCode, fields);
 		}
 
-		public System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2)
-		{
-			throw new NotImplementedException();
-		}
-
 		public System.Data.DataTable GetCardInfoByCardCode(long cardCode)
 		{
 			throw new NotImplementedException();
@@ -936,11 +921,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public long? GetFormCLASSIF(long formCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public int[] GetFormCmplCodes(int p1)
 		{
 			throw new NotImplementedException();
@@ -971,11 +951,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public int GetFormGroup(long cODE)
-		{
-			throw new NotImplementedException();
-		}
-
 		public bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom)
 		{
 			throw new NotImplementedException();
@@ -987,11 +962,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void GetFormPartGroup(object formCode, out string partName, out string groupName)
 		{
 			throw new NotImplementedException();
 		}
@@ -1047,11 +1017,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public System.Data.DataTable GetGroups(int p1)
-		{
-			throw new NotImplementedException();
-		}
-
-		public string GetGrpCodeByFormCode(long frmcode_doc)
 		{
 			throw new NotImplementedException();
 		}
@@ -1607,11 +1572,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitInterface.ZDocumentImplData OpenDocumentFromArchive(long code)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2 = default)
 		{
 			throw new NotImplementedException();
 		}
@@ -2413,6 +2373,66 @@ namespace ZvitPublishedObjects.Server
 		public byte[] GetCardJournalData(long cODE)
 		{
 			return Read("SELECT BODY FROM CARDJOURNALOPER WHERE CODE = @code", cODE) as byte[];
+		}
+
+		/// <summary>Opening holds no lock on the card, so this opens it as OpenDocument does.</summary>
+		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2 = default)
+		{
+			return OpenDocument(Convert.ToInt64(cardCode), p2);
+		}
+
+		/// <summary>Opening holds no lock on the card (OpenDocument), so there is none to check or let go.</summary>
+		public void CheckBlockingAndCloseDocument(object fCardCode)
+		{
+			CloseDocument(Convert.ToInt64(fCardCode));
+		}
+
+		/// <summary>Opening holds no lock on the card (OpenDocument), so there is none to let go.</summary>
+		public void CloseFromOpenedDocuments(long cardCode)
+		{
+			CloseDocument(cardCode);
+		}
+
+		/// <summary>The values of the card's form's columns named (FORM; names separated by commas), by name.</summary>
+		public System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2)
+		{
+			string[] fields = Array.ConvertAll(p2.Split(','), f => CardColumn(f.Trim()));
+			System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
+			DataTable form = new DataTable();
+			DB.FillTableNC(form, "SELECT F." + String.Join(", F.", fields) + " FROM FORM F INNER JOIN CARD C ON C.FORM = F.CODE WHERE C.CODE = @code", "code", fCardCode);
+			if (form.Rows.Count > 0)
+				foreach (string field in fields)
+					values[field] = form.Rows[0][field];
+			return values;
+		}
+
+		/// <summary>The group (GROUPS) the form stands in within its part (FORMPRT), 0 for none.</summary>
+		public int GetFormGroup(long cODE)
+		{
+			return ToInt(Read("SELECT MIN(GRP) FROM FORMPRT WHERE FORM = @code", cODE));
+		}
+
+		/// <summary>The names of the part and group the form stands in (FORMPRT); null where it stands in none.</summary>
+		public void GetFormPartGroup(object formCode, out string partName, out string groupName)
+		{
+			DataTable names = new DataTable();
+			DB.FillTableNC(names, "SELECT P.NAME AS PARTNAME, G.NAME AS GROUPNAME FROM FORMPRT FP LEFT JOIN PART P ON P.CODE = FP.PART"
+				+ " LEFT JOIN GROUPS G ON G.CODE = FP.GRP WHERE FP.FORM = @code ORDER BY FP.PART, FP.GRP", "code", Convert.ToInt64(formCode));
+			partName = names.Rows.Count == 0 ? null : names.Rows[0]["PARTNAME"] as string;
+			groupName = names.Rows.Count == 0 ? null : names.Rows[0]["GROUPNAME"] as string;
+		}
+
+		/// <summary>The form's group code (FORM.GRPCODE), which its versions share; null where it has none.</summary>
+		public string GetGrpCodeByFormCode(long frmcode_doc)
+		{
+			return Read("SELECT GRPCODE FROM FORM WHERE CODE = @code", frmcode_doc) as string;
+		}
+
+		/// <summary>The form's classifier (FORMCLS of the first configuration, as the register reads it); null for none.</summary>
+		public long? GetFormCLASSIF(long formCode)
+		{
+			object classif = Read("SELECT MIN(IDCLASSIF) FROM FORMCLS WHERE IDFORM = @code AND CFGNMR = 0", formCode);
+			return classif == null || classif == DBNull.Value ? (long?)null : Convert.ToInt64(classif);
 		}
 
 		#endregion

@@ -104,6 +104,10 @@ namespace Tests.ZvitServerData
 
             ZDocumentImplData doc = reps.OpenDocument(card, true);
             Assert.Equal(part, doc.FTmpl.FormPart);
+            string partName, groupName;
+            reps.GetFormPartGroup(form, out partName, out groupName);
+            Assert.Equal(new[] { "Податкова", "ПДВ" }, new[] { partName, groupName });
+            Assert.Equal("Податкова накладна", reps.GetCardFormFields(card, "NAME")["NAME"]);
             System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
             main.Rows.Add(main.NewRow());
             main.Rows[0]["NAKL_TYPE"] = 2;
