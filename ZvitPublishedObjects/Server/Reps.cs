@@ -140,16 +140,6 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE CARD SET " + String.Join(", ", sets) + " WHERE CODE = @code", prms.ToArray());
 		}
 
-		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
-		{
-			throw new NotImplementedException();
-		}
-
-		public long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
-		{
-			throw new NotImplementedException();
-		}
-
 		public void AddCardJournalOperWithTextFile(object cardCode, object docId, ZvitInterface.DocSendStt tmpSendStt, object p4, object p5, object p6, object userLogin)
 		{
 			throw new NotImplementedException();
@@ -201,11 +191,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public bool CheckAutoExportPDFEnabled(object currentFirm, object pdfExportPart)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void CheckBlockingAndCloseDocument(object fCardCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -286,16 +271,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public void ClearReceivedImages(long pImpFilesCardCode)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void CloseDocument(long fCardCode)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void CloseFromOpenedDocuments(long cardCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -706,11 +681,6 @@ namespace ZvitPublishedObjects.Server
 			return CardFields(cardCode, fields);
 		}
 
-		public System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2)
-		{
-			throw new NotImplementedException();
-		}
-
 		public System.Data.DataTable GetCardInfoByCardCode(long cardCode)
 		{
 			throw new NotImplementedException();
@@ -721,27 +691,12 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCodeWithOutBlob(long rowCode)
-		{
-			throw new NotImplementedException();
-		}
-
-		public byte[] GetCardJournalData(long cODE)
-		{
-			throw new NotImplementedException();
-		}
-
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalOnlyKvtData(long currCardCode, int p2)
 		{
 			throw new NotImplementedException();
 		}
 
 		public byte[] GetCardJournalTextFile(object cODE)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalWithoutDataLite(long cardCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -978,16 +933,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public System.Data.DataTable GetFormByCODE(int formCode)
-		{
-			throw new NotImplementedException();
-		}
-
-		public long? GetFormCLASSIF(long formCode)
-		{
-			throw new NotImplementedException();
-		}
-
 		public int[] GetFormCmplCodes(int p1)
 		{
 			throw new NotImplementedException();
@@ -1018,11 +963,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public int GetFormGroup(long cODE)
-		{
-			throw new NotImplementedException();
-		}
-
 		public bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom)
 		{
 			throw new NotImplementedException();
@@ -1038,17 +978,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public int GetFormPart(long code)
-		{
-			throw new NotImplementedException();
-		}
-
 		public System.Data.DataTable GetRepCodeName(long idRepCode)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void GetFormPartGroup(object formCode, out string partName, out string groupName)
 		{
 			throw new NotImplementedException();
 		}
@@ -1108,11 +1038,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public string GetGrpCodeByFormCode(long frmcode_doc)
-		{
-			throw new NotImplementedException();
-		}
-
 		public int GetHBIDFromClassifbyID(int classifSpr)
 		{
 			throw new NotImplementedException();
@@ -1164,11 +1089,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public System.Data.DataTable GetMakePackFromPdfForms(bool isCurrFirmJur, System.DateTime perDate)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetMinCardJournal(decimal fCardCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -1628,11 +1548,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public void LoadDocErrorInfo(object cardCode, out ZvitInterface.DocErrorInfoList errors)
-		{
-			throw new NotImplementedException();
-		}
-
 		public ZvitInterface.ZDocumentImplData LoadNativeXml(ZvitInterface.ZDocumentImplData doc, string p2)
 		{
 			throw new NotImplementedException();
@@ -1663,11 +1578,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public ZvitInterface.ZDocumentImplData OpenDocument(long cardCode, bool signed = default, object docAttributes = default)
-		{
-			throw new NotImplementedException();
-		}
-
 		public ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default)
 		{
 			throw new NotImplementedException();
@@ -1679,21 +1589,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public ZvitInterface.ZDocumentImplData OpenDocumentFromArchive(long code)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2 = default)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutData(long cardCode, bool p2, object da = default)
-		{
-			throw new NotImplementedException();
-		}
-
-		public ZvitInterface.ZTemplateImplData OpenTemplate(int formCode)
 		{
 			throw new NotImplementedException();
 		}
@@ -1728,11 +1623,6 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck)
-		{
-			throw new NotImplementedException();
-		}
-
 		public void SaveCardCtrlSumData(decimal p1, long cARDCODE)
 		{
 			Data.SaveCardCtrlSumData(p1, cARDCODE);
@@ -1741,11 +1631,6 @@ namespace ZvitPublishedObjects.Server
 		public void SaveCardFieldsData(long fCardCode, System.Collections.Generic.Dictionary<string, object> fields)
 		{
 			SaveCardFields(fCardCode, fields);
-		}
-
-		public void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode)
-		{
-			throw new NotImplementedException();
 		}
 
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable SaveCardJournal(object t, object userLogin = default, int p3 = default, string p4 = default)
@@ -1766,11 +1651,6 @@ namespace ZvitPublishedObjects.Server
 		public void SaveConsStatus(ZvitInterface.ConsolidateStatus newStatus, object fCardCode)
 		{
 			Data.SaveConsStatus(newStatus, Convert.ToInt64(fCardCode));
-		}
-
-		public void SaveDocErrorInfo(long cardCode, ZvitInterface.DocErrorInfoList errorInfo)
-		{
-			throw new NotImplementedException();
 		}
 
 		public void SaveDocFlowSTT(long fCardCode, int defSkrStt)
@@ -1849,11 +1729,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public void SaveImpFileName(object pImpFilesCardCode, object p2)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default)
 		{
 			throw new NotImplementedException();
 		}
@@ -1984,11 +1859,6 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		public void SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void SetNotationInOpenedDoc(string text, long cardCode, object userLogin)
 		{
 			throw new NotImplementedException();
 		}
@@ -2222,5 +2092,366 @@ namespace ZvitPublishedObjects.Server
 		{
 			throw new NotImplementedException();
 		}
+
+		#region The document journal: a document opened, saved and closed, its form and journal of operations
+
+		/// <summary>The form's row (FORM), its columns as the forms' data set types them; no row where there is none.</summary>
+		private static ZvitData.TmplDS.FORMDataTable FormData(long formCode)
+		{
+			ZvitData.TmplDS.FORMDataTable form = new ZvitData.TmplDS.FORMDataTable();
+			form.Constraints.Clear();
+			foreach (DataColumn column in form.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(form, "SELECT * FROM FORM WHERE CODE = @code", "code", formCode);
+			return form;
+		}
+
+		/// <summary>
+		/// The document's values as a data set: each table of its form that the database holds for the card
+		/// (F&lt;character code&gt;_&lt;table&gt;, IRepData.GetCardTableNames) under the form's own table name (MAIN, ...),
+		/// without the card's key and row numbers.
+		/// </summary>
+		private static DataSet DocumentValues(long cardCode, string charCode)
+		{
+			DataSet values = new DataSet();
+			string prefix = "F" + charCode.ToUpper() + "_";
+			foreach (string tableName in Data.GetCardTableNames(charCode))
+			{
+				DataTable table = Data.GetCardTable(cardCode, tableName);
+				table.TableName = tableName.Substring(prefix.Length);
+				table.Columns.Remove("CARDCODE");
+				if (table.Columns.Contains("RECNO"))
+					table.Columns.Remove("RECNO");
+				values.Tables.Add(table);
+			}
+			return values;
+		}
+
+		/// <summary>
+		/// Opens the card's document: its card, its form (OpenTemplate) and its values (the card's rows of its form's
+		/// tables) as a data set (IsDSDataMode), which the client writes into the form's document; null where there is
+		/// no card. Opening holds no lock on the card.
+		/// </summary>
+		public ZvitInterface.ZDocumentImplData OpenDocument(long cardCode, bool forDataEdit = default, object docAttributes = default)
+		{
+			ZvitInterface.ZDocumentImplData doc = OpenDocumentWithoutData(cardCode, forDataEdit, docAttributes);
+			if (doc == null)
+				return null;
+			doc.vDocumentDS = DocumentValues(cardCode, doc.FTmpl.CharCode);
+			doc.DocDataLoaded = true;
+			return doc;
+		}
+
+		/// <summary>The card's document as OpenDocument gives it, without its values (no data set).</summary>
+		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutData(long cardCode, bool p2, object da = default)
+		{
+			ZvitData.RepDS.CARDDataTable card = CardData(cardCode);
+			if (card.Rows.Count == 0)
+				return null;
+			ZvitData.RepDS.CARDRow row = card[0];
+			int formCode = ToInt(row["FORM"]);
+			ZvitInterface.ZTemplateImplData tmpl = OpenTemplate(formCode);
+			ZvitInterface.ZDocumentImplData doc = new ZvitInterface.ZDocumentImplData();
+			doc.FCardCode = cardCode;
+			doc.FCardData = row;
+			doc.FormCode = formCode;
+			doc.FTmpl = tmpl;
+			doc.InitIdOrg = ToLong(row["IDORG"]);
+			doc.FStatus = (ZvitInterface.DocStatus)ToInt(row["STATUS"]);
+			doc.FDocSendStt = (ZvitInterface.DocSendStt)ToInt(row["SENDSTT"]);
+			doc.FDocFlowStt = ToInt(row["DOCFLOWSTT"]);
+			doc.MoveType = (ZvitInterface.DocMoveType)ToInt(row["MOVETYPE"]);
+			doc.FCtrlSum = row["CTRLSUM"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(row["CTRLSUM"]);
+			doc.Notation = row["NOTATION"] as string;
+			doc.ExchangeDocID = row["EXDOCID"] as string;
+			doc.FDocumentName = (row["DOCNAME"] as string) ?? (tmpl.FTmplData == null ? null : tmpl.FTmplData["NAME"] as string);
+			doc.SubSystemType = tmpl.SubSystemType;
+			doc.IsPacketParent = ToInt(row["PACKPRNT"]) == 1;
+			doc.IsDSDataMode = true;
+			doc.IsVDocNull = true;
+			return doc;
+		}
+
+		/// <summary>The form of the code: its row of FORM, character code and part (GetFormPart); null where there is no form.</summary>
+		public ZvitInterface.ZTemplateImplData OpenTemplate(int formCode)
+		{
+			ZvitData.TmplDS.FORMDataTable form = FormData(formCode);
+			if (form.Rows.Count == 0)
+				return null;
+			ZvitInterface.ZTemplateImplData tmpl = new ZvitInterface.ZTemplateImplData();
+			tmpl.FTmplData = form[0];
+			tmpl.CharCode = form.Rows[0]["CHARCODE"] as string ?? string.Empty;
+			tmpl.FormPart = GetFormPart(formCode);
+			return tmpl;
+		}
+
+		/// <summary>
+		/// Saves the document: its values (the data set of the data-set mode, else those of its open document, checked
+		/// first with doCheck) into the card's rows of its form's tables, which are written anew; then the card's
+		/// status, document flow status, flags, control sum, name, note and the time and user of the change.
+		/// </summary>
+		public void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck = false)
+		{
+			long cardCode = zDocImplData.FCardCode;
+			if (doCheck && zDocImplData.FDocument != null)
+				zDocImplData.CheckDocument(true, this);
+			string charCode = GetCHARCODEByCardCode(cardCode);
+			DataSet values = zDocImplData.GetDocumentDS();
+			DataSet rows = new DataSet();
+			string prefix = "F" + charCode.ToUpper() + "_";
+			foreach (string tableName in Data.GetCardTableNames(charCode))
+			{
+				DataTable source = values == null ? null : values.Tables[tableName.Substring(prefix.Length)];
+				if (source == null)
+					continue;
+				// The table's own columns, typed: a card code of no card reads none of its rows.
+				DataTable table = Data.GetCardTable(-1, tableName);
+				table.TableName = tableName;
+				table.Namespace = tableName;
+				int recNo = 0;
+				foreach (DataRow sourceRow in source.Rows)
+				{
+					if (sourceRow.RowState == DataRowState.Deleted)
+						continue;
+					DataRow row = table.NewRow();
+					foreach (DataColumn column in table.Columns)
+					{
+						if (column.ColumnName == "CARDCODE")
+							row[column] = cardCode;
+						else if (column.ColumnName == "RECNO")
+							row[column] = ++recNo;
+						else if (source.Columns.Contains(column.ColumnName))
+							row[column] = sourceRow[column.ColumnName] ?? DBNull.Value;
+					}
+					table.Rows.Add(row);
+				}
+				rows.Tables.Add(table);
+			}
+			if (rows.Tables.Count > 0)
+				Data.SaveCardTableData(rows, true, cardCode);
+
+			System.Collections.Generic.Dictionary<string, object> card = new System.Collections.Generic.Dictionary<string, object>();
+			card["STATUS"] = (int)zDocImplData.FStatus;
+			card["MODDATE"] = DateTime.Now;
+			if (zDocImplData.FCardData != null && zDocImplData.FCardData["MODUSER"] != DBNull.Value)
+				card["MODUSER"] = zDocImplData.FCardData["MODUSER"];
+			if (zDocImplData.NewFlags.HasValue)
+				card["FLAGS"] = zDocImplData.NewFlags.Value;
+			card["CTRLSUM"] = zDocImplData.FCtrlSum.HasValue ? (object)zDocImplData.FCtrlSum.Value : DBNull.Value;
+			card["DOCFLOWSTT"] = zDocImplData.FDocFlowStt;
+			card["DOCNAME"] = zDocImplData.FDocumentName;
+			card["NOTATION"] = zDocImplData.Notation;
+			SaveCardFields(cardCode, card);
+		}
+
+		/// <summary>Opening holds no lock on the card (OpenDocument), so closing has none to let go.</summary>
+		public void CloseDocument(long fCardCode)
+		{
+		}
+
+		/// <summary>The part (PART) the form stands in (FORMPRT), 0 for none.</summary>
+		public int GetFormPart(long code)
+		{
+			return ToInt(Read("SELECT MIN(PART) FROM FORMPRT WHERE FORM = @code", code));
+		}
+
+		/// <summary>The form's row of FORM.</summary>
+		public System.Data.DataTable GetFormByCODE(int formCode)
+		{
+			DataTable form = new DataTable("FORM");
+			DB.FillTableNC(form, "SELECT * FROM FORM WHERE CODE = @code", "code", formCode);
+			return form;
+		}
+
+		/// <summary>The card's journal of operations (CARDJOURNALOPER), without the files' bodies, in their order.</summary>
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalWithoutDataLite(long cardCode)
+		{
+			ZvitData.DocJournalDS.CARDJOURNALOPERDataTable journal = new ZvitData.DocJournalDS.CARDJOURNALOPERDataTable();
+			journal.Constraints.Clear();
+			foreach (DataColumn column in journal.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, FILETYPE, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE, NOTES, PEDRPOU, EXCHANGEWAY, REASON FROM CARDJOURNALOPER"
+				+ " WHERE CARDCODE = @code ORDER BY OPERDATE, CODE", "code", cardCode);
+			return journal;
+		}
+
+		/// <summary>
+		/// Keeps the errors and warnings the document's check found (CARDERRINFO), in their order, in place of those
+		/// kept before.
+		/// </summary>
+		public void SaveDocErrorInfo(long cardCode, ZvitInterface.DocErrorInfoList errorInfo)
+		{
+			DB.ExecuteNC("DELETE FROM CARDERRINFO WHERE CARDCODE = @code", "code", cardCode);
+			if (errorInfo == null)
+				return;
+			int num = 0;
+			foreach (ZvitInterface.ErorrInfoImpl error in errorInfo)
+				DB.ExecuteNC("INSERT INTO CARDERRINFO (CARDCODE, NUM, KIND, FIELDNAME, MESSAGE, LINE) VALUES (@code, @num, @kind, @field, @message, @line)",
+					"code", cardCode, "num", ++num, "kind", (int)error.Kind, "field", (object)error.filedName ?? DBNull.Value,
+					"message", (object)error.errorMessage ?? DBNull.Value, "line", error.line.HasValue ? (object)error.line.Value : DBNull.Value);
+		}
+
+		/// <summary>The errors and warnings kept for the document (SaveDocErrorInfo), in their order.</summary>
+		public void LoadDocErrorInfo(object cardCode, out ZvitInterface.DocErrorInfoList errors)
+		{
+			errors = new ZvitInterface.DocErrorInfoList();
+			DataTable rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT KIND, FIELDNAME, MESSAGE, LINE FROM CARDERRINFO WHERE CARDCODE = @code ORDER BY NUM", "code", Convert.ToInt64(cardCode));
+			foreach (DataRow row in rows.Rows)
+				errors.Add(new ZvitInterface.ErorrInfoImpl((ZvitInterface.ErrorInfoKind)ToInt(row["KIND"]), row["FIELDNAME"] as string, row["MESSAGE"] as string,
+					row["LINE"] == DBNull.Value ? (int?)null : Convert.ToInt32(row["LINE"])));
+		}
+
+		/// <summary>
+		/// Saves the card of a document that saved its values itself (the electronic form): the user of the change,
+		/// its flags, status, send status, document flow status, control sum, name and note, and the time.
+		/// </summary>
+		public void SaveCardInfoData(int p1, int value, int p3, int p4, int p5, object p6, string fDocumentName, object notation, long fCardCode)
+		{
+			System.Collections.Generic.Dictionary<string, object> card = new System.Collections.Generic.Dictionary<string, object>();
+			card["MODUSER"] = p1;
+			card["FLAGS"] = value;
+			card["STATUS"] = p3;
+			card["SENDSTT"] = p4;
+			card["DOCFLOWSTT"] = p5;
+			card["CTRLSUM"] = p6 ?? DBNull.Value;
+			card["DOCNAME"] = fDocumentName;
+			card["NOTATION"] = notation;
+			card["MODDATE"] = DateTime.Now;
+			SaveCardFields(fCardCode, card);
+		}
+
+		/// <summary>
+		/// Puts the document into the recycle bin (p3), dated, or takes it back out; the registers leave out the cards
+		/// in the bin. The other flags change nothing here.
+		/// </summary>
+		public void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default)
+		{
+			System.Collections.Generic.Dictionary<string, object> card = new System.Collections.Generic.Dictionary<string, object>();
+			card["INTRASH"] = p3 ? 1 : 0;
+			card["INTRASHDATE"] = p3 ? (object)DateTime.Now : DBNull.Value;
+			SaveCardFields(fCardCode, card);
+		}
+
+		/// <summary>The card's journal of operations, as GetCardJournalWithoutDataLite reads it.</summary>
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetMinCardJournal(decimal fCardCode)
+		{
+			return GetCardJournalWithoutDataLite((long)fCardCode);
+		}
+
+		/// <summary>The journal's operation of the code, without its file's body.</summary>
+		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCodeWithOutBlob(long rowCode)
+		{
+			ZvitData.DocJournalDS.CARDJOURNALOPERDataTable journal = new ZvitData.DocJournalDS.CARDJOURNALOPERDataTable();
+			journal.Constraints.Clear();
+			foreach (DataColumn column in journal.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(journal, "SELECT CODE, CARDCODE, FILENAME, FILETYPE, OPERTYPE, OPERDATE, USERNAME, KVTNUM, STATUS, RCVTYPE, NOTES, PEDRPOU, EXCHANGEWAY, REASON FROM CARDJOURNALOPER"
+				+ " WHERE CODE = @code", "code", rowCode);
+			return journal;
+		}
+
+		/// <summary>The note of the document open in the editor, written to its card at once.</summary>
+		public void SetNotationInOpenedDoc(string text, long cardCode, object userLogin)
+		{
+			Data.SaveCardNotationData(text, cardCode);
+		}
+
+		/// <summary>
+		/// Writes an operation into the card's journal (CARDJOURNALOPER): the file and its kind, the send status it
+		/// brought (OPERTYPE), the note, the file's body, the receipt's number, the way the file went (RCVTYPE) to whom
+		/// (PEDRPOU, the address) and how (EXCHANGEWAY), the reason, the user and station, dated by the receipt's date or
+		/// now; gives the operation's code.
+		/// </summary>
+		public long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		{
+			return ToLong(DB.ExecuteScalarNC("INSERT INTO CARDJOURNALOPER (CARDCODE, FILENAME, FILETYPE, OPERTYPE, NOTES, BODY, KVTNUM, RCVTYPE, PEDRPOU, MAIL,"
+				+ " USERNAME, EXCHANGEWAY, REASON, OPERDATE, CLIENTIP) VALUES (@card, @file, @filetype, @opertype, @notes, @body, @kvtnum, @rcvtype, @edrpou,"
+				+ " @mail, @user, @way, @reason, @operdate, @ip) RETURNING CODE",
+				"card", cardCode, "file", (object)fileName ?? DBNull.Value, "filetype", (int)transportMessage, "opertype", (int)sTTWasNo,
+				"notes", (object)empty ?? DBNull.Value, "body", (object)body ?? DBNull.Value, "kvtnum", (object)kvtNum ?? DBNull.Value,
+				"rcvtype", (object)domCode ?? DBNull.Value, "edrpou", (object)edrpou ?? DBNull.Value, "mail", (object)mail ?? DBNull.Value,
+				"user", userLogin == null ? DBNull.Value : (object)userLogin.ToString(), "way", (int)msgWay, "reason", (object)reason ?? DBNull.Value,
+				"operdate", receptDate ?? DateTime.Now, "ip", (object)clientIp ?? DBNull.Value));
+		}
+
+		/// <summary>Writes the operation into the card's journal (AddCardJournalOper) and gives the card that send status.</summary>
+		public long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object userLogin = default, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default)
+		{
+			if (pImpFilesCardCode == null)
+				throw new ArgumentNullException("pImpFilesCardCode");
+			long code = AddCardJournalOper(pImpFilesCardCode.Value, fileName, rESOURCE, sendStt, empty, body, p7, domCode, edrpou, p10 == null ? null : p10.ToString(),
+				userLogin, msgWay, reason, receptDate, clientIp);
+			SaveDocSTT(pImpFilesCardCode.Value, (int)sendStt);
+			return code;
+		}
+
+		/// <summary>The file's body of the journal's operation; null where it has none.</summary>
+		public byte[] GetCardJournalData(long cODE)
+		{
+			return Read("SELECT BODY FROM CARDJOURNALOPER WHERE CODE = @code", cODE) as byte[];
+		}
+
+		/// <summary>Opening holds no lock on the card, so this opens it as OpenDocument does.</summary>
+		public ZvitInterface.ZDocumentImplData OpenDocumentWithoutBlocking(object cardCode, bool p2 = default)
+		{
+			return OpenDocument(Convert.ToInt64(cardCode), p2);
+		}
+
+		/// <summary>Opening holds no lock on the card (OpenDocument), so there is none to check or let go.</summary>
+		public void CheckBlockingAndCloseDocument(object fCardCode)
+		{
+			CloseDocument(Convert.ToInt64(fCardCode));
+		}
+
+		/// <summary>Opening holds no lock on the card (OpenDocument), so there is none to let go.</summary>
+		public void CloseFromOpenedDocuments(long cardCode)
+		{
+			CloseDocument(cardCode);
+		}
+
+		/// <summary>The values of the card's form's columns named (FORM; names separated by commas), by name.</summary>
+		public System.Collections.Generic.Dictionary<string, object> GetCardFormFields(long fCardCode, string p2)
+		{
+			string[] fields = Array.ConvertAll(p2.Split(','), f => CardColumn(f.Trim()));
+			System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
+			DataTable form = new DataTable();
+			DB.FillTableNC(form, "SELECT F." + String.Join(", F.", fields) + " FROM FORM F INNER JOIN CARD C ON C.FORM = F.CODE WHERE C.CODE = @code", "code", fCardCode);
+			if (form.Rows.Count > 0)
+				foreach (string field in fields)
+					values[field] = form.Rows[0][field];
+			return values;
+		}
+
+		/// <summary>The group (GROUPS) the form stands in within its part (FORMPRT), 0 for none.</summary>
+		public int GetFormGroup(long cODE)
+		{
+			return ToInt(Read("SELECT MIN(GRP) FROM FORMPRT WHERE FORM = @code", cODE));
+		}
+
+		/// <summary>The names of the part and group the form stands in (FORMPRT); null where it stands in none.</summary>
+		public void GetFormPartGroup(object formCode, out string partName, out string groupName)
+		{
+			DataTable names = new DataTable();
+			DB.FillTableNC(names, "SELECT P.NAME AS PARTNAME, G.NAME AS GROUPNAME FROM FORMPRT FP LEFT JOIN PART P ON P.CODE = FP.PART"
+				+ " LEFT JOIN GROUPS G ON G.CODE = FP.GRP WHERE FP.FORM = @code ORDER BY FP.PART, FP.GRP", "code", Convert.ToInt64(formCode));
+			partName = names.Rows.Count == 0 ? null : names.Rows[0]["PARTNAME"] as string;
+			groupName = names.Rows.Count == 0 ? null : names.Rows[0]["GROUPNAME"] as string;
+		}
+
+		/// <summary>The form's group code (FORM.GRPCODE), which its versions share; null where it has none.</summary>
+		public string GetGrpCodeByFormCode(long frmcode_doc)
+		{
+			return Read("SELECT GRPCODE FROM FORM WHERE CODE = @code", frmcode_doc) as string;
+		}
+
+		/// <summary>The form's classifier (FORMCLS of the first configuration, as the register reads it); null for none.</summary>
+		public long? GetFormCLASSIF(long formCode)
+		{
+			object classif = Read("SELECT MIN(IDCLASSIF) FROM FORMCLS WHERE IDFORM = @code AND CFGNMR = 0", formCode);
+			return classif == null || classif == DBNull.Value ? (long?)null : Convert.ToInt64(classif);
+		}
+
+		#endregion
 	}
 }

@@ -1849,3 +1849,60 @@ CREATE TABLE ZRPINDFIX (
   DT_RP timestamp,
   RSUM double precision
 );
+
+-- The reports' register of a period (IRepData.GetRepRst): a form's part and group (FORMPRT, GROUPS), the firm's marks of
+-- its forms (FORMUS), the forms' classifiers (FORMCLS) and their calendar of periods and send terms (CALFORMS); FORM's
+-- test and out-of-use marks and group code, PART's subsystem.
+CREATE TABLE GROUPS (
+  CODE integer PRIMARY KEY,
+  NAME varchar
+);
+CREATE TABLE FORMPRT (
+  FORM integer,
+  PART integer,
+  GRP integer
+);
+CREATE TABLE FORMUS (
+  FORM integer,
+  NOTUSED integer
+);
+CREATE TABLE FORMCLS (
+  IDFORM integer,
+  CFGNMR integer,
+  IDCLASSIF bigint
+);
+CREATE TABLE CALFORMS (
+  FORM integer,
+  PTYPE integer,
+  PDATE timestamp,
+  SDATE timestamp
+);
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS TEST integer;
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS NOTUSED integer;
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS GRPCODE varchar(20);
+ALTER TABLE PART ADD COLUMN IF NOT EXISTS SUBSYSTEM integer;
+-- A role's closed group of forms is closed within a part.
+ALTER TABLE ACCESSTOFORMS ADD COLUMN IF NOT EXISTS PART integer;
+
+-- A document's document flow status (ZDocumentImplData.FDocFlowStt), and the errors and warnings its check found
+-- (IReps.SaveDocErrorInfo/LoadDocErrorInfo), in their order.
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS DOCFLOWSTT integer;
+CREATE TABLE CARDERRINFO (
+  CARDCODE bigint NOT NULL REFERENCES CARD (CODE) ON DELETE CASCADE,
+  NUM integer,
+  KIND integer,
+  FIELDNAME varchar,
+  MESSAGE varchar,
+  LINE integer
+);
+
+-- A journal operation's file kind and body, note, the partner's code and address it went to, the way, the reason and the
+-- station (IReps.AddCardJournalOper).
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS FILETYPE integer;
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS BODY bytea;
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS NOTES varchar;
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS PEDRPOU varchar;
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS MAIL varchar;
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS EXCHANGEWAY integer;
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS REASON varchar;
+ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS CLIENTIP varchar;

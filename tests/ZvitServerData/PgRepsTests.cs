@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -71,6 +73,118 @@ namespace Tests.ZvitServerData
             DateTime perDate;
             Assert.False(reps.MakePerDate((int)EPeriodType.Quarter, 5, 2024, out perDate));
             Assert.False(reps.MakePerDate((int)EPeriodType.Day, 1, 2024, out perDate));
+        }
+    
+
+        [Fact]
+        public void DocumentSavedForAPeriodIsListedInItsJournalOpensWithItsValuesAndIsGoneOnceDeleted()
+        {
+            const long org = 900000131;
+            const int form = 900000131, part = 900000131;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM GROUPS WHERE CODE = @part", "part", part);
+                db.Execute(con, "DELETE FROM PART WHERE CODE = @part", "part", part);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                // The tax invoice's form: its table MAIN is FJ1201002_MAIN.
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", form);
+                db.Execute(con, "INSERT INTO PART (CODE, NAME) VALUES (@part, 'Податкова')", "part", part);
+                db.Execute(con, "INSERT INTO GROUPS (CODE, NAME) VALUES (@part, 'ПДВ')", "part", part);
+                db.Execute(con, "INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @part, @part)", "form", form, "part", part);
+            }
+            IReps reps = new Reps();
+            DateTime perDate = new DateTime(2024, 3, 1);
+            long card = reps.CreateDocument(new DocCrtParam
+            {
+                IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = perDate, CrtUserId = 1
+            });
+
+            ZDocumentImplData doc = reps.OpenDocument(card, true);
+            Assert.Equal(part, doc.FTmpl.FormPart);
+            string partName, groupName;
+            reps.GetFormPartGroup(form, out partName, out groupName);
+            Assert.Equal(new[] { "Податкова", "ПДВ" }, new[] { partName, groupName });
+            Assert.Equal("Податкова накладна", reps.GetCardFormFields(card, "NAME")["NAME"]);
+            System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+            main.Rows.Add(main.NewRow());
+            main.Rows[0]["NAKL_TYPE"] = 2;
+            main.Rows[0]["N11"] = new DateTime(2024, 3, 15);
+            doc.FStatus = DocStatus.OK;
+            doc.FDocumentName = "ПН 15.03.2024";
+            reps.Save(doc, false);
+
+            var journal = new RepListForSignRstParams { IDOrg = org, PartCode = -1, PartSubSystem = -1, PerType = EPeriodType.Month, PerDateBeg = perDate };
+            var listed = Assert.Single(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+            Assert.Equal(card, listed.CODE);
+            Assert.Equal("ПН 15.03.2024", listed.NAME);
+            Assert.Empty(reps.GetRepRst(new RepListForSignRstParams { IDOrg = org, PartCode = -1, PartSubSystem = -1, PerType = EPeriodType.Month, PerDateBeg = perDate.AddMonths(1) }, RepListCalCard.CalendarCard, false, 1, true));
+
+            // The document crosses to the client as the server's remoting carries it (its card's and form's rows too).
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var stream = new System.IO.MemoryStream();
+            formatter.Serialize(stream, reps.OpenDocument(card, true));
+            stream.Position = 0;
+            ZDocumentImplData opened = (ZDocumentImplData)formatter.Deserialize(stream);
+            Assert.Equal(org, opened.FCardData.IDORG);
+            Assert.Equal("J1201002", opened.FTmpl.FTmplData.CHARCODE);
+            Assert.Equal(DocStatus.OK, opened.FStatus);
+            System.Data.DataRow values = Assert.Single(opened.GetDocumentDS().Tables["MAIN"].AsEnumerable());
+            Assert.Equal(2, Convert.ToInt32(values["NAKL_TYPE"]));
+            Assert.Equal(new DateTime(2024, 3, 15), Convert.ToDateTime(values["N11"]));
+
+            long op = reps.AddCardJournalOperWithSendStt(card, "J1201002.xml", OperFileType.Document, DocSendStt.Signed, string.Empty, new byte[] { 1, 2, 3 },
+                null, null, "12345678", null, "Admin");
+            Assert.Equal(op, Assert.Single(reps.GetCardJournalWithoutDataLite(card)).CODE);
+            Assert.Equal(new byte[] { 1, 2, 3 }, reps.GetCardJournalData(op));
+            Assert.Equal((int)DocSendStt.Signed, reps.GetDocSendStt(card));
+
+            reps.SaveInTrashStatus(1, card, true);
+            Assert.Empty(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+            reps.SaveInTrashStatus(1, card, false);
+            Assert.Single(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+
+            reps.DeleteDocument(card);
+            Assert.Empty(reps.GetRepRst(journal, RepListCalCard.CalendarCard, false, 1, true));
+            Assert.Null(reps.OpenDocument(card, true));
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+            }
+        }
+    
+
+        [Fact]
+        public void ACheckedDocumentsErrorsAreKeptInTheirOrderInPlaceOfTheEarlierOnes()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org + 1);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form + 1);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0042', 'Звіт')", "form", Form + 1);
+            }
+            IReps reps = new Reps();
+            long card = reps.CreateDocument(new DocCrtParam
+            {
+                IDOrg = Org + 1, FormCode = Form + 1, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 1, 1), CrtUserId = 1
+            });
+            reps.SaveDocErrorInfo(card, new DocErrorInfoList { new ErorrInfoImpl(ErrorInfoKind.Error, "N1", "old") });
+            reps.SaveDocErrorInfo(card, new DocErrorInfoList
+            {
+                new ErorrInfoImpl(ErrorInfoKind.Error, "N2", "Не заповнено", 3), new ErorrInfoImpl(ErrorInfoKind.Warning, "N5", "Перевірте")
+            });
+
+            DocErrorInfoList errors;
+            reps.LoadDocErrorInfo(card, out errors);
+            Assert.Equal(new[] { "N2", "N5" }, errors.Select(e => e.filedName));
+            Assert.Equal(ErrorInfoKind.Warning, errors[1].Kind);
+            Assert.Equal(3, errors[0].line);
+            Assert.Null(errors[1].line);
+            reps.DeleteDocument(card);
         }
     }
 }
