@@ -67,6 +67,8 @@ namespace ZvitInterface
 		ZvitData.ManageRolesDS.RelationsRoleGroupDataTable GetRelRoleGroup(long roleId);
 		System.Collections.Generic.List<System.Tuple<long, long>> GetRelUserOrgByRole(long roleId);
 		int GetUserRolesCount(long userId);
+		/// <summary>The role's saved nodes of the organisations' tree (SaveOrgTreeNode): by organisation code, the subsystems ticked.</summary>
+		System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<long>> GetOrgTreeNodes(long roleId);
 		ZvitData.ManageRolesDS.RDAccessDataTable SetAllTemplatesBanned(long roleId, long currentFirm);
 	}
 }

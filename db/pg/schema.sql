@@ -284,7 +284,8 @@ CREATE TABLE ABLINKS (
 -- Users, their work groups and their organisations.
 CREATE TABLE WORKGROUPS (
   CODE bigint PRIMARY KEY,
-  NAME varchar
+  NAME varchar,
+  IDPARENT bigint
 );
 CREATE SEQUENCE GEN_WORKGROUPS_ID;
 
@@ -319,6 +320,23 @@ CREATE TABLE RELATIONS_ROLEUSER (
   IDUSER bigint NOT NULL,
   IDROLE integer NOT NULL,
   PRIMARY KEY (IDUSER, IDROLE)
+);
+
+-- The work groups a role holds (ManageRolesData.MoveGroupToRole).
+CREATE TABLE RELATIONS_ROLEGROUP (
+  IDROLE integer NOT NULL,
+  IDGROUP bigint NOT NULL,
+  PRIMARY KEY (IDROLE, IDGROUP)
+);
+
+-- A role's nodes of the organisations' tree (ManageRolesData.SaveOrgTreeNode, KIND 0) and of its unused
+-- organisations (SaveUnusedOrgsNode, KIND 1): the organisation and the subsystem ticked under it.
+CREATE TABLE ROLEORGNODE (
+  IDROLE integer NOT NULL,
+  IDORG bigint NOT NULL,
+  IDUNIT bigint NOT NULL,
+  KIND smallint NOT NULL,
+  PRIMARY KEY (IDROLE, IDORG, IDUNIT, KIND)
 );
 
 CREATE TABLE REL_USER_ROLE_ORG (

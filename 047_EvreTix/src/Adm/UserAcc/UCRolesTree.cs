@@ -14,8 +14,10 @@ namespace EvreTix.Adm.UserAcc
 	/// The role's subsystems tree on the role's form: the role's name, and the organisations (IManageRolesData.GetOrgs)
 	/// with their subsystems under them, ticked where the role may use them. A change goes to GetAccess (by
 	/// organisation code, the subsystems' codes with their old and new state), which the form stores as the role's org
-	/// tree nodes (SaveOrgTreeNode for each subsystem ticked), and raises ModifiedData. IManageRolesData gives no reading
-	/// of the stored nodes, so the tree starts unticked. Written from its caller, FormEditRolesForUsers; laid out in code.
+	/// tree nodes (SaveOrgTreeNode for each subsystem ticked), and raises ModifiedData. The tree starts with the role's
+	/// stored nodes ticked (IManageRolesData.GetOrgTreeNodes; a copy, those of the role copied), each kept in GetAccess
+	/// as ticked before and now, so that saving an organisation writes its untouched ticks again. Written from its
+	/// caller, FormEditRolesForUsers; laid out in code.
 	/// </summary>
 	public class UCRolesTree : UserControl
 	{
@@ -77,6 +79,10 @@ namespace EvreTix.Adm.UserAcc
 			try
 			{
 				tree.Nodes.Clear();
+				long role = IsCopy && OldRoleIdForCopy.HasValue ? OldRoleIdForCopy.Value : RoleId;
+				Dictionary<string, List<long>> saved = IsNewRole && !IsCopy
+					? new Dictionary<string, List<long>>()
+					: ObjHelper.GetManageRolesData.GetOrgTreeNodes(role);
 				foreach (ManageRolesDS.OrgRow org in ObjHelper.GetManageRolesData.GetOrgs())
 				{
 					string code = org.code.ToString();
@@ -85,7 +91,14 @@ namespace EvreTix.Adm.UserAcc
 					{
 						UltraTreeNode node = orgNode.Nodes.Add(code + "/" + (int)s, s.ToString());
 						node.Tag = (long)(int)s;
-						node.CheckedState = CheckState.Unchecked;
+						List<long> ticked;
+						bool isTicked = saved.TryGetValue(code, out ticked) && ticked.Contains((int)s);
+						node.CheckedState = isTicked ? CheckState.Checked : CheckState.Unchecked;
+						if (isTicked)
+						{
+							GetAccess.SetDefaultAccess(code, (int)s);
+							GetAccess[code][(int)s].Old = GetAccess[code][(int)s].New = true;
+						}
 					}
 				}
 			}

@@ -1,0 +1,351 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Globalization;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.Adm;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The administration of roles, published for IManageRolesData, over the tables ROLES, RELATIONS_ROLEUSER (the
+	/// users of a role), RELATIONS_ROLEGROUP (its work groups), REL_USER_ROLE_ORG (a user's role in an organisation),
+	/// ROLEORGNODE (the role's ticked subsystems under each organisation, as the role's form saves them and reads them
+	/// back), the role's settings tables (REL_ROLE_SUBSYSTEM, ROLEACCESS, ROLESUBSYSTEM_SETTINGS, copied with the role)
+	/// and ORG, of the database that global.xml names (ZvData.DB over the data layer of ZvitServerData.DataFactory).
+	/// A role's code is the next above the largest one but the administrator's. The members for which no table holds
+	/// the data throw NotImplementedException.
+	/// </summary>
+	public class ManageRolesData : MarshalByRefObject, IManageRolesData
+	{
+		/// <summary>The code of the administrator's role, as the data layers grant it.</summary>
+		private const long RoleAdministratorID = 1000000001;
+
+		/// <summary>ROLEORGNODE.KIND of the organisations' tree and of the unused organisations.</summary>
+		private const int TreeNode = 0, UnusedNode = 1;
+
+		/// <summary>The role's tables copied with it (CopyRoleFromOldRoleWithName), with their columns but IDROLE.</summary>
+		private static readonly string[][] RoleSettings =
+		{
+			new[] { "REL_ROLE_SUBSYSTEM", "SUBSYSTEM" },
+			new[] { "ROLEACCESS", "EDRPOUDEPT_ORG, IDMODULE" },
+			new[] { "ROLESUBSYSTEM_SETTINGS", "IDSUBSYSTEM, IDSV" },
+			new[] { "ROLEORGNODE", "IDORG, IDUNIT, KIND" },
+		};
+
+		private const string SelectOrgs = "SELECT CODE, DEPT, EDRPOU, SHORTNAME, NAME, SHORTLAT, JUR FROM ORG";
+
+		public ManageRolesDS.OrgDataTable GetOrgs()
+		{
+			return TypedRows.Fill(new ManageRolesDS.OrgDataTable(), SelectOrgs + " ORDER BY NAME");
+		}
+
+		/// <summary>The organisations where the user holds the role.</summary>
+		public ManageRolesDS.OrgDataTable GetOrgByUserIdRoleId(long userId, long roleId)
+		{
+			return TypedRows.Fill(new ManageRolesDS.OrgDataTable(),
+				SelectOrgs + " WHERE CODE IN (SELECT IDORG FROM REL_USER_ROLE_ORG WHERE IDUSER = @u AND IDROLE = @role) ORDER BY NAME", "u", userId, "role", roleId);
+		}
+
+		public ManageRolesDS.RoleCustDataTable GetAllRoles()
+		{
+			return TypedRows.Fill(new ManageRolesDS.RoleCustDataTable(), "SELECT CODE, NAME FROM ROLES ORDER BY NAME");
+		}
+
+		public object GetRoles()
+		{
+			return GetAllRoles();
+		}
+
+		public object GetRoleCust()
+		{
+			return GetAllRoles();
+		}
+
+		public bool CheckRoleIsExist(string roleName)
+		{
+			return GetRoleCode(roleName) != 0;
+		}
+
+		/// <summary>The code of the role of that name; 0 when none.</summary>
+		public long GetRoleCode(string roleName)
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MIN(CODE) FROM ROLES WHERE NAME = @name", "name", roleName));
+		}
+
+		public string GetRoleNameByRoleId(int p1)
+		{
+			return Convert.ToString(DB.ExecuteScalarNC("SELECT NAME FROM ROLES WHERE CODE = @code", "code", p1));
+		}
+
+		/// <summary>The largest code of the roles but the administrator's; 0 when none.</summary>
+		public long GetLastRoleCode()
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(CODE) FROM ROLES WHERE CODE <> @adm", "adm", RoleAdministratorID));
+		}
+
+		public long GetNextRoleCode()
+		{
+			return GetLastRoleCode() + 1;
+		}
+
+		/// <summary>Adds a role of that name and gives its code.</summary>
+		public long AddRole(string roleName)
+		{
+			long code = GetNextRoleCode();
+			DB.ExecuteNC("INSERT INTO ROLES (CODE, NAME) VALUES (@code, @name)", "code", code, "name", roleName);
+			return code;
+		}
+
+		/// <summary>Adds the role of that name when there is none.</summary>
+		public void SaveRole(string roleName)
+		{
+			if (!CheckRoleIsExist(roleName))
+				AddRole(roleName);
+		}
+
+		/// <summary>The number of roles whose names begin so (the copies of a role: "name Копія", "name Копія2", ...).</summary>
+		public int GetCntRolesCopy(string p1, bool p2)
+		{
+			return (int)TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM ROLES WHERE NAME LIKE @name", "name", p1 + "%"));
+		}
+
+		/// <summary>A new role of that name with the old role's subsystems, access and organisation nodes; its code.</summary>
+		public long CopyRoleFromOldRoleWithName(string roleName, long roleId)
+		{
+			long code = AddRole(roleName);
+			using (DbConnection con = DB.NewConnect())
+				foreach (string[] t in RoleSettings)
+					DB.Execute(con, string.Format(CultureInfo.InvariantCulture, "INSERT INTO {0} (IDROLE, {1}) SELECT CAST(@code AS INTEGER), {1} FROM {0} WHERE IDROLE = @old", t[0], t[1]),
+						"code", code, "old", roleId);
+			return code;
+		}
+
+		/// <summary>Deletes the role with its users, groups and settings; 0 when done.</summary>
+		public int DeleteRole(long p1)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				foreach (string[] t in RoleSettings)
+					DB.Execute(con, "DELETE FROM " + t[0] + " WHERE IDROLE = @role", "role", p1);
+				foreach (string t in new[] { "RELATIONS_ROLEUSER", "RELATIONS_ROLEGROUP", "REL_USER_ROLE_ORG" })
+					DB.Execute(con, "DELETE FROM " + t + " WHERE IDROLE = @role", "role", p1);
+				DB.Execute(con, "DELETE FROM ROLES WHERE CODE = @role", "role", p1);
+			}
+			return 0;
+		}
+
+		/// <summary>Gives the user the role (once); 0 when done.</summary>
+		public int MoveUserToRole(long userId, long roleId)
+		{
+			if (!CheckIfUserIsInRole(roleId, userId))
+				DB.ExecuteNC("INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (@u, @role)", "u", userId, "role", roleId);
+			return 0;
+		}
+
+		/// <summary>Takes the role from the user, in all organisations too; 0 when done.</summary>
+		public int DeleteUserFromRole(long userId, long roleId)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @u AND IDROLE = @role", "u", userId, "role", roleId);
+				DB.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @u AND IDROLE = @role", "u", userId, "role", roleId);
+			}
+			return 0;
+		}
+
+		public int DeleteRoleInUser(long userId, long roleId)
+		{
+			return DeleteUserFromRole(userId, roleId);
+		}
+
+		public bool CheckIfUserIsInRole(long roleId, long userId)
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM RELATIONS_ROLEUSER WHERE IDUSER = @u AND IDROLE = @role", "u", userId, "role", roleId)) > 0;
+		}
+
+		public void DeleteAllRolesForUser(long rcd)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @u", "u", rcd);
+				DB.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @u", "u", rcd);
+			}
+		}
+
+		public int GetUserRolesCount(long userId)
+		{
+			return (int)TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM RELATIONS_ROLEUSER WHERE IDUSER = @u", "u", userId));
+		}
+
+		/// <summary>The role's users, as the administration's user rows.</summary>
+		public object GetUsersByRoleId(long roleIdInRole)
+		{
+			return new ManageUsersData().GetUsersByRoleIdEx(roleIdInRole);
+		}
+
+		public ManageRolesDS.IUserDataTable GetUsersByRoleIdInRel(long roleId)
+		{
+			return TypedRows.Fill(new ManageRolesDS.IUserDataTable(), "SELECT IDUSER AS RCD FROM RELATIONS_ROLEUSER WHERE IDROLE = @role", "role", roleId);
+		}
+
+		/// <summary>The users holding the administrator's role.</summary>
+		public object GetUsersPsevdoAdmin()
+		{
+			return new ManageUsersData().GetUsersByRoleIdEx(RoleAdministratorID);
+		}
+
+		/// <summary>The users of the role; of all roles for 0.</summary>
+		public ManageRolesDS.RelationsRoleUserDataTable GetRelRoleUser(int p1 = default)
+		{
+			return p1 == 0
+				? TypedRows.Fill(new ManageRolesDS.RelationsRoleUserDataTable(), "SELECT IDUSER, IDROLE FROM RELATIONS_ROLEUSER")
+				: TypedRows.Fill(new ManageRolesDS.RelationsRoleUserDataTable(), "SELECT IDUSER, IDROLE FROM RELATIONS_ROLEUSER WHERE IDROLE = @role", "role", p1);
+		}
+
+		public ManageRolesDS.RelationsRoleGroupDataTable GetRelRoleGroup(long roleId)
+		{
+			return TypedRows.Fill(new ManageRolesDS.RelationsRoleGroupDataTable(), "SELECT IDGROUP, IDROLE FROM RELATIONS_ROLEGROUP WHERE IDROLE = @role", "role", roleId);
+		}
+
+		/// <summary>Gives the work group the role (once); 0 when done.</summary>
+		public int MoveGroupToRole(long code, long roleId)
+		{
+			if (TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM RELATIONS_ROLEGROUP WHERE IDGROUP = @g AND IDROLE = @role", "g", code, "role", roleId)) == 0)
+				DB.ExecuteNC("INSERT INTO RELATIONS_ROLEGROUP (IDROLE, IDGROUP) VALUES (@role, @g)", "role", roleId, "g", code);
+			return 0;
+		}
+
+		public int DeleteGroupFromRole(long code, long roleId)
+		{
+			DB.ExecuteNC("DELETE FROM RELATIONS_ROLEGROUP WHERE IDGROUP = @g AND IDROLE = @role", "g", code, "role", roleId);
+			return 0;
+		}
+
+		public ManageRolesDS.rel_user_role_orgDataTable GetRelUserRoleOrgs(long iDuser)
+		{
+			return TypedRows.Fill(new ManageRolesDS.rel_user_role_orgDataTable(), "SELECT IDUSER, IDROLE, IDORG FROM REL_USER_ROLE_ORG WHERE IDUSER = @u", "u", iDuser);
+		}
+
+		/// <summary>The users and organisations where the role is held.</summary>
+		public List<Tuple<long, long>> GetRelUserOrgByRole(long roleId)
+		{
+			var pairs = new List<Tuple<long, long>>();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT IDUSER, IDORG FROM REL_USER_ROLE_ORG WHERE IDROLE = @role", "role", roleId);
+			foreach (DataRow r in rows.Rows)
+				pairs.Add(Tuple.Create(TypedRows.Long(r[0]), TypedRows.Long(r[1])));
+			return pairs;
+		}
+
+		/// <summary>Gives the user the role in the organisation (once).</summary>
+		public void AddOrgInRoleInUser(long userCode, object idrole, long code)
+		{
+			long role = TypedRows.Long(idrole);
+			if (TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM REL_USER_ROLE_ORG WHERE IDUSER = @u AND IDROLE = @role AND IDORG = @org",
+				"u", userCode, "role", role, "org", code)) == 0)
+				DB.ExecuteNC("INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@u, @role, @org)", "u", userCode, "role", role, "org", code);
+		}
+
+		public int DeleteOrgInRoleInUser(object userId, long roleId, object orgId)
+		{
+			DB.ExecuteNC("DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @u AND IDROLE = @role AND IDORG = @org",
+				"u", TypedRows.Long(userId), "role", roleId, "org", TypedRows.Long(orgId));
+			return 0;
+		}
+
+		/// <summary>The largest code of the users.</summary>
+		public long GetMaxUserCode()
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(RCD) FROM IUSER"));
+		}
+
+		/// <summary>True when the roles of REL_USER_ROLE_ORG decide the access to templates (FIRM.OLDUSERS above 0).</summary>
+		public bool IsOldUsers()
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(OLDUSERS) FROM FIRM")) > 0;
+		}
+
+		public void SaveOrgTreeNode(string p1, object key, object p3)
+		{
+			SaveNode(p1, key, p3, TreeNode);
+		}
+
+		public void DeleteOrgTreeNode(string p1, object key)
+		{
+			DeleteNodes(p1, key, TreeNode);
+		}
+
+		public void SaveUnusedOrgsNode(string p1, object key, object p3)
+		{
+			SaveNode(p1, key, p3, UnusedNode);
+		}
+
+		public void DeleteUnusedOrgTreeNode(string p1, object key)
+		{
+			DeleteNodes(p1, key, UnusedNode);
+		}
+
+		/// <summary>The role's saved nodes of the organisations' tree: by organisation code, the subsystems ticked.</summary>
+		public Dictionary<string, List<long>> GetOrgTreeNodes(long roleId)
+		{
+			var nodes = new Dictionary<string, List<long>>();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT IDORG, IDUNIT FROM ROLEORGNODE WHERE IDROLE = @role AND KIND = @kind ORDER BY IDORG, IDUNIT", "role", roleId, "kind", TreeNode);
+			foreach (DataRow r in rows.Rows)
+			{
+				string org = TypedRows.Long(r[0]).ToString(CultureInfo.InvariantCulture);
+				List<long> units;
+				if (!nodes.TryGetValue(org, out units))
+					nodes[org] = units = new List<long>();
+				units.Add(TypedRows.Long(r[1]));
+			}
+			return nodes;
+		}
+
+		private static void SaveNode(string role, object org, object unit, int kind)
+		{
+			object[] prms = { "role", TypedRows.Long(role), "org", TypedRows.Long(org), "unit", TypedRows.Long(unit), "kind", kind };
+			if (TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM ROLEORGNODE WHERE IDROLE = @role AND IDORG = @org AND IDUNIT = @unit AND KIND = @kind", prms)) == 0)
+				DB.ExecuteNC("INSERT INTO ROLEORGNODE (IDROLE, IDORG, IDUNIT, KIND) VALUES (@role, @org, @unit, @kind)", prms);
+		}
+
+		private static void DeleteNodes(string role, object org, int kind)
+		{
+			DB.ExecuteNC("DELETE FROM ROLEORGNODE WHERE IDROLE = @role AND IDORG = @org AND KIND = @kind",
+				"role", TypedRows.Long(role), "org", TypedRows.Long(org), "kind", kind);
+		}
+
+		// Not written yet: no table of the schemas holds these (the subsystems' settings of a role, the templates and
+		// partners a role may use, the cache of a user's forms, the emulated views, the copy scripts of the rights).
+		public void CacheViableCharcods(long rcd, long code, bool p3) { throw new NotImplementedException(); }
+		public bool CopyFromRoleAccessToRros() { throw new NotImplementedException(); }
+		public bool CopyFromRoleAccessToRros(out string script, bool p2) { throw new NotImplementedException(); }
+		public bool CopyFromRrosToRoleAccess(out string script, bool p2) { throw new NotImplementedException(); }
+		public void DeleteNonActualFormsForNewUser() { throw new NotImplementedException(); }
+		public bool DeleteSubSystemSettingsRow(long roleId, long p2) { throw new NotImplementedException(); }
+		public Dictionary<long, List<long>> GetBannedSubSystems(object userID, object currentFirm) { throw new NotImplementedException(); }
+		public ManageRolesDS.OrgDataTable GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg) { throw new NotImplementedException(); }
+		public OrgDS.OrgShortListDataTable GetOrgsWithChildCnt() { throw new NotImplementedException(); }
+		public ManageRolesDS.RDAccessDataTable GetRDBannedTemplates(long roleId) { throw new NotImplementedException(); }
+		public DataTable GetRDGroups(long currentFirm) { throw new NotImplementedException(); }
+		public ManageRolesDS.RDPARTNACCExDataTable GetRDPartnerRoleSettings(long idrole, object iFRST = default) { throw new NotImplementedException(); }
+		public ManageRolesDS.FormDataTable GetRDTemplates(long currentFirm, short sDoc) { throw new NotImplementedException(); }
+		public string GetSqlCodeForCopyFromRoleAccessToRros() { throw new NotImplementedException(); }
+		public string GetSqlCodeForCopyFromRrosToRoleAccess() { throw new NotImplementedException(); }
+		public ManageRolesDS.STORAGE_ACCDataTable GetStorageRoleSettings(long idrole) { throw new NotImplementedException(); }
+		public SubSystemSettingsCollection GetSubSystemSettings(Dictionary<SubSystemSettingsProperty, object> p1) { throw new NotImplementedException(); }
+		public SubSystemSettingsCollection GetSubSystemSettingsByUserId(object userID, object currentFirm, object module) { throw new NotImplementedException(); }
+		public int GetTmplCntForGrpCode(string charCode) { throw new NotImplementedException(); }
+		public void SaveBannedTemplates(object data, long roleId) { throw new NotImplementedException(); }
+		public void SaveBlankAccessNode(object formAccess) { throw new NotImplementedException(); }
+		public void SaveEmulatedViews(long role) { throw new NotImplementedException(); }
+		public void SaveRDPartnerAccessSettings(object partnAccChanges) { throw new NotImplementedException(); }
+		public void SaveStorageRoleSettings(object storageChanges) { throw new NotImplementedException(); }
+		public void SetRel_user_role_org(object relUserRoleOrg) { throw new NotImplementedException(); }
+		public ManageRolesDS.RDAccessDataTable SetAllTemplatesBanned(long roleId, long currentFirm) { throw new NotImplementedException(); }
+	}
+}

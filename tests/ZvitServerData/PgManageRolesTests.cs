@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+using ZvitServerData;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>The administration of roles and users (the published IManageRolesData, IManageUsersData) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgManageRolesTests
+    {
+        private const long Org = 900000141;
+
+        public PgManageRolesTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgManageRolesTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>
+        /// As the role's form (FormEditRolesForUsers) saves an organisation's ticked subsystems (its stored nodes deleted,
+        /// the ticked ones written) and the roles' tree (UCRolesTree) reads them back when the role opens again.
+        /// </summary>
+        [Fact]
+        public void RolesOrgNodesAreSavedAndReadBack()
+        {
+            IManageRolesData roles = new ManageRolesData();
+            long old = roles.GetRoleCode("Тест вузлів ролі");
+            if (old != 0)
+                roles.DeleteRole(old);
+            long role = roles.AddRole("Тест вузлів ролі");
+            Assert.True(roles.CheckRoleIsExist("Тест вузлів ролі"));
+            string org = Org.ToString();
+            foreach (long unit in new long[] { 3, 5 })
+            {
+                roles.SaveOrgTreeNode(role.ToString(), org, unit);
+                roles.SaveUnusedOrgsNode(role.ToString(), org, unit);
+            }
+            Assert.Equal(new List<long> { 3, 5 }, roles.GetOrgTreeNodes(role)[org]);
+
+            roles.DeleteOrgTreeNode(role.ToString(), org);
+            roles.SaveOrgTreeNode(role.ToString(), org, 5L);
+            Assert.Equal(new List<long> { 5 }, roles.GetOrgTreeNodes(role)[org]);
+
+            long copy = roles.CopyRoleFromOldRoleWithName("Тест вузлів ролі Копія", role);
+            Assert.Equal(new List<long> { 5 }, roles.GetOrgTreeNodes(copy)[org]);
+            roles.DeleteRole(copy);
+            roles.DeleteRole(role);
+            Assert.Empty(roles.GetOrgTreeNodes(role));
+        }
+
+        /// <summary>As the users' administration (UCAdminUsers) adds a group and a user in it, lists the group's users and gives the user a role.</summary>
+        [Fact]
+        public void UserIsAddedToGroupListedAndGivenRole()
+        {
+            IManageUsersData users = new ManageUsersData();
+            IManageRolesData roles = new ManageRolesData();
+            long oldUser = users.GetUserIdByUserLogin("test.adm.user");
+            if (oldUser != 0)
+                users.DeleteUser(oldUser);
+            long oldGroup = users.GetGroupIdByGroupName("Тестова група", 0);
+            if (oldGroup != 0)
+                users.DeleteGroup(oldGroup);
+
+            Assert.Equal(0, users.AddGroup("Тестова група", 0));
+            Assert.NotEqual(0, users.AddGroup("Тестова група", 0));
+            long group = users.GetGroupIdByGroupName("Тестова група", 0);
+
+            var table = new global::ZvitData.ManageUsersDS.IUserDataTable();
+            var row = table.NewIUserRow();
+            row.name = "test.adm.user";
+            row.fio = "Тест Адміністрування";
+            row.idwg = group;
+            table.AddIUserRow(row);
+            users.InsertUser(table);
+
+            Assert.True(users.CheckUserIsExist("test.adm.user"));
+            long user = users.GetUserIdByUserLogin("test.adm.user");
+            Assert.Equal("Тест Адміністрування", Assert.Single(users.GetUserListByWorkgroupId(group)).fio);
+            Assert.Equal("Тестова група", users.GetWorkGroupsByUserId(user));
+
+            roles.SaveRole("Тест ролі користувача");
+            long role = roles.GetRoleCode("Тест ролі користувача");
+            Assert.Equal(0, roles.MoveUserToRole(user, role));
+            Assert.Equal("Тест ролі користувача", Assert.Single(users.GetRoleCustByUserId(user)).name);
+
+            roles.DeleteRole(role);
+            Assert.Equal(0, users.DeleteUser(user));
+            users.DeleteGroup(group);
+            Assert.False(users.CheckUserIsExist("test.adm.user"));
+        }
+    }
+}
