@@ -1,0 +1,200 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using ZvitInterface;
+using ZvitServerData;
+using ZvitServerData.Spr;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The reference books, published for IRefBook: the books that the server's config/ZVITSPR.XML describes (read once
+	/// through ZvitServerData.Spr.ZvitSprList: the book's table, key, fields and the books its fields refer to), their
+	/// rows read, added, changed and deleted through ZvitSpr and the data layer's IZvitSprData of the database that
+	/// global.xml names. A book with an organisation's field (field_org) holds the rows of each organisation apart. The
+	/// members for which no book description or data-layer query exists throw NotImplementedException.
+	/// </summary>
+	public class RefBook : MarshalByRefObject, IRefBook
+	{
+		/// <summary>The files of the books' descriptions, in the server's config folder.</summary>
+		private static readonly List<string> SprFiles = new List<string> { "ZVITSPR.XML" };
+
+		private static ZvitSprList _List;
+
+		private static ZvitSprList List
+		{
+			get { return _List ?? (_List = new ZvitSprList(SprFiles)); }
+		}
+
+		private static IZvitSprData SprData
+		{
+			get { return DataFactory.GetZInterface<IZvitSprData>(); }
+		}
+
+		/// <summary>The book by its code, or by its table's name.</summary>
+		private static ZvitSprDesc Desc(object dict)
+		{
+			int id;
+			if (dict is int || dict is long || dict is short)
+				return List.GetZvitSprDescById(Convert.ToInt32(dict));
+			string name = Convert.ToString(dict);
+			return int.TryParse(name, out id) ? List.GetZvitSprDescById(id) : List.GetZvitSprDescById(name);
+		}
+
+		/// <summary>The book's rows for an organisation; its fields' referred books joined, in the fields' order.</summary>
+		private static ZvitSpr Open(ZvitSprDesc desc, ArrayList filter, long firm, bool allRows, bool onlyShema = false)
+		{
+			var refs = new List<ZvitSprDesc>();
+			foreach (ZvitSprField field in desc.FieldList)
+				if (field.DictionaryRef != null)
+					refs.Add(Desc(field.DictionaryRef.Dict));
+			return new ZvitSpr(desc, refs, filter, onlyShema) { IDORG = firm, ISALLROWS = allRows, IgnoreIDOrg = string.IsNullOrEmpty(desc.Field_ORG) };
+		}
+
+		public Dictionary<string, Dictionary<string, string>> GetZvitSprList()
+		{
+			return List.GetSprListFromXml(new List<SubSysType>());
+		}
+
+		public ZvitSprDesc GetZvitSprConfigById(int id)
+		{
+			return List.GetZvitSprDescById(id);
+		}
+
+		/// <summary>The book by its table's name.</summary>
+		public ZvitSprDesc GetZvitSprConfigByName(string sprName)
+		{
+			return List.GetZvitSprDescById(sprName);
+		}
+
+		public ZvitSprDesc GetZvitSprDescByName(string name)
+		{
+			return List.GetZvitSprDescByName(name);
+		}
+
+		public bool GetZvitExists(int code)
+		{
+			return List.GetZvitExists(code);
+		}
+
+		/// <summary>The name of the book of that table.</summary>
+		public string GetDictCaptionByName(string p1)
+		{
+			return List.GetZvitSprDescById(p1).NameDictionary;
+		}
+
+		/// <summary>The book's rows for the organisation: all of them, or (allRows false) its preferred ones; err stays empty.</summary>
+		public DataTable GetSpr(int classId, long currentFirm, bool p3, bool p4, out string err)
+		{
+			err = string.Empty;
+			return Open(List.GetZvitSprDescById(classId), null, currentFirm, p3).DataTableDictionary;
+		}
+
+		/// <summary>The book's rows under the filter; filter gives back the book's name.</summary>
+		public DataTable GetSpr(object dictId, ArrayList arrayFilter, long currentFirm, bool isOnlyActualData, bool isAddEnabled, out string filter)
+		{
+			ZvitSprDesc desc = Desc(dictId);
+			filter = desc.NameDictionary;
+			return Open(desc, arrayFilter, currentFirm, true).DataTableDictionary;
+		}
+
+		/// <summary>The book's columns, without rows.</summary>
+		public DataTable GetSprTableSchema(object code)
+		{
+			return Open(Desc(code), null, 0, true, true).DataTableDictionary;
+		}
+
+		/// <summary>A row of the book (by its code, or by NUM when num is given); empty when none.</summary>
+		public Dictionary<string, object> GetRecord(object dictName, object code, object num = default, DateTime? dateEnd = default, object filterID = default, object p6 = default)
+		{
+			if (dateEnd != null || filterID != null || p6 != null)
+				throw new NotImplementedException();
+			ZvitSpr spr = Open(Desc(dictName), null, 0, true);
+			spr.IgnoreIDOrg = true;
+			return num != null ? spr.GetRecord("NUM", Convert.ToString(num)) : spr.GetRecord(Convert.ToInt64(code));
+		}
+
+		/// <summary>The first row of the table whose column holds the value, read from the database.</summary>
+		public Dictionary<string, object> GetRecordDirect(string p1, string p2, string cITYTYPE)
+		{
+			return new ZvitSpr(Desc(p1), new List<ZvitSprDesc>()).GetRecordDirect(p2, cITYTYPE);
+		}
+
+		/// <summary>Adds the table's first row to the book (for the organisation); its new code.</summary>
+		public long InsertRow(object sprId, DataTable streetDT, long currentFirm = default)
+		{
+			return Open(Desc(sprId), null, currentFirm, true).InsertRow(streetDT);
+		}
+
+		public void UpdateRow(object currentFirm, string code, int dictID, DataTable dt)
+		{
+			Open(Desc(dictID), null, 0, true).UpadteRow(Convert.ToInt64(currentFirm), code, dt);
+		}
+
+		public void DeleteRow(object currentFirm, string code, int p3)
+		{
+			Open(Desc(p3), null, 0, true).DeleteRow(Convert.ToInt64(currentFirm), code);
+		}
+
+		/// <summary>
+		/// The rows of a described book's table; of the organisation when its column is given. Other tables are refused.
+		/// </summary>
+		public DataTable GetSprTable(string tableName, string field_ORG = default, object currentFirm = default)
+		{
+			ZvitSprDesc desc = List.GetZvitSprDescByName(tableName);
+			if (desc.TableNameDictionary == null)
+				throw new ArgumentException("No reference book of the table " + tableName);
+			var table = new DataTable(desc.TableNameDictionary);
+			if (string.IsNullOrEmpty(field_ORG))
+				ZvData.DB.FillTableNC(table, "SELECT * FROM " + desc.TableNameDictionary);
+			else if (string.Equals(field_ORG, desc.Field_ORG, StringComparison.OrdinalIgnoreCase))
+				ZvData.DB.FillTableNC(table, "SELECT * FROM " + desc.TableNameDictionary + " WHERE " + desc.Field_ORG + " = @org", "org", Convert.ToInt64(currentFirm));
+			else
+				throw new ArgumentException("No organisation's column " + field_ORG + " in " + tableName);
+			return table;
+		}
+
+		public DataTable GetSprCERTIFbyParam(string filter)
+		{
+			return SprData.GetSprCERTIFbyParam(filter);
+		}
+
+		public DataTable GetDictionaryRowHBDEPART(object currentFirm, object deptPdr)
+		{
+			return SprData.GetDictionaryRowHBDEPART(Convert.ToInt64(currentFirm), Convert.ToString(deptPdr));
+		}
+
+		// Not written yet: no book description or data-layer query of the first commit shows these.
+		public void AddHbTag(object currentFirm, string sName, string sDescr) { throw new NotImplementedException(); }
+		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
+		public void AddSprAppendixDoc(int parentFormCode, int num, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
+		public void AddSprParentDoc(int num, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
+		public void ClearSprTable(string tableName) { throw new NotImplementedException(); }
+		public void DeleteHbTag(object currentFirm, int item1) { throw new NotImplementedException(); }
+		public void DeleteSprAppendixDoc(int parentFormCode, int appendixFormCode, string userDomen) { throw new NotImplementedException(); }
+		public void DeleteSprParentDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
+		public Dictionary<string, Dictionary<string, string>> GetAttributeSprBySprName(string dicName) { throw new NotImplementedException(); }
+		public Dictionary<string, string> GetDictParamByCode(int dictParam) { throw new NotImplementedException(); }
+		public DataTable GetDictionaryHBPARTNERBNK(long currentFirm, string p2) { throw new NotImplementedException(); }
+		public DataTable GetDictionaryORGBNK(long currentFirm) { throw new NotImplementedException(); }
+		public List<string> GetLibraryClassParam(object dictID) { throw new NotImplementedException(); }
+		public DataSet GetMedicalInstitutionsCard(long currentFirm) { throw new NotImplementedException(); }
+		public byte[] GetNaklDogPdf(DateTime dateDog, string numDog) { throw new NotImplementedException(); }
+		public DataSet GetPacketForms(int? partCode, int? grpCode) { throw new NotImplementedException(); }
+		public Dictionary<string, object> GetRecordByFilter(int code, string filter) { throw new NotImplementedException(); }
+		public Dictionary<string, object> GetRecordByFilter(int code, long firm, Dictionary<string, object> fieldValues) { throw new NotImplementedException(); }
+		public DataTable GetSpr(int cd, object p2, object currentFirm, bool p4, bool p5, bool p6, out string sprName) { throw new NotImplementedException(); }
+		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
+		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }
+		public object GetUkraineCode() { throw new NotImplementedException(); }
+		public void ImportFromDBF(DataTable dt, string tableName, bool p3, object currentFirm, out int nImport, out int nError) { throw new NotImplementedException(); }
+		public void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail) { throw new NotImplementedException(); }
+		public DataSet SaveMedicalInstitutionsCard(DataSet ds) { throw new NotImplementedException(); }
+		public void UpdateHbTag(int code, string sName, string sDescr) { throw new NotImplementedException(); }
+		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
+		public void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
+		public DataTable GetHbTag(long currentFirm) { throw new NotImplementedException(); }
+		public string GetValueByFilter(string tableName, string fieldName, string filter) { throw new NotImplementedException(); }
+	}
+}
