@@ -2005,4 +2005,25 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_CARDJOURNALOPER_ID;
 END^
 SET TERM ;^
+
+/* The register of queries to state bodies and their answers (GovQry): the organisation, the form's part, the
+   document's card and form, when sent, for which date, when the answer came, the file, the date of the tax
+   invoices' accounting. */
+CREATE TABLE GOVQRY (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDORG BIGINT,
+  IDPART BIGINT,
+  CARDCODE BIGINT,
+  FORMCODE BIGINT,
+  FILENAME VARCHAR(250),
+  SNDDATE TIMESTAMP,
+  TODATE TIMESTAMP,
+  FORDATE TIMESTAMP,
+  RCVDATE TIMESTAMP,
+  NAKLACCDATE TIMESTAMP,
+  IDQRYPARENT BIGINT,
+  QRYNUM VARCHAR(50),
+  NOTATION VARCHAR(250)
+);
+CREATE SEQUENCE GEN_GOVQRY_ID;
 COMMIT;

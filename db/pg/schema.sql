@@ -1830,3 +1830,24 @@ CREATE TABLE ZRPINDFIX (
   DT_RP timestamp,
   RSUM double precision
 );
+
+-- The register of queries to state bodies and their answers (GovQry): the organisation, the form's part, the
+-- document's card and form, when sent, for which date, when the answer came, the file, the date of the tax
+-- invoices' accounting.
+CREATE TABLE GOVQRY (
+  CODE bigint PRIMARY KEY,
+  IDORG bigint,
+  IDPART bigint,
+  CARDCODE bigint,
+  FORMCODE bigint,
+  FILENAME varchar(250),
+  SNDDATE timestamp,
+  TODATE timestamp,
+  FORDATE timestamp,
+  RCVDATE timestamp,
+  NAKLACCDATE timestamp,
+  IDQRYPARENT bigint,
+  QRYNUM varchar(50),
+  NOTATION varchar(250)
+);
+CREATE SEQUENCE GEN_GOVQRY_ID;

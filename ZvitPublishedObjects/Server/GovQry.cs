@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Text;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The register of queries to state bodies and their answers, published for IGovQry, over the table GOVQRY of the
+	/// database that global.xml names (ZvData.DB over the data layer of ZvitServerData.DataFactory): a query entered for
+	/// a document's card (its organisation, form's part and form, when sent and for which date), its answer's date and
+	/// file, its card changed, read and deleted. The members for which no table holds the data throw
+	/// NotImplementedException.
+	/// </summary>
+	public class GovQry : MarshalByRefObject, IGovQry
+	{
+		private static GovQryDS.GOVQRYDataTable Qrys(string where, params object[] prms)
+		{
+			return TypedRows.Fill(new GovQryDS.GOVQRYDataTable(), "SELECT * FROM GOVQRY WHERE " + where + " ORDER BY CODE", prms);
+		}
+
+		/// <summary>
+		/// Enters a query of the organisation for the card: sent at sndDate, for forDate; the row entered comes back.
+		/// The callers pass no values in the three other places, and none is taken there.
+		/// </summary>
+		public DataTable InsertQry(int p1, object decSec1, DateTime now, DateTime p4, object p5, object p6, long? fCardCode, object p8, long formCode)
+		{
+			if (p5 != null || p6 != null || p8 != null)
+				throw new NotImplementedException();
+			long code;
+			using (DbConnection con = DB.NewConnect())
+			{
+				code = DB.Instance.Gen_Id(con, "GEN_GOVQRY_ID");
+				DB.Execute(con, "INSERT INTO GOVQRY (CODE, IDORG, IDPART, CARDCODE, FORMCODE, SNDDATE, FORDATE) VALUES (@code, @org, @part, @card, @form, @snd, @for)",
+					"code", code, "org", (long)p1, "part", Convert.ToInt64(decSec1), "card", fCardCode.HasValue ? (object)fCardCode.Value : DBNull.Value,
+					"form", formCode, "snd", now, "for", p4);
+			}
+			return Qrys("CODE = @code", "code", code);
+		}
+
+		public DataTable GetData(long code)
+		{
+			return Qrys("CODE = @code", "code", code);
+		}
+
+		/// <summary>The form of the card's query; 0 when none.</summary>
+		public long GetFormCode(long cardCode)
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(FORMCODE) FROM GOVQRY WHERE CARDCODE = @card", "card", cardCode));
+		}
+
+		/// <summary>The organisation's queries whose card is no longer in CARD.</summary>
+		public GovQryDS.GOVQRYDataTable GetQrysNotInCARD(long currentFirm)
+		{
+			return Qrys("IDORG = @org AND CARDCODE IS NOT NULL AND CARDCODE NOT IN (SELECT CODE FROM CARD)", "org", currentFirm);
+		}
+
+		public void DeleteQry(int code)
+		{
+			DB.ExecuteNC("DELETE FROM GOVQRY WHERE CODE = @code", "code", (long)code);
+		}
+
+		public void DeleteQryByCardcode(long crdCode)
+		{
+			DB.ExecuteNC("DELETE FROM GOVQRY WHERE CARDCODE = @card", "card", crdCode);
+		}
+
+		/// <summary>The answer to the card's query came then.</summary>
+		public void UpdateRcvDateByCardCode(long cardCode, DateTime now)
+		{
+			DB.ExecuteNC("UPDATE GOVQRY SET RCVDATE = @rcv WHERE CARDCODE = @card", "rcv", now, "card", cardCode);
+		}
+
+		public void UpdateFileNameByCardCode(long key, string fFile)
+		{
+			DB.ExecuteNC("UPDATE GOVQRY SET FILENAME = @file WHERE CARDCODE = @card", "file", fFile, "card", key);
+		}
+
+		public void UpdatecardcodeInGovQry(long code, long cardCode)
+		{
+			DB.ExecuteNC("UPDATE GOVQRY SET CARDCODE = @card WHERE CODE = @code", "card", cardCode, "code", code);
+		}
+
+		/// <summary>The tax invoices of the card's query are accounted at that date.</summary>
+		public void UpdateNaklAccDateInGovQryByCardCode(long documNumber, DateTime parsed)
+		{
+			DB.ExecuteNC("UPDATE GOVQRY SET NAKLACCDATE = @acc WHERE CARDCODE = @card", "acc", parsed, "card", documNumber);
+		}
+
+		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the read marks, the
+		// trash, the budget statements of the state's API, the requests' dates of the tax invoices' and excise
+		// registers, the answers' forms).
+		public List<int> GetReqtypes() { throw new NotImplementedException(); }
+		public void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME) { throw new NotImplementedException(); }
+		public bool CheckGovQryReadDoc(long fCardCode) { throw new NotImplementedException(); }
+		public void ClearFJ1400101_REGByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void FillFOR1CFJ1310101(object cARDCODE) { throw new NotImplementedException(); }
+		public long GetCurrentFormCodeForType(int p1, object isCurrFirmJur) { throw new NotImplementedException(); }
+		public int GetFormAnswerCode(long formCode) { throw new NotImplementedException(); }
+		public List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref APIErrorInfo error) { throw new NotImplementedException(); }
+		public ZvitInterface.GovAPI.GovBudgetParameters GetGovBudgetParameters(int year, long currentFirm) { throw new NotImplementedException(); }
+		public List<ZvitInterface.GovAPI.GovBudgetDetItem> GetGovBudgetDet(int year, int sti, string idPayment, byte[] signedData, long userID, ref APIErrorInfo error) { throw new NotImplementedException(); }
+		public GovQryDS.GOVQRYDataTable GetQrysByChildCardcode(long fCardCode) { throw new NotImplementedException(); }
+		public GovQryDS.GOVQRYDataTable GetQrysByParentCardcode(long fCardCode) { throw new NotImplementedException(); }
+		public DataSet GetQrysDS(GovQryRstParams filter) { throw new NotImplementedException(); }
+		public DataTable GetQrysKindCurrent(bool isCurrFirmJur, long userID, long currentFirm, int reqType) { throw new NotImplementedException(); }
+		public StringBuilder ReplaceRequestAnswerCharcode(StringBuilder session, long p2, int p3) { throw new NotImplementedException(); }
+		public void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3) { throw new NotImplementedException(); }
+		public void SaveGovQryEmptyReadDoc(long cardCode) { throw new NotImplementedException(); }
+		public void SaveGovQryReadDoc(long fCardCode) { throw new NotImplementedException(); }
+		public void SetQryInTrash(int code, bool p2, object userID) { throw new NotImplementedException(); }
+		public void UpdateExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
+		public void UpdateFormTypeReqInGovQry(long documNumber, int formType) { throw new NotImplementedException(); }
+		public void UpdateNaklAccDateReqInGovQry(long cCode) { throw new NotImplementedException(); }
+		public void UpdateNaklAccDateReqInGovQryFOP(long documNumber) { throw new NotImplementedException(); }
+		public void UpdateNaklAccDateReqInGovQrySMKOR(long documNumber) { throw new NotImplementedException(); }
+		public void UpdateNewExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
+		public void UpdateParnerRst(object ps, object currentFirm) { throw new NotImplementedException(); }
+		public Dictionary<int, string> GetGovQryReqTypes(bool p1) { throw new NotImplementedException(); }
+		public Dictionary<ZFormPart, string> GetQryParts() { throw new NotImplementedException(); }
+	}
+}
