@@ -57,6 +57,58 @@ namespace ZvitPublishedObjects.Server
 			return DataFactory.GetZInterface<IOrgData>().GetOrgCode(edrpou, dept);
 		}
 
+		/// <summary>The organisation's row of ORG.</summary>
+		public OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty)
+		{
+			return GetOrgByCode(currentFirm).ORG;
+		}
+
+		/// <summary>The values of the organisation's ORG columns (a name may come quoted); null where the row has none.</summary>
+		public object[] GetOrgFieldsByCode(long currentFirm, params string[] fields)
+		{
+			DataTable org = new DataTable();
+			DB.FillTableNC(org, "SELECT * FROM ORG WHERE CODE = @code", "code", currentFirm);
+			var values = new object[fields.Length];
+			for (int i = 0; i < fields.Length; i++)
+			{
+				string column = OrgColumn(org, fields[i]);
+				values[i] = org.Rows.Count == 0 || org.Rows[0].IsNull(column) ? null : org.Rows[0][column];
+			}
+			return values;
+		}
+
+		public object GetColValueByOrgID(string p1, long currentFirm)
+		{
+			return GetOrgFieldsByCode(currentFirm, p1)[0];
+		}
+
+		public string GetOrgShortName(object currentFirm)
+		{
+			return Convert.ToString(GetOrgFieldsByCode(Convert.ToInt64(currentFirm), "SHORTNAME")[0]);
+		}
+
+		/// <summary>Writes the value to the organisation's ORG column (a column ORG has; else ArgumentException).</summary>
+		public void SetColValueByOrgID(string p1, long currentFirm, object text)
+		{
+			DataTable org = new DataTable();
+			DB.FillTableNC(org, "SELECT * FROM ORG WHERE 1 = 0");
+			DB.ExecuteNC("UPDATE ORG SET " + DB.QuoteItent(OrgColumn(org, p1)) + " = @value WHERE CODE = @code", "value", text ?? DBNull.Value, "code", currentFirm);
+		}
+
+		/// <summary>The server keeps no organisations in memory: each read goes to the database, so there is nothing to drop.</summary>
+		public void ResetOrgCache(object currentFirm)
+		{
+		}
+
+		/// <summary>The ORG column of that name (quotes and case aside), as the table spells it.</summary>
+		private static string OrgColumn(DataTable org, string field)
+		{
+			string name = field.Trim().Trim('"');
+			if (!org.Columns.Contains(name))
+				throw new ArgumentException("ORG has no column " + field);
+			return org.Columns[name].ColumnName;
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public bool CheckExistORG(string p1, object text) { throw new NotImplementedException(); }
 		public ZvitInterface.MainOrgParams GetMainOrgParams(long currentFirm) { throw new NotImplementedException(); }
@@ -65,23 +117,17 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckNewSentOrgHistory(object currentFirm) { throw new NotImplementedException(); }
 		public System.Guid CreateOrgResource(string eDRPOU, string dept, object edit) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm) { throw new NotImplementedException(); }
-		public object GetColValueByOrgID(string p1, long currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.FDMUDS GetFDMUByCode(long code) { throw new NotImplementedException(); }
 		public void GetFirmData(long currentFirm, out string edrpou, out string dept, out byte[] logo, out string key) { throw new NotImplementedException(); }
 		public ZvitData.OrgDS GetFolderOrgsList(int p1) { throw new NotImplementedException(); }
 		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
 		public System.DateTime GetOrgDateBeg(object currentFirm) { throw new NotImplementedException(); }
-		public object[] GetOrgFieldsByCode(long currentFirm, params string[] fields) { throw new NotImplementedException(); }
-		public ZvitData.OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty) { throw new NotImplementedException(); }
-		public string GetOrgShortName(object currentFirm) { throw new NotImplementedException(); }
 		public System.Data.DataSet GetRawOrgDataSet() { throw new NotImplementedException(); }
 		public long? GetRegionInLocality(int p1) { throw new NotImplementedException(); }
 		public bool IsUserImagesUsed(object firmCode) { throw new NotImplementedException(); }
-		public void ResetOrgCache(object currentFirm) { throw new NotImplementedException(); }
 		public void Set1CVersion(string empty) { throw new NotImplementedException(); }
 		public string Get1CVersion() { throw new NotImplementedException(); }
-		public void SetColValueByOrgID(string p1, long currentFirm, object text) { throw new NotImplementedException(); }
 		public void SetOrgSEVOVVPrm(object sEVOVVPrm) { throw new NotImplementedException(); }
 		public void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value) { throw new NotImplementedException(); }
 		public void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd) { throw new NotImplementedException(); }

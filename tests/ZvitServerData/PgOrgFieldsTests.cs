@@ -1,0 +1,41 @@
+using System;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>An organisation's single fields (the published IOrg) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgOrgFieldsTests
+    {
+        private const long Firm = 900000143;
+
+        public PgOrgFieldsTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgOrgFieldsTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>As the organisation's wizard (ManageOrgInstance) writes the firm's key and reads it back by its quoted name; a column ORG lacks is refused.</summary>
+        [Fact]
+        public void OrgFieldIsWrittenAndReadBackByName()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@code, '12345678', 'ТОВ Поля', 'Поля')", "code", Firm);
+            IOrg orgs = new ZvitPublishedObjects.Server.Org();
+            orgs.SetColValueByOrgID("KEY", Firm, "ключ-1");
+
+            object[] fields = orgs.GetOrgFieldsByCode(Firm, "\"KEY\"", "NAME");
+            Assert.Equal(new object[] { "ключ-1", "ТОВ Поля" }, fields);
+            Assert.Equal("Поля", orgs.GetOrgShortName(Firm));
+            Assert.Equal("12345678", Assert.Single(orgs.GetOrgInfo(Firm, null)).EDRPOU);
+            Assert.Throws<ArgumentException>(() => orgs.SetColValueByOrgID("NAME = NULL; --", Firm, "x"));
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+        }
+    }
+}
