@@ -30,6 +30,7 @@ namespace Tests.ZvitServerData
             string err;
             DataTable banks = books.GetSpr(1, 0, true, false, out err);
             DataRow row = banks.NewRow();
+            row["CODE"] = -1;
             row["NUM"] = "999999";
             row["NAME"] = "Тестовий банк";
             banks.Rows.Add(row);
