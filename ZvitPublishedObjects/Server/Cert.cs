@@ -1,12 +1,17 @@
 using System;
+using System.Data;
+using System.Data.Common;
 using ZvData;
+using ZvitData;
 using ZvitInterface;
 
 namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The server's certificates, published for ICert: the root certificates of the certification centres
-	/// that a client adds from a file (table CERTROOT of the database that global.xml names).
+	/// that a client adds from a file (table CERTROOT of the database that global.xml names), and the register of
+	/// the users' certificates (table CERTIF: the owner, the organisation's EDRPOU, the serial, the period, whether
+	/// the key signs or enciphers) written from the organisation's card and found by code or serial.
 	/// </summary>
 	public class Cert : MarshalByRefObject, ICert
 	{
@@ -20,18 +25,65 @@ namespace ZvitPublishedObjects.Server
 				"data", certBuf, "acsk", iACSKNum, "name", name, "skid", subjectKeyIdentifier, "usn", userSerialNumber, "beg", dateBeg, "end", dateEnd, "added", dateAdd);
 		}
 
+		private const string SelectCerts = "SELECT CODE, DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, SERIAL, DTFROM, DTEND, FORSIGN, FORCRYPT FROM CERTIF";
+
+		/// <summary>
+		/// Writes the register's changed rows: a new one takes the next code of GEN_CERTIF_ID, a changed one is written
+		/// over its code, a deleted one is dropped; the table comes back with its codes and no changes.
+		/// </summary>
+		public CertDS.CERTIFDataTable SaveCertReestr(CertDS.CERTIFDataTable cERTIF)
+		{
+			using (DbConnection con = DB.NewConnect())
+				foreach (CertDS.CERTIFRow row in cERTIF.Rows)
+				{
+					if (row.RowState == DataRowState.Deleted)
+					{
+						DB.Execute(con, "DELETE FROM CERTIF WHERE CODE = @code", "code", row["CODE", DataRowVersion.Original]);
+						continue;
+					}
+					if (row.RowState == DataRowState.Unchanged)
+						continue;
+					if (row.RowState == DataRowState.Added)
+						row.CODE = DB.Instance.Gen_Id(con, "GEN_CERTIF_ID");
+					string sql = row.RowState == DataRowState.Added
+						? "INSERT INTO CERTIF (DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, SERIAL, DTFROM, DTEND, FORSIGN, FORCRYPT, CODE) VALUES (@drfo, @isname, @level, @edrpou, @sn, @serial, @from, @end, @sign, @crypt, @code)"
+						: "UPDATE CERTIF SET DRFO = @drfo, ISNAME = @isname, SIGNLEVEL = @level, EDRPOU = @edrpou, SN = @sn, SERIAL = @serial, DTFROM = @from, DTEND = @end, FORSIGN = @sign, FORCRYPT = @crypt WHERE CODE = @code";
+					DB.Execute(con, sql, "drfo", row["DRFO"], "isname", row["ISNAME"], "level", row["SIGNLEVEL"], "edrpou", row["EDRPOU"], "sn", row["SN"],
+						"serial", row["SERIAL"], "from", row["DTFROM"], "end", row["DTEND"], "sign", row["FORSIGN"], "crypt", row["FORCRYPT"], "code", row.CODE);
+				}
+			cERTIF.AcceptChanges();
+			return cERTIF;
+		}
+
+		public CertDS.CERTIFDataTable GetCertByCode(long certCode)
+		{
+			return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE CODE = @code", "code", certCode);
+		}
+
+		/// <summary>The certificates of that serial: those that sign (Sign), or all of them (All).</summary>
+		public CertDS.CERTIFDataTable GetCertBySerial(string keyId, CertAppointment sign)
+		{
+			if (sign == CertAppointment.All)
+				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE SERIAL = @serial ORDER BY CODE", "serial", keyId);
+			if (sign == CertAppointment.Sign)
+				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE SERIAL = @serial AND FORSIGN = 1 ORDER BY CODE", "serial", keyId);
+			throw new NotImplementedException();
+		}
+
+		public void DeleteCertByCode(int p1)
+		{
+			DB.ExecuteNC("DELETE FROM CERTIF WHERE CODE = @code", "code", (long)p1);
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ClearProxyMessage() { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010161(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010182(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010172(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
-		public void DeleteCertByCode(int p1) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTIFDataTable GetCertByCode(long certCode) { throw new NotImplementedException(); }
 		public void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTIFDataTable GetCertBySerial(string keyId, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
 		public byte[] GetCertData(long cODE) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default) { throw new NotImplementedException(); }
@@ -52,7 +104,6 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertFilterationParams filterParams) { throw new NotImplementedException(); }
 		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTIFDataTable SaveCertReestr(ZvitData.CertDS.CERTIFDataTable cERTIF) { throw new NotImplementedException(); }
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }
 		public void ThreadLoadCrl(int p1, int p2, object signCheckParams, bool p4) { throw new NotImplementedException(); }
 		public void UpdateIsGenCertReq(long fCardCode) { throw new NotImplementedException(); }

@@ -228,7 +228,9 @@ CREATE TABLE CERTIF (
   SN VARCHAR(250),
   SERIAL VARCHAR(250),
   DTFROM TIMESTAMP,
-  DTEND TIMESTAMP
+  DTEND TIMESTAMP,
+  FORSIGN INTEGER,
+  FORCRYPT INTEGER
 );
 /* Root certificates of the certification centres added from a file: the certificate, the centre's number,
    the owner, the key identifier, the owner's serial number, the period and when it was added. */

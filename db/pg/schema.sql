@@ -551,7 +551,9 @@ CREATE TABLE CERTIF (
   SN varchar,
   SERIAL varchar,
   DTFROM timestamp,
-  DTEND timestamp
+  DTEND timestamp,
+  FORSIGN integer,
+  FORCRYPT integer
 );
 
 -- Root certificates of the certification centres added from a file: the certificate, the centre's number,

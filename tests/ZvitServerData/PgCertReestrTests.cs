@@ -1,0 +1,59 @@
+using System;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>The register of the users' certificates (the published ICert) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgCertReestrTests
+    {
+        private const string Serial = "TEST-CERT-0142";
+
+        public PgCertReestrTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgCertReestrTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>As the organisation's card (ManageOrgInstance) saves the keys' certificates and signing (DocSigner) finds the signing one by its serial.</summary>
+        [Fact]
+        public void CertificatesAreSavedAndTheSigningOneFoundBySerial()
+        {
+            ICert certs = new Cert();
+            foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial, CertAppointment.All))
+                certs.DeleteCertByCode((int)old.CODE);
+
+            var table = new global::ZvitData.CertDS.CERTIFDataTable();
+            foreach (int sign in new[] { 1, 0 })
+            {
+                var row = table.NewCERTIFRow();
+                row.CODE = -1 - table.Count;
+                row.SERIAL = Serial;
+                row.EDRPOU = "12345678";
+                row.ISNAME = sign == 1 ? "Підпис" : "Шифрування";
+                row.FORSIGN = sign;
+                row.FORCRYPT = 1 - sign;
+                row.DTFROM = new DateTime(2026, 1, 1);
+                row.DTEND = new DateTime(2027, 1, 1);
+                table.AddCERTIFRow(row);
+            }
+            certs.SaveCertReestr(table);
+
+            Assert.Equal(2, certs.GetCertBySerial(Serial, CertAppointment.All).Count);
+            var signing = Assert.Single(certs.GetCertBySerial(Serial, CertAppointment.Sign));
+            Assert.Equal("Підпис", signing.ISNAME);
+            Assert.Equal(Serial, Assert.Single(certs.GetCertByCode(signing.CODE)).SERIAL);
+
+            table[0].Delete();
+            certs.SaveCertReestr(table);
+            Assert.Empty(certs.GetCertBySerial(Serial, CertAppointment.Sign));
+            certs.DeleteCertByCode((int)table[0].CODE);
+        }
+    }
+}
