@@ -95,6 +95,22 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE ORG SET " + DB.QuoteItent(OrgColumn(org, p1)) + " = @value WHERE CODE = @code", "value", text ?? DBNull.Value, "code", currentFirm);
 		}
 
+		/// <summary>
+		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it); the
+		/// code of its first organisation, 0 when the write failed or the set holds none.
+		/// </summary>
+		public long UpdateOrg(object ds)
+		{
+			OrgDS.ORGDataTable org = ((OrgDS)ds).ORG;
+			using (DbConnection con = DB.NewConnect())
+				if (!DB.Update(con, org))
+					return 0;
+			foreach (OrgDS.ORGRow row in org.Rows)
+				if (row.RowState != DataRowState.Deleted)
+					return row.CODE;
+			return 0;
+		}
+
 		/// <summary>The server keeps no organisations in memory: each read goes to the database, so there is nothing to drop.</summary>
 		public void ResetOrgCache(object currentFirm)
 		{
@@ -134,7 +150,6 @@ namespace ZvitPublishedObjects.Server
 		public void SetShowChildInPacks(object currentFirm, object userID, object showChildInPacks) { throw new NotImplementedException(); }
 		public bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter) { throw new NotImplementedException(); }
 		public void UpdateFDMU(object fdmuOneDS) { throw new NotImplementedException(); }
-		public long UpdateOrg(object ds) { throw new NotImplementedException(); }
 		public void ChangeOrgFormPackage(long currentFirm, int formPackage) { throw new NotImplementedException(); }
 		public void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm) { throw new NotImplementedException(); }
 		public void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm) { throw new NotImplementedException(); }

@@ -37,5 +37,26 @@ namespace Tests.ZvitServerData
             Assert.Throws<ArgumentException>(() => orgs.SetColValueByOrgID("NAME = NULL; --", Firm, "x"));
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
         }
+
+        /// <summary>As the organisation's card (UCOrg) saves a new organisation and then its change, through UpdateOrg.</summary>
+        [Fact]
+        public void NewOrgIsSavedWithItsCodeAndChanged()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE EDRPOU = @edrpou", "edrpou", "87654321");
+            IOrg orgs = new ZvitPublishedObjects.Server.Org();
+            var ds = new global::ZvitData.OrgDS();
+            var row = ds.ORG.NewORGRow();
+            row.EDRPOU = "87654321";
+            row.NAME = "ТОВ Нова";
+            ds.ORG.Rows.Add(row);
+            long code = orgs.UpdateOrg(ds);
+            Assert.True(code > 0);
+
+            ds = orgs.GetOrgByCode(code);
+            ds.ORG[0].NAME = "ТОВ Нова Змінена";
+            Assert.Equal(code, orgs.UpdateOrg(ds));
+            Assert.Equal("ТОВ Нова Змінена", orgs.GetOrgFieldsByCode(code, "NAME")[0]);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", code);
+        }
     }
 }
