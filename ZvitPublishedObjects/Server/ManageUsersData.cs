@@ -167,14 +167,24 @@ namespace ZvitPublishedObjects.Server
 				"SELECT CODE, NAME, IDPARENT FROM WORKGROUPS WHERE CODE IN (SELECT IDGROUP FROM RELATIONS_ROLEGROUP WHERE IDROLE = @role)", "role", roleId);
 		}
 
-		/// <summary>Adds a group under its parent (0: at the root); 0 when added, 1 when the parent holds one of that name.</summary>
+		/// <summary>
+		/// Adds a group under its parent (0: at the root); 0 when added, 1 when the parent holds one of that name. Its code
+		/// is drawn from GEN_WORKGROUPS_ID above 0, which stands for no group (the tree's root).
+		/// </summary>
 		public long AddGroup(string parentgroup, long idparent)
 		{
-			if (GetGroupIdByGroupName(parentgroup, idparent) != 0)
+			if (TypedRows.Long(DB.ExecuteScalarNC("SELECT COUNT(*) FROM WORKGROUPS WHERE NAME = @name AND COALESCE(IDPARENT, 0) = @parent",
+				"name", parentgroup, "parent", idparent)) > 0)
 				return 1;
 			using (DbConnection con = DB.NewConnect())
+			{
+				long code;
+				do
+					code = DB.Instance.Gen_Id(con, "GEN_WORKGROUPS_ID");
+				while (code <= 0);
 				DB.Execute(con, "INSERT INTO WORKGROUPS (CODE, NAME, IDPARENT) VALUES (@code, @name, @parent)",
-					"code", DB.Instance.Gen_Id(con, "GEN_WORKGROUPS_ID"), "name", parentgroup, "parent", idparent);
+					"code", code, "name", parentgroup, "parent", idparent);
+			}
 			return 0;
 		}
 

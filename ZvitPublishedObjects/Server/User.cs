@@ -126,23 +126,69 @@ namespace ZvitPublishedObjects.Server
 			UserData.SetAskPwdOpt(p1);
 		}
 
+		/// <summary>
+		/// The modules of the organisations that the role (or every role) may open (ROLEACCESS), in the columns IDROLE,
+		/// EDRPOUDEPT_ORG and IDMODULE that the query brings (the typed table has none of its own).
+		/// </summary>
+		public UsersDS.RoleAccessDataTable GetRoleAccess(int? role)
+		{
+			var access = new UsersDS.RoleAccessDataTable();
+			if (role == null)
+				DB.FillTableNC(access, "SELECT IDROLE, EDRPOUDEPT_ORG, IDMODULE FROM ROLEACCESS");
+			else
+				DB.FillTableNC(access, "SELECT IDROLE, EDRPOUDEPT_ORG, IDMODULE FROM ROLEACCESS WHERE IDROLE = @role", "role", role.Value);
+			DB.TabColsToUpper(access);
+			return access;
+		}
+
+		/// <summary>Writes the role's changed access (by organisation, the modules with their old and new state).</summary>
+		public void SetRoleAccess(string codeRole, object getAccess)
+		{
+			UserData.SetRoleAccess(codeRole, (DictionaryAccess<string>)getAccess);
+		}
+
+		/// <summary>The users of the role (invers: those not in it); all users without a role.</summary>
+		public object GetUserInfo(int? role, bool invers)
+		{
+			if (role == null)
+				return GetAllUsers();
+			return TypedRows.Fill(new UsersDS.UserDataTable(), SelectUsers + " WHERE RCD " + (invers ? "NOT " : "")
+				+ "IN (SELECT IDUSER FROM RELATIONS_ROLEUSER WHERE IDROLE = @role) ORDER BY NAME", "role", (long)role.Value);
+		}
+
+		/// <summary>The roles of the user (invers: those the user lacks), as CODE and NAME; all roles without a user.</summary>
+		public object GetRoleInfo(int? user, bool invers)
+		{
+			var roles = new DataTable("ROLES");
+			roles.Columns.Add("CODE", typeof(long));
+			roles.Columns.Add("NAME", typeof(string));
+			if (user == null)
+				return TypedRows.Fill(roles, "SELECT CODE, NAME FROM ROLES ORDER BY NAME");
+			return TypedRows.Fill(roles, "SELECT CODE, NAME FROM ROLES WHERE CODE " + (invers ? "NOT " : "")
+				+ "IN (SELECT IDROLE FROM RELATIONS_ROLEUSER WHERE IDUSER = @user) ORDER BY NAME", "user", (long)user.Value);
+		}
+
+		/// <summary>The work groups, as CODE and NAME.</summary>
+		public object GetWorkgroupInfo()
+		{
+			var groups = new DataTable("WORKGROUPS");
+			groups.Columns.Add("CODE", typeof(long));
+			groups.Columns.Add("NAME", typeof(string));
+			return TypedRows.Fill(groups, "SELECT CODE, NAME FROM WORKGROUPS ORDER BY NAME");
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ChangeProxyForAllUsers(object @checked) { throw new NotImplementedException(); }
 		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID) { throw new NotImplementedException(); }
 		public void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber) { throw new NotImplementedException(); }
-		public UsersDS.RoleAccessDataTable GetRoleAccess(int? role) { throw new NotImplementedException(); }
-		public object GetRoleInfo(int? user, bool invers) { throw new NotImplementedException(); }
 		public SecureParams GetSecureParams() { throw new NotImplementedException(); }
-		public object GetUserInfo(int? role, bool invers) { throw new NotImplementedException(); }
 		public bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name) { throw new NotImplementedException(); }
 		public UserProxyDesc GetUserProxy(object userID) { throw new NotImplementedException(); }
-		public object GetWorkgroupInfo() { throw new NotImplementedException(); }
 		public bool IsProxyForAllUsers() { throw new NotImplementedException(); }
 		public void SetPassDateChange(long userID, DateTime now) { throw new NotImplementedException(); }
 		public void SetPassDateExpireToAll() { throw new NotImplementedException(); }
-		public void SetRoleAccess(string codeRole, object getAccess) { throw new NotImplementedException(); }
 		public void SetSecureParams(SecureParams param) { throw new NotImplementedException(); }
 		public LogLevel GetSystemLogLevel() { throw new NotImplementedException(); }
 		public void SetSystemLogLevel(LogLevel lev) { throw new NotImplementedException(); }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -63,9 +65,7 @@ namespace Tests.ZvitServerData
             long oldUser = users.GetUserIdByUserLogin("test.adm.user");
             if (oldUser != 0)
                 users.DeleteUser(oldUser);
-            long oldGroup = users.GetGroupIdByGroupName("Тестова група", 0);
-            if (oldGroup != 0)
-                users.DeleteGroup(oldGroup);
+            ZvData.DB.ExecuteNC("DELETE FROM WORKGROUPS WHERE NAME = @name", "name", "Тестова група");
 
             Assert.Equal(0, users.AddGroup("Тестова група", 0));
             Assert.NotEqual(0, users.AddGroup("Тестова група", 0));
@@ -93,6 +93,31 @@ namespace Tests.ZvitServerData
             Assert.Equal(0, users.DeleteUser(user));
             users.DeleteGroup(group);
             Assert.False(users.CheckUserIsExist("test.adm.user"));
+        }
+        /// <summary>As the role's access (FormEditUserRole, UCAdmRoleAccess) ticks an organisation's module and lists the role's users and the rest.</summary>
+        [Fact]
+        public void RoleAccessIsWrittenAndTheRolesUsersListed()
+        {
+            IManageRolesData roles = new ManageRolesData();
+            IUser user = new global::ZvitPublishedObjects.Server.User();
+            long old = roles.GetRoleCode("Тест доступу ролі");
+            if (old != 0)
+                roles.DeleteRole(old);
+            int role = (int)roles.AddRole("Тест доступу ролі");
+            ZvData.DB.ExecuteNC("DELETE FROM ROLEACCESS WHERE IDROLE = @role", "role", role);
+
+            var access = new global::ZvitInterface.Adm.DictionaryAccess<string>();
+            access.ModifyAccess("12345678", "DICT", true);
+            user.SetRoleAccess(role.ToString(), access);
+            Assert.Equal("DICT", Assert.Single(user.GetRoleAccess(role))["IDMODULE"]);
+
+            roles.MoveUserToRole(0, role);
+            var inRole = (System.Data.DataTable)user.GetUserInfo(role, false);
+            Assert.Equal("0", Assert.Single(inRole.Rows.Cast<System.Data.DataRow>()).Field<string>("RCD"));
+            Assert.DoesNotContain(((System.Data.DataTable)user.GetUserInfo(role, true)).Rows.Cast<System.Data.DataRow>(), r => (string)r["RCD"] == "0");
+            Assert.Contains(((System.Data.DataTable)user.GetRoleInfo(0, false)).Rows.Cast<System.Data.DataRow>(), r => (long)r["CODE"] == role);
+            roles.DeleteRole(role);
+            ZvData.DB.ExecuteNC("DELETE FROM ROLEACCESS WHERE IDROLE = @role", "role", role);
         }
     }
 }
