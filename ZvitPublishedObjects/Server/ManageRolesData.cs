@@ -257,6 +257,34 @@ namespace ZvitPublishedObjects.Server
 			return 0;
 		}
 
+		/// <summary>Writes the changes of the users' roles in organisations: a new row added (once), a deleted one dropped.</summary>
+		public void SetRel_user_role_org(object relUserRoleOrg)
+		{
+			var rel = (ManageRolesDS.rel_user_role_orgDataTable)relUserRoleOrg;
+			foreach (ManageRolesDS.rel_user_role_orgRow row in rel.Rows)
+				if (row.RowState == DataRowState.Added)
+					AddOrgInRoleInUser(row.iduser, row.idrole, row.idorg);
+				else if (row.RowState == DataRowState.Deleted)
+					DeleteOrgInRoleInUser(row["iduser", DataRowVersion.Original], TypedRows.Long(row["idrole", DataRowVersion.Original]), row["idorg", DataRowVersion.Original]);
+		}
+
+		/// <summary>
+		/// The organisations where the user holds the role as the administration's table of the user's roles stands now
+		/// (its rows read from the database and those added, not yet written, less those deleted).
+		/// </summary>
+		public ManageRolesDS.OrgDataTable GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg)
+		{
+			var codes = new List<long>();
+			foreach (ManageRolesDS.rel_user_role_orgRow row in ((ManageRolesDS.rel_user_role_orgDataTable)relUserRoleOrg).Rows)
+				if (row.RowState != DataRowState.Deleted && row.iduser == iDuser && row.idrole == actroleidf)
+					codes.Add(row.idorg);
+			var orgs = new ManageRolesDS.OrgDataTable();
+			foreach (ManageRolesDS.OrgRow org in GetOrgs())
+				if (codes.Contains(org.code))
+					orgs.ImportRow(org);
+			return orgs;
+		}
+
 		/// <summary>The largest code of the users.</summary>
 		public long GetMaxUserCode()
 		{
@@ -328,7 +356,6 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteNonActualFormsForNewUser() { throw new NotImplementedException(); }
 		public bool DeleteSubSystemSettingsRow(long roleId, long p2) { throw new NotImplementedException(); }
 		public Dictionary<long, List<long>> GetBannedSubSystems(object userID, object currentFirm) { throw new NotImplementedException(); }
-		public ManageRolesDS.OrgDataTable GetOrgByRoleIdPlusNew(long iDuser, long actroleidf, object relUserRoleOrg) { throw new NotImplementedException(); }
 		public OrgDS.OrgShortListDataTable GetOrgsWithChildCnt() { throw new NotImplementedException(); }
 		public ManageRolesDS.RDAccessDataTable GetRDBannedTemplates(long roleId) { throw new NotImplementedException(); }
 		public DataTable GetRDGroups(long currentFirm) { throw new NotImplementedException(); }
@@ -345,7 +372,6 @@ namespace ZvitPublishedObjects.Server
 		public void SaveEmulatedViews(long role) { throw new NotImplementedException(); }
 		public void SaveRDPartnerAccessSettings(object partnAccChanges) { throw new NotImplementedException(); }
 		public void SaveStorageRoleSettings(object storageChanges) { throw new NotImplementedException(); }
-		public void SetRel_user_role_org(object relUserRoleOrg) { throw new NotImplementedException(); }
 		public ManageRolesDS.RDAccessDataTable SetAllTemplatesBanned(long roleId, long currentFirm) { throw new NotImplementedException(); }
 	}
 }

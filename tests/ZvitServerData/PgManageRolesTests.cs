@@ -119,5 +119,31 @@ namespace Tests.ZvitServerData
             roles.DeleteRole(role);
             ZvData.DB.ExecuteNC("DELETE FROM ROLEACCESS WHERE IDROLE = @role", "role", role);
         }
+        /// <summary>As the user's roles in organisations (UCAdminRoles) list a new, unsaved organisation of a role and then write the table.</summary>
+        [Fact]
+        public void UsersRoleInOrgIsListedBeforeSavingAndWritten()
+        {
+            IManageRolesData roles = new ManageRolesData();
+            ZvData.DB.ExecuteNC("DELETE FROM REL_USER_ROLE_ORG WHERE IDORG = @org", "org", Org);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '11112222', 'ТОВ Ролі')", "org", Org);
+
+            var rel = roles.GetRelUserRoleOrgs(0);
+            var row = rel.Newrel_user_role_orgRow();
+            row.iduser = 0;
+            row.idrole = 7;
+            row.idorg = Org;
+            rel.Addrel_user_role_orgRow(row);
+            Assert.Equal("ТОВ Ролі", Assert.Single(roles.GetOrgByRoleIdPlusNew(0, 7, rel)).name);
+            Assert.Empty(roles.GetOrgByUserIdRoleId(0, 7));
+
+            roles.SetRel_user_role_org(rel);
+            Assert.Single(roles.GetOrgByUserIdRoleId(0, 7));
+            rel = roles.GetRelUserRoleOrgs(0);
+            rel.Select("idorg = " + Org)[0].Delete();
+            roles.SetRel_user_role_org(rel);
+            Assert.Empty(roles.GetOrgByUserIdRoleId(0, 7));
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
+        }
     }
 }
