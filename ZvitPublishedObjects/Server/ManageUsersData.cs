@@ -354,6 +354,35 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("DELETE FROM RELATIONS_ROLEGROUP WHERE IDROLE = @role", "role", id);
 		}
 
+		/// <summary>
+		/// Makes the users administrators over all organisations: the administrator's role given and the user's row
+		/// marked (CD -1), as the administration shows such a user; true when done.
+		/// </summary>
+		public bool SetUsersAsPsevdoAdmins(object users)
+		{
+			var roles = new ManageRolesData();
+			foreach (ManageUsersDS.IUserRow row in (ManageUsersDS.IUserDataTable)users)
+				if (row.RowState != DataRowState.Deleted)
+				{
+					DB.ExecuteNC("UPDATE IUSER SET CD = -1 WHERE RCD = @u", "u", row.rcd);
+					roles.MoveUserToRole(row.rcd, RoleAdministratorID);
+				}
+			return true;
+		}
+
+		/// <summary>Takes the administrator's role and its mark from the users; true when done.</summary>
+		public bool DelUsersAsPsevdoAdmins(object data)
+		{
+			var roles = new ManageRolesData();
+			foreach (ManageUsersDS.IUserRow row in (ManageUsersDS.IUserDataTable)data)
+				if (row.RowState != DataRowState.Deleted)
+				{
+					roles.DeleteUserFromRole(row.rcd, RoleAdministratorID);
+					DB.ExecuteNC("UPDATE IUSER SET CD = 0 WHERE RCD = @u AND CD = -1", "u", row.rcd);
+				}
+			return true;
+		}
+
 		// Not written yet: no table of the schemas holds these (the role's pending changes of the "D" members, the
 		// update history, the certificates and forms of the administration, the directory's administrator row).
 		public void AddAllGroupsToRoleD(long tmpRoleId) { throw new NotImplementedException(); }
@@ -362,8 +391,6 @@ namespace ZvitPublishedObjects.Server
 		public void RemoveAllGroupsToRoleD(long tmpRoleId) { throw new NotImplementedException(); }
 		public void RemoveGroupFromRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
 		public void RemoveUserFromRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
-		public bool SetUsersAsPsevdoAdmins(object users) { throw new NotImplementedException(); }
-		public bool DelUsersAsPsevdoAdmins(object data) { throw new NotImplementedException(); }
 		public object GetCertieficates() { throw new NotImplementedException(); }
 		public DataTable GetFormver() { throw new NotImplementedException(); }
 		public object GetOrganizations() { throw new NotImplementedException(); }

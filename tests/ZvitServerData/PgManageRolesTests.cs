@@ -89,6 +89,11 @@ namespace Tests.ZvitServerData
             Assert.Equal(0, roles.MoveUserToRole(user, role));
             Assert.Equal("Тест ролі користувача", Assert.Single(users.GetRoleCustByUserId(user)).name);
 
+            Assert.True(users.SetUsersAsPsevdoAdmins(users.GetUserData(user)));
+            Assert.True(new global::ZvitPublishedObjects.Server.User().CheckUserAdministrator(user));
+            Assert.True(users.DelUsersAsPsevdoAdmins(users.GetUserData(user)));
+            Assert.False(new global::ZvitPublishedObjects.Server.User().CheckUserAdministrator(user));
+
             roles.DeleteRole(role);
             Assert.Equal(0, users.DeleteUser(user));
             users.DeleteGroup(group);
