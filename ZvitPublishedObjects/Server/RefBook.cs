@@ -105,14 +105,55 @@ namespace ZvitPublishedObjects.Server
 			return Open(Desc(code), null, 0, true, true).DataTableDictionary;
 		}
 
-		/// <summary>A row of the book (by its code, or by NUM when num is given); empty when none.</summary>
+		/// <summary>
+		/// A row of the book: by its code, or, when num is given, by that value of the column named in code (NUM when
+		/// code names none); empty when none.
+		/// </summary>
 		public Dictionary<string, object> GetRecord(object dictName, object code, object num = default, DateTime? dateEnd = default, object filterID = default, object p6 = default)
 		{
 			if (dateEnd != null || filterID != null || p6 != null)
 				throw new NotImplementedException();
-			ZvitSpr spr = Open(Desc(dictName), null, 0, true);
+			ZvitSprDesc desc = Desc(dictName);
+			ZvitSpr spr = Open(desc, null, 0, true);
 			spr.IgnoreIDOrg = true;
-			return num != null ? spr.GetRecord("NUM", Convert.ToString(num)) : spr.GetRecord(Convert.ToInt64(code));
+			if (num == null)
+				return spr.GetRecord(Convert.ToInt64(code));
+			string column = code as string ?? "NUM";
+			if (!desc.FieldList.Exists(f => string.Equals(f.Name, column, StringComparison.OrdinalIgnoreCase)))
+				throw new ArgumentException("The book " + desc.TableNameDictionary + " has no field " + column);
+			return spr.GetRecord(column, Convert.ToString(num));
+		}
+
+		/// <summary>The assembly and class of the book's own window, when its description names them; else empty.</summary>
+		public List<string> GetLibraryClassParam(object dictID)
+		{
+			ZvitSprDesc desc = Desc(dictID);
+			var info = new List<string>();
+			if (!string.IsNullOrEmpty(desc.nameLibrary) && !string.IsNullOrEmpty(desc.nameClass))
+			{
+				info.Add(desc.nameLibrary);
+				info.Add(desc.nameClass);
+			}
+			return info;
+		}
+
+		/// <summary>
+		/// The first row of the book (of the organisation, when the book holds organisations' rows) whose fields hold the
+		/// values, its columns named in upper case as the book's rows are; empty when none.
+		/// </summary>
+		public Dictionary<string, object> GetRecordByFilter(int code, long firm, Dictionary<string, object> fieldValues)
+		{
+			ZvitSprDesc desc = List.GetZvitSprDescById(code);
+			foreach (string field in fieldValues.Keys)
+				if (!desc.FieldList.Exists(f => string.Equals(f.Name, field, StringComparison.OrdinalIgnoreCase)))
+					throw new ArgumentException("The book " + desc.TableNameDictionary + " has no field " + field);
+			var param = new Dictionary<string, object>(fieldValues);
+			if (!string.IsNullOrEmpty(desc.Field_ORG))
+				param[desc.Field_ORG] = firm;
+			var record = new Dictionary<string, object>();
+			foreach (KeyValuePair<string, object> value in new ZvitSpr(desc, new List<ZvitSprDesc>()).GetRecordDirectByParams(param))
+				record[value.Key.ToUpperInvariant()] = value.Value;
+			return record;
 		}
 
 		/// <summary>The first row of the table whose column holds the value, read from the database.</summary>
@@ -178,12 +219,10 @@ namespace ZvitPublishedObjects.Server
 		public Dictionary<string, string> GetDictParamByCode(int dictParam) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryHBPARTNERBNK(long currentFirm, string p2) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryORGBNK(long currentFirm) { throw new NotImplementedException(); }
-		public List<string> GetLibraryClassParam(object dictID) { throw new NotImplementedException(); }
 		public DataSet GetMedicalInstitutionsCard(long currentFirm) { throw new NotImplementedException(); }
 		public byte[] GetNaklDogPdf(DateTime dateDog, string numDog) { throw new NotImplementedException(); }
 		public DataSet GetPacketForms(int? partCode, int? grpCode) { throw new NotImplementedException(); }
 		public Dictionary<string, object> GetRecordByFilter(int code, string filter) { throw new NotImplementedException(); }
-		public Dictionary<string, object> GetRecordByFilter(int code, long firm, Dictionary<string, object> fieldValues) { throw new NotImplementedException(); }
 		public DataTable GetSpr(int cd, object p2, object currentFirm, bool p4, bool p5, bool p6, out string sprName) { throw new NotImplementedException(); }
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }

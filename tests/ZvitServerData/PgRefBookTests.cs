@@ -37,6 +37,9 @@ namespace Tests.ZvitServerData
             long code = books.InsertRow(1, banks.GetChanges(), 0);
 
             Assert.Equal("Тестовий банк", books.GetRecord(1, code)["NAME"]);
+            Assert.Equal(code, System.Convert.ToInt64(books.GetRecord(1, "NUM", "999999")["CODE"]));
+            Assert.Equal("Тестовий банк", books.GetRecordByFilter(1, 0, new System.Collections.Generic.Dictionary<string, object> { { "NUM", "999999" } })["NAME"]);
+            Assert.Throws<System.ArgumentException>(() => books.GetRecord(1, "PASSWD", "x"));
             Assert.Single(books.GetSpr(1, 0, true, false, out err).Select("NUM = '999999'"));
             books.DeleteRow(0, code.ToString(), 1);
             Assert.Empty(books.GetRecord(1, code));
