@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using ZvData;
 using ZvitData;
 using ZvitInterface;
 using ZvitServerData;
@@ -9,7 +10,8 @@ namespace ZvitPublishedObjects.Server
 	/// <summary>
 	/// The server's files for signing, published for ISignFile: an organisation's folders, the
 	/// packages (documents) in them with their files, signatures, states and operations, kept by the
-	/// data layer of the database that global.xml names (ZvitServerData.DataFactory).
+	/// data layer of the database that global.xml names (ZvitServerData.DataFactory); the files' detached signatures
+	/// (.p7s) in SIGNFILE_P7S.
 	/// </summary>
 	public class SignFile : MarshalByRefObject, ISignFile
 	{
@@ -108,9 +110,32 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		// Not written yet: the data layers have no query for these.
-		public void AddP7S(int fileID, byte[] data) { throw new NotImplementedException(); }
-		public DataTable GetP7S(int id) { throw new NotImplementedException(); }
-		public int GetSignFileFolderCount(long key, object currentFirm) { throw new NotImplementedException(); }
-		public void UpdateState(int fileID, int p2) { throw new NotImplementedException(); }
+		/// <summary>Keeps a detached signature (.p7s) of the file (SIGNFILE_P7S).</summary>
+		public void AddP7S(int fileID, byte[] data)
+		{
+			DB.ExecuteNC("INSERT INTO SIGNFILE_P7S (SIGNFILE_D_ID, SIGNDATA) VALUES (@file, @data)", "file", fileID, "data", data);
+		}
+
+		/// <summary>The file's detached signatures, in the order kept (column SIGNDATA).</summary>
+		public DataTable GetP7S(int id)
+		{
+			var signs = new DataTable("SIGNFILE_P7S");
+			DB.FillTableNC(signs, "SELECT CODE, SIGNDATA FROM SIGNFILE_P7S WHERE SIGNFILE_D_ID = @file ORDER BY CODE", "file", id);
+			DB.TabColsToUpper(signs);
+			return signs;
+		}
+
+		/// <summary>The number of the organisation's packages in the folder.</summary>
+		public int GetSignFileFolderCount(long key, object currentFirm)
+		{
+			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COUNT(*) FROM SIGNFILE_M WHERE IDORG = @org AND FOLDER_CODE = @folder",
+				"org", Convert.ToInt64(currentFirm), "folder", key));
+		}
+
+		/// <summary>The file's state (SIGNFILE_STATE), as UpdateStatus sets it.</summary>
+		public void UpdateState(int fileID, int p2)
+		{
+			Data.UpdateStatus(fileID, p2);
+		}
 	}
 }

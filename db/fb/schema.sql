@@ -2306,4 +2306,19 @@ CREATE TABLE GOVQRY (
   NOTATION VARCHAR(250)
 );
 CREATE SEQUENCE GEN_GOVQRY_ID;
+
+/* The marks of what a user has not read yet: a document (DOCTYPE 1, DOCID the card), an operation on files for
+   signing (8, DOCID the operation), ...; the registers count them and a deleted document drops its marks. */
+CREATE TABLE CARDUREAD2 (
+  DOCID BIGINT NOT NULL,
+  DOCTYPE INTEGER NOT NULL,
+  USR BIGINT NOT NULL
+);
+
+/* The same marks of what a user has not read, as the registers of documents read them. */
+CREATE TABLE CARDDOCUREAD (
+  DOCID BIGINT NOT NULL,
+  DOCTYPE INTEGER NOT NULL,
+  USR BIGINT NOT NULL
+);
 COMMIT;

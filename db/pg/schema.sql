@@ -422,6 +422,39 @@ CREATE TABLE SIGNFILE_D (
   STATE_ID integer
 );
 
+-- The marks of what a user has not read yet: a document (DOCTYPE 1, DOCID the card), an operation on files for
+-- signing (8, DOCID the operation), ...; the registers count them and a deleted document drops its marks.
+CREATE TABLE CARDUREAD2 (
+  DOCID bigint NOT NULL,
+  DOCTYPE integer NOT NULL,
+  USR bigint NOT NULL
+);
+
+-- The operations on a package of files for signing (its sending, receipt, ...: MESS_OP, with a text), by the
+-- package's GUID; a user's unread ones are marked in CARDDOCUREAD (DOCTYPE 8).
+CREATE TABLE SIGNFILE_OPER (
+  OPER_ID serial PRIMARY KEY,
+  SIGNFILE_M_ID integer NOT NULL REFERENCES SIGNFILE_M (SIGNFILE_M_ID) ON DELETE CASCADE,
+  GUID_NAME varchar(40),
+  MESS_OP integer,
+  TEXT_OP varchar
+);
+
+-- The same marks of what a user has not read, as the registers of documents and the files for signing read them.
+CREATE TABLE CARDDOCUREAD (
+  DOCID bigint NOT NULL,
+  DOCTYPE integer NOT NULL,
+  USR bigint NOT NULL
+);
+
+-- A file's detached signatures (.p7s), as the files for signing (SignFile.AddP7S) keep them, any number a file.
+-- Only in this schema, as the other tables of the files for signing: the Firebird schema holds none of them yet.
+CREATE TABLE SIGNFILE_P7S (
+  CODE serial PRIMARY KEY,
+  SIGNFILE_D_ID integer NOT NULL REFERENCES SIGNFILE_D (SIGNFILE_D_ID) ON DELETE CASCADE,
+  SIGNDATA bytea
+);
+
 -- Documents: the forms (FORM), an organisation's documents of a form and period (CARD, EXDOCID the id of a
 -- document exchanged with another system), the numbers of a form's documents (REPCODE).
 CREATE TABLE FORM (

@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>The files for signing' signatures (the published ISignFile) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgSignFileP7STests
+    {
+        private const long Firm = 900000145;
+
+        public PgSignFileP7STests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgSignFileP7STests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>As the files for signing (UCSignFile) sign a file with a detached signature, count the folder's packages and save the signatures beside the file.</summary>
+        [Fact]
+        public void FileIsSignedWithDetachedSignaturesAndTheFolderCounted()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM SIGNFILE_M WHERE IDORG = @org", "org", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Firm);
+            ISignFile sign = new SignFile();
+            long folder = sign.AppendFolder(Firm, 0, "Договори");
+            int package = sign.AddFile_M(Firm, "Договір 1", new DateTime(2026, 3, 1), folder);
+            int file = sign.AddFile_D(package, "dog.pdf", new byte[] { 1, 2, 3 }, 0);
+            Assert.Equal(1, sign.GetSignFileFolderCount(folder, Firm));
+
+            sign.UpdateState(file, 1);
+            sign.AddP7S(file, new byte[] { 9, 8 });
+            sign.AddP7S(file, new byte[] { 7 });
+            DataTable p7s = sign.GetP7S(file);
+            Assert.Equal(new byte[] { 9, 8 }, (byte[])p7s.Rows[0]["SIGNDATA"]);
+            Assert.Equal(2, p7s.Rows.Count);
+            Assert.Equal(1, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT STATE_ID FROM SIGNFILE_D WHERE SIGNFILE_D_ID = @file", "file", file)));
+
+            sign.Delete(package);
+            Assert.Empty(sign.GetP7S(file).Rows);
+        }
+    }
+}
