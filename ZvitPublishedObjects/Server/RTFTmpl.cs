@@ -90,7 +90,11 @@ namespace ZvitPublishedObjects.Server
 
 		public ZvitData.RTFDocDS.RDGROUPDataTable GetGroups(int p1, int partCode, bool p3) { throw new NotImplementedException(); }
 
-		public ZvitData.RTFTmplDS.HBSDOCDataTable GetHBSDOCSpr() { throw new NotImplementedException(); }
+		/// <summary>The book of the kinds of documents (HBSDOC).</summary>
+		public ZvitData.RTFTmplDS.HBSDOCDataTable GetHBSDOCSpr()
+		{
+			return TypedRows.Fill(new ZvitData.RTFTmplDS.HBSDOCDataTable(), "SELECT CODE, NAME FROM HBSDOC ORDER BY CODE");
+		}
 
 		public int GetIdGenDOCEXPPDF() { throw new NotImplementedException(); }
 

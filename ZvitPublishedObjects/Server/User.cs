@@ -177,6 +177,18 @@ namespace ZvitPublishedObjects.Server
 			return TypedRows.Fill(groups, "SELECT CODE, NAME FROM WORKGROUPS ORDER BY NAME");
 		}
 
+		/// <summary>The server's log level.</summary>
+		public LogLevel GetSystemLogLevel()
+		{
+			return Logger.LogLevel;
+		}
+
+		/// <summary>Sets the server's log level, in force until the server restarts (its config file keeps the starting one).</summary>
+		public void SetSystemLogLevel(LogLevel lev)
+		{
+			Logger.LogLevel = lev;
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ChangeProxyForAllUsers(object @checked) { throw new NotImplementedException(); }
 		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
@@ -190,8 +202,6 @@ namespace ZvitPublishedObjects.Server
 		public void SetPassDateChange(long userID, DateTime now) { throw new NotImplementedException(); }
 		public void SetPassDateExpireToAll() { throw new NotImplementedException(); }
 		public void SetSecureParams(SecureParams param) { throw new NotImplementedException(); }
-		public LogLevel GetSystemLogLevel() { throw new NotImplementedException(); }
-		public void SetSystemLogLevel(LogLevel lev) { throw new NotImplementedException(); }
 		public void SetUserProxy(object userID, UserProxyDesc proxyDescr) { throw new NotImplementedException(); }
 		public void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default) { throw new NotImplementedException(); }
 		public long UpdateUser(object users) { throw new NotImplementedException(); }
