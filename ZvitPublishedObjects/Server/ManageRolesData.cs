@@ -7,6 +7,7 @@ using ZvData;
 using ZvitData;
 using ZvitInterface;
 using ZvitInterface.Adm;
+using ZvitServerData;
 
 namespace ZvitPublishedObjects.Server
 {
@@ -41,6 +42,12 @@ namespace ZvitPublishedObjects.Server
 		public ManageRolesDS.OrgDataTable GetOrgs()
 		{
 			return TypedRows.Fill(new ManageRolesDS.OrgDataTable(), SelectOrgs + " ORDER BY NAME");
+		}
+
+		/// <summary>All the organisations, each with the number of its subordinate ones (CHILDCOUNT), as the data layer lists them.</summary>
+		public OrgDS.OrgShortListDataTable GetOrgsWithChildCnt()
+		{
+			return DataFactory.GetZInterface<IOrgData>().GetFolderOrgsList(0, 0, 0, 0, true).OrgShortList;
 		}
 
 		/// <summary>The organisations where the user holds the role.</summary>
@@ -356,7 +363,6 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteNonActualFormsForNewUser() { throw new NotImplementedException(); }
 		public bool DeleteSubSystemSettingsRow(long roleId, long p2) { throw new NotImplementedException(); }
 		public Dictionary<long, List<long>> GetBannedSubSystems(object userID, object currentFirm) { throw new NotImplementedException(); }
-		public OrgDS.OrgShortListDataTable GetOrgsWithChildCnt() { throw new NotImplementedException(); }
 		public ManageRolesDS.RDAccessDataTable GetRDBannedTemplates(long roleId) { throw new NotImplementedException(); }
 		public DataTable GetRDGroups(long currentFirm) { throw new NotImplementedException(); }
 		public ManageRolesDS.RDPARTNACCExDataTable GetRDPartnerRoleSettings(long idrole, object iFRST = default) { throw new NotImplementedException(); }

@@ -133,6 +133,7 @@ namespace Tests.ZvitServerData
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
             ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '11112222', 'ТОВ Ролі')", "org", Org);
 
+            Assert.Equal(0, roles.GetOrgsWithChildCnt().Single(o => o.CODE == Org).CHILDCOUNT);
             var rel = roles.GetRelUserRoleOrgs(0);
             var row = rel.Newrel_user_role_orgRow();
             row.iduser = 0;
