@@ -15,7 +15,8 @@ namespace ZvitPublishedObjects.Server
 	/// The administration of roles, published for IManageRolesData, over the tables ROLES, RELATIONS_ROLEUSER (the
 	/// users of a role), RELATIONS_ROLEGROUP (its work groups), REL_USER_ROLE_ORG (a user's role in an organisation),
 	/// ROLEORGNODE (the role's ticked subsystems under each organisation, as the role's form saves them and reads them
-	/// back), the role's settings tables (REL_ROLE_SUBSYSTEM, ROLEACCESS, ROLESUBSYSTEM_SETTINGS, copied with the role)
+	/// back), the role's settings tables (REL_ROLE_SUBSYSTEM, ROLEACCESS, ROLESUBSYSTEM_SETTINGS, RDACCESS: its restrictions
+	/// of primary documents' templates; copied with the role)
 	/// and ORG, of the database that global.xml names (ZvData.DB over the data layer of ZvitServerData.DataFactory).
 	/// A role's code is the next above the largest one but the administrator's. The members for which no table holds
 	/// the data throw NotImplementedException.
@@ -35,6 +36,7 @@ namespace ZvitPublishedObjects.Server
 			new[] { "ROLEACCESS", "EDRPOUDEPT_ORG, IDMODULE" },
 			new[] { "ROLESUBSYSTEM_SETTINGS", "IDSUBSYSTEM, IDSV" },
 			new[] { "ROLEORGNODE", "IDORG, IDUNIT, KIND" },
+			new[] { "RDACCESS", "CHARCODE, ISSYSTMPL, SDOC, RESTRICTKIND" },
 		};
 
 		private const string SelectOrgs = "SELECT CODE, DEPT, EDRPOU, SHORTNAME, NAME, SHORTLAT, JUR FROM ORG";
@@ -292,6 +294,26 @@ namespace ZvitPublishedObjects.Server
 			return orgs;
 		}
 
+		/// <summary>The role's restrictions of templates of primary documents (RDACCESS).</summary>
+		public ManageRolesDS.RDAccessDataTable GetRDBannedTemplates(long roleId)
+		{
+			return TypedRows.Fill(new ManageRolesDS.RDAccessDataTable(),
+				"SELECT IDROLE, CHARCODE, ISSYSTMPL, SDOC, RESTRICTKIND FROM RDACCESS WHERE IDROLE = @role ORDER BY SDOC, CHARCODE", "role", roleId);
+		}
+
+		/// <summary>The role's restrictions of templates become those of the table (the role's earlier ones dropped).</summary>
+		public void SaveBannedTemplates(object data, long roleId)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM RDACCESS WHERE IDROLE = @role", "role", roleId);
+				foreach (ManageRolesDS.RDAccessRow row in (ManageRolesDS.RDAccessDataTable)data)
+					if (row.RowState != DataRowState.Deleted)
+						DB.Execute(con, "INSERT INTO RDACCESS (IDROLE, CHARCODE, ISSYSTMPL, SDOC, RESTRICTKIND) VALUES (@role, @code, @sys, @sdoc, @kind)",
+							"role", roleId, "code", row["CHARCODE"], "sys", row["ISSYSTMPL"], "sdoc", row["SDOC"], "kind", row["RESTRICTKIND"]);
+			}
+		}
+
 		/// <summary>The largest code of the users.</summary>
 		public long GetMaxUserCode()
 		{
@@ -363,7 +385,6 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteNonActualFormsForNewUser() { throw new NotImplementedException(); }
 		public bool DeleteSubSystemSettingsRow(long roleId, long p2) { throw new NotImplementedException(); }
 		public Dictionary<long, List<long>> GetBannedSubSystems(object userID, object currentFirm) { throw new NotImplementedException(); }
-		public ManageRolesDS.RDAccessDataTable GetRDBannedTemplates(long roleId) { throw new NotImplementedException(); }
 		public DataTable GetRDGroups(long currentFirm) { throw new NotImplementedException(); }
 		public ManageRolesDS.RDPARTNACCExDataTable GetRDPartnerRoleSettings(long idrole, object iFRST = default) { throw new NotImplementedException(); }
 		public ManageRolesDS.FormDataTable GetRDTemplates(long currentFirm, short sDoc) { throw new NotImplementedException(); }
@@ -373,7 +394,6 @@ namespace ZvitPublishedObjects.Server
 		public SubSystemSettingsCollection GetSubSystemSettings(Dictionary<SubSystemSettingsProperty, object> p1) { throw new NotImplementedException(); }
 		public SubSystemSettingsCollection GetSubSystemSettingsByUserId(object userID, object currentFirm, object module) { throw new NotImplementedException(); }
 		public int GetTmplCntForGrpCode(string charCode) { throw new NotImplementedException(); }
-		public void SaveBannedTemplates(object data, long roleId) { throw new NotImplementedException(); }
 		public void SaveBlankAccessNode(object formAccess) { throw new NotImplementedException(); }
 		public void SaveEmulatedViews(long role) { throw new NotImplementedException(); }
 		public void SaveRDPartnerAccessSettings(object partnAccChanges) { throw new NotImplementedException(); }

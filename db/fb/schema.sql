@@ -631,7 +631,9 @@ CREATE TABLE ACCESSTOFORMS (
 CREATE TABLE RDACCESS (
   IDROLE INTEGER,
   CHARCODE VARCHAR(20),
-  ISSYSTMPL SMALLINT
+  ISSYSTMPL SMALLINT,
+  SDOC SMALLINT,
+  RESTRICTKIND SMALLINT
 );
 
 /* Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year. */

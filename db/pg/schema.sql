@@ -735,10 +735,14 @@ CREATE TABLE ACCESSTOFORMS (
   IDGROUP integer
 );
 
+-- ... and the role's restriction of a template (RESTRICTKIND) of a kind of documents (SDOC), as the role's page
+-- of primary documents (RDAccess) saves them.
 CREATE TABLE RDACCESS (
   IDROLE integer,
   CHARCODE varchar(20),
-  ISSYSTMPL smallint
+  ISSYSTMPL smallint,
+  SDOC smallint,
+  RESTRICTKIND smallint
 );
 
 -- Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year.

@@ -151,5 +151,29 @@ namespace Tests.ZvitServerData
             Assert.Empty(roles.GetOrgByUserIdRoleId(0, 7));
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
         }
+        /// <summary>As the role's page of primary documents (RDAccess) saves its templates' restrictions, which replace the earlier ones.</summary>
+        [Fact]
+        public void RolesTemplateRestrictionsAreReplacedWhenSaved()
+        {
+            IManageRolesData roles = new ManageRolesData();
+            const long Role = 900000146;
+            foreach (string code in new[] { "PD01", "PD02" })
+            {
+                var data = new global::ZvitData.ManageRolesDS.RDAccessDataTable();
+                var row = data.NewRDAccessRow();
+                row.IDROLE = Role;
+                row.CHARCODE = code;
+                row.SDOC = 1;
+                row.ISSYSTMPL = 0;
+                row.RESTRICTKIND = 2;
+                data.AddRDAccessRow(row);
+                roles.SaveBannedTemplates(data, Role);
+            }
+            var saved = Assert.Single(roles.GetRDBannedTemplates(Role));
+            Assert.Equal("PD02", saved.CHARCODE);
+            Assert.Equal(2, saved.RESTRICTKIND);
+            roles.SaveBannedTemplates(new global::ZvitData.ManageRolesDS.RDAccessDataTable(), Role);
+            Assert.Empty(roles.GetRDBannedTemplates(Role));
+        }
     }
 }
