@@ -111,6 +111,16 @@ namespace ZvitPublishedObjects.Server
 			return 0;
 		}
 
+		/// <summary>The organisation's EDRPOU, department, data (ORG.DATA) and licence key, as a document's report takes them.</summary>
+		public void GetFirmData(long currentFirm, out string edrpou, out string dept, out byte[] logo, out string key)
+		{
+			object[] values = GetOrgFieldsByCode(currentFirm, "EDRPOU", "DEPT", "DATA", "KEY");
+			edrpou = (string)values[0];
+			dept = (string)values[1];
+			logo = (byte[])values[2];
+			key = (string)values[3];
+		}
+
 		/// <summary>The server keeps no organisations in memory: each read goes to the database, so there is nothing to drop.</summary>
 		public void ResetOrgCache(object currentFirm)
 		{
@@ -134,7 +144,6 @@ namespace ZvitPublishedObjects.Server
 		public System.Guid CreateOrgResource(string eDRPOU, string dept, object edit) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.FDMUDS GetFDMUByCode(long code) { throw new NotImplementedException(); }
-		public void GetFirmData(long currentFirm, out string edrpou, out string dept, out byte[] logo, out string key) { throw new NotImplementedException(); }
 		public ZvitData.OrgDS GetFolderOrgsList(int p1) { throw new NotImplementedException(); }
 		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }

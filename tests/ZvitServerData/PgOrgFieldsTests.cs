@@ -33,6 +33,11 @@ namespace Tests.ZvitServerData
             object[] fields = orgs.GetOrgFieldsByCode(Firm, "\"KEY\"", "NAME");
             Assert.Equal(new object[] { "ключ-1", "ТОВ Поля" }, fields);
             Assert.Equal("Поля", orgs.GetOrgShortName(Firm));
+            string edrpou, dept, key;
+            byte[] data;
+            orgs.GetFirmData(Firm, out edrpou, out dept, out data, out key);
+            Assert.Equal(new[] { "12345678", null, "ключ-1" }, new[] { edrpou, dept, key });
+            Assert.Null(data);
             Assert.Equal("12345678", Assert.Single(orgs.GetOrgInfo(Firm, null)).EDRPOU);
             Assert.Throws<ArgumentException>(() => orgs.SetColValueByOrgID("NAME = NULL; --", Firm, "x"));
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
