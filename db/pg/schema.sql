@@ -284,7 +284,8 @@ CREATE TABLE ABLINKS (
 -- Users, their work groups and their organisations.
 CREATE TABLE WORKGROUPS (
   CODE bigint PRIMARY KEY,
-  NAME varchar
+  NAME varchar,
+  IDPARENT bigint
 );
 CREATE SEQUENCE GEN_WORKGROUPS_ID;
 
@@ -319,6 +320,23 @@ CREATE TABLE RELATIONS_ROLEUSER (
   IDUSER bigint NOT NULL,
   IDROLE integer NOT NULL,
   PRIMARY KEY (IDUSER, IDROLE)
+);
+
+-- The work groups a role holds (ManageRolesData.MoveGroupToRole).
+CREATE TABLE RELATIONS_ROLEGROUP (
+  IDROLE integer NOT NULL,
+  IDGROUP bigint NOT NULL,
+  PRIMARY KEY (IDROLE, IDGROUP)
+);
+
+-- A role's nodes of the organisations' tree (ManageRolesData.SaveOrgTreeNode, KIND 0) and of its unused
+-- organisations (SaveUnusedOrgsNode, KIND 1): the organisation and the subsystem ticked under it.
+CREATE TABLE ROLEORGNODE (
+  IDROLE integer NOT NULL,
+  IDORG bigint NOT NULL,
+  IDUNIT bigint NOT NULL,
+  KIND smallint NOT NULL,
+  PRIMARY KEY (IDROLE, IDORG, IDUNIT, KIND)
 );
 
 CREATE TABLE REL_USER_ROLE_ORG (
@@ -402,6 +420,39 @@ CREATE TABLE SIGNFILE_D (
   FILENAME varchar,
   FILEDATA bytea,
   STATE_ID integer
+);
+
+-- The marks of what a user has not read yet: a document (DOCTYPE 1, DOCID the card), an operation on files for
+-- signing (8, DOCID the operation), ...; the registers count them and a deleted document drops its marks.
+CREATE TABLE CARDUREAD2 (
+  DOCID bigint NOT NULL,
+  DOCTYPE integer NOT NULL,
+  USR bigint NOT NULL
+);
+
+-- The operations on a package of files for signing (its sending, receipt, ...: MESS_OP, with a text), by the
+-- package's GUID; a user's unread ones are marked in CARDDOCUREAD (DOCTYPE 8).
+CREATE TABLE SIGNFILE_OPER (
+  OPER_ID serial PRIMARY KEY,
+  SIGNFILE_M_ID integer NOT NULL REFERENCES SIGNFILE_M (SIGNFILE_M_ID) ON DELETE CASCADE,
+  GUID_NAME varchar(40),
+  MESS_OP integer,
+  TEXT_OP varchar
+);
+
+-- The same marks of what a user has not read, as the registers of documents and the files for signing read them.
+CREATE TABLE CARDDOCUREAD (
+  DOCID bigint NOT NULL,
+  DOCTYPE integer NOT NULL,
+  USR bigint NOT NULL
+);
+
+-- A file's detached signatures (.p7s), as the files for signing (SignFile.AddP7S) keep them, any number a file.
+-- Only in this schema, as the other tables of the files for signing: the Firebird schema holds none of them yet.
+CREATE TABLE SIGNFILE_P7S (
+  CODE serial PRIMARY KEY,
+  SIGNFILE_D_ID integer NOT NULL REFERENCES SIGNFILE_D (SIGNFILE_D_ID) ON DELETE CASCADE,
+  SIGNDATA bytea
 );
 
 -- Documents: the forms (FORM), an organisation's documents of a form and period (CARD, EXDOCID the id of a
@@ -570,7 +621,9 @@ CREATE TABLE CERTIF (
   SN varchar,
   SERIAL varchar,
   DTFROM timestamp,
-  DTEND timestamp
+  DTEND timestamp,
+  FORSIGN integer,
+  FORCRYPT integer
 );
 
 -- Root certificates of the certification centres added from a file: the certificate, the centre's number,
@@ -719,10 +772,14 @@ CREATE TABLE ACCESSTOFORMS (
   IDGROUP integer
 );
 
+-- ... and the role's restriction of a template (RESTRICTKIND) of a kind of documents (SDOC), as the role's page
+-- of primary documents (RDAccess) saves them.
 CREATE TABLE RDACCESS (
   IDROLE integer,
   CHARCODE varchar(20),
-  ISSYSTMPL smallint
+  ISSYSTMPL smallint,
+  SDOC smallint,
+  RESTRICTKIND smallint
 );
 
 -- Holidays of the reporting calendar: DBEG and DEND as day.month (every year) or day.month.year.
@@ -1906,3 +1963,24 @@ ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS MAIL varchar;
 ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS EXCHANGEWAY integer;
 ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS REASON varchar;
 ALTER TABLE CARDJOURNALOPER ADD COLUMN IF NOT EXISTS CLIENTIP varchar;
+
+-- The register of queries to state bodies and their answers (GovQry): the organisation, the form's part, the
+-- document's card and form, when sent, for which date, when the answer came, the file, the date of the tax
+-- invoices' accounting.
+CREATE TABLE GOVQRY (
+  CODE bigint PRIMARY KEY,
+  IDORG bigint,
+  IDPART bigint,
+  CARDCODE bigint,
+  FORMCODE bigint,
+  FILENAME varchar(250),
+  SNDDATE timestamp,
+  TODATE timestamp,
+  FORDATE timestamp,
+  RCVDATE timestamp,
+  NAKLACCDATE timestamp,
+  IDQRYPARENT bigint,
+  QRYNUM varchar(50),
+  NOTATION varchar(250)
+);
+CREATE SEQUENCE GEN_GOVQRY_ID;

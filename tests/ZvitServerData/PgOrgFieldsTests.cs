@@ -1,0 +1,67 @@
+using System;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>An organisation's single fields (the published IOrg) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgOrgFieldsTests
+    {
+        private const long Firm = 900000143;
+
+        public PgOrgFieldsTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgOrgFieldsTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>As the organisation's wizard (ManageOrgInstance) writes the firm's key and reads it back by its quoted name; a column ORG lacks is refused.</summary>
+        [Fact]
+        public void OrgFieldIsWrittenAndReadBackByName()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@code, '12345678', 'ТОВ Поля', 'Поля')", "code", Firm);
+            IOrg orgs = new ZvitPublishedObjects.Server.Org();
+            orgs.SetColValueByOrgID("KEY", Firm, "ключ-1");
+
+            object[] fields = orgs.GetOrgFieldsByCode(Firm, "\"KEY\"", "NAME");
+            Assert.Equal(new object[] { "ключ-1", "ТОВ Поля" }, fields);
+            Assert.Equal("Поля", orgs.GetOrgShortName(Firm));
+            string edrpou, dept, key;
+            byte[] data;
+            orgs.GetFirmData(Firm, out edrpou, out dept, out data, out key);
+            Assert.Equal(new[] { "12345678", null, "ключ-1" }, new[] { edrpou, dept, key });
+            Assert.Null(data);
+            Assert.Equal("12345678", Assert.Single(orgs.GetOrgInfo(Firm, null)).EDRPOU);
+            Assert.Throws<ArgumentException>(() => orgs.SetColValueByOrgID("NAME = NULL; --", Firm, "x"));
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+        }
+
+        /// <summary>As the organisation's card (UCOrg) saves a new organisation and then its change, through UpdateOrg.</summary>
+        [Fact]
+        public void NewOrgIsSavedWithItsCodeAndChanged()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE EDRPOU = @edrpou", "edrpou", "87654321");
+            IOrg orgs = new ZvitPublishedObjects.Server.Org();
+            var ds = new global::ZvitData.OrgDS();
+            var row = ds.ORG.NewORGRow();
+            row.EDRPOU = "87654321";
+            row.NAME = "ТОВ Нова";
+            ds.ORG.Rows.Add(row);
+            long code = orgs.UpdateOrg(ds);
+            Assert.True(code > 0);
+
+            ds = orgs.GetOrgByCode(code);
+            ds.ORG[0].NAME = "ТОВ Нова Змінена";
+            Assert.Equal(code, orgs.UpdateOrg(ds));
+            Assert.Equal("ТОВ Нова Змінена", orgs.GetOrgFieldsByCode(code, "NAME")[0]);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", code);
+        }
+    }
+}
