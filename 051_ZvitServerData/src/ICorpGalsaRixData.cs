@@ -22,5 +22,13 @@ namespace ZvitServerData
         bool ChangeConsoledForCopy(long cardCode);
         DataTable GetAddReps(long idOrg, EPeriodType perType, DateTime perDate, long formcode, bool isTest);
         DataTable GetRelatedFormCodes(long formcode);
+        /// <summary>
+        /// The incoming reports' register (ZvitCorpGUI's UCIncRst): the received documents (CARD.MOVETYPE
+        /// DocMoveType.dmtIN) of the period, subsystem, part and organisation (or folder) of pars, of the
+        /// organisations the user's roles do not all hide, one row a document with its navigator's folder in
+        /// NAVKIND (CorpGalsaRixFilterKind: RootTrash in the trash, Garbage rejected, ImportedDocsWithError
+        /// with the status Error, else Part), its send state in STAN (-1: none) and SENDSTT, its status in STATUS (-1: none).
+        /// </summary>
+        DataTable GetDocsRst(CorpGalsaRixDSParams pars);
     }
 }

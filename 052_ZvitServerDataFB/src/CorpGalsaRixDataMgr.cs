@@ -637,6 +637,92 @@ namespace ZvitServerDataFB
             return result;
         }
 
+        /// <summary>
+        /// The incoming register's received documents of the period, with their navigator's folder in NAVKIND.
+        /// </summary>
+        public DataTable GetDocsRst(CorpGalsaRixDSParams pars)
+        {
+            DataTable result = new DataTable();
+            using (FbConnection FConn = DBConnect.NewConnect())
+            {
+                using (var command = DBConnect.CreateCommand(FConn))
+                {
+                    StringBuilder query = new StringBuilder();
+                    query.Append(@"select C.CODE, C.IDPARENT, F.CODE FORMCODE, F.CHARCODE, coalesce( C.DOCNAME, F.NAME ) NAME,
+                              G.NAME GRPNAME, C.CRTDATE IMPDATE, cast( null as integer ) KIND, cast( null as varchar(100) ) KINDNAME,
+                              O.CODE ORG, coalesce( O.SHORTNAME, O.NAME ) ORGNAME, O.EDRPOU ORGEDRPOU,
+                              FP.PART PARTCODE, P.NAME PARTNAME, coalesce( C.SENDSTT, -1 ) STAN, STT.NAME STANNAME, C.SENDSTT,
+                              STT.NAME SENDSTTNAME, coalesce( C.STATUS, -1 ) STATUS, C.DPACD, cast( null as varchar(20) ) ORIGDPACD,
+                              cast( null as varchar(100) ) SP_TO, cast( null as varchar(100) ) SPATO, C.NOTATION,
+                              U.NAME MODUSERNAME, C.MODDATE, cast( null as timestamp ) DATA_R, cast( null as varchar(50) ) NOM_R,
+                              C.PERTYPE, C.PERDATE, C.CONSOLED, FCLS.IDCLASSIF, cast( null as integer ) UREADMARK,
+                              case when coalesce( C.INTRASH, 0 ) > 0 then cast( @NKTRASH as integer )
+                                   when C.SENDSTT = @STTREJECTED then cast( @NKGARBAGE as integer )
+                                   when C.STATUS = @STERROR then cast( @NKERROR as integer )
+                                   else cast( @NKPART as integer ) end NAVKIND
+                      from CARD C
+                           inner join FORM        F    on F.CODE = C.FORM
+                           inner join ORG         O    on O.CODE = C.IDORG
+                           left  join FORMPRT     FP   on FP.FORM = C.FORM
+                           left  join PART        P    on P.CODE = FP.PART
+                           left  join GROUPS      G    on G.CODE = FP.GRP
+                           left  join CARDSENDSTT STT  on STT.CODE = C.SENDSTT
+                           left  join FORMCLS     FCLS on FCLS.IDFORM = C.FORM and FCLS.CFGNMR = 0
+                           left  join IUSER       U    on U.RCD = C.MODUSER
+                      where C.MOVETYPE = @MOVETYPE
+                        and coalesce( F.SIGNCMPL, 0 ) = @SIGNCMPL ");
+                    command.Parameters.AddWithValue("NKTRASH", (int)CorpGalsaRixFilterKind.RootTrash);
+                    command.Parameters.AddWithValue("STTREJECTED", (int)DocSendStt.Rejected);
+                    command.Parameters.AddWithValue("NKGARBAGE", (int)CorpGalsaRixFilterKind.Garbage);
+                    command.Parameters.AddWithValue("STERROR", (int)DocStatus.Error);
+                    command.Parameters.AddWithValue("NKERROR", (int)CorpGalsaRixFilterKind.ImportedDocsWithError);
+                    command.Parameters.AddWithValue("NKPART", (int)CorpGalsaRixFilterKind.Part);
+                    command.Parameters.AddWithValue("MOVETYPE", (int)DocMoveType.dmtIN);
+                    command.Parameters.AddWithValue("SIGNCMPL", (int)pars.subSys);
 
+                    // ALL: the whole calendar year of perDate.
+                    if (pars.perType == EPeriodType.All)
+                    {
+                        query.Append(" and C.PERDATE >= @DTBEG and C.PERDATE < @DTEND ");
+                        command.Parameters.AddWithValue("DTBEG", new DateTime(pars.perDate.Year, 1, 1));
+                        command.Parameters.AddWithValue("DTEND", new DateTime(pars.perDate.Year + 1, 1, 1));
+                    }
+                    else
+                    {
+                        query.Append(" and C.PERTYPE = @PERTYPE and C.PERDATE = @PERDATE ");
+                        command.Parameters.AddWithValue("PERTYPE", (int)pars.perType);
+                        command.Parameters.AddWithValue("PERDATE", pars.perDate.Date);
+                    }
+                    if (pars.code.HasValue)
+                    {
+                        query.Append(pars.isFolder ? " and O.IDFOLDER = @CODE " : " and C.IDORG = @CODE ");
+                        command.Parameters.AddWithValue("CODE", pars.code.Value);
+                    }
+                    if (pars.partFilter != -1)
+                    {
+                        query.Append(" and FP.PART = @PART ");
+                        command.Parameters.AddWithValue("PART", pars.partFilter);
+                    }
+                    // The organisations that every one of the user's roles hides.
+                    if (!pars.isAdm)
+                    {
+                        query.Append(@" and C.IDORG not in ( select RS.IDSV from ROLESUBSYSTEM_SETTINGS RS
+                                        where RS.IDROLE in ( select IDROLE from REL_USER_ROLE_ORG where IDUSER = @IDUSER and IDORG = @IDORG )
+                                          and RS.IDSUBSYSTEM = @IDSUBSYSTEM
+                                        group by RS.IDSV
+                                        having count( RS.IDSV ) = ( select count(*) from REL_USER_ROLE_ORG where IDUSER = @IDUSER and IDORG = @IDORG ) ) ");
+                        command.Parameters.AddWithValue("IDUSER", pars.userId);
+                        command.Parameters.AddWithValue("IDORG", pars.currentorg);
+                        command.Parameters.AddWithValue("IDSUBSYSTEM", 53264L);
+                    }
+                    command.CommandText = query.ToString();
+                    using (var dr = command.ExecuteReader())
+                    {
+                        result.Load(dr);
+                    }
+                }
+            }
+            return result;
+        }
     }
 }

@@ -566,5 +566,91 @@ namespace ZvitServerDataOra
             }
             return res;
         }
+
+        /// <summary>
+        /// The incoming register's received documents of the period, with their navigator's folder in NAVKIND.
+        /// </summary>
+        public DataTable GetDocsRst(CorpGalsaRixDSParams pars)
+        {
+            var res = new DataTable();
+            using (var conn = DBConnect.NewConnect(null))
+            {
+                using (var cmd = conn.CreateCommand())
+                {
+                    var sq = new StringBuilder();
+                    sq.Append(@"select C.CODE, C.IDPARENT, F.CODE FORMCODE, F.CHARCODE, coalesce( C.DOCNAME, F.NAME ) NAME,
+                              G.NAME GRPNAME, C.CRTDATE IMPDATE, cast( null as integer ) KIND, cast( null as varchar2(100) ) KINDNAME,
+                              O.CODE ORG, coalesce( O.SHORTNAME, O.NAME ) ORGNAME, O.EDRPOU ORGEDRPOU,
+                              FP.PART PARTCODE, P.NAME PARTNAME, coalesce( C.SENDSTT, -1 ) STAN, STT.NAME STANNAME, C.SENDSTT,
+                              STT.NAME SENDSTTNAME, coalesce( C.STATUS, -1 ) STATUS, C.DPACD, cast( null as varchar2(20) ) ORIGDPACD,
+                              cast( null as varchar2(100) ) SP_TO, cast( null as varchar2(100) ) SPATO, C.NOTATION,
+                              U.NAME MODUSERNAME, C.MODDATE, cast( null as date ) DATA_R, cast( null as varchar2(50) ) NOM_R,
+                              C.PERTYPE, C.PERDATE, C.CONSOLED, FCLS.IDCLASSIF, cast( null as integer ) UREADMARK,
+                              case when coalesce( C.INTRASH, 0 ) > 0 then :NKTRASH
+                                   when C.SENDSTT = :STTREJECTED then :NKGARBAGE
+                                   when C.STATUS = :STERROR then :NKERROR
+                                   else :NKPART end NAVKIND
+                          from CARD C
+                               inner join FORM        F    on F.CODE = C.FORM
+                               inner join ORG         O    on O.CODE = C.IDORG
+                               left  join FORMPRT     FP   on FP.FORM = C.FORM
+                               left  join PART        P    on P.CODE = FP.PART
+                               left  join GROUPS      G    on G.CODE = FP.GRP
+                               left  join CARDSENDSTT STT  on STT.CODE = C.SENDSTT
+                               left  join FORMCLS     FCLS on FCLS.IDFORM = C.FORM and FCLS.CFGNMR = 0
+                               left  join IUSER       U    on U.RCD = C.MODUSER
+                          where C.MOVETYPE = :MOVETYPE
+                            and coalesce( F.SIGNCMPL, 0 ) = :SIGNCMPL ");
+                    cmd.Parameters.AddWithValue("NKTRASH", (int)CorpGalsaRixFilterKind.RootTrash);
+                    cmd.Parameters.AddWithValue("STTREJECTED", (int)DocSendStt.Rejected);
+                    cmd.Parameters.AddWithValue("NKGARBAGE", (int)CorpGalsaRixFilterKind.Garbage);
+                    cmd.Parameters.AddWithValue("STERROR", (int)DocStatus.Error);
+                    cmd.Parameters.AddWithValue("NKERROR", (int)CorpGalsaRixFilterKind.ImportedDocsWithError);
+                    cmd.Parameters.AddWithValue("NKPART", (int)CorpGalsaRixFilterKind.Part);
+                    cmd.Parameters.AddWithValue("MOVETYPE", (int)DocMoveType.dmtIN);
+                    cmd.Parameters.AddWithValue("SIGNCMPL", (int)pars.subSys);
+                    if (pars.perType == EPeriodType.All)
+                    {
+                        sq.Append(" and C.PERDATE >= :DTBEG and C.PERDATE < :DTEND ");
+                        cmd.Parameters.AddWithValue("DTBEG", new DateTime(pars.perDate.Year, 1, 1));
+                        cmd.Parameters.AddWithValue("DTEND", new DateTime(pars.perDate.Year + 1, 1, 1));
+                    }
+                    else
+                    {
+                        sq.Append(" and C.PERTYPE = :PERTYPE and C.PERDATE = :PERDATE ");
+                        cmd.Parameters.AddWithValue("PERTYPE", (int)pars.perType);
+                        cmd.Parameters.AddWithValue("PERDATE", pars.perDate.Date);
+                    }
+                    if (pars.code.HasValue)
+                    {
+                        sq.Append(pars.isFolder ? " and O.IDFOLDER = :CODE " : " and C.IDORG = :CODE ");
+                        cmd.Parameters.AddWithValue("CODE", pars.code.Value);
+                    }
+                    if (pars.partFilter != -1)
+                    {
+                        sq.Append(" and FP.PART = :PART ");
+                        cmd.Parameters.AddWithValue("PART", pars.partFilter);
+                    }
+                    // The organisations that every one of the user's roles hides.
+                    if (!pars.isAdm)
+                    {
+                        sq.Append(@" and C.IDORG not in ( select RS.IDSV from ROLESUBSYSTEM_SETTINGS RS
+                                        where RS.IDROLE in ( select IDROLE from REL_USER_ROLE_ORG where IDUSER = :IDUSER and IDORG = :IDORG )
+                                          and RS.IDSUBSYSTEM = :IDSUBSYSTEM
+                                        group by RS.IDSV
+                                        having count( RS.IDSV ) = ( select count(*) from REL_USER_ROLE_ORG where IDUSER = :IDUSER and IDORG = :IDORG ) ) ");
+                        cmd.Parameters.AddWithValue("IDUSER", pars.userId);
+                        cmd.Parameters.AddWithValue("IDORG", pars.currentorg);
+                        cmd.Parameters.AddWithValue("IDSUBSYSTEM", 53264L);
+                    }
+                    cmd.CommandText = sq.ToString();
+                    using (var r = cmd.ExecuteReader())
+                    {
+                        res.Load(r);
+                    }
+                }
+            }
+            return res;
+        }
     }
 }

@@ -1984,3 +1984,12 @@ CREATE TABLE GOVQRY (
   NOTATION varchar(250)
 );
 CREATE SEQUENCE GEN_GOVQRY_ID;
+
+-- The corporate incoming register (ICorpGalsaRix): the subsystem a form's documents belong to (SIGNCMPL,
+-- ZFormPartSubSys) and the folders of the organisations' tree (ABFOLDERS, under IDPARENT; ORG.IDFOLDER).
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS SIGNCMPL integer;
+CREATE TABLE IF NOT EXISTS ABFOLDERS (
+  CODE bigint PRIMARY KEY,
+  IDPARENT bigint,
+  FOLDERNAME varchar
+);
