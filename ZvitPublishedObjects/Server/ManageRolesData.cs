@@ -15,13 +15,14 @@ namespace ZvitPublishedObjects.Server
 	/// The administration of roles, published for IManageRolesData, over the tables ROLES, RELATIONS_ROLEUSER (the
 	/// users of a role), RELATIONS_ROLEGROUP (its work groups), REL_USER_ROLE_ORG (a user's role in an organisation),
 	/// ROLEORGNODE (the role's ticked subsystems under each organisation, as the role's form saves them and reads them
-	/// back), the role's settings tables (REL_ROLE_SUBSYSTEM, ROLEACCESS, ROLESUBSYSTEM_SETTINGS, RDACCESS: its restrictions
+	/// back), the role's settings tables (REL_ROLE_SUBSYSTEM: the subsystems it bans, ROLEACCESS, ROLESUBSYSTEM_SETTINGS: its
+	/// settings in the subsystems, both through the data layer's IRoleSubSystemsData, RDACCESS: its restrictions
 	/// of primary documents' templates; copied with the role)
 	/// and ORG, of the database that global.xml names (ZvData.DB over the data layer of ZvitServerData.DataFactory).
 	/// A role's code is the next above the largest one but the administrator's. The members for which no table holds
 	/// the data throw NotImplementedException.
 	/// </summary>
-	public class ManageRolesData : MarshalByRefObject, IManageRolesData
+	public class ManageRolesData : MarshalByRefObject, IManageRolesData, IManageRoles
 	{
 		/// <summary>The code of the administrator's role, as the data layers grant it.</summary>
 		private const long RoleAdministratorID = 1000000001;
@@ -34,7 +35,7 @@ namespace ZvitPublishedObjects.Server
 		{
 			new[] { "REL_ROLE_SUBSYSTEM", "SUBSYSTEM" },
 			new[] { "ROLEACCESS", "EDRPOUDEPT_ORG, IDMODULE" },
-			new[] { "ROLESUBSYSTEM_SETTINGS", "IDSUBSYSTEM, IDSV" },
+			new[] { "ROLESUBSYSTEM_SETTINGS", "IDSUBSYSTEM, IDSV, IDST" },
 			new[] { "ROLEORGNODE", "IDORG, IDUNIT, KIND" },
 			new[] { "RDACCESS", "CHARCODE, ISSYSTMPL, SDOC, RESTRICTKIND" },
 		};
@@ -376,26 +377,100 @@ namespace ZvitPublishedObjects.Server
 				"role", TypedRows.Long(role), "org", TypedRows.Long(org), "kind", kind);
 		}
 
-		// Not written yet: no table of the schemas holds these (the subsystems' settings of a role, the templates and
-		// partners a role may use, the cache of a user's forms, the emulated views, the copy scripts of the rights).
-		public void CacheViableCharcods(long rcd, long code, bool p3) { throw new NotImplementedException(); }
+		/// <summary>The keys of GetSubSystemSettings' parameters that name the user, the organisation and the subsystem.</summary>
+		private static readonly SubSystemSettingsProperty[] UserKeys =
+		{
+			SubSystemSettingsProperty.UserId, SubSystemSettingsProperty.UserID, SubSystemSettingsProperty.User, SubSystemSettingsProperty.IdUser,
+			SubSystemSettingsProperty.IDUser, SubSystemSettingsProperty.IDUSER,
+		};
+		private static readonly SubSystemSettingsProperty[] OrgKeys =
+		{
+			SubSystemSettingsProperty.IdOrg, SubSystemSettingsProperty.UserOrg, SubSystemSettingsProperty.IDORG, SubSystemSettingsProperty.Organization,
+			SubSystemSettingsProperty.Firm, SubSystemSettingsProperty.IDOrg, SubSystemSettingsProperty.FirmID, SubSystemSettingsProperty.Company,
+			SubSystemSettingsProperty.OrgID, SubSystemSettingsProperty.Org, SubSystemSettingsProperty.OrgId,
+		};
+		private static readonly SubSystemSettingsProperty[] SubSystemKeys =
+		{
+			SubSystemSettingsProperty.FormCode, SubSystemSettingsProperty.SubSys, SubSystemSettingsProperty.CodeSubSys, SubSystemSettingsProperty.SubSystem,
+			SubSystemSettingsProperty.IdSubSystem, SubSystemSettingsProperty.SUBSYS, SubSystemSettingsProperty.SubSystemID, SubSystemSettingsProperty.SubsystemID,
+			SubSystemSettingsProperty.IdSubSys,
+		};
+
+		/// <summary>The settings in the subsystem of the roles the user holds in the organisation (see GetSubSystemSettingsByUserId).</summary>
+		public SubSystemSettingsCollection GetSubSystemSettings(Dictionary<SubSystemSettingsProperty, object> p1)
+		{
+			return GetSubSystemSettingsByUserId(Find(p1, UserKeys), Find(p1, OrgKeys), Find(p1, SubSystemKeys));
+		}
+
+		/// <summary>
+		/// The settings in the subsystem of the roles the user holds in the organisation, each with its role; IsAvailable
+		/// false when every such role bans the subsystem (the roles' editor's banned subsystems, REL_ROLE_SUBSYSTEM).
+		/// </summary>
+		public SubSystemSettingsCollection GetSubSystemSettingsByUserId(object userID, object currentFirm, object module)
+		{
+			return RoleSubSystems.GetSubSystemSettings(TypedRows.Long(userID), TypedRows.Long(currentFirm), TypedRows.Long(module));
+		}
+
+		SubSystemSettingsCollection IManageRoles.GetSubSystemSettingsByUserId(object userID, object currentFirm, long formCode)
+		{
+			return GetSubSystemSettingsByUserId(userID, currentFirm, formCode);
+		}
+
+		/// <summary>Each role the user holds in the organisation, with the subsystems it bans.</summary>
+		public Dictionary<long, List<long>> GetBannedSubSystems(object userID, object currentFirm)
+		{
+			return RoleSubSystems.GetBannedSubSystems(TypedRows.Long(userID), TypedRows.Long(currentFirm));
+		}
+
+		/// <summary>Drops the role's settings in the subsystem (the settings' screen cleared); true when done.</summary>
+		public bool DeleteSubSystemSettingsRow(long roleId, long p2)
+		{
+			return RoleSubSystems.DeleteSubSystemSettings(roleId, p2);
+		}
+
+		/// <summary>
+		/// The editors call this after a user's roles in an organisation change, to refresh the forms the user may use there.
+		/// This server keeps no such copy: the access checks read the roles' tables each time, so there is nothing to refresh.
+		/// </summary>
+		public void CacheViableCharcods(long rcd, long code, bool p3)
+		{
+		}
+
+		/// <summary>
+		/// The editors call this after a role is saved, to refresh the views built from its access. This server builds no
+		/// such views: the role's tables are read as they stand, so there is nothing to refresh.
+		/// </summary>
+		public void SaveEmulatedViews(long role)
+		{
+		}
+
+		private static IRoleSubSystemsData RoleSubSystems
+		{
+			get { return DataFactory.GetZInterface<IRoleSubSystemsData>(); }
+		}
+
+		private static object Find(Dictionary<SubSystemSettingsProperty, object> prms, SubSystemSettingsProperty[] keys)
+		{
+			foreach (SubSystemSettingsProperty key in keys)
+				if (prms.ContainsKey(key))
+					return prms[key];
+			return null;
+		}
+
+		// Not written yet: no table of the schemas holds these (the templates and partners a role may use, the copy
+		// scripts of the rights).
 		public bool CopyFromRoleAccessToRros() { throw new NotImplementedException(); }
 		public bool CopyFromRoleAccessToRros(out string script, bool p2) { throw new NotImplementedException(); }
 		public bool CopyFromRrosToRoleAccess(out string script, bool p2) { throw new NotImplementedException(); }
 		public void DeleteNonActualFormsForNewUser() { throw new NotImplementedException(); }
-		public bool DeleteSubSystemSettingsRow(long roleId, long p2) { throw new NotImplementedException(); }
-		public Dictionary<long, List<long>> GetBannedSubSystems(object userID, object currentFirm) { throw new NotImplementedException(); }
 		public DataTable GetRDGroups(long currentFirm) { throw new NotImplementedException(); }
 		public ManageRolesDS.RDPARTNACCExDataTable GetRDPartnerRoleSettings(long idrole, object iFRST = default) { throw new NotImplementedException(); }
 		public ManageRolesDS.FormDataTable GetRDTemplates(long currentFirm, short sDoc) { throw new NotImplementedException(); }
 		public string GetSqlCodeForCopyFromRoleAccessToRros() { throw new NotImplementedException(); }
 		public string GetSqlCodeForCopyFromRrosToRoleAccess() { throw new NotImplementedException(); }
 		public ManageRolesDS.STORAGE_ACCDataTable GetStorageRoleSettings(long idrole) { throw new NotImplementedException(); }
-		public SubSystemSettingsCollection GetSubSystemSettings(Dictionary<SubSystemSettingsProperty, object> p1) { throw new NotImplementedException(); }
-		public SubSystemSettingsCollection GetSubSystemSettingsByUserId(object userID, object currentFirm, object module) { throw new NotImplementedException(); }
 		public int GetTmplCntForGrpCode(string charCode) { throw new NotImplementedException(); }
 		public void SaveBlankAccessNode(object formAccess) { throw new NotImplementedException(); }
-		public void SaveEmulatedViews(long role) { throw new NotImplementedException(); }
 		public void SaveRDPartnerAccessSettings(object partnAccChanges) { throw new NotImplementedException(); }
 		public void SaveStorageRoleSettings(object storageChanges) { throw new NotImplementedException(); }
 		public ManageRolesDS.RDAccessDataTable SetAllTemplatesBanned(long roleId, long currentFirm) { throw new NotImplementedException(); }

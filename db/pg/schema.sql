@@ -311,7 +311,9 @@ CREATE TABLE IUSERORG (
 -- Roles, the roles of a user (over all organisations and in one organisation), what a role may open.
 CREATE TABLE ROLES (
   CODE integer PRIMARY KEY,
-  NAME varchar
+  NAME varchar,
+  ROLECOMMENT varchar,
+  AUTOBLOCKNEWFORM smallint
 );
 CREATE SEQUENCE GEN_ROLES_ID;
 CREATE VIEW VW_ROLE AS SELECT CODE, NAME FROM ROLES;
@@ -346,7 +348,8 @@ CREATE TABLE REL_USER_ROLE_ORG (
   PRIMARY KEY (IDUSER, IDROLE, IDORG)
 );
 
--- The subsystems a role may open, and the organisations a role's setting of a subsystem hides (IDSV).
+-- The subsystems a role bans, and a role's settings in a subsystem (the SettingsType IDST with its value IDSV; without
+-- IDST, the organisations the setting hides).
 CREATE TABLE REL_ROLE_SUBSYSTEM (
   IDROLE integer NOT NULL,
   SUBSYSTEM integer NOT NULL,
@@ -356,7 +359,8 @@ CREATE TABLE REL_ROLE_SUBSYSTEM (
 CREATE TABLE ROLESUBSYSTEM_SETTINGS (
   IDROLE integer NOT NULL,
   IDSUBSYSTEM integer NOT NULL,
-  IDSV bigint NOT NULL
+  IDSV bigint NOT NULL,
+  IDST integer
 );
 
 -- Modules of an organisation (EDRPOU and department) that a role may open.
