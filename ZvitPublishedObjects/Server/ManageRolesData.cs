@@ -17,7 +17,7 @@ namespace ZvitPublishedObjects.Server
 	/// ROLEORGNODE (the role's ticked subsystems under each organisation, as the role's form saves them and reads them
 	/// back), the role's settings tables (REL_ROLE_SUBSYSTEM: the subsystems it bans, ROLEACCESS, ROLESUBSYSTEM_SETTINGS: its
 	/// settings in the subsystems, both through the data layer's IRoleSubSystemsData, RDACCESS: its restrictions
-	/// of primary documents' templates; copied with the role)
+	/// of primary documents' templates, ROLEBLANK: its restrictions of the forms; copied with the role)
 	/// and ORG, of the database that global.xml names (ZvData.DB over the data layer of ZvitServerData.DataFactory).
 	/// A role's code is the next above the largest one but the administrator's. The members for which no table holds
 	/// the data throw NotImplementedException.
@@ -38,6 +38,7 @@ namespace ZvitPublishedObjects.Server
 			new[] { "ROLESUBSYSTEM_SETTINGS", "IDSUBSYSTEM, IDSV, IDST" },
 			new[] { "ROLEORGNODE", "IDORG, IDUNIT, KIND" },
 			new[] { "RDACCESS", "CHARCODE, ISSYSTMPL, SDOC, RESTRICTKIND" },
+			new[] { "ROLEBLANK", "CHARCODE, RESTRICTKIND" },
 		};
 
 		private const string SelectOrgs = "SELECT CODE, DEPT, EDRPOU, SHORTNAME, NAME, SHORTLAT, JUR FROM ORG";

@@ -363,6 +363,13 @@ CREATE TABLE ROLESUBSYSTEM_SETTINGS (
   IDST integer
 );
 
+-- A role's restrictions of the forms (the roles' editor's blanks): the form's CHARCODE and an RDRestrictionKind.
+CREATE TABLE ROLEBLANK (
+  IDROLE integer NOT NULL,
+  CHARCODE varchar(20) NOT NULL,
+  RESTRICTKIND smallint
+);
+
 -- Modules of an organisation (EDRPOU and department) that a role may open.
 CREATE TABLE ROLEACCESS (
   IDROLE integer NOT NULL,

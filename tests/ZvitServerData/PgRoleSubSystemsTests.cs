@@ -25,16 +25,26 @@ namespace Tests.ZvitServerData
 
         private static long NewRole(string name, params SubSystems[] banned)
         {
+            return NewRole(name, User, null, banned);
+        }
+
+        /// <summary>As UCEditRoles saves a new role (its blanks the default ones, the form's restriction set when given), then a user is given it in the organisation.</summary>
+        private static long NewRole(string name, long user, string deniedForm, params SubSystems[] banned)
+        {
             var manager = new CachedRolesManager();
             long old = manager.GetRoleIdByName(name);
             if (old != 0)
                 manager.DeleteRole(old);
             var role = new Role(0) { Name = name, Comment = "тест" };
             role.BannedSubSystems.AddRange(banned);
+            role.Blanks = System.Linq.Enumerable.ToList(manager.GetDefaultBlanks());
+            foreach (RoleBlank blank in role.Blanks)
+                if (blank.Charcode == deniedForm)
+                    new RoleBlankData(blank).BanForm = false;
             long id;
             manager.AddRole(role, out id);
             new ManageRolesData().SaveEmulatedViews(id);
-            new ManageRolesData().AddOrgInRoleInUser(User, id, Org);
+            new ManageRolesData().AddOrgInRoleInUser(user, id, Org);
             return id;
         }
 
@@ -75,6 +85,26 @@ namespace Tests.ZvitServerData
             {
                 roles.DeleteRole(banning);
                 roles.DeleteRole(open);
+            }
+        }
+
+        /// <summary>A form denied in one of the user's roles in the organisation and open in another stays open to the user (the registers' GetFormsRestriction).</summary>
+        [Fact]
+        public void FormDeniedInOneRoleIsOpenWhenAnotherRoleOpensIt()
+        {
+            const long user = 900000773;
+            long denying = NewRole("Тест забороненого бланка", user, "E0700");
+            IManageRolesData roles = new ManageRolesData();
+            try
+            {
+                Assert.Equal(RDRestrictionKind.Deny, new CachedRolesManager().GetFormsRestriction(user, Org)["E0700"]);
+                long open = NewRole("Тест відкритого бланка", user, null);
+                Assert.Equal(RDRestrictionKind.None, new CachedRolesManager().GetFormsRestriction(user, Org)["E0700"]);
+                roles.DeleteRole(open);
+            }
+            finally
+            {
+                roles.DeleteRole(denying);
             }
         }
     }
