@@ -19,7 +19,6 @@ namespace ZvitInterface.RTFDoc
 		NotDelivered,
 		NotProduce,
 		HasNewRecordInSubSys,
-		AllDocsInJournal,
 		RefusedState,
 		RstNav15,
 		SenSigned,
@@ -84,5 +83,8 @@ namespace ZvitInterface.RTFDoc
 		StatusReceived,
 		resVoid,
 		NoState_resProcessing,
+		/// <summary>All the documents of a route: the register's root item (PDRstNavParams' name for All, as the mail register
+		/// gives All the same caption).</summary>
+		AllDocsInJournal = All,
 	}
 }

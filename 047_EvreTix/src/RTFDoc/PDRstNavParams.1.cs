@@ -13,7 +13,8 @@ namespace EvreTix.RTFDoc
         /// <summary>
         /// The counts of the register's documents of this route and part by state (the server's GetGalsaRixCount)
         /// over the register's period: the month of its date, or its year; of one document type, or of the global
-        /// types asked; the recycle bin's items count the documents in the bin, whatever their route and date.
+        /// types asked; the recycle bin's items count the documents in the bin, whatever their route and date. Each item
+        /// takes its count from the rows.
         /// </summary>
         public virtual RDRSTCNTDataTable CalcCount(GalsaRixHandlerParams handlerParams, short docTypeCode, List<int> globalDocTypes, bool isJournalAutoProc)
         {
@@ -38,7 +39,25 @@ namespace EvreTix.RTFDoc
                 prms.DateBeg = DateTime.MinValue;
                 prms.DateEnd = DateTime.MaxValue;
             }
-            return ObjHelper.GetRtfDoc.GetGalsaRixCount(prms);
+            RDRSTCNTDataTable cntTable = ObjHelper.GetRtfDoc.GetGalsaRixCount(prms);
+            // each item counts the rows of its states and statuses (none named: every row), as the mail register's
+            // CalcCount does; the register shows only the items that count some
+            foreach (PDNavFltrItem item in Values)
+            {
+                item.Count = 0;
+                foreach (RDRSTCNTRow row in cntTable)
+                {
+                    if (row.IsSENDSTTNull() || row.IsCNTNull())
+                        continue;
+                    if ((item.States.Count == 0 || item.States.Contains((DocSendStt)row.SENDSTT))
+                        && (row.IsSTATUSNull() || item.Statuses.Count == 0 || item.Statuses.Contains((DocStatus)row.STATUS)))
+                    {
+                        item.Count += row.CNT;
+                        item.HasUnread |= !row.IsUREADCNTNull() && row.UREADCNT > 0;
+                    }
+                }
+            }
+            return cntTable;
         }
     }
 }

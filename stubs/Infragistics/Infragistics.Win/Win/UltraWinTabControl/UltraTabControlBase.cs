@@ -79,12 +79,23 @@ namespace Infragistics.Win.UltraWinTabControl
             get { return sharedControlsPage; }
             set
             {
+                // the controls a designer added through SharedControls before it named the page go onto it
+                if (sharedControlsPage != null && value != null && value != sharedControlsPage)
+                    while (sharedControlsPage.Controls.Count > 0) value.Controls.Add(sharedControlsPage.Controls[0]);
                 sharedControlsPage = value;
                 if (value != null) { value.Dock = DockStyle.Fill; ShowPage(); }
             }
         }
 
-        public Control.ControlCollection SharedControls { get { return sharedControlsPage == null ? null : sharedControlsPage.Controls; } }
+        /// <summary>The controls every tab shows; the control has a page for them before one is named.</summary>
+        public Control.ControlCollection SharedControls
+        {
+            get
+            {
+                if (sharedControlsPage == null) sharedControlsPage = new UltraTabSharedControlsPage();
+                return sharedControlsPage.Controls;
+            }
+        }
 
         public UltraTab SelectedTab
         {
@@ -92,10 +103,14 @@ namespace Infragistics.Win.UltraWinTabControl
             set
             {
                 if (value == selected) return;
+                // clearing the choice (no tab) asks no handler: they are handed the tab to come
                 SelectedTabChangingEventArgs changing = new SelectedTabChangingEventArgs(value);
-                SelectedTabChanging?.Invoke(this, changing);
                 ActiveTabChangingEventArgs activeChanging = new ActiveTabChangingEventArgs(value);
-                ActiveTabChanging?.Invoke(this, activeChanging);
+                if (value != null)
+                {
+                    SelectedTabChanging?.Invoke(this, changing);
+                    ActiveTabChanging?.Invoke(this, activeChanging);
+                }
                 if (changing.Cancel || activeChanging.Cancel)
                 {
                     RefreshHeader();
