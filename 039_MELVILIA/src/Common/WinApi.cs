@@ -70,8 +70,16 @@ namespace MELVILIA.Common
 		[DllImport("kernel32.dll", SetLastError = true)]
 		public static extern bool CloseHandle(IntPtr hObject);
 
-		[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
-		public static extern IntPtr LoadLibrary(string lpFileName);
+		[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode, EntryPoint = "LoadLibrary")]
+		private static extern IntPtr Kernel32LoadLibrary(string lpFileName);
+
+		/// <summary>The library's handle; zero where it cannot be loaded, as where the system has no kernel32 (Mono).</summary>
+		public static IntPtr LoadLibrary(string lpFileName)
+		{
+			try { return Kernel32LoadLibrary(lpFileName); }
+			catch (EntryPointNotFoundException) { return IntPtr.Zero; }
+			catch (DllNotFoundException) { return IntPtr.Zero; }
+		}
 
 		[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
 		public static extern IntPtr GetProcAddress(IntPtr hModule, string procName);
