@@ -54,7 +54,9 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 decimal number;
                 string text = Text.Replace(" ", string.Empty).Replace(',', '.');
-                if (text.Length == 0 || !decimal.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out number))
+                // a point or comma for the decimals as typed, else the text as Format wrote it (with the culture's group separators)
+                if (text.Length == 0 || !decimal.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out number)
+                    && !decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out number))
                     return Nullable ? null : (object)ToNumericType(0m);
                 return ToNumericType(number);
             }
