@@ -59,12 +59,12 @@ namespace Infragistics.Win
         public static PropertyDescriptorCollection GetItemProperties(IList list)
         {
             if (list == null) return PropertyDescriptorCollection.Empty;
-            // a binding source over a list source's type (a designer's typed table) has that list's items, as on .NET;
+            // a binding source over a list source's type (a designer's typed table or data set and member) has that list's items, as on .NET;
             // Mono's binding source gives the type's own properties
             System.Windows.Forms.BindingSource binding = list as System.Windows.Forms.BindingSource;
             Type sourceType = binding == null ? null : binding.DataSource as Type;
-            if (sourceType != null && typeof(IListSource).IsAssignableFrom(sourceType) && string.IsNullOrEmpty(binding.DataMember))
-                return GetItemProperties(((IListSource)Activator.CreateInstance(sourceType)).GetList());
+            if (sourceType != null && typeof(IListSource).IsAssignableFrom(sourceType))
+                return GetItemProperties(GetList(Activator.CreateInstance(sourceType), binding.DataMember));
             if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
             if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
             PropertyInfo indexer = list.GetType().GetProperty("Item", new[] { typeof(int) });
