@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
+using Tests.ZvitCorpGUI;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The register of bank statements (BankST.UCBankStatements), past its module's licence check: refreshed, it asks
+    /// the server's IAppendixRD for the firm's statements of its period and shows them.
+    /// </summary>
+    public class BankStatementsTests
+    {
+        private sealed class MainWindow : RealProxy
+        {
+            public readonly List<UserControl> Tabs = new List<UserControl>();
+
+            public MainWindow() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = null;
+                switch (call.MethodName)
+                {
+                    case "get_TabUserControls": result = Tabs.ToArray(); break;
+                    case "LinkControl": Tabs.Add((UserControl)call.Args[0]); break;
+                    case "ActivateControl": case "ApplySubSysSubColor": case "HideWait": case "SetMenuItemCaption": break;
+                    case "ShowWait": result = new object(); break;
+                    case "GetSubSysColor": result = System.Drawing.Color.White; break;
+                    case "GetLeftPartWidth": result = 200; break;
+                    case "GetButtonToolByName": case "GetMenuItemByName": result = new ButtonTool((string)call.Args[0]); break;
+                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
+                }
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void TheFirmsStatementsAreShown()
+        {
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = 5;
+            AppendixRstParams asked = null;
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IProtect>("CanRunModule", a => true)
+                    .Serve<IReps>("GetPeriodList", a => new List<PeriodInfo> { new PeriodInfo { PerType = EPeriodType.None, PerMonth = 3, PerMonthBeg = 3, PerName = "Березень", PerDesc = "Березень" } })
+                    .Serve<IReps>("GetCardSttNames", a => new global::ZvitData.DocJournalDS.CARDSENDSTTDataTable())
+                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
+                    .Serve<IAppendixRD>("GetStatementsDS", a =>
+                    {
+                        asked = (AppendixRstParams)a[0];
+                        var statements = new DataSet();
+                        DataTable table = statements.Tables.Add("STATEMENTS");
+                        table.Columns.Add("CODE", typeof(long));
+                        table.Columns.Add("FILENAME");
+                        table.Rows.Add(31L, "statement.xml");
+                        return statements;
+                    }))
+                {
+                    global::EvreTix.BankST.UCBankStatements.Run();
+                    var register = (global::EvreTix.BankST.UCBankStatements)window.Tabs[0];
+                    register.RefreshView();
+
+                    Assert.Equal(5L, Convert.ToInt64(asked.idorg));
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(global::EvreTix.BankST.UCBankStatements)
+                        .GetField("uGridFiles", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    Assert.Equal("statement.xml", grid.Rows[0].Cells["FILENAME"].Value);
+                    register.Dispose();
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+            }
+        }
+    }
+}
