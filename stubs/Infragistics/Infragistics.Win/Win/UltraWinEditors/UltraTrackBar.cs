@@ -12,6 +12,12 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public class UltraTrackBar : TrackBar, ISupportInitialize
     {
+        /// <summary>A track bar that takes a transparent back colour, as its designers set it.</summary>
+        public UltraTrackBar()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
 
