@@ -590,10 +590,22 @@ namespace ZvitClientInterface.Client
         /// </summary>
         public static int FetchRowCntRNN { get; set; }
 
+        private static float _GrpContextRes;
+
         /// <summary>
-        /// The resolution of the screen in dots per inch.
+        /// The resolution of the screen in dots per inch: the screen's own until one is set.
         /// </summary>
-        public static float GrpContextRes { get; set; }
+        public static float GrpContextRes
+        {
+            get
+            {
+                if (_GrpContextRes == 0)
+                    using (System.Drawing.Graphics screen = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+                        _GrpContextRes = screen.DpiX;
+                return _GrpContextRes;
+            }
+            set { _GrpContextRes = value; }
+        }
 
         /// <summary>
         /// The resources of the client's texts.
