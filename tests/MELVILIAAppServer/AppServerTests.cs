@@ -34,14 +34,23 @@ namespace Tests.MELVILIAAppServer
 
         private static Process StartServer(int port)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MELVILIA.AppServer.exe");
             bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            if (!windows)
+            {
+                // The server deletes the old libraries it names from its own folder at start (ZvitPathEnv.RemoveOldX32Dll),
+                // miveno.dll among them, which the client's views in this one bin/ load: it runs from a folder of links.
+                string links = Path.Combine(Path.GetTempPath(), "appserver-" + Guid.NewGuid().ToString("N"));
+                Process.Start("cp", "-as \"" + dir.TrimEnd('/') + "\" \"" + links + "\"").WaitForExit();
+                dir = links;
+            }
+            string exe = Path.Combine(dir, "MELVILIA.AppServer.exe");
             var info = new ProcessStartInfo(windows ? exe : "mono", (windows ? "" : "\"" + exe + "\" ") + "-console -port:" + port)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
-                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+                WorkingDirectory = dir
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             var process = Process.Start(info);

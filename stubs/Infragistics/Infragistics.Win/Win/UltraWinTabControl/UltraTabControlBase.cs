@@ -106,10 +106,14 @@ namespace Infragistics.Win.UltraWinTabControl
             set
             {
                 if (value == selected) return;
+                // clearing the choice (no tab) asks no handler: they are handed the tab to come
                 SelectedTabChangingEventArgs changing = new SelectedTabChangingEventArgs(value);
-                SelectedTabChanging?.Invoke(this, changing);
                 ActiveTabChangingEventArgs activeChanging = new ActiveTabChangingEventArgs(value);
-                ActiveTabChanging?.Invoke(this, activeChanging);
+                if (value != null)
+                {
+                    SelectedTabChanging?.Invoke(this, changing);
+                    ActiveTabChanging?.Invoke(this, activeChanging);
+                }
                 if (changing.Cancel || activeChanging.Cancel)
                 {
                     RefreshHeader();
