@@ -17,7 +17,7 @@ namespace MELVILIA.Document {
     /// трактовать как запись.
     /// </summary>
     [Serializable()]
-    public class Document : Data.AbstractDocumentRow, IDisposable, ISerializable, IDocObject
+    public class Document : Data.AbstractDocumentRow, IDisposable, ISerializable, IDocObject, Data.IDocument
     {
         public Document() : this(false)
         { }

@@ -14,7 +14,6 @@ using ZvitInterface;
 using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using EvreTix;
-using EvreTix.Utils;
 using EvreTix.galsarix;
 using EvreTix.Doc;
 using EvreTix.Doc.DocProps;
@@ -22,7 +21,6 @@ using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using MELVILIA.Document;
 using MELVILIA.Document.Data;
-using MELVILIA.Document.Info;
 using MELVILIA.Config;
 
 

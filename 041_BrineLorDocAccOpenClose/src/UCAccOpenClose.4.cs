@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using MELVILIA.Document.Data;
 using MELVILIA.Config;
-using Zvit.Types;
 using ZvitInterface;
 using ZvitInterface.MessageParsingData;
 using MelleLia;
 using ZvitData;
-using Zvit.Xml;
 using ZvitClientInterface;
 using EvreTix;
-using Zvit.Utils;
 using System.Xml;
 
 namespace BrineLorDoc.AccOpenClose

@@ -1,31 +1,13 @@
 using Common.UI;
-using DocGUI.CommonObject.SearchBy;
-using DocGUI.CommonObject.SearchBy.Helper;
-using DocGUI.CommonObject.Structs;
-using DocGUI.Services;
 using Infragistics.Win.UltraWinEditors;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
-using BrineLorDoc.AccOpenClose.UI;
-using BrineLorDoc.AccOpenClose.Utl;
-using BrineLorDoc.CommonBank;
-using BrineLorDoc.CommonBank.Controls;
-using BrineLorDoc.CommonBank.DataBinding;
-using BrineLorDoc.CommonBank.Document;
-using BrineLorDoc.CommonBank.Document.UI;
-using BrineLorDoc.CommonBank.Helpers;
-using BrineLorDoc.CommonBank.View;
 using ZvitClientInterface;
 using ZvitData;
-using ZvitData.Documents;
 using EvreTix;
-using EvreTix.API;
-using EvreTix.Cls;
 using EvreTix.galsarix;
-using EvreTix.frm;
 using ZvitInterface;
-using V = Infragistics.Win.UltraWinGrid.Value;
 
 
 namespace BrineLorDoc.AccOpenClose

@@ -13,8 +13,6 @@ namespace BrineLorDoc.AccOpenClose
     using Infragistics.Win.UltraWinToolbars;
     using ZvitClientInterface;
     using EvreTix.Doc.DocProps;
-    using EvreTix.Doc.Help;
-    using EvreTix.ResourcesText;
 
     partial class UCAccOpenClose
     {

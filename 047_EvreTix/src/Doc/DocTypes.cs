@@ -68,7 +68,11 @@ namespace EvreTix.Doc
         XmlPckZvbZdi,
         ZDI,
         WayBill,
-        XML = Xml
+        XML = Xml,
+        // the names of the accounts' opening and closing view (BrineLorDoc.AccOpenClose): the bank's NBU-to-tax-office
+        // files and the XML, PCK, ZVB and ZDI files
+        FileNBU2GNAU = NBU2GNAU,
+        XMLPCKZVBZDI = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

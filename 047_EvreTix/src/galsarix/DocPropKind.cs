@@ -7,7 +7,9 @@ namespace EvreTix.galsarix
     {
         Actions = 0, Props = 1, Errors = 2, Operation = 3, Notes = 4,
         // the names ZvitCorpGUI's incoming register (UCIncRst) gives its properties tabs
-        ActionsTab = Actions, PropsTab = Props, ErrorsTab = Errors, OperationsTab = Operation, NotesTab = Notes
+        ActionsTab = Actions, PropsTab = Props, ErrorsTab = Errors, OperationsTab = Operation, NotesTab = Notes,
+        // the search data of the accounts' opening and closing view (BrineLorDoc.AccOpenClose)
+        AccOpenClose = 5
     }
     /// <summary>
     /// Numbering is explicit, so reordering members keeps each action's value.
