@@ -231,7 +231,7 @@ namespace ZvitInterface
 		/// <summary>The VAT accounts the card's document names, checked against their VAT accessory; every account read goes to lstAll.</summary>
 		ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long cardCode, long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> lstAll);
 		/// <summary>A document of the given form made from the template with no card stored (to show an imported file).</summary>
-		ZvitInterface.ZDocumentImplData CreateNonCardDocument(ZvitInterface.DocCrtParam crtParam);
+		ZvitInterface.ZDocumentImplData CreateNonCardDocument(ZvitInterface.DocCrtParam crtParam, bool p2 = default);
 		System.Data.DataTable GetPositiveDecisions(System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentFirm);
 		object GetRROForms(bool isCurrFirmJur, int p2);
 		System.Data.DataTable GetRROGrp();

@@ -4,10 +4,11 @@ using System.Runtime.Serialization;
 
 namespace MelleLia {
     /// <summary>
-    /// The register of the account opening and closing documents: the count of a month's documents by status for each notice type (DPI20101, DPI20201, DPI20301), and the table of a bank's response (DPI20401).
+    /// The register of the account opening and closing documents: the month's documents of a type (Rst), the count of a month's documents by status for each notice type (DPI20101, DPI20201, DPI20301), and the table of a bank's response (DPI20401).
     /// </summary>
     [Serializable]
     public class AccOpenCloseRstDS : DataSet {
+        private RstDataTable _Rst;
         private Rst101CntDataTable _Rst101Cnt;
         private Rst201CntDataTable _Rst201Cnt;
         private Rst301CntDataTable _Rst301Cnt;
@@ -25,6 +26,8 @@ namespace MelleLia {
         }
 
         private void InitClass() {
+            _Rst = new RstDataTable();
+            Tables.Add(_Rst);
             _Rst101Cnt = new Rst101CntDataTable();
             Tables.Add(_Rst101Cnt);
             _Rst201Cnt = new Rst201CntDataTable();
@@ -34,6 +37,8 @@ namespace MelleLia {
             _DPI20401_TAB = new DPI20401_TABDataTable();
             Tables.Add(_DPI20401_TAB);
         }
+
+        public RstDataTable Rst { get { return _Rst; } }
 
         public Rst101CntDataTable Rst101Cnt { get { return _Rst101Cnt; } }
 
@@ -47,6 +52,167 @@ namespace MelleLia {
         public override DataSet Clone() {
             return new AccOpenCloseRstDS();
         }
+
+        /// <summary>The table Rst.</summary>
+        [Serializable]
+        public class RstDataTable : TypedTableBase<RstRow> {
+            public RstDataTable() {
+                TableName = "Rst";
+                Columns.Add("CODE", typeof(long));
+                Columns.Add("FORM", typeof(long));
+                Columns.Add("CHARCODE", typeof(string));
+                Columns.Add("NAME", typeof(string));
+                Columns.Add("PERTYPE", typeof(int));
+                Columns.Add("PERDATE", typeof(DateTime));
+                Columns.Add("CRTDATE", typeof(DateTime));
+                Columns.Add("SENDSTT", typeof(int));
+                Columns.Add("SENDSTTNAME", typeof(string));
+                Columns.Add("STATUS", typeof(int));
+                Columns.Add("C_DOC_FNAME", typeof(string));
+                Columns.Add("EMAILABLE", typeof(int));
+                Columns.Add("INTRASH", typeof(int));
+            }
+
+            protected RstDataTable(SerializationInfo info, StreamingContext context) : base(info, context) {
+            }
+
+            public RstRow this[int index] { get { return (RstRow)Rows[index]; } }
+
+            public int Count { get { return Rows.Count; } }
+
+            public RstRow NewRstRow() { return (RstRow)NewRow(); }
+
+            public void AddRstRow(RstRow row) { Rows.Add(row); }
+
+            protected override DataTable CreateInstance() { return new RstDataTable(); }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new RstRow(builder); }
+
+            protected override Type GetRowType() { return typeof(RstRow); }
+        }
+
+        public class RstRow : DataRow {
+            internal RstRow(DataRowBuilder rb) : base(rb) {
+            }
+
+            public long CODE {
+                get { return (long)this["CODE"]; }
+                set { this["CODE"] = value; }
+            }
+
+            public bool IsCODENull() { return IsNull("CODE"); }
+
+            public void SetCODENull() { this["CODE"] = Convert.DBNull; }
+
+            public long FORM {
+                get { return (long)this["FORM"]; }
+                set { this["FORM"] = value; }
+            }
+
+            public bool IsFORMNull() { return IsNull("FORM"); }
+
+            public void SetFORMNull() { this["FORM"] = Convert.DBNull; }
+
+            public string CHARCODE {
+                get { return (string)this["CHARCODE"]; }
+                set { this["CHARCODE"] = value; }
+            }
+
+            public bool IsCHARCODENull() { return IsNull("CHARCODE"); }
+
+            public void SetCHARCODENull() { this["CHARCODE"] = Convert.DBNull; }
+
+            public string NAME {
+                get { return (string)this["NAME"]; }
+                set { this["NAME"] = value; }
+            }
+
+            public bool IsNAMENull() { return IsNull("NAME"); }
+
+            public void SetNAMENull() { this["NAME"] = Convert.DBNull; }
+
+            public int PERTYPE {
+                get { return (int)this["PERTYPE"]; }
+                set { this["PERTYPE"] = value; }
+            }
+
+            public bool IsPERTYPENull() { return IsNull("PERTYPE"); }
+
+            public void SetPERTYPENull() { this["PERTYPE"] = Convert.DBNull; }
+
+            public DateTime PERDATE {
+                get { return (DateTime)this["PERDATE"]; }
+                set { this["PERDATE"] = value; }
+            }
+
+            public bool IsPERDATENull() { return IsNull("PERDATE"); }
+
+            public void SetPERDATENull() { this["PERDATE"] = Convert.DBNull; }
+
+            public DateTime CRTDATE {
+                get { return (DateTime)this["CRTDATE"]; }
+                set { this["CRTDATE"] = value; }
+            }
+
+            public bool IsCRTDATENull() { return IsNull("CRTDATE"); }
+
+            public void SetCRTDATENull() { this["CRTDATE"] = Convert.DBNull; }
+
+            public int SENDSTT {
+                get { return (int)this["SENDSTT"]; }
+                set { this["SENDSTT"] = value; }
+            }
+
+            public bool IsSENDSTTNull() { return IsNull("SENDSTT"); }
+
+            public void SetSENDSTTNull() { this["SENDSTT"] = Convert.DBNull; }
+
+            public string SENDSTTNAME {
+                get { return (string)this["SENDSTTNAME"]; }
+                set { this["SENDSTTNAME"] = value; }
+            }
+
+            public bool IsSENDSTTNAMENull() { return IsNull("SENDSTTNAME"); }
+
+            public void SetSENDSTTNAMENull() { this["SENDSTTNAME"] = Convert.DBNull; }
+
+            public int STATUS {
+                get { return (int)this["STATUS"]; }
+                set { this["STATUS"] = value; }
+            }
+
+            public bool IsSTATUSNull() { return IsNull("STATUS"); }
+
+            public void SetSTATUSNull() { this["STATUS"] = Convert.DBNull; }
+
+            public string C_DOC_FNAME {
+                get { return (string)this["C_DOC_FNAME"]; }
+                set { this["C_DOC_FNAME"] = value; }
+            }
+
+            public bool IsC_DOC_FNAMENull() { return IsNull("C_DOC_FNAME"); }
+
+            public void SetC_DOC_FNAMENull() { this["C_DOC_FNAME"] = Convert.DBNull; }
+
+            public int EMAILABLE {
+                get { return (int)this["EMAILABLE"]; }
+                set { this["EMAILABLE"] = value; }
+            }
+
+            public bool IsEMAILABLENull() { return IsNull("EMAILABLE"); }
+
+            public void SetEMAILABLENull() { this["EMAILABLE"] = Convert.DBNull; }
+
+            public int INTRASH {
+                get { return (int)this["INTRASH"]; }
+                set { this["INTRASH"] = value; }
+            }
+
+            public bool IsINTRASHNull() { return IsNull("INTRASH"); }
+
+            public void SetINTRASHNull() { this["INTRASH"] = Convert.DBNull; }
+        }
+
 
         /// <summary>The table Rst101Cnt.</summary>
         [Serializable]

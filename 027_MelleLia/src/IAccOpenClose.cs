@@ -20,6 +20,15 @@ namespace MelleLia
 		/// <summary>The count of the month's unsent documents of the type that are older than the given hours.</summary>
 		int GetAccOpenCloseRstCntRemindHour(long firm, long userId, DateTime perDate, string docType, int hours);
 
+		/// <summary>
+		/// The month's documents of the type (the notices' cards, a row each) in the state asked (DocSendStt.ALL: all; the
+		/// view's reminder key 4444: the unsent ones older than the reminder's hours), in the Rst table.
+		/// </summary>
+		AccOpenCloseRstDS GetAccOpenCloseRst(long firm, long userId, DateTime perDate, string docType, int sendStt);
+
+		/// <summary>The card codes of the responses (DPI20401) to the notice of the card, the earliest first.</summary>
+		System.Collections.Generic.List<long> GetDocResponces(long cardCode);
+
 		/// <summary>The table of the response document (DPI20401) with the registration number.</summary>
 		AccOpenCloseRstDS.DPI20401_TABDataTable GetRespTable(long regNum);
 	}

@@ -149,6 +149,28 @@ namespace EvreTix
         }
 
         /// <summary>
+        /// The document sent by the e-mail scheme, to the state body, as the editor's own send to the state body does it
+        /// (the registers that change a document's state through an editor they do not show ask it: the accounts' view).
+        /// </summary>
+        public void SetDocSent()
+        {
+            SendDPAAction();
+        }
+
+        /// <summary>The signed document sent to the corporation's head office (the scheme without e-mail).</summary>
+        public void SetDocSentCorp()
+        {
+            SendToCorpKvtAction();
+        }
+
+        /// <summary>The document sent with its receipt to the subdivision (DocManager.SendDocumentWithKvtToPdr, messages shown).</summary>
+        public void SetDocSentPdr()
+        {
+            DocManager.SendDocumentWithKvtToPdr(FDocData.FCardCode, true, _SubSystem);
+            FDocData.FDocSendStt = (DocSendStt)RepManagerObject.GetDocSendStt(FDocData.FCardCode);
+        }
+
+        /// <summary>
         /// The tax invoice sent to the state body again, as UCDocEdit's "send again" button does it (the user asked
         /// first): PDRstUtils.SendAgain over the document's info, the view refreshed after.
         /// </summary>

@@ -260,7 +260,11 @@ namespace EvreTix
             }
             File.WriteAllText(path + number.ToString() + ".json", jsonStr);
         }
-        private void SendKvtU(List<long> cardCodes)
+        /// <summary>
+        /// The bank's receipts (DPI21502, "accounts taken on record") to the incoming notices of these cards, signed and
+        /// sent by mail; the accounts' opening and closing view (BrineLorDoc.AccOpenClose) sends them through AccOCUtils.
+        /// </summary>
+        public static void SendKvtU(List<long> cardCodes)
         {
             // The crypto transaction opened here is always closed in the finally block, including
             // on cancel exceptions.
@@ -369,7 +373,7 @@ namespace EvreTix
             }
         }
 
-        private void SendDPI21502Kvt(long cardCode, DateTime crtDate, string outFileName, string inFileName, OrgDS.ORGRow orgRow, CertSKeyInfo[] orgKeyInfos, CertSk certSkEncipher, MailAddrBookDS.ADDRBOOKRow addrRow, MailAddrBookDS.MAILSERVERSRow mailSettings)
+        private static void SendDPI21502Kvt(long cardCode, DateTime crtDate, string outFileName, string inFileName, OrgDS.ORGRow orgRow, CertSKeyInfo[] orgKeyInfos, CertSk certSkEncipher, MailAddrBookDS.ADDRBOOKRow addrRow, MailAddrBookDS.MAILSERVERSRow mailSettings)
         {
             var reps = MELVILIAEnvironment.GetObject<ZvitInterface.IReps>();
             var headKeys = new List<string> { "C_DPI_NAME", "TIN_DPI", "DPI_REG" };

@@ -1178,7 +1178,7 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		public ZvitInterface.ZDocumentImplData CreateNonCardDocument(ZvitInterface.DocCrtParam crtParam)
+		public ZvitInterface.ZDocumentImplData CreateNonCardDocument(ZvitInterface.DocCrtParam crtParam, bool p2 = default)
 		{
 			throw new NotImplementedException();
 		}
