@@ -10,6 +10,8 @@ namespace EvreTix
     public enum DocOpenMode
     {
         Edit,
+        // the bank income register opens its documents for a change of state by this name
+        DocumentReadWrite = Edit,
         DocOperController,
         View,
         None,
@@ -31,7 +33,8 @@ namespace EvreTix
 
     /// <summary>
     /// None is -1, so No is 0, Yes 1 and Ddefault 2; an unset field reads as No, not None. Add (3): the view's own popup
-    /// tools are added to the default ones.
+    /// tools are added to the default ones. EnabledWithAncestors (4): the view's popup is shown with the tools of the
+    /// windows that hold it (the registers' grids and trees).
     /// </summary>
     public enum PopupEnabledResult
     {
@@ -39,6 +42,7 @@ namespace EvreTix
         No,
         Yes,
         Ddefault,
-        Add
+        Add,
+        EnabledWithAncestors
     }
 }

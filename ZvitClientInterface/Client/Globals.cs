@@ -154,6 +154,13 @@ namespace ZvitClientInterface.Client
             return ObjHelper.GetUser.CheckUserAdministrator(UserID);
         }
 
+        /// <summary>A user for whom no form is read-only (the bank income register asks before its rights on a form):
+        /// the administrator.</summary>
+        public static bool PrivilegedUser
+        {
+            get { return IsAdministrator(); }
+        }
+
         /// <summary>
         /// True when the modern look of the main window is on.
         /// </summary>

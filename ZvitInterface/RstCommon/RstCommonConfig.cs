@@ -25,6 +25,10 @@ namespace ZvitInterface.RstCommon
 			switch (rstType)
 			{
 				case GalsaRixTypes.BankInc:
+					// the bank documents' key, which their extraction rows (EXTRACTION.IDPARENT) name
+					cfg.Fields.Add(new FieldDescription() { Name = "CODE", FieldType = typeof(long), Visual = false });
+					cfg.IsDataSet = true;
+					break;
 				case GalsaRixTypes.ExciseEquipRst:
 				case GalsaRixTypes.ExciseLicence:
 				case GalsaRixTypes.ELS_FENOTICE:
@@ -42,7 +46,8 @@ namespace ZvitInterface.RstCommon
 
 		/// <summary>
 		/// An empty source of the register's rows: a table with a column for each field that is not only a summary's
-		/// (GALSARIX), in a data set as its "query" table when the register binds a data set.
+		/// (GALSARIX), in a data set as its "query" table when the register binds a data set; the bank register's data set
+		/// also holds its documents' extraction rows (EXTRACTION, by IDPARENT), as the server gives them.
 		/// </summary>
 		public object CreateEmptyDataSource()
 		{
@@ -56,6 +61,8 @@ namespace ZvitInterface.RstCommon
 				return table;
 			DataSet ds = new DataSet();
 			ds.Tables.Add(table);
+			if (RstType == GalsaRixTypes.BankInc)
+				ds.Tables.Add("EXTRACTION").Columns.Add("IDPARENT", typeof(long));
 			return ds;
 		}
 	}

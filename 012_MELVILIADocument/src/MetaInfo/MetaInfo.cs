@@ -207,6 +207,12 @@ namespace MELVILIA.Document.MetaInfo
     ComponentArray = 18,
     Fogel = 19,
     FChar = 20,
-    RChar = 21
+    RChar = 21,
+    // the names the bank income register reads a document field's value by: a reference field gives its value's
+    // type in DicType; a table's date column has a kind of its own beside the field's date and date-time
+    Link = typeVBDictionary,
+    Float = typeFloat,
+    DateTi = typeDateTime,
+    TableDate = 22
   }
 }

@@ -67,7 +67,10 @@ namespace EvreTix.Doc
         XmlPckZvb,
         XmlPckZvbZdi,
         ZDI,
-        WayBill
+        WayBill,
+        // the names the bank income and RRO registers' tool importXMLPCKZVBZDI gives the same import
+        XMLPCKZVBZDI = XmlPckZvbZdi,
+        ZvitPack = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

@@ -12,6 +12,9 @@ namespace EvreTix.galsarix
     /// </summary>
     public enum EAccessTypeMess
     {
-        Delete = 0, Send = 1, Sign = 2, Export = 3, Print = 4, Save = 5
+        Delete = 0, Send = 1, Sign = 2, Export = 3, Print = 4, Save = 5,
+        // the bank income register's names: the send, the encryption (signed and crypted, the signing's message) and
+        // a change of the document's properties
+        DocumentSend = Send, DocumentEncript = Sign, DocumentProp = 6
     }
 }

@@ -532,7 +532,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             }
             else
             {
-                e.Row.ExpansionIndicator = ShowExpansionIndicator.Never;
+                e.Row.ExpansionIndicator = Infragistics.Win.UltraWinGrid.ShowExpansionIndicator.Never;
             }
             // подсветка записей не из карточки - созданных в несвязанных отчетных таблицах
             if (row.IsNull("CODE"))

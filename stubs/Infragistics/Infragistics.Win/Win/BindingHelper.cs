@@ -12,6 +12,11 @@ namespace Infragistics.Win
         /// <summary>The list a data source and member stand for (a table of a data set, a child list, or the source itself).</summary>
         public static IList GetList(object dataSource, string dataMember)
         {
+            // A binding source without a member over a data set shows, as the data set itself, its first table.
+            System.Windows.Forms.BindingSource binding = dataSource as System.Windows.Forms.BindingSource;
+            if (binding != null && string.IsNullOrEmpty(dataMember) && string.IsNullOrEmpty(binding.DataMember)
+                && binding.DataSource is IListSource && ((IListSource)binding.DataSource).ContainsListCollection)
+                return GetList(binding.DataSource, null);
             object current = dataSource;
             IListSource source = current as IListSource;
             if (source != null)

@@ -20,6 +20,9 @@ namespace Infragistics.Win.UltraWinGrid
         private string dataMember = string.Empty;
         private RowsCollection rows;
         private IBindingList boundList;
+        // the binding source the grid is bound to: a member or source set later that gives another list (a data set
+        // without a member shows its first table) binds the grid again
+        private BindingSource boundSource;
         private List<UltraGridRow> visibleRows = new List<UltraGridRow>();
         private string columnSignature;
         private bool dirty, posted, syncing;
@@ -90,6 +93,12 @@ namespace Infragistics.Win.UltraWinGrid
             this.dataMember = dataMember ?? string.Empty;
             if (boundList != null) boundList.ListChanged -= OnListChanged;
             boundList = null;
+            if (boundSource != null)
+            {
+                boundSource.DataMemberChanged -= OnBoundSourceChanged;
+                boundSource.DataSourceChanged -= OnBoundSourceChanged;
+                boundSource = null;
+            }
             Selected.Rows.Set(new UltraGridRow[0]);
             Selected.Cells.Set(new UltraGridCell[0]);
             activeRow = null;
@@ -100,6 +109,12 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
             IList list = BindingHelper.GetList(dataSource, this.dataMember);
+            if (dataSource is BindingSource)
+            {
+                boundSource = (BindingSource)dataSource;
+                boundSource.DataMemberChanged += OnBoundSourceChanged;
+                boundSource.DataSourceChanged += OnBoundSourceChanged;
+            }
             PropertyDescriptorCollection properties = BindingHelper.GetItemProperties(list);
             string listName = list is ITypedList ? ((ITypedList)list).GetListName(null) : this.dataMember;
             UltraGridBand band = EnsureBand(listName);
@@ -178,6 +193,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // the binding source, reset over a data set without a member, shows its first table
+            if (boundSource != null && boundList == boundSource && BoundListStale())
+            {
+                DataBind();
+                return;
+            }
             if (e.ListChangedType == ListChangedType.ItemChanged && rows != null && e.NewIndex >= 0 && e.NewIndex < boundList.Count)
             {
                 UltraGridRow row = rows.GetRowWithListIndex(e.NewIndex);
@@ -191,6 +212,22 @@ namespace Infragistics.Win.UltraWinGrid
                 InitializeLayoutOnce(Rows.Band);
             }
             LoadRows(boundList);
+        }
+
+        private void OnBoundSourceChanged(object sender, EventArgs e)
+        {
+            if (BoundListStale())
+                DataBind();
+        }
+
+        /// <summary>The binding source now gives another list than the bound one (a view of another table).</summary>
+        private bool BoundListStale()
+        {
+            IList now = BindingHelper.GetList(dataSource, dataMember);
+            if (now == boundList)
+                return false;
+            DataView view = now as DataView, bound = boundList as DataView;
+            return view == null || bound == null || view.Table != bound.Table;
         }
 
         /// <summary>Binds again to the same source, reloading bands and rows.</summary>
