@@ -70,9 +70,10 @@ namespace EvreTix.Doc
         WayBill,
         XML = Xml,
         // the names of the accounts' opening and closing view (BrineLorDoc.AccOpenClose): the bank's NBU-to-tax-office
-        // files and the XML, PCK, ZVB and ZDI files
+        // files and the XML, PCK, ZVB and ZDI files (also the bank income and RRO registers' tool importXMLPCKZVBZDI)
         FileNBU2GNAU = NBU2GNAU,
-        XMLPCKZVBZDI = XmlPckZvbZdi
+        XMLPCKZVBZDI = XmlPckZvbZdi,
+        ZvitPack = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

@@ -18,6 +18,9 @@ namespace EvreTix.galsarix
     {
         Delete = 0, Send = 1, Sign = 2, Export = 3, Print = 4, Save = 5,
         // the names of ZvitCorpGUI's incoming register (UCIncRst): its delete, send to the tax office and print
-        Clear = Delete, amSendGov = Send, amPrint = Print
+        Clear = Delete, amSendGov = Send, amPrint = Print,
+        // the bank income register's names: the send, the encryption (signed and crypted, the signing's message) and
+        // a change of the document's properties
+        DocumentSend = Send, DocumentEncript = Sign, DocumentProp = 6
     }
 }
