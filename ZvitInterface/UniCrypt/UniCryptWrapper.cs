@@ -116,6 +116,12 @@ namespace ZvitInterface.UniCrypt
 			return ErrLibraryNotLoaded;
 		}
 
+		/// <summary>Signs with the key (or the token's) as the 12-argument form with p10 and p11 false (the PRRO register's requests).</summary>
+		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, PrgInteropMode interopMode)
+		{
+			return MakeSign(data, out signedData, sKeyBuffer, token, cert, sKeyPwd, useOcspTsp, userID, p9, false, false, interopMode);
+		}
+
 		public static int MakeSign(byte[] data, out byte[] signedData, byte[] sKeyBuffer, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode)
 		{
 			return MakeSign(data, out signedData, sKeyBuffer, null, cert, sKeyPwd, useOcspTsp, userID, p9, p10, p11, interopMode);

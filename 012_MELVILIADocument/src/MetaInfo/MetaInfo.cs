@@ -126,6 +126,8 @@ namespace MELVILIA.Document.MetaInfo
     tpInt = typeLong,
     // the name the ERPN comparison's export gives a whole-number column
     Integer = typeLong,
+    // the name the PRRO register's receipt import gives a money field (a number)
+    Sum = typeFloat,
     tpNumeric = typeFloat,
     tpChar = typeText,
     tpDate = typeDate,

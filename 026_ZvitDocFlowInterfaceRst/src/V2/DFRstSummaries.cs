@@ -28,6 +28,10 @@ namespace ZvitDocFlowInterface.Rst.V2
        //Итого за сумму частичной оплаты по документу:
         public double DocSumPartPay;
         /// <summary>
+        /// сума акцизного податку чеків (the PRRO register's CHECKEXCISE_SUM)
+        /// </summary>
+        public double DocSumExcise;
+        /// <summary>
         /// сума питного спирту
         /// </summary>
         public double AmountL;
@@ -65,7 +69,7 @@ namespace ZvitDocFlowInterface.Rst.V2
         /// </summary>
         public void Clear()
         {
-            DocSum = DocSumPdv = DocSumWithoutPdv = DocSumPartPay = Count = 0;
+            DocSum = DocSumPdv = DocSumWithoutPdv = DocSumPartPay = DocSumExcise = Count = 0;
             ExciseTax = AhydrSpiritusAmount = AmountAll = UncondAmount = FactDelivered = 0;
         }
     }

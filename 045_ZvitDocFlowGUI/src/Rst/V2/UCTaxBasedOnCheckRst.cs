@@ -30,6 +30,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Newtonsoft.Json;
+using CertSKeyInfo = EvreTix.Doc.DocSigner.CertSKeyInfo;
+// the certificate rows' SIGNLEVEL is a DocSignState (the stamp's keys are left out of the PRRO requests)
+using SignType = ZvitInterface.DocSignState;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -81,6 +81,32 @@ namespace EvreTix.Doc.DocProps
             InterfaceInstance.LockUpdateJournal(doLock);
         }
 
+        public new event EventHandler<EventArgs> RstDataUpdated
+        {
+            add { InterfaceInstance.RstDataUpdated += value; }
+            remove { InterfaceInstance.RstDataUpdated -= value; }
+        }
+
+        public void SetActionContent(string caption, string actions)
+        {
+            InterfaceInstance.SetActionContent(caption, actions);
+        }
+
+        public UltraTab CreateCustomTab(string key, string caption)
+        {
+            return InterfaceInstance.CreateCustomTab(key, caption);
+        }
+
+        public UltraTab FindCustomTab(string tabKey)
+        {
+            return InterfaceInstance.FindCustomTab(tabKey);
+        }
+
+        public void ShowCustomTab(string tabKey)
+        {
+            InterfaceInstance.ShowCustomTab(tabKey);
+        }
+
         #endregion
 
         #region Overrides
