@@ -21,27 +21,27 @@ namespace ZvitDocFlowGUI.V2.HelperForms
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			StartPosition = FormStartPosition.CenterParent;
 			MinimizeBox = MaximizeBox = false;
-			ClientSize = new System.Drawing.Size(320, 150);
+			ClientSize = new System.Drawing.Size(350, 150);
 
-			Controls.Add(new Label { Text = "Період з", Left = 10, Top = 14, Width = 110 });
+			Controls.Add(new Label { Text = "Період з", Left = 10, Top = 14, Width = 150 });
 			dtFrom.Format = dtTo.Format = DateTimePickerFormat.Short;
-			dtFrom.SetBounds(130, 10, 170, 20);
+			dtFrom.SetBounds(165, 10, 170, 20);
 			dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
 			Controls.Add(dtFrom);
-			Controls.Add(new Label { Text = "по", Left = 10, Top = 44, Width = 110 });
-			dtTo.SetBounds(130, 40, 170, 20);
+			Controls.Add(new Label { Text = "по", Left = 10, Top = 44, Width = 150 });
+			dtTo.SetBounds(165, 40, 170, 20);
 			dtTo.Value = DateTime.Today;
 			Controls.Add(dtTo);
-			Controls.Add(new Label { Text = "Фіскальний номер чеку", Left = 10, Top = 74, Width = 120 });
-			tbNum.SetBounds(130, 70, 170, 20);
+			Controls.Add(new Label { Text = "Фіскальний номер чеку", Left = 10, Top = 74, Width = 150 });
+			tbNum.SetBounds(165, 70, 170, 20);
 			Controls.Add(tbNum);
 
 			btnOk.Text = "OK";
-			btnOk.SetBounds(130, 110, 80, 25);
+			btnOk.SetBounds(165, 110, 80, 25);
 			btnOk.Click += btnOk_Click;
 			btnCancel.Text = "Скасувати";
 			btnCancel.DialogResult = DialogResult.Cancel;
-			btnCancel.SetBounds(220, 110, 80, 25);
+			btnCancel.SetBounds(255, 110, 80, 25);
 			Controls.Add(btnOk);
 			Controls.Add(btnCancel);
 			AcceptButton = btnOk;
