@@ -2570,11 +2570,16 @@ namespace ZvitDocFlowGUI.Rst.V2
             // The request JSON is signed with the chosen company key. The signed container, not
             // the plain JSON, is what gets sent.
             byte[] binSignature;
-            UniCryptWrapper.MakeSign(Encoding.UTF8.GetBytes(json), out binSignature,
+            int signResult = UniCryptWrapper.MakeSign(Encoding.UTF8.GetBytes(json), out binSignature,
                 orgKeyInfo.CertSk.Sk, orgKeyInfo.CertSk.Token, orgKeyInfo.CertSk.Cert, orgKeyInfo.CertSk.Pwd, true, ZvitClientInterface.Client.Globals.UserID, true, interopMode: ZvitClientInterface.Client.Globals.InteropMode);
+            // A failed signing is told as the transport's failures are, and null tells callers to stop.
+            if (signResult != 0 || binSignature == null || binSignature.Length < 13)
+            {
+                MsgBox.Show(UniCryptWrapper.GetCryptErrorString(signResult), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return null;
+            }
 
-            // The first 13 bytes of the signing output are dropped before sending. The rest must
-            // be at least 13 bytes long, or the array size goes negative.
+            // The first 13 bytes of the signing output are dropped before sending.
             byte[] signature = new byte[binSignature.Length - 13];
 			Array.Copy(binSignature, 13, signature, 0, binSignature.Length - 13);
 			string message = string.Empty;
