@@ -270,7 +270,12 @@ CREATE TABLE ORG (
   KATOTTGNAME varchar,
   OZNKODIF smallint,
   OZNKOAT smallint,
-  USEUSERIMAGES smallint
+  USEUSERIMAGES smallint,
+  -- The dates of the tax and state registrations and of the activity's start (OrgDS.ORG).
+  REGTAXDATE timestamp,
+  GETTAXDATE timestamp,
+  GOVREGDATE timestamp,
+  DATEBEG timestamp
 );
 CREATE SEQUENCE GEN_ORG_ID;
 
@@ -448,7 +453,6 @@ CREATE TABLE CARDDOCUREAD (
 );
 
 -- A file's detached signatures (.p7s), as the files for signing (SignFile.AddP7S) keep them, any number a file.
--- Only in this schema, as the other tables of the files for signing: the Firebird schema holds none of them yet.
 CREATE TABLE SIGNFILE_P7S (
   CODE serial PRIMARY KEY,
   SIGNFILE_D_ID integer NOT NULL REFERENCES SIGNFILE_D (SIGNFILE_D_ID) ON DELETE CASCADE,
@@ -803,6 +807,8 @@ ALTER TABLE CARD ADD COLUMN IF NOT EXISTS EXPDATE timestamp;
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS SIGNERNAME varchar;
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS KVTSTT integer;
 ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTATION varchar;
+-- The open document's note (IRepData.SaveCardNotesData).
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS NOTES varchar;
 
 CREATE TABLE RDCARD (
   CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE,

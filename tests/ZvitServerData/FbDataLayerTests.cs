@@ -289,5 +289,33 @@ namespace Tests.ZvitServerData
                 Assert.False(persons.ExistsPersonsByOrg(Org));
             }
         }
+
+        [Fact]
+        public void OrganisationIsFoundByItsEdrpouWithItsAddressesFoundersAndLicences()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                foreach (var table in new[] { "ORGADR WHERE CODE IN (900000003, 900000004)", "ORGFND WHERE ORG = @org", "HBLICCON WHERE CODE = 900000003",
+                    "HBLICENSE WHERE IDORG = @org", "HBCURRENCY WHERE CODE = 900000003", "ORG WHERE CODE = @org" })
+                    db.Execute(con, "DELETE FROM " + table, "org", Org);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@org, '90000003', 'Тест', 'Т')", "org", Org);
+                db.Execute(con, "INSERT INTO ORGADR (CODE, ORG, ZIP) VALUES (900000003, @org, '01001')", "org", Org);
+                db.Execute(con, "INSERT INTO HBCURRENCY (CODE, NUM, NAME) VALUES (900000003, 980, 'Гривня')");
+                db.Execute(con, "INSERT INTO ORGFND (CODE, ORG, NAME, CURR) VALUES (900000003, @org, 'Засновник', 980)", "org", Org);
+                db.Execute(con, "INSERT INTO ORGADR (CODE, ORGFND, ZIP) VALUES (900000004, 900000003, '02002')");
+                db.Execute(con, "INSERT INTO HBLICENSE (CODE, IDORG, NUM) VALUES (900000003, @org, 'Л-1')", "org", Org);
+                db.Execute(con, "INSERT INTO HBLICCON (CODE, IDLICENSE, IDKVED) VALUES (900000003, 900000003, 7)");
+            }
+
+            var orgs = Create<IOrgData>("OrgDataMgr");
+            Assert.Empty(orgs.GetOrgByED("90000003", "1").ORG.Rows);
+            var org = orgs.GetOrgByED("90000003", null);
+            Assert.Equal(Org, org.ORG[0].CODE);
+            Assert.Equal("01001", org.ORGADR.Rows[0]["ZIP"]);
+            Assert.Equal("02002", org.ORGADRFND.Rows[0]["ZIP"]);
+            Assert.Equal("Гривня", org.ORGFND.Rows[0]["CURRNAME"]);
+            Assert.Equal(7L, Convert.ToInt64(org.HBLICCON.Rows[0]["IDKVED"]));
+        }
     }
 }
