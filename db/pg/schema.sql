@@ -749,7 +749,9 @@ CREATE TABLE RDUSERTMPL (
   MODUSER bigint,
   MODDATE timestamp,
   ARCH_VER integer DEFAULT 0,
-  GB_ACCESS smallint
+  GB_ACCESS smallint,
+  -- A template published to others (IRTFsDataMgr.GetTemplateParams looks for one not published).
+  PUBLISHED smallint
 );
 
 -- The groups that the template choice shows as a tree: the common ones (no IDORG) and a firm's own.
