@@ -17,7 +17,7 @@ namespace Tests.ZvitServerData
     public class PgCorpGalsaRixTests
     {
         private const long Org = 900000043;
-        private const int Form = 900000043;
+        private const int Form = 900000143;
 
         public PgCorpGalsaRixTests()
         {
