@@ -470,6 +470,74 @@ CREATE TABLE SIGNFILE_P7S (
   SIGNDATA bytea
 );
 
+-- The signing rules of an organisation's primary documents (IRTFSignSettings, ZvitServerData.ISignsMatrixData): a rule
+-- (HBSIGNSMATRIX: ROUTE 0 all, 1 incoming, 2 outgoing documents), its steps in order (HBORGSIGNSMATRIX, SIGNERCODE the
+-- DocSignState) with their signers (HBSIGNSDRFOMATRIX), its conditions by partner, tag, document kind, template's char
+-- code and sum (HBMATRIXPARTNER, HBMATRIXTAG, HBMATRIXDOCTYPE, HBMATRIXCHARCODE, HBMATRIXSUM) and its responsible
+-- persons (HBMATRIXPERSON). Keys from GEN_HBSIGNSMATRIX_ID.
+CREATE SEQUENCE GEN_HBSIGNSMATRIX_ID;
+CREATE TABLE HBSIGNSMATRIX (
+  CODE bigint PRIMARY KEY,
+  ORG bigint,
+  NAME varchar(100),
+  PRIORITY integer,
+  ROUTE integer,
+  USEAUTO integer,
+  AUTOSIGN integer,
+  AUTOVISA integer
+);
+CREATE TABLE HBORGSIGNSMATRIX (
+  CODE bigint PRIMARY KEY,
+  MATRIXCODE bigint,
+  SIGNERCODE integer,
+  NAME varchar(250)
+);
+CREATE TABLE HBSIGNSDRFOMATRIX (
+  CODE bigint PRIMARY KEY,
+  ORGSIGNSMATRIXCODE bigint,
+  SIGNERDRFO varchar(20),
+  SIGNERNAME varchar(250),
+  EMAIL varchar(250),
+  SENDEMAIL smallint
+);
+CREATE TABLE HBMATRIXPARTNER (
+  CODE bigint PRIMARY KEY,
+  MATRIXCODE bigint,
+  EDRPOU varchar(20),
+  NAME varchar(250)
+);
+CREATE TABLE HBMATRIXTAG (
+  CODE bigint PRIMARY KEY,
+  MATRIXCODE bigint,
+  ID integer,
+  TAG varchar(250),
+  NAME varchar(250)
+);
+CREATE TABLE HBMATRIXDOCTYPE (
+  CODE bigint PRIMARY KEY,
+  MATRIXCODE bigint,
+  DOCTYPE integer,
+  NUM varchar(50),
+  NAME varchar(250)
+);
+CREATE TABLE HBMATRIXCHARCODE (
+  CODE bigint PRIMARY KEY,
+  MATRIXCODE bigint,
+  CHARCODE varchar(50)
+);
+CREATE TABLE HBMATRIXSUM (
+  CODE bigint PRIMARY KEY,
+  MATRIXCODE bigint,
+  MINSUM numeric(18,2),
+  MAXSUM numeric(18,2)
+);
+CREATE TABLE HBMATRIXPERSON (
+  CODE bigint PRIMARY KEY,
+  MATRIXCODE bigint,
+  DRFO varchar(20),
+  NAME varchar(250)
+);
+
 -- Documents: the forms (FORM), an organisation's documents of a form and period (CARD, EXDOCID the id of a
 -- document exchanged with another system), the numbers of a form's documents (REPCODE).
 CREATE TABLE FORM (
