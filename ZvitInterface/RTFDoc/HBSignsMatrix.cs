@@ -19,7 +19,7 @@ namespace ZvitInterface.RTFDoc
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixDocType> DocTypes = new System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixDocType>();
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixCharCode> CharCodes = new System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixCharCode>();
 		public ZvitInterface.RTFDoc.RTFDocRoute? Route;
-		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBOrgSignsMatrix> Signs;
+		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBOrgSignsMatrix> Signs = new System.Collections.Generic.List<ZvitInterface.RTFDoc.HBOrgSignsMatrix>();
 		public System.Collections.Generic.List<ZvitInterface.RTFDoc.HBMatrixPerson> Responsibles;
 		public int? UseAuto;
 	}

@@ -104,8 +104,9 @@ namespace ZvitPublishedObjects.Server
 				|| r == RTFDocRoute.dsrIn && route == RTFDocRoute.Incoming || r == RTFDocRoute.dsrOut && route == RTFDocRoute.Outgoing;
 		}
 
-		// Not written yet: IRTFSignSettings' callers ask the signing sets by subsystem from ISignSettings, and no file
-		// tells how the old signing settings are converted into rules.
+		// Not written yet: the firm's signing sets by subsystem (GetSignInfoList, which DocSigner, RtfRpl, the mail
+		// filters, SignerChecker and others ask) are the signing settings of ISignSettings, which no table holds yet,
+		// and no file tells how those settings are converted into rules.
 		public SignInfo[] GetSignInfoList(long firmCode, ZFormPartSubSys excise) { throw new NotImplementedException(); }
 		public void LogConvertOldSignSettings(object currentFirm) { throw new NotImplementedException(); }
 	}

@@ -690,6 +690,9 @@ namespace ZvitDocFlowGUI.SignSettings
 			this.CurrentSignsMatrixRow.AutoVisa = this.cbAutoVisa.Checked ? 1 : 0;
 			if (!this.ValidateCurrent())
 				return false;
+			// A rule just added has a fresh _Matrix (AddNew): its code and organisation come from the list row too.
+			this._Matrix.Code = this.CurrentSignsMatrixRow.Code;
+			this._Matrix.Org = this.CurrentSignsMatrixRow.Org;
 			this._Matrix.Priority = this.CurrentSignsMatrixRow.Priority;
 			this._Matrix.Name = this.CurrentSignsMatrixRow.Name;
 			this._Matrix.Route = this.CurrentSignsMatrixRow.Route;
