@@ -35,7 +35,7 @@ namespace Tests.ZvitServerData
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
-                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", Form);
                 db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME, SIGNCMPL) VALUES (@form, 'J0143', 'Звіт', @sub)", "form", Form, "sub", (int)ZFormPartSubSys.ZForm);
