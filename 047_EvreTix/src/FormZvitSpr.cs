@@ -417,7 +417,7 @@ namespace EvreTix {
     /// <summary>
     /// Отримання кодів записів з довідника, показуючи попередній вибір
     /// </summary>
-    public static List<Dictionary<string, object>> GetRecords(DataTable dt, List<string> num, string lblDictName) {
+    public static List<Dictionary<string, object>> GetRecords(DataTable dt, List<string> num, string lblDictName = null) {
         FormZvitSpr form = new FormZvitSpr(num);
         form.dt = dt;
         form.lblDictName = lblDictName;

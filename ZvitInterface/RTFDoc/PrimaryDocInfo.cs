@@ -11,6 +11,8 @@ namespace ZvitInterface.RTFDoc
 		public string ContactEmail;
 		public string Dept;
 		public System.DateTime? DocDate;
+		/// <summary>The document's date as the event log writes it (dd.MM.yyyy); empty without a date.</summary>
+		public string DocDateS { get { return DocDate.HasValue ? DocDate.Value.ToString("dd.MM.yyyy") : string.Empty; } }
 		public string DocId;
 		public string DocName;
 		public string DocNum;

@@ -112,6 +112,15 @@ namespace ZvitInterface.RTFDoc
 			}
 		}
 
+		/// <summary>
+		/// FillTable for the SEV OVV register: its rows take the captions of the SevOvv register's states. The register's
+		/// conditions choose its rows on the server; the captions are the same whichever rows they chose.
+		/// </summary>
+		public static void FillTableSevOvvRst(Dictionary<long, RDStatusGroup> statusNav, System.Data.DataTable table, ConditionsCollection conditions)
+		{
+			FillTable(statusNav, table, GalsaRixTypes.SevOvv);
+		}
+
 		public Item GetEntry(DocSendStt sendStt)
 		{
 			Item item;

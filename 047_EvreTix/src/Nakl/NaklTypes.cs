@@ -10,7 +10,13 @@ namespace EvreTix.Nakl
         OnlySelected,
         All,
         OnlyRiskAnsw,
-        OnlySuspKvt
+        OnlySuspKvt,
+        // The document flow register names the same choices by what it sends: the selected invoices,
+        // all the register's invoices, the registration decisions, the receipts of registered invoices.
+        ReversNakl = OnlySelected,
+        ReversNaklGrp = All,
+        RiskAnsw = OnlyRiskAnsw,
+        RegSuspKvt = OnlySuspKvt
     }
 
     public delegate void DocNaklPortionEventHandler();

@@ -72,12 +72,12 @@ namespace EvreTix.RTFDoc
         /// <summary>
         /// A supplementary invoice (Appendix 2) on the chosen tax invoice of the register, as UCPDRst2's own handler
         /// makes it: of an invoice of NAKL_TYPE 1, for the period picked, its fields carried over; opened in the
-        /// form editor.
+        /// form editor. Its card code, 0 when none was made.
         /// </summary>
-        public static void adddodonnakl_Execute(DocInfoList docInfoList)
+        public static long adddodonnakl_Execute(DocInfoList docInfoList)
         {
             if (docInfoList == null || docInfoList.Count == 0 || docInfoList[0] == null || docInfoList[0].CardCode <= 0)
-                return;
+                return 0;
             ZDocumentImplData docData = ObjHelper.GetReps.OpenDocument(docInfoList[0].CardCode, false);
             ZDocumentImplData newDataDoc = null;
             try
@@ -85,10 +85,10 @@ namespace EvreTix.RTFDoc
                 MELVILIA.Document.VisualDocument oldDocument = docData.GetDocumentInstance();
                 object naklType = oldDocument.GetValue("NAKL_TYPE");
                 if (naklType == null || naklType == DBNull.Value || Convert.ToInt32(naklType) != 1)
-                    return;
+                    return 0;
                 DateTime periodDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 if (!EvreTix.Nakl.FormSelecPeriodForDod2.CallFormSelecPeriodForDod2(ref periodDate))
-                    return;
+                    return 0;
                 DocCrtParam param = new DocCrtParam
                 {
                     FormCode = EvreTix.RTFDoc.RTFView.RTFDocMain.GetNewFormCodeForNakl((DateTime)docData.FCardData.PERDATE, true),
@@ -99,10 +99,10 @@ namespace EvreTix.RTFDoc
                     CrtUserId = Client.Globals.UserID,
                 };
                 if (param.FormCode <= 0)
-                    return;
+                    return 0;
                 long newCode = ObjHelper.GetReps.CreateDocument(param);
                 if (newCode <= 0)
-                    return;
+                    return 0;
                 newDataDoc = ObjHelper.GetReps.OpenDocument(newCode, false);
                 MELVILIA.Document.VisualDocument newDocument = newDataDoc.GetDocumentInstance();
                 newDocument.SetValue("NAKL_TYPE", 1);
@@ -139,8 +139,10 @@ namespace EvreTix.RTFDoc
             {
                 docData?.Dispose();
             }
-            if (newDataDoc != null)
-                DocManager.OpenDocView(newDataDoc, new EvreTix.Nakl.OutNaklEditParams(), SubSystems.eZNakl | SubSystems.eAllowChangeSubsystem, false, null, true);
+            if (newDataDoc == null)
+                return 0;
+            DocManager.OpenDocView(newDataDoc, new EvreTix.Nakl.OutNaklEditParams(), SubSystems.eZNakl | SubSystems.eAllowChangeSubsystem, false, null, true);
+            return newDataDoc.FCardCode;
         }
 
         // The invoice's fields an Appendix 2 takes, under their names there (UCPDRst2's lists).

@@ -66,6 +66,15 @@ namespace EvreTix.RTFDoc
             public int SignNum;
             /// <summary>The partner's department.</summary>
             public string PartnerDept;
+            /// <summary>The document lies in the archive (the register's ISARCHIVE column).</summary>
+            public bool IsArchivedDoc;
+            /// <summary>The group of linked documents it belongs to (GRPID); null when none.</summary>
+            public string GrpId;
+            /// <summary>The EDRPOU of the form's owner (OWNEREDRPOU).</summary>
+            public string OwnerEDRPOU;
+
+            /// <summary>The document is prepared (its status is DocState.Prepared).</summary>
+            public bool IsPrepare { get { return Status != null && !(Status is DBNull) && Convert.ToInt32(Status) == (int)DocState.Prepared; } }
 
             /// <summary>A document known by its send state, exchange and route only.</summary>
             public DocInfo(object sendStt, object sendDpa, object status, DFXchgCode? xchgCode, int route)
@@ -230,7 +239,12 @@ namespace EvreTix.RTFDoc
                 Convert.ToInt32(col("INTRASH") ?? 0) != 0, col("CHARCODE") as string, col("PNAME"), false, false,
                 Convert.ToDouble(col("SUMPDV") ?? 0D), col("DOCDATE") == null ? DateTime.MinValue : Convert.ToDateTime(col("DOCDATE")),
                 null, null, null, xchg == null ? default(DFXchgCode?) : (DFXchgCode)Convert.ToInt32(xchg), 0,
-                Client.Globals.CurrentFirm, col("PEDRPOU") as string, null, null, -1, col("PDEPT"), null, 1);
+                Client.Globals.CurrentFirm, col("PEDRPOU") as string, null, null, -1, col("PDEPT"), null, 1)
+            {
+                IsArchivedDoc = Convert.ToInt32(col("ISARCHIVE") ?? 0) != 0,
+                GrpId = col("GRPID") as string,
+                OwnerEDRPOU = col("OWNEREDRPOU") as string,
+            };
         }
 
         /// <summary>The open document as the register would list it.</summary>

@@ -636,9 +636,9 @@ namespace ZvitDocFlowGUI.Rst.V2
                             // This error dialog is shown only once per control instance, since the
                             // flag is never reset here. Other errors are shown every time the menu
                             // updates. In both cases canSend keeps its previous value.
-                            if (!this.isErrMsgShown)
+                            if (!isErrMsgShown)
                             {
-                                this.isErrMsgShown = true;
+                                isErrMsgShown = true;
                                 MsgBox.Show(ex2.Message);
                                 Logger.LogException(ex2);
                             }

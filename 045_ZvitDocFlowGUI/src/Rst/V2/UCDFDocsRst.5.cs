@@ -1051,17 +1051,17 @@ namespace ZvitDocFlowGUI.Rst.V2
 				return;
 
 			EvreTix.RTFDoc.PDRstUtils.SendPartner(info, AccessSettings,
-				new MethodInvoker(delegate
+				new Action(delegate
 				{
 					// Grid refreshes are held back while sending; the counter is raised at the
 					// start and lowered at the end through these callbacks.
 					_LockRefresh++;
 				}),
-				new MethodInvoker(delegate
+				new Action(delegate
 				{
 					_LockRefresh--;
 				}),
-				new MethodInvoker( () => { ShowDocs(); } ));
+				new Action( () => { ShowDocs(); } ));
 		}
 		
 		#endregion

@@ -29,7 +29,7 @@ using ZvitInterface.RTFDoc;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {
-    public partial class UCDFDocsRst : UCBase.V2.UCRstBase, ITabUserControl, ITabUserControl2, ITabUserControl4, ITabPropsDocEditAdapter, IConditionalFullyUpdatingTab, ITabUserControlSubSystem, ISubSysFilter, ITabUserControlPopupOnly
+    public partial class UCDFDocsRst : UCRstBase, ITabUserControl, ITabUserControl2, ITabUserControl4, ITabPropsDocEditAdapter, IConditionalFullyUpdatingTab, ITabUserControlSubSystem, ISubSysFilter, ITabUserControlPopupOnly
     {
         #region назначение команд тулбара
 

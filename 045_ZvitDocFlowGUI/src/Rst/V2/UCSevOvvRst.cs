@@ -2103,9 +2103,9 @@ namespace ZvitDocFlowGUI.Rst.V2
 							if (tmpList.Count > 0)
 							{
 								PDRstUtils.SendPartner(tmpList, AccessSettings,
-									new MethodInvoker(delegate() { _LockRefresh++; }),
-									new MethodInvoker(delegate() { _LockRefresh--; }),
-									new MethodInvoker(delegate() { RefreshView(); UpdateMenu(); })
+									new Action(delegate() { _LockRefresh++; }),
+									new Action(delegate() { _LockRefresh--; }),
+									new Action(delegate() { RefreshView(); UpdateMenu(); })
 								);
 								e.Perfomed = true;
 							}

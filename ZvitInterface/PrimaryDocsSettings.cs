@@ -1,0 +1,16 @@
+namespace ZvitInterface
+{
+	/// <summary>
+	/// Which field transfer settings of the primary documents a user reads or changes (the mode of
+	/// IRTFTmpl.GetFldTransferSettinsgChildsEx): the sales department's access modes and the settings the register shows.
+	/// </summary>
+	public enum PrimaryDocsSettings
+	{
+		NotChangeSettings = 0,
+		ViewSettings = 1,
+		ChangeSettings = 2,
+		ShowDFPrtSettings,
+		ShowDfSettings,
+		ShowPriBarCodeSettings
+	}
+}
