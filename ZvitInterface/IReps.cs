@@ -380,7 +380,8 @@ namespace ZvitInterface
 		void SetIdParentByCardCode(long code, long? mainLinkedCode);
 		void SetIdParentByIdParent(long cardcode, object p2);
 		void SetIsPacketDoc(long cardCode);
-		void SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin);
+		/// <summary>Writes the note into the cards; gives the cards it could not write (a line each), empty when none.</summary>
+		string SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin);
 		void SetNotationInOpenedDoc(string text, long cardCode, object userLogin);
 		void SetNotationhistoryOnly(string comment, long fCardCode, object userLogin);
 		void SetPdfExpStt(object cardCode, long p2);

@@ -1858,9 +1858,27 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE CARD SET PACKPRNT = 1 WHERE CODE = @code", "code", cardCode);
 		}
 
-		public void SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin)
+		/// <summary>
+		/// The user's note written into each card (as SetNotationInOpenedDoc writes it); the cards it could not be written
+		/// into are given back a line each, with the reason, and the empty string when none.
+		/// </summary>
+		public string SetNotationFromUser(string notation, System.Collections.Generic.List<long> notations, object userLogin)
 		{
-			throw new NotImplementedException();
+			var failed = new System.Text.StringBuilder();
+			if (notations == null)
+				return string.Empty;
+			foreach (long cardCode in notations)
+			{
+				try
+				{
+					Data.SaveCardNotationData(notation, cardCode);
+				}
+				catch (Exception ex)
+				{
+					failed.AppendLine(cardCode + ": " + ex.Message);
+				}
+			}
+			return failed.ToString();
 		}
 
 		public void SetNotationhistoryOnly(string comment, long fCardCode, object userLogin)

@@ -73,7 +73,9 @@ namespace EvreTix.Doc
         // files and the XML, PCK, ZVB and ZDI files (also the bank income and RRO registers' tool importXMLPCKZVBZDI)
         FileNBU2GNAU = NBU2GNAU,
         XMLPCKZVBZDI = XmlPckZvbZdi,
-        ZvitPack = XmlPckZvbZdi
+        ZvitPack = XmlPckZvbZdi,
+        // the document flow register's tool importXMLPCKZVBZDI names the same files as the program's own
+        Zvit = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

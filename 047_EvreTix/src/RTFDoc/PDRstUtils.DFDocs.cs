@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -69,6 +70,142 @@ namespace EvreTix.RTFDoc
             }
             string name = (string.IsNullOrEmpty(docName) ? protocolID.ToString() : docName) + ".pdf";
             File.WriteAllBytes(Path.Combine(outFolder, Path.GetFileName(name)), files[0].Data);
+        }
+
+        /// <summary>
+        /// Recalculates the chosen documents by their forms' scripts, as the document editor's recalc does, and saves them;
+        /// the documents in the recycle bin or the archive and those sent already (read-only) are left as they are. The
+        /// documents that could not be recalculated are named at the end.
+        /// </summary>
+        public static void recalc_doc_Execute(DocInfoList docInfoList)
+        {
+            if (docInfoList == null || docInfoList.Count == 0)
+                return;
+            List<string> failed = new List<string>();
+            foreach (DocInfo info in docInfoList)
+            {
+                if (info.CardCode <= 0 || info.InTrash || info.IsArchivedDoc || info.CanResendPartner || info.CanResendDPA)
+                    continue;
+                try
+                {
+                    ZDocumentImplData docData = ObjHelper.GetReps.OpenDocument(info.CardCode, false);
+                    try
+                    {
+                        MELVILIA.Document.VisualDocument document = docData.GetDocumentInstance();
+                        if (document == null || document.Script == null)
+                            continue;
+                        document.Script.OpenDocument();
+                        document.Script.CalculateDocument();
+                        ObjHelper.GetReps.Save(docData, false);
+                    }
+                    finally
+                    {
+                        docData.Dispose();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failed.Add((string.IsNullOrEmpty(info.DocName) ? info.CardCode.ToString() : info.DocName + " " + info.DocNum) + ": " + ex.Message);
+                }
+            }
+            if (failed.Count > 0)
+                MsgBox.Show("Не вдалося перерахувати:" + Environment.NewLine + string.Join(Environment.NewLine, failed), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// A new version of each chosen tax invoice (SDoc 10100) or its appendix 2 (10101) in the form in force for its
+        /// period: a new document of that form whose fields and tables' rows take the old one's values by name, saved
+        /// beside the old one. The documents already in that form, and those that could not be made, are named at the end.
+        /// </summary>
+        public static void UpgradeNaklDocForm(DocInfoList docInfoList)
+        {
+            if (docInfoList == null || docInfoList.Count == 0)
+                return;
+            List<string> notMade = new List<string>();
+            foreach (DocInfo info in docInfoList)
+            {
+                string docName = string.IsNullOrEmpty(info.DocName) ? info.CardCode.ToString() : info.DocName + " " + info.DocNum;
+                try
+                {
+                    ZDocumentImplData oldData = ObjHelper.GetReps.OpenDocument(info.CardCode, false);
+                    try
+                    {
+                        DateTime perDate = (DateTime)oldData.FCardData.PERDATE;
+                        int formCode = RTFView.RTFDocMain.GetNewFormCodeForNakl(perDate, info.SDocType == 10101);
+                        if (formCode <= 0 || formCode == oldData.FormCode)
+                        {
+                            notMade.Add(docName + ": форма документа остання для його періоду");
+                            continue;
+                        }
+                        long newCode = ObjHelper.GetReps.CreateDocument(new DocCrtParam
+                        {
+                            FormCode = formCode,
+                            PerDate = perDate,
+                            PerType = EPeriodType.Month,
+                            IDOrg = Client.Globals.CurrentFirm,
+                            OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU,
+                            CrtUserId = Client.Globals.UserID,
+                        });
+                        if (newCode <= 0)
+                        {
+                            notMade.Add(docName + ": документ не створено");
+                            continue;
+                        }
+                        ZDocumentImplData newData = ObjHelper.GetReps.OpenDocument(newCode, false);
+                        try
+                        {
+                            CopyByName(oldData.GetDocumentInstance(), newData.GetDocumentInstance());
+                            ObjHelper.GetReps.Save(newData, false);
+                        }
+                        finally
+                        {
+                            newData.Dispose();
+                        }
+                    }
+                    finally
+                    {
+                        oldData.Dispose();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    notMade.Add(docName + ": " + ex.Message);
+                }
+            }
+            if (notMade.Count > 0)
+                MsgBox.Show("Нову версію не створено:" + Environment.NewLine + string.Join(Environment.NewLine, notMade), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        // The fields, and the tables' rows, the new document has under the old one's names take the old one's values.
+        private static void CopyByName(MELVILIA.Document.VisualDocument from, MELVILIA.Document.VisualDocument to)
+        {
+            foreach (var property in from.Properties)
+            {
+                if (property.Type == MELVILIA.Document.MetaInfo.TypeProperty.Table)
+                {
+                    var oldTable = from.GetTable(property.Name);
+                    var newTable = to.GetTable(property.Name);
+                    if (oldTable == null || newTable == null)
+                        continue;
+                    for (int j = 0; j < oldTable.GetRowCount(); ++j)
+                    {
+                        var oldRow = oldTable.GetRow(j);
+                        if (oldRow == null)
+                            continue;
+                        var newRow = newTable.GetRow(j == 0 ? 0 : newTable.NewRow());
+                        foreach (var column in property.PropertyTable)
+                        {
+                            var targetProperty = newTable.GetPropertyByName(column.Name);
+                            if (targetProperty != null)
+                                newRow.SetValue(targetProperty, oldRow.GetValue(column));
+                        }
+                    }
+                    continue;
+                }
+                var copyProperty = to.GetPropertyInfoByName(property.Name);
+                if (copyProperty != null)
+                    to.SetValue(copyProperty, from.GetValue(property));
+            }
         }
     }
 }

@@ -42,7 +42,7 @@ namespace ZvitDocFlowGUI.Rst.V2 {
 					// Rows with partial send status are skipped, so they never enable linking
 					// actions. They still count toward the selection size used for group and
 					// degroup.
-					if (row.SENDSTT == (int)SendStt.Partial) {
+					if (row.SENDSTT == (int)DocSendStt.SendCompletePartial) {
 						continue;
 					}
 					// Column ordinals are looked up once, from the first row that gets this far,

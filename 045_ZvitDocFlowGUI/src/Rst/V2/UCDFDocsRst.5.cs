@@ -658,7 +658,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 				return;
 			
 			// если он сверяется, то не разрешаем отправку
-			if (row.IDORG != ZvitClientInterface.Client.Globals.CurrentFirmResolved && row.SENDSTT == (ushort)GalsaRixSendStatus.NotSent && ZvitClientInterface.Client.Globals.MergedRstRestrictions)
+			if (row.IDORG != ZvitClientInterface.Client.Globals.CurrentFirmResolved && row.SENDSTT == (ushort)DocSendStt.NotSend && ZvitClientInterface.Client.Globals.MergedRstRestrictions)
 				return;
 
 			// отправлять можно, если документ еще не отправлялся

@@ -42,7 +42,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 // Only incoming documents that are still waiting to be sent and are of type RrtRpt
                 // or RrsRpt are dropped from the copy. Every other selected document is copied.
                 if (docsInfo[i].Route == (int)RTFDocRoute.In &&
-                    docsInfo[i].SendStt == (int)SendStatus.SndWait)
+                    docsInfo[i].SendStt == (int)DocSendStt.SendWait)
                 {
                     if (docsInfo[i].SDocType == (int)DocTypes.RrtRpt || docsInfo[i].SDocType == (int)DocTypes.RrsRpt)
                     {
@@ -178,7 +178,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 if (!isInArchive)
                     OpenDocView(iCardCode, isIncoming, false, sDocName, docPart, RcptId);
                 else
-                    OpenDocViewFromArchive(iCardCode, isIncoming, sDocName, docPart, readonlyView: true);
+                    OpenDocViewFromArchive(iCardCode, isIncoming, sDocName, docPart, activateControl: true);
             }
         }
 
@@ -448,7 +448,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                     if (!isInArchive)
                         OpenDocView(iCardCode, isIncoming, false, sDocName, docPart,RcptId);
                     else
-                        OpenDocViewFromArchive(iCardCode, isIncoming, sDocName, docPart, readonlyView: true);
+                        OpenDocViewFromArchive(iCardCode, isIncoming, sDocName, docPart, activateControl: true);
                 }
             }
             else if (e.KeyCode == Keys.A && e.Control)

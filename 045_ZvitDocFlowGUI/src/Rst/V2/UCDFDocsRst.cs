@@ -278,7 +278,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             ((UCPropsTab)_PropsTabViewer).DisableCloseButtonForLinked = _ShowLinkedDocsAlways;
 
             ((UCPropsTab)_PropsTabViewer).EnableAppendixTab = true;
-            ((UCPropsTab)_PropsTabViewer).RstDataUpdated += new EventHandler<EventArgs>(_PropsTabViewer_RstDataUpdated);
+            ((UCPropsTab)_PropsTabViewer).RstDataUpdated += new EventHandler(_PropsTabViewer_RstDataUpdated);
             _RiStatusesNames = MELVILIA.Config.MELVILIAEnvironment.GetObject<IDFDocParams>().GetRIStatusNames();
             panelTop.BackColor = _ModuleBackColor;
             panelFilterConditions.BackColor = _ModuleBackColor;

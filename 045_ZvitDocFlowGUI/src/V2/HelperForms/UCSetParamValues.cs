@@ -366,7 +366,7 @@ public class UCSetParamValues : UCSettingsBase
         return ucAllControls.GetFieldInfoString();
     }
 
-    public Dictionary<string, object> GetConditionValues(string[] fields)
+    public Dictionary<string, object> GetConditionValues(params string[] fields)
     {
         // Conditions are gathered again first so the values match the editors. Requested names
         // with no matching condition are left out of the result.
