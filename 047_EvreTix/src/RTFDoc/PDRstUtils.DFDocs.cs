@@ -207,5 +207,29 @@ namespace EvreTix.RTFDoc
                     to.SetValue(copyProperty, from.GetValue(property));
             }
         }
+
+        /// <summary>The template of the partner's notification letter (the registers check it with CheckIsTemplateReadOnly).</summary>
+        private const string NotificationLetterTmpl = "CltMail";
+
+        /// <summary>
+        /// A new notification letter to a partner: a primary document of the letter's template made for the current firm,
+        /// opened in its view; its card code, 0 when none was made.
+        /// </summary>
+        public static long CreateNotificationLetter()
+        {
+            RTFDocCrtParam param = new RTFDocCrtParam
+            {
+                CharCode = NotificationLetterTmpl,
+                IDOrg = Client.Globals.CurrentFirm,
+                OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU,
+                CrtUserId = Client.Globals.UserID,
+                PerDate = DateTime.Today,
+                GenGUID = true,
+            };
+            long cardCode = ObjHelper.GetRTFs.CreateRTFDocument(param, true);
+            if (cardCode > 0)
+                OpenDocView(cardCode, false, true, NotificationLetterTmpl, Client.Globals.CurrentFirmResolved, false, true);
+            return cardCode;
+        }
     }
 }
