@@ -658,7 +658,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 				return;
 			
 			// если он сверяется, то не разрешаем отправку
-			if (row.IDORG != ZvitClientInterface.Client.Globals.CurrentFirmResolved && row.SENDSTT == (ushort)GalsaRixSendStatus.NotSent && ZvitClientInterface.Client.Globals.MergedRstRestrictions)
+			if (row.IDORG != ZvitClientInterface.Client.Globals.CurrentFirmResolved && row.SENDSTT == (ushort)DocSendStt.NotSend && ZvitClientInterface.Client.Globals.MergedRstRestrictions)
 				return;
 
 			// отправлять можно, если документ еще не отправлялся
@@ -1051,17 +1051,17 @@ namespace ZvitDocFlowGUI.Rst.V2
 				return;
 
 			EvreTix.RTFDoc.PDRstUtils.SendPartner(info, AccessSettings,
-				new MethodInvoker(delegate
+				new Action(delegate
 				{
 					// Grid refreshes are held back while sending; the counter is raised at the
 					// start and lowered at the end through these callbacks.
 					_LockRefresh++;
 				}),
-				new MethodInvoker(delegate
+				new Action(delegate
 				{
 					_LockRefresh--;
 				}),
-				new MethodInvoker( () => { ShowDocs(); } ));
+				new Action( () => { ShowDocs(); } ));
 		}
 		
 		#endregion
