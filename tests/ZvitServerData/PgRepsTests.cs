@@ -35,7 +35,7 @@ namespace Tests.ZvitServerData
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
-                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", Form);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0041', 'Звіт')", "form", Form);
             }
@@ -84,7 +84,7 @@ namespace Tests.ZvitServerData
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
-                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", org);
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
                 db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
                 db.Execute(con, "DELETE FROM GROUPS WHERE CODE = @part", "part", part);
                 db.Execute(con, "DELETE FROM PART WHERE CODE = @part", "part", part);
@@ -163,7 +163,7 @@ namespace Tests.ZvitServerData
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
-                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org + 1);
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", Form + 1);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form + 1);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0042', 'Звіт')", "form", Form + 1);
             }

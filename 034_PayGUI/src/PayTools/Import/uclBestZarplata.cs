@@ -67,6 +67,14 @@ namespace PayGUI.PayTools.Import
             tmrProtocol.Tick += tmrProtocol_Tick;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            // the protocol's timer goes with the control (it is no component of a container)
+            if (disposing)
+                tmrProtocol.Dispose();
+            base.Dispose(disposing);
+        }
+
         private static IPayImport Importer
         {
             get { return MELVILIAEnvironment.GetObject<IPayImport>(); }
