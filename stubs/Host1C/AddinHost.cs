@@ -1,5 +1,5 @@
 // Stand-in for the 1C:Enterprise host of ZvitClient1C: only what the add-in calls of it (RegisterZvit) and what the
-// host does through the callback it is given; the host's books are the data sets it is filled with.
+// host does through the callback it is given (sends a book, asks for a report); the host's books are the data sets it is filled with.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -40,6 +40,16 @@ namespace Host1C
             byte[] scheme = (byte[])spr.GetType().InvokeMember("Scheme", BindingFlags.GetProperty, null, spr, null);
             Call(_Zvit, "SaveImportSpr", code, ToBuffer(scheme, Books[code]));
             return (bool)_Zvit.GetType().InvokeMember("ImportSprReady", BindingFlags.GetProperty, null, _Zvit, null);
+        }
+
+        /// <summary>Asks the add-in to open or create the report of a form and period for the host's organisation
+        /// (OpenCreateReport, no report id of its own); the add-in's status (ReportCreateStatus's numbers) comes back.</summary>
+        public int CreateReport(string edrpou, string charCode, int perType, int numInPer, int year)
+        {
+            if (_Zvit == null)
+                throw new InvalidOperationException("No add-in registered");
+            object report = Call(_Zvit, "OpenCreateReport", edrpou, charCode, perType, numInPer, year, null, 0);
+            return (int)report.GetType().InvokeMember("CreateStatus", BindingFlags.GetProperty, null, report, null);
         }
 
         private static object Call(object target, string name, params object[] args)
