@@ -309,6 +309,7 @@ namespace ZvitInterface
 		bool IsNBU2GNAUDoc(object cHARCODE);
 		bool IsNotationTagHistoryEmpty(object cODE);
 		string LoadCardComment(object cODE);
+		string LoadHBTagValueAndDescription(int tagCode);
 		void LoadDocErrorInfo(object cardCode, out ZvitInterface.DocErrorInfoList errors);
 		ZvitInterface.ZDocumentImplData LoadNativeXml(ZvitInterface.ZDocumentImplData doc, string p2);
 		byte[] LoadXBRL(long cARD_CODE, out long idPack, out string nfo);

@@ -136,6 +136,12 @@ namespace ZvitInterface
 			return " when C.FORM then ( select F.CHARCODE from FORM F where F.CODE = C.FORM ) ";
 		}
 
+		/// <summary>
+		/// The kinds of the waybill's primary documents (the X10 10-70 and 10-71 forms, those the waybill register treats
+		/// as primary documents), as an SQL list of their SDOCTYPE codes: the excise production register's query option.
+		/// </summary>
+		public static readonly string WayBillPrimaryDocs = GetJoinedVals(new[] { (int)SDoc.PrimaryDocX10_10_70, (int)SDoc.PrimaryDocX10_10_71 });
+
 		/// <summary>The values as an SQL list: "1, 2, 3".</summary>
 		public static string GetJoinedVals<T>(System.Collections.Generic.IEnumerable<T> values)
 		{

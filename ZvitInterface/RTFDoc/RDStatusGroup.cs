@@ -82,6 +82,26 @@ namespace ZvitInterface.RTFDoc
 		}
 
 		/// <summary>
+		/// The status condition of one section of a register's query (DFDocsMgrV2): with None the section is not narrowed
+		/// ("1 = 1"); else the card's send state among the chosen statuses' ones, as UnwrapStatus above. The other parts
+		/// (code, group code, char code, worded name) and the register's type add nothing: the group's statuses are one for
+		/// every kind and route.
+		/// </summary>
+		public string UnwrapStatus(IEnumerable<int> statusCodes, SDoc sdocType, string routeExpression, RDStatusUnwrapParts parts, GalsaRixTypes rstType)
+		{
+			return parts == RDStatusUnwrapParts.None ? "1 = 1" : UnwrapStatus(statusCodes, sdocType, routeExpression);
+		}
+
+		/// <summary>
+		/// The state names of the SEV OVV jobs' register (FillTable's rule, over the jobs' type); the register's conditions
+		/// take no part.
+		/// </summary>
+		public static void FillTableSevOvvRst(Dictionary<long, RDStatusGroup> statusNav, System.Data.DataTable table, ConditionsCollection conds)
+		{
+			FillTable(statusNav, table, GalsaRixTypes.Jobs);
+		}
+
+		/// <summary>
 		/// Writes into the register's rows (their SENDSTTNAME column) the caption of each row's state, from the status
 		/// group of the row's organisation (IDORG) or, for a register without it, the first group the server sent;
 		/// rows whose state no group names keep what they hold.

@@ -6,6 +6,8 @@ namespace ZvitInterface.RstCommon
 	[Serializable]
 	public class ConditionInSection
 	{
+		/// <summary>The join condition (ON) the section's table takes the condition's rows by; null for a plain condition.</summary>
+		public string OnExpression;
 		public string ParamValueId;
 		public string RawExpression;
 		public string Section;

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
+using System.Text;
 
 namespace ZvitInterface.RstCommon
 {
@@ -39,9 +42,221 @@ namespace ZvitInterface.RstCommon
 				default:
 					foreach (DataColumn column in new ZvitData.V2.DFDocsDS.GALSARIXDataTable().Columns)
 						cfg.Fields.Add(new FieldDescription() { Name = column.ColumnName, FieldType = column.DataType, Visual = true });
+					// the server's condition: the documents of the organisations asked (the server puts the register's one in
+					// when the filter names none)
+					cfg.Conditions.Add(new Condition() { Name = "IDORG", DataType = typeof(int), Type = ConditionType.In });
 					break;
 			}
 			return cfg;
+		}
+
+		/// <summary>
+		/// The columns of the query of the registers that bind GALSARIX: the organisation's document cards (CARD C) with
+		/// their documents' data (RDCARD RC), each column by the expression that gives it.
+		/// </summary>
+		private static readonly Dictionary<string, string> CardColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "CODE", "C.CODE" }, { "SDOCTYPE", "RC.SDOCTYPE" }, { "SENDSTT", "COALESCE(C.SENDSTT, 0)" }, { "DOCDATE", "RC.DOCDATE" },
+			{ "DOCNUM", "RC.NUM" }, { "DOCSUM", "RC.DOCSUM" }, { "PEDRPOU", "RC.PEDRPOU" }, { "PNAME", "RC.PNAME" },
+			{ "DOCNAME", "C.DOCNAME" }, { "ISCARD", "1" }, { "CRTDATE", "C.CRTDATE" }, { "LASTOPERDATE", "COALESCE(C.LASTUPDATE, C.MODDATE)" },
+			{ "ROUTE", "RC.ROUTE" }, { "STATUS", "C.STATUS" }, { "INTRASH", "COALESCE(C.INTRASH, 0)" }, { "SUMPDV", "RC.SUMPDV" },
+			{ "SUMWITHOUTPDV", "RC.SUMWITHOUTPDV" }, { "INTRASHDATE", "C.INTRASHDATE" }, { "CHARCODE", "RC.CHARCODE" },
+			{ "PDEPT", "RC.PDEPT" }, { "PINDTAXNUM", "RC.PINDTAXNUM" }, { "EXPDATE", "C.EXPDATE" }, { "SIGNERNAME", "C.SIGNERNAME" },
+			{ "CHECKCONTR", "RC.CHECKCONTR" }, { "KVTSTT", "C.KVTSTT" }, { "NEXTSTT", "RC.NEXTSIGNSTT" }, { "IDORG", "RC.IDORG" },
+			{ "NOTATION", "C.NOTATION" }, { "TTNNUM", "RC.TTN_NUM" }, { "GUID", "RC.GUID" }, { "OWNEREDRPOU", "RC.OWNEREDRPOU" },
+			{ "SIDESIGN", "RC.SIDESIGN" }
+		};
+
+		private const string CardFrom = " FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE AND RC.IDORG = C.IDORG";
+
+		/// <summary>
+		/// The fields whose values the server works out from a column the query gives (by that column's name); none of
+		/// the registers' fields is worked out so.
+		/// </summary>
+		public Dictionary<string, List<string>> IndirectlyUsingFields
+		{
+			get { return new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase); }
+		}
+
+		/// <summary>
+		/// The fields the query does not give and whose columns the rows get afterwards (the state's name, the read-only
+		/// mark without rights...): those of a register that binds GALSARIX that no column of the query gives; none for a
+		/// register that binds a data set, whose columns are the data's.
+		/// </summary>
+		public List<FieldDescription> IncludingInPostProcessingFields
+		{
+			get
+			{
+				List<FieldDescription> fields = new List<FieldDescription>();
+				if (!IsDataSet)
+					foreach (FieldDescription description in Fields)
+						if (!description.OnlyInSummaries && !CardColumns.ContainsKey(description.Name) && description.Name != "READONLYTMPL")
+							fields.Add(description);
+				return fields;
+			}
+		}
+
+		/// <summary>
+		/// The register's query by its conditions: with summaries its count of rows and sums of the documents' sums, VAT and
+		/// sums without VAT; else its rows (at most the "rec-count-max" option), ordered as asked, by the newest date
+		/// otherwise. A condition's expression for the cards' section ("RTF") or its default expression stands as given;
+		/// one named after a column compares that column with its value(s), given as parameters; one without a value, or
+		/// naming no column, narrows nothing. Options: "rights" with "iduser" keeps the kinds the user's roles are not
+		/// barred from (rdaccess restrictkind 1) and marks the ones they may only read (restrictkind 2) in READONLYTMPL;
+		/// "PG"/"FB"/"ORA" pick the dialect of the rows' limit. Only the registers that bind GALSARIX have a query: the
+		/// data sets' queries of the other registers are not known.
+		/// </summary>
+		public RstQuery CreateQuery(Dictionary<string, object> options, bool summaries, Dictionary<string, SrvSortOrder> sorting = null)
+		{
+			if (IsDataSet)
+				throw new NotSupportedException("The query of the register " + RstType + " is not known.");
+
+			RstQuery query = new RstQuery();
+			Func<string, bool> option = name => options != null && options.ContainsKey(name) && options[name] is bool && (bool)options[name];
+			bool rights = option("rights") && options.ContainsKey("iduser");
+			if (rights)
+				query.ParamValues["iduser"] = options["iduser"];
+
+			StringBuilder where = new StringBuilder(" WHERE 1 = 1");
+			foreach (Condition condition in Conditions)
+			{
+				string expression = ConditionExpression(condition, query);
+				if (!string.IsNullOrEmpty(expression))
+					where.Append(" AND (").Append(expression).Append(")");
+			}
+			if (rights)
+				where.Append(@" AND EXISTS (SELECT NULL FROM REL_USER_ROLE_ORG REL_URO WHERE REL_URO.IDUSER = :iduser AND NOT EXISTS (
+					SELECT NULL FROM RDACCESS RACC WHERE RACC.IDROLE = REL_URO.IDROLE AND RACC.CHARCODE = RC.CHARCODE
+					AND RACC.ISSYSTMPL >= 0 AND RACC.RESTRICTKIND = 1))");
+
+			if (summaries)
+			{
+				query.Text = "SELECT CAST(COUNT(*) AS INTEGER) AS CNT, SUM(RC.DOCSUM) AS DOCSUM, SUM(RC.SUMPDV) AS SUMPDV, SUM(RC.SUMWITHOUTPDV) AS SUMWITHOUTPDV"
+					+ CardFrom + where;
+				return query;
+			}
+
+			StringBuilder select = new StringBuilder();
+			foreach (KeyValuePair<string, string> column in CardColumns)
+				select.Append(select.Length == 0 ? "" : ", ").Append(column.Value).Append(" AS ").Append(column.Key);
+			if (rights)
+				select.Append(@", (CASE WHEN EXISTS (SELECT NULL FROM REL_USER_ROLE_ORG RL WHERE RL.IDUSER = :iduser AND NOT EXISTS (
+					SELECT NULL FROM RDACCESS RAR WHERE RAR.IDROLE = RL.IDROLE AND RAR.CHARCODE = RC.CHARCODE
+					AND RAR.ISSYSTMPL > -1 AND RAR.RESTRICTKIND = 2)) THEN 0 ELSE 1 END) AS READONLYTMPL");
+			else
+				select.Append(", 0 AS READONLYTMPL");
+
+			StringBuilder order = new StringBuilder();
+			if (sorting != null)
+				foreach (KeyValuePair<string, SrvSortOrder> sort in sorting)
+				{
+					string column;
+					if (!CardColumns.TryGetValue(sort.Key, out column))
+						continue;
+					bool desc = sort.Value == SrvSortOrder.Descending || sort.Value == SrvSortOrder.Desc || sort.Value == SrvSortOrder.desending;
+					order.Append(order.Length == 0 ? " ORDER BY " : ", ").Append(column).Append(desc ? " DESC" : " ASC");
+				}
+			if (order.Length == 0)
+				order.Append(" ORDER BY RC.DOCDATE DESC");
+			order.Append(", C.CODE DESC");
+
+			int max = options != null && options.ContainsKey("rec-count-max") ? Convert.ToInt32(options["rec-count-max"]) : 0;
+			string sql = "SELECT " + (max > 0 && option("FB") ? "FIRST " + max + " " : "") + select + CardFrom + where + order;
+			if (max > 0 && option("PG"))
+				sql += " LIMIT " + max;
+			else if (max > 0 && option("ORA"))
+				sql = "SELECT * FROM (" + sql + ") WHERE ROWNUM <= " + max;
+			query.Text = sql;
+			return query;
+		}
+
+		/// <summary>The SQL of one condition (values as the query's parameters), or null where it narrows nothing.</summary>
+		private static string ConditionExpression(Condition condition, RstQuery query)
+		{
+			if (condition.SectionConditions != null)
+			{
+				foreach (ConditionInSection section in condition.SectionConditions)
+					if (section != null && section.Section == "RTF" && !string.IsNullOrEmpty(section.RawExpression))
+						return section.RawExpression;
+				return null;
+			}
+			if (condition.DefaultSection != null && !string.IsNullOrEmpty(condition.DefaultSection.RawExpression))
+				return condition.DefaultSection.RawExpression;
+
+			string column;
+			if (condition.Name == null || !CardColumns.TryGetValue(condition.Name, out column))
+				return null;
+			switch (condition.Type)
+			{
+				case ConditionType.IsNull:
+				case ConditionType.ValueIsNull:
+				case ConditionType.IsEmpty:
+				case ConditionType.Empty:
+					return column + " IS NULL";
+				case ConditionType.IsNotNull:
+				case ConditionType.ValueIsNotNull:
+				case ConditionType.NoEmpty:
+					return column + " IS NOT NULL";
+				case ConditionType.EqualAnyValue:
+					return null;
+			}
+			if (condition.Value == null || condition.Value is DBNull)
+				return null;
+
+			IEnumerable list = condition.Value as IEnumerable;
+			if (list != null && !(condition.Value is string))
+			{
+				List<string> names = new List<string>();
+				foreach (object value in list)
+					names.Add(":" + Param(query, value));
+				return names.Count == 0 ? "1 = 0" : column + " IN (" + string.Join(", ", names) + ")";
+			}
+
+			string p = ":" + Param(query, condition.Value);
+			switch (condition.Type)
+			{
+				case ConditionType.EqualGreaterLess:
+				case ConditionType.Between:
+				case ConditionType.RANGE_VAL:
+					return condition.Value2 == null || condition.Value2 is DBNull
+						? column + " >= " + p
+						: column + " >= " + p + " AND " + column + " <= :" + Param(query, condition.Value2);
+				case ConditionType.EqualGreater:
+				case ConditionType.GreaterThanEqual:
+				case ConditionType.GE:
+				case ConditionType.GreaterThanOrEqualTo:
+				case ConditionType.GreaterOrEqual:
+				case ConditionType.GreatOrEquals:
+					return column + " >= " + p;
+				case ConditionType.EqualLess:
+				case ConditionType.LE:
+				case ConditionType.LessThanOrEqualTo:
+				case ConditionType.LessOrEqual:
+					return column + " <= " + p;
+				case ConditionType.Less:
+				case ConditionType.LessThan:
+					return column + " < " + p;
+				case ConditionType.NOT_EQUAL:
+					return column + " <> " + p;
+				case ConditionType.LIKE:
+				case ConditionType.Like:
+				case ConditionType.CONTAINS:
+					query.ParamValues[p.Substring(1)] = "%" + condition.Value + "%";
+					return "UPPER(" + column + ") LIKE UPPER(" + p + ")";
+				case ConditionType.CONTAINS_BEGIN:
+					query.ParamValues[p.Substring(1)] = condition.Value + "%";
+					return "UPPER(" + column + ") LIKE UPPER(" + p + ")";
+				default:
+					return column + " = " + p;
+			}
+		}
+
+		/// <summary>A new parameter of the query with that value; its name.</summary>
+		private static string Param(RstQuery query, object value)
+		{
+			string name = "p" + query.ParamValues.Count;
+			query.ParamValues[name] = value;
+			return name;
 		}
 
 		/// <summary>

@@ -1548,6 +1548,20 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The tag's text as the documents' tag history records it: its value of the tags' book (HBTAG), and its
+		/// description after " - " where it has one; null for a code the book does not hold.
+		/// </summary>
+		public string LoadHBTagValueAndDescription(int tagCode)
+		{
+			DataTable tag = new DataTable();
+			DB.FillTableNC(tag, "SELECT TAGVALUE, DESCRIPTION FROM HBTAG WHERE CODE = @code", "code", tagCode);
+			if (tag.Rows.Count == 0)
+				return null;
+			string value = tag.Rows[0].IsNull(0) ? string.Empty : tag.Rows[0][0].ToString();
+			return tag.Rows[0].IsNull(1) || tag.Rows[0][1].ToString().Length == 0 ? value : value + " - " + tag.Rows[0][1];
+		}
+
 		public ZvitInterface.ZDocumentImplData LoadNativeXml(ZvitInterface.ZDocumentImplData doc, string p2)
 		{
 			throw new NotImplementedException();

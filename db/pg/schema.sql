@@ -595,6 +595,13 @@ CREATE TABLE CORPDEPTTERM (
 
 -- Reference book of goods: an organisation's groups, their goods, the units of measure.
 CREATE SEQUENCE GEN_HBGOODSGRP_ID;
+-- The documents' tags (ярлики): a tag's value and description, by its code (IReps.LoadHBTagValueAndDescription).
+CREATE TABLE HBTAG (
+  CODE integer PRIMARY KEY,
+  TAGVALUE varchar,
+  DESCRIPTION varchar
+);
+
 CREATE TABLE HBGOODSGRP (
   CODE bigint PRIMARY KEY DEFAULT nextval('GEN_HBGOODSGRP_ID'),
   IDORG bigint NOT NULL,

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using MELVILIA.Config;
+using MELVILIA.Config.ClassConfig;
+using Xunit;
+using ZvitDocFlowInterface.Rst.V2;
+using ZvitInterface;
+using ZvitInterface.RstCommon;
+using ZvitInterface.RTFDoc;
+using ZvitServerData;
+
+namespace Tests.ZvitDocFlowServer
+{
+    /// <summary>
+    /// The V2 registers through the server's object (IDFDocsV2, as ifaces.config publishes it) on the PostgreSQL test
+    /// database: the waybill register of one organisation asks for March 2026.
+    /// </summary>
+    public class DFDocsMgrV2Tests
+    {
+        // Codes of this test's rows, far above what the sequences hand out.
+        private const long Org = 920000001, Card = 920000010;
+
+        static DFDocsMgrV2Tests()
+        {
+            IObjectProvider provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(global::ZvitInterface.IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IDFDocsV2), "ZvitDocFlowServer.Rst.V2.DFDocsMgrV2, ZvitDocFlowServer", null, null, false);
+        }
+
+        [Fact]
+        public void TheWaybillRegisterListsTheWaybillCardsOfThePeriod()
+        {
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                Run(con, "DELETE FROM CARD WHERE IDORG = @org OR CODE BETWEEN @card AND @card + 9", Org, Card);
+                Run(con, "DELETE FROM ORG WHERE CODE = @org", Org);
+                Run(con, "INSERT INTO ORG (CODE, NAME, EDRPOU) VALUES (@org, 'Тест', '12345678')", Org);
+                // a waybill of 5 March and one of 2 April
+                var days = new[] { new DateTime(2026, 3, 5), new DateTime(2026, 4, 2) };
+                for (int i = 0; i < days.Length; i++)
+                {
+                    Run(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, CRTDATE, DOCNAME) VALUES (@card + " + i + ", @org, 0, 0, @date, 'ТТН')", Org, Card, days[i]);
+                    Run(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, DOCDATE, NUM, TTN_NUM) VALUES (@card + " + i + ", @org, 2, " + (int)SDoc.TONRegSingle + ", @date, 'ТТН-" + (i + 1) + "', 'ТТН-" + (i + 1) + "')",
+                        Org, Card, days[i]);
+                }
+            }
+
+            // as the waybill register asks: its type, organisation and the month of its period panel
+            var seek = new DFDocSeekRstParams { RstType = GalsaRixTypes.WayBill, IdOrg = Org, IdUser = 0, RetSttNav = true, RetSummaries = true };
+            seek.Conditions = new ConditionsCollection
+            {
+                new Condition { Name = "DOCDATE", DataType = typeof(DateTime), Type = ConditionType.EqualGreaterLess,
+                    Value = new DateTime(2026, 3, 1), Value2 = new DateTime(2026, 4, 1).AddSeconds(-1), ApplyForSubqueies = true }
+            };
+            var names = new Dictionary<int, RDStatusDescr> { { 0, new RDStatusDescr { Name = "Не відправлено" } } };
+            // the program's configuration (no server object serves IGlobalConfig yet): the full program, not documents only
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IRTFs>("get_StatusNames", args => names)
+                .Serve<IGlobalConfig>("get_PrgSubType", args => GlobalCfgPrgSubType.Zms))
+            {
+                var answer = MELVILIAEnvironment.GetObject<IDFDocsV2>().GetGalsaRix(seek);
+                DataTable rows = answer.dataTable.DS.Tables["GALSARIX"];
+
+                Assert.Equal(new[] { "ТТН-1" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["DOCNUM"]).ToArray());
+                Assert.Equal((int)SDoc.TONRegSingle, Convert.ToInt32(rows.Rows[0]["SDOCTYPE"]));
+                Assert.Equal(1, answer.seekParams.Summaries.Count);
+                Assert.True(answer.seekParams.StatusNav.ContainsKey(Org));
+            }
+        }
+
+        private static void Run(DbConnection con, string sql, params object[] values)
+        {
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                string[] names = { "org", "card" };
+                for (int i = 0; i < values.Length; i++)
+                {
+                    DbParameter p = cmd.CreateParameter();
+                    p.ParameterName = values[i] is DateTime ? "date" : names[i];
+                    p.Value = values[i];
+                    cmd.Parameters.Add(p);
+                }
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}
