@@ -93,15 +93,6 @@ namespace ZvitInterface.RTFDoc
 		}
 
 		/// <summary>
-		/// The state names of the SEV OVV jobs' register (FillTable's rule, over the jobs' type); the register's conditions
-		/// take no part.
-		/// </summary>
-		public static void FillTableSevOvvRst(Dictionary<long, RDStatusGroup> statusNav, System.Data.DataTable table, ConditionsCollection conds)
-		{
-			FillTable(statusNav, table, GalsaRixTypes.Jobs);
-		}
-
-		/// <summary>
 		/// Writes into the register's rows (their SENDSTTNAME column) the caption of each row's state, from the status
 		/// group of the row's organisation (IDORG) or, for a register without it, the first group the server sent;
 		/// rows whose state no group names keep what they hold.
