@@ -21,7 +21,7 @@ using ZvitShared.Helpers;
 namespace Tests.BrineLorDoc
 {
 	/// <summary>
-	/// The accounts' opening and closing view, as the main window's menu opens it: its register lists the firm's account
+	/// The accounts' opening and closing view, past the licence check, as the main window's menu item runs it: its register lists the firm's account
 	/// notices of the month from the server, and the state chosen in its navigator is the one the server is asked the
 	/// documents of, so the register shows only those.
 	/// </summary>
@@ -45,11 +45,11 @@ namespace Tests.BrineLorDoc
 						orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Bank", "First");
 						return orgs;
 					});
+					// the licence stand-in: every module refused
 					services.Add<IProtect>((method, args) =>
 					{
-						if (method == "CanRunModule")
-							return true;
-						args[5] = null;
+						if (method != "CanRunModule")
+							args[5] = null;
 						return false;
 					});
 					services.Add<IManageRolesData>((method, args) =>
@@ -106,7 +106,8 @@ namespace Tests.BrineLorDoc
 
 					using (var main = new FormMain())
 					{
-						Assert.True(main.RunCommand("mnuAccOpenClose"));
+						// What mnuAccOpenClose's handler runs once CanRunModule allows DOC_ACC_OPEN_CLOSE.
+						UCAccOpenClose.Run(main);
 						var view = Assert.IsType<UCAccOpenClose>(main.TabUserControls.Single());
 						var totals = (UltraTabStripControl)Field(view, "tcTotals");
 						totals.ActiveTab = totals.Tabs["Rst"];

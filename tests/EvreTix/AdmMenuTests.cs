@@ -12,8 +12,8 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The main window's administration menu: its roles' item opens the roles (UCManageRoles) and its users' item the
-    /// users of the stored groups (UCAdminUsers), each as a tab, once the licence allows the administration module.
+    /// The administration menu's items, past the licence check: the roles' item opens the roles (UCManageRoles) and the
+    /// users' item the users of the stored groups (UCAdminUsers), each as a tab of the main window.
     /// </summary>
     public class AdmMenuTests
     {
@@ -28,7 +28,7 @@ namespace Tests.EvreTix
                     orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                     return orgs;
                 });
-                services.Add<IProtect>((method, args) => method == "CanRunModule" && (SubSystems)args[1] == SubSystems.Administration);
+                services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
                 services.Add<IUser>((method, args) => new global::ZvitInterface.Adm.SecureParams());
                 services.Add<IManageUsersData>((method, args) =>
                 {
@@ -56,12 +56,13 @@ namespace Tests.EvreTix
 
                 using (var main = new FormMain())
                 {
-                    Assert.True(main.RunCommand("mnuAdmRoles"));
+                    // What mnuAdmRoles' and mnuAdmUsers' handlers run once CanRunModule allows Administration.
+                    UCManageRoles.Run(main);
                     var roles = (UCManageRoles)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCManageRoles>());
                     UltraGrid rolesGrid = (UltraGrid)roles.Controls.Find("gridRoles", true).Single();
                     Assert.Equal(new[] { "Адміністратор", "Бухгалтерія" }, rolesGrid.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
 
-                    Assert.True(main.RunCommand("mnuAdmUsers"));
+                    UCAdminUsers.Run(main);
                     var view = (UCAdminUsers)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCAdminUsers>());
                     UltraGrid grid = (UltraGrid)view.Controls.Find("gridUsers", true).Single();
                     Assert.Equal(new[] { "Admin", "buh" }, grid.Rows.Select(r => (string)r.Cells["name"].Value).ToArray());

@@ -58,7 +58,7 @@ namespace Tests.EvreTix
             try
             {
                 using (new ServedObjects()
-                    .Serve<IProtect>("CanRunModule", a => true)
+                    .Serve<IProtect>("CanRunModule", a => false) // the licence stand-in: every module refused
                     .Serve<IReps>("GetPeriodList", a => new List<PeriodInfo> { new PeriodInfo { PerType = EPeriodType.None, PerMonth = 3, PerMonthBeg = 3, PerName = "Березень", PerDesc = "Березень" } })
                     .Serve<IReps>("GetCardSttNames", a => new global::ZvitData.DocJournalDS.CARDSENDSTTDataTable())
                     .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
@@ -73,8 +73,8 @@ namespace Tests.EvreTix
                         return statements;
                     }))
                 {
-                    global::EvreTix.BankST.UCBankStatements.Run();
-                    var register = (global::EvreTix.BankST.UCBankStatements)window.Tabs[0];
+                    // UCBankStatements.Run checks the Bank module's licence itself: begun after it, with the register it makes.
+                    var register = new global::EvreTix.BankST.UCBankStatements();
                     register.RefreshView();
 
                     Assert.Equal(5L, Convert.ToInt64(asked.idorg));

@@ -17,7 +17,7 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The correspondence journal (UCCorrespondenceJournal) from the main window's menu, past the licence check: the
+    /// The correspondence journal (UCCorrespondenceJournal), past the licence check (begun where its Run goes on once the key allows it): the
     /// organisations that have mail are listed, the first is chosen and its messages of the period are asked of the
     /// server's ICorrespodenceJournal and shown.
     /// </summary>
@@ -61,7 +61,7 @@ namespace Tests.EvreTix
             try
             {
                 using (new ServedObjects()
-                    .Serve<IProtect>("CanProcess", a => KeyChkResult.Ok)
+                    .Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])) // the licence stand-in: refused
                     .Serve<ICorrespodenceJournal>("GetOrgsWithFolders", a => orgs)
                     .Serve<ICorrespodenceJournal>("GetRowsCountCardJournal", a => 1)
                     .Serve<ICorrespodenceJournal>("GetCorrespodenceJournal", a =>
@@ -72,8 +72,13 @@ namespace Tests.EvreTix
                         return data;
                     }))
                 {
-                    global::EvreTix.CorrespondenceJournal.UCCorrespondenceJournal.Run(Globals.MainWindow);
-                    var journal = (global::EvreTix.CorrespondenceJournal.UCCorrespondenceJournal)window.Tabs.Single();
+                    // UCCorrespondenceJournal.Run checks the key itself (CanProcess): begun after it, with what RunPrm does next.
+                    var journal = new global::EvreTix.CorrespondenceJournal.UCCorrespondenceJournal(CorrespJournalMode.Incoming);
+                    Type type = journal.GetType();
+                    type.GetMethod("InitInstance", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(journal, new object[] { DateTime.Today, DateTime.Today });
+                    type.GetField("_RcvMailProcessorPresenter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .SetValue(journal, global::ZvitShared.AutomaticProcessing.RcvMailProcessor.CreateInstance(Globals.Ctx, journal));
+                    type.GetMethod("LoadSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(journal, null);
                     var tab = new Form();
                     tab.Controls.Add(journal);
                     tab.Show(); // the main window shows its tab

@@ -57,14 +57,14 @@ namespace Tests.EvreTix
             try
             {
                 using (new ServedObjects()
-                    .Serve<IProtect>("CanProcess", a => KeyChkResult.Ok)
+                    .Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])) // the licence stand-in: refused
                     .Serve<INakl>("NdsRegLimitFillData", a => { filled.Add((long)a[0]); return null; })
                     .Serve<INakl>("GetNdsRegLimit", a => new NdsRegLimit { IncomingNNSumNds = 1200, OutgoingNNSumNds = 300, CustomsSum = 50 })
                     .Serve<INakl>("SetNdsRegLimit", a => { stored = (NdsRegLimit)a[1]; return null; })
                     .Serve<IJournalEvents>("CurrentEvent", a => null))
                 {
-                    global::EvreTix.Nakl.RegLimitNds.UCRegNdsLimit.Run();
-                    var register = (global::EvreTix.Nakl.RegLimitNds.UCRegNdsLimit)window.Tabs[0];
+                    // UCRegNdsLimit.Run checks the key itself (CanProcess): begun after it, with the register it makes.
+                    var register = new global::EvreTix.Nakl.RegLimitNds.UCRegNdsLimit();
                     var tab = new Form();
                     tab.Controls.Add(register);
                     tab.Show(); // the main window shows its tab

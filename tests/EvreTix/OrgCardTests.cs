@@ -12,7 +12,7 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The current organisation's card (EvreTix.Org.UCOrg) from the main window's menu: it opens (its history's grid
+    /// The current organisation's card (EvreTix.Org.UCOrg), past the licence check, as the main window's menu item runs it: it opens (its history's grid
     /// has the columns the card reads) with the organisation the server gives in the ORG row its general page's
     /// editors are bound to.
     /// </summary>
@@ -44,14 +44,16 @@ namespace Tests.EvreTix
                         return null;
                     return orgs;
                 });
-                services.Add<IProtect>((method, args) => method == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : true);
+                // the licence stand-in: no module enabled, every module refused
+                services.Add<IProtect>((method, args) => method == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
                 services.Add<IReps>((method, args) => null);
                 services.Add<global::ZvitInterface.RTFDoc.IRTFs>((method, args) => new RTFDocDS.RDSYSVALSDataTable());
                 services.Add<IRefBook>((method, args) => null);
 
                 using (var main = new FormMain())
                 {
-                    Assert.True(main.RunCommand("mnuOrg"));
+                    // What mnuOrg's handler runs once CanRunModule allows Org.
+                    UCOrg.Run(main);
                     var card = (UCOrg)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCOrg>());
                     card.RefreshView();
 

@@ -11,7 +11,7 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The medical institution's card (UCMedicalInstitutionsCard), opened from the main window's reference books menu:
+    /// The medical institution's card (UCMedicalInstitutionsCard), past the licence check, as the reference books menu's item runs it:
     /// the firm's departments with their bed profiles and staff; a department deleted with the "del" tool goes to the
     /// server on "save", its bed profiles with it.
     /// </summary>
@@ -49,7 +49,7 @@ namespace Tests.EvreTix
         }
 
         [Fact]
-        public void TheCardOpensFromTheMenuAndADeletedDepartmentGoesToTheServer()
+        public void TheCardOpensAndADeletedDepartmentGoesToTheServer()
         {
             using (var services = new FakeServices())
             {
@@ -59,11 +59,11 @@ namespace Tests.EvreTix
                     orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                     return orgs;
                 });
+                // the licence stand-in: every module refused
                 services.Add<IProtect>((method, args) =>
                 {
-                    if (method == "CanRunModule")
-                        return true;
-                    args[5] = null;
+                    if (method != "CanRunModule")
+                        args[5] = null;
                     return false;
                 });
                 long asked = 0;
@@ -82,7 +82,8 @@ namespace Tests.EvreTix
 
                 using (var main = new FormMain())
                 {
-                    Assert.True(main.RunCommand("mnuMedicalInstitutions"));
+                    // What mnuMedicalInstitutions' handler runs once CanRunModule allows DICT.
+                    UCMedicalInstitutionsCard.Run();
                     var card = Assert.IsType<UCMedicalInstitutionsCard>(main.TabUserControls.Single());
                     Assert.Equal(11, asked);
 

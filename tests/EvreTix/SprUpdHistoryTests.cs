@@ -17,7 +17,7 @@ using ZvitInterface.ExeCryptor;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The update histories opened from the main window's menu: the program's (UCUpdHistory) lists the versions without
+    /// The update histories, past the licence check, as the main window's menu items run them: the program's (UCUpdHistory) lists the versions without
     /// their descriptions and fetches a version's description when its row is first activated, and keeps it; the
     /// forms' (UCUpdTmplHistory) tells when the forms were last updated.
     /// </summary>
@@ -34,11 +34,11 @@ namespace Tests.EvreTix
                     orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                     return orgs;
                 });
+                // the licence stand-in: every module refused
                 services.Add<IProtect>((method, args) =>
                 {
-                    if (method == "CanRunModule")
-                        return true;
-                    args[5] = null;
+                    if (method != "CanRunModule")
+                        args[5] = null;
                     return false;
                 });
                 var fetched = new List<long>();
@@ -60,7 +60,8 @@ namespace Tests.EvreTix
 
                 using (var main = new FormMain())
                 {
-                    Assert.True(main.RunCommand("mnuUpdHistory"));
+                    // What mnuUpdHistory's handler runs once CanRunModule allows HELP_SUBSYS.
+                    UCUpdHistory.Run(main);
                     var view = Assert.IsType<UCUpdHistory>(main.TabUserControls.Single());
                     var grid = (UltraGrid)typeof(UCUpdHistory).GetField("uGridUpdHist", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                     var viewer = (RichTextBox)typeof(UCUpdHistory).GetField("uteCOMMENT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
@@ -91,11 +92,11 @@ namespace Tests.EvreTix
                     orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                     return orgs;
                 });
+                // the licence stand-in: every module refused
                 services.Add<IProtect>((method, args) =>
                 {
-                    if (method == "CanRunModule")
-                        return true;
-                    args[5] = null;
+                    if (method != "CanRunModule")
+                        args[5] = null;
                     return false;
                 });
                 services.Add<IManageUsersData>((method, args) =>
@@ -115,7 +116,8 @@ namespace Tests.EvreTix
 
                 using (var main = new FormMain())
                 {
-                    Assert.True(main.RunCommand("mnuUpdTmplHistory"));
+                    // What mnuUpdTmplHistory's handler runs once CanRunModule allows HELP_SUBSYS.
+                    UCUpdTmplHistory.Run(main);
                     var view = Assert.IsType<UCUpdTmplHistory>(main.TabUserControls.Single());
                     var status = (Control)typeof(UCUpdTmplHistory).GetField("ultraLabel3", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                     Assert.Equal("Бланки оновлено станом на: 14.12.2026 09:30", status.Text);

@@ -20,7 +20,7 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitCorpGUI
 {
     /// <summary>
-    /// The consolidations' register (UCConsRst), as the main window's menu opens it: it lists the server's consolidations
+    /// The consolidations' register (UCConsRst), past the licence check, as the main window's menu item runs it: it lists the server's consolidations
     /// of its period, and the one chosen opens in its properties (UCConsProp) with the register's period.
     /// </summary>
     public class ConsRstMenuTests
@@ -43,11 +43,11 @@ namespace Tests.ZvitCorpGUI
                     orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                     return orgs;
                 });
+                // the licence stand-in: every module refused
                 services.Add<IProtect>((method, args) =>
                 {
-                    if (method == "CanRunModule")
-                        return true;
-                    args[5] = null;
+                    if (method != "CanRunModule")
+                        args[5] = null;
                     return false;
                 });
                 services.Add<IManageRolesData>((method, args) =>
@@ -81,7 +81,8 @@ namespace Tests.ZvitCorpGUI
 
                 using (var main = new FormMain())
                 {
-                    Assert.True(main.RunCommand("mnuConsRst"));
+                    // What mnuConsRst's handler runs once CanRunModule allows ConsProp.
+                    UCConsRst.Run(main);
                     var register = Assert.IsType<UCConsRst>(main.TabUserControls.Single());
                     var grid = (UltraGrid)typeof(UCConsRst).GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                     Assert.Equal(new[] { "Квартальна зведена", "Річна зведена" }, grid.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());

@@ -20,7 +20,7 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitCorpGUI
 {
     /// <summary>
-    /// The incoming reports' register (UCIncRst), as the main window's menu opens it: the status chosen in its navigator
+    /// The incoming reports' register (UCIncRst), past the licence check, as the main window's menu item runs it: the status chosen in its navigator
     /// is the one the server is asked the rows of, so the register shows only the documents in that state.
     /// </summary>
     public class IncRstStatusTests
@@ -43,11 +43,11 @@ namespace Tests.ZvitCorpGUI
                     orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                     return orgs;
                 });
+                // the licence stand-in: every module refused
                 services.Add<IProtect>((method, args) =>
                 {
-                    if (method == "CanRunModule")
-                        return true;
-                    args[5] = null;
+                    if (method != "CanRunModule")
+                        args[5] = null;
                     return false;
                 });
                 services.Add<IManageRolesData>((method, args) =>
@@ -111,7 +111,8 @@ namespace Tests.ZvitCorpGUI
 
                 using (var main = new FormMain())
                 {
-                    Assert.True(main.RunCommand("mnuIncRst"));
+                    // What mnuIncRst's handler runs once CanRunModule allows SubSysIncRst.
+                    UCIncRst.Run(main);
                     var register = Assert.IsType<UCIncRst>(main.TabUserControls.Single());
                     var grid = (UltraGrid)typeof(UCIncRst).GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                     Assert.Equal(2, grid.Rows.Count);

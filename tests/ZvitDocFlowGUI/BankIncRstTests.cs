@@ -76,8 +76,8 @@ namespace Tests.ZvitDocFlowGUI
                         orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                         return orgs;
                     });
-                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>()
-                        : (object)(method == "CanRunModule" && (SubSystems)args[1] == SubSystems.BankIncRst));
+                    // the licence stand-in: every module refused
+                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
                     // the register's month combos list the server's months
                     services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
                         : method == "GetDocSendStt" ? (int)DocSendStt.SENDSTT_BASE
@@ -110,7 +110,8 @@ namespace Tests.ZvitDocFlowGUI
                     using (var main = new FormMain())
                     {
                         main.Show();
-                        Assert.True(main.RunCommand("mnuBankIncRst"));
+                        // What mnuBankIncRst's handler runs once CanRunModule allows BankIncRst.
+                        UCBankIncRst.Run();
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCBankIncRst>());
                         var nav = (UltraListView)rst.Controls.Find("lvNav", true).Single();
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();

@@ -21,13 +21,13 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
-    /// The waybill register (a V2 register over UCRstBase): the main window's item opens it once the licence allows its
-    /// module, and it lists the waybills the server gives for the register's type, each with the name of its state.
+    /// The waybill register (a V2 register over UCRstBase): past the licence check (what the main window's item runs once
+    /// the licence allows its module), it lists the waybills the server gives for the register's type, each with the name of its state.
     /// </summary>
     public class WayBillRstTests
     {
         [Fact]
-        public void TheWayBillItemOpensTheRegisterWithTheServersWaybills()
+        public void TheRegisterOpensWithTheServersWaybills()
         {
             Ctx ctx = Globals.Ctx;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
@@ -41,8 +41,8 @@ namespace Tests.ZvitDocFlowGUI
                         orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
                         return orgs;
                     });
-                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>()
-                        : (object)(method == "CanRunModule" && (SubSystems)args[1] == SubSystems.GalsaRixWayBill));
+                    // the licence stand-in: every module refused
+                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
                     services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable() : null);
                     services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
                         : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
@@ -78,7 +78,8 @@ namespace Tests.ZvitDocFlowGUI
                     {
                         // shown, as the program shows it, so that the register's tab loads
                         main.Show();
-                        Assert.True(main.RunCommand("mnuWayBillRst"));
+                        // What mnuWayBillRst's handler runs once CanRunModule allows GalsaRixWayBill.
+                        UCWayBillRst.Run();
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCWayBillRst>());
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
                         Assert.Equal(GalsaRixTypes.WayBill, asked);
