@@ -413,7 +413,28 @@ namespace ZvitPublishedObjects.Server
 		public void SetAutoprocThrdCnt(int curThrdCnt) { throw new NotImplementedException(); }
 		public void SetDocRoute(long cODE) { throw new NotImplementedException(); }
 		public void SetInitialDocStatusFromCancelationDoc(object navDocData, ZvitInterface.DocSendStt docSendStt, object currentFirm, object userLogin, object p5 = default, object p6 = default) { throw new NotImplementedException(); }
-		public System.Collections.Generic.Dictionary<int, ZvitInterface.RTFDoc.RDStatusDescr> StatusNames { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
+		/// <summary>
+		/// The names of the documents' states, the registers' status groups are made of (RDStatusGroup): a send state's
+		/// code (CARD.SENDSTT) to its name, from the book of send states CARDSENDSTT. The book holds one name a state, so
+		/// the short name is that name too. The names are one for every organisation.
+		/// </summary>
+		public System.Collections.Generic.Dictionary<int, ZvitInterface.RTFDoc.RDStatusDescr> StatusNames
+		{
+			get
+			{
+				var names = new Dictionary<int, RDStatusDescr>();
+				var table = new DataTable();
+				DB.FillTableNC(table, "SELECT CODE, NAME FROM CARDSENDSTT ORDER BY CODE");
+				DB.TabColsToUpper(table);
+				foreach (DataRow row in table.Rows)
+				{
+					string name = Text(row, "NAME");
+					names[Convert.ToInt32(row["CODE"])] = new RDStatusDescr { Name = name, SName = name };
+				}
+				return names;
+			}
+			set { throw new NotImplementedException(); }
+		}
 		public void UpdateCentralRefBookCheckFlag(long fCardCode, long formCode, ZvitInterface.PartnerCheckDocResult noConnection) { throw new NotImplementedException(); }
 		public void UpdateRTFRDCard(object cardTable) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode) { throw new NotImplementedException(); }

@@ -1303,9 +1303,72 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The system fields of a document's form and the organisation's columns (ORG) they take.</summary>
+		private static readonly string[,] SysOrgFields =
+		{
+			{ "FIRM_EDRPOU", "EDRPOU" }, { "FIRM_NAME", "NAME" }, { "FIRM_INN", "INDTAXNUM" }, { "FIRM_SRPNDS", "REGTAXNUM" },
+			{ "FIRM_ADR", "FULLADDRES" }, { "FIRM_DEPT", "DEPT" },
+			{ "FIRM_RUK", "LEADFIO" }, { "FIRM_RUKINN", "LEADINDTAX" }, { "FIRM_RUKPOS", "LEADPOS" }, { "FIRM_RUKTELS", "LEADTELW" },
+			{ "FIRM_BUH", "CHIEFACCFIO" }, { "FIRM_BUHINN", "CHIEFACCINDTAX" }, { "FIRM_BUHTELS", "CHIEFACCTELW" },
+			{ "FIRM_PFUDEPT", "PFUDEPT" }, { "FIRM_PFUNUM", "PFUNUM" }, { "FIRM_PFUNAME", "PFUNAME" },
+			{ "REP_DPANM", "TAXINSPNAME" }
+		};
+
+		/// <summary>
+		/// The system fields of the card's document, in one row of the table MAIN (the document's own fields, as
+		/// VisualDocDSConverter writes them): the card's organisation's EDRPOU, names, heads and their tax numbers, address
+		/// and pension fund department (ORG through IOrgData), the period (REP_PERDAT, REP_PERTYP, REP_NYEAR, REP_NMONTH),
+		/// the tax office's code (CARD.DPACD) and the report's date (today). REP_KS is a column of the row, though no
+		/// table of the organisation holds its value. An unknown card gives a row of the columns without the card's values.
+		/// </summary>
 		public System.Data.DataSet GetSysFields(long fCardCode)
 		{
-			throw new NotImplementedException();
+			var card = new DataTable();
+			DB.FillTableNC(card, "SELECT IDORG, PERDATE, PERTYPE, DPACD FROM CARD WHERE CODE = @code", "code", fCardCode);
+			DB.TabColsToUpper(card);
+			DataRow cardRow = card.Rows.Count > 0 ? card.Rows[0] : null;
+			DataRow org = null;
+			if (cardRow != null && !cardRow.IsNull("IDORG"))
+			{
+				ZvitData.OrgDS orgs = DataFactory.GetZInterface<IOrgData>().GetOrgByCode(Convert.ToInt64(cardRow["IDORG"]));
+				if (orgs.ORG.Rows.Count > 0)
+					org = orgs.ORG.Rows[0];
+			}
+
+			var ds = new DataSet();
+			DataTable main = ds.Tables.Add("MAIN");
+			DataRow row = main.NewRow();
+			for (int i = 0; i < SysOrgFields.GetLength(0); i++)
+			{
+				main.Columns.Add(SysOrgFields[i, 0], typeof(string));
+				string orgColumn = SysOrgFields[i, 1];
+				if (org != null && org.Table.Columns.Contains(orgColumn) && !org.IsNull(orgColumn))
+					row[SysOrgFields[i, 0]] = Convert.ToString(org[orgColumn]);
+			}
+			main.Columns.Add("REP_KS", typeof(string));
+			main.Columns.Add("REP_DPACD", typeof(string));
+			main.Columns.Add("REP_PERDAT", typeof(DateTime));
+			main.Columns.Add("REP_PERTYP", typeof(int));
+			main.Columns.Add("REP_NYEAR", typeof(int));
+			main.Columns.Add("REP_NMONTH", typeof(int));
+			main.Columns.Add("REP_DATE", typeof(DateTime));
+			row["REP_DATE"] = DateTime.Today;
+			if (cardRow != null)
+			{
+				if (!cardRow.IsNull("DPACD"))
+					row["REP_DPACD"] = Convert.ToString(cardRow["DPACD"]);
+				if (!cardRow.IsNull("PERTYPE"))
+					row["REP_PERTYP"] = Convert.ToInt32(cardRow["PERTYPE"]);
+				if (!cardRow.IsNull("PERDATE"))
+				{
+					DateTime perDate = Convert.ToDateTime(cardRow["PERDATE"]);
+					row["REP_PERDAT"] = perDate;
+					row["REP_NYEAR"] = perDate.Year;
+					row["REP_NMONTH"] = perDate.Month;
+				}
+			}
+			main.Rows.Add(row);
+			return ds;
 		}
 
 		public object GetTableAutoProcessDocVALREREL(object currentFirm, System.DateTime perDate, System.DateTime p3, int p4, System.Collections.Generic.List<ZvitInterface.DocSendStt> p5)

@@ -466,7 +466,8 @@ CREATE TABLE CARD (
   KVTSTT INTEGER,
   NOTATION VARCHAR(250),
   DOCFLOWSTT INTEGER,
-  NOTES BLOB SUB_TYPE TEXT
+  NOTES BLOB SUB_TYPE TEXT,
+  TAG INTEGER
 );
 
 /* Consolidation setups (IReps.SaveConsProp, the register's GetConsRst, GetConsProp): CPID the setup's Guid, the
@@ -2899,5 +2900,19 @@ CREATE TABLE RISTTORG (
   SENDSTT INTEGER,
   SDOCTYPE INTEGER,
   RISTTCODE INTEGER
+);
+-- The documents' tags: a tag's value and description, by its code (IReps.LoadHBTagValueAndDescription).
+CREATE TABLE HBTAG (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  TAGVALUE VARCHAR(250),
+  DESCRIPTION VARCHAR(1000)
+);
+
+-- The history of the documents' tags (CARD.TAG, IDFDocsV2.SetDocHBTag): who set or took off a card's tag and when.
+CREATE TABLE TAGHISTORY (
+  CARDCODE BIGINT,
+  TAGTEXT VARCHAR(1000),
+  USERLOGIN VARCHAR(250),
+  DATEADDED TIMESTAMP
 );
 COMMIT;

@@ -2087,3 +2087,13 @@ CREATE TABLE IF NOT EXISTS ABFOLDERS (
   IDPARENT bigint,
   FOLDERNAME varchar
 );
+
+-- The documents' tags (IDFDocsV2.SetDocHBTag): a card's tag (HBTAG.CODE) and the history of the tags set and taken
+-- off, with who did it and when.
+ALTER TABLE CARD ADD COLUMN IF NOT EXISTS TAG integer;
+CREATE TABLE IF NOT EXISTS TAGHISTORY (
+  CARDCODE bigint,
+  TAGTEXT varchar,
+  USERLOGIN varchar,
+  DATEADDED timestamp
+);

@@ -72,6 +72,33 @@ namespace Tests.ZvitDocFlowServer
             }
         }
 
+        [Fact]
+        public void ATagSetOnCardsIsKeptWithItsHistory()
+        {
+            System.Transactions.Transaction.Current = null;
+            const int tag = 920001;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM TAGHISTORY WHERE CARDCODE = @card", "card", Card + 20);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Card + 20);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG) VALUES (@card, @org)", "card", Card + 20, "org", Org);
+                db.Execute(con, "DELETE FROM HBTAG WHERE CODE = @tag", "tag", tag);
+                db.Execute(con, "INSERT INTO HBTAG (CODE, TAGVALUE, DESCRIPTION) VALUES (@tag, 'Т1', 'Термінові')", "tag", tag);
+            }
+
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("LoadHBTagValueAndDescription",
+                args => new ZvitPublishedObjects.Server.Reps().LoadHBTagValueAndDescription((int)args[0])))
+                MELVILIAEnvironment.GetObject<IDFDocsV2>().SetDocHBTag(tag, new List<long> { Card + 20 }, "tester");
+
+            using (DbConnection con = db.NewConnect())
+            {
+                Assert.Equal(tag, Convert.ToInt32(db.ExecuteScalar(con, "SELECT TAG FROM CARD WHERE CODE = @card", "card", Card + 20)));
+                var text = Convert.ToString(db.ExecuteScalar(con, "SELECT TAGTEXT FROM TAGHISTORY WHERE CARDCODE = @card AND USERLOGIN = 'tester'", "card", Card + 20));
+                Assert.StartsWith("Т1 - Термінові/tester/", text);
+            }
+        }
+
         private static void Run(DbConnection con, string sql, params object[] values)
         {
             using (DbCommand cmd = con.CreateCommand())

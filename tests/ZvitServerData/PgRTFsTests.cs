@@ -76,6 +76,24 @@ namespace Tests.ZvitServerData
         }
 
         [Fact]
+        public void StatusGroupOfAnOrganisationNamesTheSendStatesAsTheirBookDoes()
+        {
+            const int state = 900131;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARDSENDSTT WHERE CODE = @code", "code", state);
+                db.Execute(con, "INSERT INTO CARDSENDSTT (CODE, NAME) VALUES (@code, 'Підписано тестом')", "code", state);
+            }
+
+            Dictionary<int, RDStatusDescr> names = new RTFs().StatusNames;
+            Assert.Equal("Підписано тестом", names[state].Name);
+            Assert.Equal("Підписано тестом", RDStatusGroup.GetInstance(Org, names).GetEntry((DocSendStt)state).Caption);
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM CARDSENDSTT WHERE CODE = @code", "code", state);
+        }
+
+        [Fact]
         public void DocFlowGivesTheCardsStateByItsTypeTheLimitsAndTheBranches()
         {
             var db = DataFactory.GetZInterface<IZvData>();

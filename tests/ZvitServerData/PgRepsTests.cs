@@ -63,6 +63,31 @@ namespace Tests.ZvitServerData
         }
 
         [Fact]
+        public void SystemFieldsOfADocumentAreItsOrganisationsAndItsPeriod()
+        {
+            const long card = 900000049;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, LEADFIO, CHIEFACCINDTAX) VALUES (@org, '12345678', 'ТОВ Тест', 'Петренко П.П.', '1234567890')", "org", Org);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE) VALUES (@card, @org, @type, @date)",
+                    "card", card, "org", Org, "type", (int)EPeriodType.Quarter, "date", new DateTime(2024, 6, 1));
+            }
+
+            DataRow fields = new Reps().GetSysFields(card).Tables["MAIN"].Rows[0];
+            Assert.Equal("12345678", fields["FIRM_EDRPOU"]);
+            Assert.Equal("ТОВ Тест", fields["FIRM_NAME"]);
+            Assert.Equal("Петренко П.П.", fields["FIRM_RUK"]);
+            Assert.Equal("1234567890", fields["FIRM_BUHINN"]);
+            Assert.Equal(new DateTime(2024, 6, 1), fields["REP_PERDAT"]);
+            Assert.Equal((int)EPeriodType.Quarter, fields["REP_PERTYP"]);
+            Assert.Equal(2024, fields["REP_NYEAR"]);
+            Assert.Equal(6, fields["REP_NMONTH"]);
+        }
+
+        [Fact]
         public void PeriodsMapToTheFormsPeriodColumnsAndBadNumbersAreRefused()
         {
             IReps reps = new Reps();
