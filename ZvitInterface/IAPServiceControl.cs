@@ -16,6 +16,8 @@ namespace ZvitInterface
 		void StopCurrent(long idOrg, OperationInitiator initiator);
 		OperationInitiator GetOperationInitiator();
 		string GetLastStartProtocol();
+		/// <summary>The certificates the configured organisations' jobs sign with, proposed before a start, by organisation; throws (its message the start protocol) when an organisation's signing sets lack one.</summary>
+		Dictionary<BasicOrgInfo, ProposedCertList> PreStart();
 		/// <summary>The organisations' settings that the service keeps for its jobs (the use of OCSP and TSP, the printing of the document's requisites), as the monitor's settings dialog leaves them.</summary>
 		void UpdateLocalStoredParams(bool useOCSP_TSP, bool printDocRek);
 		/// <summary>The signing keys the monitor hands the service for the certificates chosen (all of them when none are named); kept beyond the session only when save is true.</summary>

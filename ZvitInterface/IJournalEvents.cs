@@ -16,7 +16,7 @@ namespace ZvitInterface
 		ZvitData.JournalEventsDS.LogsDataTable GetLogInfo();
 		object GetMergedJournalLogs(object lcr);
 		ZvitData.JournalEventsDS.JournalLogsExtDataTable GetUserJournalLogsExt(object p1);
-		void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, int cardCode, int idAppendix, int docsSent, string machineName = default);
+		void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, long? cardCode, long? idAppendix, int docsSent, string machineName = default);
 		void SetDaysSaveJournal(int p1);
 		void SetLogsOn(System.Collections.Generic.List<string> currentEventsOnLog);
 		System.Data.DataTable GetLogsGroup();

@@ -17,6 +17,7 @@ using Infragistics.Win;
 using MELVILIA.Report.Info;
 using System.Globalization;
 using MELVILIA.Report.Properties;
+using Resources = MELVILIA.Report.Properties.Resources;
 
 
 namespace MELVILIA.Report

@@ -32,7 +32,9 @@ namespace ZvitShared.Mechanics
 		/// <summary>The jobs the service runs, by the name the monitor's parameters give them: the job and its settings.</summary>
 		private static readonly Dictionary<LogEnum, Type[]> _Jobs = new Dictionary<LogEnum, Type[]>
 		{
-			{ LogEnum.AutomaticProcessEnum, new[] { typeof(AutoComparisonERPNProcItem), typeof(AutoComparisonERPN) } }
+			{ LogEnum.AutomaticProcessEnum, new[] { typeof(AutoComparisonERPNProcItem), typeof(AutoComparisonERPN) } },
+			{ LogEnum.l_DPAEmailSend, new[] { typeof(NaklSendToDPAProcItem), typeof(AutoSendToDPASett) } },
+			{ LogEnum.DocumentProcessing, new[] { typeof(ProcessIncomingDocuments), typeof(ProcIncomingSettings) } }
 		};
 
 		private static readonly object _Lock = new object();
@@ -90,6 +92,45 @@ namespace ZvitShared.Mechanics
 				_Initiator = Initiated(initiator, AutoProcState.Started);
 				return true;
 			}
+		}
+
+		/// <summary>
+		/// The certificates of each configured organisation's register that its jobs sign with (their signing sets'
+		/// signers, through <see cref="SkLoader"/>), proposed to the monitor before a start; an organisation whose
+		/// signing sets lack a certificate stops it, its message the start protocol.
+		/// </summary>
+		public Dictionary<BasicOrgInfo, ProposedCertList> PreStart()
+		{
+			List<AutoProcStartParams> config;
+			lock (_Lock)
+				config = _Config.Values.ToList();
+			Dictionary<BasicOrgInfo, ProposedCertList> result = new Dictionary<BasicOrgInfo, ProposedCertList>();
+			foreach (AutoProcStartParams prm in config)
+			{
+				AutoProcCommonParams common = prm.CommonParams ?? new AutoProcCommonParams();
+				Ctx ctx = CtxDetached.GetInstance(prm.IdOrg, prm.IdUser, common.UseOCSP_TSP, common.UseGovTSP, common.PrintDocRek, null);
+				Dictionary<LogEnum, List<ZFormPartSubSys>> needs = new Dictionary<LogEnum, List<ZFormPartSubSys>>();
+				foreach (KeyValuePair<LogEnum, Dictionary<string, object>> job in prm.ItemParams ?? new Dictionary<LogEnum, Dictionary<string, object>>())
+				{
+					IAutoProcItem item = CreateJob(job.Key, job.Value, ctx);
+					if (item != null)
+						needs[job.Key] = item.PreStartAndGatherSignNeeds().SignSubSys ?? new List<ZFormPartSubSys>();
+				}
+				SkLoader loader = new SkLoader(ctx, null);
+				try
+				{
+					loader.LoadAllAvailable(needs, null);
+				}
+				catch (Exception ex)
+				{
+					lock (_Lock)
+						_LastStartProtocol = ex.Message;
+					throw;
+				}
+				result[new BasicOrgInfo { Code = prm.IdOrg, Name = ctx.FirmName, EDRPOU = ctx.FirmEDRPOU, DEPT = ctx.FirmDept }] =
+					loader.PreloadedCerts ?? new ProposedCertList();
+			}
+			return result;
 		}
 
 		public void Stop(OperationInitiator initiator, bool wait = true)
@@ -293,6 +334,23 @@ namespace ZvitShared.Mechanics
 			while (!runner.StopEvent.WaitOne(common.Interval));
 		}
 
+		/// <summary>The job of the name with its settings of the values given (null: a job the service does not know).</summary>
+		private static IAutoProcItem CreateJob(LogEnum name, Dictionary<string, object> values, Ctx ctx)
+		{
+			Type[] job;
+			if (!_Jobs.TryGetValue(name, out job))
+				return null;
+			AutoProcItemSettBase sett = (AutoProcItemSettBase)Activator.CreateInstance(job[1]);
+			// The monitor hands the settings' values as their Properties give them; they are set back as the
+			// settings read their strings, so that dates, optional values and the days of the plan come through.
+			if (values != null)
+				sett.SetStringProps(values.ToDictionary(value => value.Key,
+					value => Convert.ToString(value.Value, System.Globalization.CultureInfo.InvariantCulture)));
+			IAutoProcItem item = (IAutoProcItem)Activator.CreateInstance(job[0]);
+			item.InitAfterCreate(null, sett, ctx);
+			return item;
+		}
+
 		private static void RunJob(long idOrg, LogEnum name, Dictionary<string, object> values, Ctx ctx, ProcStopImmediatelyEventHandler stopImmediately,
 			StateEventSubscriber state)
 		{
@@ -305,13 +363,7 @@ namespace ZvitShared.Mechanics
 			}
 			try
 			{
-				AutoProcItemSettBase sett = (AutoProcItemSettBase)Activator.CreateInstance(job[1]);
-				// The monitor hands the settings' values as their Properties give them; they are set back as the
-				// settings read their strings, so that dates, optional values and the days of the plan come through.
-				if (values != null)
-					sett.SetStringProps(values.ToDictionary(value => value.Key,
-						value => Convert.ToString(value.Value, System.Globalization.CultureInfo.InvariantCulture)));
-				IAutoProcItem item = (IAutoProcItem)Activator.CreateInstance(job[0]);
+				IAutoProcItem item = CreateJob(name, values, null);
 				item.LoggerEvent += (sender, args) => Logger.LogTrace(method, string.Format("{0} {1}: {2}", idOrg, name, args.Text));
 				// The job's status line and progress are what the monitor shows of the organisation's processing.
 				item.StatusEvent += (sender, args) => state.StatusText = args.Text;
@@ -322,7 +374,7 @@ namespace ZvitShared.Mechanics
 					state.CurWeight = args.CurWeight;
 					state.MaxWeight = args.MaxWeight;
 				};
-				item.InitAfterCreate(null, sett, ctx);
+				item.InitAfterCreate(null, item.Settings, ctx);
 				Logger.LogTrace(method, string.Format("{0} {1}: старт", idOrg, name));
 				if (item.PreStart())
 					item.Run(stopImmediately, null);

@@ -1,7 +1,7 @@
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using APMonitor.Properties;
+using Resources = APMonitor.Properties.Resources;
 namespace APMonitor
 {
     partial class FormLogin

@@ -4,7 +4,8 @@ using System.Configuration;
 namespace APMonitor
 {
     /// <summary>
-    /// Read-only view of the MonitorConfiguration section in the application config file.
+    /// Read-only view of the MonitorConfiguration section in config\APMonitor.client.config, or in the
+    /// application config file when that is missing.
     /// </summary>
     class MonitorConfiguration : ConfigurationSection
     {
@@ -57,8 +58,14 @@ namespace APMonitor
         {
             get
             {
-                // Returns null when no section is named MonitorConfiguration or it is of another
-                // type, so every property read through Cfg then throws.
+                // The section of config\APMonitor.client.config (the settings tool writes it there) when
+                // that file exists, else of the program's own config file. Returns null when no section
+                // is named MonitorConfiguration or it is of another type, so every property read through
+                // Cfg then throws.
+                string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "APMonitor.client.config");
+                if (System.IO.File.Exists(path))
+                    return ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = path },
+                        ConfigurationUserLevel.None).GetSection("MonitorConfiguration") as MonitorConfiguration;
                 return ConfigurationManager.GetSection("MonitorConfiguration") as MonitorConfiguration;
             }
         }

@@ -31,7 +31,7 @@ using ZvitShared.Client;
 using EvreTix;
 using EvreTix.Org;
 
-using APMonitor.Properties;
+using Resources = APMonitor.Properties.Resources;
 
 namespace APMonitor
 {
@@ -195,8 +195,10 @@ namespace APMonitor
 					ApplyStyle();
 
 					// Replaces the default icon of every form through a private static field of
-					// Form; this must run before the first form is created.
-					typeof(Form).GetField("defaultIcon", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Resources.prog);
+					// Form (defaultIcon in .NET, default_icon in Mono); this must run before the first
+					// form is created.
+					(typeof(Form).GetField("defaultIcon", BindingFlags.NonPublic | BindingFlags.Static)
+						?? typeof(Form).GetField("default_icon", BindingFlags.NonPublic | BindingFlags.Static)).SetValue(null, Resources.prog);
 
 					bool loginIsDomenUser = false;
 					SecureParams dbSecParams = ObjHelper.GetUser.GetSecureParams();

@@ -781,6 +781,34 @@ namespace ZvitClientInterface.Client
         }
 
         /// <summary>
+        /// The program's settings that the installation's global configuration holds (IGlobalConfig: the program's
+        /// name, the interop mode, the modern view, the exchange rules, the direct connection, the TELDANEX workplace,
+        /// the special operator's address and INN, the use of OCSP and TSP), read into the client's globals.
+        /// </summary>
+        public static void LoadSettings()
+        {
+            IGlobalConfig cfg = ObjHelper.GetGlobalConfig;
+            PrgName = cfg.PrgName;
+            InteropMode = cfg.InteropMode;
+            ModernView = cfg.ModernView;
+            NewDocExchangeRules = cfg.NewDocExchangeRules;
+            UseDirectConnection = cfg.UseDirectConnection;
+            TELDANEXArm = cfg.TELDANEXArm;
+            SDOAddr = cfg.SDOAddr;
+            SDOCertInn = cfg.SDOCertInn;
+            UseOCSP_TSP = cfg.UseOcspTsp;
+        }
+
+        /// <summary>Set once the licence's information has been read; the windows that show it wait on it.</summary>
+        public static System.Threading.ManualResetEvent LicInfoWaitEvent { get; private set; }
+
+        /// <summary>Makes the licence's information awaited anew: <see cref="LicInfoWaitEvent"/> is a new, unset event.</summary>
+        public static void SetLicInfoWaitEvent()
+        {
+            LicInfoWaitEvent = new System.Threading.ManualResetEvent(false);
+        }
+
+        /// <summary>
         /// The parameters of the signatures' check (OCSP, CRL) of the current key type, read again from where the
         /// settings window saved them.
         /// </summary>

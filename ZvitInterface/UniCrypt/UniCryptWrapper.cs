@@ -23,6 +23,11 @@ namespace ZvitInterface.UniCrypt
 		{
 		}
 
+		/// <summary>Ends the native crypto library at the process's exit, whatever its threads still hold (a stand-in, as Init).</summary>
+		public static void TerminateForce(bool waitThreads)
+		{
+		}
+
 		/// <summary>
 		/// The answer of every call that needs the engine: the library is not loaded.
 		/// </summary>

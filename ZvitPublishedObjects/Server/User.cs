@@ -17,7 +17,7 @@ namespace ZvitPublishedObjects.Server
 	/// user's password and the user's data, over the table IUSER of the database that global.xml
 	/// names (through ZvitServerData.DataFactory); roles and access go to the data layer's IUserData.
 	/// A password is kept as the client's change of password writes it: the Base64 of the SHA1 of
-	/// its UTF-16 text, and no password as NULL.
+	/// its UTF-16 text, and no password as NULL. The password policy is kept in the server's config/SecureParams.xml.
 	/// </summary>
 	public class User : MarshalByRefObject, IUser
 	{
@@ -134,7 +134,20 @@ namespace ZvitPublishedObjects.Server
 		public void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber) { throw new NotImplementedException(); }
 		public UsersDS.RoleAccessDataTable GetRoleAccess(int? role) { throw new NotImplementedException(); }
 		public object GetRoleInfo(int? user, bool invers) { throw new NotImplementedException(); }
-		public SecureParams GetSecureParams() { throw new NotImplementedException(); }
+		/// <summary>The users' password policy as the administrator last set it (config/SecureParams.xml of the server's folder); the defaults until then.</summary>
+		public SecureParams GetSecureParams()
+		{
+			string path = SecureParamsFile();
+			if (!System.IO.File.Exists(path))
+				return new SecureParams();
+			using (System.IO.FileStream fs = System.IO.File.OpenRead(path))
+				return (SecureParams)new System.Xml.Serialization.XmlSerializer(typeof(SecureParams)).Deserialize(fs);
+		}
+
+		private static string SecureParamsFile()
+		{
+			return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "SecureParams.xml");
+		}
 		public object GetUserInfo(int? role, bool invers) { throw new NotImplementedException(); }
 		public bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name) { throw new NotImplementedException(); }
 		public UserProxyDesc GetUserProxy(object userID) { throw new NotImplementedException(); }
@@ -143,7 +156,13 @@ namespace ZvitPublishedObjects.Server
 		public void SetPassDateChange(long userID, DateTime now) { throw new NotImplementedException(); }
 		public void SetPassDateExpireToAll() { throw new NotImplementedException(); }
 		public void SetRoleAccess(string codeRole, object getAccess) { throw new NotImplementedException(); }
-		public void SetSecureParams(SecureParams param) { throw new NotImplementedException(); }
+		public void SetSecureParams(SecureParams param)
+		{
+			string path = SecureParamsFile();
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+			using (System.IO.FileStream fs = System.IO.File.Create(path))
+				new System.Xml.Serialization.XmlSerializer(typeof(SecureParams)).Serialize(fs, param);
+		}
 		public LogLevel GetSystemLogLevel() { throw new NotImplementedException(); }
 		public void SetSystemLogLevel(LogLevel lev) { throw new NotImplementedException(); }
 		public void SetUserProxy(object userID, UserProxyDesc proxyDescr) { throw new NotImplementedException(); }

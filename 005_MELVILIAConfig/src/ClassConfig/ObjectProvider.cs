@@ -11,7 +11,8 @@ namespace MELVILIA.Config.ClassConfig
   /// Hands out the objects that the program asks for by interface. The types come from the
   /// ObjectProvider/TYPE entries of ifaces.config (name: the interface, type: the class that
   /// implements it, mode Singleton for one shared object) or from AddSimpleType. A local provider
-  /// (OnlyLocal, or no server address in the environment's "remote_server") creates the class; otherwise
+  /// (OnlyLocal, or no server address in the environment's "remote_server") creates the class, as does any
+  /// provider for a type marked publish="false" (the server does not publish it: the client's own); otherwise
   /// the object is reached on the application server: through MELVILIA.Transport when
   /// MELVILIAEnvironment.UseCoreProxy is set, else through .NET remoting at
   /// tcp://remote_server/ClassName, the name under which the server publishes it.
@@ -24,6 +25,7 @@ namespace MELVILIA.Config.ClassConfig
       public object[] ActiveParams;
       public string Remote;
       public bool CreateOnce;
+      public bool Local;
       public object Instance;
     }
 
@@ -81,7 +83,7 @@ namespace MELVILIA.Config.ClassConfig
       }
 
       var remote = entry.Remote ?? RemoteServer();
-      if (OnlyLocal || string.IsNullOrEmpty(remote))
+      if (OnlyLocal || entry.Local || string.IsNullOrEmpty(remote))
         return CreateLocal(entry, param ?? entry.ActiveParams, customEnvironment);
       return GetRemote(object_type, entry, remote);
     }
@@ -145,7 +147,8 @@ namespace MELVILIA.Config.ClassConfig
         {
           ForActive = impl,
           Remote = node.Attributes["remote"]?.Value,
-          CreateOnce = node.Attributes["mode"]?.Value == "Singleton"
+          CreateOnce = node.Attributes["mode"]?.Value == "Singleton",
+          Local = node.Attributes["publish"]?.Value == "false"
         };
       }
     }

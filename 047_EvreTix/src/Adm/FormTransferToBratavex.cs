@@ -19,6 +19,7 @@ namespace EvreTix.Adm
 	using MELVILIA.Config;
 
 	using Infragistics.Win;
+	using Resources = EvreTix.Properties.Resources;
 	using Infragistics.Win.FormattedLinkLabel;
 	using Infragistics.Win.Misc;
 	using Infragistics.Win.UltraWinEditors;

@@ -3,9 +3,8 @@ using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
-    /// <summary>The display strings of the library's base. Internal: a public Resources in each imported
-    /// namespace would make the project's own Resources ambiguous.</summary>
-    internal static class Resources
+    /// <summary>The display strings of the library's base, which callers may override.</summary>
+    public static class Resources
     {
         public static readonly ResourceCustomizer Customizer = new ResourceCustomizer();
     }

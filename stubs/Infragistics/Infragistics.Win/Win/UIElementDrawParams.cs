@@ -33,7 +33,14 @@ namespace Infragistics.Win
         public UIElement ControlElement { get { return Element == null ? null : Element.ControlElement; } }
         public void DrawString(Rectangle rect, string text, bool vertical, bool wrap)
         {
-            using (Brush brush = new SolidBrush(AppearanceData.ForeColor.IsEmpty ? SystemColors.ControlText : AppearanceData.ForeColor))
+            Color color = AppearanceData.ForeColor.IsEmpty ? SystemColors.ControlText : AppearanceData.ForeColor;
+            if (!DrawUtility.UseGDIPlusTextRendering)
+            {
+                System.Windows.Forms.TextRenderer.DrawText(Graphics, text, Font, rect, color,
+                    wrap ? System.Windows.Forms.TextFormatFlags.WordBreak : System.Windows.Forms.TextFormatFlags.Default);
+                return;
+            }
+            using (Brush brush = new SolidBrush(color))
                 Graphics.DrawString(text, Font, brush, rect);
         }
         public void DrawBorders()

@@ -4,7 +4,7 @@ using Infragistics.Shared;
 namespace Infragistics.Win.UltraWinToolbars
 {
     /// <summary>The toolbars' display strings, which callers may override.</summary>
-    internal static class Resources
+    public static class Resources
     {
         public static readonly ResourceCustomizer Customizer = new ResourceCustomizer();
     }
