@@ -6,7 +6,7 @@ using ZvitShared.Helpers;
 namespace ZvitShared.AutomaticProcessing
 {
 	/// <summary>
-	/// The jobs of an automatic processing and which of them run: all the jobs the subsystem has, by their log
+	/// The jobs of an automatic processing and which of them run: all the jobs this build has, by their log
 	/// names, the names chosen to run, and the settings common to them.
 	/// </summary>
 	public class AutoProcItemList : List<IAutoProcItem>
@@ -16,10 +16,24 @@ namespace ZvitShared.AutomaticProcessing
 		/// <summary>The names of the jobs chosen to run, in the order they were added.</summary>
 		protected List<LogEnum> _RunEnumList = new List<LogEnum>();
 
+		/// <summary>
+		/// Every job of <see cref="AutoProcItemListFactory.Jobs"/>, each with the settings the user keeps for it, and the
+		/// common settings the user keeps.
+		/// </summary>
 		public AutoProcItemList(Ctx context, SubSystems subSystem)
 		{
 			_Context = context;
 			_SubSystem = subSystem;
+			CommonSettings = new CommonSettings(context);
+			CommonSettings.LoadSettings();
+			foreach (KeyValuePair<LogEnum, System.Type[]> job in AutoProcItemListFactory.Jobs)
+			{
+				AutoProcItemSettBase sett = (AutoProcItemSettBase)System.Activator.CreateInstance(job.Value[1]);
+				sett.LoadSettings();
+				IAutoProcItem item = (IAutoProcItem)System.Activator.CreateInstance(job.Value[0]);
+				item.InitAfterCreate(null, sett, context);
+				Add(item);
+			}
 		}
 
 		public CommonSettings CommonSettings { get; set; }

@@ -30,12 +30,10 @@ namespace ZvitShared.Mechanics
 		}
 
 		/// <summary>The jobs the service runs, by the name the monitor's parameters give them: the job and its settings.</summary>
-		private static readonly Dictionary<LogEnum, Type[]> _Jobs = new Dictionary<LogEnum, Type[]>
+		private static Dictionary<LogEnum, Type[]> _Jobs
 		{
-			{ LogEnum.AutomaticProcessEnum, new[] { typeof(AutoComparisonERPNProcItem), typeof(AutoComparisonERPN) } },
-			{ LogEnum.l_DPAEmailSend, new[] { typeof(NaklSendToDPAProcItem), typeof(AutoSendToDPASett) } },
-			{ LogEnum.DocumentProcessing, new[] { typeof(ProcessIncomingDocuments), typeof(ProcIncomingSettings) } }
-		};
+			get { return AutoProcItemListFactory.Jobs; }
+		}
 
 		private static readonly object _Lock = new object();
 		private static readonly Dictionary<long, AutoProcStartParams> _Config = new Dictionary<long, AutoProcStartParams>();
@@ -320,7 +318,18 @@ namespace ZvitShared.Mechanics
 		{
 			AutoProcStartParams prm = runner.Params;
 			AutoProcCommonParams common = prm.CommonParams ?? new AutoProcCommonParams();
-			Ctx ctx = CtxDetached.GetInstance(prm.IdOrg, prm.IdUser, common.UseOCSP_TSP, common.UseGovTSP, common.PrintDocRek, null);
+			Ctx ctx;
+			try
+			{
+				ctx = CtxDetached.GetInstance(prm.IdOrg, prm.IdUser, common.UseOCSP_TSP, common.UseGovTSP, common.PrintDocRek, null);
+			}
+			catch (Exception ex)
+			{
+				// An organisation whose context cannot be made runs nothing; the service and the others go on.
+				Logger.LogException("APServiceControl.Work", ex);
+				runner.State.StatusText = ex.Message;
+				return;
+			}
 			ProcStopImmediatelyEventHandler stopImmediately = item => runner.StopEvent.WaitOne(0);
 			do
 			{

@@ -66,9 +66,17 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The events the journal knows, one row each: LOGNUM the event's name (LogEnum), NAME its text. No table holds
+		/// their texts, so the text is the name.
+		/// </summary>
 		public ZvitData.JournalEventsDS.LogsDataTable GetLogInfo()
 		{
-			throw new NotImplementedException();
+			var logs = new ZvitData.JournalEventsDS.LogsDataTable();
+			foreach (string name in Enum.GetNames(typeof(LogEnum)))
+				logs.AddLogsRow(name, name);
+			logs.AcceptChanges();
+			return logs;
 		}
 
 		public object GetMergedJournalLogs(object lcr)

@@ -71,9 +71,18 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.OrgDS GetFolderOrgsList(int p1) { throw new NotImplementedException(); }
 		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
-		public System.DateTime GetOrgDateBeg(object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The date the organisation began its work in the program (ORG.DATEBEG); DateTime.MinValue when it has none.</summary>
+		public System.DateTime GetOrgDateBeg(object currentFirm)
+		{
+			ZvitData.OrgDS.ORGDataTable org = GetOrgInfo(Convert.ToInt64(currentFirm), null);
+			return org.Count == 0 || org[0].IsDATEBEGNull() ? DateTime.MinValue : org[0].DATEBEG;
+		}
 		public object[] GetOrgFieldsByCode(long currentFirm, params string[] fields) { throw new NotImplementedException(); }
-		public ZvitData.OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty) { throw new NotImplementedException(); }
+		/// <summary>The organisation's row (ORG) by its code; empty when there is none.</summary>
+		public ZvitData.OrgDS.ORGDataTable GetOrgInfo(long currentFirm, string empty)
+		{
+			return GetOrgByCode(currentFirm).ORG;
+		}
 		public string GetOrgShortName(object currentFirm) { throw new NotImplementedException(); }
 		public System.Data.DataSet GetRawOrgDataSet() { throw new NotImplementedException(); }
 		public long? GetRegionInLocality(int p1) { throw new NotImplementedException(); }

@@ -410,14 +410,23 @@ namespace ZvitPublishedObjects.Server
 		public void SaveAutoNumParams(object rDAUTONUM) { throw new NotImplementedException(); }
 		public bool SaveMultisidedImagaes(object firmCode, long cardCode, object signs, System.Collections.Generic.List<ZvitInterface.UniCrypt.UAExtCertInfo> docCertInfo, int routePosition, ZvitInterface.RTFDoc.RTFDocRoute p6, bool isKvt) { throw new NotImplementedException(); }
 		public void SaveSysVals(object rtfSysVal) { throw new NotImplementedException(); }
-		public void SetAutoprocThrdCnt(int curThrdCnt) { throw new NotImplementedException(); }
+		/// <summary>Keeps the number of threads a processing job runs for each processor (the item AutoprocThrdCnt of config/global.xml).</summary>
+		public void SetAutoprocThrdCnt(int curThrdCnt)
+		{
+			MELVILIA.Config.ZvitConfig.SetGblValue(AppDomain.CurrentDomain.BaseDirectory, "AutoprocThrdCnt", curThrdCnt.ToString());
+		}
 		public void SetDocRoute(long cODE) { throw new NotImplementedException(); }
 		public void SetInitialDocStatusFromCancelationDoc(object navDocData, ZvitInterface.DocSendStt docSendStt, object currentFirm, object userLogin, object p5 = default, object p6 = default) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<int, ZvitInterface.RTFDoc.RDStatusDescr> StatusNames { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
 		public void UpdateCentralRefBookCheckFlag(long fCardCode, long formCode, ZvitInterface.PartnerCheckDocResult noConnection) { throw new NotImplementedException(); }
 		public void UpdateRTFRDCard(object cardTable) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode) { throw new NotImplementedException(); }
-		public int GetAutoprocThrdCnt() { throw new NotImplementedException(); }
+		/// <summary>The number of threads a processing job runs for each processor, as last kept; 1 until then.</summary>
+		public int GetAutoprocThrdCnt()
+		{
+			int count;
+			return int.TryParse(MELVILIA.Config.ZvitConfig.GetGblValue(MELVILIA.Config.ZvitConfig.GetGblConfig(), "AutoprocThrdCnt"), out count) && count > 0 ? count : 1;
+		}
 		public int CreateVerRef(long fCardCode, long newCardCode, bool p3) { throw new NotImplementedException(); }
 		public void SaveNextSignSttDetails(long cardCode, long idOrg, string drfo, System.DateTime time) { throw new NotImplementedException(); }
 		public void CreateVerRef(long fCardCode, long oldCardCode) { throw new NotImplementedException(); }
