@@ -591,9 +591,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The organisation's automatic export of documents (ORG.AUTOEXPORTPDF: 0 none, 1 XML and PDF, 2 XML as PDF, 3 PDF).</summary>
 		public int GetAutoExportPdfValue(long firmCode)
 		{
-			throw new NotImplementedException();
+			object value = DB.ExecuteScalarNC("SELECT AUTOEXPORTPDF FROM ORG WHERE CODE = @code", "code", firmCode);
+			return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
 		}
 
 		public System.Collections.Generic.List<string> GetBankDocZvitList(int id_attornment)

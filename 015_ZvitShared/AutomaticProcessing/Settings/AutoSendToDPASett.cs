@@ -23,8 +23,8 @@ namespace ZvitShared.AutomaticProcessing.Settings
 		public List<SDoc> DocTypes { get; set; }
 		public List<int> IncludedDocStatusGroups { get; set; }
 		public List<int> ExcludedDocStatuses { get; set; }
-		/// <summary>The groups of the partners whose documents are sent; null or empty: all.</summary>
-		public List<long> PartnerGroups { get; set; }
+		/// <summary>The groups of the partners whose documents are sent; empty: all (the settings page counts them).</summary>
+		public List<long> PartnerGroups { get; set; } = new List<long>();
 		/// <summary>The address book entry of the tax office the documents go to.</summary>
 		public long GovAddrBookId { get; set; }
 		public bool RstAllDate { get; set; }

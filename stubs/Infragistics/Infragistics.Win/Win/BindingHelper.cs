@@ -50,6 +50,11 @@ namespace Infragistics.Win
         /// <summary>The properties of the items of a list's child list (a relation of a data view).</summary>
         public static PropertyDescriptorCollection GetChildItemProperties(IList list, PropertyDescriptor childList)
         {
+            // A binding source that stands over a type (a designer's DataSource = typeof(...), no list yet): Mono's
+            // cannot follow a list accessor there, so the child list's items are those of the property's type.
+            System.Windows.Forms.BindingSource source = list as System.Windows.Forms.BindingSource;
+            if (source != null && source.DataSource is Type)
+                return System.Windows.Forms.ListBindingHelper.GetListItemProperties(childList.PropertyType);
             if (list is ITypedList) return ((ITypedList)list).GetItemProperties(new[] { childList });
             if (list != null && list.Count > 0) return GetItemProperties(childList.GetValue(list[0]) as IList);
             return PropertyDescriptorCollection.Empty;
