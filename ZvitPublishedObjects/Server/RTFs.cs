@@ -353,7 +353,33 @@ namespace ZvitPublishedObjects.Server
 
 		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetActualPublicTemplates() { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.AutoProcRstDataTable GetAutoProcRst(System.DateTime dtStart, System.DateTime dtEnd, ZvitInterface.DocFlow.DFXchgCode rEP, long currentFirm) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<string> GetAllAccessibleCharcodesForOrg(long currentFirm, System.Collections.Generic.List<ZvitInterface.SDoc> docTypes) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The char codes of the current templates (RDUSERTMPL, ARCH_VER 0) of the document types given (null: all) that the
+		/// organisation may use: its own, the common ones (no ORGCODE) and those open to all (GB_ACCESS 0 or 1).
+		/// </summary>
+		public System.Collections.Generic.List<string> GetAllAccessibleCharcodesForOrg(long currentFirm, System.Collections.Generic.List<ZvitInterface.SDoc> docTypes)
+		{
+			var prms = new List<object> { "org", currentFirm };
+			string sql = "SELECT DISTINCT CHARCODE FROM RDUSERTMPL WHERE COALESCE(ARCH_VER, 0) = 0 AND CHARCODE IS NOT NULL"
+				+ " AND (ORGCODE IS NULL OR ORGCODE = @org OR COALESCE(GB_ACCESS, 0) IN (0, 1))";
+			if (docTypes != null)
+			{
+				var names = new List<string>();
+				for (int i = 0; i < docTypes.Count; i++)
+				{
+					names.Add("@t" + i);
+					prms.Add("t" + i);
+					prms.Add((int)docTypes[i]);
+				}
+				sql += docTypes.Count == 0 ? " AND 1 = 0" : " AND SDOCTYPE IN (" + string.Join(", ", names) + ")";
+			}
+			var rows = new DataTable();
+			DB.FillTableNC(rows, sql + " ORDER BY CHARCODE", prms.ToArray());
+			var result = new List<string>();
+			foreach (DataRow row in rows.Rows)
+				result.Add(Convert.ToString(row[0]));
+			return result;
+		}
 		public System.Data.DataTable GetBankAccounts(object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode) { throw new NotImplementedException(); }

@@ -745,6 +745,25 @@ ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS ROUTEPOSITION integer;
 -- The id of the document that a received document answers or stands for (DOC_OUTID; IRTFs.GetCardCodeByOUTID).
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS DOC_OUTID varchar;
 
+-- The mail's address book: the addresses of each kind (RCVTYPE, MailAddrType), an organisation's own (RCVORG) or for all.
+CREATE SEQUENCE GEN_ADDRBOOK_ID;
+CREATE TABLE ADDRBOOK (
+  CODE bigint PRIMARY KEY DEFAULT nextval('GEN_ADDRBOOK_ID'),
+  CERTSERIAL varchar(100),
+  DTEND timestamp,
+  RCVDEPT varchar(20),
+  RCVEMAIL varchar,
+  RCVNAME varchar,
+  RCVPARENT varchar(20),
+  USECRYPT integer,
+  USESPECOP integer,
+  WEBSERVICEADDR varchar,
+  WEBSERVICE smallint,
+  RCVORG bigint,
+  RCVTYPE integer,
+  TESTADDR smallint
+);
+
 -- The kinds of primary documents (RDCARD.SDOCTYPE) and the names of the cards' sending states (CARD.SENDSTT).
 CREATE TABLE HBSDOC (
   CODE integer PRIMARY KEY,

@@ -1,0 +1,65 @@
+using System;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The mail's address book, published for IZMail: the addresses of ADDRBOOK (by kind, RCVTYPE, for an organisation,
+	/// RCVORG, or for all) of the database that global.xml names. The members for which no table or query is known yet
+	/// throw NotImplementedException.
+	/// </summary>
+	public class ZMail : MarshalByRefObject, IZMail
+	{
+		private const string SelectAddr = "SELECT CODE, CERTSERIAL, DTEND, RCVDEPT, RCVEMAIL, RCVNAME, RCVPARENT, USECRYPT, USESPECOP,"
+			+ " WEBSERVICEADDR, WEBSERVICE, RCVORG, RCVTYPE, TESTADDR FROM ADDRBOOK";
+
+		public MailAddrBookDS.ADDRBOOKDataTable GetAddrByCode(long id)
+		{
+			var addr = new MailAddrBookDS.ADDRBOOKDataTable();
+			DB.FillTableNC(addr, SelectAddr + " WHERE CODE = @code", "code", id);
+			return addr;
+		}
+
+		/// <summary>The addresses of the kind for the organisation (its own and those of no organisation), of the department when one is given.</summary>
+		public MailAddrBookDS.ADDRBOOKDataTable GetAddrListByType(MailAddrType partner, long currentFirm, string empty = default, bool p4 = default, string sNDDEPT = default)
+		{
+			var addr = new MailAddrBookDS.ADDRBOOKDataTable();
+			string sql = SelectAddr + " WHERE RCVTYPE = @type AND (RCVORG IS NULL OR RCVORG = @org)";
+			if (string.IsNullOrEmpty(sNDDEPT))
+				DB.FillTableNC(addr, sql + " ORDER BY CODE", "type", (int)partner, "org", currentFirm);
+			else
+				DB.FillTableNC(addr, sql + " AND RCVDEPT = @dept ORDER BY CODE", "type", (int)partner, "org", currentFirm, "dept", sNDDEPT);
+			return addr;
+		}
+
+		public bool CheckDomainMailAddress(string mail, ref string comment) { throw new NotImplementedException(); }
+		public bool CheckExistsEdrpouInAddrBook(string edrpou, long currentFirm, ZvitInterface.MailAddrType fNS) { throw new NotImplementedException(); }
+		public bool CheckIsGovEmail(object text) { throw new NotImplementedException(); }
+		public bool CheckMailLocks(object currentFirm, object blockUserID) { throw new NotImplementedException(); }
+		public void CheckMailSettings(ZvitInterface.MailChkParams testParams, object userID) { throw new NotImplementedException(); }
+		public ZvitData.MailAddrBookDS.CHKADDRDataTable ChkAddrByType(ZvitInterface.MailAddrType system, long currentFirm, string p3, string p4 = default) { throw new NotImplementedException(); }
+		public void ClearAddrbspecOpForOrg(object currentFirm, long[] p2) { throw new NotImplementedException(); }
+		public void DeleteMailLog() { throw new NotImplementedException(); }
+		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAddrListByTypeConcrete(long currentFirm, string empty, object p3, object p4, string ipn) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.OrgMailbox> GetAllMailboxes() { throw new NotImplementedException(); }
+		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAllPartnerAddr(object currentFirm, bool p2, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
+		public byte[] GetGateCertByGovType(int iTempVal, string gateSender) { throw new NotImplementedException(); }
+		public byte[] GetMailLog() { throw new NotImplementedException(); }
+		public ZvitData.MailAddrBookDS.MAILSERVERSDataTable GetMailSettings(long currentFirm) { throw new NotImplementedException(); }
+		public long GetPartnerRecCode(object firmCode, object eDRPOU, bool p3, object dept, bool p5) { throw new NotImplementedException(); }
+		public bool LockRcvThreads(object c12, object currentFirm, object userID, object blockUserID) { throw new NotImplementedException(); }
+		public ZvitInterface.Mail.MailHeader ParseDocOperHdr(long docCode, ZvitInterface.DocSendStt tmnSnd) { throw new NotImplementedException(); }
+		public void ParseOpBlock(object cODE, bool p2, ZvitInterface.SignCheckParams checkparams, object userID, ref ZvitInterface.MessageParsingData.OpInfo opInfo, bool p6) { throw new NotImplementedException(); }
+		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable SaveAddrList(ZvitData.MailAddrBookDS.ADDRBOOKDataTable addrBook, ZvitInterface.MailAddrType system, long currentFirm, string empty = default, long code = default, bool p6 = default) { throw new NotImplementedException(); }
+		public void SaveCacheToken(object gooole, string storeKey, object content, string appId, string tenantId) { throw new NotImplementedException(); }
+		public void SaveCecheToken(object gmail, object key, object p3, object p4, object p5) { throw new NotImplementedException(); }
+		public void SaveMailSettings(object dtbl) { throw new NotImplementedException(); }
+		public void SaveNotDecrypted(object mf, object firmEDRPOU, object firmDept) { throw new NotImplementedException(); }
+		public void SendEmail(ZvitInterface.EmailSendOptions options) { throw new NotImplementedException(); }
+		public void UnlockRcvThreads(object c12, object currentFirm, object blockUserID) { throw new NotImplementedException(); }
+		public void UpdateAddrCert(long code, byte[] certData, ZvitInterface.UniCrypt.UAExtCertInfo certExt) { throw new NotImplementedException(); }
+		public void UpdateCertSerial(long partnerCode, object eDRPOU) { throw new NotImplementedException(); }
+	}
+}
