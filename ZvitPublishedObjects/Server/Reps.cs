@@ -1208,9 +1208,28 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The reporting periods a period combo offers: the twelve months, the four quarters, the half-year, nine months and
+		/// the year (each by its last month), and with bAll first the choice of every period (None). No table holds them.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.PeriodInfo> GetPeriodList(bool bAll)
 		{
-			throw new NotImplementedException();
+			var periods = new System.Collections.Generic.List<ZvitInterface.PeriodInfo>();
+			if (bAll)
+				periods.Add(new ZvitInterface.PeriodInfo { PerDesc = "Всі періоди", PerName = "Всі періоди", PerType = ZvitInterface.EPeriodType.None });
+			var culture = new System.Globalization.CultureInfo("uk-UA");
+			for (int month = 1; month <= 12; month++)
+			{
+				string name = culture.DateTimeFormat.GetMonthName(month);
+				name = char.ToUpper(name[0]) + name.Substring(1);
+				periods.Add(new ZvitInterface.PeriodInfo { PerDesc = name, PerName = name, PerMonth = month, PerMonthBeg = month, PerType = ZvitInterface.EPeriodType.Month });
+			}
+			for (int quarter = 1; quarter <= 4; quarter++)
+				periods.Add(new ZvitInterface.PeriodInfo { PerDesc = quarter + " квартал", PerName = quarter + " квартал", PerMonth = quarter * 3, PerMonthBeg = quarter * 3 - 2, PerType = ZvitInterface.EPeriodType.Quarter });
+			periods.Add(new ZvitInterface.PeriodInfo { PerDesc = "Півріччя", PerName = "Півріччя", PerMonth = 6, PerMonthBeg = 1, PerType = ZvitInterface.EPeriodType.HalfYear });
+			periods.Add(new ZvitInterface.PeriodInfo { PerDesc = "9 місяців", PerName = "9 місяців", PerMonth = 9, PerMonthBeg = 1, PerType = ZvitInterface.EPeriodType.NineMonths });
+			periods.Add(new ZvitInterface.PeriodInfo { PerDesc = "Рік", PerName = "Рік", PerMonth = 12, PerMonthBeg = 1, PerType = ZvitInterface.EPeriodType.Year });
+			return periods;
 		}
 
 		public System.Data.DataTable GetPeriodTable(System.Data.DataTable clone, long code)

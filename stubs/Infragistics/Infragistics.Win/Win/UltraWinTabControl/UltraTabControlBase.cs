@@ -86,6 +86,14 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public Control.ControlCollection SharedControls { get { return sharedControlsPage == null ? null : sharedControlsPage.Controls; } }
 
+        /// <summary>A shared controls' page added among the controls (as designer code adds it before filling it) is the control's shared page.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (sharedControlsPage == null && e.Control is UltraTabSharedControlsPage)
+                sharedControlsPage = (UltraTabSharedControlsPage)e.Control;
+        }
+
         public UltraTab SelectedTab
         {
             get { return selected; }
