@@ -100,6 +100,14 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
+        /// <summary>A shared controls' page added among the controls (as designer code adds it before filling it) is the control's shared page.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (sharedControlsPage == null && e.Control is UltraTabSharedControlsPage)
+                sharedControlsPage = (UltraTabSharedControlsPage)e.Control;
+        }
+
         public UltraTab SelectedTab
         {
             get { return selected; }
