@@ -94,6 +94,8 @@ namespace ZvitFR
 			// The subsystem panel starts collapsed.
 			splitContainer1.Panel1Collapsed = true;
 			LoadSettings();
+			// The register lists the templates as it opens (nothing else fills it then).
+			RefreshGrid();
 		}
 
 		private void LoadSettings()

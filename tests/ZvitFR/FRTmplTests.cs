@@ -4,18 +4,21 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using MELVILIA.Config;
 using MELVILIA.Config.ClassConfig;
 using Xunit;
 using ZvitFR;
 using ZvitInterface;
+using ZvitInterface.ExeCryptor;
 using ZvitPublishedObjects.Server;
 using ZvitServerData;
 
 namespace Tests.ZvitFR
 {
     /// <summary>
-    /// The report templates over the server's FRTmpl on the PostgreSQL test database (db/pg/create.sh):
+    /// The report templates over the server's FRTmpl on the PostgreSQL test database (db/pg/create.sh): the register
+    /// as the main menu opens it (behind the licence check),
     /// a system template made in its dialog and a user template made from it as chosen in the
     /// selection dialog, and a template whose
     /// data source queries the database, run and exported to PDF as the register's export does.
@@ -116,6 +119,35 @@ namespace Tests.ZvitFR
             Assert.Equal(new[] { "1:Тестовий шаблон:Zvit", "0:Мій шаблон:Zvit" },
                 rows.Select(r => r["SYSTEM"] + ":" + r["NAME"] + ":" + r["SUBSYSTEMNAME"]).ToArray());
             Assert.Equal(userId, Convert.ToInt32(rows[1]["CODE"]));
+        }
+
+        [Fact]
+        public void TheRegisterOpenedFromTheMainMenuListsTheTemplates()
+        {
+            IFRTmpl tmpl = MELVILIAEnvironment.GetObject<IFRTmpl>();
+            string charCode = "R" + DateTime.Now.Ticks % 100000000;
+            tmpl.AddTmpl(tmpl.AddSystemTmpl(SubSystems.Zvit, charCode, "Системний", -1), charCode, "Користувача");
+            using (new Tests.ZvitCorpGUI.ServedObjects()
+                .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
+                .Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])))
+            using (var main = new ezvit.FormMain())
+            {
+                // The licence stand-in refuses, so the menu item warns and opens nothing.
+                using (Answer(box => box.Close()))
+                    Assert.True(main.RunCommand("mnuFRRst"));
+                Assert.Empty(main.TabUserControls);
+
+                // Behind the check the register opens as RunFromMain opens it.
+                var register = new UCFRRst();
+                main.LinkControl(register);
+                main.ActivateControl(register);
+                var grid = (UltraGrid)register.Controls.Find("ugReps", true)[0];
+                UltraGridRow[] rows = grid.Rows.Where(r => charCode.Equals(r.Cells["CHARCODE"].Value)).ToArray();
+                Assert.Equal(new object[] { "Системний", "Користувача" }, rows.Select(r => r.Cells["NAME"].Value).ToArray());
+                // A system template's name is bold, a user template's row blue.
+                Assert.Equal(Infragistics.Win.DefaultableBoolean.True, rows[0].Cells["NAME"].Appearance.FontData.Bold);
+                Assert.Equal(System.Drawing.Color.Blue, rows[1].Appearance.ForeColor);
+            }
         }
 
         [Fact]
