@@ -385,17 +385,17 @@ namespace ZvitData {
             public AllSettingsRow AddAllSettingsRow(string CMPLCERTNAME, int CMPLSIGNERCODE, string CMPLSIGNERNAME, int ENABLED, int HBSIGNSCODE, string HBSIGNSNAME, string SIGNERDEPT, string SIGNERDRFO, string SIGNERNAME, string SIGNLEVEL, int NUM) {
                 AllSettingsRow rowAllSettingsRow = ((AllSettingsRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
-                        CMPLCERTNAME,
+                        HBSIGNSCODE,
+                        HBSIGNSNAME,
+                        NUM,
                         CMPLSIGNERCODE,
                         CMPLSIGNERNAME,
                         ENABLED,
-                        HBSIGNSCODE,
-                        HBSIGNSNAME,
-                        SIGNERDEPT,
                         SIGNERDRFO,
                         SIGNERNAME,
-                        SIGNLEVEL,
-                        NUM};
+                        SIGNERDEPT,
+                        CMPLCERTNAME,
+                        SIGNLEVEL};
                 rowAllSettingsRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowAllSettingsRow);
                 return rowAllSettingsRow;
@@ -434,28 +434,28 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnCMPLCERTNAME = new global::System.Data.DataColumn("CMPLCERTNAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCMPLCERTNAME);
+                this.columnHBSIGNSCODE = new global::System.Data.DataColumn("HBSIGNSCODE", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHBSIGNSCODE);
+                this.columnHBSIGNSNAME = new global::System.Data.DataColumn("HBSIGNSNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnHBSIGNSNAME);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM);
                 this.columnCMPLSIGNERCODE = new global::System.Data.DataColumn("CMPLSIGNERCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCMPLSIGNERCODE);
                 this.columnCMPLSIGNERNAME = new global::System.Data.DataColumn("CMPLSIGNERNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCMPLSIGNERNAME);
                 this.columnENABLED = new global::System.Data.DataColumn("ENABLED", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnENABLED);
-                this.columnHBSIGNSCODE = new global::System.Data.DataColumn("HBSIGNSCODE", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHBSIGNSCODE);
-                this.columnHBSIGNSNAME = new global::System.Data.DataColumn("HBSIGNSNAME", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnHBSIGNSNAME);
-                this.columnSIGNERDEPT = new global::System.Data.DataColumn("SIGNERDEPT", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSIGNERDEPT);
                 this.columnSIGNERDRFO = new global::System.Data.DataColumn("SIGNERDRFO", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNERDRFO);
                 this.columnSIGNERNAME = new global::System.Data.DataColumn("SIGNERNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNERNAME);
+                this.columnSIGNERDEPT = new global::System.Data.DataColumn("SIGNERDEPT", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSIGNERDEPT);
+                this.columnCMPLCERTNAME = new global::System.Data.DataColumn("CMPLCERTNAME", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCMPLCERTNAME);
                 this.columnSIGNLEVEL = new global::System.Data.DataColumn("SIGNLEVEL", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIGNLEVEL);
-                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNUM);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

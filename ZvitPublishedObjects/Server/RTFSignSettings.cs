@@ -104,10 +104,13 @@ namespace ZvitPublishedObjects.Server
 				|| r == RTFDocRoute.dsrIn && route == RTFDocRoute.Incoming || r == RTFDocRoute.dsrOut && route == RTFDocRoute.Outgoing;
 		}
 
-		// Not written yet: the firm's signing sets by subsystem (GetSignInfoList, which DocSigner, RtfRpl, the mail
-		// filters, SignerChecker and others ask) are the signing settings of ISignSettings, which no table holds yet,
-		// and no file tells how those settings are converted into rules.
-		public SignInfo[] GetSignInfoList(long firmCode, ZFormPartSubSys excise) { throw new NotImplementedException(); }
+		/// <summary>The firm's sign queue of the area, as its signing sets by area (ISignSettings) give it.</summary>
+		public SignInfo[] GetSignInfoList(long firmCode, ZFormPartSubSys excise)
+		{
+			return new SignSettings().GetSignInfoList(firmCode, excise);
+		}
+
+		// Not written yet: no file tells how the signing sets by area are converted into rules.
 		public void LogConvertOldSignSettings(object currentFirm) { throw new NotImplementedException(); }
 	}
 }

@@ -469,6 +469,24 @@ CREATE TABLE SIGNFILE_P7S (
   SIGNFILE_D_ID integer NOT NULL REFERENCES SIGNFILE_D (SIGNFILE_D_ID) ON DELETE CASCADE,
   SIGNDATA bytea
 );
+-- An organisation's signing sets by area (ISignSettings, ZvitServerData.ISignSettingsData): a row for each signer of a
+-- stage (NUM) of an area (HBSIGNSCODE, the ZFormPartSubSys), the stage's role CMPLSIGNERCODE (the DocSignState), POS
+-- the order the rows were written.
+CREATE TABLE SIGNSETTINGS (
+  IDORG bigint,
+  POS integer,
+  HBSIGNSCODE integer,
+  HBSIGNSNAME varchar(250),
+  NUM integer,
+  CMPLSIGNERCODE integer,
+  CMPLSIGNERNAME varchar(250),
+  ENABLED integer,
+  SIGNERDRFO varchar(20),
+  SIGNERNAME varchar(250),
+  SIGNERDEPT varchar(250),
+  CMPLCERTNAME varchar(250),
+  SIGNLEVEL varchar(20)
+);
 
 -- The signing rules of an organisation's primary documents (IRTFSignSettings, ZvitServerData.ISignsMatrixData): a rule
 -- (HBSIGNSMATRIX: ROUTE 0 all, 1 incoming, 2 outgoing documents), its steps in order (HBORGSIGNSMATRIX, SIGNERCODE the

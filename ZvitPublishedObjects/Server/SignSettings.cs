@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ZvitData;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The organisation's signing sets by area, published for ISignSettings: as the signing settings (UCSignSettings,
+	/// FormCompanyParams) read and save them, and the sign queue of an area they give (GetSignInfoList); over the data
+	/// layer's ISignSettingsData of the database that global.xml names (ZvitServerData.DataFactory).
+	/// </summary>
+	public class SignSettings : MarshalByRefObject, ISignSettings
+	{
+		private static ISignSettingsData Data
+		{
+			get { return DataFactory.GetZInterface<ISignSettingsData>(); }
+		}
+
+		public SignSetDS.AllSettingsDataTable GetAllSettings(long currentFirm)
+		{
+			return Data.GetAllSettings(currentFirm);
+		}
+
+		/// <summary>Saves the editor's rows (an AllSettings table) in place of the organisation's earlier ones.</summary>
+		public void UpdateAllSettings(long currentFirm, object dt, bool isChange)
+		{
+			Data.UpdateAllSettings(currentFirm, (SignSetDS.AllSettingsDataTable)dt);
+		}
+
+		public bool IsSettingsEmpty(long idOrg)
+		{
+			return Data.GetAllSettings(idOrg).Count == 0;
+		}
+
+		/// <summary>
+		/// The area's sign queue: a stage for each stage number of its enabled rows, in order, of the stage's role
+		/// (CMPLSIGNERCODE) and name; its signers by DRFO with their levels (0 where none is given), null where the stage
+		/// names no signer. Empty where the area has no enabled row.
+		/// </summary>
+		public SignInfo[] GetSignInfoList(long currentFirm, ZFormPartSubSys subSystemType)
+		{
+			return Data.GetAllSettings(currentFirm)
+				.Where(r => r.HBSIGNSCODE == (int)subSystemType && !r.IsENABLEDNull() && r.ENABLED != 0)
+				.GroupBy(r => r.NUM)
+				.OrderBy(g => g.Key)
+				.Select(g =>
+				{
+					var named = g.Where(r => !r.IsSIGNERDRFONull() && r.SIGNERDRFO.Length > 0).ToList();
+					SignSetDS.AllSettingsRow first = g.First();
+					return new SignInfo((DocSignState)first.CMPLSIGNERCODE, named.Count == 0 ? null : named.Select(r => r.SIGNERDRFO).ToArray())
+					{
+						Name = first.IsCMPLSIGNERNAMENull() ? null : first.CMPLSIGNERNAME,
+						SignersLevel = named.Count == 0 ? null : named.Select(r => { int l; return !r.IsSIGNLEVELNull() && int.TryParse(r.SIGNLEVEL, out l) ? l : 0; }).ToArray()
+					};
+				})
+				.ToArray();
+		}
+
+		/// <summary>The stages' roles of the area's sign queue, in order.</summary>
+		public List<DocSignState> CreateSignQueueList(long idOrg, ZFormPartSubSys subSystemType, bool isOrgJur)
+		{
+			return GetSignInfoList(idOrg, subSystemType).Select(s => s.SignState).ToList();
+		}
+
+		// Not written yet: the default sets and names of roles, the sets built from the certificates and the check of a
+		// set come from no file here.
+		public SignSetDS.AllSettingsDataTable AutoLoadSigners(object idOrg, bool isOrgJur = default) { throw new NotImplementedException(); }
+		public SignSetDS.AllSettingsDataTable AutoSetSign(CertDS.CERTIFDataTable certif, long idOrg) { throw new NotImplementedException(); }
+		public DefSignCmplList GetDefCmpl() { throw new NotImplementedException(); }
+		public Dictionary<DocSignState, string> GetSignerDefNames() { throw new NotImplementedException(); }
+		public bool ValidateSettings(object signSettData, object isCurrFirmJur, out string result) { throw new NotImplementedException(); }
+	}
+}
