@@ -66,12 +66,21 @@ namespace ZvitPublishedObjects.Server
 			return GetSignInfoList(idOrg, subSystemType).Select(s => s.SignState).ToList();
 		}
 
-		// Not written yet: the default sets and names of roles, the sets built from the certificates and the check of a
-		// set come from no file here.
+		/// <summary>The default sets of signers offered for each area: the server holds none (no file gives them), so none is offered.</summary>
+		public DefSignCmplList GetDefCmpl()
+		{
+			return new DefSignCmplList();
+		}
+
+		/// <summary>The roles' own names: the server holds none (no file gives them); the callers then show the role itself.</summary>
+		public Dictionary<DocSignState, string> GetSignerDefNames()
+		{
+			return new Dictionary<DocSignState, string>();
+		}
+
+		// Not written yet: the sets built from the certificates and the check of a set come from no file here.
 		public SignSetDS.AllSettingsDataTable AutoLoadSigners(object idOrg, bool isOrgJur = default) { throw new NotImplementedException(); }
 		public SignSetDS.AllSettingsDataTable AutoSetSign(CertDS.CERTIFDataTable certif, long idOrg) { throw new NotImplementedException(); }
-		public DefSignCmplList GetDefCmpl() { throw new NotImplementedException(); }
-		public Dictionary<DocSignState, string> GetSignerDefNames() { throw new NotImplementedException(); }
 		public bool ValidateSettings(object signSettData, object isCurrFirmJur, out string result) { throw new NotImplementedException(); }
 	}
 }
