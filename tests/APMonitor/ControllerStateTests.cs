@@ -58,6 +58,11 @@ namespace Tests.APMonitor
                 var journal = (global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)item.GetType().GetField("UserControl").GetValue(item);
                 Assert.Equal(new[] { LogEnum.AutomaticProcessEnum, LogEnum.l_DPAEmailSend, LogEnum.DocumentProcessing },
                     journal.AutoProcRunner.AutoItemProcList.AllProcEnumList.ToArray());
+                // the journal's client timer is owned by no container: it is stopped and the journal disposed, so that
+                // neither ticks into later tests
+                ((System.Windows.Forms.Timer)typeof(global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)
+                    .GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal))?.Stop();
+                journal.Dispose();
 
                 state = AutoProcState.Stopped;
                 Assert.False((bool)controllerType.GetMethod("CheckStartedServerInstance").Invoke(Activator.CreateInstance(controllerType, true), null));

@@ -76,8 +76,9 @@ namespace Tests.EvreTix
                     var journal = new global::EvreTix.CorrespondenceJournal.UCCorrespondenceJournal(CorrespJournalMode.Incoming);
                     Type type = journal.GetType();
                     type.GetMethod("InitInstance", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(journal, new object[] { DateTime.Today, DateTime.Today });
+                    var receiving = global::ZvitShared.AutomaticProcessing.RcvMailProcessor.CreateInstance(Globals.Ctx, journal);
                     type.GetField("_RcvMailProcessorPresenter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .SetValue(journal, global::ZvitShared.AutomaticProcessing.RcvMailProcessor.CreateInstance(Globals.Ctx, journal));
+                        .SetValue(journal, receiving);
                     type.GetMethod("LoadSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(journal, null);
                     var tab = new Form();
                     tab.Controls.Add(journal);
@@ -91,6 +92,7 @@ namespace Tests.EvreTix
                         .GetField("uGJournal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(journal);
                     Assert.Equal(77L, Convert.ToInt64(grid.Rows[0].Cells["CODE"].Value));
                     journal.CloseQuery();
+                    receiving.DisposeUC(); // its passes would ask the refusing licence long after the test
                     tab.Dispose();
                 }
             }
