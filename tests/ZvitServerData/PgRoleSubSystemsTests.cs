@@ -93,6 +93,9 @@ namespace Tests.ZvitServerData
         public void FormDeniedInOneRoleIsOpenWhenAnotherRoleOpensIt()
         {
             const long user = 900000773;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (var con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) SELECT 5853, 'E0700', 'Appendix 7' WHERE NOT EXISTS (SELECT 1 FROM FORM WHERE CODE = 5853)");
             long denying = NewRole("Тест забороненого бланка", user, "E0700");
             IManageRolesData roles = new ManageRolesData();
             try
