@@ -62,6 +62,7 @@ namespace Tests.APMonitor
                 // neither ticks into later tests
                 ((System.Windows.Forms.Timer)typeof(global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)
                     .GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal))?.Stop();
+                (journal.AutoProcRunner as global::ZvitShared.AutomaticProcessing.IRcvMailProcessorPresenter)?.DisposeUC();
                 journal.Dispose();
 
                 state = AutoProcState.Stopped;

@@ -77,6 +77,7 @@ namespace Tests.EvreTix
                     Type type = journal.GetType();
                     type.GetMethod("InitInstance", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(journal, new object[] { DateTime.Today, DateTime.Today });
                     var receiving = global::ZvitShared.AutomaticProcessing.RcvMailProcessor.CreateInstance(Globals.Ctx, journal);
+                    receiving.AllowReceiveMail = false; // no mail is received here: its passes would outlive the test
                     type.GetField("_RcvMailProcessorPresenter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .SetValue(journal, receiving);
                     type.GetMethod("LoadSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(journal, null);
