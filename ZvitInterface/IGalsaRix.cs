@@ -4,6 +4,7 @@ namespace ZvitInterface
 {
 	public interface IGalsaRix
 	{
-		void GetRepRstDocCountForRst(object currentFirm, object userID, object perType, object perDate, object curPartCode, bool p6, object showNewRepsInRst, object editForm, bool p9, out object p10, bool p11, ZvitInterface.ZFormPartSubSys all, ZvitInterface.DocMoveType manual, out object tblCNT);
+		/// <summary>The counts of a register's documents by state (REPRSTDOCCNT) for the organisation, user, period and part.</summary>
+		void GetRepRstDocCountForRst(long currentFirm, long userID, ZvitInterface.EPeriodType perType, DateTime perDate, int curPartCode, bool p6, bool showNewRepsInRst, bool editForm, bool p9, out object p10, bool p11, ZvitInterface.ZFormPartSubSys all, ZvitInterface.DocMoveType manual, out ZvitData.RepDS.REPRSTDOCCNTDataTable tblCNT);
 	}
 }

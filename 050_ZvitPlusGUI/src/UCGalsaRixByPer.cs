@@ -566,7 +566,7 @@ namespace ZvitPlusGUI
                 tool.SharedProps.Visible = ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.Reports, SettingsType.Reports_BlanksWorkshopEdit, false);
                 // Restore is visible by right, but enabled only while the filter shows deleted
                 // reports only.
-                tool.SharedProps.Enabled = (CurSttFltr == DocSttFilterVal.DeletedOnly);
+                tool.SharedProps.Enabled = (CurSttFltr == DocSttFilterVal.InTrash);
             }
 
             bool bAccPrint = ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.Reports, SettingsType.Reports_BlanksWorkshopOpen, false);
@@ -589,7 +589,7 @@ namespace ZvitPlusGUI
             {
                 // Under the deleted-only filter, "del" needs the trash-delete right; otherwise it
                 // needs the ordinary delete right.
-                if (CurSttFltr == DocSttFilterVal.DeletedOnly)
+                if (CurSttFltr == DocSttFilterVal.InTrash)
                 {
                     tool.SharedProps.Visible = ZvitClientInterface.SubSystemAccess.IsAccess(SubSystems.Reports, SettingsType.Reports_BlanksWorkshopDeleteTrash, false);
                 }
