@@ -143,6 +143,12 @@ namespace ZvitPlusGUI
             }
         }
 
+        /// <summary>The period's title, as the five-period view's Load shows it.</summary>
+        private void UCGalsaRixByPer_Load(object sender, EventArgs e)
+        {
+            RefreshLblPeriod();
+        }
+
         private void bsRepDS_ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.Reset)

@@ -118,11 +118,6 @@ namespace ZvitPlusGUI.Doc
             }
         }
 
-        protected void UCGalsaRixByPer_Load(object sender, EventArgs e)
-        {
-            RefreshView();
-        }
-
         protected void tsComboPeriod_SelectedIndexChanged(object sender, EventArgs e)
         {
             RefreshView();
