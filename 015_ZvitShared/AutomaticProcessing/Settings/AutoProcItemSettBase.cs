@@ -234,11 +234,12 @@ namespace ZvitShared.AutomaticProcessing.Settings
 
 		/// <summary>
 		/// Reads the settings kept in the folder and file given (null: the user's folder, the file of their type) for
-		/// the settings page named (null: their own page); settings of another page stay as they are.
+		/// the settings page named (null or the settings' own type name: their own page); settings of another page stay as
+		/// they are.
 		/// </summary>
 		public void LoadSettings(string folder = null, string fileName = null, string control = null)
 		{
-			if (control != null && ControlTypeName != null && control != ControlTypeName)
+			if (control != null && ControlTypeName != null && control != ControlTypeName && control != GetType().Name)
 				return;
 			string file = SettingsFile;
 			if (folder != null || fileName != null)
