@@ -74,13 +74,13 @@ namespace PayPublishedObjects.Calculation
     {
       DataTable table = new DataTable("TAB1");
       table.Columns.Add("PERIOD", typeof(DateTime));
-      DataRow total = table.NewRow();
       for (DateTime month = period.AddMonths(-12); month < period; month = month.AddMonths(1))
       {
         DataRow row = PutLines(table.NewRow(), LineSums(firm, charcode, month, month, 0, ipn));
         row["PERIOD"] = month;
         table.Rows.Add(row);
       }
+      DataRow total = table.NewRow();
       foreach (DataColumn column in table.Columns)
         if (column.DataType == typeof(double))
           total[column] = table.Compute("SUM(" + column.ColumnName + ")", null);
@@ -102,7 +102,7 @@ namespace PayPublishedObjects.Calculation
       return new List<DataTable> { LinesRow(LineSums(firm, form, period, period)), tab1 };
     }
 
-    /// <summary>The same report in its 02 form (C0600102), over the quarter.</summary>
+    /// <summary>The same report in its 02 form (C0600102).</summary>
     public List<DataTable> FillFormFssTvp_02(long firm, DateTime period) => FillFormFssTvp(firm, period, "C0600102");
 
     /// <summary>The person's (by ipn) income certificate: the sums from the year's start.</summary>

@@ -51,12 +51,12 @@ namespace PayPublishedObjects.Calculation
     {
       DataTable table = new DataTable("TAB1");
       foreach (KeyValuePair<int, double> vo in listVo)
-        foreach (DataRow row in db.GetVOInfoByCodeVO(vo.Key).Rows)
-        {
+      {
+        DataTable info = db.GetVOInfoByCodeVO(vo.Key);
+        foreach (DataRow row in info.Rows)
           row["RSUM"] = vo.Value;
-          table.Merge(row.Table.Clone());
-          table.ImportRow(row);
-        }
+        table.Merge(info);
+      }
       return table;
     }
 
