@@ -13,8 +13,8 @@ namespace ZvitPublishedObjects.Server
 	/// The register of queries to state bodies and their answers, published for IGovQry, over the table GOVQRY of the
 	/// database that global.xml names (ZvData.DB over the data layer of ZvitServerData.DataFactory): a query entered for
 	/// a document's card (its organisation, form's part and form, when sent and for which date), its answer's date and
-	/// file, its card changed, read and deleted. The members for which no table holds the data throw
-	/// NotImplementedException.
+	/// file, its card changed, read and deleted; the newest form of a query kind (GOVQRYKIND). The members for which
+	/// no table holds the data throw NotImplementedException.
 	/// </summary>
 	public class GovQry : MarshalByRefObject, IGovQry
 	{
@@ -91,15 +91,28 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE GOVQRY SET NAKLACCDATE = @acc WHERE CARDCODE = @card", "acc", parsed, "card", documNumber);
 		}
 
+		/// <summary>
+		/// The form of the query kind's newest form (GOVQRYKIND) for organisations or for persons; 0 when none.
+		/// </summary>
+		public long GetCurrentFormCodeForType(int p1, object isCurrFirmJur)
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT MAX(FORMCODE) FROM GOVQRYKIND WHERE QRYTYPE = @type AND (ISJUR IS NULL OR ISJUR = @jur)",
+				"type", p1, "jur", Convert.ToBoolean(isCurrFirmJur) ? 1 : 0));
+		}
+
+		/// <summary>The tax invoices of the card's query are those of the date its card asks (its PERDATE).</summary>
+		public void UpdateNaklAccDateReqInGovQry(long cCode)
+		{
+			DB.ExecuteNC("UPDATE GOVQRY SET NAKLACCDATE = (SELECT PERDATE FROM CARD WHERE CODE = @card) WHERE CARDCODE = @card", "card", cCode);
+		}
+
 		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the read marks, the
-		// trash, the budget statements of the state's API, the requests' dates of the tax invoices' and excise
-		// registers, the answers' forms).
+		// trash, the budget statements of the state's API, the requests' dates of the excise registers, the answers' forms).
 		public List<int> GetReqtypes() { throw new NotImplementedException(); }
 		public void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME) { throw new NotImplementedException(); }
 		public bool CheckGovQryReadDoc(long fCardCode) { throw new NotImplementedException(); }
 		public void ClearFJ1400101_REGByCardCode(long cardCode) { throw new NotImplementedException(); }
 		public void FillFOR1CFJ1310101(object cARDCODE) { throw new NotImplementedException(); }
-		public long GetCurrentFormCodeForType(int p1, object isCurrFirmJur) { throw new NotImplementedException(); }
 		public int GetFormAnswerCode(long formCode) { throw new NotImplementedException(); }
 		public List<ZvitInterface.GovAPI.GovBudgetItem> GetGovBudget(int p1, byte[] signedData, object userID, object currentFirm, object currentDpi, string currentPay, ref APIErrorInfo error) { throw new NotImplementedException(); }
 		public ZvitInterface.GovAPI.GovBudgetParameters GetGovBudgetParameters(int year, long currentFirm) { throw new NotImplementedException(); }
@@ -115,7 +128,6 @@ namespace ZvitPublishedObjects.Server
 		public void SetQryInTrash(int code, bool p2, object userID) { throw new NotImplementedException(); }
 		public void UpdateExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateFormTypeReqInGovQry(long documNumber, int formType) { throw new NotImplementedException(); }
-		public void UpdateNaklAccDateReqInGovQry(long cCode) { throw new NotImplementedException(); }
 		public void UpdateNaklAccDateReqInGovQryFOP(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateNaklAccDateReqInGovQrySMKOR(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateNewExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }

@@ -1251,17 +1251,33 @@ namespace ZvitPublishedObjects.Server
 
 		public (long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, object isCurrFirmJur, object ogrBechPdv, bool ogrChIpn, bool ogrChVES, ref string mess)
 		{
-			throw new NotImplementedException();
+			return GetRequestByDate(d, currentFirm, userID, Convert.ToBoolean(isCurrFirmJur), out mess, Convert.ToBoolean(ogrBechPdv), ogrChIpn, ogrChVES);
 		}
 
 		public (long newReqCardcode, string reqcaption) GetRequestByDate(System.DateTime item1, object currentFirm, object userID, object isCurrFirmJur, bool p5, bool p6, bool p7, ref string reqcaption, bool isSMKOR)
 		{
-			throw new NotImplementedException();
+			if (isSMKOR)
+				throw new NotImplementedException();
+			return GetRequestByDate(item1, Convert.ToInt64(currentFirm), Convert.ToInt64(userID), Convert.ToBoolean(isCurrFirmJur), out reqcaption, p5, p6, p7);
 		}
 
+		/// <summary>
+		/// The organisation's query to the register of tax invoices for the day: a new card of the newest form of the
+		/// tax invoices' query kind (IGovQry.GetCurrentFormCodeForType), for the day; no card and the reason when no
+		/// form is of that kind. The query's own fields (its limits ogrBechPdv, ogrChIpn, ogrChVES) have no table in
+		/// the schemas, so the card carries the day alone.
+		/// </summary>
 		public (long crdCode, string errText) GetRequestByDate(System.DateTime d, long currentFirm, long userID, bool isCurrFirmJur, out string errText, bool ogrBechPdv, bool ogrChIpn, bool ogrChVES)
 		{
-			throw new NotImplementedException();
+			errText = string.Empty;
+			long form = new GovQry().GetCurrentFormCodeForType(Comparison.NaklQryType, isCurrFirmJur);
+			if (form == 0)
+			{
+				errText = "Не знайдено форму запиту до ЄРПН";
+				return (0, errText);
+			}
+			return (CreateDocument(new DocCrtParam { IDOrg = currentFirm, FormCode = form, PerType = EPeriodType.Day, PerDate = d.Date,
+				CrtUserId = userID, ModUserId = userID, MoveType = DocMoveType.dmtOUT }), errText);
 		}
 
 		public System.Collections.Generic.List<long> GetRequestByExistReqAnswer(System.Collections.Generic.List<long> answerCodes, long currentFirm, long userID, bool isCurrFirmJur)

@@ -2134,3 +2134,25 @@ CREATE TABLE IF NOT EXISTS TAGHISTORY (
   USERLOGIN varchar,
   DATEADDED timestamp
 );
+
+-- The comparison with the register of tax invoices (IComparison, IGovQry.GetCurrentFormCodeForType): the date of a
+-- tax invoice's registration (SEND_DPA_DATE, SEND_DPA 12 registered), the forms of the kinds of queries (QRYTYPE 1
+-- the tax invoices' query; ISJUR 1 of organisations, 0 of persons, empty of both), and an organisation's counters by
+-- day: the registered tax invoices (CNTREAL), those the answer counts (CNTREQ), when a query by date or by list was
+-- last sent for the day (CHKBYDATE, CHKBYLIST), the department's route (ISFILL).
+ALTER TABLE FJ1201002_MAIN ADD COLUMN IF NOT EXISTS SEND_DPA_DATE timestamp;
+ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS SEND_DPA_DATE timestamp;
+CREATE TABLE IF NOT EXISTS GOVQRYKIND (
+  FORMCODE integer,
+  QRYTYPE integer,
+  ISJUR smallint
+);
+CREATE TABLE IF NOT EXISTS DOCREGCOUNTER (
+  IDORG bigint,
+  FORDATE timestamp,
+  ISFILL integer,
+  CNTREAL integer,
+  CNTREQ integer,
+  CHKBYDATE timestamp,
+  CHKBYLIST timestamp
+);
