@@ -8,5 +8,7 @@ namespace ZvitInterface
 	{
 		public string UIFieldName;
 		public string UIFieldType;
+		/// <summary>The document's table of the field (MAIN, or a table's name), as the template keeps it (FLDDOCTBNM).</summary>
+		public string UITableName;
 	}
 }

@@ -2134,3 +2134,46 @@ CREATE TABLE IF NOT EXISTS TAGHISTORY (
   USERLOGIN varchar,
   DATEADDED timestamp
 );
+
+-- The universal import's templates (IUniImp): the form (FORMCODE) or primary document's template (CHARCODE, GUID,
+-- ISUSERTMPL) a template fills, its file kind (IMPTYPE, FileExtExpSAPType), the files' columns of the EDRPOU and the
+-- period's date and type, whether rows of a key seen before are left out; codes above 10000000 the system ones.
+CREATE TABLE IF NOT EXISTS IUTEMPLATE (
+  CODE bigint PRIMARY KEY,
+  IDORG bigint,
+  NAME varchar(250),
+  IMPTYPE smallint,
+  FORMCODE bigint,
+  CHARCODE varchar(20),
+  GUID varchar(50),
+  ISUSERTMPL smallint,
+  PKEDRPOU varchar(100),
+  PKPERDATE varchar(100),
+  PKPERTYPE varchar(100),
+  NODOUBLE smallint
+);
+-- A template's files (tables): the file named when the table was made.
+CREATE TABLE IF NOT EXISTS IUTMPLTST (
+  CODE bigint PRIMARY KEY,
+  TMPL bigint REFERENCES IUTEMPLATE (CODE) ON DELETE CASCADE,
+  FILENAME varchar(500)
+);
+-- A file's column (FLDIMP, its type) and the document's field it fills (FLDDOC of the table FLDDOCTBNM, its type
+-- and caption).
+CREATE TABLE IF NOT EXISTS IUTMPLFLD (
+  CODE bigint PRIMARY KEY,
+  TMPLST bigint REFERENCES IUTMPLTST (CODE) ON DELETE CASCADE,
+  FLDIMP varchar(100),
+  FLDIMPTP varchar(50),
+  FLDDOC varchar(100),
+  FLDDOCTP varchar(50),
+  FLDDOCCAP varchar(500),
+  FLDDOCTBNM varchar(100)
+);
+-- The files' columns that tell a template's documents apart.
+CREATE TABLE IF NOT EXISTS IUTMPLPKDC (
+  CODE bigint PRIMARY KEY,
+  TMPL bigint REFERENCES IUTEMPLATE (CODE) ON DELETE CASCADE,
+  PKFLDNM varchar(100)
+);
+CREATE SEQUENCE IF NOT EXISTS GEN_IUTEMPLATE_ID;

@@ -25,7 +25,7 @@ namespace EvreTix.UniImport
             _List.DoubleClick += (s, e) => { if (_List.SelectedItem != null) DialogResult = DialogResult.OK; };
             Controls.Add(_List);
             Button add = new Button { Text = "Додати", Location = new Point(12, 284), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
-            add.Click += (s, e) => { if (FormUniImpTemplate.CallFormUniImpTemplate(-1)) LoadList(-1); };
+            add.Click += (s, e) => { if (FormUniImpTemplate.CallFormUniImpTemplate(0)) LoadList(-1); };
             Button edit = new Button { Text = "Змінити", Location = new Point(93, 284), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             edit.Click += (s, e) =>
             {
