@@ -128,14 +128,14 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 
-		/// <summary>The kinds of documents a template fills: the reports' forms, the tax invoices' and primary documents (5).</summary>
+		/// <summary>The kinds of documents a template fills: the reports' forms, the registers of tax invoices' (2) and primary documents (5).</summary>
 		public object GetDocTypToImport()
 		{
 			DataTable types = new DataTable("DOCTYPE");
 			types.Columns.Add("CODE", typeof(int));
 			types.Columns.Add("NAME", typeof(string));
 			types.Rows.Add(1, "Звітність");
-			types.Rows.Add(2, "Податкові накладні");
+			types.Rows.Add(2, "Реєстри податкових накладних");
 			types.Rows.Add(5, "Первинні документи");
 			return types;
 		}

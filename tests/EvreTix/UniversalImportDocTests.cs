@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using EvreTix.UniImport;
+using Tests.ZvitCorpGUI;
+using Tests.ZvitServerData;
+using Xunit;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.EvreTix
+{
+    /// <summary>The client's universal import of documents (UniversalImportDoc) over the server's IUniImp on PostgreSQL.</summary>
+    public class UniversalImportDocTests
+    {
+        /// <summary>
+        /// The import's work once the template and file are chosen (what Import runs in its worker): the file's columns
+        /// checked against the template, the file uploaded, the documents made and the protocol given.
+        /// </summary>
+        [Fact]
+        public void TheChosenFileIsCheckedUploadedAndImportedIntoTheFirmsDocuments()
+        {
+            System.Transactions.Transaction.Current = null;
+            IUniImp server = new UniImp();
+            int code = PgUniImpTests.SaveTemplate(server);
+            var prms = new UniversalImportDocPrms(code, new List<FileNamesSrv> { new FileNamesSrv(PgUniImpTests.WriteFile(), string.Empty) }, RNNImpType.UniImp,
+                "12345678", PgUniImpTests.Org, 1, true);
+            var work = new DoWorkEventArgs(prms);
+            using (new ServedObjects()
+                .Serve<IUniImp>("GetTemplateParams", a => server.GetTemplateParams((UniversalImportDocPrms)a[0]))
+                .Serve<IUniImp>("SaveFile", a => server.SaveFile((string)a[0], (byte[])a[1], (long)a[2], (int)a[3], (List<FileNamesSrv>)a[4]))
+                .Serve<IUniImp>("ImportDoc", a => server.ImportDoc((UniversalImportDocPrms)a[0]))
+                .Serve<IUniImp>("DeleteFiles", a => { server.DeleteFiles((List<FileNamesSrv>)a[0]); return null; }))
+                typeof(UniversalImportDoc).GetMethod("bgw_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new UniversalImportDoc(), new object[] { null, work });
+
+            var result = Assert.IsType<ImpResultText>(work.Result);
+            Assert.Equal(ImpResult.ImpOKWithResult, result.impResult);
+            Assert.Contains("Всього оброблено документів: 2", result.Text);
+            Assert.Equal(2, PgUniImpTests.ImportedInvoices().Count);
+        }
+    }
+}
