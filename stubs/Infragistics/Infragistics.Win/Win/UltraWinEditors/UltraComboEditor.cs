@@ -41,8 +41,11 @@ namespace Infragistics.Win.UltraWinEditors
         public int MaxLength { get { return Combo.MaxLength; } set { Combo.MaxLength = value; } }
         public bool LimitToList { get; set; }
         public CheckedListSettings CheckedListSettings { get; } = new CheckedListSettings();
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
+        private string displayMember, valueMember;
+        /// <summary>The rows' text; set after the data source, the items are made again.</summary>
+        public string DisplayMember { get { return displayMember; } set { displayMember = value; if (dataSource != null) DataSource = dataSource; } }
+        /// <summary>The rows' value; set after the data source, the items are made again.</summary>
+        public string ValueMember { get { return valueMember; } set { valueMember = value; if (dataSource != null) DataSource = dataSource; } }
         public int DropDownListWidth { get { return Combo.DropDownWidth; } set { if (value > 0) Combo.DropDownWidth = value; } }
 
         public DropDownStyle DropDownStyle
