@@ -34,6 +34,7 @@ namespace Tests.EvreTix
                 .Serve<IUniImp>("DeleteFiles", a => { server.DeleteFiles((List<FileNamesSrv>)a[0]); return null; }))
                 typeof(UniversalImportDoc).GetMethod("bgw_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new UniversalImportDoc(), new object[] { null, work });
 
+            System.IO.File.Delete(prms.LstFileNames[0].clientFileName);
             var result = Assert.IsType<ImpResultText>(work.Result);
             Assert.Equal(ImpResult.ImpOKWithResult, result.impResult);
             Assert.Contains("Всього оброблено документів: 2", result.Text);

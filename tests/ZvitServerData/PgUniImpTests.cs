@@ -129,6 +129,7 @@ namespace Tests.ZvitServerData
 
             string proto = uniImp.ImportDoc(prms);
             uniImp.DeleteFiles(prms.LstFileNames);
+            File.Delete(prms.LstFileNames[0].clientFileName);
 
             Assert.Contains("рядок 4: ЄДРПОУ 87654321", proto);
             Assert.EndsWith("Всього оброблено документів: 2" + Environment.NewLine, proto);
