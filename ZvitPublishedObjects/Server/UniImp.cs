@@ -85,7 +85,8 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// Saves the template the card changed: a new one takes its code from GEN_IUTEMPLATE_ID; its tables, fields
-		/// and key columns are written anew.
+		/// and key columns are written anew. The card's data set names no firm, so a new template keeps none (IDORG)
+		/// and every firm's list shows it.
 		/// </summary>
 		public void UpdateTemplate(DataSet dsTmpl)
 		{
