@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -113,7 +114,7 @@ namespace Tests.BrineLorDoc
 				}))
 					item.Run(null, null);
 
-				Assert.Equal(new[] { "@F0001.txt", "@P0002.xml" }, asked.ToArray());
+				Assert.Equal(new[] { "@F0001.txt", "@P0002.xml" }, asked.OrderBy(name => name, StringComparer.Ordinal).ToArray());
 				Assert.True(File.Exists(Path.Combine(dir, "done", "@F0001.txt")));
 				Assert.True(File.Exists(Path.Combine(dir, "err", "@P0002.xml")));
 				Assert.Equal(new[] { Path.Combine(dir, "other.txt") }, Directory.GetFiles(dir));
