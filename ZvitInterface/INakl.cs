@@ -122,6 +122,8 @@ namespace ZvitInterface
 		void UpdateCARDJOURNALOPERByNewCARCODE(long fOldNakCode, long fNewNakCode);
 		void UpdateDelDocReferences(object cARDCODE);
 		void UpdateHNPByCardCode(long key, int p2);
+		/// <summary>The group change of the tax invoices' (isPN) or appendixes 2's codes: the header's fields and the rows' fields given, in the documents given; the number of records changed.</summary>
+		int UpdateNaklAdditionalCodes(System.Collections.Generic.List<long> cardCodes, bool? isImport, bool isPN, System.Collections.Generic.Dictionary<string, string> naklFields, System.Collections.Generic.Dictionary<string, string> nakldFields, bool changeWithoutTax);
 		void UpdateNaklInfo1(object naklInfo);
 		void UpdateNaklPDVValues(object firmCode);
 		void UpdateNaklRegStatusForSingleDocument(object pImpFilesCardCode, ZvitInterface.NaklMoveType p2, object pImpFilesIdForm, object p4);

@@ -425,6 +425,7 @@ namespace ZvitInterface
 
 		public static bool isKvtDocByGrp(string charCode) { return isKvtDoc(GetGroupCode(charCode)); }
 		public static bool isGnauKvtDoc(long formCode) { return isKvtDoc(ObjHelper.GetReps.GetCHARCODEByFormCode(formCode)); }
+		public static bool isGnauKvtDoc(string charCode) { return isKvtDoc(charCode); }
 
 		/// <summary>A report whose receipt is a KVT request (GovQryType.Kvt).</summary>
 		public static bool isReportWithKVT(long formCode) { return isRequestGovQry(GovQryType.Kvt, formCode); }
@@ -687,6 +688,7 @@ namespace ZvitInterface
 		/// <summary>The tax office's risk documents and their answers, excise payment requests, production rights, free RRO forms, SMKOR documents, the GNAU NN/RK groups and the second provision appendix: the tree names none of their codes.</summary>
 		public static bool IsGnauRiskDoc(long formCode) { return false; }
 		public static bool IsGnauRiskAnswerDoc(long formCode) { return false; }
+		public static bool IsGnauRiskAnswerDoc(string charCode) { return false; }
 		public static bool IsExcPayReqForm(string charCode) { return false; }
 		public static bool IsExcPayReqForm(long formCode) { return false; }
 		public static bool IsProductionRightStatement(string charCode) { return false; }

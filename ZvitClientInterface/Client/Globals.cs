@@ -97,6 +97,16 @@ namespace ZvitClientInterface.Client
         public static Guid BlockUserID { get; set; }
 
         /// <summary>
+        /// The session whose locks are this client's own (a lock's BlockedResource.SessionId): the id its tasks lock under.
+        /// </summary>
+        public static Guid SessionId => BlockUserID;
+
+        /// <summary>
+        /// The form over which the registers' long runs on documents (merging them into an invoice) are shown; none: the main window.
+        /// </summary>
+        public static Form CurrFormCRUM { get; set; }
+
+        /// <summary>
         /// The login of the user.
         /// </summary>
         public static string UserLogin { get; set; }

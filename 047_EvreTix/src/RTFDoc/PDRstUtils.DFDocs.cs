@@ -231,5 +231,97 @@ namespace EvreTix.RTFDoc
                 OpenDocView(cardCode, false, true, NotificationLetterTmpl, Client.Globals.CurrentFirmResolved, false, true);
             return cardCode;
         }
+
+        /// <summary>
+        /// The chosen documents with their signatures, in the formats and the folder FormExportSigned asks (CAdES, P7S, ASiC,
+        /// PDF, XML): no file gives how a signed document is written in them, so after the choice the export is refused.
+        /// </summary>
+        public static void ExportSigned(DocInfoList docInfoList, Action refresh, ZvitInterface.RstCommon.GalsaRixTypes rstType)
+        {
+            if (docInfoList == null || docInfoList.Count == 0)
+                return;
+            using (FormExportSigned form = new FormExportSigned())
+                if (form.ShowDialog() == DialogResult.OK)
+                    Refuse("Експорт підписаних документів");
+        }
+
+        /// <summary>The name a buyer who pays no VAT has in a tax invoice (N3), by the buyer's tax number (N4) for such buyers.</summary>
+        public const string NotTaxPayerName = "Неплатник", NotTaxPayerIpn = "100000000000";
+
+        /// <summary>
+        /// The chosen tax invoices (and their appendixes 2) not sent, whose buyer's tax number (N4) is the one of a buyer who
+        /// pays no VAT, get that buyer's name (N3) "Неплатник" and are saved; true when any was changed.
+        /// </summary>
+        public static bool SetNotTaxPayerName(DocInfoList docInfoList)
+        {
+            bool changed = false;
+            foreach (DocInfo info in docInfoList ?? new DocInfoList())
+            {
+                if (info.SendStt != 0 || info.IsArchivedDoc || info.InTrash || (info.SDocType != 10100 && info.SDocType != 10101))
+                    continue;
+                ZDocumentImplData data = ObjHelper.GetReps.OpenDocument(info.CardCode, false);
+                try
+                {
+                    MELVILIA.Document.VisualDocument doc = data.GetDocumentInstance();
+                    if (doc == null || Convert.ToString(doc.GetValue("N4")) != NotTaxPayerIpn || Convert.ToString(doc.GetValue("N3")) == NotTaxPayerName)
+                        continue;
+                    doc.SetValue("N3", NotTaxPayerName);
+                    ObjHelper.GetReps.Save(data, false);
+                    changed = true;
+                }
+                finally
+                {
+                    data.Dispose();
+                }
+            }
+            return changed;
+        }
+
+        /// <summary>The partners' DBF packets of primary documents: no file gives their layout, so the import is refused; nothing imported.</summary>
+        public static bool ImportDBF()
+        {
+            Refuse("Імпорт DBF-пакетів контрагентів");
+            return false;
+        }
+
+        /// <summary>The primary documents from an Excel book: no file gives the book's layout, so the import is refused; nothing imported.</summary>
+        public static bool ImportPrimaryFromExcel()
+        {
+            Refuse("Імпорт первинних документів з Excel");
+            return false;
+        }
+
+        /// <summary>
+        /// An outgoing tax invoice on the chosen incoming one, and one consolidated from them (their menu items run behind the
+        /// refusing licence check of DocFlowRst_BorgNakl): no file gives how the invoice is filled, so none is made (code 0).
+        /// </summary>
+        public static void addproutnakloninnakl_Execute(DocInfoList docInfoList, out long newCardCode)
+        {
+            newCardCode = 0;
+        }
+
+        public static void addproutconsolednakl_Execute(DocInfoList docInfoList, out long newCardCode)
+        {
+            newCardCode = 0;
+        }
+
+        /// <summary>A message to the tax office's SMKOR on the chosen invoices: no file gives its form, so it is refused; no card made (0).</summary>
+        public static long addsmkormsg_Execute(DocInfoList docInfoList)
+        {
+            Refuse("Повідомлення СМКОР");
+            return 0;
+        }
+
+        /// <summary>A copy of an outgoing document as an incoming one: no call of the server changes a copy's route, so it is refused; no card made (0).</summary>
+        public static long CopyOutgoingToIncoming(DocInfoList docInfoList)
+        {
+            Refuse("Копіювання вихідного документа у вхідні");
+            return 0;
+        }
+
+        private static void Refuse(string operation)
+        {
+            MsgBox.Show(operation + ": операція недоступна в цій версії програми", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
     }
 }
