@@ -7,7 +7,7 @@ namespace Serializer2
 {
 	/// <summary>
 	/// A register's table as bytes for the way from the server to the client (IDFDocsV2.GetGalsaRixSerialized): the
-	/// table in the data set's binary remoting form, gzipped when asked.
+	/// table in its own remoting form (XML: Mono serializes no table in the binary one), gzipped when asked.
 	/// </summary>
 	public static class DataTableCustomFormatter
 	{
@@ -15,20 +15,11 @@ namespace Serializer2
 		{
 			using (MemoryStream ms = new MemoryStream())
 			{
-				SerializationFormat format = table.RemotingFormat;
-				table.RemotingFormat = SerializationFormat.Binary;
-				try
-				{
-					if (compressed)
-						using (GZipStream zip = new GZipStream(ms, CompressionMode.Compress, true))
-							new BinaryFormatter().Serialize(zip, table);
-					else
-						new BinaryFormatter().Serialize(ms, table);
-				}
-				finally
-				{
-					table.RemotingFormat = format;
-				}
+				if (compressed)
+					using (GZipStream zip = new GZipStream(ms, CompressionMode.Compress, true))
+						new BinaryFormatter().Serialize(zip, table);
+				else
+					new BinaryFormatter().Serialize(ms, table);
 				return ms.ToArray();
 			}
 		}
