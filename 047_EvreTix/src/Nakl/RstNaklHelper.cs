@@ -7,7 +7,7 @@ namespace EvreTix.Nakl
 {
 	/// <summary>
 	/// The invoices the document flow register makes of several chosen documents: one tax invoice merged of outgoing
-	/// delivery notes, a delivery note of incoming powers of attorney. The documents another user holds locked are named in
+	/// delivery notes, a delivery note of incoming powers of attorney. The documents that are locked are named in
 	/// blockedDocs (date, code, number, name), as the register lists them; no file gives how the documents are merged into
 	/// the new one, so none is made: -1, with no lock of the client's own to retry (br null).
 	/// </summary>
