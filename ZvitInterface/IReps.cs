@@ -2,7 +2,7 @@ using System;
 
 namespace ZvitInterface
 {
-	public interface IReps
+	public interface IReps : IRTFDocReps
 	{
 		long AddCardJournalOper(long cardCode, string fileName, ZvitInterface.OperFileType transportMessage, ZvitInterface.DocSendStt sTTWasNo, string empty, byte[] body, int? kvtNum, int? domCode, string edrpou, string mail, object userLogin, ZvitInterface.ExchangeMsgWay msgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);
 		long AddCardJournalOperWithSendStt(long? pImpFilesCardCode, string fileName, ZvitInterface.OperFileType rESOURCE, ZvitInterface.DocSendStt sendStt, string empty, byte[] body, int? p7 = default, int? domCode = default, string edrpou = default, object p10 = default, object ctxFirmUserLogin = default, ZvitInterface.ExchangeMsgWay exchangeMsgWay = default, string reason = default, System.DateTime? receptDate = default, string clientIp = default);

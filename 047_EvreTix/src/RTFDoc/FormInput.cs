@@ -255,5 +255,11 @@ namespace EvreTix.RTFDoc
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        /// <summary>Asks a text (a reason) under the caption; the possible answers show as asked.</summary>
+        public static FormInput Run(string docName, string formCaption, bool showPossibleAnswers)
+        {
+            return Run(docName, formCaption, showPossibleAnswers, null);
+        }
     }
 }

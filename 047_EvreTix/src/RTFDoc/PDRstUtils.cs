@@ -62,8 +62,8 @@ namespace EvreTix.RTFDoc
             public bool SendPossiblityChecked;
             /// <summary>The document's GUID (the exchange names the document by it).</summary>
             public string GUID;
-            /// <summary>The signatures the document holds (its signing row's count).</summary>
-            public int SignNum;
+            /// <summary>The signatures the document holds (its signing row's count; none when it has no signing row).</summary>
+            public int? SignNum;
             /// <summary>The partner's department.</summary>
             public string PartnerDept;
             /// <summary>The document lies in the archive (the register's ISARCHIVE column).</summary>

@@ -15,6 +15,7 @@ using EvreTix.RTFDoc;
 using ZvitInterface;
 using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;
+using Adm = ZvitInterface.Adm;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

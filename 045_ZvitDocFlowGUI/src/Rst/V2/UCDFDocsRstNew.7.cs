@@ -55,7 +55,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 					filter_on_Execute(null);
 					_UpdateStatusesInFilterString = false;
 					_GridFilterEnabled = true;
-					ProcFilterChanged(null, hasFilter: true);
+					ProcFilterChanged(null, true);
 				}
 				UserConfig.GetParam(dicConf, "type-hidden", out var str);
 				// Any non-empty value keeps TYPENAME as the layout left it. SaveSettings always
@@ -636,7 +636,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 			// Recorded only after the access check passes, so a refused open leaves the previous
 			// code.
 			_PrevOpenedCardCode = CardCode;
-			return PDRstUtils.OpenDocView(CardCode, isNakl, isNew, charCode, idOrg, byOriginalTmpl: false, useTemplateStore: true, SubSystems.DocFlow);
+			return PDRstUtils.OpenDocView(CardCode, isNakl, isNew, charCode, idOrg, false, true, SubSystems.DocFlow);
 		}
 
         private void OpenDocViewFromArchive(long CardCode, bool isNakl, string charCode, RTFDocRoute route, bool activateControl)

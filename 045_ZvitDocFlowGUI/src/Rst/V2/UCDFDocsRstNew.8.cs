@@ -31,6 +31,7 @@ using ZvitInterface.Adm;
 using ZvitInterface.Doc;
 using ZvitInterface.RstCommon;
 using ZvitInterface.RTFDoc;
+using RTFView = EvreTix.RTFDoc.RTFView;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {

@@ -72,7 +72,7 @@ namespace ZvitDocFlowGUI.Rst.V2
         protected Dictionary<string, string> _FilterList = new Dictionary<string, string>();
         protected Color _ModuleBackColor = Color.Empty;
         private Color _moduleSubColor = Color.Empty;
-        protected readonly string[] SUMS_PDV_COLS = new string[] { DOCSUM, SUMPDV, SUMNOPDV };
+        protected static readonly string[] SUMS_PDV_COLS = new string[] { DOCSUM, SUMPDV, SUMNOPDV };
         protected bool _DelayUpdating;
         protected long _InitUser = 0;
         protected ZvitInterface.ZDocumentImplData _CurPropsDoc = null;

@@ -85,7 +85,7 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AlphaBlendEnabled { get; set; }
         public object FilterUIProvider { get; set; }
         public object MergedCellStyle { get; set; }
-        public object FormulaRowIndexSource { get; set; }
+        public FormulaRowIndexSource FormulaRowIndexSource { get; set; }
         public AutoResizeColumnWidthOptions AutoResizeColumnWidthOptions { get; set; }
         public object RowSelectorStyle { get; set; }
         public Appearance RowAppearance { get; set; } = new Appearance();
