@@ -131,5 +131,12 @@ namespace ZvitInterface.RTFDoc
 		ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false);
 		/// <summary>Makes the primary documents of one Vega import from its server temporary files; the protocol's text.</summary>
 		string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal);
+			/// <summary>
+		/// One tax invoice made on the given primary documents (the document flow register's merged invoice); its card
+		/// code, 0 or less when none was made; blockedDocs names the documents held by others and left out.
+		/// </summary>
+		long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> docs, ZvitInterface.RTFDoc.RTFDocLinks linkManager, string userLogin, long firm, ZvitInterface.FormInfo naklForm, bool isJur, string firmEdrpou, out System.Collections.Generic.List<string> blockedDocs);
+		/// <summary>One procuratory made on the given primary documents; its card code, 0 or less when none was made; blockedDocs as above.</summary>
+		long CreateProcuratory(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> docs, string userLogin, long firm, out System.Collections.Generic.List<string> blockedDocs);
 	}
 }

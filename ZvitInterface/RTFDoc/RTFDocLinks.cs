@@ -37,6 +37,15 @@ namespace ZvitInterface.RTFDoc
 			return newCode > 0 ? FillAndLink(source, newCode, autoCalc) : newCode;
 		}
 
+		/// <summary>
+		/// The same, for a child of the field transfer settings with its group flag (CHILDTGR): no file says what the flag
+		/// changes in the document made, so it is made as without it.
+		/// </summary>
+		public long CreateRtfDocOnRtfDoc(long cardCode, long userId, bool tgr, string charCode, string ownerEdrpou, bool autoCalc)
+		{
+			return CreateRtfDocOnRtfDoc(cardCode, userId, charCode, ownerEdrpou, autoCalc);
+		}
+
 		/// <summary>A new tax invoice of the current month, filled from the document; its card code, 0 or less when none was made.</summary>
 		public long CreateNaklOnRtfDoc(long cardCode, long userId, bool isJur, string firmEdrpou, bool autoCalc)
 		{

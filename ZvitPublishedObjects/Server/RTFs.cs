@@ -487,5 +487,7 @@ namespace ZvitPublishedObjects.Server
 		public string GetDeptCode(long cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false) { throw new NotImplementedException(); }
 		public string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal) { throw new NotImplementedException(); }
+		public long CreateMergedNaklocal(List<PrimaryDocInfo> docs, RTFDocLinks linkManager, string userLogin, long firm, FormInfo naklForm, bool isJur, string firmEdrpou, out List<string> blockedDocs) { throw new NotImplementedException(); }
+		public long CreateProcuratory(List<PrimaryDocInfo> docs, string userLogin, long firm, out List<string> blockedDocs) { throw new NotImplementedException(); }
 	}
 }
