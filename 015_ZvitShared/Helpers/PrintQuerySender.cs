@@ -1,41 +1,41 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using ZvitInterface;
-using ZvitShared.GUIDispatchers;
 using ZvitShared.Resource;
 
 namespace ZvitShared.Helpers
 {
-    /// <summary>
-    /// The request of the paper copies of the registers' documents (their tool query_paper), the documents and the XML
-    /// protocols alike: each with no request yet, or a waiting one, gets its request made (its state Sent, which the
-    /// server keeps with its time), as PDRstUtils.SendPrintDocQuery does for one document.
-    /// </summary>
-    public class PrintQuerySender
-    {
-        private readonly List<long> _CardCodes;
+	/// <summary>
+	/// The request of the documents' paper copies from the register (its query_paper): each document's request state
+	/// (IRTFs.SaveDocPrnStt) becomes Sent, as the document view's request does (PDRstUtils.SendPrintDocQuery); the documents
+	/// and the protocols (the second list) alike.
+	/// </summary>
+	public class PrintQuerySender
+	{
+		private readonly List<long> _cardCodes = new List<long>();
 
-        public PrintQuerySender(Ctx ctx, List<long> cardCodes, List<long> xmlCodes)
-        {
-            _CardCodes = cardCodes.Concat(xmlCodes).ToList();
-        }
+		public PrintQuerySender(Ctx ctx, List<long> cardCodes, List<long> protocolCodes)
+		{
+			_cardCodes.AddRange(cardCodes);
+			_cardCodes.AddRange(protocolCodes);
+		}
 
-        /// <summary>Makes the requests and gives their number; the user is told it unless isBackground.</summary>
-        public int SendQuery(bool isBackground)
-        {
-            int sent = 0;
-            foreach (long cardCode in _CardCodes)
-            {
-                PrnQryStt status = ObjHelper.GetRTFs.GetDocPrnStt(cardCode);
-                if (status != PrnQryStt.Unknown && status != PrnQryStt.Waiting)
-                    continue;
-                ObjHelper.GetRTFs.SaveDocPrnStt(cardCode, PrnQryStt.Sent);
-                sent++;
-            }
-            if (!isBackground)
-                MsgBox.Show(ZvitSharedResource.PQSendQuery + ": " + RTFDocRes.PQSttSent2 + " (" + sent + ")", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            return sent;
-        }
-    }
+		/// <summary>
+		/// Sends the request for the documents not asked yet (state Unknown or Waiting); again: for those asked before too.
+		/// Tells how many were asked.
+		/// </summary>
+		public void SendQuery(bool again)
+		{
+			int sent = 0;
+			foreach (long cardCode in _cardCodes)
+			{
+				PrnQryStt status = ObjHelper.GetRTFs.GetDocPrnStt(cardCode);
+				if (!again && status != PrnQryStt.Unknown && status != PrnQryStt.Waiting)
+					continue;
+				ObjHelper.GetRTFs.SaveDocPrnStt(cardCode, PrnQryStt.Sent);
+				sent++;
+			}
+			GUIDispatchers.MsgBox.Show(ZvitSharedResource.PQSendQuery + ": " + RTFDocRes.PQSttSent2 + " (" + sent + ")", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+	}
 }
