@@ -232,19 +232,6 @@ namespace EvreTix.RTFDoc
             return cardCode;
         }
 
-        /// <summary>
-        /// The chosen documents with their signatures, in the formats and the folder FormExportSigned asks (CAdES, P7S, ASiC,
-        /// PDF, XML): no file gives how a signed document is written in them, so after the choice the export is refused.
-        /// </summary>
-        public static void ExportSigned(DocInfoList docInfoList, Action refresh, ZvitInterface.RstCommon.GalsaRixTypes rstType)
-        {
-            if (docInfoList == null || docInfoList.Count == 0)
-                return;
-            using (FormExportSigned form = new FormExportSigned())
-                if (form.ShowDialog() == DialogResult.OK)
-                    Refuse("Експорт підписаних документів");
-        }
-
         /// <summary>The name a buyer who pays no VAT has in a tax invoice (N3), by the buyer's tax number (N4) for such buyers.</summary>
         public const string NotTaxPayerName = "Неплатник", NotTaxPayerIpn = "100000000000";
 
@@ -281,13 +268,6 @@ namespace EvreTix.RTFDoc
         public static bool ImportDBF()
         {
             Refuse("Імпорт DBF-пакетів контрагентів");
-            return false;
-        }
-
-        /// <summary>The primary documents from an Excel book: no file gives the book's layout, so the import is refused; nothing imported.</summary>
-        public static bool ImportPrimaryFromExcel()
-        {
-            Refuse("Імпорт первинних документів з Excel");
             return false;
         }
 
