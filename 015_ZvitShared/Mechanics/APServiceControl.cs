@@ -373,7 +373,12 @@ namespace ZvitShared.Mechanics
 			try
 			{
 				IAutoProcItem item = CreateJob(name, values, null);
-				item.LoggerEvent += (sender, args) => Logger.LogTrace(method, string.Format("{0} {1}: {2}", idOrg, name, args.Text));
+				// The job's log goes to the journal of events under the job's name, as the monitor saves its own job's log.
+				item.LoggerEvent += (sender, args) =>
+				{
+					Logger.LogTrace(method, string.Format("{0} {1}: {2}", idOrg, name, args.Text));
+					ObjHelper.GetJournalEvents.SaveUserEvent(args.IDOrg, args.IDUsr, name, DateTime.Now, args.Text, args.ErrMsg, args.CardCode, args.IdAppendix, args.DocsSent);
+				};
 				// The job's status line and progress are what the monitor shows of the organisation's processing.
 				item.StatusEvent += (sender, args) => state.StatusText = args.Text;
 				item.ProgressEvent += (sender, args) =>

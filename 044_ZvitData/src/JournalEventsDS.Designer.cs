@@ -619,7 +619,7 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
-                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnNUM = new global::System.Data.DataColumn("NUM", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNUM);
             }
 
@@ -1483,10 +1483,10 @@ namespace ZvitData {
                 this.tableJournalLogsExt = ((JournalLogsExtDataTable)(this.Table));
             }
 
-            public string NUM {
+            public long NUM {
                 get {
                     try {
-                        return ((string)(this[this.tableJournalLogsExt.NUMColumn]));
+                        return ((long)(this[this.tableJournalLogsExt.NUMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NUM\' в таблице \'JournalLogsExt\' равно DBNull.", e);

@@ -1,17 +1,24 @@
 using System;
 using MELVILIA.Config;
 using ZvitInterface;
+using ZvitServerData;
 
 namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The server's journal of events, published for IJournalEvents: the automatic handler that runs an organisation's
 	/// processing, as the server's automatic processing (IAPServiceControl) keeps it: who started it last, from which
-	/// machine and when, for an organisation whose jobs run now. The journal's own records have no table in the data
-	/// layers yet: those members throw NotImplementedException.
+	/// machine and when, for an organisation whose jobs run now; and the journal's records (LOGSEVENT through the data
+	/// layers' IJournalEventsData): an event written, an organisation's records read by user, kind and period, a card's
+	/// records deleted. The other members throw NotImplementedException.
 	/// </summary>
 	public class JournalEvents : MarshalByRefObject, IJournalEvents
 	{
+		private static IJournalEventsData Data
+		{
+			get { return DataFactory.GetZInterface<IJournalEventsData>(); }
+		}
+
 		public bool CheckIsEmbeddedDBConnection()
 		{
 			throw new NotImplementedException();
@@ -24,12 +31,12 @@ namespace ZvitPublishedObjects.Server
 
 		public void CurrentEvent(ZvitInterface.LogEnum jitmDefaultsEdit, string eventText, long userID, string machineName, object currentFirm, long? fCardCode = null)
 		{
-			throw new NotImplementedException();
+			Data.SaveEvent(Convert.ToInt64(currentFirm), userID, (int)jitmDefaultsEdit, DateTime.Now, eventText, null, fCardCode, null, 0, machineName);
 		}
 
 		public void DeleteEventsByCode(long cc)
 		{
-			throw new NotImplementedException();
+			Data.DeleteEventsByCode(cc);
 		}
 
 		public void DeleteOldEvent(bool p1)
@@ -84,14 +91,20 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The records the criteria (LogLoadCriteria) ask, EVENTNAME the event's name (as GetLogInfo names it).</summary>
 		public ZvitData.JournalEventsDS.JournalLogsExtDataTable GetUserJournalLogsExt(object p1)
 		{
-			throw new NotImplementedException();
+			ZvitData.JournalEventsDS.JournalLogsExtDataTable table = Data.GetUserJournalLogsExt((LogLoadCriteria)p1);
+			table.Columns.Add("EVENTNAME", typeof(string));
+			foreach (System.Data.DataRow row in table.Rows)
+				row["EVENTNAME"] = ((LogEnum)Convert.ToInt32(row["EVENTNUM"])).ToString();
+			table.AcceptChanges();
+			return table;
 		}
 
 		public void SaveUserEvent(object currentFirm, object userID, ZvitInterface.LogEnum autoSend, System.DateTime now, string text, string errMsg, long? cardCode, long? idAppendix, int docsSent, string machineName = default)
 		{
-			throw new NotImplementedException();
+			Data.SaveEvent(Convert.ToInt64(currentFirm), Convert.ToInt64(userID), (int)autoSend, now, text, errMsg, cardCode, idAppendix, docsSent, machineName);
 		}
 
 		public void SetDaysSaveJournal(int p1)

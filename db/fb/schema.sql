@@ -2951,4 +2951,22 @@ CREATE TABLE TAGHISTORY (
   USERLOGIN VARCHAR(250),
   DATEADDED TIMESTAMP
 );
+
+/* The journal of events (IJournalEvents, LOGSEVENT as the registers' filter of the automatic processing names it): an
+   organisation's event (EVENTNUM, the LogEnum) by a user from a machine, when, its text and error, the document's card
+   and appendix it concerns and how many documents were sent. */
+CREATE TABLE LOGSEVENT (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDORG BIGINT,
+  IDUSER BIGINT,
+  EVENTNUM INTEGER,
+  DATETIME TIMESTAMP,
+  TEXT VARCHAR(4000),
+  EREASON VARCHAR(4000),
+  CARDCODE BIGINT,
+  IDAPPENDIX BIGINT,
+  DOCSSENT INTEGER,
+  MACHINENAME VARCHAR(250)
+);
+CREATE SEQUENCE GEN_LOGSEVENT_ID;
 COMMIT;

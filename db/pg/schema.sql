@@ -2134,3 +2134,20 @@ CREATE TABLE IF NOT EXISTS TAGHISTORY (
   USERLOGIN varchar,
   DATEADDED timestamp
 );
+
+-- The journal of events (IJournalEvents, LOGSEVENT as the registers' filter of the automatic processing names it): an
+-- organisation's event (EVENTNUM, the LogEnum) by a user from a machine, when, its text and error, the document's card
+-- and appendix it concerns and how many documents were sent.
+CREATE TABLE IF NOT EXISTS LOGSEVENT (
+  CODE bigserial PRIMARY KEY,
+  IDORG bigint,
+  IDUSER bigint,
+  EVENTNUM integer,
+  DATETIME timestamp,
+  TEXT varchar,
+  EREASON varchar,
+  CARDCODE bigint,
+  IDAPPENDIX bigint,
+  DOCSSENT integer,
+  MACHINENAME varchar(250)
+);

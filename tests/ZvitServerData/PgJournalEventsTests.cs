@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>The journal of events (the published IJournalEvents) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgJournalEventsTests
+    {
+        private const long Org = 900000261;
+        private const long Card = 900000261;
+
+        public PgJournalEventsTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgJournalEventsTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>As the automatic processing saves its log and the journal's period filter reads it back (UCGlobalAutoProcJournal).</summary>
+        [Fact]
+        public void RecordsAreReadByOrganisationUserKindAndPeriod()
+        {
+            IJournalEvents journal = new JournalEvents();
+            journal.DeleteEventsByCode(Card);
+            var day = new DateTime(2026, 3, 4, 10, 0, 0);
+            journal.SaveUserEvent(Org, 7L, LogEnum.AutomaticProcessEnum, day, "$start", "", Card, null, 2);
+            journal.SaveUserEvent(Org, 8L, LogEnum.DocumentProcessing, day.AddHours(5), "other", null, Card, null, 0);
+            var lcr = new LogLoadCriteria { OrgCode = Org, IdUser = 7, MinJrnCode = -1, dtFltBeg = day.Date, dtFltEnd = day.Date,
+                EventTypes = new List<LogEnum> { LogEnum.AutomaticProcessEnum, LogEnum.DocumentProcessing } };
+
+            DataRow row = Assert.Single(journal.GetUserJournalLogsExt(lcr).Rows.Cast<DataRow>());
+            Assert.Equal("$start", row["TEXT"]);
+            Assert.Equal("AutomaticProcessEnum", row["EVENTNAME"]);
+            Assert.Equal(2, Convert.ToInt32(row["DOCSSENT"]));
+            lcr.IdUser = int.MinValue;
+            Assert.Equal(2, journal.GetUserJournalLogsExt(lcr).Rows.Count);
+            lcr.EventTypes = new List<LogEnum> { LogEnum.DocumentProcessing };
+            Assert.Equal("other", Assert.Single(journal.GetUserJournalLogsExt(lcr).Rows.Cast<DataRow>())["TEXT"]);
+            lcr.dtFltBeg = lcr.dtFltEnd = day.Date.AddDays(1);
+            Assert.Empty(journal.GetUserJournalLogsExt(lcr).Rows);
+
+            journal.DeleteEventsByCode(Card);
+            lcr.dtFltBeg = day.Date;
+            Assert.Empty(journal.GetUserJournalLogsExt(lcr).Rows);
+        }
+    }
+}
