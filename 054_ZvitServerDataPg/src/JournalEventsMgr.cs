@@ -64,5 +64,6 @@ namespace ZvitServerDataPg
                 cmd.ExecuteNonQuery();
             }
         }
+  
     }
 }
