@@ -40,6 +40,8 @@ namespace Tests.ZvitShared
             server.Objects[typeof(IComparison)] = comparison;
             server.Objects[typeof(IReps)] = reps;
             server.Objects[typeof(IOrg)] = new ServerCalls(typeof(IOrg), (name, args) => org);
+            var journal = new ServerCalls(typeof(IJournalEvents), (name, args) => null);
+            server.Objects[typeof(IJournalEvents)] = journal;
             var oldProvider = MELVILIAEnvironment.CurrEnvironment.Provider;
             IAPServiceControl control = new APServiceControl();
             try
@@ -92,6 +94,8 @@ namespace Tests.ZvitShared
                 Assert.Equal(passes, comparison.Calls.FindAll(c => c.StartsWith("UpdateDocRegCounter(")).Count);
                 // The day's query is asked for the organisation's kind as the server keeps it.
                 Assert.Contains(reps.Calls, c => c.StartsWith("GetRequestByDate(" + DateTime.Today.AddDays(-1) + ",3,4,True,"));
+                // the job's log goes to the journal of events under the job's name
+                Assert.Contains(journal.Calls, c => c.StartsWith("SaveUserEvent(3,4,AutomaticProcessEnum,"));
             }
             finally
             {
