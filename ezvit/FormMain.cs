@@ -328,12 +328,9 @@ namespace ezvit
         }
 
         /// <summary>
-        /// Null: this client runs on its own, not inside 1C.
+        /// The link with 1C of a client that runs on its own, not inside 1C: reports load from the payroll.
         /// </summary>
-        public IInterop1C Interop1C
-        {
-            get { return null; }
-        }
+        public IInterop1C Interop1C { get; } = new ClientInterop1C();
 
         public bool LicDateValid
         {

@@ -1,0 +1,53 @@
+using System;
+using ezvit;
+using PayInterface;
+using Tests.Station;
+using Xunit;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+
+namespace Tests.PayGUI
+{
+    /// <summary>
+    /// A report loaded through the main window's link with 1C (as the payroll's report set and the report editor load
+    /// it) goes to the payroll's loader: a form it fills makes it start the payroll's environment for the firm (which
+    /// has no payroll here, so nothing is loaded); a form it does not fill is left as it is.
+    /// </summary>
+    public class PayReportLoadTests
+    {
+        [Fact]
+        public void AReportLoadsFromThePayroll()
+        {
+            var asked = new System.Collections.Generic.List<string>();
+            using (var services = new FakeServices())
+            {
+                services.Add<IOrg>((method, args) =>
+                {
+                    var orgs = new OrgDS();
+                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                    return orgs;
+                });
+                services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
+                services.Add<IZrpInit>((method, args) => { asked.Add(method + " " + args[0]); return false; });
+
+                using (var main = new FormMain())
+                {
+                    Assert.False(main.Interop1C.LoadDocument(Report("J0510106")));
+                    Assert.Equal(new[] { "ExistFirm 11" }, asked);
+                    Assert.True(main.Interop1C.ReloadDocument(Report("J0100115")));
+                    Assert.Single(asked);
+                }
+            }
+        }
+
+        private static ZDocumentImplData Report(string charCode)
+        {
+            var cards = new RepDS();
+            RepDS.CARDRow card = cards.CARD.NewCARDRow();
+            card.CODE = 22; card.CHARCODE = charCode; card.IDORG = 11; card.PERDATE = new DateTime(2026, 3, 1); card.PERTYPE = 1;
+            cards.CARD.AddCARDRow(card);
+            return new ZDocumentImplData { FCardCode = 22, FCardData = card };
+        }
+    }
+}
