@@ -24,10 +24,11 @@ namespace ZvitServerData
         rdbmsPgsql = PG,
         Postgre = PG,
         POSTGRE = PG,
+        /// <summary>PostgreSQL as the payroll's set-up (ZrpInit) names it: its third branch CALLs the firm's procedures and
+        /// leaves a NULL CODE out of an insert for the serial key; no MySQL layer exists.</summary>
+        MySql = PG,
         MSSQL = 4,
         MS_SQLServer = MSSQL,
-        MSSQLSERVER = MSSQL,
-        /// <summary>MySQL, which the payroll's scripts name; no data layer serves it here.</summary>
-        MySql = 5
+        MSSQLSERVER = MSSQL
     }
 }

@@ -50,5 +50,25 @@ namespace Tests.PayPublishedObjects
             Assert.Equal(new DateTime(2026, 3, 1), row.DT_STARTEXP);
             Assert.Equal(15, row.PERIODAVANS);
         }
+
+        /// <summary>As the first-run wizard sets a firm up (InitFirm2): ZRP_CREATEFIRM gives it its parameters; ZRP_DROPFIRM
+        /// (ZrpInit.DropFirm, which IZrpInit does not name) removes them.</summary>
+        [Fact]
+        public void TheWizardCreatesAFirmsParametersAndDropsThem()
+        {
+            const long created = 920000061;
+            System.Transactions.Transaction.Current = null;
+            IZrpInit init = MELVILIAEnvironment.GetObject<IZrpInit>();
+            Func<bool> drop = () => (bool)init.GetType().GetMethod("DropFirm").Invoke(init, new object[] { created });
+            drop();
+            Assert.False(init.ExistFirm(created));
+
+            Assert.True(init.CreateFirm(created));
+            Assert.True(init.ExistFirm(created));
+            Assert.Single(init.GetParams(created));
+
+            Assert.True(drop());
+            Assert.False(init.ExistFirm(created));
+        }
     }
 }
