@@ -1801,6 +1801,18 @@ CREATE TABLE ZRPLICACCOUNT (
   RPERCENT double precision
 );
 
+-- A person's posts by dates with the profession (PayLicSchets.GetLicPost/AddLicPost; the ESV report's table 5 joins it).
+CREATE TABLE ZRPHBPOSTDT (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  POSTCODE integer,
+  PROFNAME varchar(250),
+  PROFKP varchar(50),
+  PROFZKPP varchar(50)
+);
+
 -- The time sheet's symbols and colours of the kinds of pay by scheme of display (PayUni.GetBoardView/SetBoardView;
 -- CDVO 1-4 the sheet's own symbols, with no kind of pay).
 CREATE TABLE ZRPBOARDVIEW (
