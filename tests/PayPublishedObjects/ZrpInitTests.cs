@@ -51,24 +51,30 @@ namespace Tests.PayPublishedObjects
             Assert.Equal(15, row.PERIODAVANS);
         }
 
-        /// <summary>As the first-run wizard sets a firm up (InitFirm2): ZRP_CREATEFIRM gives it its parameters; ZRP_DROPFIRM
-        /// (ZrpInit.DropFirm, which IZrpInit does not name) removes them.</summary>
+        /// <summary>As the first-run wizard sets a firm up (InitFirm2 calls InitFirm): a firm without parameters loses its
+        /// payroll rows left from before (ZRP_DROPFIRM) and gets its parameters (ZRP_CREATEFIRM).</summary>
         [Fact]
-        public void TheWizardCreatesAFirmsParametersAndDropsThem()
+        public void TheWizardDropsAFirmsOldRowsAndCreatesItsParameters()
         {
             const long created = 920000061;
             System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPPARAMS WHERE FIRM = @f", "f", created);
+                db.Execute(con, "INSERT INTO ZRPVO (FIRM, NAME) VALUES (@f, 'old')", "f", created);
+            }
             IZrpInit init = MELVILIAEnvironment.GetObject<IZrpInit>();
-            Func<bool> drop = () => (bool)init.GetType().GetMethod("DropFirm").Invoke(init, new object[] { created });
-            drop();
-            Assert.False(init.ExistFirm(created));
 
-            Assert.True(init.CreateFirm(created));
+            Assert.True(init.InitFirm(created));
             Assert.True(init.ExistFirm(created));
             Assert.Single(init.GetParams(created));
-
-            Assert.True(drop());
-            Assert.False(init.ExistFirm(created));
+            using (DbConnection con = db.NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT COUNT(*) FROM ZRPVO WHERE FIRM = " + created;
+                Assert.Equal(0L, Convert.ToInt64(cmd.ExecuteScalar()));
+            }
         }
     }
 }
