@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Data.Common;
 using MELVILIA.Config;
 using MELVILIA.Config.ClassConfig;
@@ -75,6 +78,27 @@ namespace Tests.PayPublishedObjects
                 cmd.CommandText = "SELECT COUNT(*) FROM ZRPVO WHERE FIRM = " + created;
                 Assert.Equal(0L, Convert.ToInt64(cmd.ExecuteScalar()));
             }
+        }
+
+        /// <summary>As the wizard fills the positions' hand book (InitFirm2: a name not yet in the firm's book is inserted)
+        /// and the account's window adds its rows with CODE NULL: on PostgreSQL the NULL CODE is left out for the serial key.</summary>
+        [Fact]
+        public void APositionIsEnteredOnceWithTheKeyTheDatabaseGives()
+        {
+            const string firm = "920000062";
+            System.Transactions.Transaction.Current = null;
+            IZrpInit init = MELVILIAEnvironment.GetObject<IZrpInit>();
+            var ofFirm = new Dictionary<string, string> { { "FIRM", firm } };
+            init.DeleteHB("ZRPHBPOST", ofFirm);
+            var byName = new Dictionary<string, string> { { "FIRM", firm }, { "NAME", "'Бухгалтер'" } };
+            Assert.False(init.ExistValue("ZRPHBPOST", byName));
+
+            init.InsertHB("ZRPHBPOST", new Dictionary<string, string> { { "CODE", "NULL" }, { "FIRM", firm }, { "NUM", "'7'" }, { "NAME", "'Бухгалтер'" } });
+
+            Assert.True(init.ExistValue("ZRPHBPOST", byName));
+            DataRow row = Assert.Single(init.GetHB("ZRPHBPOST", new List<string> { "CODE", "NUM" }, ofFirm).Rows.Cast<DataRow>());
+            Assert.True(Convert.ToInt64(row["CODE"]) > 0);
+            Assert.Equal("7", row["NUM"]);
         }
     }
 }
