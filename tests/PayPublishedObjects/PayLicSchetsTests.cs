@@ -97,5 +97,36 @@ namespace Tests.PayPublishedObjects
             lic.UpdLicSchet(person);
             Assert.Empty(lic.GetLicSchets(firm, 0, 0));
         }
+
+        /// <summary>As the account's posts tab (LicSchet) adds a person's post by dates and lists it with the post's name.</summary>
+        [Fact]
+        public void APersonsPostIsAddedByDatesAndListedWithItsName()
+        {
+            const long firm = 920000063;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            long person;
+            int post;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPHBPOSTDT WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = @f)", "f", firm);
+                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @f", "f", firm);
+                db.Execute(con, "DELETE FROM ZRPHBPOST WHERE FIRM = @f", "f", firm);
+                using (DbCommand cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = "INSERT INTO PHYSPERSONS (IDORG) VALUES (" + firm + ") RETURNING CODE";
+                    person = Convert.ToInt64(cmd.ExecuteScalar());
+                    cmd.CommandText = "INSERT INTO ZRPHBPOST (FIRM, NUM, NAME) VALUES (" + firm + ", '7', 'Бухгалтер') RETURNING CODE";
+                    post = Convert.ToInt32(cmd.ExecuteScalar());
+                }
+            }
+            IPayLicSchets lic = MELVILIAEnvironment.GetObject<IPayLicSchets>();
+
+            int code = lic.AddLicPost(person, new DateTime(2026, 3, 1), DateTime.MinValue, post, "Бухгалтер", "2411.2", "12345");
+
+            var row = lic.GetLicPost(person).Single();
+            Assert.Equal((code, post, new DateTime(2026, 3, 1), "Бухгалтер", "2411.2"), (row.CODE, row.POST, row.DT_BEG, (string)row["POSTNAME"], (string)row["PROFKP"]));
+            Assert.Equal(DBNull.Value, row["DT_END"]);
+        }
     }
 }

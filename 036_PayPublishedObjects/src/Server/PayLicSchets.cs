@@ -1818,7 +1818,7 @@ Order by hb.dt_beg";
                         DB.AddParam(cmd, "PROFZKPP", DbType.String).Value = profZKPP;
 
                         // DateTime.MinValue marks an open period, and DT_END is set to null.
-                        if (dt_end == DateTime.MinValue) { DB.AddParam(cmd, "DT_END", DbType.DateTime).Value = null; }
+                        if (dt_end == DateTime.MinValue) { DB.AddParam(cmd, "DT_END", DbType.DateTime).Value = DBNull.Value; }
                         else { DB.AddParam(cmd, "DT_END", DbType.DateTime).Value = dt_end; }
                         cmd.ExecuteNonQuery();
                     }
@@ -1893,7 +1893,7 @@ Order by hb.dt_beg";
                         DB.AddParam(cmd, "PROFZKPP", DbType.String).Value = profZKPP;
 
                         // A DT_END of DateTime.MinValue stores an open-ended period.
-                        if (dt_end == DateTime.MinValue) { DB.AddParam(cmd, "DT_END", DbType.DateTime).Value = null; }
+                        if (dt_end == DateTime.MinValue) { DB.AddParam(cmd, "DT_END", DbType.DateTime).Value = DBNull.Value; }
                         else { DB.AddParam(cmd, "DT_END", DbType.DateTime).Value = dt_end; }
                         DB.AddParam(cmd, "POSTCODE", DbType.Int32).Value = post;
 
