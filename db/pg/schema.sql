@@ -1250,6 +1250,33 @@ CREATE TABLE ZRPPARAMS (
   PLATCONTROL integer
 );
 
+-- ZRP_CREATEFIRM gives a firm its parameters, those of the template firm (the second argument, -1 for the shared rows)
+-- where it has them; ZRP_DROPFIRM removes a firm's payroll rows (ZrpInit CALLs them, as the Firebird ones).
+CREATE OR REPLACE PROCEDURE ZRP_CREATEFIRM(P_FIRM bigint, P_TMPLFIRM bigint) LANGUAGE plpgsql AS $$
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM ZRPPARAMS WHERE FIRM = P_FIRM) THEN
+    INSERT INTO ZRPPARAMS (FIRM, DT_RP, DT_STARTEXP, PERIODPAYMENT, EXTSUMREPORTS, ROUNDWORKER, ROUNDDISCARD, PROFIL,
+        NOTSHORTNAME, PERIODENTERVO, PERIODAVANS, PERCENTAVANS, RECALCBOARD, COPYOFPLAT, PLATPREFICS, PLATPERIOD, PLATAVTO, PLATCONTROL)
+      SELECT P_FIRM, DT_RP, DT_STARTEXP, PERIODPAYMENT, EXTSUMREPORTS, ROUNDWORKER, ROUNDDISCARD, PROFIL,
+        NOTSHORTNAME, PERIODENTERVO, PERIODAVANS, PERCENTAVANS, RECALCBOARD, COPYOFPLAT, PLATPREFICS, PLATPERIOD, PLATAVTO, PLATCONTROL
+      FROM ZRPPARAMS WHERE FIRM = P_TMPLFIRM;
+    IF NOT FOUND THEN
+      INSERT INTO ZRPPARAMS (FIRM) VALUES (P_FIRM);
+    END IF;
+  END IF;
+END $$;
+
+CREATE OR REPLACE PROCEDURE ZRP_DROPFIRM(P_FIRM bigint) LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM ZRPVOPOSTING WHERE FIRM = P_FIRM;
+  DELETE FROM ZRPFUNDPOSTING WHERE FIRM = P_FIRM;
+  DELETE FROM ZRPHBPOSTING WHERE FIRM = P_FIRM;
+  DELETE FROM ZRPHBSCHET WHERE FIRM = P_FIRM;
+  DELETE FROM ZRPVO WHERE FIRM = P_FIRM;
+  DELETE FROM ZRPFUND WHERE FIRM = P_FIRM;
+  DELETE FROM ZRPPARAMS WHERE FIRM = P_FIRM;
+END $$;
+
 -- A person of a firm (IDORG) and, for the payroll's personal account (PayLicSchets), the person's changes of
 -- insurance category with the document that gives it (ZRPLICCATCH).
 CREATE TABLE PHYSPERSONS (
@@ -1772,6 +1799,18 @@ CREATE TABLE ZRPLICACCOUNT (
   ACCOUNT varchar(50),
   RSUM double precision,
   RPERCENT double precision
+);
+
+-- A person's posts by dates with the profession (PayLicSchets.GetLicPost/AddLicPost; the ESV report's table 5 joins it).
+CREATE TABLE ZRPHBPOSTDT (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_BEG timestamp,
+  DT_END timestamp,
+  POSTCODE integer,
+  PROFNAME varchar(250),
+  PROFKP varchar(50),
+  PROFZKPP varchar(50)
 );
 
 -- The time sheet's symbols and colours of the kinds of pay by scheme of display (PayUni.GetBoardView/SetBoardView;

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Data.Common;
 using MELVILIA.Config;
 using MELVILIA.Config.ClassConfig;
@@ -49,6 +52,53 @@ namespace Tests.PayPublishedObjects
             var row = init.GetParams(Firm)[0];
             Assert.Equal(new DateTime(2026, 3, 1), row.DT_STARTEXP);
             Assert.Equal(15, row.PERIODAVANS);
+        }
+
+        /// <summary>As the first-run wizard sets a firm up (InitFirm2 calls InitFirm): a firm without parameters loses its
+        /// payroll rows left from before (ZRP_DROPFIRM) and gets its parameters (ZRP_CREATEFIRM).</summary>
+        [Fact]
+        public void TheWizardDropsAFirmsOldRowsAndCreatesItsParameters()
+        {
+            const long created = 920000061;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPPARAMS WHERE FIRM = @f", "f", created);
+                db.Execute(con, "INSERT INTO ZRPVO (FIRM, NAME) VALUES (@f, 'old')", "f", created);
+            }
+            IZrpInit init = MELVILIAEnvironment.GetObject<IZrpInit>();
+
+            Assert.True(init.InitFirm(created));
+            Assert.True(init.ExistFirm(created));
+            Assert.Single(init.GetParams(created));
+            using (DbConnection con = db.NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT COUNT(*) FROM ZRPVO WHERE FIRM = " + created;
+                Assert.Equal(0L, Convert.ToInt64(cmd.ExecuteScalar()));
+            }
+        }
+
+        /// <summary>As the wizard fills the positions' hand book (InitFirm2: a name not yet in the firm's book is inserted)
+        /// and the account's window adds its rows with CODE NULL: on PostgreSQL the NULL CODE is left out for the serial key.</summary>
+        [Fact]
+        public void APositionIsEnteredOnceWithTheKeyTheDatabaseGives()
+        {
+            const string firm = "920000062";
+            System.Transactions.Transaction.Current = null;
+            IZrpInit init = MELVILIAEnvironment.GetObject<IZrpInit>();
+            var ofFirm = new Dictionary<string, string> { { "FIRM", firm } };
+            init.DeleteHB("ZRPHBPOST", ofFirm);
+            var byName = new Dictionary<string, string> { { "FIRM", firm }, { "NAME", "'Бухгалтер'" } };
+            Assert.False(init.ExistValue("ZRPHBPOST", byName));
+
+            init.InsertHB("ZRPHBPOST", new Dictionary<string, string> { { "CODE", "NULL" }, { "FIRM", firm }, { "NUM", "'7'" }, { "NAME", "'Бухгалтер'" } });
+
+            Assert.True(init.ExistValue("ZRPHBPOST", byName));
+            DataRow row = Assert.Single(init.GetHB("ZRPHBPOST", new List<string> { "CODE", "NUM" }, ofFirm).Rows.Cast<DataRow>());
+            Assert.True(Convert.ToInt64(row["CODE"]) > 0);
+            Assert.Equal("7", row["NUM"]);
         }
     }
 }
