@@ -8,5 +8,12 @@ namespace ZvitInterface
 		public ZvitInterface.RstCommon.ConditionsCollection Conditions;
 		public bool SingleRecord;
 		public bool Summaries;
+		/// <summary>The register asking (licences, fuel notices, equipment): the registers make their asks for their type.</summary>
+		public ZvitInterface.RstCommon.GalsaRixTypes RstType;
+
+		public ExciseLicenseRstParams(ZvitInterface.RstCommon.GalsaRixTypes rstType)
+		{
+			RstType = rstType;
+		}
 	}
 }

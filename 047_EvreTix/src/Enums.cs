@@ -17,7 +17,9 @@ namespace EvreTix
         None,
         Preview,
         Regular,
-        NewAsEdit
+        NewAsEdit,
+        // the excise registers open a document for a change of state, unseen, by this name (as NaklManager's working control)
+        Silent = DocOperController
     }
 
     public enum DocSttFilterVal

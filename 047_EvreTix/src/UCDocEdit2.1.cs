@@ -107,7 +107,7 @@ namespace EvreTix
         /// first when the card holds signatures (Utils.CheckSigners, once, on the first such document), as a user's
         /// step does; the callers that put the document on the register anew at once pass false.
         /// </summary>
-        private void SetDocPrepared(bool askSigners)
+        public void SetDocPrepared(bool askSigners)
         {
             bool firstSigned = true;
             foreach (long cardCode in GetPacketDocsWithCurrent())

@@ -9,8 +9,8 @@ namespace ZvitClientInterface.Client
     /// </summary>
     public static class BlankAccess
     {
-        /// <summary>Whether the user may work with the form; with <paramref name="showMessage"/> a refusal is also told.</summary>
-        public static bool CheckBlankAccess(long formCode, bool showMessage)
+        /// <summary>Whether the user may work with the form; with <paramref name="showMessage"/> (unless a caller says not) a refusal is also told.</summary>
+        public static bool CheckBlankAccess(long formCode, bool showMessage = true)
         {
             bool access = ObjHelper.GetAccessToForms.GetAccessToForm(formCode, Globals.UserID, Globals.CurrentFirm);
             if (!access && showMessage)

@@ -62,5 +62,14 @@ namespace ZvitInterface.Utl
 			}
 			return result.ToString();
 		}
+
+		/// <summary>
+		/// The form's name as the registers show it (the excise registers' DOCNAME). No file gives a rule of its expanding:
+		/// the name as the server gives it.
+		/// </summary>
+		public static string DoExpandFormName(string formName)
+		{
+			return formName;
+		}
 	}
 }

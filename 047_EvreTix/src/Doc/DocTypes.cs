@@ -75,7 +75,10 @@ namespace EvreTix.Doc
         XMLPCKZVBZDI = XmlPckZvbZdi,
         ZvitPack = XmlPckZvbZdi,
         // the document flow register's tool importXMLPCKZVBZDI names the same files as the program's own
-        Zvit = XmlPckZvbZdi
+        Zvit = XmlPckZvbZdi,
+        // the excise registers' tool importXMLPCKZVBZDI (equipment: FileXmlPCKZVBZDI, fuel: Reestr105) names the same files
+        FileXmlPCKZVBZDI = XmlPckZvbZdi,
+        Reestr105 = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

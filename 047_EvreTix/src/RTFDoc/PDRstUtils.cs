@@ -129,6 +129,21 @@ namespace EvreTix.RTFDoc
                 PartnerDept = ValueText(ptnDept);
             }
 
+            /// <summary>
+            /// A document of the excise equipment register: its row's card, name, states and char code, the period's date,
+            /// firm and form; the exchange's codes (kik, packet, confiscation, delivery check, fiscal number and time, send
+            /// type, the form's char code) its caller passes as null are not held.
+            /// </summary>
+            public DocInfo(long cardCode, object num, object docName, object sendStt, object status, int sDocType, int route,
+                object sendPerson, object sendDpa, bool inTrash, string docCharCode, object partnerName, bool propsByStamp,
+                bool propsByEmail, double sumPDV, DateTime docDate, object charCode, object kikCode, object packetCode,
+                object isEConfiscate, object dostCheckCode, long idOrg, object fis, object fisTime, object sendType, long formCode)
+                : this(cardCode, num, docName, sendStt, status, sDocType, route, sendPerson, sendDpa, inTrash, docCharCode,
+                      partnerName, propsByStamp, propsByEmail, sumPDV, docDate, null, null, null, null, 0, idOrg, null, null,
+                      null, formCode, null, null, 0)
+            {
+            }
+
             /// <summary>Not sent to the partner yet, and not in the recycle bin.</summary>
             public bool CanSendPartner { get { return !InTrash && CardCode > 0 && !IsSent(SendStt); } }
 

@@ -168,12 +168,12 @@ namespace ZvitDocFlowGUI.Rst.V2
                 if (_AccessSettings == null || _IdOrg != ZvitClientInterface.Client.Globals.CurrentFirm)
                 {
                     ZvitInterface.IManageRolesData manageData = MELVILIA.Config.MELVILIAEnvironment.GetObject<ZvitInterface.IManageRolesData>();
-                    _AccessSettings = new ZvitInterface.Adm.SubSystemSettingsCollection
+                    _AccessSettings = manageData.GetSubSystemSettings(new Dictionary<ZvitInterface.Adm.SubSystemSettingsProperty, object>
                          {
                             { ZvitInterface.Adm.SubSystemSettingsProperty.IDUSER, ZvitClientInterface.Client.Globals.UserID },
                             { ZvitInterface.Adm.SubSystemSettingsProperty.IDOrg, ZvitClientInterface.Client.Globals.CurrentFirm },
                             { ZvitInterface.Adm.SubSystemSettingsProperty.SUBSYS, (long)this.GetSubSystem() }
-                        };
+                        });
                     var rtfs = ZvitInterface.ObjHelper.GetRTFs;
                     var optRTF = ZvitInterface.RTFDoc.NaklOpt._Undefined;
                     if (ZvitClientInterface.Client.Globals.IsCurrFirmJur)
@@ -1958,7 +1958,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 // Attaching a free-form appendix is offered only for unsent documents outside the
                 // trash whose form has appendixes for the period. In that case it replaces "add
                 // new".
-                if (!_Nav.CurNav.InTrash && di.SendStt == ZvitInterface.DocSendStt._EntryType)
+                if (!_Nav.CurNav.InTrash && di.SendStt == (int)ZvitInterface.DocSendStt._EntryType)
                 {
                     var packet = ZvitInterface.ObjHelper.GetReps.GetPacketDPAFormList(di.FormCode, _Nav.PerDate, 0, true, false);
                     if ((packet != null) && (packet.Appendixes != null) && (packet.Appendixes.Count > 0))

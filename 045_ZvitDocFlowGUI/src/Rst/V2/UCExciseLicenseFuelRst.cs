@@ -30,6 +30,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win;
 using Common.UI;
 using static EvreTix.RTFDoc.PDRstUtils;
+using DocSigner = EvreTix.Doc.DocSigner;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {
@@ -1461,7 +1463,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             // A row without CODE stands for a child form that has not been created yet.
             if (dr.IsNull(GalsaRixColumns.CODE))
             {
-                e.Row.Appearance.ForeColor = Client.ZvitColors.RecNotUsed;
+                e.Row.Appearance.ForeColor = ZvitColors.RecNotUsed;
             }
 
             // PROCSTATUS shows as a checkbox only on payment requests. Unprocessed requests (null

@@ -274,5 +274,13 @@ namespace ZvitDocFlowGUI.Rst.V2
 
 
         #endregion
+
+        protected const string SENDSTT = "SENDSTT";
+
+        /// <summary>The documents' rows of the given grid rows (the selection where none is given).</summary>
+        protected List<T> GetDocInfoListRst<T>(object[] selectedRows) where T : DataRow
+        {
+            return GetDocInfoListRst<T>(selectedRows, false);
+        }
    }
 }
