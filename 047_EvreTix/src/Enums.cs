@@ -45,6 +45,8 @@ namespace EvreTix
         Yes,
         Ddefault,
         Add,
-        EnabledWithAncestors
+        EnabledWithAncestors,
+        // the excise register's calendar: the suite's default
+        PopupByDefault = Ddefault
     }
 }

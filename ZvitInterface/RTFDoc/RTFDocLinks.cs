@@ -37,6 +37,15 @@ namespace ZvitInterface.RTFDoc
 			return newCode > 0 ? FillAndLink(source, newCode, autoCalc) : newCode;
 		}
 
+		/// <summary>
+		/// The same, as the registers' "create by the transfer settings" asks it with the child's group flag (CHILDTGR: no
+		/// file tells what the group changes; the template is made the same way).
+		/// </summary>
+		public long CreateRtfDocOnRtfDoc(long cardCode, long userId, bool isTgr, string charCode, string ownerEdrpou, bool autoCalc)
+		{
+			return CreateRtfDocOnRtfDoc(cardCode, userId, charCode, ownerEdrpou, autoCalc);
+		}
+
 		/// <summary>A new tax invoice of the current month, filled from the document; its card code, 0 or less when none was made.</summary>
 		public long CreateNaklOnRtfDoc(long cardCode, long userId, bool isJur, string firmEdrpou, bool autoCalc)
 		{

@@ -88,10 +88,24 @@ namespace Tests.ZvitDocFlowGUI
             return asked;
         }
 
+        /// <summary>The register's row-change timer (the program's own, not among its components) stopped and disposed.</summary>
+        internal static void StopDelayTimer(object rst)
+        {
+            for (Type t = rst.GetType(); t != null; t = t.BaseType)
+            {
+                var field = t.GetField("_DelayTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                var timer = field?.GetValue(rst) as System.Windows.Forms.Timer;
+                timer?.Dispose();
+            }
+        }
+
         private static void Opens<T>(Action run, GalsaRixTypes type, Action<T, List<ExciseLicenseRstParams>> more = null) where T : UCRstBase
         {
             Ctx ctx = Globals.Ctx;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            // the register keeps the user's last state group in the user's config (named before it knows its user): none kept yet
+            foreach (string user in new[] { "0", "1" })
+                global::ZvitClientInterface.UserConfig.SaveConfig(typeof(T).Name + "11@" + user, new Dictionary<string, string>());
             try
             {
                 using (var services = new FakeServices())
@@ -111,6 +125,7 @@ namespace Tests.ZvitDocFlowGUI
                         Assert.Equal(11L, Convert.ToInt64(rows.Conditions.Single(c => c.Name == "IDORG").Value));
                         Assert.Equal(new[] { "Л-1" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
                         more?.Invoke(rst, asked);
+                        StopDelayTimer(rst);
                     }
                 }
             }

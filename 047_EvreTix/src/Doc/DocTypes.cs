@@ -78,7 +78,9 @@ namespace EvreTix.Doc
         Zvit = XmlPckZvbZdi,
         // the excise registers' tool importXMLPCKZVBZDI (equipment: FileXmlPCKZVBZDI, fuel: Reestr105) names the same files
         FileXmlPCKZVBZDI = XmlPckZvbZdi,
-        Reestr105 = XmlPckZvbZdi
+        Reestr105 = XmlPckZvbZdi,
+        // the excise register's import of the treasury's PCK/ZVB files
+        KaznPCZB = PckZvb
     }
 
     public enum ScriptEditMode

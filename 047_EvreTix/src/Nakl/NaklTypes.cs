@@ -16,7 +16,10 @@ namespace EvreTix.Nakl
         ReversNakl = OnlySelected,
         ReversNaklGrp = All,
         RiskAnsw = OnlyRiskAnsw,
-        RegSuspKvt = OnlySuspKvt
+        RegSuspKvt = OnlySuspKvt,
+        // the excise register's ERAN query: the selected documents, or (its default) all the register's
+        CheckSelected = OnlySelected,
+        Check1DF = All
     }
 
     public delegate void DocNaklPortionEventHandler();

@@ -279,7 +279,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             // A document of another firm that came in with ReceivedInDoc status is refused only
             // when merged registry restrictions are on. In that case it is left out without being
             // added to the blocked list.
-            if (isAccessAction && docInfo.IdOrg != Client.Globals.CurrentFirmResolved && docInfo.SendStt == DocSendStatus.ReceivedInDoc &&
+            if (isAccessAction && docInfo.IdOrg != Client.Globals.CurrentFirmResolved && docInfo.SendStt == (int)DocSendStatus.ReceivedInDoc &&
                 Client.Globals.MergedRstRestrictions)
             {
                 isAccessAction = false;

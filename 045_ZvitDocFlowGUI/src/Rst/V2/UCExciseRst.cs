@@ -342,7 +342,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 
         private void ParamsControl_PeriodModeChanged()
         {
-            UpdateMenuItemsState(ParamsControl.PerMode == V2.HelperForms.RstPerType.Period, null, Client.Globals.MainWindow.GetMenuItemByName("add_docs_to_rnn"));
+            UpdateMenuItemsState(ParamsControl.PerMode == ZvitDocFlowGUI.V2.HelperForms.RstPerType.Period, null, Client.Globals.MainWindow.GetMenuItemByName("add_docs_to_rnn"));
         }
 
         private GridController CreateGridController()

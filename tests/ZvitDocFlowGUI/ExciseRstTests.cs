@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ezvit;
+using Infragistics.Win.UltraWinGrid;
+using Tests.Station;
+using Xunit;
+using ZvitClientInterface.Client;
+using ZvitData;
+using ZvitDocFlowGUI.Rst.V2;
+using ZvitDocFlowInterface.Rst.V2;
+using ZvitInterface;
+using ZvitInterface.DocFlow;
+using ZvitInterface.ExeCryptor;
+using ZvitInterface.RstCommon;
+using ZvitInterface.RTFDoc;
+using ZvitShared.Helpers;
+
+namespace Tests.ZvitDocFlowGUI
+{
+    /// <summary>
+    /// The excise documents' register (fuel): past the licence check (what its menu item runs once allowed) it asks
+    /// IDFDocsV2 for the type Excise and lists the server's documents with their state names and totals.
+    /// </summary>
+    public class ExciseRstTests
+    {
+        private static DataSet Rows()
+        {
+            var ds = new DataSet();
+            DataTable t = ds.Tables.Add("GALSARIX");
+            foreach (string c in new[] { "CODE", "IDORG", "FCODE" })
+                t.Columns.Add(c, typeof(long));
+            foreach (string c in new[] { "SENDSTT", "STATUS", "SDOCTYPE", "SDOCTYPE_E", "ROUTE", "PROCSPEC", "INTRASH", "READONLYTMPL", "HZ", "COP", "CCOP" })
+                t.Columns.Add(c, typeof(int));
+            foreach (string c in new[] { "CHARCODE", "DOCNUM", "DOCNAME", "SENDSTTNAME" })
+                t.Columns.Add(c, typeof(string));
+            t.Columns.Add("DOCDATE", typeof(DateTime));
+            t.Columns.Add("AMOUNT_L", typeof(decimal));
+            // the sending states to the tax office and the partner, the exchange: none yet
+            foreach (string c in new[] { "SENDDPA", "SENDPERSON", "XCHGCODE" })
+                t.Columns.Add(c, typeof(int));
+            t.Rows.Add(801L, 11L, 5L, (int)DocSendStt.NotSend, 0, 10120, 10120, (int)RTFDocRoute.Outgoing, 0, 0, 0, 0, 1, 2,
+                "J1203201", "АН-5", "Акцизна накладна", "", new DateTime(2024, 3, 5), 120.5m);
+            return ds;
+        }
+
+        [Fact]
+        public void TheRegisterListsTheServersExciseDocuments()
+        {
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    services.Add<IOrg>((method, args) =>
+                    {
+                        var orgs = new OrgDS();
+                        orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
+                        return orgs;
+                    });
+                    // the licence stand-in: every module refused
+                    services.Add<IProtect>((method, args) => method == "GetInstalledHWKeys" ? new List<uint>() : (object)false);
+                    services.Add<IReps>((method, args) => method == "GetCardSttNames" ? new DocJournalDS.CARDSENDSTTDataTable()
+                        : method == "GetAutoExportPdfValue" ? (object)0 : null);
+                    services.Add<IManageRolesData>((method, args) => method.StartsWith("GetSubSystemSettings") ? new global::ZvitInterface.Adm.SubSystemSettingsCollection()
+                        : method == "GetBannedSubSystems" ? new Dictionary<long, List<long>>() : null);
+                    services.Add<IDFDocParams>((method, args) => new Dictionary<int, string>());
+                    services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
+                    // the book of document kinds (read once by the program)
+                    services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
+                    GalsaRixTypes asked = GalsaRixTypes.Undefined;
+                    services.Add<IDFDocsV2>((method, args) =>
+                    {
+                        if (method != "GetGalsaRix")
+                            return null;
+                        var prms = (DFDocSeekRstParams)args[0];
+                        asked = prms.RstType;
+                        prms.Summaries = new DFRstSummaries { Count = 1 };
+                        prms.StatusNav = new Dictionary<long, RDStatusGroup>
+                        {
+                            { 11, new RDStatusGroup(11, new Dictionary<int, RDStatusDescr> { { (int)DocSendStt.NotSend, new RDStatusDescr { Name = "Не відправлено" } } }) }
+                        };
+                        return (new LightweightSerializableDS<DataSet>(Rows()), prms);
+                    });
+
+                    using (var main = new FormMain())
+                    {
+                        main.Show();
+                        // What mnuExciseRst's handler runs once CanRunModule allows Excise.
+                        UCExciseRst.Run();
+                        var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCExciseRst>());
+                        UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
+                        Assert.Equal(GalsaRixTypes.Excise, asked);
+                        Assert.Equal(new[] { "АН-5" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+                        Assert.Equal("Не відправлено", grid.Rows[0].Cells["SENDSTTNAME"].Value);
+                        ExciseLicenseRstTests.StopDelayTimer(rst);
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+            }
+        }
+    }
+}
