@@ -11,6 +11,10 @@ namespace ZvitInterface
 		ChangeSettings = 2,
 		ShowDFPrtSettings,
 		ShowDfSettings,
-		ShowPriBarCodeSettings
+		ShowPriBarCodeSettings,
+		// the alcohol excise register names the same settings by whose they are: only seen, the common ones to change, the user's own
+		NotPersonal = ViewSettings,
+		Common = ChangeSettings,
+		Personal = NotChangeSettings
 	}
 }

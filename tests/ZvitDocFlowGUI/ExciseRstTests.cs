@@ -20,8 +20,8 @@ using ZvitShared.Helpers;
 namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
-    /// The excise documents' register (fuel): past the licence check (what its menu item runs once allowed) it asks
-    /// IDFDocsV2 for the type Excise and lists the server's documents with their state names and totals.
+    /// The excise documents' registers (fuel, ethyl alcohol): past the licence check (what their menu items run once
+    /// allowed) each asks IDFDocsV2 for its type and lists the server's documents with their state names.
     /// </summary>
     public class ExciseRstTests
     {
@@ -46,7 +46,18 @@ namespace Tests.ZvitDocFlowGUI
         }
 
         [Fact]
-        public void TheRegisterListsTheServersExciseDocuments()
+        public void TheFuelRegisterListsTheServersExciseDocuments()
+        {
+            Lists<UCExciseRst>(UCExciseRst.Run, GalsaRixTypes.Excise);
+        }
+
+        [Fact]
+        public void TheAlcoholRegisterListsTheServersExciseDocuments()
+        {
+            Lists<UCExciseAlcoRst>(UCExciseAlcoRst.Run, GalsaRixTypes.GalsaRixExciseAlco);
+        }
+
+        private static void Lists<T>(Action run, GalsaRixTypes type) where T : System.Windows.Forms.UserControl
         {
             Ctx ctx = Globals.Ctx;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
@@ -88,11 +99,11 @@ namespace Tests.ZvitDocFlowGUI
                     using (var main = new FormMain())
                     {
                         main.Show();
-                        // What mnuExciseRst's handler runs once CanRunModule allows Excise.
-                        UCExciseRst.Run();
-                        var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCExciseRst>());
+                        // What the menu item's handler runs once CanRunModule allows the register's subsystem.
+                        run();
+                        var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<T>());
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
-                        Assert.Equal(GalsaRixTypes.Excise, asked);
+                        Assert.Equal(type, asked);
                         Assert.Equal(new[] { "АН-5" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
                         Assert.Equal("Не відправлено", grid.Rows[0].Cells["SENDSTTNAME"].Value);
                         ExciseLicenseRstTests.StopDelayTimer(rst);

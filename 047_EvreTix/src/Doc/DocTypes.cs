@@ -80,7 +80,9 @@ namespace EvreTix.Doc
         FileXmlPCKZVBZDI = XmlPckZvbZdi,
         Reestr105 = XmlPckZvbZdi,
         // the excise register's import of the treasury's PCK/ZVB files
-        KaznPCZB = PckZvb
+        KaznPCZB = PckZvb,
+        // the alcohol excise register's tool importXMLPCKZVBZDI
+        ImportKind_XML_PCK_ZV_BZ_DI = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

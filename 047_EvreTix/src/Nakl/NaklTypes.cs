@@ -19,7 +19,10 @@ namespace EvreTix.Nakl
         RegSuspKvt = OnlySuspKvt,
         // the excise register's ERAN query: the selected documents, or (its default) all the register's
         CheckSelected = OnlySelected,
-        Check1DF = All
+        Check1DF = All,
+        // the alcohol excise register's: the register's selection, or (its default) the list's all
+        CheckNaklerFromRst = OnlySelected,
+        CheckNaklerFromList = All
     }
 
     public delegate void DocNaklPortionEventHandler();

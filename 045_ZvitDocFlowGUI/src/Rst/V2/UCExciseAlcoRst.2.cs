@@ -224,7 +224,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 // saved, but the list is still refreshed below.
                 if (docCodes.Count > 0)
                 {
-                    DataTable dt = NaklManager.GetNaklMainTableList(docCodes);
+                    NaklMainTableList dt = NaklManager.GetNaklMainTableList(docCodes);
                     NaklManager.SaveCryptNaklAction(dt);
                 }
             }

@@ -130,7 +130,7 @@ namespace ZvitDocFlowGUI.Rst.V2 {
                     Client.Globals.DemoMode ||
                     Client.Globals.InteropMode != PrgInteropMode.ComServer &&
                     !license.CanRunModule(Client.Globals.CurrentFirm, SubSystems.AlcoEXCIZE);
-                IFirmsCorps fc = Client.Globals.CurrentFirmResolved;
+                long fc = Client.Globals.CurrentFirmResolved;
 
                 // Each flag below is an OR over the selection: it turns true if at least one
                 // processed row qualifies and never goes back to false within the loop.
