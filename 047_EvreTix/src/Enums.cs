@@ -17,7 +17,9 @@ namespace EvreTix
         None,
         Preview,
         Regular,
-        NewAsEdit
+        NewAsEdit,
+        // the excise registers open a document for a change of state, unseen, by this name (as NaklManager's working control)
+        Silent = DocOperController
     }
 
     public enum DocSttFilterVal
@@ -43,6 +45,8 @@ namespace EvreTix
         Yes,
         Ddefault,
         Add,
-        EnabledWithAncestors
+        EnabledWithAncestors,
+        // the excise register's calendar: the suite's default
+        PopupByDefault = Ddefault
     }
 }

@@ -15,6 +15,10 @@ namespace ZvitInterface.RTFDoc
 		ShowPriBarCodeSettings,
 		AllWithTGR,
 		AllWithoutTGR,
-		MyWithoutTGR
+		MyWithoutTGR,
+		// the alcohol excise register names the same settings by whose they are: only seen, the common ones to change, the user's own
+		NotPersonal = ViewSettings,
+		Common = ChangeSettings,
+		Personal = NotChangeSettings
 	}
 }

@@ -77,7 +77,14 @@ namespace EvreTix.Doc
         // the document flow register's tool importXMLPCKZVBZDI names the same files as the program's own
         Zvit = XmlPckZvbZdi,
         // the document flow register UCDFDocsRstNew imports the XML and ZVB (PCK) files of its documents
-        AllXmlAndZvb = XmlPckZvb
+        AllXmlAndZvb = XmlPckZvb,
+        // the excise registers' tool importXMLPCKZVBZDI (equipment: FileXmlPCKZVBZDI, fuel: Reestr105) names the same files
+        FileXmlPCKZVBZDI = XmlPckZvbZdi,
+        Reestr105 = XmlPckZvbZdi,
+        // the excise register's import of the treasury's PCK/ZVB files
+        KaznPCZB = PckZvb,
+        // the alcohol excise register's tool importXMLPCKZVBZDI
+        ImportKind_XML_PCK_ZV_BZ_DI = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

@@ -16,7 +16,13 @@ namespace EvreTix.Nakl
         ReversNakl = OnlySelected,
         ReversNaklGrp = All,
         RiskAnsw = OnlyRiskAnsw,
-        RegSuspKvt = OnlySuspKvt
+        RegSuspKvt = OnlySuspKvt,
+        // the excise register's ERAN query: the selected documents, or (its default) all the register's
+        CheckSelected = OnlySelected,
+        Check1DF = All,
+        // the alcohol excise register's: the register's selection, or (its default) the list's all
+        CheckNaklerFromRst = OnlySelected,
+        CheckNaklerFromList = All
     }
 
     public delegate void DocNaklPortionEventHandler();
