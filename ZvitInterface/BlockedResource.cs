@@ -3,7 +3,7 @@ using System;
 namespace ZvitInterface
 {
 	[Serializable]
-	public class BlockedResource
+	public partial class BlockedResource
 	{
 	}
 }

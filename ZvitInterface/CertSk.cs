@@ -12,6 +12,8 @@ namespace ZvitInterface
 		public bool IsKeyOnDevice;
 		public bool Sessional;
 		public string Pwd;
+		/// <summary>The certificate's code in the register (CERTIF.CODE); 0 for a key not of the register.</summary>
+		public long CertCode;
 
 		public CertSk()
 		{
@@ -32,6 +34,7 @@ namespace ZvitInterface
 		/// </summary>
 		public CertSk(CertDS.CERTIFRow certRow, byte[] sk, string pwd)
 		{
+			CertCode = certRow.CODE;
 			Cert = certRow.IsCERTDATANull() ? ObjHelper.GetCert.GetCertData(certRow.CODE) : certRow.CERTDATA;
 			Serial = certRow.IsSERIALNull() ? null : certRow.SERIAL;
 			CertDRFO = certRow.IsDRFONull() ? null : certRow.DRFO;

@@ -5,7 +5,8 @@ namespace ZvitInterface
 	public interface IBlockResource
 	{
 		bool CheckProxyConnection(int proxyVar, string url, string login, string pass, object text, object @checked, out string message);
-		void CreateResourcesForManyDocs(object resources, out object blockedResources, out System.Collections.Generic.List<System.Guid> createdIds);
+		/// <summary>Locks the documents: the ones another holds already come back in blockedResources, the locks made in createdIds.</summary>
+		void CreateResourcesForManyDocs(System.Collections.Generic.List<BlockedResource.BlockDocResource> resources, out System.Collections.Generic.List<BlockedResource.BlockDocResource> blockedResources, out System.Collections.Generic.List<System.Guid> createdIds);
 		bool DocResourceBlocked(long cardcode);
 		System.Guid GetBackupBlocking(object file);
 		System.Guid GetDocResourceID(long crdCode);

@@ -70,6 +70,8 @@ namespace ZvitInterface
 		ZvitInterface.NaklStatus GetNaklSendDPAStatus(long pImpFilesCardCode, object pImpFilesIdForm = null);
 		bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType);
 		int GetNaklSendStt(long fCardCode, long formCode = default);
+		/// <summary>The registration number (in the tax office's register) of the excise document of the card.</summary>
+		string GetExciseDpaRnByCardCode(long cardCode, short sDoc);
 		ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode);
 		System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg);
 		ZvitInterface.NdsRegLimit GetNdsRegLimit(object currentFirm);

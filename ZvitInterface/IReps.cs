@@ -70,6 +70,8 @@ namespace ZvitInterface
 		void DeleteFromCardJournalAllRplSignOpers(long cardCode);
 		void DeleteFromCardJournalAllSign(long attachCardCode);
 		bool DeleteFromDocSigningReestr(long? cODE = null, long? cardCode = null);
+		/// <summary>Takes the card's rows of the file type out of the signing register.</summary>
+		bool DeleteFromDocSigningReestr(long cardCode, ZvitInterface.OperFileType fileType);
 		void DeleteRDIMAGEByCardCode(long cardCode);
 		void DeleteSigningDocOpers(object cARDCODE);
 		void DirectAddToInProc(long[] p1, object firmCode, ZvitInterface.DocFlow.DFXchgCode none, ZvitInterface.DocFlow.NNXchgMode nnXchgMode);

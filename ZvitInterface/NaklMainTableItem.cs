@@ -40,6 +40,11 @@ namespace ZvitInterface
 
 		/// <summary>The invoice's VAT sum (a D2 form with none is not signed before its sending, as RtfRstManager's send reads it).</summary>
 		public decimal DocSumPdv;
+		/// <summary>The sums of the invoice's columns 7 and 8 of its sections 6 and 7 (A6_7, A6_8, A7_7, A7_8).</summary>
+		public double A6_7, A6_8, A7_7, A7_8;
+		/// <summary>The partner's EDRPOU as the partner book resolved it, and what went wrong in that (null: nothing).</summary>
+		public string ResolvedPartnerEdrpou;
+		public RefBookUpdateError? Error;
 
 		public NaklMainTableItem()
 		{

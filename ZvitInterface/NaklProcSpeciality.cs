@@ -46,5 +46,6 @@ namespace ZvitInterface
 		Supplier,
 		КП_із_ПДВ,
 		ЗП_із_ПДВ,
+		Перевізник,
 	}
 }

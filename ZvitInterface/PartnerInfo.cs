@@ -49,7 +49,7 @@ namespace ZvitInterface
 		public string ShotName;
 		public ZvitInterface.PartnerSyncResult SyncStatus;
 		public System.DateTime? UpdateDate;
-		public ZvitInterface.RTFDoc.RefBookUpdateError UpdateError;
+		public ZvitInterface.RefBookUpdateError UpdateError;
 		public bool UpdatedFromCertif;
 		public bool UpdatedFromEDK;
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatedRecords;

@@ -11,5 +11,7 @@ namespace ZvitInterface
 		public byte[] SkBody;
 		public string SkPwd;
 		public ZvitInterface.UniCrypt.UADongleId Token;
+		/// <summary>The certificate's code in the register (CertSk.CertCode).</summary>
+		public long Code;
 	}
 }

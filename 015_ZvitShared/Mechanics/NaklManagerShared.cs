@@ -215,5 +215,22 @@ namespace ZvitShared.Mechanics
 		{
 			return new SendMessageProtoItem(item.CardCode) { Message = message, Failed = failed, Charcode = item.CHARCODE, DocName = item.DocName };
 		}
+
+		/// <summary>
+		/// The partner of each sent invoice as the firm's partner book knows it (the firm: the card's IDORG): the
+		/// EDRPOU it resolves to (ResolvedPartnerEdrpou: the invoice's EDRPOU, else the one of its tax number), and
+		/// PartnerNotFound in Error when the book holds no partner of that EDRPOU and the buyer's branch.
+		/// </summary>
+		public static void UpdatePartnerInfo(List<NaklMainTableItem> cards)
+		{
+			foreach (NaklMainTableItem card in cards)
+			{
+				long firm = Convert.ToInt64(ObjHelper.GetReps.GetCardFieldsData(card.CardCode, new[] { "IDORG" })["IDORG"]);
+				card.ResolvedPartnerEdrpou = string.IsNullOrEmpty(card.PartnerEdrpou) && !string.IsNullOrEmpty(card.PartnerIpn)
+					? ObjHelper.GetPartner.GetEdrpouByIPN(card.PartnerIpn, firm, out _) : card.PartnerEdrpou;
+				if (!string.IsNullOrEmpty(card.ResolvedPartnerEdrpou) && ObjHelper.GetPartner.GetPartnerCodeByEDRPOU(card.ResolvedPartnerEdrpou, card.DEPT_POK, firm) <= 0)
+					card.Error = RefBookUpdateError.PartnerNotFound;
+			}
+		}
 	}
 }

@@ -109,6 +109,16 @@ namespace ZvitInterface.RTFDoc
 		string GetDocNameOnly(long cardCode);
 		ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode);
 		int GetAutoprocThrdCnt();
+		/// <summary>The firm's documents the automatic sending takes (prms.ReturnCount: only their count, in AllDocsCount).</summary>
+		ZvitInterface.RTFDoc.PrimaryDocInfoList GetDocsForAutoProc(ZvitInterface.RTFDoc.RTFGalsaRixParams prms);
+		/// <summary>The appendixes 2 of the tax invoices the automatic sending takes by the Metro chain's rules (the correction's reason given).</summary>
+		ZvitInterface.RTFDoc.PrimaryDocInfoList GetAdd2DocsByMetroRules(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, string corrReason, bool p3 = false, bool p4 = false);
+		/// <summary>The excise invoices of the selection of which the automatic sending makes a second copy.</summary>
+		ZvitInterface.RTFDoc.PrimaryDocInfoList GetExciseDocsForAutoCopy(ZvitInterface.RTFDoc.RTFGalsaRixParams prms);
+		/// <summary>The firm's documents of the dates with answers built and not sent (CARDCODE, NAKL 1 for an invoice, IMPORTED 1 for an annulled one).</summary>
+		System.Data.DataTable GetDocumentsWithUncompletedAnswers(long idOrg, System.DateTime dtStart, System.DateTime dtEnd);
+		/// <summary>Notes the document the automatic processing (log name logName) did not send: kind 2 left out by the rules, 4 failed.</summary>
+		void AddRejectedDoc(long cardCode, long idOrg, int kind, int logName, bool p5 = false, string resolvedEdrpou = null);
 		int CreateVerRef(long fCardCode, long newCardCode, bool p3);
 		/// <summary>The primary document's card as a PrimaryDocInfo (its name, number, date ...), as the register's rows give it.</summary>
 		ZvitInterface.RTFDoc.PrimaryDocInfo FillPrimaryDocInfo(long cardCode);

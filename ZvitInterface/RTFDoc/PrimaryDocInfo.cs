@@ -37,6 +37,14 @@ namespace ZvitInterface.RTFDoc
 		public string ErrorText;
 		/// <summary>This firm's line in a many-sided document's route; -1 when none.</summary>
 		public int CurrentPosition = -1;
+		/// <summary>A tax invoice's exchange code and its states with the partner and the tax office (null: none yet).</summary>
+		public ZvitInterface.DocFlow.DFXchgCode? XChgCode;
+		public ZvitInterface.NaklStatus? SendPersonStatus;
+		public ZvitInterface.NaklStatus? SendDPAStatus;
+		public ZvitInterface.NaklProcSpeciality ProcSpec;
+
+		/// <summary>The document's name with its number and date, as the logs name it.</summary>
+		public string FullName { get { return (DocName + " №" + DocNum + " від " + DocDateS).Trim(); } }
 
 		/// <summary>The partner the document goes to, as the document names it (its EDRPOU, department and name).</summary>
 		public PartnerInfo GetPartnerInfo()

@@ -21,6 +21,8 @@ namespace ZvitInterface.RTFDoc
 		public long UserID;
 		public ZvitInterface.RTFDoc.WaitNNDocStan WaitNNDocStanFlag;
 		public ZvitInterface.SDoc DocTypeCode;
+		/// <summary>Ask only for the count of the documents (PrimaryDocInfoList.AllDocsCount), not for them.</summary>
+		public bool ReturnCount;
 		/// <summary>Conditions of the register's filter: a column (CompareName) equal to a value.</summary>
 		public System.Collections.Generic.List<ZvitInterface.DocNaklFilterCondition> FilterConditionList;
 

@@ -6,7 +6,7 @@ namespace ZvitInterface.RTFDoc
 	public class SendMessageProtoItem
 	{
 		public ZvitInterface.ExchangeMsgWay MsgWay;
-		public ZvitInterface.RTFDoc.RefBookUpdateError UpdateRefBookError;
+		public ZvitInterface.RefBookUpdateError UpdateRefBookError;
 		public string WarnMessage;
 
 		public bool Failed;

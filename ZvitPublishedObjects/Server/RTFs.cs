@@ -475,6 +475,25 @@ namespace ZvitPublishedObjects.Server
 			return int.TryParse(MELVILIA.Config.ZvitConfig.GetGblValue(MELVILIA.Config.ZvitConfig.GetGblConfig(), "AutoprocThrdCnt"), out count) && count > 0 ? count : 1;
 		}
 		public int CreateVerRef(long fCardCode, long newCardCode, bool p3) { throw new NotImplementedException(); }
+		public PrimaryDocInfoList GetDocsForAutoProc(RTFGalsaRixParams prms) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The firm's cards of the period (CARD.PERDATE from dtStart, before dtEnd) with answers kept and not sent
+		/// (RDUNCOMPLREPLY): NAKL 1 for a card with no RDCARD row (a tax invoice), IMPORTED 1 for one whose sending
+		/// state is DoveFailedAnnul (the answer refuses an annulment), as the automatic sending re-sends them.
+		/// </summary>
+		public DataTable GetDocumentsWithUncompletedAnswers(long idOrg, DateTime dtStart, DateTime dtEnd)
+		{
+			var table = new DataTable();
+			DB.FillTableNC(table, "SELECT DISTINCT U.CARDCODE, CASE WHEN RC.CARDCODE IS NULL THEN 1 ELSE 0 END AS NAKL, CASE WHEN C.SENDSTT = @annul THEN 1 ELSE 0 END AS IMPORTED"
+				+ " FROM RDUNCOMPLREPLY U INNER JOIN CARD C ON C.CODE = U.CARDCODE LEFT JOIN RDCARD RC ON RC.CARDCODE = U.CARDCODE"
+				+ " WHERE C.IDORG = @org AND C.PERDATE >= @beg AND C.PERDATE < @end",
+				"annul", (int)DocSendStt.DoveFailedAnnul, "org", idOrg, "beg", dtStart, "end", dtEnd);
+			DB.TabColsToUpper(table);
+			return table;
+		}
+		public PrimaryDocInfoList GetAdd2DocsByMetroRules(RTFGalsaRixParams prms, string corrReason, bool p3 = false, bool p4 = false) { throw new NotImplementedException(); }
+		public PrimaryDocInfoList GetExciseDocsForAutoCopy(RTFGalsaRixParams prms) { throw new NotImplementedException(); }
+		public void AddRejectedDoc(long cardCode, long idOrg, int kind, int logName, bool p5 = false, string resolvedEdrpou = null) { throw new NotImplementedException(); }
 		public void SaveNextSignSttDetails(long cardCode, long idOrg, string drfo, System.DateTime time) { throw new NotImplementedException(); }
 		public void CreateVerRef(long fCardCode, long oldCardCode) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter) { throw new NotImplementedException(); }

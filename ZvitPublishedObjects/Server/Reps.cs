@@ -451,6 +451,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		public bool DeleteFromDocSigningReestr(long cardCode, ZvitInterface.OperFileType fileType)
+		{
+			throw new NotImplementedException();
+		}
+
 		public void DeleteRDIMAGEByCardCode(long cardCode)
 		{
 			DB.ExecuteNC("DELETE FROM RDIMAGE WHERE CARDCODE = @code", "code", cardCode);

@@ -779,7 +779,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                 // Filter messages gathered during selection are written only after the release, so
                 // they follow the total line in the log.
                 foreach (LogDocItem log in logs)
-                    OnSaveLogEvent(new AutoProcessLoggerEventArgs(_Ctx.FirmCode, _Ctx.IdUser, log.CardCode, log.Message, log.ErrText));
+                    OnSaveLogEvent(new AutoProcessLoggerEventArgs(log.CardCode, _Ctx.FirmCode, _Ctx.IdUser, log.Message, log.ErrText));
 
                 foreach (var vpair in tdocs)
                 {
@@ -928,7 +928,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
 
                         // Nothing is logged when none of the branches above added text.
                         if (sb.Length > 0)
-                            OnSaveLogEvent(new AutoProcessLoggerEventArgs(_Ctx.FirmCode, _Ctx.IdUser, cards[0].CardCode, sb.ToString(), sendErrText));
+                            OnSaveLogEvent(new AutoProcessLoggerEventArgs(cards[0].CardCode, _Ctx.FirmCode, _Ctx.IdUser, sb.ToString(), sendErrText));
                     }
                     catch (Exception ex)
                     {
@@ -968,7 +968,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                 tparam.BeginSendWaitHandle.Set();
 
                 foreach (LogDocItem log in logs)
-                    OnSaveLogEvent(new AutoProcessLoggerEventArgs(_Ctx.FirmCode, _Ctx.IdUser, log.CardCode, log.Message, log.ErrText));
+                    OnSaveLogEvent(new AutoProcessLoggerEventArgs(log.CardCode, _Ctx.FirmCode, _Ctx.IdUser, log.Message, log.ErrText));
             }
             Logger.LogTrace(NAKL_LOG_NAME + ": ProcessSendNaklToContractorThr", "Завершення відправки");
         }
@@ -1426,7 +1426,7 @@ namespace ZvitShared.AutomaticProcessing.Processors
                             }
 
                             if (sb.Length > 0)
-                                OnSaveLogEvent(new AutoProcessLoggerEventArgs(_Ctx.FirmCode, _Ctx.IdUser, docInfo.Code, sb.ToString(), sendErrText));
+                                OnSaveLogEvent(new AutoProcessLoggerEventArgs(docInfo.Code, _Ctx.FirmCode, _Ctx.IdUser, sb.ToString(), sendErrText));
                         }
                         catch (Exception ex)
                         {

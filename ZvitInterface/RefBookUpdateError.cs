@@ -1,6 +1,6 @@
 using System;
 
-namespace ZvitInterface.RTFDoc
+namespace ZvitInterface
 {
 	public enum RefBookUpdateError
 	{
