@@ -15,6 +15,7 @@ namespace Tests.ZvitShared
     [Collection("CurrentConfig")]
     public class PrimarySendToContProcItemTests
     {
+        // A firm of its own: the detached contexts of the automatic processing are kept for the process.
         private class KeyedCtx : AutoProcCtx
         {
             public override SharedKeysCache KeysCache { get; } = new SharedKeysCache();
@@ -71,7 +72,7 @@ namespace Tests.ZvitShared
                 var log = new List<string>();
                 item.LoggerEvent += (sender, e) => { lock (log) log.Add(e.CardCode + " " + e.Text); };
                 item.InitAfterCreate(null, new AutoSendToContSett { DocTypes = ((int)SDoc.ElectroInvoiceV3).ToString(), RstStartDate = new DateTime(2026, 11, 1), RstEndDate = new DateTime(2026, 11, 30) },
-                    new KeyedCtx { FirmCode = 3, IdUser = 4, FirmEDRPOU = "11111111" });
+                    new KeyedCtx { FirmCode = 31, IdUser = 41, FirmEDRPOU = "11111111" });
                 item.Run(p => false, null);
 
                 Assert.Contains(log, l => l.StartsWith("11 Документ") && l.Contains("відправлено  контрагенту - 12345678"));
@@ -79,7 +80,7 @@ namespace Tests.ZvitShared
                 Assert.Contains(log, l => l.StartsWith("13 Документ") && l.Contains("Причина"));
                 Assert.Contains(log, l => l.Contains("які відправлено контрагенту - 1"));
                 foreach (long code in new[] { 13L, 14L, 15L })
-                    Assert.Contains("AddRejectedDoc(" + code + ",3,2,2,False,)", rtfs.Calls);
+                    Assert.Contains("AddRejectedDoc(" + code + ",31,2,2,False,)", rtfs.Calls);
                 Assert.DoesNotContain(rtfs.Calls, c => c.StartsWith("AddRejectedDoc(11,") || c.StartsWith("AddRejectedDoc(12,"));
                 Assert.Contains("SaveNextSendStt(14,)", rtfs.Calls);
             }
