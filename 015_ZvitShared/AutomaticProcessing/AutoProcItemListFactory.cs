@@ -20,7 +20,8 @@ namespace ZvitShared.AutomaticProcessing
         {
             { LogEnum.AutomaticProcessEnum, new[] { typeof(AutoComparisonERPNProcItem), typeof(AutoComparisonERPN) } },
             { LogEnum.l_DPAEmailSend, new[] { typeof(NaklSendToDPAProcItem), typeof(AutoSendToDPASett) } },
-            { LogEnum.DocumentProcessing, new[] { typeof(ProcessIncomingDocuments), typeof(ProcIncomingSettings) } }
+            { LogEnum.DocumentProcessing, new[] { typeof(ProcessIncomingDocuments), typeof(ProcIncomingSettings) } },
+            { LogEnum.AutoSendToContInvoice, new[] { typeof(PrimarySendToContProcItem), typeof(AutoSendToContSett) } }
         };
     }
 }
