@@ -56,7 +56,7 @@ namespace Tests.APMonitor
                 Assert.Equal(11L, item.GetType().GetField("IdOrg").GetValue(item));
                 Assert.Equal(AutoProcState.Started, item.GetType().GetField("itemState").GetValue(item));
                 var journal = (global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)item.GetType().GetField("UserControl").GetValue(item);
-                Assert.Equal(new[] { LogEnum.AutomaticProcessEnum, LogEnum.l_DPAEmailSend, LogEnum.DocumentProcessing },
+                Assert.Equal(new[] { LogEnum.AutomaticProcessEnum, LogEnum.l_DPAEmailSend, LogEnum.DocumentProcessing, LogEnum.AutoSendToContInvoice },
                     journal.AutoProcRunner.AutoItemProcList.AllProcEnumList.ToArray());
                 // the journal's client timer is owned by no container: it is stopped and the journal disposed, so that
                 // neither ticks into later tests
