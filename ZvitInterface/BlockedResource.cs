@@ -3,7 +3,7 @@ using System;
 namespace ZvitInterface
 {
 	[Serializable]
-	public class BlockedResource
+	public partial class BlockedResource
 	{
 		/// <summary>The session that holds the lock (the client's Globals.SessionId).</summary>
 		public Guid SessionId;
