@@ -92,6 +92,12 @@ namespace ZvitPublishedObjects.Server
 			var table = new DataTable();
 			DB.FillTableNC(table, sql, prms);
 			DB.TabColsToUpper(table);
+			return ToList(table);
+		}
+
+		/// <summary>The appendixes of RDAPPENDIX's rows (of the database, or of an archive base: Archive).</summary>
+		internal static List<RtfAppendixe> ToList(DataTable table)
+		{
 			var list = new List<RtfAppendixe>();
 			foreach (DataRow r in table.Rows)
 			{

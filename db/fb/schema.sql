@@ -2951,4 +2951,26 @@ CREATE TABLE TAGHISTORY (
   USERLOGIN VARCHAR(250),
   DATEADDED TIMESTAMP
 );
+/* The firm's register of archive bases of primary documents (IArchive.ConnectArhive; the archive manager's columns):
+   the archive's identifier, when it was made and by which version, its documents' period, name, comment, file and
+   state (ArchStatuse: 1 connected, 2 disconnected); ARCHCARD: the archived cards and the archive that holds each. */
+CREATE SEQUENCE GEN_ARCHIVES_ID;
+CREATE TABLE ARCHIVES (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDORG BIGINT,
+  ARCH_IDENT VARCHAR(100),
+  CRT_DATE TIMESTAMP,
+  PRG_VERSION VARCHAR(50),
+  DOC_DATE_BEG TIMESTAMP,
+  DOC_DATE_END TIMESTAMP,
+  ARCH_NAME VARCHAR(250),
+  ARCH_COMMENT VARCHAR(1000),
+  ARCH_PATH VARCHAR(1000),
+  ARCH_STATUS INTEGER
+);
+CREATE TABLE ARCHCARD (
+  CARDCODE BIGINT NOT NULL PRIMARY KEY,
+  ARCH_IDENT VARCHAR(100),
+  DOCID VARCHAR(40)
+);
 COMMIT;

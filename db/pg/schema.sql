@@ -2134,3 +2134,26 @@ CREATE TABLE IF NOT EXISTS TAGHISTORY (
   USERLOGIN varchar,
   DATEADDED timestamp
 );
+
+-- The firm's register of archive bases of primary documents (IArchive.ConnectArhive; the archive manager's columns):
+-- the archive's identifier, when it was made and by which version, its documents' period, name, comment, file and
+-- state (ArchStatuse: 1 connected, 2 disconnected); ARCHCARD: the archived cards and the archive that holds each.
+CREATE SEQUENCE IF NOT EXISTS GEN_ARCHIVES_ID;
+CREATE TABLE IF NOT EXISTS ARCHIVES (
+  CODE bigint PRIMARY KEY,
+  IDORG bigint,
+  ARCH_IDENT varchar(100),
+  CRT_DATE timestamp,
+  PRG_VERSION varchar(50),
+  DOC_DATE_BEG timestamp,
+  DOC_DATE_END timestamp,
+  ARCH_NAME varchar(250),
+  ARCH_COMMENT varchar(1000),
+  ARCH_PATH varchar(1000),
+  ARCH_STATUS integer
+);
+CREATE TABLE IF NOT EXISTS ARCHCARD (
+  CARDCODE bigint PRIMARY KEY,
+  ARCH_IDENT varchar(100),
+  DOCID varchar(40)
+);
