@@ -41,6 +41,7 @@ namespace Tests.ZvitServerData
             System.Transactions.Transaction.Current = null;
             DB.ExecuteNC("DELETE FROM CARD WHERE CODE IN " + Cards);
             DB.ExecuteNC("DELETE FROM ARCHCARD WHERE CARDCODE IN " + Cards);
+            DB.ExecuteNC("DELETE FROM RDAPPENDIX WHERE CARDCODE IN " + Cards);
             DB.ExecuteNC("DELETE FROM ARCHIVES WHERE IDORG = @org", "org", Org);
             foreach (var c in new[] { Tuple.Create(Card1, 3), Tuple.Create(Card2, 3), Tuple.Create(Card3, 5) })
             {
