@@ -102,7 +102,10 @@ namespace Tests.ZvitDocFlowGUI
         private static void Opens<T>(Action run, GalsaRixTypes type, Action<T, List<ExciseLicenseRstParams>> more = null) where T : UCRstBase
         {
             Ctx ctx = Globals.Ctx;
+            long firm = Globals.CurrentFirm;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
+            // the register names its kept settings after the current firm
+            Globals.CurrentFirm = 11;
             // the register keeps the user's last state group in the user's config (named before it knows its user): none kept yet
             foreach (string user in new[] { "0", "1" })
                 global::ZvitClientInterface.UserConfig.SaveConfig(typeof(T).Name + "11@" + user, new Dictionary<string, string>());
@@ -132,6 +135,7 @@ namespace Tests.ZvitDocFlowGUI
             finally
             {
                 Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
             }
         }
 
