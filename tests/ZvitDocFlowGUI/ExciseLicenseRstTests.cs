@@ -107,7 +107,7 @@ namespace Tests.ZvitDocFlowGUI
             // the register names its kept settings after the current firm
             Globals.CurrentFirm = 11;
             // the register keeps the user's last state group in the user's config (named before it knows its user): none kept yet
-            foreach (string user in new[] { "0", "1" })
+            foreach (string user in new[] { "0", "1", Globals.UserID.ToString() })
                 global::ZvitClientInterface.UserConfig.SaveConfig(typeof(T).Name + "11@" + user, new Dictionary<string, string>());
             try
             {
