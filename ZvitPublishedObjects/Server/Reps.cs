@@ -2227,7 +2227,7 @@ namespace ZvitPublishedObjects.Server
 		/// (F&lt;character code&gt;_&lt;table&gt;, IRepData.GetCardTableNames) under the form's own table name (MAIN, ...),
 		/// without the card's key and row numbers.
 		/// </summary>
-		private static DataSet DocumentValues(long cardCode, string charCode)
+		internal static DataSet DocumentValues(long cardCode, string charCode)
 		{
 			DataSet values = new DataSet();
 			string prefix = "F" + charCode.ToUpper() + "_";

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using ZvitInterface;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The progress of the server's long operations (kept by id until the client drops it) and the server's temporary
+	/// files that the client reads by id (files of the server's temporary folder named by the id, as
+	/// IArchive.ExportDocument writes them). The members the client's archive manager and exports do not call throw
+	/// NotImplementedException.
+	/// </summary>
+	public class Progress : MarshalByRefObject, IProgress
+	{
+		private static readonly ConcurrentDictionary<Guid, ProgressParam> Params = new ConcurrentDictionary<Guid, ProgressParam>();
+
+		private static string TempFile(Guid id)
+		{
+			return Path.Combine(Path.GetTempPath(), id.ToString());
+		}
+
+		/// <summary>A new progress (no id given) or the kept one of the id.</summary>
+		public IProgressParam GetProgressParam(object id = default)
+		{
+			if (id == null)
+			{
+				var param = new ProgressParam { Id = Guid.NewGuid() };
+				return Params[param.Id] = param;
+			}
+			ProgressParam kept;
+			return Params.TryGetValue((Guid)id, out kept) ? kept : null;
+		}
+
+		public void DelProgressParam(Guid id)
+		{
+			ProgressParam dropped;
+			Params.TryRemove(id, out dropped);
+		}
+
+		public byte[] ReadTempFileStream(Guid streamID)
+		{
+			return File.ReadAllBytes(TempFile(streamID));
+		}
+
+		public void DeleteTempFile(Guid fileStreamGuid)
+		{
+			File.Delete(TempFile(fileStreamGuid));
+		}
+
+		public Guid CreateEmptyServerFileStream()
+		{
+			throw new NotImplementedException();
+		}
+
+		public void CreateTempFile(Guid fileStreamID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void DelTmpFileStream(FileStream p1)
+		{
+			throw new NotImplementedException();
+		}
+
+		public string GetTempFileName(Guid resId)
+		{
+			throw new NotImplementedException();
+		}
+
+		public Guid GetTmpFileId()
+		{
+			throw new NotImplementedException();
+		}
+
+		public FileStream GetTmpFileStream()
+		{
+			throw new NotImplementedException();
+		}
+
+		public int ReadTempFileStream(Guid userFileId, ref byte[] buffer, int length)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SeekToBegin(Guid fileId)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void WriteBufferToTempFile(Guid fileStreamID, byte[] buffer, int bytesRead = default)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}
