@@ -11,11 +11,11 @@ using ZvitPublishedObjects.Server;
 
 namespace Tests.ZvitServerData
 {
-    /// <summary>The archive bases of primary documents (the published IArchive) on the PostgreSQL database of db/pg/create.sh.</summary>
+    /// <summary>The archive bases of primary documents (the published IRDHistory and IArchive) on the PostgreSQL database of db/pg/create.sh.</summary>
     public class PgArchiveTests
     {
-        private const long Org = 900000201, Card1 = 900000201, Card2 = 900000202, Card3 = 900000203;
-        private const string Cards = "(900000201, 900000202, 900000203)";
+        private const long Org = 900000201, Card1 = 900000201, Card2 = 900000202, Card3 = 900000203, Card4 = 900000204;
+        private const string Cards = "(900000201, 900000202, 900000203, 900000204)";
 
         static PgArchiveTests()
         {
@@ -30,10 +30,17 @@ namespace Tests.ZvitServerData
             return t;
         }
 
+        private static void AddCard(long card, int month)
+        {
+            DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCID) VALUES (@card, @org, @docid)", "card", card, "org", Org, "docid", "DOC" + card);
+            DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, CHARCODE, DOCDATE, NUM) VALUES (@card, 'J1201002', @date, @num)", "card", card, "date", new DateTime(2026, month, 10), "num", "N" + card);
+        }
+
         /// <summary>
-        /// The period's documents out of processing are listed to archive; their base (written here as the archiving
-        /// run writes it, with their cards, journal and appendixes, the cards then removed) is connected to the firm's
-        /// register once, and the documents come back from it with their values.
+        /// The period's documents out of processing are listed to archive; the archiving run (IRDHistory.CreateArchive)
+        /// writes their month's base with their cards, journal, appendixes and values, registers it and removes the cards;
+        /// deleted from the register, the base is connected again once, and the documents come back from it with their
+        /// values (read through IProgress); a later run of the month extends the base.
         /// </summary>
         [Fact]
         public void APeriodsDocumentsAreArchivedAndBroughtBack()
@@ -44,10 +51,8 @@ namespace Tests.ZvitServerData
             DB.ExecuteNC("DELETE FROM RDAPPENDIX WHERE CARDCODE IN " + Cards);
             DB.ExecuteNC("DELETE FROM ARCHIVES WHERE IDORG = @org", "org", Org);
             foreach (var c in new[] { Tuple.Create(Card1, 3), Tuple.Create(Card2, 3), Tuple.Create(Card3, 5) })
-            {
-                DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, DOCID) VALUES (@card, @org, @docid)", "card", c.Item1, "org", Org, "docid", "DOC" + c.Item1);
-                DB.ExecuteNC("INSERT INTO RDCARD (CARDCODE, DOCDATE, NUM) VALUES (@card, @date, @num)", "card", c.Item1, "date", new DateTime(2026, c.Item2, 10), "num", "N" + c.Item1);
-            }
+                AddCard(c.Item1, c.Item2);
+            DB.ExecuteNC("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE) VALUES (@card, @org, 2)", "card", Card1, "org", Org);
             DB.ExecuteNC("INSERT INTO RDAPPENDIX (CARDCODE, IDORG, FILENAME, DATA, APPTYPE) VALUES (@card, @org, 'act.pdf', @data, 0)", "card", Card1, "org", Org, "data", new byte[] { 1, 2, 3 });
             DB.ExecuteNC("INSERT INTO CARDJOURNALOPER (CARDCODE, FILENAME, OPERTYPE) VALUES (@card, 'sent.xml', 6)", "card", Card1);
 
@@ -58,24 +63,14 @@ namespace Tests.ZvitServerData
             string dir = Path.Combine(Path.GetTempPath(), "arch-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Assert.True(archive.CheckWriteAccess(dir));
-            string file = Path.Combine(dir, "12345678_20260301-20260331.fdb");
-            string codes = "(" + Card1 + ", " + Card2 + ")";
-            var ds = new DataSet("ARCHIVE");
-            DataTable info = ds.Tables.Add("ARCHINFO");
-            foreach (string col in new[] { "ARCH_IDENT", "EDRPOU", "DEPT", "PRG_VERSION" })
-                info.Columns.Add(col);
-            foreach (string col in new[] { "CRT_DATE", "DOC_DATE_BEG", "DOC_DATE_END" })
-                info.Columns.Add(col, typeof(DateTime));
-            info.Rows.Add("12345678_20260301-20260331", "12345678", "", "1.0", DateTime.Now, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
-            ds.Tables.Add(Table("CARD", "SELECT * FROM CARD WHERE CODE IN " + codes));
-            foreach (string t in new[] { "RDCARD", "CARDJOURNALOPER", "RDAPPENDIX" })
-                ds.Tables.Add(Table(t, "SELECT * FROM " + t + " WHERE CARDCODE IN " + codes));
-            DataTable data = ds.Tables.Add("DOCDATA");
-            data.Columns.Add("DOCID");
-            data.Columns.Add("DATA", typeof(byte[]));
-            data.Rows.Add("DOC" + Card1, new byte[] { 60, 68, 47, 62 });
-            ds.WriteXml(file, XmlWriteMode.WriteSchema);
-            DB.ExecuteNC("DELETE FROM CARD WHERE CODE IN " + codes);
+            var prm = new ArchiveParams { IdOrg = Org, OrgEDRPOU = "12345678", OrgDEPT = "", Version = "1.0", ToDivide = true, DivType = DivideTypes.Month,
+                CrtDate = DateTime.Now, Date_Beg = new DateTime(2026, 3, 1), Date_End = new DateTime(2026, 3, 31), Directory = dir };
+            ArchiveItem made = Assert.Single(new RDHistory().CreateArchive(prm, true));
+            Assert.Equal(new object[] { "12345678_20260301-20260331", false, null, 2 }, new object[] { made.IdArchive, made.Added, made.Error, prm.Progress.ProgressCur });
+            Assert.Equal(1L, Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE CODE IN " + Cards)));
+            string file = Path.Combine(dir, made.IdArchive + ".fdb");
+            IRDHistory history = new RDHistory();
+            history.DelArchive(Convert.ToInt64(Assert.Single(history.GetListArchives(Org).Rows.Cast<DataRow>())["CODE"]));
 
             Assert.True(archive.CheckArchiveAccess(file));
             Assert.Equal(ConnectResult.AnotherFirm, archive.ConnectArhive(file, Org, "87654321", "", "1.0"));
@@ -86,14 +81,21 @@ namespace Tests.ZvitServerData
             bool present;
             archive.pathConn = archive.GetPathforDoc(Card1, out present);
             Assert.True(present);
-            string temp = Path.Combine(Path.GetTempPath(), archive.ExportDocument("DOC" + Card1).ToString());
-            Assert.Equal(new byte[] { 60, 68, 47, 62 }, File.ReadAllBytes(temp));
-            File.Delete(temp);
+            IProgress progress = new Progress();
+            Guid exported = archive.ExportDocument("DOC" + Card1);
+            var values = new DataSet();
+            values.ReadXml(new MemoryStream(progress.ReadTempFileStream(exported)));
+            progress.DeleteTempFile(exported);
+            Assert.Equal(2, Convert.ToInt32(Assert.Single(values.Tables["MAIN"].Rows.Cast<DataRow>())["NAKL_TYPE"]));
             RtfAppendixe app = Assert.Single(archive.GetAppendixes(Card1, true));
             Assert.Equal("act.pdf", app.FileName);
             Assert.Equal(new byte[] { 1, 2, 3 }, app.Data);
             Assert.Equal("sent.xml", Assert.Single(archive.GetCardJournalOper(archive.pathConn, Card1, true)).FILENAME);
             Assert.Empty(archive.GetDocsRstToArchive(Org, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)).Select("CODE <> " + Card3));
+
+            AddCard(Card4, 3);
+            Assert.True(Assert.Single(history.CreateArchive(prm, true)).Added);
+            Assert.Equal(file, archive.GetPathforDoc(Card4, out present));
             Directory.Delete(dir, true);
         }
     }
