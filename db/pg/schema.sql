@@ -1092,6 +1092,53 @@ CREATE TABLE FJ1201202_MAIN (
   N15 timestamp
 );
 
+-- The register of tax invoices (RNN) of a period: its header (FJ1201501_MAIN, a row a register card, RSTTYPE the
+-- register's type, HNP its portion) and its lines, the outgoing invoices (TAB1) and the incoming ones (TAB2), NAKLCODE
+-- an invoice's card; the columns are those of the data layer's adapters (NaklDataAdapters).
+CREATE TABLE FJ1201501_MAIN (
+  CODE bigserial PRIMARY KEY,
+  A1_10 double precision, A1_100 double precision, A1_101 double precision, A1_11 double precision, A1_110 double precision, A1_111 double precision,
+  A1_12 double precision, A1_120 double precision, A1_121 double precision, A1_13 double precision, A1_14 double precision, A1_6 double precision,
+  A1_7 double precision, A1_71 double precision, A1_72 double precision, A1_73 double precision, A1_8 double precision, A1_81 double precision,
+  A1_82 double precision, A1_83 double precision, A1_9 double precision, A1_90 double precision, A1_91 double precision, A2_10 double precision,
+  A2_11 double precision, A2_13 double precision, A2_14 double precision, A2_6 double precision, A2_7 double precision, A2_71 double precision,
+  A2_73 double precision, A2_8 double precision, A2_81 double precision, A2_83 double precision, A2_9 double precision, A3_10 double precision,
+  A3_100 double precision, A3_101 double precision, A3_11 double precision, A3_110 double precision, A3_111 double precision, A3_12 double precision,
+  A3_120 double precision, A3_121 double precision, A3_13 double precision, A3_14 double precision, A3_6 double precision, A3_7 double precision,
+  A3_71 double precision, A3_72 double precision, A3_73 double precision, A3_8 double precision, A3_81 double precision, A3_82 double precision,
+  A3_83 double precision, A3_9 double precision, A3_90 double precision, A3_91 double precision, A4_10 double precision, A4_11 double precision,
+  A4_13 double precision, A4_14 double precision, A4_6 double precision, A4_7 double precision, A4_71 double precision, A4_73 double precision,
+  A4_8 double precision, A4_81 double precision, A4_83 double precision, A4_9 double precision, BUH varchar, CARDCODE bigint,
+  FIRM_ADR varchar, FIRM_BUH varchar, FIRM_BUHINN varchar, FIRM_EDRPOU varchar, FIRM_INN varchar, FIRM_NAME varchar,
+  FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_SRPNDS varchar, FIRM_STFOND double precision, FIZ varchar, HKV integer,
+  HNP integer, HZ integer, HZN integer, KV integer, MN integer, N1 date,
+  N2 date, N3 varchar, N4 varchar, NUMDOC varchar, R0G1S integer, R0G2S integer,
+  R0G3S integer, R0G4 double precision, R0G5 double precision, RECNO integer, REP_DATE date, REP_KS varchar,
+  REP_NYEAR integer, RSTTYPE integer, RUK varchar
+);
+CREATE TABLE FJ1201501_TAB1 (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint, NAKLCODE bigint, NAKLTYPE integer, PKRED integer, RECNO integer, TAB1_A1 varchar,
+  TAB1_A10 double precision, TAB1_A100 double precision, TAB1_A101 double precision, TAB1_A11 double precision, TAB1_A110 double precision, TAB1_A111 double precision,
+  TAB1_A12 double precision, TAB1_A120 double precision, TAB1_A121 double precision, TAB1_A13 double precision, TAB1_A14 double precision, TAB1_A1I integer,
+  TAB1_A2 date, TAB1_A3 varchar, TAB1_A31 integer, TAB1_A4 varchar, TAB1_A5 varchar, TAB1_A5U integer,
+  TAB1_A6 double precision, TAB1_A61 double precision, TAB1_A7 double precision, TAB1_A71 double precision, TAB1_A72 double precision, TAB1_A73 double precision,
+  TAB1_A8 double precision, TAB1_A81 double precision, TAB1_A82 double precision, TAB1_A83 double precision, TAB1_A9 double precision, TAB1_A90 double precision,
+  TAB1_A91 double precision, TAB1_CX integer, TAB1_D1_DKOR date, TAB1_D1_NUM varchar, TAB1_D1_PID varchar, TAB1_D2 integer,
+  TAB1_DEPT varchar, TAB1_DTVP date, TAB1_KM integer, TAB1_KOR integer, TAB1_LIT1 varchar, TAB1_LIT2 varchar,
+  TAB1_LIT3 varchar, TAB1_NA integer, TAB1_NREZ integer, TAB1_WMDTYPE integer, TAB1_WMDTYPE_STR varchar
+);
+CREATE TABLE FJ1201501_TAB2 (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint, NAKLCODE bigint, NAKLREG integer, NAKLTYPE integer, PZOB integer,
+  RECNO integer, TAB2_A1 varchar, TAB2_A10 double precision, TAB2_A11 double precision, TAB2_A13 double precision, TAB2_A14 double precision,
+  TAB2_A1I integer, TAB2_A2 date, TAB2_A3 varchar, TAB2_A31 integer, TAB2_A3I bigint, TAB2_A4 varchar,
+  TAB2_A5 varchar, TAB2_A5U integer, TAB2_A6 double precision, TAB2_A7 double precision, TAB2_A71 double precision, TAB2_A73 double precision,
+  TAB2_A8 double precision, TAB2_A81 double precision, TAB2_A83 double precision, TAB2_A9 double precision, TAB2_CUSTDECDTR date, TAB2_CX integer,
+  TAB2_D1_DKOR date, TAB2_D1_DOTR date, TAB2_D1_NUM varchar, TAB2_D1_PID varchar, TAB2_KOR integer, TAB2_LGOT varchar,
+  TAB2_LIT varchar, TAB2_NREZ integer, TAB2_TP varchar, TAB2_WMDTYPE integer, TAB2_WMDTYPE_STR varchar, TAB2_Z integer
+);
+
 -- The exchange's time limits of an organisation: for a document type and exchange code, the hours a
 -- document may stay in the exchange (TIMELIMIT) when HASLIMIT is set.
 CREATE TABLE RDDOCXCHGLIM (

@@ -1,0 +1,175 @@
+using System;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The tax invoices' server, published for INakl: the register of tax invoices (FJ1201501) of an organisation's period
+	/// and type, its last portion's card and a card's portion (over the database that global.xml names, ZvData.DB), the
+	/// register with its lines (the data layer's INaklData) and an invoice entered as a register's line (INaklData2). The
+	/// members for which no query is written throw NotImplementedException.
+	/// </summary>
+	public class Nakl : MarshalByRefObject, INakl
+	{
+		/// <summary>Enters the invoice card js as a line of the register card currentCARDCODE (0: of its period's register,
+		/// made when there is none) in the portion, over the data layer's INaklData2.</summary>
+		public void AddNakl(long js, long currentCARDCODE, object isCurrFirmJur, object currentFirmDept, RNNPortionVal curPortion)
+		{
+			DataFactory.GetZInterface<INaklData2>().AddNakl(js, currentCARDCODE, Convert.ToBoolean(isCurrFirmJur), currentFirmDept as string, curPortion);
+		}
+		public string AddNaklReg(System.Collections.Generic.List<ZvitInterface.AddNaklRegRNN> addNaklRegRNNList, object currentCARDCODE, object currentFirm, object currentFirmDept, object isCurrFirmJur, ref int totalCount, ref int addNew, ref int existsAdd) { throw new NotImplementedException(); }
+		public void AutoBindRNN(object currentFirm, object perDate, object perType, object rstType, object isCurrFirmJur, long fIDOrg_Orig, bool fakeRNN) { throw new NotImplementedException(); }
+		public System.Data.DataSet BuildNNStatusDS() { throw new NotImplementedException(); }
+		public bool CanSendDPAIncomingExciseInvoice(long fCardCode) { throw new NotImplementedException(); }
+		public void ChangeRSTTYPEAndFormCodeInRNN(decimal pImpFilesCardCode, object rstType, object dateBeg, object isCurrFirmJur, bool p5) { throw new NotImplementedException(); }
+		public void ChangeWMDTYPE_STR_KM_ByCardcode(long currentCARDCODE, object isOutgoing, object rnn) { throw new NotImplementedException(); }
+		public long CheckDocByFileName(string docFileName, long firmCode) { throw new NotImplementedException(); }
+		public string CheckDuplicateIncomingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
+		public string CheckDuplicateOutgoingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
+		public (bool res, System.Data.DataTable dt, int errCnt, int noerrCnt) CheckError(long uid, bool checkErrOnly, System.Collections.Generic.List<string> dupA1s, System.Collections.Generic.List<string> dupA1sNoerr, ref System.Data.DataTable dt, ref int errCnt, ref int noerrCnt, ref int warCnt) { throw new NotImplementedException(); }
+		public void ClearFJ1201501_TAB(int p1, long cardCode) { throw new NotImplementedException(); }
+		public void ConsolidateQuarterlyRstReport(System.DateTime pDate, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, long newCardCode, object isCurrFirmJur) { throw new NotImplementedException(); }
+		public long ConvertDocNaklToLine(System.Collections.Generic.Dictionary<string, object> parms) { throw new NotImplementedException(); }
+		public void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType) { throw new NotImplementedException(); }
+		public long CreateDeliveredByPostamtOper(byte[] docBody, object firmCode, object p3) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData CreateERANQuery(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, bool queryDocs, System.Collections.Generic.List<long> reqanscardcodes, System.DateTime? dt, bool p8, bool isAlco) { throw new NotImplementedException(); }
+		public void DeleteJ1201102(long currCardCode) { throw new NotImplementedException(); }
+		public void DeleteNaklSendStatuses(long cardCode1, object p2) { throw new NotImplementedException(); }
+		public void DeleteOldSignedKvt(string fileName) { throw new NotImplementedException(); }
+		public void DeleteRecByRowNum(long cardcode, string tab1, int p3, System.Collections.Generic.List<int> tab1_line) { throw new NotImplementedException(); }
+		public byte[] DocNNExpISPROP(object cARDCODE) { throw new NotImplementedException(); }
+		public void DocNNImpISPROP(byte[] arrData, System.DateTime fPerDate, ZvitInterface.EPeriodType fPerType, object currentFirm, object currentFirmEDRPOU, long p6, object isCurrFirmJur, object userID, ZvitInterface.RNNPortionVal curPortion) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData ExpRozshKorigSum(long cardCode, bool use14, bool use155, int form_code, System.DateTime fPerDate, System.DateTime dateBeg, ZvitInterface.EPeriodType fPerType, long iDOrg, string edrpou, object userID, int p11, long docCardCode, object attrbs, bool isCorp, bool isJur, bool isCorpMainOnly, long iDParent, bool utoch, System.DateTime perDate, ZvitInterface.EPeriodType periodType) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<System.Guid> ExportERANData(object expFields, object currentFirm, System.DateTime? p3, System.DateTime? p4, bool useFoxFormat, ZvitInterface.RstCommon.GalsaRixTypes galsaRixType) { throw new NotImplementedException(); }
+		public void ExportIssuerXML(object currentFirm, System.DateTime perDate, System.Collections.Generic.Dictionary<long, string> codesTbl, ZvitInterface.EmitExpType emitExpType, System.Collections.Generic.Dictionary<string, int> dictVals, out byte[] issXml) { throw new NotImplementedException(); }
+		public void FillDECLINE_DPA_DATEInNakl(string charCode, long cardCode, System.DateTime value) { throw new NotImplementedException(); }
+		public void FillDateInTab1(long currCode) { throw new NotImplementedException(); }
+		public void FillDeptInIncomingRNN(long currCode, object currentFirmDept) { throw new NotImplementedException(); }
+		public System.Data.DataSet FillNNStatusDS(System.Data.DataSet nnQuery) { throw new NotImplementedException(); }
+		public bool FormatINN(long curFirm, ref System.Data.DataTable dt) { throw new NotImplementedException(); }
+		public ZvitInterface.FormInfo GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
+		public ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		public long[] GetAllCorrespDod1(long fCardCode) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetArcTableDataList(System.Collections.Generic.List<long> docs) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<long, int> GetCardCodesAndPortion_ASCByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<long> GetCardCodesByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long fRstType, object isCurrFirmJur) { throw new NotImplementedException(); }
+		public long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, long rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		/// <summary>The card of the organisation's register of the period and type in its last portion (HNP, none counting as
+		/// 1); 0 when there is none.</summary>
+		public long GetCardcodeByPeriodAndNaklType_LastPortion(DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur)
+		{
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT M.CARDCODE FROM FJ1201501_MAIN M, CARD C WHERE C.CODE = M.CARDCODE AND C.IDORG = @org AND C.PERTYPE = @type AND C.PERDATE = @date AND M.RSTTYPE = @rst AND COALESCE(C.DELETED, 0) <> 1 AND COALESCE(C.MOVETYPE, 0) = 0 ORDER BY COALESCE(M.HNP, 1) DESC, M.CARDCODE DESC",
+				"org", Convert.ToInt64(currentFirm), "type", p2, "date", perDate, "rst", (int)p4));
+		}
+		public long GetCorrespDod1(long fCardCode) { throw new NotImplementedException(); }
+		public bool GetDPARegInfo(long currCardCode, out System.DateTime sendDate, out string sendCode) { throw new NotImplementedException(); }
+		public System.Data.DataSet GetDocKvt(int p1, string docID) { throw new NotImplementedException(); }
+		public int GetDocNaklRowCountAcordingFiltCond(object cARDCODE, string p2, System.Collections.Generic.List<ZvitInterface.DocNaklFilterCondition> fFilterConditionList) { throw new NotImplementedException(); }
+		/// <summary>The register of the period (or of p's card) in p's portion with the lines of the table p asks for.</summary>
+		public NaklDS GetDocNaklRstData_Portion(DocNaklRstParam p)
+		{
+			return DataFactory.GetZInterface<INaklData>().GetDocNaklRstData(p, false);
+		}
+		public System.Collections.Generic.List<string> GetDuplicateA1s(long uid, bool p2) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetERPNDataToRefresh(string selectQuery, System.DateTime? dtFrom, System.DateTime? dtTo, long currentFirm, int fetchRowsCnt, int fetchLoopRowNum) { throw new NotImplementedException(); }
+		public long[] GetExciseRegisteredDocCodes(System.DateTime dtRegDate, string sNum, object p3, object firmCode) { throw new NotImplementedException(); }
+		public System.Data.DataSet GetExp1Data(long iDOrg, System.DateTime fPerDate, int p3, int p4, long cardCode, bool isCurrFirmJur, bool isCorpMainOnly) { throw new NotImplementedException(); }
+		public string GetIPN(long fCardCode, long formCode) { throw new NotImplementedException(); }
+		public long GetImportedNakl(object currentFirm, object perDate, object perType, bool fakeRNN) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetInNaklKVTForExpDBF(long currentFirm, System.DateTime dateFrom, System.DateTime dateTo, string currentFirmEDRPOU, bool appendNull, bool isRegistered, bool isNotRegistered) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetMainTableDataList(System.Collections.Generic.List<long> cardCodes) { throw new NotImplementedException(); }
+		public object GetNaklAddition(int pertype, System.DateTime perdate, object currentFirm, string naklNum, System.DateTime naklDate) { throw new NotImplementedException(); }
+		public long GetNaklCardCodeBySignCode(long docSignId) { throw new NotImplementedException(); }
+		public ZvitInterface.NaklPacketData GetNaklDataPacket(long fCardCode, object userID) { throw new NotImplementedException(); }
+		public ZvitData.NaklDS.NAKL_DEFAULTSDataTable GetNaklDefaultsTables(long currentFirm) { throw new NotImplementedException(); }
+		public ZvitInterface.NaklInfo2 GetNaklDocProps(long cardCode, object charCode) { throw new NotImplementedException(); }
+		public string GetNaklPartnerName(long cardCode) { throw new NotImplementedException(); }
+		public ZvitData.NaklDS GetNaklRstData5(ZvitInterface.NaklRstParam5 param) { throw new NotImplementedException(); }
+		public ZvitData.NaklDS GetNaklRstData5_2(ZvitInterface.NaklRstParam param) { throw new NotImplementedException(); }
+		public ZvitInterface.NaklStatus GetNaklSendDPAStatus(long pImpFilesCardCode, object pImpFilesIdForm = null) { throw new NotImplementedException(); }
+		public bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType) { throw new NotImplementedException(); }
+		public int GetNaklSendStt(long fCardCode, long formCode) { throw new NotImplementedException(); }
+		public ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg) { throw new NotImplementedException(); }
+		public ZvitInterface.NdsRegLimit GetNdsRegLimit(object currentFirm) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetNoImportedNakl(long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetNoImportedNaklFake(long currentFirm, long p2, System.DateTime perDate, ZvitInterface.EPeriodType perType, int p5, bool p6, int p7, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetNoImportedNaklWOCode(System.Collections.Generic.List<long> businessIDOrgList, long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentCARDCODE, bool p6) { throw new NotImplementedException(); }
+		public string GetOrigFilenamePartner(long fCardCode, bool p2) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetOutNaklKVTForExpDBF(long currentFirm, System.DateTime dateFrom, System.DateTime dateTo, string currentFirmEDRPOU, bool appendNull, bool isRegistered, bool isNotRegistered) { throw new NotImplementedException(); }
+		/// <summary>The portion of the register card (its HNP, none counting as 1).</summary>
+		public int GetPortionByCardCodeRNN(long lastId)
+		{
+			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COALESCE(HNP, 1) FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", lastId));
+		}
+		public int GetPortionCount(object currentFirm, System.DateTime pDate, ZvitInterface.EPeriodType pType, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		public System.Data.DataSet GetPrimaryReestr(long currentFirm, int docType, int moveType, System.DateTime dateFrom, System.DateTime dateTo) { throw new NotImplementedException(); }
+		public ZvitInterface.NaklProcSpeciality GetProcSpeciality(long fCardCode) { throw new NotImplementedException(); }
+		public ZvitInterface.RegNaklStateItem GetRegStateNakl(object currentCARDCODE, object mAX_SUM_PDV, bool p3) { throw new NotImplementedException(); }
+		public long[] GetRegisteredDocCodes(System.DateTime dtRegDate, string sNum, object p3, object firmCode) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetRnnYrlInfo(long cardcode) { throw new NotImplementedException(); }
+		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetRvsDocsRst(long cardCode, long currentFirmResolved) { throw new NotImplementedException(); }
+		public bool HasSignAddAnybodyAction(long cardCode) { throw new NotImplementedException(); }
+		public void ImpNaklFromSAP(string respPersIPN, string n10, string n8, string n9, string n14, string tAB1_A14, System.Collections.Specialized.HybridDictionary ht, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstPN, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstDod2, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstRah, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstTNMetro, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> lstTN, System.DateTime p13, ZvitInterface.EPeriodType ptNone, object currentFirm, object userID, object currentFirmEDRPOU) { throw new NotImplementedException(); }
+		public void ImpNaklFromSAP_NPOI(string respPersIPN, string n10, string n8, string n9, string n14, string tAB1_A14, string tAB1_A9, System.Guid p8, System.Guid p9, System.Guid p10, System.Guid p11, System.Guid p12, System.Guid p13, object currentFirm, object userID, object currentFirmEDRPOU) { throw new NotImplementedException(); }
+		public void InvalidateCachedNaklData() { throw new NotImplementedException(); }
+		public bool IsAdd2RegisteringByBuyer(long cardCode) { throw new NotImplementedException(); }
+		public bool IsExciseRegisteringByBuyer(long cardCode, object p2) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData MakeDod5FromRst(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, long rstCardCode, ZvitInterface.EPeriodType perType, System.DateTime perDate, long docCardCode, out string errMsg) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData MakeDod5FromRst(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, long rstCardCode, ZvitInterface.NaklGalsaRixType rstType, ZvitInterface.EPeriodType perType, System.DateTime perDate, System.DateTime perDateByRstType, bool isFull, long docCardCode, object attrbs, bool p13, bool p14, bool p15, long p16, out string errMsg) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData MakeDod6FromRst(long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, object userID, long rstCardCode, ZvitInterface.NaklGalsaRixType rstType, ZvitInterface.EPeriodType perType, System.DateTime perDate, System.DateTime perDateByRstType, bool isFull, long docCardCode, object attrbs, bool fakeMode, bool isCorp, bool isCorpMainOnly, long iDParent, out string errMsg) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData MakeDod8FromRst(long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, object userID, long rstCardCode, ZvitInterface.NaklGalsaRixType rstType, ZvitInterface.EPeriodType perType, System.DateTime perDate, System.DateTime perDateByRstType, bool isFull, long docCardCode, object attrbs, bool isCorp, bool isCorpMainOnly, long iDParent, out string errMsg) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData MakeRevisedDocFromRst(long p1, long iDOrg, string edrpou, bool isJur, object userID, long cardcode, ZvitInterface.NaklGalsaRixType fRstType, ZvitInterface.EPeriodType fPerType, System.DateTime fPerDate, System.DateTime dateBegRnn, ZvitInterface.EPeriodType crtPerType, System.DateTime crtPerDate, bool full, int p14, long id_doc, bool isCorp, bool isCorpMainOnly, out string msg) { throw new NotImplementedException(); }
+		public void PerformNaklAction(object naklActions) { throw new NotImplementedException(); }
+		public void ReNumDocNaklRst(object cARDCODE, int tabNum, bool p3, int outNum, int inNum, System.DateTime? perDate) { throw new NotImplementedException(); }
+		public void ReSetSendStt(long rstCardCode) { throw new NotImplementedException(); }
+		public void RegroupRNNPortion(long fNewNakCode, long p2, bool doUpdateCardJourNalOper, bool doDeleteOldRNN, ZvitInterface.DocStatus dONE) { throw new NotImplementedException(); }
+		public void RemoveNaklReg(System.Collections.Generic.Dictionary<long, ZvitInterface.NaklMoveType> removeNaklRegListRNN, ref int removeNew, ref int removeExists) { throw new NotImplementedException(); }
+		public ZvitData.NaklDS SaveDocNaklRstData(ZvitData.NaklDS fDS) { throw new NotImplementedException(); }
+		public void SaveNaklDefaults(object naklDT) { throw new NotImplementedException(); }
+		public void SavePost2ProcState(long cardCode, bool post2ProcSuccessful, bool post2ProcFailed) { throw new NotImplementedException(); }
+		public int SearchDocNaklRstLine(ZvitInterface.DocNaklRstParam nR_Param, int p, string searchWhat, out string colName) { throw new NotImplementedException(); }
+		public void SetDPARegInfo(string pImpFilesFormCharCode, long pImpFilesCardCode, System.DateTime value, string kvt) { throw new NotImplementedException(); }
+		public ZvitInterface.ZDocumentImplData SetDocToSignAddAnybody(ZvitInterface.ZDocumentImplData doc, object currentFirm) { throw new NotImplementedException(); }
+		public void SetInERPNFlagD2(object cardCode) { throw new NotImplementedException(); }
+		public void SetInERPNFlagNakl(object cardCode) { throw new NotImplementedException(); }
+		public void SetNaklAdd2RcpDate(long cardCode, System.DateTime date, bool p3) { throw new NotImplementedException(); }
+		public void SetNaklDocDate(object fCardCode, System.DateTime date, bool setMainTableDate, bool p4, bool p5, object formCode, bool p7) { throw new NotImplementedException(); }
+		public void SetNaklNextNumber(object fCardCode, object currentFirm, object formCode) { throw new NotImplementedException(); }
+		public void SetNaklPer(long pImpFilesCardCode, long currentFirm, ZvitInterface.EPeriodType perType, System.DateTime perDate) { throw new NotImplementedException(); }
+		public void SetNaklSendStatus(object cardCode, long? formCode, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }
+		public void SetNaklSender(object pImpFilesCardCode, object pImpFilesIdForm, ZvitInterface.MailAddrType p2PMailbox) { throw new NotImplementedException(); }
+		public void SetNdsRegLimit(object currentFirm, ZvitInterface.NdsRegLimit ndsRegLimit) { throw new NotImplementedException(); }
+		public void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp) { throw new NotImplementedException(); }
+		public System.Collections.Generic.List<long> SwitchNaklDocRoute(object currentFirm, int p2, bool outdated) { throw new NotImplementedException(); }
+		public void UpdateCARDJOURNALOPERByNewCARCODE(long fOldNakCode, long fNewNakCode) { throw new NotImplementedException(); }
+		public void UpdateDelDocReferences(object cARDCODE) { throw new NotImplementedException(); }
+		public void UpdateHNPByCardCode(long key, int p2) { throw new NotImplementedException(); }
+		public void UpdateNaklInfo1(object naklInfo) { throw new NotImplementedException(); }
+		public void UpdateNaklPDVValues(object firmCode) { throw new NotImplementedException(); }
+		public void UpdateNaklRegStatusForSingleDocument(object pImpFilesCardCode, ZvitInterface.NaklMoveType p2, object pImpFilesIdForm, object p4) { throw new NotImplementedException(); }
+		public void UpdateNaklRstRowsByAblinks(long rstCardCode, object currentFirm, System.Collections.Generic.List<long> ablinkCards, bool p4) { throw new NotImplementedException(); }
+		public void UpdateNaklregInRnnTab2(long cardCode, bool p2) { throw new NotImplementedException(); }
+		public void UpdateRNNCheckNaklReg(long cardcode) { throw new NotImplementedException(); }
+		public void UpdateRNNDocDate(long cardcode) { throw new NotImplementedException(); }
+		public void UpdateTAB1AndTAB2CARDCODE(long fOldNakCode, long fNewNakCode) { throw new NotImplementedException(); }
+		public void UpdateTab1ZAGSTT(long cardCode, int p2) { throw new NotImplementedException(); }
+		public void UpdateTab1ZAGSTTAndDTVN(long cardCode) { throw new NotImplementedException(); }
+		public void UpdateUnblockingDate(long cardCode, string charCode, System.DateTime newUnBlockDate) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetNaklInfo(long naklCardCode) { throw new NotImplementedException(); }
+		public ZvitInterface.DocRnnParam CheckNaklBindToRNN(long fCardCode) { throw new NotImplementedException(); }
+		public ZvitData.NaklDS GetDocMainNaklRstData_Portion(ZvitInterface.DocNaklRstParam param) { throw new NotImplementedException(); }
+		public System.DateTime? GetNaklAdd2Date(long naklCode) { throw new NotImplementedException(); }
+		public int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType) { throw new NotImplementedException(); }
+		public void NdsRegLimitFillData(long currentFirm) { throw new NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<ZvitInterface.ExpSAPFileInfo>> ExportSAPInfo(System.Collections.Generic.List<long> cardCodes, ZvitInterface.FileExtExpSAPType fileType, System.Collections.Generic.List<ZvitInterface.ExpSapInfo> lstExpInfo, ZvitInterface.CodePage codePage, bool useFoxProFormat, bool bVer97_2003) { throw new NotImplementedException(); }
+		public long SeekRiskAnswerByNakl(long naklCardCode, long firmCode) { throw new NotImplementedException(); }
+		public void SetNaklSendStatus(string fileName, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }
+		public ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetPostamtDocInfo(long cardCode) { throw new NotImplementedException(); }
+		public ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetSDODocInfo(long cardCode) { throw new NotImplementedException(); }
+	}
+}

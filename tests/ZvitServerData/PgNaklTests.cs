@@ -1,0 +1,65 @@
+using System;
+using System.Data.Common;
+using MELVILIA.Config;
+using Xunit;
+using ZvitData;
+using ZvitInterface;
+using ZvitPublishedObjects.Server;
+using ZvitServerData;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>The register of tax invoices (the published INakl) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgNaklTests
+    {
+        private const long Org = 900000171;
+        private const long Rst1 = 900000171, Rst2 = 900000172, Invoice = 900000173;
+
+        public PgNaklTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgNaklTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>As the register's view loads a period (DocNaklRst.UpdateGrid): its last portion's card, that card's
+        /// portion, then the first portion's register with the line of the invoice entered in it.</summary>
+        [Fact]
+        public void PeriodsRegisterComesWithItsInvoicesLine()
+        {
+            DateTime period = new DateTime(2026, 3, 1);
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE IN (@r1, @r2)", "r1", Rst1, "r2", Rst2);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE IN (@r1, @r2)", "r1", Rst1, "r2", Rst2);
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", (int)Org);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", (int)Org);
+                foreach (long card in new[] { Rst1, Rst2, Invoice })
+                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
+                        "card", card, "org", Org, "type", (int)EPeriodType.Month, "date", period, "form", (int)Org);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@r1, 0, 0, 1), (@r2, 0, 0, 2)", "r1", Rst1, "r2", Rst2);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, NAKLCODE, RECNO, TAB1_A1, TAB1_A4) VALUES (@r1, @inv, 1, '1', 'ТОВ Покупець')", "r1", Rst1, "inv", Invoice);
+            }
+            INakl nakl = new Nakl();
+
+            long last = nakl.GetCardcodeByPeriodAndNaklType_LastPortion(period, (int)EPeriodType.Month, Org, 0, true);
+            Assert.Equal(Rst2, last);
+            Assert.Equal(2, nakl.GetPortionByCardCodeRNN(last));
+
+            NaklDS ds = nakl.GetDocNaklRstData_Portion(new DocNaklRstParam
+            {
+                IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, IsJur = true, FillFirstTable = true,
+                PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }
+            });
+            Assert.Equal(Rst1, Assert.Single(ds.FJ1201501_MAIN).CARDCODE);
+            NaklDS.FJ1201501_TAB1Row line = Assert.Single(ds.FJ1201501_TAB1);
+            Assert.Equal(Invoice, line.NAKLCODE);
+            Assert.Equal("ТОВ Покупець", line.TAB1_A4);
+        }
+    }
+}
