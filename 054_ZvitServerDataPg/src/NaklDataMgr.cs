@@ -8,9 +8,9 @@ using ZvitServerData;
 namespace ZvitServerDataPg
 {
     /// <summary>
-    /// The register of tax invoices (FJ1201501) read over the adapters' queries of NaklDataAdapters: a period's register
-    /// of the organisation and type, its portion, and its outgoing (TAB1) or incoming (TAB2) lines. The members for which
-    /// no query is written throw NotImplementedException.
+    /// The register of tax invoices (FJ1201501) read and saved over the adapters' queries of NaklDataAdapters: a period's
+    /// register of the organisation and type, its portion, and its outgoing (TAB1) or incoming (TAB2) lines. The members
+    /// for which no query is written throw NotImplementedException.
     /// </summary>
     public class NaklDataMgr : INaklData
     {
@@ -60,7 +60,18 @@ namespace ZvitServerDataPg
         public void FillDocNaklRstSum(DataRow mainRow, bool onlyVATAmounts, string vatAmountsFieldName, int vatAmountsTable, int vatAmountsLine, long vatDocCardCode, DocNaklRstParam par) { throw new NotImplementedException(); }
         public void MakeNaklRstReport(long idOrg, bool isOrgJur, EPeriodType perType, DateTime perDate, NaklGalsaRixType rstType, long fakeCardCode) { throw new NotImplementedException(); }
         public NaklStatus GetNaklSendDPAStatus(long CardCode) { throw new NotImplementedException(); }
-        public NaklDS SaveDocNaklRstData(NaklDS ds) { throw new NotImplementedException(); }
+        /// <summary>Writes the register's changed header, then its lines, over the adapters of NaklDataAdapters; the rows
+        /// come back with their keys.</summary>
+        public NaklDS SaveDocNaklRstData(NaklDS ds)
+        {
+            using (NpgsqlConnection cn = DBConnect.NewConnect())
+            {
+                NaklDataAdapters.GetNaklRst0Adapter(cn).Update(ds.FJ1201501_MAIN);
+                NaklDataAdapters.GetNaklRst1Adapter(cn).Update(ds.FJ1201501_TAB1);
+                NaklDataAdapters.GetNaklRst2Adapter(cn).Update(ds.FJ1201501_TAB2);
+            }
+            return ds;
+        }
         public void SetNaklPer(long CardCode, long IDOrg, EPeriodType PerType, DateTime PerDate) { throw new NotImplementedException(); }
         public long GetCardCodeByCharCode(string CharCode, int PerType, int Year, long IDOrg) { throw new NotImplementedException(); }
         public void LogConvertNakl(long idOrg) { throw new NotImplementedException(); }

@@ -8,12 +8,15 @@ namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The tax invoices' server, published for INakl: the register of tax invoices (FJ1201501) of an organisation's period
-	/// and type, its last portion's card and a card's portion (over the database that global.xml names, ZvData.DB), the
-	/// register with its lines (the data layer's INaklData) and an invoice entered as a register's line (INaklData2). The
-	/// members for which no query is written throw NotImplementedException.
+	/// and type, its portions' count, its last portion's card and a card's portion (over the database that global.xml
+	/// names, ZvData.DB), the register with its lines read and saved (the data layer's INaklData) and an invoice entered as
+	/// a register's line (INaklData2). The members for which no query is written throw NotImplementedException.
 	/// </summary>
 	public class Nakl : MarshalByRefObject, INakl
 	{
+		/// <summary>The organisation's registers (their header and card) of a period and type, neither deleted nor moved.</summary>
+		private const string Registers = " FROM FJ1201501_MAIN M, CARD C WHERE C.CODE = M.CARDCODE AND C.IDORG = @org AND C.PERTYPE = @type AND C.PERDATE = @date AND M.RSTTYPE = @rst AND COALESCE(C.DELETED, 0) <> 1 AND COALESCE(C.MOVETYPE, 0) = 0";
+
 		/// <summary>Enters the invoice card js as a line of the register card currentCARDCODE (0: of its period's register,
 		/// made when there is none) in the portion, over the data layer's INaklData2.</summary>
 		public void AddNakl(long js, long currentCARDCODE, object isCurrFirmJur, object currentFirmDept, RNNPortionVal curPortion)
@@ -62,7 +65,7 @@ namespace ZvitPublishedObjects.Server
 		/// 1); 0 when there is none.</summary>
 		public long GetCardcodeByPeriodAndNaklType_LastPortion(DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur)
 		{
-			return TypedRows.Long(DB.ExecuteScalarNC("SELECT M.CARDCODE FROM FJ1201501_MAIN M, CARD C WHERE C.CODE = M.CARDCODE AND C.IDORG = @org AND C.PERTYPE = @type AND C.PERDATE = @date AND M.RSTTYPE = @rst AND COALESCE(C.DELETED, 0) <> 1 AND COALESCE(C.MOVETYPE, 0) = 0 ORDER BY COALESCE(M.HNP, 1) DESC, M.CARDCODE DESC",
+			return TypedRows.Long(DB.ExecuteScalarNC("SELECT M.CARDCODE" + Registers + " ORDER BY COALESCE(M.HNP, 1) DESC, M.CARDCODE DESC",
 				"org", Convert.ToInt64(currentFirm), "type", p2, "date", perDate, "rst", (int)p4));
 		}
 		public long GetCorrespDod1(long fCardCode) { throw new NotImplementedException(); }
@@ -106,7 +109,12 @@ namespace ZvitPublishedObjects.Server
 		{
 			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COALESCE(HNP, 1) FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", lastId));
 		}
-		public int GetPortionCount(object currentFirm, System.DateTime pDate, ZvitInterface.EPeriodType pType, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		/// <summary>How many portions (registers) the organisation's register of the period and type has. The last flag
+		/// (the save passes true, a new portion false) is named by no file and taken for neither.</summary>
+		public int GetPortionCount(object currentFirm, DateTime pDate, EPeriodType pType, NaklGalsaRixType rstType, object isCurrFirmJur, bool p6)
+		{
+			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COUNT(*)" + Registers, "org", Convert.ToInt64(currentFirm), "type", (int)pType, "date", pDate, "rst", (int)rstType));
+		}
 		public System.Data.DataSet GetPrimaryReestr(long currentFirm, int docType, int moveType, System.DateTime dateFrom, System.DateTime dateTo) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklProcSpeciality GetProcSpeciality(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.RegNaklStateItem GetRegStateNakl(object currentCARDCODE, object mAX_SUM_PDV, bool p3) { throw new NotImplementedException(); }
@@ -129,7 +137,11 @@ namespace ZvitPublishedObjects.Server
 		public void ReSetSendStt(long rstCardCode) { throw new NotImplementedException(); }
 		public void RegroupRNNPortion(long fNewNakCode, long p2, bool doUpdateCardJourNalOper, bool doDeleteOldRNN, ZvitInterface.DocStatus dONE) { throw new NotImplementedException(); }
 		public void RemoveNaklReg(System.Collections.Generic.Dictionary<long, ZvitInterface.NaklMoveType> removeNaklRegListRNN, ref int removeNew, ref int removeExists) { throw new NotImplementedException(); }
-		public ZvitData.NaklDS SaveDocNaklRstData(ZvitData.NaklDS fDS) { throw new NotImplementedException(); }
+		/// <summary>Saves the register's header and lines (the data layer's INaklData); the saved register comes back.</summary>
+		public NaklDS SaveDocNaklRstData(NaklDS fDS)
+		{
+			return DataFactory.GetZInterface<INaklData>().SaveDocNaklRstData(fDS);
+		}
 		public void SaveNaklDefaults(object naklDT) { throw new NotImplementedException(); }
 		public void SavePost2ProcState(long cardCode, bool post2ProcSuccessful, bool post2ProcFailed) { throw new NotImplementedException(); }
 		public int SearchDocNaklRstLine(ZvitInterface.DocNaklRstParam nR_Param, int p, string searchWhat, out string colName) { throw new NotImplementedException(); }

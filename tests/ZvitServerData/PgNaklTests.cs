@@ -25,12 +25,11 @@ namespace Tests.ZvitServerData
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
         }
 
-        /// <summary>As the register's view loads a period (DocNaklRst.UpdateGrid): its last portion's card, that card's
-        /// portion, then the first portion's register with the line of the invoice entered in it.</summary>
-        [Fact]
-        public void PeriodsRegisterComesWithItsInvoicesLine()
+        private static readonly DateTime period = new DateTime(2026, 3, 1);
+
+        /// <summary>Two portions of the organisation's register of March 2026; the first with the line of an invoice.</summary>
+        private static void Seed()
         {
-            DateTime period = new DateTime(2026, 3, 1);
             var db = DataFactory.GetZInterface<IZvData>();
             using (DbConnection con = db.NewConnect())
             {
@@ -45,21 +44,55 @@ namespace Tests.ZvitServerData
                 db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@r1, 0, 0, 1), (@r2, 0, 0, 2)", "r1", Rst1, "r2", Rst2);
                 db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, NAKLCODE, RECNO, TAB1_A1, TAB1_A4) VALUES (@r1, @inv, 1, '1', 'ТОВ Покупець')", "r1", Rst1, "inv", Invoice);
             }
+        }
+
+        private static NaklDS Load(INakl nakl)
+        {
+            return nakl.GetDocNaklRstData_Portion(new DocNaklRstParam
+            {
+                IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, IsJur = true, FillFirstTable = true,
+                PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }
+            });
+        }
+
+        /// <summary>As the register's view loads a period (DocNaklRst.UpdateGrid): its last portion's card, that card's
+        /// portion, then the first portion's register with the line of the invoice entered in it.</summary>
+        [Fact]
+        public void PeriodsRegisterComesWithItsInvoicesLine()
+        {
+            Seed();
             INakl nakl = new Nakl();
 
             long last = nakl.GetCardcodeByPeriodAndNaklType_LastPortion(period, (int)EPeriodType.Month, Org, 0, true);
             Assert.Equal(Rst2, last);
             Assert.Equal(2, nakl.GetPortionByCardCodeRNN(last));
 
-            NaklDS ds = nakl.GetDocNaklRstData_Portion(new DocNaklRstParam
-            {
-                IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = NaklGalsaRixType.RNN2008_All, IsJur = true, FillFirstTable = true,
-                PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }
-            });
+            Assert.Equal(2, nakl.GetPortionCount(Org, period, EPeriodType.Month, NaklGalsaRixType.RNN2008_All, true, true));
+
+            NaklDS ds = Load(nakl);
             Assert.Equal(Rst1, Assert.Single(ds.FJ1201501_MAIN).CARDCODE);
             NaklDS.FJ1201501_TAB1Row line = Assert.Single(ds.FJ1201501_TAB1);
             Assert.Equal(Invoice, line.NAKLCODE);
             Assert.Equal("ТОВ Покупець", line.TAB1_A4);
+        }
+
+        /// <summary>As the register's view saves (DocNaklRst.DocSave): the header's signer and report date changed; the
+        /// register read again holds them and keeps its line.</summary>
+        [Fact]
+        public void RegistersHeaderIsSaved()
+        {
+            Seed();
+            INakl nakl = new Nakl();
+            NaklDS ds = Load(nakl);
+            ds.FJ1201501_MAIN[0].RUK = "Петренко П.П.";
+            ds.FJ1201501_MAIN[0].REP_DATE = new DateTime(2026, 4, 2);
+
+            nakl.SaveDocNaklRstData(ds);
+
+            ds = Load(nakl);
+            Assert.Equal("Петренко П.П.", ds.FJ1201501_MAIN[0].RUK);
+            Assert.Equal(new DateTime(2026, 4, 2), ds.FJ1201501_MAIN[0].REP_DATE);
+            Assert.Single(ds.FJ1201501_TAB1);
         }
     }
 }
