@@ -114,6 +114,7 @@ namespace Tests.ZvitDocFlowGUI
                         }
                         finally
                         {
+                            ExciseLicenseRstTests.StopDelayTimer(rst);
                             rst.Dispose();
                         }
                     }

@@ -95,7 +95,7 @@ namespace Tests.ZvitDocFlowGUI
                             UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
                             Assert.Equal(GalsaRixTypes.DF, asked);
                             Assert.Equal(new[] { "РН-12" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
-                            StopTimers(rst);
+                            ExciseLicenseRstTests.StopDelayTimer(rst);
                         }
                     }
                 }
@@ -142,13 +142,6 @@ namespace Tests.ZvitDocFlowGUI
                 Type type = typeof(T).GetMethods().First(m => m.Name == method).ReturnType;
                 return answer(method, args) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
             };
-        }
-
-        // The register's delayed refresh timer (UCRstBase._DelayTimer) stopped, so that it fires into no later test.
-        private static void StopTimers(UCRstBase rst)
-        {
-            var timer = (Timer)typeof(UCRstBase).GetField("_DelayTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(rst);
-            timer?.Stop();
         }
     }
 }

@@ -88,14 +88,19 @@ namespace Tests.ZvitDocFlowGUI
             return asked;
         }
 
-        /// <summary>The register's row-change timer (the program's own, not among its components) stopped and disposed.</summary>
+        /// <summary>
+        /// The register's row-change timer (the program's own, not among its components) stopped and disposed, and its
+        /// summary threads waited out: a summary posted to a grid already disposed would show its error in a later test.
+        /// </summary>
         internal static void StopDelayTimer(object rst)
         {
             for (Type t = rst.GetType(); t != null; t = t.BaseType)
             {
-                var field = t.GetField("_DelayTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
-                var timer = field?.GetValue(rst) as System.Windows.Forms.Timer;
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly;
+                var timer = t.GetField("_DelayTimer", flags)?.GetValue(rst) as System.Windows.Forms.Timer;
                 timer?.Dispose();
+                foreach (string name in new[] { "waitThread", "activeThread" })
+                    (t.GetField(name, flags)?.GetValue(rst) as System.Threading.Thread)?.Join(10000);
             }
         }
 
