@@ -2134,3 +2134,32 @@ CREATE TABLE IF NOT EXISTS TAGHISTORY (
   USERLOGIN varchar,
   DATEADDED timestamp
 );
+
+-- The support chat of the stand-in of the vendor's web support service (IWebSupport, ZvitPublishedObjects.Server.
+-- WebSupport): a user's chat for an organisation, closed with the helpful question or a call-back request (phone,
+-- text), and its messages (the user's own, ISMY 1; a file as base64 in ATTACH).
+CREATE SEQUENCE IF NOT EXISTS GEN_WEBCHAT_ID;
+CREATE TABLE IF NOT EXISTS WEBCHAT (
+  CODE integer PRIMARY KEY DEFAULT nextval('GEN_WEBCHAT_ID'),
+  USERID bigint,
+  USERLOGIN varchar,
+  EDRPOU varchar,
+  DEPT varchar,
+  FIRMNAME varchar,
+  OPENDATE timestamp,
+  CLOSEDATE timestamp,
+  QUESTIONID integer,
+  PHONE varchar,
+  REQTEXT varchar
+);
+CREATE SEQUENCE IF NOT EXISTS GEN_WEBCHATMSG_ID;
+CREATE TABLE IF NOT EXISTS WEBCHATMSG (
+  CODE integer PRIMARY KEY DEFAULT nextval('GEN_WEBCHATMSG_ID'),
+  IDCHAT integer,
+  MSGDATE timestamp,
+  DISPLAYNAME varchar,
+  MESSAGE varchar,
+  ISMY smallint,
+  QUESTIONID integer,
+  ATTACH text
+);
