@@ -29,7 +29,7 @@ namespace Tests.EvreTix
     /// </summary>
     public class MailBoxTests
     {
-        private const long Org = 900000201, Received = 900000201, Sent = 900000202;
+        private const long Org = 900000761, Received = 900000761, Sent = 900000762;
         private static readonly DateTime Day = new DateTime(2001, 2, 3);
 
         private sealed class MainWindow : RealProxy
@@ -87,7 +87,7 @@ namespace Tests.EvreTix
             System.Transactions.Transaction.Current = null;
             DB.ExecuteNC("DELETE FROM CARD WHERE CODE IN (@r, @s)", "r", Received, "s", Sent);
             DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", Org);
-            DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000201', 'Поштова скринька')", "org", Org);
+            DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000761', 'Поштова скринька')", "org", Org);
             DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, MOVETYPE, DOCNAME) VALUES (@r, @org, @in, 'Лист партнера'), (@s, @org, @out, 'Звіт')",
                 "r", Received, "s", Sent, "org", Org, "in", (int)DocMoveType.Input, "out", (int)DocMoveType.Output);
             IReps reps = new Reps();
