@@ -183,5 +183,7 @@ namespace ZvitPublishedObjects.Server
 		public void SetNaklSendStatus(string fileName, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }
 		public ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetPostamtDocInfo(long cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.DocFlowPostamtSupport.DocPostamtRcvInfo GetSDODocInfo(long cardCode) { throw new NotImplementedException(); }
+		public string GetExciseDpaRnByCardCode(long cardCode, short sDoc) { throw new NotImplementedException(); }
+		public int UpdateNaklAdditionalCodes(System.Collections.Generic.List<long> cardCodes, bool? isImport, bool isPN, System.Collections.Generic.Dictionary<string, string> naklFields, System.Collections.Generic.Dictionary<string, string> nakldFields, bool changeWithoutTax) { throw new NotImplementedException(); }
 	}
 }
