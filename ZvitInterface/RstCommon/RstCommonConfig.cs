@@ -46,6 +46,11 @@ namespace ZvitInterface.RstCommon
 					// the server's condition: the documents of the organisations asked (the server puts the register's one in
 					// when the filter names none)
 					cfg.Conditions.Add(new Condition() { Name = "IDORG", DataType = typeof(int), Type = ConditionType.In });
+					// the excise documents' registers (fuel, ethyl alcohol): the document's kind under their name (SDOCTYPE_E),
+					// and the columns no table holds (the copies' marks HZ, COP, CCOP, the litres AMOUNT_L), which come empty
+					if (rstType == GalsaRixTypes.Excise || rstType == GalsaRixTypes.GalsaRixExciseAlco)
+						foreach (string name in new[] { "SDOCTYPE_E", "HZ", "COP", "CCOP", "AMOUNT_L" })
+							cfg.Fields.Add(new FieldDescription() { Name = name, FieldType = name == "AMOUNT_L" ? typeof(decimal) : typeof(int), Visual = true });
 					break;
 			}
 			return cfg;
@@ -66,6 +71,12 @@ namespace ZvitInterface.RstCommon
 			{ "CHECKCONTR", "RC.CHECKCONTR" }, { "KVTSTT", "C.KVTSTT" }, { "NEXTSTT", "RC.NEXTSIGNSTT" }, { "IDORG", "RC.IDORG" },
 			{ "NOTATION", "C.NOTATION" }, { "TTNNUM", "RC.TTN_NUM" }, { "GUID", "RC.GUID" }, { "OWNEREDRPOU", "RC.OWNEREDRPOU" },
 			{ "SIDESIGN", "RC.SIDESIGN" }
+		};
+
+		/// <summary>The columns of the excise documents' registers that the query gives (besides the cards' columns).</summary>
+		private static readonly Dictionary<string, string> ExciseColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "SDOCTYPE_E", "RC.SDOCTYPE" }
 		};
 
 		private const string CardFrom = " FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE AND RC.IDORG = C.IDORG";
@@ -91,7 +102,7 @@ namespace ZvitInterface.RstCommon
 				List<FieldDescription> fields = new List<FieldDescription>();
 				if (!IsDataSet)
 					foreach (FieldDescription description in Fields)
-						if (!description.OnlyInSummaries && !CardColumns.ContainsKey(description.Name) && description.Name != "READONLYTMPL")
+						if (!description.OnlyInSummaries && !CardColumns.ContainsKey(description.Name) && !ExciseColumns.ContainsKey(description.Name) && description.Name != "READONLYTMPL")
 							fields.Add(description);
 				return fields;
 			}
@@ -140,6 +151,9 @@ namespace ZvitInterface.RstCommon
 			StringBuilder select = new StringBuilder();
 			foreach (KeyValuePair<string, string> column in CardColumns)
 				select.Append(select.Length == 0 ? "" : ", ").Append(column.Value).Append(" AS ").Append(column.Key);
+			if (RstType == GalsaRixTypes.Excise || RstType == GalsaRixTypes.GalsaRixExciseAlco)
+				foreach (KeyValuePair<string, string> column in ExciseColumns)
+					select.Append(", ").Append(column.Value).Append(" AS ").Append(column.Key);
 			if (rights)
 				select.Append(@", (CASE WHEN EXISTS (SELECT NULL FROM REL_USER_ROLE_ORG RL WHERE RL.IDUSER = :iduser AND NOT EXISTS (
 					SELECT NULL FROM RDACCESS RAR WHERE RAR.IDROLE = RL.IDROLE AND RAR.CHARCODE = RC.CHARCODE
@@ -185,7 +199,7 @@ namespace ZvitInterface.RstCommon
 				return condition.DefaultSection.RawExpression;
 
 			string column;
-			if (condition.Name == null || !CardColumns.TryGetValue(condition.Name, out column))
+			if (condition.Name == null || !CardColumns.TryGetValue(condition.Name, out column) && !ExciseColumns.TryGetValue(condition.Name, out column))
 				return null;
 			switch (condition.Type)
 			{

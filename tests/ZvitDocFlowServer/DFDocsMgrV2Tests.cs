@@ -72,6 +72,28 @@ namespace Tests.ZvitDocFlowServer
             }
         }
 
+        /// <summary>The fuel excise register (Excise): a card's kind under its name SDOCTYPE_E, the columns no table holds empty.</summary>
+        [Fact]
+        public void TheExciseRegisterGivesTheKindAndItsEmptyColumns()
+        {
+            System.Transactions.Transaction.Current = null;
+            IZvData db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                Run(con, "DELETE FROM CARD WHERE IDORG = @org OR CODE = @card + 30", Org, Card);
+                Run(con, "INSERT INTO CARD (CODE, IDORG, SENDSTT, STATUS, DOCNAME) VALUES (@card + 30, @org, 0, 0, 'АН')", Org, Card);
+                Run(con, "INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, SDOCTYPE, NUM) VALUES (@card + 30, @org, 2, 10120, 'АН-5')", Org, Card);
+            }
+            var seek = new DFDocSeekRstParams { RstType = GalsaRixTypes.Excise, IdOrg = Org, IdUser = 0, Conditions = new ConditionsCollection() };
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IRTFs>("get_StatusNames", args => new Dictionary<int, RDStatusDescr>())
+                .Serve<IGlobalConfig>("get_PrgSubType", args => GlobalCfgPrgSubType.Zms))
+            {
+                DataRow row = MELVILIAEnvironment.GetObject<IDFDocsV2>().GetGalsaRix(seek).dataTable.DS.Tables["GALSARIX"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(10120, Convert.ToInt32(row["SDOCTYPE_E"]));
+                Assert.True(row.IsNull("HZ") && row.IsNull("COP") && row.IsNull("CCOP") && row.IsNull("AMOUNT_L"));
+            }
+        }
+
         [Fact]
         public void ATagSetOnCardsIsKeptWithItsHistory()
         {
