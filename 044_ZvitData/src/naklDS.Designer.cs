@@ -2448,7 +2448,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FJ1201501_TAB1Row AddFJ1201501_TAB1Row(double TAB1_A10, double TAB1_A101, double TAB1_A11, double TAB1_A111, double TAB1_A12, double TAB1_A121, double TAB1_A13, double TAB1_A14, double TAB1_A6, double TAB1_A7, double TAB1_A71, double TAB1_A72, double TAB1_A73, double TAB1_A8, double TAB1_A81, double TAB1_A82, double TAB1_A83, double TAB1_A9, double TAB1_A91, long CODE, long CARDCODE, string RECNO, string TAB1_A1, string TAB1_A2, string TAB1_A3, string TAB1_A4, string TAB1_A5, long NAKLCODE, string NAKLTYPE, string PKRED, string TAB1_WMDTYPE_STR, string TAB1_WMDTYPE, string TAB1_KOR, string TAB1_NREZ, string TAB1_DTVP, string TAB1_A5U, string TAB1_ZAGSTT, string TAB1_DTVN, string TAB1_DEPT, string HNP, string TAB1_ABLDEPT, string TAB1_ABLEDRPOU, string TAB1_LIT1, string TAB1_LIT2, string TAB1_A1I, string TAB1_A31, string TAB1_D1_DKOR, string TAB1_D1_NUM, string TAB1_D1_PID, string TAB1_A61, string TAB1_LIT3, string TAB1_A90, string TAB1_A100, string TAB1_A110, string TAB1_A120, string TAB1_KM, string TAB1_D2, string TAB1_NA) {
+            public FJ1201501_TAB1Row AddFJ1201501_TAB1Row(double TAB1_A10, double TAB1_A101, double TAB1_A11, double TAB1_A111, double TAB1_A12, double TAB1_A121, double TAB1_A13, double TAB1_A14, double TAB1_A6, double TAB1_A7, double TAB1_A71, double TAB1_A72, double TAB1_A73, double TAB1_A8, double TAB1_A81, double TAB1_A82, double TAB1_A83, double TAB1_A9, double TAB1_A91, long CODE, long CARDCODE, int RECNO, string TAB1_A1, System.DateTime TAB1_A2, string TAB1_A3, string TAB1_A4, string TAB1_A5, long NAKLCODE, int NAKLTYPE, int PKRED, string TAB1_WMDTYPE_STR, int TAB1_WMDTYPE, int TAB1_KOR, int TAB1_NREZ, System.DateTime TAB1_DTVP, int TAB1_A5U, string TAB1_ZAGSTT, string TAB1_DTVN, string TAB1_DEPT, string HNP, string TAB1_ABLDEPT, string TAB1_ABLEDRPOU, string TAB1_LIT1, string TAB1_LIT2, int TAB1_A1I, int TAB1_A31, System.DateTime TAB1_D1_DKOR, string TAB1_D1_NUM, string TAB1_D1_PID, double TAB1_A61, string TAB1_LIT3, double TAB1_A90, double TAB1_A100, double TAB1_A110, double TAB1_A120, int TAB1_KM, int TAB1_D2, int TAB1_NA) {
                 FJ1201501_TAB1Row rowFJ1201501_TAB1Row = ((FJ1201501_TAB1Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         TAB1_A10,
@@ -2636,11 +2636,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
-                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRECNO);
                 this.columnTAB1_A1 = new global::System.Data.DataColumn("TAB1_A1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A1);
-                this.columnTAB1_A2 = new global::System.Data.DataColumn("TAB1_A2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A2 = new global::System.Data.DataColumn("TAB1_A2", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A2);
                 this.columnTAB1_A3 = new global::System.Data.DataColumn("TAB1_A3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A3);
@@ -2650,21 +2650,21 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB1_A5);
                 this.columnNAKLCODE = new global::System.Data.DataColumn("NAKLCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAKLCODE);
-                this.columnNAKLTYPE = new global::System.Data.DataColumn("NAKLTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnNAKLTYPE = new global::System.Data.DataColumn("NAKLTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAKLTYPE);
-                this.columnPKRED = new global::System.Data.DataColumn("PKRED", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPKRED = new global::System.Data.DataColumn("PKRED", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPKRED);
                 this.columnTAB1_WMDTYPE_STR = new global::System.Data.DataColumn("TAB1_WMDTYPE_STR", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_WMDTYPE_STR);
-                this.columnTAB1_WMDTYPE = new global::System.Data.DataColumn("TAB1_WMDTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_WMDTYPE = new global::System.Data.DataColumn("TAB1_WMDTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_WMDTYPE);
-                this.columnTAB1_KOR = new global::System.Data.DataColumn("TAB1_KOR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_KOR = new global::System.Data.DataColumn("TAB1_KOR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_KOR);
-                this.columnTAB1_NREZ = new global::System.Data.DataColumn("TAB1_NREZ", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_NREZ = new global::System.Data.DataColumn("TAB1_NREZ", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_NREZ);
-                this.columnTAB1_DTVP = new global::System.Data.DataColumn("TAB1_DTVP", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_DTVP = new global::System.Data.DataColumn("TAB1_DTVP", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_DTVP);
-                this.columnTAB1_A5U = new global::System.Data.DataColumn("TAB1_A5U", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A5U = new global::System.Data.DataColumn("TAB1_A5U", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A5U);
                 this.columnTAB1_ZAGSTT = new global::System.Data.DataColumn("TAB1_ZAGSTT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_ZAGSTT);
@@ -2682,33 +2682,33 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB1_LIT1);
                 this.columnTAB1_LIT2 = new global::System.Data.DataColumn("TAB1_LIT2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_LIT2);
-                this.columnTAB1_A1I = new global::System.Data.DataColumn("TAB1_A1I", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A1I = new global::System.Data.DataColumn("TAB1_A1I", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A1I);
-                this.columnTAB1_A31 = new global::System.Data.DataColumn("TAB1_A31", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A31 = new global::System.Data.DataColumn("TAB1_A31", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A31);
-                this.columnTAB1_D1_DKOR = new global::System.Data.DataColumn("TAB1_D1_DKOR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_D1_DKOR = new global::System.Data.DataColumn("TAB1_D1_DKOR", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_D1_DKOR);
                 this.columnTAB1_D1_NUM = new global::System.Data.DataColumn("TAB1_D1_NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_D1_NUM);
                 this.columnTAB1_D1_PID = new global::System.Data.DataColumn("TAB1_D1_PID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_D1_PID);
-                this.columnTAB1_A61 = new global::System.Data.DataColumn("TAB1_A61", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A61 = new global::System.Data.DataColumn("TAB1_A61", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A61);
                 this.columnTAB1_LIT3 = new global::System.Data.DataColumn("TAB1_LIT3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_LIT3);
-                this.columnTAB1_A90 = new global::System.Data.DataColumn("TAB1_A90", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A90 = new global::System.Data.DataColumn("TAB1_A90", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A90);
-                this.columnTAB1_A100 = new global::System.Data.DataColumn("TAB1_A100", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A100 = new global::System.Data.DataColumn("TAB1_A100", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A100);
-                this.columnTAB1_A110 = new global::System.Data.DataColumn("TAB1_A110", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A110 = new global::System.Data.DataColumn("TAB1_A110", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A110);
-                this.columnTAB1_A120 = new global::System.Data.DataColumn("TAB1_A120", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_A120 = new global::System.Data.DataColumn("TAB1_A120", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_A120);
-                this.columnTAB1_KM = new global::System.Data.DataColumn("TAB1_KM", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_KM = new global::System.Data.DataColumn("TAB1_KM", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_KM);
-                this.columnTAB1_D2 = new global::System.Data.DataColumn("TAB1_D2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_D2 = new global::System.Data.DataColumn("TAB1_D2", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_D2);
-                this.columnTAB1_NA = new global::System.Data.DataColumn("TAB1_NA", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB1_NA = new global::System.Data.DataColumn("TAB1_NA", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB1_NA);
             }
 
@@ -3235,7 +3235,7 @@ namespace ZvitData {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public FJ1201501_TAB2Row AddFJ1201501_TAB2Row(double TAB2_A10, double TAB2_A11, double TAB2_A13, double TAB2_A14, double TAB2_A6, double TAB2_A7, double TAB2_A71, double TAB2_A73, double TAB2_A8, double TAB2_A81, double TAB2_A83, double TAB2_A9, long CODE, long CARDCODE, string RECNO, string TAB2_A1, string TAB2_A2, string TAB2_A3, string TAB2_A4, string TAB2_A5, string TAB2_A3I, long NAKLCODE, string NAKLTYPE, string PZOB, string TAB2_A1I, string TAB2_WMDTYPE_STR, string TAB2_WMDTYPE, string TAB2_KOR, string TAB2_NREZ, string TAB2_A5U, string NAKLREG, string HNP, string TAB2_ABLEDRPOU, string TAB2_ABLDEPT, string TAB2_TP, string TAB2_LIT, string TAB2_A31, string TAB2_D1_DKOR, string TAB2_D1_NUM, string TAB2_D1_DOTR, string TAB2_D1_PID, string TAB2_CX, string TAB2_LGOT, string TAB2_Z, string TAB2_CUSTDECDTR) {
+            public FJ1201501_TAB2Row AddFJ1201501_TAB2Row(double TAB2_A10, double TAB2_A11, double TAB2_A13, double TAB2_A14, double TAB2_A6, double TAB2_A7, double TAB2_A71, double TAB2_A73, double TAB2_A8, double TAB2_A81, double TAB2_A83, double TAB2_A9, long CODE, long CARDCODE, int RECNO, string TAB2_A1, System.DateTime TAB2_A2, string TAB2_A3, string TAB2_A4, string TAB2_A5, long TAB2_A3I, long NAKLCODE, int NAKLTYPE, int PZOB, int TAB2_A1I, string TAB2_WMDTYPE_STR, int TAB2_WMDTYPE, int TAB2_KOR, int TAB2_NREZ, int TAB2_A5U, int NAKLREG, string HNP, string TAB2_ABLEDRPOU, string TAB2_ABLDEPT, string TAB2_TP, string TAB2_LIT, int TAB2_A31, System.DateTime TAB2_D1_DKOR, string TAB2_D1_NUM, System.DateTime TAB2_D1_DOTR, string TAB2_D1_PID, int TAB2_CX, string TAB2_LGOT, int TAB2_Z, System.DateTime TAB2_CUSTDECDTR) {
                 FJ1201501_TAB2Row rowFJ1201501_TAB2Row = ((FJ1201501_TAB2Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         TAB2_A10,
@@ -3383,11 +3383,11 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCODE);
                 this.columnCARDCODE = new global::System.Data.DataColumn("CARDCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCARDCODE);
-                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnRECNO = new global::System.Data.DataColumn("RECNO", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRECNO);
                 this.columnTAB2_A1 = new global::System.Data.DataColumn("TAB2_A1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A1);
-                this.columnTAB2_A2 = new global::System.Data.DataColumn("TAB2_A2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_A2 = new global::System.Data.DataColumn("TAB2_A2", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A2);
                 this.columnTAB2_A3 = new global::System.Data.DataColumn("TAB2_A3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A3);
@@ -3395,27 +3395,27 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB2_A4);
                 this.columnTAB2_A5 = new global::System.Data.DataColumn("TAB2_A5", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A5);
-                this.columnTAB2_A3I = new global::System.Data.DataColumn("TAB2_A3I", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_A3I = new global::System.Data.DataColumn("TAB2_A3I", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A3I);
                 this.columnNAKLCODE = new global::System.Data.DataColumn("NAKLCODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAKLCODE);
-                this.columnNAKLTYPE = new global::System.Data.DataColumn("NAKLTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnNAKLTYPE = new global::System.Data.DataColumn("NAKLTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAKLTYPE);
-                this.columnPZOB = new global::System.Data.DataColumn("PZOB", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnPZOB = new global::System.Data.DataColumn("PZOB", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPZOB);
-                this.columnTAB2_A1I = new global::System.Data.DataColumn("TAB2_A1I", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_A1I = new global::System.Data.DataColumn("TAB2_A1I", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A1I);
                 this.columnTAB2_WMDTYPE_STR = new global::System.Data.DataColumn("TAB2_WMDTYPE_STR", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_WMDTYPE_STR);
-                this.columnTAB2_WMDTYPE = new global::System.Data.DataColumn("TAB2_WMDTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_WMDTYPE = new global::System.Data.DataColumn("TAB2_WMDTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_WMDTYPE);
-                this.columnTAB2_KOR = new global::System.Data.DataColumn("TAB2_KOR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_KOR = new global::System.Data.DataColumn("TAB2_KOR", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_KOR);
-                this.columnTAB2_NREZ = new global::System.Data.DataColumn("TAB2_NREZ", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_NREZ = new global::System.Data.DataColumn("TAB2_NREZ", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_NREZ);
-                this.columnTAB2_A5U = new global::System.Data.DataColumn("TAB2_A5U", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_A5U = new global::System.Data.DataColumn("TAB2_A5U", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A5U);
-                this.columnNAKLREG = new global::System.Data.DataColumn("NAKLREG", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnNAKLREG = new global::System.Data.DataColumn("NAKLREG", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAKLREG);
                 this.columnHNP = new global::System.Data.DataColumn("HNP", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHNP);
@@ -3427,23 +3427,23 @@ namespace ZvitData {
                 base.Columns.Add(this.columnTAB2_TP);
                 this.columnTAB2_LIT = new global::System.Data.DataColumn("TAB2_LIT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_LIT);
-                this.columnTAB2_A31 = new global::System.Data.DataColumn("TAB2_A31", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_A31 = new global::System.Data.DataColumn("TAB2_A31", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_A31);
-                this.columnTAB2_D1_DKOR = new global::System.Data.DataColumn("TAB2_D1_DKOR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_D1_DKOR = new global::System.Data.DataColumn("TAB2_D1_DKOR", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_D1_DKOR);
                 this.columnTAB2_D1_NUM = new global::System.Data.DataColumn("TAB2_D1_NUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_D1_NUM);
-                this.columnTAB2_D1_DOTR = new global::System.Data.DataColumn("TAB2_D1_DOTR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_D1_DOTR = new global::System.Data.DataColumn("TAB2_D1_DOTR", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_D1_DOTR);
                 this.columnTAB2_D1_PID = new global::System.Data.DataColumn("TAB2_D1_PID", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_D1_PID);
-                this.columnTAB2_CX = new global::System.Data.DataColumn("TAB2_CX", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_CX = new global::System.Data.DataColumn("TAB2_CX", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_CX);
                 this.columnTAB2_LGOT = new global::System.Data.DataColumn("TAB2_LGOT", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_LGOT);
-                this.columnTAB2_Z = new global::System.Data.DataColumn("TAB2_Z", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_Z = new global::System.Data.DataColumn("TAB2_Z", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_Z);
-                this.columnTAB2_CUSTDECDTR = new global::System.Data.DataColumn("TAB2_CUSTDECDTR", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnTAB2_CUSTDECDTR = new global::System.Data.DataColumn("TAB2_CUSTDECDTR", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTAB2_CUSTDECDTR);
             }
 
@@ -7662,10 +7662,10 @@ namespace ZvitData {
                 }
             }
 
-            public string RECNO {
+            public int RECNO {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.RECNOColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.RECNOColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RECNO\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7690,10 +7690,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A2 {
+            public global::System.DateTime TAB1_A2 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A2Column]));
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_TAB1.TAB1_A2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A2\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7760,10 +7760,10 @@ namespace ZvitData {
                 }
             }
 
-            public string NAKLTYPE {
+            public int NAKLTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.NAKLTYPEColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.NAKLTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLTYPE\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7774,10 +7774,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PKRED {
+            public int PKRED {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.PKREDColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.PKREDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PKRED\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7802,10 +7802,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_WMDTYPE {
+            public int TAB1_WMDTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_WMDTYPEColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_WMDTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_WMDTYPE\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7816,10 +7816,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_KOR {
+            public int TAB1_KOR {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_KORColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_KORColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_KOR\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7830,10 +7830,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_NREZ {
+            public int TAB1_NREZ {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_NREZColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_NREZColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_NREZ\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7844,10 +7844,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_DTVP {
+            public global::System.DateTime TAB1_DTVP {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_DTVPColumn]));
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_TAB1.TAB1_DTVPColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_DTVP\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7858,10 +7858,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A5U {
+            public int TAB1_A5U {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A5UColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_A5UColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A5U\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7984,10 +7984,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A1I {
+            public int TAB1_A1I {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A1IColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_A1IColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A1I\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -7998,10 +7998,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A31 {
+            public int TAB1_A31 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A31Column]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_A31Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A31\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8012,10 +8012,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_D1_DKOR {
+            public global::System.DateTime TAB1_D1_DKOR {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_D1_DKORColumn]));
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_TAB1.TAB1_D1_DKORColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_D1_DKOR\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8054,10 +8054,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A61 {
+            public double TAB1_A61 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A61Column]));
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A61Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A61\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8082,10 +8082,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A90 {
+            public double TAB1_A90 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A90Column]));
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A90Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A90\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8096,10 +8096,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A100 {
+            public double TAB1_A100 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A100Column]));
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A100Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A100\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8110,10 +8110,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A110 {
+            public double TAB1_A110 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A110Column]));
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A110Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A110\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8124,10 +8124,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_A120 {
+            public double TAB1_A120 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_A120Column]));
+                        return ((double)(this[this.tableFJ1201501_TAB1.TAB1_A120Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_A120\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8138,10 +8138,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_KM {
+            public int TAB1_KM {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_KMColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_KMColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_KM\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8152,10 +8152,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_D2 {
+            public int TAB1_D2 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_D2Column]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_D2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_D2\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -8166,10 +8166,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB1_NA {
+            public int TAB1_NA {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB1.TAB1_NAColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB1.TAB1_NAColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB1_NA\' в таблице \'FJ1201501_TAB1\' равно DBNull.", e);
@@ -9087,10 +9087,10 @@ namespace ZvitData {
                 }
             }
 
-            public string RECNO {
+            public int RECNO {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.RECNOColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.RECNOColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RECNO\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9115,10 +9115,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_A2 {
+            public global::System.DateTime TAB2_A2 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A2Column]));
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_TAB2.TAB2_A2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A2\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9171,10 +9171,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_A3I {
+            public long TAB2_A3I {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A3IColumn]));
+                        return ((long)(this[this.tableFJ1201501_TAB2.TAB2_A3IColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A3I\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9199,10 +9199,10 @@ namespace ZvitData {
                 }
             }
 
-            public string NAKLTYPE {
+            public int NAKLTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.NAKLTYPEColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.NAKLTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLTYPE\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9213,10 +9213,10 @@ namespace ZvitData {
                 }
             }
 
-            public string PZOB {
+            public int PZOB {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.PZOBColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.PZOBColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'PZOB\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9227,10 +9227,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_A1I {
+            public int TAB2_A1I {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A1IColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_A1IColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A1I\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9255,10 +9255,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_WMDTYPE {
+            public int TAB2_WMDTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_WMDTYPEColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_WMDTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_WMDTYPE\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9269,10 +9269,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_KOR {
+            public int TAB2_KOR {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_KORColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_KORColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_KOR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9283,10 +9283,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_NREZ {
+            public int TAB2_NREZ {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_NREZColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_NREZColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_NREZ\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9297,10 +9297,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_A5U {
+            public int TAB2_A5U {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A5UColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_A5UColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A5U\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9311,10 +9311,10 @@ namespace ZvitData {
                 }
             }
 
-            public string NAKLREG {
+            public int NAKLREG {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.NAKLREGColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.NAKLREGColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'NAKLREG\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9395,10 +9395,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_A31 {
+            public int TAB2_A31 {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_A31Column]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_A31Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_A31\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9409,10 +9409,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_D1_DKOR {
+            public global::System.DateTime TAB2_D1_DKOR {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_D1_DKORColumn]));
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_TAB2.TAB2_D1_DKORColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_D1_DKOR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9437,10 +9437,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_D1_DOTR {
+            public global::System.DateTime TAB2_D1_DOTR {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_D1_DOTRColumn]));
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_TAB2.TAB2_D1_DOTRColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_D1_DOTR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9465,10 +9465,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_CX {
+            public int TAB2_CX {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_CXColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_CXColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_CX\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9493,10 +9493,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_Z {
+            public int TAB2_Z {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_ZColumn]));
+                        return ((int)(this[this.tableFJ1201501_TAB2.TAB2_ZColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_Z\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);
@@ -9507,10 +9507,10 @@ namespace ZvitData {
                 }
             }
 
-            public string TAB2_CUSTDECDTR {
+            public global::System.DateTime TAB2_CUSTDECDTR {
                 get {
                     try {
-                        return ((string)(this[this.tableFJ1201501_TAB2.TAB2_CUSTDECDTRColumn]));
+                        return ((global::System.DateTime)(this[this.tableFJ1201501_TAB2.TAB2_CUSTDECDTRColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'TAB2_CUSTDECDTR\' в таблице \'FJ1201501_TAB2\' равно DBNull.", e);

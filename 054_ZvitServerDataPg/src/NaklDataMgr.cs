@@ -66,11 +66,19 @@ namespace ZvitServerDataPg
         {
             using (NpgsqlConnection cn = DBConnect.NewConnect())
             {
-                NaklDataAdapters.GetNaklRst0Adapter(cn).Update(ds.FJ1201501_MAIN);
-                NaklDataAdapters.GetNaklRst1Adapter(cn).Update(ds.FJ1201501_TAB1);
-                NaklDataAdapters.GetNaklRst2Adapter(cn).Update(ds.FJ1201501_TAB2);
+                KeyByOutput(NaklDataAdapters.GetNaklRst0Adapter(cn)).Update(ds.FJ1201501_MAIN);
+                KeyByOutput(NaklDataAdapters.GetNaklRst1Adapter(cn)).Update(ds.FJ1201501_TAB1);
+                KeyByOutput(NaklDataAdapters.GetNaklRst2Adapter(cn)).Update(ds.FJ1201501_TAB2);
             }
             return ds;
+        }
+
+        /// <summary>The new row's CODE comes by the insert's output parameter alone: Npgsql 4.1 reads RETURNING's row for the
+        /// output parameter, and the adapter's sequential read of the same row then fails ("already been read", npgsql#2960).</summary>
+        private static NpgsqlDataAdapter KeyByOutput(NpgsqlDataAdapter da)
+        {
+            da.InsertCommand.UpdatedRowSource = UpdateRowSource.OutputParameters;
+            return da;
         }
         public void SetNaklPer(long CardCode, long IDOrg, EPeriodType PerType, DateTime PerDate) { throw new NotImplementedException(); }
         public long GetCardCodeByCharCode(string CharCode, int PerType, int Year, long IDOrg) { throw new NotImplementedException(); }

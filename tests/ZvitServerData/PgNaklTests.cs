@@ -94,5 +94,33 @@ namespace Tests.ZvitServerData
             Assert.Equal(new DateTime(2026, 4, 2), ds.FJ1201501_MAIN[0].REP_DATE);
             Assert.Single(ds.FJ1201501_TAB1);
         }
+
+        /// <summary>As the register's grid edits its lines (UCDocNaklRst1): a line's number, code of correction and date
+        /// changed and a new line added; the register read again holds both lines with their values.</summary>
+        [Fact]
+        public void RegistersLinesAreSaved()
+        {
+            Seed();
+            INakl nakl = new Nakl();
+            NaklDS ds = Load(nakl);
+            NaklDS.FJ1201501_TAB1Row line = ds.FJ1201501_TAB1[0];
+            line.RECNO = 2;
+            line.PKRED = 1;
+            line.TAB1_A2 = new DateTime(2026, 3, 5);
+            NaklDS.FJ1201501_TAB1Row added = ds.FJ1201501_TAB1.NewFJ1201501_TAB1Row();
+            added.CARDCODE = Rst1;
+            added.RECNO = 1;
+            added.TAB1_A1 = "2";
+            added.TAB1_A6 = 120.5;
+            ds.FJ1201501_TAB1.AddFJ1201501_TAB1Row(added);
+
+            nakl.SaveDocNaklRstData(ds);
+
+            ds = Load(nakl);
+            Assert.Equal(new[] { "2", "1" }, new[] { ds.FJ1201501_TAB1[0].TAB1_A1, ds.FJ1201501_TAB1[1].TAB1_A1 });
+            Assert.Equal(120.5, ds.FJ1201501_TAB1[0].TAB1_A6);
+            Assert.Equal(1, ds.FJ1201501_TAB1[1].PKRED);
+            Assert.Equal(new DateTime(2026, 3, 5), ds.FJ1201501_TAB1[1].TAB1_A2);
+        }
     }
 }
