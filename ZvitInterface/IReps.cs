@@ -431,5 +431,11 @@ namespace ZvitInterface
 		System.Collections.Generic.List<string> ExecuteSelectQuery(System.Collections.Generic.List<string> codes);
 		System.Collections.Generic.List<ZvitInterface.ConsResultItem> ConsolidateDocumentListFromInfoDov(System.Collections.Generic.Dictionary<long, long> listCodes, long userID, long currentFirm);
 		string GetPartName(int govType);
+		/// <summary>The card's document id (CARD.DOCID): the IFRS requests and answers point back to their report by it.</summary>
+		string GetDocId(long cardCode);
+		/// <summary>The firm's statistics documents of the period whose forms have the char codes given: CARDCODE, CHARCODE, DOCNAME, MODDATE, CRTDATE, USRNAME.</summary>
+		System.Data.DataTable GetDocsZKosht(long idOrg, System.DateTime perDate, int perType, System.Collections.Generic.List<string> charCodes);
+		/// <summary>Stores a document's file (of the kind given) with the bytes given and answers it as the server then holds it.</summary>
+		ZvitInterface.DocExp GetRowBytes(long documentId, int kind, byte[] bytes, bool signed = false);
 	}
 }

@@ -11,5 +11,7 @@ namespace ZvitInterface
 		public int PtnCode;
 		public string PtnEdrpou;
 		public string PtnName;
+		/// <summary>The partner's stored IFRS licence key (as SavePartnerIfrsKey stores it); empty where none is stored.</summary>
+		public string License;
 	}
 }

@@ -17,7 +17,9 @@ namespace EvreTix
         None,
         Preview,
         Regular,
-        NewAsEdit
+        NewAsEdit,
+        // the IFRS register opens a package's document without a view to change its state
+        Hidden
     }
 
     public enum DocSttFilterVal
@@ -43,6 +45,8 @@ namespace EvreTix
         Yes,
         Ddefault,
         Add,
-        EnabledWithAncestors
+        EnabledWithAncestors,
+        // the IFRS register's name of the menu shown
+        PopUp = Yes
     }
 }

@@ -869,5 +869,11 @@ namespace ZvitClientInterface.Client
                 memory.Write(block);
             }
         }
+
+        /// <summary>The subsystem of the main window's current view (the IFRS register opens its copies under it).</summary>
+        public static SubSystems CurrentSubSystem
+        {
+            get { return MainWindow.CurrentSubSystem(); }
+        }
     }
 }

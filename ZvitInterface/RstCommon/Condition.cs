@@ -18,5 +18,30 @@ namespace ZvitInterface.RstCommon
 		public bool UserFilterCond;
 		public object Value;
 		public object Value2;
+		/// <summary>How the condition joins the others of its group (GrpId): the IFRS register puts its two ROUTE conditions in one Or group.</summary>
+		public ZvitInterface.RstCommon.FilterConditionLogicalOperator LogicalOperator;
+
+		public Condition()
+		{
+		}
+
+		/// <summary>A copy of the condition (the IFRS register's second ROUTE condition starts as a copy of the first).</summary>
+		public Condition(Condition source)
+		{
+			AdditionalParamName = source.AdditionalParamName;
+			Alias = source.Alias;
+			ApplyForSubqueies = source.ApplyForSubqueies;
+			DataType = source.DataType;
+			DefaultSection = source.DefaultSection;
+			GrpId = source.GrpId;
+			Name = source.Name;
+			SectionConditions = source.SectionConditions;
+			Substitution = source.Substitution;
+			Type = source.Type;
+			UserFilterCond = source.UserFilterCond;
+			Value = source.Value;
+			Value2 = source.Value2;
+			LogicalOperator = source.LogicalOperator;
+		}
 	}
 }

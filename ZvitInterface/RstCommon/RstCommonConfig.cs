@@ -28,6 +28,8 @@ namespace ZvitInterface.RstCommon
 			switch (rstType)
 			{
 				case GalsaRixTypes.BankInc:
+				// the IFRS register's packages (their documents are its extraction rows)
+				case GalsaRixTypes.DocList:
 					// the bank documents' key, which their extraction rows (EXTRACTION.IDPARENT) name
 					cfg.Fields.Add(new FieldDescription() { Name = "CODE", FieldType = typeof(long), Visual = false });
 					cfg.IsDataSet = true;
@@ -35,7 +37,6 @@ namespace ZvitInterface.RstCommon
 				case GalsaRixTypes.ExciseEquipRst:
 				case GalsaRixTypes.ExciseLicence:
 				case GalsaRixTypes.ELS_FENOTICE:
-				case GalsaRixTypes.DocList:
 				case GalsaRixTypes.ZRIPAZV:
 					cfg.IsDataSet = true;
 					break;
@@ -261,8 +262,8 @@ namespace ZvitInterface.RstCommon
 
 		/// <summary>
 		/// An empty source of the register's rows: a table with a column for each field that is not only a summary's
-		/// (GALSARIX), in a data set as its "query" table when the register binds a data set; the bank register's data set
-		/// also holds its documents' extraction rows (EXTRACTION, by IDPARENT), as the server gives them.
+		/// (GALSARIX), in a data set as its "query" table when the register binds a data set; the bank and IFRS registers'
+		/// data sets also hold their documents' extraction rows (EXTRACTION, by IDPARENT), as the server gives them.
 		/// </summary>
 		public object CreateEmptyDataSource()
 		{
@@ -276,7 +277,7 @@ namespace ZvitInterface.RstCommon
 				return table;
 			DataSet ds = new DataSet();
 			ds.Tables.Add(table);
-			if (RstType == GalsaRixTypes.BankInc)
+			if (RstType == GalsaRixTypes.BankInc || RstType == GalsaRixTypes.DocList)
 				ds.Tables.Add("EXTRACTION").Columns.Add("IDPARENT", typeof(long));
 			return ds;
 		}

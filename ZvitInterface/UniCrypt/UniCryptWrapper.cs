@@ -83,6 +83,12 @@ namespace ZvitInterface.UniCrypt
 			}
 		}
 
+		/// <summary>The text of a result code (the IFRS register's signing names GetCryptErrorString so).</summary>
+		public static string ErrorDescription(int result)
+		{
+			return GetCryptErrorString(result);
+		}
+
 		public static bool IsTSPConnectError(int result)
 		{
 			return result == ErrTspConnect;
@@ -149,6 +155,12 @@ namespace ZvitInterface.UniCrypt
 		{
 			signedData = null;
 			return ErrLibraryNotLoaded;
+		}
+
+		/// <summary>The signing of the form above whose signed buffer the caller passes by ref (the IFRS register's).</summary>
+		public static int MakeSign(byte[] data, ref byte[] signedData, byte[] sKeyBuffer, UADongleId token, byte[] cert, string sKeyPwd, bool useOcspTsp, long userID, bool p9, bool p10, bool p11, PrgInteropMode interopMode, bool p13, bool p14 = false)
+		{
+			return MakeSign(data, out signedData, sKeyBuffer, token, cert, sKeyPwd, useOcspTsp, userID, (bool?)p9, p10, p11, interopMode, p13, p14);
 		}
 
 		/// <summary>

@@ -62,5 +62,14 @@ namespace ZvitInterface.Utl
 			}
 			return result.ToString();
 		}
+
+		/// <summary>
+		/// An HTML insert made ready for the HTML cleaner (the IFRS register's "clean and repair" reads it as UTF-8 bytes):
+		/// an absent insert is an empty one; the text is otherwise passed as it is (thin: no file shows what else was done).
+		/// </summary>
+		public static string PreProcessingHTML(string html)
+		{
+			return html ?? string.Empty;
+		}
 	}
 }

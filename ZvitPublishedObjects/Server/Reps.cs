@@ -2569,5 +2569,39 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		#endregion
+
+		#region The IFRS register
+
+		public string GetDocId(long cardCode)
+		{
+			object docId = Read("SELECT DOCID FROM CARD WHERE CODE = @code", cardCode);
+			return docId == DBNull.Value ? null : docId as string;
+		}
+
+		/// <summary>The firm's cards of the period (date and type) whose forms have the char codes given, the last changed first.</summary>
+		public System.Data.DataTable GetDocsZKosht(long idOrg, System.DateTime perDate, int perType, System.Collections.Generic.List<string> charCodes)
+		{
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object> { "org", idOrg, "perdate", perDate, "pertype", perType };
+			System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+			foreach (string charCode in charCodes)
+			{
+				names.Add("@c" + names.Count);
+				prms.Add("c" + (names.Count - 1));
+				prms.Add(charCode);
+			}
+			DataTable docs = new DataTable("DOCS");
+			DB.FillTableNC(docs, "SELECT C.CODE AS CARDCODE, F.CHARCODE, F.NAME AS DOCNAME, C.MODDATE, C.CRTDATE, U.NAME AS USRNAME " +
+				"FROM CARD C JOIN FORM F ON F.CODE = C.FORM LEFT JOIN IUSER U ON U.RCD = C.CRTUSER " +
+				"WHERE C.IDORG = @org AND C.PERDATE = @perdate AND C.PERTYPE = @pertype AND F.CHARCODE IN (" + String.Join(", ", names) + ") " +
+				"ORDER BY C.MODDATE DESC", prms.ToArray());
+			return docs;
+		}
+
+		public ZvitInterface.DocExp GetRowBytes(long documentId, int kind, byte[] bytes, bool signed = false)
+		{
+			throw new NotImplementedException();
+		}
+
+		#endregion
 	}
 }

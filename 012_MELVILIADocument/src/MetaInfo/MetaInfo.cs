@@ -219,6 +219,8 @@ namespace MELVILIA.Document.MetaInfo
     Link = typeVBDictionary,
     Float = typeFloat,
     DateTi = typeDateTime,
-    TableDate = 22
+    TableDate = 22,
+    // the IFRS register's XML export writes a client's date-time beside the date and date-time (a case of its own)
+    ClientDateTime = 23
   }
 }

@@ -75,7 +75,9 @@ namespace EvreTix.Doc
         XMLPCKZVBZDI = XmlPckZvbZdi,
         ZvitPack = XmlPckZvbZdi,
         // the document flow register's tool importXMLPCKZVBZDI names the same files as the program's own
-        Zvit = XmlPckZvbZdi
+        Zvit = XmlPckZvbZdi,
+        // the IFRS register's tool importXMLPCKZVBZDI names the same files so
+        PifAdvDiXml = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode

@@ -72,6 +72,8 @@ namespace EvreTix.RTFDoc
             public string GrpId;
             /// <summary>The EDRPOU of the form's owner (OWNEREDRPOU).</summary>
             public string OwnerEDRPOU;
+            /// <summary>1 where the IFRS package goes to the main office (the corporate key's EDRPOU is its partner's).</summary>
+            public int SendMain;
 
             /// <summary>The document is prepared (its status is DocState.Prepared).</summary>
             public bool IsPrepare { get { return Status != null && !(Status is DBNull) && Convert.ToInt32(Status) == (int)DocState.Prepared; } }
@@ -181,6 +183,14 @@ namespace EvreTix.RTFDoc
         /// <summary>The documents an operation of the register runs on.</summary>
         public class DocInfoList : List<DocInfo>
         {
+            public DocInfoList()
+            {
+            }
+
+            /// <summary>A list of the documents given (the IFRS register sends a package's documents so).</summary>
+            public DocInfoList(IEnumerable<DocInfo> docs) : base(docs)
+            {
+            }
         }
 
         /// <summary>A document an export takes: its card, type, number and date.</summary>

@@ -643,7 +643,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                     docParams.FormCode = tmpid;
                     // The period date comes from the template row, while the period type comes
                     // from the parent package.
-                    docParams.PerDate = Convert.ToDateTime(row.Row[EvreTix.UCRstBase.DOCDATE]);
+                    docParams.PerDate = Convert.ToDateTime(row.Row[UCRstBase.DOCDATE]);
                     docParams.PerType = pertype;
                     docParams.IDOrg = Client.Globals.CurrentFirm;
                     docParams.OrgEDRPOU = Client.Globals.CurrentFirmEDRPOU;

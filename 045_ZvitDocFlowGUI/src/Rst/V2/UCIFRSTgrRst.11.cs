@@ -14,6 +14,7 @@ using EvreTix.Doc.DocProps;
 using EvreTix.Ifrs;
 using ZvitClientInterface;
 using ZvitData;
+using RTFDoc = ZvitInterface.RTFDoc;
 using System.Collections.Generic;
 
 namespace ZvitDocFlowGUI.Rst.V2

@@ -596,11 +596,11 @@ namespace ZvitDocFlowGUI.Rst.V2
                                     // description.
                                     if (cryptRes == 0 && outCerts.Count > 0)
                                     {
-                                        UAExtCertInfo certInfo;
+                                        UAExtCertInfo certInfo = new UAExtCertInfo();
                                         // The signature is saved only when the certificate
                                         // extensions can be parsed, but the list is refreshed in
                                         // either case.
-                                        if (UniCryptWrapper.UCL_Cert_GetExtStructB(fSelCert.SelCertBuffer, out certInfo) == 0)
+                                        if (UniCryptWrapper.UCL_Cert_GetExtStructB(fSelCert.SelCertBuffer, ref certInfo) == 0)
                                         {
                                             ObjHelper.GetReps.AddXBRLP7S(idPack, outCerts[0], new DoneSignInfo(ref certInfo, fSelCert.CertSKeyInfo.SignState).ToString());
                                         }

@@ -404,7 +404,7 @@ namespace ZvitDocFlowGUI.Rst.V2
             var fsr = new FormSelectReportIFRS();
             DataTable dt = GetReps.Gethbifrsaddforms(perType, perDate, ask);
 
-            Dictionary<string, RDRestrictionKind> myFormsCharCodes = SR.GetFormsRestriction(Client.Globals.UserID, Client.Globals.CurrentFirm);
+            Dictionary<string, RDRestrictionKind> myFormsCharCodes = ZvitInterface.ObjHelper.GetCachedRolesManager.GetFormsRestriction(Client.Globals.UserID, Client.Globals.CurrentFirm);
 
 
             foreach (DataRow row in dt.Rows)

@@ -17,6 +17,7 @@ using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
+using ShowExpansionIndicator = Infragistics.Win.UltraWinGrid.ShowExpansionIndicator;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinEditors;
@@ -395,7 +396,7 @@ namespace ZvitDocFlowGUI.Rst.V2 {
             // Recalculation is allowed only while both the current document and its card have an
             // empty send status.
             if (_CurPropsDoc != null && _CurPropsDoc.FDocSendStt == ZvitInterface.DocSendStt.Empty
-                && ZvitInterface.ObjHelper.GetReps.GetDocSendStt(_CurPropsDoc.FCardCode) == ZvitInterface.DocSendStt.Empty && !disabled) {
+                && (ZvitInterface.DocSendStt)ZvitInterface.ObjHelper.GetReps.GetDocSendStt(_CurPropsDoc.FCardCode) == ZvitInterface.DocSendStt.Empty && !disabled) {
                 UpdateMenuItemsState(true, true, "recalculate_package"); //Пересчитать пакет показателями консолидации
             }
             else {
@@ -462,7 +463,7 @@ namespace ZvitDocFlowGUI.Rst.V2 {
             GetCurDocRecInfo(out topCardCode, out charCodeForMaket, out docRoute, out headerMailAddrType);
             // A consolidation route whose top card already has a send status hides these commands.
             // The enabled state still follows only the read-only flag.
-            if (docRoute == ZvitInterface.RTFDoc.RTFDocRoute.Cons && ZvitInterface.ObjHelper.GetReps.GetDocSendStt(topCardCode) != ZvitInterface.DocSendStt.Empty) {
+            if (docRoute == ZvitInterface.RTFDoc.RTFDocRoute.Cons && (ZvitInterface.DocSendStt)ZvitInterface.ObjHelper.GetReps.GetDocSendStt(topCardCode) != ZvitInterface.DocSendStt.Empty) {
                 alwaysShow = false;
             }
             UpdateMenuItemsState(alwaysShow, !disabled, "check_doc", "fillIFRSfromStat");

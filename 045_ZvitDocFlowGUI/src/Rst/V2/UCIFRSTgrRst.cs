@@ -16,6 +16,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ZvitDocFlowGUI.V2;
 using ZvitDocFlowGUI.V2.HelperForms;
 using ZvitDocFlowInterface.Rst.V2;
 using ZvitShared.Helpers;
@@ -30,6 +31,7 @@ using ZvitShared.Mechanics;
 using DataSet = System.Data.DataSet;
 using ZvitShared.Helpers;
 using ZvitShared.TextControl;
+using Utils = ZvitShared.TextControl.Utils;
 using _FilterCondition = ZvitInterface.RstCommon.Condition;
 using TidyManaged;
 using AutoBool = TidyManaged.AutoBool;
@@ -717,7 +719,7 @@ namespace ZvitDocFlowGUI.Rst.V2
 					ZvitInterface.ZDocumentImplData dr = ZvitInterface.ObjHelper.GetReps.OpenDocument(cardCode, false);
 					// Only editable documents not yet past NonProcessed are changed. Others are
 					// only logged and closed.
-					if (dr.ReadOnly || dr.FDocSendStt > ZvitInterface.DocSendStatus.NonProcessed)
+					if (dr.ReadOnly || dr.FDocSendStt > (ZvitInterface.DocSendStt)ZvitInterface.DocSendStatus.NonProcessed)
 					{
 						sb.AppendLine(string.Format("{0} {1} {2}\n    Обробка можлива лише документів у стані готуються", 
 							dr.FCardData.MODDATE, dr.FTmpl.FTmplData.CHARCODE, dr.FDocumentName));

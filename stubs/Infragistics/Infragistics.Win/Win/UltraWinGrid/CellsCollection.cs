@@ -39,6 +39,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell this[int index] { get { return this[row.Band.Columns[index]]; } }
 
         public bool Exists(string key) { return row.Band.Columns.Exists(key); }
+        public bool Contains(string key) { return Exists(key); }
         public int IndexOf(UltraGridCell cell) { return cell.Column.Index; }
         public int IndexOf(string key) { return row.Band.Columns.IndexOf(key); }
 
