@@ -131,5 +131,7 @@ namespace ZvitInterface.RTFDoc
 		ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false);
 		/// <summary>Makes the primary documents of one Vega import from its server temporary files; the protocol's text.</summary>
 		string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal);
+		/// <summary>The group code of the card's form (FORM.GRPCODE); null where it has none.</summary>
+		string GetDocGrpCode(long cardCode);
 	}
 }

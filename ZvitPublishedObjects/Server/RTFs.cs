@@ -487,5 +487,11 @@ namespace ZvitPublishedObjects.Server
 		public string GetDeptCode(long cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false) { throw new NotImplementedException(); }
 		public string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal) { throw new NotImplementedException(); }
+
+		public string GetDocGrpCode(long cardCode)
+		{
+			object grpCode = DB.ExecuteScalarNC("SELECT F.GRPCODE FROM CARD C JOIN FORM F ON F.CODE = C.FORM WHERE C.CODE = @code", "code", cardCode);
+			return grpCode == DBNull.Value ? null : grpCode as string;
+		}
 	}
 }

@@ -112,6 +112,7 @@ namespace ZvitData.V2 {
                 this.columnSTORAGE_NAME = base.Columns["STORAGE_NAME"];
                 this.columnSIDESIGN = base.Columns["SIDESIGN"];
                 this.columnPN_SIGNE = base.Columns["PN_SIGNE"];
+                this.columnPTNEDRPOU = base.Columns["PTNEDRPOU"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -333,6 +334,8 @@ namespace ZvitData.V2 {
                 base.Columns.Add(this.columnSIDESIGN);
                 this.columnPN_SIGNE = new global::System.Data.DataColumn("PN_SIGNE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPN_SIGNE);
+                this.columnPTNEDRPOU = new global::System.Data.DataColumn("PTNEDRPOU", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPTNEDRPOU);
                 this.columnDOCDATE.Caption = "Дата";
                 this.columnDOCNUM.Caption = "Номер";
                 this.columnDOCSUM.Caption = "Сума";
@@ -2304,7 +2307,7 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public MONOPERSRow AddMONOPERSRow(int CNT, string SDOCNAME, long RISTTCODE, string ROUTE, string SDOCTYPE, long XCHGCODE, string XCHGNAME) {
+            public MONOPERSRow AddMONOPERSRow(int CNT, string SDOCNAME, int RISTTCODE, int ROUTE, int SDOCTYPE, int XCHGCODE, string XCHGNAME) {
                 MONOPERSRow rowMONOPERSRow = ((MONOPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         CNT,
@@ -2352,13 +2355,13 @@ namespace ZvitData.V2 {
                 base.Columns.Add(this.columnCNT);
                 this.columnSDOCNAME = new global::System.Data.DataColumn("SDOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCNAME);
-                this.columnRISTTCODE = new global::System.Data.DataColumn("RISTTCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnRISTTCODE = new global::System.Data.DataColumn("RISTTCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRISTTCODE);
-                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnROUTE);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
-                this.columnXCHGCODE = new global::System.Data.DataColumn("XCHGCODE", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnXCHGCODE = new global::System.Data.DataColumn("XCHGCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnXCHGCODE);
                 this.columnXCHGNAME = new global::System.Data.DataColumn("XCHGNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnXCHGNAME);
@@ -2575,7 +2578,7 @@ namespace ZvitData.V2 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            public PTNOPERSRow AddPTNOPERSRow(string PTNEDRPOU, string PTNNAME, int CNT, string ROUTE, string SDOCNAME, string SDOCTYPE) {
+            public PTNOPERSRow AddPTNOPERSRow(string PTNEDRPOU, string PTNNAME, int CNT, int ROUTE, string SDOCNAME, int SDOCTYPE) {
                 PTNOPERSRow rowPTNOPERSRow = ((PTNOPERSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         PTNEDRPOU,
@@ -2623,11 +2626,11 @@ namespace ZvitData.V2 {
                 base.Columns.Add(this.columnPTNNAME);
                 this.columnCNT = new global::System.Data.DataColumn("CNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCNT);
-                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnROUTE = new global::System.Data.DataColumn("ROUTE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnROUTE);
                 this.columnSDOCNAME = new global::System.Data.DataColumn("SDOCNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCNAME);
-                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnSDOCTYPE = new global::System.Data.DataColumn("SDOCTYPE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSDOCTYPE);
             }
 
@@ -6413,10 +6416,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public long RISTTCODE {
+            public int RISTTCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableMONOPERS.RISTTCODEColumn]));
+                        return ((int)(this[this.tableMONOPERS.RISTTCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'RISTTCODE\' в таблице \'MONOPERS\' равно DBNull.", e);
@@ -6427,10 +6430,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string ROUTE {
+            public int ROUTE {
                 get {
                     try {
-                        return ((string)(this[this.tableMONOPERS.ROUTEColumn]));
+                        return ((int)(this[this.tableMONOPERS.ROUTEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'MONOPERS\' равно DBNull.", e);
@@ -6441,10 +6444,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string SDOCTYPE {
+            public int SDOCTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tableMONOPERS.SDOCTYPEColumn]));
+                        return ((int)(this[this.tableMONOPERS.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'MONOPERS\' равно DBNull.", e);
@@ -6455,10 +6458,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public long XCHGCODE {
+            public int XCHGCODE {
                 get {
                     try {
-                        return ((long)(this[this.tableMONOPERS.XCHGCODEColumn]));
+                        return ((int)(this[this.tableMONOPERS.XCHGCODEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'XCHGCODE\' в таблице \'MONOPERS\' равно DBNull.", e);
@@ -6624,10 +6627,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string ROUTE {
+            public int ROUTE {
                 get {
                     try {
-                        return ((string)(this[this.tablePTNOPERS.ROUTEColumn]));
+                        return ((int)(this[this.tablePTNOPERS.ROUTEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'ROUTE\' в таблице \'PTNOPERS\' равно DBNull.", e);
@@ -6652,10 +6655,10 @@ namespace ZvitData.V2 {
                 }
             }
 
-            public string SDOCTYPE {
+            public int SDOCTYPE {
                 get {
                     try {
-                        return ((string)(this[this.tablePTNOPERS.SDOCTYPEColumn]));
+                        return ((int)(this[this.tablePTNOPERS.SDOCTYPEColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Значение для столбца \'SDOCTYPE\' в таблице \'PTNOPERS\' равно DBNull.", e);

@@ -27,6 +27,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
 
 using ZvitData;
+using ZvitData.V2;
 using ZvitDocFlowInterface.Rst;
 using MELVILIA.Config;
 
