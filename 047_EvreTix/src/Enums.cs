@@ -19,7 +19,9 @@ namespace EvreTix
         Regular,
         NewAsEdit,
         // the excise registers open a document for a change of state, unseen, by this name (as NaklManager's working control)
-        Silent = DocOperController
+        Silent = DocOperController,
+        // the IFRS register opens a package's document without a view to change its state
+        Hidden
     }
 
     public enum DocSttFilterVal
@@ -47,6 +49,8 @@ namespace EvreTix
         Add,
         EnabledWithAncestors,
         // the excise register's calendar: the suite's default
-        PopupByDefault = Ddefault
+        PopupByDefault = Ddefault,
+        // the IFRS register's name of the menu shown
+        PopUp = Yes
     }
 }

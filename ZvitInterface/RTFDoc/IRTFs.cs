@@ -148,5 +148,7 @@ namespace ZvitInterface.RTFDoc
 		long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> docs, ZvitInterface.RTFDoc.RTFDocLinks linkManager, string userLogin, long firm, ZvitInterface.FormInfo naklForm, bool isJur, string firmEdrpou, out System.Collections.Generic.List<string> blockedDocs);
 		/// <summary>One procuratory made on the given primary documents; its card code, 0 or less when none was made; blockedDocs as above.</summary>
 		long CreateProcuratory(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> docs, string userLogin, long firm, out System.Collections.Generic.List<string> blockedDocs);
+		/// <summary>The group code of the card's form (FORM.GRPCODE); null where it has none.</summary>
+		string GetDocGrpCode(long cardCode);
 	}
 }

@@ -32,11 +32,12 @@ namespace ZvitInterface.RstCommon
 				case GalsaRixTypes.ExciseEquipRst:
 				case GalsaRixTypes.ExciseLicence:
 				case GalsaRixTypes.ELS_FENOTICE:
+				// the IFRS register's packages (their documents are its extraction rows)
+				case GalsaRixTypes.DocList:
 					// the bank documents' key, which their extraction rows (EXTRACTION.IDPARENT) name
 					cfg.Fields.Add(new FieldDescription() { Name = "CODE", FieldType = typeof(long), Visual = false });
 					cfg.IsDataSet = true;
 					break;
-				case GalsaRixTypes.DocList:
 				case GalsaRixTypes.ZRIPAZV:
 					cfg.IsDataSet = true;
 					break;
@@ -276,7 +277,7 @@ namespace ZvitInterface.RstCommon
 
 		/// <summary>
 		/// An empty source of the register's rows: a table with a column for each field that is not only a summary's
-		/// (GALSARIX), in a data set as its "query" table when the register binds a data set; the bank and excise registers'
+		/// (GALSARIX), in a data set as its "query" table when the register binds a data set; the bank, excise and IFRS registers'
 		/// data sets (those with a key field) also hold their documents' extraction rows (EXTRACTION, by IDPARENT), as the
 		/// server gives them.
 		/// </summary>

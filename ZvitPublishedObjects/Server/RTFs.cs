@@ -508,5 +508,11 @@ namespace ZvitPublishedObjects.Server
 		public string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal) { throw new NotImplementedException(); }
 		public long CreateMergedNaklocal(List<PrimaryDocInfo> docs, RTFDocLinks linkManager, string userLogin, long firm, FormInfo naklForm, bool isJur, string firmEdrpou, out List<string> blockedDocs) { throw new NotImplementedException(); }
 		public long CreateProcuratory(List<PrimaryDocInfo> docs, string userLogin, long firm, out List<string> blockedDocs) { throw new NotImplementedException(); }
+
+		public string GetDocGrpCode(long cardCode)
+		{
+			object grpCode = DB.ExecuteScalarNC("SELECT F.GRPCODE FROM CARD C JOIN FORM F ON F.CODE = C.FORM WHERE C.CODE = @code", "code", cardCode);
+			return grpCode == DBNull.Value ? null : grpCode as string;
+		}
 	}
 }

@@ -84,7 +84,9 @@ namespace EvreTix.Doc
         // the excise register's import of the treasury's PCK/ZVB files
         KaznPCZB = PckZvb,
         // the alcohol excise register's tool importXMLPCKZVBZDI
-        ImportKind_XML_PCK_ZV_BZ_DI = XmlPckZvbZdi
+        ImportKind_XML_PCK_ZV_BZ_DI = XmlPckZvbZdi,
+        // the IFRS register's tool importXMLPCKZVBZDI names the same files so
+        PifAdvDiXml = XmlPckZvbZdi
     }
 
     public enum ScriptEditMode
