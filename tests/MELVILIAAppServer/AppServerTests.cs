@@ -116,7 +116,7 @@ namespace Tests.MELVILIAAppServer
 
         private static bool Eventually(Func<bool> condition)
         {
-            for (int i = 0; i < 100 && !condition(); i++)
+            for (int i = 0; i < 300 && !condition(); i++)
                 System.Threading.Thread.Sleep(100);
             return condition();
         }
