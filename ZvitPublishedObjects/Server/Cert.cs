@@ -75,6 +75,17 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("DELETE FROM CERTIF WHERE CODE = @code", "code", (long)p1);
 		}
 
+		/// <summary>
+		/// The signing certificates of the organisation of that EDRPOU (EDS), which the automatic processing proposes
+		/// before a start; the other forms of the call have no query yet.
+		/// </summary>
+		public ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default)
+		{
+			if (currentFirm is string && eND_DOC is CertAppointment && (CertAppointment)eND_DOC == CertAppointment.EDS)
+				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE EDRPOU = @edrpou AND FORSIGN = 1 ORDER BY CODE", "edrpou", currentFirm);
+			throw new NotImplementedException();
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ClearProxyMessage() { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
@@ -97,7 +108,6 @@ namespace ZvitPublishedObjects.Server
 		public object[] GetInfoBySerial(object keyId) { throw new NotImplementedException(); }
 		public ZvitInterface.Cert.CertExtInfoSmartId GetInvoiceInfoSmartId(object userID, string edrpou, int p3, int certCnt, int certCntCrypt, int certTermYear, int p7, bool p8 = default) { throw new NotImplementedException(); }
 		public string GetLastProxyError() { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default) { throw new NotImplementedException(); }
 		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast) { throw new NotImplementedException(); }
 		public ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default) { throw new NotImplementedException(); }
