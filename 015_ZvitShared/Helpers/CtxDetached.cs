@@ -16,7 +16,7 @@ namespace ZvitShared.Helpers
 
 		/// <summary>
 		/// The context of the organisation and user, made on the first call with these settings and
-		/// with the firm's data of source (the client's context) when one is given, else of the
+		/// with the firm's data of source (the client's context) when it is of that firm, else of the
 		/// organisation's record on the server.
 		/// </summary>
 		public static CtxDetached GetInstance(long firmCode, long idUser, bool useOCSP_TSP, bool useGovTSP, bool printDocRek, Ctx source)
@@ -28,7 +28,7 @@ namespace ZvitShared.Helpers
 				if (!_Instances.TryGetValue(key, out ctx))
 				{
 					ctx = new CtxDetached { FirmCode = firmCode, IdUser = idUser, BundledOrgCodes = new List<long>(), ChildOrgCodes = new List<long>() };
-					if (source != null)
+					if (source != null && source.FirmCode == firmCode)
 					{
 						ctx.FirmEDRPOU = source.FirmEDRPOU;
 						ctx.FirmDept = source.FirmDept;

@@ -776,7 +776,7 @@ namespace ZvitClientInterface.Client
         /// The organisation's parameters that the client keeps here, read again from its ORG row (after the settings
         /// window saved them, or when another organisation is chosen): the key type, the rows fetched in the
         /// registers, the signers' checks, the partner's sending, the signs' pictures, the group rejection, the
-        /// priority of the partner's card, the shown limits and the start of work.
+        /// priority of the partner's card, the shown limits and the start of work; the organisation becomes the current one.
         /// </summary>
         public static void LoadOrgParams(long orgCode)
         {
@@ -784,6 +784,11 @@ namespace ZvitClientInterface.Client
             if (org == null || org.ORG.Rows.Count == 0)
                 return;
             ZvitData.OrgDS.ORGRow row = org.ORG[0];
+            // the organisation becomes the current one (the monitor's tab chosen)
+            CurrentFirm = CurrentFirmResolved = orgCode;
+            CurrentFirmEDRPOU = row["EDRPOU"] as string;
+            CurrentFirmDept = row["DEPT"] as string;
+            CurrentFirmName = row["SHORTNAME"] as string;
             if (!row.IsSIGNKEYTYPENull())
                 SignKeyType = row.SIGNKEYTYPE;
             if (!row.IsROWCNTRNNNull())

@@ -12,6 +12,51 @@ using ZvitInterface.RTFDoc;
 
 namespace Tests.APMonitor
 {
+    /// <summary>The monitor's controller with its main window over one organisation (11), as its start makes them.</summary>
+    internal sealed class Monitor : IDisposable
+    {
+        public readonly Type ControllerType = typeof(global::APMonitor.FormChooseFewOrg).Assembly.GetType("APMonitor.Controller");
+        public readonly object Controller;
+        public readonly object Item;
+        public readonly global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal Journal;
+        public readonly Form Form;
+        private readonly global::ZvitShared.Helpers.Ctx _SavedCtx = Globals.Ctx;
+
+        public Monitor()
+        {
+            Globals.UserID = 7;
+            Globals.UserLogin = "admin";
+            Globals.Ctx = new global::EvreTix.CtxProvider { IsUnifiedAutoProc = true };
+            Controller = Activator.CreateInstance(ControllerType, true);
+            ControllerType.GetMethod("Init").Invoke(Controller, new object[] { new List<long> { 11 }, false });
+            Form = (Form)Activator.CreateInstance(ControllerType.Assembly.GetType("APMonitor.FormMain"), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { Controller }, null);
+            RefreshTimer.Stop();
+            Item = ((System.Collections.IList)ControllerType.GetField("_Items", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Controller))[0];
+            Journal = (global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)Item.GetType().GetField("UserControl").GetValue(Item);
+            Form.Show();
+        }
+
+        private System.Timers.Timer RefreshTimer => (System.Timers.Timer)ControllerType.GetField("_RefreshTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Controller);
+
+        public object Action(string type, string actionClass = "ActionBase") =>
+            Activator.CreateInstance(ControllerType.Assembly.GetType("APMonitor." + actionClass), Enum.Parse(ControllerType.Assembly.GetType("APMonitor.ActionType"), type));
+
+        /// <summary>What the toolbar's button runs (the licence check aside, as the start's own steps are taken by the test).</summary>
+        public void Run(object action) => ControllerType.GetMethod("ProcessAction", new[] { action.GetType() }).Invoke(Controller, new[] { action });
+
+        public AutoProcState ItemState => (AutoProcState)Item.GetType().GetField("itemState").GetValue(Item);
+
+        public void Dispose()
+        {
+            RefreshTimer.Stop();
+            ((System.Windows.Forms.Timer)typeof(global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)
+                .GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Journal))?.Stop();
+            (Journal.AutoProcRunner as global::ZvitShared.AutomaticProcessing.IRcvMailProcessorPresenter)?.DisposeUC();
+            Form.Dispose();
+            Globals.Ctx = _SavedCtx;
+        }
+    }
+
     /// <summary>
     /// The monitor starts the processing of its organisation on the service (the configuration, the certificates'
     /// pass, then the start, which the licence check lets through) and stops it from its main window; the journal's
@@ -26,8 +71,6 @@ namespace Tests.APMonitor
             org.ORG.AddORGRow(org.ORG.NewORGRow());
             org.ORG[0].CODE = 11;
             org.ORG[0].EDRPOU = "12345678";
-            var kinds = new RTFTmplDS.HBSDOCDataTable();
-            kinds.Columns.Remove(kinds.CHECKEDColumn);
             var users = new UsersDS.UserDataTable();
             users.AddUserRow(0, 7, "Адмін", 0, "admin", "", "", "", 0, 0, "", "", 0, "", "7", "", "");
             var served = new ServedObjects()
@@ -44,7 +87,13 @@ namespace Tests.APMonitor
                 .Serve<IRTFs>("GetAutoprocThrdCnt", args => 1)
                 .Serve<IRTFs>("SetAutoprocThrdCnt", args => null)
                 .Serve<IRTFs>("GetAllAccessibleCharcodesForOrg", args => new List<string>())
-                .Serve<IRTFTmpl>("GetHBSDOCSpr", args => kinds)
+                .Serve<IRTFTmpl>("GetHBSDOCSpr", args =>
+                {
+                    // a table of its own each time, as the server's answer is
+                    var kinds = new RTFTmplDS.HBSDOCDataTable();
+                    kinds.Columns.Remove(kinds.CHECKEDColumn);
+                    return kinds;
+                })
                 .Serve<IReps>("GetAutoExportPdfValue", args => 0)
                 .Serve<IZMail>("GetAddrListByType", args => new MailAddrBookDS.ADDRBOOKDataTable());
             // the service's control answers the monitor as the service publishes it
@@ -58,51 +107,33 @@ namespace Tests.APMonitor
         {
             var control = new global::ZvitShared.Mechanics.APServiceControl();
             control.Stop(null);
-            var savedCtx = Globals.Ctx;
             using (Serve(control))
+            using (var monitor = new Monitor())
             {
-                Globals.UserID = 7;
-                Globals.UserLogin = "admin";
-                Globals.Ctx = new global::EvreTix.CtxProvider { IsUnifiedAutoProc = true };
-                Type controllerType = typeof(global::APMonitor.FormChooseFewOrg).Assembly.GetType("APMonitor.Controller");
-                object controller = Activator.CreateInstance(controllerType, true);
-                controllerType.GetMethod("Init").Invoke(controller, new object[] { new List<long> { 11 }, false });
-                var form = (Form)Activator.CreateInstance(controllerType.Assembly.GetType("APMonitor.FormMain"), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { controller }, null);
-                ((System.Timers.Timer)controllerType.GetField("_RefreshTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controller)).Stop();
-                var items = (System.Collections.IList)controllerType.GetField("_Items", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controller);
-                object item = items[0];
-                var journal = (global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)item.GetType().GetField("UserControl").GetValue(item);
-                Control banner = journal.Controls.Find("ucStatusBanner", true)[0].Controls[0];
                 try
                 {
-                    form.Show();
+                    Control banner = monitor.Journal.Controls.Find("ucStatusBanner", true)[0].Controls[0];
                     // what the start button runs once the licence check has let it through: the certificates' pass,
                     // then the start itself
-                    var start = Activator.CreateInstance(controllerType.Assembly.GetType("APMonitor.StartAction"), new object[] { Enum.Parse(controllerType.Assembly.GetType("APMonitor.ActionType"), "Start") });
-                    MethodInfo internalAction = controllerType.GetMethod("ProcessActionInternal", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Assert.Null(internalAction.Invoke(controller, new[] { start }));
-                    Assert.Null(internalAction.Invoke(controller, new[] { start }));
+                    object start = monitor.Action("Start", "StartAction");
+                    MethodInfo internalAction = monitor.ControllerType.GetMethod("ProcessActionInternal", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.Null(internalAction.Invoke(monitor.Controller, new[] { start }));
+                    Assert.Null(internalAction.Invoke(monitor.Controller, new[] { start }));
                     Assert.Equal(AutoProcState.Started, control.State);
                     Assert.Equal(new List<long> { 11 }, control.GetConfiguredOrgs());
-                    Assert.Equal(AutoProcState.Started, item.GetType().GetField("itemState").GetValue(item));
-                    controllerType.GetMethod("ProcessAction", new[] { start.GetType().BaseType }).Invoke(controller, new[] { Activator.CreateInstance(start.GetType().BaseType, Enum.Parse(controllerType.Assembly.GetType("APMonitor.ActionType"), "Update")) });
+                    Assert.Equal(AutoProcState.Started, monitor.ItemState);
+                    monitor.Run(monitor.Action("Update"));
                     Assert.StartsWith("Запущено: admin (" + Environment.MachineName + ")", banner.Text);
 
                     // the stop button
-                    controllerType.GetMethod("ProcessAction", new[] { start.GetType().BaseType }).Invoke(controller, new[] { Activator.CreateInstance(start.GetType().BaseType, Enum.Parse(controllerType.Assembly.GetType("APMonitor.ActionType"), "StopAll")) });
+                    monitor.Run(monitor.Action("StopAll"));
                     Assert.Equal(AutoProcState.Stopped, control.State);
-                    Assert.Equal(AutoProcState.Stopped, item.GetType().GetField("itemState").GetValue(item));
+                    Assert.Equal(AutoProcState.Stopped, monitor.ItemState);
                     Assert.StartsWith("Зупинено: admin (", banner.Text);
                 }
                 finally
                 {
                     control.Stop(null);
-                    ((System.Timers.Timer)controllerType.GetField("_RefreshTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controller)).Stop();
-                    ((System.Windows.Forms.Timer)typeof(global::EvreTix.CorrespondenceJournal.UCGlobalAutoProcJournal)
-                        .GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal))?.Stop();
-                    (journal.AutoProcRunner as global::ZvitShared.AutomaticProcessing.IRcvMailProcessorPresenter)?.DisposeUC();
-                    form.Dispose();
-                    Globals.Ctx = savedCtx;
                 }
             }
         }
