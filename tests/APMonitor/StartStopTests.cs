@@ -24,7 +24,8 @@ namespace Tests.APMonitor
 
         public Monitor()
         {
-            Globals.UserID = 7;
+            // a user of its own: the organisations' detached contexts are kept by organisation and user
+            Globals.UserID = 9;
             Globals.UserLogin = "admin";
             Globals.Ctx = new global::EvreTix.CtxProvider { IsUnifiedAutoProc = true };
             Controller = Activator.CreateInstance(ControllerType, true);
@@ -134,6 +135,8 @@ namespace Tests.APMonitor
                 finally
                 {
                     control.Stop(null);
+                    // the service's configuration is kept for the process: the organisation leaves it
+                    ((System.Collections.IDictionary)control.GetType().GetField("_Config", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Remove(11L);
                 }
             }
         }
