@@ -104,9 +104,14 @@ namespace ZvitInterface
 			FDocument = document;
 		}
 
-		/// <summary>The open document.</summary>
+		/// <summary>The open document; the first call makes it of its form's description (FTmpl.DocTemp) where it has none yet.</summary>
 		public MELVILIA.Document.VisualDocument GetDocumentInstance()
 		{
+			if (FDocument == null && FTmpl != null && !string.IsNullOrEmpty(FTmpl.DocTemp))
+			{
+				FDocument = MELVILIA.Document.VisualDocument.FromBinaryStrig(FTmpl.DocTemp);
+				IsVDocNull = false;
+			}
 			return FDocument;
 		}
 
@@ -118,13 +123,23 @@ namespace ZvitInterface
 			return new VisualDocDSConverter(GetDocumentInstance(), false, true).GetDS();
 		}
 
-		/// <summary>Takes the document's data from a data set: held as it is in the data-set mode, else written into the document.</summary>
+		/// <summary>
+		/// Takes the document's data from a data set: held as it is in the data-set mode, else written into the document.
+		/// None in the data-set mode (as the editor opens the document) leaves that mode where the form's document can be
+		/// had: the data set held goes into the document.
+		/// </summary>
 		public void SetDocumentDS(System.Data.DataSet ds)
 		{
+			if (IsDSDataMode && (ds != null || GetDocumentInstance() == null))
+			{
+				vDocumentDS = ds ?? vDocumentDS;
+				return;
+			}
 			if (IsDSDataMode)
 			{
-				vDocumentDS = ds;
-				return;
+				ds = vDocumentDS;
+				vDocumentDS = null;
+				IsDSDataMode = false;
 			}
 			new VisualDocDSConverter(GetDocumentInstance()).SetDS(ds);
 		}

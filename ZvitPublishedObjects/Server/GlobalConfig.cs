@@ -131,10 +131,10 @@ namespace ZvitPublishedObjects.Server
 			Set("Lim1CUsr", Convert.ToBoolean(@checked));
 		}
 
-		/// <summary>A file of the server's folder by its name; null when there is none.</summary>
+		/// <summary>A file of the forms' templates (the server's TMPL folder, where IReps.SaveOvlFile keeps them) by its name; null when there is none.</summary>
 		public byte[] GetOvlFile(string fileNameExt)
 		{
-			string path = Path.Combine(Dir, Path.GetFileName(fileNameExt ?? ""));
+			string path = Path.Combine(Dir, "TMPL", Path.GetFileName(fileNameExt ?? ""));
 			return File.Exists(path) ? File.ReadAllBytes(path) : null;
 		}
 

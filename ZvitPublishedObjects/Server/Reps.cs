@@ -1407,9 +1407,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>A form's script file (&lt;TXTFILE&gt;.bas/.ubs) of the templates' folder as text (windows-1251); null when there is none.</summary>
 		public string GetTextFromBas(object p1)
 		{
-			throw new NotImplementedException();
+			string path = TmplFile(Convert.ToString(p1));
+			return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path, System.Text.Encoding.GetEncoding(1251)) : null;
 		}
 
 		public object GetUMSpr()
@@ -1691,9 +1693,12 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The form (OpenTemplate) and the blank document its description makes; false where the form has no description.</summary>
 		public bool OpenTemplate(int p1, out ZvitInterface.ZTemplateImplData template, out MELVILIA.Document.VisualDocument visualDoc)
 		{
-			throw new NotImplementedException();
+			template = OpenTemplate(p1);
+			visualDoc = template == null || string.IsNullOrEmpty(template.DocTemp) ? null : MELVILIA.Document.VisualDocument.FromBinaryStrig(template.DocTemp);
+			return visualDoc != null;
 		}
 
 		public ZvitData.TmplDS.FORMPERIODDataTable RecalculationCalForms(long code, int year, int deadlineDay, System.Collections.Generic.List<ZvitInterface.EPeriodType> periodTypes, ZvitData.TmplDS.FORMPERIODDataTable fORMPERIOD)
@@ -1836,9 +1841,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Keeps a file of a form's template (its description, scripts, export setup) in the templates' folder under its name.</summary>
 		public void SaveOvlFile(string p1, byte[] bytes, long formCode)
 		{
-			throw new NotImplementedException();
+			System.IO.Directory.CreateDirectory(TmplDir);
+			System.IO.File.WriteAllBytes(TmplFile(p1), bytes);
 		}
 
 		public void SavePackChildDocSTT(long oldCode, ZvitInterface.DocSendStt p2)
@@ -2029,9 +2036,9 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Templates are read from their folder at each opening (OpenTemplate), none is held, so none is let go.</summary>
 		public void UnloadTemplateByCode(int formCode)
 		{
-			throw new NotImplementedException();
 		}
 
 		public void UpdateCARD_SendStt(long cardCode, int p2)
@@ -2288,7 +2295,22 @@ namespace ZvitPublishedObjects.Server
 			return doc;
 		}
 
-		/// <summary>The form of the code: its row of FORM, character code and part (GetFormPart); null where there is no form.</summary>
+		/// <summary>The templates' folder of the server (TMPL, as the updates bring it), which holds each form's files under its TXTFILE (else CHARCODE).</summary>
+		private static string TmplDir
+		{
+			get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TMPL"); }
+		}
+
+		private static string TmplFile(string name)
+		{
+			return System.IO.Path.Combine(TmplDir, System.IO.Path.GetFileName(name ?? ""));
+		}
+
+		/// <summary>
+		/// The form of the code: its row of FORM, character code and part (GetFormPart), and its description
+		/// (&lt;TXTFILE or CHARCODE&gt;.tmpl of the templates' folder: the document engine's binary form of the blank
+		/// document) as the binary string the client makes the document of (DocTemp); null where there is no form.
+		/// </summary>
 		public ZvitInterface.ZTemplateImplData OpenTemplate(int formCode)
 		{
 			ZvitData.TmplDS.FORMDataTable form = FormData(formCode);
@@ -2298,6 +2320,8 @@ namespace ZvitPublishedObjects.Server
 			tmpl.FTmplData = form[0];
 			tmpl.CharCode = form.Rows[0]["CHARCODE"] as string ?? string.Empty;
 			tmpl.FormPart = GetFormPart(formCode);
+			string desc = TmplFile((tmpl.FTmplData.IsTXTFILENull() ? tmpl.CharCode : tmpl.FTmplData.TXTFILE) + ".tmpl");
+			tmpl.DocTemp = System.IO.File.Exists(desc) ? Convert.ToBase64String(System.IO.File.ReadAllBytes(desc)) : null;
 			return tmpl;
 		}
 
