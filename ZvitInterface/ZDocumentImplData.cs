@@ -104,13 +104,20 @@ namespace ZvitInterface
 			FDocument = document;
 		}
 
-		/// <summary>The open document; the first call makes it of its form's description (FTmpl.DocTemp) where it has none yet.</summary>
+		/// <summary>
+		/// The open document. The first call makes it of its form's description (FTmpl.DocTemp) where it has none yet,
+		/// and the data set held in the data-set mode goes into it: the mode is left.
+		/// </summary>
 		public MELVILIA.Document.VisualDocument GetDocumentInstance()
 		{
 			if (FDocument == null && FTmpl != null && !string.IsNullOrEmpty(FTmpl.DocTemp))
 			{
 				FDocument = MELVILIA.Document.VisualDocument.FromBinaryStrig(FTmpl.DocTemp);
 				IsVDocNull = false;
+				if (IsDSDataMode && vDocumentDS != null)
+					new VisualDocDSConverter(FDocument).SetDS(vDocumentDS);
+				vDocumentDS = null;
+				IsDSDataMode = false;
 			}
 			return FDocument;
 		}
@@ -125,21 +132,20 @@ namespace ZvitInterface
 
 		/// <summary>
 		/// Takes the document's data from a data set: held as it is in the data-set mode, else written into the document.
-		/// None in the data-set mode (as the editor opens the document) leaves that mode where the form's document can be
-		/// had: the data set held goes into the document.
+		/// None (as the editor opens the document, or before a save of the data set changed in place) makes the form's
+		/// document, which takes the data set held (GetDocumentInstance).
 		/// </summary>
 		public void SetDocumentDS(System.Data.DataSet ds)
 		{
-			if (IsDSDataMode && (ds != null || GetDocumentInstance() == null))
+			if (IsDSDataMode && ds != null)
 			{
-				vDocumentDS = ds ?? vDocumentDS;
+				vDocumentDS = ds;
 				return;
 			}
-			if (IsDSDataMode)
+			if (ds == null)
 			{
-				ds = vDocumentDS;
-				vDocumentDS = null;
-				IsDSDataMode = false;
+				GetDocumentInstance();
+				return;
 			}
 			new VisualDocDSConverter(GetDocumentInstance()).SetDS(ds);
 		}

@@ -2071,6 +2071,8 @@ ALTER TABLE FORM ADD COLUMN IF NOT EXISTS GRPCODE varchar(20);
 -- The name of the form's files in the server's templates' folder TMPL (<TXTFILE>.tmpl, its description; .bas/.ubs,
 -- its scripts); CHARCODE where it is null.
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS TXTFILE varchar(20);
+-- Whether the form's reports go by e-mail (1), as the report editor offers its sending.
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS EMAILABLE integer;
 ALTER TABLE PART ADD COLUMN IF NOT EXISTS SUBSYSTEM integer;
 -- A role's closed group of forms is closed within a part.
 ALTER TABLE ACCESSTOFORMS ADD COLUMN IF NOT EXISTS PART integer;
