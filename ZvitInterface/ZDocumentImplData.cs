@@ -104,9 +104,21 @@ namespace ZvitInterface
 			FDocument = document;
 		}
 
-		/// <summary>The open document.</summary>
+		/// <summary>
+		/// The open document. The first call makes it of its form's description (FTmpl.DocTemp) where it has none yet,
+		/// and the data set held in the data-set mode goes into it: the mode is left.
+		/// </summary>
 		public MELVILIA.Document.VisualDocument GetDocumentInstance()
 		{
+			if (FDocument == null && FTmpl != null && !string.IsNullOrEmpty(FTmpl.DocTemp))
+			{
+				FDocument = MELVILIA.Document.VisualDocument.FromBinaryStrig(FTmpl.DocTemp);
+				IsVDocNull = false;
+				if (IsDSDataMode && vDocumentDS != null)
+					new VisualDocDSConverter(FDocument).SetDS(vDocumentDS);
+				vDocumentDS = null;
+				IsDSDataMode = false;
+			}
 			return FDocument;
 		}
 
@@ -118,12 +130,21 @@ namespace ZvitInterface
 			return new VisualDocDSConverter(GetDocumentInstance(), false, true).GetDS();
 		}
 
-		/// <summary>Takes the document's data from a data set: held as it is in the data-set mode, else written into the document.</summary>
+		/// <summary>
+		/// Takes the document's data from a data set: held as it is in the data-set mode, else written into the document.
+		/// None (as the editor opens the document, or before a save of the data set changed in place) makes the form's
+		/// document, which takes the data set held (GetDocumentInstance).
+		/// </summary>
 		public void SetDocumentDS(System.Data.DataSet ds)
 		{
-			if (IsDSDataMode)
+			if (IsDSDataMode && ds != null)
 			{
 				vDocumentDS = ds;
+				return;
+			}
+			if (ds == null)
+			{
+				GetDocumentInstance();
 				return;
 			}
 			new VisualDocDSConverter(GetDocumentInstance()).SetDS(ds);
