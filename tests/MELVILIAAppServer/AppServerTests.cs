@@ -23,13 +23,23 @@ namespace Tests.MELVILIAAppServer
     /// </summary>
     public class AppServerTests
     {
+        // A free port below the system's range of ephemeral ports: one from that range could be taken by an outgoing
+        // connection while the test has the service stopped, and the service could not listen on it again.
         private static int FreePort()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint) listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            for (int port = new Random().Next(20000, 29000); ; port++)
+            {
+                var listener = new TcpListener(IPAddress.Loopback, port);
+                try
+                {
+                    listener.Start();
+                    listener.Stop();
+                    return port;
+                }
+                catch (SocketException)
+                {
+                }
+            }
         }
 
         private static Process StartServer(int port)
@@ -131,7 +141,7 @@ namespace Tests.MELVILIAAppServer
             try
             {
                 var dispatcher = Remote<ISrvDispatch>(port, "SrvDispatchMgr");
-                Assert.True(Answers(dispatcher));
+                Assert.True(Eventually(() => Answers(dispatcher)));
                 server.StandardInput.WriteLine("stop");
                 Assert.True(Eventually(() => !Answers(dispatcher)));
                 server.StandardInput.WriteLine("start");
