@@ -70,6 +70,8 @@ namespace Tests.MELVILIAAppServer
             {
             }
             Assert.Equal("<Done>", line);
+            // What the server writes later is read away, so that it never waits on a full pipe (a restart writes again).
+            new System.Threading.Thread(() => { while (process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
             return process;
         }
 
