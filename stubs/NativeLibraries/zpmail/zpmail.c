@@ -1,5 +1,6 @@
 /* A stand-in for the product's native mail library zpmail.dll: sends a plain-text message over SMTP
    (with AUTH LOGIN when asked). Built as libzpmail.so, which Mono finds for "zpmail.dll" beside the program. */
+#include <errno.h>
 #include <netdb.h>
 #include <stdarg.h>
 #include <stdio.h>
@@ -75,6 +76,8 @@ static int reply(int fd)
     for (;;) {
         char c;
         ssize_t r = recv(fd, &c, 1, 0);
+        /* A socket with a receive timeout is not restarted after a signal (Mono's collector sends them). */
+        if (r < 0 && errno == EINTR) continue;
         if (r <= 0) return -1;
         if (n + 1 < sizeof line) line[n++] = c;
         if (c == '\n') {
@@ -92,7 +95,9 @@ static int command(int fd, int expected, const char *format, ...)
     va_start(args, format);
     int len = vsnprintf(buf, sizeof buf, format, args);
     va_end(args);
-    if (len > 0 && send(fd, buf, (size_t)len, 0) != len) { set_error("Sending to the mail server failed"); return -1; }
+    ssize_t sent;
+    do sent = len > 0 ? send(fd, buf, (size_t)len, 0) : len; while (sent < 0 && errno == EINTR);
+    if (sent != len) { set_error("Sending to the mail server failed"); return -1; }
     int code = reply(fd);
     if (code != expected) { set_error("The mail server answered %d to %.40s", code, buf); return -1; }
     return 0;
