@@ -104,6 +104,8 @@ namespace ZvitServerDataPg
             // Index 6 is the CODE parameter, the seventh one added. Making it Output copies the
             // RETURNING value back into the row.
             da.InsertCommand.Parameters[6].Direction = ParameterDirection.Output;
+            // The new CODE by the output parameter alone: Npgsql 4.1 reads RETURNING's row twice otherwise (npgsql#2960).
+            da.InsertCommand.UpdatedRowSource = UpdateRowSource.OutputParameters;
 
             da.SelectCommand = con.CreateCommand();
             da.SelectCommand.CommandText = @"SELECT exp.CODE, exp.DT_NAK, exp.NUM_NAK, exp.DATEBEG, exp.DATEEND, exp.PERSCODE, exp.PFUEXPCODE,

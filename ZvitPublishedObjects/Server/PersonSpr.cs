@@ -57,9 +57,21 @@ namespace ZvitPublishedObjects.Server
 		/// </summary>
 		public void UpdatePersons(object mainDt)
 		{
-			var table = (DataTable)mainDt;
+			WritePersons((DataTable)mainDt);
+		}
+
+		/// <summary>The person's row (the card's, PersonEdit) written as UpdatePersons writes it; its code.</summary>
+		public object UpdatePerson(object p1)
+		{
+			return WritePersons((DataTable)p1);
+		}
+
+		/// <summary>UpdatePersons' writing; the code of the last row added or changed (null when none).</summary>
+		private static object WritePersons(DataTable table)
+		{
+			object code = null;
 			if (table == null)
-				return;
+				return code;
 			var cols = new DataTable();
 			DB.FillTableNC(cols, "SELECT * FROM PHYSPERSONS WHERE 1 = 0");
 			DB.TabColsToUpper(cols);
@@ -85,14 +97,91 @@ namespace ZvitPublishedObjects.Server
 					}
 					var upper = names.ConvertAll(n => n.ToUpperInvariant());
 					if (row.RowState == DataRowState.Added)
-						DB.Execute(con, "INSERT INTO PHYSPERSONS (" + string.Join(", ", upper) + ") VALUES (@" + string.Join(", @", upper) + ")", prms.ToArray());
+						code = DB.ExecuteScalar(con, "INSERT INTO PHYSPERSONS (" + string.Join(", ", upper) + ") VALUES (@" + string.Join(", @", upper) + ") RETURNING CODE", prms.ToArray());
 					else
 					{
 						prms.Add("CODE");
-						prms.Add(row["CODE"]);
+						prms.Add(code = row["CODE"]);
 						DB.Execute(con, "UPDATE PHYSPERSONS SET " + string.Join(", ", upper.ConvertAll(n => n + " = @" + n)) + " WHERE CODE = @CODE", prms.ToArray());
 					}
 				}
+			return code;
+		}
+
+		/// <summary>The person's insurance periods (PHYSPERSONSEXP) with their grounds of the book HBPFU04.</summary>
+		public PersonDS.PHYSPERSONSEXPDataTable GetPersonsExp(long person)
+		{
+			using (IPersonSprData data = NewData())
+				return data.GetPersonsExp(person);
+		}
+
+		public void UpdatePersonsExp(object dt)
+		{
+			using (IPersonSprData data = NewData())
+				data.UpdatePersonsExp((PersonDS.PHYSPERSONSEXPDataTable)dt);
+		}
+
+		/// <summary>The person's signature picture: as chosen, or (p2) binarized; null when none.</summary>
+		public byte[] GetPersonImage(int id1, bool p2)
+		{
+			object image = DB.ExecuteScalarNC("SELECT " + (p2 ? "SIGNIMAGEBIN" : "SIGNIMAGE") + " FROM PHYSPERSONS WHERE CODE = @code", "code", id1);
+			return image as byte[];
+		}
+
+		public void SavePersonImg(int id1, byte[] imageData, byte[] imageDataBinarized)
+		{
+			using (DbConnection con = DB.NewConnect())
+				DB.Execute(con, "UPDATE PHYSPERSONS SET SIGNIMAGE = @img, SIGNIMAGEBIN = @bin WHERE CODE = @code",
+					"img", (object)imageData ?? DBNull.Value, "bin", (object)imageDataBinarized ?? DBNull.Value, "code", id1);
+		}
+
+		/// <summary>The firm's founders (HBSHARERS).</summary>
+		public DataTable GetShareholders(long currentFirm)
+		{
+			return Book("HBSHARERS", currentFirm);
+		}
+
+		/// <summary>The firm's other physical persons (HBOTHERPHYS).</summary>
+		public DataTable GetOtherPersons(long currentFirm)
+		{
+			return Book("HBOTHERPHYS", currentFirm);
+		}
+
+		/// <summary>The founders' rows written (FormShareholder's, UCShareholders' deletion); the code of the last added or changed.</summary>
+		public object UpdateShareholder(DataTable p1)
+		{
+			return SaveBook(p1, "HBSHARERS");
+		}
+
+		/// <summary>The other persons' changed rows written.</summary>
+		public void UpdateOtherPersons(DataTable table)
+		{
+			SaveBook(table, "HBOTHERPHYS");
+		}
+
+		private static DataTable Book(string table, long firm)
+		{
+			var rows = new DataTable(table);
+			DB.FillTableNC(rows, "SELECT * FROM " + table + " WHERE IDORG = @org ORDER BY NAME, CODE", "org", firm);
+			DB.TabColsToUpper(rows);
+			return rows;
+		}
+
+		/// <summary>
+		/// The table's changes written to the book's table (a new row, code 0 or less, numbered from its GEN_&lt;table&gt;_ID);
+		/// the code of the last row added or changed, null when none.
+		/// </summary>
+		private static object SaveBook(DataTable rows, string table)
+		{
+			if (rows == null || rows.GetChanges() == null)
+				return null;
+			var written = new List<DataRow>();
+			foreach (DataRow row in rows.Rows)
+				if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
+					written.Add(row);
+			rows.TableName = table;
+			DB.Update(rows);
+			return written.Count == 0 ? null : written[written.Count - 1]["CODE"];
 		}
 
 		private static object As(object value, Type type)
@@ -130,19 +219,10 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteOtherPersonsByIdOrg(object currentFirm) { throw new NotImplementedException(); }
 		public void DeleteShareholdersByIdOrg(object currentFirm) { throw new NotImplementedException(); }
 		public bool ExistsPersonsMin(int p1) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetOtherPersons(long currentFirm) { throw new NotImplementedException(); }
-		public byte[] GetPersonImage(int id1, bool p2) { throw new NotImplementedException(); }
-		public ZvitData.PersonDS.PHYSPERSONSEXPDataTable GetPersonsExp(long person) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetPersonsMin(long person) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetShareholders(long currentFirm) { throw new NotImplementedException(); }
 		public void ImportOtherPersons(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount) { throw new NotImplementedException(); }
 		public void ImportShareholders(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount) { throw new NotImplementedException(); }
-		public void SavePersonImg(int id1, byte[] imageData, byte[] imageDataBinarized) { throw new NotImplementedException(); }
-		public void UpdateOtherPersons(System.Data.DataTable table) { throw new NotImplementedException(); }
-		public object UpdatePerson(object p1) { throw new NotImplementedException(); }
-		public void UpdatePersonsExp(object dt) { throw new NotImplementedException(); }
 		public void UpdatePersonsMin(System.Data.DataTable persMin) { throw new NotImplementedException(); }
 		public void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3) { throw new NotImplementedException(); }
-		public object UpdateShareholder(System.Data.DataTable p1) { throw new NotImplementedException(); }
 	}
 }

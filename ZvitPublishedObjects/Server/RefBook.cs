@@ -206,6 +206,42 @@ namespace ZvitPublishedObjects.Server
 			return SprData.GetDictionaryRowHBDEPART(Convert.ToInt64(currentFirm), Convert.ToString(deptPdr));
 		}
 
+		/// <summary>
+		/// The firm's medical institution's card (UCMedicalInstitutionsCard): its departments (LPU_SECT), their bed profiles
+		/// (LPU_SECT_BED) and staff (LPU_SECT_PERSONS) under the relations the card binds by name; a new row takes a
+		/// negative code, so that its department's rows refer to it before it is saved.
+		/// </summary>
+		public DataSet GetMedicalInstitutionsCard(long currentFirm)
+		{
+			var ds = new DataSet("LPU");
+			DataTable sect = CardTable(ds, "LPU_SECT"), bed = CardTable(ds, "LPU_SECT_BED"), pers = CardTable(ds, "LPU_SECT_PERSONS");
+			ZvData.DB.FillTableNC(sect, "SELECT * FROM LPU_SECT WHERE IDORG = @org ORDER BY CODE", "org", currentFirm);
+			ZvData.DB.FillTableNC(bed, "SELECT b.* FROM LPU_SECT_BED b JOIN LPU_SECT s ON s.CODE = b.IDLPU_SECT WHERE s.IDORG = @org ORDER BY b.CODE", "org", currentFirm);
+			ZvData.DB.FillTableNC(pers, "SELECT * FROM LPU_SECT_PERSONS WHERE IDORG = @org ORDER BY CODE", "org", currentFirm);
+			foreach (DataTable table in ds.Tables)
+				ZvData.DB.TabColsToUpper(table);
+			ds.Relations.Add("Relations_LPU_SECT_BED", sect.Columns["CODE"], bed.Columns["IDLPU_SECT"]);
+			ds.Relations.Add("Relations_LPU_SECT_PERSONS", sect.Columns["CODE"], pers.Columns["IDLPU_SECT"]);
+			return ds;
+		}
+
+		private static DataTable CardTable(DataSet ds, string name)
+		{
+			DataTable table = ds.Tables.Add(name);
+			table.Columns.Add("CODE", typeof(long));
+			table.Columns["CODE"].AutoIncrement = true;
+			table.Columns["CODE"].AutoIncrementSeed = -1;
+			table.Columns["CODE"].AutoIncrementStep = -1;
+			return table;
+		}
+
+		/// <summary>The card's changes written (new rows numbered from GEN_&lt;table&gt;_ID, their rows' references with them); the card as saved.</summary>
+		public DataSet SaveMedicalInstitutionsCard(DataSet ds)
+		{
+			ZvData.DB.UpdateDataSet(ds);
+			return ds;
+		}
+
 		// Not written yet: no book description or data-layer query of the first commit shows these.
 		public void AddHbTag(object currentFirm, string sName, string sDescr) { throw new NotImplementedException(); }
 		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
@@ -219,7 +255,6 @@ namespace ZvitPublishedObjects.Server
 		public Dictionary<string, string> GetDictParamByCode(int dictParam) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryHBPARTNERBNK(long currentFirm, string p2) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryORGBNK(long currentFirm) { throw new NotImplementedException(); }
-		public DataSet GetMedicalInstitutionsCard(long currentFirm) { throw new NotImplementedException(); }
 		public byte[] GetNaklDogPdf(DateTime dateDog, string numDog) { throw new NotImplementedException(); }
 		public DataSet GetPacketForms(int? partCode, int? grpCode) { throw new NotImplementedException(); }
 		public Dictionary<string, object> GetRecordByFilter(int code, string filter) { throw new NotImplementedException(); }
@@ -229,7 +264,6 @@ namespace ZvitPublishedObjects.Server
 		public object GetUkraineCode() { throw new NotImplementedException(); }
 		public void ImportFromDBF(DataTable dt, string tableName, bool p3, object currentFirm, out int nImport, out int nError) { throw new NotImplementedException(); }
 		public void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail) { throw new NotImplementedException(); }
-		public DataSet SaveMedicalInstitutionsCard(DataSet ds) { throw new NotImplementedException(); }
 		public void UpdateHbTag(int code, string sName, string sDescr) { throw new NotImplementedException(); }
 		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }

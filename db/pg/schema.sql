@@ -2359,3 +2359,76 @@ CREATE TABLE IF NOT EXISTS WEBCHATMSG (
   QUESTIONID integer,
   ATTACH text
 );
+
+-- The persons' books as IPersonSpr reads and writes them (issue 19): the firm's founders (HBSHARERS) and other physical
+-- persons (HBOTHERPHYS), each as FormShareholder edits it (a new row's CODE from GEN_<table>_ID, as ZvData's DB.Update
+-- gives it); the persons' insurance periods (PHYSPERSONSEXP) with the pension fund's book of their grounds (HBPFU04)
+-- that PersonEdit shows; the person's signature picture, as chosen and binarized (PHYSPERSONS.SIGNIMAGE, SIGNIMAGEBIN).
+CREATE SEQUENCE IF NOT EXISTS GEN_HBSHARERS_ID;
+CREATE TABLE IF NOT EXISTS HBSHARERS (
+  CODE bigint PRIMARY KEY,
+  IDORG bigint,
+  NUM varchar(20),
+  NAME varchar(250),
+  LASTNAME varchar(100),
+  FIRSTNAME varchar(100),
+  MIDDLENAME varchar(100),
+  SEX integer,
+  BIRTHDATE timestamp,
+  TAXINSPNUM varchar(20),
+  TAXINSPNAME varchar(250),
+  DATEADD timestamp,
+  DATEEND timestamp,
+  NOTUSED smallint,
+  SPD smallint,
+  TN integer,
+  UKR_GROMAD smallint
+);
+CREATE SEQUENCE IF NOT EXISTS GEN_HBOTHERPHYS_ID;
+CREATE TABLE IF NOT EXISTS HBOTHERPHYS (LIKE HBSHARERS);
+ALTER TABLE HBOTHERPHYS ADD PRIMARY KEY (CODE);
+CREATE TABLE IF NOT EXISTS HBPFU04 (
+  CODE integer PRIMARY KEY,
+  NUM varchar(20),
+  NAME varchar(250)
+);
+CREATE TABLE IF NOT EXISTS PHYSPERSONSEXP (
+  CODE bigserial PRIMARY KEY,
+  PERSCODE integer,
+  PFUEXPCODE integer,
+  DATEBEG date,
+  DATEEND date,
+  NUM_NAK varchar(50),
+  DT_NAK date
+);
+ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS SIGNIMAGE bytea;
+ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS SIGNIMAGEBIN bytea;
+
+-- The medical institution's card (IRefBook.GetMedicalInstitutionsCard/SaveMedicalInstitutionsCard, UCMedicalInstitutionsCard):
+-- the firm's departments, each department's bed profiles and its staff with their specialty (CODE from GEN_<table>_ID, as
+-- ZvData's DB.UpdateDataSet gives it).
+CREATE SEQUENCE IF NOT EXISTS GEN_LPU_SECT_ID;
+CREATE TABLE IF NOT EXISTS LPU_SECT (
+  CODE bigint PRIMARY KEY,
+  IDORG bigint,
+  NAME varchar(250),
+  TYPE_NUM varchar(20),
+  TYPE_NAME varchar(250)
+);
+CREATE SEQUENCE IF NOT EXISTS GEN_LPU_SECT_BED_ID;
+CREATE TABLE IF NOT EXISTS LPU_SECT_BED (
+  CODE bigint PRIMARY KEY,
+  IDLPU_SECT bigint,
+  NUM varchar(20),
+  NAME varchar(250)
+);
+CREATE SEQUENCE IF NOT EXISTS GEN_LPU_SECT_PERSONS_ID;
+CREATE TABLE IF NOT EXISTS LPU_SECT_PERSONS (
+  CODE bigint PRIMARY KEY,
+  IDORG bigint,
+  IDLPU_SECT bigint,
+  NUM varchar(20),
+  NAME varchar(250),
+  NUM_SPECIALTY varchar(20),
+  NAME_SPECIALTY varchar(250)
+);

@@ -51,5 +51,70 @@ namespace Tests.ZvitServerData
             Assert.Equal("Коваль Іван Петрович", ((DataRow)Assert.Single(persons.CheckPersons(Org, 0, "1234567890").Rows))["NAME"]);
             Assert.True(persons.ExistsPersonsByOrg(Org));
         }
+
+        /// <summary>As the person's card (PersonEdit) saves a new person with an insurance period and a signature picture, and opens it again.</summary>
+        [Fact]
+        public void PersonsCardIsSavedWithItsPeriodAndSignature()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM HBPFU04 WHERE CODE = 41");
+                db.Execute(con, "INSERT INTO HBPFU04 (CODE, NUM, NAME) VALUES (41, '41', 'Догляд за дитиною')");
+            }
+            IPersonSpr persons = new PersonSpr();
+            PersonDS.PHYSPERSONSDataTable card = persons.GetPersons(Org);
+            DataRow person = card.NewRow();
+            person["IDORG"] = Org;
+            person["NUM"] = "2233445566";
+            person["NAME"] = "Бондар Олена";
+            card.Rows.Add(person);
+            long code = System.Convert.ToInt64(persons.UpdatePerson(card.GetChanges()));
+
+            PersonDS.PHYSPERSONSEXPDataTable periods = persons.GetPersonsExp(code);
+            DataRow period = periods.NewRow();
+            period["PERSCODE"] = code;
+            period["PFUEXPCODE"] = 41;
+            period["DATEBEG"] = new System.DateTime(2024, 1, 1);
+            periods.Rows.Add(period);
+            persons.UpdatePersonsExp(periods);
+            persons.SavePersonImg((int)code, new byte[] { 1, 2 }, new byte[] { 3 });
+
+            Assert.Equal("Бондар Олена", ((DataRow)Assert.Single(persons.GetPersons(Org).Select("CODE = " + code)))["NAME"]);
+            Assert.Equal("Догляд за дитиною", ((DataRow)Assert.Single(persons.GetPersonsExp(code).Rows))["PFUNAME"]);
+            Assert.Equal(new byte[] { 1, 2 }, persons.GetPersonImage((int)code, false));
+            Assert.Equal(new byte[] { 3 }, persons.GetPersonImage((int)code, true));
+        }
+
+        /// <summary>As the founders' book (UCShareholders, FormShareholder) adds a founder, changes and deletes him.</summary>
+        [Fact]
+        public void FounderIsAddedChangedAndDeleted()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @org", "org", Org);
+            IPersonSpr persons = new PersonSpr();
+            DataTable founders = persons.GetShareholders(Org);
+            Assert.Empty(founders.Rows);
+            DataRow founder = founders.NewRow();
+            founder["CODE"] = -1;
+            founder["IDORG"] = Org;
+            founder["NUM"] = "3344556677";
+            founder["NAME"] = "Мельник Петро";
+            founder["TN"] = 0;
+            founders.Rows.Add(founder);
+            long code = System.Convert.ToInt64(persons.UpdateShareholder(founders.GetChanges()));
+            Assert.True(code > 0);
+
+            founders = persons.GetShareholders(Org);
+            Assert.Equal("Мельник Петро", ((DataRow)Assert.Single(founders.Rows))["NAME"]);
+            founders.Rows[0]["NAME"] = "Мельник Петро Іванович";
+            Assert.Equal(code, System.Convert.ToInt64(persons.UpdateShareholder(founders.GetChanges())));
+            Assert.Equal("Мельник Петро Іванович", ((DataRow)Assert.Single(persons.GetShareholders(Org).Rows))["NAME"]);
+
+            founders = persons.GetShareholders(Org);
+            founders.Rows[0].Delete();
+            persons.UpdateShareholder(founders.GetChanges());
+            Assert.Empty(persons.GetShareholders(Org).Rows);
+        }
     }
 }

@@ -44,5 +44,38 @@ namespace Tests.ZvitServerData
             books.DeleteRow(0, code.ToString(), 1);
             Assert.Empty(books.GetRecord(1, code));
         }
+            /// <summary>As the medical institution's card adds a department with a bed profile and a staff member, saves it, and deletes the department.</summary>
+        [Fact]
+        public void MedicalInstitutionsCardIsSavedAndItsDepartmentDeleted()
+        {
+            const long firm = 900000191;
+            ZvData.DB.ExecuteNC("DELETE FROM LPU_SECT WHERE IDORG = @org", "org", firm);
+            IRefBook books = new RefBook();
+            DataSet card = books.GetMedicalInstitutionsCard(firm);
+            DataRow sect = card.Tables["LPU_SECT"].NewRow();
+            sect["IDORG"] = firm;
+            sect["NAME"] = "Терапевтичне відділення";
+            card.Tables["LPU_SECT"].Rows.Add(sect);
+            DataRow bed = card.Tables["LPU_SECT_BED"].NewRow();
+            bed["IDLPU_SECT"] = sect["CODE"];
+            bed["NUM"] = "12";
+            card.Tables["LPU_SECT_BED"].Rows.Add(bed);
+            DataRow pers = card.Tables["LPU_SECT_PERSONS"].NewRow();
+            pers["IDORG"] = firm;
+            pers["IDLPU_SECT"] = sect["CODE"];
+            pers["NAME"] = "Ковальчук Ганна";
+            card.Tables["LPU_SECT_PERSONS"].Rows.Add(pers);
+            books.SaveMedicalInstitutionsCard(card);
+            card = books.GetMedicalInstitutionsCard(firm);
+            DataRow saved = Assert.Single(card.Tables["LPU_SECT"].Select());
+            Assert.True(System.Convert.ToInt64(saved["CODE"]) > 0);
+            Assert.Equal("12", Assert.Single(saved.GetChildRows("Relations_LPU_SECT_BED"))["NUM"]);
+            Assert.Equal("Ковальчук Ганна", Assert.Single(saved.GetChildRows("Relations_LPU_SECT_PERSONS"))["NAME"]);
+
+            saved.Delete();
+            books.SaveMedicalInstitutionsCard(card);
+            Assert.Empty(books.GetMedicalInstitutionsCard(firm).Tables["LPU_SECT"].Rows);
+            Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LPU_SECT_PERSONS WHERE IDORG = @org", "org", firm)));
+        }
     }
 }
