@@ -2432,3 +2432,30 @@ CREATE TABLE IF NOT EXISTS LPU_SECT_PERSONS (
   NUM_SPECIALTY varchar(20),
   NAME_SPECIALTY varchar(250)
 );
+
+-- The SIUR readings' books of config/ZVITSPR.XML (UCSIURSpr's two lists, filtered by IDORG): the tank gauges'
+-- (HBTANKSTATE) and the flow meters' (HBPUMPSTATE) readings with the columns of ZvitData's SIURDS.
+CREATE TABLE IF NOT EXISTS HBTANKSTATE (
+  CODE bigserial PRIMARY KEY,
+  IDORG bigint,
+  DTCLIENT timestamp,
+  TANKUID varchar(50),
+  PRBSERIAL varchar(50),
+  PRODUIDNTS varchar(20),
+  PRODNMNTS varchar(250),
+  PDUIDCH varchar(50),
+  FUELVBP varchar(50),
+  FUELVBM varchar(50),
+  ISBROKEN boolean
+);
+CREATE TABLE IF NOT EXISTS HBPUMPSTATE (
+  CODE bigserial PRIMARY KEY,
+  IDORG bigint,
+  DTCLIENT timestamp,
+  PUMPSERIAL varchar(50),
+  PDUIDNTS varchar(20),
+  PRNMNTS varchar(250),
+  FUELVBP varchar(50),
+  FUELVBM varchar(50),
+  ISBROKEN boolean
+);

@@ -3,6 +3,7 @@ using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
 using ZvitPublishedObjects.Server;
+using ZvitServerData.Spr;
 
 namespace Tests.ZvitServerData
 {
@@ -76,6 +77,29 @@ namespace Tests.ZvitServerData
             books.SaveMedicalInstitutionsCard(card);
             Assert.Empty(books.GetMedicalInstitutionsCard(firm).Tables["LPU_SECT"].Rows);
             Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LPU_SECT_PERSONS WHERE IDORG = @org", "org", firm)));
+        }
+            /// <summary>As the SIUR readings' list (UCSIURSpr's tank gauges, a book of UCZvitSpr) opens the firm's readings, adds one and deletes it.</summary>
+        [Fact]
+        public void SIURReadingIsListedForTheFirmAddedAndDeleted()
+        {
+            const long firm = 900000192;
+            ZvData.DB.ExecuteNC("DELETE FROM HBTANKSTATE WHERE IDORG = @org", "org", firm);
+            IRefBook books = new RefBook();
+            ZvitSprDesc desc = books.GetZvitSprConfigByName("HBTANKSTATE");
+            DataTable readings = books.GetSprTable("HBTANKSTATE", "IDORG", firm);
+            Assert.Empty(readings.Rows);
+            DataRow row = readings.NewRow();
+            row["DTCLIENT"] = new System.DateTime(2025, 3, 1, 8, 0, 0);
+            row["TANKUID"] = "R-1";
+            row["FUELVBP"] = "1200";
+            row["ISBROKEN"] = false;
+            readings.Rows.Add(row);
+            long code = books.InsertRow(desc.IdDictionary, readings.GetChanges(), firm);
+
+            readings = books.GetSprTable("HBTANKSTATE", "IDORG", firm);
+            Assert.Equal("R-1", ((DataRow)Assert.Single(readings.Rows))["TANKUID"]);
+            books.DeleteRow(firm, code.ToString(), desc.IdDictionary);
+            Assert.Empty(books.GetSprTable("HBTANKSTATE", "IDORG", firm).Rows);
         }
     }
 }
