@@ -242,6 +242,60 @@ namespace ZvitPublishedObjects.Server
 			return ds;
 		}
 
+		/// <summary>
+		/// The rows of a file (the books' list's import of a book's export) written into the described book's table: with
+		/// p3, in place of the book's rows (the organisation's, when it holds organisations' rows); the columns the table
+		/// has, but its code (the table's default gives it) and the organisation's (the current firm). A row the database
+		/// refuses is counted in nError. Other tables are refused.
+		/// </summary>
+		public void ImportFromDBF(DataTable dt, string tableName, bool p3, object currentFirm, out int nImport, out int nError)
+		{
+			nImport = nError = 0;
+			ZvitSprDesc desc = List.GetZvitSprDescByName(tableName);
+			if (desc.TableNameDictionary == null)
+				throw new ArgumentException("No reference book of the table " + tableName);
+			string table = desc.TableNameDictionary, org = desc.Field_ORG;
+			var cols = new DataTable();
+			ZvData.DB.FillTableNC(cols, "SELECT * FROM " + table + " WHERE 1 = 0");
+			ZvData.DB.TabColsToUpper(cols);
+			var names = new List<string>();
+			foreach (DataColumn c in dt.Columns)
+			{
+				string name = c.ColumnName.ToUpperInvariant();
+				if (name != "CODE" && cols.Columns.Contains(name) && !string.Equals(name, org, StringComparison.OrdinalIgnoreCase))
+					names.Add(name);
+			}
+			if (!string.IsNullOrEmpty(org))
+				names.Add(org.ToUpperInvariant());
+			using (System.Data.Common.DbConnection con = ZvData.DB.NewConnect())
+			{
+				if (p3 && string.IsNullOrEmpty(org))
+					ZvData.DB.Execute(con, "DELETE FROM " + table);
+				else if (p3)
+					ZvData.DB.Execute(con, "DELETE FROM " + table + " WHERE " + org + " = @org", "org", Convert.ToInt64(currentFirm));
+				string sql = "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + ")";
+				foreach (DataRow row in dt.Rows)
+				{
+					var prms = new List<object>();
+					foreach (string name in names)
+					{
+						prms.Add(name);
+						object value = string.Equals(name, org, StringComparison.OrdinalIgnoreCase) ? Convert.ToInt64(currentFirm) : row[name];
+						prms.Add(value == DBNull.Value ? value : Convert.ChangeType(value, cols.Columns[name].DataType, System.Globalization.CultureInfo.InvariantCulture));
+					}
+					try
+					{
+						ZvData.DB.Execute(con, sql, prms.ToArray());
+						nImport++;
+					}
+					catch (Exception)
+					{
+						nError++;
+					}
+				}
+			}
+		}
+
 		// Not written yet: no book description or data-layer query of the first commit shows these.
 		public void AddHbTag(object currentFirm, string sName, string sDescr) { throw new NotImplementedException(); }
 		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
@@ -262,7 +316,6 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }
 		public object GetUkraineCode() { throw new NotImplementedException(); }
-		public void ImportFromDBF(DataTable dt, string tableName, bool p3, object currentFirm, out int nImport, out int nError) { throw new NotImplementedException(); }
 		public void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail) { throw new NotImplementedException(); }
 		public void UpdateHbTag(int code, string sName, string sDescr) { throw new NotImplementedException(); }
 		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }

@@ -101,5 +101,33 @@ namespace Tests.ZvitServerData
             books.DeleteRow(firm, code.ToString(), desc.IdDictionary);
             Assert.Empty(books.GetSprTable("HBTANKSTATE", "IDORG", firm).Rows);
         }
+            /// <summary>As the books' list imports a book's exported file in place of the firm's rows: a row the table refuses (no number) is counted apart.</summary>
+        [Fact]
+        public void ImportedFileReplacesTheFirmsRowsOfTheBook()
+        {
+            const long firm = 900000193;
+            ZvData.DB.ExecuteNC("DELETE FROM HBDEPART WHERE IDORG = @org", "org", firm);
+            IRefBook books = new RefBook();
+            DataTable depts = books.GetSprTable("HBDEPART", "IDORG", firm);
+            DataRow old = depts.NewRow();
+            old["CODE"] = -1;
+            old["NUM"] = "1";
+            old["NAME"] = "Старий";
+            depts.Rows.Add(old);
+            books.InsertRow(3, depts.GetChanges(), firm);
+
+            var file = new DataTable("HBDEPART");
+            file.Columns.Add("CODE", typeof(long));
+            file.Columns.Add("NUM", typeof(string));
+            file.Columns.Add("NAME", typeof(string));
+            file.Rows.Add(5L, "2", "Цех");
+            file.Rows.Add(6L, null, "Без номера");
+            int imported, errors;
+            books.ImportFromDBF(file, "HBDEPART", true, firm, out imported, out errors);
+
+            Assert.Equal(1, imported);
+            Assert.Equal(1, errors);
+            Assert.Equal("Цех", ((DataRow)Assert.Single(books.GetSprTable("HBDEPART", "IDORG", firm).Rows))["NAME"]);
+        }
     }
 }
