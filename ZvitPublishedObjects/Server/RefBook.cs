@@ -296,6 +296,12 @@ namespace ZvitPublishedObjects.Server
 			}
 		}
 
+		/// <summary>The departments of a DBF file (UCDepartments' import) added to the firm's (ImportFromDBF); the imported and the refused counted.</summary>
+		public void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail)
+		{
+			ImportFromDBF((DataTable)p1, "HBDEPART", false, currentFirm, out countAllRecords, out countFail);
+		}
+
 		// Not written yet: no book description or data-layer query of the first commit shows these.
 		public void AddHbTag(object currentFirm, string sName, string sDescr) { throw new NotImplementedException(); }
 		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
@@ -316,7 +322,6 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }
 		public object GetUkraineCode() { throw new NotImplementedException(); }
-		public void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail) { throw new NotImplementedException(); }
 		public void UpdateHbTag(int code, string sName, string sDescr) { throw new NotImplementedException(); }
 		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }

@@ -68,5 +68,23 @@ namespace Tests.ZvitServerData
             Assert.Empty(book.GetDepartmentsByIDOrgAndDepCode(Org, top[0].CODE));
             Assert.True(book.GetDepartmentsByIDOrgAndDepCode(Org, null)[0].IsEXSNull());
         }
+            /// <summary>As the departments' book (UCDepartments) imports a DBF file: its departments are added beside the firm's.</summary>
+        [Fact]
+        public void ImportedDepartmentsAreAddedToTheFirms()
+        {
+            const long firm = 900000194;
+            ZvData.DB.ExecuteNC("DELETE FROM HBDEPART WHERE IDORG = @org", "org", firm);
+            ZvData.DB.ExecuteNC("INSERT INTO HBDEPART (IDORG, NUM, NAME) VALUES (@org, '1', 'Офіс')", "org", firm);
+            var file = new DataTable("HBDEPART");
+            file.Columns.Add("NUM", typeof(string));
+            file.Columns.Add("NAME", typeof(string));
+            file.Rows.Add("2", "Цех");
+            int imported, failed;
+            new RefBook().ImportHBDEPARTFromDBF(file, firm, out imported, out failed);
+
+            Assert.Equal(1, imported);
+            Assert.Equal(0, failed);
+            Assert.Equal(2, new Department().GetDepartmentsByIDOrgAndDepCode(firm, null).Count);
+        }
     }
 }
