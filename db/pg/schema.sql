@@ -2459,3 +2459,32 @@ CREATE TABLE IF NOT EXISTS HBPUMPSTATE (
   FUELVBM varchar(50),
   ISBROKEN boolean
 );
+
+-- The personification rows a person's card renames (IPFU.UpdatePersonification through IPFUData): the individual data
+-- (FINDANI, with the dates of entry N15-N17 and leaving N18-N20) and the persons' lines of the PFU forms 6 and 5
+-- (FFPEN6_TAB1, FFPEN5_TAB1), each of a card (CARDCODE); the columns that job writes.
+CREATE TABLE IF NOT EXISTS FINDANI (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint,
+  KPU_FAM varchar(100),
+  KPU_IMJ varchar(100),
+  KPU_OTC varchar(100),
+  KPU_INN varchar(20),
+  N15 integer,
+  N16 integer,
+  N17 integer,
+  N18 integer,
+  N19 integer,
+  N20 integer,
+  DATEADD timestamp,
+  DATEEND timestamp
+);
+CREATE TABLE IF NOT EXISTS FFPEN6_TAB1 (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint,
+  KPU_FAM varchar(100),
+  KPU_IMJ varchar(100),
+  KPU_OTC varchar(100),
+  KPU_INN varchar(20)
+);
+CREATE TABLE IF NOT EXISTS FFPEN5_TAB1 (LIKE FFPEN6_TAB1 INCLUDING ALL);

@@ -116,5 +116,24 @@ namespace Tests.ZvitServerData
             persons.UpdateShareholder(founders.GetChanges());
             Assert.Empty(persons.GetShareholders(Org).Rows);
         }
+            /// <summary>As the person's card (PersonEdit's "refresh") carries the new names, tax number and entry date into the firm's personification rows.</summary>
+        [Fact]
+        public void PersonsNewNameReachesTheFirmsPersonificationRows()
+        {
+            const long card = 900000136;
+            ZvData.DB.ExecuteNC("DELETE FROM FINDANI WHERE CARDCODE = @card", "card", card);
+            ZvData.DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @card", "card", card);
+            ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG) VALUES (@card, @org)", "card", card, "org", Org);
+            ZvData.DB.ExecuteNC("INSERT INTO FINDANI (CARDCODE, KPU_FAM, KPU_INN) VALUES (@card, 'Шевчук', '1112223334')", "card", card);
+
+            new PFU().UpdatePersonification(Org, "Шевчук-Коваль", "Марія", "Петрівна", "1112223335", "1112223334", new System.DateTime(2025, 2, 3), new System.DateTime(1899, 1, 1));
+
+            var rows = new DataTable();
+            ZvData.DB.FillTableNC(rows, "SELECT KPU_FAM, KPU_INN, N15, N16, N17, N18 FROM FINDANI WHERE CARDCODE = @card", "card", card);
+            DataRow row = (DataRow)Assert.Single(rows.Rows);
+            Assert.Equal("Шевчук-Коваль", row[0]);
+            Assert.Equal("1112223335", row[1]);
+            Assert.Equal(new object[] { 3, 2, 2025, System.DBNull.Value }, new[] { row[2], row[3], row[4], row[5] });
+        }
     }
 }

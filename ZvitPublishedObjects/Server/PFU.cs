@@ -1,0 +1,89 @@
+using System;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The pension fund's personification data (the TELDANEX documents' tables), published for IPFU over the data layer's
+	/// IPFUData of the database that global.xml names: a person's new names, tax number and dates written into the
+	/// firm's personification rows (FINDANI, FFPEN6_TAB1, FFPEN5_TAB1) from the persons' card (PersonEdit's "refresh").
+	/// The members no job of the main window reaches yet throw NotImplementedException.
+	/// </summary>
+	public class PFU : MarshalByRefObject, IPFU
+	{
+		public void UpdatePersonification(object currentFirm, object text, object p3, object p4, string tIN, string old_tin, DateTime dateBeggin, DateTime dateEnd)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdatePersonification(Convert.ToInt64(currentFirm), Convert.ToString(text), Convert.ToString(p3), Convert.ToString(p4), tIN, old_tin, dateBeggin, dateEnd);
+		}
+
+		public void DeleteFFPEN5_mainByCardCode(long p1) { throw new NotImplementedException(); }
+		public void DeleteFFPEN5_tab1ByCardCode(long p1) { throw new NotImplementedException(); }
+		public void DeleteFFPEN6_mainByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void DeleteFindaniByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void DeleteFspp_mainByCardCode(long p1) { throw new NotImplementedException(); }
+		public void DeleteFspp_tab1ByCardCode(long p1) { throw new NotImplementedException(); }
+		public void DeleteFyr_Roz_Main(long cc) { throw new NotImplementedException(); }
+		public void DeleteYrlDoc(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		public System.Data.DataTable ExportTELDANEX(int currentPeriodType, System.DateTime p2, object currentFirm, string sFormDate) { throw new NotImplementedException(); }
+		public System.Data.DataTable FindBSVQuery(int formCode, System.DateTime rep_date, long docCode) { throw new NotImplementedException(); }
+		public System.Data.DataTable FindFSPPQuery(int formCode, System.DateTime rep_date, long docCode, string aStr3, string aStr4, string aStr2, string aspp, System.DateTime p8, System.DateTime p9) { throw new NotImplementedException(); }
+		public System.Data.DataTable FindIndQuery(int formCode, System.DateTime rep_date, long docCode, string pInn, string kEKV, string kPLG) { throw new NotImplementedException(); }
+		public System.Data.DataTable GETFSSPP_MAINByPN(int currentPeriodType, System.DateTime currentPeriod, object currentFirm, int num_Reg) { throw new NotImplementedException(); }
+		public ZvitData.PFUDS.FFPEN5_MAINDataTable GetFFPEN5_MAINByCardcode(long cardcode) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFFPEN5_TAB1PNIsNull(int perType, System.DateTime currentPeriod, object currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.PFUDS.FFPEN6_MAINDataTable GetFFPEN6_MAINByCode(long docCd) { throw new NotImplementedException(); }
+		public ZvitData.PFUDS.FFPEN6_TAB1DataTable GetFFPEN6_TAB1ByCode(int docCd) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFFPEN6_TAB1PNIsNull(int perType, System.DateTime currentPeriod, object currentFirm) { throw new NotImplementedException(); }
+		public ZvitData.PFUDS.FINDANIDataTable GetFINDANIByCardCode(long tmpMainCode) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFINDANIByPN(int currentPeriodType, System.DateTime currentPeriod, object currentFirm, int num_Reg) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFINDANIPNIsNotNull(int perType, System.DateTime currentPeriod, object currentFirm) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFPEN5_TAB1(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFPEN5_TAB1ByPN(int currentPeriodType, System.DateTime currentPeriod, object currentFirm, int num_Reg) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFSPP_MAIN(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFSPP_MAINByCardCode(long x) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYear(object currentFirm, int yyyy) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYearAndPNIsNull(object currentFirm, int currentYear) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFSPP_SRCByType(long currentFirm, int repPerYear, System.Collections.Generic.List<int> p3) { throw new NotImplementedException(); }
+		public ZvitData.PFUDS.FSPP_TAB1DataTable GetFSPP_TAB1ByCardCode(int sPPCode) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFyr_Roz_MainPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetKvtPersonification(string filename) { throw new NotImplementedException(); }
+		public int GetMaxPNFSPP(int perType, object currentFirm) { throw new NotImplementedException(); }
+		public int GetMaxPNFromFFPEN5(int perType, object currentFirm) { throw new NotImplementedException(); }
+		public int GetMaxPNFromFFPEN6(int perType, object currentFirm) { throw new NotImplementedException(); }
+		public int GetMaxPNFromFINDANI(int perType, object currentFirm) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetResultByPerson(int currentPerType, System.DateTime p2, object currentFirm, int month) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetResultByYear(int currentPerType, object currentFirm, int currentYear) { throw new NotImplementedException(); }
+		public void UpdateFFPEN5PNByCode(int necw_ipn24, long p2) { throw new NotImplementedException(); }
+		public void UpdateFFPEN5_MAIN(object dtMain) { throw new NotImplementedException(); }
+		public void UpdateFFPEN5_TAB1(object f51) { throw new NotImplementedException(); }
+		public void UpdateFFPEN6(object pFEN6MainDt, object pFEN6Tab1Dt) { throw new NotImplementedException(); }
+		public void UpdateFFPEN6MAINPNByCode(int necw_27, long cc) { throw new NotImplementedException(); }
+		public void UpdateFFPEN6_MAIN(object dtMain) { throw new NotImplementedException(); }
+		public void UpdateFFPEN6_TAB1(object p1) { throw new NotImplementedException(); }
+		public void UpdateFINDANI(object mainDt) { throw new NotImplementedException(); }
+		public void UpdateFINDANIPNByCode(int necw_indani, long p2) { throw new NotImplementedException(); }
+		public void UpdateFINDANIWhenRemovePN(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		public void UpdateFPEN6_MAIN(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		public void UpdateFSPP(object mainDt, object mainDtT1) { throw new NotImplementedException(); }
+		public void UpdateFSPPPNNULL(long orgid, int currentPeriodType, System.DateTime perDate, int currentYear) { throw new NotImplementedException(); }
+		public void UpdateFSPP_MAIN(object fm) { throw new NotImplementedException(); }
+		public void UpdateFSPP_SRC(ZvitData.PFUDS.FSPP_SRCDataTable dt) { throw new NotImplementedException(); }
+		public void UpdateFSPP_SRC(long orgid, int currentPeriodType, System.DateTime perDate) { throw new NotImplementedException(); }
+		public void UpdateFSPP_SRCPNNull(int pn, int currentYear, object currentFirm) { throw new NotImplementedException(); }
+		public void UpdateFSPP_TAB1(object f1) { throw new NotImplementedException(); }
+		public void UpdateFSSP_MAINPNByCode(int reg_Num, int docCd) { throw new NotImplementedException(); }
+		public void UpdateFSSP_SRCPNByCode(int necw_spp, long p2) { throw new NotImplementedException(); }
+		public void UpdateFyr_Roz_Main(object fm) { throw new NotImplementedException(); }
+		public void UpdatePackageFileNamebyFormdate(string sFormDate, string zipfile) { throw new NotImplementedException(); }
+		public void UpdatePackageFileSizeByCardcode(int cardCode, long p2) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFPEN6_MAINByPN(int currentPeriodType, System.DateTime currentPeriod, long currentFirm, int num_Reg) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFyr_Roz_MainSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, string formDate) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFyr_Roz_MainSubSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, int num_Reg, int iDFORM) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFINDANI(long currentFirm, int currentPerType, System.DateTime perDate) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetPersonsWSPFU(long currentFirm, int currentPerType, System.DateTime perDate) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFSPP_SRC(long currentFirm, int currentYear) { throw new NotImplementedException(); }
+		public System.Data.DataTable GetFFPEN6_TAB1(long currentFirm, int currentPerType, int bsvType, System.DateTime perDate) { throw new NotImplementedException(); }
+	}
+}
