@@ -159,6 +159,78 @@ namespace ZvitPublishedObjects.Server
 			SaveBook(table, "HBOTHERPHYS");
 		}
 
+		/// <summary>The firm's founders deleted (the import's "replace the list").</summary>
+		public void DeleteShareholdersByIdOrg(object currentFirm)
+		{
+			DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm));
+		}
+
+		public void DeleteOtherPersonsByIdOrg(object currentFirm)
+		{
+			DB.ExecuteNC("DELETE FROM HBOTHERPHYS WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm));
+		}
+
+		/// <summary>A DBF file's founders imported into the firm's (ImportShareholders of the founders' list): see ImportBook.</summary>
+		public void ImportShareholders(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount)
+		{
+			ImportBook("HBSHARERS", (DataTable)table, Convert.ToInt64(currentFirm), ref nErrCount, ref nAddCount, ref nReplaceCount);
+		}
+
+		public void ImportOtherPersons(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount)
+		{
+			ImportBook("HBOTHERPHYS", (DataTable)table, Convert.ToInt64(currentFirm), ref nErrCount, ref nAddCount, ref nReplaceCount);
+		}
+
+		/// <summary>
+		/// The file's persons written into the firm's book: a person whose tax number (NUM) the book holds replaces that
+		/// row's values, another is added; a row without a tax number, with one already read from the file, or with a value
+		/// its column does not take is counted as an error (the protocol's "erroneous or repeated").
+		/// </summary>
+		private static void ImportBook(string name, DataTable file, long firm, ref int err, ref int add, ref int replace)
+		{
+			DataTable book = Book(name, firm);
+			var seen = new HashSet<string>();
+			long code = 0;
+			foreach (DataRow src in file.Rows)
+			{
+				string num = file.Columns.Contains("NUM") ? Convert.ToString(src["NUM"]).Trim() : string.Empty;
+				if (num.Length == 0 || !seen.Add(num))
+				{
+					err++;
+					continue;
+				}
+				DataRow[] found = book.Select("NUM = '" + num.Replace("'", "''") + "'");
+				DataRow row = found.Length > 0 ? found[0] : book.NewRow();
+				try
+				{
+					foreach (DataColumn c in file.Columns)
+					{
+						string col = c.ColumnName.ToUpperInvariant();
+						if (col != "CODE" && col != "IDORG" && book.Columns.Contains(col))
+							row[col] = As(src[c], book.Columns[col].DataType);
+					}
+				}
+				catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException)
+				{
+					if (found.Length > 0)
+						row.RejectChanges();
+					err++;
+					continue;
+				}
+				row["NUM"] = num;
+				row["IDORG"] = firm;
+				if (found.Length > 0)
+					replace++;
+				else
+				{
+					row["CODE"] = --code;
+					book.Rows.Add(row);
+					add++;
+				}
+			}
+			SaveBook(book, name);
+		}
+
 		private static DataTable Book(string table, long firm)
 		{
 			var rows = new DataTable(table);
@@ -216,12 +288,8 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckExistsShareHolder(object currentFirm) { throw new NotImplementedException(); }
 		public void CheckPersonByOrgCertif(object currentFirm) { throw new NotImplementedException(); }
-		public void DeleteOtherPersonsByIdOrg(object currentFirm) { throw new NotImplementedException(); }
-		public void DeleteShareholdersByIdOrg(object currentFirm) { throw new NotImplementedException(); }
 		public bool ExistsPersonsMin(int p1) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetPersonsMin(long person) { throw new NotImplementedException(); }
-		public void ImportOtherPersons(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount) { throw new NotImplementedException(); }
-		public void ImportShareholders(object table, object currentFirm, object impType, ref int nErrCount, ref int nAddCount, ref int nReplaceCount) { throw new NotImplementedException(); }
 		public void UpdatePersonsMin(System.Data.DataTable persMin) { throw new NotImplementedException(); }
 		public void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3) { throw new NotImplementedException(); }
 	}

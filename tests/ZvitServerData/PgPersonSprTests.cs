@@ -135,5 +135,25 @@ namespace Tests.ZvitServerData
             Assert.Equal("1112223335", row[1]);
             Assert.Equal(new object[] { 3, 2, 2025, System.DBNull.Value }, new[] { row[2], row[3], row[4], row[5] });
         }
+            /// <summary>As the founders' list imports a DBF file: a known tax number replaces its founder, a new one is added, a row without one or repeated is an error.</summary>
+        [Fact]
+        public void FoundersFileReplacesKnownAddsNewAndCountsTheRest()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM HBSHARERS WHERE IDORG = @org", "org", Org);
+            ZvData.DB.ExecuteNC("INSERT INTO HBSHARERS (CODE, IDORG, NUM, NAME) VALUES (nextval('GEN_HBSHARERS_ID'), @org, '1000000001', 'Старе')", "org", Org);
+            var file = new DataTable();
+            file.Columns.Add("NUM", typeof(string));
+            file.Columns.Add("NAME", typeof(string));
+            file.Rows.Add("1000000001", "Нове");
+            file.Rows.Add("1000000002", "Другий");
+            file.Rows.Add("1000000002", "Повтор");
+            file.Rows.Add("", "Без номера");
+            int errors = 0, added = 0, replaced = 0;
+            new PersonSpr().ImportShareholders(file, Org, ImpShareholdersType.Append, ref errors, ref added, ref replaced);
+
+            Assert.Equal(new[] { 2, 1, 1 }, new[] { errors, added, replaced });
+            DataTable founders = new PersonSpr().GetShareholders(Org);
+            Assert.Equal(new[] { "Другий", "Нове" }, new[] { founders.Rows[0]["NAME"], founders.Rows[1]["NAME"] });
+        }
     }
 }
