@@ -133,7 +133,7 @@ namespace Tests.ZvitServerData
             DataRow row = (DataRow)Assert.Single(rows.Rows);
             Assert.Equal("Шевчук-Коваль", row[0]);
             Assert.Equal("1112223335", row[1]);
-            Assert.Equal(new object[] { 3, 2, 2025, System.DBNull.Value }, new[] { row[2], row[3], row[4], row[5] });
+            Assert.Equal(new object[] { "3", "2", "2025", System.DBNull.Value }, new[] { row[2], row[3], row[4], row[5] });
         }
             /// <summary>As the founders' list imports a DBF file: a known tax number replaces its founder, a new one is added, a row without one or repeated is an error.</summary>
         [Fact]
