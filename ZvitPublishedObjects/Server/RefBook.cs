@@ -302,6 +302,26 @@ namespace ZvitPublishedObjects.Server
 			ImportFromDBF((DataTable)p1, "HBDEPART", false, currentFirm, out countAllRecords, out countFail);
 		}
 
+		/// <summary>
+		/// The fields' settings of the book of that table by field name (dont_req, maxlength when its description gives
+		/// one), as a record form's SprSettings marks its required editors and limits their length; none for a table that
+		/// no description names (the persons' card's PHYSPERSONS).
+		/// </summary>
+		public Dictionary<string, Dictionary<string, string>> GetAttributeSprBySprName(string dicName)
+		{
+			var attributes = new Dictionary<string, Dictionary<string, string>>();
+			ZvitSprDesc desc = List.GetZvitSprDescByName(dicName);
+			if (desc.FieldList != null)
+				foreach (ZvitSprField field in desc.FieldList)
+				{
+					var values = new Dictionary<string, string> { { "dont_req", field.Dont_req.ToString() } };
+					if (!string.IsNullOrEmpty(field.MaxLength))
+						values["maxlength"] = field.MaxLength;
+					attributes[field.Name] = values;
+				}
+			return attributes;
+		}
+
 		// Not written yet: no book description or data-layer query of the first commit shows these.
 		public void AddHbTag(object currentFirm, string sName, string sDescr) { throw new NotImplementedException(); }
 		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
@@ -311,7 +331,6 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteHbTag(object currentFirm, int item1) { throw new NotImplementedException(); }
 		public void DeleteSprAppendixDoc(int parentFormCode, int appendixFormCode, string userDomen) { throw new NotImplementedException(); }
 		public void DeleteSprParentDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
-		public Dictionary<string, Dictionary<string, string>> GetAttributeSprBySprName(string dicName) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetDictParamByCode(int dictParam) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryHBPARTNERBNK(long currentFirm, string p2) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryORGBNK(long currentFirm) { throw new NotImplementedException(); }

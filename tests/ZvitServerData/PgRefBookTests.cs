@@ -129,5 +129,16 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, errors);
             Assert.Equal("Цех", ((DataRow)Assert.Single(books.GetSprTable("HBDEPART", "IDORG", firm).Rows))["NAME"]);
         }
+            /// <summary>As a record form's SprSettings asks a book's fields' settings: the banks' required, limited fields; nothing for the persons' card's table.</summary>
+        [Fact]
+        public void BooksFieldSettingsAreGivenByItsTable()
+        {
+            IRefBook books = new RefBook();
+            var banks = books.GetAttributeSprBySprName("HBBANK");
+            Assert.Equal("False", banks["NUM"]["dont_req"]);
+            Assert.Equal("20", banks["NUM"]["maxlength"]);
+            Assert.False(banks["CODE"].ContainsKey("maxlength"));
+            Assert.Empty(books.GetAttributeSprBySprName("PHYSPERSONS"));
+        }
     }
 }
