@@ -206,6 +206,122 @@ namespace ZvitPublishedObjects.Server
 			return SprData.GetDictionaryRowHBDEPART(Convert.ToInt64(currentFirm), Convert.ToString(deptPdr));
 		}
 
+		/// <summary>
+		/// The firm's medical institution's card (UCMedicalInstitutionsCard): its departments (LPU_SECT), their bed profiles
+		/// (LPU_SECT_BED) and staff (LPU_SECT_PERSONS) under the relations the card binds by name; a new row takes a
+		/// negative code, so that its department's rows refer to it before it is saved.
+		/// </summary>
+		public DataSet GetMedicalInstitutionsCard(long currentFirm)
+		{
+			var ds = new DataSet("LPU");
+			DataTable sect = CardTable(ds, "LPU_SECT"), bed = CardTable(ds, "LPU_SECT_BED"), pers = CardTable(ds, "LPU_SECT_PERSONS");
+			ZvData.DB.FillTableNC(sect, "SELECT * FROM LPU_SECT WHERE IDORG = @org ORDER BY CODE", "org", currentFirm);
+			ZvData.DB.FillTableNC(bed, "SELECT b.* FROM LPU_SECT_BED b JOIN LPU_SECT s ON s.CODE = b.IDLPU_SECT WHERE s.IDORG = @org ORDER BY b.CODE", "org", currentFirm);
+			ZvData.DB.FillTableNC(pers, "SELECT * FROM LPU_SECT_PERSONS WHERE IDORG = @org ORDER BY CODE", "org", currentFirm);
+			foreach (DataTable table in ds.Tables)
+				ZvData.DB.TabColsToUpper(table);
+			ds.Relations.Add("Relations_LPU_SECT_BED", sect.Columns["CODE"], bed.Columns["IDLPU_SECT"]);
+			ds.Relations.Add("Relations_LPU_SECT_PERSONS", sect.Columns["CODE"], pers.Columns["IDLPU_SECT"]);
+			return ds;
+		}
+
+		private static DataTable CardTable(DataSet ds, string name)
+		{
+			DataTable table = ds.Tables.Add(name);
+			table.Columns.Add("CODE", typeof(long));
+			table.Columns["CODE"].AutoIncrement = true;
+			table.Columns["CODE"].AutoIncrementSeed = -1;
+			table.Columns["CODE"].AutoIncrementStep = -1;
+			return table;
+		}
+
+		/// <summary>The card's changes written (new rows numbered from GEN_&lt;table&gt;_ID, their rows' references with them); the card as saved.</summary>
+		public DataSet SaveMedicalInstitutionsCard(DataSet ds)
+		{
+			ZvData.DB.UpdateDataSet(ds);
+			return ds;
+		}
+
+		/// <summary>
+		/// The rows of a file (the books' list's import of a book's export) written into the described book's table: with
+		/// p3, in place of the book's rows (the organisation's, when it holds organisations' rows); the columns the table
+		/// has, but its code (the table's default gives it) and the organisation's (the current firm). A row the database
+		/// refuses is counted in nError. Other tables are refused.
+		/// </summary>
+		public void ImportFromDBF(DataTable dt, string tableName, bool p3, object currentFirm, out int nImport, out int nError)
+		{
+			nImport = nError = 0;
+			ZvitSprDesc desc = List.GetZvitSprDescByName(tableName);
+			if (desc.TableNameDictionary == null)
+				throw new ArgumentException("No reference book of the table " + tableName);
+			string table = desc.TableNameDictionary, org = desc.Field_ORG;
+			var cols = new DataTable();
+			ZvData.DB.FillTableNC(cols, "SELECT * FROM " + table + " WHERE 1 = 0");
+			ZvData.DB.TabColsToUpper(cols);
+			var names = new List<string>();
+			foreach (DataColumn c in dt.Columns)
+			{
+				string name = c.ColumnName.ToUpperInvariant();
+				if (name != "CODE" && cols.Columns.Contains(name) && !string.Equals(name, org, StringComparison.OrdinalIgnoreCase))
+					names.Add(name);
+			}
+			if (!string.IsNullOrEmpty(org))
+				names.Add(org.ToUpperInvariant());
+			using (System.Data.Common.DbConnection con = ZvData.DB.NewConnect())
+			{
+				if (p3 && string.IsNullOrEmpty(org))
+					ZvData.DB.Execute(con, "DELETE FROM " + table);
+				else if (p3)
+					ZvData.DB.Execute(con, "DELETE FROM " + table + " WHERE " + org + " = @org", "org", Convert.ToInt64(currentFirm));
+				string sql = "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + ")";
+				foreach (DataRow row in dt.Rows)
+				{
+					var prms = new List<object>();
+					foreach (string name in names)
+					{
+						prms.Add(name);
+						object value = string.Equals(name, org, StringComparison.OrdinalIgnoreCase) ? Convert.ToInt64(currentFirm) : row[name];
+						prms.Add(value == DBNull.Value ? value : Convert.ChangeType(value, cols.Columns[name].DataType, System.Globalization.CultureInfo.InvariantCulture));
+					}
+					try
+					{
+						ZvData.DB.Execute(con, sql, prms.ToArray());
+						nImport++;
+					}
+					catch (Exception)
+					{
+						nError++;
+					}
+				}
+			}
+		}
+
+		/// <summary>The departments of a DBF file (UCDepartments' import) added to the firm's (ImportFromDBF); the imported and the refused counted.</summary>
+		public void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail)
+		{
+			ImportFromDBF((DataTable)p1, "HBDEPART", false, currentFirm, out countAllRecords, out countFail);
+		}
+
+		/// <summary>
+		/// The fields' settings of the book of that table by field name (dont_req, maxlength when its description gives
+		/// one), as a record form's SprSettings marks its required editors and limits their length; none for a table that
+		/// no description names (the persons' card's PHYSPERSONS).
+		/// </summary>
+		public Dictionary<string, Dictionary<string, string>> GetAttributeSprBySprName(string dicName)
+		{
+			var attributes = new Dictionary<string, Dictionary<string, string>>();
+			ZvitSprDesc desc = List.GetZvitSprDescByName(dicName);
+			if (desc.FieldList != null)
+				foreach (ZvitSprField field in desc.FieldList)
+				{
+					var values = new Dictionary<string, string> { { "dont_req", field.Dont_req.ToString() } };
+					if (!string.IsNullOrEmpty(field.MaxLength))
+						values["maxlength"] = field.MaxLength;
+					attributes[field.Name] = values;
+				}
+			return attributes;
+		}
+
 		// Not written yet: no book description or data-layer query of the first commit shows these.
 		public void AddHbTag(object currentFirm, string sName, string sDescr) { throw new NotImplementedException(); }
 		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
@@ -215,11 +331,9 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteHbTag(object currentFirm, int item1) { throw new NotImplementedException(); }
 		public void DeleteSprAppendixDoc(int parentFormCode, int appendixFormCode, string userDomen) { throw new NotImplementedException(); }
 		public void DeleteSprParentDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
-		public Dictionary<string, Dictionary<string, string>> GetAttributeSprBySprName(string dicName) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetDictParamByCode(int dictParam) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryHBPARTNERBNK(long currentFirm, string p2) { throw new NotImplementedException(); }
 		public DataTable GetDictionaryORGBNK(long currentFirm) { throw new NotImplementedException(); }
-		public DataSet GetMedicalInstitutionsCard(long currentFirm) { throw new NotImplementedException(); }
 		public byte[] GetNaklDogPdf(DateTime dateDog, string numDog) { throw new NotImplementedException(); }
 		public DataSet GetPacketForms(int? partCode, int? grpCode) { throw new NotImplementedException(); }
 		public Dictionary<string, object> GetRecordByFilter(int code, string filter) { throw new NotImplementedException(); }
@@ -227,9 +341,6 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }
 		public object GetUkraineCode() { throw new NotImplementedException(); }
-		public void ImportFromDBF(DataTable dt, string tableName, bool p3, object currentFirm, out int nImport, out int nError) { throw new NotImplementedException(); }
-		public void ImportHBDEPARTFromDBF(object p1, object currentFirm, out int countAllRecords, out int countFail) { throw new NotImplementedException(); }
-		public DataSet SaveMedicalInstitutionsCard(DataSet ds) { throw new NotImplementedException(); }
 		public void UpdateHbTag(int code, string sName, string sDescr) { throw new NotImplementedException(); }
 		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }

@@ -3,6 +3,7 @@ using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
 using ZvitPublishedObjects.Server;
+using ZvitServerData.Spr;
 
 namespace Tests.ZvitServerData
 {
@@ -43,6 +44,101 @@ namespace Tests.ZvitServerData
             Assert.Single(books.GetSpr(1, 0, true, false, out err).Select("NUM = '999999'"));
             books.DeleteRow(0, code.ToString(), 1);
             Assert.Empty(books.GetRecord(1, code));
+        }
+            /// <summary>As the medical institution's card adds a department with a bed profile and a staff member, saves it, and deletes the department.</summary>
+        [Fact]
+        public void MedicalInstitutionsCardIsSavedAndItsDepartmentDeleted()
+        {
+            const long firm = 900000191;
+            ZvData.DB.ExecuteNC("DELETE FROM LPU_SECT WHERE IDORG = @org", "org", firm);
+            IRefBook books = new RefBook();
+            DataSet card = books.GetMedicalInstitutionsCard(firm);
+            DataRow sect = card.Tables["LPU_SECT"].NewRow();
+            sect["IDORG"] = firm;
+            sect["NAME"] = "Терапевтичне відділення";
+            card.Tables["LPU_SECT"].Rows.Add(sect);
+            DataRow bed = card.Tables["LPU_SECT_BED"].NewRow();
+            bed["IDLPU_SECT"] = sect["CODE"];
+            bed["NUM"] = "12";
+            card.Tables["LPU_SECT_BED"].Rows.Add(bed);
+            DataRow pers = card.Tables["LPU_SECT_PERSONS"].NewRow();
+            pers["IDORG"] = firm;
+            pers["IDLPU_SECT"] = sect["CODE"];
+            pers["NAME"] = "Ковальчук Ганна";
+            card.Tables["LPU_SECT_PERSONS"].Rows.Add(pers);
+            books.SaveMedicalInstitutionsCard(card);
+            card = books.GetMedicalInstitutionsCard(firm);
+            DataRow saved = Assert.Single(card.Tables["LPU_SECT"].Select());
+            Assert.True(System.Convert.ToInt64(saved["CODE"]) > 0);
+            Assert.Equal("12", Assert.Single(saved.GetChildRows("Relations_LPU_SECT_BED"))["NUM"]);
+            Assert.Equal("Ковальчук Ганна", Assert.Single(saved.GetChildRows("Relations_LPU_SECT_PERSONS"))["NAME"]);
+
+            saved.Delete();
+            books.SaveMedicalInstitutionsCard(card);
+            Assert.Empty(books.GetMedicalInstitutionsCard(firm).Tables["LPU_SECT"].Rows);
+            Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LPU_SECT_PERSONS WHERE IDORG = @org", "org", firm)));
+        }
+            /// <summary>As the SIUR readings' list (UCSIURSpr's tank gauges, a book of UCZvitSpr) opens the firm's readings, adds one and deletes it.</summary>
+        [Fact]
+        public void SIURReadingIsListedForTheFirmAddedAndDeleted()
+        {
+            const long firm = 900000192;
+            ZvData.DB.ExecuteNC("DELETE FROM HBTANKSTATE WHERE IDORG = @org", "org", firm);
+            IRefBook books = new RefBook();
+            ZvitSprDesc desc = books.GetZvitSprConfigByName("HBTANKSTATE");
+            DataTable readings = books.GetSprTable("HBTANKSTATE", "IDORG", firm);
+            Assert.Empty(readings.Rows);
+            DataRow row = readings.NewRow();
+            row["DTCLIENT"] = new System.DateTime(2025, 3, 1, 8, 0, 0);
+            row["TANKUID"] = "R-1";
+            row["FUELVBP"] = "1200";
+            row["ISBROKEN"] = false;
+            readings.Rows.Add(row);
+            long code = books.InsertRow(desc.IdDictionary, readings.GetChanges(), firm);
+
+            readings = books.GetSprTable("HBTANKSTATE", "IDORG", firm);
+            Assert.Equal("R-1", ((DataRow)Assert.Single(readings.Rows))["TANKUID"]);
+            books.DeleteRow(firm, code.ToString(), desc.IdDictionary);
+            Assert.Empty(books.GetSprTable("HBTANKSTATE", "IDORG", firm).Rows);
+        }
+            /// <summary>As the books' list imports a book's exported file in place of the firm's rows: a row the table refuses (no number) is counted apart.</summary>
+        [Fact]
+        public void ImportedFileReplacesTheFirmsRowsOfTheBook()
+        {
+            const long firm = 900000193;
+            ZvData.DB.ExecuteNC("DELETE FROM HBDEPART WHERE IDORG = @org", "org", firm);
+            IRefBook books = new RefBook();
+            DataTable depts = books.GetSprTable("HBDEPART", "IDORG", firm);
+            DataRow old = depts.NewRow();
+            old["CODE"] = -1;
+            old["NUM"] = "1";
+            old["NAME"] = "Старий";
+            depts.Rows.Add(old);
+            books.InsertRow(3, depts.GetChanges(), firm);
+
+            var file = new DataTable("HBDEPART");
+            file.Columns.Add("CODE", typeof(long));
+            file.Columns.Add("NUM", typeof(string));
+            file.Columns.Add("NAME", typeof(string));
+            file.Rows.Add(5L, "2", "Цех");
+            file.Rows.Add(6L, null, "Без номера");
+            int imported, errors;
+            books.ImportFromDBF(file, "HBDEPART", true, firm, out imported, out errors);
+
+            Assert.Equal(1, imported);
+            Assert.Equal(1, errors);
+            Assert.Equal("Цех", ((DataRow)Assert.Single(books.GetSprTable("HBDEPART", "IDORG", firm).Rows))["NAME"]);
+        }
+            /// <summary>As a record form's SprSettings asks a book's fields' settings: the banks' required, limited fields; nothing for the persons' card's table.</summary>
+        [Fact]
+        public void BooksFieldSettingsAreGivenByItsTable()
+        {
+            IRefBook books = new RefBook();
+            var banks = books.GetAttributeSprBySprName("HBBANK");
+            Assert.Equal("False", banks["NUM"]["dont_req"]);
+            Assert.Equal("20", banks["NUM"]["maxlength"]);
+            Assert.False(banks["CODE"].ContainsKey("maxlength"));
+            Assert.Empty(books.GetAttributeSprBySprName("PHYSPERSONS"));
         }
     }
 }
