@@ -336,9 +336,50 @@ namespace ZvitPublishedObjects.Server
 			return v == null || v == DBNull.Value ? 0 : Convert.ToInt64(v);
 		}
 
+		/// <summary>
+		/// The register's counts by document type, send state and status (with the unread ones); where the data layer
+		/// counts none (PostgreSQL's count is empty), they are counted from the register's own rows.
+		/// </summary>
 		public ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams)
 		{
-			return Data.GetGalsaRixCount(rstParams);
+			ZvitData.RTFDocDS.RDRSTCNTDataTable counts = Data.GetGalsaRixCount(rstParams);
+			if (counts != null)
+				return counts;
+			counts = new ZvitData.RTFDocDS.RDRSTCNTDataTable();
+			foreach (ZvitData.RTFDocDS.RDRSTRow row in GetGalsaRix2(rstParams, PDRstFilter.All))
+			{
+				short type = row.IsSDOCTYPENull() ? (short)0 : row.SDOCTYPE;
+				int stt = row.IsSENDSTTNull() ? 0 : row.SENDSTT, status = row.IsSTATUSNull() ? 0 : row.STATUS;
+				ZvitData.RTFDocDS.RDRSTCNTRow cnt = null;
+				foreach (ZvitData.RTFDocDS.RDRSTCNTRow c in counts)
+					if (c.DOCTYPECODE == type && c.SENDSTT == stt && c.STATUS == status)
+						cnt = c;
+				if (cnt == null)
+				{
+					cnt = counts.AddRDRSTCNTRow(type, 0, (long)rstParams.PartCode);
+					cnt.CNT = 0;
+					cnt.SENDSTT = stt;
+					cnt.STATUS = status;
+				}
+				cnt.CNT++;
+				if (!row.IsUREADCNTNull() && row.UREADCNT > 0)
+					cnt.UREADCNT++;
+			}
+			return counts;
+		}
+
+		/// <summary>
+		/// The register's documents of the firm's period, part, route, type and states, through the data layer. No
+		/// caller asks for the documents waiting for a tax invoice's state, so with none asked (WaitNNDocStanFlag)
+		/// they are not singled out and the cards' own query runs (ExcludeWaitNNDocStan).
+		/// </summary>
+		public ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter)
+		{
+			if (prms.WaitNNDocStanFlag == WaitNNDocStan.None)
+				prms.ExcludeWaitNNDocStan = true;
+			ZvitData.RTFDocDS.RDRSTDataTable table = null;
+			Data.GetGalsaRix2(prms, ref table);
+			return table;
 		}
 
 		public object GetWaitOpRst(ZvitInterface.RTFDoc.RTFGalsaRixParams prms)
@@ -496,7 +537,6 @@ namespace ZvitPublishedObjects.Server
 		public void AddRejectedDoc(long cardCode, long idOrg, int kind, int logName, bool p5 = false, string resolvedEdrpou = null) { throw new NotImplementedException(); }
 		public void SaveNextSignSttDetails(long cardCode, long idOrg, string drfo, System.DateTime time) { throw new NotImplementedException(); }
 		public void CreateVerRef(long fCardCode, long oldCardCode) { throw new NotImplementedException(); }
-		public ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetRDCARDWithoutData(long code) { throw new NotImplementedException(); }
 		public string GetRTFXSDByCode(long code) { throw new NotImplementedException(); }
 		public string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData) { throw new NotImplementedException(); }

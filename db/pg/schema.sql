@@ -1023,6 +1023,29 @@ CREATE TABLE HBPARTNER (
   ALTERED integer
 );
 
+-- The primary documents' register (IRTFsDataMgr.GetGalsaRix2): the card's own code and its contract kind
+-- (PCTTYPE), a user's unread send state of a card (CARDUREAD2.OPERTYPE), and the contracts' operations,
+-- appointments and notes, whose unread ones each row counts.
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS CODE bigint;
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PCTTYPE integer;
+ALTER TABLE CARDUREAD2 ADD COLUMN IF NOT EXISTS OPERTYPE integer;
+CREATE TABLE RDOPERS (
+  CODE bigint PRIMARY KEY,
+  RDCODE bigint,
+  UREAD smallint,
+  STT smallint
+);
+CREATE TABLE RDAPPOINTMENT (
+  CODE bigint PRIMARY KEY,
+  CARDCODE bigint,
+  UREAD smallint
+);
+CREATE TABLE RDNOTE (
+  CODE bigint PRIMARY KEY,
+  CARDCODE bigint,
+  UREAD smallint
+);
+
 -- The state of the request of a document's paper copy and when it changed (IRTFs.GetDocPrnStt/SaveDocPrnStt), and
 -- the answers to partners' documents built and not yet sent (IRTFs.SaveUncompletedReply: the reply as handed over).
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PRNQRYSTT integer;

@@ -165,5 +165,35 @@ namespace Tests.ZvitServerData
             rtfs.ClearUncompletedReplies(Card);
             Assert.Null(rtfs.GetUncompletedReply(Card, OperFileType.RplSign));
         }
+
+        /// <summary>
+        /// The register of primary documents for a month (UCPDRst2's GetGalsaRixCount and GetGalsaRix2): the firm's
+        /// card of the part, route and month is listed and counted by its state; another month shows none.
+        /// </summary>
+        [Fact]
+        public void RegisterOfPrimaryDocumentsListsAndCountsTheMonthsCards()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                MakeCard(db, con);
+                db.Execute(con, "UPDATE CARD SET INTRASH = 0 WHERE CODE = @card", "card", Card);
+                db.Execute(con, "UPDATE RDCARD SET PARTCODE = @part WHERE CARDCODE = @card", "part", (int)RTFDocPart.Primary, "card", Card);
+            }
+            IRTFs rtfs = new RTFs();
+            var prms = new RTFGalsaRixParams { IDOrg = Org, UserID = 1, PartCode = RTFDocPart.Primary, Route = (RTFDocRoute)2,
+                DateBeg = new DateTime(2024, 3, 1), DateEnd = new DateTime(2024, 4, 1) };
+
+            var row = Assert.Single(rtfs.GetGalsaRix2(prms, PDRstFilter.All));
+            Assert.Equal(Card, row.CARDCODE);
+            Assert.Equal("17", row.NUM);
+            Assert.Equal("Акт", row.DOCNAME);
+            var count = Assert.Single(rtfs.GetGalsaRixCount(prms));
+            Assert.Equal(1, count.CNT);
+            Assert.Equal(5, count.SENDSTT);
+            prms.DateBeg = new DateTime(2024, 4, 1);
+            prms.DateEnd = new DateTime(2024, 5, 1);
+            Assert.Empty(rtfs.GetGalsaRix2(prms, PDRstFilter.All));
+        }
 }
 }

@@ -1449,7 +1449,7 @@ namespace ZvitServerDataPg.RTFDoc
                                     end as PEDRPOU,
                                     case when R.ROUTE > 1
                                         then R.PNAME
-                                        else (SELECT FIRST 1 HBPR.NAME FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU)
+                                        else (SELECT HBPR.NAME FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU LIMIT 1)
                                     end as PNAME,                                 
                                  R.DOCSUM,
                                  R.PARTCODE PARTCODE, 
@@ -1507,7 +1507,7 @@ namespace ZvitServerDataPg.RTFDoc
                                     end as PEDRPOU,
                                     case when R.ROUTE > 1
                                         then R.PNAME
-                                        else (SELECT FIRST 1 HBPR.NAME FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU)
+                                        else (SELECT HBPR.NAME FROM HBPARTNER HBPR WHERE HBPR.NUM = R.PSNDEDRPOU LIMIT 1)
                                     end as PNAME, 
                                  R.DOCSUM,
                                  R.PARTCODE PARTCODE, 
