@@ -54,7 +54,57 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckIsTemplateExists(object currentFirm, string charCode, bool isPersonalPublished) { throw new NotImplementedException(); }
 
-		public ZvitInterface.RTFDoc.ZRTFTemplateImplData CreateRTFTemplate(int partCode, object currentFirm, int userID, int activeIdGrp) { throw new NotImplementedException(); }
+		/// <summary>
+		/// A new template of the firm, not kept yet: its row (no code yet, the part, the firm, the group when one is given)
+		/// and an empty document, which the designer fills and SaveRTFTemplate keeps.
+		/// </summary>
+		public ZvitInterface.RTFDoc.ZRTFTemplateImplData CreateRTFTemplate(int partCode, object currentFirm, int userID, int activeIdGrp)
+		{
+			var ds = new RTFTmplDS();
+			RTFTmplDS.RDTEMPLATERow row = ds.RDTEMPLATE.NewRDTEMPLATERow();
+			row.CODE = -1;
+			row.ISUSER = true;
+			row.PARTCODE = partCode;
+			row.ORGCODE = Convert.ToInt32(currentFirm);
+			row.MODUSER = userID;
+			if (activeIdGrp > 0)
+				row.IDGRP = activeIdGrp;
+			ds.RDTEMPLATE.AddRDTEMPLATERow(row);
+			return new ZRTFTemplateImplData(ds) { RTFPart = (RTFDocPart)partCode, IdGrp = activeIdGrp, CrtUser = userID, ModUser = userID, RtfDocTmpl = new MELVILIA.Document.RTFDocument(true) };
+		}
+
+		/// <summary>
+		/// The template of the row read from RDUSERTMPL: its row in the template's data set (a user's template) and its
+		/// document from the kept body (the document's binary string, windows-1251 bytes); null where no row is given.
+		/// </summary>
+		private static ZRTFTemplateImplData ReadTemplate(DataTable rows)
+		{
+			if (rows.Rows.Count == 0)
+				return null;
+			DB.TabColsToUpper(rows);
+			DataRow r = rows.Rows[0];
+			var ds = new RTFTmplDS();
+			RTFTmplDS.RDTEMPLATERow row = ds.RDTEMPLATE.NewRDTEMPLATERow();
+			foreach (DataColumn c in ds.RDTEMPLATE.Columns)
+				if (rows.Columns.Contains(c.ColumnName))
+					row[c] = r[c.ColumnName];
+			row.ISUSER = true;
+			ds.RDTEMPLATE.AddRDTEMPLATERow(row);
+			ds.AcceptChanges();
+			return new ZRTFTemplateImplData(ds)
+			{
+				CharCode = row.IsCHARCODENull() ? null : row.CHARCODE,
+				GUID = row.IsGUIDNull() ? null : row.GUID,
+				OwnerEDRPOU = row.IsOWNEREDRPOUNull() ? null : row.OWNEREDRPOU,
+				Caption = row.IsNAMENull() ? null : row.NAME,
+				DocName = row.IsNAMENull() ? null : row.NAME,
+				IdGrp = row.IsIDGRPNull() ? 0 : row.IDGRP,
+				SDocType = row.IsSDOCTYPENull() ? 0 : row.SDOCTYPE,
+				RTFPart = row.IsPARTCODENull() ? RTFDocPart.UNDEFINED : (RTFDocPart)row.PARTCODE,
+				RtfDocTmpl = row.IsRTFDOCNull() ? new MELVILIA.Document.RTFDocument(true)
+					: MELVILIA.Document.RTFDocument.FromBinaryRTFString(System.Text.Encoding.GetEncoding(1251).GetString(row.RTFDOC)),
+			};
+		}
 
 		public void DelFldTransferSettinsg(object cODE) { throw new NotImplementedException(); }
 
@@ -105,7 +155,18 @@ namespace ZvitPublishedObjects.Server
 
 		public int GetIdGenDOCEXPPDF() { throw new NotImplementedException(); }
 
-		public ZvitData.RTFDocDS.RDPARTDataTable GetParts(System.Collections.Generic.List<ZvitInterface.RTFDoc.RTFDocPart> showPartList = default) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The parts of the templates asked (every part when none is named), each by its number and name: no table of the
+		/// schemas names the parts (RDPART), so the name is the part's own.
+		/// </summary>
+		public ZvitData.RTFDocDS.RDPARTDataTable GetParts(System.Collections.Generic.List<ZvitInterface.RTFDoc.RTFDocPart> showPartList = default)
+		{
+			var parts = new RTFDocDS.RDPARTDataTable();
+			foreach (RTFDocPart part in showPartList ?? new System.Collections.Generic.List<RTFDocPart>((RTFDocPart[])Enum.GetValues(typeof(RTFDocPart))))
+				if (parts.Select("CODE = " + (int)part).Length == 0)
+					parts.AddRDPARTRow((int)part, part.ToString());
+			return parts;
+		}
 
 		public System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default) { throw new NotImplementedException(); }
 
@@ -122,7 +183,59 @@ namespace ZvitPublishedObjects.Server
 
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplates(int currentFirm, RTFDocPart codePart) { throw new NotImplementedException(); }
 
-		public ZvitData.RTFTmplDS GetTmplGroups2(object currentFirm, object userID, string currentFirmEDRPOU, ZvitInterface.RTFDoc.RTFDocPart aLL, object oNLY_NOT_SHOW, System.Collections.Generic.List<ZvitInterface.SDoc> showSdocList) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The templates' list (UCRtfDocTemplate): the groups the firm sees (GetTmplGroups: a row with no CHARCODE, GRPCODE
+		/// the group, GRPPARENT its parent), then the current templates (ARCH_VER 0) of the part (All: every part) and of
+		/// the document types listed (none: every type) that the firm may use: its own, the common ones (no ORGCODE) and
+		/// the published ones (an owner's EDRPOU) open to all (GB_ACCESS 0 or 1) or owned by the EDRPOU given; each with its
+		/// code (TMPLCODE) under its group (GRPPARENT). The view's filter tabs pick among these rows themselves.
+		/// </summary>
+		public ZvitData.RTFTmplDS GetTmplGroups2(object currentFirm, object userID, string currentFirmEDRPOU, ZvitInterface.RTFDoc.RTFDocPart aLL, object oNLY_NOT_SHOW, System.Collections.Generic.List<ZvitInterface.SDoc> showSdocList)
+		{
+			var ds = new RTFTmplDS();
+			long firm = Convert.ToInt64(currentFirm);
+			foreach (RTFTmplDS.RDTMPLGRPRow g in GetTmplGroups(firm, currentFirmEDRPOU))
+			{
+				RTFTmplDS.RDTEMPLATERSTRow grp = ds.RDTEMPLATERST.NewRDTEMPLATERSTRow();
+				grp.GRPCODE = (int)g.CODE;
+				if (!g.IsPARENTNull())
+					grp.GRPPARENT = Convert.ToInt32(g.PARENT);
+				grp.NAME = g.IsNAMENull() ? null : g.NAME;
+				ds.RDTEMPLATERST.AddRDTEMPLATERSTRow(grp);
+			}
+			var prms = new System.Collections.Generic.List<object> { "org", firm, "edrpou", (object)currentFirmEDRPOU ?? DBNull.Value };
+			string sql = "SELECT CODE AS TMPLCODE, CHARCODE, NAME, PARTCODE, IDGRP AS GRPPARENT, SDOCTYPE, GUID, OWNEREDRPOU, GB_ACCESS, PUBLISHED FROM RDUSERTMPL"
+				+ " WHERE COALESCE(ARCH_VER, 0) = 0 AND CHARCODE IS NOT NULL AND (ORGCODE IS NULL OR ORGCODE = @org"
+				+ " OR OWNEREDRPOU IS NOT NULL AND (COALESCE(GB_ACCESS, 0) IN (0, 1) OR OWNEREDRPOU = @edrpou))";
+			if (aLL != RTFDocPart.All)
+			{
+				sql += " AND PARTCODE = @part";
+				prms.AddRange(new object[] { "part", (int)aLL });
+			}
+			if (showSdocList != null && showSdocList.Count > 0)
+			{
+				var names = new System.Collections.Generic.List<string>();
+				for (int i = 0; i < showSdocList.Count; i++)
+				{
+					names.Add("@t" + i);
+					prms.AddRange(new object[] { "t" + i, (int)showSdocList[i] });
+				}
+				sql += " AND SDOCTYPE IN (" + string.Join(", ", names) + ")";
+			}
+			var rows = new DataTable();
+			DB.FillTableNC(rows, sql + " ORDER BY NAME, CODE", prms.ToArray());
+			DB.TabColsToUpper(rows);
+			foreach (DataRow r in rows.Rows)
+			{
+				RTFTmplDS.RDTEMPLATERSTRow tmpl = ds.RDTEMPLATERST.NewRDTEMPLATERSTRow();
+				foreach (DataColumn c in rows.Columns)
+					tmpl[c.ColumnName] = r[c];
+				tmpl.ISUSER = true;
+				ds.RDTEMPLATERST.AddRDTEMPLATERSTRow(tmpl);
+			}
+			ds.AcceptChanges();
+			return ds;
+		}
 
 		public void InsertDocExpPdf(long cardCode, long idorg) { throw new NotImplementedException(); }
 
@@ -132,19 +245,69 @@ namespace ZvitPublishedObjects.Server
 
 		public void MoveTmplToGrp(int tmplCode, int getParentId) { throw new NotImplementedException(); }
 
-		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, long userID, object p4 = default, string ownerEDRPOU = default) { throw new NotImplementedException(); }
+		/// <summary>The user's template of that code (RDUSERTMPL.CODE; the designer's linked templates); null where none.</summary>
+		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, long userID, object p4 = default, string ownerEDRPOU = default)
+		{
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT * FROM RDUSERTMPL WHERE CODE = @code", "code", Convert.ToInt32(charCodeRtfDocTmpl));
+			return ReadTemplate(rows);
+		}
 
-		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(string charCode, long currentFirm, string tmplGuid, long userID, string ownerEDRPOU) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The current template (ARCH_VER 0) of the char code that the firm may use, of the GUID and the owner's EDRPOU
+		/// when they are given: the firm's own first, then the common ones, then those of others; null where none.
+		/// </summary>
+		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(string charCode, long currentFirm, string tmplGuid, long userID, string ownerEDRPOU)
+		{
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT * FROM RDUSERTMPL WHERE CHARCODE = @charcode AND COALESCE(ARCH_VER, 0) = 0"
+				+ " AND (CAST(@guid AS varchar) IS NULL OR GUID = @guid) AND (CAST(@owner AS varchar) IS NULL OR OWNEREDRPOU = @owner)"
+				+ " AND (ORGCODE IS NULL OR ORGCODE = @org OR OWNEREDRPOU IS NOT NULL)"
+				+ " ORDER BY CASE WHEN ORGCODE = @org THEN 0 WHEN ORGCODE IS NULL THEN 1 ELSE 2 END, CODE DESC LIMIT 1",
+				"charcode", charCode, "guid", string.IsNullOrEmpty(tmplGuid) ? DBNull.Value : (object)tmplGuid,
+				"owner", string.IsNullOrEmpty(ownerEDRPOU) ? DBNull.Value : (object)ownerEDRPOU, "org", currentFirm);
+			return ReadTemplate(rows);
+		}
 
 		public bool PublishGlobalTemplate(object userID, string groupName, object pUBLISH, object globalTemplate, System.Collections.Generic.Dictionary<string, byte[]> signFilesList, bool p6, ref string errorStr) { throw new NotImplementedException(); }
 
-		public void RefreshGlobalTemplateList(object userID, bool p2) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Nothing: the global templates come from the vendor's service, which is not rebuilt, so the list is the
+		/// database's own (RDUSERTMPL's published rows).
+		/// </summary>
+		public void RefreshGlobalTemplateList(object userID, bool p2)
+		{
+		}
 
 		public void RemoveDefaultCancelTmpl(object currentFirmEDRPOU) { throw new NotImplementedException(); }
 
 		public void SaveFldTransferSettinsg(object dsfld) { throw new NotImplementedException(); }
 
-		public int SaveRTFTemplate(ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Keeps the template (its row of the data set, RDUSERTMPL) with its document's body (the binary string,
+		/// windows-1251 bytes) as the current version: a new one (no code) under a code of GEN_RDUSERTMPL_ID, a kept one
+		/// in place. Its code.
+		/// </summary>
+		public int SaveRTFTemplate(ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl)
+		{
+			RTFTmplDS.RDTEMPLATERow row = tmpl.TmplDS.RDTEMPLATE[0];
+			byte[] body = tmpl.RtfDocTmpl == null ? null : System.Text.Encoding.GetEncoding(1251).GetBytes(tmpl.RtfDocTmpl.ToBinaryString());
+			using (DbConnection con = DB.NewConnect())
+			{
+				int code = row.IsCODENull() || row.CODE <= 0 ? (int)DB.Gen_Id(con, "GEN_RDUSERTMPL_ID") : row.CODE;
+				DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE CODE = @code", "code", code);
+				DB.Execute(con, "INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, PARTCODE, ORGCODE, IDGRP, SDOCTYPE, GUID, OWNEREDRPOU, GB_ACCESS, PUBLISHED, CRTUSER, CRTDATE, MODUSER, MODDATE, ARCH_VER, RTFDOC)"
+					+ " VALUES (@code, @charcode, @name, @part, @org, @grp, @sdoc, @guid, @owner, @access, @published, @crtuser, @now, @moduser, @now, 0, @body)",
+					"code", code, "charcode", row.IsCHARCODENull() ? (object)tmpl.CharCode ?? DBNull.Value : row.CHARCODE,
+					"name", row.IsNAMENull() ? DBNull.Value : (object)row.NAME, "part", row.IsPARTCODENull() ? (int)tmpl.RTFPart : row.PARTCODE,
+					"org", row.IsORGCODENull() ? DBNull.Value : (object)row.ORGCODE, "grp", row.IsIDGRPNull() ? (tmpl.IdGrp > 0 ? (object)tmpl.IdGrp : DBNull.Value) : row.IDGRP,
+					"sdoc", row.IsSDOCTYPENull() ? (object)tmpl.SDocType : (int)row.SDOCTYPE, "guid", row.IsGUIDNull() ? (object)tmpl.GUID ?? DBNull.Value : row.GUID,
+					"owner", row.IsOWNEREDRPOUNull() ? DBNull.Value : (object)row.OWNEREDRPOU, "access", row.IsGB_ACCESSNull() ? DBNull.Value : (object)(int)row.GB_ACCESS,
+					"published", row.IsPUBLISHEDNull() ? DBNull.Value : (object)row.PUBLISHED, "crtuser", tmpl.CrtUser, "moduser", row.IsMODUSERNull() ? tmpl.ModUser : row.MODUSER,
+					"now", DateTime.Now, "body", (object)body ?? DBNull.Value);
+				return code;
+			}
+		}
 
 		public void SetDefaultCancelTmpl(object currentFirmEDRPOU, string charCode, object p3) { throw new NotImplementedException(); }
 

@@ -444,7 +444,36 @@ namespace ZvitPublishedObjects.Server
 		public long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, ZvitInterface.RTFDoc.RTFDocLinks linkManager, object userLogin, object currentFirmResolved, object actualFormInfo, object isCurrFirmJur, object currentFirmEDRPOU, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
 		public void CreateOpEvents(int p1, string sEvent, long fCardCode) { throw new NotImplementedException(); }
 		public long CreateProcuratory(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, object userLogin, object currentFirmResolved, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
-		public long CreateRTFDocument(ZvitInterface.RTFDoc.RTFDocCrtParam p, bool p2) { throw new NotImplementedException(); }
+		/// <summary>
+		/// A new primary document of the template (the firm's current one of the char code, of the GUID and owner when
+		/// given: IRTFTmpl.OpenRTFTemplate): its card (CARD: the firm, the template's name, in work and not sent, of the
+		/// period given or this month) and its RDCARD row (the template's type, char code, GUID and owner, the part
+		/// asked, outgoing, dated today, the last version) holding the template's body as the document's data. Its
+		/// card's code; 0 where the firm has no such template.
+		/// </summary>
+		public long CreateRTFDocument(ZvitInterface.RTFDoc.RTFDocCrtParam p, bool p2)
+		{
+			ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(p.CharCode, p.IDOrg, p.Guid, p.CrtUserId, p.GlobalEdrpou);
+			if (tmpl == null)
+				return 0;
+			ZvitData.RTFTmplDS.RDTEMPLATERow t = tmpl.TmplDS.RDTEMPLATE[0];
+			DateTime now = DateTime.Now;
+			DateTime perDate = p.PerDate == DateTime.MinValue ? new DateTime(now.Year, now.Month, 1) : p.PerDate.Date;
+			using (DbConnection con = DB.NewConnect())
+			{
+				long cardCode = Convert.ToInt64(DB.ExecuteScalar(con, "INSERT INTO CARD (IDORG, EDRPOU, PERDATE, CARDYEAR, STATUS, CRTDATE, CRTUSER, MODDATE, MODUSER, DOCID, INTRASH, SENDSTT, DOCNAME)"
+					+ " VALUES (@org, @edrpou, @per, @year, 1, @now, @user, @now, @user, @docid, 0, @stt, @name) RETURNING CODE",
+					"org", p.IDOrg, "edrpou", (object)p.OrgEDRPOU ?? DBNull.Value, "per", perDate, "year", perDate.Year, "now", now, "user", p.CrtUserId,
+					"docid", string.IsNullOrEmpty(p.DocId) ? Guid.NewGuid().ToString().ToUpper() : p.DocId, "stt", (int)DocSendStt.NotSend,
+					"name", p.Name ?? (t.IsNAMENull() ? (object)DBNull.Value : t.NAME)));
+				DB.Execute(con, "INSERT INTO RDCARD (CARDCODE, CODE, IDORG, ROUTE, SDOCTYPE, CHARCODE, PARTCODE, DOCDATE, GUID, OWNEREDRPOU, ISLASTVER, DATA)"
+					+ " VALUES (@card, @card, @org, @route, @sdoc, @charcode, @part, @date, @guid, @owner, 1, @data)",
+					"card", cardCode, "org", p.IDOrg, "route", (int)RTFDocRoute.Outgoing, "sdoc", tmpl.SDocType, "charcode", tmpl.CharCode,
+					"part", (int)p._RtfDocPart, "date", now.Date, "guid", (object)tmpl.GUID ?? DBNull.Value, "owner", (object)tmpl.OwnerEDRPOU ?? DBNull.Value,
+					"data", t.IsRTFDOCNull() ? DBNull.Value : (object)t.RTFDOC);
+				return cardCode;
+			}
+		}
 		public string DCardCodeForChapters { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
 		public void DeleteFromTMPLSIGNMPL(object gUID) { throw new NotImplementedException(); }
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }

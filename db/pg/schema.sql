@@ -1046,6 +1046,13 @@ CREATE TABLE RDNOTE (
   UREAD smallint
 );
 
+-- A template's document (RDUSERTMPL.RTFDOC: its binary string as windows-1251 bytes; new codes from
+-- GEN_RDUSERTMPL_ID, IRTFTmpl.SaveRTFTemplate) and a primary document's own copy of it (RDCARD.DATA,
+-- IRTFs.CreateRTFDocument; the data layer's GetRTFScalarTmplData reads it).
+ALTER TABLE RDUSERTMPL ADD COLUMN IF NOT EXISTS RTFDOC bytea;
+CREATE SEQUENCE GEN_RDUSERTMPL_ID START 1000;
+ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS DATA bytea;
+
 -- The state of the request of a document's paper copy and when it changed (IRTFs.GetDocPrnStt/SaveDocPrnStt), and
 -- the answers to partners' documents built and not yet sent (IRTFs.SaveUncompletedReply: the reply as handed over).
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PRNQRYSTT integer;

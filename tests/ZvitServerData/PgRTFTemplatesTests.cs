@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using MELVILIA.Config;
+using Xunit;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>
+    /// The primary documents' templates (the published IRTFTmpl) and the documents made from them (IRTFs) on the
+    /// PostgreSQL database of db/pg/create.sh: the templates' list, a template designed, kept and opened again, a
+    /// document of it made and found in the register.
+    /// </summary>
+    public class PgRTFTemplatesTests
+    {
+        private const long Firm = 920000001, OtherFirm = 920000002;
+        private const int Group = 920000011;
+
+        static PgRTFTemplatesTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        public PgRTFTemplatesTests()
+        {
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DB.NewConnect())
+            {
+                DB.Execute(con, "DELETE FROM CARD WHERE IDORG IN (@a, @b)", "a", Firm, "b", OtherFirm);
+                DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE ORGCODE IN (@a, @b)", "a", Firm, "b", OtherFirm);
+                DB.Execute(con, "DELETE FROM RDTMPLGRP WHERE CODE = @grp", "grp", Group);
+                DB.Execute(con, "INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Акти', @firm)", "grp", Group, "firm", Firm);
+            }
+        }
+
+        /// <summary>A template of the firm designed (as the designer or the import makes it) and kept; its code.</summary>
+        private static int SaveTemplate(IRTFTmpl tmpls, string charCode, long firm, RTFDocPart part)
+        {
+            ZRTFTemplateImplData tmpl = tmpls.CreateRTFTemplate((int)part, firm, 1, Group);
+            tmpl.RtfDocTmpl = Tests.MELVILIADocument.RTFDocumentTests.LoadedDocument();
+            tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = charCode;
+            tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт " + charCode;
+            tmpl.TmplDS.RDTEMPLATE[0].GUID = "guid-" + charCode;
+            tmpl.TmplDS.RDTEMPLATE[0].SDOCTYPE = 10;
+            return tmpls.SaveRTFTemplate(tmpl);
+        }
+
+        /// <summary>The templates' list (UCRtfDocTemplate) shows the firm's group and its templates of the part only.</summary>
+        [Fact]
+        public void TemplatesListShowsTheFirmsGroupAndTemplatesOfThePart()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            int code = SaveTemplate(tmpls, "ACT920", Firm, RTFDocPart.Primary);
+            SaveTemplate(tmpls, "ACT920B", Firm, RTFDocPart.OUR_CONTRACT);
+            SaveTemplate(tmpls, "ACT920X", OtherFirm, RTFDocPart.Primary);
+
+            Assert.Equal((int)RTFDocPart.Primary, Assert.Single(tmpls.GetParts(new List<RTFDocPart> { RTFDocPart.Primary })).CODE);
+            tmpls.RefreshGlobalTemplateList(1, true);
+            RTFTmplDS ds = tmpls.GetTmplGroups2(Firm, 1, "92000001", RTFDocPart.Primary, RtfRstFilter.GetAll, null);
+            Assert.Contains(ds.RDTEMPLATERST, r => r.IsCHARCODENull() && r.GRPCODE == Group && r.NAME == "Акти");
+            var tmpl = Assert.Single(ds.RDTEMPLATERST.Where(r => !r.IsCHARCODENull() && r.CHARCODE.StartsWith("ACT920")));
+            Assert.Equal("ACT920", tmpl.CHARCODE);
+            Assert.Equal(code, tmpl.TMPLCODE);
+            Assert.Equal(Group, tmpl.GRPPARENT);
+            Assert.Empty(tmpls.GetTmplGroups2(Firm, 1, "92000001", RTFDocPart.Primary, RtfRstFilter.GetAll, new List<SDoc> { (SDoc)11 })
+                .RDTEMPLATERST.Where(r => !r.IsCHARCODENull()));
+        }
+
+        /// <summary>A designed template is kept with its document and opened again, by its char code or its code.</summary>
+        [Fact]
+        public void DesignedTemplateIsKeptAndOpenedAgain()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            int code = SaveTemplate(tmpls, "ACT921", Firm, RTFDocPart.Primary);
+
+            ZRTFTemplateImplData opened = tmpls.OpenRTFTemplate("ACT921", Firm, "guid-ACT921", 1, null);
+            Assert.Equal("Акт ACT921", opened.TmplDS.RDTEMPLATE[0].NAME);
+            Assert.Equal(RTFDocPart.Primary, opened.RTFPart);
+            Assert.NotNull(opened.RtfDocTmpl.Class.GetPropertyByName("SUMA"));
+            Assert.Equal("ACT921", tmpls.OpenRTFTemplate(code, true, 1).CharCode);
+            Assert.Null(tmpls.OpenRTFTemplate("ACT921", OtherFirm, null, 1, null));
+
+            opened.TmplDS.RDTEMPLATE[0].NAME = "Акт змінений";
+            Assert.Equal(code, tmpls.SaveRTFTemplate(opened));
+            Assert.Equal("Акт змінений", tmpls.OpenRTFTemplate("ACT921", Firm, null, 1, null).DocName);
+        }
+
+        /// <summary>
+        /// A document made from the template (the register's add) carries the template's body and shows in the
+        /// register's month as the firm's outgoing document, its card read as the views read it.
+        /// </summary>
+        [Fact]
+        public void DocumentMadeFromTheTemplateIsInTheRegistersMonth()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            SaveTemplate(tmpls, "ACT922", Firm, RTFDocPart.Primary);
+            IRTFs rtfs = new RTFs();
+
+            long card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT922", IDOrg = Firm, OrgEDRPOU = "92000001", CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+            Assert.True(card > 0);
+            Assert.Equal(0, rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT922", IDOrg = OtherFirm, _RtfDocPart = RTFDocPart.Primary }, true));
+            PrimaryDocInfo info = rtfs.FillPrimaryDocInfo(card);
+            Assert.Equal("ACT922", info.CharCode);
+            Assert.Equal("Акт ACT922", info.DocName);
+            Assert.Equal(RTFDocRoute.Outgoing, info.RtfRoute);
+            Assert.True(rtfs.IsRTFDoc(card));
+            var data = (byte[])DB.ExecuteScalarNC("SELECT DATA FROM RDCARD WHERE CARDCODE = @card", "card", card);
+            Assert.NotNull(MELVILIA.Document.RTFDocument.FromBinaryRTFString(System.Text.Encoding.GetEncoding(1251).GetString(data)).Class.GetPropertyByName("SUMA"));
+
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var rows = rtfs.GetGalsaRix2(new RTFGalsaRixParams { IDOrg = Firm, UserID = 1, PartCode = RTFDocPart.Primary, Route = RTFDocRoute.Outgoing,
+                DateBeg = month, DateEnd = month.AddMonths(1) }, PDRstFilter.All);
+            Assert.Equal(card, Assert.Single(rows).CARDCODE);
+        }
+    }
+}
