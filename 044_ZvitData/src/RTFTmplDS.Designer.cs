@@ -4220,6 +4220,7 @@ namespace ZvitData {
             private global::System.Data.DataColumn columnGRPCODE;
 
             private global::System.Data.DataColumn columnGRPPARENT;
+            private global::System.Data.DataColumn columnMODDATE;
 
             private global::System.Data.DataColumn columnGUID;
 
@@ -4412,6 +4413,7 @@ namespace ZvitData {
                 this.columnGB_ACCESS = base.Columns["GB_ACCESS"];
                 this.columnGRPCODE = base.Columns["GRPCODE"];
                 this.columnGRPPARENT = base.Columns["GRPPARENT"];
+                this.columnMODDATE = base.Columns["MODDATE"];
                 this.columnGUID = base.Columns["GUID"];
                 this.columnISUSER = base.Columns["ISUSER"];
                 this.columnNAME = base.Columns["NAME"];
@@ -4449,6 +4451,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnSDOCTYPE);
                 this.columnTMPLCODE = new global::System.Data.DataColumn("TMPLCODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTMPLCODE);
+                // the templates' list shows when each template was last changed (UCRtfDocTemplate's MODDATE column)
+                this.columnMODDATE = new global::System.Data.DataColumn("MODDATE", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMODDATE);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

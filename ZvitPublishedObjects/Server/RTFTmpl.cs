@@ -70,7 +70,17 @@ namespace ZvitPublishedObjects.Server
 			if (activeIdGrp > 0)
 				row.IDGRP = activeIdGrp;
 			ds.RDTEMPLATE.AddRDTEMPLATERow(row);
-			return new ZRTFTemplateImplData(ds) { RTFPart = (RTFDocPart)partCode, IdGrp = activeIdGrp, CrtUser = userID, ModUser = userID, RtfDocTmpl = new MELVILIA.Document.RTFDocument(true) };
+			return new ZRTFTemplateImplData(ds) { RTFPart = (RTFDocPart)partCode, IdGrp = activeIdGrp, CrtUser = userID, ModUser = userID, RtfDocTmpl = NewDocument() };
+		}
+
+		/// <summary>An empty template's document: no fields yet, its class and text's scheme made (as the designer makes them), so that it is kept and handed over.</summary>
+		private static MELVILIA.Document.RTFDocument NewDocument()
+		{
+			var doc = new MELVILIA.Document.RTFDocument(true);
+			MELVILIA.Document.Setter.SetterVisualDocument.SetParam(doc, "class", new MELVILIA.Document.MetaInfo.ClassInfo(true));
+			MELVILIA.Document.Setter.SetterVisualDocument.SetParam(doc, "rtfreport", null);
+			doc.InitNewDoc();
+			return doc;
 		}
 
 		/// <summary>
@@ -101,7 +111,7 @@ namespace ZvitPublishedObjects.Server
 				IdGrp = row.IsIDGRPNull() ? 0 : row.IDGRP,
 				SDocType = row.IsSDOCTYPENull() ? 0 : row.SDOCTYPE,
 				RTFPart = row.IsPARTCODENull() ? RTFDocPart.UNDEFINED : (RTFDocPart)row.PARTCODE,
-				RtfDocTmpl = row.IsRTFDOCNull() ? new MELVILIA.Document.RTFDocument(true)
+				RtfDocTmpl = row.IsRTFDOCNull() ? NewDocument()
 					: MELVILIA.Document.RTFDocument.FromBinaryRTFString(System.Text.Encoding.GetEncoding(1251).GetString(row.RTFDOC)),
 			};
 		}
@@ -188,7 +198,7 @@ namespace ZvitPublishedObjects.Server
 		/// the group, GRPPARENT its parent), then the current templates (ARCH_VER 0) of the part (All: every part) and of
 		/// the document types listed (none: every type) that the firm may use: its own, the common ones (no ORGCODE) and
 		/// the published ones (an owner's EDRPOU) open to all (GB_ACCESS 0 or 1) or owned by the EDRPOU given; each with its
-		/// code (TMPLCODE) under its group (GRPPARENT). The view's filter tabs pick among these rows themselves.
+		/// code (TMPLCODE) under its group (GRPPARENT), with when it was last changed (MODDATE). The view's filter tabs pick among these rows themselves.
 		/// </summary>
 		public ZvitData.RTFTmplDS GetTmplGroups2(object currentFirm, object userID, string currentFirmEDRPOU, ZvitInterface.RTFDoc.RTFDocPart aLL, object oNLY_NOT_SHOW, System.Collections.Generic.List<ZvitInterface.SDoc> showSdocList)
 		{
@@ -204,7 +214,7 @@ namespace ZvitPublishedObjects.Server
 				ds.RDTEMPLATERST.AddRDTEMPLATERSTRow(grp);
 			}
 			var prms = new System.Collections.Generic.List<object> { "org", firm, "edrpou", (object)currentFirmEDRPOU ?? DBNull.Value };
-			string sql = "SELECT CODE AS TMPLCODE, CHARCODE, NAME, PARTCODE, IDGRP AS GRPPARENT, SDOCTYPE, GUID, OWNEREDRPOU, GB_ACCESS, PUBLISHED FROM RDUSERTMPL"
+			string sql = "SELECT CODE AS TMPLCODE, CHARCODE, NAME, PARTCODE, IDGRP AS GRPPARENT, SDOCTYPE, GUID, OWNEREDRPOU, GB_ACCESS, PUBLISHED, MODDATE FROM RDUSERTMPL"
 				+ " WHERE COALESCE(ARCH_VER, 0) = 0 AND CHARCODE IS NOT NULL AND (ORGCODE IS NULL OR ORGCODE = @org"
 				+ " OR OWNEREDRPOU IS NOT NULL AND (COALESCE(GB_ACCESS, 0) IN (0, 1) OR OWNEREDRPOU = @edrpou))";
 			if (aLL != RTFDocPart.All)

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Drawing;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using EvreTix.RTFDoc;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using MELVILIA.Config;
+using Xunit;
+using ZvData;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.EvreTix.RTFDoc
+{
+    /// <summary>
+    /// The list of the primary documents' templates (UCRtfDocTemplate, the template choice of the register's add) over
+    /// the server's RTFTmpl on the PostgreSQL test database: the firm's group and its template of the part are shown.
+    /// </summary>
+    public class RtfDocTemplateListTests
+    {
+        const long Firm = 930000001;
+        const int Group = 930000011;
+
+        static RtfDocTemplateListTests()
+        {
+            var provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IRTFTmpl), typeof(RTFTmpl).AssemblyQualifiedName, null, null, false);
+        }
+
+        private sealed class MainWindow : RealProxy
+        {
+            public MainWindow() : base(typeof(IMainWindow)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = null;
+                switch (call.MethodName)
+                {
+                    case "GetButtonToolByName": case "GetMenuItemByName": result = new ButtonTool((string)call.Args[0]); break;
+                    case "GetSubSysColor": result = Color.White; break;
+                    case "ShowWait": case "HideProgress": break;
+                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
+                }
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void TheFirmsGroupAndTemplateOfThePartAreListed()
+        {
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DB.NewConnect())
+            {
+                DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
+                DB.Execute(con, "DELETE FROM RDTMPLGRP WHERE CODE = @grp", "grp", Group);
+                DB.Execute(con, "INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Акти', @firm)", "grp", Group, "firm", Firm);
+            }
+            var tmpls = new RTFTmpl();
+            var tmpl = tmpls.CreateRTFTemplate((int)RTFDocPart.Primary, Firm, 1, Group);
+            tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = "ACT930";
+            tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт робіт";
+            tmpls.SaveRTFTemplate(tmpl);
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            string edrpou = Globals.CurrentFirmEDRPOU;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            Globals.CurrentFirm = Firm;
+            Globals.CurrentFirmEDRPOU = "93000001";
+            var sysFields = new System.Data.DataTable();
+            sysFields.Rows.Add();
+            try
+            {
+                // the organisation's system fields, which the preview's designer reads, are Reps' (another part's)
+                using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("FillSysFields", a => sysFields))
+                using (var view = new UCRtfDocTemplate(Globals.MainWindow, null, false, new List<RTFDocPart> { RTFDocPart.Primary }))
+                {
+                    typeof(UCRtfDocTemplate).GetMethod("UCRtfDocTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+                    var grid = (UltraGrid)typeof(UCRtfDocTemplate).GetField("gridTemplates", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    var rows = (global::ZvitData.RTFTmplDS.RDTEMPLATERSTDataTable)grid.DataSource;
+                    Assert.Contains(rows, r => r.IsCHARCODENull() && r.GRPCODE == Group);
+                    Assert.Contains(rows, r => !r.IsCHARCODENull() && r.CHARCODE == "ACT930" && r.GRPPARENT == Group);
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmEDRPOU = edrpou;
+            }
+        }
+    }
+}
