@@ -249,9 +249,23 @@ namespace ZvitPublishedObjects.Server
 
 		public void InsertDocExpPdf(long cardCode, long idorg) { throw new NotImplementedException(); }
 
-		public bool IsDuplCharcode(string charCode, object currentFirm, string gUID) { throw new NotImplementedException(); }
+		/// <summary>
+		/// True when another current template that the firm sees (its own or a common one) has the char code: with a GUID
+		/// given, one of another GUID.
+		/// </summary>
+		public bool IsDuplCharcode(string charCode, object currentFirm, string gUID)
+		{
+			object v = DB.ExecuteScalarNC("SELECT COUNT(*) FROM RDUSERTMPL WHERE CHARCODE = @charcode AND COALESCE(ARCH_VER, 0) = 0 AND (ORGCODE IS NULL OR ORGCODE = @org)"
+				+ " AND (CAST(@guid AS varchar) IS NULL OR GUID IS NULL OR GUID <> @guid)",
+				"charcode", charCode, "org", Convert.ToInt64(currentFirm), "guid", string.IsNullOrEmpty(gUID) ? DBNull.Value : (object)gUID);
+			return Convert.ToInt64(v) > 0;
+		}
 
-		public bool IsReservedCharcode(string charCode) { throw new NotImplementedException(); }
+		/// <summary>True when the char code is one of the common (system) templates' (RDSYSTMPL), which the developer ships.</summary>
+		public bool IsReservedCharcode(string charCode)
+		{
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM RDSYSTMPL WHERE CHARCODE = @charcode", "charcode", charCode)) > 0;
+		}
 
 		public void MoveTmplToGrp(int tmplCode, int getParentId) { throw new NotImplementedException(); }
 
@@ -296,7 +310,8 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// Keeps the template (its row of the data set, RDUSERTMPL) with its document's body (the binary string,
 		/// windows-1251 bytes) as the current version: a new one (no code) under a code of GEN_RDUSERTMPL_ID, a kept one
-		/// in place. Its code.
+		/// in place. The code, name, type and group are the template's own where the template's dialog
+		/// (FormAddRtfDocTemplate) set them, else the row's (as the import sets them). Its code.
 		/// </summary>
 		public int SaveRTFTemplate(ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl)
 		{
@@ -308,10 +323,10 @@ namespace ZvitPublishedObjects.Server
 				DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE CODE = @code", "code", code);
 				DB.Execute(con, "INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, PARTCODE, ORGCODE, IDGRP, SDOCTYPE, GUID, OWNEREDRPOU, GB_ACCESS, PUBLISHED, CRTUSER, CRTDATE, MODUSER, MODDATE, ARCH_VER, RTFDOC)"
 					+ " VALUES (@code, @charcode, @name, @part, @org, @grp, @sdoc, @guid, @owner, @access, @published, @crtuser, @now, @moduser, @now, 0, @body)",
-					"code", code, "charcode", row.IsCHARCODENull() ? (object)tmpl.CharCode ?? DBNull.Value : row.CHARCODE,
-					"name", row.IsNAMENull() ? DBNull.Value : (object)row.NAME, "part", row.IsPARTCODENull() ? (int)tmpl.RTFPart : row.PARTCODE,
-					"org", row.IsORGCODENull() ? DBNull.Value : (object)row.ORGCODE, "grp", row.IsIDGRPNull() ? (tmpl.IdGrp > 0 ? (object)tmpl.IdGrp : DBNull.Value) : row.IDGRP,
-					"sdoc", row.IsSDOCTYPENull() ? (object)tmpl.SDocType : (int)row.SDOCTYPE, "guid", row.IsGUIDNull() ? (object)tmpl.GUID ?? DBNull.Value : row.GUID,
+					"code", code, "charcode", tmpl.CharCode ?? (row.IsCHARCODENull() ? DBNull.Value : (object)row.CHARCODE),
+					"name", tmpl.Caption ?? (row.IsNAMENull() ? DBNull.Value : (object)row.NAME), "part", row.IsPARTCODENull() ? (int)tmpl.RTFPart : row.PARTCODE,
+					"org", row.IsORGCODENull() ? DBNull.Value : (object)row.ORGCODE, "grp", tmpl.IdGrp > 0 ? tmpl.IdGrp : row.IsIDGRPNull() ? DBNull.Value : (object)row.IDGRP,
+					"sdoc", tmpl.SDocType > 0 || row.IsSDOCTYPENull() ? tmpl.SDocType : (int)row.SDOCTYPE, "guid", row.IsGUIDNull() ? (object)tmpl.GUID ?? DBNull.Value : row.GUID,
 					"owner", row.IsOWNEREDRPOUNull() ? DBNull.Value : (object)row.OWNEREDRPOU, "access", row.IsGB_ACCESSNull() ? DBNull.Value : (object)(int)row.GB_ACCESS,
 					"published", row.IsPUBLISHEDNull() ? DBNull.Value : (object)row.PUBLISHED, "crtuser", tmpl.CrtUser, "moduser", row.IsMODUSERNull() ? tmpl.ModUser : row.MODUSER,
 					"now", DateTime.Now, "body", (object)body ?? DBNull.Value);
@@ -329,6 +344,10 @@ namespace ZvitPublishedObjects.Server
 
 		public System.Data.DataTable GetGlobalEdrpouList() { throw new NotImplementedException(); }
 
-		public System.Data.DataTable GetHBSDOCSprRtfDocs() { throw new NotImplementedException(); }
+		/// <summary>The kinds of primary documents a template may be of (the template's dialog): the book HBSDOC as GetHBSDOCSpr reads it.</summary>
+		public System.Data.DataTable GetHBSDOCSprRtfDocs()
+		{
+			return GetHBSDOCSpr();
+		}
 	}
 }

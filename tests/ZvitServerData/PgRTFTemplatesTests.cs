@@ -86,7 +86,12 @@ namespace Tests.ZvitServerData
             Assert.Equal("ACT921", tmpls.OpenRTFTemplate(code, true, 1).CharCode);
             Assert.Null(tmpls.OpenRTFTemplate("ACT921", OtherFirm, null, 1, null));
 
-            opened.TmplDS.RDTEMPLATE[0].NAME = "Акт змінений";
+            Assert.True(tmpls.IsDuplCharcode("ACT921", Firm, null));
+            Assert.False(tmpls.IsDuplCharcode("ACT921", Firm, "guid-ACT921"));
+            Assert.False(tmpls.IsDuplCharcode("ACT921", OtherFirm, null));
+
+            // the template's dialog renames it on the template itself
+            opened.Caption = "Акт змінений";
             Assert.Equal(code, tmpls.SaveRTFTemplate(opened));
             Assert.Equal("Акт змінений", tmpls.OpenRTFTemplate("ACT921", Firm, null, 1, null).DocName);
         }
