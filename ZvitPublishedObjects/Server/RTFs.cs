@@ -425,8 +425,38 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default) { throw new NotImplementedException(); }
-		public ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default) { throw new NotImplementedException(); }
-		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFTemplate(string charCode, long currentFirm, string tmplGuid) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The primary document's card as the RTF view reads and writes it (RTFTmplDS.RDCARD: the RDCARD row with CARD's
+		/// name and document id); the document's body (DATA) too, unless the second argument is false (the callers pass
+		/// false where they read the card alone); empty where the card has none.
+		/// </summary>
+		public ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default)
+		{
+			var cards = new ZvitData.RTFTmplDS.RDCARDDataTable();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT RC.*, C.DOCNAME AS NAME, C.EXDOCID AS OUTID FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE WHERE RC.CARDCODE = @code",
+				"code", Convert.ToInt64(cardCode));
+			DB.TabColsToUpper(rows);
+			if (currentFirm is bool && !(bool)currentFirm)
+				rows.Columns.Remove("DATA");
+			foreach (DataRow r in rows.Rows)
+			{
+				DataRow n = cards.NewRow();
+				foreach (DataColumn c in cards.Columns)
+					if (rows.Columns.Contains(c.ColumnName))
+						n[c] = r[c.ColumnName];
+				cards.Rows.Add(n);
+			}
+			cards.AcceptChanges();
+			return cards;
+		}
+
+		/// <summary>The template of the char code (and GUID) that the firm may use, as IRTFTmpl.OpenRTFTemplate finds it, as its row; empty where none.</summary>
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFTemplate(string charCode, long currentFirm, string tmplGuid)
+		{
+			ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(charCode, currentFirm, tmplGuid, 0, null);
+			return tmpl == null ? new ZvitData.RTFTmplDS.RDTEMPLATEDataTable() : tmpl.TmplDS.RDTEMPLATE;
+		}
 		public System.Data.DataTable GetRegLimForms(object isCurrFirmJur) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDSYSVALSDataTable GetSysVals(long currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
@@ -536,7 +566,34 @@ namespace ZvitPublishedObjects.Server
 			set { throw new NotImplementedException(); }
 		}
 		public void UpdateCentralRefBookCheckFlag(long fCardCode, long formCode, ZvitInterface.PartnerCheckDocResult noConnection) { throw new NotImplementedException(); }
-		public void UpdateRTFRDCard(object cardTable) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Writes the cards given back (RTFTmplDS.RDCARD rows, each by its CARDCODE): the columns of the row that RDCARD
+		/// holds, the document's body among them where the row carries it.
+		/// </summary>
+		public void UpdateRTFRDCard(object cardTable)
+		{
+			var cards = (DataTable)cardTable;
+			var cols = new DataTable();
+			DB.FillTableNC(cols, "SELECT * FROM RDCARD WHERE 1 = 0");
+			DB.TabColsToUpper(cols);
+			var names = new List<string>();
+			foreach (DataColumn c in cards.Columns)
+				if (c.ColumnName != "CARDCODE" && cols.Columns.Contains(c.ColumnName.ToUpperInvariant()))
+					names.Add(c.ColumnName.ToUpperInvariant());
+			using (DbConnection con = DB.NewConnect())
+				foreach (DataRow row in cards.Rows)
+				{
+					if (row.RowState == DataRowState.Deleted)
+						continue;
+					var prms = new List<object> { "CARDCODE", row["CARDCODE"] };
+					foreach (string name in names)
+					{
+						prms.Add(name);
+						prms.Add(row[name]);
+					}
+					DB.Execute(con, "UPDATE RDCARD SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CARDCODE = @CARDCODE", prms.ToArray());
+				}
+		}
 		public ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode) { throw new NotImplementedException(); }
 		/// <summary>The number of threads a processing job runs for each processor, as last kept; 1 until then.</summary>
 		public int GetAutoprocThrdCnt()
@@ -566,12 +623,21 @@ namespace ZvitPublishedObjects.Server
 		public void AddRejectedDoc(long cardCode, long idOrg, int kind, int logName, bool p5 = false, string resolvedEdrpou = null) { throw new NotImplementedException(); }
 		public void SaveNextSignSttDetails(long cardCode, long idOrg, string drfo, System.DateTime time) { throw new NotImplementedException(); }
 		public void CreateVerRef(long fCardCode, long oldCardCode) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetRDCARDWithoutData(long code) { throw new NotImplementedException(); }
+		/// <summary>The document's card without its body (GetRTFTemplate without DATA), as the RTF view's text adapter merges it.</summary>
+		public System.Data.DataTable GetRDCARDWithoutData(long code)
+		{
+			return GetRTFTemplate(code, false);
+		}
 		public string GetRTFXSDByCode(long code) { throw new NotImplementedException(); }
 		public string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetAutoNumParams(long currentFirm) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<string> GetCharCodesForSDoc(ZvitInterface.SDoc sDocType, long currentFirm) { throw new NotImplementedException(); }
-		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId) { throw new NotImplementedException(); }
+		/// <summary>The template of the char code, GUID and owner (a received document's, DocHrefImport), as IRTFTmpl.OpenRTFTemplate finds it, as its row; empty where none.</summary>
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId)
+		{
+			ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(charCode, idOrg, globalTmplId, userId, ownerEdrpou);
+			return tmpl == null ? new ZvitData.RTFTmplDS.RDTEMPLATEDataTable() : tmpl.TmplDS.RDTEMPLATE;
+		}
 		public string GetDeptCode(long cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false) { throw new NotImplementedException(); }
 		public string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal) { throw new NotImplementedException(); }

@@ -84,6 +84,7 @@ namespace Tests.ZvitServerData
             Assert.Equal(RTFDocPart.Primary, opened.RTFPart);
             Assert.NotNull(opened.RtfDocTmpl.Class.GetPropertyByName("SUMA"));
             Assert.Equal("ACT921", tmpls.OpenRTFTemplate(code, true, 1).CharCode);
+            Assert.Equal(code, Assert.Single(new RTFs().GetRTFTemplate("ACT921", Firm, "guid-ACT921")).CODE);
             Assert.Null(tmpls.OpenRTFTemplate("ACT921", OtherFirm, null, 1, null));
 
             Assert.True(tmpls.IsDuplCharcode("ACT921", Firm, null));
@@ -123,5 +124,35 @@ namespace Tests.ZvitServerData
                 DateBeg = month, DateEnd = month.AddMonths(1) }, PDRstFilter.All);
             Assert.Equal(card, Assert.Single(rows).CARDCODE);
         }
-    }
+    
+        /// <summary>
+        /// The document's card as the RTF view reads it (with its body, or without when asked) and writes it back (its
+        /// script repaired, as UCDoc does; a route and sender set, as the VALREREL documents are).
+        /// </summary>
+        [Fact]
+        public void DocumentsCardIsReadWithItsBodyAndWrittenBack()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            SaveTemplate(tmpls, "ACT923", Firm, RTFDocPart.Primary);
+            IRTFs rtfs = new RTFs();
+            long card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT923", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+
+            RTFTmplDS.RDCARDDataTable cards = rtfs.GetRTFTemplate(card);
+            Assert.Equal("ACT923", cards[0].CHARCODE);
+            Assert.Equal("Акт ACT923", cards[0].NAME);
+            Assert.False(cards[0].IsDATANull());
+            Assert.True(((RTFTmplDS.RDCARDDataTable)rtfs.GetRTFTemplate(card, false))[0].IsDATANull());
+            Assert.Equal(card, rtfs.GetRDCARDWithoutData(card).Rows[0]["CARDCODE"]);
+
+            cards[0].DATA = new byte[] { 1, 2 };
+            cards[0].ROUTE = 1;
+            cards[0].PSNDEDRPOU = "36865753";
+            rtfs.UpdateRTFRDCard(cards);
+            RTFTmplDS.RDCARDDataTable kept = rtfs.GetRTFTemplate(card);
+            Assert.Equal(new byte[] { 1, 2 }, kept[0].DATA);
+            Assert.Equal(1, kept[0].ROUTE);
+            Assert.Equal("36865753", kept[0].PSNDEDRPOU);
+            Assert.Equal("ACT923", kept[0].CHARCODE);
+        }
+}
 }
