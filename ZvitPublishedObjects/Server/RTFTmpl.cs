@@ -48,9 +48,25 @@ namespace ZvitPublishedObjects.Server
 			return GetTemplatesWithAccessCheck(currentFirm, codePart, userId, idgrp, SDoc.Undefined, edrpou);
 		}
 
-		public void AddTmplGrp(int getParentId, string getParentName, bool p3, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>
+		/// A new group of templates (RDTMPLGRP, its code of GEN_RDTMPLGRP_ID: user groups are numbered from 1000, as the
+		/// list tells them) under the parent chosen (none: a root), the firm's own (the flag; else a common one).
+		/// </summary>
+		public void AddTmplGrp(int getParentId, string getParentName, bool p3, object currentFirm)
+		{
+			using (DbConnection con = DB.NewConnect())
+				DB.Execute(con, "INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@code, @parent, @name, @org)", "code", DB.Gen_Id(con, "GEN_RDTMPLGRP_ID"),
+					"parent", getParentId > 0 ? (object)getParentId : DBNull.Value, "name", getParentName, "org", p3 ? (object)Convert.ToInt64(currentFirm) : DBNull.Value);
+		}
 
-		public bool CheckIsGrpChild(int idGrp, int getParentId) { throw new NotImplementedException(); }
+		/// <summary>The groups under the group, at any depth, with the group itself (RDTMPLGRP's tree).</summary>
+		private const string GroupTree = "WITH RECURSIVE T AS (SELECT CODE FROM RDTMPLGRP WHERE CODE = @grp UNION ALL SELECT G.CODE FROM RDTMPLGRP G INNER JOIN T ON G.PARENT = T.CODE) ";
+
+		/// <summary>True when the parent chosen for the group is the group itself or one under it (the tree would close).</summary>
+		public bool CheckIsGrpChild(int idGrp, int getParentId)
+		{
+			return Convert.ToInt64(DB.ExecuteScalarNC(GroupTree + "SELECT COUNT(*) FROM T WHERE CODE = @parent", "grp", idGrp, "parent", getParentId)) > 0;
+		}
 
 		public bool CheckIsTemplateExists(object currentFirm, string charCode, bool isPersonalPublished) { throw new NotImplementedException(); }
 
@@ -118,9 +134,20 @@ namespace ZvitPublishedObjects.Server
 
 		public void DelFldTransferSettinsg(object cODE) { throw new NotImplementedException(); }
 
-		public void DeleteGrp(int activeIdGrp) { throw new NotImplementedException(); }
+		/// <summary>Deletes the group with the groups under it and their templates (the list warns of the templates).</summary>
+		public void DeleteGrp(int activeIdGrp)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, GroupTree + "DELETE FROM RDUSERTMPL WHERE IDGRP IN (SELECT CODE FROM T)", "grp", activeIdGrp);
+				DB.Execute(con, GroupTree + "DELETE FROM RDTMPLGRP WHERE CODE IN (SELECT CODE FROM T)", "grp", activeIdGrp);
+			}
+		}
 
-		public void DeleteRtfTemplate(int internalCodeRtfDocTmpl, bool tmplIsUser) { throw new NotImplementedException(); }
+		public void DeleteRtfTemplate(int internalCodeRtfDocTmpl, bool tmplIsUser)
+		{
+			DataFactory.GetZInterface<IRTFsDataMgr>().DeleteRtfTemplate(internalCodeRtfDocTmpl, tmplIsUser);
+		}
 
 		public bool ExistFldTransferSettinsg(object mAINCHARCODE, object p2, object cHILDCHARCODE, object p4) { throw new NotImplementedException(); }
 
@@ -267,7 +294,10 @@ namespace ZvitPublishedObjects.Server
 			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM RDSYSTMPL WHERE CHARCODE = @charcode", "charcode", charCode)) > 0;
 		}
 
-		public void MoveTmplToGrp(int tmplCode, int getParentId) { throw new NotImplementedException(); }
+		public void MoveTmplToGrp(int tmplCode, int getParentId)
+		{
+			DB.ExecuteNC("UPDATE RDUSERTMPL SET IDGRP = @grp WHERE CODE = @code", "grp", getParentId, "code", tmplCode);
+		}
 
 		/// <summary>The user's template of that code (RDUSERTMPL.CODE; the designer's linked templates); null where none.</summary>
 		public ZvitInterface.RTFDoc.ZRTFTemplateImplData OpenRTFTemplate(object charCodeRtfDocTmpl, bool currentFirm, long userID, object p4 = default, string ownerEDRPOU = default)
@@ -338,7 +368,11 @@ namespace ZvitPublishedObjects.Server
 
 		public void SetIdGenDOCEXPPDF(int code) { throw new NotImplementedException(); }
 
-		public void UpdateTmplGrp(object currentFirm, int idGrp, int getParentId, string getParentName, bool p5) { throw new NotImplementedException(); }
+		/// <summary>The group renamed and put under the parent chosen (none: a root).</summary>
+		public void UpdateTmplGrp(object currentFirm, int idGrp, int getParentId, string getParentName, bool p5)
+		{
+			DB.ExecuteNC("UPDATE RDTMPLGRP SET PARENT = @parent, NAME = @name WHERE CODE = @grp", "parent", getParentId > 0 ? (object)getParentId : DBNull.Value, "name", getParentName, "grp", idGrp);
+		}
 
 		public System.Data.DataTable GetTemplatesWithGuid(string p1) { throw new NotImplementedException(); }
 

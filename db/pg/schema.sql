@@ -1051,6 +1051,8 @@ CREATE TABLE RDNOTE (
 -- IRTFs.CreateRTFDocument; the data layer's GetRTFScalarTmplData reads it).
 ALTER TABLE RDUSERTMPL ADD COLUMN IF NOT EXISTS RTFDOC bytea;
 CREATE SEQUENCE GEN_RDUSERTMPL_ID START 1000;
+-- The codes of new groups of templates (RDTMPLGRP; IRTFTmpl.AddTmplGrp): user groups are numbered from 1000.
+CREATE SEQUENCE GEN_RDTMPLGRP_ID START 1000;
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS DATA bytea;
 
 -- The state of the request of a document's paper copy and when it changed (IRTFs.GetDocPrnStt/SaveDocPrnStt), and

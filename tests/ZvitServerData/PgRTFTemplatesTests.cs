@@ -34,7 +34,7 @@ namespace Tests.ZvitServerData
             {
                 DB.Execute(con, "DELETE FROM CARD WHERE IDORG IN (@a, @b)", "a", Firm, "b", OtherFirm);
                 DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE ORGCODE IN (@a, @b)", "a", Firm, "b", OtherFirm);
-                DB.Execute(con, "DELETE FROM RDTMPLGRP WHERE CODE = @grp", "grp", Group);
+                DB.Execute(con, "DELETE FROM RDTMPLGRP WHERE CODE = @grp OR PARENT = @grp", "grp", Group);
                 DB.Execute(con, "INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Акти', @firm)", "grp", Group, "firm", Firm);
             }
         }
@@ -153,6 +153,34 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, kept[0].ROUTE);
             Assert.Equal("36865753", kept[0].PSNDEDRPOU);
             Assert.Equal("ACT923", kept[0].CHARCODE);
+        }
+
+        /// <summary>
+        /// The list's groups (FormRtfDocTmplAddGroup): a subgroup made, renamed, refused as its parent's parent, a template
+        /// moved into it and deleted, the group deleted with the subgroup and its templates.
+        /// </summary>
+        [Fact]
+        public void TemplatesGroupsAreMadeChangedAndDeletedWithTheirTemplates()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            int code = SaveTemplate(tmpls, "ACT924", Firm, RTFDocPart.Primary);
+            int other = SaveTemplate(tmpls, "ACT925", Firm, RTFDocPart.Primary);
+            tmpls.AddTmplGrp(Group, "Підгрупа", true, Firm);
+            int sub = (int)tmpls.GetTmplGroups(Firm, "92000001").Single(g => g.NAME == "Підгрупа").CODE;
+            tmpls.UpdateTmplGrp(Firm, sub, Group, "Акти послуг", true);
+            Assert.True(tmpls.CheckIsGrpChild(Group, sub));
+            Assert.False(tmpls.CheckIsGrpChild(sub, Group));
+
+            tmpls.MoveTmplToGrp(code, sub);
+            var rows = tmpls.GetTmplGroups2(Firm, 1, "92000001", RTFDocPart.Primary, RtfRstFilter.GetAll, null).RDTEMPLATERST;
+            Assert.Contains(rows, r => r.IsCHARCODENull() && r.GRPCODE == sub && r.NAME == "Акти послуг" && r.GRPPARENT == Group);
+            Assert.Equal(sub, rows.Single(r => !r.IsCHARCODENull() && r.CHARCODE == "ACT924").GRPPARENT);
+            tmpls.DeleteRtfTemplate(other, true);
+            Assert.Null(tmpls.OpenRTFTemplate("ACT925", Firm, null, 1, null));
+
+            tmpls.DeleteGrp(Group);
+            Assert.DoesNotContain(tmpls.GetTmplGroups(Firm, "92000001"), g => g.CODE == Group || g.CODE == sub);
+            Assert.Null(tmpls.OpenRTFTemplate("ACT924", Firm, null, 1, null));
         }
 }
 }
