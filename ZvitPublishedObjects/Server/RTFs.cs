@@ -336,9 +336,50 @@ namespace ZvitPublishedObjects.Server
 			return v == null || v == DBNull.Value ? 0 : Convert.ToInt64(v);
 		}
 
+		/// <summary>
+		/// The register's counts by document type, send state and status (with the unread ones); where the data layer
+		/// counts none (PostgreSQL's count is empty), they are counted from the register's own rows.
+		/// </summary>
 		public ZvitData.RTFDocDS.RDRSTCNTDataTable GetGalsaRixCount(ZvitInterface.RTFDoc.RTFGalsaRixParams rstParams)
 		{
-			return Data.GetGalsaRixCount(rstParams);
+			ZvitData.RTFDocDS.RDRSTCNTDataTable counts = Data.GetGalsaRixCount(rstParams);
+			if (counts != null)
+				return counts;
+			counts = new ZvitData.RTFDocDS.RDRSTCNTDataTable();
+			foreach (ZvitData.RTFDocDS.RDRSTRow row in GetGalsaRix2(rstParams, PDRstFilter.All))
+			{
+				short type = row.IsSDOCTYPENull() ? (short)0 : row.SDOCTYPE;
+				int stt = row.IsSENDSTTNull() ? 0 : row.SENDSTT, status = row.IsSTATUSNull() ? 0 : row.STATUS;
+				ZvitData.RTFDocDS.RDRSTCNTRow cnt = null;
+				foreach (ZvitData.RTFDocDS.RDRSTCNTRow c in counts)
+					if (c.DOCTYPECODE == type && c.SENDSTT == stt && c.STATUS == status)
+						cnt = c;
+				if (cnt == null)
+				{
+					cnt = counts.AddRDRSTCNTRow(type, 0, (long)rstParams.PartCode);
+					cnt.CNT = 0;
+					cnt.SENDSTT = stt;
+					cnt.STATUS = status;
+				}
+				cnt.CNT++;
+				if (!row.IsUREADCNTNull() && row.UREADCNT > 0)
+					cnt.UREADCNT++;
+			}
+			return counts;
+		}
+
+		/// <summary>
+		/// The register's documents of the firm's period, part, route, type and states, through the data layer. No
+		/// caller asks for the documents waiting for a tax invoice's state, so with none asked (WaitNNDocStanFlag)
+		/// they are not singled out and the cards' own query runs (ExcludeWaitNNDocStan).
+		/// </summary>
+		public ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter)
+		{
+			if (prms.WaitNNDocStanFlag == WaitNNDocStan.None)
+				prms.ExcludeWaitNNDocStan = true;
+			ZvitData.RTFDocDS.RDRSTDataTable table = null;
+			Data.GetGalsaRix2(prms, ref table);
+			return table;
 		}
 
 		public object GetWaitOpRst(ZvitInterface.RTFDoc.RTFGalsaRixParams prms)
@@ -384,8 +425,38 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.RTFTmplDS.RDCARDLINKSDataTable GetDocCardLinks(System.Guid p1) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetDocProtInfoTbl(string exDocID, long cardCode) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetLinkedDocsRst(System.Collections.Generic.List<long> cardCodes, System.Collections.Generic.List<long> mainAndChildOrgCodes, int docInRecycleBin = default, int p4 = default, bool loadAll = default) { throw new NotImplementedException(); }
-		public ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default) { throw new NotImplementedException(); }
-		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFTemplate(string charCode, long currentFirm, string tmplGuid) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The primary document's card as the RTF view reads and writes it (RTFTmplDS.RDCARD: the RDCARD row with CARD's
+		/// name and document id); the document's body (DATA) too, unless the second argument is false (the callers pass
+		/// false where they read the card alone); empty where the card has none.
+		/// </summary>
+		public ZvitData.RTFTmplDS.RDCARDDataTable GetRTFTemplate(object cardCode, object currentFirm = default, string tmplGuid = default)
+		{
+			var cards = new ZvitData.RTFTmplDS.RDCARDDataTable();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT RC.*, C.DOCNAME AS NAME, C.EXDOCID AS OUTID FROM RDCARD RC INNER JOIN CARD C ON C.CODE = RC.CARDCODE WHERE RC.CARDCODE = @code",
+				"code", Convert.ToInt64(cardCode));
+			DB.TabColsToUpper(rows);
+			if (currentFirm is bool && !(bool)currentFirm)
+				rows.Columns.Remove("DATA");
+			foreach (DataRow r in rows.Rows)
+			{
+				DataRow n = cards.NewRow();
+				foreach (DataColumn c in cards.Columns)
+					if (rows.Columns.Contains(c.ColumnName))
+						n[c] = r[c.ColumnName];
+				cards.Rows.Add(n);
+			}
+			cards.AcceptChanges();
+			return cards;
+		}
+
+		/// <summary>The template of the char code (and GUID) that the firm may use, as IRTFTmpl.OpenRTFTemplate finds it, as its row; empty where none.</summary>
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFTemplate(string charCode, long currentFirm, string tmplGuid)
+		{
+			ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(charCode, currentFirm, tmplGuid, 0, null);
+			return tmpl == null ? new ZvitData.RTFTmplDS.RDTEMPLATEDataTable() : tmpl.TmplDS.RDTEMPLATE;
+		}
 		public System.Data.DataTable GetRegLimForms(object isCurrFirmJur) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDSYSVALSDataTable GetSysVals(long currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
@@ -403,7 +474,36 @@ namespace ZvitPublishedObjects.Server
 		public long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, ZvitInterface.RTFDoc.RTFDocLinks linkManager, object userLogin, object currentFirmResolved, object actualFormInfo, object isCurrFirmJur, object currentFirmEDRPOU, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
 		public void CreateOpEvents(int p1, string sEvent, long fCardCode) { throw new NotImplementedException(); }
 		public long CreateProcuratory(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, object userLogin, object currentFirmResolved, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
-		public long CreateRTFDocument(ZvitInterface.RTFDoc.RTFDocCrtParam p, bool p2) { throw new NotImplementedException(); }
+		/// <summary>
+		/// A new primary document of the template (the firm's current one of the char code, of the GUID and owner when
+		/// given: IRTFTmpl.OpenRTFTemplate): its card (CARD: the firm, the template's name, in work and not sent, of the
+		/// period given or this month) and its RDCARD row (the template's type, char code, GUID and owner, the part
+		/// asked, outgoing, dated today, the last version) holding the template's body as the document's data. Its
+		/// card's code; 0 where the firm has no such template.
+		/// </summary>
+		public long CreateRTFDocument(ZvitInterface.RTFDoc.RTFDocCrtParam p, bool p2)
+		{
+			ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(p.CharCode, p.IDOrg, p.Guid, p.CrtUserId, p.GlobalEdrpou);
+			if (tmpl == null)
+				return 0;
+			ZvitData.RTFTmplDS.RDTEMPLATERow t = tmpl.TmplDS.RDTEMPLATE[0];
+			DateTime now = DateTime.Now;
+			DateTime perDate = p.PerDate == DateTime.MinValue ? new DateTime(now.Year, now.Month, 1) : p.PerDate.Date;
+			using (DbConnection con = DB.NewConnect())
+			{
+				long cardCode = Convert.ToInt64(DB.ExecuteScalar(con, "INSERT INTO CARD (IDORG, EDRPOU, PERDATE, CARDYEAR, STATUS, CRTDATE, CRTUSER, MODDATE, MODUSER, DOCID, INTRASH, SENDSTT, DOCNAME)"
+					+ " VALUES (@org, @edrpou, @per, @year, 1, @now, @user, @now, @user, @docid, 0, @stt, @name) RETURNING CODE",
+					"org", p.IDOrg, "edrpou", (object)p.OrgEDRPOU ?? DBNull.Value, "per", perDate, "year", perDate.Year, "now", now, "user", p.CrtUserId,
+					"docid", string.IsNullOrEmpty(p.DocId) ? Guid.NewGuid().ToString().ToUpper() : p.DocId, "stt", (int)DocSendStt.NotSend,
+					"name", p.Name ?? (t.IsNAMENull() ? (object)DBNull.Value : t.NAME)));
+				DB.Execute(con, "INSERT INTO RDCARD (CARDCODE, CODE, IDORG, ROUTE, SDOCTYPE, CHARCODE, PARTCODE, DOCDATE, GUID, OWNEREDRPOU, ISLASTVER, DATA)"
+					+ " VALUES (@card, @card, @org, @route, @sdoc, @charcode, @part, @date, @guid, @owner, 1, @data)",
+					"card", cardCode, "org", p.IDOrg, "route", (int)RTFDocRoute.Outgoing, "sdoc", tmpl.SDocType, "charcode", tmpl.CharCode,
+					"part", (int)p._RtfDocPart, "date", now.Date, "guid", (object)tmpl.GUID ?? DBNull.Value, "owner", (object)tmpl.OwnerEDRPOU ?? DBNull.Value,
+					"data", t.IsRTFDOCNull() ? DBNull.Value : (object)t.RTFDOC);
+				return cardCode;
+			}
+		}
 		public string DCardCodeForChapters { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
 		public void DeleteFromTMPLSIGNMPL(object gUID) { throw new NotImplementedException(); }
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
@@ -466,7 +566,34 @@ namespace ZvitPublishedObjects.Server
 			set { throw new NotImplementedException(); }
 		}
 		public void UpdateCentralRefBookCheckFlag(long fCardCode, long formCode, ZvitInterface.PartnerCheckDocResult noConnection) { throw new NotImplementedException(); }
-		public void UpdateRTFRDCard(object cardTable) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Writes the cards given back (RTFTmplDS.RDCARD rows, each by its CARDCODE): the columns of the row that RDCARD
+		/// holds, the document's body among them where the row carries it.
+		/// </summary>
+		public void UpdateRTFRDCard(object cardTable)
+		{
+			var cards = (DataTable)cardTable;
+			var cols = new DataTable();
+			DB.FillTableNC(cols, "SELECT * FROM RDCARD WHERE 1 = 0");
+			DB.TabColsToUpper(cols);
+			var names = new List<string>();
+			foreach (DataColumn c in cards.Columns)
+				if (c.ColumnName != "CARDCODE" && cols.Columns.Contains(c.ColumnName.ToUpperInvariant()))
+					names.Add(c.ColumnName.ToUpperInvariant());
+			using (DbConnection con = DB.NewConnect())
+				foreach (DataRow row in cards.Rows)
+				{
+					if (row.RowState == DataRowState.Deleted)
+						continue;
+					var prms = new List<object> { "CARDCODE", row["CARDCODE"] };
+					foreach (string name in names)
+					{
+						prms.Add(name);
+						prms.Add(row[name]);
+					}
+					DB.Execute(con, "UPDATE RDCARD SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CARDCODE = @CARDCODE", prms.ToArray());
+				}
+		}
 		public ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode) { throw new NotImplementedException(); }
 		/// <summary>The number of threads a processing job runs for each processor, as last kept; 1 until then.</summary>
 		public int GetAutoprocThrdCnt()
@@ -496,13 +623,21 @@ namespace ZvitPublishedObjects.Server
 		public void AddRejectedDoc(long cardCode, long idOrg, int kind, int logName, bool p5 = false, string resolvedEdrpou = null) { throw new NotImplementedException(); }
 		public void SaveNextSignSttDetails(long cardCode, long idOrg, string drfo, System.DateTime time) { throw new NotImplementedException(); }
 		public void CreateVerRef(long fCardCode, long oldCardCode) { throw new NotImplementedException(); }
-		public ZvitData.RTFDocDS.RDRSTDataTable GetGalsaRix2(ZvitInterface.RTFDoc.RTFGalsaRixParams prms, ZvitInterface.RTFDoc.PDRstFilter rstFilter) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetRDCARDWithoutData(long code) { throw new NotImplementedException(); }
+		/// <summary>The document's card without its body (GetRTFTemplate without DATA), as the RTF view's text adapter merges it.</summary>
+		public System.Data.DataTable GetRDCARDWithoutData(long code)
+		{
+			return GetRTFTemplate(code, false);
+		}
 		public string GetRTFXSDByCode(long code) { throw new NotImplementedException(); }
 		public string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetAutoNumParams(long currentFirm) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<string> GetCharCodesForSDoc(ZvitInterface.SDoc sDocType, long currentFirm) { throw new NotImplementedException(); }
-		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId) { throw new NotImplementedException(); }
+		/// <summary>The template of the char code, GUID and owner (a received document's, DocHrefImport), as IRTFTmpl.OpenRTFTemplate finds it, as its row; empty where none.</summary>
+		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId)
+		{
+			ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(charCode, idOrg, globalTmplId, userId, ownerEdrpou);
+			return tmpl == null ? new ZvitData.RTFTmplDS.RDTEMPLATEDataTable() : tmpl.TmplDS.RDTEMPLATE;
+		}
 		public string GetDeptCode(long cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.AccountNDSItemList GetAccountsByNDSAccessory(long currentFirm, ref System.Collections.Generic.List<ZvitInterface.AccountNDSItem> accounts, System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, bool hideMsg = false) { throw new NotImplementedException(); }
 		public string ImportVega(ZvitInterface.RTFDoc.ZVegaImportGuid files, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId, bool isLocal) { throw new NotImplementedException(); }

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using MELVILIA.Config;
+using Xunit;
+using ZvData;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>
+    /// The primary documents' templates (the published IRTFTmpl) and the documents made from them (IRTFs) on the
+    /// PostgreSQL database of db/pg/create.sh: the templates' list, a template designed, kept and opened again, a
+    /// document of it made and found in the register.
+    /// </summary>
+    public class PgRTFTemplatesTests
+    {
+        private const long Firm = 920000001, OtherFirm = 920000002;
+        private const int Group = 920000011;
+
+        static PgRTFTemplatesTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        public PgRTFTemplatesTests()
+        {
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DB.NewConnect())
+            {
+                DB.Execute(con, "DELETE FROM CARD WHERE IDORG IN (@a, @b)", "a", Firm, "b", OtherFirm);
+                DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE ORGCODE IN (@a, @b)", "a", Firm, "b", OtherFirm);
+                DB.Execute(con, "DELETE FROM RDTMPLGRP WHERE CODE = @grp OR PARENT = @grp", "grp", Group);
+                DB.Execute(con, "INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Акти', @firm)", "grp", Group, "firm", Firm);
+            }
+        }
+
+        /// <summary>A template of the firm designed (as the designer or the import makes it) and kept; its code.</summary>
+        private static int SaveTemplate(IRTFTmpl tmpls, string charCode, long firm, RTFDocPart part)
+        {
+            ZRTFTemplateImplData tmpl = tmpls.CreateRTFTemplate((int)part, firm, 1, Group);
+            tmpl.RtfDocTmpl = Tests.MELVILIADocument.RTFDocumentTests.LoadedDocument();
+            tmpl.TmplDS.RDTEMPLATE[0].CHARCODE = charCode;
+            tmpl.TmplDS.RDTEMPLATE[0].NAME = "Акт " + charCode;
+            tmpl.TmplDS.RDTEMPLATE[0].GUID = "guid-" + charCode;
+            tmpl.TmplDS.RDTEMPLATE[0].SDOCTYPE = 10;
+            return tmpls.SaveRTFTemplate(tmpl);
+        }
+
+        /// <summary>The templates' list (UCRtfDocTemplate) shows the firm's group and its templates of the part only.</summary>
+        [Fact]
+        public void TemplatesListShowsTheFirmsGroupAndTemplatesOfThePart()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            int code = SaveTemplate(tmpls, "ACT920", Firm, RTFDocPart.Primary);
+            SaveTemplate(tmpls, "ACT920B", Firm, RTFDocPart.OUR_CONTRACT);
+            SaveTemplate(tmpls, "ACT920X", OtherFirm, RTFDocPart.Primary);
+
+            Assert.Equal((int)RTFDocPart.Primary, Assert.Single(tmpls.GetParts(new List<RTFDocPart> { RTFDocPart.Primary })).CODE);
+            tmpls.RefreshGlobalTemplateList(1, true);
+            RTFTmplDS ds = tmpls.GetTmplGroups2(Firm, 1, "92000001", RTFDocPart.Primary, RtfRstFilter.GetAll, null);
+            Assert.Contains(ds.RDTEMPLATERST, r => r.IsCHARCODENull() && r.GRPCODE == Group && r.NAME == "Акти");
+            var tmpl = Assert.Single(ds.RDTEMPLATERST.Where(r => !r.IsCHARCODENull() && r.CHARCODE.StartsWith("ACT920")));
+            Assert.Equal("ACT920", tmpl.CHARCODE);
+            Assert.Equal(code, tmpl.TMPLCODE);
+            Assert.Equal(Group, tmpl.GRPPARENT);
+            Assert.Empty(tmpls.GetTmplGroups2(Firm, 1, "92000001", RTFDocPart.Primary, RtfRstFilter.GetAll, new List<SDoc> { (SDoc)11 })
+                .RDTEMPLATERST.Where(r => !r.IsCHARCODENull()));
+        }
+
+        /// <summary>A designed template is kept with its document and opened again, by its char code or its code.</summary>
+        [Fact]
+        public void DesignedTemplateIsKeptAndOpenedAgain()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            int code = SaveTemplate(tmpls, "ACT921", Firm, RTFDocPart.Primary);
+
+            ZRTFTemplateImplData opened = tmpls.OpenRTFTemplate("ACT921", Firm, "guid-ACT921", 1, null);
+            Assert.Equal("Акт ACT921", opened.TmplDS.RDTEMPLATE[0].NAME);
+            Assert.Equal(RTFDocPart.Primary, opened.RTFPart);
+            Assert.NotNull(opened.RtfDocTmpl.Class.GetPropertyByName("SUMA"));
+            Assert.Equal("ACT921", tmpls.OpenRTFTemplate(code, true, 1).CharCode);
+            Assert.Equal(code, Assert.Single(new RTFs().GetRTFTemplate("ACT921", Firm, "guid-ACT921")).CODE);
+            Assert.Null(tmpls.OpenRTFTemplate("ACT921", OtherFirm, null, 1, null));
+
+            Assert.True(tmpls.IsDuplCharcode("ACT921", Firm, null));
+            Assert.False(tmpls.IsDuplCharcode("ACT921", Firm, "guid-ACT921"));
+            Assert.False(tmpls.IsDuplCharcode("ACT921", OtherFirm, null));
+
+            // the template's dialog renames it on the template itself
+            opened.Caption = "Акт змінений";
+            Assert.Equal(code, tmpls.SaveRTFTemplate(opened));
+            Assert.Equal("Акт змінений", tmpls.OpenRTFTemplate("ACT921", Firm, null, 1, null).DocName);
+        }
+
+        /// <summary>
+        /// A document made from the template (the register's add) carries the template's body and shows in the
+        /// register's month as the firm's outgoing document, its card read as the views read it.
+        /// </summary>
+        [Fact]
+        public void DocumentMadeFromTheTemplateIsInTheRegistersMonth()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            SaveTemplate(tmpls, "ACT922", Firm, RTFDocPart.Primary);
+            IRTFs rtfs = new RTFs();
+
+            long card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT922", IDOrg = Firm, OrgEDRPOU = "92000001", CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+            Assert.True(card > 0);
+            Assert.Equal(0, rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT922", IDOrg = OtherFirm, _RtfDocPart = RTFDocPart.Primary }, true));
+            PrimaryDocInfo info = rtfs.FillPrimaryDocInfo(card);
+            Assert.Equal("ACT922", info.CharCode);
+            Assert.Equal("Акт ACT922", info.DocName);
+            Assert.Equal(RTFDocRoute.Outgoing, info.RtfRoute);
+            Assert.True(rtfs.IsRTFDoc(card));
+            var data = (byte[])DB.ExecuteScalarNC("SELECT DATA FROM RDCARD WHERE CARDCODE = @card", "card", card);
+            Assert.NotNull(MELVILIA.Document.RTFDocument.FromBinaryRTFString(System.Text.Encoding.GetEncoding(1251).GetString(data)).Class.GetPropertyByName("SUMA"));
+
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var rows = rtfs.GetGalsaRix2(new RTFGalsaRixParams { IDOrg = Firm, UserID = 1, PartCode = RTFDocPart.Primary, Route = RTFDocRoute.Outgoing,
+                DateBeg = month, DateEnd = month.AddMonths(1) }, PDRstFilter.All);
+            Assert.Equal(card, Assert.Single(rows).CARDCODE);
+        }
+    
+        /// <summary>
+        /// The document's card as the RTF view reads it (with its body, or without when asked) and writes it back (its
+        /// script repaired, as UCDoc does; a route and sender set, as the VALREREL documents are).
+        /// </summary>
+        [Fact]
+        public void DocumentsCardIsReadWithItsBodyAndWrittenBack()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            SaveTemplate(tmpls, "ACT923", Firm, RTFDocPart.Primary);
+            IRTFs rtfs = new RTFs();
+            long card = rtfs.CreateRTFDocument(new RTFDocCrtParam { CharCode = "ACT923", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.Primary }, true);
+
+            RTFTmplDS.RDCARDDataTable cards = rtfs.GetRTFTemplate(card);
+            Assert.Equal("ACT923", cards[0].CHARCODE);
+            Assert.Equal("Акт ACT923", cards[0].NAME);
+            Assert.False(cards[0].IsDATANull());
+            Assert.True(((RTFTmplDS.RDCARDDataTable)rtfs.GetRTFTemplate(card, false))[0].IsDATANull());
+            Assert.Equal(card, rtfs.GetRDCARDWithoutData(card).Rows[0]["CARDCODE"]);
+
+            cards[0].DATA = new byte[] { 1, 2 };
+            cards[0].ROUTE = 1;
+            cards[0].PSNDEDRPOU = "36865753";
+            rtfs.UpdateRTFRDCard(cards);
+            RTFTmplDS.RDCARDDataTable kept = rtfs.GetRTFTemplate(card);
+            Assert.Equal(new byte[] { 1, 2 }, kept[0].DATA);
+            Assert.Equal(1, kept[0].ROUTE);
+            Assert.Equal("36865753", kept[0].PSNDEDRPOU);
+            Assert.Equal("ACT923", kept[0].CHARCODE);
+        }
+
+        /// <summary>
+        /// The list's groups (FormRtfDocTmplAddGroup): a subgroup made, renamed, refused as its parent's parent, a template
+        /// moved into it and deleted, the group deleted with the subgroup and its templates.
+        /// </summary>
+        [Fact]
+        public void TemplatesGroupsAreMadeChangedAndDeletedWithTheirTemplates()
+        {
+            IRTFTmpl tmpls = new RTFTmpl();
+            int code = SaveTemplate(tmpls, "ACT924", Firm, RTFDocPart.Primary);
+            int other = SaveTemplate(tmpls, "ACT925", Firm, RTFDocPart.Primary);
+            tmpls.AddTmplGrp(Group, "Підгрупа", true, Firm);
+            int sub = (int)tmpls.GetTmplGroups(Firm, "92000001").Single(g => g.NAME == "Підгрупа").CODE;
+            tmpls.UpdateTmplGrp(Firm, sub, Group, "Акти послуг", true);
+            Assert.True(tmpls.CheckIsGrpChild(Group, sub));
+            Assert.False(tmpls.CheckIsGrpChild(sub, Group));
+
+            tmpls.MoveTmplToGrp(code, sub);
+            var rows = tmpls.GetTmplGroups2(Firm, 1, "92000001", RTFDocPart.Primary, RtfRstFilter.GetAll, null).RDTEMPLATERST;
+            Assert.Contains(rows, r => r.IsCHARCODENull() && r.GRPCODE == sub && r.NAME == "Акти послуг" && r.GRPPARENT == Group);
+            Assert.Equal(sub, rows.Single(r => !r.IsCHARCODENull() && r.CHARCODE == "ACT924").GRPPARENT);
+            tmpls.DeleteRtfTemplate(other, true);
+            Assert.Null(tmpls.OpenRTFTemplate("ACT925", Firm, null, 1, null));
+
+            tmpls.DeleteGrp(Group);
+            Assert.DoesNotContain(tmpls.GetTmplGroups(Firm, "92000001"), g => g.CODE == Group || g.CODE == sub);
+            Assert.Null(tmpls.OpenRTFTemplate("ACT924", Firm, null, 1, null));
+        }
+}
+}
