@@ -1186,6 +1186,10 @@ namespace ZvitDocFlowServer.Rst
                         }
                     }
 
+                    // The served Firebird client marks parameters by '@' alone (ZvitServerDataFB.FbClientExtensions).
+                    if (ZvData.DB.DbKind == RDBMS.Firebird)
+                        cmd.CommandText = System.Text.RegularExpressions.Regex.Replace(cmd.CommandText, ":(?=[A-Za-z_])", "@");
+
                     if (summaries == null)
                     {
                         DbDataReader rd = cmd.ExecuteReader();

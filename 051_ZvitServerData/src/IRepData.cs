@@ -14,7 +14,7 @@ namespace ZvitServerData
     /// What the data layers (ZvitServerDataFB, ZvitServerDataPg, ZvitServerDataOra) offer for this job;
     /// DataFactory creates the class of the configured layer.
     /// </summary>
-    public interface IRepData
+    public interface IRepData : ICardTablesData
     {
         long CreateDocument(DocCrtParam p);
         bool DeleteDocument(long CardCode);
@@ -96,7 +96,5 @@ namespace ZvitServerData
         List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent);
         void UpdateSOFTWAREAndFlagInCard(long cardcode, bool FillSoftware, string softStr);
         string GetSOFTWAREInCard(long cardcode);
-        List<string> GetCardTableNames(string charCode);
-        DataTable GetCardTable(long cardCode, string tableName);
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using ZvitInterface;
 
@@ -6,9 +8,9 @@ namespace ZvitServerDataFB
 {
     /// <summary>
     /// The documents (cards) of the Firebird layer, as far as its managers create them: a new card of a
-    /// form and period, its key drawn from GEN_CARD_ID.
+    /// form and period, its key drawn from GEN_CARD_ID; and a card's values in its form's tables (ICardTablesData).
     /// </summary>
-    public class RepDataMgr
+    public class RepDataMgr : ZvitServerData.ICardTablesData
     {
         public long CreateDocument(DocCrtParam p)
         {
@@ -66,6 +68,46 @@ namespace ZvitServerDataFB
                 cmd.Parameters.AddWithValue("pCARDCODE", CardCode);
                 return cmd.ExecuteNonQuery() != 0;
             }
+        }
+
+        /// <summary>
+        /// The tables that hold the values of a form's documents: those named F&lt;character code&gt;_&lt;table of the
+        /// form&gt; (FJ1201002_MAIN for the table MAIN of J1201002), as the database lists them.
+        /// </summary>
+        public List<string> GetCardTableNames(string charCode)
+        {
+            List<string> names = new List<string>();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT TRIM(RDB$RELATION_NAME) FROM RDB$RELATIONS WHERE COALESCE(RDB$SYSTEM_FLAG, 0) = 0"
+                    + " AND RDB$VIEW_BLR IS NULL AND RDB$RELATION_NAME LIKE @pPrefix ESCAPE '!' ORDER BY 1";
+                cmd.Parameters.AddWithValue("pPrefix", "F" + charCode.ToUpper().Replace("!", "!!").Replace("_", "!_").Replace("%", "!%") + "!_%");
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        names.Add(reader.GetString(0));
+            }
+            return names;
+        }
+
+        /// <summary>A card's rows of one of its form's tables (a name GetCardTableNames gave), in their order (RECNO) where the table numbers them.</summary>
+        public DataTable GetCardTable(long cardCode, string tableName)
+        {
+            DataTable table = new DataTable(tableName);
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT * FROM " + tableName + " WHERE CARDCODE = @pCARDCODE";
+                cmd.Parameters.AddWithValue("pCARDCODE", cardCode);
+                using (FbDataAdapter adapter = new FbDataAdapter(cmd))
+                    adapter.Fill(table);
+            }
+            if (table.Columns.Contains("RECNO"))
+            {
+                table.DefaultView.Sort = "RECNO";
+                table = table.DefaultView.ToTable(tableName);
+            }
+            return table;
         }
     }
 }

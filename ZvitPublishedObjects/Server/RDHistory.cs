@@ -102,7 +102,7 @@ namespace ZvitPublishedObjects.Server
 					ds.Merge(rows);
 				}
 				var values = new MemoryStream();
-				Reps.DocumentValues(card, Convert.ToString(DB.ExecuteScalarNC("SELECT CHARCODE FROM RDCARD WHERE CARDCODE = @card", "card", card))).WriteXml(values, XmlWriteMode.WriteSchema);
+				Values(card, Convert.ToString(DB.ExecuteScalarNC("SELECT CHARCODE FROM RDCARD WHERE CARDCODE = @card", "card", card))).WriteXml(values, XmlWriteMode.WriteSchema);
 				ds.Tables["DOCDATA"].Rows.Add(cardRow.Rows[0]["DOCID"], values.ToArray());
 			}
 			ds.WriteXml(file, XmlWriteMode.WriteSchema);
@@ -118,6 +118,27 @@ namespace ZvitPublishedObjects.Server
 					DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @card", "card", card);
 				}
 			return added;
+		}
+
+		/// <summary>
+		/// The document's values as Reps.DocumentValues gives them (its form's tables by their own names), read through
+		/// the data layers' ICardTablesData, which the Firebird layer has as well.
+		/// </summary>
+		private static DataSet Values(long cardCode, string charCode)
+		{
+			ZvitServerData.ICardTablesData data = ZvitServerData.DataFactory.GetZInterface<ZvitServerData.ICardTablesData>();
+			DataSet values = new DataSet();
+			string prefix = "F" + charCode.ToUpper() + "_";
+			foreach (string tableName in data.GetCardTableNames(charCode))
+			{
+				DataTable table = data.GetCardTable(cardCode, tableName);
+				table.TableName = tableName.Substring(prefix.Length);
+				table.Columns.Remove("CARDCODE");
+				if (table.Columns.Contains("RECNO"))
+					table.Columns.Remove("RECNO");
+				values.Tables.Add(table);
+			}
+			return values;
 		}
 
 		/// <summary>The firm's connected archives whose file is gone become disconnected.</summary>
