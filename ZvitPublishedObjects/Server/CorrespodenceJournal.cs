@@ -16,7 +16,8 @@ namespace ZvitPublishedObjects.Server
 	/// receipts), newest first, with its card. Narrowed by organisation, folder, kind of address (RCVTYPE; none when 0),
 	/// form's part (FORMPRT) and period, a page of FetchedRows at a time (Page counted from 1, as the journal's pager
 	/// counts). No table keeps what a user has read, so the unread filter narrows nothing; the organisations are not
-	/// narrowed by the user's roles. The 1C count and the operations' list throw NotImplementedException.
+	/// narrowed by the user's roles. The journal of the automatic processing lists the firm's operations of a period; the 1C count throws
+	/// NotImplementedException.
 	/// </summary>
 	public class CorrespodenceJournal : MarshalByRefObject, ICorrespodenceJournal
 	{
@@ -48,7 +49,7 @@ namespace ZvitPublishedObjects.Server
 		{
 			var prms = new List<object>();
 			string where = Where(filter, prms);
-			string page = filter.FetchedRows > 0 ? " LIMIT " + filter.FetchedRows + " OFFSET " + filter.FetchedRows * Math.Max(filter.Page - 1, 0) : "";
+			string page = filter.FetchedRows > 0 ? " OFFSET " + filter.FetchedRows * Math.Max(filter.Page - 1, 0) + " ROWS FETCH NEXT " + filter.FetchedRows + " ROWS ONLY" : "";
 			const string card = "C.CODE, C.DOCNAME, C.MODDATE, C.CRTDATE, C.SENDSTT, C.STATUS, F.CHARCODE, (SELECT S.NAME FROM CARDSENDSTT S WHERE S.CODE = C.SENDSTT) AS SENDSTTNAME";
 			var data = new DocJournalDS();
 			if (filter.JournalMode == CorrespJournalMode.Incoming)
@@ -92,7 +93,22 @@ namespace ZvitPublishedObjects.Server
 			return orgs;
 		}
 
-		public DocJournalDS.CARDOPJRNDataTable GetCardOperJrn(object currentFirm, DateTime begDate, DateTime endDate, long userID, int maxJrnRecords = default, bool p6 = default) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The journal of the automatic processing: the firm's mail operations from the first day to the last (the whole
+		/// day), newest first, with their cards, at most maxJrnRecords where given; none unread (UREAD 0).
+		/// </summary>
+		public DocJournalDS.CARDOPJRNDataTable GetCardOperJrn(object currentFirm, DateTime begDate, DateTime endDate, long userID, int maxJrnRecords = default, bool p6 = default)
+		{
+			var journal = new DocJournalDS.CARDOPJRNDataTable();
+			DB.FillTableNC(journal, "SELECT J.CODE, J.CARDCODE, J.FILENAME, J.FILETYPE, J.OPERTYPE, J.OPERDATE, J.USERNAME, J.NOTES, J.STATUS, J.RCVTYPE,"
+				+ " J.MAIL AS RCVEMAIL, J.PEDRPOU, J.EXCHANGEWAY, 0 AS UREAD, C.FORM, C.DOCNAME, F.CHARCODE,"
+				+ " (SELECT S.NAME FROM CARDSENDSTT S WHERE S.CODE = J.OPERTYPE) AS SENDSTTNAME" + Ops
+				+ " WHERE C.IDORG = @org AND J.OPERDATE >= @beg AND J.OPERDATE < @end ORDER BY J.OPERDATE DESC, J.CODE DESC"
+				+ (maxJrnRecords > 0 ? " OFFSET 0 ROWS FETCH NEXT " + maxJrnRecords + " ROWS ONLY" : ""),
+				"org", currentFirm, "beg", begDate.Date, "end", endDate.Date == DateTime.MaxValue.Date ? DateTime.MaxValue : endDate.Date.AddDays(1));
+			DB.TabColsToUpper(journal);
+			return journal;
+		}
 		public int GetRowsCountCardJournal1С(CorrespJrnlFilter filter) { throw new NotImplementedException(); }
 	}
 }
