@@ -165,7 +165,7 @@ namespace Tests.EvreTix
         /// <summary>
         /// The manager opens (its connection is Firebird), and its start button archives the firm's documents out of
         /// processing, one base a month, with their values: the bases are made in the chosen folder, entered into the
-        /// register, listed, and their cards leave the database; the protocol names them.
+        /// register, listed, and their cards leave the database; the protocol names them; one is disconnected.
         /// </summary>
         [Fact]
         public void TheManagerArchivesTheFirmsDocumentsOnFirebird()
@@ -232,6 +232,9 @@ namespace Tests.EvreTix
                         Assert.Equal(0, Convert.ToInt32(FbScalar("SELECT COUNT(*) FROM CARD WHERE CODE IN (@c1, @c2)", "c1", Card1, "c2", Card2)));
                         var grid = (UltraGrid)typeof(UCArchiveMngr).GetField("uGridArch", hidden).GetValue(view);
                         Assert.Equal(new[] { "Підключений", "Підключений" }, grid.Rows.Select(r => Convert.ToString(r.Cells["ARCH_STATUSNAME"].Value)));
+                        grid.ActiveRow = grid.Rows[1];
+                        typeof(UCArchiveMngr).GetMethod("uBtnAct_Click", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(new[] { "Підключений", "Відключений" }, grid.Rows.Select(r => Convert.ToString(r.Cells["ARCH_STATUSNAME"].Value)));
 
                         // The document's values are in its base, as the archived document's export reads them.
                         IArchive archive = MELVILIAEnvironment.GetObject<IArchive>();
