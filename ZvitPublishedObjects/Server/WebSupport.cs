@@ -9,7 +9,7 @@ namespace ZvitPublishedObjects.Server
 	/// <summary>
 	/// A plain stand-in of the vendor's remote web support service, published for IWebSupport: on the product the
 	/// server relays these calls to that service, which is not rebuilt here. The support chat is kept on this server
-	/// (tables WEBCHAT and WEBCHATMSG of the database that global.xml names): a chat is opened, its messages sent
+	/// (tables WEBCHAT and WEBCHATMSG of the database that global.xml names, PostgreSQL or Firebird): a chat is opened, its messages sent
 	/// and read back, and it is closed with the helpful question or a call-back request. No operator answers here,
 	/// so each message sent is answered "no consultant" and the chat offers the call-back; no frequent questions
 	/// are offered. The sign-in, billing and licence calls refuse or answer unpaid (no token, no invoice, no grant);
@@ -19,7 +19,7 @@ namespace ZvitPublishedObjects.Server
 	{
 		public int? CreateWebChat(object userID, object userLogin, object currentFirmEDRPOU, object currentFirmDept, object currentFirmName)
 		{
-			return Convert.ToInt32(DB.ExecuteScalarNC("INSERT INTO WEBCHAT (USERID, USERLOGIN, EDRPOU, DEPT, FIRMNAME, OPENDATE) VALUES (@user, @login, @edrpou, @dept, @name, @date) RETURNING CODE",
+			return Convert.ToInt32(Insert("INSERT INTO WEBCHAT (USERID, USERLOGIN, EDRPOU, DEPT, FIRMNAME, OPENDATE) VALUES (@user, @login, @edrpou, @dept, @name, @date) RETURNING CODE",
 				"user", Convert.ToInt64(userID), "login", Convert.ToString(userLogin), "edrpou", Convert.ToString(currentFirmEDRPOU), "dept", Convert.ToString(currentFirmDept),
 				"name", Convert.ToString(currentFirmName), "date", DateTime.Now));
 		}
@@ -68,12 +68,19 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The user's message kept under the chat's login; no consultant is there to take it.</summary>
 		private static WebChatItem Send(int webChatId, string text, string attach, int? questionId)
 		{
-			object code = DB.ExecuteScalarNC("INSERT INTO WEBCHATMSG (IDCHAT, MSGDATE, DISPLAYNAME, MESSAGE, ISMY, QUESTIONID, ATTACH)"
-				+ " SELECT CODE, @date, USERLOGIN, @msg, 1, @q, @attach FROM WEBCHAT WHERE CODE = @chat RETURNING CODE",
+			object code = Insert("INSERT INTO WEBCHATMSG (IDCHAT, MSGDATE, DISPLAYNAME, MESSAGE, ISMY, QUESTIONID, ATTACH)"
+				+ " VALUES (@chat, @date, (SELECT USERLOGIN FROM WEBCHAT WHERE CODE = @chat), @msg, 1, @q, @attach) RETURNING CODE",
 				"date", DateTime.Now, "msg", (object)text ?? "", "q", (object)questionId ?? DBNull.Value, "attach", (object)attach ?? DBNull.Value, "chat", webChatId);
 			WebChatItem item = Items("CODE = @code", "code", Convert.ToInt32(code))[0];
 			item.NoConsultant = true;
 			return item;
+		}
+
+		/// <summary>An insert that returns the new row's code, on the main connection (the read one is read-only on Firebird).</summary>
+		private static object Insert(string sql, params object[] prms)
+		{
+			using (var con = DB.NewConnect())
+				return DB.ExecuteScalar(con, sql, prms);
 		}
 
 		private static List<WebChatItem> Items(string where, params object[] prms)
