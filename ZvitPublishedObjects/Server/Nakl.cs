@@ -33,7 +33,11 @@ namespace ZvitPublishedObjects.Server
 		public string CheckDuplicateIncomingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public string CheckDuplicateOutgoingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public (bool res, System.Data.DataTable dt, int errCnt, int noerrCnt) CheckError(long uid, bool checkErrOnly, System.Collections.Generic.List<string> dupA1s, System.Collections.Generic.List<string> dupA1sNoerr, ref System.Data.DataTable dt, ref int errCnt, ref int noerrCnt, ref int warCnt) { throw new NotImplementedException(); }
-		public void ClearFJ1201501_TAB(int p1, long cardCode) { throw new NotImplementedException(); }
+		/// <summary>Deletes the lines of the register card's first (outgoing) or second (incoming) table, as a new portion starts empty.</summary>
+		public void ClearFJ1201501_TAB(int p1, long cardCode)
+		{
+			DB.ExecuteNC("DELETE FROM FJ1201501_TAB" + (p1 == 1 ? "1" : "2") + " WHERE CARDCODE = @card", "card", cardCode);
+		}
 		public void ConsolidateQuarterlyRstReport(System.DateTime pDate, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, long newCardCode, object isCurrFirmJur) { throw new NotImplementedException(); }
 		public long ConvertDocNaklToLine(System.Collections.Generic.Dictionary<string, object> parms) { throw new NotImplementedException(); }
 		public void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType) { throw new NotImplementedException(); }
@@ -55,18 +59,46 @@ namespace ZvitPublishedObjects.Server
 		public bool FormatINN(long curFirm, ref System.Data.DataTable dt) { throw new NotImplementedException(); }
 		public ZvitInterface.FormInfo GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
 		public ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		/// <summary>The cards of all portions of the organisation's register of the period and type, by portion.</summary>
+		public System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6)
+		{
+			return new System.Collections.Generic.List<long>(Portions(perDate, perType, currentFirm, (long)rstType, "ASC").Keys);
+		}
 		public long[] GetAllCorrespDod1(long fCardCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetArcTableDataList(System.Collections.Generic.List<long> docs) { throw new NotImplementedException(); }
-		public System.Collections.Generic.Dictionary<long, int> GetCardCodesAndPortion_ASCByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<long> GetCardCodesByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long fRstType, object isCurrFirmJur) { throw new NotImplementedException(); }
-		public long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, long rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		/// <summary>The cards of the register's portions with their portion (HNP), the first portion first.</summary>
+		public System.Collections.Generic.Dictionary<long, int> GetCardCodesAndPortion_ASCByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur)
+		{
+			return Portions(perDate, p2, currentFirm, p4, "ASC");
+		}
+		/// <summary>The cards of the register's portions, the last portion first (the register's view counts the lines of the
+		/// portions before one from the end of the list).</summary>
+		public System.Collections.Generic.List<long> GetCardCodesByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long fRstType, object isCurrFirmJur)
+		{
+			return new System.Collections.Generic.List<long>(Portions(perDate, p2, currentFirm, fRstType, "DESC").Keys);
+		}
+		/// <summary>The register card of the period and type that an import fills: its last portion's (0: none).</summary>
+		public long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, long rstType, object isCurrFirmJur, bool p6)
+		{
+			return GetCardcodeByPeriodAndNaklType_LastPortion(perDate, p2, currentFirm, rstType, isCurrFirmJur);
+		}
 		/// <summary>The card of the organisation's register of the period and type in its last portion (HNP, none counting as
 		/// 1); 0 when there is none.</summary>
 		public long GetCardcodeByPeriodAndNaklType_LastPortion(DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur)
 		{
 			return TypedRows.Long(DB.ExecuteScalarNC("SELECT M.CARDCODE" + Registers + " ORDER BY COALESCE(M.HNP, 1) DESC, M.CARDCODE DESC",
 				"org", Convert.ToInt64(currentFirm), "type", p2, "date", perDate, "rst", (int)p4));
+		}
+		/// <summary>The portions' cards of the organisation's register of the period and type with their portion, in the order given.</summary>
+		private static System.Collections.Generic.Dictionary<long, int> Portions(DateTime perDate, int perType, object currentFirm, long rstType, string order)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT M.CARDCODE, COALESCE(M.HNP, 1) AS HNP" + Registers + " ORDER BY COALESCE(M.HNP, 1) " + order + ", M.CARDCODE " + order,
+				"org", Convert.ToInt64(currentFirm), "type", perType, "date", perDate, "rst", (int)rstType);
+			var portions = new System.Collections.Generic.Dictionary<long, int>();
+			foreach (System.Data.DataRow r in rows.Rows)
+				portions[Convert.ToInt64(r[0])] = Convert.ToInt32(r[1]);
+			return portions;
 		}
 		public long GetCorrespDod1(long fCardCode) { throw new NotImplementedException(); }
 		public bool GetDPARegInfo(long currCardCode, out System.DateTime sendDate, out string sendCode) { throw new NotImplementedException(); }
@@ -98,7 +130,29 @@ namespace ZvitPublishedObjects.Server
 		public int GetNaklSendStt(long fCardCode, long formCode) { throw new NotImplementedException(); }
 		public ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg) { throw new NotImplementedException(); }
-		public ZvitInterface.NdsRegLimit GetNdsRegLimit(object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The firm's VAT registration limit as kept (NDSREGLIMIT; all sums 0 when none is kept). The tax office's
+		/// reported limit (DfsRegInfo) has no table: none.</summary>
+		public NdsRegLimit GetNdsRegLimit(object currentFirm)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT * FROM NDSREGLIMIT WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm));
+			var limit = new NdsRegLimit();
+			if (rows.Rows.Count == 0)
+				return limit;
+			System.Data.DataRow r = rows.Rows[0];
+			Func<string, double> sum = name => r[name] == DBNull.Value ? 0 : Convert.ToDouble(r[name]);
+			limit.ModDate = r["MODDATE"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(r["MODDATE"]);
+			limit.MonthAverageSum = sum("MONTHAVERAGESUM");
+			limit.CustomsSum = sum("CUSTOMSSUM");
+			limit.OutgoingNNSumNds = sum("OUTGOINGNNSUMNDS");
+			limit.IncomingNNSumNds = sum("INCOMINGNNSUMNDS");
+			limit.Excess = sum("EXCESS");
+			limit.Compensation = sum("COMPENSATION");
+			limit.Increment = sum("INCREMENT");
+			limit.ErrorSum = sum("ERRORSUM");
+			limit.Refill = sum("REFILL");
+			return limit;
+		}
 		public System.Data.DataTable GetNoImportedNakl(long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetNoImportedNaklFake(long currentFirm, long p2, System.DateTime perDate, ZvitInterface.EPeriodType perType, int p5, bool p6, int p7, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetNoImportedNaklWOCode(System.Collections.Generic.List<long> businessIDOrgList, long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentCARDCODE, bool p6) { throw new NotImplementedException(); }
@@ -155,12 +209,28 @@ namespace ZvitPublishedObjects.Server
 		public void SetNaklPer(long pImpFilesCardCode, long currentFirm, ZvitInterface.EPeriodType perType, System.DateTime perDate) { throw new NotImplementedException(); }
 		public void SetNaklSendStatus(object cardCode, long? formCode, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }
 		public void SetNaklSender(object pImpFilesCardCode, object pImpFilesIdForm, ZvitInterface.MailAddrType p2PMailbox) { throw new NotImplementedException(); }
-		public void SetNdsRegLimit(object currentFirm, ZvitInterface.NdsRegLimit ndsRegLimit) { throw new NotImplementedException(); }
+		/// <summary>Keeps the firm's VAT registration limit (its row of NDSREGLIMIT replaced).</summary>
+		public void SetNdsRegLimit(object currentFirm, NdsRegLimit ndsRegLimit)
+		{
+			using (System.Data.Common.DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM NDSREGLIMIT WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm));
+				DB.Execute(con, "INSERT INTO NDSREGLIMIT (IDORG, MODDATE, MONTHAVERAGESUM, CUSTOMSSUM, OUTGOINGNNSUMNDS, INCOMINGNNSUMNDS, EXCESS, COMPENSATION, INCREMENT, ERRORSUM, REFILL)"
+					+ " VALUES (@org, @mod, @avg, @customs, @out, @in, @excess, @comp, @incr, @err, @refill)",
+					"org", Convert.ToInt64(currentFirm), "mod", ndsRegLimit.ModDate, "avg", ndsRegLimit.MonthAverageSum, "customs", ndsRegLimit.CustomsSum,
+					"out", ndsRegLimit.OutgoingNNSumNds, "in", ndsRegLimit.IncomingNNSumNds, "excess", ndsRegLimit.Excess, "comp", ndsRegLimit.Compensation,
+					"incr", ndsRegLimit.Increment, "err", ndsRegLimit.ErrorSum, "refill", ndsRegLimit.Refill);
+			}
+		}
 		public void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> SwitchNaklDocRoute(object currentFirm, int p2, bool outdated) { throw new NotImplementedException(); }
 		public void UpdateCARDJOURNALOPERByNewCARCODE(long fOldNakCode, long fNewNakCode) { throw new NotImplementedException(); }
 		public void UpdateDelDocReferences(object cARDCODE) { throw new NotImplementedException(); }
-		public void UpdateHNPByCardCode(long key, int p2) { throw new NotImplementedException(); }
+		/// <summary>Gives the register card its portion number (HNP), as the portions are numbered again after one is deleted.</summary>
+		public void UpdateHNPByCardCode(long key, int p2)
+		{
+			DB.ExecuteNC("UPDATE FJ1201501_MAIN SET HNP = @hnp WHERE CARDCODE = @card", "hnp", p2, "card", key);
+		}
 		public void UpdateNaklInfo1(object naklInfo) { throw new NotImplementedException(); }
 		public void UpdateNaklPDVValues(object firmCode) { throw new NotImplementedException(); }
 		public void UpdateNaklRegStatusForSingleDocument(object pImpFilesCardCode, ZvitInterface.NaklMoveType p2, object pImpFilesIdForm, object p4) { throw new NotImplementedException(); }
@@ -176,8 +246,17 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.DocRnnParam CheckNaklBindToRNN(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetDocMainNaklRstData_Portion(ZvitInterface.DocNaklRstParam param) { throw new NotImplementedException(); }
 		public System.DateTime? GetNaklAdd2Date(long naklCode) { throw new NotImplementedException(); }
-		public int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType) { throw new NotImplementedException(); }
-		public void NdsRegLimitFillData(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>How many lines the register card holds in the incoming table (incoming invoices) or else the outgoing one.</summary>
+		public int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType)
+		{
+			bool incoming = moveType == NaklMoveType.Incoming || moveType == NaklMoveType.Incom || moveType == NaklMoveType.IN;
+			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_TAB" + (incoming ? "2" : "1") + " WHERE CARDCODE = @card", "card", cardCode));
+		}
+		/// <summary>Would bring the firm's limit up to date before the register reads it: the invoices' tax sums are not
+		/// summed up from the invoices (no file shows which lines count), so there is nothing to fill.</summary>
+		public void NdsRegLimitFillData(long currentFirm)
+		{
+		}
 		public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<ZvitInterface.ExpSAPFileInfo>> ExportSAPInfo(System.Collections.Generic.List<long> cardCodes, ZvitInterface.FileExtExpSAPType fileType, System.Collections.Generic.List<ZvitInterface.ExpSapInfo> lstExpInfo, ZvitInterface.CodePage codePage, bool useFoxProFormat, bool bVer97_2003) { throw new NotImplementedException(); }
 		public long SeekRiskAnswerByNakl(long naklCardCode, long firmCode) { throw new NotImplementedException(); }
 		public void SetNaklSendStatus(string fileName, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }

@@ -1139,6 +1139,15 @@ CREATE TABLE FJ1201501_TAB2 (
   TAB2_LIT varchar, TAB2_NREZ integer, TAB2_TP varchar, TAB2_WMDTYPE integer, TAB2_WMDTYPE_STR varchar, TAB2_Z integer
 );
 
+-- The VAT registration limit of an organisation as its register keeps it (INakl.GetNdsRegLimit/SetNdsRegLimit): the
+-- sums of ZvitInterface.NdsRegLimit and when they were changed.
+CREATE TABLE NDSREGLIMIT (
+  IDORG bigint PRIMARY KEY,
+  MODDATE timestamp,
+  MONTHAVERAGESUM double precision, CUSTOMSSUM double precision, OUTGOINGNNSUMNDS double precision, INCOMINGNNSUMNDS double precision,
+  EXCESS double precision, COMPENSATION double precision, INCREMENT double precision, ERRORSUM double precision, REFILL double precision
+);
+
 -- The exchange's time limits of an organisation: for a document type and exchange code, the hours a
 -- document may stay in the exchange (TIMELIMIT) when HASLIMIT is set.
 CREATE TABLE RDDOCXCHGLIM (

@@ -122,5 +122,60 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, ds.FJ1201501_TAB1[1].PKRED);
             Assert.Equal(new DateTime(2026, 3, 5), ds.FJ1201501_TAB1[1].TAB1_A2);
         }
+
+        /// <summary>As the register's view starts a new portion (UCDocNaklRstMain5.AddPortion): the new card's tables are
+        /// cleared; as it deletes one (delportion): the portions left are numbered again from 1 in their order.</summary>
+        [Fact]
+        public void PortionsAreClearedAndNumberedAgain()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @r2", "r2", Rst2);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @r3", "r3", Invoice + 1);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1) VALUES (@r2, 1, '1')", "r2", Rst2);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
+                    "card", Invoice + 1, "org", Org, "type", (int)EPeriodType.Month, "date", period, "form", (int)Org);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@r3, 0, 0, 3)", "r3", Invoice + 1);
+                db.Execute(con, "UPDATE CARD SET DELETED = 1 WHERE CODE = @r2", "r2", Rst2); // the second portion deleted
+            }
+            INakl nakl = new Nakl();
+
+            nakl.ClearFJ1201501_TAB(1, Rst1);
+            nakl.ClearFJ1201501_TAB(2, Rst1);
+            Assert.Equal(0, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Outgoing));
+            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming)); // another card's lines stay
+
+            int counter = 1;
+            foreach (var item in nakl.GetCardCodesAndPortion_ASCByPeriodAndNaklType(period, (int)EPeriodType.Month, Org, 0, true))
+                nakl.UpdateHNPByCardCode(item.Key, counter++);
+
+            Assert.Equal(new[] { Invoice + 1, Rst1 }, nakl.GetCardCodesByPeriodAndNaklType(period, (int)EPeriodType.Month, Org, 0, true));
+            Assert.Equal(2, nakl.GetPortionByCardCodeRNN(Invoice + 1));
+            Assert.Equal(Invoice + 1, nakl.GetCardcodeByPeriodAndNaklType_LastPortion(period, (int)EPeriodType.Month, Org, 0, true));
+        }
+
+        /// <summary>As the VAT registration limit's register reads and saves it (UCRegNdsLimit): none kept reads all 0; the
+        /// sums saved read back.</summary>
+        [Fact]
+        public void RegistrationLimitIsKept()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM NDSREGLIMIT WHERE IDORG = @org", "org", Org);
+            INakl nakl = new Nakl();
+            nakl.NdsRegLimitFillData(Org);
+            Assert.Equal(0, nakl.GetNdsRegLimit(Org).TotalNNSum);
+
+            var modified = new DateTime(2026, 3, 10, 9, 30, 0);
+            nakl.SetNdsRegLimit(Org, new NdsRegLimit { ModDate = modified, IncomingNNSumNds = 1200, OutgoingNNSumNds = 300, CustomsSum = 75 });
+            nakl.SetNdsRegLimit(Org, new NdsRegLimit { ModDate = modified, IncomingNNSumNds = 1200, OutgoingNNSumNds = 300, CustomsSum = 80 });
+
+            NdsRegLimit limit = nakl.GetNdsRegLimit(Org);
+            Assert.Equal(80, limit.CustomsSum);
+            Assert.Equal(980, limit.TotalNNSum);
+            Assert.Equal(modified, limit.ModDate);
+        }
     }
 }
