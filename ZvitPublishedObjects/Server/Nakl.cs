@@ -57,7 +57,18 @@ namespace ZvitPublishedObjects.Server
 		public void FillDeptInIncomingRNN(long currCode, object currentFirmDept) { throw new NotImplementedException(); }
 		public System.Data.DataSet FillNNStatusDS(System.Data.DataSet nnQuery) { throw new NotImplementedException(); }
 		public bool FormatINN(long curFirm, ref System.Data.DataTable dt) { throw new NotImplementedException(); }
-		public ZvitInterface.FormInfo GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
+		/// <summary>The form a new tax invoice (or its correction, Appendix 2: isDod2) is made of: the newest version (the
+		/// highest character code) of its group, J12010/J12012 for a legal person, F12010/F12012 for a person. FORM holds
+		/// no dates, so the date is not weighed. None: a FormInfo of code 0 (the callers then make nothing).</summary>
+		public FormInfo GetActualNaklForm(DateTime today, bool isDod2, object isCurrFirmJur)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT CODE, CHARCODE, NAME FROM FORM WHERE CHARCODE LIKE @grp ORDER BY CHARCODE DESC",
+				"grp", (Convert.ToBoolean(isCurrFirmJur) ? "J" : "F") + (isDod2 ? "12012" : "12010") + "%");
+			if (rows.Rows.Count == 0)
+				return new FormInfo();
+			return new FormInfo { Code = Convert.ToInt64(rows.Rows[0]["CODE"]), CharCode = rows.Rows[0]["CHARCODE"] as string, Name = rows.Rows[0]["NAME"] as string };
+		}
 		public ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
 		/// <summary>The cards of all portions of the organisation's register of the period and type, by portion.</summary>
 		public System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6)
@@ -126,7 +137,17 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.NaklDS GetNaklRstData5(ZvitInterface.NaklRstParam5 param) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetNaklRstData5_2(ZvitInterface.NaklRstParam param) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklStatus GetNaklSendDPAStatus(long pImpFilesCardCode, object pImpFilesIdForm = null) { throw new NotImplementedException(); }
-		public bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType) { throw new NotImplementedException(); }
+		/// <summary>The invoice's (or correction's) sending states as its main table keeps them: with the tax office
+		/// (SEND_DPA) and with the partner (SEND_PERSON), 0 where none; false when the card is neither.</summary>
+		public bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT SEND_DPA, SEND_PERSON FROM FJ1201002_MAIN WHERE CARDCODE = @card UNION ALL SELECT SEND_DPA, SEND_PERSON FROM FJ1201202_MAIN WHERE CARDCODE = @card",
+				"card", cardCode);
+			maxKvitType = rows.Rows.Count == 0 ? 0 : (int)TypedRows.Long(rows.Rows[0][0]);
+			curKvitType = rows.Rows.Count == 0 ? 0 : (int)TypedRows.Long(rows.Rows[0][1]);
+			return rows.Rows.Count > 0;
+		}
 		public int GetNaklSendStt(long fCardCode, long formCode) { throw new NotImplementedException(); }
 		public ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg) { throw new NotImplementedException(); }

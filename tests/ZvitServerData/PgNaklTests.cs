@@ -177,5 +177,39 @@ namespace Tests.ZvitServerData
             Assert.Equal(980, limit.TotalNNSum);
             Assert.Equal(modified, limit.ModDate);
         }
+
+        /// <summary>As a new tax invoice is made (PDRstUtils.AddNakl): of the newest form of the invoice's (or the
+        /// correction's) group; the editor then reads its sending states: none for the new card, then those its main
+        /// table keeps once the tax office and the partner answered.</summary>
+        [Fact]
+        public void NewInvoiceIsMadeOfTheNewestFormAndReadsItsSendingStates()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org + 20);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (900000191, 900000192, 900000193)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900000191, 'J1201098', 'ПН'), (900000192, 'J1201099', 'ПН'), (900000193, 'J1201299', 'Додаток 2')");
+            }
+            INakl nakl = new Nakl();
+
+            FormInfo form = nakl.GetActualNaklForm(DateTime.Today, false, true);
+            Assert.Equal("J1201099", form.CharCode);
+            Assert.Equal(900000193, nakl.GetActualNaklForm(DateTime.Today, true, true).Code);
+
+            long card = new Reps().CreateDocument(new DocCrtParam
+            {
+                FormCode = (int)form.Code, PerDate = period, PerType = EPeriodType.Year, IDOrg = Org + 20, OrgEDRPOU = "12345678", CrtUserId = 1
+            });
+            int dpa, partner;
+            Assert.False(nakl.GetNaklSendStatuses(card, null, out dpa, out partner));
+            Assert.Equal(0, dpa + partner);
+
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, SEND_DPA, SEND_PERSON) VALUES (@card, @org, 1, 12, 6)", "card", card, "org", Org + 20);
+            Assert.True(nakl.GetNaklSendStatuses(card, (long)form.Code, out dpa, out partner));
+            Assert.Equal(12, dpa);
+            Assert.Equal(6, partner);
+        }
     }
 }
