@@ -19,10 +19,11 @@ namespace ZvitPublishedObjects.Server
 
 		public byte[] GetNakedData(string fileName) { throw new NotImplementedException(); }
 
-		/// <summary>The organisation's postings of the year (GovPostingDS.GPRST: dates, file, part and kind named).</summary>
+		/// <summary>The organisation's postings of the year: the table GovPostingDS.GPRST (dates, file, part and kind named),
+		/// which the register's view binds (Mono's BindingSource drops the view's data member GPRST when given the data set).</summary>
 		public object GetPostingRst(int p1, object currentFirm)
 		{
-			return DataFactory.GetZInterface<IGovPostingData>().GetPostingRst(p1, Convert.ToInt64(currentFirm));
+			return DataFactory.GetZInterface<IGovPostingData>().GetPostingRst(p1, Convert.ToInt64(currentFirm)).GPRST;
 		}
 	}
 }

@@ -89,5 +89,50 @@ namespace Tests.EvreTix
                 SubSystemAccess.ResetCache();
             }
         }
+
+        /// <summary>Підсистеми → Розсилки державних органів (mnuGovPosting, no licence named): the register opens in the
+        /// main window and, refreshed, lists the firm's postings of this year that the server's GovPosting reads from the
+        /// database.</summary>
+        [Fact]
+        public void TheMenuItemListsTheServersPostings()
+        {
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IGovPosting), typeof(global::ZvitPublishedObjects.Server.GovPosting).AssemblyQualifiedName, null, null, false);
+            System.Transactions.Transaction.Current = null;
+            var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+            using (var con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM GOVPOSTING WHERE IDORG = 900000182");
+                db.Execute(con, "INSERT INTO GOVPOSTING (FILENAME, IDORG, PDATE, RCVDATE) VALUES ('p182.xml', 900000182, @date, @date)", "date", DateTime.Today);
+            }
+            long firm = Globals.CurrentFirm;
+            Ctx ctx = Globals.Ctx;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 900000182 };
+            Globals.CurrentFirm = 900000182;
+            SubSystemAccess.ResetCache();
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
+                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var main = new ezvit.FormMain())
+                {
+                    Assert.True(main.RunCommand("mnuGovPosting"));
+                    var register = (global::EvreTix.Posting.UCGovPosting)Assert.Single(main.TabUserControls);
+                    main.RefreshView(true); // the main window's refresh: the view reads its year
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(global::EvreTix.Posting.UCGovPosting)
+                        .GetField("ugPost", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    Assert.Equal("p182.xml", Assert.Single(grid.Rows).Cells["FILENAME"].Value);
+                }
+            }
+            finally
+            {
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
     }
 }

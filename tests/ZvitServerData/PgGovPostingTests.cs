@@ -41,13 +41,13 @@ namespace Tests.ZvitServerData
             }
             IGovPosting posting = new GovPosting();
 
-            var year = (GovPostingDS)posting.GetPostingRst(2026, Org);
-            Assert.Equal(2, year.GPRST.Count);
-            Assert.All(year.GPRST, r => Assert.Equal("Повідомлення ДПС", r["POSTNAME"]));
+            var year = (GovPostingDS.GPRSTDataTable)posting.GetPostingRst(2026, Org);
+            Assert.Equal(2, year.Count);
+            Assert.All(year, r => Assert.Equal("Повідомлення ДПС", r["POSTNAME"]));
 
             posting.DeletePosting("p181a.xml");
-            year = (GovPostingDS)posting.GetPostingRst(2026, Org);
-            Assert.Equal("p181b.xml", Assert.Single(year.GPRST)["FILENAME"]);
+            year = (GovPostingDS.GPRSTDataTable)posting.GetPostingRst(2026, Org);
+            Assert.Equal("p181b.xml", Assert.Single(year)["FILENAME"]);
         }
     }
 }
