@@ -192,7 +192,12 @@ namespace ZvitPublishedObjects.Server
 		}
 		public System.Data.DataSet GetPrimaryReestr(long currentFirm, int docType, int moveType, System.DateTime dateFrom, System.DateTime dateTo) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklProcSpeciality GetProcSpeciality(long fCardCode) { throw new NotImplementedException(); }
-		public ZvitInterface.RegNaklStateItem GetRegStateNakl(object currentCARDCODE, object mAX_SUM_PDV, bool p3) { throw new NotImplementedException(); }
+		/// <summary>The registration check's state of the register card's invoices: Unregistered (not checked), as no table
+		/// keeps the tax office register's answers the check compares them with.</summary>
+		public RegNaklStateItem GetRegStateNakl(object currentCARDCODE, object mAX_SUM_PDV, bool p3)
+		{
+			return new RegNaklStateItem { regNaklState = RegNaklState.Unregistered };
+		}
 		public long[] GetRegisteredDocCodes(System.DateTime dtRegDate, string sNum, object p3, object firmCode) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetRnnYrlInfo(long cardcode) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetRvsDocsRst(long cardCode, long currentFirmResolved) { throw new NotImplementedException(); }

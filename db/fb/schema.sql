@@ -603,6 +603,14 @@ CREATE TABLE HBGOVPOSTINGTYPE (
   NAME VARCHAR(250)
 );
 
+/* Whether the VAT documents of a form's period are actual (the data layer's FiscalAccDataMgr). */
+CREATE TABLE VATDOCACTUAL (
+  FORM integer,
+  PERTYPE integer,
+  PERDATE timestamp,
+  ISACTUAL integer
+);
+
 CREATE SEQUENCE GEN_GOVPOSTING_ID;
 CREATE TABLE GOVPOSTING (
   CODE BIGINT NOT NULL PRIMARY KEY,

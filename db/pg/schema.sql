@@ -1148,6 +1148,14 @@ CREATE TABLE NDSREGLIMIT (
   EXCESS double precision, COMPENSATION double precision, INCREMENT double precision, ERRORSUM double precision, REFILL double precision
 );
 
+-- Whether the VAT documents of a form's period are actual (IFiscalAccData.MarkVATDocActual/IsVATDocActual).
+CREATE TABLE VATDOCACTUAL (
+  FORM integer,
+  PERTYPE integer,
+  PERDATE timestamp,
+  ISACTUAL integer
+);
+
 -- The exchange's time limits of an organisation: for a document type and exchange code, the hours a
 -- document may stay in the exchange (TIMELIMIT) when HASLIMIT is set.
 CREATE TABLE RDDOCXCHGLIM (

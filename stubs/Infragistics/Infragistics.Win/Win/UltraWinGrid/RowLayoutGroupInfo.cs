@@ -17,7 +17,21 @@ namespace Infragistics.Win.UltraWinGrid
         public int OriginY { get; set; }
         public int SpanX { get; set; }
         public int SpanY { get; set; }
-        public UltraGridGroup ParentGroup { get; set; }
+        private UltraGridGroup parentGroup;
+        /// <summary>The group set, else (a column's layout) the band's group that ParentGroupKey or ParentGroupIndex
+        /// names, as the designers set them.</summary>
+        public UltraGridGroup ParentGroup
+        {
+            get
+            {
+                UltraGridBand band = (this as RowLayoutColumnInfo)?.Column?.Band;
+                if (parentGroup != null || band == null)
+                    return parentGroup;
+                int i = ParentGroupKey != null ? band.Groups.IndexOf(ParentGroupKey) : ParentGroupIndex;
+                return i >= 0 && i < band.Groups.Count ? band.Groups[i] : null;
+            }
+            set { parentGroup = value; }
+        }
         public LabelPosition LabelPosition { get; set; }
         public Size PreferredCellSize { get; set; }
         public Size PreferredLabelSize { get; set; }
