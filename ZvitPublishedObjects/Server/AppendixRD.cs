@@ -135,7 +135,45 @@ namespace ZvitPublishedObjects.Server
 
 		public List<long> GetCardcodeByAppxs(object fCardCode) { throw new NotImplementedException(); }
 
-		public DataSet GetStatementsDS(object p) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The bank statements' register (AppendixRstParams): the firm's bank documents (primary documents of the BANK
+		/// templates) dated in the period, in or out of the recycle bin, of a direction (RDCARD.ROUTE as given) and of
+		/// the partners asked, as table BANKST, with their files (RDAPPENDIX) as BANKST_CHILD under relation
+		/// BANKST_BANKST_CHILD, the names the register's grid bands carry. The columns no table holds come empty.
+		/// </summary>
+		public DataSet GetStatementsDS(object p)
+		{
+			var prm = (AppendixRstParams)p;
+			var args = new List<object> { "org", prm.idorg, "beg", prm.datebeg.Date, "end", prm.dateend.Date.AddDays(1), "trash", prm.inTrash == true ? 1 : 0 };
+			string where = " WHERE C.IDORG = @org AND R.CHARCODE LIKE 'BANK%' AND R.DOCDATE >= @beg AND R.DOCDATE < @end AND COALESCE(C.INTRASH, 0) = @trash";
+			if (prm.route.HasValue)
+			{
+				where += " AND R.ROUTE = @route";
+				args.AddRange(new object[] { "route", prm.route.Value });
+			}
+			var partners = prm.EdrpouPartners != null && prm.EdrpouPartners.Count > 0 ? prm.EdrpouPartners
+				: string.IsNullOrWhiteSpace(prm.PtnEDRPOU) ? new List<string>() : new List<string> { prm.PtnEDRPOU };
+			for (int i = 0; i < partners.Count; i++)
+			{
+				where += (i == 0 ? " AND R.PEDRPOU IN (" : ", ") + "@ptn" + i + (i == partners.Count - 1 ? ")" : "");
+				args.AddRange(new object[] { "ptn" + i, partners[i].Trim().Trim('\'') });
+			}
+			var ds = new DataSet();
+			DataTable docs = ds.Tables.Add("BANKST");
+			DB.FillTableNC(docs, "SELECT C.CODE, C.IDORG, R.ROUTE, R.DOCDATE, R.NUM AS DOCNUM, R.PEDRPOU AS PTNEDRPOU, R.PNAME AS PTNNAME, C.DOCNAME, C.CRTDATE,"
+				+ " C.STATUS, C.SENDSTT, C.INTRASH, C.INTRASHDATE, R.CHARCODE, R.PDEPT, R.PINDTAXNUM FROM CARD C JOIN RDCARD R ON R.CARDCODE = C.CODE" + where
+				+ " ORDER BY R.DOCDATE, C.CODE", args.ToArray());
+			DB.TabColsToUpper(docs);
+			foreach (string name in new[] { "ROUTENAME", "LASTOPERDATE", "GRPID", "UNAME", "EXPDATE", "SIGNERNAME", "SENDER", "SENDSTTNAME" })
+				docs.Columns.Add(name);
+			DataTable files = ds.Tables.Add("BANKST_CHILD");
+			DB.FillTableNC(files, "SELECT A.CODE, A.CARDCODE, A.IMPDATE, A.FILENAME, A.IDORG, A.STATUS, A.CADESUSED AS CADES FROM RDAPPENDIX A"
+				+ " WHERE A.CARDCODE IN (SELECT C.CODE FROM CARD C JOIN RDCARD R ON R.CARDCODE = C.CODE" + where + ") ORDER BY A.CODE", args.ToArray());
+			DB.TabColsToUpper(files);
+			files.Columns.Add("STATUSNAME");
+			ds.Relations.Add("BANKST_BANKST_CHILD", docs.Columns["CODE"], files.Columns["CARDCODE"], false);
+			return ds;
+		}
 
 		public void UpdateAppendixe(object code, Dictionary<string, object> p2) { throw new NotImplementedException(); }
 	}
