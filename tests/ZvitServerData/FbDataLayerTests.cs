@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using Xunit;
 using ZvitInterface;
 using ZvitServerData;
@@ -316,6 +317,46 @@ namespace Tests.ZvitServerData
             Assert.Equal("02002", org.ORGADRFND.Rows[0]["ZIP"]);
             Assert.Equal("Гривня", org.ORGFND.Rows[0]["CURRNAME"]);
             Assert.Equal(7L, Convert.ToInt64(org.HBLICCON.Rows[0]["IDKVED"]));
+        }
+
+        /// <summary>The register of tax invoices on Firebird, as its view loads and saves it (DocNaklRst): the period's
+        /// register in its portion with its incoming line; a line added and saved takes a generator key and reads back.</summary>
+        [Fact]
+        public void InvoiceRegistersLinesAreReadAndSaved()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var period = new DateTime(2026, 3, 1);
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", Org);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", Org);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Org);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201508', 'Реєстр')", "form", Org);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
+                    "card", Org, "org", Org, "type", (int)EPeriodType.Month, "date", period, "form", Org);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", Org);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CODE, CARDCODE, RECNO, TAB2_A1, TAB2_A4) VALUES (-5, @card, 1, '1', 'ТОВ Постачальник')", "card", Org);
+            }
+            var nakl = Create<INaklData>("NaklDataMgr");
+            var prm = new DocNaklRstParam { IDOrg = Org, PerType = EPeriodType.Month, PerDate = period, RstType = (NaklGalsaRixType)24,
+                PortionRNN = new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 } };
+            global::ZvitData.NaklDS ds = nakl.GetDocNaklRstData(prm, false);
+            Assert.Equal(Org, Assert.Single(ds.FJ1201501_MAIN).CARDCODE);
+            Assert.Equal("ТОВ Постачальник", Assert.Single(ds.FJ1201501_TAB2).TAB2_A4);
+
+            global::ZvitData.NaklDS.FJ1201501_TAB2Row added = ds.FJ1201501_TAB2.NewFJ1201501_TAB2Row();
+            added.CARDCODE = Org;
+            added.RECNO = 2;
+            added.TAB2_A1 = "2";
+            added.TAB2_A7 = 20.5;
+            ds.FJ1201501_TAB2.AddFJ1201501_TAB2Row(added);
+            nakl.SaveDocNaklRstData(ds);
+
+            ds = nakl.GetDocNaklRstData(prm, false);
+            Assert.Equal(new[] { "1", "2" }, ds.FJ1201501_TAB2.Select(r => r.TAB2_A1).ToArray());
+            Assert.True(ds.FJ1201501_TAB2[1].CODE > 0);
+            Assert.Equal(20.5, ds.FJ1201501_TAB2[1].TAB2_A7);
         }
     }
 }
