@@ -9,8 +9,8 @@ namespace ZvitServerDataFB
 {
     /// <summary>
     /// The register of tax invoices (FJ1201501) read and saved over the adapters' queries of NaklDataAdapters, as the
-    /// PostgreSQL layer's NaklDataMgr: a period's register of the organisation and type, its portion, and its outgoing
-    /// (TAB1) or incoming (TAB2) lines. The members for which no query is written throw NotImplementedException.
+    /// PostgreSQL layer's NaklDataMgr: a period's register of the organisation and type, its portion, and its incoming
+    /// (TAB1: NAKL_TYPE 0, as NaklData2Mgr.AddNakl enters them) or outgoing (TAB2) lines. The members for which no query is written throw NotImplementedException.
     /// </summary>
     public class NaklDataMgr : INaklData
     {

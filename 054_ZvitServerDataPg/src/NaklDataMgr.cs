@@ -9,7 +9,7 @@ namespace ZvitServerDataPg
 {
     /// <summary>
     /// The register of tax invoices (FJ1201501) read and saved over the adapters' queries of NaklDataAdapters: a period's
-    /// register of the organisation and type, its portion, and its outgoing (TAB1) or incoming (TAB2) lines. The members
+    /// register of the organisation and type, its portion, and its incoming (TAB1) or outgoing (TAB2) lines. The members
     /// for which no query is written throw NotImplementedException.
     /// </summary>
     public class NaklDataMgr : INaklData

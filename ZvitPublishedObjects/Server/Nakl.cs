@@ -33,7 +33,7 @@ namespace ZvitPublishedObjects.Server
 		public string CheckDuplicateIncomingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public string CheckDuplicateOutgoingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public (bool res, System.Data.DataTable dt, int errCnt, int noerrCnt) CheckError(long uid, bool checkErrOnly, System.Collections.Generic.List<string> dupA1s, System.Collections.Generic.List<string> dupA1sNoerr, ref System.Data.DataTable dt, ref int errCnt, ref int noerrCnt, ref int warCnt) { throw new NotImplementedException(); }
-		/// <summary>Deletes the lines of the register card's first (outgoing) or second (incoming) table, as a new portion starts empty.</summary>
+		/// <summary>Deletes the lines of the register card's first (incoming) or second (outgoing) table, as a new portion starts empty.</summary>
 		public void ClearFJ1201501_TAB(int p1, long cardCode)
 		{
 			DB.ExecuteNC("DELETE FROM FJ1201501_TAB" + (p1 == 1 ? "1" : "2") + " WHERE CARDCODE = @card", "card", cardCode);
@@ -213,7 +213,25 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.ZDocumentImplData MakeDod8FromRst(long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, object userID, long rstCardCode, ZvitInterface.NaklGalsaRixType rstType, ZvitInterface.EPeriodType perType, System.DateTime perDate, System.DateTime perDateByRstType, bool isFull, long docCardCode, object attrbs, bool isCorp, bool isCorpMainOnly, long iDParent, out string errMsg) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData MakeRevisedDocFromRst(long p1, long iDOrg, string edrpou, bool isJur, object userID, long cardcode, ZvitInterface.NaklGalsaRixType fRstType, ZvitInterface.EPeriodType fPerType, System.DateTime fPerDate, System.DateTime dateBegRnn, ZvitInterface.EPeriodType crtPerType, System.DateTime crtPerDate, bool full, int p14, long id_doc, bool isCorp, bool isCorpMainOnly, out string msg) { throw new NotImplementedException(); }
 		public void PerformNaklAction(object naklActions) { throw new NotImplementedException(); }
-		public void ReNumDocNaklRst(object cARDCODE, int tabNum, bool p3, int outNum, int inNum, System.DateTime? perDate) { throw new NotImplementedException(); }
+		/// <summary>Numbers the register card's lines again (their number A1 and order RECNO) in their order, or by their
+		/// date (A2) when p3: the incoming table (tabNum 1, TAB1) from inNum, the outgoing one (2, TAB2) from outNum, both
+		/// for 0 (FormRNNReNUM's tables); a number below 1 starts from 1. The card is one period's register, so the period
+		/// (perDate) narrows nothing.</summary>
+		public void ReNumDocNaklRst(object cARDCODE, int tabNum, bool p3, int outNum, int inNum, DateTime? perDate)
+		{
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				if (tabNum != 0 && tabNum != tab)
+					continue;
+				string t = "FJ1201501_TAB" + tab, a = "TAB" + tab + "_A";
+				var lines = new System.Data.DataTable();
+				DB.FillTableNC(lines, "SELECT CODE FROM " + t + " WHERE CARDCODE = @card ORDER BY " + (p3 ? a + "2, " : "") + "RECNO, CODE", "card", TypedRows.Long(cARDCODE));
+				int start = Math.Max(tab == 1 ? inNum : outNum, 1);
+				for (int i = 0; i < lines.Rows.Count; i++)
+					DB.ExecuteNC("UPDATE " + t + " SET RECNO = @recno, " + a + "1 = @num WHERE CODE = @code",
+						"recno", i + 1, "num", (start + i).ToString(), "code", lines.Rows[i][0]);
+			}
+		}
 		public void ReSetSendStt(long rstCardCode) { throw new NotImplementedException(); }
 		public void RegroupRNNPortion(long fNewNakCode, long p2, bool doUpdateCardJourNalOper, bool doDeleteOldRNN, ZvitInterface.DocStatus dONE) { throw new NotImplementedException(); }
 		public void RemoveNaklReg(System.Collections.Generic.Dictionary<long, ZvitInterface.NaklMoveType> removeNaklRegListRNN, ref int removeNew, ref int removeExists) { throw new NotImplementedException(); }
@@ -272,11 +290,12 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.DocRnnParam CheckNaklBindToRNN(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetDocMainNaklRstData_Portion(ZvitInterface.DocNaklRstParam param) { throw new NotImplementedException(); }
 		public System.DateTime? GetNaklAdd2Date(long naklCode) { throw new NotImplementedException(); }
-		/// <summary>How many lines the register card holds in the incoming table (incoming invoices) or else the outgoing one.</summary>
+		/// <summary>How many lines the register card holds in the table of the invoices' direction: the incoming ones in
+		/// TAB1, the outgoing in TAB2 (as NaklData2Mgr.AddNakl enters NAKL_TYPE 0 and 1).</summary>
 		public int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType)
 		{
 			bool incoming = moveType == NaklMoveType.Incoming || moveType == NaklMoveType.Incom || moveType == NaklMoveType.IN;
-			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_TAB" + (incoming ? "2" : "1") + " WHERE CARDCODE = @card", "card", cardCode));
+			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_TAB" + (incoming ? "1" : "2") + " WHERE CARDCODE = @card", "card", cardCode));
 		}
 		/// <summary>Would bring the firm's limit up to date before the register reads it: the invoices' tax sums are not
 		/// summed up from the invoices (no file shows which lines count), so there is nothing to fill.</summary>

@@ -604,7 +604,7 @@ CREATE TABLE HBGOVPOSTINGTYPE (
 );
 
 /* The register of tax invoices (RNN) of a period, as the PostgreSQL schema holds it: its header (FJ1201501_MAIN, a row
-   a register card) and its outgoing (TAB1) and incoming (TAB2) lines, their CODE drawn from GEN_FJ1201501_TAB1_ID/
+   a register card) and its incoming (TAB1) and outgoing (TAB2) lines, their CODE drawn from GEN_FJ1201501_TAB1_ID/
    GEN_FJ1201501_TAB2_ID before the data layer's adapters insert them. */
 CREATE TABLE FJ1201501_MAIN (
   CODE BIGINT, A1_10 DOUBLE PRECISION, A1_100 DOUBLE PRECISION, A1_101 DOUBLE PRECISION, A1_11 DOUBLE PRECISION,

@@ -1093,7 +1093,7 @@ CREATE TABLE FJ1201202_MAIN (
 );
 
 -- The register of tax invoices (RNN) of a period: its header (FJ1201501_MAIN, a row a register card, RSTTYPE the
--- register's type, HNP its portion) and its lines, the outgoing invoices (TAB1) and the incoming ones (TAB2), NAKLCODE
+-- register's type, HNP its portion) and its lines, the incoming invoices (TAB1) and the outgoing ones (TAB2), NAKLCODE
 -- an invoice's card; the columns are those of the data layer's adapters (NaklDataAdapters).
 CREATE TABLE FJ1201501_MAIN (
   CODE bigserial PRIMARY KEY,

@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitData;
@@ -144,8 +145,8 @@ namespace Tests.ZvitServerData
 
             nakl.ClearFJ1201501_TAB(1, Rst1);
             nakl.ClearFJ1201501_TAB(2, Rst1);
-            Assert.Equal(0, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Outgoing));
-            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Incoming)); // another card's lines stay
+            Assert.Equal(0, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Incoming));
+            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing)); // another card's lines stay
 
             int counter = 1;
             foreach (var item in nakl.GetCardCodesAndPortion_ASCByPeriodAndNaklType(period, (int)EPeriodType.Month, Org, 0, true))
@@ -210,6 +211,28 @@ namespace Tests.ZvitServerData
             Assert.True(nakl.GetNaklSendStatuses(card, (long)form.Code, out dpa, out partner));
             Assert.Equal(12, dpa);
             Assert.Equal(6, partner);
+        }
+
+        /// <summary>As the register's renumbering does (DocNaklRst_ReNum, from the numbers FormRNNReNUM gives; and
+        /// DocNaklRst_SortByDate): the incoming lines numbered from the number given in their order, then all by date from 1.</summary>
+        [Fact]
+        public void LinesAreNumberedAgain()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, RECNO, TAB1_A1, TAB1_A2) VALUES (@r1, 5, '9', @d1), (@r1, 7, '3', @d2)",
+                    "r1", Rst1, "d1", new DateTime(2026, 3, 2), "d2", new DateTime(2026, 3, 1));
+            INakl nakl = new Nakl();
+
+            nakl.ReNumDocNaklRst(Rst1, 1, false, 1, 10, period);
+            NaklDS ds = Load(nakl);
+            Assert.Equal(new[] { "10", "11", "12" }, ds.FJ1201501_TAB1.Select(r => r.TAB1_A1).ToArray()); // the seeded line (RECNO 1) first
+
+            nakl.ReNumDocNaklRst(Rst1, 0, true);
+            ds = Load(nakl);
+            Assert.Equal(new[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 2) }, ds.FJ1201501_TAB1.Where(r => !r.IsTAB1_A2Null()).Select(r => r.TAB1_A2).ToArray());
+            Assert.Equal(new[] { "1", "2", "3" }, ds.FJ1201501_TAB1.Select(r => r.TAB1_A1).ToArray());
         }
     }
 }
