@@ -250,7 +250,13 @@ namespace ZvitPublishedObjects.Server
 		public void SetNaklAdd2RcpDate(long cardCode, System.DateTime date, bool p3) { throw new NotImplementedException(); }
 		public void SetNaklDocDate(object fCardCode, System.DateTime date, bool setMainTableDate, bool p4, bool p5, object formCode, bool p7) { throw new NotImplementedException(); }
 		public void SetNaklNextNumber(object fCardCode, object currentFirm, object formCode) { throw new NotImplementedException(); }
-		public void SetNaklPer(long pImpFilesCardCode, long currentFirm, ZvitInterface.EPeriodType perType, System.DateTime perDate) { throw new NotImplementedException(); }
+		/// <summary>Gives the firm's invoice card the period: the register's it is entered in, or none (EPeriodType.None at
+		/// its month) when its line leaves the register.</summary>
+		public void SetNaklPer(long pImpFilesCardCode, long currentFirm, EPeriodType perType, DateTime perDate)
+		{
+			DB.ExecuteNC("UPDATE CARD SET PERTYPE = @type, PERDATE = @date WHERE CODE = @card AND IDORG = @org",
+				"type", (int)perType, "date", perDate, "card", pImpFilesCardCode, "org", currentFirm);
+		}
 		public void SetNaklSendStatus(object cardCode, long? formCode, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }
 		public void SetNaklSender(object pImpFilesCardCode, object pImpFilesIdForm, ZvitInterface.MailAddrType p2PMailbox) { throw new NotImplementedException(); }
 		/// <summary>Keeps the firm's VAT registration limit (its row of NDSREGLIMIT replaced).</summary>
@@ -289,7 +295,12 @@ namespace ZvitPublishedObjects.Server
 		public System.Data.DataTable GetNaklInfo(long naklCardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.DocRnnParam CheckNaklBindToRNN(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetDocMainNaklRstData_Portion(ZvitInterface.DocNaklRstParam param) { throw new NotImplementedException(); }
-		public System.DateTime? GetNaklAdd2Date(long naklCode) { throw new NotImplementedException(); }
+		/// <summary>The date of the invoice (N11) or of its correction, Appendix 2 (N15); null when it has none.</summary>
+		public DateTime? GetNaklAdd2Date(long naklCode)
+		{
+			object date = DB.ExecuteScalarNC("SELECT N11 FROM FJ1201002_MAIN WHERE CARDCODE = @card UNION ALL SELECT N15 FROM FJ1201202_MAIN WHERE CARDCODE = @card", "card", naklCode);
+			return date == null || date == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(date);
+		}
 		/// <summary>How many lines the register card holds in the table of the invoices' direction: the incoming ones in
 		/// TAB1, the outgoing in TAB2 (as NaklData2Mgr.AddNakl enters NAKL_TYPE 0 and 1).</summary>
 		public int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType)

@@ -234,5 +234,31 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 2) }, ds.FJ1201501_TAB1.Where(r => !r.IsTAB1_A2Null()).Select(r => r.TAB1_A2).ToArray());
             Assert.Equal(new[] { "1", "2", "3" }, ds.FJ1201501_TAB1.Select(r => r.TAB1_A1).ToArray());
         }
+
+        /// <summary>As an invoice enters the register (DocNaklRst.ImportNakl: the register's period) and as the register's
+        /// save frees the invoice of a deleted line (DocNaklRst.DocSave: no period, at the month of its date).</summary>
+        [Fact]
+        public void InvoicesPeriodFollowsTheRegister()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11) VALUES (@inv, @org, 0, @date)", "inv", Invoice, "org", Org, "date", new DateTime(2026, 2, 17));
+            INakl nakl = new Nakl();
+
+            nakl.SetNaklPer(Invoice, Org, EPeriodType.Month, period);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(period, Convert.ToDateTime(db.ExecuteScalar(con, "SELECT PERDATE FROM CARD WHERE CODE = @c", "c", Invoice)));
+
+            DateTime date = nakl.GetNaklAdd2Date(Invoice) ?? period;
+            Assert.Equal(new DateTime(2026, 2, 17), date);
+            nakl.SetNaklPer(Invoice, Org, EPeriodType.None, new DateTime(date.Year, date.Month, 1));
+            using (DbConnection con = db.NewConnect())
+            {
+                Assert.Equal(new DateTime(2026, 2, 1), Convert.ToDateTime(db.ExecuteScalar(con, "SELECT PERDATE FROM CARD WHERE CODE = @c", "c", Invoice)));
+                Assert.Equal((int)EPeriodType.None, Convert.ToInt32(db.ExecuteScalar(con, "SELECT PERTYPE FROM CARD WHERE CODE = @c", "c", Invoice)));
+            }
+            Assert.Null(nakl.GetNaklAdd2Date(Rst1)); // not an invoice
+        }
     }
 }
