@@ -131,7 +131,12 @@ namespace ZvitPublishedObjects.Server
 		public object GetNaklAddition(int pertype, System.DateTime perdate, object currentFirm, string naklNum, System.DateTime naklDate) { throw new NotImplementedException(); }
 		public long GetNaklCardCodeBySignCode(long docSignId) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklPacketData GetNaklDataPacket(long fCardCode, object userID) { throw new NotImplementedException(); }
-		public ZvitData.NaklDS.NAKL_DEFAULTSDataTable GetNaklDefaultsTables(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The firm's invoice defaults (NAKL_DEFAULTS: the invoices' and corrections' drawer's IPN, the signer check,
+		/// set on import), none when never saved.</summary>
+		public NaklDS.NAKL_DEFAULTSDataTable GetNaklDefaultsTables(long currentFirm)
+		{
+			return TypedRows.Fill(new NaklDS.NAKL_DEFAULTSDataTable(), "SELECT * FROM NAKL_DEFAULTS WHERE IDORG = @org", "org", currentFirm);
+		}
 		public ZvitInterface.NaklInfo2 GetNaklDocProps(long cardCode, object charCode) { throw new NotImplementedException(); }
 		public string GetNaklPartnerName(long cardCode) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetNaklRstData5(ZvitInterface.NaklRstParam5 param) { throw new NotImplementedException(); }
@@ -240,7 +245,20 @@ namespace ZvitPublishedObjects.Server
 		{
 			return DataFactory.GetZInterface<INaklData>().SaveDocNaklRstData(fDS);
 		}
-		public void SaveNaklDefaults(object naklDT) { throw new NotImplementedException(); }
+		/// <summary>Keeps the firm's invoice defaults: each row of the table replaces its firm's.</summary>
+		public void SaveNaklDefaults(object naklDT)
+		{
+			using (System.Data.Common.DbConnection con = DB.NewConnect())
+				foreach (NaklDS.NAKL_DEFAULTSRow r in ((NaklDS.NAKL_DEFAULTSDataTable)naklDT).Rows)
+				{
+					if (r.RowState == System.Data.DataRowState.Deleted)
+						continue;
+					DB.Execute(con, "DELETE FROM NAKL_DEFAULTS WHERE IDORG = @org", "org", r.IDORG);
+					DB.Execute(con, "INSERT INTO NAKL_DEFAULTS (IDORG, INV_ENABLED, INV_INN, INV_USE_SIGNER_CHECK, ADD2_ENABLED, ADD2_INN, ADD2_USE_SIGNER_CHECK, ONIMPORT)"
+						+ " VALUES (@org, @inv, @invinn, @invchk, @add2, @add2inn, @add2chk, @imp)", "org", r.IDORG, "inv", r["INV_ENABLED"], "invinn", r["INV_INN"],
+						"invchk", r["INV_USE_SIGNER_CHECK"], "add2", r["ADD2_ENABLED"], "add2inn", r["ADD2_INN"], "add2chk", r["ADD2_USE_SIGNER_CHECK"], "imp", r["ONIMPORT"]);
+				}
+		}
 		public void SavePost2ProcState(long cardCode, bool post2ProcSuccessful, bool post2ProcFailed) { throw new NotImplementedException(); }
 		public int SearchDocNaklRstLine(ZvitInterface.DocNaklRstParam nR_Param, int p, string searchWhat, out string colName) { throw new NotImplementedException(); }
 		public void SetDPARegInfo(string pImpFilesFormCharCode, long pImpFilesCardCode, System.DateTime value, string kvt) { throw new NotImplementedException(); }

@@ -1148,6 +1148,15 @@ CREATE TABLE NDSREGLIMIT (
   EXCESS double precision, COMPENSATION double precision, INCREMENT double precision, ERRORSUM double precision, REFILL double precision
 );
 
+-- An organisation's invoice defaults (INakl.GetNaklDefaultsTables/SaveNaklDefaults: the firm's parameters and the SAP
+-- import): the invoices' (INV_) and corrections' (ADD2_) drawer's IPN, whether set, the signer check, set on import.
+CREATE TABLE NAKL_DEFAULTS (
+  IDORG bigint PRIMARY KEY,
+  INV_ENABLED integer, INV_INN varchar, INV_USE_SIGNER_CHECK integer,
+  ADD2_ENABLED integer, ADD2_INN varchar, ADD2_USE_SIGNER_CHECK integer,
+  ONIMPORT integer
+);
+
 -- Whether the VAT documents of a form's period are actual (IFiscalAccData.MarkVATDocActual/IsVATDocActual).
 CREATE TABLE VATDOCACTUAL (
   FORM integer,

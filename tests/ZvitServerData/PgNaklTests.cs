@@ -260,5 +260,36 @@ namespace Tests.ZvitServerData
             }
             Assert.Null(nakl.GetNaklAdd2Date(Rst1)); // not an invoice
         }
+
+        /// <summary>As the SAP import's dialog keeps the firm's invoice defaults (FormImport5thNaklFromSAP: a firm with none
+        /// gets its row of zeros; the drawer's IPN chosen and set on import), read again as the firm's parameters read them.</summary>
+        [Fact]
+        public void InvoiceDefaultsAreKept()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM NAKL_DEFAULTS WHERE IDORG = @org", "org", Org);
+            INakl nakl = new Nakl();
+            NaklDS.NAKL_DEFAULTSDataTable defaults = nakl.GetNaklDefaultsTables(Org);
+            Assert.Empty(defaults);
+
+            NaklDS.NAKL_DEFAULTSRow row = defaults.NewNAKL_DEFAULTSRow();
+            row.IDORG = Org;
+            row.INV_ENABLED = 0;
+            row.ONIMPORT = 0;
+            defaults.AddNAKL_DEFAULTSRow(row);
+            nakl.SaveNaklDefaults(defaults);
+
+            defaults = nakl.GetNaklDefaultsTables(Org);
+            defaults[0].INV_ENABLED = 1;
+            defaults[0].INV_INN = "1234567890";
+            defaults[0].ONIMPORT = 1;
+            nakl.SaveNaklDefaults(defaults);
+
+            NaklDS.NAKL_DEFAULTSRow kept = Assert.Single(nakl.GetNaklDefaultsTables(Org));
+            Assert.Equal("1234567890", kept.INV_INN);
+            Assert.Equal(1, kept.ONIMPORT);
+            Assert.True(kept.IsADD2_INNNull());
+        }
     }
 }
