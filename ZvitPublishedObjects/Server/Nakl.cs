@@ -33,7 +33,11 @@ namespace ZvitPublishedObjects.Server
 		public string CheckDuplicateIncomingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public string CheckDuplicateOutgoingNakl(object currentCARDCODE, System.DateTime perDate, object currentFirm) { throw new NotImplementedException(); }
 		public (bool res, System.Data.DataTable dt, int errCnt, int noerrCnt) CheckError(long uid, bool checkErrOnly, System.Collections.Generic.List<string> dupA1s, System.Collections.Generic.List<string> dupA1sNoerr, ref System.Data.DataTable dt, ref int errCnt, ref int noerrCnt, ref int warCnt) { throw new NotImplementedException(); }
-		public void ClearFJ1201501_TAB(int p1, long cardCode) { throw new NotImplementedException(); }
+		/// <summary>Deletes the lines of the register card's first (incoming) or second (outgoing) table, as a new portion starts empty.</summary>
+		public void ClearFJ1201501_TAB(int p1, long cardCode)
+		{
+			DB.ExecuteNC("DELETE FROM FJ1201501_TAB" + (p1 == 1 ? "1" : "2") + " WHERE CARDCODE = @card", "card", cardCode);
+		}
 		public void ConsolidateQuarterlyRstReport(System.DateTime pDate, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, long newCardCode, object isCurrFirmJur) { throw new NotImplementedException(); }
 		public long ConvertDocNaklToLine(System.Collections.Generic.Dictionary<string, object> parms) { throw new NotImplementedException(); }
 		public void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType) { throw new NotImplementedException(); }
@@ -53,20 +57,59 @@ namespace ZvitPublishedObjects.Server
 		public void FillDeptInIncomingRNN(long currCode, object currentFirmDept) { throw new NotImplementedException(); }
 		public System.Data.DataSet FillNNStatusDS(System.Data.DataSet nnQuery) { throw new NotImplementedException(); }
 		public bool FormatINN(long curFirm, ref System.Data.DataTable dt) { throw new NotImplementedException(); }
-		public ZvitInterface.FormInfo GetActualNaklForm(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
+		/// <summary>The form a new tax invoice (or its correction, Appendix 2: isDod2) is made of: the newest version (the
+		/// highest character code) of its group, J12010/J12012 for a legal person, F12010/F12012 for a person. FORM holds
+		/// no dates, so the date is not weighed. None: a FormInfo of code 0 (the callers then make nothing).</summary>
+		public FormInfo GetActualNaklForm(DateTime today, bool isDod2, object isCurrFirmJur)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT CODE, CHARCODE, NAME FROM FORM WHERE CHARCODE LIKE @grp ORDER BY CHARCODE DESC",
+				"grp", (Convert.ToBoolean(isCurrFirmJur) ? "J" : "F") + (isDod2 ? "12012" : "12010") + "%");
+			if (rows.Rows.Count == 0)
+				return new FormInfo();
+			return new FormInfo { Code = Convert.ToInt64(rows.Rows[0]["CODE"]), CharCode = rows.Rows[0]["CHARCODE"] as string, Name = rows.Rows[0]["NAME"] as string };
+		}
 		public ZvitInterface.FormInfo GetActualNakl22Form(System.DateTime today, bool isDod2, object isCurrFirmJur) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		/// <summary>The cards of all portions of the organisation's register of the period and type, by portion.</summary>
+		public System.Collections.Generic.List<long> GetAllCardcodesByPeriodAndNaklType(System.DateTime perDate, int perType, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, object isCurrFirmJur, bool p6)
+		{
+			return new System.Collections.Generic.List<long>(Portions(perDate, perType, currentFirm, (long)rstType, "ASC").Keys);
+		}
 		public long[] GetAllCorrespDod1(long fCardCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.NaklMainTableItem> GetArcTableDataList(System.Collections.Generic.List<long> docs) { throw new NotImplementedException(); }
-		public System.Collections.Generic.Dictionary<long, int> GetCardCodesAndPortion_ASCByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<long> GetCardCodesByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long fRstType, object isCurrFirmJur) { throw new NotImplementedException(); }
-		public long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, long rstType, object isCurrFirmJur, bool p6) { throw new NotImplementedException(); }
+		/// <summary>The cards of the register's portions with their portion (HNP), the first portion first.</summary>
+		public System.Collections.Generic.Dictionary<long, int> GetCardCodesAndPortion_ASCByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur)
+		{
+			return Portions(perDate, p2, currentFirm, p4, "ASC");
+		}
+		/// <summary>The cards of the register's portions, the last portion first (the register's view counts the lines of the
+		/// portions before one from the end of the list).</summary>
+		public System.Collections.Generic.List<long> GetCardCodesByPeriodAndNaklType(System.DateTime perDate, int p2, object currentFirm, long fRstType, object isCurrFirmJur)
+		{
+			return new System.Collections.Generic.List<long>(Portions(perDate, p2, currentFirm, fRstType, "DESC").Keys);
+		}
+		/// <summary>The register card of the period and type that an import fills: its last portion's (0: none).</summary>
+		public long GetCardcodeByPeriodAndNaklType(System.DateTime perDate, int p2, long currentFirm, long rstType, object isCurrFirmJur, bool p6)
+		{
+			return GetCardcodeByPeriodAndNaklType_LastPortion(perDate, p2, currentFirm, rstType, isCurrFirmJur);
+		}
 		/// <summary>The card of the organisation's register of the period and type in its last portion (HNP, none counting as
 		/// 1); 0 when there is none.</summary>
 		public long GetCardcodeByPeriodAndNaklType_LastPortion(DateTime perDate, int p2, object currentFirm, long p4, object isCurrFirmJur)
 		{
 			return TypedRows.Long(DB.ExecuteScalarNC("SELECT M.CARDCODE" + Registers + " ORDER BY COALESCE(M.HNP, 1) DESC, M.CARDCODE DESC",
 				"org", Convert.ToInt64(currentFirm), "type", p2, "date", perDate, "rst", (int)p4));
+		}
+		/// <summary>The portions' cards of the organisation's register of the period and type with their portion, in the order given.</summary>
+		private static System.Collections.Generic.Dictionary<long, int> Portions(DateTime perDate, int perType, object currentFirm, long rstType, string order)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT M.CARDCODE, COALESCE(M.HNP, 1) AS HNP" + Registers + " ORDER BY COALESCE(M.HNP, 1) " + order + ", M.CARDCODE " + order,
+				"org", Convert.ToInt64(currentFirm), "type", perType, "date", perDate, "rst", (int)rstType);
+			var portions = new System.Collections.Generic.Dictionary<long, int>();
+			foreach (System.Data.DataRow r in rows.Rows)
+				portions[Convert.ToInt64(r[0])] = Convert.ToInt32(r[1]);
+			return portions;
 		}
 		public long GetCorrespDod1(long fCardCode) { throw new NotImplementedException(); }
 		public bool GetDPARegInfo(long currCardCode, out System.DateTime sendDate, out string sendCode) { throw new NotImplementedException(); }
@@ -88,17 +131,54 @@ namespace ZvitPublishedObjects.Server
 		public object GetNaklAddition(int pertype, System.DateTime perdate, object currentFirm, string naklNum, System.DateTime naklDate) { throw new NotImplementedException(); }
 		public long GetNaklCardCodeBySignCode(long docSignId) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklPacketData GetNaklDataPacket(long fCardCode, object userID) { throw new NotImplementedException(); }
-		public ZvitData.NaklDS.NAKL_DEFAULTSDataTable GetNaklDefaultsTables(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The firm's invoice defaults (NAKL_DEFAULTS: the invoices' and corrections' drawer's IPN, the signer check,
+		/// set on import), none when never saved.</summary>
+		public NaklDS.NAKL_DEFAULTSDataTable GetNaklDefaultsTables(long currentFirm)
+		{
+			return TypedRows.Fill(new NaklDS.NAKL_DEFAULTSDataTable(), "SELECT * FROM NAKL_DEFAULTS WHERE IDORG = @org", "org", currentFirm);
+		}
 		public ZvitInterface.NaklInfo2 GetNaklDocProps(long cardCode, object charCode) { throw new NotImplementedException(); }
 		public string GetNaklPartnerName(long cardCode) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetNaklRstData5(ZvitInterface.NaklRstParam5 param) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetNaklRstData5_2(ZvitInterface.NaklRstParam param) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklStatus GetNaklSendDPAStatus(long pImpFilesCardCode, object pImpFilesIdForm = null) { throw new NotImplementedException(); }
-		public bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType) { throw new NotImplementedException(); }
+		/// <summary>The invoice's (or correction's) sending states as its main table keeps them: with the tax office
+		/// (SEND_DPA) and with the partner (SEND_PERSON), 0 where none; false when the card is neither.</summary>
+		public bool GetNaklSendStatuses(long cardCode, object p2, out int maxKvitType, out int curKvitType)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT SEND_DPA, SEND_PERSON FROM FJ1201002_MAIN WHERE CARDCODE = @card UNION ALL SELECT SEND_DPA, SEND_PERSON FROM FJ1201202_MAIN WHERE CARDCODE = @card",
+				"card", cardCode);
+			maxKvitType = rows.Rows.Count == 0 ? 0 : (int)TypedRows.Long(rows.Rows[0][0]);
+			curKvitType = rows.Rows.Count == 0 ? 0 : (int)TypedRows.Long(rows.Rows[0][1]);
+			return rows.Rows.Count > 0;
+		}
 		public int GetNaklSendStt(long fCardCode, long formCode) { throw new NotImplementedException(); }
 		public ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg) { throw new NotImplementedException(); }
-		public ZvitInterface.NdsRegLimit GetNdsRegLimit(object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The firm's VAT registration limit as kept (NDSREGLIMIT; all sums 0 when none is kept). The tax office's
+		/// reported limit (DfsRegInfo) has no table: none.</summary>
+		public NdsRegLimit GetNdsRegLimit(object currentFirm)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT * FROM NDSREGLIMIT WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm));
+			var limit = new NdsRegLimit();
+			if (rows.Rows.Count == 0)
+				return limit;
+			System.Data.DataRow r = rows.Rows[0];
+			Func<string, double> sum = name => r[name] == DBNull.Value ? 0 : Convert.ToDouble(r[name]);
+			limit.ModDate = r["MODDATE"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(r["MODDATE"]);
+			limit.MonthAverageSum = sum("MONTHAVERAGESUM");
+			limit.CustomsSum = sum("CUSTOMSSUM");
+			limit.OutgoingNNSumNds = sum("OUTGOINGNNSUMNDS");
+			limit.IncomingNNSumNds = sum("INCOMINGNNSUMNDS");
+			limit.Excess = sum("EXCESS");
+			limit.Compensation = sum("COMPENSATION");
+			limit.Increment = sum("INCREMENT");
+			limit.ErrorSum = sum("ERRORSUM");
+			limit.Refill = sum("REFILL");
+			return limit;
+		}
 		public System.Data.DataTable GetNoImportedNakl(long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetNoImportedNaklFake(long currentFirm, long p2, System.DateTime perDate, ZvitInterface.EPeriodType perType, int p5, bool p6, int p7, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetNoImportedNaklWOCode(System.Collections.Generic.List<long> businessIDOrgList, long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentCARDCODE, bool p6) { throw new NotImplementedException(); }
@@ -117,7 +197,12 @@ namespace ZvitPublishedObjects.Server
 		}
 		public System.Data.DataSet GetPrimaryReestr(long currentFirm, int docType, int moveType, System.DateTime dateFrom, System.DateTime dateTo) { throw new NotImplementedException(); }
 		public ZvitInterface.NaklProcSpeciality GetProcSpeciality(long fCardCode) { throw new NotImplementedException(); }
-		public ZvitInterface.RegNaklStateItem GetRegStateNakl(object currentCARDCODE, object mAX_SUM_PDV, bool p3) { throw new NotImplementedException(); }
+		/// <summary>The registration check's state of the register card's invoices: Unregistered (not checked), as no table
+		/// keeps the tax office register's answers the check compares them with.</summary>
+		public RegNaklStateItem GetRegStateNakl(object currentCARDCODE, object mAX_SUM_PDV, bool p3)
+		{
+			return new RegNaklStateItem { regNaklState = RegNaklState.Unregistered };
+		}
 		public long[] GetRegisteredDocCodes(System.DateTime dtRegDate, string sNum, object p3, object firmCode) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetRnnYrlInfo(long cardcode) { throw new NotImplementedException(); }
 		public ZvitData.RTFDocDS.RDLINKSRSTDataTable GetRvsDocsRst(long cardCode, long currentFirmResolved) { throw new NotImplementedException(); }
@@ -133,7 +218,25 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.ZDocumentImplData MakeDod8FromRst(long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, object userID, long rstCardCode, ZvitInterface.NaklGalsaRixType rstType, ZvitInterface.EPeriodType perType, System.DateTime perDate, System.DateTime perDateByRstType, bool isFull, long docCardCode, object attrbs, bool isCorp, bool isCorpMainOnly, long iDParent, out string errMsg) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData MakeRevisedDocFromRst(long p1, long iDOrg, string edrpou, bool isJur, object userID, long cardcode, ZvitInterface.NaklGalsaRixType fRstType, ZvitInterface.EPeriodType fPerType, System.DateTime fPerDate, System.DateTime dateBegRnn, ZvitInterface.EPeriodType crtPerType, System.DateTime crtPerDate, bool full, int p14, long id_doc, bool isCorp, bool isCorpMainOnly, out string msg) { throw new NotImplementedException(); }
 		public void PerformNaklAction(object naklActions) { throw new NotImplementedException(); }
-		public void ReNumDocNaklRst(object cARDCODE, int tabNum, bool p3, int outNum, int inNum, System.DateTime? perDate) { throw new NotImplementedException(); }
+		/// <summary>Numbers the register card's lines again (their number A1 and order RECNO) in their order, or by their
+		/// date (A2) when p3: the incoming table (tabNum 1, TAB1) from inNum, the outgoing one (2, TAB2) from outNum, both
+		/// for 0 (FormRNNReNUM's tables); a number below 1 starts from 1. The card is one period's register, so the period
+		/// (perDate) narrows nothing.</summary>
+		public void ReNumDocNaklRst(object cARDCODE, int tabNum, bool p3, int outNum, int inNum, DateTime? perDate)
+		{
+			for (int tab = 1; tab <= 2; tab++)
+			{
+				if (tabNum != 0 && tabNum != tab)
+					continue;
+				string t = "FJ1201501_TAB" + tab, a = "TAB" + tab + "_A";
+				var lines = new System.Data.DataTable();
+				DB.FillTableNC(lines, "SELECT CODE FROM " + t + " WHERE CARDCODE = @card ORDER BY " + (p3 ? a + "2, " : "") + "RECNO, CODE", "card", TypedRows.Long(cARDCODE));
+				int start = Math.Max(tab == 1 ? inNum : outNum, 1);
+				for (int i = 0; i < lines.Rows.Count; i++)
+					DB.ExecuteNC("UPDATE " + t + " SET RECNO = @recno, " + a + "1 = @num WHERE CODE = @code",
+						"recno", i + 1, "num", (start + i).ToString(), "code", lines.Rows[i][0]);
+			}
+		}
 		public void ReSetSendStt(long rstCardCode) { throw new NotImplementedException(); }
 		public void RegroupRNNPortion(long fNewNakCode, long p2, bool doUpdateCardJourNalOper, bool doDeleteOldRNN, ZvitInterface.DocStatus dONE) { throw new NotImplementedException(); }
 		public void RemoveNaklReg(System.Collections.Generic.Dictionary<long, ZvitInterface.NaklMoveType> removeNaklRegListRNN, ref int removeNew, ref int removeExists) { throw new NotImplementedException(); }
@@ -142,7 +245,20 @@ namespace ZvitPublishedObjects.Server
 		{
 			return DataFactory.GetZInterface<INaklData>().SaveDocNaklRstData(fDS);
 		}
-		public void SaveNaklDefaults(object naklDT) { throw new NotImplementedException(); }
+		/// <summary>Keeps the firm's invoice defaults: each row of the table replaces its firm's.</summary>
+		public void SaveNaklDefaults(object naklDT)
+		{
+			using (System.Data.Common.DbConnection con = DB.NewConnect())
+				foreach (NaklDS.NAKL_DEFAULTSRow r in ((NaklDS.NAKL_DEFAULTSDataTable)naklDT).Rows)
+				{
+					if (r.RowState == System.Data.DataRowState.Deleted)
+						continue;
+					DB.Execute(con, "DELETE FROM NAKL_DEFAULTS WHERE IDORG = @org", "org", r.IDORG);
+					DB.Execute(con, "INSERT INTO NAKL_DEFAULTS (IDORG, INV_ENABLED, INV_INN, INV_USE_SIGNER_CHECK, ADD2_ENABLED, ADD2_INN, ADD2_USE_SIGNER_CHECK, ONIMPORT)"
+						+ " VALUES (@org, @inv, @invinn, @invchk, @add2, @add2inn, @add2chk, @imp)", "org", r.IDORG, "inv", r["INV_ENABLED"], "invinn", r["INV_INN"],
+						"invchk", r["INV_USE_SIGNER_CHECK"], "add2", r["ADD2_ENABLED"], "add2inn", r["ADD2_INN"], "add2chk", r["ADD2_USE_SIGNER_CHECK"], "imp", r["ONIMPORT"]);
+				}
+		}
 		public void SavePost2ProcState(long cardCode, bool post2ProcSuccessful, bool post2ProcFailed) { throw new NotImplementedException(); }
 		public int SearchDocNaklRstLine(ZvitInterface.DocNaklRstParam nR_Param, int p, string searchWhat, out string colName) { throw new NotImplementedException(); }
 		public void SetDPARegInfo(string pImpFilesFormCharCode, long pImpFilesCardCode, System.DateTime value, string kvt) { throw new NotImplementedException(); }
@@ -152,15 +268,37 @@ namespace ZvitPublishedObjects.Server
 		public void SetNaklAdd2RcpDate(long cardCode, System.DateTime date, bool p3) { throw new NotImplementedException(); }
 		public void SetNaklDocDate(object fCardCode, System.DateTime date, bool setMainTableDate, bool p4, bool p5, object formCode, bool p7) { throw new NotImplementedException(); }
 		public void SetNaklNextNumber(object fCardCode, object currentFirm, object formCode) { throw new NotImplementedException(); }
-		public void SetNaklPer(long pImpFilesCardCode, long currentFirm, ZvitInterface.EPeriodType perType, System.DateTime perDate) { throw new NotImplementedException(); }
+		/// <summary>Gives the firm's invoice card the period: the register's it is entered in, or none (EPeriodType.None at
+		/// its month) when its line leaves the register.</summary>
+		public void SetNaklPer(long pImpFilesCardCode, long currentFirm, EPeriodType perType, DateTime perDate)
+		{
+			DB.ExecuteNC("UPDATE CARD SET PERTYPE = @type, PERDATE = @date WHERE CODE = @card AND IDORG = @org",
+				"type", (int)perType, "date", perDate, "card", pImpFilesCardCode, "org", currentFirm);
+		}
 		public void SetNaklSendStatus(object cardCode, long? formCode, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }
 		public void SetNaklSender(object pImpFilesCardCode, object pImpFilesIdForm, ZvitInterface.MailAddrType p2PMailbox) { throw new NotImplementedException(); }
-		public void SetNdsRegLimit(object currentFirm, ZvitInterface.NdsRegLimit ndsRegLimit) { throw new NotImplementedException(); }
+		/// <summary>Keeps the firm's VAT registration limit (its row of NDSREGLIMIT replaced).</summary>
+		public void SetNdsRegLimit(object currentFirm, NdsRegLimit ndsRegLimit)
+		{
+			using (System.Data.Common.DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM NDSREGLIMIT WHERE IDORG = @org", "org", Convert.ToInt64(currentFirm));
+				DB.Execute(con, "INSERT INTO NDSREGLIMIT (IDORG, MODDATE, MONTHAVERAGESUM, CUSTOMSSUM, OUTGOINGNNSUMNDS, INCOMINGNNSUMNDS, EXCESS, COMPENSATION, INCREMENT, ERRORSUM, REFILL)"
+					+ " VALUES (@org, @mod, @avg, @customs, @out, @in, @excess, @comp, @incr, @err, @refill)",
+					"org", Convert.ToInt64(currentFirm), "mod", ndsRegLimit.ModDate, "avg", ndsRegLimit.MonthAverageSum, "customs", ndsRegLimit.CustomsSum,
+					"out", ndsRegLimit.OutgoingNNSumNds, "in", ndsRegLimit.IncomingNNSumNds, "excess", ndsRegLimit.Excess, "comp", ndsRegLimit.Compensation,
+					"incr", ndsRegLimit.Increment, "err", ndsRegLimit.ErrorSum, "refill", ndsRegLimit.Refill);
+			}
+		}
 		public void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> SwitchNaklDocRoute(object currentFirm, int p2, bool outdated) { throw new NotImplementedException(); }
 		public void UpdateCARDJOURNALOPERByNewCARCODE(long fOldNakCode, long fNewNakCode) { throw new NotImplementedException(); }
 		public void UpdateDelDocReferences(object cARDCODE) { throw new NotImplementedException(); }
-		public void UpdateHNPByCardCode(long key, int p2) { throw new NotImplementedException(); }
+		/// <summary>Gives the register card its portion number (HNP), as the portions are numbered again after one is deleted.</summary>
+		public void UpdateHNPByCardCode(long key, int p2)
+		{
+			DB.ExecuteNC("UPDATE FJ1201501_MAIN SET HNP = @hnp WHERE CARDCODE = @card", "hnp", p2, "card", key);
+		}
 		public void UpdateNaklInfo1(object naklInfo) { throw new NotImplementedException(); }
 		public void UpdateNaklPDVValues(object firmCode) { throw new NotImplementedException(); }
 		public void UpdateNaklRegStatusForSingleDocument(object pImpFilesCardCode, ZvitInterface.NaklMoveType p2, object pImpFilesIdForm, object p4) { throw new NotImplementedException(); }
@@ -175,9 +313,24 @@ namespace ZvitPublishedObjects.Server
 		public System.Data.DataTable GetNaklInfo(long naklCardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.DocRnnParam CheckNaklBindToRNN(long fCardCode) { throw new NotImplementedException(); }
 		public ZvitData.NaklDS GetDocMainNaklRstData_Portion(ZvitInterface.DocNaklRstParam param) { throw new NotImplementedException(); }
-		public System.DateTime? GetNaklAdd2Date(long naklCode) { throw new NotImplementedException(); }
-		public int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType) { throw new NotImplementedException(); }
-		public void NdsRegLimitFillData(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The date of the invoice (N11) or of its correction, Appendix 2 (N15); null when it has none.</summary>
+		public DateTime? GetNaklAdd2Date(long naklCode)
+		{
+			object date = DB.ExecuteScalarNC("SELECT N11 FROM FJ1201002_MAIN WHERE CARDCODE = @card UNION ALL SELECT N15 FROM FJ1201202_MAIN WHERE CARDCODE = @card", "card", naklCode);
+			return date == null || date == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(date);
+		}
+		/// <summary>How many lines the register card holds in the table of the invoices' direction: the incoming ones in
+		/// TAB1, the outgoing in TAB2 (as NaklData2Mgr.AddNakl enters NAKL_TYPE 0 and 1).</summary>
+		public int GetRowsRNNCnt(long cardCode, ZvitInterface.NaklMoveType moveType)
+		{
+			bool incoming = moveType == NaklMoveType.Incoming || moveType == NaklMoveType.Incom || moveType == NaklMoveType.IN;
+			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_TAB" + (incoming ? "1" : "2") + " WHERE CARDCODE = @card", "card", cardCode));
+		}
+		/// <summary>Would bring the firm's limit up to date before the register reads it: the invoices' tax sums are not
+		/// summed up from the invoices (no file shows which lines count), so there is nothing to fill.</summary>
+		public void NdsRegLimitFillData(long currentFirm)
+		{
+		}
 		public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<ZvitInterface.ExpSAPFileInfo>> ExportSAPInfo(System.Collections.Generic.List<long> cardCodes, ZvitInterface.FileExtExpSAPType fileType, System.Collections.Generic.List<ZvitInterface.ExpSapInfo> lstExpInfo, ZvitInterface.CodePage codePage, bool useFoxProFormat, bool bVer97_2003) { throw new NotImplementedException(); }
 		public long SeekRiskAnswerByNakl(long naklCardCode, long firmCode) { throw new NotImplementedException(); }
 		public void SetNaklSendStatus(string fileName, ZvitInterface.NaklStatus naklStt) { throw new NotImplementedException(); }

@@ -1125,7 +1125,7 @@ CREATE TABLE FJ1201202_MAIN (
 );
 
 -- The register of tax invoices (RNN) of a period: its header (FJ1201501_MAIN, a row a register card, RSTTYPE the
--- register's type, HNP its portion) and its lines, the outgoing invoices (TAB1) and the incoming ones (TAB2), NAKLCODE
+-- register's type, HNP its portion) and its lines, the incoming invoices (TAB1) and the outgoing ones (TAB2), NAKLCODE
 -- an invoice's card; the columns are those of the data layer's adapters (NaklDataAdapters).
 CREATE TABLE FJ1201501_MAIN (
   CODE bigserial PRIMARY KEY,
@@ -1169,6 +1169,32 @@ CREATE TABLE FJ1201501_TAB2 (
   TAB2_A8 double precision, TAB2_A81 double precision, TAB2_A83 double precision, TAB2_A9 double precision, TAB2_CUSTDECDTR date, TAB2_CX integer,
   TAB2_D1_DKOR date, TAB2_D1_DOTR date, TAB2_D1_NUM varchar, TAB2_D1_PID varchar, TAB2_KOR integer, TAB2_LGOT varchar,
   TAB2_LIT varchar, TAB2_NREZ integer, TAB2_TP varchar, TAB2_WMDTYPE integer, TAB2_WMDTYPE_STR varchar, TAB2_Z integer
+);
+
+-- The VAT registration limit of an organisation as its register keeps it (INakl.GetNdsRegLimit/SetNdsRegLimit): the
+-- sums of ZvitInterface.NdsRegLimit and when they were changed.
+CREATE TABLE NDSREGLIMIT (
+  IDORG bigint PRIMARY KEY,
+  MODDATE timestamp,
+  MONTHAVERAGESUM double precision, CUSTOMSSUM double precision, OUTGOINGNNSUMNDS double precision, INCOMINGNNSUMNDS double precision,
+  EXCESS double precision, COMPENSATION double precision, INCREMENT double precision, ERRORSUM double precision, REFILL double precision
+);
+
+-- An organisation's invoice defaults (INakl.GetNaklDefaultsTables/SaveNaklDefaults: the firm's parameters and the SAP
+-- import): the invoices' (INV_) and corrections' (ADD2_) drawer's IPN, whether set, the signer check, set on import.
+CREATE TABLE NAKL_DEFAULTS (
+  IDORG bigint PRIMARY KEY,
+  INV_ENABLED integer, INV_INN varchar, INV_USE_SIGNER_CHECK integer,
+  ADD2_ENABLED integer, ADD2_INN varchar, ADD2_USE_SIGNER_CHECK integer,
+  ONIMPORT integer
+);
+
+-- Whether the VAT documents of a form's period are actual (IFiscalAccData.MarkVATDocActual/IsVATDocActual).
+CREATE TABLE VATDOCACTUAL (
+  FORM integer,
+  PERTYPE integer,
+  PERDATE timestamp,
+  ISACTUAL integer
 );
 
 -- The exchange's time limits of an organisation: for a document type and exchange code, the hours a

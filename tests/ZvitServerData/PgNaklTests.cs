@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitData;
@@ -121,6 +122,174 @@ namespace Tests.ZvitServerData
             Assert.Equal(120.5, ds.FJ1201501_TAB1[0].TAB1_A6);
             Assert.Equal(1, ds.FJ1201501_TAB1[1].PKRED);
             Assert.Equal(new DateTime(2026, 3, 5), ds.FJ1201501_TAB1[1].TAB1_A2);
+        }
+
+        /// <summary>As the register's view starts a new portion (UCDocNaklRstMain5.AddPortion): the new card's tables are
+        /// cleared; as it deletes one (delportion): the portions left are numbered again from 1 in their order.</summary>
+        [Fact]
+        public void PortionsAreClearedAndNumberedAgain()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @r2", "r2", Rst2);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @r3", "r3", Invoice + 1);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1) VALUES (@r2, 1, '1')", "r2", Rst2);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
+                    "card", Invoice + 1, "org", Org, "type", (int)EPeriodType.Month, "date", period, "form", (int)Org);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@r3, 0, 0, 3)", "r3", Invoice + 1);
+                db.Execute(con, "UPDATE CARD SET DELETED = 1 WHERE CODE = @r2", "r2", Rst2); // the second portion deleted
+            }
+            INakl nakl = new Nakl();
+
+            nakl.ClearFJ1201501_TAB(1, Rst1);
+            nakl.ClearFJ1201501_TAB(2, Rst1);
+            Assert.Equal(0, nakl.GetRowsRNNCnt(Rst1, NaklMoveType.Incoming));
+            Assert.Equal(1, nakl.GetRowsRNNCnt(Rst2, NaklMoveType.Outgoing)); // another card's lines stay
+
+            int counter = 1;
+            foreach (var item in nakl.GetCardCodesAndPortion_ASCByPeriodAndNaklType(period, (int)EPeriodType.Month, Org, 0, true))
+                nakl.UpdateHNPByCardCode(item.Key, counter++);
+
+            Assert.Equal(new[] { Invoice + 1, Rst1 }, nakl.GetCardCodesByPeriodAndNaklType(period, (int)EPeriodType.Month, Org, 0, true));
+            Assert.Equal(2, nakl.GetPortionByCardCodeRNN(Invoice + 1));
+            Assert.Equal(Invoice + 1, nakl.GetCardcodeByPeriodAndNaklType_LastPortion(period, (int)EPeriodType.Month, Org, 0, true));
+        }
+
+        /// <summary>As the VAT registration limit's register reads and saves it (UCRegNdsLimit): none kept reads all 0; the
+        /// sums saved read back.</summary>
+        [Fact]
+        public void RegistrationLimitIsKept()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM NDSREGLIMIT WHERE IDORG = @org", "org", Org);
+            INakl nakl = new Nakl();
+            nakl.NdsRegLimitFillData(Org);
+            Assert.Equal(0, nakl.GetNdsRegLimit(Org).TotalNNSum);
+
+            var modified = new DateTime(2026, 3, 10, 9, 30, 0);
+            nakl.SetNdsRegLimit(Org, new NdsRegLimit { ModDate = modified, IncomingNNSumNds = 1200, OutgoingNNSumNds = 300, CustomsSum = 75 });
+            nakl.SetNdsRegLimit(Org, new NdsRegLimit { ModDate = modified, IncomingNNSumNds = 1200, OutgoingNNSumNds = 300, CustomsSum = 80 });
+
+            NdsRegLimit limit = nakl.GetNdsRegLimit(Org);
+            Assert.Equal(80, limit.CustomsSum);
+            Assert.Equal(980, limit.TotalNNSum);
+            Assert.Equal(modified, limit.ModDate);
+        }
+
+        /// <summary>As a new tax invoice is made (PDRstUtils.AddNakl): of the newest form of the invoice's (or the
+        /// correction's) group; the editor then reads its sending states: none for the new card, then those its main
+        /// table keeps once the tax office and the partner answered.</summary>
+        [Fact]
+        public void NewInvoiceIsMadeOfTheNewestFormAndReadsItsSendingStates()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org + 20);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (900000191, 900000192, 900000193)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900000191, 'J1201098', 'ПН'), (900000192, 'J1201099', 'ПН'), (900000193, 'J1201299', 'Додаток 2')");
+            }
+            INakl nakl = new Nakl();
+
+            FormInfo form = nakl.GetActualNaklForm(DateTime.Today, false, true);
+            Assert.Equal("J1201099", form.CharCode);
+            Assert.Equal(900000193, nakl.GetActualNaklForm(DateTime.Today, true, true).Code);
+
+            long card = new Reps().CreateDocument(new DocCrtParam
+            {
+                FormCode = (int)form.Code, PerDate = period, PerType = EPeriodType.Year, IDOrg = Org + 20, OrgEDRPOU = "12345678", CrtUserId = 1
+            });
+            int dpa, partner;
+            Assert.False(nakl.GetNaklSendStatuses(card, null, out dpa, out partner));
+            Assert.Equal(0, dpa + partner);
+
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, SEND_DPA, SEND_PERSON) VALUES (@card, @org, 1, 12, 6)", "card", card, "org", Org + 20);
+            Assert.True(nakl.GetNaklSendStatuses(card, (long)form.Code, out dpa, out partner));
+            Assert.Equal(12, dpa);
+            Assert.Equal(6, partner);
+        }
+
+        /// <summary>As the register's renumbering does (DocNaklRst_ReNum, from the numbers FormRNNReNUM gives; and
+        /// DocNaklRst_SortByDate): the incoming lines numbered from the number given in their order, then all by date from 1.</summary>
+        [Fact]
+        public void LinesAreNumberedAgain()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201501_TAB1 (CARDCODE, RECNO, TAB1_A1, TAB1_A2) VALUES (@r1, 5, '9', @d1), (@r1, 7, '3', @d2)",
+                    "r1", Rst1, "d1", new DateTime(2026, 3, 2), "d2", new DateTime(2026, 3, 1));
+            INakl nakl = new Nakl();
+
+            nakl.ReNumDocNaklRst(Rst1, 1, false, 1, 10, period);
+            NaklDS ds = Load(nakl);
+            Assert.Equal(new[] { "10", "11", "12" }, ds.FJ1201501_TAB1.Select(r => r.TAB1_A1).ToArray()); // the seeded line (RECNO 1) first
+
+            nakl.ReNumDocNaklRst(Rst1, 0, true);
+            ds = Load(nakl);
+            Assert.Equal(new[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 2) }, ds.FJ1201501_TAB1.Where(r => !r.IsTAB1_A2Null()).Select(r => r.TAB1_A2).ToArray());
+            Assert.Equal(new[] { "1", "2", "3" }, ds.FJ1201501_TAB1.Select(r => r.TAB1_A1).ToArray());
+        }
+
+        /// <summary>As an invoice enters the register (DocNaklRst.ImportNakl: the register's period) and as the register's
+        /// save frees the invoice of a deleted line (DocNaklRst.DocSave: no period, at the month of its date).</summary>
+        [Fact]
+        public void InvoicesPeriodFollowsTheRegister()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11) VALUES (@inv, @org, 0, @date)", "inv", Invoice, "org", Org, "date", new DateTime(2026, 2, 17));
+            INakl nakl = new Nakl();
+
+            nakl.SetNaklPer(Invoice, Org, EPeriodType.Month, period);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(period, Convert.ToDateTime(db.ExecuteScalar(con, "SELECT PERDATE FROM CARD WHERE CODE = @c", "c", Invoice)));
+
+            DateTime date = nakl.GetNaklAdd2Date(Invoice) ?? period;
+            Assert.Equal(new DateTime(2026, 2, 17), date);
+            nakl.SetNaklPer(Invoice, Org, EPeriodType.None, new DateTime(date.Year, date.Month, 1));
+            using (DbConnection con = db.NewConnect())
+            {
+                Assert.Equal(new DateTime(2026, 2, 1), Convert.ToDateTime(db.ExecuteScalar(con, "SELECT PERDATE FROM CARD WHERE CODE = @c", "c", Invoice)));
+                Assert.Equal((int)EPeriodType.None, Convert.ToInt32(db.ExecuteScalar(con, "SELECT PERTYPE FROM CARD WHERE CODE = @c", "c", Invoice)));
+            }
+            Assert.Null(nakl.GetNaklAdd2Date(Rst1)); // not an invoice
+        }
+
+        /// <summary>As the SAP import's dialog keeps the firm's invoice defaults (FormImport5thNaklFromSAP: a firm with none
+        /// gets its row of zeros; the drawer's IPN chosen and set on import), read again as the firm's parameters read them.</summary>
+        [Fact]
+        public void InvoiceDefaultsAreKept()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM NAKL_DEFAULTS WHERE IDORG = @org", "org", Org);
+            INakl nakl = new Nakl();
+            NaklDS.NAKL_DEFAULTSDataTable defaults = nakl.GetNaklDefaultsTables(Org);
+            Assert.Empty(defaults);
+
+            NaklDS.NAKL_DEFAULTSRow row = defaults.NewNAKL_DEFAULTSRow();
+            row.IDORG = Org;
+            row.INV_ENABLED = 0;
+            row.ONIMPORT = 0;
+            defaults.AddNAKL_DEFAULTSRow(row);
+            nakl.SaveNaklDefaults(defaults);
+
+            defaults = nakl.GetNaklDefaultsTables(Org);
+            defaults[0].INV_ENABLED = 1;
+            defaults[0].INV_INN = "1234567890";
+            defaults[0].ONIMPORT = 1;
+            nakl.SaveNaklDefaults(defaults);
+
+            NaklDS.NAKL_DEFAULTSRow kept = Assert.Single(nakl.GetNaklDefaultsTables(Org));
+            Assert.Equal("1234567890", kept.INV_INN);
+            Assert.Equal(1, kept.ONIMPORT);
+            Assert.True(kept.IsADD2_INNNull());
         }
     }
 }
