@@ -21,6 +21,24 @@ namespace EvreTix.RTFDoc
         private bool _BlinkOn;
 
         /// <summary>
+        /// The register as a tab of the main window (MAINMENU.XML mnuPDRst): the primary documents of the current
+        /// month, opening on every type of the outgoing route; an open one is activated and read again.
+        /// </summary>
+        public static void Run(IMainWindow w)
+        {
+            UCPDRst2 rst = w.TabUserControls.OfType<UCPDRst2>().FirstOrDefault();
+            if (rst == null)
+            {
+                rst = new UCPDRst2(RstRunType.Primary);
+                rst.SetParams(new GalsaRixHandlerParams { PerDate = DateTime.Today, PerChkType = PeriodChkType.pctMonth,
+                    RstConfigItem = new RstConfigItem { RstPart = RTFDocPart.Primary, DocTypeCode = -1, RstRoute = RTFDocRoute.Outgoing, RstStateFilter = PDRstFilter.All } });
+                w.LinkControl(rst);
+            }
+            w.ActivateControl(rst);
+            rst.RefreshView();
+        }
+
+        /// <summary>
         /// The third stage of the filtering: the documents of the chosen part, type and state, over the register's
         /// period (the month of its date, or the year), or the whole recycle bin.
         /// </summary>
