@@ -135,12 +135,58 @@ namespace ZvitPublishedObjects.Server
 			return org.Columns[name].ColumnName;
 		}
 
+		/// <summary>Whether an organisation has that value in the ORG column of that name (the wizard's check of a new one).</summary>
+		public bool CheckExistORG(string p1, object text)
+		{
+			return CheckExistORGParams(new[] { p1 }, new[] { Convert.ToString(text) }, out _);
+		}
+
+		/// <summary>
+		/// Whether an organisation has all the values in the ORG columns of those names (an empty value matches an empty
+		/// column: the head office's DEPT); its code in id, 0 when there is none.
+		/// </summary>
+		public bool CheckExistORGParams(string[] keys, string[] values, out long id)
+		{
+			DataTable org = new DataTable();
+			DB.FillTableNC(org, "SELECT * FROM ORG WHERE 1 = 0");
+			var where = new List<string>();
+			var args = new List<object>();
+			for (int i = 0; i < keys.Length; i++)
+			{
+				where.Add("COALESCE(" + DB.QuoteItent(OrgColumn(org, keys[i])) + ", '') = @p" + i);
+				args.Add("p" + i);
+				args.Add(values[i] ?? "");
+			}
+			id = Convert.ToInt64(DB.ExecuteScalarNC("SELECT COALESCE(MIN(CODE), 0) FROM ORG WHERE " + string.Join(" AND ", where), args.ToArray()));
+			return id != 0;
+		}
+
+		/// <summary>Writes the values to the organisation's ORG columns of those names (the card's and the wizard's pictures and parameters).</summary>
+		public void UpdateOrgParams(Dictionary<string, object> args, long currentFirm)
+		{
+			foreach (KeyValuePair<string, object> arg in args)
+				SetColValueByOrgID(arg.Key, currentFirm, arg.Value);
+		}
+
+		/// <summary>No table keeps the card's history sent to the counterparties' directory, so none is new.</summary>
+		public bool CheckNewSentOrgHistory(object currentFirm)
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// The counterparties' directory is the maker's online service, which is not rebuilt: no request letter is made
+		/// (null), and that is no error, so the card sends nothing.
+		/// </summary>
+		public bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter)
+		{
+			letter = null;
+			return false;
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
-		public bool CheckExistORG(string p1, object text) { throw new NotImplementedException(); }
 		public ZvitInterface.MainOrgParams GetMainOrgParams(long currentFirm) { throw new NotImplementedException(); }
-		public bool CheckExistORGParams(string[] keys, string[] values, out long id) { throw new NotImplementedException(); }
 		public int CheckNeedSEND_EDC_INFO(long currOrg) { throw new NotImplementedException(); }
-		public bool CheckNewSentOrgHistory(object currentFirm) { throw new NotImplementedException(); }
 		public System.Guid CreateOrgResource(string eDRPOU, string dept, object edit) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.FDMUDS GetFDMUByCode(long code) { throw new NotImplementedException(); }
@@ -162,10 +208,8 @@ namespace ZvitPublishedObjects.Server
 		public void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value) { throw new NotImplementedException(); }
 		public void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd) { throw new NotImplementedException(); }
 		public void SetShowChildInPacks(object currentFirm, object userID, object showChildInPacks) { throw new NotImplementedException(); }
-		public bool SyncOrgHistory(object currentFirm, object userID, object sDOAddr, object sDOCertInn, object prgVersion, object currentFirmEDRPOU, object currentFirmDept, out byte[] letter) { throw new NotImplementedException(); }
 		public void UpdateFDMU(object fdmuOneDS) { throw new NotImplementedException(); }
 		public void ChangeOrgFormPackage(long currentFirm, int formPackage) { throw new NotImplementedException(); }
-		public void UpdateOrgParams(System.Collections.Generic.Dictionary<string, object> args, long currentFirm) { throw new NotImplementedException(); }
 		public void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm) { throw new NotImplementedException(); }
 		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm) { throw new NotImplementedException(); }

@@ -63,5 +63,30 @@ namespace Tests.ZvitServerData
             Assert.Equal("ТОВ Нова Змінена", orgs.GetOrgFieldsByCode(code, "NAME")[0]);
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", code);
         }
+
+        /// <summary>
+        /// As the organisation's card (UCOrg) opens and saves: no sent history is new; a code and branch another
+        /// organisation holds is refused (CheckReqTxt), the head office matched by an empty branch; the pictures are
+        /// written by UpdateOrgParams.
+        /// </summary>
+        [Fact]
+        public void CardSaveChecksTheCodeAndBranchAndWritesThePictures()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm + 1);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, DEPT, NAME) VALUES (@code, '11223344', NULL, 'ТОВ Картка')", "code", Firm + 1);
+            IOrg orgs = new ZvitPublishedObjects.Server.Org();
+            Assert.False(orgs.CheckNewSentOrgHistory(Firm + 1));
+
+            long id;
+            Assert.True(orgs.CheckExistORGParams(new[] { "EDRPOU", "DEPT" }, new[] { "11223344", "" }, out id));
+            Assert.Equal(Firm + 1, id);
+            Assert.False(orgs.CheckExistORGParams(new[] { "EDRPOU", "DEPT" }, new[] { "11223344", "2" }, out id));
+            Assert.Equal(0, id);
+            Assert.True(orgs.CheckExistORG("EDRPOU", "11223344"));
+
+            orgs.UpdateOrgParams(new System.Collections.Generic.Dictionary<string, object> { { "IMGBUHSIGNBZ", new byte[] { 1, 2 } }, { "IMGCOMPLOGO", null } }, Firm + 1);
+            Assert.Equal(new object[] { new byte[] { 1, 2 }, null }, orgs.GetOrgFieldsByCode(Firm + 1, "IMGBUHSIGNBZ", "IMGCOMPLOGO"));
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm + 1);
+        }
     }
 }
