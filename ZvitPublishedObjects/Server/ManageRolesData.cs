@@ -445,6 +445,14 @@ namespace ZvitPublishedObjects.Server
 		{
 		}
 
+		/// <summary>
+		/// The role's editor calls this when a new role is closed unsaved, to block the forms left active for it. A new
+		/// role's blanks are written only with the role (ICachedRolesManager.AddRole), so an unsaved one left none.
+		/// </summary>
+		public void DeleteNonActualFormsForNewUser()
+		{
+		}
+
 		private static IRoleSubSystemsData RoleSubSystems
 		{
 			get { return DataFactory.GetZInterface<IRoleSubSystemsData>(); }
@@ -463,7 +471,6 @@ namespace ZvitPublishedObjects.Server
 		public bool CopyFromRoleAccessToRros() { throw new NotImplementedException(); }
 		public bool CopyFromRoleAccessToRros(out string script, bool p2) { throw new NotImplementedException(); }
 		public bool CopyFromRrosToRoleAccess(out string script, bool p2) { throw new NotImplementedException(); }
-		public void DeleteNonActualFormsForNewUser() { throw new NotImplementedException(); }
 		public DataTable GetRDGroups(long currentFirm) { throw new NotImplementedException(); }
 		public ManageRolesDS.RDPARTNACCExDataTable GetRDPartnerRoleSettings(long idrole, object iFRST = default) { throw new NotImplementedException(); }
 		public ManageRolesDS.FormDataTable GetRDTemplates(long currentFirm, short sDoc) { throw new NotImplementedException(); }

@@ -235,9 +235,39 @@ namespace ZvitPublishedObjects.Server
 				data.UpdateParnerAdrInfo(resultData, Convert.ToInt64(currentFirm));
 		}
 
+		/// <summary>The group's partners deleted (the import that replaces a group's partners).</summary>
+		public void ClearPartnerGroup(int currentGrpCode)
+		{
+			DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP = @grp", "grp", currentGrpCode);
+		}
+
+		/// <summary>The firm's partners deleted, or moved to the group grpId (MOVE_PARTNER_GROUP).</summary>
+		public void ExecPartnerAction(long currentFirm, long grpId, List<long> partnerCodes, PartnerAction action)
+		{
+			using (DbConnection con = DB.NewConnect())
+				foreach (long code in partnerCodes)
+					if (action == PartnerAction.Delete)
+						DB.Execute(con, "DELETE FROM HBPARTNER WHERE CODE = @code AND IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "code", code, "org", currentFirm);
+					else
+						DB.Execute(con, "UPDATE HBPARTNER SET IDPARTNERGRP = @grp WHERE CODE = @code AND IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "grp", grpId, "code", code, "org", currentFirm);
+		}
+
+		/// <summary>
+		/// The end of the licence of each of the firm's partners whose end is known (HBPARTNER.LASTLICDATE; the least date
+		/// when none was ever issued), by EDRPOU, as the automatic sending to partners filters by it.
+		/// </summary>
+		public Dictionary<string, DateTime> GetPartnerLicStates(long firmCode)
+		{
+			var states = new Dictionary<string, DateTime>();
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT P.NUM, P.LASTLICDATE FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.LASTLICDATE IS NOT NULL AND P.NUM IS NOT NULL", "org", firmCode);
+			foreach (DataRow row in rows.Rows)
+				states[(string)row[0]] = Convert.ToDateTime(row[1]);
+			return states;
+		}
+
 		public bool CheckIfGlobalGroupsExists() { throw new NotImplementedException(); }
 		public void CheckPartner(string edrpou, string partnDept, string partnName, object currentFirm, object p5, object p6) { throw new NotImplementedException(); }
-		public void ClearPartnerGroup(int currentGrpCode) { throw new NotImplementedException(); }
 		public ZvitData.PartnerDS GetPartnerDfHistory(long currentFirm, System.DateTime dtStart, System.DateTime dtEnd) { throw new NotImplementedException(); }
 		public void GetDFStatuses(object dic, object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.PartnerDS.HBPARTNERDataTable GetPartnerByCodes(System.Collections.Generic.List<long> p1) { throw new NotImplementedException(); }
@@ -246,7 +276,6 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.PartnerIfrsInfo GetPartnerIfrsInfo(object ptnCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.PartnerIfrsListItem> GetPartnerIfrsInfoList(long idOrg, long userID) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerInfo[] GetPartnerInfo(object firmCode, object eDRPOU, string dept, object iPN) { throw new NotImplementedException(); }
-		public System.Collections.Generic.Dictionary<string, System.DateTime> GetPartnerLicStates(long firmCode) { throw new NotImplementedException(); }
 		public object GetPartnerNameByIPN(object currentFirm, string ipn) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerInfo GetRecordForHistory(long partnerCode) { throw new NotImplementedException(); }
 		public object GetShortNameFromHBPartnerByEDRPOU(string edrpou) { throw new NotImplementedException(); }
@@ -263,7 +292,6 @@ namespace ZvitPublishedObjects.Server
 		public void UpdatePartnerColumn(System.Collections.Generic.Dictionary<long, object> p1, string p2, System.Type p3) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatePartnerLicStatuses(System.Collections.Generic.List<ZvitInterface.PartnerInfo> lPtn, object userID, bool p3) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetPartnerGrpDT(int p1) { throw new NotImplementedException(); }
-		public void ExecPartnerAction(long currentFirm, long grpId, System.Collections.Generic.List<long> partnerCodes, ZvitInterface.PartnerAction action) { throw new NotImplementedException(); }
 		public ZvitInterface.ZSprExportResult Export(ZvitInterface.PartnerExpType expType, long currentFirm, string currentFirmEDRPOU, bool p4, System.Collections.Generic.List<long> codes, bool useFoxFormat) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, object> GetPartnerAdrFields(string[] fields, long partnerCode, bool p3) { throw new NotImplementedException(); }
 	}

@@ -3066,4 +3066,6 @@ CREATE TABLE ARCHCARD (
   ARCH_IDENT VARCHAR(100),
   DOCID VARCHAR(40)
 );
+/* The end of a partner's licence (IPartner.GetPartnerLicStates): null unknown, the least date none ever issued. */
+ALTER TABLE HBPARTNER ADD LASTLICDATE TIMESTAMP;
 COMMIT;

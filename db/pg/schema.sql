@@ -2359,3 +2359,6 @@ CREATE TABLE IF NOT EXISTS WEBCHATMSG (
   QUESTIONID integer,
   ATTACH text
 );
+
+-- The end of a partner's licence (IPartner.GetPartnerLicStates): null unknown, the least date none ever issued.
+ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS LASTLICDATE timestamp;

@@ -64,5 +64,41 @@ namespace Tests.ZvitServerData
             partner.SetPartnerCertActual(Org, "87654321");
             Assert.Equal((int)PartnerCertState.HasActualCert, Assert.Single(partner.GetPartnerDSByCode(added.CODE).HBPARTNERONE).CERTSTATE);
         }
+
+        /// <summary>
+        /// As the partner list (UCPartnerRst) moves a partner to another group and deletes one, and the automatic sending
+        /// to partners (PrimarySendToContProcItem.PreStart) reads the ends of the licences known, by EDRPOU.
+        /// </summary>
+        [Fact]
+        public void PartnerIsMovedAndDeletedAndTheKnownLicencesRead()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            long from, to, moved, deleted;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 1);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 1);
+                from = System.Convert.ToInt64(db.ExecuteScalar(con, "INSERT INTO HBPARTNERGRP (IDORG, NUM, NAME) VALUES (@org, 1, 'Перша') RETURNING CODE", "org", Org + 1));
+                to = System.Convert.ToInt64(db.ExecuteScalar(con, "INSERT INTO HBPARTNERGRP (IDORG, NUM, NAME) VALUES (@org, 2, 'Друга') RETURNING CODE", "org", Org + 1));
+                moved = System.Convert.ToInt64(db.ExecuteScalar(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, LASTLICDATE) VALUES (@grp, '11111111', @d) RETURNING CODE", "grp", from, "d", new System.DateTime(2030, 1, 1)));
+                deleted = System.Convert.ToInt64(db.ExecuteScalar(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, LASTLICDATE) VALUES (@grp, '22222222', @d) RETURNING CODE", "grp", from, "d", System.DateTime.MinValue));
+                db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM) VALUES (@grp, '33333333')", "grp", from);
+            }
+            IPartner partner = new Partner();
+            var states = partner.GetPartnerLicStates(Org + 1);
+            Assert.Equal(2, states.Count);
+            Assert.Equal(new System.DateTime(2030, 1, 1), states["11111111"]);
+            Assert.True(states["22222222"] < System.DateTime.MinValue.AddYears(1));
+
+            partner.ExecPartnerAction(Org + 1, to, new System.Collections.Generic.List<long> { moved }, PartnerAction.MOVE_PARTNER_GROUP);
+            partner.ExecPartnerAction(Org, -1, new System.Collections.Generic.List<long> { deleted }, PartnerAction.Delete);
+            Assert.Equal(to, partner.GetPartnerDSByCode(moved).HBPARTNERONE[0].IDPARTNERGRP);
+            Assert.Single(partner.GetPartnerDSByCode(deleted).HBPARTNERONE);
+            partner.ExecPartnerAction(Org + 1, -1, new System.Collections.Generic.List<long> { deleted }, PartnerAction.Delete);
+            Assert.Empty(partner.GetPartnerDSByCode(deleted).HBPARTNERONE);
+
+            partner.ClearPartnerGroup((int)from);
+            Assert.Single(partner.GetPartnerDS(Org + 1).HBPARTNER);
+        }
     }
 }
