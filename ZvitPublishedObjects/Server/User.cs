@@ -189,6 +189,55 @@ namespace ZvitPublishedObjects.Server
 			Logger.LogLevel = lev;
 		}
 
+		/// <summary>
+		/// Writes the users' changed rows (a change of password: FormChgPass) to IUSER; the code of the first one, 0 when
+		/// none changed.
+		/// </summary>
+		public long UpdateUser(object users)
+		{
+			long first = 0;
+			using (DbConnection con = DB.NewConnect())
+				foreach (UsersDS.UserRow row in ((UsersDS.UserDataTable)users).Rows)
+					if (row.RowState == DataRowState.Modified)
+					{
+						DB.Execute(con, "UPDATE IUSER SET NAME = @name, FIO = @fio, PASSWD = @passwd WHERE RCD = @rcd", "name", row["NAME"], "fio", row["FIO"], "passwd", row["PASSWD"], "rcd", Convert.ToInt64(row.RCD));
+						if (first == 0)
+							first = Convert.ToInt64(row.RCD);
+					}
+			return first;
+		}
+
+		/// <summary>When the user's password was last changed (IUSER.PASSDATE).</summary>
+		public void SetPassDateChange(long userID, DateTime now)
+		{
+			DB.ExecuteNC("UPDATE IUSER SET PASSDATE = @date WHERE RCD = @rcd", "date", now, "rcd", userID);
+		}
+
+		/// <summary>
+		/// The person of the organisation's staff book the user is (USERPHYSPERSON: the DRFO; the name from PHYSPERSONS);
+		/// false when none is set.
+		/// </summary>
+		public bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name)
+		{
+			DataTable found = new DataTable();
+			DB.FillTableNC(found, "SELECT U.DRFO, P.NAME FROM USERPHYSPERSON U LEFT JOIN PHYSPERSONS P ON P.IDORG = U.IDORG AND P.NUM = U.DRFO WHERE U.IDUSER = @user AND U.IDORG = @org",
+				"user", iDuser, "org", Convert.ToInt64(currentFirm));
+			drfo = found.Rows.Count == 0 ? null : (string)found.Rows[0][0];
+			name = found.Rows.Count == 0 ? null : found.Rows[0][1] as string;
+			return drfo != null;
+		}
+
+		/// <summary>Sets the person (by DRFO) the user is in the organisation; none when empty.</summary>
+		public void UpdateUserPhysPerson(long iDuser, object currentFirm, string p3)
+		{
+			using (DbConnection con = DB.NewConnect())
+			{
+				DB.Execute(con, "DELETE FROM USERPHYSPERSON WHERE IDUSER = @user AND IDORG = @org", "user", iDuser, "org", Convert.ToInt64(currentFirm));
+				if (!string.IsNullOrEmpty(p3))
+					DB.Execute(con, "INSERT INTO USERPHYSPERSON (IDUSER, IDORG, DRFO) VALUES (@user, @org, @drfo)", "user", iDuser, "org", Convert.ToInt64(currentFirm), "drfo", p3);
+			}
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ChangeProxyForAllUsers(object @checked) { throw new NotImplementedException(); }
 		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
@@ -209,10 +258,8 @@ namespace ZvitPublishedObjects.Server
 		{
 			return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "SecureParams.xml");
 		}
-		public bool GetUserPhysPerson(long iDuser, object currentFirm, out string drfo, out string name) { throw new NotImplementedException(); }
 		public UserProxyDesc GetUserProxy(object userID) { throw new NotImplementedException(); }
 		public bool IsProxyForAllUsers() { throw new NotImplementedException(); }
-		public void SetPassDateChange(long userID, DateTime now) { throw new NotImplementedException(); }
 		public void SetPassDateExpireToAll() { throw new NotImplementedException(); }
 		public void SetSecureParams(SecureParams param)
 		{
@@ -223,8 +270,6 @@ namespace ZvitPublishedObjects.Server
 		}
 		public void SetUserProxy(object userID, UserProxyDesc proxyDescr) { throw new NotImplementedException(); }
 		public void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default) { throw new NotImplementedException(); }
-		public long UpdateUser(object users) { throw new NotImplementedException(); }
-		public void UpdateUserPhysPerson(long iDuser, object currentFirm, string p3) { throw new NotImplementedException(); }
 		public string UpdateUserRole(DataTable tmpl, List<int> codeUsers, bool modifyRoleUser) { throw new NotImplementedException(); }
 		public object UpdateWorkgroup(DataTable table) { throw new NotImplementedException(); }
 	}

@@ -3068,4 +3068,13 @@ CREATE TABLE ARCHCARD (
 );
 /* The end of a partner's licence (IPartner.GetPartnerLicStates): null unknown, the least date none ever issued. */
 ALTER TABLE HBPARTNER ADD LASTLICDATE TIMESTAMP;
+/* When a user's password was last changed (IUser.SetPassDateChange), and the person of an organisation's staff book
+(PHYSPERSONS.NUM, the DRFO) a user is there (IUser.GetUserPhysPerson/UpdateUserPhysPerson, the user's card). */
+ALTER TABLE IUSER ADD PASSDATE TIMESTAMP;
+CREATE TABLE USERPHYSPERSON (
+  IDUSER BIGINT NOT NULL,
+  IDORG BIGINT NOT NULL,
+  DRFO VARCHAR(20),
+  PRIMARY KEY (IDUSER, IDORG)
+);
 COMMIT;

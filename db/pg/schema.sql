@@ -2362,3 +2362,13 @@ CREATE TABLE IF NOT EXISTS WEBCHATMSG (
 
 -- The end of a partner's licence (IPartner.GetPartnerLicStates): null unknown, the least date none ever issued.
 ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS LASTLICDATE timestamp;
+
+-- When a user's password was last changed (IUser.SetPassDateChange), and the person of an organisation's staff book
+-- (PHYSPERSONS.NUM, the DRFO) a user is there (IUser.GetUserPhysPerson/UpdateUserPhysPerson, the user's card).
+ALTER TABLE IUSER ADD COLUMN IF NOT EXISTS PASSDATE timestamp;
+CREATE TABLE USERPHYSPERSON (
+  IDUSER bigint NOT NULL,
+  IDORG bigint NOT NULL,
+  DRFO varchar(20),
+  PRIMARY KEY (IDUSER, IDORG)
+);

@@ -1,0 +1,56 @@
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+
+namespace Tests.ZvitServerData
+{
+    /// <summary>A user's card and password (the published IUser) on the PostgreSQL database of db/pg/create.sh.</summary>
+    public class PgUserCardTests
+    {
+        private const long Firm = 900000181, UserCode = 900000181;
+
+        public PgUserCardTests()
+        {
+            System.Transactions.Transaction.Current = null;
+        }
+
+        static PgUserCardTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        /// <summary>
+        /// As the change of a password (FormChgPass) writes the user's row with the new password and its date, after which
+        /// the user logs in with it; and as the user's card (UCAdminRoles) sets the person of the firm's staff the user is,
+        /// reads it back with the person's name, and clears it.
+        /// </summary>
+        [Fact]
+        public void PasswordIsChangedAndTheUsersPersonSetAndRead()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME) VALUES (@rcd, 0, 'kasa')", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("INSERT INTO PHYSPERSONS (IDORG, NUM, NAME) VALUES (@org, '1234567890', 'Коваль Ольга')", "org", Firm);
+            IUser users = new ZvitPublishedObjects.Server.User();
+
+            global::ZvitData.UsersDS.UserDataTable user = users.GetUserData((int)UserCode);
+            user[0].PASSWD = "/3oxe091Pc5eoV7/G/lyS+WWSFE="; // "Pass1234" as the form encodes it
+            Assert.Equal(UserCode, users.UpdateUser(user));
+            users.SetPassDateChange(UserCode, new System.DateTime(2026, 12, 15));
+            long id;
+            Assert.False(users.CheckLogin("kasa", "", out id));
+            Assert.True(users.CheckLogin("kasa", "Pass1234", out id));
+            Assert.Equal(UserCode, id);
+            Assert.Equal(new System.DateTime(2026, 12, 15), ZvData.DB.ExecuteScalarNC("SELECT PASSDATE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode));
+
+            string drfo, name;
+            Assert.False(users.GetUserPhysPerson(UserCode, Firm, out drfo, out name));
+            users.UpdateUserPhysPerson(UserCode, Firm, "1234567890");
+            Assert.True(users.GetUserPhysPerson(UserCode, Firm, out drfo, out name));
+            Assert.Equal(new[] { "1234567890", "Коваль Ольга" }, new[] { drfo, name });
+            users.UpdateUserPhysPerson(UserCode, Firm, "");
+            Assert.False(users.GetUserPhysPerson(UserCode, Firm, out drfo, out name));
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
+        }
+    }
+}
