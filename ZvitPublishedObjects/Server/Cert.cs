@@ -25,7 +25,7 @@ namespace ZvitPublishedObjects.Server
 				"data", certBuf, "acsk", iACSKNum, "name", name, "skid", subjectKeyIdentifier, "usn", userSerialNumber, "beg", dateBeg, "end", dateEnd, "added", dateAdd);
 		}
 
-		private const string SelectCerts = "SELECT CODE, DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, SERIAL, DTFROM, DTEND, FORSIGN, FORCRYPT FROM CERTIF";
+		private const string SelectCerts = "SELECT CODE, DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, SERIAL, DTFROM, DTEND, FORSIGN, FORCRYPT, CERTTYPE, COALESCE(ISSMARTID, 0) AS ISSMARTID FROM CERTIF";
 
 		/// <summary>
 		/// Writes the register's changed rows: a new one takes the next code of GEN_CERTIF_ID, a changed one is written
@@ -46,10 +46,11 @@ namespace ZvitPublishedObjects.Server
 					if (row.RowState == DataRowState.Added)
 						row.CODE = DB.Instance.Gen_Id(con, "GEN_CERTIF_ID");
 					string sql = row.RowState == DataRowState.Added
-						? "INSERT INTO CERTIF (DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, SERIAL, DTFROM, DTEND, FORSIGN, FORCRYPT, CODE) VALUES (@drfo, @isname, @level, @edrpou, @sn, @serial, @from, @end, @sign, @crypt, @code)"
-						: "UPDATE CERTIF SET DRFO = @drfo, ISNAME = @isname, SIGNLEVEL = @level, EDRPOU = @edrpou, SN = @sn, SERIAL = @serial, DTFROM = @from, DTEND = @end, FORSIGN = @sign, FORCRYPT = @crypt WHERE CODE = @code";
+						? "INSERT INTO CERTIF (DRFO, ISNAME, SIGNLEVEL, EDRPOU, SN, SERIAL, DTFROM, DTEND, FORSIGN, FORCRYPT, CERTTYPE, ISSMARTID, CERTDATA, CODE) VALUES (@drfo, @isname, @level, @edrpou, @sn, @serial, @from, @end, @sign, @crypt, @type, @smartid, @data, @code)"
+						: "UPDATE CERTIF SET DRFO = @drfo, ISNAME = @isname, SIGNLEVEL = @level, EDRPOU = @edrpou, SN = @sn, SERIAL = @serial, DTFROM = @from, DTEND = @end, FORSIGN = @sign, FORCRYPT = @crypt, CERTTYPE = @type, ISSMARTID = @smartid" + (row.IsNull("CERTDATA") ? "" : ", CERTDATA = @data") + " WHERE CODE = @code";
 					DB.Execute(con, sql, "drfo", row["DRFO"], "isname", row["ISNAME"], "level", row["SIGNLEVEL"], "edrpou", row["EDRPOU"], "sn", row["SN"],
-						"serial", row["SERIAL"], "from", row["DTFROM"], "end", row["DTEND"], "sign", row["FORSIGN"], "crypt", row["FORCRYPT"], "code", row.CODE);
+						"serial", row["SERIAL"], "from", row["DTFROM"], "end", row["DTEND"], "sign", row["FORSIGN"], "crypt", row["FORCRYPT"],
+						"type", row["CERTTYPE"], "smartid", row["ISSMARTID"], "data", row["CERTDATA"], "code", row.CODE);
 				}
 			cERTIF.AcceptChanges();
 			return cERTIF;
@@ -86,6 +87,71 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The register's certificates as the certificate manager lists them (the mode its SelectMode's number): all of
+		/// them (1, or no code given), a person's by DRFO (0), else an organisation's by EDRPOU; narrowed by the list's
+		/// column filters when the grid leaves them to the server (compared, or matched at the start, end or anywhere).
+		/// </summary>
+		public CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, CertFilterationParams filterParams)
+		{
+			int mode = Convert.ToInt32(edrpou);
+			var where = new System.Collections.Generic.List<string> { "1 = 1" };
+			var args = new System.Collections.Generic.List<object>();
+			if (mode != 1 && !string.IsNullOrEmpty(currentFirmEDRPOU))
+			{
+				where.Add(mode == 0 ? "DRFO = @inn" : "EDRPOU = @inn");
+				args.AddRange(new object[] { "inn", currentFirmEDRPOU });
+			}
+			var columns = new CertDS.CERTIFDataTable().Columns;
+			foreach (CertFilterationParams.Cond cond in filterParams == null ? new System.Collections.Generic.List<CertFilterationParams.Cond>() : filterParams.Conds)
+			{
+				string column = DB.QuoteItent(columns[cond.Column].ColumnName), p = "p" + args.Count;
+				object value = cond.DataType == CertFilterDataType.DateTime ? (object)Convert.ToDateTime(cond.Value)
+					: cond.DataType == CertFilterDataType.Integer ? (object)Convert.ToInt64(cond.Value) : Convert.ToString(cond.Value);
+				string text = Convert.ToString(cond.Value);
+				switch (cond.Oper)
+				{
+					case CertFilterOper.Equals: where.Add(column + " = @" + p); break;
+					case CertFilterOper.NotEquals: where.Add(column + " <> @" + p); break;
+					case CertFilterOper.LessThan: where.Add(column + " < @" + p); break;
+					case CertFilterOper.LessThanOrEqualTo: where.Add(column + " <= @" + p); break;
+					case CertFilterOper.GreaterThan: where.Add(column + " > @" + p); break;
+					case CertFilterOper.GreaterThanOrEqualTo: where.Add(column + " >= @" + p); break;
+					case CertFilterOper.StartsWith: case CertFilterOper.DoesNotStartWith: value = text + "%"; break;
+					case CertFilterOper.EndsWith: case CertFilterOper.DoesNotEndWith: value = "%" + text; break;
+					case CertFilterOper.Contains: case CertFilterOper.DoesNotContain: value = "%" + text + "%"; break;
+					default: throw new NotImplementedException();
+				}
+				if (cond.Oper >= CertFilterOper.StartsWith)
+					where.Add(column + (cond.Oper.ToString().StartsWith("Does") ? " NOT" : "") + " LIKE @" + p);
+				args.AddRange(new[] { p, value });
+			}
+			var ds = new CertDS();
+			TypedRows.Fill(ds.CERTIF, SelectCerts + " WHERE " + string.Join(" AND ", where) + " ORDER BY CODE", args.ToArray());
+			return ds;
+		}
+
+		/// <summary>The certificate's own bytes (CERTIF.CERTDATA, as the register saved them), for its details; null when none.</summary>
+		public byte[] GetCertData(long cODE)
+		{
+			return DB.ExecuteScalarNC("SELECT CERTDATA FROM CERTIF WHERE CODE = @code", "code", cODE) as byte[];
+		}
+
+		/// <summary>
+		/// The organisation's register of certificate requests: empty, as no table keeps requests (the purchase flow's
+		/// stand-in makes none, and SaveCertReqReestr has no table to write).
+		/// </summary>
+		public CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm)
+		{
+			return new CertDS.CERTREQDataTable();
+		}
+
+		/// <summary>The requests' register of a period: empty as the whole (GetSertReqReestr).</summary>
+		public CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm, EPeriodType periodType, DateTime? singleDate, DateTime dtBeg, DateTime dtEnd, bool isPrro)
+		{
+			return GetSertReqReestr(currentFirm);
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public void ClearProxyMessage() { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010152(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
@@ -95,7 +161,6 @@ namespace ZvitPublishedObjects.Server
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default) { throw new NotImplementedException(); }
 		public void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin) { throw new NotImplementedException(); }
-		public byte[] GetCertData(long cODE) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTREQDataTable GetCertReqReestrByCardCode(long fCardCode) { throw new NotImplementedException(); }
@@ -111,7 +176,6 @@ namespace ZvitPublishedObjects.Server
 		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast) { throw new NotImplementedException(); }
 		public ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default) { throw new NotImplementedException(); }
-		public ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertFilterationParams filterParams) { throw new NotImplementedException(); }
 		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }
@@ -122,8 +186,6 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.CertDS.CERTIFDataTable GetCertBySN(string sn) { throw new NotImplementedException(); }
 		public ZvitInterface.CertActualPeriod GetCertReqActualPeriod(long cardCode) { throw new NotImplementedException(); }
 		public ZvitData.CertDS GetSertData(string edrpouInn) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm) { throw new NotImplementedException(); }
-		public ZvitData.CertDS.CERTREQDataTable GetSertReqReestr(long currentFirm, ZvitInterface.EPeriodType periodType, System.DateTime? singleDate, System.DateTime dtBeg, System.DateTime dtEnd, bool isPrro) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> DownloadCertsAndUpdatePartnerStates(System.Collections.Generic.List<ZvitInterface.PartnerInfo> partners, System.Guid progressId, long currentFirm, long userID) { throw new NotImplementedException(); }
 		public ZvitInterface.Cert.CertExtInfo ExtGetAdmRegIdAndCheckMoney(long userID, string currentFirmEDRPOU, bool isCurrFirmJur, int certDaysRemain, long currentFirm) { throw new NotImplementedException(); }
 	}

@@ -3077,4 +3077,9 @@ CREATE TABLE USERPHYSPERSON (
   DRFO VARCHAR(20),
   PRIMARY KEY (IDUSER, IDORG)
 );
+/* The register's certificate itself, its kind (CertType) and whether its key is a cloud one (the certificate manager
+reads them for its list and a certificate's details). */
+ALTER TABLE CERTIF ADD CERTTYPE INTEGER;
+ALTER TABLE CERTIF ADD ISSMARTID SMALLINT;
+ALTER TABLE CERTIF ADD CERTDATA BLOB;
 COMMIT;

@@ -2372,3 +2372,9 @@ CREATE TABLE USERPHYSPERSON (
   DRFO varchar(20),
   PRIMARY KEY (IDUSER, IDORG)
 );
+
+-- The register's certificate itself, its kind (CertType) and whether its key is a cloud one (the certificate manager
+-- reads them for its list and a certificate's details).
+ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTTYPE integer;
+ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS ISSMARTID smallint;
+ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTDATA bytea;

@@ -55,5 +55,43 @@ namespace Tests.ZvitServerData
             Assert.Empty(certs.GetCertBySerial(Serial, CertAppointment.Sign));
             certs.DeleteCertByCode((int)table[0].CODE);
         }
+
+        /// <summary>
+        /// As the certificate manager saves a certificate imported from a file (UCCertReest.SetNewCertRow: its bytes, kind
+        /// and cloud mark), lists the organisation's register with a column filter the grid leaves to the server, and reads
+        /// the certificate's bytes for its details (GetCertData).
+        /// </summary>
+        [Fact]
+        public void ImportedCertificateIsListedAndItsBytesRead()
+        {
+            ICert certs = new Cert();
+            foreach (global::ZvitData.CertDS.CERTIFRow old in certs.GetCertBySerial(Serial + "-F", CertAppointment.All))
+                certs.DeleteCertByCode((int)old.CODE);
+            var table = new global::ZvitData.CertDS.CERTIFDataTable();
+            var row = table.NewCERTIFRow();
+            row.CODE = -1;
+            row.SERIAL = Serial + "-F";
+            row.EDRPOU = "14214214";
+            row.ISNAME = "Петренко Петро";
+            row.CERTDATA = new byte[] { 48, 130, 1, 2 };
+            row.CERTTYPE = 1;
+            row.ISSMARTID = 0;
+            row.FORSIGN = 1;
+            row.FORCRYPT = 0;
+            row.DTFROM = new DateTime(2026, 1, 1);
+            row.DTEND = new DateTime(2027, 1, 1);
+            table.AddCERTIFRow(row);
+            long code = certs.SaveCertReestr(table)[0].CODE;
+
+            var filter = new CertFilterationParams();
+            filter.AddCond("ISNAME", CertFilterDataType.String, CertFilterOper.StartsWith, "Петр");
+            var listed = Assert.Single(certs.GetSertReestr(2, "14214214", filter).CERTIF);
+            Assert.Equal(code, listed.CODE);
+            Assert.Equal(1, listed.CERTTYPE);
+            filter.AddCond("DTEND", CertFilterDataType.DateTime, CertFilterOper.LessThan, new DateTime(2026, 6, 1));
+            Assert.Empty(certs.GetSertReestr(2, "14214214", filter).CERTIF);
+            Assert.Equal(new byte[] { 48, 130, 1, 2 }, certs.GetCertData(code));
+            certs.DeleteCertByCode((int)code);
+        }
     }
 }
