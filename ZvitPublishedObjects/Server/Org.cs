@@ -184,14 +184,27 @@ namespace ZvitPublishedObjects.Server
 			return false;
 		}
 
+		/// <summary>The organisations of the folder (all of them below 1), as an administrator sees them (the corporate views' choice).</summary>
+		public OrgDS GetFolderOrgsList(int p1)
+		{
+			return DataFactory.GetZInterface<IOrgData>().GetFolderOrgsList(p1, 0, 0, 0, true);
+		}
+
+		/// <summary>
+		/// The packages of forms offered to an organisation of the kind (the wizard's licence and blanks pages): none, as no
+		/// table or file of the tree holds them; the wizard then keeps no package.
+		/// </summary>
+		public TmplDS.FORMPACKAGEDataTable GetFormParts(OrgType orgType)
+		{
+			return new TmplDS.FORMPACKAGEDataTable();
+		}
+
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
 		public ZvitInterface.MainOrgParams GetMainOrgParams(long currentFirm) { throw new NotImplementedException(); }
 		public int CheckNeedSEND_EDC_INFO(long currOrg) { throw new NotImplementedException(); }
 		public System.Guid CreateOrgResource(string eDRPOU, string dept, object edit) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.FDMUDS GetFDMUByCode(long code) { throw new NotImplementedException(); }
-		public ZvitData.OrgDS GetFolderOrgsList(int p1) { throw new NotImplementedException(); }
-		public ZvitData.TmplDS.FORMPACKAGEDataTable GetFormParts(ZvitInterface.OrgType orgType) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
 		/// <summary>The date the organisation began its work in the program (ORG.DATEBEG); DateTime.MinValue when it has none.</summary>
 		public System.DateTime GetOrgDateBeg(object currentFirm)

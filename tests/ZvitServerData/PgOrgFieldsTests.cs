@@ -83,6 +83,8 @@ namespace Tests.ZvitServerData
             Assert.False(orgs.CheckExistORGParams(new[] { "EDRPOU", "DEPT" }, new[] { "11223344", "2" }, out id));
             Assert.Equal(0, id);
             Assert.True(orgs.CheckExistORG("EDRPOU", "11223344"));
+            // the corporate views' choice of organisations (FormOrgSpr) lists it, named by its full name when it has no short one
+            Assert.Equal("ТОВ Картка", System.Linq.Enumerable.Single(orgs.GetFolderOrgsList(0).OrgShortList, o => o.CODE == Firm + 1).SHORTNAME);
 
             orgs.UpdateOrgParams(new System.Collections.Generic.Dictionary<string, object> { { "IMGBUHSIGNBZ", new byte[] { 1, 2 } }, { "IMGCOMPLOGO", null } }, Firm + 1);
             Assert.Equal(new object[] { new byte[] { 1, 2 }, null }, orgs.GetOrgFieldsByCode(Firm + 1, "IMGBUHSIGNBZ", "IMGCOMPLOGO"));
