@@ -78,12 +78,15 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The signing certificates of the organisation of that EDRPOU (EDS), which the automatic processing proposes
-		/// before a start; the other forms of the call have no query yet.
+		/// before a start; all the certificates of the organisation of that code (the user's card's choice, UCCert); the
+		/// other forms of the call have no query yet.
 		/// </summary>
 		public ZvitData.CertDS.CERTIFDataTable GetOrgCertReestr(object currentFirm, object eND_DOC = default, ZvitInterface.CertAppointment sign = default)
 		{
 			if (currentFirm is string && eND_DOC is CertAppointment && (CertAppointment)eND_DOC == CertAppointment.EDS)
 				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE EDRPOU = @edrpou AND FORSIGN = 1 ORDER BY CODE", "edrpou", currentFirm);
+			if (!(currentFirm is string) && eND_DOC == null)
+				return TypedRows.Fill(new CertDS.CERTIFDataTable(), SelectCerts + " WHERE EDRPOU = (SELECT EDRPOU FROM ORG WHERE CODE = @org) ORDER BY CODE", "org", Convert.ToInt64(currentFirm));
 			throw new NotImplementedException();
 		}
 

@@ -19,7 +19,7 @@ namespace Tests.EvreTix
     /// </summary>
     public class CertReestTests
     {
-        private const long Firm = 900000191;
+        private const long Firm = 900000195;
 
         // The server's object answering the client's call of that name and number of arguments.
         private static object Served(object server, string method, object[] args)

@@ -91,6 +91,11 @@ namespace Tests.ZvitServerData
             filter.AddCond("DTEND", CertFilterDataType.DateTime, CertFilterOper.LessThan, new DateTime(2026, 6, 1));
             Assert.Empty(certs.GetSertReestr(2, "14214214", filter).CERTIF);
             Assert.Equal(new byte[] { 48, 130, 1, 2 }, certs.GetCertData(code));
+            // the user's card offers the organisation's certificates by its code (UCCert)
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = 900000148");
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (900000148, '14214214', 'ТОВ Ключі')");
+            Assert.Equal(code, Assert.Single(certs.GetOrgCertReestr(900000148L)).CODE);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = 900000148");
             certs.DeleteCertByCode((int)code);
         }
     }
