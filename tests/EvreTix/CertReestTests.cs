@@ -63,12 +63,12 @@ namespace Tests.EvreTix
                     services.Add<IReps>((m, a) => Served(reps, m, a));
                     // the licence stand-in: every module refused
                     services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
-                    Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
-                    Globals.CurrentFirm = Firm;
-                    Globals.CurrentFirmEDRPOU = "19191919";
-
                     using (var main = new FormMain())
                     {
+                        // the organisation chosen in the main window (its list starts on the first of the database's)
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
+                        Globals.CurrentFirm = Firm;
+                        Globals.CurrentFirmEDRPOU = "19191919";
                         // What mnuCertReest's handler runs once CanRunModule allows CertManagement.
                         UCCertReest.Run(main);
                         var register = (UCCertReest)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCCertReest>());
