@@ -134,6 +134,17 @@ namespace ZvitPublishedObjects.Server
 			return ds;
 		}
 
+		/// <summary>
+		/// The register's certificates of the mode with no appointment named (the wizard's, the address book's, the
+		/// signing's look-ups), as the certificate manager lists them; an appointment or the last flag has no query yet.
+		/// </summary>
+		public CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, CertAppointment signing = default, bool p4 = default)
+		{
+			if (signing != CertAppointment.None || p4)
+				throw new NotImplementedException();
+			return GetSertReestr(edrpou, currentFirmEDRPOU, (CertFilterationParams)null);
+		}
+
 		/// <summary>The certificate's own bytes (CERTIF.CERTDATA, as the register saved them), for its details; null when none.</summary>
 		public byte[] GetCertData(long cODE)
 		{
@@ -178,7 +189,6 @@ namespace ZvitPublishedObjects.Server
 		public string GetLastProxyError() { throw new NotImplementedException(); }
 		public System.DateTime? GetPassDateChange(long certCode) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetSertReestr(string edrpou, string ownerEdrpou, object raiseLevel, bool onlyLast) { throw new NotImplementedException(); }
-		public ZvitData.CertDS GetSertReestr(object edrpou, string currentFirmEDRPOU, ZvitInterface.CertAppointment signing = default, bool p4 = default) { throw new NotImplementedException(); }
 		public ZvitInterface.LoadCertResult LoadCertFromInternet(object userID, string currentFirmEDRPOU, out System.Collections.Generic.List<byte[]> certList, bool p4) { throw new NotImplementedException(); }
 		public void RefreshPassDateChange(object cODE) { throw new NotImplementedException(); }
 		public void SaveCertReqReestr(object certDT) { throw new NotImplementedException(); }

@@ -90,6 +90,7 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, listed.CERTTYPE);
             filter.AddCond("DTEND", CertFilterDataType.DateTime, CertFilterOper.LessThan, new DateTime(2026, 6, 1));
             Assert.Empty(certs.GetSertReestr(2, "14214214", filter).CERTIF);
+            Assert.Equal(code, Assert.Single(certs.GetSertReestr(2, "14214214").CERTIF).CODE);
             Assert.Equal(new byte[] { 48, 130, 1, 2 }, certs.GetCertData(code));
             // the user's card offers the organisation's certificates by its code (UCCert)
             ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = 900000148");
