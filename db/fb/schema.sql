@@ -3139,6 +3139,22 @@ CREATE TABLE ARCHCARD (
   ARCH_IDENT VARCHAR(100),
   DOCID VARCHAR(40)
 );
+/* The end of a partner's licence (IPartner.GetPartnerLicStates): null unknown, the least date none ever issued. */
+ALTER TABLE HBPARTNER ADD LASTLICDATE TIMESTAMP;
+/* When a user's password was last changed (IUser.SetPassDateChange), and the person of an organisation's staff book
+(PHYSPERSONS.NUM, the DRFO) a user is there (IUser.GetUserPhysPerson/UpdateUserPhysPerson, the user's card). */
+ALTER TABLE IUSER ADD PASSDATE TIMESTAMP;
+CREATE TABLE USERPHYSPERSON (
+  IDUSER BIGINT NOT NULL,
+  IDORG BIGINT NOT NULL,
+  DRFO VARCHAR(20),
+  PRIMARY KEY (IDUSER, IDORG)
+);
+/* The register's certificate itself, its kind (CertType) and whether its key is a cloud one (the certificate manager
+reads them for its list and a certificate's details). */
+ALTER TABLE CERTIF ADD CERTTYPE INTEGER;
+ALTER TABLE CERTIF ADD ISSMARTID SMALLINT;
+ALTER TABLE CERTIF ADD CERTDATA BLOB;
 COMMIT;
 
 /* Issue 19's books, as db/pg/schema.sql keeps them: the founders (HBSHARERS) and other physical persons (HBOTHERPHYS),

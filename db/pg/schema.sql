@@ -2708,3 +2708,22 @@ CREATE TABLE IF NOT EXISTS FFPEN5_TAB1 (
   DAT_ROD TIMESTAMP,
   PN INTEGER
 );
+
+-- The end of a partner's licence (IPartner.GetPartnerLicStates): null unknown, the least date none ever issued.
+ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS LASTLICDATE timestamp;
+
+-- When a user's password was last changed (IUser.SetPassDateChange), and the person of an organisation's staff book
+-- (PHYSPERSONS.NUM, the DRFO) a user is there (IUser.GetUserPhysPerson/UpdateUserPhysPerson, the user's card).
+ALTER TABLE IUSER ADD COLUMN IF NOT EXISTS PASSDATE timestamp;
+CREATE TABLE USERPHYSPERSON (
+  IDUSER bigint NOT NULL,
+  IDORG bigint NOT NULL,
+  DRFO varchar(20),
+  PRIMARY KEY (IDUSER, IDORG)
+);
+
+-- The register's certificate itself, its kind (CertType) and whether its key is a cloud one (the certificate manager
+-- reads them for its list and a certificate's details).
+ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTTYPE integer;
+ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS ISSMARTID smallint;
+ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTDATA bytea;
