@@ -1722,7 +1722,7 @@ ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS DEPID bigint;
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS LASTNAME varchar(100);
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS FIRSTNAME varchar(100);
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS MIDDLENAME varchar(100);
-ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS UKR_GROMAD boolean;
+ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS UKR_GROMAD smallint;
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS TN integer;
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS NAMER varchar(250);
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS NAMED varchar(250);
@@ -1917,7 +1917,7 @@ CREATE TABLE ZRPLICHISTORY (
   LASTNAME varchar(100),
   FIRSTNAME varchar(100),
   MIDDLENAME varchar(100),
-  UKR_GROMAD boolean,
+  UKR_GROMAD smallint,
   TN integer,
   SALARY double precision,
   SPSOST integer,
@@ -2122,6 +2122,16 @@ CREATE TABLE ZRPINDFIX (
   IDPERS bigint,
   DT_RP timestamp,
   RSUM double precision
+);
+
+-- A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF).
+CREATE TABLE ZRPCALCPAPER (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_RP timestamp,
+  DATESEND timestamp,
+  PAPERPDF bytea,
+  EMAIL varchar(250)
 );
 
 -- The reports' register of a period (IRepData.GetRepRst): a form's part and group (FORMPRT, GROUPS), the firm's marks of

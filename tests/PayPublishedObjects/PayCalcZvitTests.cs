@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using MELVILIA.Config;
 using MELVILIA.Config.ClassConfig;
 using PayInterface;
@@ -45,6 +46,7 @@ namespace Tests.PayPublishedObjects
             System.Transactions.Transaction.Current = null;
             DbCommand cmd = con.CreateCommand();
             cmd.CommandText = "DELETE FROM ZRPCALCVO WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG IN (" + Firm + ", " + OtherFirm + "));"
+                + " DELETE FROM ZRPHBPOSTDT WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = " + Firm + "); DELETE FROM ZRPHBPOST WHERE FIRM = " + Firm + ";"
                 + " DELETE FROM PHYSPERSONS WHERE IDORG IN (" + Firm + ", " + OtherFirm + "); DELETE FROM ZRPHBSPSOST WHERE FIRM IN (" + Firm + ", " + OtherFirm + ");"
                 + " DELETE FROM ZRPREPCFG WHERE FIRM = " + Firm + "; DELETE FROM ZRPHBREPCFG WHERE FORM = 'S0301012'";
             cmd.ExecuteNonQuery();
@@ -68,6 +70,26 @@ namespace Tests.PayPublishedObjects
             DataTable form = MELVILIAEnvironment.GetObject<IPayCalcZvit>().GetDSTable1PVm(Firm, march, "S0301012");
 
             Assert.Equal((1000.0, 1500.0), ((double)form.Rows[0]["A1010"], (double)form.Rows[0]["B1010"]));
+        }
+
+        /// <summary>ESV table 5: a person whose post by dates began in the month, with its start, post and citizenship mark.</summary>
+        [Fact]
+        public void Table5ListsAPersonWhosePostBeganInTheMonth()
+        {
+            DateTime march = new DateTime(2026, 3, 1);
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = Clean(con))
+            {
+                Person(cmd, Firm);
+                cmd.CommandText = "UPDATE PHYSPERSONS SET UKR_GROMAD = 1 WHERE IDORG = " + Firm + "; INSERT INTO ZRPHBPOST (FIRM, NUM, NAME) VALUES (" + Firm + ", '7', 'Бухгалтер');"
+                    + " INSERT INTO ZRPHBPOSTDT (IDPERS, DT_BEG, POSTCODE, PROFKP) SELECT ph.CODE, '2026-03-10', p.CODE, '2411.2' FROM PHYSPERSONS ph, ZRPHBPOST p WHERE ph.IDORG = " + Firm + " AND p.FIRM = " + Firm;
+                cmd.ExecuteNonQuery();
+            }
+
+            DataRow row = MELVILIAEnvironment.GetObject<IPayCalcZvit>().GetDSTableBody5(Firm, march).Rows.Cast<DataRow>().Single();
+
+            Assert.Equal(("1234567890", new DateTime(2026, 3, 10), 1, "Бухгалтер", "2411.2", 0),
+                ((string)row["INN"], (DateTime)row["START_DT"], Convert.ToInt32(row["UKR_GROMAD"]), (string)row["POS"], (string)row["PNR"], (int)row["DOG_CPH"]));
         }
 
         [Fact]

@@ -128,5 +128,38 @@ namespace Tests.PayPublishedObjects
             Assert.Equal((code, post, new DateTime(2026, 3, 1), "Бухгалтер", "2411.2"), (row.CODE, row.POST, row.DT_BEG, (string)row["POSTNAME"], (string)row["PROFKP"]));
             Assert.Equal(DBNull.Value, row["DT_END"]);
         }
+
+        /// <summary>As the documents' register (PayDoc) keeps a person's calculation paper of the month made as a PDF, marks it
+        /// sent, lists the month's papers of the firm and deletes one.</summary>
+        [Fact]
+        public void ACalculationPapersPdfIsKeptMarkedSentListedForTheMonthAndDeleted()
+        {
+            const long firm = 920000065;
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            long person;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ZRPCALCPAPER WHERE IDPERS IN (SELECT CODE FROM PHYSPERSONS WHERE IDORG = @f)", "f", firm);
+                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @f", "f", firm);
+                using (DbCommand cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = "INSERT INTO PHYSPERSONS (IDORG) VALUES (" + firm + ") RETURNING CODE";
+                    person = Convert.ToInt64(cmd.ExecuteScalar());
+                }
+            }
+            IPayLicSchets lic = MELVILIAEnvironment.GetObject<IPayLicSchets>();
+            DateTime march = new DateTime(2026, 3, 1), sent = new DateTime(2026, 4, 2, 10, 0, 0);
+
+            int code = lic.AddCalcPaperPDF(person, march, DateTime.MinValue, new byte[] { 1, 2, 3 }, "kadry@firm.ua");
+            lic.UpdateCalcPaperPDF(code, person, march, sent, new byte[] { 4, 5 }, "kadry@firm.ua");
+
+            var row = lic.GetCalcPaperPDF(firm, march).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal((code, person, "kadry@firm.ua", sent), (Convert.ToInt32(row["CODE"]), Convert.ToInt64(row["IDPERS"]), (string)row["EMAIL"], (DateTime)row["DATE_SEND"]));
+            Assert.Equal(new byte[] { 4, 5 }, (byte[])row["PDF"]);
+            Assert.Empty(lic.GetCalcPaperPDF(firm, march.AddMonths(1)).Rows);
+            lic.DeleteCalcPaperPDF(code);
+            Assert.Empty(lic.GetCalcPaperPDF(firm, march).Rows);
+        }
     }
 }

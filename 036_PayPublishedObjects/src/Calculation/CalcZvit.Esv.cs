@@ -60,7 +60,7 @@ namespace PayPublishedObjects.Calculation
         {
           DataRow pers = persons.Select("TN = " + tn)[0];
           rows[tn] = row = table.Rows.Add(tn, src["NUM"], src["SPSOST_TYPE"], pers["SEX"], 0, period.Month, period.Year, pers["LASTNAME"], pers["FIRSTNAME"],
-            pers["MIDDLENAME"], 0.0, 0.0, 0.0, 0, 0, pers["UKR_GROMAD"] is bool ukr && ukr ? 1 : 0, 0, 0, 0, 0, DBNull.Value, DBNull.Value, 0.0, 0.0);
+            pers["MIDDLENAME"], 0.0, 0.0, 0.0, 0, 0, pers["UKR_GROMAD"] == DBNull.Value ? 0 : Convert.ToInt32(pers["UKR_GROMAD"]), 0, 0, 0, 0, DBNull.Value, DBNull.Value, 0.0, 0.0);
         }
         double sum = src["RSUM"] == DBNull.Value ? 0 : Convert.ToDouble(src["RSUM"]);
         string column = src["VO_TYPE"].ToString() == "52" ? "SUMINS" : "SUMTOTAL";

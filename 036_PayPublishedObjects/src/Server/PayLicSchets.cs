@@ -1954,7 +1954,7 @@ Order by hb.dt_beg";
                 DB.AddParamValue(cmd, "EMAIL", mail);
                 // A DateSend of DateTime.MinValue stores NULL, marking a payslip that has not been
                 // sent.
-                DB.AddParam(cmd, "DATESEND", DbType.DateTime).Value = dateSend == DateTime.MinValue ? null : (object)dateSend;
+                DB.AddParam(cmd, "DATESEND", DbType.DateTime).Value = dateSend == DateTime.MinValue ? DBNull.Value : (object)dateSend;
 
                 // The key is read from the CODE output parameter.
                 DB.AddParam(cmd, "CODE", DbType.Int32, ParameterDirection.Output);
@@ -1997,7 +1997,7 @@ WHERE CODE = :CODE";
                         DB.AddParamValue(cmd, "EMAIL", mail);
                         DB.AddParamValue(cmd, "CODE", code);
                         // A DateTime.MinValue for DateSend clears the send date to NULL.
-                        DB.AddParam(cmd, "DATESEND", DbType.DateTime).Value = dateSend == DateTime.MinValue ? null : (object)dateSend;
+                        DB.AddParam(cmd, "DATESEND", DbType.DateTime).Value = dateSend == DateTime.MinValue ? DBNull.Value : (object)dateSend;
 
                         cmd.ExecuteNonQuery();
                     }
