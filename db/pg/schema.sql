@@ -2134,6 +2134,49 @@ CREATE TABLE ZRPCALCPAPER (
   EMAIL varchar(250)
 );
 
+-- The calculation paper's recalculation of a person's deductions and funds from a date, by month (PayUni's *Recalc), its
+-- returns of kinds of pay by sum or percent (*CalcReturn), and the firm's piecework operations in groups (*HBEntOper) with
+-- a calculation record's jobs by them (*Jobs).
+CREATE TABLE ZRPRECALC (
+  IDPERS bigint,
+  DT_RP timestamp,
+  DT_DED timestamp,
+  DT_FUND timestamp
+);
+CREATE TABLE ZRPCALCRETURN (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CDVO integer,
+  RSUM double precision,
+  RPERCENT double precision
+);
+CREATE TABLE ZRPHBENTOP (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  PARENT bigint,
+  CD_OP varchar(50),
+  NAME varchar(250),
+  PRICE double precision,
+  STTIME double precision,
+  CATEGORY integer,
+  RATE double precision,
+  ISGROUP smallint
+);
+CREATE TABLE ZRPJOBS (
+  CODE serial PRIMARY KEY,
+  CD_MASTER bigint,
+  CD_OP bigint,
+  NUM_ORDER varchar(50),
+  DT_ORDER timestamp,
+  SCHET integer,
+  QUANTITY double precision,
+  PRICE double precision,
+  STTIME double precision,
+  RKOEF double precision,
+  RSUM double precision,
+  NORMTIME double precision
+);
+
 -- The reports' register of a period (IRepData.GetRepRst): a form's part and group (FORMPRT, GROUPS), the firm's marks of
 -- its forms (FORMUS), the forms' classifiers (FORMCLS) and their calendar of periods and send terms (CALFORMS); FORM's
 -- test and out-of-use marks and group code, PART's subsystem.

@@ -92,5 +92,74 @@ namespace Tests.PayPublishedObjects
             Assert.Equal(filter, uni.GetFilters(firm, 2).Single().CODE);
             Assert.Equal(new[] { "І", "АБО" }, uni.GetFilterFld(filter).OrderBy(f => f.NUM).Select(f => f.COND_NAME));
         }
+
+        /// <summary>As the calculation paper's recalculation (Recalc) sets, changes and drops a person's dates of a month.</summary>
+        [Fact]
+        public void APersonsRecalculationDatesOfAMonthAreSetChangedAndDropped()
+        {
+            const long person = 920000071;
+            System.DateTime march = new System.DateTime(2026, 3, 1), january = new System.DateTime(2026, 1, 1), february = new System.DateTime(2026, 2, 1);
+            System.Transactions.Transaction.Current = null;
+            IPayUni uni = MELVILIAEnvironment.GetObject<IPayUni>();
+            uni.DelRecalc(person, march);
+
+            uni.AddRecalc(person, march, january, System.DateTime.MinValue);
+            uni.UpdRecalc(person, march, january, february);
+
+            RecalcItem item = uni.GetRecalc(person, march)[person];
+            Assert.Equal((january, february), (item.DtDed, item.DtFund));
+            Assert.Empty(uni.GetRecalc(person, march.AddMonths(1)));
+            uni.DelRecalc(person, march);
+            Assert.Empty(uni.GetRecalc(person, march));
+        }
+
+        /// <summary>As the calculation paper's returns (CalcReturn) add, change, list and delete a person's return of a kind of pay.</summary>
+        [Fact]
+        public void APersonsReturnOfAKindOfPayIsAddedChangedListedAndDeleted()
+        {
+            const long person = 920000072;
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPCALCRETURN WHERE IDPERS = " + person;
+                cmd.ExecuteNonQuery();
+            }
+            IPayUni uni = MELVILIAEnvironment.GetObject<IPayUni>();
+
+            uni.AddCalcReturn(person, 7001, 500, 0);
+            long code = System.Convert.ToInt64(uni.GetCalcReturn(person).Rows[0]["CODE"]);
+            uni.UpdCalcReturn(code, 7002, 0, 50);
+
+            System.Data.DataRow row = uni.GetCalcReturn(person).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal((7002, 0.0, 50.0), (System.Convert.ToInt32(row["CDVO"]), System.Convert.ToDouble(row["RSUM"]), System.Convert.ToDouble(row["RPERCENT"])));
+            uni.DelCalcReturn(code);
+            Assert.Empty(uni.GetCalcReturn(person).Rows);
+        }
+
+        /// <summary>As the piecework operations' book (UCEntOp) takes a group and an operation in it, and a calculation record's
+        /// jobs (EntWrk) name the operation.</summary>
+        [Fact]
+        public void APieceworkOperationOfItsGroupIsTheJobOfACalculationRecord()
+        {
+            const long firm = 920000073, master = 920000073;
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPJOBS WHERE CD_MASTER = " + master + "; DELETE FROM ZRPHBENTOP WHERE FIRM = " + firm;
+                cmd.ExecuteNonQuery();
+            }
+            IPayUni uni = MELVILIAEnvironment.GetObject<IPayUni>();
+
+            long group = uni.AddHBEntOper(firm, 0, "01", "Токарні роботи", 0, 0, 0, 0, 1);
+            long op = uni.AddHBEntOper(firm, group, "01.1", "Обточування", 12.5, 0.5, 3, 1.2, 0);
+            long job = uni.AddJobs(master, 0, "Н-7", new System.DateTime(2026, 3, 5), op, 10, 12.5, 0.5, 1, 125, 5);
+
+            Assert.Equal(group, uni.GetHBEntOper(firm, 0).Single().CODE);
+            Assert.Equal(op, uni.GetHBEntOper(firm, group).Single().CODE);
+            var row = uni.GetJobs(master).Single();
+            Assert.Equal((job, "01.1", "Обточування", 10.0, 125.0), (row.CODE, row.OP_CHAR, row.OP_NAME, row.QUANTITY, row.RSUM));
+        }
     }
 }
