@@ -3141,4 +3141,14 @@ CREATE TABLE ARCHCARD (
   ARCH_IDENT VARCHAR(100),
   DOCID VARCHAR(40)
 );
+/* The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
+   (LICSCHET 2, CALCPAPER 3, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), with no fields: EnvIni takes them for a firm
+   without its own, and without them each payroll window says the database lacks its system schemes. */
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 2, 'Системна', 0, 0, 0);
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 3, 'Системна', 0, 0, 0);
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 14, 'Системна', 0, 0, 0);
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 15, 'Системна', 0, 0, 0);
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 16, 'Системна', 0, 0, 0);
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 17, 'Системна', 0, 0, 0);
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES (-1, 18, 'Системна', 0, 0, 0);
 COMMIT;
