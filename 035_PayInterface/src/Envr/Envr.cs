@@ -247,6 +247,10 @@ namespace PayInterface.Envr
         GRP_TABEL = BOARD, GRP_BRDTOOL = BOARDTOOL, GRP_DOCJOUR = TMPLDOC,
         CalcPaperScheme = CALCPAPER, Docs = DOC, PayDoc = DOC, ZRP_DOC = DOC, Board = BOARD, BOARDS = BOARD,
         /// <summary>
+        /// The personal accounts' register's scheme (Units.ToolLSView shows LICSCHET through it): the group EnvIni registers.
+        /// </summary>
+        SchetScheme = LICSCHET,
+        /// <summary>
         /// The scheme editor's names (as SCHEME_TYPE): no group (all of them in a query), the board tools' group.
         /// </summary>
         SCH__NULL = NONE, SCH_BRDTOOL = BOARDTOOL,
@@ -255,7 +259,7 @@ namespace PayInterface.Envr
         /// numbers, in the order the files first name them.
         /// </summary>
         VHOURS = 8, DSCHEME, VO, PersonCode, BoardCode, ALL, CONTRACT, PAY, INV, ACT, TITUL, RS, SVS, Calc,
-        TableSums, LicSchets, Doc_Rs, SchetScheme, REESTR_PERSON, PAYREESTR, TAB_PAY, PAY_CARDS, UNI, LS, LSGRP,
+        TableSums, LicSchets, Doc_Rs, REESTR_PERSON = 26, PAYREESTR, TAB_PAY, PAY_CARDS, UNI, LS, LSGRP,
         PLAT, PLATGRP, PLATEZ, All_ReestrStatement, All_ReestrToDoc, BRD, LIC, VPAY, CPAY, HPAY, RREP
     };
 
