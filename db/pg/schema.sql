@@ -1780,7 +1780,7 @@ ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS DEPID bigint;
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS LASTNAME varchar(100);
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS FIRSTNAME varchar(100);
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS MIDDLENAME varchar(100);
-ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS UKR_GROMAD boolean;
+ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS UKR_GROMAD smallint;
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS TN integer;
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS NAMER varchar(250);
 ALTER TABLE PHYSPERSONS ADD COLUMN IF NOT EXISTS NAMED varchar(250);
@@ -1975,7 +1975,7 @@ CREATE TABLE ZRPLICHISTORY (
   LASTNAME varchar(100),
   FIRSTNAME varchar(100),
   MIDDLENAME varchar(100),
-  UKR_GROMAD boolean,
+  UKR_GROMAD smallint,
   TN integer,
   SALARY double precision,
   SPSOST integer,
@@ -2180,6 +2180,59 @@ CREATE TABLE ZRPINDFIX (
   IDPERS bigint,
   DT_RP timestamp,
   RSUM double precision
+);
+
+-- A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF).
+CREATE TABLE ZRPCALCPAPER (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_RP timestamp,
+  DATESEND timestamp,
+  PAPERPDF bytea,
+  EMAIL varchar(250)
+);
+
+-- The calculation paper's recalculation of a person's deductions and funds from a date, by month (PayUni's *Recalc), its
+-- returns of kinds of pay by sum or percent (*CalcReturn), and the firm's piecework operations in groups (*HBEntOper) with
+-- a calculation record's jobs by them (*Jobs).
+CREATE TABLE ZRPRECALC (
+  IDPERS bigint,
+  DT_RP timestamp,
+  DT_DED timestamp,
+  DT_FUND timestamp
+);
+CREATE TABLE ZRPCALCRETURN (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  CDVO integer,
+  RSUM double precision,
+  RPERCENT double precision
+);
+CREATE TABLE ZRPHBENTOP (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  PARENT bigint,
+  CD_OP varchar(50),
+  NAME varchar(250),
+  PRICE double precision,
+  STTIME double precision,
+  CATEGORY integer,
+  RATE double precision,
+  ISGROUP smallint
+);
+CREATE TABLE ZRPJOBS (
+  CODE serial PRIMARY KEY,
+  CD_MASTER bigint,
+  CD_OP bigint,
+  NUM_ORDER varchar(50),
+  DT_ORDER timestamp,
+  SCHET integer,
+  QUANTITY double precision,
+  PRICE double precision,
+  STTIME double precision,
+  RKOEF double precision,
+  RSUM double precision,
+  NORMTIME double precision
 );
 
 -- The reports' register of a period (IRepData.GetRepRst): a form's part and group (FORMPRT, GROUPS), the firm's marks of
@@ -2727,3 +2780,15 @@ CREATE TABLE USERPHYSPERSON (
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTTYPE integer;
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS ISSMARTID smallint;
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTDATA bytea;
+
+-- The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
+-- (LICSCHET 2, CALCPAPER 3, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), with no fields: EnvIni takes them for a firm
+-- without its own, and without them each payroll window says the database lacks its system schemes.
+INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES
+  (-1, 2, 'Системна', 0, 0, 0),
+  (-1, 3, 'Системна', 0, 0, 0),
+  (-1, 14, 'Системна', 0, 0, 0),
+  (-1, 15, 'Системна', 0, 0, 0),
+  (-1, 16, 'Системна', 0, 0, 0),
+  (-1, 17, 'Системна', 0, 0, 0),
+  (-1, 18, 'Системна', 0, 0, 0);
