@@ -37,6 +37,12 @@ namespace Tests.APMonitor
                     foreach (UltraGridRow row in grid.Rows)
                         row.Cells["CHECK"].Value = (long)row.Cells["CODE"].Value == 12;
                     form.Show();
+                    // OK and Cancel lie within the form (anchored to its lower right corner)
+                    foreach (string name in new[] { "ubOK", "ubCancel" })
+                    {
+                        Control button = form.Controls.Find(name, true)[0];
+                        Assert.True(form.ClientRectangle.Contains(form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))), name);
+                    }
                     ((Button)form.Controls.Find("ubOK", true)[0]).PerformClick();
 
                     Assert.Equal(new[] { 12L }, form.SelectedOrgs.ToArray());

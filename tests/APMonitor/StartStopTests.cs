@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Tests.ZvitCorpGUI;
@@ -113,6 +114,8 @@ namespace Tests.APMonitor
             {
                 try
                 {
+                    // the organisation's tab shows its journal (no other page over it)
+                    Assert.Same(monitor.Journal, monitor.Journal.Parent.Controls.Cast<Control>().First(c => c.Visible));
                     Control banner = monitor.Journal.Controls.Find("ucStatusBanner", true)[0].Controls[0];
                     // what the start button runs once the licence check has let it through: the certificates' pass,
                     // then the start itself

@@ -20,6 +20,15 @@ namespace Infragistics.Win.Misc
 
         public UltraPanelClientArea ClientArea { get { return clientArea; } }
 
+        /// <summary>The client area takes the panel's size at once, also while the panel's layout is suspended (as designer
+        /// code sizes a panel after filling it, the anchored children measure their distances from the client area's
+        /// size when its own layout resumes).</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            clientArea.Bounds = DisplayRectangle;
+        }
+
         public Appearance Appearance
         {
             get { if (appearance == null) Appearance = new Appearance(); return appearance; }

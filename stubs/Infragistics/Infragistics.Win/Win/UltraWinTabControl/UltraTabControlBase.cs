@@ -18,6 +18,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTab selected;
         private bool refreshing;
         private UltraTabSharedControlsPage sharedControlsPage;
+        private readonly List<Control> sharedControls = new List<Control>();
 
         protected UltraTabControlBase()
         {
@@ -188,12 +189,16 @@ namespace Infragistics.Win.UltraWinTabControl
                     tab.TabPage.Dock = DockStyle.Fill;
                     tab.TabPage.Visible = tab == selected;
                 }
-            if (sharedControlsPage != null && selected != null && selected.TabPage != null)
+            if (sharedControlsPage != null)
             {
-                sharedControlsPage.Parent = selected.TabPage;
-                sharedControlsPage.Dock = DockStyle.Fill;
-                sharedControlsPage.SendToBack();
-                sharedControlsPage.Visible = sharedControlsPage.Controls.Count > 0;
+                // the shared controls are re-parented to the selected tab's page, as the control does (the shared page
+                // itself, laid over the page, hid the controls a tab's page gets after its choice)
+                foreach (Control control in sharedControlsPage.Controls)
+                    if (!sharedControls.Contains(control)) sharedControls.Add(control);
+                Control host = selected != null && selected.TabPage != null ? selected.TabPage : sharedControlsPage;
+                foreach (Control control in sharedControls)
+                    if (control.Parent != host && !control.IsDisposed) host.Controls.Add(control);
+                sharedControlsPage.Visible = host == sharedControlsPage;
             }
             if (selected != null && selected.TabPage != null) selected.TabPage.BringToFront();
         }
