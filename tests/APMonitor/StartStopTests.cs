@@ -55,6 +55,10 @@ namespace Tests.APMonitor
                 .GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Journal))?.Stop();
             (Journal.AutoProcRunner as global::ZvitShared.AutomaticProcessing.IRcvMailProcessorPresenter)?.DisposeUC();
             Form.Dispose();
+            // the window system's late answers to the closed window are taken here, not by a later test's modal box
+            // (which they closed at once)
+            for (DateTime until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
             Globals.Ctx = _SavedCtx;
         }
     }

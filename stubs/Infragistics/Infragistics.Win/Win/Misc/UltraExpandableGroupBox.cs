@@ -12,7 +12,7 @@ namespace Infragistics.Win.Misc
     {
         private bool expanded = true;
         private int expandedHeight;
-        private readonly UltraExpandableGroupBoxPanel panel = new UltraExpandableGroupBoxPanel { Dock = DockStyle.Fill };
+        private UltraExpandableGroupBoxPanel panel = new UltraExpandableGroupBoxPanel { Dock = DockStyle.Fill };
         private readonly CheckBox toggle = new CheckBox { Appearance = System.Windows.Forms.Appearance.Button, Text = "-", Size = new Size(18, 16), Checked = true };
 
         public UltraExpandableGroupBox()
@@ -25,6 +25,21 @@ namespace Infragistics.Win.Misc
         }
 
         public UltraExpandableGroupBoxPanel Panel { get { return panel; } }
+
+        /// <summary>A panel added among the controls (as designer code adds the box's panel) is the box's panel, in place of
+        /// the empty one made with the box (which lay over it).</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            UltraExpandableGroupBoxPanel added = e.Control as UltraExpandableGroupBoxPanel;
+            if (added == null || added == panel) return;
+            UltraExpandableGroupBoxPanel made = panel;
+            panel = added;
+            panel.Dock = DockStyle.Fill;
+            panel.Visible = expanded;
+            Controls.Remove(made);
+            made.Dispose();
+        }
         public Size ExpandedSize { get; set; }
         public ExpansionIndicator ExpansionIndicator { get; set; }
 
