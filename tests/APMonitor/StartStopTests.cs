@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Tests.ZvitCorpGUI;
@@ -54,6 +55,10 @@ namespace Tests.APMonitor
                 .GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Journal))?.Stop();
             (Journal.AutoProcRunner as global::ZvitShared.AutomaticProcessing.IRcvMailProcessorPresenter)?.DisposeUC();
             Form.Dispose();
+            // the window system's late answers to the closed window are taken here, not by a later test's modal box
+            // (which they closed at once)
+            for (DateTime until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
             Globals.Ctx = _SavedCtx;
         }
     }
@@ -113,6 +118,8 @@ namespace Tests.APMonitor
             {
                 try
                 {
+                    // the organisation's tab shows its journal (no other page over it)
+                    Assert.Same(monitor.Journal, monitor.Journal.Parent.Controls.Cast<Control>().First(c => c.Visible));
                     Control banner = monitor.Journal.Controls.Find("ucStatusBanner", true)[0].Controls[0];
                     // what the start button runs once the licence check has let it through: the certificates' pass,
                     // then the start itself
