@@ -11,5 +11,12 @@ namespace ZvitInterface
 		{
 			return !NaklFunction.IsRNNForm(formCode);
 		}
+
+		/// <summary>Whether the five-period view moves a deleted document of the form to the trash (else it deletes it):
+		/// as CanConsolidateWithoutRNN (thin: no file tells the forms apart otherwise).</summary>
+		public static bool CanConsolidate(long formCode)
+		{
+			return CanConsolidateWithoutRNN(formCode);
+		}
 	}
 }

@@ -411,6 +411,10 @@ namespace ZvitInterface
 		string GetDocNotation(long cardCode);
 		string GetSenderDept(long cardCode);
 		void ConsolidateDocumentList(System.Collections.Generic.Dictionary<long, long> docList, int p2, long formCrtCardCode);
+		/// <summary>The documents consolidated by the user (the five-period view), with each one's result.</summary>
+		System.Collections.Generic.List<ZvitInterface.ConsResultItem> ConsolidateDocumentList(System.Collections.Generic.Dictionary<long, long> docList, long userID);
+		/// <summary>The documents of a packet numbered again after one was added, moved or deleted (the five-period view).</summary>
+		void RenumberChilds(long idParent);
 		System.Data.DataSet GetCardTableData(long cardCode, int p2);
 		System.Data.DataTable GetCmpServersAddresses();
 		System.Data.DataTable GetFormPrtUsrByOrg(long currentFirm);

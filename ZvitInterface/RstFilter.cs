@@ -7,5 +7,8 @@ namespace ZvitInterface
 	{
 		All,
 		InTrash,
+		// the five-period view's (ZvitPlusGUI) names: the trash, and the archive's documents
+		rstf_InTrash = InTrash, Trash = InTrash, RecyclebinRst = InTrash,
+		ArhiveRst
 	}
 }

@@ -52,5 +52,7 @@ namespace ZvitInterface
 		fpPDFAttach,
 		A,
 		WORK_CHANGE_ORDER,
+		// the five-period view (ZvitPlusGUI) names the statistics' part so (as ZPartOfForms, this enum)
+		Statistl = Stat_DocSpr,
 	}
 }

@@ -32,6 +32,10 @@ namespace ZvitShared.Helpers
         PrintDocSelected = 32768,
         PrintPackCover = 65536,
         NotApprovedBackground = 131072,
-        AddPrintText = 262144
+        AddPrintText = 262144,
+        // the five-period view's (ZvitPlusGUI) choices: the packet's documents exported to PDF with or without the second
+        // receipt or with the stamps' receipts only, and the journal's data printed beside a document
+        NONE = None, AddKvtTwo = Kvt2, All = 524288, OnlyStampKvts = 1048576,
+        SHOW_ALL_PERIODS = 2097152, SHOW_REG_NUMB_ORIGINAL = 4194304, SHOW_REG_NUMB_CHANGED = 8388608, SHOW_DT_JOURNAL_ALL = 16777216
     }
 }

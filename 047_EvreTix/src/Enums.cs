@@ -4,7 +4,9 @@ namespace EvreTix
     {
         Yes,
         No,
-        QueryUser
+        QueryUser,
+        // the five-period view (ZvitPlusGUI) answers so when it has no owner to ask: the tab may close
+        Close = Yes
     }
 
     public enum DocOpenMode

@@ -63,7 +63,7 @@ namespace ZvitPlusGUI
             prg.RefreshView();
         }
 
-        public string Caption
+        public override string Caption
         {
             get
             {
@@ -73,7 +73,7 @@ namespace ZvitPlusGUI
             set { }
         }
 
-        public bool CloseQuery()
+        public override bool CloseQuery()
         {
             SaveConfig();
             return true;
@@ -106,29 +106,7 @@ namespace ZvitPlusGUI
             {
                 _PrevPerDate = PerDate;
                 _PrevPerType = PerType;
-                RepListForSignRstParams prm = new RepListForSignRstParams();
-                prm.IDOrg = ZvitClientInterface.Client.Globals.CurrentFirm;
-                prm.PartCode = CurPartCode;
-                prm.PartSubSystem = -1;
-                prm.PerType = PerType;
-                prm.PerDateBeg = PerType == EPeriodType.None ? new DateTime(PerDate.Year, 1, 1) : PerDate;
-                prm.PerDateEnd = prm.PerDateBeg.AddYears(1);
-                RepDS.REPRST2DataTable tbl = RepManagerObject.GetRepRst(prm, RepListCalCard.CalendarCard, false, ZvitClientInterface.Client.Globals.UserID, ZvitClientInterface.Client.Globals.EditForm);
-
-                RepDS5 ds = new RepDS5();
-                DataTable parents = tbl.Clone();
-                parents.TableName = "REPRST2_PARENT";
-                DataTable children = tbl.Clone();
-                children.TableName = "REPRST2_CHILD";
-                HashSet<long> codes = new HashSet<long>();
-                foreach (RepDS.REPRST2Row row in tbl)
-                    if (!row.IsCODENull())
-                        codes.Add(row.CODE);
-                foreach (RepDS.REPRST2Row row in tbl)
-                    (!row.IsIDPARENTNull() && codes.Contains(row.IDPARENT) ? children : parents).ImportRow(row);
-                ds.Tables.Add(parents);
-                ds.Tables.Add(children);
-                ds.Relations.Add("REPRST2_PARENT_REPRST2_CHILD", parents.Columns["CODE"], children.Columns["IDPARENT"], false);
+                RepDS5 ds = GetPeriodReports(CurPartCode);
                 bsRepDS.DataSource = ds;
                 bsRepChldDS.DataSource = ds;
 

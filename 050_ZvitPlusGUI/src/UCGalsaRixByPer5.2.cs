@@ -129,7 +129,7 @@ namespace ZvitPlusGUI
 					{
 						// History cards are opened from the archive, and the others from the
 						// current store.
-						if (ObjHelper.GetRDHistory.IsCardHistory(code, ref isHistory))
+						if (ObjHelper.GetRDHistory.IsCardHistory(code, out isHistory))
 						{
 							docs.Add(reps.OpenDocumentFromArchive(code));
 						}
@@ -776,10 +776,8 @@ namespace ZvitPlusGUI
 								if (perDate > new DateTime() && perType != (EPeriodType)(-1))
 								{
 									// Cancelling the packet dialog skips this row completely, so
-									// it also stays in the trash. masterCode and packetCode are
-									// declared outside the loop, so the dialog receives the values
-									// left by the previous row.
-									if (!FormPacketsList.CallFormPacketsList(formCode, code, Client.Globals.CurrentFirm, perDate, perType, ref masterCode, ref packetCode, DocMoveType.Restore, DocPacketOperType.RestorePacket, null, false))
+									// it also stays in the trash.
+									if (!FormPacketsList.CallFormPacketsList(formCode, code, Client.Globals.CurrentFirm, perDate, perType, out masterCode, out packetCode, DocMoveType.Restore, DocPacketOperType.RestorePacket, null, false))
 										continue;
 
 									// A positive masterCode means an existing main document was

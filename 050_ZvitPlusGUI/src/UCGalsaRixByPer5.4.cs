@@ -110,11 +110,11 @@ namespace ZvitPlusGUI
             {
                 // смотрим, отключать ли кнопку "форм. док. с подписью и печатью"
                 bool HistoryFlag = false;
-                // IsCardHistory takes HistoryFlag by ref. Its value is not read afterwards.
+                // IsCardHistory gives HistoryFlag out. Its value is not read afterwards.
                 miSignCrypt.SharedProps.Enabled = rExist && !IfFromArhive && isDataRowActive && !hideRowCommands
                      && !NaklFunction.isGnauKvtDoc(this.CurFormCode) && !isJ14905F14905
                      && ObjHelper.GetReps.GetFormPart(this.CurFormCode) != (int)ZFormPart.ZMain_Kvt
-                     && !ObjHelper.GetRDHistory.IsCardHistory(this.CurCardCode, ref HistoryFlag);
+                     && !ObjHelper.GetRDHistory.IsCardHistory(this.CurCardCode, out HistoryFlag);
             }
 
             var miDel = Client.Globals.MainWindow.GetMenuItemByName("del");
@@ -325,7 +325,7 @@ namespace ZvitPlusGUI
                 miSignCrypt.SharedProps.Enabled = rExist && !IfFromArhive && isDataRowActive && !hideRowCommads
                      && !NaklFunction.isGnauKvtDoc(this.CurFormCode) && !isJ14905F14905
                      && ObjHelper.GetReps.GetFormPart(this.CurFormCode) != (int)ZFormPart.ZMain_Kvt
-                     && !ObjHelper.GetRDHistory.IsCardHistory(this.CurCardCode, ref HistoryFlag);
+                     && !ObjHelper.GetRDHistory.IsCardHistory(this.CurCardCode, out HistoryFlag);
             }
 
             var miSignRstList = Client.Globals.MainWindow.GetMenuItemByName("sign_reestr");

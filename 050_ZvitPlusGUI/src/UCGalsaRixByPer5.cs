@@ -356,7 +356,7 @@ namespace ZvitPlusGUI
                         idParen = RepManagerObject.GetIDParentByCardCode(cardCodeCopy);
                         // The remaining copies take the period of the new parent card. If that
                         // card cannot be read, the method returns before copying anything else.
-                        using (var dttyp = reps.GetCardInfoByCardCode(idParen))
+                        using (var dttyp = RepManagerObject.GetCardInfoByCardCode(idParen))
                         {
                             if (dttyp != null && dttyp.Rows.Count > 0)
                             {

@@ -2132,6 +2132,16 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		public System.Collections.Generic.List<ZvitInterface.ConsResultItem> ConsolidateDocumentList(System.Collections.Generic.Dictionary<long, long> docList, long userID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void RenumberChilds(long idParent)
+		{
+			throw new NotImplementedException();
+		}
+
 		public System.Data.DataSet GetCardTableData(long cardCode, int p2)
 		{
 			throw new NotImplementedException();

@@ -86,7 +86,9 @@ namespace EvreTix.Doc
         // the alcohol excise register's tool importXMLPCKZVBZDI
         ImportKind_XML_PCK_ZV_BZ_DI = XmlPckZvbZdi,
         // the IFRS register's tool importXMLPCKZVBZDI names the same files so
-        PifAdvDiXml = XmlPckZvbZdi
+        PifAdvDiXml = XmlPckZvbZdi,
+        // the five-period view's (ZvitPlusGUI) tools importXMLPCKZVBZDI, importNBU2GNAU and importFDMU
+        PCKZVBZDIXmlKind = XmlPckZvbZdi, XPKKODZGNAUKind = NBU2GNAU, FININFOKind = FDMU
     }
 
     public enum ScriptEditMode

@@ -21,6 +21,8 @@ namespace EvreTix.galsarix
         Clear = Delete, amSendGov = Send, amPrint = Print,
         // the bank income register's names: the send, the encryption (signed and crypted, the signing's message) and
         // a change of the document's properties
-        DocumentSend = Send, DocumentEncript = Sign, DocumentProp = 6
+        DocumentSend = Send, DocumentEncript = Sign, DocumentProp = 6,
+        // the five-period view's (ZvitPlusGUI) names: delete, export, save as; and the showing (printing) of a document
+        emtDel = Delete, MessExport = Export, MessSaveAs = Save, emtShow = Print
     }
 }

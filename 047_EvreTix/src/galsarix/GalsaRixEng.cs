@@ -130,6 +130,26 @@ namespace EvreTix.galsarix
             return false;
         }
 
+        /// <summary>The check of a register's row (its FORM, CHARCODE and NAME), as the five-period view (ZvitPlusGUI) asks it.</summary>
+        public static bool CheckUserPermForDoc(System.Data.DataRow row, EAccessTypeMess typeMess)
+        {
+            return CheckUserPermForDoc(Convert.ToInt64(row["FORM"]), row["CHARCODE"].ToString(), row["NAME"].ToString(), typeMess);
+        }
+
+        public static bool CheckUserPermForDoc(Infragistics.Win.UltraWinGrid.UltraGridRow row, EAccessTypeMess typeMess)
+        {
+            return CheckUserPermForDoc(((System.Data.DataRowView)row.ListObject).Row, typeMess);
+        }
+
+        /// <summary>Every row of the table passes the check (the first refused one is told).</summary>
+        public static bool CheckUserPermForDoc(System.Data.DataTable rows, EAccessTypeMess typeMess)
+        {
+            foreach (System.Data.DataRow row in rows.Rows)
+                if (!CheckUserPermForDoc(row, typeMess))
+                    return false;
+            return true;
+        }
+
         /// <summary>
         /// True when the document may not be deleted: it is sent, or the receiver answered (receipts, messages, refusal).
         /// In the office of certificate requests a request received or refused may go. The warning is shown once for a

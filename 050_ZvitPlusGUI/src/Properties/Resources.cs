@@ -3,7 +3,7 @@ using System.Drawing;
 namespace ZvitPlusGUI.Properties
 {
     /// <summary>
-    /// The pictures of ZvitPlusGUI that its files read. The first commit holds none of them: each is drawn as a small
+    /// The pictures and texts of ZvitPlusGUI that its files read. The first commit holds none of them: each is drawn as a small
     /// tile in a colour taken from its name, with the name's first letter (as 043's and 047's resources are).
     /// </summary>
     internal static class Resources
@@ -12,6 +12,38 @@ namespace ZvitPlusGUI.Properties
         internal static Bitmap galsarix6
         {
             get { return Draw("galsarix6"); }
+        }
+
+        /// <summary>The five-period view's pictures of its grid's tick and empty cells.</summary>
+        internal static Bitmap chk2
+        {
+            get { return Draw("chk2"); }
+        }
+
+        internal static Bitmap empty16x16
+        {
+            get { return Draw("empty16x16"); }
+        }
+
+        /// <summary>The five-period view's texts: its wait while sending and checking, and the check's result.</summary>
+        internal static string Waiting
+        {
+            get { return "Зачекайте..."; }
+        }
+
+        internal static string WaitCheckDoc
+        {
+            get { return "Перевірка документів..."; }
+        }
+
+        internal static string CheckResult
+        {
+            get { return "Результат перевірки"; }
+        }
+
+        internal static string NoErrors
+        {
+            get { return "Помилок не знайдено"; }
         }
 
         private static Bitmap Draw(string name)

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class ChildBandsCollection : IEnumerable
+    public class ChildBandsCollection : Infragistics.Shared.DisposableObjectCollectionBase, IEnumerable
     {
         private readonly List<UltraGridChildBand> items = new List<UltraGridChildBand>();
 
@@ -23,7 +23,7 @@ namespace Infragistics.Win.UltraWinGrid
                     items.Add(new UltraGridChildBand(row, band));
         }
 
-        public int Count { get { return items.Count; } }
+        public override int Count { get { return items.Count; } }
         public UltraGridChildBand this[int index] { get { return items[index]; } }
         public UltraGridChildBand this[string key] { get { return items.Find(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase)); } }
         public UltraGridChildBand this[UltraGridBand band] { get { return items.Find(b => b.Band == band); } }

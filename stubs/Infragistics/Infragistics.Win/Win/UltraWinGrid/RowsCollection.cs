@@ -10,7 +10,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>The rows of a band under one parent (the grid, a row or a group-by row), in display order.</summary>
-    public class RowsCollection : IEnumerable<UltraGridRow>, IEnumerable
+    public class RowsCollection : Infragistics.Shared.DisposableObjectCollectionBase, IEnumerable<UltraGridRow>, IEnumerable
     {
         private readonly List<UltraGridRow> rows = new List<UltraGridRow>();
 
@@ -37,7 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
         public SummaryValuesCollection SummaryValues { get; private set; }
         public ColumnFiltersCollection ColumnFilters { get { return Band.ColumnFilters; } }
         public bool IsGroupByRows { get { return false; } }
-        public int Count { get { return rows.Count; } }
+        public override int Count { get { return rows.Count; } }
         public UltraGridRow this[int index] { get { EnsureOrdered(); return rows[index]; } }
         public int IndexOf(UltraGridRow row) { EnsureOrdered(); return rows.IndexOf(row); }
 

@@ -54,5 +54,12 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() { return cells.ToArray().GetEnumerator(); }
 
         public UltraGridCell GetItem(int index) { return cells[index]; }
+
+        /// <summary>Puts the cells in the grid's order: by row, then by the column's place.</summary>
+        public void Sort()
+        {
+            cells.Sort((a, b) => a.Row == b.Row ? a.Column.Header.VisiblePosition.CompareTo(b.Column.Header.VisiblePosition)
+                : a.Row.Index.CompareTo(b.Row.Index));
+        }
     }
 }

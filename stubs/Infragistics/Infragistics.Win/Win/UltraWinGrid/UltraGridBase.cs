@@ -15,6 +15,8 @@ namespace Infragistics.Win.UltraWinGrid
     public abstract class UltraGridBase : UltraControlBase, ISupportInitialize, IUltraControl
     {
         internal readonly GridView View = new GridView();
+        /// <summary>The grid's events switched on and off (InitializeRow is raised only while they are on).</summary>
+        public GridEventManager EventManager { get; } = new GridEventManager();
         private readonly UltraGridLayout layout;
         private object dataSource;
         private string dataMember = string.Empty;
@@ -260,7 +262,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Raises InitializeRow; a change the handler makes to the row it initializes raises none again.</summary>
         internal void RaiseInitializeRow(UltraGridRow row, bool reInitialize)
         {
-            if (row == initializingRow) return;
+            if (row == initializingRow || !EventManager.IsEnabled(EventGroups.AllEvents)) return;
             UltraGridRow outer = initializingRow;
             initializingRow = row;
             try
