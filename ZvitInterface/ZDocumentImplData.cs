@@ -54,6 +54,10 @@ namespace ZvitInterface
 		public bool TemplateOwner;
 		/// <summary>The document's data as a data set, held in place of the document in the data-set mode (IsDSDataMode).</summary>
 		public System.Data.DataSet vDocumentDS;
+
+		/// <summary>The data set GetDocumentDS handed out in the data-set mode, which its caller may change in place before SetDocumentDS(null).</summary>
+		[NonSerialized]
+		private System.Data.DataSet lentDS;
 		/// <summary>The archive an archived document (IsArchivedDoc) was opened from, which its journal and signatures are read from.</summary>
 		public string XMLArchive;
 
@@ -126,7 +130,7 @@ namespace ZvitInterface
 		public System.Data.DataSet GetDocumentDS()
 		{
 			if (IsDSDataMode && vDocumentDS != null)
-				return vDocumentDS;
+				return lentDS = vDocumentDS;
 			return new VisualDocDSConverter(GetDocumentInstance(), false, true).GetDS();
 		}
 
@@ -144,7 +148,13 @@ namespace ZvitInterface
 			}
 			if (ds == null)
 			{
+				// the data set lent in the data-set mode and changed in place after the document was made of it
+				// (ZDI's import reads the document's attributes between) goes into the document
+				bool made = FDocument != null;
 				GetDocumentInstance();
+				if (made && lentDS != null)
+					new VisualDocDSConverter(FDocument).SetDS(lentDS);
+				lentDS = null;
 				return;
 			}
 			new VisualDocDSConverter(GetDocumentInstance()).SetDS(ds);

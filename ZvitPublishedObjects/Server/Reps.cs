@@ -195,9 +195,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the form's documents stand under a classification (the form has a classifier, FORMCLS), as the import of a ZDI file asks it.</summary>
 		public bool CheckCLSCard(long p1)
 		{
-			throw new NotImplementedException();
+			return GetFormCLASSIF(p1).HasValue;
 		}
 
 		public long CheckCardDocByJournalCode(object rowCode, out bool isOperation)
@@ -628,9 +629,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card of the document's id (CARD.DOCID) and move type, of the organisation when one is given; 0 for none.</summary>
 		public long GetCardCodeByDocId(string nativeDocId, ZvitInterface.DocMoveType moveType, long? idOrg = null)
 		{
-			throw new NotImplementedException();
+			string sql = "SELECT MIN(CODE) FROM CARD WHERE DOCID = @id AND MOVETYPE = @move";
+			if (!idOrg.HasValue)
+				return ToLong(DB.ExecuteScalarNC(sql, "id", nativeDocId, "move", (int)moveType));
+			return ToLong(DB.ExecuteScalarNC(sql + " AND IDORG = @org", "id", nativeDocId, "move", (int)moveType, "org", idOrg.Value));
 		}
 
 		public long GetCardCodeByFileName(string sf)
@@ -930,9 +935,15 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The forms (FORM) of the character code, as FormData types them; no row where there is none.</summary>
 		public ZvitData.TmplDS.FORMDataTable GetFormByCHARCODE(string charCode)
 		{
-			throw new NotImplementedException();
+			ZvitData.TmplDS.FORMDataTable form = new ZvitData.TmplDS.FORMDataTable();
+			form.Constraints.Clear();
+			foreach (DataColumn column in form.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(form, "SELECT * FROM FORM WHERE CHARCODE = @code ORDER BY CODE", "code", charCode);
+			return form;
 		}
 
 		public ZvitData.TmplDS.FORMCMPLDataTable GetFormByCMPL(long p1, long iDOrg, int p3, System.DateTime perDate)
@@ -1239,9 +1250,12 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The classification (REPCODE) of the number.</summary>
 		public System.Data.DataTable GetRepCodeByNum(string fPerCodeNum)
 		{
-			throw new NotImplementedException();
+			DataTable repCode = new DataTable("REPCODE");
+			DB.FillTableNC(repCode, "SELECT * FROM REPCODE WHERE NUM = @num", "num", fPerCodeNum);
+			return repCode;
 		}
 
 		public ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default)
@@ -1894,9 +1908,16 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The organisation's cards of the form, period and classification (CARD.IDREPCODE) and move type.</summary>
 		public System.Collections.Generic.List<long> SeekDocumentsRepCode(long iDOrg, long code_p, int p3, System.DateTime perDate, int p5, ZvitInterface.DocMoveType moveType)
 		{
-			throw new NotImplementedException();
+			DataTable cards = new DataTable();
+			DB.FillTableNC(cards, "SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = @form AND PERTYPE = @pertype AND PERDATE = @perdate AND IDREPCODE = @repcode AND MOVETYPE = @move ORDER BY CODE",
+				"org", iDOrg, "form", code_p, "pertype", p3, "perdate", perDate, "repcode", p5, "move", (int)moveType);
+			System.Collections.Generic.List<long> codes = new System.Collections.Generic.List<long>();
+			foreach (DataRow row in cards.Rows)
+				codes.Add(Convert.ToInt64(row[0]));
+			return codes;
 		}
 
 		public System.Collections.Generic.List<long> SeekDocumentsRepCodeByIdParent(long firm, long code, int p3, object iDParent)

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using Xunit;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// A report imported from a ZDI file (the documents' import, DocManager.ImportDocumentList, takes a .ZDI file
+    /// through ZDI.ImportFromFile) on the PostgreSQL database through the server's Reps: the file's form found by its
+    /// character code, a card of the file's period made and the file's values saved into it.
+    /// </summary>
+    public class ZdiImportTests
+    {
+        static ZdiImportTests()
+        {
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+        }
+
+        [Fact]
+        public void AZdiFilesReportIsMadeForItsPeriodWithItsValues()
+        {
+            const long org = 900000159;
+            const int form = 900000159;
+            System.Transactions.Transaction.Current = null;
+            var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (@form, 'T0159', 'T01', 'Звіт')", "form", form);
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FT0159_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar)");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("T0159.tmpl", Convert.FromBase64String(ReportEditorOpenTests.Template().ToBinaryString()), form);
+            string file = Path.Combine(Path.GetTempPath(), "T0159_" + Guid.NewGuid().ToString("N") + ".zdi");
+            File.WriteAllLines(file, new[] { "PERTYPE=Q1", "YEAR=2026", "T0159.NAME=\"Імпортований\"", "." }, System.Text.Encoding.GetEncoding(1251));
+            long firm = Globals.CurrentFirm;
+            string edrpou = Globals.CurrentFirmEDRPOU;
+            Globals.CurrentFirm = org;
+            Globals.CurrentFirmEDRPOU = "12345678";
+            try
+            {
+                global::EvreTix.ZDI.lstImpItems.Clear();
+                global::EvreTix.ZDI.ImportFromFile(file, false);
+
+                long card = Assert.Single(global::EvreTix.ZDI.lstImpItems).pImpFilesCardCode;
+                global::ZvitData.RepDS.CARDRow row = Assert.Single(server.GetCardData(card));
+                Assert.Equal(org, row.IDORG);
+                Assert.Equal(new DateTime(2026, 3, 1), row.PERDATE);
+                Assert.Equal((int)EPeriodType.Quarter, row.PERTYPE);
+                Assert.Equal("Імпортований", server.OpenDocument(card, false).GetDocumentInstance().GetTableField("MAIN", 0, "NAME", false));
+            }
+            finally
+            {
+                global::EvreTix.ZDI.lstImpItems.Clear();
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmEDRPOU = edrpou;
+                File.Delete(file);
+            }
+        }
+    }
+}
