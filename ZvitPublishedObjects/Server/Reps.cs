@@ -507,9 +507,74 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The card's report as one XML file of the tax service's form (DECLAR in windows-1251, as ManageOrgInstance
+		/// writes its own): the head (TIN the card's EDRPOU; C_DOC, C_DOC_SUB, C_DOC_VER the form's character code cut
+		/// 3, 3 and the rest, as the import joins them; C_REG and C_RAJ of the organisation's tax office TAXINSPNUM;
+		/// the period as the import reads it, PERIOD_TYPE 1-5 from month to year, its last month and year; D_FILL),
+		/// then the body: each value of the form's MAIN table a tag of its field, each row of its other tables one tag
+		/// a field with the row's ROWNUM; dates ddMMyyyy. The file is named as the service names them (region, district,
+		/// TIN, form, state 1, type 00, number 1, period, tax office). The standard asked for changes nothing.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.ZDocExpItem> ExportToXmlEx(long fCardCode, ZvitInterface.WRITE_YOUR_ID printStandart = default)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.CARDDataTable card = CardData(fCardCode);
+			if (card.Rows.Count == 0)
+				return new System.Collections.Generic.List<ZvitInterface.ZDocExpItem>();
+			DataRow row = card.Rows[0];
+			string charCode = row["CHARCODE"] as string ?? string.Empty;
+			string cDoc = charCode.Substring(0, Math.Min(3, charCode.Length));
+			string cDocSub = charCode.Length > 3 ? charCode.Substring(3, Math.Min(3, charCode.Length - 3)) : string.Empty;
+			string cDocVer = charCode.Length > 6 ? charCode.Substring(6) : string.Empty;
+			string tin = row["EDRPOU"] as string ?? string.Empty;
+			string tinsp = ((Read("SELECT TAXINSPNUM FROM ORG WHERE CODE = @code", row["IDORG"]) as string) ?? string.Empty).PadLeft(4, '0');
+			DateTime perDate = Convert.ToDateTime(row["PERDATE"]);
+			int perType = 1 + Array.IndexOf(new[] { EPeriodType.Month, EPeriodType.Quarter, EPeriodType.HalfYear, EPeriodType.NineMonths, EPeriodType.Year }, (EPeriodType)ToInt(row["PERTYPE"]));
+
+			System.IO.MemoryStream ms = new System.IO.MemoryStream();
+			System.Xml.XmlTextWriter xm = new System.Xml.XmlTextWriter(ms, System.Text.Encoding.GetEncoding("windows-1251"));
+			xm.Formatting = System.Xml.Formatting.Indented;
+			xm.WriteStartDocument();
+			xm.WriteStartElement("DECLAR");
+			xm.WriteStartElement("DECLARHEAD");
+			xm.WriteElementString("TIN", tin);
+			xm.WriteElementString("C_DOC", cDoc);
+			xm.WriteElementString("C_DOC_SUB", cDocSub);
+			xm.WriteElementString("C_DOC_VER", cDocVer);
+			xm.WriteElementString("C_REG", tinsp.Substring(0, 2));
+			xm.WriteElementString("C_RAJ", tinsp.Substring(2, 2));
+			xm.WriteElementString("PERIOD_MONTH", perDate.Month.ToString());
+			xm.WriteElementString("PERIOD_TYPE", perType.ToString());
+			xm.WriteElementString("PERIOD_YEAR", perDate.Year.ToString());
+			xm.WriteElementString("D_FILL", DateTime.Now.ToString("ddMMyyyy"));
+			xm.WriteEndElement();
+			xm.WriteStartElement("DECLARBODY");
+			foreach (DataTable table in DocumentValues(fCardCode, charCode).Tables)
+				for (int i = 0; i < table.Rows.Count; i++)
+					foreach (DataColumn column in table.Columns)
+					{
+						object value = table.Rows[i][column];
+						if (value == DBNull.Value)
+							continue;
+						xm.WriteStartElement(column.ColumnName);
+						if (table.TableName != "MAIN")
+							xm.WriteAttributeString("ROWNUM", (i + 1).ToString());
+						xm.WriteString(value is DateTime ? ((DateTime)value).ToString("ddMMyyyy")
+							: value is IFormattable ? ((IFormattable)value).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : value.ToString());
+						xm.WriteEndElement();
+					}
+			xm.WriteEndElement();
+			xm.WriteEndElement();
+			xm.WriteEndDocument();
+			xm.Close();
+
+			ZvitInterface.ZDocExpItem item = new ZvitInterface.ZDocExpItem();
+			item.CardCode = fCardCode;
+			item.FileBody = ms.ToArray();
+			item.xmlPart = (ZvitInterface.ZFormPart)GetFormPart(ToLong(row["FORM"]));
+			item.FileName = tinsp.Substring(0, 4) + tin.PadLeft(10, '0') + cDoc + cDocSub + cDocVer.PadLeft(2, '0') + "100" + "0000001"
+				+ perType + perDate.Month.ToString("00") + perDate.Year + tinsp + ".XML";
+			return new System.Collections.Generic.List<ZvitInterface.ZDocExpItem> { item };
 		}
 
 		public ZvitInterface.ZDocExpItem ExportToXmlFss(ZvitInterface.ExportFssParam exportFssParam)
