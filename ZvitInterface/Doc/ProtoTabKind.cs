@@ -46,7 +46,8 @@ namespace ZvitInterface.Doc
 		APPENDIXES,
 		Custom,
 		pkExtraProps,
-		pkErrorTab,
 		HelpFields,
+		/// <summary>The check's errors tab: UCDocMain2 makes it under this name and finds it under Error.</summary>
+		pkErrorTab = Error,
 	}
 }

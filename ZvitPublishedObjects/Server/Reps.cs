@@ -950,9 +950,18 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The signing register's rows (DOCSIGN) of the card, or the one row of the code given, with their signed data.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? doc_sign_code)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.DOCSIGNDataTable rows = new ZvitData.RepDS.DOCSIGNDataTable();
+			rows.Constraints.Clear();
+			foreach (DataColumn column in rows.Columns)
+				column.AllowDBNull = true;
+			if (doc_sign_code.HasValue)
+				DB.FillTableNC(rows, "SELECT * FROM DOCSIGN WHERE CODE = @code", "code", doc_sign_code.Value);
+			else
+				DB.FillTableNC(rows, "SELECT * FROM DOCSIGN WHERE CARDCODE = @code ORDER BY CODE", "code", fCardCode ?? 0);
+			return rows;
 		}
 
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn)
@@ -1594,9 +1603,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Whether the form's documents carry the status flags (the STATUS_FIELDS of the form's parameters, which the editor
+		/// reads through GetZTPDocument): no form's parameters file is kept on the server, so none does.
+		/// </summary>
 		public bool HasFlagsStatusList(object cHARCODE)
 		{
-			throw new NotImplementedException();
+			return false;
 		}
 
 		public bool IfrsCanEditIncomingA(long cardCode)
@@ -1773,9 +1786,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the check validates a document against its form's XSD: no form's schema is kept on the server, so it does not.</summary>
 		public bool NeedToValidate()
 		{
-			throw new NotImplementedException();
+			return false;
 		}
 
 		public ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default)

@@ -620,6 +620,22 @@ CREATE TABLE CARDJOURNALOPER (
   RCVTYPE integer
 );
 
+-- The signing register of a document (IReps.GetDocumentSigningData, RepDS.DOCSIGN): each file of the card to sign,
+-- its signed data (SIGNFILE), the signatures made (SIGNNUM) and its state.
+CREATE TABLE IF NOT EXISTS DOCSIGN (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,
+  FILENAME varchar(255),
+  FILETYPE integer,
+  GOVFILENM varchar(255),
+  SIGNFILE bytea,
+  SIGNNUM integer,
+  STATE numeric,
+  TSPOCSP integer,
+  SIGNTYPE integer,
+  HREFWASSEND integer
+);
+
 -- Consolidation setups (IReps.SaveConsProp, the register's GetConsRst, GetConsProp): CPID the setup's Guid, the
 -- organisation and user that saved it, its name and group, whether it is a template (TMPL 1), the period it is for,
 -- when it was made and last run, and the whole setup (its forms with their sections, filters and sort, its
