@@ -1060,9 +1060,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The templates' register's parts and groups: of the organisation's forms (FORMPRTUSR) when checked, else of all (FORMPRT).</summary>
 		public ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long? userID, bool inZvit)
 		{
-			throw new NotImplementedException();
+			return FormParts(@checked is bool && (bool)@checked, currentFirm, null, true);
 		}
 
 		public ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm)
@@ -1506,9 +1507,20 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetTableAutoProcessDocVALREREL(Convert.ToInt64(currentFirm), perDate, p3, p4, p5);
 		}
 
+		/// <summary>
+		/// The templates' register's forms of the part and group (all where none is given): of the organisation's forms
+		/// (FORMPRTUSR) or of all (FORMPRT); with p6, those of the period's kind named (GetPeriodList's names). The user,
+		/// the designer's and the loader's modes and the packet's level change nothing
+		/// (no table names a form's packet, so no form stands under another).
+		/// </summary>
 		public ZvitData.TmplDS.FORMCODESDataTable GetTemplateByParam(int? p1, int? grpCode, System.DateTime? perDate, string perName, bool isFORMPRTUSR, bool p6, bool editForm, long currentFirm, long userID, ZvitInterface.PacketFormType pfChild, bool inZvit)
 		{
-			throw new NotImplementedException();
+			EPeriodType? perType = null;
+			if (p6 && perName != null)
+				foreach (ZvitInterface.PeriodInfo period in GetPeriodList(false))
+					if (period.PerName == perName)
+						perType = period.PerType;
+			return Forms(isFORMPRTUSR, currentFirm, p1, grpCode, perType, true);
 		}
 
 		public ZvitData.TmplDS.FORMCODESDataTable GetTemplatesBySignCmpl(ZvitInterface.ZFormPartSubSys bankStatement, object currentFirm, ZvitInterface.EPeriodType perType, System.DateTime p4, object userID)
@@ -1563,14 +1575,16 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The organisation's forms (FORMPRTUSR) of the part and group (-1: any) and of the period's kind, the ended ones too when asked.</summary>
 		public ZvitData.TmplDS.FORMCODESDataTable GetUsedTemplates(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, int p5, int p6, bool p7)
 		{
-			throw new NotImplementedException();
+			return Forms(true, idJur, p5 < 0 ? (int?)null : p5, p6 < 0 ? (int?)null : p6, p3, p7);
 		}
 
+		/// <summary>The parts and groups of the organisation's forms (FORMPRTUSR) of the period's kind, the ended ones too when asked.</summary>
 		public ZvitData.TmplDS.FormPRTDataTable GetUsedTmplsFormPrt(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, bool p5)
 		{
-			throw new NotImplementedException();
+			return FormParts(true, idJur, p3, p5);
 		}
 
 		public string GetUsernameFromCardJournalOperByCardCodeAndOperType(long fCardCode, int p2)
@@ -2336,6 +2350,83 @@ namespace ZvitPublishedObjects.Server
 		{
 			throw new NotImplementedException();
 		}
+
+		#region The templates' register: the forms by part and group
+
+		/// <summary>
+		/// The FROM and WHERE of the forms in parts and groups: of the organisation's forms (FORMPRTUSR) or of all
+		/// (FORMPRT), of the part and group given; of the period's kind, the form's calendar (CALFORMS) holding periods of
+		/// it; the forms ended (FORM.DATEEND) left out unless asked for. The parameters' names and values are added.
+		/// </summary>
+		private static string FormsWhere(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType, bool withEnded, System.Collections.Generic.List<object> prms)
+		{
+			string sql = " FROM " + (byFirm ? "FORMPRTUSR" : "FORMPRT") + " FP JOIN FORM F ON F.CODE = FP.FORM LEFT JOIN PART P ON P.CODE = FP.PART" +
+				" LEFT JOIN GROUPS G ON G.CODE = FP.GRP WHERE 1 = 1";
+			if (byFirm)
+			{
+				sql += " AND FP.IDORG = @org";
+				prms.AddRange(new object[] { "org", firm });
+			}
+			if (part.HasValue)
+			{
+				sql += " AND FP.PART = @part";
+				prms.AddRange(new object[] { "part", part.Value });
+			}
+			if (grp.HasValue)
+			{
+				sql += " AND FP.GRP = @grp";
+				prms.AddRange(new object[] { "grp", grp.Value });
+			}
+			if (perType.HasValue && perType.Value != EPeriodType.None)
+			{
+				sql += " AND EXISTS (SELECT 1 FROM CALFORMS C WHERE C.FORM = F.CODE AND C.PTYPE = @pertype)";
+				prms.AddRange(new object[] { "pertype", (int)perType.Value });
+			}
+			if (!withEnded)
+			{
+				sql += " AND (F.DATEEND IS NULL OR F.DATEEND > @now)";
+				prms.AddRange(new object[] { "now", DateTime.Now });
+			}
+			return sql;
+		}
+
+		/// <summary>The parts and groups of the forms (FormsWhere), by part and group.</summary>
+		private static ZvitData.TmplDS.FormPRTDataTable FormParts(bool byFirm, long firm, EPeriodType? perType, bool withEnded)
+		{
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			string where = FormsWhere(byFirm, firm, null, null, perType, withEnded, prms);
+			ZvitData.TmplDS.FormPRTDataTable parts = new ZvitData.TmplDS.FormPRTDataTable();
+			parts.Constraints.Clear();
+			DB.FillTableNC(parts, "SELECT DISTINCT FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME, FP.PART AS PARTCODE, P.NAME AS PARTNAME" + where +
+				" ORDER BY FP.PART, FP.GRP", prms.ToArray());
+			return parts;
+		}
+
+		/// <summary>
+		/// The forms (FormsWhere) as the templates' lists show them: code, name, classifier, part's name, dates, e-mail, and
+		/// the kinds of periods of their calendar (MNTH, QUART, HALF, MONTH9, ISYEAR), test and out-of-use marks; no table
+		/// names a form's packet (IDPARENT) nor whether it may be duplicated.
+		/// </summary>
+		private static ZvitData.TmplDS.FORMCODESDataTable Forms(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType, bool withEnded)
+		{
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			string where = FormsWhere(byFirm, firm, part, grp, perType, withEnded, prms);
+			string kinds = string.Empty;
+			foreach (System.Collections.Generic.KeyValuePair<string, EPeriodType> kind in new System.Collections.Generic.Dictionary<string, EPeriodType> {
+				{ "MNTH", EPeriodType.Month }, { "QUART", EPeriodType.Quarter }, { "HALF", EPeriodType.HalfYear }, { "MONTH9", EPeriodType.NineMonths }, { "ISYEAR", EPeriodType.Year } })
+				kinds += ", CASE WHEN EXISTS (SELECT 1 FROM CALFORMS C WHERE C.FORM = F.CODE AND C.PTYPE = " + (int)kind.Value + ") THEN 1 ELSE 0 END AS " + kind.Key;
+			ZvitData.TmplDS.FORMCODESDataTable forms = new ZvitData.TmplDS.FORMCODESDataTable();
+			forms.Constraints.Clear();
+			foreach (DataColumn column in forms.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(forms, "SELECT DISTINCT F.CODE, F.CHARCODE, F.NAME, (SELECT MIN(IDCLASSIF) FROM FORMCLS WHERE IDFORM = F.CODE AND CFGNMR = 0) AS IDCLASSIF," +
+				" P.NAME AS PARTNAME, F.DATEBEG, F.DATEEND, CAST(F.EMAILABLE AS varchar(10)) AS EMAILABLE, CAST(NULL AS varchar(10)) AS CANDUPLICATE," +
+				" CAST(NULL AS bigint) AS IDPARENT" + kinds + ", COALESCE(F.TEST, 0) AS TEST, COALESCE(F.NOTUSED, 0) AS NOTUSED" + where +
+				" ORDER BY P.NAME, F.CHARCODE", prms.ToArray());
+			return forms;
+		}
+
+		#endregion
 
 		#region The document journal: a document opened, saved and closed, its form and journal of operations
 

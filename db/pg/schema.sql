@@ -2173,6 +2173,18 @@ ALTER TABLE FORM ADD COLUMN IF NOT EXISTS GRPCODE varchar(20);
 -- The name of the form's files in the server's templates' folder TMPL (<TXTFILE>.tmpl, its description; .bas/.ubs,
 -- its scripts); CHARCODE where it is null.
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS TXTFILE varchar(20);
+-- The forms' adoption and cancellation dates and an organisation's own forms in its parts and groups (FORMPRTUSR), as
+-- the templates' lists show them (IReps.GetTemplateByParam, GetUsedTemplates).
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS DATEBEG timestamp;
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS DATEEND timestamp;
+CREATE TABLE IF NOT EXISTS FORMPRTUSR (
+  CODE bigserial PRIMARY KEY,
+  FORM integer,
+  IDORG bigint,
+  PART integer,
+  GRP integer,
+  CMPL integer
+);
 -- Whether the form's reports go by e-mail (1), as the report editor offers its sending.
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS EMAILABLE integer;
 ALTER TABLE PART ADD COLUMN IF NOT EXISTS SUBSYSTEM integer;
