@@ -1020,9 +1020,10 @@ namespace ZvitPublishedObjects.Server
 			return form;
 		}
 
+		/// <summary>The forms that go with the form's report of the period (made with it, FormCrtDodReport): no table names them, so none.</summary>
 		public ZvitData.TmplDS.FORMCMPLDataTable GetFormByCMPL(long p1, long iDOrg, int p3, System.DateTime perDate)
 		{
-			throw new NotImplementedException();
+			return new ZvitData.TmplDS.FORMCMPLDataTable();
 		}
 
 		public int[] GetFormCmplCodes(int p1)
@@ -1575,16 +1576,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
-		/// <summary>The organisation's forms (FORMPRTUSR) of the part and group (-1: any) and of the period's kind, the ended ones too when asked.</summary>
 		public ZvitData.TmplDS.FORMCODESDataTable GetUsedTemplates(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, int p5, int p6, bool p7)
 		{
-			return Forms(true, idJur, p5 < 0 ? (int?)null : p5, p6 < 0 ? (int?)null : p6, p3, p7);
+			throw new NotImplementedException();
 		}
 
-		/// <summary>The parts and groups of the organisation's forms (FORMPRTUSR) of the period's kind, the ended ones too when asked.</summary>
 		public ZvitData.TmplDS.FormPRTDataTable GetUsedTmplsFormPrt(long idJur, long userID, ZvitInterface.EPeriodType? p3, System.DateTime perDate, bool p5)
 		{
-			return FormParts(true, idJur, p3, p5);
+			throw new NotImplementedException();
 		}
 
 		public string GetUsernameFromCardJournalOperByCardCodeAndOperType(long fCardCode, int p2)

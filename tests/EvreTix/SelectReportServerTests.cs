@@ -41,34 +41,45 @@ namespace Tests.EvreTix
                 db.Execute(con, "INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP) VALUES (900000162, @org, 900000162, 900000162), (900000163, @org, 900000162, 900000162), (900000164, @other, 900000163, 900000162)",
                     "org", org, "other", org + 1);
             }
+            // the register keeps its tree position and grid layout in the user's settings: what it writes goes afterwards
+            string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+            string[] kept = System.IO.Directory.Exists(settings) ? System.IO.Directory.GetFiles(settings) : new string[0];
             var server = new global::ZvitPublishedObjects.Server.Reps();
-            using (var services = new FakeServices())
+            try
             {
-                services.Add<IOrg>((method, args) =>
+                using (var services = new FakeServices())
                 {
-                    var orgs = new OrgDS();
-                    orgs.OrgShortList.AddOrgShortListRow(0, org, "", "12345678", "First Ltd", "First");
-                    return orgs;
-                });
-                services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
-                services.Add<IReps>((method, args) => typeof(IReps).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args));
+                    services.Add<IOrg>((method, args) =>
+                    {
+                        var orgs = new OrgDS();
+                        orgs.OrgShortList.AddOrgShortListRow(0, org, "", "12345678", "First Ltd", "First");
+                        return orgs;
+                    });
+                    services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
+                    services.Add<IReps>((method, args) => typeof(IReps).GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args));
 
-                using (var main = new FormMain())
-                {
-                    // What mnuSelectReport's handler runs once CanRunModule allows Zvit.
-                    UCSelectReport.Run(main);
-                    var view = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCSelectReport>());
-                    var tree = (UltraTree)view.Controls.Find("uTree", true).Single();
-                    if (tree.Nodes.Count == 0)
-                        typeof(UCSelectReport).GetMethod("UCSelectReport_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                            .Invoke(view, new object[] { null, null });
+                    using (var main = new FormMain())
+                    {
+                        // What mnuSelectReport's handler runs once CanRunModule allows Zvit.
+                        UCSelectReport.Run(main);
+                        var view = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCSelectReport>());
+                        var tree = (UltraTree)view.Controls.Find("uTree", true).Single();
+                        if (tree.Nodes.Count == 0)
+                            typeof(UCSelectReport).GetMethod("UCSelectReport_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(view, new object[] { null, null });
 
-                    UltraTreeNode part = Assert.Single(Assert.Single(tree.Nodes.Cast<UltraTreeNode>()).Nodes.Cast<UltraTreeNode>());
-                    Assert.Equal("ДПС", part.Text);
-                    Assert.Equal("Податкова звітність", Assert.Single(part.Nodes.Cast<UltraTreeNode>()).Text);
-                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.Controls.Find("ugRep3", true).Single();
-                    Assert.Equal(new[] { "T0100162", "T0100163" }, grid.Rows.Select(r => (string)r.Cells["CHARCODE"].Value).OrderBy(c => c));
+                        UltraTreeNode part = Assert.Single(Assert.Single(tree.Nodes.Cast<UltraTreeNode>()).Nodes.Cast<UltraTreeNode>());
+                        Assert.Equal("ДПС", part.Text);
+                        Assert.Equal("Податкова звітність", Assert.Single(part.Nodes.Cast<UltraTreeNode>()).Text);
+                        var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.Controls.Find("ugRep3", true).Single();
+                        Assert.Equal(new[] { "T0100162", "T0100163" }, grid.Rows.Select(r => (string)r.Cells["CHARCODE"].Value).OrderBy(c => c));
+                    }
                 }
+            }
+            finally
+            {
+                foreach (string file in System.IO.Directory.Exists(settings) ? System.IO.Directory.GetFiles(settings).Except(kept) : new string[0])
+                    System.IO.File.Delete(file);
             }
         }
     }
