@@ -1064,7 +1064,7 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The templates' register's parts and groups: of the organisation's forms (FORMPRTUSR) when checked, else of all (FORMPRT).</summary>
 		public ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long? userID, bool inZvit)
 		{
-			return FormParts(@checked is bool && (bool)@checked, currentFirm, null, true);
+			return FormParts(@checked is bool && (bool)@checked, currentFirm);
 		}
 
 		public ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm)
@@ -1521,7 +1521,7 @@ namespace ZvitPublishedObjects.Server
 				foreach (ZvitInterface.PeriodInfo period in GetPeriodList(false))
 					if (period.PerName == perName)
 						perType = period.PerType;
-			return Forms(isFORMPRTUSR, currentFirm, p1, grpCode, perType, true);
+			return Forms(isFORMPRTUSR, currentFirm, p1, grpCode, perType);
 		}
 
 		public ZvitData.TmplDS.FORMCODESDataTable GetTemplatesBySignCmpl(ZvitInterface.ZFormPartSubSys bankStatement, object currentFirm, ZvitInterface.EPeriodType perType, System.DateTime p4, object userID)
@@ -2355,9 +2355,9 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The FROM and WHERE of the forms in parts and groups: of the organisation's forms (FORMPRTUSR) or of all
 		/// (FORMPRT), of the part and group given; of the period's kind, the form's calendar (CALFORMS) holding periods of
-		/// it; the forms ended (FORM.DATEEND) left out unless asked for. The parameters' names and values are added.
+		/// it. The parameters' names and values are added.
 		/// </summary>
-		private static string FormsWhere(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType, bool withEnded, System.Collections.Generic.List<object> prms)
+		private static string FormsWhere(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType, System.Collections.Generic.List<object> prms)
 		{
 			string sql = " FROM " + (byFirm ? "FORMPRTUSR" : "FORMPRT") + " FP JOIN FORM F ON F.CODE = FP.FORM LEFT JOIN PART P ON P.CODE = FP.PART" +
 				" LEFT JOIN GROUPS G ON G.CODE = FP.GRP WHERE 1 = 1";
@@ -2381,19 +2381,14 @@ namespace ZvitPublishedObjects.Server
 				sql += " AND EXISTS (SELECT 1 FROM CALFORMS C WHERE C.FORM = F.CODE AND C.PTYPE = @pertype)";
 				prms.AddRange(new object[] { "pertype", (int)perType.Value });
 			}
-			if (!withEnded)
-			{
-				sql += " AND (F.DATEEND IS NULL OR F.DATEEND > @now)";
-				prms.AddRange(new object[] { "now", DateTime.Now });
-			}
 			return sql;
 		}
 
 		/// <summary>The parts and groups of the forms (FormsWhere), by part and group.</summary>
-		private static ZvitData.TmplDS.FormPRTDataTable FormParts(bool byFirm, long firm, EPeriodType? perType, bool withEnded)
+		private static ZvitData.TmplDS.FormPRTDataTable FormParts(bool byFirm, long firm)
 		{
 			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
-			string where = FormsWhere(byFirm, firm, null, null, perType, withEnded, prms);
+			string where = FormsWhere(byFirm, firm, null, null, null, prms);
 			ZvitData.TmplDS.FormPRTDataTable parts = new ZvitData.TmplDS.FormPRTDataTable();
 			parts.Constraints.Clear();
 			DB.FillTableNC(parts, "SELECT DISTINCT FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME, FP.PART AS PARTCODE, P.NAME AS PARTNAME" + where +
@@ -2406,10 +2401,10 @@ namespace ZvitPublishedObjects.Server
 		/// the kinds of periods of their calendar (MNTH, QUART, HALF, MONTH9, ISYEAR), test and out-of-use marks; no table
 		/// names a form's packet (IDPARENT) nor whether it may be duplicated.
 		/// </summary>
-		private static ZvitData.TmplDS.FORMCODESDataTable Forms(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType, bool withEnded)
+		private static ZvitData.TmplDS.FORMCODESDataTable Forms(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType)
 		{
 			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
-			string where = FormsWhere(byFirm, firm, part, grp, perType, withEnded, prms);
+			string where = FormsWhere(byFirm, firm, part, grp, perType, prms);
 			string kinds = string.Empty;
 			foreach (System.Collections.Generic.KeyValuePair<string, EPeriodType> kind in new System.Collections.Generic.Dictionary<string, EPeriodType> {
 				{ "MNTH", EPeriodType.Month }, { "QUART", EPeriodType.Quarter }, { "HALF", EPeriodType.HalfYear }, { "MONTH9", EPeriodType.NineMonths }, { "ISYEAR", EPeriodType.Year } })
