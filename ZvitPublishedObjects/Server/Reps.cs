@@ -251,9 +251,17 @@ namespace ZvitPublishedObjects.Server
 			return ToInt(Read("SELECT P.PACKPRNT FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT WHERE C.CODE = @code", cardCode)) == 1;
 		}
 
+		/// <summary>
+		/// The forms of the codes given that are out of date (their FORM.DATEEND, the cancellation the templates' lists show,
+		/// has passed), with their character code and name, as the editor warns of them before a print; the user changes
+		/// nothing.
+		/// </summary>
 		public System.Data.DataTable CheckOverdueForms(long[] formCodes, object userID)
 		{
-			throw new NotImplementedException();
+			DataTable forms = new DataTable("FORM");
+			foreach (long formCode in formCodes)
+				DB.FillTableNC(forms, "SELECT CODE, CHARCODE, NAME FROM FORM WHERE CODE = @code AND DATEEND <= @now", "code", formCode, "now", DateTime.Now);
+			return forms;
 		}
 
 		public bool CheckParentIsPacketDoc(long fCardCode)
