@@ -409,9 +409,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Drops the signing register's row of the code given, else the card's rows, with their signatures.</summary>
 		public void DeleteDocSign(object p1, object fCardCode, bool p3)
 		{
-			throw new NotImplementedException();
+			if (p1 != null)
+				DB.ExecuteNC("DELETE FROM DOCSIGN WHERE CODE = @code", "code", Convert.ToInt64(p1));
+			else
+				DB.ExecuteNC("DELETE FROM DOCSIGN WHERE CARDCODE = @code", "code", Convert.ToInt64(fCardCode));
 		}
 
 		public void DeleteDocument(long cardCode)
@@ -801,9 +805,10 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetCardSttNames();
 		}
 
+		/// <summary>The other documents of the card's packet: no table names the packet forms (CheckIsDPAPacketForm finds none), so no card stands in a packet.</summary>
 		public System.Collections.Generic.List<long> GetCardcodesPacketFormWithoutCurrent(long cardCode)
 		{
-			throw new NotImplementedException();
+			return new System.Collections.Generic.List<long>();
 		}
 
 		public long? GetClassifIdbyName(string classifName)
@@ -977,9 +982,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's rows of the signing register with their signed data.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode)
 		{
-			throw new NotImplementedException();
+			return GetDocumentSigningData(Convert.ToInt64(fCardCode), null);
 		}
 
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataFromArchive(object xMLArchive, long cardCode)
@@ -987,9 +993,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's rows of the signing register without their signed data.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataWithoutBlob(long fCardCode)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.DOCSIGNDataTable rows = GetDocumentSigningData(fCardCode, null);
+			foreach (ZvitData.RepDS.DOCSIGNRow row in rows)
+				row["SIGNFILE"] = DBNull.Value;
+			rows.AcceptChanges();
+			return rows;
 		}
 
 		public long GetEsv1DfDod1CardCodeByIdParent(long mainDocId)
@@ -2080,9 +2091,25 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Puts the card into the signing register: its export (ExportToXmlEx) as the data to sign, under the file name
+		/// given and the tax service's name of the export, no signature made yet (the old rows dropped first with
+		/// override); the card's rows and the exported files back. No schema check is made, the stamp and the attributes
+		/// change nothing.
+		/// </summary>
 		public void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref ZvitData.RepDS.DOCSIGNDataTable dt, ref bool printStamp, ref System.Collections.Generic.List<ZvitInterface.ExportZDocXMLValidationException> validationExeption, bool p8, ref ZvitInterface.XMLServerExportStreams exportStreams, object docAttrs)
 		{
-			throw new NotImplementedException();
+			long cardCode = Convert.ToInt64(fCardCode);
+			if (@override)
+				DeleteDocSign(null, cardCode, false);
+			foreach (ZvitInterface.ZDocExpItem file in ExportToXmlEx(cardCode))
+			{
+				DB.ExecuteNC("INSERT INTO DOCSIGN (CARDCODE, FILENAME, GOVFILENM, SIGNFILE, SIGNNUM, STATE) VALUES (@card, @name, @govname, @data, 0, 0)",
+					"card", cardCode, "name", rFileName, "govname", file.FileName, "data", file.FileBody);
+				itemsInfo = itemsInfo ?? new System.Collections.Generic.List<ZvitInterface.ExpItemInfo>();
+				itemsInfo.Add(new ZvitInterface.ExpItemInfo { CardCode = (int)cardCode, FileName = file.FileName, Data = file.FileBody });
+			}
+			dt = GetDocumentSigningData(cardCode, null);
 		}
 
 		public void SetFineAcc(System.Collections.Generic.List<long> docsNotUse, int p2)
