@@ -2174,7 +2174,7 @@ ALTER TABLE FORM ADD COLUMN IF NOT EXISTS GRPCODE varchar(20);
 -- its scripts); CHARCODE where it is null.
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS TXTFILE varchar(20);
 -- The forms' adoption and cancellation dates and an organisation's own forms in its parts and groups (FORMPRTUSR), as
--- the templates' lists show them (IReps.GetTemplateByParam, GetUsedTemplates).
+-- the templates' lists show them (IReps.GetFormPRT, GetTemplateByParam).
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS DATEBEG timestamp;
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS DATEEND timestamp;
 CREATE TABLE IF NOT EXISTS FORMPRTUSR (
