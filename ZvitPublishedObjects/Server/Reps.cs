@@ -195,9 +195,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the form's documents stand under a classification (the form has a classifier, FORMCLS), as the import of a ZDI file asks it.</summary>
 		public bool CheckCLSCard(long p1)
 		{
-			throw new NotImplementedException();
+			return GetFormCLASSIF(p1).HasValue;
 		}
 
 		public long CheckCardDocByJournalCode(object rowCode, out bool isOperation)
@@ -250,9 +251,17 @@ namespace ZvitPublishedObjects.Server
 			return ToInt(Read("SELECT P.PACKPRNT FROM CARD C INNER JOIN CARD P ON P.CODE = C.IDPARENT WHERE C.CODE = @code", cardCode)) == 1;
 		}
 
+		/// <summary>
+		/// The forms of the codes given that are out of date (their FORM.DATEEND, the cancellation the templates' lists show,
+		/// has passed), with their character code and name, as the editor warns of them before a print; the user changes
+		/// nothing.
+		/// </summary>
 		public System.Data.DataTable CheckOverdueForms(long[] formCodes, object userID)
 		{
-			throw new NotImplementedException();
+			DataTable forms = new DataTable("FORM");
+			foreach (long formCode in formCodes)
+				DB.FillTableNC(forms, "SELECT CODE, CHARCODE, NAME FROM FORM WHERE CODE = @code AND DATEEND <= @now", "code", formCode, "now", DateTime.Now);
+			return forms;
 		}
 
 		public bool CheckParentIsPacketDoc(long fCardCode)
@@ -400,9 +409,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Drops the signing register's row of the code given, else the card's rows, with their signatures.</summary>
 		public void DeleteDocSign(object p1, object fCardCode, bool p3)
 		{
-			throw new NotImplementedException();
+			if (p1 != null)
+				DB.ExecuteNC("DELETE FROM DOCSIGN WHERE CODE = @code", "code", Convert.ToInt64(p1));
+			else
+				DB.ExecuteNC("DELETE FROM DOCSIGN WHERE CARDCODE = @code", "code", Convert.ToInt64(fCardCode));
 		}
 
 		public void DeleteDocument(long cardCode)
@@ -506,9 +519,74 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The card's report as one XML file of the tax service's form (DECLAR in windows-1251, as ManageOrgInstance
+		/// writes its own): the head (TIN the card's EDRPOU; C_DOC, C_DOC_SUB, C_DOC_VER the form's character code cut
+		/// 3, 3 and the rest, as the import joins them; C_REG and C_RAJ of the organisation's tax office TAXINSPNUM;
+		/// the period as the import reads it, PERIOD_TYPE 1-5 from month to year, its last month and year; D_FILL),
+		/// then the body: each value of the form's MAIN table a tag of its field, each row of its other tables one tag
+		/// a field with the row's ROWNUM; dates ddMMyyyy. The file is named as the service names them (region, district,
+		/// TIN, form, state 1, type 00, number 1, period, tax office). The standard asked for changes nothing.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.ZDocExpItem> ExportToXmlEx(long fCardCode, ZvitInterface.WRITE_YOUR_ID printStandart = default)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.CARDDataTable card = CardData(fCardCode);
+			if (card.Rows.Count == 0)
+				return new System.Collections.Generic.List<ZvitInterface.ZDocExpItem>();
+			DataRow row = card.Rows[0];
+			string charCode = row["CHARCODE"] as string ?? string.Empty;
+			string cDoc = charCode.Substring(0, Math.Min(3, charCode.Length));
+			string cDocSub = charCode.Length > 3 ? charCode.Substring(3, Math.Min(3, charCode.Length - 3)) : string.Empty;
+			string cDocVer = charCode.Length > 6 ? charCode.Substring(6) : string.Empty;
+			string tin = row["EDRPOU"] as string ?? string.Empty;
+			string tinsp = ((Read("SELECT TAXINSPNUM FROM ORG WHERE CODE = @code", row["IDORG"]) as string) ?? string.Empty).PadLeft(4, '0');
+			DateTime perDate = Convert.ToDateTime(row["PERDATE"]);
+			int perType = 1 + Array.IndexOf(new[] { EPeriodType.Month, EPeriodType.Quarter, EPeriodType.HalfYear, EPeriodType.NineMonths, EPeriodType.Year }, (EPeriodType)ToInt(row["PERTYPE"]));
+
+			System.IO.MemoryStream ms = new System.IO.MemoryStream();
+			System.Xml.XmlTextWriter xm = new System.Xml.XmlTextWriter(ms, System.Text.Encoding.GetEncoding("windows-1251"));
+			xm.Formatting = System.Xml.Formatting.Indented;
+			xm.WriteStartDocument();
+			xm.WriteStartElement("DECLAR");
+			xm.WriteStartElement("DECLARHEAD");
+			xm.WriteElementString("TIN", tin);
+			xm.WriteElementString("C_DOC", cDoc);
+			xm.WriteElementString("C_DOC_SUB", cDocSub);
+			xm.WriteElementString("C_DOC_VER", cDocVer);
+			xm.WriteElementString("C_REG", tinsp.Substring(0, 2));
+			xm.WriteElementString("C_RAJ", tinsp.Substring(2, 2));
+			xm.WriteElementString("PERIOD_MONTH", perDate.Month.ToString());
+			xm.WriteElementString("PERIOD_TYPE", perType.ToString());
+			xm.WriteElementString("PERIOD_YEAR", perDate.Year.ToString());
+			xm.WriteElementString("D_FILL", DateTime.Now.ToString("ddMMyyyy"));
+			xm.WriteEndElement();
+			xm.WriteStartElement("DECLARBODY");
+			foreach (DataTable table in DocumentValues(fCardCode, charCode).Tables)
+				for (int i = 0; i < table.Rows.Count; i++)
+					foreach (DataColumn column in table.Columns)
+					{
+						object value = table.Rows[i][column];
+						if (value == DBNull.Value)
+							continue;
+						xm.WriteStartElement(column.ColumnName);
+						if (table.TableName != "MAIN")
+							xm.WriteAttributeString("ROWNUM", (i + 1).ToString());
+						xm.WriteString(value is DateTime ? ((DateTime)value).ToString("ddMMyyyy")
+							: value is IFormattable ? ((IFormattable)value).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : value.ToString());
+						xm.WriteEndElement();
+					}
+			xm.WriteEndElement();
+			xm.WriteEndElement();
+			xm.WriteEndDocument();
+			xm.Close();
+
+			ZvitInterface.ZDocExpItem item = new ZvitInterface.ZDocExpItem();
+			item.CardCode = fCardCode;
+			item.FileBody = ms.ToArray();
+			item.xmlPart = (ZvitInterface.ZFormPart)GetFormPart(ToLong(row["FORM"]));
+			item.FileName = tinsp.Substring(0, 4) + tin.PadLeft(10, '0') + cDoc + cDocSub + cDocVer.PadLeft(2, '0') + "100" + "0000001"
+				+ perType + perDate.Month.ToString("00") + perDate.Year + tinsp + ".XML";
+			return new System.Collections.Generic.List<ZvitInterface.ZDocExpItem> { item };
 		}
 
 		public ZvitInterface.ZDocExpItem ExportToXmlFss(ZvitInterface.ExportFssParam exportFssParam)
@@ -628,9 +706,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card of the document's id (CARD.DOCID) and move type, of the organisation when one is given; 0 for none.</summary>
 		public long GetCardCodeByDocId(string nativeDocId, ZvitInterface.DocMoveType moveType, long? idOrg = null)
 		{
-			throw new NotImplementedException();
+			string sql = "SELECT MIN(CODE) FROM CARD WHERE DOCID = @id AND MOVETYPE = @move";
+			if (!idOrg.HasValue)
+				return ToLong(DB.ExecuteScalarNC(sql, "id", nativeDocId, "move", (int)moveType));
+			return ToLong(DB.ExecuteScalarNC(sql + " AND IDORG = @org", "id", nativeDocId, "move", (int)moveType, "org", idOrg.Value));
 		}
 
 		public long GetCardCodeByFileName(string sf)
@@ -723,9 +805,10 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetCardSttNames();
 		}
 
+		/// <summary>The other documents of the card's packet: no table names the packet forms (CheckIsDPAPacketForm finds none), so no card stands in a packet.</summary>
 		public System.Collections.Generic.List<long> GetCardcodesPacketFormWithoutCurrent(long cardCode)
 		{
-			throw new NotImplementedException();
+			return new System.Collections.Generic.List<long>();
 		}
 
 		public long? GetClassifIdbyName(string classifName)
@@ -880,9 +963,18 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The signing register's rows (DOCSIGN) of the card, or the one row of the code given, with their signed data.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? doc_sign_code)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.DOCSIGNDataTable rows = new ZvitData.RepDS.DOCSIGNDataTable();
+			rows.Constraints.Clear();
+			foreach (DataColumn column in rows.Columns)
+				column.AllowDBNull = true;
+			if (doc_sign_code.HasValue)
+				DB.FillTableNC(rows, "SELECT * FROM DOCSIGN WHERE CODE = @code", "code", doc_sign_code.Value);
+			else
+				DB.FillTableNC(rows, "SELECT * FROM DOCSIGN WHERE CARDCODE = @code ORDER BY CODE", "code", fCardCode ?? 0);
+			return rows;
 		}
 
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(long? fCardCode, long? p2, ref byte[] fn)
@@ -890,9 +982,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's rows of the signing register with their signed data.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningData(object fCardCode)
 		{
-			throw new NotImplementedException();
+			return GetDocumentSigningData(Convert.ToInt64(fCardCode), null);
 		}
 
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataFromArchive(object xMLArchive, long cardCode)
@@ -900,9 +993,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's rows of the signing register without their signed data.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocumentSigningDataWithoutBlob(long fCardCode)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.DOCSIGNDataTable rows = GetDocumentSigningData(fCardCode, null);
+			foreach (ZvitData.RepDS.DOCSIGNRow row in rows)
+				row["SIGNFILE"] = DBNull.Value;
+			rows.AcceptChanges();
+			return rows;
 		}
 
 		public long GetEsv1DfDod1CardCodeByIdParent(long mainDocId)
@@ -930,14 +1028,21 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The forms (FORM) of the character code, as FormData types them; no row where there is none.</summary>
 		public ZvitData.TmplDS.FORMDataTable GetFormByCHARCODE(string charCode)
 		{
-			throw new NotImplementedException();
+			ZvitData.TmplDS.FORMDataTable form = new ZvitData.TmplDS.FORMDataTable();
+			form.Constraints.Clear();
+			foreach (DataColumn column in form.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(form, "SELECT * FROM FORM WHERE CHARCODE = @code ORDER BY CODE", "code", charCode);
+			return form;
 		}
 
+		/// <summary>The forms that go with the form's report of the period (made with it, FormCrtDodReport): no table names them, so none.</summary>
 		public ZvitData.TmplDS.FORMCMPLDataTable GetFormByCMPL(long p1, long iDOrg, int p3, System.DateTime perDate)
 		{
-			throw new NotImplementedException();
+			return new ZvitData.TmplDS.FORMCMPLDataTable();
 		}
 
 		public int[] GetFormCmplCodes(int p1)
@@ -975,9 +1080,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The templates' register's parts and groups: of the organisation's forms (FORMPRTUSR) when checked, else of all (FORMPRT).</summary>
 		public ZvitData.TmplDS.FormPRTDataTable GetFormPRT(object @checked, long currentFirm, long? userID, bool inZvit)
 		{
-			throw new NotImplementedException();
+			return FormParts(@checked is bool && (bool)@checked, currentFirm);
 		}
 
 		public ZvitData.TmplDS GetFullFormPRT(object p1, string tblName, bool editForm)
@@ -1239,9 +1345,12 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The classification (REPCODE) of the number.</summary>
 		public System.Data.DataTable GetRepCodeByNum(string fPerCodeNum)
 		{
-			throw new NotImplementedException();
+			DataTable repCode = new DataTable("REPCODE");
+			DB.FillTableNC(repCode, "SELECT * FROM REPCODE WHERE NUM = @num", "num", fPerCodeNum);
+			return repCode;
 		}
 
 		public ZvitData.RepDS.REPRST2DataTable GetRepRst(ZvitInterface.RepListForSignRstParams filter, object insert, bool userID, long p4 = default, bool editForm = default)
@@ -1418,9 +1527,20 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetTableAutoProcessDocVALREREL(Convert.ToInt64(currentFirm), perDate, p3, p4, p5);
 		}
 
+		/// <summary>
+		/// The templates' register's forms of the part and group (all where none is given): of the organisation's forms
+		/// (FORMPRTUSR) or of all (FORMPRT); with p6, those of the period's kind named (GetPeriodList's names). The user,
+		/// the designer's and the loader's modes and the packet's level change nothing
+		/// (no table names a form's packet, so no form stands under another).
+		/// </summary>
 		public ZvitData.TmplDS.FORMCODESDataTable GetTemplateByParam(int? p1, int? grpCode, System.DateTime? perDate, string perName, bool isFORMPRTUSR, bool p6, bool editForm, long currentFirm, long userID, ZvitInterface.PacketFormType pfChild, bool inZvit)
 		{
-			throw new NotImplementedException();
+			EPeriodType? perType = null;
+			if (p6 && perName != null)
+				foreach (ZvitInterface.PeriodInfo period in GetPeriodList(false))
+					if (period.PerName == perName)
+						perType = period.PerType;
+			return Forms(isFORMPRTUSR, currentFirm, p1, grpCode, perType);
 		}
 
 		public ZvitData.TmplDS.FORMCODESDataTable GetTemplatesBySignCmpl(ZvitInterface.ZFormPartSubSys bankStatement, object currentFirm, ZvitInterface.EPeriodType perType, System.DateTime p4, object userID)
@@ -1515,9 +1635,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Whether the form's documents carry the status flags (the STATUS_FIELDS of the form's parameters, which the editor
+		/// reads through GetZTPDocument): no form's parameters file is kept on the server, so none does.
+		/// </summary>
 		public bool HasFlagsStatusList(object cHARCODE)
 		{
-			throw new NotImplementedException();
+			return false;
 		}
 
 		public bool IfrsCanEditIncomingA(long cardCode)
@@ -1694,9 +1818,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the check validates a document against its form's XSD: no form's schema is kept on the server, so it does not.</summary>
 		public bool NeedToValidate()
 		{
-			throw new NotImplementedException();
+			return false;
 		}
 
 		public ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default)
@@ -1894,9 +2019,16 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The organisation's cards of the form, period and classification (CARD.IDREPCODE) and move type.</summary>
 		public System.Collections.Generic.List<long> SeekDocumentsRepCode(long iDOrg, long code_p, int p3, System.DateTime perDate, int p5, ZvitInterface.DocMoveType moveType)
 		{
-			throw new NotImplementedException();
+			DataTable cards = new DataTable();
+			DB.FillTableNC(cards, "SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = @form AND PERTYPE = @pertype AND PERDATE = @perdate AND IDREPCODE = @repcode AND MOVETYPE = @move ORDER BY CODE",
+				"org", iDOrg, "form", code_p, "pertype", p3, "perdate", perDate, "repcode", p5, "move", (int)moveType);
+			System.Collections.Generic.List<long> codes = new System.Collections.Generic.List<long>();
+			foreach (DataRow row in cards.Rows)
+				codes.Add(Convert.ToInt64(row[0]));
+			return codes;
 		}
 
 		public System.Collections.Generic.List<long> SeekDocumentsRepCodeByIdParent(long firm, long code, int p3, object iDParent)
@@ -1959,9 +2091,25 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Puts the card into the signing register: its export (ExportToXmlEx) as the data to sign, under the file name
+		/// given and the tax service's name of the export, no signature made yet (the old rows dropped first with
+		/// override); the card's rows and the exported files back. No schema check is made, the stamp and the attributes
+		/// change nothing.
+		/// </summary>
 		public void SetDocumentToSigningReestrEx(object fCardCode, string rFileName, bool @override, ref System.Collections.Generic.List<ZvitInterface.ExpItemInfo> itemsInfo, ref ZvitData.RepDS.DOCSIGNDataTable dt, ref bool printStamp, ref System.Collections.Generic.List<ZvitInterface.ExportZDocXMLValidationException> validationExeption, bool p8, ref ZvitInterface.XMLServerExportStreams exportStreams, object docAttrs)
 		{
-			throw new NotImplementedException();
+			long cardCode = Convert.ToInt64(fCardCode);
+			if (@override)
+				DeleteDocSign(null, cardCode, false);
+			foreach (ZvitInterface.ZDocExpItem file in ExportToXmlEx(cardCode))
+			{
+				DB.ExecuteNC("INSERT INTO DOCSIGN (CARDCODE, FILENAME, GOVFILENM, SIGNFILE, SIGNNUM, STATE) VALUES (@card, @name, @govname, @data, 0, 0)",
+					"card", cardCode, "name", rFileName, "govname", file.FileName, "data", file.FileBody);
+				itemsInfo = itemsInfo ?? new System.Collections.Generic.List<ZvitInterface.ExpItemInfo>();
+				itemsInfo.Add(new ZvitInterface.ExpItemInfo { CardCode = (int)cardCode, FileName = file.FileName, Data = file.FileBody });
+			}
+			dt = GetDocumentSigningData(cardCode, null);
 		}
 
 		public void SetFineAcc(System.Collections.Generic.List<long> docsNotUse, int p2)
@@ -2246,6 +2394,78 @@ namespace ZvitPublishedObjects.Server
 		{
 			throw new NotImplementedException();
 		}
+
+		#region The templates' register: the forms by part and group
+
+		/// <summary>
+		/// The FROM and WHERE of the forms in parts and groups: of the organisation's forms (FORMPRTUSR) or of all
+		/// (FORMPRT), of the part and group given; of the period's kind, the form's calendar (CALFORMS) holding periods of
+		/// it. The parameters' names and values are added.
+		/// </summary>
+		private static string FormsWhere(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType, System.Collections.Generic.List<object> prms)
+		{
+			string sql = " FROM " + (byFirm ? "FORMPRTUSR" : "FORMPRT") + " FP JOIN FORM F ON F.CODE = FP.FORM LEFT JOIN PART P ON P.CODE = FP.PART" +
+				" LEFT JOIN GROUPS G ON G.CODE = FP.GRP WHERE 1 = 1";
+			if (byFirm)
+			{
+				sql += " AND FP.IDORG = @org";
+				prms.AddRange(new object[] { "org", firm });
+			}
+			if (part.HasValue)
+			{
+				sql += " AND FP.PART = @part";
+				prms.AddRange(new object[] { "part", part.Value });
+			}
+			if (grp.HasValue)
+			{
+				sql += " AND FP.GRP = @grp";
+				prms.AddRange(new object[] { "grp", grp.Value });
+			}
+			if (perType.HasValue && perType.Value != EPeriodType.None)
+			{
+				sql += " AND EXISTS (SELECT 1 FROM CALFORMS C WHERE C.FORM = F.CODE AND C.PTYPE = @pertype)";
+				prms.AddRange(new object[] { "pertype", (int)perType.Value });
+			}
+			return sql;
+		}
+
+		/// <summary>The parts and groups of the forms (FormsWhere), by part and group.</summary>
+		private static ZvitData.TmplDS.FormPRTDataTable FormParts(bool byFirm, long firm)
+		{
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			string where = FormsWhere(byFirm, firm, null, null, null, prms);
+			ZvitData.TmplDS.FormPRTDataTable parts = new ZvitData.TmplDS.FormPRTDataTable();
+			parts.Constraints.Clear();
+			DB.FillTableNC(parts, "SELECT DISTINCT FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME, FP.PART AS PARTCODE, P.NAME AS PARTNAME" + where +
+				" ORDER BY FP.PART, FP.GRP", prms.ToArray());
+			return parts;
+		}
+
+		/// <summary>
+		/// The forms (FormsWhere) as the templates' lists show them: code, name, classifier, part's name, dates, e-mail, and
+		/// the kinds of periods of their calendar (MNTH, QUART, HALF, MONTH9, ISYEAR), test and out-of-use marks; no table
+		/// names a form's packet (IDPARENT) nor whether it may be duplicated.
+		/// </summary>
+		private static ZvitData.TmplDS.FORMCODESDataTable Forms(bool byFirm, long firm, int? part, int? grp, EPeriodType? perType)
+		{
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			string where = FormsWhere(byFirm, firm, part, grp, perType, prms);
+			string kinds = string.Empty;
+			foreach (System.Collections.Generic.KeyValuePair<string, EPeriodType> kind in new System.Collections.Generic.Dictionary<string, EPeriodType> {
+				{ "MNTH", EPeriodType.Month }, { "QUART", EPeriodType.Quarter }, { "HALF", EPeriodType.HalfYear }, { "MONTH9", EPeriodType.NineMonths }, { "ISYEAR", EPeriodType.Year } })
+				kinds += ", CASE WHEN EXISTS (SELECT 1 FROM CALFORMS C WHERE C.FORM = F.CODE AND C.PTYPE = " + (int)kind.Value + ") THEN 1 ELSE 0 END AS " + kind.Key;
+			ZvitData.TmplDS.FORMCODESDataTable forms = new ZvitData.TmplDS.FORMCODESDataTable();
+			forms.Constraints.Clear();
+			foreach (DataColumn column in forms.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(forms, "SELECT DISTINCT F.CODE, F.CHARCODE, F.NAME, (SELECT MIN(IDCLASSIF) FROM FORMCLS WHERE IDFORM = F.CODE AND CFGNMR = 0) AS IDCLASSIF," +
+				" P.NAME AS PARTNAME, F.DATEBEG, F.DATEEND, CAST(F.EMAILABLE AS varchar(10)) AS EMAILABLE, CAST(NULL AS varchar(10)) AS CANDUPLICATE," +
+				" CAST(NULL AS bigint) AS IDPARENT" + kinds + ", COALESCE(F.TEST, 0) AS TEST, COALESCE(F.NOTUSED, 0) AS NOTUSED" + where +
+				" ORDER BY P.NAME, F.CHARCODE", prms.ToArray());
+			return forms;
+		}
+
+		#endregion
 
 		#region The document journal: a document opened, saved and closed, its form and journal of operations
 

@@ -620,6 +620,22 @@ CREATE TABLE CARDJOURNALOPER (
   RCVTYPE integer
 );
 
+-- The signing register of a document (IReps.GetDocumentSigningData, RepDS.DOCSIGN): each file of the card to sign,
+-- its signed data (SIGNFILE), the signatures made (SIGNNUM) and its state.
+CREATE TABLE IF NOT EXISTS DOCSIGN (
+  CODE bigserial PRIMARY KEY,
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,
+  FILENAME varchar(255),
+  FILETYPE integer,
+  GOVFILENM varchar(255),
+  SIGNFILE bytea,
+  SIGNNUM integer,
+  STATE numeric,
+  TSPOCSP integer,
+  SIGNTYPE integer,
+  HREFWASSEND integer
+);
+
 -- Consolidation setups (IReps.SaveConsProp, the register's GetConsRst, GetConsProp): CPID the setup's Guid, the
 -- organisation and user that saved it, its name and group, whether it is a template (TMPL 1), the period it is for,
 -- when it was made and last run, and the whole setup (its forms with their sections, filters and sort, its
@@ -2268,6 +2284,18 @@ ALTER TABLE FORM ADD COLUMN IF NOT EXISTS GRPCODE varchar(20);
 -- The name of the form's files in the server's templates' folder TMPL (<TXTFILE>.tmpl, its description; .bas/.ubs,
 -- its scripts); CHARCODE where it is null.
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS TXTFILE varchar(20);
+-- The forms' adoption and cancellation dates and an organisation's own forms in its parts and groups (FORMPRTUSR), as
+-- the templates' lists show them (IReps.GetFormPRT, GetTemplateByParam).
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS DATEBEG timestamp;
+ALTER TABLE FORM ADD COLUMN IF NOT EXISTS DATEEND timestamp;
+CREATE TABLE IF NOT EXISTS FORMPRTUSR (
+  CODE bigserial PRIMARY KEY,
+  FORM integer,
+  IDORG bigint,
+  PART integer,
+  GRP integer,
+  CMPL integer
+);
 -- Whether the form's reports go by e-mail (1), as the report editor offers its sending.
 ALTER TABLE FORM ADD COLUMN IF NOT EXISTS EMAILABLE integer;
 ALTER TABLE PART ADD COLUMN IF NOT EXISTS SUBSYSTEM integer;
