@@ -676,6 +676,13 @@ CREATE TABLE VATDOCACTUAL (
   ISACTUAL integer
 );
 
+-- The cards that are a period's VAT documents (IFiscalAccData.IsVATDoc, DelVATDOCSRec, GetVATDocsInfo).
+CREATE TABLE VATDOCS (
+  CARDCODE bigint,
+  PERTYPE integer,
+  PERDATE timestamp
+);
+
 CREATE SEQUENCE GEN_GOVPOSTING_ID;
 CREATE TABLE GOVPOSTING (
   CODE BIGINT NOT NULL PRIMARY KEY,

@@ -1213,6 +1213,13 @@ CREATE TABLE VATDOCACTUAL (
   ISACTUAL integer
 );
 
+-- The cards that are a period's VAT documents (IFiscalAccData.IsVATDoc, DelVATDOCSRec, GetVATDocsInfo).
+CREATE TABLE VATDOCS (
+  CARDCODE bigint,
+  PERTYPE integer,
+  PERDATE timestamp
+);
+
 -- The exchange's time limits of an organisation: for a document type and exchange code, the hours a
 -- document may stay in the exchange (TIMELIMIT) when HASLIMIT is set.
 CREATE TABLE RDDOCXCHGLIM (
