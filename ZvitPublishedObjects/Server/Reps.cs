@@ -696,9 +696,18 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The card of the code with CARD's columns, its form 0 where it has none (a primary document), as the journals
+		/// read it before they open the document; no row where there is none.
+		/// </summary>
 		public ZvitData.RepDS.CARDFULLDataTable GetCardByCardId(decimal cardCode, bool p2 = default)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.CARDFULLDataTable card = new ZvitData.RepDS.CARDFULLDataTable();
+			DB.FillTableNC(card, "SELECT * FROM CARD WHERE CODE = @code", "code", (long)cardCode);
+			foreach (ZvitData.RepDS.CARDFULLRow row in card)
+				if (row.IsFORMNull())
+					row.FORM = 0;
+			return card;
 		}
 
 		public ZvitData.RepDS.CARDFULLDataTable GetCardByDocId(string reportId, ZvitInterface.DocMoveType importDoc, bool p3)

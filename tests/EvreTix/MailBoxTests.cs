@@ -34,6 +34,7 @@ namespace Tests.EvreTix
 
         private sealed class MainWindow : RealProxy
         {
+            public readonly List<UserControl> Tabs = new List<UserControl>();
             public MainWindow() : base(typeof(IMainWindow)) { }
 
             public override IMessage Invoke(IMessage msg)
@@ -44,6 +45,17 @@ namespace Tests.EvreTix
                 {
                     case "ActivateControl": case "HideWait": case "SetStatusText": break;
                     case "ShowWait": result = new UserControl(); break;
+                    // the report editor's tab (as in ReportEditorOpenTests' window)
+                    case "get_TabUserControls": result = Tabs.ToArray(); break;
+                    case "LinkControl": Tabs.Add((UserControl)call.Args[0]); break;
+                    case "InvokeGlobalEvent": case "ApplySubSysSubColor": case "SetMenuItemCaption": case "ReloadCurrentCaption": break;
+                    case "GetSubSysColor": result = System.Drawing.Color.White; break;
+                    case "GetLeftPartWidth": result = 200; break;
+                    case "get_MainWindowWidth": result = 1000; break;
+                    case "get_Interop1C": result = null; break;
+                    case "GetMenuItemByName" when (string)call.Args[0] == "autocalc_doc": result = new StateButtonTool("autocalc_doc"); break;
+                    case "SafeMsgBox": throw new Exception((string)call.Args[0]); // the editor's load error
+                    case "GetPopupMenuToolByName": result = new PopupMenuTool((string)call.Args[0]); break;
                     case "GetButtonToolByName": case "GetMenuItemByName": result = new ButtonTool((string)call.Args[0]); break;
                     case "GetStateButtonToolByName": result = new StateButtonTool((string)call.Args[0]); break;
                     default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
@@ -58,12 +70,12 @@ namespace Tests.EvreTix
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(ICorrespodenceJournal), typeof(CorrespodenceJournal).AssemblyQualifiedName, null, null, true);
         }
 
-        /// <summary>The journal's rows as the grid shows them, in the mode, for the test's day.</summary>
-        private static List<UltraGridRow> Shown(CorrespJournalMode mode)
+        /// <summary>The journal's rows as the grid shows them, in the mode, for the test's day or the one given (a double click on the first, when asked).</summary>
+        private static List<UltraGridRow> Shown(CorrespJournalMode mode, DateTime? day = null, bool openFirst = false)
         {
             var journal = new Journal(mode);
             BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-            typeof(Journal).GetMethod("InitInstance", hidden).Invoke(journal, new object[] { Day, Day });
+            typeof(Journal).GetMethod("InitInstance", hidden).Invoke(journal, new object[] { day ?? Day, day ?? Day });
             var receiving = global::ZvitShared.AutomaticProcessing.RcvMailProcessor.CreateInstance(Globals.Ctx, journal);
             receiving.AllowReceiveMail = false; // no mail is received here
             typeof(Journal).GetField("_RcvMailProcessorPresenter", hidden).SetValue(journal, receiving);
@@ -74,7 +86,10 @@ namespace Tests.EvreTix
                 tab.Show();
                 journal.RefreshView();
                 Application.DoEvents();
-                var rows = ((UltraGrid)typeof(Journal).GetField("uGJournal", hidden).GetValue(journal)).Rows.Cast<UltraGridRow>().ToList();
+                var grid = (UltraGrid)typeof(Journal).GetField("uGJournal", hidden).GetValue(journal);
+                if (openFirst) // the grid's double click on the first row's first cell
+                    typeof(UltraGrid).GetMethod("OnViewCellDoubleClick", hidden).Invoke(grid, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                var rows = grid.Rows.Cast<UltraGridRow>().ToList();
                 journal.CloseQuery();
                 receiving.DisposeUC();
                 return rows;
@@ -112,6 +127,59 @@ namespace Tests.EvreTix
             finally
             {
                 Globals.MainWindow = mainWindow;
+            }
+        }
+
+        /// <summary>
+        /// A report received by mail, opened from the incoming mail by a double click: the server's card
+        /// (IReps.GetCardByCardId) has the report's form, so the report opens in its editor's tab (the modern view). The
+        /// objects the editor asks that have no query yet answer empty, as in the editor's own test.
+        /// </summary>
+        [Fact]
+        public void AReceivedReportOpensInItsEditorOnADoubleClick()
+        {
+            const long org = 900000763;
+            const int form = 900000763;
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM CARD WHERE FORM = @form OR IDORG = @org", "form", form, "org", org);
+            DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", form);
+            DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000763', 'Поштова скринька')", "org", org);
+            DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME) VALUES (@form, 'T0100763', 'T01', 'Звіт')", "form", form);
+            DB.ExecuteNC("CREATE TABLE IF NOT EXISTS FT0100763_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NAME varchar)");
+            var reps = new Reps();
+            reps.SaveOvlFile("T0100763.tmpl", Convert.FromBase64String(ReportEditorOpenTests.Template().ToBinaryString()), form);
+            long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "90000763", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2001, 1, 1), CrtUserId = 1 });
+            DB.ExecuteNC("UPDATE CARD SET MOVETYPE = @in WHERE CODE = @card", "in", (int)DocMoveType.Input, "card", card);
+            reps.AddCardJournalOper(card, "in.p7s", OperFileType.TransportMessage, DocSendStt.Received, null, null, null, null, "12345678", "partner@ukr.net", "test", receptDate: Day.AddDays(1));
+
+            var window = new MainWindow();
+            var ctx = Globals.Ctx;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = org };
+            IMainWindow mainWindow = Globals.MainWindow;
+            bool modern = Globals.ModernView;
+            Globals.ModernView = true; // the global configuration's modern view: the report editor of UCDocMain2
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            var prev = MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs),
+                typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry));
+            try
+            {
+                using (new ServedObjects().Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])))
+                {
+                    Assert.Equal(card, Convert.ToInt64(Assert.Single(Shown(CorrespJournalMode.Incoming, Day.AddDays(1), true)).Cells["CODE"].Value));
+                    var editor = Assert.IsType<global::EvreTix.UCDocMain2>(Assert.Single(window.Tabs));
+                    Assert.Equal(card, editor.CurDoc.Doc.FCardCode);
+                    editor.Dispose();
+                }
+            }
+            finally
+            {
+                typeof(global::ZvitShared.Helpers.DocPropsHelperCom).GetField("_SendSttNames", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                Globals.ModernView = modern;
             }
         }
     }
