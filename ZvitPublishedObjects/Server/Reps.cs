@@ -784,9 +784,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The journal's operation of the code (its callers give an operation's code) with its file's body (DATAFILE).</summary>
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCode(long cardCode)
 		{
-			throw new NotImplementedException();
+			ZvitData.DocJournalDS.CARDJOURNALOPERDataTable journal = GetCardJournalByCodeWithOutBlob(cardCode);
+			foreach (ZvitData.DocJournalDS.CARDJOURNALOPERRow row in journal)
+				row["DATAFILE"] = (object)GetCardJournalData(row.CODE) ?? DBNull.Value;
+			return journal;
 		}
 
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalOnlyKvtData(long currCardCode, int p2)

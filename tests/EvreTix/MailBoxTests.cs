@@ -70,8 +70,8 @@ namespace Tests.EvreTix
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(ICorrespodenceJournal), typeof(CorrespodenceJournal).AssemblyQualifiedName, null, null, true);
         }
 
-        /// <summary>The journal's rows as the grid shows them, in the mode, for the test's day or the one given (a double click on the first, when asked).</summary>
-        private static List<UltraGridRow> Shown(CorrespJournalMode mode, DateTime? day = null, bool openFirst = false)
+        /// <summary>The journal's rows as the grid shows them, in the mode, for the test's day or the one given (after the user's act, when given).</summary>
+        private static List<UltraGridRow> Shown(CorrespJournalMode mode, DateTime? day = null, Action<Journal, UltraGrid> act = null)
         {
             var journal = new Journal(mode);
             BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -87,8 +87,7 @@ namespace Tests.EvreTix
                 journal.RefreshView();
                 Application.DoEvents();
                 var grid = (UltraGrid)typeof(Journal).GetField("uGJournal", hidden).GetValue(journal);
-                if (openFirst) // the grid's double click on the first row's first cell
-                    typeof(UltraGrid).GetMethod("OnViewCellDoubleClick", hidden).Invoke(grid, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                act?.Invoke(journal, grid);
                 var rows = grid.Rows.Cast<UltraGridRow>().ToList();
                 journal.CloseQuery();
                 receiving.DisposeUC();
@@ -167,7 +166,9 @@ namespace Tests.EvreTix
             {
                 using (new ServedObjects().Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])))
                 {
-                    Assert.Equal(card, Convert.ToInt64(Assert.Single(Shown(CorrespJournalMode.Incoming, Day.AddDays(1), true)).Cells["CODE"].Value));
+                    Assert.Equal(card, Convert.ToInt64(Assert.Single(Shown(CorrespJournalMode.Incoming, Day.AddDays(1), (journal, grid) =>
+                        // the grid's double click on the first row's first cell
+                        typeof(UltraGrid).GetMethod("OnViewCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { grid, new DataGridViewCellEventArgs(0, 0) }))).Cells["CODE"].Value));
                     var editor = Assert.IsType<global::EvreTix.UCDocMain2>(Assert.Single(window.Tabs));
                     Assert.Equal(card, editor.CurDoc.Doc.FCardCode);
                     editor.Dispose();
@@ -180,6 +181,78 @@ namespace Tests.EvreTix
                 Globals.MainWindow = mainWindow;
                 Globals.Ctx = ctx;
                 Globals.ModernView = modern;
+            }
+        }
+
+        /// <summary>
+        /// A message's file saved from the mail box (the menu's export, as the main window runs the view's tool): the file
+        /// dialog offers the file's name, and the file written holds the body the server keeps for the operation
+        /// (IReps.GetCardJournalByCode).
+        /// </summary>
+        [Fact]
+        public void AMessagesFileIsSavedFromTheMailBox()
+        {
+            const long card = 900000765, org = 900000765;
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @card", "card", card);
+            DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000765', 'Поштова скринька')", "org", org);
+            DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, MOVETYPE, DOCNAME) VALUES (@card, @org, @in, 'Лист партнера')", "card", card, "org", org, "in", (int)DocMoveType.Input);
+            byte[] body = { 0x30, 0x82, 0x01, 0x02 };
+            new Reps().AddCardJournalOper(card, "msg765.p7s", OperFileType.TransportMessage, DocSendStt.Received, null, body, null, null, "12345678", "partner@ukr.net", "test", receptDate: Day.AddDays(3));
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mailbox-export-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string offered = null;
+            // the save dialog, while it is open: its name is the one offered; the folder's path is typed before it
+            var answer = new Timer { Interval = 200 };
+            int ticks = 0;
+            answer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                ComboBox name = dialog == null ? null : All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".p7s"));
+                if (name == null && ++ticks == 50) // no such dialog: none is left open
+                {
+                    answer.Stop();
+                    dialog?.Close();
+                }
+                if (name == null) return;
+                answer.Stop();
+                offered = name.Text;
+                name.Text = System.IO.Path.Combine(folder, name.Text);
+                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            };
+
+            IMainWindow mainWindow = Globals.MainWindow;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            try
+            {
+                using (new ServedObjects().Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])))
+                {
+                    Shown(CorrespJournalMode.Correspondence, Day.AddDays(3), (journal, grid) =>
+                    {
+                        grid.ActiveRow = grid.Rows[0];
+                        answer.Start();
+                        typeof(Journal).GetMethod("export_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(journal, new object[] { new ButtonTool("export") });
+                    });
+                    Assert.Equal("msg765.p7s", offered);
+                    Assert.Equal(body, System.IO.File.ReadAllBytes(System.IO.Path.Combine(folder, "msg765.p7s")));
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+                Globals.MainWindow = mainWindow;
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child))
+                    yield return inner;
             }
         }
     }
