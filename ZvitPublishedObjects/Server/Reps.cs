@@ -696,9 +696,18 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The card of the code with CARD's columns, its form 0 where it has none (a primary document), as the journals
+		/// read it before they open the document; no row where there is none.
+		/// </summary>
 		public ZvitData.RepDS.CARDFULLDataTable GetCardByCardId(decimal cardCode, bool p2 = default)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.CARDFULLDataTable card = new ZvitData.RepDS.CARDFULLDataTable();
+			DB.FillTableNC(card, "SELECT * FROM CARD WHERE CODE = @code", "code", (long)cardCode);
+			foreach (ZvitData.RepDS.CARDFULLRow row in card)
+				if (row.IsFORMNull())
+					row.FORM = 0;
+			return card;
 		}
 
 		public ZvitData.RepDS.CARDFULLDataTable GetCardByDocId(string reportId, ZvitInterface.DocMoveType importDoc, bool p3)
@@ -775,9 +784,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The journal's operation of the code (its callers give an operation's code) with its file's body (DATAFILE).</summary>
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalByCode(long cardCode)
 		{
-			throw new NotImplementedException();
+			ZvitData.DocJournalDS.CARDJOURNALOPERDataTable journal = GetCardJournalByCodeWithOutBlob(cardCode);
+			foreach (ZvitData.DocJournalDS.CARDJOURNALOPERRow row in journal)
+				row["DATAFILE"] = (object)GetCardJournalData(row.CODE) ?? DBNull.Value;
+			return journal;
 		}
 
 		public ZvitData.DocJournalDS.CARDJOURNALOPERDataTable GetCardJournalOnlyKvtData(long currCardCode, int p2)
