@@ -3942,6 +3942,28 @@ namespace ZvitData {
 
             private global::System.Data.DataColumn columnQRYSTT;
 
+            private global::System.Data.DataColumn columnNUM_NREZ;
+
+            private global::System.Data.DataColumn columnLEADFIO;
+
+            private global::System.Data.DataColumn columnRESPPERS;
+
+            private global::System.Data.DataColumn columnKB;
+
+            private global::System.Data.DataColumn columnPARTNERTXTID;
+
+            private global::System.Data.DataColumn columnLEADPOS;
+
+            private global::System.Data.DataColumn columnRESPPERSPOS;
+
+            private global::System.Data.DataColumn columnCALCCONTROL;
+
+            private global::System.Data.DataColumn columnNREZ;
+
+            private global::System.Data.DataColumn columnDRAGMET;
+
+            private global::System.Data.DataColumn columnSENDDOCURL;
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public HBPARTNERONEDataTable() {
@@ -4157,6 +4179,17 @@ namespace ZvitData {
                 this.columnNAME = base.Columns["NAME"];
                 this.columnNUM = base.Columns["NUM"];
                 this.columnQRYSTT = base.Columns["QRYSTT"];
+                this.columnNUM_NREZ = base.Columns["NUM_NREZ"];
+                this.columnLEADFIO = base.Columns["LEADFIO"];
+                this.columnRESPPERS = base.Columns["RESPPERS"];
+                this.columnKB = base.Columns["KB"];
+                this.columnPARTNERTXTID = base.Columns["PARTNERTXTID"];
+                this.columnLEADPOS = base.Columns["LEADPOS"];
+                this.columnRESPPERSPOS = base.Columns["RESPPERSPOS"];
+                this.columnCALCCONTROL = base.Columns["CALCCONTROL"];
+                this.columnNREZ = base.Columns["NREZ"];
+                this.columnDRAGMET = base.Columns["DRAGMET"];
+                this.columnSENDDOCURL = base.Columns["SENDDOCURL"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4194,6 +4227,31 @@ namespace ZvitData {
                 base.Columns.Add(this.columnNUM);
                 this.columnQRYSTT = new global::System.Data.DataColumn("QRYSTT", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnQRYSTT);
+                this.columnNUM_NREZ = new global::System.Data.DataColumn("NUM_NREZ", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNUM_NREZ);
+                this.columnLEADFIO = new global::System.Data.DataColumn("LEADFIO", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLEADFIO);
+                this.columnRESPPERS = new global::System.Data.DataColumn("RESPPERS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRESPPERS);
+                this.columnKB = new global::System.Data.DataColumn("KB", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnKB);
+                this.columnPARTNERTXTID = new global::System.Data.DataColumn("PARTNERTXTID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPARTNERTXTID);
+                this.columnLEADPOS = new global::System.Data.DataColumn("LEADPOS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnLEADPOS);
+                this.columnRESPPERSPOS = new global::System.Data.DataColumn("RESPPERSPOS", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRESPPERSPOS);
+                this.columnCALCCONTROL = new global::System.Data.DataColumn("CALCCONTROL", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnCALCCONTROL.DefaultValue = false;
+                base.Columns.Add(this.columnCALCCONTROL);
+                this.columnNREZ = new global::System.Data.DataColumn("NREZ", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnNREZ.DefaultValue = false;
+                base.Columns.Add(this.columnNREZ);
+                this.columnDRAGMET = new global::System.Data.DataColumn("DRAGMET", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDRAGMET);
+                this.columnSENDDOCURL = new global::System.Data.DataColumn("SENDDOCURL", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnSENDDOCURL.DefaultValue = false;
+                base.Columns.Add(this.columnSENDDOCURL);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

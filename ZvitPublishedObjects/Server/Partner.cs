@@ -66,10 +66,11 @@ namespace ZvitPublishedObjects.Server
 			return groups;
 		}
 
-		/// <summary>The partners of one group (no filter is read: the callers pass none).</summary>
+		/// <summary>The partners of one group (no filter is read: the list's helper passes only while it holds no condition and no raw filter).</summary>
 		public ZvitData.PartnerDS GetPartnerDSByGrp(long grp, object filterHelper)
 		{
-			if (filterHelper != null)
+			var helper = filterHelper as PartnerFiltrationHelper;
+			if (filterHelper != null && (helper == null || helper.ConditionsNumber > 0 || !string.IsNullOrEmpty(helper.RawFilter)))
 				throw new NotImplementedException();
 			var ds = new PartnerDS();
 			ds.EnforceConstraints = false;
@@ -291,7 +292,14 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateCertificateByIPN(string p1, string p2) { throw new NotImplementedException(); }
 		public void UpdatePartnerColumn(System.Collections.Generic.Dictionary<long, object> p1, string p2, System.Type p3) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<ZvitInterface.PartnerInfo> UpdatePartnerLicStatuses(System.Collections.Generic.List<ZvitInterface.PartnerInfo> lPtn, object userID, bool p3) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetPartnerGrpDT(int p1) { throw new NotImplementedException(); }
+		/// <summary>The group's row (HBPARTNERGRP: CODE, IDORG, NUM, NAME) by its code, which the journal's texts name.</summary>
+		public System.Data.DataTable GetPartnerGrpDT(int p1)
+		{
+			var groups = new DataTable("HBPARTNERGRP");
+			DB.FillTableNC(groups, "SELECT * FROM HBPARTNERGRP WHERE CODE = @code", "code", (long)p1);
+			DB.TabColsToUpper(groups);
+			return groups;
+		}
 		public ZvitInterface.ZSprExportResult Export(ZvitInterface.PartnerExpType expType, long currentFirm, string currentFirmEDRPOU, bool p4, System.Collections.Generic.List<long> codes, bool useFoxFormat) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, object> GetPartnerAdrFields(string[] fields, long partnerCode, bool p3) { throw new NotImplementedException(); }
 	}

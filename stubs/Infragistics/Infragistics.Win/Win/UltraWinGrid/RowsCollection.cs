@@ -51,12 +51,12 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Contains(UltraGridRow row) { return rows.Contains(row); }
         private UltraGridFilterRow filterRow;
 
-        /// <summary>The band's filter row, when the layout shows one; else null.</summary>
+        /// <summary>The band's filter row (hidden while the layout shows none); null outside a grid.</summary>
         public UltraGridFilterRow FilterRow
         {
             get
             {
-                if (Grid == null || Grid.DisplayLayout.GetOverride(Band).FilterUIType != FilterUIType.FilterRow) return null;
+                if (Grid == null) return null;
                 return filterRow ?? (filterRow = new UltraGridFilterRow(this));
             }
         }

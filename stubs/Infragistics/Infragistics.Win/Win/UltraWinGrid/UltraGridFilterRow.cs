@@ -21,10 +21,10 @@ namespace Infragistics.Win.UltraWinGrid
         public override bool IsDataRow { get { return false; } }
         public override bool IsFilterRow { get { return true; } }
 
-        /// <summary>Whether the filter row is out of sight.</summary>
+        /// <summary>Whether the filter row is out of sight: hidden, or the layout's filter UI is not the filter row.</summary>
         public new bool Hidden
         {
-            get { return hidden; }
+            get { return hidden || Band == null || Grid == null || Grid.DisplayLayout.GetOverride(Band).FilterUIType != FilterUIType.FilterRow; }
             set { hidden = value; if (Grid != null) Grid.FilterRowChanged(); }
         }
 

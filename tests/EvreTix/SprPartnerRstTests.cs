@@ -1,0 +1,226 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using ezvit;
+using EvreTix;
+using EvreTix.Spr;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using MELVILIA.Config;
+using Tests.Station;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The partners' list (EvreTix.Spr.UCPartnerRst, Довідники → Контрагенти), past the licence check, over the server's
+    /// published IPartner on the PostgreSQL database (db/pg/create.sh): the firm's groups and partners, a partner added and
+    /// edited in its card, moved to another group through the groups' picker, deleted.
+    /// </summary>
+    public class SprPartnerRstTests
+    {
+        private const long Firm = 900000241;
+
+        // The server's object answering the client's call of that name and number of arguments.
+        private static object Served(object server, string method, object[] args)
+        {
+            try
+            {
+                return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        // The main window, its questions to the user answered OK.
+        private sealed class SayingOk : RealProxy
+        {
+            private readonly FormMain _Main;
+            public SayingOk(FormMain main) : base(typeof(IMainWindow)) { _Main = main; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object result = call.MethodName == "SafeMsgBox" ? DialogResult.OK : call.MethodBase.Invoke(_Main, call.Args);
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        private static long Scalar(string sql)
+        {
+            return Convert.ToInt64(ZvData.DB.ExecuteScalarNC(sql, "org", Firm));
+        }
+
+        private static void Clear()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Firm);
+        }
+
+        // Opens the list as the menu item does (on the firm's two groups, the first holding one partner) and runs the job.
+        private static void Open(Action<UCPartnerRst, UltraGrid> job)
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            Clear();
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNERGRP (IDORG, NUM, NAME) VALUES (@org, 1, 'Покупці')", "org", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNERGRP (IDORG, NUM, NAME) VALUES (@org, 2, 'Постачальники')", "org", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, NAME) SELECT CODE, '11111111', 'ТОВ Перший' FROM HBPARTNERGRP WHERE IDORG = @org AND NUM = 1", "org", Firm);
+
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long firm = Globals.CurrentFirm;
+            IMainWindow mainWindow = Globals.MainWindow;
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    var partner = new ZvitPublishedObjects.Server.Partner();
+                    var roles = new ZvitPublishedObjects.Server.ManageRolesData();
+                    var journal = new ZvitPublishedObjects.Server.JournalEvents();
+                    var books = new ZvitPublishedObjects.Server.RefBook();
+                    services.Add<IPartner>((m, a) => Served(partner, m, a));
+                    services.Add<IManageRolesData>((m, a) => Served(roles, m, a));
+                    services.Add<IJournalEvents>((m, a) => Served(journal, m, a));
+                    services.Add<IRefBook>((m, a) => Served(books, m, a));
+                    // the licence stand-in: every module refused
+                    services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
+                    using (var main = new FormMain())
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
+                        Globals.CurrentFirm = Firm;
+                        Assert.False(main.RunCommand("mnuPartners")); // the licence refuses the module BN
+                        // What mnuPartners' handler runs once CanRunModule allows BN.
+                        UCPartnerRst.Run(main);
+                        main.Show(); // the dialogs' owner
+                        Globals.MainWindow = (IMainWindow)new SayingOk(main).GetTransparentProxy();
+                        var view = Assert.Single(main.TabUserControls.OfType<UCPartnerRst>());
+                        job(view, (UltraGrid)view.Controls.Find("ugPartner", true).Single());
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.MainWindow = mainWindow;
+                Clear();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                foreach (string name in new[] { "UCPartnerRst", "FormZvitSpr2009" })
+                    System.IO.File.Delete(System.IO.Path.Combine(settings, name + ".xml"));
+            }
+        }
+
+        // Runs the tool as the main window does, while a timer handles the dialog of type T that it opens.
+        private static void Tool<T>(UCPartnerRst view, string key, Action<T> dialog) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                dialog(form);
+            };
+            timer.Start();
+            try
+            {
+                typeof(UCPartnerRst).GetMethod(key + "_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new ButtonTool(key) });
+            }
+            finally { timer.Dispose(); }
+        }
+
+        // The card's dialog: the EDRPOU and name typed, then Зберегти.
+        private static Action<UCPartnerDlg> Card(string edrpou, string name)
+        {
+            return dlg =>
+            {
+                UCPartner card = dlg.Controls.OfType<UCPartner>().Single();
+                card.Controls.Find("NUM_ultraTextEditor", true).Single().Text = edrpou;
+                card.Controls.Find("NAME_ultraTextEditor", true).Single().Text = name;
+                dlg.ValidateChildren(); // the focus leaves the editors for the button
+                dlg.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Зберегти").PerformClick();
+            };
+        }
+
+        private static string[] Names(UltraGrid grid)
+        {
+            return grid.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray();
+        }
+
+        [Fact]
+        public void TheListOpensWithTheFirmsGroupsAndPartners()
+        {
+            Open((view, partners) =>
+            {
+                UltraGrid groups = (UltraGrid)view.Controls.Find("ugGroup", true).Single();
+                Assert.Equal(new[] { "Покупці", "Постачальники" }, groups.Rows.Select(r => (string)r.Cells["NAME"].Value).ToArray());
+                Assert.Equal(new[] { "ТОВ Перший" }, Names(partners));
+            });
+        }
+
+        [Fact]
+        public void APartnerIsAddedAndEditedInItsCard()
+        {
+            Open((view, partners) =>
+            {
+                Tool(view, "add_rec", Card("22222222", "ТОВ Другий"));
+                Assert.Equal("ТОВ Другий", ZvData.DB.ExecuteScalarNC("SELECT P.NAME FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND G.NUM = 1 AND P.NUM = '22222222'", "org", Firm));
+                Assert.Equal(new[] { "ТОВ Другий", "ТОВ Перший" }, Names(partners).OrderBy(n => n).ToArray());
+
+                partners.ActiveRow = partners.Rows.Single(r => (string)r.Cells["NAME"].Value == "ТОВ Перший");
+                Tool(view, "edit_rec", Card("11111111", "ТОВ Перший плюс"));
+                Assert.Equal("ТОВ Перший плюс", ZvData.DB.ExecuteScalarNC("SELECT P.NAME FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '11111111'", "org", Firm));
+                Assert.Contains("ТОВ Перший плюс", Names(partners));
+            });
+        }
+
+        [Fact]
+        public void APartnerIsMovedToTheGroupChosen()
+        {
+            Open((view, partners) =>
+            {
+                partners.ActiveRow = partners.Rows[0];
+                Tool<FormZvitSpr>(view, "move_to_another_group", picker =>
+                {
+                    UltraGrid book = FindGrid(picker);
+                    book.ActiveRow = book.Rows.Single(r => (string)r.Cells["NAME"].Value == "Постачальники");
+                    typeof(FormZvitSpr).GetMethod("ubtnSelect_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { null, EventArgs.Empty });
+                });
+                Assert.Equal(2L, Scalar("SELECT G.NUM FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org AND P.NUM = '11111111'"));
+            });
+        }
+
+        private static UltraGrid FindGrid(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is UltraGrid g) return g;
+                UltraGrid inner = FindGrid(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void APartnerIsDeleted()
+        {
+            Open((view, partners) =>
+            {
+                partners.ActiveRow = partners.Rows[0];
+                typeof(UCPartnerRst).GetMethod("del_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new ButtonTool("del_rec") });
+                Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org"));
+                Assert.Empty(Names(partners));
+            });
+        }
+    }
+}
