@@ -169,6 +169,17 @@ namespace EvreTix.Nakl
         {
             if (firstRun)
             {
+                // The register's own period (DocNaklRst's: the previous month) in its first portion, which the menu's
+                // update reads, until LoadSettings sets the kept one; its data are read once the settings are in.
+                _DocNaklRst.LockRefresh();
+                try
+                {
+                    _DocNaklRst.PerDate = _DocNaklRst.PerDate;
+                }
+                finally
+                {
+                    _DocNaklRst.UnlockRefresh();
+                }
                 LoadSettings();
                 _DocNaklRst.LockRefresh();
                 try
