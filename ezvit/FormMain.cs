@@ -374,13 +374,18 @@ namespace ezvit
                 var wait = new FormWait(text, format, max, progress, combined, cancel);
                 wait.Show(owner ?? this);
                 wait.Refresh();
-                return (object)wait;
+                return (object)wait.Body;
             });
+        }
+
+        private static FormWait Wait(object body)
+        {
+            return (FormWait)((Control)body).FindForm();
         }
 
         private void CloseWaitForm(object wait)
         {
-            var form = wait as FormWait;
+            var form = (wait as Control)?.FindForm() as FormWait;
             if (form != null && !_WaitLocked)
                 Ui(() => form.Close());
         }
@@ -391,8 +396,8 @@ namespace ezvit
         public object ShowWaitScreen() { return ShowWait("Зачекайте..."); }
         public object ShowWindowWait(Control owner, string text) { return ShowWaitForm(owner, text, null, 0, false, false, null); }
         public void HideWindowWait(object wait) { CloseWaitForm(wait); }
-        public void UpdateWaitCaption(object wait, string text) { Ui(() => ((FormWait)wait).Caption = text); }
-        public void UpdateWaitCaptionVisibility(object wait, bool visible) { Ui(() => ((FormWait)wait).CaptionVisible = visible); }
+        public void UpdateWaitCaption(object wait, string text) { Ui(() => Wait(wait).Caption = text); }
+        public void UpdateWaitCaptionVisibility(object wait, bool visible) { Ui(() => Wait(wait).CaptionVisible = visible); }
 
         /// <summary>
         /// While locked, the wait windows stay shown when their work asks to hide them.
@@ -405,9 +410,9 @@ namespace ezvit
         public object ShowProgressCanceled(string text, int max, string format, EventHandler cancel) { return ShowWaitForm(null, text, format, max, true, false, cancel); }
         public object ShowProgressCombined(string text, string format, int max) { return ShowWaitForm(null, text, format, max, true, true, null); }
         public object ShowProgressCombined(string text, string format, int max, EventHandler cancel) { return ShowWaitForm(null, text, format, max, true, true, cancel); }
-        public void UpdateProgress(object progress, int max, int current) { Ui(() => ((FormWait)progress).UpdateProgress(max, current, null)); }
-        public void UpdateProgress(object progress, int max, int current, string text) { Ui(() => ((FormWait)progress).UpdateProgress(max, current, text)); }
-        public void UpdateProgressSub(object progress, int max, int current) { Ui(() => ((FormWait)progress).UpdateProgressSub(max, current)); }
+        public void UpdateProgress(object progress, int max, int current) { Ui(() => Wait(progress).UpdateProgress(max, current, null)); }
+        public void UpdateProgress(object progress, int max, int current, string text) { Ui(() => Wait(progress).UpdateProgress(max, current, text)); }
+        public void UpdateProgressSub(object progress, int max, int current) { Ui(() => Wait(progress).UpdateProgressSub(max, current)); }
         public void HideProgress(object progress) { CloseWaitForm(progress); }
         public void ShowWaitCursor() { Ui(() => { UseWaitCursor = true; Cursor.Current = Cursors.WaitCursor; }); }
         public void HideWaitCursor() { Ui(() => { UseWaitCursor = false; Cursor.Current = Cursors.Default; }); }

@@ -7,13 +7,15 @@ namespace ezvit
     /// <summary>
     /// The wait and progress window of the main window: a caption, a progress bar (with a second
     /// one for combined progress) and, where the work can be stopped, a cancel button. The caption
-    /// of a progress is its text, or its format filled with the current step and the count.
+    /// of a progress is its text, or its format filled with the current step and the count. The main window hands out
+    /// its Body, a user control (the callers refresh the wait as one: `(wait as UserControl).Refresh()`).
     /// </summary>
     public class FormWait : Form
     {
         private readonly Label lblCaption = new Label { Dock = DockStyle.Top, Height = 36, TextAlign = ContentAlignment.MiddleCenter };
         private readonly ProgressBar pbMain = new ProgressBar { Dock = DockStyle.Top, Height = 18 };
         private readonly ProgressBar pbSub = new ProgressBar { Dock = DockStyle.Top, Height = 12 };
+        public readonly UserControl Body = new UserControl { Dock = DockStyle.Fill };
         private readonly string _Text;
         private readonly string _Format;
 
@@ -28,26 +30,27 @@ namespace ezvit
             TopMost = true;
             Padding = new Padding(8);
             ClientSize = new Size(360, 50);
+            Controls.Add(Body);
 
             if (cancel != null)
             {
                 var btnCancel = new Button { Text = "Скасувати", Dock = DockStyle.Bottom };
                 btnCancel.Click += cancel;
-                Controls.Add(btnCancel);
+                Body.Controls.Add(btnCancel);
                 Height += btnCancel.Height;
             }
             if (combined)
             {
-                Controls.Add(pbSub);
+                Body.Controls.Add(pbSub);
                 Height += pbSub.Height;
             }
             if (progress)
             {
                 pbMain.Maximum = Math.Max(max, 1);
-                Controls.Add(pbMain);
+                Body.Controls.Add(pbMain);
                 Height += pbMain.Height;
             }
-            Controls.Add(lblCaption);
+            Body.Controls.Add(lblCaption);
             lblCaption.Text = text;
         }
 

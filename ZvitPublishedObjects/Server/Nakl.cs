@@ -154,7 +154,13 @@ namespace ZvitPublishedObjects.Server
 			return rows.Rows.Count > 0;
 		}
 		public int GetNaklSendStt(long fCardCode, long formCode) { throw new NotImplementedException(); }
-		public ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode) { throw new NotImplementedException(); }
+		/// <summary>Who sent the invoice or correction (its main table's SENDER); none kept: this side (MailAddrType.This, the
+		/// editor's own default).</summary>
+		public ZvitInterface.MailAddrType GetNaklSender(decimal fCardCode, long formCode)
+		{
+			object sender = DB.ExecuteScalarNC("SELECT MAX(SENDER) FROM (SELECT SENDER FROM FJ1201002_MAIN WHERE CARDCODE = @card UNION ALL SELECT SENDER FROM FJ1201202_MAIN WHERE CARDCODE = @card) S", "card", (long)fCardCode);
+			return sender == null || sender == DBNull.Value ? ZvitInterface.MailAddrType.This : (ZvitInterface.MailAddrType)Convert.ToInt32(sender);
+		}
 		public System.Collections.Generic.Dictionary<System.Guid, string> GetNdsLimitExportedXLS(long idOrg) { throw new NotImplementedException(); }
 		/// <summary>The firm's VAT registration limit as kept (NDSREGLIMIT; all sums 0 when none is kept). The tax office's
 		/// reported limit (DfsRegInfo) has no table: none.</summary>
@@ -237,7 +243,12 @@ namespace ZvitPublishedObjects.Server
 						"recno", i + 1, "num", (start + i).ToString(), "code", lines.Rows[i][0]);
 			}
 		}
-		public void ReSetSendStt(long rstCardCode) { throw new NotImplementedException(); }
+		/// <summary>The register card a line entered is marked not sent (CARD.SENDSTT 0, the state the register's view saves a
+		/// register in: DocNaklRst.ImportNakl).</summary>
+		public void ReSetSendStt(long rstCardCode)
+		{
+			DB.ExecuteNC("UPDATE CARD SET SENDSTT = 0 WHERE CODE = @card", "card", rstCardCode);
+		}
 		public void RegroupRNNPortion(long fNewNakCode, long p2, bool doUpdateCardJourNalOper, bool doDeleteOldRNN, ZvitInterface.DocStatus dONE) { throw new NotImplementedException(); }
 		public void RemoveNaklReg(System.Collections.Generic.Dictionary<long, ZvitInterface.NaklMoveType> removeNaklRegListRNN, ref int removeNew, ref int removeExists) { throw new NotImplementedException(); }
 		/// <summary>Saves the register's header and lines (the data layer's INaklData); the saved register comes back.</summary>
@@ -304,8 +315,20 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateNaklRegStatusForSingleDocument(object pImpFilesCardCode, ZvitInterface.NaklMoveType p2, object pImpFilesIdForm, object p4) { throw new NotImplementedException(); }
 		public void UpdateNaklRstRowsByAblinks(long rstCardCode, object currentFirm, System.Collections.Generic.List<long> ablinkCards, bool p4) { throw new NotImplementedException(); }
 		public void UpdateNaklregInRnnTab2(long cardCode, bool p2) { throw new NotImplementedException(); }
-		public void UpdateRNNCheckNaklReg(long cardcode) { throw new NotImplementedException(); }
-		public void UpdateRNNDocDate(long cardcode) { throw new NotImplementedException(); }
+		/// <summary>The register's issued lines marked registered by the tax office (NAKLREG 1) as their invoices' or
+		/// corrections' SEND_DPA says (12), the rule INaklData2.UpdateNakl fills a line by; run after each save of the
+		/// register (DocNaklRst.DocSave). Thin: no file shows more of the check.</summary>
+		public void UpdateRNNCheckNaklReg(long cardcode)
+		{
+			DB.ExecuteNC("UPDATE FJ1201501_TAB2 SET NAKLREG = (SELECT MAX(CASE M.SEND_DPA WHEN 12 THEN 1 END) FROM (SELECT CARDCODE, SEND_DPA FROM FJ1201002_MAIN" +
+				" UNION ALL SELECT CARDCODE, SEND_DPA FROM FJ1201202_MAIN) M WHERE M.CARDCODE = FJ1201501_TAB2.NAKLCODE) WHERE CARDCODE = @card AND NAKLCODE IS NOT NULL", "card", cardcode);
+		}
+		/// <summary>The register's date in the documents' registers (RDCARD.DOCDATE) the date its save stamps on it
+		/// (FJ1201501_MAIN.REP_DATE, DocNaklRst.DocSave); thin: read from the name and that save.</summary>
+		public void UpdateRNNDocDate(long cardcode)
+		{
+			DB.ExecuteNC("UPDATE RDCARD SET DOCDATE = (SELECT MAX(REP_DATE) FROM FJ1201501_MAIN WHERE CARDCODE = @card) WHERE CARDCODE = @card", "card", cardcode);
+		}
 		public void UpdateTAB1AndTAB2CARDCODE(long fOldNakCode, long fNewNakCode) { throw new NotImplementedException(); }
 		public void UpdateTab1ZAGSTT(long cardCode, int p2) { throw new NotImplementedException(); }
 		public void UpdateTab1ZAGSTTAndDTVN(long cardCode) { throw new NotImplementedException(); }

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using MELVILIA.Document;
+using MELVILIA.Document.MetaInfo;
+using MELVILIA.Document.Setter;
+using MELVILIA.Report;
+using Tests.ZvitCorpGUI;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitInterface.Adm;
+using ZvitShared.Helpers;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// A new tax invoice from the register of tax invoices (Nakl.UCDocNaklRstMain5's tool addnakl1, past the module's
+    /// licence as NaklRstOpenTests opens it), over the server's Nakl, Reps and Org on PostgreSQL: the invoice is made of
+    /// the newest invoice form and entered as the register's next issued line (INaklData2.AddNakl), filled from it.
+    /// </summary>
+    public class NaklAddTests
+    {
+        private const long Firm = 900000181, Rst = 900000182;
+        private const int Form = 900000181, RstForm = 900000182;
+
+        /// <summary>The main window as the client's code reaches it (Globals.MainWindow), its message boxes kept, not shown.</summary>
+        private sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            private readonly IMainWindow _Main;
+            public readonly List<string> Messages = new List<string>();
+            public Window(IMainWindow main) : base(typeof(IMainWindow)) { _Main = main; }
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                if (call.MethodName == "SafeMsgBox")
+                {
+                    Messages.Add((string)call.Args[0]);
+                    return new System.Runtime.Remoting.Messaging.ReturnMessage(System.Windows.Forms.DialogResult.OK, null, 0, call.LogicalCallContext, call);
+                }
+                object[] args = call.Args;
+                try { return new System.Runtime.Remoting.Messaging.ReturnMessage(((MethodInfo)call.MethodBase).Invoke(_Main, args), args, args.Length, call.LogicalCallContext, call); }
+                catch (TargetInvocationException e) { return new System.Runtime.Remoting.Messaging.ReturnMessage(e.InnerException, call); }
+            }
+        }
+
+        /// <summary>Serves every member of T by the server's object; the test's own answers then replace some.</summary>
+        private static ServedObjects Forward<T>(ServedObjects served, T server)
+        {
+            foreach (MethodInfo method in typeof(T).GetMethods())
+            {
+                string name = method.Name;
+                served.Serve<T>(name, a =>
+                {
+                    MethodInfo m = typeof(T).GetMethods().First(x => x.Name == name && x.GetParameters().Length == a.Length);
+                    try { return m.Invoke(server, a); }
+                    // a member the server has no query for yet answers empty, as for a new invoice (the editor's signing data)
+                    catch (TargetInvocationException e) when (e.InnerException is NotImplementedException && m.ReturnType != typeof(void))
+                    { return m.ReturnType.IsValueType ? Activator.CreateInstance(m.ReturnType) : null; }
+                });
+            }
+            return served;
+        }
+
+        /// <summary>A form's template as the designer makes it, with the given fields of its MAIN.</summary>
+        private static VisualDocument Template(params (string, TypeProperty)[] fields)
+        {
+            var design = new VisualDocument(true);
+            SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
+            var shema = new ReportShema(new SizeF(5.83f, 8.27f));
+            var line = new ReportRow { Table = "MAIN", Height = 0.5f };
+            var cell = new ReportDBCell { Table = "MAIN", FieldName = fields[0].Item1, Width = 2f, Height = 0.5f, Digits = -1, isPrinted = true };
+            cell.SetFontData("Arial", 0.2f, FontStyle.Regular, GraphicsUnit.Inch);
+            line.Add(cell);
+            shema.Add(line);
+            SetterVisualDocument.SetParam(design, "report", shema);
+            PropertyXInfo table = null;
+            foreach (var f in fields)
+            {
+                var field = new PropertyXInfo { Description = f.Item1 };
+                SetterPropertyInfo.SetParam(field, "name", f.Item1);
+                SetterPropertyInfo.SetParam(field, "type", f.Item2);
+                if (table != null)
+                    SetterPropertyInfo.AddPropertyInfo(table, field); // the fields after a table are its columns
+                else
+                    SetterClassInfo.AddPropertyInfo(design.Class, field);
+                if (f.Item2 == TypeProperty.typeTable)
+                    table = field;
+            }
+            design.InitNewDoc();
+            return design;
+        }
+
+        [Fact]
+        public void ANewInvoiceIsEnteredAsTheRegistersNextIssuedLine()
+        {
+            var provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(INakl), typeof(global::ZvitPublishedObjects.Server.Nakl).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IFiscalAcc), typeof(global::ZvitPublishedObjects.Server.FiscalAcc).AssemblyQualifiedName, null, null, false);
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+            using (var con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", Rst);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", Rst);
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
+                // the newest invoice form is this one (the forms of other tests' newer versions go)
+                db.Execute(con, "DELETE FROM CARD WHERE FORM IN (SELECT CODE FROM FORM WHERE CHARCODE LIKE 'J12010%' AND CHARCODE > 'J1201002')");
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @rst) OR (CHARCODE LIKE 'J12010%' AND CHARCODE > 'J1201002')", "form", Form, "rst", RstForm);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1201002', 'J12010', 'Податкова накладна', 0), (@rst, 'J1201508', 'J12015', 'Реєстр', 0)", "form", Form, "rst", RstForm);
+            }
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
+            // the invoice's with the fields the register's tool sets, the register's
+            reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate), ("TAB1", TypeProperty.typeTable), ("TAB1_A9", TypeProperty.typeText)).ToBinaryString()), Form);
+            reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), RstForm);
+            long firm = Globals.CurrentFirm;
+            bool jur = Globals.IsCurrFirmJur;
+            Ctx ctx = Globals.Ctx;
+            bool modern = Globals.ModernView;
+            IMainWindow mainWindow = Globals.MainWindow;
+            Globals.IsCurrFirmJur = true; // a legal entity's (J) forms
+            Globals.ModernView = true; // the invoice opens in the editor UCDocEdit2
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
+            Globals.CurrentFirm = Firm;
+            SubSystemAccess.ResetCache();
+            UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string> { { "per-date", month.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) }, { "per-type", "Month" } });
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            // the objects the invoice's editor asks that no server answers yet, empty as for a new invoice
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IGovQry));
+            try
+            {
+                using (Forward<IOrg>(Forward<IReps>(new ServedObjects(), reps), new global::ZvitPublishedObjects.Server.Org())
+                    // what the server's Reps and Org do not answer yet, and the forms' access of the user's roles
+                    .Serve<IReps>("GetDocSignRowWithOutData", a => new global::ZvitData.RepDS.DOCSIGNDataTable())
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
+                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
+                    .Serve<IOrg>("GetLinksOrgList", a => new global::ZvitData.OrgDS())
+                    .Serve<IAccessToForms>("GetAccessToForm", a => true)
+                    .Serve<IAccessToForms>("CheckFormIsReadonly", a => false)
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var main = new ezvit.FormMain())
+                {
+                    var window = new Window(main);
+                    Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+                    global::EvreTix.Nakl.UCDocNaklRstMain5.Run(main);
+                    main.RefreshView(true);
+                    var view = main.TabUserControls.Single(c => c is global::EvreTix.Nakl.UCDocNaklRstMain5);
+                    var rst = (global::EvreTix.Nakl.DocNaklRst)view.GetType().GetField("_DocNaklRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    // the firm's register of the month, with an issued invoice's line
+                    using (var con = db.NewConnect())
+                    {
+                        db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
+                            "card", Rst, "org", Firm, "type", (int)EPeriodType.Month, "date", month, "form", RstForm);
+                        db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, @rst, 0, 1)", "card", Rst, "rst", (int)rst.RstType);
+                        db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1, TAB2_A4) VALUES (@card, 1, '1', 'ТОВ Покупець')", "card", Rst);
+                    }
+                    view.GetType().GetMethod("refresh_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+
+                    view.GetType().GetMethod("addnakl1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null }); // the tool "new tax invoice"
+
+                    Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages)); // the invoice opened in its editor
+                    long invoice = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = @form", "org", Firm, "form", Form));
+                    var line = new System.Data.DataTable();
+                    global::ZvData.DB.FillTableNC(line, "SELECT T.CODE, T.TAB2_A1, T.NAKLTYPE, T.TAB2_A2, M.RSTCODE, M.N11 FROM FJ1201501_TAB2 T JOIN FJ1201002_MAIN M ON M.CARDCODE = T.NAKLCODE WHERE T.CARDCODE = @rst AND T.NAKLCODE = @inv", "rst", Rst, "inv", invoice);
+                    System.Data.DataRow row = Assert.Single(line.Rows.Cast<System.Data.DataRow>());
+                    Assert.Equal("2", row["TAB2_A1"]); // after the register's line 1
+                    Assert.Equal(1, Convert.ToInt32(row["NAKLTYPE"])); // a tax invoice (not a correction)
+                    Assert.Equal(row["CODE"], row["RSTCODE"]); // the invoice knows its line
+                    Assert.Equal(Convert.ToDateTime(row["N11"]).Date, Convert.ToDateTime(row["TAB2_A2"])); // the line filled from the invoice
+                    foreach (var tab in main.TabUserControls.Where(c => c != view).ToList())
+                        tab.Dispose();
+                }
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string>());
+                Globals.CurrentFirm = firm;
+                Globals.IsCurrFirmJur = jur;
+                Globals.ModernView = modern;
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
+    }
+}
