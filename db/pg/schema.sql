@@ -2709,25 +2709,39 @@ CREATE TABLE IF NOT EXISTS FFPEN5_TAB1 (
   PN INTEGER
 );
 
--- A tax invoice entered as a register's line (INaklData2.AddNakl, then UpdateNakl's fill of the line from the invoice
--- of a period from December 2014): the invoice's register type and line (RSTTYPE, RSTCODE) and the columns the fill
+-- A tax invoice or its correction entered as a register's line (INaklData2.AddNakl, then UpdateNakl's fill of the line
+-- from the invoice of a period from December 2014): the invoice's register type and line (RSTTYPE, RSTCODE) and the columns the fill
 -- reads; who sent them (SENDER, the editor's stamps); the partner's residence (HBPARTNER.NREZ) and the branch's
--- columns of the line.
+-- columns of the line. Sums are numeric: the fill rounds them (PostgreSQL's ROUND(x, 2) takes numeric).
 ALTER TABLE FJ1201002_MAIN
   ADD COLUMN IF NOT EXISTS RSTTYPE integer, ADD COLUMN IF NOT EXISTS RSTCODE bigint, ADD COLUMN IF NOT EXISTS PZOB integer,
   ADD COLUMN IF NOT EXISTS N14 integer, ADD COLUMN IF NOT EXISTS N2_1 varchar, ADD COLUMN IF NOT EXISTS N2_1I bigint,
   ADD COLUMN IF NOT EXISTS N2_12 integer, ADD COLUMN IF NOT EXISTS N3 varchar, ADD COLUMN IF NOT EXISTS N4 varchar,
   ADD COLUMN IF NOT EXISTS N19 integer, ADD COLUMN IF NOT EXISTS N27 integer, ADD COLUMN IF NOT EXISTS SENDER integer,
-  ADD COLUMN IF NOT EXISTS A5_7 double precision, ADD COLUMN IF NOT EXISTS A5_71 double precision, ADD COLUMN IF NOT EXISTS A5_72 double precision,
-  ADD COLUMN IF NOT EXISTS A5_8 double precision, ADD COLUMN IF NOT EXISTS A5_9 double precision, ADD COLUMN IF NOT EXISTS A5_10 double precision,
-  ADD COLUMN IF NOT EXISTS A6_7 double precision, ADD COLUMN IF NOT EXISTS A6_71 double precision, ADD COLUMN IF NOT EXISTS A6_72 double precision,
-  ADD COLUMN IF NOT EXISTS A6_8 double precision;
+  ADD COLUMN IF NOT EXISTS A5_7 numeric, ADD COLUMN IF NOT EXISTS A5_71 numeric, ADD COLUMN IF NOT EXISTS A5_72 numeric,
+  ADD COLUMN IF NOT EXISTS A5_8 numeric, ADD COLUMN IF NOT EXISTS A5_9 numeric, ADD COLUMN IF NOT EXISTS A5_10 numeric,
+  ADD COLUMN IF NOT EXISTS A6_7 numeric, ADD COLUMN IF NOT EXISTS A6_71 numeric, ADD COLUMN IF NOT EXISTS A6_72 numeric,
+  ADD COLUMN IF NOT EXISTS A6_8 numeric;
 CREATE TABLE IF NOT EXISTS FJ1201002_TAB1 (
   CARDCODE bigint,
   RECNO integer,
   TAB1_A9 varchar
 );
-ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS RSTTYPE integer, ADD COLUMN IF NOT EXISTS SENDER integer;
+ALTER TABLE FJ1201202_MAIN
+  ADD COLUMN IF NOT EXISTS RSTTYPE integer, ADD COLUMN IF NOT EXISTS RSTCODE bigint, ADD COLUMN IF NOT EXISTS SENDER integer,
+  ADD COLUMN IF NOT EXISTS PZOB integer, ADD COLUMN IF NOT EXISTS N1 varchar, ADD COLUMN IF NOT EXISTS N1I bigint,
+  ADD COLUMN IF NOT EXISTS N1_12 integer, ADD COLUMN IF NOT EXISTS N2 timestamp, ADD COLUMN IF NOT EXISTS N2_1 varchar,
+  ADD COLUMN IF NOT EXISTS N3 varchar, ADD COLUMN IF NOT EXISTS N4 varchar, ADD COLUMN IF NOT EXISTS N13 timestamp,
+  ADD COLUMN IF NOT EXISTS N14 integer, ADD COLUMN IF NOT EXISTS N18 integer, ADD COLUMN IF NOT EXISTS N30 integer,
+  ADD COLUMN IF NOT EXISTS A1_9 numeric, ADD COLUMN IF NOT EXISTS A1_91 numeric, ADD COLUMN IF NOT EXISTS A1_93 numeric,
+  ADD COLUMN IF NOT EXISTS A1_10 numeric, ADD COLUMN IF NOT EXISTS A1_101 numeric, ADD COLUMN IF NOT EXISTS A1_11 numeric,
+  ADD COLUMN IF NOT EXISTS A2_9 numeric, ADD COLUMN IF NOT EXISTS A2_91 numeric, ADD COLUMN IF NOT EXISTS A2_93 numeric;
+CREATE TABLE IF NOT EXISTS FJ1201202_TAB1 (
+  CARDCODE bigint,
+  RECNO integer,
+  TAB1_A2 varchar, TAB1_A21 varchar, TAB1_A012 varchar,
+  TAB1_A11 numeric, TAB1_A12 numeric, TAB1_A14 numeric, TAB1_A91 numeric
+);
 ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NREZ integer;
 ALTER TABLE FJ1201501_TAB2 ADD COLUMN IF NOT EXISTS TAB2_ABLDEPT varchar, ADD COLUMN IF NOT EXISTS TAB2_ABLEDRPOU varchar;
 -- The VAT accounting documents' cards with their periods (IFiscalAccData.IsVATDoc: is a card one of them).

@@ -20,12 +20,13 @@ namespace Tests.EvreTix
     /// <summary>
     /// A new tax invoice from the register of tax invoices (Nakl.UCDocNaklRstMain5's tool addnakl1, past the module's
     /// licence as NaklRstOpenTests opens it), over the server's Nakl, Reps and Org on PostgreSQL: the invoice is made of
-    /// the newest invoice form and entered as the register's next issued line (INaklData2.AddNakl), filled from it.
+    /// the newest invoice form and entered as the register's next issued line (INaklData2.AddNakl), filled from it and
+    /// opened in its editor; then a correction (addnakl2) the same way.
     /// </summary>
     public class NaklAddTests
     {
         private const long Firm = 900000181, Rst = 900000182;
-        private const int Form = 900000181, RstForm = 900000182;
+        private const int Form = 900000181, RstForm = 900000182, CorrForm = 900000183;
 
         /// <summary>The main window as the client's code reaches it (Globals.MainWindow), its message boxes kept, not shown.</summary>
         private sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
@@ -95,7 +96,7 @@ namespace Tests.EvreTix
         }
 
         [Fact]
-        public void ANewInvoiceIsEnteredAsTheRegistersNextIssuedLine()
+        public void ANewInvoiceAndCorrectionAreEnteredAsTheRegistersNextIssuedLines()
         {
             var provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
@@ -109,14 +110,17 @@ namespace Tests.EvreTix
                 db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", Rst);
                 db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", Rst);
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
-                // the newest invoice form is this one (the forms of other tests' newer versions go)
-                db.Execute(con, "DELETE FROM CARD WHERE FORM IN (SELECT CODE FROM FORM WHERE CHARCODE LIKE 'J12010%' AND CHARCODE > 'J1201002')");
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @rst) OR (CHARCODE LIKE 'J12010%' AND CHARCODE > 'J1201002')", "form", Form, "rst", RstForm);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1201002', 'J12010', 'Податкова накладна', 0), (@rst, 'J1201508', 'J12015', 'Реєстр', 0)", "form", Form, "rst", RstForm);
+                // the newest invoice and correction forms are these (other tests' forms of these or newer versions go)
+                const string newer = "(CHARCODE LIKE 'J12010%' AND CHARCODE >= 'J1201002') OR (CHARCODE LIKE 'J12012%' AND CHARCODE >= 'J1201202') OR CODE IN (@form, @rst, @corr)";
+                db.Execute(con, "DELETE FROM CARD WHERE FORM IN (SELECT CODE FROM FORM WHERE " + newer + ")", "form", Form, "rst", RstForm, "corr", CorrForm);
+                db.Execute(con, "DELETE FROM FORM WHERE " + newer, "form", Form, "rst", RstForm, "corr", CorrForm);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1201002', 'J12010', 'Податкова накладна', 0), " +
+                    "(@rst, 'J1201508', 'J12015', 'Реєстр', 0), (@corr, 'J1201202', 'J12012', 'Розрахунок коригування', 0)", "form", Form, "rst", RstForm, "corr", CorrForm);
             }
             var reps = new global::ZvitPublishedObjects.Server.Reps();
             // the invoice's with the fields the register's tool sets, the register's
             reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate), ("TAB1", TypeProperty.typeTable), ("TAB1_A9", TypeProperty.typeText)).ToBinaryString()), Form);
+            reps.SaveOvlFile("J1201202.tmpl", Convert.FromBase64String(Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N15", TypeProperty.typeDate)).ToBinaryString()), CorrForm);
             reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), RstForm);
             long firm = Globals.CurrentFirm;
             bool jur = Globals.IsCurrFirmJur;
@@ -165,14 +169,27 @@ namespace Tests.EvreTix
                     view.GetType().GetMethod("addnakl1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null }); // the tool "new tax invoice"
 
                     Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages)); // the invoice opened in its editor
-                    long invoice = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = @form", "org", Firm, "form", Form));
-                    var line = new System.Data.DataTable();
-                    global::ZvData.DB.FillTableNC(line, "SELECT T.CODE, T.TAB2_A1, T.NAKLTYPE, T.TAB2_A2, M.RSTCODE, M.N11 FROM FJ1201501_TAB2 T JOIN FJ1201002_MAIN M ON M.CARDCODE = T.NAKLCODE WHERE T.CARDCODE = @rst AND T.NAKLCODE = @inv", "rst", Rst, "inv", invoice);
-                    System.Data.DataRow row = Assert.Single(line.Rows.Cast<System.Data.DataRow>());
+                    Func<int, string, string, System.Data.DataRow> line = (form, main_, date) =>
+                    {
+                        long invoice = Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = @form", "org", Firm, "form", form));
+                        var rows = new System.Data.DataTable();
+                        global::ZvData.DB.FillTableNC(rows, "SELECT T.CODE, T.TAB2_A1, T.NAKLTYPE, T.TAB2_A2, M.RSTCODE, M." + date + " AS N11 FROM FJ1201501_TAB2 T JOIN " + main_ +
+                            " M ON M.CARDCODE = T.NAKLCODE WHERE T.CARDCODE = @rst AND T.NAKLCODE = @inv", "rst", Rst, "inv", invoice);
+                        return Assert.Single(rows.Rows.Cast<System.Data.DataRow>());
+                    };
+                    System.Data.DataRow row = line(Form, "FJ1201002_MAIN", "N11");
                     Assert.Equal("2", row["TAB2_A1"]); // after the register's line 1
-                    Assert.Equal(1, Convert.ToInt32(row["NAKLTYPE"])); // a tax invoice (not a correction)
+                    Assert.Equal(1, Convert.ToInt32(row["NAKLTYPE"])); // a tax invoice
                     Assert.Equal(row["CODE"], row["RSTCODE"]); // the invoice knows its line
                     Assert.Equal(Convert.ToDateTime(row["N11"]).Date, Convert.ToDateTime(row["TAB2_A2"])); // the line filled from the invoice
+
+                    view.GetType().GetMethod("addnakl2_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null }); // "new correction"
+                    Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                    row = line(CorrForm, "FJ1201202_MAIN", "N15");
+                    Assert.Equal("3", row["TAB2_A1"]);
+                    Assert.Equal(2, Convert.ToInt32(row["NAKLTYPE"])); // a correction
+                    Assert.Equal(row["CODE"], row["RSTCODE"]);
+                    Assert.Equal(Convert.ToDateTime(row["N11"]).Date, Convert.ToDateTime(row["TAB2_A2"]));
                     foreach (var tab in main.TabUserControls.Where(c => c != view).ToList())
                         tab.Dispose();
                 }
