@@ -58,16 +58,15 @@ namespace ZvitServerDataPg
         public void CalcVATMainDoc(long cardCode, long rnnCode, DataRow docMainTableRow) { throw new NotImplementedException(); }
         public void CalcVATMainDoc(long cardCode, long IDOrg, DateTime PerDate, EPeriodType PerType, NaklGalsaRixType RstType, DataRow docMainTableRow, bool isJur) { throw new NotImplementedException(); }
         public void DelVATDOCSRec(long cardCode, EPeriodType perType, DateTime perDate) { throw new NotImplementedException(); }
-        /// <summary>True when at least one VATDOCS row refers to the card (as the Firebird layer asks it).</summary>
+        /// <summary>True when at least one VATDOCS row refers to the card.</summary>
         public bool IsVATDoc(long cardCode)
         {
             using (NpgsqlConnection cn = DBConnect.NewConnect())
             using (NpgsqlCommand cmd = cn.CreateCommand())
             {
-                cmd.CommandText = "SELECT CARDCODE FROM VATDOCS WHERE CARDCODE = :CARDCODE LIMIT 1";
+                cmd.CommandText = "SELECT 1 FROM VATDOCS WHERE CARDCODE = :CARDCODE LIMIT 1";
                 cmd.Parameters.AddWithValue("CARDCODE", cardCode);
-                object res = cmd.ExecuteScalar();
-                return res != null && res != DBNull.Value;
+                return cmd.ExecuteScalar() != null;
             }
         }
         public List<VATDocInfoItem> GetVATDocsInfo(long idOrg, bool isOrgJur, EPeriodType perType, DateTime perDate) { throw new NotImplementedException(); }

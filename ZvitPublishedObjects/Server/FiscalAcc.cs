@@ -30,7 +30,6 @@ namespace ZvitPublishedObjects.Server
 		public System.Collections.Generic.List<string> GetDocRkWithAmounts(object fCardCode) { throw new NotImplementedException(); }
 		public long GetVATDocCardCode(object currentFirm, long mainForm, EPeriodType perType, DateTime perDate) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<VATDocInfoItem> GetVATDocsInfo(object currentFirm, object isCurrFirmJur, EPeriodType perType, DateTime perDate) { throw new NotImplementedException(); }
-		/// <summary>Whether the card is a VAT accounting document (DocManager.OpenDocView opens those in their own view).</summary>
 		public bool IsVATDoc(object fCardCode)
 		{
 			return DataFactory.GetZInterface<IFiscalAccData>().IsVATDoc(Convert.ToInt64(fCardCode));

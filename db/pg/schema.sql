@@ -1197,6 +1197,13 @@ CREATE TABLE VATDOCACTUAL (
   ISACTUAL integer
 );
 
+-- The cards that are a period's VAT documents (IFiscalAccData.IsVATDoc, DelVATDOCSRec, GetVATDocsInfo).
+CREATE TABLE VATDOCS (
+  CARDCODE bigint,
+  PERTYPE integer,
+  PERDATE timestamp
+);
+
 -- The exchange's time limits of an organisation: for a document type and exchange code, the hours a
 -- document may stay in the exchange (TIMELIMIT) when HASLIMIT is set.
 CREATE TABLE RDDOCXCHGLIM (
@@ -2744,10 +2751,3 @@ CREATE TABLE IF NOT EXISTS FJ1201202_TAB1 (
 );
 ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NREZ integer;
 ALTER TABLE FJ1201501_TAB2 ADD COLUMN IF NOT EXISTS TAB2_ABLDEPT varchar, ADD COLUMN IF NOT EXISTS TAB2_ABLEDRPOU varchar;
--- The VAT accounting documents' cards with their periods (IFiscalAccData.IsVATDoc: is a card one of them).
-CREATE TABLE IF NOT EXISTS VATDOCS (
-  CODE bigint PRIMARY KEY,
-  CARDCODE bigint,
-  PERTYPE integer,
-  PERDATE timestamp
-);
