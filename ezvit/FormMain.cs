@@ -490,7 +490,9 @@ namespace ezvit
 
         private TabPage NewPage(UserControl control)
         {
-            var page = new TabPage(control.Text);
+            // The page takes the tab control's display size before the view docks into it: Mono's new page is 200x100,
+            // and a view laid out that small squeezes its scrolling panels below their scroll bars (Mono then throws).
+            var page = new TabPage(control.Text) { Size = _Tabs.DisplayRectangle.Size };
             control.Dock = DockStyle.Fill;
             page.Controls.Add(control);
             return page;

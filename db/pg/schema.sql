@@ -2236,6 +2236,15 @@ CREATE TABLE ZRPHBENTOP (
   RATE double precision,
   ISGROUP smallint
 );
+-- The holidays' book (IZrpInit.GetHB: the time sheet, graphics and calculation read a day's holiday): HOLIDAYCONST 0 the
+-- date DT_BEG alone, else the same day and month each year from DT_BEG to DT_END (none: no end).
+CREATE TABLE ZRPHBHOLIDAY (
+  CODE serial PRIMARY KEY,
+  DT_BEG date,
+  DT_END date,
+  NAME varchar(250),
+  HOLIDAYCONST smallint
+);
 CREATE TABLE ZRPJOBS (
   CODE serial PRIMARY KEY,
   CD_MASTER bigint,
@@ -2810,11 +2819,13 @@ ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS ISSMARTID smallint;
 ALTER TABLE CERTIF ADD COLUMN IF NOT EXISTS CERTDATA bytea;
 
 -- The system schemes of display of the payroll registers' groups (FIRM -1), one a group EnvIni.InitIni registers
--- (LICSCHET 2, CALCPAPER 3, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), with no fields: EnvIni takes them for a firm
+-- (LICSCHET 2, CALCPAPER 3, DOC 4, BOARD 5, CONTRACT 14, PAY 15, INV 16, ACT 17, TITUL 18), with no fields: EnvIni takes them for a firm
 -- without its own, and without them each payroll window says the database lacks its system schemes.
 INSERT INTO ZRPSCHEME (FIRM, SC_TYPE, NAME, COL_DELETE, COL_FROZEN, AUTOVO) VALUES
   (-1, 2, 'Системна', 0, 0, 0),
   (-1, 3, 'Системна', 0, 0, 0),
+  (-1, 4, 'Системна', 0, 0, 0),
+  (-1, 5, 'Системна', 0, 0, 0),
   (-1, 14, 'Системна', 0, 0, 0),
   (-1, 15, 'Системна', 0, 0, 0),
   (-1, 16, 'Системна', 0, 0, 0),

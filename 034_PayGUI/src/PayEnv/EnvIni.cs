@@ -424,6 +424,9 @@ namespace PayGUI.PayEnv
             _scGroups.Add(SchemeGroups.ACT, new ScViewItem());
             _scGroups.Add(SchemeGroups.CALCPAPER, new ScViewItem());
             _scGroups.Add(SchemeGroups.TITUL, new ScViewItem());
+            // The time sheet's (PayBoards, Units) and the documents register's (PayDoc) groups, which they read.
+            _scGroups.Add(SchemeGroups.BOARD, new ScViewItem());
+            _scGroups.Add(SchemeGroups.DOC, new ScViewItem());
 
             loadActiveScView();
 

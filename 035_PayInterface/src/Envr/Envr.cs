@@ -247,6 +247,12 @@ namespace PayInterface.Envr
         GRP_TABEL = BOARD, GRP_BRDTOOL = BOARDTOOL, GRP_DOCJOUR = TMPLDOC,
         CalcPaperScheme = CALCPAPER, Docs = DOC, PayDoc = DOC, ZRP_DOC = DOC, Board = BOARD, BOARDS = BOARD,
         /// <summary>
+        /// The time sheet's legend and cell colours (PayBoards): the symbols of the scheme Units writes into the cells (Board);
+        /// its persons' columns and filter (Units.GetBoards reads REESTR_PERSON, PayBoards sets PersonCode, and the filter
+        /// window refreshes the time sheet for BOARD).
+        /// </summary>
+        BoardCode = BOARD, REESTR_PERSON = BOARD, PersonCode = BOARD,
+        /// <summary>
         /// The personal accounts' register's scheme (Units.ToolLSView shows LICSCHET through it): the group EnvIni registers.
         /// </summary>
         SchetScheme = LICSCHET,
@@ -258,8 +264,8 @@ namespace PayInterface.Envr
         /// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
         /// numbers, in the order the files first name them.
         /// </summary>
-        VHOURS = 8, DSCHEME, VO, PersonCode, BoardCode, ALL, CONTRACT, PAY, INV, ACT, TITUL, RS, SVS, Calc,
-        TableSums, LicSchets, Doc_Rs, REESTR_PERSON = 26, PAYREESTR, TAB_PAY, PAY_CARDS, UNI, LS, LSGRP,
+        VHOURS = 8, DSCHEME, VO, ALL = 13, CONTRACT, PAY, INV, ACT, TITUL, RS, SVS, Calc,
+        TableSums, LicSchets, Doc_Rs, PAYREESTR = 27, TAB_PAY, PAY_CARDS, UNI, LS, LSGRP,
         PLAT, PLATGRP, PLATEZ, All_ReestrStatement, All_ReestrToDoc, BRD, LIC, VPAY, CPAY, HPAY, RREP
     };
 

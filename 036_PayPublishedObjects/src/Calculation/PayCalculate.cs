@@ -1831,7 +1831,8 @@ namespace PayPublishedObjects.Calculation
         {
             if (cdvos.Count == 0)
             {
-                return null;
+                // None of the kinds of pay: no sums (the documents register reads the table's rows).
+                return new DataTable();
             }
 
             string res = string.Empty;
