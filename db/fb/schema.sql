@@ -1381,7 +1381,8 @@ CREATE TABLE ZRPBOARD (
 );
 
 /* A person's calculated and hand-entered records of kinds of pay by month (the calculation's scripts write them through
-   PayVBApplication.InsertVo, a saving calculation first removes the month's automatic ones, HAND = 0). */
+   PayVBApplication.InsertVo, a saving calculation first removes the month's automatic ones, HAND = 0; NEXTMONTH, CLASSVO,
+   STATUSIMPORT and the group payment GROUPPAY as the documents register, IPayUni.GetDocExt, reads them). */
 CREATE SEQUENCE GEN_ZRPCALCVO_ID;
 CREATE TABLE ZRPCALCVO (
   CODE INTEGER NOT NULL PRIMARY KEY,
@@ -1420,7 +1421,11 @@ CREATE TABLE ZRPCALCVO (
   DT_PAY TIMESTAMP,
   CDMETHOD INTEGER,
   DT_STORNO TIMESTAMP,
-  RSUM20 DOUBLE PRECISION
+  RSUM20 DOUBLE PRECISION,
+  NEXTMONTH SMALLINT,
+  CLASSVO SMALLINT,
+  STATUSIMPORT SMALLINT,
+  GROUPPAY BIGINT
 );
 SET TERM ^;
 CREATE TRIGGER ZRPBOARD_BI FOR ZRPBOARD BEFORE INSERT AS

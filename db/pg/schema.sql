@@ -1721,7 +1721,8 @@ CREATE TABLE ZRPBOARD (
 );
 
 -- A person's calculated and hand-entered records of kinds of pay by month (ZRPCALCVO: the calculation's scripts write
--- them through PayVBApplication.InsertVo, a saving calculation first removes the month's automatic ones, HAND = 0).
+-- them through PayVBApplication.InsertVo, a saving calculation first removes the month's automatic ones, HAND = 0;
+-- NEXTMONTH, CLASSVO, STATUSIMPORT and the group payment GROUPPAY as the documents register, IPayUni.GetDocExt, reads them).
 CREATE TABLE ZRPCALCVO (
   CODE serial PRIMARY KEY,
   IDPERS bigint,
@@ -1759,7 +1760,11 @@ CREATE TABLE ZRPCALCVO (
   DT_PAY timestamp,
   CDMETHOD integer,
   DT_STORNO timestamp,
-  RSUM20 double precision
+  RSUM20 double precision,
+  NEXTMONTH smallint,
+  CLASSVO smallint,
+  STATUSIMPORT smallint,
+  GROUPPAY bigint
 );
 
 -- The personal accounts as the server's PayLicSchets reads and writes them: a person's account fields (PHYSPERSONS), the books
