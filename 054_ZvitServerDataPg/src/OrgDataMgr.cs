@@ -146,6 +146,12 @@ namespace ZvitServerDataPg
                 {
                     retVal.ORG.Load(reader);
                 }
+                // Its addresses, which the card shows and its save checks.
+                cmd.CommandText = "SELECT * FROM ORGADR WHERE ORG = :CODE";
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                {
+                    retVal.ORGADR.Load(reader);
+                }
             }
             return retVal;
         }

@@ -458,13 +458,24 @@ namespace ZvitPublishedObjects.Server
 			return tmpl == null ? new ZvitData.RTFTmplDS.RDTEMPLATEDataTable() : tmpl.TmplDS.RDTEMPLATE;
 		}
 		public System.Data.DataTable GetRegLimForms(object isCurrFirmJur) { throw new NotImplementedException(); }
-		public ZvitData.RTFDocDS.RDSYSVALSDataTable GetSysVals(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The organisation's system values of the primary documents (RDSYSVALS), as its card's page reads them; none where it has none.</summary>
+		public ZvitData.RTFDocDS.RDSYSVALSDataTable GetSysVals(long currentFirm)
+		{
+			var vals = new ZvitData.RTFDocDS.RDSYSVALSDataTable();
+			DB.FillTableNC(vals, "SELECT IDORG FROM RDSYSVALS WHERE IDORG = @org", "org", currentFirm);
+			return vals;
+		}
 		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplateListByDocType(short tYPE, long currentFirm, object oP_TMPL) { throw new NotImplementedException(); }
 		public void AddRdcardLink(object cardCode, object fCardCode) { throw new NotImplementedException(); }
 		public void BreakRdcardLink(object cardCode) { throw new NotImplementedException(); }
 		public bool CheckCanArchiveDoc(long fCardCode) { throw new NotImplementedException(); }
 		public bool CheckDocHasNewRcvKvt(long fCardCode) { throw new NotImplementedException(); }
-		public bool CheckDocumentApproved(long fCardCode) { throw new NotImplementedException(); }
+		/// <summary>True when an operation of the card's journal (CARDJOURNALOPER.OPERTYPE, the send status it brought) approved it.</summary>
+		public bool CheckDocumentApproved(long fCardCode)
+		{
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARDJOURNALOPER WHERE CARDCODE = @code AND OPERTYPE IN (@approved, @finally)",
+				"code", fCardCode, "approved", (int)DocSendStt.Approved, "finally", (int)DocSendStt.FinallyApproved)) > 0;
+		}
 		public bool CheckExisistsInitialDocForCancelationDoc(ZvitInterface.ZDocumentImplData navDocData, object currentFirm, ref long parentDocCodeCode) { throw new NotImplementedException(); }
 		public bool CheckIfNeedDeleteLinkedDoc(long cardCode, object fDocSendStt, object currentFirm, out System.Collections.Generic.List<long> linkedDocs) { throw new NotImplementedException(); }
 		public bool CheckLastVer(long cardCode) { throw new NotImplementedException(); }
@@ -535,7 +546,17 @@ namespace ZvitPublishedObjects.Server
 		public void RollbackDocNum(string docnum, long iDORG, ZvitInterface.SDoc docType) { throw new NotImplementedException(); }
 		public void SaveAutoNumParams(object rDAUTONUM) { throw new NotImplementedException(); }
 		public bool SaveMultisidedImagaes(object firmCode, long cardCode, object signs, System.Collections.Generic.List<ZvitInterface.UniCrypt.UAExtCertInfo> docCertInfo, int routePosition, ZvitInterface.RTFDoc.RTFDocRoute p6, bool isKvt) { throw new NotImplementedException(); }
-		public void SaveSysVals(object rtfSysVal) { throw new NotImplementedException(); }
+		/// <summary>Writes the system values the organisation's card saves (RDSYSVALS, a row an organisation): the added or changed rows.</summary>
+		public void SaveSysVals(object rtfSysVal)
+		{
+			foreach (DataRow row in ((DataTable)rtfSysVal).Rows)
+			{
+				if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
+					continue;
+				DB.ExecuteNC("DELETE FROM RDSYSVALS WHERE IDORG = @org", "org", row["IDORG"]);
+				DB.ExecuteNC("INSERT INTO RDSYSVALS (IDORG) VALUES (@org)", "org", row["IDORG"]);
+			}
+		}
 		/// <summary>Keeps the number of threads a processing job runs for each processor (the item AutoprocThrdCnt of config/global.xml).</summary>
 		public void SetAutoprocThrdCnt(int curThrdCnt)
 		{

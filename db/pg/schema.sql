@@ -278,6 +278,29 @@ CREATE TABLE ORG (
   DATEBEG timestamp
 );
 CREATE SEQUENCE GEN_ORG_ID;
+-- The organisation's addresses (OrgDS.ORGADR, read with its card by IOrgData.GetOrgByCode; the card's save checks that
+-- one legal address, JUR 1, has its postal code and street): the stored columns of the data set's table.
+CREATE TABLE ORGADR (
+  CODE bigint PRIMARY KEY,
+  ORG bigint,
+  COUNTRY integer,
+  JUR smallint,
+  REGION integer,
+  LOCALITY integer,
+  STREET integer,
+  STREETCAT integer,
+  ZIP varchar,
+  STREETNAME varchar,
+  BUILDNUM varchar,
+  BUILDLETTER varchar,
+  CORPSNUM varchar,
+  APARTNUM varchar,
+  APARTTYPE integer,
+  CITYTYPE varchar,
+  EMAIL varchar,
+  FULLORGADR varchar
+);
+CREATE SEQUENCE GEN_ORGADR_ID;
 
 -- Links of an organisation to its subordinate ones.
 CREATE TABLE ABLINKS (
@@ -1045,6 +1068,11 @@ CREATE TABLE HBPARTNER (
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS CODE bigint;
 ALTER TABLE RDCARD ADD COLUMN IF NOT EXISTS PCTTYPE integer;
 ALTER TABLE CARDUREAD2 ADD COLUMN IF NOT EXISTS OPERTYPE integer;
+-- The organisations' system values of the primary documents (IRTFs.GetSysVals/SaveSysVals: the organisation's card
+-- reads and saves its row; RTFDocDS.RDSYSVALS holds the organisation alone).
+CREATE TABLE RDSYSVALS (
+  IDORG bigint PRIMARY KEY
+);
 CREATE TABLE RDOPERS (
   CODE bigint PRIMARY KEY,
   RDCODE bigint,

@@ -1,9 +1,14 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
 using ezvit;
 using EvreTix.Org;
 using Tests.Station;
 using Xunit;
+using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitData;
 using ZvitInterface;
@@ -65,6 +70,116 @@ namespace Tests.EvreTix
                     Assert.Equal("ТОВ Перша", row[Editor("utxtFullName").DataBindings["Text"].BindingMemberInfo.BindingField]);
                     Assert.Equal("12345678", row[Editor("utxtEdprou").DataBindings["Text"].BindingMemberInfo.BindingField]);
                 }
+            }
+        }
+
+        /// <summary>The main window as the card's messages see it: each question answered Yes and kept, the rest the window's own.</summary>
+        private sealed class AnsweringYes : RealProxy
+        {
+            private readonly IMainWindow _Main;
+            public readonly List<string> Asked = new List<string>();
+            public AnsweringYes(IMainWindow main) : base(typeof(IMainWindow)) { _Main = main; }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object[] args = call.Args;
+                if (call.MethodName == "SafeMsgBox")
+                {
+                    Asked.Add((string)args[0]);
+                    return new ReturnMessage(DialogResult.Yes, null, 0, call.LogicalCallContext, call);
+                }
+                try { return new ReturnMessage(call.MethodBase.Invoke(_Main, args), args, args.Length, call.LogicalCallContext, call); }
+                catch (TargetInvocationException e) { return new ReturnMessage(e.InnerException, call); }
+            }
+        }
+
+        private static Control ShortName(UCOrg card)
+        {
+            return (Control)typeof(UCOrg).GetField("utxtShortName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+        }
+
+        private static object Served(object server, string method, object[] args)
+        {
+            try { return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        /// <summary>
+        /// The current organisation's card on the server's objects over the PostgreSQL database (db/pg/create.sh): its
+        /// short name changed, the card closed with its question answered "save", it opens again with the new name; the
+        /// save wrote the organisation's system values (RDSYSVALS) and its event into the journal.
+        /// </summary>
+        [Fact]
+        public void AChangedNameIsSavedOnClosingAndTheCardOpensAgainWithIt()
+        {
+            const long firm = 900000271;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM RDSYSVALS WHERE IDORG = @code", "code", firm);
+            ZvData.DB.ExecuteNC("DELETE FROM LOGSEVENT WHERE IDORG = @code", "code", firm);
+            ZvData.DB.ExecuteNC("DELETE FROM ORGADR WHERE ORG = @code", "code", firm);
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+            ZvData.DB.ExecuteNC("INSERT INTO ORGADR (CODE, ORG, JUR, ZIP, STREETNAME, BUILDNUM) VALUES (@code, @code, 1, '01001', 'Хрещатик', '1')", "code", firm);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, TAXINSPNUM, TAXINSPNAME, CATPLATNUM, PLATNAME, PFUNUM, PFUNAME, LEADINDTAX,"
+                + " LEADLASTNAME, LEADNAME, LEADPOS, KATOTTG, KVEDNUM, KVEDNAME) VALUES (@code, '27272727', 'ТОВ Картка', 'Картка', '2650', 'ДПІ у Печерському районі',"
+                + " 1, 'Юридична особа', '26501', 'Печерське управління ПФУ', '1234567890', 'Шевченко', 'Тарас', 'Директор', 'UA80000000000093317', '62.01', 'Комп''ютерне програмування')", "code", firm);
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    var servers = new Dictionary<System.Type, object>
+                    {
+                        { typeof(IOrg), new ZvitPublishedObjects.Server.Org() },
+                        { typeof(global::ZvitInterface.RTFDoc.IRTFs), new ZvitPublishedObjects.Server.RTFs() },
+                        { typeof(IJournalEvents), new ZvitPublishedObjects.Server.JournalEvents() },
+                        { typeof(IManageRolesData), new ZvitPublishedObjects.Server.ManageRolesData() },
+                        { typeof(IReps), new ZvitPublishedObjects.Server.Reps() },
+                        { typeof(IRefBook), new ZvitPublishedObjects.Server.RefBook() },
+                    };
+                    MethodInfo add = typeof(FakeServices).GetMethod("Add");
+                    foreach (var server in servers)
+                        add.MakeGenericMethod(server.Key).Invoke(services, new object[] { new System.Func<string, object[], object>((m, a) => Served(server.Value, m, a)) });
+                    // the licence stand-in: every module refused
+                    services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new List<int>() : false);
+                    using (var main = new FormMain())
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = firm };
+                        Globals.CurrentFirm = firm;
+                        // What mnuOrg's handler runs once CanRunModule allows Org.
+                        UCOrg.Run(main);
+                        main.Show(); // the main window shows the card's tab
+                        Application.DoEvents();
+                        var card = (UCOrg)Assert.Single(main.TabUserControls.OfType<UCOrg>());
+                        Control name = ShortName(card);
+                        Assert.Equal("Картка", name.Text);
+                        name.Text = "Картка Нова";
+                        name.DataBindings["Text"].WriteValue(); // as the editor does when the user leaves it
+
+                        var answering = new AnsweringYes(main);
+                        Globals.MainWindow = (IMainWindow)answering.GetTransparentProxy();
+                        Assert.True(main.CloseAllExceptMainMenu(), string.Join("|", answering.Asked));
+                        Assert.Equal("Картка підприємства має незбережені дані. Зберегти?", Assert.Single(answering.Asked));
+                        Assert.Empty(main.TabUserControls);
+
+                        UCOrg.Run(main);
+                        Application.DoEvents();
+                        Assert.Equal("Картка Нова", ShortName((UCOrg)Assert.Single(main.TabUserControls.OfType<UCOrg>())).Text);
+                        Assert.Equal(firm, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT IDORG FROM RDSYSVALS WHERE IDORG = @code", "code", firm)));
+                        Assert.Equal(1L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT WHERE IDORG = @code AND EVENTNUM = @type", "code", firm, "type", (int)LogEnum.SaveData)));
+                        Assert.True(main.CloseAllExceptMainMenu());
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM RDSYSVALS WHERE IDORG = @code", "code", firm);
+                ZvData.DB.ExecuteNC("DELETE FROM LOGSEVENT WHERE IDORG = @code", "code", firm);
+                ZvData.DB.ExecuteNC("DELETE FROM ORGADR WHERE ORG = @code", "code", firm);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
             }
         }
     }

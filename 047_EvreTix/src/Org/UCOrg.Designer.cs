@@ -612,28 +612,78 @@ namespace EvreTix.Org
                 BindRegistryEditor(column.ColumnName);
 
             // The general page: the organisation's code and branch code (checked as the pair EDRPOU, DEPT) and its short
-            // and full names, bound to its ORG row.
+            // and full names, and its tax office (required by the save's check, chosen by its button), bound to its ORG row.
             UltraLabel lblFiliya = new UltraLabel();
             this.ultraLabel1.Text = "Код ЄДРПОУ:";
             lblFiliya.Text = "Код філії:";
             this.ultraLabel2.Text = "Скорочена назва:";
             this.ultraLabel4.Text = "Повна назва:";
+            this.ultraLabel18.Text = "Податкова інспекція:";
             Control[][] general = {
                 new Control[] { this.ultraLabel1, this.utxtEdprou },
                 new Control[] { lblFiliya, this.utxtFIliyaCode },
                 new Control[] { this.ultraLabel2, this.utxtShortName },
-                new Control[] { this.ultraLabel4, this.utxtFullName } };
-            for (int i = 0; i < general.Length; i++)
-            {
-                general[i][0].SetBounds(10, 14 + 30 * i, 160, 22);
-                general[i][1].SetBounds(180, 10 + 30 * i, 420, 22);
-                this.ultraTabPageControl1.Controls.Add(general[i][0]);
-                this.ultraTabPageControl1.Controls.Add(general[i][1]);
-            }
+                new Control[] { this.ultraLabel4, this.utxtFullName },
+                new Control[] { this.ultraLabel18, this.utxtTInsp } };
+            // The registration page: the pension fund's payer category, its office's code and name (required by the save's check).
+            this.ultraLabel23.Text = "Категорія платника:";
+            this.ultraLabel21.Text = "Код управління ПФУ:";
+            Control[][] registration = {
+                new Control[] { this.ultraLabel23, this.utxtPayerCat },
+                new Control[] { this.ultraLabel21, this.utxtPFUCODE },
+                new Control[] { new UltraLabel { Text = "Управління ПФУ:" }, this.utxtTELDANEXCodeName } };
+            // The management page: the head's code, names and post (required by the save's check, which also writes the
+            // full names from them) and the chief accountant's code and names.
+            this.ultraLabel34.Text = "Код керівника:";
+            this.ultraLabel35.Text = "Прізвище:";
+            this.ultraLabel160.Text = "Ім'я:";
+            this.ultraLabel36.Text = "Посада:";
+            Control[][] management = {
+                new Control[] { this.ultraLabel34, this.utxtCodeBoss },
+                new Control[] { this.ultraLabel35, this.utxtLastnameBoss },
+                new Control[] { this.ultraLabel160, this.utxtNameBoss },
+                new Control[] { new UltraLabel { Text = "По батькові:" }, this.utxtPatronymBoss },
+                new Control[] { this.ultraLabel36, this.utxtPositionBOSS },
+                new Control[] { new UltraLabel { Text = "Код головного бухгалтера:" }, this.utxtCodeBuh },
+                new Control[] { new UltraLabel { Text = "Прізвище бухгалтера:" }, this.utxtLastnameBuh },
+                new Control[] { new UltraLabel { Text = "Ім'я бухгалтера:" }, this.utxtNameBuh },
+                new Control[] { new UltraLabel { Text = "По батькові бухгалтера:" }, this.utxtPatronymBuh } };
+            // The classification page: the territory's code (KATOTTG) and the main kind of activity (KVED), required.
+            this.katottgLabel.Text = "КАТОТТГ:";
+            this.ultraLabel46.Text = "КВЕД:";
+            Control[][] classification = {
+                new Control[] { this.katottgLabel, this.utxtKATOTTG },
+                new Control[] { this.ultraLabel46, this.utxtKvedCode },
+                new Control[] { new UltraLabel { Text = "Вид діяльності:" }, this.utxtKvedName } };
+            foreach (var page in new[] { Tuple.Create(this.ultraTabPageControl1, general), Tuple.Create(this.ultraTabPageControl2, registration),
+                Tuple.Create(this.ultraTabPageControl5, management), Tuple.Create(this.ultraTabPageControl7, classification) })
+                for (int i = 0; i < page.Item2.Length; i++)
+                {
+                    page.Item2[i][0].SetBounds(10, 14 + 30 * i, 160, 22);
+                    page.Item2[i][1].SetBounds(180, 10 + 30 * i, 420, 22);
+                    page.Item1.Controls.Add(page.Item2[i][0]);
+                    page.Item1.Controls.Add(page.Item2[i][1]);
+                }
             this.utxtEdprou.DataBindings.Add("Text", this.orgBindingSource, "EDRPOU", true);
             this.utxtFIliyaCode.DataBindings.Add("Text", this.orgBindingSource, "DEPT", true);
             this.utxtShortName.DataBindings.Add("Text", this.orgBindingSource, "SHORTNAME", true);
             this.utxtFullName.DataBindings.Add("Text", this.orgBindingSource, "NAME", true);
+            this.utxtTInsp.DataBindings.Add("Text", this.orgBindingSource, "TAXINSPNAME", true);
+            this.utxtPayerCat.DataBindings.Add("Text", this.orgBindingSource, "PLATNAME", true);
+            this.utxtPFUCODE.DataBindings.Add("Text", this.orgBindingSource, "PFUNUM", true);
+            this.utxtTELDANEXCodeName.DataBindings.Add("Text", this.orgBindingSource, "PFUNAME", true);
+            this.utxtCodeBoss.DataBindings.Add("Text", this.orgBindingSource, "LEADINDTAX", true);
+            this.utxtLastnameBoss.DataBindings.Add("Text", this.orgBindingSource, "LEADLASTNAME", true);
+            this.utxtNameBoss.DataBindings.Add("Text", this.orgBindingSource, "LEADNAME", true);
+            this.utxtPatronymBoss.DataBindings.Add("Text", this.orgBindingSource, "LEADPATRONYM", true);
+            this.utxtPositionBOSS.DataBindings.Add("Text", this.orgBindingSource, "LEADPOS", true);
+            this.utxtCodeBuh.DataBindings.Add("Text", this.orgBindingSource, "CHIEFACCINDTAX", true);
+            this.utxtLastnameBuh.DataBindings.Add("Text", this.orgBindingSource, "CHIEFACCLASTNAME", true);
+            this.utxtNameBuh.DataBindings.Add("Text", this.orgBindingSource, "CHIEFACCNAME", true);
+            this.utxtPatronymBuh.DataBindings.Add("Text", this.orgBindingSource, "CHIEFACCPATRONYM", true);
+            this.utxtKATOTTG.DataBindings.Add("Text", this.orgBindingSource, "KATOTTG", true);
+            this.utxtKvedCode.DataBindings.Add("Text", this.orgBindingSource, "KVEDNUM", true);
+            this.utxtKvedName.DataBindings.Add("Text", this.orgBindingSource, "KVEDNAME", true);
 
             // The tab control with its pages, the left list of its sections, the grids on the pages.
             UltraTabPageControl[] pages = { this.ultraTabPageControl1, this.ultraTabPageControl2, this.ultraTabPageControl3, this.ultraTabPageControl4, this.ultraTabPageControl5, this.ultraTabPageControl6, this.ultraTabPageControl7, this.ultraTabPageControl8, this.ultraTabPageControl9, this.ultraTabPageControl10, this.ultraTabPageControl11, this.ultraTabPageControl12, this.ultraTabPageControl13, this.ultraTabPageControl14, this.ultraTabPageControl15, this.ultraTabPageControl16, this.ultraTabPageControl17, this.ultraTabPageControl18 };
