@@ -26,7 +26,16 @@ namespace ZvitPublishedObjects.Server
 		public string AddNaklReg(System.Collections.Generic.List<ZvitInterface.AddNaklRegRNN> addNaklRegRNNList, object currentCARDCODE, object currentFirm, object currentFirmDept, object isCurrFirmJur, ref int totalCount, ref int addNew, ref int existsAdd) { throw new NotImplementedException(); }
 		public void AutoBindRNN(object currentFirm, object perDate, object perType, object rstType, object isCurrFirmJur, long fIDOrg_Orig, bool fakeRNN) { throw new NotImplementedException(); }
 		public System.Data.DataSet BuildNNStatusDS() { throw new NotImplementedException(); }
-		public bool CanSendDPAIncomingExciseInvoice(long fCardCode) { throw new NotImplementedException(); }
+		/// <summary>True for an incoming (RDCARD.ROUTE) fuel excise invoice whose sending has not begun (CARD.SENDSTT): it may go to the tax office.</summary>
+		public bool CanSendDPAIncomingExciseInvoice(long fCardCode)
+		{
+			var card = new System.Data.DataTable();
+			DB.FillTableNC(card, "SELECT F.CHARCODE, C.SENDSTT FROM CARD C, FORM F, RDCARD R WHERE F.CODE = C.FORM AND R.CARDCODE = C.CODE AND C.CODE = @code AND R.ROUTE = @in",
+				"code", fCardCode, "in", (int)ZvitInterface.RTFDoc.RTFDocRoute.In);
+			DB.TabColsToUpper(card);
+			return card.Rows.Count > 0 && NaklFunction.IsFuelExciseInvoice(card.Rows[0]["CHARCODE"] as string)
+				&& NaklFunction.IsPreceedingSendStatus(card.Rows[0]["SENDSTT"] == DBNull.Value ? DocSendStt.None : (DocSendStt)Convert.ToInt32(card.Rows[0]["SENDSTT"]));
+		}
 		public void ChangeRSTTYPEAndFormCodeInRNN(decimal pImpFilesCardCode, object rstType, object dateBeg, object isCurrFirmJur, bool p5) { throw new NotImplementedException(); }
 		public void ChangeWMDTYPE_STR_KM_ByCardcode(long currentCARDCODE, object isOutgoing, object rnn) { throw new NotImplementedException(); }
 		public long CheckDocByFileName(string docFileName, long firmCode) { throw new NotImplementedException(); }

@@ -10,7 +10,8 @@ namespace Tests.EvreTix
     /// A report signed from its editor (UCDocEdit2.SetDocSigned, the Sign action; its licence check is the host mode's
     /// only), on the PostgreSQL database through the server's Reps: the report goes into the signing register with its
     /// XML export as the data to sign; the crypto library's stand-in makes no signature, so the report stays unsigned.
-    /// The tax invoices', primary documents' and others' objects the editor asks answer empty.
+    /// The server's tax invoices (whether it is an incoming excise invoice for the tax office) and primary documents
+    /// answer in place; the others the editor asks answer empty.
     /// </summary>
     public class ReportSignTests
     {
@@ -46,7 +47,9 @@ namespace Tests.EvreTix
             Globals.CurrentFirm = org;
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(INakl), typeof(global::ZvitInterface.RTFDoc.IRTFs),
-                typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry));
+                typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry))
+                .With(typeof(INakl), ReportEditorOpenTests.Served(typeof(INakl), new global::ZvitPublishedObjects.Server.Nakl()))
+                .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()));
             try
             {
                 var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(server.OpenDocument(card, false), SubSystems.Zvit);

@@ -9,8 +9,8 @@ namespace Tests.ZvitPlusGUI
     /// <summary>
     /// A report opened from the journal of a period (UCGalsaRixByPer's double click: GalsaRixEng.OpenDocViewDirect) on the
     /// PostgreSQL database through the server's objects: a form whose part and group a role of the user is barred from
-    /// (ACCESSTOFORMS) is refused, else the report opens in its editor's tab. The objects the editor asks that have no
-    /// query yet answer empty, as in the editor's own test.
+    /// (ACCESSTOFORMS) is refused, else the report opens in its editor's tab. The server's RTFs answers in place; the
+    /// other objects the editor asks that have no query yet answer empty, as in the editor's own test.
     /// </summary>
     public class GalsaRixOpenReportTests
     {
@@ -56,7 +56,8 @@ namespace Tests.ZvitPlusGUI
             Globals.UserID = user;
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new Tests.EvreTix.ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs),
-                typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry));
+                typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry))
+                .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), Tests.EvreTix.ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()));
             try
             {
                 db.Execute(db.NewConnect(), "INSERT INTO ACCESSTOFORMS (IDORG, IDROLE, PART, IDGROUP) VALUES (@org, 900000171, 1, 2)", "org", org);
