@@ -125,6 +125,9 @@ namespace Tests.EvreTix
                 + " 1, 'Юридична особа', '26501', 'Печерське управління ПФУ', '1234567890', 'Шевченко', 'Тарас', 'Директор', 'UA80000000000093317', '62.01', 'Комп''ютерне програмування')", "code", firm);
             global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
             long current = Globals.CurrentFirm;
+            // the card keeps its grids' layouts and design level in the user's settings when it closes: what it writes goes afterwards
+            string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+            string[] kept = System.IO.Directory.Exists(settings) ? System.IO.Directory.GetFiles(settings) : new string[0];
             try
             {
                 using (var services = new FakeServices())
@@ -174,6 +177,8 @@ namespace Tests.EvreTix
             }
             finally
             {
+                foreach (string file in System.IO.Directory.Exists(settings) ? System.IO.Directory.GetFiles(settings).Except(kept) : new string[0])
+                    System.IO.File.Delete(file);
                 Globals.Ctx = ctx;
                 Globals.CurrentFirm = current;
                 ZvData.DB.ExecuteNC("DELETE FROM RDSYSVALS WHERE IDORG = @code", "code", firm);

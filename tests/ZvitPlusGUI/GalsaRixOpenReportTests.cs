@@ -10,7 +10,8 @@ namespace Tests.ZvitPlusGUI
     /// A report opened from the journal of a period (UCGalsaRixByPer's double click: GalsaRixEng.OpenDocViewDirect) on the
     /// PostgreSQL database through the server's objects: a form whose part and group a role of the user is barred from
     /// (ACCESSTOFORMS) is refused, else the report opens in its editor's tab. The server's RTFs answers in place; the
-    /// other objects the editor asks that have no query yet answer empty, as in the editor's own test.
+    /// other objects the editor asks that have no query yet answer empty, as in the editor's own test (among them the
+    /// VAT accounting's IsVATDoc, which DocManager.OpenDocView asks).
     /// </summary>
     public class GalsaRixOpenReportTests
     {
@@ -56,7 +57,7 @@ namespace Tests.ZvitPlusGUI
             Globals.UserID = user;
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new Tests.EvreTix.ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs),
-                typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry))
+                typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry), typeof(IFiscalAcc))
                 .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), Tests.EvreTix.ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()));
             try
             {
