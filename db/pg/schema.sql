@@ -1676,7 +1676,7 @@ CREATE TABLE ZRPSCHEME (
 
 -- A person's time sheet of a month (PayBoards.GetBoard, the calculation's boards): the kind of time and the hours of
 -- each day (D01..D31, D01H..D31H), the kind of pay and schedule it belongs to, its totals and whether they were set by
--- hand.
+-- hand (ISRECALCMN, HANDDAYS, HANDHOURS 0 or 1, as PayBoards writes them).
 CREATE TABLE ZRPBOARD (
   CODE serial PRIMARY KEY,
   IDPERS bigint,
@@ -1746,11 +1746,11 @@ CREATE TABLE ZRPBOARD (
   ISSUM smallint,
   CDVO integer,
   GRAPHIC integer,
-  ISRECALCMN boolean,
+  ISRECALCMN smallint,
   DAYS smallint,
   HOURS double precision,
-  HANDDAYS boolean,
-  HANDHOURS boolean,
+  HANDDAYS smallint,
+  HANDHOURS smallint,
   DT_EDIT timestamp,
   GRAPHICPLAN integer
 );
