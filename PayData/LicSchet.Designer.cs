@@ -2203,6 +2203,8 @@ namespace PayData {
                 base.Columns.Add(this.columnTN);
                 this.columnCHECK = new global::System.Data.DataColumn("CHECK", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHECK);
+                // An account comes unticked (the time sheet's rows copy it, and its editor reads each row's tick).
+                this.columnCHECK.DefaultValue = false;
                 this.columnPOST = new global::System.Data.DataColumn("POST", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPOST);
                 this.columnPOSTNUM = new global::System.Data.DataColumn("POSTNUM", typeof(string), null, global::System.Data.MappingType.Element);

@@ -253,6 +253,10 @@ namespace PayInterface.Envr
         /// </summary>
         BoardCode = BOARD, REESTR_PERSON = BOARD, PersonCode = BOARD,
         /// <summary>
+        /// The symbols the time sheet's editor writes into a saved row's cells (BoardEdit), as Units' refresh does through BOARD.
+        /// </summary>
+        VO = BOARD,
+        /// <summary>
         /// The personal accounts' register's scheme (Units.ToolLSView shows LICSCHET through it): the group EnvIni registers.
         /// </summary>
         SchetScheme = LICSCHET,
@@ -264,7 +268,7 @@ namespace PayInterface.Envr
         /// Names the payroll's windows and server use whose numbers no file, query or column shows: the next free
         /// numbers, in the order the files first name them.
         /// </summary>
-        VHOURS = 8, DSCHEME, VO, ALL = 13, CONTRACT, PAY, INV, ACT, TITUL, RS, SVS, Calc,
+        VHOURS = 8, DSCHEME, ALL = 13, CONTRACT, PAY, INV, ACT, TITUL, RS, SVS, Calc,
         TableSums, LicSchets, Doc_Rs, PAYREESTR = 27, TAB_PAY, PAY_CARDS, UNI, LS, LSGRP,
         PLAT, PLATGRP, PLATEZ, All_ReestrStatement, All_ReestrToDoc, BRD, LIC, VPAY, CPAY, HPAY, RREP
     };
