@@ -27,7 +27,8 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The partner book's rows of the organisation's groups (HBPARTNERGRP.IDORG).</summary>
 		private const string OrgPartners = "SELECT P.* FROM HBPARTNER P INNER JOIN HBPARTNERGRP G ON G.CODE = P.IDPARTNERGRP WHERE G.IDORG = @org";
 
-		/// <summary>Fills the typed table from the query: the columns of the same names, each value as its column's type.</summary>
+		/// <summary>Fills the typed table from the query: the columns of the same names, each value as its column's type; a NULL keeps
+		/// the column's default (HBPARTNERONE.NREZ stays false: the card's check box cannot take a null).</summary>
 		private static void Fill(DataTable target, string sql, params object[] prms)
 		{
 			var rows = new DataTable();
@@ -37,7 +38,7 @@ namespace ZvitPublishedObjects.Server
 			{
 				DataRow n = target.NewRow();
 				foreach (DataColumn c in rows.Columns)
-					if (target.Columns.Contains(c.ColumnName))
+					if (target.Columns.Contains(c.ColumnName) && !r.IsNull(c))
 						n[c.ColumnName] = As(r[c], target.Columns[c.ColumnName].DataType);
 				target.Rows.Add(n);
 			}
