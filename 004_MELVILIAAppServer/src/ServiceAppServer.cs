@@ -437,7 +437,10 @@ namespace MELVILIA.AppServer
 
 			for (int i = 0; i < ChannelServices.RegisteredChannels.Length; i++)
 			{
-				ChannelServices.UnregisterChannel(ChannelServices.RegisteredChannels[i]);
+				// Mono's TcpChannel starts its connection pool's collector thread here (the pool's first use) and aborts it at once:
+				// started without this thread's culture, the abort cannot fall into the culture's change notification (a FailFast).
+				using (ExecutionContext.SuppressFlow())
+					ChannelServices.UnregisterChannel(ChannelServices.RegisteredChannels[i]);
 			}
 
 			//Зупинити сервіс UniCrypt

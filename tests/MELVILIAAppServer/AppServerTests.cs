@@ -91,9 +91,8 @@ namespace Tests.MELVILIAAppServer
                 var dispatcher = Remote<ISrvDispatch>(port, "SrvDispatchMgr");
                 Assert.False(dispatcher.IsServiceStoped());
                 dispatcher.StopService();
-                // Mono may abort the ending process (exit code 134) while it takes down a thread
-                // that is switching its culture's context; the stop itself is what is checked.
                 Assert.True(server.WaitForExit(30000));
+                Assert.Equal(0, server.ExitCode);
             }
             finally
             {
@@ -150,6 +149,7 @@ namespace Tests.MELVILIAAppServer
                 Assert.True(Eventually(() => Answers(dispatcher)));
                 server.StandardInput.WriteLine("exit");
                 Assert.True(server.WaitForExit(30000));
+                Assert.Equal(0, server.ExitCode);
             }
             finally
             {
