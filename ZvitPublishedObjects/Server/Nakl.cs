@@ -48,7 +48,18 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("DELETE FROM FJ1201501_TAB" + (p1 == 1 ? "1" : "2") + " WHERE CARDCODE = @card", "card", cardCode);
 		}
 		public void ConsolidateQuarterlyRstReport(System.DateTime pDate, object currentFirm, ZvitInterface.NaklGalsaRixType rstType, long newCardCode, object isCurrFirmJur) { throw new NotImplementedException(); }
-		public long ConvertDocNaklToLine(System.Collections.Generic.Dictionary<string, object> parms) { throw new NotImplementedException(); }
+		/// <summary>Enters the firm's invoice card (parms' CARDCODE, its period already the register's: SetNaklPer) as a line of
+		/// the firm's register of the period (IDORG, PerType, PerDate) in the portion (PORTION_RNN), of the type RSTTYPE when
+		/// there is one (the import hands the type of the register's form), over INaklData2.AddNakl: 1 entered, 0 not. An
+		/// invoice already in the register (the result above 1) is not looked for: the absent documents' tab lists none.</summary>
+		public long ConvertDocNaklToLine(System.Collections.Generic.Dictionary<string, object> parms)
+		{
+			var portion = (RNNPortionVal)parms["PORTION_RNN"];
+			long rst = TypedRows.Long(DB.ExecuteScalarNC("SELECT M.CARDCODE FROM FJ1201501_MAIN M, CARD C WHERE C.CODE = M.CARDCODE AND C.IDORG = @org AND C.PERTYPE = @type"
+				+ " AND C.PERDATE = @date AND COALESCE(M.HNP, 1) = @hnp AND COALESCE(C.DELETED, 0) <> 1 AND COALESCE(C.MOVETYPE, 0) = 0 ORDER BY CASE WHEN M.RSTTYPE = @rst THEN 0 ELSE 1 END, M.CARDCODE DESC",
+				"org", Convert.ToInt64(parms["IDORG"]), "type", (int)(EPeriodType)parms["PerType"], "date", (DateTime)parms["PerDate"], "hnp", portion.PortionNum, "rst", Convert.ToInt32(parms["RSTTYPE"])));
+			return DataFactory.GetZInterface<INaklData2>().AddNakl(Convert.ToInt64(parms["CARDCODE"]), rst, Convert.ToBoolean(parms["isCurFirmJur"]), null, portion);
+		}
 		public void CopyRstReport(System.DateTime pDate, System.DateTime perDate, long newCardCode, System.Collections.Generic.List<long> cardCodes, ZvitInterface.ImpRNNType impType) { throw new NotImplementedException(); }
 		public long CreateDeliveredByPostamtOper(byte[] docBody, object firmCode, object p3) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreateERANQuery(object currentFirm, object currentFirmEDRPOU, object isCurrFirmJur, object userID, bool queryDocs, System.Collections.Generic.List<long> reqanscardcodes, System.DateTime? dt, bool p8, bool isAlco) { throw new NotImplementedException(); }
@@ -194,7 +205,28 @@ namespace ZvitPublishedObjects.Server
 			limit.Refill = sum("REFILL");
 			return limit;
 		}
-		public System.Data.DataTable GetNoImportedNakl(long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType) { throw new NotImplementedException(); }
+		/// <summary>The firm's tax invoices and corrections dated in the period (N11, the correction's N15) that no register's line
+		/// holds (FJ1201501_TAB1/TAB2's NAKLCODE), neither deleted nor in the bin: the register's absent documents' tab, with
+		/// the columns it shows and the import reads (the invoice's sums as double, as the import casts them; the partner of
+		/// an issued one, N3 and N4); the columns no table holds (the received invoice's partner, KM, PKRED, N13, the
+		/// customs declaration's date, the branch) come empty.</summary>
+		public System.Data.DataTable GetNoImportedNakl(long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType)
+		{
+			var rows = new System.Data.DataTable();
+			DB.FillTableNC(rows, "SELECT C.CODE, C.PERDATE, C.PERTYPE, C.FORM, F.CHARCODE, C.SENDSTT, C.FLAGS AS CARDFLAGS, C.NOTATION AS CARDNOTATION, 0 AS PERIODCHECK, '' AS REGIMG,"
+				+ " M.*, CASE WHEN M.NAKL_TYPE = 1 THEN 'Виданий' ELSE 'Отриманий' END AS NAKL_TYPENAME, CASE WHEN M.NAKL_TYPE = 1 THEN M.N3 END AS FIRMNAME,"
+				+ " CASE WHEN M.NAKL_TYPE = 1 THEN M.N4 END AS IPN, CAST(NULL AS varchar(12)) AS N4NAME, CAST(NULL AS varchar(12)) AS TABA6, CAST(NULL AS varchar(12)) AS FIRM_INN,"
+				+ " CAST(NULL AS varchar(12)) AS N2_13, CAST(NULL AS integer) AS KM, CAST(NULL AS integer) AS PKRED, CAST(NULL AS timestamp) AS N13, CAST(NULL AS timestamp) AS CUSTDECDTR"
+				+ " FROM CARD C JOIN FORM F ON F.CODE = C.FORM JOIN (SELECT CARDCODE, 1 AS NAKLTYPE, COALESCE(NAKL_TYPE, 1) AS NAKL_TYPE, N11, N2_1, N2_12, N3, N4, RSTCODE, RSTTYPE,"
+				+ " PZOB, SEND_PERSON, SEND_DPA, SEND_DPA_DATE, CAST(A5_7 AS double precision) AS A5_7, CAST(A5_71 AS double precision) AS A5_71, CAST(A5_72 AS double precision) AS A5_72,"
+				+ " CAST(A5_8 AS double precision) AS A5_8, CAST(A6_8 AS double precision) AS A6_8 FROM FJ1201002_MAIN UNION ALL SELECT CARDCODE, 2, COALESCE(NAKL_TYPE, 1), N15, N2_1,"
+				+ " NULL, N3, N4, RSTCODE, RSTTYPE, PZOB, SEND_PERSON, SEND_DPA, SEND_DPA_DATE, NULL, NULL, NULL, NULL, NULL FROM FJ1201202_MAIN) M ON M.CARDCODE = C.CODE"
+				+ " WHERE C.IDORG = @org AND M.N11 >= @beg AND M.N11 < @end AND COALESCE(C.DELETED, 0) <> 1 AND COALESCE(C.INTRASH, 0) = 0"
+				+ " AND NOT EXISTS (SELECT 1 FROM FJ1201501_TAB1 T WHERE T.NAKLCODE = C.CODE) AND NOT EXISTS (SELECT 1 FROM FJ1201501_TAB2 T WHERE T.NAKLCODE = C.CODE) ORDER BY M.N11, C.CODE",
+				"org", currentFirm, "beg", PeriodInfo.GetPerBeg(perType, perDate), "end", PeriodInfo.GetPerEnd(perType, perDate).Date.AddDays(1));
+			DB.TabColsToUpper(rows);
+			return rows;
+		}
 		public System.Data.DataTable GetNoImportedNaklFake(long currentFirm, long p2, System.DateTime perDate, ZvitInterface.EPeriodType perType, int p5, bool p6, int p7, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetNoImportedNaklWOCode(System.Collections.Generic.List<long> businessIDOrgList, long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType, long currentCARDCODE, bool p6) { throw new NotImplementedException(); }
 		public string GetOrigFilenamePartner(long fCardCode, bool p2) { throw new NotImplementedException(); }
@@ -344,7 +376,11 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateUnblockingDate(long cardCode, string charCode, System.DateTime newUnBlockDate) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetNaklInfo(long naklCardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.DocRnnParam CheckNaklBindToRNN(long fCardCode) { throw new NotImplementedException(); }
-		public ZvitData.NaklDS GetDocMainNaklRstData_Portion(ZvitInterface.DocNaklRstParam param) { throw new NotImplementedException(); }
+		/// <summary>The register's header of the period (or of param's card) in param's portion, without its lines.</summary>
+		public NaklDS GetDocMainNaklRstData_Portion(DocNaklRstParam param)
+		{
+			return DataFactory.GetZInterface<INaklData>().GetDocNaklRstData(param, true);
+		}
 		/// <summary>The date of the invoice (N11) or of its correction, Appendix 2 (N15); null when it has none.</summary>
 		public DateTime? GetNaklAdd2Date(long naklCode)
 		{

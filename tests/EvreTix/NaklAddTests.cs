@@ -29,7 +29,7 @@ namespace Tests.EvreTix
         private const int Form = 900000181, RstForm = 900000182, CorrForm = 900000183;
 
         /// <summary>The main window as the client's code reaches it (Globals.MainWindow), its message boxes kept, not shown.</summary>
-        private sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
+        internal sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
         {
             private readonly IMainWindow _Main;
             public readonly List<string> Messages = new List<string>();
@@ -49,7 +49,7 @@ namespace Tests.EvreTix
         }
 
         /// <summary>Serves every member of T by the server's object; the test's own answers then replace some.</summary>
-        private static ServedObjects Forward<T>(ServedObjects served, T server)
+        internal static ServedObjects Forward<T>(ServedObjects served, T server)
         {
             foreach (MethodInfo method in typeof(T).GetMethods())
             {
@@ -67,7 +67,7 @@ namespace Tests.EvreTix
         }
 
         /// <summary>A form's template as the designer makes it, with the given fields of its MAIN.</summary>
-        private static VisualDocument Template(params (string, TypeProperty)[] fields)
+        internal static VisualDocument Template(params (string, TypeProperty)[] fields)
         {
             var design = new VisualDocument(true);
             SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));

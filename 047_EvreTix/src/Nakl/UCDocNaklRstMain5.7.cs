@@ -653,7 +653,7 @@ namespace EvreTix.Nakl
             // The registration-check tab is usable only in the register views, and only when all
             // portions are shown or there is just one. In the Select view it is disabled and the
             // "props" tab is activated.
-            var tab = _DocNaklRst._PropsTabViewer.FindCustomTab(_DocNaklRst.checkNaklRegName);
+            var tab = _DocNaklRst._PropsTabViewer?.FindCustomTab(_DocNaklRst.checkNaklRegName);
             if (tab is not null)
             {
                 switch (CurrentView)
@@ -683,7 +683,7 @@ namespace EvreTix.Nakl
                 }
             }
 
-            gridController.ActualizeFilterState();
+            gridController?.ActualizeFilterState();
             UpdateMenu();
         }
 
