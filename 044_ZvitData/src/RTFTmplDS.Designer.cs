@@ -502,6 +502,8 @@ namespace ZvitData {
                         this.tableRDTMPLOPERATIONS.CODEColumn}, new global::System.Data.DataColumn[] {
                         this.tableRDTMPLOPDOCTYPESREF.OPTMPLCODEColumn}, false);
             this.Relations.Add(this.relationFK_RDTMPLOPERATIONS_RDTMPLOPDOCTYPESREF);
+            // the templates' list: a group's subgroups and templates under it (its grid hides the rows with a parent at the top)
+            this.Relations.Add(new global::System.Data.DataRelation("RDTEMPLATERST_RDTEMPLATERST", this.tableRDTEMPLATERST.GRPCODEColumn, this.tableRDTEMPLATERST.GRPPARENTColumn, false));
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3112,6 +3114,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnPARENT);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnNAME);
+                // the group's depth, owner's EDRPOU and firm, which the groups' dialog filters and reads by name
+                base.Columns.Add(new global::System.Data.DataColumn("LVL", typeof(int), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("EDRPOU", typeof(string), null, global::System.Data.MappingType.Element));
+                base.Columns.Add(new global::System.Data.DataColumn("IDORG", typeof(long), null, global::System.Data.MappingType.Element));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

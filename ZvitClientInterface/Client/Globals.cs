@@ -543,9 +543,9 @@ namespace ZvitClientInterface.Client
         public static string SDOCertInn { get; set; }
 
         /// <summary>
-        /// The folder the user's files are opened from and saved to.
+        /// The folder the user's files are opened from and saved to: the user's documents until set.
         /// </summary>
-        public static string MyDocuments { get; set; }
+        public static string MyDocuments { get; set; } = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
         /// <summary>
         /// The folder of backups.

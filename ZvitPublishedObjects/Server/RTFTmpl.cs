@@ -18,16 +18,16 @@ namespace ZvitPublishedObjects.Server
 	{
 		/// <summary>
 		/// The groups of templates that the firm sees: the common ones and its own, parents before their
-		/// children, so that a tree is built in one pass.
+		/// children, so that a tree is built in one pass; each with its depth (LVL), owner's EDRPOU and firm.
 		/// </summary>
 		public RTFTmplDS.RDTMPLGRPDataTable GetTmplGroups(long currentFirm, string currentFirmEDRPOU)
 		{
 			var groups = new RTFTmplDS.RDTMPLGRPDataTable();
 			var rows = new DataTable();
 			using (DbConnection con = DB.NewConnect())
-				DB.FillTable(con, rows, "WITH RECURSIVE T AS (SELECT CODE, PARENT, NAME, 0 AS LVL FROM RDTMPLGRP WHERE PARENT IS NULL AND (IDORG IS NULL OR IDORG = @org)"
-					+ " UNION ALL SELECT G.CODE, G.PARENT, G.NAME, T.LVL + 1 FROM RDTMPLGRP G INNER JOIN T ON G.PARENT = T.CODE WHERE G.IDORG IS NULL OR G.IDORG = @org)"
-					+ " SELECT CODE, PARENT, NAME FROM T ORDER BY LVL, CODE", "org", currentFirm);
+				DB.FillTable(con, rows, "WITH RECURSIVE T AS (SELECT CODE, PARENT, NAME, EDRPOU, IDORG, 0 AS LVL FROM RDTMPLGRP WHERE PARENT IS NULL AND (IDORG IS NULL OR IDORG = @org)"
+					+ " UNION ALL SELECT G.CODE, G.PARENT, G.NAME, G.EDRPOU, G.IDORG, T.LVL + 1 FROM RDTMPLGRP G INNER JOIN T ON G.PARENT = T.CODE WHERE G.IDORG IS NULL OR G.IDORG = @org)"
+					+ " SELECT CODE, PARENT, NAME, EDRPOU, IDORG, LVL FROM T ORDER BY LVL, CODE", "org", currentFirm);
 			DB.TabColsToUpper(rows);
 			groups.Merge(rows, false, MissingSchemaAction.Ignore);
 			groups.AcceptChanges();
@@ -205,7 +205,17 @@ namespace ZvitPublishedObjects.Server
 			return parts;
 		}
 
-		public System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The schema of the system fields of a part's documents, which the list's preview and the designer add to a
+		/// template's fields: table MAIN, a field a column captioned with its name. No file lists a part's system fields
+		/// (the firm's values are Reps' FillSysFields), so MAIN has none (thin).
+		/// </summary>
+		public System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default)
+		{
+			var ds = new DataSet();
+			ds.Tables.Add("MAIN");
+			return ds;
+		}
 
 		/// <summary>
 		/// The parameters of the organisation's template by its code and GUID (and owner's EDRPOU), through the data

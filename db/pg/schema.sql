@@ -2708,3 +2708,16 @@ CREATE TABLE IF NOT EXISTS FFPEN5_TAB1 (
   DAT_ROD TIMESTAMP,
   PN INTEGER
 );
+
+-- The primary documents' books of contract types (HBPCTTYP) and operation types (HBOPTYP), config/ZVITSPR.XML's
+-- dicts 6 and 7 with the columns of ZvitData's PctDS: the templates' preview and designer list them.
+CREATE TABLE IF NOT EXISTS HBPCTTYP (
+  CODE serial PRIMARY KEY,
+  NAME varchar(250),
+  ISACTIVE smallint
+);
+CREATE TABLE IF NOT EXISTS HBOPTYP (
+  CODE serial PRIMARY KEY,
+  NAME varchar(250),
+  ISACTIVE smallint
+);

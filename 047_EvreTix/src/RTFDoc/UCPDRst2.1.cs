@@ -29,7 +29,8 @@ namespace EvreTix.RTFDoc
             UCPDRst2 rst = w.TabUserControls.OfType<UCPDRst2>().FirstOrDefault();
             if (rst == null)
             {
-                rst = new UCPDRst2(RstRunType.Primary);
+                // the tab takes the view's Text (the register's Caption is empty): the menu item's caption
+                rst = new UCPDRst2(RstRunType.Primary) { Text = "Реєстр первинних документів" };
                 rst.SetParams(new GalsaRixHandlerParams { PerDate = DateTime.Today, PerChkType = PeriodChkType.pctMonth,
                     RstConfigItem = new RstConfigItem { RstPart = RTFDocPart.Primary, DocTypeCode = -1, RstRoute = RTFDocRoute.Outgoing, RstStateFilter = PDRstFilter.All } });
                 w.LinkControl(rst);

@@ -45,7 +45,7 @@ namespace Tests.EvreTix.RTFDoc
         /// Runs the test's body in a shown main window of the firm, with the licence stand-in refusing every module and
         /// the objects the test serves.
         /// </summary>
-        private static void InMainWindow(Func<ServedObjects, ServedObjects> serve, Action<FormMain> body)
+        internal static void InMainWindow(Func<ServedObjects, ServedObjects> serve, Action<FormMain> body)
         {
             System.Transactions.Transaction.Current = null;
             Ctx ctx = Globals.Ctx;
@@ -99,6 +99,7 @@ namespace Tests.EvreTix.RTFDoc
                 // Behind the check the register opens as the item's UCPDRst2.Run opens it.
                 UCPDRst2.Run(main);
                 var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
+                Assert.Equal("Реєстр первинних документів", rst.Parent.Text);
                 ((Timer)typeof(UCPDRst2).GetField("timerBlinkNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst)).Stop();
                 var rows = (BindingSource)typeof(UCPDRst2).GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst);
                 var row = (global::ZvitData.RTFDocDS.RDRSTRow)Assert.Single(rows.Cast<System.Data.DataRowView>()).Row;

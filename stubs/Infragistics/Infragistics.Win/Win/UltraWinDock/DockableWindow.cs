@@ -13,6 +13,21 @@ namespace Infragistics.Win.UltraWinDock
     public class DockableWindow : DockingAreaControlBase
     {
 
-        public DockableControlPane Pane { get; set; }
+        private DockableControlPane pane;
+
+        /// <summary>The pane shown in this window: unless set, the owner's pane whose control the window holds (as the
+        /// designer lays them out).</summary>
+        public DockableControlPane Pane
+        {
+            get
+            {
+                if (pane == null && Owner != null)
+                    foreach (DockableControlPane p in Owner.ControlPanes)
+                        if (p.Control != null && Controls.Contains(p.Control))
+                            return pane = p;
+                return pane;
+            }
+            set { pane = value; }
+        }
     }
 }

@@ -164,11 +164,22 @@ namespace Infragistics.Win.UltraWinGrid
                 if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[]))
                 {
                     if (layout.MaxBandDepth <= 1 || layout.ViewStyle == ViewStyle.SingleBand) continue;
-                    int existing = layout.Bands.IndexOf(property.Name);
-                    UltraGridBand child = existing >= 0 ? layout.Bands[existing] : new UltraGridBand(property.Name, band.Index);
+                    string key = property.Name;
+                    // A table related to itself (a tree of groups): each level a band of its own with the same items'
+                    // properties, as deep as MaxBandDepth.
+                    bool self = band.ListProperty != null && band.ListProperty.Name == property.Name;
+                    if (self)
+                    {
+                        int depth = 1;
+                        for (UltraGridBand parent = band.ParentBand; parent != null; parent = parent.ParentBand) depth++;
+                        if (depth >= layout.MaxBandDepth) continue;
+                        key = property.Name + " " + depth;
+                    }
+                    int existing = layout.Bands.IndexOf(key);
+                    UltraGridBand child = existing >= 0 ? layout.Bands[existing] : new UltraGridBand(key, band.Index);
                     child.ListProperty = property;
                     if (existing < 0) layout.Bands.Add(child);
-                    BindColumns(child, null, BindingHelper.GetChildItemProperties(list, property), hideNew);
+                    BindColumns(child, null, self ? properties : BindingHelper.GetChildItemProperties(list, property), hideNew);
                     continue;
                 }
                 UltraGridColumn column;
@@ -297,6 +308,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (value == null || index < 0)
                 {
                     activeRow = value;
+                    // a row not shown (a child row under a collapsed parent) becomes the active one all the same
+                    if (value != null) OnAfterRowActivate(EventArgs.Empty);
                     return;
                 }
                 int column = View.CurrentCell != null ? View.CurrentCell.ColumnIndex : FirstVisibleViewColumn();
@@ -456,7 +469,8 @@ namespace Infragistics.Win.UltraWinGrid
                         catch (InvalidOperationException) { }
                     }
                 }
-                else if (active != null && !shown.Contains(active)) activeRow = null;
+                // a child row (the view shows the top band's rows only) stays active
+                else if (active != null && !shown.Contains(active) && active.Band.ParentBand == null) activeRow = null;
                 SelectionToView();
                 View.Invalidate();
                 OnViewSynced();
@@ -658,10 +672,16 @@ namespace Infragistics.Win.UltraWinGrid
             Selected.Cells.Set(selectedCells);
         }
 
+        private UltraGridRow viewActiveRow;
+
         internal void SetActiveFromView()
         {
             UltraGridRow row = View.CurrentCell == null ? null : ViewRow(View.CurrentCell.RowIndex);
+            UltraGridRow previous = viewActiveRow;
+            viewActiveRow = row;
             if (row == activeRow) return;
+            // a row the code activated that the view does not show (a child row) stays active while the view's row stays
+            if (row == previous && activeRow != null && !visibleRows.Contains(activeRow)) return;
             activeRow = row;
             OnAfterRowActivate(EventArgs.Empty);
         }
