@@ -2907,3 +2907,16 @@ CREATE TABLE IF NOT EXISTS FJ1201202_TAB1 (
 );
 ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NREZ integer DEFAULT 0;
 ALTER TABLE FJ1201501_TAB2 ADD COLUMN IF NOT EXISTS TAB2_ABLDEPT varchar, ADD COLUMN IF NOT EXISTS TAB2_ABLEDRPOU varchar;
+
+-- The primary documents' books of contract types (HBPCTTYP) and operation types (HBOPTYP), config/ZVITSPR.XML's
+-- dicts 6 and 7 with the columns of ZvitData's PctDS: the templates' preview and designer list them.
+CREATE TABLE IF NOT EXISTS HBPCTTYP (
+  CODE serial PRIMARY KEY,
+  NAME varchar(250),
+  ISACTIVE smallint
+);
+CREATE TABLE IF NOT EXISTS HBOPTYP (
+  CODE serial PRIMARY KEY,
+  NAME varchar(250),
+  ISACTIVE smallint
+);
