@@ -40,6 +40,7 @@ namespace Tests.EvreTix.RTFDoc
         /// <summary>The firm's two groups and its template DOG931 in the first.</summary>
         private static void FirmsTemplate()
         {
+            System.Transactions.Transaction.Current = null;
             using (DbConnection con = DB.NewConnect())
             {
                 DB.Execute(con, "DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm", "firm", Firm);
