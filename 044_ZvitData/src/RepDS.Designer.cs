@@ -79,7 +79,7 @@ namespace ZvitData {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         [global::System.ComponentModel.Browsable(false)]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
-        public CARDDataTable CARD {
+        public CARDDataTable CARDTable {
             get {
                 return this.tableCARD;
             }

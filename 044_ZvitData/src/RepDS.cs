@@ -9,6 +9,15 @@ namespace ZvitData {
             stt_UschCreateUCTBase,
         }
 
+        /// <summary>
+        /// The card's flags as the RRO register reads them (RepDS.CARD.CARDFLAGS): an archived card has bit 0x2000 of
+        /// CARD.FLAGS, the bit the tax invoices' and primary documents' registers keep from deletion. The table stands
+        /// as the property CARDTable, since a member and a nested type cannot share the name CARD.
+        /// </summary>
+        public static class CARD {
+            public enum CARDFLAGS { Archive = 0x2000 }
+        }
+
         public partial class DOCSIGNDataTable {
 
             /// <summary>

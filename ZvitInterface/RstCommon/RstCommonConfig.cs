@@ -34,11 +34,10 @@ namespace ZvitInterface.RstCommon
 				case GalsaRixTypes.ELS_FENOTICE:
 				// the IFRS register's packages (their documents are its extraction rows)
 				case GalsaRixTypes.DocList:
+				// the RRO register's documents (query) and their extraction rows
+				case GalsaRixTypes.ZRIPAZV:
 					// the bank documents' key, which their extraction rows (EXTRACTION.IDPARENT) name
 					cfg.Fields.Add(new FieldDescription() { Name = "CODE", FieldType = typeof(long), Visual = false });
-					cfg.IsDataSet = true;
-					break;
-				case GalsaRixTypes.ZRIPAZV:
 					cfg.IsDataSet = true;
 					break;
 				default:

@@ -44,9 +44,9 @@ namespace Tests.PayGUI
         private static ZDocumentImplData Report(string charCode)
         {
             var cards = new RepDS();
-            RepDS.CARDRow card = cards.CARD.NewCARDRow();
+            RepDS.CARDRow card = cards.CARDTable.NewCARDRow();
             card.CODE = 22; card.CHARCODE = charCode; card.IDORG = 11; card.PERDATE = new DateTime(2026, 3, 1); card.PERTYPE = 1;
-            cards.CARD.AddCARDRow(card);
+            cards.CARDTable.AddCARDRow(card);
             return new ZDocumentImplData { FCardCode = 22, FCardData = card };
         }
     }

@@ -19,7 +19,7 @@ namespace Tests.ZvitShared
     {
         static List<string> Actions(AutoProcCtx ctx, DocSendStt sendStt, bool forOpenedDoc, out string caption)
         {
-            var card = new RepDS().CARD.NewCARDRow();
+            var card = new RepDS().CARDTable.NewCARDRow();
             card.INTRASH = 0;
             var doc = new ZDocumentImplData { FormCode = 5, FCardCode = 7, FDocSendStt = sendStt, FStatus = DocStatus.Checked, FCardData = card };
             string capt = null, actions = null;

@@ -39,6 +39,7 @@ using ZvitDocFlowInterface;
 
 
 using ZvitDocFlowGUI.V2.HelperForms;
+using Blnk = EvreTix.Blnk;
 
 namespace ZvitDocFlowGUI.Rst.V2
 {
@@ -86,6 +87,8 @@ namespace ZvitDocFlowGUI.Rst.V2
         private delegate void InvokeDelegate(bool loadDataOnly);
 
         protected override UltraGrid UGDocs { get { return ugDocs; } }
+        /// <summary>The register's grid under the name the current-row lookup reads.</summary>
+        private UltraGridBase UltraGridBase { get { return ugDocs; } }
         protected override Infragistics.Win.Misc.UltraLabel LabelNoDocuments { get { return ulLb_infGrid; } }
         protected override System.Windows.Forms.BindingSource BSDocs { get { return bsDocs; } }
         protected override ZvitDocFlowGUI.V2.HelperForms.UCSetParamValues PrmsControl { get { return ParamsControl; } }
@@ -933,9 +936,7 @@ namespace ZvitDocFlowGUI.Rst.V2
                 {
                     // The status navigation table is filled only when the server sent navigation
                     // data. Otherwise the table keeps its previous contents.
-                    ZvitInterface.RTFDoc.RDStatusGroup.FillTable(lp.SeekRstParams.StatusNav, lp.SeekRstParams.StatusNav.FNAV_CAPTION,
-                        lp.SeekRstParams.StatusNav.CAPTION_PREF, GalsaRixTypes.ZRIPAZV, CurrDFDocStatusTrash,
-                        lp.GalsaRixCommon.Tables[TableNameStatus]);
+                    ZvitInterface.RTFDoc.RDStatusGroup.FillTable(lp.SeekRstParams.StatusNav, lp.GalsaRixCommon.Tables[MainTableName], GalsaRixTypes.ZRIPAZV);
                 }
             }
             catch (Exception ex)

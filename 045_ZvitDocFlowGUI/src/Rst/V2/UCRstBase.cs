@@ -79,6 +79,8 @@ namespace ZvitDocFlowGUI.Rst.V2
         protected RstGridUtils _GridSetup;
         protected RstCommonConfig _Cfg = null;
         protected UCPropsTabProto _PropsTabViewer;
+        /// <summary>The properties pane under the name the RRO register reads.</summary>
+        protected UCPropsTabProto PropsTabViewer { get { return _PropsTabViewer; } }
         protected bool _FilerEnabled = false;
         protected string _FilterString = null;
         protected bool _UpdateStatusesInFilterString = false;

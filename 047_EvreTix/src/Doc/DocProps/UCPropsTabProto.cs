@@ -46,6 +46,14 @@ namespace EvreTix.Doc.DocProps
             remove { InterfaceInstance.EndContentBuild -= value; }
         }
 
+        /// <summary>The reason a document of form 5403 is shown closed (0: none), which the RRO register reads for its
+        /// read-only actions; nothing sets it yet.</summary>
+        public int RTF5403Reason { get; set; }
+
+        /// <summary>Whether the pane shows the edit instruments (the additional scripts' actions) the RRO register
+        /// offers; nothing sets it yet.</summary>
+        public bool ShowEditInstruments { get; set; }
+
         public bool DisableIfHasNoData
         {
             get { return InterfaceInstance.DisableIfHasNoData; }
