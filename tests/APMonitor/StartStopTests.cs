@@ -57,9 +57,15 @@ namespace Tests.APMonitor
             Form.Dispose();
             // the window system's late answers to the closed window are taken here, not by a later test's modal box
             // (which they closed at once)
+            TakeLateAnswers();
+            Globals.Ctx = _SavedCtx;
+        }
+
+        /// <summary>The window system's late answers to the window taken (a modal box opened before them is closed by them at once).</summary>
+        public static void TakeLateAnswers()
+        {
             for (DateTime until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20))
                 Application.DoEvents();
-            Globals.Ctx = _SavedCtx;
         }
     }
 

@@ -204,23 +204,7 @@ namespace Tests.EvreTix
             System.IO.Directory.CreateDirectory(folder);
             string offered = null;
             // the save dialog, while it is open: its name is the one offered; the folder's path is typed before it
-            var answer = new Timer { Interval = 200 };
-            int ticks = 0;
-            answer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                ComboBox name = dialog == null ? null : All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".p7s"));
-                if (name == null && ++ticks == 50) // no such dialog: none is left open
-                {
-                    answer.Stop();
-                    dialog?.Close();
-                }
-                if (name == null) return;
-                answer.Stop();
-                offered = name.Text;
-                name.Text = System.IO.Path.Combine(folder, name.Text);
-                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-            };
+            Timer answer = FileDialogAnswer("Save", name => System.IO.Path.Combine(folder, offered = name));
 
             IMainWindow mainWindow = Globals.MainWindow;
             Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
@@ -244,6 +228,32 @@ namespace Tests.EvreTix
                 Globals.MainWindow = mainWindow;
                 System.IO.Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>
+        /// Answers Mono's file dialog once started, while the dialog is open: its name box gets the path made from the name
+        /// it offers, then its button (Save, Open) is pressed; when no such dialog is open within 10 s, the open modal
+        /// window is closed, so none is left open.
+        /// </summary>
+        internal static Timer FileDialogAnswer(string button, Func<string, string> path)
+        {
+            var answer = new Timer { Interval = 200 };
+            int ticks = 0;
+            answer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                ComboBox name = dialog == null ? null : All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null && ++ticks == 50) // no such dialog: none is left open
+                {
+                    answer.Stop();
+                    dialog?.Close();
+                }
+                if (name == null) return;
+                answer.Stop();
+                name.Text = path(name.Text);
+                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+            };
+            return answer;
         }
 
         private static IEnumerable<Control> All(Control parent)

@@ -121,7 +121,10 @@ namespace ZvitShared.AutomaticProcessing.Settings
 			}
 		}
 
-		/// <summary>Sets the settings from strings by property name, as Properties gives them; unknown names are skipped.</summary>
+		/// <summary>
+		/// Sets the settings from strings by property name, as Properties gives them (an empty list, written empty, reads back
+		/// empty; a null one is not written); unknown names are skipped.
+		/// </summary>
 		public void SetStringProps(Dictionary<string, string> props)
 		{
 			if (props == null)
@@ -151,7 +154,7 @@ namespace ZvitShared.AutomaticProcessing.Settings
 						else
 							list.Add(item);
 					}
-					p.SetValue(this, string.IsNullOrEmpty(value) && !p.PropertyType.IsArray ? null : list, null);
+					p.SetValue(this, list, null);
 				}
 				else
 					p.SetValue(this, TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString(value), null);
