@@ -79,7 +79,6 @@ namespace Tests.APMonitor
                 using (StartStopTests.Serve(new global::ZvitShared.Mechanics.APServiceControl()))
                 using (var monitor = new Monitor())
                 {
-                    Monitor.TakeLateAnswers();
                     var interval = (Infragistics.Win.UltraWinEditors.UltraComboEditor)monitor.Journal.Controls.Find("uCEditorInterval", true)[0];
                     interval.Value = 120;
                     Press(monitor, "ubSettExport", "Save", file);
@@ -90,6 +89,7 @@ namespace Tests.APMonitor
                     Assert.Equal(120 * 60000, monitor.Journal.Interval);
                     Assert.Equal(120, interval.Value);
                     Assert.Equal(Path.GetFileName(file), monitor.Journal.Controls.Find("cfgPath", true)[0].Text);
+                    monitor.Form.Close();
                 }
             }
             finally
@@ -99,11 +99,12 @@ namespace Tests.APMonitor
             }
         }
 
-        /// <summary>The page's button pressed, its file dialog answered with the file.</summary>
+        /// <summary>The page's button pressed (once the window's late answers are taken), its file dialog answered with the file.</summary>
         private static void Press(Monitor monitor, string button, string dialogButton, string file)
         {
             using (System.Windows.Forms.Timer answer = EvreTix.MailBoxTests.FileDialogAnswer(dialogButton, name => file))
             {
+                Monitor.TakeLateAnswers();
                 answer.Start();
                 ((DevExpress.XtraEditors.SimpleButton)monitor.Journal.Controls.Find(button, true)[0]).PerformClick();
             }
