@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ezvit;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using Tests.Station;
 using Xunit;
 using ZvitClientInterface.Client;
@@ -27,8 +29,68 @@ namespace Tests.ZvitDocFlowGUI
     /// </summary>
     public class DFDocsRstTests
     {
+        // The export's ask of the server: the file's name, the register's parameters and the columns' headers.
+        private static (string file, DFDocSeekRstParams seek, List<RstColumnHeader> headers) _Exported;
+
         [Fact]
         public void TheRegisterOpensWithTheServersDocuments()
+        {
+            GalsaRixTypes asked = GalsaRixTypes.Undefined;
+            Opened(prms => asked = prms.RstType, (rst, grid) =>
+            {
+                Assert.Equal(GalsaRixTypes.DF, asked);
+                Assert.Equal(new[] { "РН-12" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
+            });
+        }
+
+        /// <summary>
+        /// The export to Excel (the register's tool exportExcel): the file chosen in the save dialog is asked of the server
+        /// with the register's parameters and its shown columns, the server's temporary file is written to it, and the
+        /// user is told the export is done.
+        /// </summary>
+        [Fact]
+        public void TheExportWritesTheServersFileUnderTheChosenName()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dfdocs-export-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, "rst.xlsx");
+            // the save dialog answered with the file, then the box that tells the export is done
+            Timer answer = global::Tests.EvreTix.MailBoxTests.FileDialogAnswer("Save", name => file);
+            var done = new Timer { Interval = 200 };
+            bool told = false;
+            done.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                done.Stop();
+                told = true;
+                box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            _Exported = default;
+            try
+            {
+                Opened(prms => { }, (rst, grid) =>
+                {
+                    answer.Start();
+                    done.Start();
+                    // what the main window's tool click runs: the view's <key>_Execute
+                    typeof(UCDFDocsRst).GetMethod("exportExcel_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rst, new object[] { new ButtonTool("exportExcel") });
+                });
+                Assert.Equal(file, _Exported.file);
+                Assert.Equal(GalsaRixTypes.DF, _Exported.seek.RstType);
+                Assert.Contains("DOCNUM", _Exported.headers.SelectMany(h => h.NestedColums).Select(c => c.FieldName));
+                Assert.Equal(new byte[] { 0x50, 0x4B, 3, 4 }, System.IO.File.ReadAllBytes(file));
+                Assert.True(told);
+            }
+            finally
+            {
+                answer.Dispose();
+                done.Dispose();
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        private static void Opened(Action<DFDocSeekRstParams> asked, Action<UCDFDocsRst, UltraGrid> check)
         {
             Ctx ctx = Globals.Ctx;
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 11 };
@@ -55,14 +117,19 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
                     services.Add<IRTFs>(OrDefault<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null));
                     services.Add<IUser>((method, args) => method == "CheckUserAdministrator" ? true : (object)null);
-                    GalsaRixTypes asked = GalsaRixTypes.Undefined;
+                    services.Add<IProgress>((method, args) => method == "ReadTempFileStream" ? new byte[] { 0x50, 0x4B, 3, 4 } : null);
                     services.Add<IDFDocsV2>((method, args) =>
                     {
                         var prms = (DFDocSeekRstParams)args[0];
                         // the sums the register asks apart: none
                         if (method == "GetGalsaRix3")
                             return ((DataTable)null, prms);
-                        asked = prms.RstType;
+                        if (method == "GetRstExportedXLS")
+                        {
+                            _Exported = ((string)args[4], prms, (List<RstColumnHeader>)args[1]);
+                            return Guid.NewGuid();
+                        }
+                        asked(prms);
                         var ds = new DFDocsDS();
                         DFDocsDS.GALSARIXRow row = ds.GALSARIX.NewGALSARIXRow();
                         row.CODE = 601;
@@ -92,10 +159,8 @@ namespace Tests.ZvitDocFlowGUI
                         UCDFDocsRst.Run();
                         using (var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCDFDocsRst>()))
                         {
-                            UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
-                            Assert.Equal(GalsaRixTypes.DF, asked);
-                            Assert.Equal(new[] { "РН-12" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
-                            ExciseLicenseRstTests.StopDelayTimer(rst);
+                            try { check(rst, (UltraGrid)rst.Controls.Find("ugDocs", true).Single()); }
+                            finally { ExciseLicenseRstTests.StopDelayTimer(rst); }
                         }
                     }
                 }

@@ -43,7 +43,6 @@ namespace EvreTix.ServiceForms.Common
             { "PINDTAXNUM", "ІПН" },
             { "PNAME", "Назва" },
             { "REGTIME", "Дата та час реєстрації" },
-            { "ROUTE", "Напрямок" },
             { "RROFACTORYNUM", "РРО" },
             { "RROGRP", "Тип" },
             { "SDOCTYPE", "Тип" },
