@@ -1843,7 +1843,12 @@ namespace MELVILIA.DocEngine
                 this._Resolution = resolution;
             }
             else
+            {
+                // Mono's libgdiplus gives a new bitmap no resolution (0), which the converter cannot take: the screen's 96.
+                if (bmpForGraph.HorizontalResolution <= 0)
+                    bmpForGraph.SetResolution(96, 96);
                 this._Resolution = (int)bmpForGraph.HorizontalResolution;
+            }
 
             // _OnePx equals Resolution / 96. It is 1 at 96 dpi, 3.125 at 300 and 0.75 at 72.
             this._OnePx = 1f + (this._Resolution - 96f) / 96f;
