@@ -483,12 +483,21 @@ namespace ZvitPublishedObjects.Server
 		public long CreateCancelationForDocument(long cardCode, string charCode, string guid, object currentFirm, object userID, object currentFirmEDRPOU, out string error, string reason = default) { throw new NotImplementedException(); }
 		public long CreateDocProtocol(ZvitInterface.RTFDoc.RTFDocCrtParam param, long cODE, string cHARCODE, string docName, out string outFileName) { throw new NotImplementedException(); }
 		public long CreateMergedNaklocal(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, ZvitInterface.RTFDoc.RTFDocLinks linkManager, object userLogin, object currentFirmResolved, object actualFormInfo, object isCurrFirmJur, object currentFirmEDRPOU, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
-		public void CreateOpEvents(int p1, string sEvent, long fCardCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// An operation event of the document (what the user did, as the RTF view logs a save): a row of the card's
+		/// journal (IReps.AddCardJournalOper, no file) with the text as its note, under the card's send state, by the
+		/// user's code.
+		/// </summary>
+		public void CreateOpEvents(int p1, string sEvent, long fCardCode)
+		{
+			var reps = new Reps();
+			reps.AddCardJournalOper(fCardCode, null, OperFileType.None, reps.GetDocSTT(fCardCode), sEvent, null, null, null, null, null, p1);
+		}
 		public long CreateProcuratory(System.Collections.Generic.List<ZvitInterface.RTFDoc.PrimaryDocInfo> rtfDocList, object userLogin, object currentFirmResolved, out System.Collections.Generic.List<string> blockedDocs) { throw new NotImplementedException(); }
 		/// <summary>
 		/// A new primary document of the template (the firm's current one of the char code, of the GUID and owner when
 		/// given: IRTFTmpl.OpenRTFTemplate): its card (CARD: the firm, the template's name, in work and not sent, of the
-		/// period given or this month) and its RDCARD row (the template's type, char code, GUID and owner, the part
+		/// period given or this month, a month's period as the RTF view sets it from the document's date) and its RDCARD row (the template's type, char code, GUID and owner, the part
 		/// asked, outgoing, dated today, the last version) holding the template's body as the document's data. Its
 		/// card's code; 0 where the firm has no such template.
 		/// </summary>
@@ -502,9 +511,9 @@ namespace ZvitPublishedObjects.Server
 			DateTime perDate = p.PerDate == DateTime.MinValue ? new DateTime(now.Year, now.Month, 1) : p.PerDate.Date;
 			using (DbConnection con = DB.NewConnect())
 			{
-				long cardCode = Convert.ToInt64(DB.ExecuteScalar(con, "INSERT INTO CARD (IDORG, EDRPOU, PERDATE, CARDYEAR, STATUS, CRTDATE, CRTUSER, MODDATE, MODUSER, DOCID, INTRASH, SENDSTT, DOCNAME)"
-					+ " VALUES (@org, @edrpou, @per, @year, 1, @now, @user, @now, @user, @docid, 0, @stt, @name) RETURNING CODE",
-					"org", p.IDOrg, "edrpou", (object)p.OrgEDRPOU ?? DBNull.Value, "per", perDate, "year", perDate.Year, "now", now, "user", p.CrtUserId,
+				long cardCode = Convert.ToInt64(DB.ExecuteScalar(con, "INSERT INTO CARD (IDORG, EDRPOU, PERDATE, PERTYPE, CARDYEAR, STATUS, CRTDATE, CRTUSER, MODDATE, MODUSER, DOCID, INTRASH, SENDSTT, DOCNAME)"
+					+ " VALUES (@org, @edrpou, @per, @pertype, @year, 1, @now, @user, @now, @user, @docid, 0, @stt, @name) RETURNING CODE",
+					"org", p.IDOrg, "edrpou", (object)p.OrgEDRPOU ?? DBNull.Value, "per", perDate, "pertype", (int)EPeriodType.Month, "year", perDate.Year, "now", now, "user", p.CrtUserId,
 					"docid", string.IsNullOrEmpty(p.DocId) ? Guid.NewGuid().ToString().ToUpper() : p.DocId, "stt", (int)DocSendStt.NotSend,
 					"name", p.Name ?? (t.IsNAMENull() ? (object)DBNull.Value : t.NAME)));
 				DB.Execute(con, "INSERT INTO RDCARD (CARDCODE, CODE, IDORG, ROUTE, SDOCTYPE, CHARCODE, PARTCODE, DOCDATE, GUID, OWNEREDRPOU, ISLASTVER, DATA)"
@@ -520,7 +529,30 @@ namespace ZvitPublishedObjects.Server
 		public long GeCardcodeByFilename(object p1, object firmCode) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> GetAllDocsLinkedTo(object cardCode) { throw new NotImplementedException(); }
 		public ZvitInterface.PartnerCheckDocResult GetCentralRefBookCheckFlag(long fCardCode, long formCode) { throw new NotImplementedException(); }
-		public System.Collections.Generic.List<ZvitInterface.RTFDoc.DocRoute> GetDocRoutes(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The route's sides of the document as its body's route table TAB9000 holds them (as the RTF view seeds it: the
+		/// row's DOCROUTE_POSITION, else its place, DOCROUTE_EDRPOU, DOCROUTE_NAME), the first row the sender (Outgoing),
+		/// the others its receivers (Incoming); none for a document without the table or a body.
+		/// </summary>
+		public System.Collections.Generic.List<ZvitInterface.RTFDoc.DocRoute> GetDocRoutes(long cardCode)
+		{
+			var routes = new List<DocRoute>();
+			var body = DB.ExecuteScalarNC("SELECT DATA FROM RDCARD WHERE CARDCODE = @card", "card", cardCode) as byte[];
+			var table = body == null ? null : MELVILIA.Document.VisualDocument.FromBinaryStrig(System.Text.Encoding.GetEncoding(1251).GetString(body)).GetTable("TAB9000");
+			for (int i = 0; table != null && i < table.GetRowCount(); i++)
+			{
+				var row = table.GetRow(i);
+				object position = table.GetPropertyByName("DOCROUTE_POSITION") == null ? null : row.GetValue("DOCROUTE_POSITION");
+				routes.Add(new DocRoute
+				{
+					Position = position == null ? i : Convert.ToInt32(position),
+					Edrpou = table.GetPropertyByName("DOCROUTE_EDRPOU") == null ? null : Convert.ToString(row.GetValue("DOCROUTE_EDRPOU")),
+					Name = table.GetPropertyByName("DOCROUTE_NAME") == null ? null : Convert.ToString(row.GetValue("DOCROUTE_NAME")),
+					Route = i == 0 ? RTFDocRoute.Outgoing : RTFDocRoute.Incoming,
+				});
+			}
+			return routes;
+		}
 		public long GetMainLinkedDocsCode(System.Collections.Generic.List<long> p1, object mainAndChildOrgCodes, int rows = default, int p4 = default, bool p5 = default) { throw new NotImplementedException(); }
 		public string GetNextDocNum(long fCardCode, object currentFirm) { throw new NotImplementedException(); }
 		public string GetOrigFilenamePartner(long cARDCODE) { throw new NotImplementedException(); }
@@ -530,7 +562,12 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID) { throw new NotImplementedException(); }
 		public byte[] GetRTFXSDByGuid(object gUID) { throw new NotImplementedException(); }
 		public void GetRtfDocShortInfo(long cardCode, ref string rcvName, ref string docNum, ref System.DateTime docDate, ref ZvitInterface.EPeriodType periodType, ref string sendSDocType) { throw new NotImplementedException(); }
-		public void GetShortPartnerInfo(long cardCode, out string edrpou, out string email) { throw new NotImplementedException(); }
+		/// <summary>The sending side's EDRPOU of the document (RDCARD.PSNDEDRPOU; the caller takes its firm's as "sent by us"); no e-mail is kept with the card, so none.</summary>
+		public void GetShortPartnerInfo(long cardCode, out string edrpou, out string email)
+		{
+			edrpou = DB.ExecuteScalarNC("SELECT PSNDEDRPOU FROM RDCARD WHERE CARDCODE = @card", "card", cardCode) as string;
+			email = null;
+		}
 		public ZvitInterface.SignInfo[] GetSignQueueList(long fCardCode, object initIdOrg, ZvitInterface.RTFDocumentSignersSide side, out bool signQueueFlag) { throw new NotImplementedException(); }
 		public void ImportRtfDocument(ZvitInterface.RTFDoc.RTFDocCrtParam rtfParam, string fName, byte[] unpackedFileBuff, ref string firmEdrpou, ref ZvitInterface.ZDocImpItem impDocItem, bool add2R, bool msgReplaceNom) { throw new NotImplementedException(); }
 		public ZvitInterface.UniversalImportDocPrms Import_ELSATEC(ZvitInterface.UniversalImportDocPrms impUnitPrm) { throw new NotImplementedException(); }
@@ -540,7 +577,12 @@ namespace ZvitPublishedObjects.Server
 		public string Import_Winner(System.Guid serverStreamGuid, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc) { throw new NotImplementedException(); }
 		public string Import_DORVOZO(System.Guid serverStreamGuid, System.Collections.Generic.Dictionary<string, string> ipns, ZvitInterface.RTFDoc.RTFDocCrtParam paramDoc, System.Guid progressId) { throw new NotImplementedException(); }
 		public bool IsCoveringForm(long formCode) { throw new NotImplementedException(); }
-		public bool IsLastVersionDoc(long fCardCode) { throw new NotImplementedException(); }
+		/// <summary>True where the card is its document's last version (RDCARD.ISLASTVER 1, as CreateRTFDocument sets it; a card that does not say is taken as its own last).</summary>
+		public bool IsLastVersionDoc(long fCardCode)
+		{
+			object last = DB.ExecuteScalarNC("SELECT ISLASTVER FROM RDCARD WHERE CARDCODE = @card", "card", fCardCode);
+			return last == null || last == DBNull.Value || Convert.ToInt32(last) == 1;
+		}
 		public void LinkDocsTogether(object lDocLI, object currentFirm) { throw new NotImplementedException(); }
 		public void ReturnRTFDocsToInProc(object currentFirm) { throw new NotImplementedException(); }
 		public void RollbackDocNum(string docnum, long iDORG, ZvitInterface.SDoc docType) { throw new NotImplementedException(); }
@@ -562,7 +604,13 @@ namespace ZvitPublishedObjects.Server
 		{
 			MELVILIA.Config.ZvitConfig.SetGblValue(AppDomain.CurrentDomain.BaseDirectory, "AutoprocThrdCnt", curThrdCnt.ToString());
 		}
-		public void SetDocRoute(long cODE) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The document's route after a save or copy: its sides are read from the document's body when asked
+		/// (GetDocRoutes), which the save has just written, so nothing is kept apart.
+		/// </summary>
+		public void SetDocRoute(long cODE)
+		{
+		}
 		public void SetInitialDocStatusFromCancelationDoc(object navDocData, ZvitInterface.DocSendStt docSendStt, object currentFirm, object userLogin, object p5 = default, object p6 = default) { throw new NotImplementedException(); }
 		/// <summary>
 		/// The names of the documents' states, the registers' status groups are made of (RDStatusGroup): a send state's
@@ -615,7 +663,11 @@ namespace ZvitPublishedObjects.Server
 					DB.Execute(con, "UPDATE RDCARD SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CARDCODE = @CARDCODE", prms.ToArray());
 				}
 		}
-		public ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>The card's other versions: none are linked (CreateVerRef is not written), so none; the view then shows the card alone.</summary>
+		public ZvitData.RTFDocDS.RDCARDDataTable GetVersionDocs(long cardCode)
+		{
+			return new ZvitData.RTFDocDS.RDCARDDataTable();
+		}
 		/// <summary>The number of threads a processing job runs for each processor, as last kept; 1 until then.</summary>
 		public int GetAutoprocThrdCnt()
 		{

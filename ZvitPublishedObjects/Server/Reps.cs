@@ -906,9 +906,16 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetDocConsStatus(newYrCode);
 		}
 
+		/// <summary>
+		/// The editions of the primary document (CODE, VERSION, ROUTE, ISLASTVER, as the RTF view asks of them): its own
+		/// card, version 1; no other versions are linked to a card (IRTFs.CreateVerRef is not written).
+		/// </summary>
 		public System.Data.DataTable GetDocEditions(long cardCode)
 		{
-			throw new NotImplementedException();
+			DataTable editions = new DataTable();
+			DB.FillTableNC(editions, "SELECT CARDCODE AS CODE, 1 AS VERSION, ROUTE, ISLASTVER FROM RDCARD WHERE CARDCODE = @code", "code", cardCode);
+			DB.TabColsToUpper(editions);
+			return editions;
 		}
 
 		public ZvitData.DocJournalDS GetDocFileJournal(long fCardCode, bool p2)
@@ -936,9 +943,14 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The document's sign queue for the organisation: its general sign queue (ISignSettings' sets of the area None,
+		/// as the form editor and the files' signing take the general one); the side is not weighed (no file shows a
+		/// queue by side).
+		/// </summary>
 		public ZvitInterface.SignInfo[] GetDocSignInfoQueue(object cARDCODE, long curOrgCode, ZvitInterface.RTFDocumentSignersSide side)
 		{
-			throw new NotImplementedException();
+			return new SignSettings().GetSignInfoList(curOrgCode, ZFormPartSubSys.None);
 		}
 
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocSignRowWithOutData(long? cardCode, long? p2 = default)
@@ -956,9 +968,14 @@ namespace ZvitPublishedObjects.Server
 			return ToInt(Read("SELECT STATUS FROM CARD WHERE CODE = @code", fCardCode));
 		}
 
+		/// <summary>The card's send state (CARD.SENDSTT) and status (STATUS) read anew, as the callers take them in that order; false (both 0) where there is no card.</summary>
 		public bool GetDocStatuses(long cardCode, out int currStatus, out int chainStatus)
 		{
-			throw new NotImplementedException();
+			DataTable card = new DataTable();
+			DB.FillTableNC(card, "SELECT SENDSTT, STATUS FROM CARD WHERE CODE = @code", "code", cardCode);
+			currStatus = card.Rows.Count == 0 ? 0 : ToInt(card.Rows[0][0]);
+			chainStatus = card.Rows.Count == 0 ? 0 : ToInt(card.Rows[0][1]);
+			return card.Rows.Count > 0;
 		}
 
 		public object GetDocsFromVALREREL(object currentFirm, object userID)
@@ -971,9 +988,14 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetVALRERELDocsToSend(idOrg);
 		}
 
+		/// <summary>
+		/// The document's signed data (DOCSIGN.SIGNFILE): of the card's last signing row (the callers pass the card's
+		/// code first), or of the signing row of that code; null where none.
+		/// </summary>
 		public byte[] GetDocumentSigningBlob(long? blobCode, long? docSignCode = null)
 		{
-			throw new NotImplementedException();
+			return (docSignCode.HasValue ? Read("SELECT SIGNFILE FROM DOCSIGN WHERE CODE = @code", docSignCode.Value)
+				: Read("SELECT SIGNFILE FROM DOCSIGN WHERE CODE = (SELECT MAX(CODE) FROM DOCSIGN WHERE CARDCODE = @code)", blobCode)) as byte[];
 		}
 
 		/// <summary>The signing register's rows (DOCSIGN) of the card, or the one row of the code given, with their signed data.</summary>
@@ -1234,9 +1256,16 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The card's notes as the views list them (NOTATIONTEXT): its note (CARD.NOTATION, which SetNotationInOpenedDoc
+		/// writes; no earlier ones are kept), none where it has no note.
+		/// </summary>
 		public System.Data.DataTable GetNotationHistory(long cardCode)
 		{
-			throw new NotImplementedException();
+			DataTable history = new DataTable();
+			DB.FillTableNC(history, "SELECT NOTATION AS NOTATIONTEXT FROM CARD WHERE CODE = @code AND NOTATION IS NOT NULL", "code", cardCode);
+			DB.TabColsToUpper(history);
+			return history;
 		}
 
 		public ZvitInterface.DpaPacketInfo GetPacketDPAFormList(long packetFormCode, System.DateTime perDate, long dogParentCardCode = default, bool p4 = default, bool p5 = default)
@@ -1462,9 +1491,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The count of the document's signatures made (its signing rows' DOCSIGN.SIGNNUM), 0 for none.</summary>
 		public int GetSignNum(long fCardCode)
 		{
-			throw new NotImplementedException();
+			return ToInt(Read("SELECT MAX(SIGNNUM) FROM DOCSIGN WHERE CARDCODE = @code", fCardCode));
 		}
 
 		/// <summary>The system fields of a document's form and the organisation's columns (ORG) they take.</summary>
@@ -2178,9 +2208,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's period (CARD.PERDATE), as the RTF view sets it from the document's date.</summary>
 		public void SetPerDate(long fCardCode, object pERDATE)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("UPDATE CARD SET PERDATE = @date WHERE CODE = @code", "date", pERDATE, "code", fCardCode);
 		}
 
 		public void SetPortalCode(object pImpFilesCardCode, string portalCode)
@@ -2537,7 +2568,7 @@ namespace ZvitPublishedObjects.Server
 				return null;
 			ZvitData.RepDS.CARDRow row = card[0];
 			int formCode = ToInt(row["FORM"]);
-			ZvitInterface.ZTemplateImplData tmpl = OpenTemplate(formCode);
+			ZvitInterface.ZTemplateImplData tmpl = OpenTemplate(formCode) ?? OpenRTFCardTemplate(cardCode);
 			ZvitInterface.ZDocumentImplData doc = new ZvitInterface.ZDocumentImplData();
 			doc.FCardCode = cardCode;
 			doc.FCardData = row;
@@ -2554,11 +2585,31 @@ namespace ZvitPublishedObjects.Server
 			doc.FDocumentName = (row["DOCNAME"] as string) ?? (tmpl.FTmplData == null ? null : tmpl.FTmplData["NAME"] as string);
 			doc.SubSystemType = tmpl.SubSystemType;
 			doc.IsPacketParent = ToInt(row["PACKPRNT"]) == 1;
-			doc.IsDSDataMode = true;
+			doc.IsDSDataMode = !(tmpl is ZvitInterface.RTFDoc.ZRTFTemplateImplData);
 			doc.IsVDocNull = true;
-			// opened onto the client, where its editor edits it
-			doc.FDocState = ZvitInterface.DocState.Client;
+			// opened onto the client, where its editor edits it (the RTF view edits a Sealed one)
+			doc.FDocState = doc.IsDSDataMode ? ZvitInterface.DocState.Client : ZvitInterface.DocState.Sealed;
 			return doc;
+		}
+
+		/// <summary>
+		/// A primary document's template (its card has no form): the template its RDCARD row names (IRTFTmpl.OpenRTFTemplate
+		/// by char code, GUID and owner; an empty one where none is left) with the card's row in its data set, and the
+		/// card's body (RDCARD.DATA) as the binary string the client makes the document of (DocTemp); null where the card
+		/// has no RDCARD row.
+		/// </summary>
+		private static ZvitInterface.ZTemplateImplData OpenRTFCardTemplate(long cardCode)
+		{
+			ZvitData.RTFTmplDS.RDCARDDataTable cards = new RTFs().GetRTFTemplate(cardCode, true);
+			if (cards.Count == 0)
+				return null;
+			ZvitData.RTFTmplDS.RDCARDRow card = cards[0];
+			ZvitInterface.RTFDoc.ZRTFTemplateImplData tmpl = new RTFTmpl().OpenRTFTemplate(card.CHARCODE, card.IDORG,
+				card.IsGUIDNull() ? null : card.GUID, 0, card.IsOWNEREDRPOUNull() ? null : card.OWNEREDRPOU)
+				?? new ZvitInterface.RTFDoc.ZRTFTemplateImplData(new ZvitData.RTFTmplDS()) { CharCode = card.CHARCODE };
+			tmpl.TmplDS.RDCARD.Merge(cards);
+			tmpl.DocTemp = card.IsDATANull() ? null : System.Text.Encoding.GetEncoding(1251).GetString(card.DATA);
+			return tmpl;
 		}
 
 		/// <summary>The templates' folder of the server (TMPL, as the updates bring it), which holds each form's files under its TXTFILE (else CHARCODE).</summary>
@@ -2601,8 +2652,16 @@ namespace ZvitPublishedObjects.Server
 			long cardCode = zDocImplData.FCardCode;
 			if (doCheck && zDocImplData.FDocument != null)
 				zDocImplData.CheckDocument(true, this);
+			// a primary document's body is its card's RDCARD.DATA (the document's binary string, windows-1251 bytes)
+			bool primary = zDocImplData.FTmpl is ZvitInterface.RTFDoc.ZRTFTemplateImplData;
+			if (primary)
+			{
+				ZvitData.RTFTmplDS.RDCARDDataTable body = new RTFs().GetRTFTemplate(cardCode, false);
+				body[0].DATA = System.Text.Encoding.GetEncoding(1251).GetBytes(zDocImplData.GetDocumentInstance().ToBinaryString());
+				new RTFs().UpdateRTFRDCard(body);
+			}
 			string charCode = GetCHARCODEByCardCode(cardCode);
-			DataSet values = zDocImplData.GetDocumentDS();
+			DataSet values = primary ? null : zDocImplData.GetDocumentDS();
 			DataSet rows = new DataSet();
 			string prefix = "F" + charCode.ToUpper() + "_";
 			foreach (string tableName in Data.GetCardTableNames(charCode))
