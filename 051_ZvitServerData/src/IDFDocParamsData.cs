@@ -24,6 +24,20 @@ namespace ZvitServerData
         /// <summary>The organisation's e-mail notices (RDDFSETT: ROUTE, SDOCTYPE, SENDEMAIL, EMAILADDR).</summary>
         DataTable GetDFSett(long idOrg);
 
+        /// <summary>The organisation's exchange mode (RDXCHGMODE); null when it chose none.</summary>
+        int? GetXchgMode(long idOrg);
+
+        void SaveXchgMode(long idOrg, int xchgMode);
+
+        /// <summary>
+        /// The organisation's rows of RDDOCXCHGLIM with the route of each (1 for the exchange code -1, 2 for the
+        /// others), its name (RDXCHGROUTES) and its e-mail notice (RDDFSETT).
+        /// </summary>
+        DataTable GetLimitTable(long idOrg);
+
+        /// <summary>Replaces the organisation's limit of a type and exchange code and the e-mail notice of its route.</summary>
+        void SaveLimit(long idOrg, int sDocType, int xchgCode, int hasLimit, int? timeLimit, int route, int sendEmail, string emailAddr);
+
         /// <summary>The values of a list of the flow's filters by its name (DEPTS: the organisation and its branches).</summary>
         Dictionary<int, string> GetSprValues(string sprName, long? idOrg);
     }

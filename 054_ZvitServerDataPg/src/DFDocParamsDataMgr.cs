@@ -65,6 +65,50 @@ namespace ZvitServerDataPg
             }
         }
 
+        public int? GetXchgMode(long idOrg)
+        {
+            DataTable t = Fill("SELECT XCHGMODE FROM RDXCHGMODE WHERE IDORG = :IDORG", idOrg);
+            return t.Rows.Count == 0 || t.Rows[0][0] == DBNull.Value ? (int?)null : Convert.ToInt32(t.Rows[0][0]);
+        }
+
+        public void SaveXchgMode(long idOrg, int xchgMode)
+        {
+            Execute(@"INSERT INTO RDXCHGMODE (IDORG, XCHGMODE) VALUES (:IDORG, :MODE)
+                      ON CONFLICT (IDORG) DO UPDATE SET XCHGMODE = EXCLUDED.XCHGMODE", idOrg, "MODE", xchgMode);
+        }
+
+        public DataTable GetLimitTable(long idOrg)
+        {
+            return Fill(@"SELECT L.XCHGCODE, L.SDOCTYPE, L.HASLIMIT, L.TIMELIMIT, L.ROUTE, R.NAME AS ROUTENAME, S.SENDEMAIL, S.EMAILADDR
+                      FROM (SELECT *, CASE WHEN XCHGCODE = -1 THEN 1 ELSE 2 END AS ROUTE FROM RDDOCXCHGLIM WHERE IDORG = :IDORG) L
+                      LEFT JOIN RDXCHGROUTES R ON R.CODE = L.ROUTE
+                      LEFT JOIN RDDFSETT S ON S.IDORG = L.IDORG AND S.ROUTE = L.ROUTE AND S.SDOCTYPE = L.SDOCTYPE
+                      ORDER BY L.ROUTE, L.SDOCTYPE, L.XCHGCODE", idOrg);
+        }
+
+        public void SaveLimit(long idOrg, int sDocType, int xchgCode, int hasLimit, int? timeLimit, int route, int sendEmail, string emailAddr)
+        {
+            Execute(@"DELETE FROM RDDOCXCHGLIM WHERE IDORG = :IDORG AND SDOCTYPE = :SDOC AND XCHGCODE = :XCHG;
+                      INSERT INTO RDDOCXCHGLIM (IDORG, SDOCTYPE, XCHGCODE, HASLIMIT, TIMELIMIT) VALUES (:IDORG, :SDOC, :XCHG, :HAS, :LIM);
+                      DELETE FROM RDDFSETT WHERE IDORG = :IDORG AND ROUTE = :ROUTE AND SDOCTYPE = :SDOC;
+                      INSERT INTO RDDFSETT (IDORG, ROUTE, SDOCTYPE, SENDEMAIL, EMAILADDR) VALUES (:IDORG, :ROUTE, :SDOC, :SEND, :ADDR)",
+                idOrg, "SDOC", sDocType, "XCHG", xchgCode, "HAS", hasLimit, "LIM", (object)timeLimit ?? DBNull.Value,
+                "ROUTE", route, "SEND", sendEmail, "ADDR", (object)emailAddr ?? DBNull.Value);
+        }
+
+        private static void Execute(string sql, long idOrg, params object[] args)
+        {
+            using (NpgsqlConnection con = DBConnect.NewConnect())
+            using (NpgsqlCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.Parameters.AddWithValue("IDORG", idOrg);
+                for (int i = 0; i < args.Length; i += 2)
+                    cmd.Parameters.AddWithValue((string)args[i], args[i + 1]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         private static DataTable Fill(string sql, long idOrg)
         {
             var table = new DataTable();

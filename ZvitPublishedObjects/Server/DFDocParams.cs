@@ -91,12 +91,48 @@ namespace ZvitPublishedObjects.Server
 
 		public void GetFirstXchgCode(object firmCode, SDoc dnNakl, object incoming, ref DFXchgCode firstXchgCode, ref NNXchgMode nnXchgMode) { throw new NotImplementedException(); }
 
-		public object GetLimitTable(object currentFirm, NNXchgMode xchgMode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The monitoring parameters' table (ZvitData.DFDocsPrmDS) of the organisation's limits, each under the name of
+		/// its route, with the e-mail notice of the route and type; the same rows whatever the mode.
+		/// </summary>
+		public object GetLimitTable(object currentFirm, NNXchgMode xchgMode)
+		{
+			var ds = new ZvitData.DFDocsPrmDS();
+			DataTable rows;
+			using (IDFDocParamsData data = NewData())
+				rows = data.GetLimitTable(Convert.ToInt64(currentFirm));
+			foreach (DataRow r in rows.Rows)
+			{
+				var row = ds.DOCPARAMS.NewDOCPARAMSRow();
+				foreach (DataColumn c in rows.Columns)
+					row[c.ColumnName] = r[c];
+				row["XCHGNAME"] = r["ROUTENAME"];
+				ds.DOCPARAMS.AddDOCPARAMSRow(row);
+			}
+			ds.AcceptChanges();
+			return ds;
+		}
 
-		public NNXchgMode GetNNXchgMode(object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The organisation's mode; the first option of the parameters (ElectronicalMode) where it chose none.</summary>
+		public NNXchgMode GetNNXchgMode(object currentFirm)
+		{
+			using (IDFDocParamsData data = NewData())
+				return (NNXchgMode)(data.GetXchgMode(Convert.ToInt64(currentFirm)) ?? (int)NNXchgMode.ElectronicalMode);
+		}
 
-		public void SaveLimitTable(object currentFirm, object p2) { throw new NotImplementedException(); }
+		public void SaveLimitTable(object currentFirm, object p2)
+		{
+			using (IDFDocParamsData data = NewData())
+				foreach (ZvitData.DFDocsPrmDS.DOCPARAMSRow r in ((ZvitData.DFDocsPrmDS)p2).DOCPARAMS)
+					data.SaveLimit(Convert.ToInt64(currentFirm), Convert.ToInt32(r.SDOCTYPE), (int)r.XCHGCODE, r.IsHASLIMITNull() ? 0 : r.HASLIMIT,
+						r.IsTIMELIMITNull() || r.TIMELIMIT == "" ? (int?)null : Convert.ToInt32(r.TIMELIMIT), Convert.ToInt32(r.ROUTE),
+						r.IsSENDEMAILNull() || r.SENDEMAIL == "" ? 0 : Convert.ToInt32(r.SENDEMAIL), r.IsEMAILADDRNull() ? null : r.EMAILADDR);
+		}
 
-		public void SaveNNXchgMode(object currentFirm, NNXchgMode xchgMode) { throw new NotImplementedException(); }
+		public void SaveNNXchgMode(object currentFirm, NNXchgMode xchgMode)
+		{
+			using (IDFDocParamsData data = NewData())
+				data.SaveXchgMode(Convert.ToInt64(currentFirm), (int)xchgMode);
+		}
 	}
 }

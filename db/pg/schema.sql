@@ -1258,6 +1258,13 @@ CREATE TABLE RDDOCXCHGLIM (
   TIMELIMIT integer
 );
 
+-- The document exchange mode an organisation chose in the flow's monitoring parameters (a
+-- ZvitInterface.DocFlow.NNXchgMode each).
+CREATE TABLE RDXCHGMODE (
+  IDORG bigint PRIMARY KEY,
+  XCHGMODE smallint
+);
+
 -- The route information's states of documents in the flow (RISTT, a ZvitInterface.DocFlow.RIStatus each) and the
 -- state an organisation gives a card by its exchange code (any when null), send status and document type (any when
 -- -1); the exchange routes' names (RDXCHGROUTES); the e-mail notices of documents stuck in the exchange by route and
