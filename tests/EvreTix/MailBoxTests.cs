@@ -185,6 +185,28 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// A primary document received by mail (a card with no form, made from the firm's template as PDOpenTests makes
+        /// it), opened from the incoming mail by a double click: it opens in its RTF view's tab (PDRstUtils.OpenDocView).
+        /// </summary>
+        [Fact]
+        public void AReceivedPrimaryDocumentOpensInItsRTFViewOnADoubleClick()
+        {
+            long card = RTFDoc.PDOpenTests.DocumentOfTheTemplate();
+            DB.ExecuteNC("UPDATE CARD SET MOVETYPE = @in WHERE CODE = @card", "in", (int)DocMoveType.Input, "card", card);
+            new Reps().AddCardJournalOper(card, "pd.p7s", OperFileType.TransportMessage, DocSendStt.Received, null, null, null, null, "12345678", "partner@ukr.net", "test", receptDate: Day.AddDays(2));
+            RTFDoc.PDMenuTests.InMainWindow(served => served
+                .Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1]))
+                .Serve<IUser>("GetAccessToTmplDogForUser", a => DogAccessToTmpl.None), main =>
+            {
+                Assert.Equal(card, Convert.ToInt64(Assert.Single(Shown(CorrespJournalMode.Incoming, Day.AddDays(2), (journal, grid) =>
+                    typeof(UltraGrid).GetMethod("OnViewCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { grid, new DataGridViewCellEventArgs(0, 0) }))).Cells["CODE"].Value));
+                var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(Assert.Single(main.TabUserControls));
+                Assert.Equal(card, view.ParentNavControl.NavDocData.FCardCode);
+                view.Dispose();
+            });
+        }
+
+        /// <summary>
         /// A message's file saved from the mail box (the menu's export, as the main window runs the view's tool): the file
         /// dialog offers the file's name, and the file written holds the body the server keeps for the operation
         /// (IReps.GetCardJournalByCode).
