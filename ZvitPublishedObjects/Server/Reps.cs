@@ -629,9 +629,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The firm's system fields as the primary documents' preview and designer and the personification read them: one row.</summary>
 		public System.Data.DataTable FillSysFields(long currentFirm)
 		{
-			throw new NotImplementedException();
+			var fields = new System.Data.DataTable("SYSFIELDS");
+			DB.FillTableNC(fields, "SELECT EDRPOU AS FIRM_EDRPOU, NAME AS FIRM_NAME, LEADFIO AS FIRM_RUK, CHIEFACCFIO AS FIRM_BUH, LEADINDTAX AS FIRM_RUKINN,"
+				+ " CHIEFACCINDTAX AS FIRM_BUHINN FROM ORG WHERE CODE = @firm", "firm", currentFirm);
+			return fields;
 		}
 
 		public System.Data.DataTable FindSppQuery(long docCode, System.DateTime rep_date)
