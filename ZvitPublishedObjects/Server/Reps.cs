@@ -289,9 +289,79 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// A consolidation's run (the client's Consolidate.Exec after it saved the setup): for each of the setup's forms, the
+		/// reports of the setup's period of its organisations (each one's last card, not in the bin) are brought into the
+		/// consolidating organisation's (IdOrg) document of the form and period (the one a former run of the setup made, else a
+		/// new one, listed in CONSPROPDOC), by the form's rules (CONSRULES, the fields USED): each table's rows grouped by its
+		/// grouping fields (FUNC 1), the number fields of the group summed (0), or their least (2) or greatest (3) value taken;
+		/// the rules of other functions, the setup's filters, sections and source periods change nothing (no file tells how).
+		/// A report without a parent goes under the document (the setup's reports, GetConsDocs).
+		/// </summary>
 		public void Consolidate(ZvitInterface.ConsolidationProperty p1)
 		{
-			throw new NotImplementedException();
+			long prop = Data.SaveConsProp(p1, p1.IdOrg ?? 0, p1.IdUser);
+			foreach (ConsolidationForms form in p1.Forms)
+			{
+				long card = ToLong(DB.ExecuteScalarNC("SELECT MAX(C.CODE) FROM CONSPROPDOC D INNER JOIN CARD C ON C.CODE = D.CARDCODE WHERE D.IDPROP = @prop AND C.FORM = @form",
+					"prop", prop, "form", form.Code));
+				if (card == 0)
+				{
+					card = Data.CreateDocument(new DocCrtParam { IDOrg = p1.IdOrg ?? 0, FormCode = form.Code, PerType = p1.PerType.Value, PerDate = p1.PerDate.Value, CrtUserId = p1.IdUser, Flags = p1.Flags });
+					DB.ExecuteNC("INSERT INTO CONSPROPDOC (IDPROP, CARDCODE) VALUES (@prop, @card)", "prop", prop, "card", card);
+				}
+				System.Collections.Generic.List<long> reports = new System.Collections.Generic.List<long>();
+				foreach (ConsolidationOrgs org in p1.Orgs ?? new System.Collections.Generic.List<ConsolidationOrgs>())
+				{
+					long report = ToLong(DB.ExecuteScalarNC("SELECT MAX(CODE) FROM CARD WHERE IDORG = @org AND FORM = @form AND PERTYPE = @pertype AND PERDATE = @perdate"
+						+ " AND COALESCE(INTRASH, 0) = 0 AND CODE <> @card", "org", org.Code, "form", form.Code, "pertype", (int)p1.PerType.Value, "perdate", p1.PerDate.Value, "card", card));
+					if (report != 0)
+						reports.Add(report);
+				}
+				DataTable rules = Data.GetConsRules((int)form.Code);
+				string charCode = GetCHARCODEByFormCode(form.Code);
+				DataSet rows = new DataSet();
+				foreach (string tableName in Data.GetCardTableNames(charCode))
+				{
+					string tab = tableName.Substring(charCode.Length + 2);
+					DataTable table = Data.GetCardTable(-1, tableName);
+					table.TableName = table.Namespace = tableName;
+					System.Collections.Generic.List<DataRow> used = new System.Collections.Generic.List<DataRow>();
+					foreach (DataRow rule in rules.Rows)
+						if (ToInt(rule["USED"]) == 1 && Convert.ToString(rule["TABNUM"]) == (tab == "MAIN" ? "0" : tab.Replace("TAB", "")) && table.Columns.Contains(Convert.ToString(rule["NAME"])))
+							used.Add(rule);
+					System.Collections.Generic.Dictionary<string, DataRow> groups = new System.Collections.Generic.Dictionary<string, DataRow>();
+					foreach (long report in reports)
+						foreach (DataRow source in Data.GetCardTable(report, tableName).Rows)
+						{
+							string key = String.Join("\u0001", used.FindAll(r => ToInt(r["FUNC"]) == 1).ConvertAll(r => Convert.ToString(source[Convert.ToString(r["NAME"])])));
+							DataRow row;
+							if (!groups.TryGetValue(key, out row))
+							{
+								groups[key] = row = table.Rows.Add();
+								row["CARDCODE"] = card;
+								if (table.Columns.Contains("RECNO"))
+									row["RECNO"] = groups.Count;
+							}
+							foreach (DataRow rule in used)
+							{
+								string name = Convert.ToString(rule["NAME"]);
+								int func = ToInt(rule["FUNC"]);
+								object value = source[name], was = row[name];
+								TypeCode type = Type.GetTypeCode(value.GetType());
+								if (func == 1)
+									row[name] = value;
+								else if ((func == 0 || func == 2 || func == 3) && type >= TypeCode.SByte && type <= TypeCode.Decimal)
+									row[name] = was == DBNull.Value ? Convert.ToDecimal(value) : func == 0 ? Convert.ToDecimal(was) + Convert.ToDecimal(value)
+										: func == 2 ? Math.Min(Convert.ToDecimal(was), Convert.ToDecimal(value)) : Math.Max(Convert.ToDecimal(was), Convert.ToDecimal(value));
+							}
+						}
+					rows.Tables.Add(table);
+				}
+				Data.SaveCardTableData(rows, true, card);
+				foreach (long report in reports)
+					DB.ExecuteNC("UPDATE CARD SET IDPARENT = @card WHERE CODE = @code AND IDPARENT IS NULL", "card", card, "code", report);
+			}
 		}
 
 		public ZvitInterface.ZDocumentImplData CopyAllDocuments(ZvitInterface.ZDocumentImplData docDataFrom, object p2, System.DateTime uPerDate, ZvitInterface.EPeriodType uPerType, int p5)
