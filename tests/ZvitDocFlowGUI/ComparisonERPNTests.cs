@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinToolbars;
+using ezvit;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -25,28 +22,6 @@ namespace Tests.ZvitDocFlowGUI
     /// </summary>
     public class ComparisonERPNTests
     {
-        // The main window: the subsystem's colour, its wait panel and its menu's tools, made as they are asked.
-        private sealed class MainWindow : RealProxy
-        {
-            public MainWindow() : base(typeof(IMainWindow)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object value;
-                switch (call.MethodName)
-                {
-                    case "GetSubSysColor": value = Color.LightBlue; break;
-                    case "GetLeftPartWidth": value = 200; break;
-                    case "ShowWait": value = new UserControl(); break;
-                    case "HideWait": value = null; break;
-                    case "GetMenuItemByName": value = new ButtonTool((string)call.Args[0]); break;
-                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
-                }
-                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         [Fact]
         public void ADayWhoseCountsDifferIsToldAsDocumentsMissing()
         {
@@ -65,13 +40,12 @@ namespace Tests.ZvitDocFlowGUI
             counters.Columns.Add("REALCNT", typeof(int));
             counters.Rows.Add(2, 5);
 
-            IMainWindow oldWindow = Globals.MainWindow;
             Ctx oldCtx = Globals.Ctx;
-            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
             try
             {
                 using (new ServedObjects()
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
                     .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
                     .Serve<IReps>("GetPeriodList", a => new List<PeriodInfo>())
                     // the user's roles set nothing for the mail, so it may receive it
@@ -81,11 +55,12 @@ namespace Tests.ZvitDocFlowGUI
                     .Serve<IComparison>("GetRegStatCounters", a => counters)
                     .Serve<IComparison>("GetRegStatCountersDetail", a => details)
                     .Serve<IComparison>("CheckDocSMKOR", a => { a[1] = false; return false; }))
-                using (var form = new Form())
+                using (var main = new FormMain())
                 {
-                    var comparison = new UCComparisonERPN { Dock = DockStyle.Fill };
-                    form.Controls.Add(comparison);
-                    form.Show();
+                    main.Show();
+                    // What the menu item mnuComparisonERPN runs once CanRunModule allows Comparison.
+                    UCComparisonERPN.Run();
+                    var comparison = Assert.IsType<UCComparisonERPN>(Assert.Single(main.TabUserControls));
                     comparison.RefreshView();
 
                     UltraLabel told = Label(comparison, "uLbl3"), missing = Label(comparison, "uLbl2"), extract = Label(comparison, "uLblNoActual");
@@ -97,7 +72,6 @@ namespace Tests.ZvitDocFlowGUI
             }
             finally
             {
-                Globals.MainWindow = oldWindow;
                 Globals.Ctx = oldCtx;
             }
         }

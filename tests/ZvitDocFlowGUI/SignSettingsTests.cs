@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinToolbars;
+using ezvit;
 using Xunit;
 using ZvitClientInterface;
 using ZvitClientInterface.Client;
@@ -24,39 +21,18 @@ namespace Tests.ZvitDocFlowGUI
     /// </summary>
     public class SignSettingsTests
     {
-        // The main window: the subsystem's colour and its menu's tools, made as they are asked.
-        private sealed class MainWindow : RealProxy
-        {
-            public MainWindow() : base(typeof(IMainWindow)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object value;
-                switch (call.MethodName)
-                {
-                    case "GetSubSysColor": value = Color.LightBlue; break;
-                    case "GetLeftPartWidth": value = 200; break;
-                    case "GetMenuItemByName": value = new ButtonTool((string)call.Args[0]); break;
-                    default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
-                }
-                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         [Fact]
         public void ARenamedRuleIsSavedWithItsRouteAndSteps()
         {
             var saved = new List<HBSignsMatrix>();
             var head = new List<HBSignsMatrix> { new HBSignsMatrix { Code = 5, Name = "Вихідні", Priority = 1, Org = 1, Route = RTFDocRoute.dsrOut } };
             var step = new HBOrgSignsMatrix { Code = 7, MatrixCode = 5, SignerCode = (int)DocSignState.Director, Signers = new List<HBSignsDrfoMatrix>() };
-            IMainWindow oldWindow = Globals.MainWindow;
             Ctx oldCtx = Globals.Ctx;
-            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
             Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
             try
             {
                 using (new ServedObjects()
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
                     .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => null)
                     .Serve<IRTFSignSettings>("GetSettingsHead", a => head)
                     .Serve<IRTFSignSettings>("GetSettingsDetails", a => new HBSignsMatrix
@@ -67,11 +43,12 @@ namespace Tests.ZvitDocFlowGUI
                     .Serve<IRTFSignSettings>("SaveSettings", a => { saved.Add((HBSignsMatrix)a[0]); return new List<Tuple<int, int>>(); })
                     .Serve<ISignSettings>("GetSignerDefNames", a => new Dictionary<DocSignState, string> { { DocSignState.Director, "Директор" } })
                     .Serve<IJournalEvents>("CurrentEvent", a => null))
-                using (var form = new Form())
+                using (var main = new FormMain())
                 {
-                    var settings = new UCPDocSignSettings { Dock = DockStyle.Fill };
-                    form.Controls.Add(settings);
-                    form.Show();
+                    main.Show();
+                    // What the menu item mnuSignSettings runs once CanRunModule allows DocFlow.
+                    UCPDocSignSettings.Run();
+                    var settings = Assert.IsType<UCPDocSignSettings>(Assert.Single(main.TabUserControls));
                     settings.RefreshView();
                     // The user picks the rule in the list.
                     var rules = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(settings, "ugSignsMatrix");
@@ -91,7 +68,6 @@ namespace Tests.ZvitDocFlowGUI
             }
             finally
             {
-                Globals.MainWindow = oldWindow;
                 Globals.Ctx = oldCtx;
             }
         }

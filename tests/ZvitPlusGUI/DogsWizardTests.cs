@@ -38,21 +38,33 @@ namespace Tests.ZvitPlusGUI
         [Fact]
         public void TheThreeAgreementTicksAnnounceTheAgreementAlone()
         {
-            var codes = new List<long>();
-            using (var form = new FormSheetMain())
+            string told = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
             {
-                var sheet = new AskCertifOptionsSheet();
-                ((ISheetDogsProvider)sheet).CreateSheetSink(codes, null);
-                sheet.Activate(form);
-                foreach (string box in new[] { "chkEd1", "chkEd2", "chkEd3" })
-                    ((UltraCheckEditor)sheet.Controls.Find(box, true).Single()).Checked = true;
-
-                ((ISheetDogs)sheet).NextSheet();
-
-                var info = (Control)form.Controls.OfType<UCInfo>().Single();
-                Assert.Equal("По закінченню роботи майстра буде створено Договір „Про визнання електронних документів”",
-                    info.Controls.Find("ultraLabel1", true).Single().Text);
+                var form = Application.OpenForms.OfType<FormSheetMain>().FirstOrDefault();
+                var sheet = form?.Controls.OfType<ISheetDogs>().Single() as Control;
+                if (sheet is UCInfo)
+                {
+                    told = sheet.Controls.Find("ultraLabel1", true).Single().Text;
+                    ((DevExpress.XtraEditors.SimpleButton)form.Controls.Find("ultraBtCancel", true).Single()).PerformClick();
+                    return;
+                }
+                if (sheet is AskCertifOptionsSheet)
+                    foreach (string box in new[] { "chkEd1", "chkEd2", "chkEd3" })
+                        ((UltraCheckEditor)sheet.Controls.Find(box, true).Single()).Checked = true;
+                // the welcome and the "filed before" (yes) sheets are passed as they stand
+                ((DevExpress.XtraEditors.SimpleButton)form?.Controls.Find("ultraBtNext", true).Single())?.PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                // What the menu item mnuDogsWizard runs once CanRunModule allows FirmReps.
+                FormSheetMain.Run();
             }
+            finally { timer.Dispose(); }
+
+            Assert.Equal("По закінченню роботи майстра буде створено Договір „Про визнання електронних документів”", told);
         }
     }
 }
