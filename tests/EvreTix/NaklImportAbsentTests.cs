@@ -27,10 +27,25 @@ namespace Tests.EvreTix
     public class NaklImportAbsentTests
     {
         private const long Firm = 900000191, Rst = 900000192, Invoice = 900000193;
-        private const int Form = 900000191, RstForm = 900000192;
+        private const int Form = 900000191, RstForm = 11249; // the register's form of the view's type (12.2014 on)
 
         [Fact]
         public void AnInvoiceOfThePeriodNotInTheRegisterIsListedAndImportedAsItsNextLine()
+        {
+            ImportAbsent(true);
+        }
+
+        /// <summary>
+        /// With no register of the month yet, the import makes one (DocNaklRst.DocSave: the form of the view's type at the
+        /// period) under the type the view lists it by, the dialog's type (RQRstType) being the view's (rstOriginalNoZero1prn).
+        /// </summary>
+        [Fact]
+        public void WithNoRegisterOfTheMonthTheImportMakesOneOfTheViewsType()
+        {
+            ImportAbsent(false);
+        }
+
+        private static void ImportAbsent(bool registerFirst)
         {
             var provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
@@ -41,7 +56,8 @@ namespace Tests.EvreTix
             var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
             using (var con = db.NewConnect())
             {
-                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", Rst);
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
                 db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org OR FORM IN (@form, @rst)", "org", Firm, "form", Form, "rst", RstForm);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @rst)", "form", Form, "rst", RstForm);
@@ -54,6 +70,7 @@ namespace Tests.EvreTix
                     "inv", Invoice, "org", Firm, "date", month.AddDays(4));
             }
             var reps = new global::ZvitPublishedObjects.Server.Reps();
+            reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(NaklAddTests.Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), RstForm);
             reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(NaklAddTests.Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate), ("TAB1", TypeProperty.typeTable), ("TAB1_A9", TypeProperty.typeText)).ToBinaryString()), Form);
             long firm = Globals.CurrentFirm;
             bool jur = Globals.IsCurrFirmJur;
@@ -100,6 +117,7 @@ namespace Tests.EvreTix
                     var view = main.TabUserControls.Single(c => c is global::EvreTix.Nakl.UCDocNaklRstMain5);
                     var rst = (global::EvreTix.Nakl.DocNaklRst)view.GetType().GetField("_DocNaklRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                     // the firm's register of the month, of the type the view shows, with an issued line
+                    if (registerFirst)
                     using (var con = db.NewConnect())
                     {
                         db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
@@ -126,9 +144,12 @@ namespace Tests.EvreTix
 
                     Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
                     var lines = new System.Data.DataTable();
-                    global::ZvData.DB.FillTableNC(lines, "SELECT T.TAB2_A1, T.TAB2_A2, M.RSTCODE, T.CODE FROM FJ1201501_TAB2 T JOIN FJ1201002_MAIN M ON M.CARDCODE = T.NAKLCODE WHERE T.CARDCODE = @rst", "rst", Rst);
+                    global::ZvData.DB.FillTableNC(lines, "SELECT T.TAB2_A1, T.TAB2_A2, M.RSTCODE, T.CODE, R.RSTTYPE, C.FORM FROM FJ1201501_TAB2 T JOIN FJ1201002_MAIN M ON M.CARDCODE = T.NAKLCODE " +
+                        "JOIN FJ1201501_MAIN R ON R.CARDCODE = T.CARDCODE JOIN CARD C ON C.CODE = T.CARDCODE WHERE T.NAKLCODE = @inv", "inv", Invoice);
                     System.Data.DataRow line = Assert.Single(lines.Rows.Cast<System.Data.DataRow>());
-                    Assert.Equal("2", line[0]); // after the register's line 1
+                    Assert.Equal(registerFirst ? "2" : "1", line[0]); // after the register's line 1, or the new register's first
+                    Assert.Equal((int)rst.RstType, Convert.ToInt32(line[4])); // the register is of the type the view lists it by
+                    Assert.Equal(RstForm, Convert.ToInt32(line[5]));
                     Assert.Equal(month.AddDays(4), Convert.ToDateTime(line[1])); // the line filled from the invoice
                     Assert.Equal(line[3], line[2]); // the invoice knows its line
                     Assert.Contains("Імпортовано", Assert.Single(protocol)); // the protocol lists the invoice imported
