@@ -116,6 +116,9 @@ namespace ezvit
                 {
                     ToolBase tool = CreateTool(item.Name == "TOOL" ? item.GetAttribute("TYPE") : "Button", item.GetAttribute("KEY"));
                     tool.SharedProps.Caption = item.GetAttribute("CAPTION");
+                    // a drop-down panel's control: the CLASS of ASSEMBLY, made once (the excise registers' spoiler)
+                    if (tool is PopupControlContainerTool && item.HasAttribute("CLASS"))
+                        ((PopupControlContainerTool)tool).Control = (Control)Activator.CreateInstance(RetrieveType(item.GetAttribute("ASSEMBLY"), item.GetAttribute("CLASS")));
                     _Toolbars.Tools.Add(tool);
                     if (item.Name == "ITEM")
                         _Commands[tool.Key] = item;

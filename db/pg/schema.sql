@@ -2927,3 +2927,18 @@ CREATE TABLE IF NOT EXISTS HBOPTYP (
   NAME varchar(250),
   ISACTIVE smallint
 );
+
+-- The fuel excise register's spoiler (IDFDocsV2.GetExciseRegLimitSum/GetExciseRegLimitVolume, as DFDocsMgrV2 reads
+-- them): the tax office's extracts of the tax sum limit (FJ1405501: its date N4 and A1, which the spoiler shows as the
+-- sum) and of the remaining volume (FJ1405301: its date N4), answers of the queries to state bodies (GOVQRY, whose bin
+-- mark INTRASH the queries read).
+CREATE TABLE IF NOT EXISTS FJ1405501_MAIN (
+  CARDCODE bigint PRIMARY KEY,
+  N4 timestamp,
+  A1 numeric(18,2)
+);
+CREATE TABLE IF NOT EXISTS FJ1405301_MAIN (
+  CARDCODE bigint PRIMARY KEY,
+  N4 timestamp
+);
+ALTER TABLE GOVQRY ADD COLUMN IF NOT EXISTS INTRASH smallint;

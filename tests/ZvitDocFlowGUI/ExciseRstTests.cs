@@ -25,7 +25,7 @@ namespace Tests.ZvitDocFlowGUI
     /// </summary>
     public class ExciseRstTests
     {
-        private static DataSet Rows()
+        internal static DataSet Rows()
         {
             var ds = new DataSet();
             DataTable t = ds.Tables.Add("GALSARIX");
