@@ -106,6 +106,7 @@ namespace Tests.ZvitDocFlowGUI
                         Assert.Contains(texts, t => t.Contains(1234.5m.ToString("N") + " грн"));
                         Assert.Contains(texts, t => t.Contains("Обсяг залишку") && t.Contains("10.03.2026"));
                         ExciseLicenseRstTests.StopDelayTimer(rst);
+                        spoiler.Dispose(); // made by the main window, shown here
                     }
                 }
             }
