@@ -156,6 +156,8 @@ namespace EvreTix
                 // Saved and must be checked or signed again.
                 if (FDocData.FStatus == DocStatus.HasError || FDocData.FStatus == DocStatus.Signed)
                     FDocData.FStatus = DocStatus.Saved;
+                // the grid's rows are in the document (it mirrors them), so its sum is taken as the layout's save takes it
+                FDocData.FCtrlSum = CtrlSum;
                 visualDoc.StartTraceChanges();
                 RefreshDocSendStt();
                 RepManagerObject.SaveCardInfoData(

@@ -129,7 +129,7 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, errors);
             Assert.Equal("Цех", ((DataRow)Assert.Single(books.GetSprTable("HBDEPART", "IDORG", firm).Rows))["NAME"]);
         }
-            /// <summary>As a record form's SprSettings asks a book's fields' settings: the banks' required, limited fields; nothing for the persons' card's table.</summary>
+            /// <summary>As a record form's SprSettings asks a book's fields' settings: the banks' required, limited fields; the persons' card's table's too.</summary>
         [Fact]
         public void BooksFieldSettingsAreGivenByItsTable()
         {
@@ -138,7 +138,7 @@ namespace Tests.ZvitServerData
             Assert.Equal("False", banks["NUM"]["dont_req"]);
             Assert.Equal("20", banks["NUM"]["maxlength"]);
             Assert.False(banks["CODE"].ContainsKey("maxlength"));
-            Assert.Empty(books.GetAttributeSprBySprName("PHYSPERSONS"));
+            Assert.Equal("20", books.GetAttributeSprBySprName("PHYSPERSONS")["NUM"]["maxlength"]);
         }
     }
 }

@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The monthly personification's tables (the TELDANEX forms P0405B01 ... P0410B01), published for IMonthPers over the
+	/// data layer's IMonthPersData of the database that global.xml names: table 6's grid (opened by the document editor
+	/// on a card of form P0406B01) saves its changed rows of MAIN and TAB1 (UpdateTab06_MAIN/TAB1). The members no job
+	/// of the main window reaches yet throw NotImplementedException.
+	/// </summary>
+	public class MonthPers : MarshalByRefObject, IMonthPers
+	{
+		/// <summary>
+		/// The grid's changed rows (its columns as the document gives them, untyped) as rows of the data layer's typed
+		/// table, in the same state; the typed table takes the form's table's columns (ICardTablesData) it lacks.
+		/// </summary>
+		private static T Typed<T>(DataTable changes, string tableName) where T : DataTable, new()
+		{
+			T typed = new T();
+			foreach (DataColumn column in DataFactory.GetZInterface<ICardTablesData>().GetCardTable(-1, tableName).Columns)
+				if (!typed.Columns.Contains(column.ColumnName))
+					typed.Columns.Add(column.ColumnName, column.DataType);
+			foreach (DataRow row in changes.Rows)
+			{
+				DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+				DataRow to = typed.NewRow();
+				foreach (DataColumn column in typed.Columns)
+				{
+					object value = changes.Columns.Contains(column.ColumnName) ? row[column.ColumnName, version] : DBNull.Value;
+					to[column] = value == DBNull.Value || value == null ? DBNull.Value : Convert.ChangeType(value, column.DataType);
+				}
+				typed.Rows.Add(to);
+				if (row.RowState == DataRowState.Added)
+					continue;
+				to.AcceptChanges();
+				if (row.RowState == DataRowState.Deleted)
+					to.Delete();
+				else
+					to.SetModified();
+			}
+			return typed;
+		}
+
+		public void UpdateTab06_MAIN(DataTable newMAINRows)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0406B01_MAIN(Typed<ZvitData.MonthPers.FP0406B01_MAINDataTable>(newMAINRows, "FP0406B01_MAIN"));
+		}
+
+		public void UpdateTab06_TAB1(DataTable newTAB1Rows)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0406B01_TAB1(Typed<ZvitData.MonthPers.FP0406B01_TAB1DataTable>(newTAB1Rows, "FP0406B01_TAB1"));
+		}
+
+		public bool CheckExistsDocByIDParentAndForm_Type(int form_code, long lastYrl, object p3) { throw new NotImplementedException(); }
+		public void ConsolidateMonthPers(System.Collections.Generic.List<long> allCodes) { throw new NotImplementedException(); }
+		public void DeleteFP0400B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void DeleteFP0405B01_MAINByCardCode(long cARDCODE) { throw new NotImplementedException(); }
+		public void DeleteFP0406B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void DeleteFP0407B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void DeleteFP0408B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void DeleteFP0409B01_MAINByCardCode(long cardcode) { throw new NotImplementedException(); }
+		public void DeleteFP0410B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
+		public void DeleteTab1ByCardCode(long cardCode, int p2) { throw new NotImplementedException(); }
+		public DataSet ExportToDBF(long p1) { throw new NotImplementedException(); }
+		public DataTable GetDocByFormCode(long p1, long id_org, int p3, DateTime perDate) { throw new NotImplementedException(); }
+		public DataTable GetKvtPersonification(long cardcode) { throw new NotImplementedException(); }
+		public long GetLastYrl(object currentFirm, int p2, DateTime perDate, long p4, DateTime crt_date) { throw new NotImplementedException(); }
+		public int GetMaxRECNO(int p1, long cardCode) { throw new NotImplementedException(); }
+		public void UpdateFP0405B01_MAIN(object fP0405B01_MAINTable) { throw new NotImplementedException(); }
+		public void UpdateFP0405B01_TAB1(object fP0405B01_TAB1DataTable) { throw new NotImplementedException(); }
+		public void UpdateFP0406B01_MAIN(object fP0406B01_MAINTable) { throw new NotImplementedException(); }
+		public void UpdateFP0406B01_TAB1(object fP0406B01_TAB1DataTable) { throw new NotImplementedException(); }
+		public void UpdateFP0407B01_MAIN(object fP0407B01_MAINTable) { throw new NotImplementedException(); }
+		public void UpdateFP0407B01_TAB1(object fP0407B01_TAB1DataTable) { throw new NotImplementedException(); }
+		public void UpdateFP0408B01_MAIN(object fP0408B01_MAINTable) { throw new NotImplementedException(); }
+		public void UpdateFP0408B01_TAB1(object fP0408B01_TAB1DataTable) { throw new NotImplementedException(); }
+		public void UpdateFP0409B01_MAIN(object fP0409B01_MAINTable) { throw new NotImplementedException(); }
+		public void UpdateFP0409B01_TAB1(object fP0409B01_TAB1DataTable) { throw new NotImplementedException(); }
+		public void UpdateFP0410B01_MAIN(object fP0410B01_MAINTable) { throw new NotImplementedException(); }
+		public void UpdateFP0410B01_TAB1(object fP0410B01_TAB1DataTable) { throw new NotImplementedException(); }
+		public void UpdateShortCutForPerson(long yrlCardCode, bool autoCalcTab1) { throw new NotImplementedException(); }
+		public void UpdateSysFields(long cardcode, object currentFirm) { throw new NotImplementedException(); }
+		public void UpdateTab05_MAIN(DataTable mAIN) { throw new NotImplementedException(); }
+		public void UpdateTab05_TAB1(DataTable tAB1) { throw new NotImplementedException(); }
+		public void UpdateTab07_MAIN(DataTable dt_to_update) { throw new NotImplementedException(); }
+		public void UpdateTab07_TAB1(DataTable dt_to_update) { throw new NotImplementedException(); }
+		public void UpdateTab08_MAIN(DataTable changesMAIN) { throw new NotImplementedException(); }
+		public void UpdateTab08_TAB1(DataTable changesTAB1) { throw new NotImplementedException(); }
+		public void UpdateTab09_MAIN(DataTable changesTable) { throw new NotImplementedException(); }
+		public void UpdateTab09_TAB1(DataTable changesTable) { throw new NotImplementedException(); }
+		public void UpdateTab10_MAIN(DataTable dt_main) { throw new NotImplementedException(); }
+		public void UpdateTab10_TAB1(DataTable dt_tab1) { throw new NotImplementedException(); }
+		public DataTable FormatingDocTreeNodes(long id_org, int perType, DateTime perDate, long cardcode) { throw new NotImplementedException(); }
+	}
+}
