@@ -48,8 +48,8 @@ namespace Tests.EvreTix
                 SetterClassInfo.AddPropertyInfo(design.Class, Field(name, name.EndsWith("CODE") ? TypeProperty.typeLong : TypeProperty.typeText));
             var rows = Field("TAB1", TypeProperty.typeTable);
             foreach (string name in tab1)
-                SetterPropertyInfo.AddPropertyInfo(rows, Field(name, name.StartsWith("TAB1_SUM") ? TypeProperty.typeFloat
-                    : name == "TAB1_NUMIDENT" || name == "TAB1_LN" || name == "TAB1_NM" || name == "TAB1_FTN" ? TypeProperty.typeText : TypeProperty.typeLong));
+                SetterPropertyInfo.AddPropertyInfo(rows, Field(name, name.Contains("SUM") ? TypeProperty.typeFloat
+                    : Array.IndexOf(new[] { "NUMIDENT", "LN", "NM", "FTN", "STNAME" }, name.Replace("TAB1_", "")) >= 0 ? TypeProperty.typeText : TypeProperty.typeLong));
             SetterClassInfo.AddPropertyInfo(design.Class, rows);
             design.InitNewDoc();
             return design;
@@ -71,40 +71,31 @@ namespace Tests.EvreTix
             return timer;
         }
 
+        private const long Org = 900000406;
+
         /// <summary>
-        /// Table 6 of the monthly personification (form P0406B01): the editor opens its grid (UCIndaniGrid), the grid's
-        /// "add" fills a row from the chosen person (tax number, names split and upper-cased, work book mark), the check
-        /// finds no error, and the save writes the rows through the server's IMonthPers into FP0406B01_TAB1.
+        /// The form (its FORM row, its template kept by the server, its tables made by the given statements) and the
+        /// firm's one person; a new card of it opened in the editor, as the journals open one, and handed to the job
+        /// with the editor's grid. The picker that the grid opens chooses the person.
         /// </summary>
-        [Fact]
-        public void MonthlyPersonificationTable6IsFilledFromThePersonsBookCheckedAndSaved()
+        private static void Run(int form, string charCode, string[] main, string[] tab1, string[] tables, Action<global::EvreTix.UCDocEdit2, object, long> job)
         {
-            const long org = 900000406;
-            const int form = 900000406;
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
-                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", org);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'P0406B01', 'P0406', 'Таблиця 6', 0)", "form", form);
-                db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_MAIN_ID");
-                db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_TAB1_ID");
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0406B01_MAIN (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
-                    + " RECNO bigint, ID_OUT varchar, PAGE_NUM integer, REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar,"
-                    + " PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric, ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar, FIRM_BUHINN varchar,"
-                    + " REP_NMONTH integer, REP_DATE date, PAGE_SUM_MAX numeric, FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT date, REP_PERTYP integer,"
-                    + " PK varchar, SK varchar)");
-                db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0406B01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
-                    + " RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar(10), TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM_TOTAL numeric, TAB1_SUM_INS numeric,"
-                    + " TAB1_OTK integer, TAB1_EXP integer, TAB1_SUM_MAX numeric, TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar)");
-                db.Execute(con, "INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, WORKBOOK, WOFEE) VALUES (@org, '2345678901', 'Петренко Іван Степанович', 1, 0)", "org", org);
+                db.Execute(con, "DELETE FROM PHYSPERSONS WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, @charcode, @grp, 'Таблиця 6', 0)",
+                    "form", form, "charcode", charCode, "grp", charCode.Substring(0, 5));
+                foreach (string table in tables)
+                    db.Execute(con, table);
+                db.Execute(con, "INSERT INTO PHYSPERSONS (IDORG, NUM, NAME, LASTNAME, FIRSTNAME, MIDDLENAME, WORKBOOK, WOFEE, SEX)"
+                    + " VALUES (@org, '2345678901', 'Петренко Іван Степанович', 'Петренко', 'Іван', 'Степанович', 1, 0, 0)", "org", Org);
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("P0406B01.tmpl", Convert.FromBase64String(Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "CODE", "CARDCODE", "RECNO", "TAB1_ROWNUM", "TAB1_NUMIDENT", "TAB1_ZO", "TAB1_ZIC", "TAB1_SUM_TOTAL", "TAB1_SUM_INS",
-                    "TAB1_OTK", "TAB1_EXP", "TAB1_SUM_MAX", "TAB1_LN", "TAB1_NM", "TAB1_FTN" }).ToBinaryString()), form);
+            server.SaveOvlFile(charCode + ".tmpl", Convert.FromBase64String(Template(main, tab1).ToBinaryString()), form);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
 
             var window = new ReportEditorOpenTests.MainWindow();
@@ -114,8 +105,8 @@ namespace Tests.EvreTix
             long user = Globals.UserID;
             Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the picker and the editor keep go with this user
             Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = org };
-            Globals.CurrentFirm = org;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            Globals.CurrentFirm = Org;
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(global::ZvitInterface.RTFDoc.IRTFs),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IGovQry), typeof(IRefBook), typeof(IMonthPers))
@@ -127,28 +118,12 @@ namespace Tests.EvreTix
             try
             {
                 reps.UnloadTemplateByCode(form);
-                long card = reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = form, PerType = EPeriodType.Month, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
                 var editor = (global::EvreTix.UCDocEdit2)global::EvreTix.UCDocMain2.OpenDocView(reps.OpenDocument(card, false), SubSystems.TELDANEX);
-                var grid = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UGrids.UCIndaniGrid>(
-                    typeof(global::EvreTix.UCDocEdit2).GetField("eForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor));
-
+                object grid = typeof(global::EvreTix.UCDocEdit2).GetField("eForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
                 picker = ChooseInPicker();
-                grid.AddTableRow();
-                DataRow row = grid.TAB1.Rows.Cast<DataRow>().Single(r => r["TAB1_NUMIDENT"] != DBNull.Value);
-                Assert.Equal("ПЕТРЕНКО", row["TAB1_LN"]);
-                Assert.Equal("ІВАН", row["TAB1_NM"]);
-                Assert.Equal("СТЕПАНОВИЧ", row["TAB1_FTN"]);
-                Assert.Equal(1, Convert.ToInt32(row["TAB1_OTK"]));
-
-                editor.CheckDocument(true);
-                if (editor.Doc.ErrorInfo != null)
-                    Assert.DoesNotContain(editor.Doc.ErrorInfo, e => e.filedName.StartsWith("TAB1_"));
-                editor.SaveDocument(true, false);
+                job(editor, grid, card);
                 ((Control)window.Tabs[0]).Dispose();
-
-                var saved = new DataTable();
-                ZvData.DB.FillTableNC(saved, "SELECT TAB1_NUMIDENT, TAB1_LN, TAB1_OTK FROM FP0406B01_TAB1 WHERE CARDCODE = @card", "card", card);
-                Assert.Equal(new object[] { "2345678901", "ПЕТРЕНКО", 1 }, Assert.Single(saved.Rows.Cast<DataRow>()).ItemArray);
             }
             finally
             {
@@ -163,6 +138,96 @@ namespace Tests.EvreTix
                     System.IO.Directory.Delete(settings, true);
                 Globals.UserID = user;
             }
+        }
+
+        /// <summary>The check finds no error in the grid's rows, and the save goes through.</summary>
+        private static void CheckAndSave(global::EvreTix.UCDocEdit2 editor)
+        {
+            editor.CheckDocument(true);
+            if (editor.Doc.ErrorInfo != null)
+                Assert.Empty(editor.Doc.ErrorInfo);
+            editor.SaveDocument(true, false);
+        }
+
+        private static DataRow Saved(string sql, long card)
+        {
+            var saved = new DataTable();
+            ZvData.DB.FillTableNC(saved, sql, "card", card);
+            return Assert.Single(saved.Rows.Cast<DataRow>());
+        }
+
+        /// <summary>
+        /// Table 6 of the monthly personification (form P0406B01): the editor opens its grid (UCIndaniGrid), the grid's
+        /// "add" fills a row from the chosen person (tax number, names split and upper-cased, work book mark), the check
+        /// finds no error, and the save writes the rows through the server's IMonthPers into FP0406B01_TAB1.
+        /// </summary>
+        [Fact]
+        public void MonthlyPersonificationTable6IsFilledFromThePersonsBookCheckedAndSaved()
+        {
+            Run(900000406, "P0406B01", new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "RECNO", "TAB1_ROWNUM", "TAB1_NUMIDENT", "TAB1_ZO", "TAB1_ZIC", "TAB1_SUM_TOTAL", "TAB1_SUM_INS",
+                    "TAB1_OTK", "TAB1_EXP", "TAB1_SUM_MAX", "TAB1_LN", "TAB1_NM", "TAB1_FTN" },
+                new[]
+                {
+                    "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_MAIN_ID",
+                    "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_TAB1_ID",
+                    "CREATE TABLE IF NOT EXISTS FP0406B01_MAIN (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
+                    + " RECNO bigint, ID_OUT varchar, PAGE_NUM integer, REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar,"
+                    + " PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric, ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar, FIRM_BUHINN varchar,"
+                    + " REP_NMONTH integer, REP_DATE date, PAGE_SUM_MAX numeric, FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT date, REP_PERTYP integer,"
+                    + " PK varchar, SK varchar)",
+                    "CREATE TABLE IF NOT EXISTS FP0406B01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
+                    + " RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar(10), TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM_TOTAL numeric, TAB1_SUM_INS numeric,"
+                    + " TAB1_OTK integer, TAB1_EXP integer, TAB1_SUM_MAX numeric, TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar)",
+                },
+                (editor, eForm, card) =>
+                {
+                    var grid = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UGrids.UCIndaniGrid>(eForm);
+                    grid.AddTableRow();
+                    DataRow row = grid.TAB1.Rows.Cast<DataRow>().Single(r => r["TAB1_NUMIDENT"] != DBNull.Value);
+                    Assert.Equal("ПЕТРЕНКО", row["TAB1_LN"]);
+                    Assert.Equal("ІВАН", row["TAB1_NM"]);
+                    Assert.Equal("СТЕПАНОВИЧ", row["TAB1_FTN"]);
+                    Assert.Equal(1, Convert.ToInt32(row["TAB1_OTK"]));
+                    CheckAndSave(editor);
+                    Assert.Equal(new object[] { "2345678901", "ПЕТРЕНКО", 1 },
+                        Saved("SELECT TAB1_NUMIDENT, TAB1_LN, TAB1_OTK FROM FP0406B01_TAB1 WHERE CARDCODE = @card", card).ItemArray);
+                });
+        }
+
+        /// <summary>
+        /// Table 6 of the contribution report (E0406I01): the editor opens its grid (Contribution's UCIndaniGrid), a row
+        /// added in the grid is current, the grid's "add" fills it from the chosen person (the card's names, the sex turned into the
+        /// report's mark), and the save writes the document through IReps into the form's table.
+        /// </summary>
+        [Fact]
+        public void ContributionTable6IsFilledFromThePersonsBookCheckedAndSaved()
+        {
+            string[] tab1 = { "CODE", "CARDCODE", "RECNO", "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "UKR_GROMAD", "ST", "STNAME", "ZO", "PAY_TP", "PAY_MNTH",
+                "PAY_YEAR", "KD_NP", "KD_NZP", "KD_PTV", "KD_VP", "SUM_TOTAL", "SUM_MAX", "SUM_DIFF", "SUM_INS", "SUM_NARAH", "OTK", "EXP", "NRC" };
+            Run(900000407, "E0406I01", new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" }, tab1,
+                new[]
+                {
+                    "CREATE TABLE IF NOT EXISTS FE0406I01_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, CODE bigint, FIRM_EDRPOU varchar)",
+                    "CREATE TABLE IF NOT EXISTS FE0406I01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer,"
+                    + " NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, UKR_GROMAD integer, ST integer, STNAME varchar, ZO integer, PAY_TP integer,"
+                    + " PAY_MNTH integer, PAY_YEAR integer, KD_NP integer, KD_NZP integer, KD_PTV integer, KD_VP integer, SUM_TOTAL numeric, SUM_MAX numeric,"
+                    + " SUM_DIFF numeric, SUM_INS numeric, SUM_NARAH numeric, OTK integer, EXP integer, NRC integer)",
+                },
+                (editor, eForm, card) =>
+                {
+                    var grid = Assert.IsType<global::EvreTix.TELDANEX.Contribution.UGrids.UCIndaniGrid>(eForm);
+                    var rows = (Infragistics.Win.UltraWinGrid.UltraGrid)grid.GetType().GetField("uGridDocTable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+                    grid.TAB1.Rows.Add(grid.TAB1.NewRow()); // the grid's add-new row ("Добавить ..."), where "add" puts the person
+                    rows.ActiveRow = rows.Rows[0];
+                    grid.AddTableRow();
+                    DataRow row = grid.TAB1.Rows.Cast<DataRow>().Single(r => r["NUMIDENT"] != DBNull.Value);
+                    Assert.Equal("ПЕТРЕНКО", row["LN"]);
+                    Assert.Equal(1, Convert.ToInt32(row["ST"]));
+                    CheckAndSave(editor);
+                    Assert.Equal(new object[] { "2345678901", "ПЕТРЕНКО", "ІВАН", 1 },
+                        Saved("SELECT NUMIDENT, LN, NM, ST FROM FE0406I01_TAB1 WHERE CARDCODE = @card", card).ItemArray);
+                });
         }
     }
 }
