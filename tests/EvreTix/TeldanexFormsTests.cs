@@ -33,8 +33,10 @@ namespace Tests.EvreTix
         }
 
         /// <summary>The form's template: its own fields and its table TAB1 with the grid's columns.</summary>
-        private static VisualDocument Template(string[] main, string[] tab1)
+        private static VisualDocument Template(string[] main, string[] tab1, string[] text)
         {
+            Func<string, TypeProperty> type = name => Array.IndexOf(text, name.Replace("TAB1_", "")) >= 0 ? TypeProperty.typeText
+                : name.Contains("SUM") || name == "DECRCOEF" ? TypeProperty.typeFloat : TypeProperty.typeLong;
             var design = new VisualDocument(true);
             SetterVisualDocument.SetParam(design, "class", new ClassInfo(true));
             var shema = new ReportShema(new SizeF(5.83f, 8.27f));
@@ -45,11 +47,10 @@ namespace Tests.EvreTix
             shema.Add(line);
             SetterVisualDocument.SetParam(design, "report", shema);
             foreach (string name in main)
-                SetterClassInfo.AddPropertyInfo(design.Class, Field(name, name.EndsWith("CODE") ? TypeProperty.typeLong : TypeProperty.typeText));
+                SetterClassInfo.AddPropertyInfo(design.Class, Field(name, type(name)));
             var rows = Field("TAB1", TypeProperty.typeTable);
             foreach (string name in tab1)
-                SetterPropertyInfo.AddPropertyInfo(rows, Field(name, name.Contains("SUM") ? TypeProperty.typeFloat
-                    : Array.IndexOf(new[] { "NUMIDENT", "LN", "NM", "FTN", "STNAME" }, name.Replace("TAB1_", "")) >= 0 ? TypeProperty.typeText : TypeProperty.typeLong));
+                SetterPropertyInfo.AddPropertyInfo(rows, Field(name, type(name)));
             SetterClassInfo.AddPropertyInfo(design.Class, rows);
             design.InitNewDoc();
             return design;
@@ -78,7 +79,8 @@ namespace Tests.EvreTix
         /// firm's one person; a new card of it opened in the editor, as the journals open one, and handed to the job
         /// with the editor's grid. The picker that the grid opens chooses the person.
         /// </summary>
-        private static void Run(int form, string charCode, string[] main, string[] tab1, string[] tables, Action<global::EvreTix.UCDocEdit2, object, long> job)
+        private static void Run(int form, string charCode, string[] main, string[] tab1, string[] tables, Action<global::EvreTix.UCDocEdit2, object, long> job,
+            params string[] text)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -95,7 +97,7 @@ namespace Tests.EvreTix
                     + " VALUES (@org, '2345678901', 'Петренко Іван Степанович', 'Петренко', 'Іван', 'Степанович', 1, 0, 0)", "org", Org);
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile(charCode + ".tmpl", Convert.FromBase64String(Template(main, tab1).ToBinaryString()), form);
+            server.SaveOvlFile(charCode + ".tmpl", Convert.FromBase64String(Template(main, tab1, text.Concat(new[] { "NUMIDENT", "LN", "NM", "FTN", "STNAME", "FIRM_EDRPOU" }).ToArray()).ToBinaryString()), form);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
 
             var window = new ReportEditorOpenTests.MainWindow();
@@ -228,6 +230,41 @@ namespace Tests.EvreTix
                     Assert.Equal(new object[] { "2345678901", "ПЕТРЕНКО", "ІВАН", 1 },
                         Saved("SELECT NUMIDENT, LN, NM, ST FROM FE0406I01_TAB1 WHERE CARDCODE = @card", card).ItemArray);
                 });
+        }
+        /// <summary>
+        /// Appendix 1 of the joint ESV and 1DF report (J0510106): the editor opens its form (UCEsv1DfDod1EForm), with the
+        /// quarter's month given its "add" takes the chosen person into a new row (the card's names, the sex as the
+        /// report's mark and its letter), and the save writes the document through IReps into the form's table.
+        /// </summary>
+        [Fact]
+        public void Esv1DfAppendix1IsFilledFromThePersonsBookCheckedAndSaved()
+        {
+            string[] main = { "NMONTHKV", "PNUM1", "H01", "H02", "DECRCOEF", "PAGE_SUM_MAX", "PAGE_SUM_TOTAL", "PAGE_SUM_INS", "PAGE_SUM_DIFF", "PAGE_SUM_NARAH" };
+            string[] tab1 = { "CODE", "RECNO", "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "UKR_GROMAD", "ST", "STNAME", "ZO", "PAY_TP", "PAY_MNTH", "PAY_YEAR",
+                "KD_NP", "KD_NZP", "KD_PTV", "KD_VP", "SUM_TOTAL", "SUM_MAX", "SUM_DIFF", "SUM_INS", "SUM_NARAH", "OTK", "EXP", "NRM", "NRC", "OZN", "OTD" };
+            Run(900000408, "J0510106", main, tab1,
+                new[]
+                {
+                    "CREATE TABLE IF NOT EXISTS FJ0510106_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, NMONTHKV integer,"
+                    + " PNUM1 integer, H01 integer, H02 integer, DECRCOEF numeric, PAGE_SUM_MAX numeric, PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric,"
+                    + " PAGE_SUM_DIFF numeric, PAGE_SUM_NARAH numeric)",
+                    "CREATE TABLE IF NOT EXISTS FJ0510106_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer,"
+                    + " NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, UKR_GROMAD integer, ST varchar, STNAME varchar, ZO integer, PAY_TP integer,"
+                    + " PAY_MNTH integer, PAY_YEAR integer, KD_NP integer, KD_NZP integer, KD_PTV integer, KD_VP integer, SUM_TOTAL numeric, SUM_MAX numeric,"
+                    + " SUM_DIFF numeric, SUM_INS numeric, SUM_NARAH numeric, OTK integer, EXP integer, NRM integer, NRC integer, OZN integer, OTD integer)",
+                },
+                (editor, eForm, card) =>
+                {
+                    var form = Assert.IsType<global::EvreTix.Esv1Df.EForms.UCEsv1DfDod1EForm>(eForm);
+                    editor.VisualDoc.SetValue("NMONTHKV", 1L);
+                    form.AddTableRow();
+                    var rows = editor.VisualDoc.GetTable("TAB1"); // the form edits the document's own table
+                    Assert.Equal(1, rows.GetRowCount());
+                    Assert.Equal("ПЕТРЕНКО", rows.GetRow(0).GetValue("LN"));
+                    CheckAndSave(editor);
+                    Assert.Equal(new object[] { "2345678901", "ПЕТРЕНКО", "ІВАН", "1", "Ч" },
+                        Saved("SELECT NUMIDENT, LN, NM, ST, STNAME FROM FJ0510106_TAB1 WHERE CARDCODE = @card", card).ItemArray);
+                }, "ST");
         }
     }
 }
