@@ -690,9 +690,13 @@ namespace ZvitPublishedObjects.Server
 			return Convert.ToString(Read("SELECT CHARCODE FROM FORM WHERE CODE = @code", fORM));
 		}
 
+		/// <summary>The classifications (CLASSIF: CODE, NAME, IDHBTYPE the book of their codes), by code.</summary>
 		public System.Data.DataTable GetCLASSIFTable()
 		{
-			throw new NotImplementedException();
+			DataTable classif = new DataTable("CLASSIF");
+			DB.FillTableNC(classif, "SELECT CODE, NAME, IDHBTYPE FROM CLASSIF ORDER BY CODE");
+			DB.TabColsToUpper(classif);
+			return classif;
 		}
 
 		public object GetCMPL(long code)
@@ -1386,9 +1390,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The codes of the classification (REPCODE rows of its IDCLASSIF), in the order of their numbers.</summary>
 		public System.Data.DataTable GetRepCode(int code)
 		{
-			throw new NotImplementedException();
+			ZvitData.TmplDS.REPCODEDataTable repCode = new ZvitData.TmplDS.REPCODEDataTable();
+			DB.FillTableNC(repCode, "SELECT * FROM REPCODE WHERE IDCLASSIF = @code ORDER BY NUM", "code", code);
+			DB.TabColsToUpper(repCode);
+			return repCode;
 		}
 
 		/// <summary>The classification (REPCODE) of the number.</summary>

@@ -2927,3 +2927,13 @@ CREATE TABLE IF NOT EXISTS HBOPTYP (
   NAME varchar(250),
   ISACTIVE smallint
 );
+
+-- The classifications' book (UCClassif, IReps.GetCLASSIFTable: CODE, NAME and the book type IDHBTYPE its codes are
+-- picked from) and a classification's codes (IReps.GetRepCode: REPCODE rows of the classification, IDCLASSIF, with
+-- their name), which the forms' classifiers (FORMCLS.IDCLASSIF) and the cards (CARD.IDREPCODE) name.
+CREATE TABLE IF NOT EXISTS CLASSIF (
+  CODE integer PRIMARY KEY,
+  NAME varchar(250),
+  IDHBTYPE integer
+);
+ALTER TABLE REPCODE ADD COLUMN IF NOT EXISTS IDCLASSIF bigint, ADD COLUMN IF NOT EXISTS NAME varchar(250);

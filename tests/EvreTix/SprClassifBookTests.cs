@@ -121,5 +121,58 @@ namespace Tests.EvreTix
                 SubSystemAccess.ResetCache();
             }
         }
+
+        /// <summary>
+        /// The book over the server's IReps (in place): the classifications of CLASSIF are listed, the first one's codes
+        /// (REPCODE of its IDCLASSIF) shown, and the grid's search finds a code by its name.
+        /// </summary>
+        [Fact]
+        public void TheServersClassificationsOpenAndACodeIsFoundByItsName()
+        {
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM REPCODE WHERE IDCLASSIF IN (900000001, 900000002)");
+            ZvData.DB.ExecuteNC("DELETE FROM CLASSIF WHERE CODE IN (900000001, 900000002)");
+            ZvData.DB.ExecuteNC("INSERT INTO CLASSIF (CODE, NAME, IDHBTYPE) VALUES (900000001, 'КОПФГ', NULL), (900000002, 'КВЕД', 9)");
+            ZvData.DB.ExecuteNC("INSERT INTO REPCODE (CODE, NUM, NAME, IDCLASSIF) VALUES (900000011, '110', 'Приватне підприємство', 900000001),"
+                + " (900000012, '140', 'Державне підприємство', 900000001), (900000013, '01.11', 'Вирощування зернових', 900000002)");
+            IMainWindow mainWindow = Globals.MainWindow;
+            Ctx ctx = Globals.Ctx;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 1 };
+            SubSystemAccess.ResetCache();
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IManageRolesData))
+                .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()));
+            try
+            {
+                UCClassif.Run(Globals.MainWindow);
+                var view = (UCClassif)window.Tabs.Single();
+                var list = (UltraListView)typeof(UCClassif).GetField("ulClassif", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var names = list.Items.Cast<UltraListViewItem>().Select(i => i.Text).ToList();
+                Assert.True(names.IndexOf("КОПФГ") >= 0 && names.IndexOf("КОПФГ") < names.IndexOf("КВЕД"));
+                list.ActiveItem = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "КОПФГ");
+                typeof(UCClassif).GetMethod("RefreshGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                var ucCls = (UCCls)typeof(UCClassif).GetField("ucCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var shown = (BindingSource)typeof(UCCls).GetField("bsCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucCls);
+                Assert.Equal(new[] { "110", "140" }, shown.Cast<DataRowView>().Select(r => r["NUM"].ToString()).ToArray());
+
+                ucCls.Find();
+                var search = Application.OpenForms.OfType<FormGridSearch>().Single();
+                search.SearchText = "державне";
+                ucCls.FindNext();
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(UCCls).GetField("ufCls", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucCls);
+                Assert.Equal("140", ((DataRowView)grid.ActiveRow.ListObject)["NUM"]);
+                search.Close();
+                view.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
+        }
     }
 }
