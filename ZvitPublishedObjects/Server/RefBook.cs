@@ -322,13 +322,39 @@ namespace ZvitPublishedObjects.Server
 			return attributes;
 		}
 
+		/// <summary>
+		/// The firm's tags (HBTAG of its IDORG), as FormHbTag shows them: CODE, ID (the code as text: the tag's identifier
+		/// the signing rules keep; thin, no file shows another), NAME (the tag's value, TAGVALUE, which the tags'
+		/// history records) and DESCR (its DESCRIPTION).
+		/// </summary>
+		public DataTable GetHbTag(long currentFirm)
+		{
+			DataTable tags = new DataTable("HBTAG");
+			ZvData.DB.FillTableNC(tags, "SELECT CODE, CAST(CODE AS varchar(20)) AS ID, TAGVALUE AS NAME, DESCRIPTION AS DESCR FROM HBTAG WHERE IDORG = @org ORDER BY TAGVALUE, CODE", "org", currentFirm);
+			ZvData.DB.TabColsToUpper(tags);
+			return tags;
+		}
+
+		public void AddHbTag(object currentFirm, string sName, string sDescr)
+		{
+			ZvData.DB.ExecuteNC("INSERT INTO HBTAG (IDORG, TAGVALUE, DESCRIPTION) VALUES (@org, @name, @descr)", "org", Convert.ToInt64(currentFirm), "name", sName, "descr", sDescr);
+		}
+
+		public void UpdateHbTag(int code, string sName, string sDescr)
+		{
+			ZvData.DB.ExecuteNC("UPDATE HBTAG SET TAGVALUE = @name, DESCRIPTION = @descr WHERE CODE = @code", "name", sName, "descr", sDescr, "code", code);
+		}
+
+		public void DeleteHbTag(object currentFirm, int item1)
+		{
+			ZvData.DB.ExecuteNC("DELETE FROM HBTAG WHERE CODE = @code AND IDORG = @org", "code", item1, "org", Convert.ToInt64(currentFirm));
+		}
+
 		// Not written yet: no book description or data-layer query of the first commit shows these.
-		public void AddHbTag(object currentFirm, string sName, string sDescr) { throw new NotImplementedException(); }
 		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
 		public void AddSprAppendixDoc(int parentFormCode, int num, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void AddSprParentDoc(int num, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void ClearSprTable(string tableName) { throw new NotImplementedException(); }
-		public void DeleteHbTag(object currentFirm, int item1) { throw new NotImplementedException(); }
 		public void DeleteSprAppendixDoc(int parentFormCode, int appendixFormCode, string userDomen) { throw new NotImplementedException(); }
 		public void DeleteSprParentDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetDictParamByCode(int dictParam) { throw new NotImplementedException(); }
@@ -341,10 +367,8 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }
 		public object GetUkraineCode() { throw new NotImplementedException(); }
-		public void UpdateHbTag(int code, string sName, string sDescr) { throw new NotImplementedException(); }
 		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
-		public DataTable GetHbTag(long currentFirm) { throw new NotImplementedException(); }
 		public string GetValueByFilter(string tableName, string fieldName, string filter) { throw new NotImplementedException(); }
 	}
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Data;
 using MELVILIA.Config;
 using Xunit;
@@ -139,6 +140,32 @@ namespace Tests.ZvitServerData
             Assert.Equal("20", banks["NUM"]["maxlength"]);
             Assert.False(banks["CODE"].ContainsKey("maxlength"));
             Assert.Equal("20", books.GetAttributeSprBySprName("PHYSPERSONS")["NUM"]["maxlength"]);
+        }
+
+        /// <summary>
+        /// The tags' book as FormHbTag keeps it: a firm's tag added, listed (its value as NAME, the description as DESCR)
+        /// apart from another firm's, changed (the tags' history then reads the new text) and deleted only by its firm.
+        /// </summary>
+        [Fact]
+        public void TheFirmsTagsAreAddedChangedAndDeletedApartFromOtherFirms()
+        {
+            const long firm = 900000031, other = 900000032;
+            ZvData.DB.ExecuteNC("DELETE FROM HBTAG WHERE IDORG IN (@firm, @other)", "firm", firm, "other", other);
+            IRefBook books = new RefBook();
+            books.AddHbTag(firm, "Терміново", "до кінця дня");
+            books.AddHbTag(other, "Чужий", "");
+
+            DataRow tag = Assert.Single(books.GetHbTag(firm).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Терміново", "до кінця дня" }, new[] { tag["NAME"], tag["DESCR"] });
+            int code = System.Convert.ToInt32(tag["CODE"]);
+            books.UpdateHbTag(code, "Архів", "");
+            Assert.Equal("Архів", new Reps().LoadHBTagValueAndDescription(code));
+
+            books.DeleteHbTag(other, code);
+            Assert.Single(books.GetHbTag(firm).Rows.Cast<DataRow>());
+            books.DeleteHbTag(firm, code);
+            Assert.Empty(books.GetHbTag(firm).Rows);
+            Assert.Single(books.GetHbTag(other).Rows.Cast<DataRow>());
         }
     }
 }
