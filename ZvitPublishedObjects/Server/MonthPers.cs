@@ -7,8 +7,9 @@ namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The monthly personification's tables (the TELDANEX forms P0405B01 ... P0410B01), published for IMonthPers over the
-	/// data layer's IMonthPersData of the database that global.xml names: table 6's grid (opened by the document editor
-	/// on a card of form P0406B01) saves its changed rows of MAIN and TAB1 (UpdateTab06_MAIN/TAB1). The members no job
+	/// data layer's IMonthPersData of the database that global.xml names: each table's grid (opened by the document editor
+	/// on a card of its form, UCDocEdit2.CreateEFormInstance) saves its changed rows of MAIN and TAB1 (UpdateTab05_MAIN ...
+	/// UpdateTab10_TAB1). The members no job
 	/// of the main window reaches yet throw NotImplementedException.
 	/// </summary>
 	public class MonthPers : MarshalByRefObject, IMonthPers
@@ -56,6 +57,66 @@ namespace ZvitPublishedObjects.Server
 				data.UpdateFP0406B01_TAB1(Typed<ZvitData.MonthPers.FP0406B01_TAB1DataTable>(newTAB1Rows, "FP0406B01_TAB1"));
 		}
 
+		public void UpdateTab05_MAIN(DataTable mAIN)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0405B01_MAIN(Typed<ZvitData.MonthPers.FP0405B01_MAINDataTable>(mAIN, "FP0405B01_MAIN"));
+		}
+
+		public void UpdateTab05_TAB1(DataTable tAB1)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0405B01_TAB1(Typed<ZvitData.MonthPers.FP0405B01_TAB1DataTable>(tAB1, "FP0405B01_TAB1"));
+		}
+
+		public void UpdateTab07_MAIN(DataTable dt_to_update)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0407B01_MAIN(Typed<ZvitData.MonthPers.FP0407B01_MAINDataTable>(dt_to_update, "FP0407B01_MAIN"));
+		}
+
+		public void UpdateTab07_TAB1(DataTable dt_to_update)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0407B01_TAB1(Typed<ZvitData.MonthPers.FP0407B01_TAB1DataTable>(dt_to_update, "FP0407B01_TAB1"));
+		}
+
+		public void UpdateTab08_MAIN(DataTable changesMAIN)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0408B01_MAIN(Typed<ZvitData.MonthPers.FP0408B01_MAINDataTable>(changesMAIN, "FP0408B01_MAIN"));
+		}
+
+		public void UpdateTab08_TAB1(DataTable changesTAB1)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0408B01_TAB1(Typed<ZvitData.MonthPers.FP0408B01_TAB1DataTable>(changesTAB1, "FP0408B01_TAB1"));
+		}
+
+		public void UpdateTab09_MAIN(DataTable changesTable)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0409B01_MAIN(Typed<ZvitData.MonthPers.FP0409B01_MAINDataTable>(changesTable, "FP0409B01_MAIN"));
+		}
+
+		public void UpdateTab09_TAB1(DataTable changesTable)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0409B01_TAB1(Typed<ZvitData.MonthPers.FP0409B01_TAB1DataTable>(changesTable, "FP0409B01_TAB1"));
+		}
+
+		public void UpdateTab10_MAIN(DataTable dt_main)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0410B01_MAIN(Typed<ZvitData.MonthPers.FP0410B01_MAINDataTable>(dt_main, "FP0410B01_MAIN"));
+		}
+
+		public void UpdateTab10_TAB1(DataTable dt_tab1)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.UpdateFP0410B01_TAB1(Typed<ZvitData.MonthPers.FP0410B01_TAB1DataTable>(dt_tab1, "FP0410B01_TAB1"));
+		}
+
 		public bool CheckExistsDocByIDParentAndForm_Type(int form_code, long lastYrl, object p3) { throw new NotImplementedException(); }
 		public void ConsolidateMonthPers(System.Collections.Generic.List<long> allCodes) { throw new NotImplementedException(); }
 		public void DeleteFP0400B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
@@ -85,16 +146,6 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateFP0410B01_TAB1(object fP0410B01_TAB1DataTable) { throw new NotImplementedException(); }
 		public void UpdateShortCutForPerson(long yrlCardCode, bool autoCalcTab1) { throw new NotImplementedException(); }
 		public void UpdateSysFields(long cardcode, object currentFirm) { throw new NotImplementedException(); }
-		public void UpdateTab05_MAIN(DataTable mAIN) { throw new NotImplementedException(); }
-		public void UpdateTab05_TAB1(DataTable tAB1) { throw new NotImplementedException(); }
-		public void UpdateTab07_MAIN(DataTable dt_to_update) { throw new NotImplementedException(); }
-		public void UpdateTab07_TAB1(DataTable dt_to_update) { throw new NotImplementedException(); }
-		public void UpdateTab08_MAIN(DataTable changesMAIN) { throw new NotImplementedException(); }
-		public void UpdateTab08_TAB1(DataTable changesTAB1) { throw new NotImplementedException(); }
-		public void UpdateTab09_MAIN(DataTable changesTable) { throw new NotImplementedException(); }
-		public void UpdateTab09_TAB1(DataTable changesTable) { throw new NotImplementedException(); }
-		public void UpdateTab10_MAIN(DataTable dt_main) { throw new NotImplementedException(); }
-		public void UpdateTab10_TAB1(DataTable dt_tab1) { throw new NotImplementedException(); }
 		public DataTable FormatingDocTreeNodes(long id_org, int perType, DateTime perDate, long cardcode) { throw new NotImplementedException(); }
 	}
 }
