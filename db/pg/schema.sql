@@ -2942,3 +2942,18 @@ CREATE TABLE IF NOT EXISTS FJ1405301_MAIN (
   N4 timestamp
 );
 ALTER TABLE GOVQRY ADD COLUMN IF NOT EXISTS INTRASH smallint;
+
+-- The classifications' book (UCClassif, IReps.GetCLASSIFTable: CODE, NAME and the book type IDHBTYPE its codes are
+-- picked from) and a classification's codes (IReps.GetRepCode: REPCODE rows of the classification, IDCLASSIF, with
+-- their name), which the forms' classifiers (FORMCLS.IDCLASSIF) and the cards (CARD.IDREPCODE) name.
+CREATE TABLE IF NOT EXISTS CLASSIF (
+  CODE integer PRIMARY KEY,
+  NAME varchar(250),
+  IDHBTYPE integer
+);
+ALTER TABLE REPCODE ADD COLUMN IF NOT EXISTS IDCLASSIF bigint, ADD COLUMN IF NOT EXISTS NAME varchar(250);
+
+-- The tags' book of an organisation (IRefBook.GetHbTag/AddHbTag/UpdateHbTag/DeleteHbTag, FormHbTag): a tag is the firm's
+-- (IDORG); a new tag's CODE from GEN_HBTAG_ID.
+CREATE SEQUENCE IF NOT EXISTS GEN_HBTAG_ID;
+ALTER TABLE HBTAG ADD COLUMN IF NOT EXISTS IDORG bigint, ALTER COLUMN CODE SET DEFAULT nextval('GEN_HBTAG_ID');

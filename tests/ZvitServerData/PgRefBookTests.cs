@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Data;
 using MELVILIA.Config;
 using Xunit;
@@ -129,7 +130,7 @@ namespace Tests.ZvitServerData
             Assert.Equal(1, errors);
             Assert.Equal("Цех", ((DataRow)Assert.Single(books.GetSprTable("HBDEPART", "IDORG", firm).Rows))["NAME"]);
         }
-            /// <summary>As a record form's SprSettings asks a book's fields' settings: the banks' required, limited fields; nothing for the persons' card's table.</summary>
+            /// <summary>As a record form's SprSettings asks a book's fields' settings: the banks' required, limited fields; the persons' card's table's too.</summary>
         [Fact]
         public void BooksFieldSettingsAreGivenByItsTable()
         {
@@ -138,7 +139,33 @@ namespace Tests.ZvitServerData
             Assert.Equal("False", banks["NUM"]["dont_req"]);
             Assert.Equal("20", banks["NUM"]["maxlength"]);
             Assert.False(banks["CODE"].ContainsKey("maxlength"));
-            Assert.Empty(books.GetAttributeSprBySprName("PHYSPERSONS"));
+            Assert.Equal("20", books.GetAttributeSprBySprName("PHYSPERSONS")["NUM"]["maxlength"]);
+        }
+
+        /// <summary>
+        /// The tags' book as FormHbTag keeps it: a firm's tag added, listed (its value as NAME, the description as DESCR)
+        /// apart from another firm's, changed (the tags' history then reads the new text) and deleted only by its firm.
+        /// </summary>
+        [Fact]
+        public void TheFirmsTagsAreAddedChangedAndDeletedApartFromOtherFirms()
+        {
+            const long firm = 900000031, other = 900000032;
+            ZvData.DB.ExecuteNC("DELETE FROM HBTAG WHERE IDORG IN (@firm, @other)", "firm", firm, "other", other);
+            IRefBook books = new RefBook();
+            books.AddHbTag(firm, "Терміново", "до кінця дня");
+            books.AddHbTag(other, "Чужий", "");
+
+            DataRow tag = Assert.Single(books.GetHbTag(firm).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Терміново", "до кінця дня" }, new[] { tag["NAME"], tag["DESCR"] });
+            int code = System.Convert.ToInt32(tag["CODE"]);
+            books.UpdateHbTag(code, "Архів", "");
+            Assert.Equal("Архів", new Reps().LoadHBTagValueAndDescription(code));
+
+            books.DeleteHbTag(other, code);
+            Assert.Single(books.GetHbTag(firm).Rows.Cast<DataRow>());
+            books.DeleteHbTag(firm, code);
+            Assert.Empty(books.GetHbTag(firm).Rows);
+            Assert.Single(books.GetHbTag(other).Rows.Cast<DataRow>());
         }
     }
 }
