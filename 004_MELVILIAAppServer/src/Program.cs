@@ -156,11 +156,11 @@ namespace MELVILIA.AppServer
             MonitoringParams monitoringParams = null;
             MonitoringRole role = MonitoringRole.None;
             // Monitoring is set up only for a primary instance: not plain and started with neither
-            // a main server address nor a config section. With "-sid" present this process acts as
-            // the monitor, otherwise as the service.
+            // a main server address nor a config section. With "-sid" present this process is the
+            // monitored child and runs the server, otherwise it is the monitor.
             if (!PlainMode && (String.IsNullOrEmpty(MainServiceAddr) && (String.IsNullOrEmpty(CfgSectionName))))
             {
-                role = ParentSyncIdPresent ? MonitoringRole.Monitor : MonitoringRole.Notificator;
+                role = ParentSyncIdPresent ? MonitoringRole.Notificator : MonitoringRole.Monitor;
                 monitoringParams = new MonitoringParams()
                 {
                     Arguments = argsCopy,

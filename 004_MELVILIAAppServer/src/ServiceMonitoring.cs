@@ -122,6 +122,8 @@ namespace MELVILIA.AppServer
       {
         _EventChild  = new EventWaitHandle(false, EventResetMode.AutoReset, _ChildEventName);
         _EventParent = new EventWaitHandle(false, EventResetMode.AutoReset, _ParentEventName);
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+          WatchEventFile(_ChildEventName, _EventChild);
   
         // first time
         MessageNotification notCanSaveCfg = _Factory.AddNotification(NotificationType.CanSaveCfg);
@@ -216,6 +218,22 @@ namespace MELVILIA.AppServer
     {
       Dictionary<int, string> commandLines;
       Logger.LogTrace("ServiceMonitoring.TerminateZombieProcesses", "Starting...");
+
+      // Under Mono there is no WMI to find the processes by (ManagementObjectSearcher.Get is not implemented):
+      // the child this monitor started is ended by its id
+      if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+      {
+        try
+        {
+          if (_ChildServiceProcessId > 0)
+            Process.GetProcessById(_ChildServiceProcessId).Kill();
+        }
+        catch
+        {
+          ;  //the child has ended
+        }
+        return;
+      }
 
       //Current process full path which we will use as monitor for correct process termination
       var currentProcessFileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, CURRENT_EXE_MODULE_NAME);
@@ -378,7 +396,9 @@ namespace MELVILIA.AppServer
       
       // The child gets the parent's own arguments plus console, instantiate and shared memory
       // switches, so the monitor and the child can be the same exe told apart by "-sid".
-      Process p = Process.Start(_MonitoringParams.ChildProcessExePath, args);
+      Process p = Environment.OSVersion.Platform == PlatformID.Win32NT ? Process.Start(_MonitoringParams.ChildProcessExePath, args)
+        // under Mono the child gets no console of its own: its input is a pipe of its own, so that it takes none of the monitor's commands
+        : Process.Start(new ProcessStartInfo(_MonitoringParams.ChildProcessExePath, args) { UseShellExecute = false, RedirectStandardInput = true });
       try
       {
         _ChildServiceProcessId = p.Id;
@@ -616,11 +636,16 @@ namespace MELVILIA.AppServer
               
               if (!string.IsNullOrEmpty(_ParentEventName))
               {
+                // the parent's event serves the unhandled-exception filter alone, which is Windows's
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 _EventParent     = EventWaitHandle.OpenExisting(_ParentEventName);
               }
               if (!string.IsNullOrEmpty(_ChildEventName))
               {
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 _EventChild      = EventWaitHandle.OpenExisting(_ChildEventName);
+                else
+                  _EventChild = OpenEventOverFile(_ChildEventName);
                 // This is the ready signal the parent waits 10 seconds for in TrackLifecycle.
                 _EventChild.Set(); // we are ready to accept requests from parent monitor
               }
@@ -648,6 +673,35 @@ namespace MELVILIA.AppServer
 
       // Started for both roles; the tick handler tells the roles apart using Role.
       _TimerProcNotify.Start();
+    }
+
+    // Under Mono a named event does not cross processes: the child's Set makes a file of the temporary
+    // folder named after the event, which the monitor takes away, setting its own event.
+    private EventWaitHandle OpenEventOverFile(string name)
+    {
+      string path = Path.Combine(Path.GetTempPath(), name);
+      EventWaitHandle evt = new EventWaitHandle(false, EventResetMode.AutoReset);
+      new Thread(() => { while (evt.WaitOne()) File.WriteAllText(path, ""); }) { IsBackground = true }.Start();
+      return evt;
+    }
+
+    private void WatchEventFile(string name, EventWaitHandle evt)
+    {
+      string path = Path.Combine(Path.GetTempPath(), name);
+      new Thread(() =>
+      {
+        try
+        {
+          for (; !_IsStopping; Thread.Sleep(200))
+            if (File.Exists(path))
+            {
+              File.Delete(path);
+              evt.Set();
+            }
+        }
+        catch (ObjectDisposedException) { } // the monitoring has ended
+        File.Delete(path);
+      }) { IsBackground = true }.Start();
     }
 
     /// <summary>

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Remoting.Channels;
@@ -42,7 +44,8 @@ namespace Tests.MELVILIAAppServer
             }
         }
 
-        private static Process StartServer(int port)
+        // "-plain:" runs the server alone; without it the console run is the monitor, which runs the server as its child.
+        private static Process StartServer(int port, string mode = " -plain:")
         {
             bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -55,7 +58,7 @@ namespace Tests.MELVILIAAppServer
                 dir = links;
             }
             string exe = Path.Combine(dir, "MELVILIA.AppServer.exe");
-            var info = new ProcessStartInfo(windows ? exe : "mono", (windows ? "" : "\"" + exe + "\" ") + "-console -port:" + port)
+            var info = new ProcessStartInfo(windows ? exe : "mono", (windows ? "" : "\"" + exe + "\" ") + "-console -port:" + port + mode)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -156,6 +159,71 @@ namespace Tests.MELVILIAAppServer
                 ChannelServices.UnregisterChannel(channel);
                 if (!server.HasExited)
                     server.Kill();
+            }
+        }
+
+        private static int[] Children(int pid)
+        {
+            var ps = Process.Start(new ProcessStartInfo("ps", "-o pid= --ppid " + pid) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = ps.StandardOutput.ReadToEnd();
+            ps.WaitForExit();
+            return output.Split(new[] { ' ', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+        }
+
+        private static bool Running(int pid)
+        {
+            try
+            {
+                return !Process.GetProcessById(pid).HasExited;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The monitoring role, as Program.Main chooses it for a console run without "-plain:": the monitor runs the
+        /// server as its child (-sid), whose channel answers; a child that dies is started again; "exit" ends both.
+        /// </summary>
+        [Fact]
+        public void MonitorRunsTheServerAsItsChildStartsItAgainWhenItDiesAndEndsItOnExit()
+        {
+            int port = FreePort();
+            Process monitor = StartServer(port, "");
+            var channel = new TcpClientChannel("appserver-monitor-test-" + port, null);
+            ChannelServices.RegisterChannel(channel, false);
+            var started = new List<int>();
+            try
+            {
+                var dispatcher = Remote<ISrvDispatch>(port, "SrvDispatchMgr");
+                Assert.True(Eventually(() => Answers(dispatcher)));
+                int child = Children(monitor.Id).Single();
+                started.Add(child);
+                started.AddRange(Children(child)); // the server's own child (APService)
+                Process.GetProcessById(child).Kill();
+                Assert.True(Eventually(() => Children(monitor.Id).Any(id => id != child) && Answers(dispatcher)));
+                int restarted = Children(monitor.Id).Single();
+                started.Add(restarted);
+                started.AddRange(Children(restarted));
+                monitor.StandardInput.WriteLine("exit");
+                Assert.True(monitor.WaitForExit(60000));
+                Assert.Equal(0, monitor.ExitCode);
+                Assert.True(Eventually(() => !Running(restarted)));
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+                foreach (int id in started.Where(Running))
+                    try
+                    {
+                        Process.GetProcessById(id).Kill();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                if (!monitor.HasExited)
+                    monitor.Kill();
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.MemoryMappedFiles;
 using System.Runtime.InteropServices;
 
 
@@ -11,10 +12,21 @@ namespace MELVILIA.Common
 		IntPtr _LockedMem = IntPtr.Zero;
 		UnmanagedMemoryStream _LockedStream = null;
 		uint _MaxSize;
+		// Under Mono, which has no Windows file mapping: a map over a file of the temporary folder named by the id,
+		// which both processes are given; the process that made the file deletes it.
+		MemoryMappedFile _File = null;
+		string _MadeFile = null;
 
 		public SharedMemory(string name, uint maxSize)
 		{
 			_MaxSize = maxSize;
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+			{
+				string path = Path.Combine(Path.GetTempPath(), name + ".shm");
+				_MadeFile = File.Exists(path) ? null : path;
+				_File = MemoryMappedFile.CreateFromFile(path, FileMode.OpenOrCreate, null, maxSize);
+				return;
+			}
 			_Handle = WinApi.OpenFileMapping(
 				WinApi.FileMapAccess.FileMapWrite | WinApi.FileMapAccess.FileMapRead,
 				false,
@@ -38,6 +50,14 @@ namespace MELVILIA.Common
 		{
 			if (_LockedStream != null)
 				Unlock();
+
+			if (_File != null)
+			{
+				_File.Dispose();
+				_File = null;
+				if (_MadeFile != null)
+					File.Delete(_MadeFile);
+			}
 
 			if (_Handle != IntPtr.Zero)
 			{
@@ -82,6 +102,15 @@ namespace MELVILIA.Common
 			{
 				if (_LockedStream != null)
 					throw new Exception("SharedMemory already locked!");
+				if (_File != null)
+				{
+					using (Stream view = _File.CreateViewStream(0, size, MemoryMappedFileAccess.Read))
+					{
+						data = new byte[size];
+						view.Read(data, 0, size);
+					}
+					return;
+				}
 				IntPtr mem = WinApi.MapViewOfFile(
 					_Handle,
 					WinApi.FileMapAccess.FileMapRead,
@@ -115,6 +144,8 @@ namespace MELVILIA.Common
 			{
 				if (_LockedStream != null)
 					throw new Exception("SharedMemory already locked!");
+				if (_File != null)
+					return _LockedStream = _File.CreateViewStream(0, _MaxSize);
 				_LockedMem = WinApi.MapViewOfFile(
 					_Handle,
 					WinApi.FileMapAccess.FileMapWrite | WinApi.FileMapAccess.FileMapRead,
