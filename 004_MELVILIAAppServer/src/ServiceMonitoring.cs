@@ -568,6 +568,8 @@ namespace MELVILIA.AppServer
       {
         if (_SharedMemory != null)
           _SharedMemory.Dispose();
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+          File.Delete(Path.Combine(Path.GetTempPath(), _ChildEventName)); // the child's last signal (WatchEventFile)
       }       
 
       _IsStopped = true;
@@ -700,7 +702,6 @@ namespace MELVILIA.AppServer
             }
         }
         catch (ObjectDisposedException) { } // the monitoring has ended
-        File.Delete(path);
       }) { IsBackground = true }.Start();
     }
 
