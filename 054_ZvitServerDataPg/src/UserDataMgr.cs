@@ -146,7 +146,7 @@ namespace ZvitServerDataPg
                     // All roles of the user are removed first, so the list passed in replaces the
                     // user's roles completely; an empty list leaves the user with no roles.
                     command.CommandText = @"DELETE FROM RELATIONS_ROLEUSER where IDUSER = :IDUSER";
-                    command.Parameters.AddWithValue("IDUSER", idUser);
+                    command.Parameters.AddWithValue("IDUSER", Convert.ToInt64(idUser));
                     command.ExecuteNonQuery();
 
                     if (codes.Count > 0)
@@ -162,7 +162,7 @@ namespace ZvitServerDataPg
                         foreach (int i in codes)
                         {
                             command.Parameters.Clear();
-                            command.Parameters.AddWithValue("IDUSER", idUser);
+                            command.Parameters.AddWithValue("IDUSER", Convert.ToInt64(idUser));
                             command.Parameters.AddWithValue("IDROLE", i);
                             command.ExecuteNonQuery();
                         }
@@ -337,7 +337,7 @@ namespace ZvitServerDataPg
 
                     // The user code string is sent as an Integer parameter, so it must hold a
                     // valid integer.
-                    cmd.Parameters.Add("IDUSER", NpgsqlDbType.Integer).Value = idUser;
+                    cmd.Parameters.Add("IDUSER", NpgsqlDbType.Integer).Value = Convert.ToInt32(idUser);
 
                     using (NpgsqlDataReader sdr = cmd.ExecuteReader())
                     {

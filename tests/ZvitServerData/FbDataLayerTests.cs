@@ -358,5 +358,192 @@ namespace Tests.ZvitServerData
             Assert.True(ds.FJ1201501_TAB2[1].CODE > 0);
             Assert.Equal(20.5, ds.FJ1201501_TAB2[1].TAB2_A7);
         }
+
+        /// <summary>The journal of events on Firebird, as the automatic processing saves its log and the journal's period
+        /// filter reads it back (the published IJournalEvents over IJournalEventsData), and as a card's records go with it.</summary>
+        [Fact]
+        public void JournalRecordsAreReadByUserKindAndPeriodAndDeletedWithTheirCard()
+        {
+            var journal = Create<IJournalEventsData>("JournalEventsMgr");
+            journal.DeleteEventsByCode(Org);
+            var day = new DateTime(2026, 3, 4, 10, 0, 0);
+            journal.SaveEvent(Org, 7, (int)LogEnum.AutomaticProcessEnum, day, "$start", "", Org, null, 2, "station");
+            journal.SaveEvent(Org, 8, (int)LogEnum.DocumentProcessing, day.AddHours(5), "other", null, Org, null, 0, null);
+            var lcr = new LogLoadCriteria { OrgCode = Org, IdUser = 7, MinJrnCode = -1, dtFltBeg = day.Date, dtFltEnd = day.Date,
+                EventTypes = new List<LogEnum> { LogEnum.AutomaticProcessEnum, LogEnum.DocumentProcessing } };
+
+            DataRow row = Assert.Single(journal.GetUserJournalLogsExt(lcr).Rows.Cast<DataRow>());
+            Assert.Equal("$start", row["TEXT"]);
+            Assert.Equal("station", row["MACHINENAME"]);
+            lcr.IdUser = int.MinValue;
+            lcr.EventTypes = new List<LogEnum> { LogEnum.DocumentProcessing };
+            Assert.Equal("other", Assert.Single(journal.GetUserJournalLogsExt(lcr).Rows.Cast<DataRow>())["TEXT"]);
+            lcr.dtFltBeg = lcr.dtFltEnd = day.Date.AddDays(1);
+            Assert.Empty(journal.GetUserJournalLogsExt(lcr).Rows);
+
+            journal.DeleteEventsByCode(Org);
+            lcr.dtFltBeg = day.Date;
+            lcr.EventTypes = null;
+            Assert.Empty(journal.GetUserJournalLogsExt(lcr).Rows);
+        }
+
+        /// <summary>The files for signing on Firebird (the published ISignFile over ISignFileData): a folder made and renamed,
+        /// a package with its file kept in it, their keys taken back through RETURNING.</summary>
+        [Fact]
+        public void FilesForSigningAreKeptInFoldersAndReadBack()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM SIGNFILE_D WHERE SIGNFILE_M_ID IN (SELECT SIGNFILE_M_ID FROM SIGNFILE_M WHERE IDORG = @org)", "org", Org);
+                db.Execute(con, "DELETE FROM SIGNFILE_M WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Org);
+            }
+
+            var sign = Create<ISignFileData>("SignFileMrg");
+            long folder = sign.AppendFolder(Org, 0, "Вхідні");
+            sign.UpdateFolder(folder, "Договори");
+            Assert.Equal("Договори", Assert.Single(sign.GetSignFileFolders(Org).SIGNFILE_FOLDER.Rows.Cast<DataRow>())["FOLDERNAME"]);
+
+            int package = sign.AddFile_M(Org, "Договір 1", new DateTime(2024, 5, 2), folder);
+            var bytes = new byte[] { 1, 2, 3, 250 };
+            int file = sign.AddFile_D(package, "dogovir.pdf", bytes, 1);
+            Assert.Equal(bytes, sign.LoadByteFile(file));
+
+            var loaded = sign.GetSIGNFILE_LOAD(Org, 1, folder);
+            Assert.Single(loaded.SIGNFILE_M.Rows);
+            Assert.Equal("dogovir.pdf", loaded.SIGNFILE_D.Rows[0]["FILENAME"]);
+            Assert.Empty(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
+        }
+
+        /// <summary>The departments' book on Firebird (the published IDepartment over IDepartmetData): departments under
+        /// departments, each telling whether one lies under it, keyed from GEN_HBDEPART_ID, changed and deleted.</summary>
+        [Fact]
+        public void DepartmentsUnderDepartmentsAreStoredChangedAndDeleted()
+        {
+            const long org = Org + 1;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM HBDEPART WHERE IDORG = @org", "org", org);
+            using (var book = Create<IDepartmetData>("DepartmentMgr"))
+            {
+                Action<object, string> add = (depCode, num) =>
+                {
+                    var table = new global::ZvitData.DepartmentDS.HBDEPARTDataTable();
+                    DataRow row = table.NewRow();
+                    row["IDORG"] = org;
+                    row["DEPCODE"] = depCode;
+                    row["NUM"] = num;
+                    row["NAME"] = "Відділ " + num;
+                    table.Rows.Add(row);
+                    book.UpdateDept(table);
+                };
+                add(DBNull.Value, "02");
+                var top = book.GetDepartmentsByIDOrgAndDepCode(org, null);
+                Assert.True(Assert.Single(top).IsEXSNull());
+                add(top[0].CODE, "021");
+                Assert.False(book.GetDepartmentsByIDOrgAndDepCode(org, null)[0].IsEXSNull());
+                Assert.True(book.CheckDublicate(org, "021"));
+
+                var under = book.GetDepartmentsByIDOrgAndDepCode(org, top[0].CODE);
+                under[0].NAME = "Готова продукція";
+                book.UpdateDept(under);
+                under = book.GetDepartmentsByIDOrgAndDepCode(org, top[0].CODE);
+                Assert.Equal("Готова продукція", Assert.Single(under).NAME);
+                under[0].Delete();
+                book.UpdateDept(under);
+                Assert.Empty(book.GetDepartmentsByIDOrgAndDepCode(org, top[0].CODE));
+            }
+        }
+
+        /// <summary>A reference book on Firebird as the published IRefBook changes it through IZvitSprData (the banks' book
+        /// of config/ZVITSPR.XML): a row added with its key from GEN_HBBANK_ID, read by its number, changed and deleted.</summary>
+        [Fact]
+        public void ReferenceBooksRowIsAddedReadChangedAndDeleted()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM HBBANK WHERE NUM = '999999'");
+            var desc = new global::ZvitPublishedObjects.Server.RefBook().GetZvitSprConfigById(1);
+            var spr = Create<IZvitSprData>("ZvitSprDataManager");
+
+            var banks = new DataTable("HBBANK");
+            banks.Columns.Add("CODE", typeof(long));
+            banks.Columns.Add("NUM", typeof(string));
+            banks.Columns.Add("NAME", typeof(string));
+            banks.Rows.Add(-1L, "999999", "Тестовий банк");
+            long code = spr.InsertRow(desc, banks, 0);
+            Assert.Equal(code, Convert.ToInt64(spr.GetRecordDirect("HBBANK", "NUM", "999999").Rows[0]["CODE"]));
+
+            banks.Rows[0]["CODE"] = code;
+            banks.Rows[0]["NAME"] = "Перейменований банк";
+            spr.UpdateRow(0, code.ToString(), desc, banks);
+            Assert.Equal("Перейменований банк", spr.GetRecordDirectByParams("HBBANK", new Dictionary<string, object> { { "CODE", code } }).Rows[0]["NAME"]);
+
+            spr.DeleteRow(0, code.ToString(), desc);
+            Assert.Null(spr.GetRecordDirect("HBBANK", "NUM", "999999"));
+        }
+
+        /// <summary>The organisations of a folder on Firebird, as the log-in and the organisations' tree list them
+        /// (IOrg.GetOrgList over IOrgData.GetFolderOrgsList): all for an administrator, and for a user without those that
+        /// every role of the user hides in the subsystem.</summary>
+        [Fact]
+        public void OrganisationsOfAFolderAreListedAndNarrowedByTheUsersRoles()
+        {
+            const long folder = 900000005, first = 900000005, second = 900000006, user = 900000005, subsys = 7;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ORG WHERE IDFOLDER = @folder", "folder", (double)folder);
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM ROLESUBSYSTEM_SETTINGS WHERE IDROLE = 5 AND IDSUBSYSTEM = @subsys", "subsys", subsys);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, IDFOLDER) VALUES (@code, '90000005', 'Бета', 'Б', @folder)", "code", first, "folder", (double)folder);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, IDFOLDER) VALUES (@code, '90000006', 'Альфа', 'А', @folder)", "code", second, "folder", (double)folder);
+            }
+
+            var orgs = Create<IOrgData>("OrgDataMgr");
+            var all = orgs.GetFolderOrgsList(folder, user, first, subsys, true).OrgShortList;
+            Assert.Equal(new[] { first, second }, new[] { all[0].CODE, all[1].CODE });
+            Assert.Equal("А", all[1].SHORTNAME);
+
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@usr, 5, @org)", "usr", user, "org", first);
+                db.Execute(con, "INSERT INTO ROLESUBSYSTEM_SETTINGS (IDROLE, IDSUBSYSTEM, IDSV) VALUES (5, @subsys, @org)", "subsys", subsys, "org", second);
+            }
+            Assert.Equal(first, Assert.Single(orgs.GetFolderOrgsList(folder, user, first, subsys, false).OrgShortList).CODE);
+        }
+
+        /// <summary>A user's roles on Firebird, as the user's card (UCAdmUser, FormEditUser) replaces and reads them through the
+        /// published IUser: by name, the administrator's role marking the user (IUSER.CD -1).</summary>
+        [Fact]
+        public void UsersRolesAreReplacedAndReadByName()
+        {
+            const long user = 900000006;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
+                db.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME) VALUES (@usr, 0, 'fb.roles')", "usr", user);
+                db.Execute(con, "UPDATE OR INSERT INTO ROLES (CODE, NAME) VALUES (900000006, 'Бухгалтер') MATCHING (CODE)");
+                db.Execute(con, "UPDATE OR INSERT INTO ROLES (CODE, NAME) VALUES (1000000001, 'Адміністратор') MATCHING (CODE)");
+            }
+
+            var users = Create<IUserData>("UserDataMgr");
+            Assert.True(users.SetRoleOfTheUser(user.ToString(), new List<int> { 900000006, 1000000001 }));
+            var roles = users.GetRoleOfTheUser(user.ToString());
+            Assert.Equal(new[] { 1000000001, 900000006 }, roles.Codes.ToArray());
+            Assert.Equal("Бухгалтер", roles.Names[1]);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(-1, Convert.ToInt32(db.ExecuteScalar(con, "SELECT CD FROM IUSER WHERE RCD = @usr", "usr", user)));
+
+            Assert.True(users.SetRoleOfTheUser(user.ToString(), new List<int> { 900000006 }));
+            Assert.Equal(new[] { 900000006 }, users.GetRoleOfTheUser(user.ToString()).Codes.ToArray());
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM ROLES WHERE CODE IN (900000006, 1000000001)");
+            }
+        }
     }
 }

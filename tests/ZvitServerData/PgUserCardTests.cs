@@ -1,3 +1,4 @@
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -50,6 +51,29 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { "1234567890", "Коваль Ольга" }, new[] { drfo, name });
             users.UpdateUserPhysPerson(UserCode, Firm, "");
             Assert.False(users.GetUserPhysPerson(UserCode, Firm, out drfo, out name));
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
+        }
+        /// <summary>
+        /// As the user's card (UCAdmUser, FormEditUser) replaces the user's roles and reads them back by name.
+        /// </summary>
+        [Fact]
+        public void UsersRolesAreReplacedAndReadByName()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME) VALUES (@rcd, 0, 'roli')", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (900000181, 1000000001)");
+            ZvData.DB.ExecuteNC("INSERT INTO ROLES (CODE, NAME) VALUES (900000181, 'Бухгалтер'), (1000000001, 'Адміністратор')");
+            IUser users = new ZvitPublishedObjects.Server.User();
+
+            users.SetRoleOfTheUser(UserCode.ToString(), new System.Collections.Generic.List<int> { 900000181, 1000000001 });
+            global::ZvitInterface.Adm.RoleOfTheUser roles = users.GetRoleOfTheUser(UserCode.ToString());
+            Assert.Equal(new[] { 1000000001, 900000181 }, roles.Codes.ToArray());
+            Assert.Equal("Бухгалтер", roles.Names[1]);
+
+            users.SetRoleOfTheUser(UserCode.ToString(), new System.Collections.Generic.List<int> { 900000181 });
+            Assert.Equal(new[] { 900000181 }, users.GetRoleOfTheUser(UserCode.ToString()).Codes.ToArray());
+            ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @rcd", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (900000181, 1000000001)");
             ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
         }
     }
