@@ -545,5 +545,84 @@ namespace Tests.ZvitServerData
                 db.Execute(con, "DELETE FROM ROLES WHERE CODE IN (900000006, 1000000001)");
             }
         }
+        /// <summary>A role's subsystems on Firebird, as the roles' editor saves them (ICachedRolesManager over
+        /// IRoleSubSystemsData) and the registers' access check reads them for a user of the role in an organisation.</summary>
+        [Fact]
+        public void RolesBannedSubsystemIsRefusedToItsUserAndItsSettingsRead()
+        {
+            const long role = 900000007, user = 900000007;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@usr, @role, @org)", "usr", user, "role", role, "org", Org);
+            }
+            var data = Create<IRoleSubSystemsData>("RoleSubSystemsDataMgr");
+            var saved = new global::ZvitInterface.Adm.Role(role);
+            saved.BannedSubSystems.Add(SubSystems.BankSt);
+            var settings = new global::ZvitInterface.Adm.RoleSubSystemSettings(role, SubSystems.DocFlow);
+            settings.Settings.AddRange(new[] { 3, 1 });
+            saved.RoleSubSystemSettings.Add(settings);
+            data.SaveRoleSubSystems(saved);
+
+            var read = new global::ZvitInterface.Adm.Role(role);
+            data.ReadRoleSubSystems(read);
+            Assert.Equal(SubSystems.BankSt, Assert.Single(read.BannedSubSystems));
+            Assert.Equal(new[] { 1, 3 }, Assert.Single(read.RoleSubSystemSettings).Settings.ToArray());
+            Assert.False(data.GetSubSystemSettings(user, Org, (long)SubSystems.BankSt).IsAvailable ?? true);
+            Assert.Null(data.GetSubSystemSettings(user, Org, (long)SubSystems.DocFlow).IsAvailable);
+            Assert.Equal(2, data.GetSubSystemSettings(user, Org, (long)SubSystems.DocFlow).Count);
+
+            Assert.True(data.DeleteSubSystemSettings(role, (long)SubSystems.DocFlow));
+            Assert.Empty(data.GetSubSystemSettings(user, Org, (long)SubSystems.DocFlow));
+        }
+
+        /// <summary>The signing rules of primary documents on Firebird (the published IRTFSignSettings over ISignsMatrixData):
+        /// a rule saved with its steps, signers and conditions, read back, two rules' priorities exchanged, a rule deleted.</summary>
+        [Fact]
+        public void SigningRulesAreSavedReadReorderedAndDeleted()
+        {
+            var rules = Create<ISignsMatrixData>("SignsMatrixDataMgr");
+            foreach (var old in rules.GetSignsMatrices(Org))
+                rules.DeleteSignsMatrix(Org, old.Code);
+            int incoming = rules.SaveSignsMatrix(new global::ZvitInterface.RTFDoc.HBSignsMatrix { Code = -1, Org = (int)Org, Name = "Вхідні", Priority = 1,
+                Route = global::ZvitInterface.RTFDoc.RTFDocRoute.dsrIn, UseAuto = 1 });
+            var rule = new global::ZvitInterface.RTFDoc.HBSignsMatrix { Code = -2, Org = (int)Org, Name = "Вихідні", Priority = 2,
+                Route = global::ZvitInterface.RTFDoc.RTFDocRoute.dsrOut, UseAuto = 1, AutoSign = 1,
+                Signs = new List<global::ZvitInterface.RTFDoc.HBOrgSignsMatrix> { new global::ZvitInterface.RTFDoc.HBOrgSignsMatrix { SignerCode = (int)DocSignState.Director,
+                    Signers = new List<global::ZvitInterface.RTFDoc.HBSignsDrfoMatrix> { new global::ZvitInterface.RTFDoc.HBSignsDrfoMatrix { SignerDrfo = "1234567890", SignerName = "Іваненко" } } } },
+                Partners = { new global::ZvitInterface.RTFDoc.HBMatrixPartner { Edrpou = "12345678" } },
+                Sums = { new global::ZvitInterface.RTFDoc.HBMatrixSum { MinSum = 100 } } };
+            int outgoing = rules.SaveSignsMatrix(rule);
+
+            var read = rules.GetSignsMatrix(Org, outgoing);
+            Assert.Equal("1234567890", Assert.Single(Assert.Single(read.Signs).Signers).SignerDrfo);
+            Assert.Equal("12345678", Assert.Single(read.Partners).Edrpou);
+            Assert.Equal(100m, Assert.Single(read.Sums).MinSum);
+            rules.ExchangePriority(Org, incoming, outgoing);
+            Assert.Equal(new[] { outgoing, incoming }, rules.GetSignsMatrices(Org).Select(m => m.Code).ToArray());
+            rules.DeleteSignsMatrix(Org, outgoing);
+            Assert.Null(rules.GetSignsMatrix(Org, outgoing));
+            Assert.Equal(incoming, Assert.Single(rules.GetSignsMatrices(Org)).Code);
+        }
+
+        /// <summary>The signing sets of an organisation on Firebird, as the firm's parameters save them and read them back
+        /// (the published ISignSettings over ISignSettingsData): in their area, stage and written order.</summary>
+        [Fact]
+        public void SigningSetsAreWrittenWholeAndReadInOrder()
+        {
+            var table = new global::ZvitData.SignSetDS.AllSettingsDataTable();
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 2, (int)DocSignState.Stamp, "Печатка", 1, "", "", "", "", "" }, true);
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 1, (int)DocSignState.Director, "Директор", 1, "1234567890", "Іваненко", "", "", "2" }, true);
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 1, (int)DocSignState.Director, "Директор", 1, "0987654321", "Петренко", "", "", "" }, true);
+            var sets = Create<ISignSettingsData>("SignSettingsMgr");
+            sets.UpdateAllSettings(Org, table);
+            var read = sets.GetAllSettings(Org);
+            Assert.Equal(new[] { "1234567890", "0987654321", "" }, read.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["SIGNERDRFO"])).ToArray());
+
+            table.Rows[0].Delete();
+            sets.UpdateAllSettings(Org, table);
+            Assert.Equal(2, sets.GetAllSettings(Org).Count);
+        }
     }
 }
