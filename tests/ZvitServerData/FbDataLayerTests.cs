@@ -624,5 +624,32 @@ namespace Tests.ZvitServerData
             sets.UpdateAllSettings(Org, table);
             Assert.Equal(2, sets.GetAllSettings(Org).Count);
         }
+        /// <summary>The partners' book on Firebird (the published IPartner over IPartnerData): the firm's group of the
+        /// partners made automatically, made once, and a partner found by its individual tax number with its department.</summary>
+        [Fact]
+        public void PartnersGroupIsMadeOnceAndAPartnerFoundByItsTaxNumber()
+        {
+            const long org = Org + 2;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", org);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", org);
+            }
+            using (var partners = Create<IPartnerData>("PartnerDataMgr"))
+            {
+                long grp = partners.CheckExistsPartnerGrp(org);
+                Assert.Equal(grp, partners.CheckExistsPartnerGrp(org));
+                using (DbConnection con = db.NewConnect())
+                    db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, DEPT, INDTAXNUM) VALUES (@grp, '87654321', '3', '876543210123')", "grp", grp);
+
+                string dept;
+                Assert.Equal("87654321", partners.GetEdrpouByIPN("876543210123", org, out dept));
+                Assert.Equal("3", dept);
+                Assert.True(partners.CheckPartnerDSByIPN("876543210123", org, "3"));
+                Assert.False(partners.CheckPartnerDSByIPN("876543210123", org, "4"));
+                Assert.Equal(string.Empty, partners.GetEdrpouByIPN("876543210123", org + 1, out dept));
+            }
+        }
     }
 }

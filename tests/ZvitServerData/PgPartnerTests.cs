@@ -100,5 +100,29 @@ namespace Tests.ZvitServerData
             partner.ClearPartnerGroup((int)from);
             Assert.Single(partner.GetPartnerDS(Org + 1).HBPARTNER);
         }
+        /// <summary>
+        /// As the invoices' import and the sending to partners find a partner by its individual tax number
+        /// (IPartner.GetEdrpouByIPN, CheckPartnerDSByIPN): its EDRPOU and department, in the firm's groups only.
+        /// </summary>
+        [Fact]
+        public void PartnerIsFoundByItsTaxNumberWithItsDepartment()
+        {
+            var db = DataFactory.GetZInterface<IZvData>();
+            IPartner partner = new Partner();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", Org + 5);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", Org + 5);
+                db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, DEPT, INDTAXNUM) VALUES (@grp, '87654321', '3', '876543210123')",
+                    "grp", partner.CheckExistsPartnerGrp(Org + 5));
+            }
+
+            string dept;
+            Assert.Equal("87654321", partner.GetEdrpouByIPN("876543210123", Org + 5, out dept));
+            Assert.Equal("3", dept);
+            Assert.True(partner.CheckPartnerDSByIPN("876543210123", Org + 5, "3"));
+            Assert.False(partner.CheckPartnerDSByIPN("876543210123", Org + 5, "4"));
+            Assert.Equal(string.Empty, partner.GetEdrpouByIPN("876543210123", Org + 6, out dept));
+        }
     }
 }
