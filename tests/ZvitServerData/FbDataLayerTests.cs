@@ -651,5 +651,31 @@ namespace Tests.ZvitServerData
                 Assert.Equal(string.Empty, partners.GetEdrpouByIPN("876543210123", org + 1, out dept));
             }
         }
+        /// <summary>The document search on Firebird (the published ISearch over ISearchDocData): a primary document counted
+        /// and found by its partner's name in the period, and not by a sum it does not reach.</summary>
+        [Fact]
+        public void APrimaryDocumentIsCountedAndFoundByItsPartnersName()
+        {
+            const long card = 900000008;
+            const int docType = 900008;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM RDCARD WHERE CARDCODE = @card", "card", card);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
+                db.Execute(con, "DELETE FROM HBSDOC WHERE CODE = @type", "type", docType);
+                db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME) VALUES (@type, 'Акт')", "type", docType);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@card, @org, 0, 'Акт робіт')", "card", card, "org", Org);
+                db.Execute(con, "INSERT INTO RDCARD (CARDCODE, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@card, 2, @type, @date, '17', 1200, '30000000', 'Будівельник')",
+                    "card", card, "type", docType, "date", new DateTime(2026, 3, 5));
+            }
+            var search = Create<ISearchDocData>("SearchDocMrg");
+            var types = new List<int> { docType };
+            DateTime beg = new DateTime(2026, 3, 1), end = new DateTime(2026, 4, 1);
+
+            Assert.Equal(1, search.GetSearchDocCount(Org, beg, end, "будів*", "", "", "", types, "", null, false, "", null));
+            Assert.Equal("Будівельник", Assert.Single(search.GetSearchDoc(Org, beg, end, "будів*", "", "", "", types, "", null, false, "", null))["PNAME"]);
+            Assert.Equal(0, search.GetSearchDocCount(Org, beg, end, "", "", "", "", types, "", 1000m, false, "<", null));
+        }
     }
 }
