@@ -515,7 +515,7 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>A user's roles on Firebird, as the user's card (UCAdmUser, FormEditUser) replaces and reads them through the
-        /// published IUser: by name, the administrator's role marking the user (IUSER.CD -1).</summary>
+        /// published IUser: by name, the administrator's role marking the user (IUSER.CD -1); then the user's work group.</summary>
         [Fact]
         public void UsersRolesAreReplacedAndReadByName()
         {
@@ -543,7 +543,15 @@ namespace Tests.ZvitServerData
             {
                 db.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @usr", "usr", user);
                 db.Execute(con, "DELETE FROM ROLES WHERE CODE IN (900000006, 1000000001)");
+                // A work group is deleted only without users (FormSelWorkGroup).
+                db.Execute(con, "DELETE FROM WORKGROUPS WHERE CODE = 900000006");
+                db.Execute(con, "INSERT INTO WORKGROUPS (CODE, NAME) VALUES (900000006, 'Бухгалтерія')");
+                db.Execute(con, "UPDATE IUSER SET IDWG = 900000006 WHERE RCD = @usr", "usr", user);
             }
+            Assert.False(users.DeleteWorkgroup(900000006));
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
+            Assert.True(users.DeleteWorkgroup(900000006));
         }
         /// <summary>A role's subsystems on Firebird, as the roles' editor saves them (ICachedRolesManager over
         /// IRoleSubSystemsData) and the registers' access check reads them for a user of the role in an organisation.</summary>

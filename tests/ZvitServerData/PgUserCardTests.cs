@@ -76,5 +76,21 @@ namespace Tests.ZvitServerData
             ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (900000181, 1000000001)");
             ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
         }
+        /// <summary>As the work groups' choice (FormSelWorkGroup) deletes a group: refused while a user is in it.</summary>
+        [Fact]
+        public void WorkGroupIsDeletedOnlyWithoutUsers()
+        {
+            const long group = 900000182;
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode + 1);
+            ZvData.DB.ExecuteNC("DELETE FROM WORKGROUPS WHERE CODE = @grp", "grp", group);
+            ZvData.DB.ExecuteNC("INSERT INTO WORKGROUPS (CODE, NAME) VALUES (@grp, 'Бухгалтерія')", "grp", group);
+            ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, IDWG) VALUES (@rcd, 0, 'grupa', @grp)", "rcd", UserCode + 1, "grp", group);
+            IUser users = new ZvitPublishedObjects.Server.User();
+
+            Assert.False(users.DeleteWorkgroup(group));
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode + 1);
+            Assert.True(users.DeleteWorkgroup(group));
+            Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM WORKGROUPS WHERE CODE = @grp", "grp", group)));
+        }
     }
 }
