@@ -84,9 +84,8 @@ namespace ZvitServerDataPg
                         CommandText = " delete from DOGTMPLACCESS where IDROLE = :IDROLE "
                     };
 
-                    // The role code is sent as a string parameter, whatever column type IDROLE
-                    // has.
-                    commandDelete.Parameters.AddWithValue("IDROLE", idRole);
+                    // The role code is sent as a number, as IDROLE is an integer column.
+                    commandDelete.Parameters.AddWithValue("IDROLE", Convert.ToInt32(idRole));
                     commandDelete.ExecuteNonQuery();
 
                     //Вставка новой строки если есть доступ 
@@ -100,9 +99,9 @@ namespace ZvitServerDataPg
                                         + " values( :IDROLE, :ACCESS ) "
                         };
 
-                        commandInsert.Parameters.AddWithValue("IDROLE", idRole);
-                        // The enum value is passed as is; Npgsql decides how it is sent.
-                        commandInsert.Parameters.AddWithValue("ACCESS", dogAccessToTmpl);
+                        commandInsert.Parameters.AddWithValue("IDROLE", Convert.ToInt32(idRole));
+                        // The enum value is sent as its number (Npgsql maps no CLR enum of its own).
+                        commandInsert.Parameters.AddWithValue("ACCESS", (int)dogAccessToTmpl);
                         commandInsert.ExecuteNonQuery();
                     }
 

@@ -515,7 +515,8 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>A user's roles on Firebird, as the user's card (UCAdmUser, FormEditUser) replaces and reads them through the
-        /// published IUser: by name, the administrator's role marking the user (IUSER.CD -1); then the user's work group.</summary>
+        /// published IUser: by name, the administrator's role marking the user (IUSER.CD -1); then the user's work group and the role's access to
+        /// the templates of contracts.</summary>
         [Fact]
         public void UsersRolesAreReplacedAndReadByName()
         {
@@ -552,6 +553,15 @@ namespace Tests.ZvitServerData
             using (DbConnection con = db.NewConnect())
                 db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
             Assert.True(users.DeleteWorkgroup(900000006));
+
+            // The role's access to the templates of contracts (FormEditUserRole): one row of the role, none for No.
+            users.SetAccessToTmplDog("900000006", DogAccessToTmpl.Create | DogAccessToTmpl.Edit);
+            users.SetAccessToTmplDog("900000006", DogAccessToTmpl.Edit);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal((int)DogAccessToTmpl.Edit, Convert.ToInt32(db.ExecuteScalar(con, "SELECT ACCESS FROM DOGTMPLACCESS WHERE IDROLE = 900000006")));
+            users.SetAccessToTmplDog("900000006", DogAccessToTmpl.No);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(0, Convert.ToInt32(db.ExecuteScalar(con, "SELECT COUNT(*) FROM DOGTMPLACCESS WHERE IDROLE = 900000006")));
         }
         /// <summary>A role's subsystems on Firebird, as the roles' editor saves them (ICachedRolesManager over
         /// IRoleSubSystemsData) and the registers' access check reads them for a user of the role in an organisation.</summary>

@@ -92,5 +92,18 @@ namespace Tests.ZvitServerData
             Assert.True(users.DeleteWorkgroup(group));
             Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM WORKGROUPS WHERE CODE = @grp", "grp", group)));
         }
+        /// <summary>As the role's editor (FormEditUserRole) saves the role's access to the templates of contracts: one row
+        /// of the role, none for no access.</summary>
+        [Fact]
+        public void RolesAccessToContractTemplatesIsReplaced()
+        {
+            const int role = 900000183;
+            IUser users = new ZvitPublishedObjects.Server.User();
+            users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.Create | DogAccessToTmpl.Edit);
+            users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.Edit);
+            Assert.Equal((int)DogAccessToTmpl.Edit, System.Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT ACCESS FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", role)));
+            users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.None);
+            Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", role)));
+        }
     }
 }
