@@ -20,7 +20,7 @@ namespace Tests.ZvitServerData
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
         }
 
-        /// <summary>As the books' list (UCRefBookList) lists the books, opens the banks' book and adds, reads and deletes a bank.</summary>
+        /// <summary>As the books' list (UCRefBookList) lists the books, opens the banks' book and adds, reads, changes and deletes a bank.</summary>
         [Fact]
         public void BookIsListedAndItsRowAddedReadAndDeleted()
         {
@@ -42,6 +42,10 @@ namespace Tests.ZvitServerData
             Assert.Equal("Тестовий банк", books.GetRecordByFilter(1, 0, new System.Collections.Generic.Dictionary<string, object> { { "NUM", "999999" } })["NAME"]);
             Assert.Throws<System.ArgumentException>(() => books.GetRecord(1, "PASSWD", "x"));
             Assert.Single(books.GetSpr(1, 0, true, false, out err).Select("NUM = '999999'"));
+            DataTable changed = books.GetSpr(1, 0, true, false, out err).Select("NUM = '999999'").CopyToDataTable();
+            changed.Rows[0]["NAME"] = "Перейменований банк";
+            books.UpdateRow(0, code.ToString(), 1, changed);
+            Assert.Equal("Перейменований банк", books.GetRecord(1, code)["NAME"]);
             books.DeleteRow(0, code.ToString(), 1);
             Assert.Empty(books.GetRecord(1, code));
         }
