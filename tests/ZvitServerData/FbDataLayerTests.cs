@@ -486,7 +486,7 @@ namespace Tests.ZvitServerData
 
         /// <summary>The organisations of a folder on Firebird, as the log-in and the organisations' tree list them
         /// (IOrg.GetOrgList over IOrgData.GetFolderOrgsList): all for an administrator, and for a user without those that
-        /// every role of the user hides in the subsystem.</summary>
+        /// every role of the user hides in the subsystem; an organisation's code by its EDRPOU and department (IOrg.GetOrgCode).</summary>
         [Fact]
         public void OrganisationsOfAFolderAreListedAndNarrowedByTheUsersRoles()
         {
@@ -505,6 +505,8 @@ namespace Tests.ZvitServerData
             var all = orgs.GetFolderOrgsList(folder, user, first, subsys, true).OrgShortList;
             Assert.Equal(new[] { first, second }, new[] { all[0].CODE, all[1].CODE });
             Assert.Equal("А", all[1].SHORTNAME);
+            Assert.Equal(second, orgs.GetOrgCode("90000006", null));
+            Assert.Equal(0, orgs.GetOrgCode("90000006", "1"));
 
             using (DbConnection con = db.NewConnect())
             {
