@@ -697,5 +697,26 @@ namespace Tests.ZvitServerData
             Assert.Equal("Будівельник", Assert.Single(search.GetSearchDoc(Org, beg, end, "будів*", "", "", "", types, "", null, false, "", null))["PNAME"]);
             Assert.Equal(0, search.GetSearchDocCount(Org, beg, end, "", "", "", "", types, "", 1000m, false, "<", null));
         }
+        /// <summary>A document's card on Firebird, as the layer's managers make it (RepDataMgr.CreateDocument, which
+        /// NaklData2Mgr.AddNakl and MonthPersDataMgr call for a new register or report): its key from GEN_CARD_ID, its
+        /// organisation, form and period, a new DOCID; then deleted.</summary>
+        [Fact]
+        public void DocumentsCardIsMadeWithItsGeneratorKeyAndDeleted()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "UPDATE OR INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900000009, 'T0009', 'Звіт') MATCHING (CODE)");
+            var reps = new global::ZvitServerDataFB.RepDataMgr();
+            long card = reps.CreateDocument(new DocCrtParam { IDOrg = Org, FormCode = 900000009, PerType = EPeriodType.Quarter, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+            using (DbConnection con = db.NewConnect())
+            {
+                DataRow row = Assert.Single(db.FillTable(con, "SELECT IDORG, FORM, PERTYPE, PERDATE, DOCID FROM CARD WHERE CODE = @card", "card", card).Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { Org, 900000009L, (int)EPeriodType.Quarter, new DateTime(2026, 3, 1) },
+                    new object[] { Convert.ToInt64(row["IDORG"]), Convert.ToInt64(row["FORM"]), Convert.ToInt32(row["PERTYPE"]), row["PERDATE"] });
+                Assert.Equal(36, row["DOCID"].ToString().Length);
+            }
+            Assert.True(reps.DeleteDocument(card));
+            Assert.False(reps.DeleteDocument(card));
+        }
     }
 }
