@@ -718,5 +718,37 @@ namespace Tests.ZvitServerData
             Assert.True(reps.DeleteDocument(card));
             Assert.False(reps.DeleteDocument(card));
         }
+        /// <summary>The templates' choice on Firebird (IRTFTmpl.GetTemplatesWithAccessCheck over IRTFsDataMgr, as
+        /// FormSelectRTFTmpl and FormSelectTemplates ask it): the firm's templates of the part and the common ones it has no
+        /// copy of, of every type (SDoc.Undefined, as the server's overload without a type passes) or of one; a user whose
+        /// role bars a type (ACCESSTOFORMS, group SDOCTYPE + 30000) does not get its templates.</summary>
+        [Fact]
+        public void TemplatesOfThePartAreOfferedWithTheUsersAccess()
+        {
+            const int firm = 900000010, user = 900000010, role = 900000010, grp = 900000010;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM RDUSERTMPL WHERE CODE BETWEEN 900000010 AND 900000013");
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM ACCESSTOFORMS WHERE IDORG = @firm", "firm", firm);
+                const string insert = "INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, PARTCODE, ORGCODE, IDGRP, SDOCTYPE) VALUES (@code, @charcode, 'Шаблон', @part, @org, @grp, @sdoc)";
+                db.Execute(con, insert, "code", 900000010, "charcode", "ACT900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.Body, "org", firm, "grp", grp, "sdoc", 10);
+                db.Execute(con, insert, "code", 900000011, "charcode", "ACT900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.Body, "org", -1, "grp", grp, "sdoc", 10);
+                db.Execute(con, insert, "code", 900000012, "charcode", "INV900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.Body, "org", -1, "grp", grp, "sdoc", 11);
+                db.Execute(con, insert, "code", 900000013, "charcode", "DOG900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.OUR_CONTRACT, "org", firm, "grp", grp, "sdoc", 10);
+                db.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME) VALUES (@usr, 0, 'fb.tmpl')", "usr", user);
+                db.Execute(con, "INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (@usr, @role)", "usr", user, "role", role);
+                db.Execute(con, "INSERT INTO ACCESSTOFORMS (IDORG, IDROLE, IDGROUP) VALUES (@firm, @role, 30011)", "firm", firm, "role", role);
+            }
+            var rtf = Create<IRTFsDataMgr>("RTFDoc.RTFsDataMgr");
+            Func<int, SDoc, int[]> offered = (usr, type) => rtf.GetTemplatesWithAccessCheck(firm, global::ZvitInterface.RTFDoc.RTFDocPart.Body, usr, 0, type, "90000010")
+                .Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["CODE"])).OrderBy(c => c).ToArray();
+
+            Assert.Equal(new[] { 900000010, 900000012 }, offered(0, SDoc.Undefined));
+            Assert.Equal(new[] { 900000012 }, offered(0, (SDoc)11));
+            Assert.Equal(new[] { 900000010 }, offered(user, SDoc.Undefined));
+        }
     }
 }

@@ -252,7 +252,7 @@ namespace ZvitServerDataFB.RTFDoc
  
             // The s_doc_type parameter is bound further down only under the same condition, so the
             // fragment and the binding must stay in step.
-            string filterSdocType = (SDoc)sDocType != SDoc.NotDefined ? $" AND SDOCTYPE = @s_doc_type " : string.Empty;
+            string filterSdocType = (SDoc)sDocType != SDoc.Undefined ? $" AND SDOCTYPE = @s_doc_type " : string.Empty;
 
             using (FbConnection connect = DBConnect.NewConnect())
             {
@@ -423,7 +423,7 @@ namespace ZvitServerDataFB.RTFDoc
                         cmd.Parameters.AddWithValue("id_user", userId);
                     }
 
-                    if (sDocType != SDoc.NotDefined)
+                    if (sDocType != SDoc.Undefined)
                     {
                         cmd.Parameters.Add("s_doc_type", (int)sDocType);
                     }
