@@ -207,7 +207,7 @@ A.UN_NAME_ID,  B.STATE_ID, C.STATENAME
                       SET FOLDER_CODE = :id_Folder 
                       WHERE SIGNFILE_M_ID = :m_id";
                     // A null IdFolder moves the package out of any folder.
-                    cmd.Parameters.AddWithValue("id_Folder", IdFolder);
+                    cmd.Parameters.AddWithValue("id_Folder", (object)IdFolder ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("m_id", signfile_m_id);
                     cmd.ExecuteNonQuery();
                 }
@@ -291,7 +291,7 @@ A.UN_NAME_ID,  B.STATE_ID, C.STATENAME
                     // Each package gets a new upper-case GUID string in UN_NAME_ID; lookups by
                     // GUID elsewhere in this class compare against this value.
                     cmd.Parameters.AddWithValue("guid_id", Guid.NewGuid().ToString().ToUpper());
-                    cmd.Parameters.AddWithValue("folderCole", folderCole);
+                    cmd.Parameters.AddWithValue("folderCole", (object)folderCole ?? DBNull.Value);
 
                     // Output parameter takes the RETURNING value aliased signfile_m_id.
                     cmd.Parameters.Add("signfile_m_id", NpgsqlTypes.NpgsqlDbType.Integer).Direction = ParameterDirection.Output;

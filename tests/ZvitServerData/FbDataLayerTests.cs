@@ -388,7 +388,8 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>The files for signing on Firebird (the published ISignFile over ISignFileData): a folder made and renamed,
-        /// a package with its file kept in it, their keys taken back through RETURNING.</summary>
+        /// a package with its file kept in it, their keys taken back through RETURNING;
+        /// the file signed, the package sent, answered, moved and deleted.</summary>
         [Fact]
         public void FilesForSigningAreKeptInFoldersAndReadBack()
         {
@@ -413,6 +414,18 @@ namespace Tests.ZvitServerData
             var loaded = sign.GetSIGNFILE_LOAD(Org, 1, folder);
             Assert.Single(loaded.SIGNFILE_M.Rows);
             Assert.Equal("dogovir.pdf", loaded.SIGNFILE_D.Rows[0]["FILENAME"]);
+            Assert.Empty(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
+
+            // Signed, sent and answered by the message's id (UCSignFile), then moved to the root.
+            sign.UpdateSign(file, new byte[] { 4, 5 }, 2);
+            Assert.Equal(new byte[] { 4, 5 }, sign.LoadByteFile(file));
+            Assert.Equal("dogovir.pdf", Assert.Single(sign.SaveList(package).Rows.Cast<DataRow>())["FILENAME"]);
+            sign.AddOper(package, "MSG-1", 0, "Надіслано");
+            sign.AddOper(0, "MSG-1", 1, "Квитанція");
+            Assert.Equal(new[] { "Надіслано", "Квитанція" }, sign.GetSignOper(package, 1).Rows.Cast<DataRow>().Select(r => (string)r["TEXT_OP"]).ToArray());
+            sign.MoveToFolder(package, null);
+            Assert.Single(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
+            sign.Delete(package);
             Assert.Empty(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
         }
 

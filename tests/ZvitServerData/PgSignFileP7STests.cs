@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -44,6 +45,34 @@ namespace Tests.ZvitServerData
 
             sign.Delete(package);
             Assert.Empty(sign.GetP7S(file).Rows);
+        }
+        /// <summary>
+        /// As the files for signing (UCSignFile) sign a package's file (its signed data and state), list the package's files
+        /// to send, keep the sending and the answer found by the message's id in the package's operations, and move the
+        /// package to the root, where a new package is also added.
+        /// </summary>
+        [Fact]
+        public void PackageIsSignedSentAnsweredAndMoved()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM SIGNFILE_M WHERE IDORG = @org", "org", Firm + 1);
+            ZvData.DB.ExecuteNC("DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Firm + 1);
+            ISignFile sign = new SignFile();
+            long folder = sign.AppendFolder(Firm + 1, 0, "Договори");
+            int package = sign.AddFile_M(Firm + 1, "Договір 2", new DateTime(2026, 3, 1), folder);
+            int file = sign.AddFile_D(package, "dog2.pdf", new byte[] { 1, 2, 3 }, 0);
+            Assert.True(sign.NameDocExists("Договір 2", folder, Firm + 1));
+
+            sign.UpdateSign(file, new byte[] { 4, 5 }, 2);
+            Assert.Equal(new byte[] { 4, 5 }, sign.LoadByteFile(file));
+            Assert.Equal("dog2.pdf", Assert.Single(sign.SaveList(package).Rows.Cast<DataRow>())["FILENAME"]);
+
+            sign.AddOper(package, "MSG-1", 0, "Надіслано");
+            sign.AddOper(0, "MSG-1", 1, "Квитанція");
+            Assert.Equal(new[] { "Надіслано", "Квитанція" }, sign.GetSignOper(package, 1).Rows.Cast<DataRow>().Select(r => (string)r["TEXT_OP"]).ToArray());
+
+            sign.MoveToFolder(package, null);
+            sign.AddFile_D(sign.AddFile_M(Firm + 1, "Лист", new DateTime(2026, 3, 2), null), "lyst.pdf", new byte[] { 6 }, 0);
+            Assert.Equal(2, sign.GetSIGNFILE_LOAD(Firm + 1, 1, null).SIGNFILE_M.Rows.Count);
         }
     }
 }
