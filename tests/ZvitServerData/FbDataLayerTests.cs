@@ -425,6 +425,8 @@ namespace Tests.ZvitServerData
             Assert.Equal(new[] { "Надіслано", "Квитанція" }, sign.GetSignOper(package, 1).Rows.Cast<DataRow>().Select(r => (string)r["TEXT_OP"]).ToArray());
             sign.MoveToFolder(package, null);
             Assert.Single(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
+            sign.DelFolder(folder);
+            Assert.Empty(sign.GetSignFileFolders(Org).SIGNFILE_FOLDER.Rows);
             sign.Delete(package);
             Assert.Empty(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
         }

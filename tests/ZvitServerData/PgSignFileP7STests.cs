@@ -49,7 +49,7 @@ namespace Tests.ZvitServerData
         /// <summary>
         /// As the files for signing (UCSignFile) sign a package's file (its signed data and state), list the package's files
         /// to send, keep the sending and the answer found by the message's id in the package's operations, and move the
-        /// package to the root, where a new package is also added.
+        /// package to the root, where a new package is also added, and delete the emptied folder.
         /// </summary>
         [Fact]
         public void PackageIsSignedSentAnsweredAndMoved()
@@ -73,6 +73,8 @@ namespace Tests.ZvitServerData
             sign.MoveToFolder(package, null);
             sign.AddFile_D(sign.AddFile_M(Firm + 1, "Лист", new DateTime(2026, 3, 2), null), "lyst.pdf", new byte[] { 6 }, 0);
             Assert.Equal(2, sign.GetSIGNFILE_LOAD(Firm + 1, 1, null).SIGNFILE_M.Rows.Count);
+            sign.DelFolder(folder);
+            Assert.Empty(sign.GetSignFileFolders(Firm + 1).SIGNFILE_FOLDER.Rows);
         }
     }
 }
