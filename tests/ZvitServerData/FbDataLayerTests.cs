@@ -472,7 +472,8 @@ namespace Tests.ZvitServerData
         }
 
         /// <summary>A reference book on Firebird as the published IRefBook changes it through IZvitSprData (the banks' book
-        /// of config/ZVITSPR.XML): a row added with its key from GEN_HBBANK_ID, read by its number, changed and deleted.</summary>
+        /// of config/ZVITSPR.XML): a row added with its key from GEN_HBBANK_ID, listed with the book's rows, read by its number, changed and
+        /// deleted.</summary>
         [Fact]
         public void ReferenceBooksRowIsAddedReadChangedAndDeleted()
         {
@@ -489,6 +490,7 @@ namespace Tests.ZvitServerData
             banks.Rows.Add(-1L, "999999", "Тестовий банк");
             long code = spr.InsertRow(desc, banks, 0);
             Assert.Equal(code, Convert.ToInt64(spr.GetRecordDirect("HBBANK", "NUM", "999999").Rows[0]["CODE"]));
+            Assert.Single(spr.GetDictionaryFromDB(desc, new List<ZvitSprDesc>(), null, 0, true, false, false).Select("NUM = '999999'"));
 
             banks.Rows[0]["CODE"] = code;
             banks.Rows[0]["NAME"] = "Перейменований банк";
