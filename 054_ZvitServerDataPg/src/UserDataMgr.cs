@@ -84,9 +84,8 @@ namespace ZvitServerDataPg
                         CommandText = " delete from DOGTMPLACCESS where IDROLE = :IDROLE "
                     };
 
-                    // The role code is sent as a string parameter, whatever column type IDROLE
-                    // has.
-                    commandDelete.Parameters.AddWithValue("IDROLE", idRole);
+                    // The role code is sent as a number, as IDROLE is an integer column.
+                    commandDelete.Parameters.AddWithValue("IDROLE", Convert.ToInt32(idRole));
                     commandDelete.ExecuteNonQuery();
 
                     //Вставка новой строки если есть доступ 
@@ -100,9 +99,9 @@ namespace ZvitServerDataPg
                                         + " values( :IDROLE, :ACCESS ) "
                         };
 
-                        commandInsert.Parameters.AddWithValue("IDROLE", idRole);
-                        // The enum value is passed as is; Npgsql decides how it is sent.
-                        commandInsert.Parameters.AddWithValue("ACCESS", dogAccessToTmpl);
+                        commandInsert.Parameters.AddWithValue("IDROLE", Convert.ToInt32(idRole));
+                        // The enum value is sent as its number (Npgsql maps no CLR enum of its own).
+                        commandInsert.Parameters.AddWithValue("ACCESS", (int)dogAccessToTmpl);
                         commandInsert.ExecuteNonQuery();
                     }
 
@@ -146,7 +145,7 @@ namespace ZvitServerDataPg
                     // All roles of the user are removed first, so the list passed in replaces the
                     // user's roles completely; an empty list leaves the user with no roles.
                     command.CommandText = @"DELETE FROM RELATIONS_ROLEUSER where IDUSER = :IDUSER";
-                    command.Parameters.AddWithValue("IDUSER", idUser);
+                    command.Parameters.AddWithValue("IDUSER", Convert.ToInt64(idUser));
                     command.ExecuteNonQuery();
 
                     if (codes.Count > 0)
@@ -162,7 +161,7 @@ namespace ZvitServerDataPg
                         foreach (int i in codes)
                         {
                             command.Parameters.Clear();
-                            command.Parameters.AddWithValue("IDUSER", idUser);
+                            command.Parameters.AddWithValue("IDUSER", Convert.ToInt64(idUser));
                             command.Parameters.AddWithValue("IDROLE", i);
                             command.ExecuteNonQuery();
                         }
@@ -337,7 +336,7 @@ namespace ZvitServerDataPg
 
                     // The user code string is sent as an Integer parameter, so it must hold a
                     // valid integer.
-                    cmd.Parameters.Add("IDUSER", NpgsqlDbType.Integer).Value = idUser;
+                    cmd.Parameters.Add("IDUSER", NpgsqlDbType.Integer).Value = Convert.ToInt32(idUser);
 
                     using (NpgsqlDataReader sdr = cmd.ExecuteReader())
                     {

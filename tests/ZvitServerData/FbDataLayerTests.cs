@@ -358,5 +358,414 @@ namespace Tests.ZvitServerData
             Assert.True(ds.FJ1201501_TAB2[1].CODE > 0);
             Assert.Equal(20.5, ds.FJ1201501_TAB2[1].TAB2_A7);
         }
+
+        /// <summary>The journal of events on Firebird, as the automatic processing saves its log and the journal's period
+        /// filter reads it back (the published IJournalEvents over IJournalEventsData), and as a card's records go with it.</summary>
+        [Fact]
+        public void JournalRecordsAreReadByUserKindAndPeriodAndDeletedWithTheirCard()
+        {
+            var journal = Create<IJournalEventsData>("JournalEventsMgr");
+            journal.DeleteEventsByCode(Org);
+            var day = new DateTime(2026, 3, 4, 10, 0, 0);
+            journal.SaveEvent(Org, 7, (int)LogEnum.AutomaticProcessEnum, day, "$start", "", Org, null, 2, "station");
+            journal.SaveEvent(Org, 8, (int)LogEnum.DocumentProcessing, day.AddHours(5), "other", null, Org, null, 0, null);
+            var lcr = new LogLoadCriteria { OrgCode = Org, IdUser = 7, MinJrnCode = -1, dtFltBeg = day.Date, dtFltEnd = day.Date,
+                EventTypes = new List<LogEnum> { LogEnum.AutomaticProcessEnum, LogEnum.DocumentProcessing } };
+
+            DataRow row = Assert.Single(journal.GetUserJournalLogsExt(lcr).Rows.Cast<DataRow>());
+            Assert.Equal("$start", row["TEXT"]);
+            Assert.Equal("station", row["MACHINENAME"]);
+            lcr.IdUser = int.MinValue;
+            lcr.EventTypes = new List<LogEnum> { LogEnum.DocumentProcessing };
+            Assert.Equal("other", Assert.Single(journal.GetUserJournalLogsExt(lcr).Rows.Cast<DataRow>())["TEXT"]);
+            lcr.dtFltBeg = lcr.dtFltEnd = day.Date.AddDays(1);
+            Assert.Empty(journal.GetUserJournalLogsExt(lcr).Rows);
+
+            journal.DeleteEventsByCode(Org);
+            lcr.dtFltBeg = day.Date;
+            lcr.EventTypes = null;
+            Assert.Empty(journal.GetUserJournalLogsExt(lcr).Rows);
+        }
+
+        /// <summary>The files for signing on Firebird (the published ISignFile over ISignFileData): a folder made and renamed,
+        /// a package with its file kept in it, their keys taken back through RETURNING;
+        /// the file signed, the package sent, answered, moved and deleted.</summary>
+        [Fact]
+        public void FilesForSigningAreKeptInFoldersAndReadBack()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM SIGNFILE_D WHERE SIGNFILE_M_ID IN (SELECT SIGNFILE_M_ID FROM SIGNFILE_M WHERE IDORG = @org)", "org", Org);
+                db.Execute(con, "DELETE FROM SIGNFILE_M WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM SIGNFILE_FOLDER WHERE IDORG = @org", "org", Org);
+            }
+
+            var sign = Create<ISignFileData>("SignFileMrg");
+            long folder = sign.AppendFolder(Org, 0, "Вхідні");
+            sign.UpdateFolder(folder, "Договори");
+            Assert.Equal("Договори", Assert.Single(sign.GetSignFileFolders(Org).SIGNFILE_FOLDER.Rows.Cast<DataRow>())["FOLDERNAME"]);
+
+            int package = sign.AddFile_M(Org, "Договір 1", new DateTime(2024, 5, 2), folder);
+            var bytes = new byte[] { 1, 2, 3, 250 };
+            int file = sign.AddFile_D(package, "dogovir.pdf", bytes, 1);
+            Assert.Equal(bytes, sign.LoadByteFile(file));
+
+            var loaded = sign.GetSIGNFILE_LOAD(Org, 1, folder);
+            Assert.Single(loaded.SIGNFILE_M.Rows);
+            Assert.Equal("dogovir.pdf", loaded.SIGNFILE_D.Rows[0]["FILENAME"]);
+            Assert.Empty(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
+
+            // Signed, sent and answered by the message's id (UCSignFile), then moved to the root.
+            sign.UpdateSign(file, new byte[] { 4, 5 }, 2);
+            Assert.Equal(new byte[] { 4, 5 }, sign.LoadByteFile(file));
+            Assert.Equal("dogovir.pdf", Assert.Single(sign.SaveList(package).Rows.Cast<DataRow>())["FILENAME"]);
+            sign.AddOper(package, "MSG-1", 0, "Надіслано");
+            sign.AddOper(0, "MSG-1", 1, "Квитанція");
+            Assert.Equal(new[] { "Надіслано", "Квитанція" }, sign.GetSignOper(package, 1).Rows.Cast<DataRow>().Select(r => (string)r["TEXT_OP"]).ToArray());
+            sign.MoveToFolder(package, null);
+            Assert.Single(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
+            sign.DelFolder(folder);
+            Assert.Empty(sign.GetSignFileFolders(Org).SIGNFILE_FOLDER.Rows);
+            sign.Delete(package);
+            Assert.Empty(sign.GetSIGNFILE_LOAD(Org, 1, null).SIGNFILE_M.Rows);
+        }
+
+        /// <summary>The departments' book on Firebird (the published IDepartment over IDepartmetData): departments under
+        /// departments, each telling whether one lies under it, keyed from GEN_HBDEPART_ID, changed and deleted.</summary>
+        [Fact]
+        public void DepartmentsUnderDepartmentsAreStoredChangedAndDeleted()
+        {
+            const long org = Org + 1;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM HBDEPART WHERE IDORG = @org", "org", org);
+            using (var book = Create<IDepartmetData>("DepartmentMgr"))
+            {
+                Action<object, string> add = (depCode, num) =>
+                {
+                    var table = new global::ZvitData.DepartmentDS.HBDEPARTDataTable();
+                    DataRow row = table.NewRow();
+                    row["IDORG"] = org;
+                    row["DEPCODE"] = depCode;
+                    row["NUM"] = num;
+                    row["NAME"] = "Відділ " + num;
+                    table.Rows.Add(row);
+                    book.UpdateDept(table);
+                };
+                add(DBNull.Value, "02");
+                var top = book.GetDepartmentsByIDOrgAndDepCode(org, null);
+                Assert.True(Assert.Single(top).IsEXSNull());
+                add(top[0].CODE, "021");
+                Assert.False(book.GetDepartmentsByIDOrgAndDepCode(org, null)[0].IsEXSNull());
+                Assert.True(book.CheckDublicate(org, "021"));
+
+                var under = book.GetDepartmentsByIDOrgAndDepCode(org, top[0].CODE);
+                under[0].NAME = "Готова продукція";
+                book.UpdateDept(under);
+                under = book.GetDepartmentsByIDOrgAndDepCode(org, top[0].CODE);
+                Assert.Equal("Готова продукція", Assert.Single(under).NAME);
+                under[0].Delete();
+                book.UpdateDept(under);
+                Assert.Empty(book.GetDepartmentsByIDOrgAndDepCode(org, top[0].CODE));
+            }
+        }
+
+        /// <summary>A reference book on Firebird as the published IRefBook changes it through IZvitSprData (the banks' book
+        /// of config/ZVITSPR.XML): a row added with its key from GEN_HBBANK_ID, listed with the book's rows, read by its number, changed and
+        /// deleted.</summary>
+        [Fact]
+        public void ReferenceBooksRowIsAddedReadChangedAndDeleted()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM HBBANK WHERE NUM = '999999'");
+            var desc = new global::ZvitPublishedObjects.Server.RefBook().GetZvitSprConfigById(1);
+            var spr = Create<IZvitSprData>("ZvitSprDataManager");
+
+            var banks = new DataTable("HBBANK");
+            banks.Columns.Add("CODE", typeof(long));
+            banks.Columns.Add("NUM", typeof(string));
+            banks.Columns.Add("NAME", typeof(string));
+            banks.Rows.Add(-1L, "999999", "Тестовий банк");
+            long code = spr.InsertRow(desc, banks, 0);
+            Assert.Equal(code, Convert.ToInt64(spr.GetRecordDirect("HBBANK", "NUM", "999999").Rows[0]["CODE"]));
+            Assert.Single(spr.GetDictionaryFromDB(desc, new List<ZvitSprDesc>(), null, 0, true, false, false).Select("NUM = '999999'"));
+
+            banks.Rows[0]["CODE"] = code;
+            banks.Rows[0]["NAME"] = "Перейменований банк";
+            spr.UpdateRow(0, code.ToString(), desc, banks);
+            Assert.Equal("Перейменований банк", spr.GetRecordDirectByParams("HBBANK", new Dictionary<string, object> { { "CODE", code } }).Rows[0]["NAME"]);
+
+            spr.DeleteRow(0, code.ToString(), desc);
+            Assert.Null(spr.GetRecordDirect("HBBANK", "NUM", "999999"));
+        }
+
+        /// <summary>The organisations of a folder on Firebird, as the log-in and the organisations' tree list them
+        /// (IOrg.GetOrgList over IOrgData.GetFolderOrgsList): all for an administrator, and for a user without those that
+        /// every role of the user hides in the subsystem; an organisation's code by its EDRPOU and department (IOrg.GetOrgCode).</summary>
+        [Fact]
+        public void OrganisationsOfAFolderAreListedAndNarrowedByTheUsersRoles()
+        {
+            const long folder = 900000005, first = 900000005, second = 900000006, user = 900000005, subsys = 7;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM ORG WHERE IDFOLDER = @folder", "folder", (double)folder);
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM ROLESUBSYSTEM_SETTINGS WHERE IDROLE = 5 AND IDSUBSYSTEM = @subsys", "subsys", subsys);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, IDFOLDER) VALUES (@code, '90000005', 'Бета', 'Б', @folder)", "code", first, "folder", (double)folder);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, IDFOLDER) VALUES (@code, '90000006', 'Альфа', 'А', @folder)", "code", second, "folder", (double)folder);
+            }
+
+            var orgs = Create<IOrgData>("OrgDataMgr");
+            var all = orgs.GetFolderOrgsList(folder, user, first, subsys, true).OrgShortList;
+            Assert.Equal(new[] { first, second }, new[] { all[0].CODE, all[1].CODE });
+            Assert.Equal("А", all[1].SHORTNAME);
+            Assert.Equal(second, orgs.GetOrgCode("90000006", null));
+            Assert.Equal(0, orgs.GetOrgCode("90000006", "1"));
+
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@usr, 5, @org)", "usr", user, "org", first);
+                db.Execute(con, "INSERT INTO ROLESUBSYSTEM_SETTINGS (IDROLE, IDSUBSYSTEM, IDSV) VALUES (5, @subsys, @org)", "subsys", subsys, "org", second);
+            }
+            Assert.Equal(first, Assert.Single(orgs.GetFolderOrgsList(folder, user, first, subsys, false).OrgShortList).CODE);
+        }
+
+        /// <summary>A user's roles on Firebird, as the user's card (UCAdmUser, FormEditUser) replaces and reads them through the
+        /// published IUser: by name, the administrator's role marking the user (IUSER.CD -1); then the user's work group and the role's access to
+        /// the templates of contracts.</summary>
+        [Fact]
+        public void UsersRolesAreReplacedAndReadByName()
+        {
+            const long user = 900000006;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
+                db.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME) VALUES (@usr, 0, 'fb.roles')", "usr", user);
+                db.Execute(con, "UPDATE OR INSERT INTO ROLES (CODE, NAME) VALUES (900000006, 'Бухгалтер') MATCHING (CODE)");
+                db.Execute(con, "UPDATE OR INSERT INTO ROLES (CODE, NAME) VALUES (1000000001, 'Адміністратор') MATCHING (CODE)");
+            }
+
+            var users = Create<IUserData>("UserDataMgr");
+            Assert.True(users.SetRoleOfTheUser(user.ToString(), new List<int> { 900000006, 1000000001 }));
+            var roles = users.GetRoleOfTheUser(user.ToString());
+            Assert.Equal(new[] { 1000000001, 900000006 }, roles.Codes.ToArray());
+            Assert.Equal("Бухгалтер", roles.Names[1]);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(-1, Convert.ToInt32(db.ExecuteScalar(con, "SELECT CD FROM IUSER WHERE RCD = @usr", "usr", user)));
+
+            Assert.True(users.SetRoleOfTheUser(user.ToString(), new List<int> { 900000006 }));
+            Assert.Equal(new[] { 900000006 }, users.GetRoleOfTheUser(user.ToString()).Codes.ToArray());
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM ROLES WHERE CODE IN (900000006, 1000000001)");
+                // A work group is deleted only without users (FormSelWorkGroup).
+                db.Execute(con, "DELETE FROM WORKGROUPS WHERE CODE = 900000006");
+                db.Execute(con, "INSERT INTO WORKGROUPS (CODE, NAME) VALUES (900000006, 'Бухгалтерія')");
+                db.Execute(con, "UPDATE IUSER SET IDWG = 900000006 WHERE RCD = @usr", "usr", user);
+            }
+            Assert.False(users.DeleteWorkgroup(900000006));
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
+            Assert.True(users.DeleteWorkgroup(900000006));
+
+            // The role's access to the templates of contracts (FormEditUserRole): one row of the role, none for No.
+            users.SetAccessToTmplDog("900000006", DogAccessToTmpl.Create | DogAccessToTmpl.Edit);
+            users.SetAccessToTmplDog("900000006", DogAccessToTmpl.Edit);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal((int)DogAccessToTmpl.Edit, Convert.ToInt32(db.ExecuteScalar(con, "SELECT ACCESS FROM DOGTMPLACCESS WHERE IDROLE = 900000006")));
+            users.SetAccessToTmplDog("900000006", DogAccessToTmpl.No);
+            using (DbConnection con = db.NewConnect())
+                Assert.Equal(0, Convert.ToInt32(db.ExecuteScalar(con, "SELECT COUNT(*) FROM DOGTMPLACCESS WHERE IDROLE = 900000006")));
+        }
+        /// <summary>A role's subsystems on Firebird, as the roles' editor saves them (ICachedRolesManager over
+        /// IRoleSubSystemsData) and the registers' access check reads them for a user of the role in an organisation.</summary>
+        [Fact]
+        public void RolesBannedSubsystemIsRefusedToItsUserAndItsSettingsRead()
+        {
+            const long role = 900000007, user = 900000007;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@usr, @role, @org)", "usr", user, "role", role, "org", Org);
+            }
+            var data = Create<IRoleSubSystemsData>("RoleSubSystemsDataMgr");
+            var saved = new global::ZvitInterface.Adm.Role(role);
+            saved.BannedSubSystems.Add(SubSystems.BankSt);
+            var settings = new global::ZvitInterface.Adm.RoleSubSystemSettings(role, SubSystems.DocFlow);
+            settings.Settings.AddRange(new[] { 3, 1 });
+            saved.RoleSubSystemSettings.Add(settings);
+            data.SaveRoleSubSystems(saved);
+
+            var read = new global::ZvitInterface.Adm.Role(role);
+            data.ReadRoleSubSystems(read);
+            Assert.Equal(SubSystems.BankSt, Assert.Single(read.BannedSubSystems));
+            Assert.Equal(new[] { 1, 3 }, Assert.Single(read.RoleSubSystemSettings).Settings.ToArray());
+            Assert.False(data.GetSubSystemSettings(user, Org, (long)SubSystems.BankSt).IsAvailable ?? true);
+            Assert.Null(data.GetSubSystemSettings(user, Org, (long)SubSystems.DocFlow).IsAvailable);
+            Assert.Equal(2, data.GetSubSystemSettings(user, Org, (long)SubSystems.DocFlow).Count);
+
+            Assert.True(data.DeleteSubSystemSettings(role, (long)SubSystems.DocFlow));
+            Assert.Empty(data.GetSubSystemSettings(user, Org, (long)SubSystems.DocFlow));
+        }
+
+        /// <summary>The signing rules of primary documents on Firebird (the published IRTFSignSettings over ISignsMatrixData):
+        /// a rule saved with its steps, signers and conditions, read back, two rules' priorities exchanged, a rule deleted.</summary>
+        [Fact]
+        public void SigningRulesAreSavedReadReorderedAndDeleted()
+        {
+            var rules = Create<ISignsMatrixData>("SignsMatrixDataMgr");
+            foreach (var old in rules.GetSignsMatrices(Org))
+                rules.DeleteSignsMatrix(Org, old.Code);
+            int incoming = rules.SaveSignsMatrix(new global::ZvitInterface.RTFDoc.HBSignsMatrix { Code = -1, Org = (int)Org, Name = "Вхідні", Priority = 1,
+                Route = global::ZvitInterface.RTFDoc.RTFDocRoute.dsrIn, UseAuto = 1 });
+            var rule = new global::ZvitInterface.RTFDoc.HBSignsMatrix { Code = -2, Org = (int)Org, Name = "Вихідні", Priority = 2,
+                Route = global::ZvitInterface.RTFDoc.RTFDocRoute.dsrOut, UseAuto = 1, AutoSign = 1,
+                Signs = new List<global::ZvitInterface.RTFDoc.HBOrgSignsMatrix> { new global::ZvitInterface.RTFDoc.HBOrgSignsMatrix { SignerCode = (int)DocSignState.Director,
+                    Signers = new List<global::ZvitInterface.RTFDoc.HBSignsDrfoMatrix> { new global::ZvitInterface.RTFDoc.HBSignsDrfoMatrix { SignerDrfo = "1234567890", SignerName = "Іваненко" } } } },
+                Partners = { new global::ZvitInterface.RTFDoc.HBMatrixPartner { Edrpou = "12345678" } },
+                Sums = { new global::ZvitInterface.RTFDoc.HBMatrixSum { MinSum = 100 } } };
+            int outgoing = rules.SaveSignsMatrix(rule);
+
+            var read = rules.GetSignsMatrix(Org, outgoing);
+            Assert.Equal("1234567890", Assert.Single(Assert.Single(read.Signs).Signers).SignerDrfo);
+            Assert.Equal("12345678", Assert.Single(read.Partners).Edrpou);
+            Assert.Equal(100m, Assert.Single(read.Sums).MinSum);
+            rules.ExchangePriority(Org, incoming, outgoing);
+            Assert.Equal(new[] { outgoing, incoming }, rules.GetSignsMatrices(Org).Select(m => m.Code).ToArray());
+            rules.DeleteSignsMatrix(Org, outgoing);
+            Assert.Null(rules.GetSignsMatrix(Org, outgoing));
+            Assert.Equal(incoming, Assert.Single(rules.GetSignsMatrices(Org)).Code);
+        }
+
+        /// <summary>The signing sets of an organisation on Firebird, as the firm's parameters save them and read them back
+        /// (the published ISignSettings over ISignSettingsData): in their area, stage and written order.</summary>
+        [Fact]
+        public void SigningSetsAreWrittenWholeAndReadInOrder()
+        {
+            var table = new global::ZvitData.SignSetDS.AllSettingsDataTable();
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 2, (int)DocSignState.Stamp, "Печатка", 1, "", "", "", "", "" }, true);
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 1, (int)DocSignState.Director, "Директор", 1, "1234567890", "Іваненко", "", "", "2" }, true);
+            table.LoadDataRow(new object[] { (int)ZFormPartSubSys.Excise, "Акциз", 1, (int)DocSignState.Director, "Директор", 1, "0987654321", "Петренко", "", "", "" }, true);
+            var sets = Create<ISignSettingsData>("SignSettingsMgr");
+            sets.UpdateAllSettings(Org, table);
+            var read = sets.GetAllSettings(Org);
+            Assert.Equal(new[] { "1234567890", "0987654321", "" }, read.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["SIGNERDRFO"])).ToArray());
+
+            table.Rows[0].Delete();
+            sets.UpdateAllSettings(Org, table);
+            Assert.Equal(2, sets.GetAllSettings(Org).Count);
+        }
+        /// <summary>The partners' book on Firebird (the published IPartner over IPartnerData): the firm's group of the
+        /// partners made automatically, made once, and a partner found by its individual tax number with its department.</summary>
+        [Fact]
+        public void PartnersGroupIsMadeOnceAndAPartnerFoundByItsTaxNumber()
+        {
+            const long org = Org + 2;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNER WHERE IDPARTNERGRP IN (SELECT CODE FROM HBPARTNERGRP WHERE IDORG = @org)", "org", org);
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG = @org", "org", org);
+            }
+            using (var partners = Create<IPartnerData>("PartnerDataMgr"))
+            {
+                long grp = partners.CheckExistsPartnerGrp(org);
+                Assert.Equal(grp, partners.CheckExistsPartnerGrp(org));
+                using (DbConnection con = db.NewConnect())
+                    db.Execute(con, "INSERT INTO HBPARTNER (IDPARTNERGRP, NUM, DEPT, INDTAXNUM) VALUES (@grp, '87654321', '3', '876543210123')", "grp", grp);
+
+                string dept;
+                Assert.Equal("87654321", partners.GetEdrpouByIPN("876543210123", org, out dept));
+                Assert.Equal("3", dept);
+                Assert.True(partners.CheckPartnerDSByIPN("876543210123", org, "3"));
+                Assert.False(partners.CheckPartnerDSByIPN("876543210123", org, "4"));
+                Assert.Equal(string.Empty, partners.GetEdrpouByIPN("876543210123", org + 1, out dept));
+            }
+        }
+        /// <summary>The document search on Firebird (the published ISearch over ISearchDocData): a primary document counted
+        /// and found by its partner's name in the period, and not by a sum it does not reach.</summary>
+        [Fact]
+        public void APrimaryDocumentIsCountedAndFoundByItsPartnersName()
+        {
+            const long card = 900000008;
+            const int docType = 900008;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM RDCARD WHERE CARDCODE = @card", "card", card);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE = @card", "card", card);
+                db.Execute(con, "DELETE FROM HBSDOC WHERE CODE = @type", "type", docType);
+                db.Execute(con, "INSERT INTO HBSDOC (CODE, NAME) VALUES (@type, 'Акт')", "type", docType);
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, INTRASH, DOCNAME) VALUES (@card, @org, 0, 'Акт робіт')", "card", card, "org", Org);
+                db.Execute(con, "INSERT INTO RDCARD (CARDCODE, ROUTE, SDOCTYPE, DOCDATE, NUM, DOCSUM, PEDRPOU, PNAME) VALUES (@card, 2, @type, @date, '17', 1200, '30000000', 'Будівельник')",
+                    "card", card, "type", docType, "date", new DateTime(2026, 3, 5));
+            }
+            var search = Create<ISearchDocData>("SearchDocMrg");
+            var types = new List<int> { docType };
+            DateTime beg = new DateTime(2026, 3, 1), end = new DateTime(2026, 4, 1);
+
+            Assert.Equal(1, search.GetSearchDocCount(Org, beg, end, "будів*", "", "", "", types, "", null, false, "", null));
+            Assert.Equal("Будівельник", Assert.Single(search.GetSearchDoc(Org, beg, end, "будів*", "", "", "", types, "", null, false, "", null))["PNAME"]);
+            Assert.Equal(0, search.GetSearchDocCount(Org, beg, end, "", "", "", "", types, "", 1000m, false, "<", null));
+        }
+        /// <summary>A document's card on Firebird, as the layer's managers make it (RepDataMgr.CreateDocument, which
+        /// NaklData2Mgr.AddNakl and MonthPersDataMgr call for a new register or report): its key from GEN_CARD_ID, its
+        /// organisation, form and period, a new DOCID; then deleted.</summary>
+        [Fact]
+        public void DocumentsCardIsMadeWithItsGeneratorKeyAndDeleted()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "UPDATE OR INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900000009, 'T0009', 'Звіт') MATCHING (CODE)");
+            var reps = new global::ZvitServerDataFB.RepDataMgr();
+            long card = reps.CreateDocument(new DocCrtParam { IDOrg = Org, FormCode = 900000009, PerType = EPeriodType.Quarter, PerDate = new DateTime(2026, 3, 1), CrtUserId = 1 });
+            using (DbConnection con = db.NewConnect())
+            {
+                DataRow row = Assert.Single(db.FillTable(con, "SELECT IDORG, FORM, PERTYPE, PERDATE, DOCID FROM CARD WHERE CODE = @card", "card", card).Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { Org, 900000009L, (int)EPeriodType.Quarter, new DateTime(2026, 3, 1) },
+                    new object[] { Convert.ToInt64(row["IDORG"]), Convert.ToInt64(row["FORM"]), Convert.ToInt32(row["PERTYPE"]), row["PERDATE"] });
+                Assert.Equal(36, row["DOCID"].ToString().Length);
+            }
+            Assert.True(reps.DeleteDocument(card));
+            Assert.False(reps.DeleteDocument(card));
+        }
+        /// <summary>The templates' choice on Firebird (IRTFTmpl.GetTemplatesWithAccessCheck over IRTFsDataMgr, as
+        /// FormSelectRTFTmpl and FormSelectTemplates ask it): the firm's templates of the part and the common ones it has no
+        /// copy of, of every type (SDoc.Undefined, as the server's overload without a type passes) or of one; a user whose
+        /// role bars a type (ACCESSTOFORMS, group SDOCTYPE + 30000) does not get its templates.</summary>
+        [Fact]
+        public void TemplatesOfThePartAreOfferedWithTheUsersAccess()
+        {
+            const int firm = 900000010, user = 900000010, role = 900000010, grp = 900000010;
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM RDUSERTMPL WHERE CODE BETWEEN 900000010 AND 900000013");
+                db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @usr", "usr", user);
+                db.Execute(con, "DELETE FROM ACCESSTOFORMS WHERE IDORG = @firm", "firm", firm);
+                const string insert = "INSERT INTO RDUSERTMPL (CODE, CHARCODE, NAME, PARTCODE, ORGCODE, IDGRP, SDOCTYPE) VALUES (@code, @charcode, 'Шаблон', @part, @org, @grp, @sdoc)";
+                db.Execute(con, insert, "code", 900000010, "charcode", "ACT900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.Body, "org", firm, "grp", grp, "sdoc", 10);
+                db.Execute(con, insert, "code", 900000011, "charcode", "ACT900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.Body, "org", -1, "grp", grp, "sdoc", 10);
+                db.Execute(con, insert, "code", 900000012, "charcode", "INV900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.Body, "org", -1, "grp", grp, "sdoc", 11);
+                db.Execute(con, insert, "code", 900000013, "charcode", "DOG900", "part", (int)global::ZvitInterface.RTFDoc.RTFDocPart.OUR_CONTRACT, "org", firm, "grp", grp, "sdoc", 10);
+                db.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME) VALUES (@usr, 0, 'fb.tmpl')", "usr", user);
+                db.Execute(con, "INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (@usr, @role)", "usr", user, "role", role);
+                db.Execute(con, "INSERT INTO ACCESSTOFORMS (IDORG, IDROLE, IDGROUP) VALUES (@firm, @role, 30011)", "firm", firm, "role", role);
+            }
+            var rtf = Create<IRTFsDataMgr>("RTFDoc.RTFsDataMgr");
+            Func<int, SDoc, int[]> offered = (usr, type) => rtf.GetTemplatesWithAccessCheck(firm, global::ZvitInterface.RTFDoc.RTFDocPart.Body, usr, 0, type, "90000010")
+                .Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["CODE"])).OrderBy(c => c).ToArray();
+
+            Assert.Equal(new[] { 900000010, 900000012 }, offered(0, SDoc.Undefined));
+            Assert.Equal(new[] { 900000012 }, offered(0, (SDoc)11));
+            Assert.Equal(new[] { 900000010 }, offered(user, SDoc.Undefined));
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
@@ -51,6 +52,58 @@ namespace Tests.ZvitServerData
             users.UpdateUserPhysPerson(UserCode, Firm, "");
             Assert.False(users.GetUserPhysPerson(UserCode, Firm, out drfo, out name));
             ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
+        }
+        /// <summary>
+        /// As the user's card (UCAdmUser, FormEditUser) replaces the user's roles and reads them back by name.
+        /// </summary>
+        [Fact]
+        public void UsersRolesAreReplacedAndReadByName()
+        {
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME) VALUES (@rcd, 0, 'roli')", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (900000181, 1000000001)");
+            ZvData.DB.ExecuteNC("INSERT INTO ROLES (CODE, NAME) VALUES (900000181, 'Бухгалтер'), (1000000001, 'Адміністратор')");
+            IUser users = new ZvitPublishedObjects.Server.User();
+
+            users.SetRoleOfTheUser(UserCode.ToString(), new System.Collections.Generic.List<int> { 900000181, 1000000001 });
+            global::ZvitInterface.Adm.RoleOfTheUser roles = users.GetRoleOfTheUser(UserCode.ToString());
+            Assert.Equal(new[] { 1000000001, 900000181 }, roles.Codes.ToArray());
+            Assert.Equal("Бухгалтер", roles.Names[1]);
+
+            users.SetRoleOfTheUser(UserCode.ToString(), new System.Collections.Generic.List<int> { 900000181 });
+            Assert.Equal(new[] { 900000181 }, users.GetRoleOfTheUser(UserCode.ToString()).Codes.ToArray());
+            ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @rcd", "rcd", UserCode);
+            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (900000181, 1000000001)");
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
+        }
+        /// <summary>As the work groups' choice (FormSelWorkGroup) deletes a group: refused while a user is in it.</summary>
+        [Fact]
+        public void WorkGroupIsDeletedOnlyWithoutUsers()
+        {
+            const long group = 900000182;
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode + 1);
+            ZvData.DB.ExecuteNC("DELETE FROM WORKGROUPS WHERE CODE = @grp", "grp", group);
+            ZvData.DB.ExecuteNC("INSERT INTO WORKGROUPS (CODE, NAME) VALUES (@grp, 'Бухгалтерія')", "grp", group);
+            ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, IDWG) VALUES (@rcd, 0, 'grupa', @grp)", "rcd", UserCode + 1, "grp", group);
+            IUser users = new ZvitPublishedObjects.Server.User();
+
+            Assert.False(users.DeleteWorkgroup(group));
+            ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode + 1);
+            Assert.True(users.DeleteWorkgroup(group));
+            Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM WORKGROUPS WHERE CODE = @grp", "grp", group)));
+        }
+        /// <summary>As the role's editor (FormEditUserRole) saves the role's access to the templates of contracts: one row
+        /// of the role, none for no access.</summary>
+        [Fact]
+        public void RolesAccessToContractTemplatesIsReplaced()
+        {
+            const int role = 900000183;
+            IUser users = new ZvitPublishedObjects.Server.User();
+            users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.Create | DogAccessToTmpl.Edit);
+            users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.Edit);
+            Assert.Equal((int)DogAccessToTmpl.Edit, System.Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT ACCESS FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", role)));
+            users.SetAccessToTmplDog(role.ToString(), DogAccessToTmpl.None);
+            Assert.Equal(0L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM DOGTMPLACCESS WHERE IDROLE = @role", "role", role)));
         }
     }
 }
