@@ -243,7 +243,14 @@ namespace ZvitPublishedObjects.Server
 		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID) { throw new NotImplementedException(); }
-		public void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber) { throw new NotImplementedException(); }
+		/// <summary>The user's print settings (IUSER): pages numbered, and the first page too; none set: not numbered, the first page too.</summary>
+		public void GetPrintPageNumsSettings(object userID, out bool pageNumbers, out bool firstPageNumber)
+		{
+			DataTable found = new DataTable();
+			DB.FillTableNC(found, "SELECT PRINTPAGENUMS, PRINTFIRSTPAGENUM FROM IUSER WHERE RCD = @rcd", "rcd", Convert.ToInt64(userID));
+			pageNumbers = found.Rows.Count > 0 && found.Rows[0][0] != DBNull.Value && Convert.ToInt32(found.Rows[0][0]) != 0;
+			firstPageNumber = found.Rows.Count == 0 || found.Rows[0][1] == DBNull.Value || Convert.ToInt32(found.Rows[0][1]) != 0;
+		}
 		/// <summary>The users' password policy as the administrator last set it (config/SecureParams.xml of the server's folder); the defaults until then.</summary>
 		public SecureParams GetSecureParams()
 		{
@@ -269,7 +276,13 @@ namespace ZvitPublishedObjects.Server
 				new System.Xml.Serialization.XmlSerializer(typeof(SecureParams)).Serialize(fs, param);
 		}
 		public void SetUserProxy(object userID, UserProxyDesc proxyDescr) { throw new NotImplementedException(); }
-		public void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default) { throw new NotImplementedException(); }
+		/// <summary>The user's print settings kept: pages numbered (the editors' menu tool), and the first page too where given (the firm's parameters).</summary>
+		public void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default)
+		{
+			DB.ExecuteNC("UPDATE IUSER SET PRINTPAGENUMS = @pages WHERE RCD = @rcd", "pages", Convert.ToBoolean(@checked) ? 1 : 0, "rcd", Convert.ToInt64(userID));
+			if (p3 != null)
+				DB.ExecuteNC("UPDATE IUSER SET PRINTFIRSTPAGENUM = @first WHERE RCD = @rcd", "first", Convert.ToBoolean(p3) ? 1 : 0, "rcd", Convert.ToInt64(userID));
+		}
 		public string UpdateUserRole(DataTable tmpl, List<int> codeUsers, bool modifyRoleUser) { throw new NotImplementedException(); }
 		public object UpdateWorkgroup(DataTable table) { throw new NotImplementedException(); }
 	}

@@ -3245,6 +3245,9 @@ ALTER TABLE HBPARTNER ADD LASTLICDATE TIMESTAMP;
 /* When a user's password was last changed (IUser.SetPassDateChange), and the person of an organisation's staff book
 (PHYSPERSONS.NUM, the DRFO) a user is there (IUser.GetUserPhysPerson/UpdateUserPhysPerson, the user's card). */
 ALTER TABLE IUSER ADD PASSDATE TIMESTAMP;
+/* The user's print settings: pages numbered, and the first page too (IUser.GetPrintPageNumsSettings/UpdatePrintPageNumsSettings). */
+ALTER TABLE IUSER ADD PRINTPAGENUMS SMALLINT;
+ALTER TABLE IUSER ADD PRINTFIRSTPAGENUM SMALLINT;
 CREATE TABLE USERPHYSPERSON (
   IDUSER BIGINT NOT NULL,
   IDORG BIGINT NOT NULL,

@@ -2852,6 +2852,9 @@ ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS LASTLICDATE timestamp;
 -- When a user's password was last changed (IUser.SetPassDateChange), and the person of an organisation's staff book
 -- (PHYSPERSONS.NUM, the DRFO) a user is there (IUser.GetUserPhysPerson/UpdateUserPhysPerson, the user's card).
 ALTER TABLE IUSER ADD COLUMN IF NOT EXISTS PASSDATE timestamp;
+-- The user's print settings: pages numbered, and the first page too (IUser.GetPrintPageNumsSettings/UpdatePrintPageNumsSettings).
+ALTER TABLE IUSER ADD COLUMN IF NOT EXISTS PRINTPAGENUMS smallint;
+ALTER TABLE IUSER ADD COLUMN IF NOT EXISTS PRINTFIRSTPAGENUM smallint;
 CREATE TABLE USERPHYSPERSON (
   IDUSER bigint NOT NULL,
   IDORG bigint NOT NULL,

@@ -7,9 +7,10 @@ using ZvitInterface;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// A report imported from a ZDI file (the documents' import, DocManager.ImportDocumentList, takes a .ZDI file
-    /// through ZDI.ImportFromFile) on the PostgreSQL database through the server's Reps: the file's form found by its
-    /// character code, a card of the file's period made and the file's values saved into it.
+    /// A report imported from a ZDI file (the documents' import, DocManager.ImportDocumentList, past its file dialog:
+    /// the list's import takes a .ZDI file through ZDI.ImportFromFile) on the PostgreSQL database through the server's
+    /// Reps: the file's form found by its character code, a card of the file's period made and the file's values saved
+    /// into it.
     /// </summary>
     public class ZdiImportTests
     {
@@ -38,12 +39,17 @@ namespace Tests.EvreTix
             File.WriteAllLines(file, new[] { "PERTYPE=Q1", "YEAR=2026", "T0159.NAME=\"Імпортований\"", "." }, System.Text.Encoding.GetEncoding(1251));
             long firm = Globals.CurrentFirm;
             string edrpou = Globals.CurrentFirmEDRPOU;
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            global::ZvitClientInterface.IMainWindow mainWindow = Globals.MainWindow;
+            Globals.MainWindow = (global::ZvitClientInterface.IMainWindow)window.GetTransparentProxy();
             Globals.CurrentFirm = org;
             Globals.CurrentFirmEDRPOU = "12345678";
             try
             {
-                global::EvreTix.ZDI.lstImpItems.Clear();
-                global::EvreTix.ZDI.ImportFromFile(file, false);
+                // what the import runs with the files the dialog gave (the journals' import of all kinds)
+                typeof(global::EvreTix.Doc.DocManager).GetMethod("ImportDocumentListInternal", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { true, false, global::EvreTix.Doc.ImportKind.XmlPckZvbZdi, DocMoveType.Default, new[] { file }, null, false, TypeImpDup.replace, null });
+                Assert.Empty(window.Messages);
 
                 long card = Assert.Single(global::EvreTix.ZDI.lstImpItems).pImpFilesCardCode;
                 global::ZvitData.RepDS.CARDRow row = Assert.Single(server.GetCardData(card));
@@ -55,6 +61,7 @@ namespace Tests.EvreTix
             finally
             {
                 global::EvreTix.ZDI.lstImpItems.Clear();
+                Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
                 Globals.CurrentFirmEDRPOU = edrpou;
                 File.Delete(file);
