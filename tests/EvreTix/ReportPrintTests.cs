@@ -59,8 +59,11 @@ namespace Tests.EvreTix
             closer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (dialog != null)
-                    ((Button)dialog.Controls.Cast<Control>().Single(c => c.Text == "OK")).PerformClick();
+                Button ok = dialog == null ? null : dialog.Controls.OfType<Button>().FirstOrDefault(c => c.Text == "OK");
+                if (ok != null)
+                    ok.PerformClick();
+                else if (dialog != null)
+                    dialog.Close();
             };
             try
             {
