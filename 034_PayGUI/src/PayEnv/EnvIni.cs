@@ -436,6 +436,8 @@ namespace PayGUI.PayEnv
             _scFilters.Add(SchemeGroups.LICSCHET, null);
             _scFilters.Add(SchemeGroups.ACT, null);
             _scFilters.Add(SchemeGroups.TITUL, null);
+            // The time sheet's filter (PayBoards sets it as PersonCode, Units.GetBoards reads it as REESTR_PERSON).
+            _scFilters.Add(SchemeGroups.BOARD, null);
             loadActiveFilters();
         }
 
@@ -885,7 +887,8 @@ namespace PayGUI.PayEnv
                 SchemeGroups.INV,
                 SchemeGroups.LICSCHET,
                 SchemeGroups.ACT,
-                SchemeGroups.TITUL
+                SchemeGroups.TITUL,
+                SchemeGroups.BOARD
             };
 
             foreach (SchemeGroups grp in listSchemeGroups)
