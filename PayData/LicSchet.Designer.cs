@@ -2125,6 +2125,8 @@ namespace PayData {
                 base.Columns.Add(this.columnINVALID);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // An account comes unchanged (0), as the editor's copies leave it at the default and its change marks an unchanged one.
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnLASTNAME = new global::System.Data.DataColumn("LASTNAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLASTNAME);
                 this.columnMIDDLENAME = new global::System.Data.DataColumn("MIDDLENAME", typeof(string), null, global::System.Data.MappingType.Element);
@@ -2215,6 +2217,10 @@ namespace PayData {
                 base.Columns.Add(this.columnACCOUNT);
                 this.columnIDACCOUNT = new global::System.Data.DataColumn("IDACCOUNT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnIDACCOUNT);
+                // The addresses the server's list selects (registration, residence, birth: ZRPPHYSPERSADR's ADR_STR by ADDRTYPE); the
+                // editor's copies write every column of the list's table back into it.
+                foreach (string address in new[] { "ADDRPROP", "ADDRLIVE", "ADDRNAR" })
+                    base.Columns.Add(new global::System.Data.DataColumn(address, typeof(string), null, global::System.Data.MappingType.Element));
                 this.columnPROFKP = new global::System.Data.DataColumn("PROFKP", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPROFKP);
                 this.columnPROFNAME = new global::System.Data.DataColumn("PROFNAME", typeof(string), null, global::System.Data.MappingType.Element);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using ZvitInterface;
 using ZvitServerData;
 using ZvitServerData.Spr;
@@ -336,7 +337,20 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetDictionaryORGBNK(long currentFirm) { throw new NotImplementedException(); }
 		public byte[] GetNaklDogPdf(DateTime dateDog, string numDog) { throw new NotImplementedException(); }
 		public DataSet GetPacketForms(int? partCode, int? grpCode) { throw new NotImplementedException(); }
-		public Dictionary<string, object> GetRecordByFilter(int code, string filter) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The first row of the book that meets the caller's condition, a filter over the book's columns (the payroll's account
+		/// editor asks its default state "FIRM = n AND NUM = 0" and income account "FIRM = n AND NUM = '92'"), its columns named
+		/// in upper case; empty when none.
+		/// </summary>
+		public Dictionary<string, object> GetRecordByFilter(int code, string filter)
+		{
+			var record = new Dictionary<string, object>();
+			DataTable table = GetSprTable(List.GetZvitSprDescById(code).TableNameDictionary);
+			foreach (DataRow row in table.Select(filter).Take(1))
+				foreach (DataColumn column in table.Columns)
+					record[column.ColumnName.ToUpperInvariant()] = row[column];
+			return record;
+		}
 		public DataTable GetSpr(int cd, object p2, object currentFirm, bool p4, bool p5, bool p6, out string sprName) { throw new NotImplementedException(); }
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }

@@ -2370,6 +2370,22 @@ CREATE TABLE ZRPINDFIX (
   DT_RP TIMESTAMP,
   RSUM DOUBLE PRECISION
 );
+/* A person's salary raise coefficients by month (the personal account's leaves tab; its pack edit computes them from the
+   previous month's salary; IZrpInit.GetHB/InsertHB/DelRec; the calculation reads them). */
+CREATE SEQUENCE GEN_ZRPMIDDLEZPCOEFF_ID;
+CREATE TABLE ZRPMIDDLEZPCOEFF (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  IDPERS BIGINT,
+  DT_BEG TIMESTAMP,
+  RSUM DOUBLE PRECISION,
+  HAND INTEGER
+);
+SET TERM ^;
+CREATE TRIGGER ZRPMIDDLEZPCOEFF_BI FOR ZRPMIDDLEZPCOEFF BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPMIDDLEZPCOEFF_ID;
+END^
+SET TERM ;^
 /* A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF). */
 CREATE SEQUENCE GEN_ZRPCALCPAPER_ID;
 CREATE TABLE ZRPCALCPAPER (

@@ -2245,6 +2245,16 @@ CREATE TABLE ZRPINDFIX (
   RSUM double precision
 );
 
+-- A person's salary raise coefficients by month (the personal account's leaves tab; its pack edit computes them from the
+-- previous month's salary; IZrpInit.GetHB/InsertHB/DelRec; the calculation reads them).
+CREATE TABLE ZRPMIDDLEZPCOEFF (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_BEG timestamp,
+  RSUM double precision,
+  HAND integer
+);
+
 -- A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF).
 CREATE TABLE ZRPCALCPAPER (
   CODE serial PRIMARY KEY,
