@@ -887,9 +887,9 @@ namespace PayGUI.PayEnv
                 SchemeGroups.INV,
                 SchemeGroups.LICSCHET,
                 SchemeGroups.ACT,
-                SchemeGroups.TITUL,
-                SchemeGroups.BOARD
+                SchemeGroups.TITUL
             };
+            listSchemeGroups.Add(SchemeGroups.BOARD);
 
             foreach (SchemeGroups grp in listSchemeGroups)
             {
