@@ -2386,6 +2386,15 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPMIDDLEZPCOEFF_ID;
 END^
 SET TERM ;^
+/* The decrease coefficients of the firm's contribution base by month (the calculation paper's funds tab and the ESV
+   report read VAL of YEARS/MONTHES; PayVBApplication.GetCorCoef). */
+CREATE TABLE HBDECRCOEF (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  IDORG BIGINT,
+  YEARS INTEGER,
+  MONTHES INTEGER,
+  VAL DOUBLE PRECISION
+);
 /* A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF). */
 CREATE SEQUENCE GEN_ZRPCALCPAPER_ID;
 CREATE TABLE ZRPCALCPAPER (

@@ -2255,6 +2255,16 @@ CREATE TABLE ZRPMIDDLEZPCOEFF (
   HAND integer
 );
 
+-- The decrease coefficients of the firm's contribution base by month (the calculation paper's funds tab and the ESV
+-- report read VAL of YEARS/MONTHES; PayVBApplication.GetCorCoef).
+CREATE TABLE HBDECRCOEF (
+  CODE serial PRIMARY KEY,
+  IDORG bigint,
+  YEARS integer,
+  MONTHES integer,
+  VAL double precision
+);
+
 -- A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF).
 CREATE TABLE ZRPCALCPAPER (
   CODE serial PRIMARY KEY,

@@ -854,6 +854,8 @@ namespace PayGUI.PayCalcPaper
 
         public void RefreshCF()
         {
+            // A page not shown yet binds its grid and reads its data when it loads (CalcFund_Load).
+            if (!Created) return;
             SetUnit();
         }
 

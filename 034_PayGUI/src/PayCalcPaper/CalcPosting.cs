@@ -580,6 +580,8 @@ namespace PayGUI.PayCalcPaper
         /// </summary>
         public void RefreshCPst()
         {
+            // A page not shown yet binds its grid and reads its data when it loads (CalcPosting_Load).
+            if (!Created) return;
             SetUnit();
         }
 
