@@ -2395,6 +2395,12 @@ CREATE TABLE HBDECRCOEF (
   MONTHES INTEGER,
   VAL DOUBLE PRECISION
 );
+/* The firm's starts of use of the payroll (the set-up wizard's month, IPayUni.AddExpDate: when it was set). */
+CREATE TABLE ZRPHBEXPDATE (
+  FIRM BIGINT,
+  DT_BEG DATE,
+  DT_CREATE TIMESTAMP
+);
 /* A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF). */
 CREATE SEQUENCE GEN_ZRPCALCPAPER_ID;
 CREATE TABLE ZRPCALCPAPER (

@@ -2265,6 +2265,13 @@ CREATE TABLE HBDECRCOEF (
   VAL double precision
 );
 
+-- The firm's starts of use of the payroll (the set-up wizard's month, IPayUni.AddExpDate: when it was set).
+CREATE TABLE ZRPHBEXPDATE (
+  FIRM bigint,
+  DT_BEG date,
+  DT_CREATE timestamp
+);
+
 -- A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF).
 CREATE TABLE ZRPCALCPAPER (
   CODE serial PRIMARY KEY,
