@@ -531,6 +531,10 @@ namespace ezvit
                 TabPage page = PageOf(control);
                 if (page == null)
                     return false;
+                // Mono moves the active control of a removed page to the tab control, which reads its old selected page (gone)
+                // and throws: the tab control is made the active one first.
+                if (ActiveControl != null && page.Contains(ActiveControl))
+                    ActiveControl = _Tabs;
                 _Tabs.TabPages.Remove(page);
                 page.Dispose();
                 return true;

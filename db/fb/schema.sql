@@ -2401,6 +2401,14 @@ CREATE TABLE ZRPHBEXPDATE (
   DT_BEG DATE,
   DT_CREATE TIMESTAMP
 );
+/* The rates of the contribution on a labour contract by date (the hand books' add asks whether the firm keeps its own
+   rows, IZrpInit.IsCustomSpr; the environment and the ESV report read RSUM from DT_BEG). */
+CREATE TABLE ZRPHBINCTAXRATE (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  FIRM BIGINT,
+  DT_BEG TIMESTAMP,
+  RSUM DOUBLE PRECISION
+);
 /* A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF). */
 CREATE SEQUENCE GEN_ZRPCALCPAPER_ID;
 CREATE TABLE ZRPCALCPAPER (

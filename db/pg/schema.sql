@@ -2272,6 +2272,15 @@ CREATE TABLE ZRPHBEXPDATE (
   DT_CREATE timestamp
 );
 
+-- The rates of the contribution on a labour contract by date (the hand books' add asks whether the firm keeps its own
+-- rows, IZrpInit.IsCustomSpr; the environment and the ESV report read RSUM from DT_BEG).
+CREATE TABLE ZRPHBINCTAXRATE (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  DT_BEG timestamp,
+  RSUM double precision
+);
+
 -- A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF).
 CREATE TABLE ZRPCALCPAPER (
   CODE serial PRIMARY KEY,
