@@ -109,6 +109,63 @@ namespace Tests.PayPublishedObjects
             }
         }
 
+        /// <summary>
+        /// What the month's calculation computes without a script: the taxes of the month's accruals (CalcTaxAll); a hand-set
+        /// accrual with the levy's parameter (309) in the table entry 3/15 takes the military levy (kind of pay 486) at 5% from
+        /// December 2024.
+        /// </summary>
+        [Fact]
+        public void TheMonthsCalculationLeviesTheMilitaryLevyOnAHandSetAccrual()
+        {
+            System.Transactions.Transaction.Current = null;
+            const long firm = 920000023;
+            int accrual, levy;
+            long record;
+            var month = new DateTime(2026, 11, 1);
+            long person = MELVILIAEnvironment.GetObject<IPayLicSchets>().AddLicSchet(new LicSchetItem
+            {
+                IdOrg = firm, Tn = 5, Num = "8901234567", LastName = "Ткач", FirstName = "Ганна", MiddleName = "Іванівна",
+                Name = "Ткач Ганна Іванівна", Salary = 10000, DateAdd = new DateTime(2020, 1, 10)
+            });
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "DELETE FROM ZRPPARAMS WHERE FIRM = " + firm + "; INSERT INTO ZRPPARAMS VALUES (" + firm
+                    + ", '2026-11-01', '2026-01-01', 0, 0, 0, 0, 0, 0, 0, 0, 0, false, '2026-11-01', '2026-11-01', 0, 0, 0, 0, 0)";
+                cmd.ExecuteNonQuery();
+                accrual = AddVo(cmd, firm, 1, "Премія", 0, VO_TYPE.CHARGE);
+                levy = AddVo(cmd, firm, 486, "Військовий збір", 0, VO_TYPE.DEDUCATE);
+                AddVo(cmd, firm, 492, "Системний", 0, VO_TYPE.CHARGE);
+                cmd.CommandText = "INSERT INTO ZRPVOPARAMS (FIRM, CDVO, CD_PARAM, VAL_PARAM) VALUES (" + firm + ", " + accrual + ", 309, 1), ("
+                    + firm + ", " + accrual + ", " + (int)VoItem.VO_PARAMS.ESV + ", 1); INSERT INTO ZRPLISTENTER (FIRM, ENT_PART, ENT_SUBPART, NAME)"
+                    + " VALUES (" + firm + ", 3, 15, 'Оподатковувані'); INSERT INTO ZRPLISTENTERVO (FIRM, CDVO, ENT_PART, ENT_SUBPART, PCHECK) VALUES ("
+                    + firm + ", " + accrual + ", 3, 15, 1); INSERT INTO ZRPCALCVO (IDPERS, VO_TYPE, DT_RP, DT_UP, CDVO, RSUM, HAND) VALUES ("
+                    + person + ", " + (int)VO_TYPE.CHARGE + ", '2026-11-01', '2026-11-01', " + accrual + ", 10000, 1) RETURNING CODE";
+                record = Convert.ToInt64(cmd.ExecuteScalar());
+            }
+            MELVILIAEnvironment.GetObject<IPayEnvr>().ReInitEnvr(firm);
+            LicSchetItem account = new LicSchetItem();
+            account.IdOrg = firm;
+            account.Code = person;
+
+            MELVILIAEnvironment.GetObject<IPayCalcUnit>().CalculateVo(firm, "Admin", account, month);
+
+            using (DbConnection con = DataFactory.GetZInterface<IZvData>().NewConnect())
+            using (DbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = "SELECT RSUM FROM ZRPCALCTAX WHERE CDREC = " + record + " AND CDVO = " + levy;
+                Assert.Equal(500.0, Convert.ToDouble(cmd.ExecuteScalar()));
+            }
+        }
+
+        private static int AddVo(DbCommand cmd, long firm, int num, string name, int method, VO_TYPE type)
+        {
+            cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,"
+                + " MAKEFUTURE, TYPEPOSTING, USECLASS8, DT_BEG, DT_END, EXPLAIN) VALUES (" + firm + ", " + num + ", 'В" + num + "', '" + name + "', "
+                + method + ", 0, " + (int)type + ", 0, " + num + ", 0, 0, 0, 0, 0, 0, 0, '2000-01-01', '2100-01-01', '') RETURNING CODE";
+            return Convert.ToInt32(cmd.ExecuteScalar());
+        }
+
         private static int AddVo(DbCommand cmd, int num, string name, int method)
         {
             cmd.CommandText = "INSERT INTO ZRPVO (FIRM, NUM, CHARCODE, NAME, METHOD, CM_SYS, VO_TYPE, CD_GROUP, SORTCODE, PARAM1, PARAM2, PARAM3, PARAM4,"
