@@ -1329,6 +1329,8 @@ namespace PayData {
                 base.Columns.Add(this.columnCODE);
                 this.columnEXPLAIN = new global::System.Data.DataColumn("EXPLAIN", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXPLAIN);
+                // A new kind of pay comes without a description (the tab's detail reads it as text).
+                this.columnEXPLAIN.DefaultValue = string.Empty;
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
                 this.columnMAKEFUTURE = new global::System.Data.DataColumn("MAKEFUTURE", typeof(short), null, global::System.Data.MappingType.Element);

@@ -1341,6 +1341,16 @@ CREATE TABLE ZRPVO (
   DT_END timestamp,
   EXPLAIN varchar(1000)
 );
+-- A kind of pay added without its number (IPayVos.AddVo, which the kinds of pay tab's save calls and then reads the number
+-- back) takes the firm's next one.
+CREATE FUNCTION ZRPVO_NUM() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+  IF NEW.NUM IS NULL THEN
+    SELECT COALESCE(MAX(NUM), 0) + 1 INTO NEW.NUM FROM ZRPVO WHERE FIRM = NEW.FIRM;
+  END IF;
+  RETURN NEW;
+END $$;
+CREATE TRIGGER ZRPVO_BI BEFORE INSERT ON ZRPVO FOR EACH ROW EXECUTE FUNCTION ZRPVO_NUM();
 
 CREATE TABLE ZRPFUND (
   CODE serial PRIMARY KEY,
