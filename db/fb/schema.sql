@@ -947,6 +947,8 @@ END^
 CREATE TRIGGER ZRPVO_BI FOR ZRPVO BEFORE INSERT AS
 BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPVO_ID;
+  /* a kind of pay added without its number (IPayVos.AddVo) takes the firm's next one */
+  IF (NEW.NUM IS NULL) THEN NEW.NUM = (SELECT COALESCE(MAX(NUM), 0) + 1 FROM ZRPVO WHERE FIRM = NEW.FIRM);
 END^
 CREATE TRIGGER ZRPFUND_BI FOR ZRPFUND BEFORE INSERT AS
 BEGIN
@@ -2368,6 +2370,45 @@ SET TERM ;^
 CREATE TABLE ZRPINDFIX (
   IDPERS BIGINT,
   DT_RP TIMESTAMP,
+  RSUM DOUBLE PRECISION
+);
+/* A person's salary raise coefficients by month (the personal account's leaves tab; its pack edit computes them from the
+   previous month's salary; IZrpInit.GetHB/InsertHB/DelRec; the calculation reads them). */
+CREATE SEQUENCE GEN_ZRPMIDDLEZPCOEFF_ID;
+CREATE TABLE ZRPMIDDLEZPCOEFF (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  IDPERS BIGINT,
+  DT_BEG TIMESTAMP,
+  RSUM DOUBLE PRECISION,
+  HAND INTEGER
+);
+SET TERM ^;
+CREATE TRIGGER ZRPMIDDLEZPCOEFF_BI FOR ZRPMIDDLEZPCOEFF BEFORE INSERT AS
+BEGIN
+  IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPMIDDLEZPCOEFF_ID;
+END^
+SET TERM ;^
+/* The decrease coefficients of the firm's contribution base by month (the calculation paper's funds tab and the ESV
+   report read VAL of YEARS/MONTHES; PayVBApplication.GetCorCoef). */
+CREATE TABLE HBDECRCOEF (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  IDORG BIGINT,
+  YEARS INTEGER,
+  MONTHES INTEGER,
+  VAL DOUBLE PRECISION
+);
+/* The firm's starts of use of the payroll (the set-up wizard's month, IPayUni.AddExpDate: when it was set). */
+CREATE TABLE ZRPHBEXPDATE (
+  FIRM BIGINT,
+  DT_BEG DATE,
+  DT_CREATE TIMESTAMP
+);
+/* The rates of the contribution on a labour contract by date (the hand books' add asks whether the firm keeps its own
+   rows, IZrpInit.IsCustomSpr; the environment and the ESV report read RSUM from DT_BEG). */
+CREATE TABLE ZRPHBINCTAXRATE (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  FIRM BIGINT,
+  DT_BEG TIMESTAMP,
   RSUM DOUBLE PRECISION
 );
 /* A person's calculation paper of a month as a PDF, with the address it went to and when (PayLicSchets' *CalcPaperPDF). */

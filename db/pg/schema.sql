@@ -1341,6 +1341,16 @@ CREATE TABLE ZRPVO (
   DT_END timestamp,
   EXPLAIN varchar(1000)
 );
+-- A kind of pay added without its number (IPayVos.AddVo, which the kinds of pay tab's save calls and then reads the number
+-- back) takes the firm's next one.
+CREATE FUNCTION ZRPVO_NUM() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+  IF NEW.NUM IS NULL THEN
+    SELECT COALESCE(MAX(NUM), 0) + 1 INTO NEW.NUM FROM ZRPVO WHERE FIRM = NEW.FIRM;
+  END IF;
+  RETURN NEW;
+END $$;
+CREATE TRIGGER ZRPVO_BI BEFORE INSERT ON ZRPVO FOR EACH ROW EXECUTE FUNCTION ZRPVO_NUM();
 
 CREATE TABLE ZRPFUND (
   CODE serial PRIMARY KEY,
@@ -2242,6 +2252,42 @@ CREATE TABLE ZRPFILTERFLD (
 CREATE TABLE ZRPINDFIX (
   IDPERS bigint,
   DT_RP timestamp,
+  RSUM double precision
+);
+
+-- A person's salary raise coefficients by month (the personal account's leaves tab; its pack edit computes them from the
+-- previous month's salary; IZrpInit.GetHB/InsertHB/DelRec; the calculation reads them).
+CREATE TABLE ZRPMIDDLEZPCOEFF (
+  CODE serial PRIMARY KEY,
+  IDPERS bigint,
+  DT_BEG timestamp,
+  RSUM double precision,
+  HAND integer
+);
+
+-- The decrease coefficients of the firm's contribution base by month (the calculation paper's funds tab and the ESV
+-- report read VAL of YEARS/MONTHES; PayVBApplication.GetCorCoef).
+CREATE TABLE HBDECRCOEF (
+  CODE serial PRIMARY KEY,
+  IDORG bigint,
+  YEARS integer,
+  MONTHES integer,
+  VAL double precision
+);
+
+-- The firm's starts of use of the payroll (the set-up wizard's month, IPayUni.AddExpDate: when it was set).
+CREATE TABLE ZRPHBEXPDATE (
+  FIRM bigint,
+  DT_BEG date,
+  DT_CREATE timestamp
+);
+
+-- The rates of the contribution on a labour contract by date (the hand books' add asks whether the firm keeps its own
+-- rows, IZrpInit.IsCustomSpr; the environment and the ESV report read RSUM from DT_BEG).
+CREATE TABLE ZRPHBINCTAXRATE (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  DT_BEG timestamp,
   RSUM double precision
 );
 
