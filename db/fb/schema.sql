@@ -659,6 +659,21 @@ CREATE TABLE FJ1201501_TAB2 (
 );
 CREATE SEQUENCE GEN_FJ1201501_TAB1_ID;
 CREATE SEQUENCE GEN_FJ1201501_TAB2_ID;
+/* The digits of a text as a number (none: NULL), as NaklData2Mgr.AddNakl takes the register's highest line number. */
+SET TERM ^;
+CREATE PROCEDURE DIGITS_ONLY (S VARCHAR(255)) RETURNS (I BIGINT) AS
+DECLARE N INTEGER = 1;
+DECLARE D VARCHAR(255) = '';
+BEGIN
+  WHILE (N <= CHAR_LENGTH(S)) DO
+  BEGIN
+    IF (SUBSTRING(S FROM N FOR 1) BETWEEN '0' AND '9') THEN D = D || SUBSTRING(S FROM N FOR 1);
+    N = N + 1;
+  END
+  IF (D <> '') THEN I = CAST(D AS BIGINT);
+  SUSPEND;
+END^
+SET TERM ;^
 
 /* An organisation's invoice defaults (as the PostgreSQL schema holds them). */
 CREATE TABLE NAKL_DEFAULTS (

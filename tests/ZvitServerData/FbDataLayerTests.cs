@@ -359,6 +359,51 @@ namespace Tests.ZvitServerData
             Assert.Equal(20.5, ds.FJ1201501_TAB2[1].TAB2_A7);
         }
 
+        /// <summary>A new tax invoice entered as the register's next issued line on Firebird (INaklData2.AddNakl, as the
+        /// register's tool "new tax invoice" has the server's Nakl call it, NaklAddTests on PostgreSQL): the line's number
+        /// follows the register's highest (DIGITS_ONLY), and the line is filled from the invoice, which knows it.</summary>
+        [Fact]
+        public void NewInvoiceIsEnteredAsTheRegistersNextIssuedLine()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var period = new DateTime(2026, 3, 1);
+            long rst = Org + 10, invoice = Org + 11;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", rst);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", rst);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201508', 'Реєстр')", "form", rst);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", invoice);
+                foreach (long card in new[] { rst, invoice })
+                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @card, 0)",
+                        "card", card, "org", Org, "type", (int)EPeriodType.Month, "date", period);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", rst);
+                db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CODE, CARDCODE, RECNO, TAB2_A1, TAB2_A4) VALUES (-6, @card, 1, 'N 1', 'ТОВ Покупець')", "card", rst);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTTYPE, N11, N3) VALUES (@card, @org, 1, 24, @date, 'ТОВ Інший')",
+                    "card", invoice, "org", Org, "date", period.AddDays(4));
+            }
+            // the forms' character codes as the server's Reps reads them from FORM
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a =>
+            {
+                using (DbConnection con = db.NewConnect())
+                    return db.ExecuteScalar(con, "SELECT CHARCODE FROM FORM WHERE CODE = @code", "code", a[0]);
+            }))
+                Assert.Equal(1, Create<INaklData2>("NaklData2Mgr").AddNakl(invoice, rst, true, "", new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }));
+
+            DataTable line;
+            using (DbConnection con = db.NewConnect())
+                line = db.FillTable(con, "SELECT T.CODE, T.TAB2_A1, T.NAKLTYPE, T.TAB2_A2, T.TAB2_A4, M.RSTCODE FROM FJ1201501_TAB2 T JOIN FJ1201002_MAIN M ON M.CARDCODE = T.NAKLCODE " +
+                    "WHERE T.CARDCODE = @rst AND T.NAKLCODE = @inv", "rst", rst, "inv", invoice);
+            DataRow row = Assert.Single(line.Rows.Cast<DataRow>());
+            Assert.Equal("2", row["TAB2_A1"]); // after the register's line 1
+            Assert.Equal(1, Convert.ToInt32(row["NAKLTYPE"]));
+            Assert.Equal(row["CODE"], row["RSTCODE"]);
+            Assert.Equal(period.AddDays(4), Convert.ToDateTime(row["TAB2_A2"]));
+            Assert.Equal("ТОВ Інший", row["TAB2_A4"]);
+        }
+
         /// <summary>The journal of events on Firebird, as the automatic processing saves its log and the journal's period
         /// filter reads it back (the published IJournalEvents over IJournalEventsData), and as a card's records go with it.</summary>
         [Fact]
