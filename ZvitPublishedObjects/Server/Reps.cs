@@ -1126,9 +1126,20 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetExchangeDocId(cardCode);
 		}
 
+		/// <summary>
+		/// The forms a new excise document is made of (FormSelectReportExcise's table ReportExcise): those of the excise
+		/// registers' parts (FORM.SIGNCMPL Excise, ELS_FUEL, RTFExcise, as ExciseLicense takes them) of the firm's kind
+		/// (J, F), in force at the date (FORM.DATEBEG, DATEEND), of the group asked (FORMPRT.GRP; 0, the excise registers': any).
+		/// </summary>
 		public object GetExciseForms(bool isCurrFirmJur, int group, System.DateTime perDate)
 		{
-			throw new NotImplementedException();
+			DataTable forms = new DataTable("ReportExcise");
+			DB.FillTableNC(forms, "SELECT F.CHARCODE, F.NAME, F.GRPCODE, F.CODE AS FORMCODE FROM FORM F WHERE F.SIGNCMPL IN (@excise, @fuel, @rtf)" +
+				" AND F.CHARCODE LIKE @kind AND (F.DATEBEG IS NULL OR F.DATEBEG <= @date) AND (F.DATEEND IS NULL OR F.DATEEND > @date)" +
+				" AND (@grp = 0 OR EXISTS (SELECT 1 FROM FORMPRT P WHERE P.FORM = F.CODE AND P.GRP = @grp)) ORDER BY F.CHARCODE",
+				"excise", (int)ZFormPartSubSys.Excise, "fuel", (int)ZFormPartSubSys.ELS_FUEL, "rtf", (int)ZFormPartSubSys.RTFExcise,
+				"kind", (isCurrFirmJur ? "J" : "F") + "%", "date", perDate, "grp", group);
+			return forms;
 		}
 
 		public System.Data.DataTable GetExportGalsaRixMin(System.Collections.Generic.List<long> packetCodes, object orgCode)
@@ -1178,9 +1189,16 @@ namespace ZvitPublishedObjects.Server
 			return ToLong(Read("SELECT FORM FROM CARD WHERE CODE = @code", cardCode));
 		}
 
+		/// <summary>
+		/// The form of the group (FORM.GRPCODE) in force at the date (DATEBEG, DATEEND), its newest version (character
+		/// code); 0 where none is. No file tells what the flags and the form given change: they change nothing.
+		/// </summary>
 		public long GetFormCodeByGrpCode(string gRPCODE, bool p2, bool editForm, System.DateTime uPerDate, long formCode = default)
 		{
-			throw new NotImplementedException();
+			DataTable forms = new DataTable();
+			DB.FillTableNC(forms, "SELECT CODE FROM FORM WHERE GRPCODE = @grp AND (DATEBEG IS NULL OR DATEBEG <= @date) AND (DATEEND IS NULL OR DATEEND > @date)" +
+				" ORDER BY CHARCODE DESC, CODE DESC", "grp", gRPCODE, "date", uPerDate);
+			return forms.Rows.Count == 0 ? 0 : Convert.ToInt64(forms.Rows[0]["CODE"]);
 		}
 
 		public object[] GetFormFieldsByCardCode(long cardCode, string p2)
