@@ -29,8 +29,8 @@ namespace Tests.ZvitDocFlowGUI
     /// </summary>
     public class ExciseAddTests
     {
-        private const long Firm = 900000191;
-        private const int Ended = 900000191, Current = 900000192, Newest = 900000193;
+        private const long Firm = 900000511;
+        private const int Ended = 900000511, Current = 900000512, Newest = 900000513;
 
         [Fact]
         public void TheRegistersAddMakesADocumentOfTheNewestFormOfThePickedFormsGroup()

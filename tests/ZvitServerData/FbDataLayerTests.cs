@@ -367,7 +367,7 @@ namespace Tests.ZvitServerData
         {
             var db = Create<IZvData>("ZvDataMgr");
             var period = new DateTime(2026, 3, 1);
-            long rst = Org + 10, invoice = Org + 11;
+            const long firm = 900000517, rst = 900000518, invoice = 900000519;
             using (DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", rst);
@@ -378,11 +378,11 @@ namespace Tests.ZvitServerData
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", invoice);
                 foreach (long card in new[] { rst, invoice })
                     db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @card, 0)",
-                        "card", card, "org", Org, "type", (int)EPeriodType.Month, "date", period);
+                        "card", card, "org", firm, "type", (int)EPeriodType.Month, "date", period);
                 db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", rst);
                 db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CODE, CARDCODE, RECNO, TAB2_A1, TAB2_A4) VALUES (-6, @card, 1, 'N 1', 'ТОВ Покупець')", "card", rst);
                 db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTTYPE, N11, N3) VALUES (@card, @org, 1, 24, @date, 'ТОВ Інший')",
-                    "card", invoice, "org", Org, "date", period.AddDays(4));
+                    "card", invoice, "org", firm, "date", period.AddDays(4));
             }
             // the forms' character codes as the server's Reps reads them from FORM
             using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a =>
