@@ -160,17 +160,39 @@ namespace ezvit
                 else
                 {
                     // A view handles a tool by its DefaultMenuProc, else by its method named after the
-                    // tool's key: <key>_Execute(ToolBase).
+                    // tool's key: <key>_Execute(ToolBase); a tab without it hands the tool to the document
+                    // it shows (UCDocMain2's editor).
                     object view = GetCurTab();
+                    MethodInfo handler = ToolHandler(view, e.Tool.Key);
+                    if (handler == null && view is Control tab && !(view is IDocumentOperation))
+                    {
+                        object doc = Descendants(tab).OfType<IDocumentOperation>().FirstOrDefault();
+                        if (doc != null) { view = doc; handler = ToolHandler(doc, e.Tool.Key); }
+                    }
                     if (view != null && !((view as IDocumentOperation)?.DefaultMenuProc(e.Tool) ?? false))
-                        view.GetType().GetMethod(e.Tool.Key + "_Execute", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                            null, new[] { typeof(ToolBase) }, null)?.Invoke(view, new object[] { e.Tool });
+                        handler?.Invoke(view, new object[] { e.Tool });
                 }
             }
             catch (Exception ex)
             {
                 Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                 MsgBox.Show(inner.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private static MethodInfo ToolHandler(object view, string key)
+        {
+            return view?.GetType().GetMethod(key + "_Execute", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new[] { typeof(ToolBase) }, null);
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Descendants(child))
+                    yield return inner;
             }
         }
 

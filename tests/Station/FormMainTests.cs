@@ -59,8 +59,39 @@ namespace Tests.Station
                     main.LinkControl(view);
                     main.GetButtonToolByName("add").PerformClick();
                     Assert.Equal("add", view.Executed);
+
+                    // A tab that shows a document (UCDocMain2 holding its editor) hands the tools it has no
+                    // method of to the document.
+                    var docTab = new ToolView();
+                    var panel = new System.Windows.Forms.Panel();
+                    var doc = new DocView();
+                    panel.Controls.Add(doc);
+                    docTab.Controls.Add(panel);
+                    main.LinkControl(docTab);
+                    main.GetButtonToolByName("check_doc").PerformClick();
+                    Assert.Equal("check_doc", doc.Executed);
+                    Assert.Null(docTab.Executed);
                 }
             }
+        }
+
+        private class DocView : ToolView, global::ZvitClientInterface.IDocumentOperation
+        {
+            private void check_doc_Execute(Infragistics.Win.UltraWinToolbars.ToolBase tool) { Executed = tool.Key; }
+            public bool ReadOnly { get; set; }
+            public bool DefaultMenuProc(Infragistics.Win.UltraWinToolbars.ToolBase tool) => false;
+            public void CalcDocument() { }
+            public void CheckDocument(bool view_error) { }
+            public void RefreshDocument() { }
+            public void RefreshSysFields(bool rebuild) { }
+            public void RebuildReport() { }
+            public void PostDocumentData() { }
+            public void SaveDocument(bool doCheck) { }
+            public void PrintDocument() { }
+            public void StartPartialEditMode(string field_name) { }
+            public void StartPartialEditMode(System.Collections.Generic.List<string> field_list) { }
+            public void StopPartialEditMode() { }
+            public void CheckForStartPartialEditMode() { }
         }
 
         private class ToolView : System.Windows.Forms.UserControl
