@@ -11,5 +11,15 @@ namespace EvreTix.RTFDoc
         public PDRstNavParams2(RTFDocRoute route, RTFDocPart rtfPartMode) : base(route, rtfPartMode)
         {
         }
+
+        /// <summary>
+        /// The first register's items, and the state UCPDRst2.CurStateFilter takes when no state is active (a month
+        /// with no documents shows none): prfInWork, the route's documents in work, its All item.
+        /// </summary>
+        protected override void InitFilterItemsList()
+        {
+            base.InitFilterItemsList();
+            Add(PDRstFilter.prfInWork, this[PDRstFilter.All]);
+        }
     }
 }

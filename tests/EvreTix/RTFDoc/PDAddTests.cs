@@ -1,0 +1,134 @@
+using System;
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvreTix.RTFDoc;
+using MELVILIA.Config;
+using MELVILIA.Document;
+using Xunit;
+using ZvData;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.EvreTix.RTFDoc
+{
+    /// <summary>
+    /// The register's add (the main window's tool "add" on UCPDRst2, which mnuPDRst opens behind its licence check) over
+    /// a month with no documents: the template picked in the choice FormRtfDocTemplate, the document made of it by the
+    /// server's RTFs and opened in its RTF view, on the PostgreSQL test database.
+    /// </summary>
+    public class PDAddTests
+    {
+        // PDMenuTests.InMainWindow's firm
+        const long Firm = 930000101;
+        const int Group = 930000113;
+
+        static PDAddTests()
+        {
+            var provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IRTFTmpl), typeof(RTFTmpl).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IRTFs), typeof(RTFs).AssemblyQualifiedName, null, null, false);
+        }
+
+        private static void Execute(string sql)
+        {
+            using (DbConnection con = DB.NewConnect())
+                DB.Execute(con, sql, "firm", Firm);
+        }
+
+        /// <summary>
+        /// Clicks the main window's tool "add" while a timer answers the template's choice once it has loaded (its list
+        /// is made in its Load, under a wait window) by the action given; any other window that comes up is closed and
+        /// named in the failure.
+        /// </summary>
+        private static void Click(ezvit.FormMain main, Action<FormRtfDocTemplate> choose)
+        {
+            var closed = new System.Collections.Generic.List<string>();
+            Exception failed = null;
+            bool chosen = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog is FormRtfDocTemplate && !chosen)
+                {
+                    if (typeof(FormRtfDocTemplate).GetField("_ucRtfDocTmpl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog) == null
+                        || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormWait"))
+                        return;
+                    chosen = true;
+                    try { choose((FormRtfDocTemplate)dialog); }
+                    catch (Exception ex) { failed = ex; dialog.Close(); }
+                }
+                else if (dialog != null)
+                {
+                    closed.Add(dialog.GetType().Name + ": " + dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            Assert.True(main.GetMenuItemByName("add").SharedProps.Enabled);
+            try { main.GetMenuItemByName("add").PerformClick(); }
+            finally { timer.Dispose(); }
+            if (failed != null)
+                throw failed;
+            Assert.True(chosen);
+            Assert.True(closed.Count == 0, string.Join("\n", closed));
+        }
+
+        [Fact]
+        public void TheRegistersAddMakesTheChosenTemplatesDocumentAndOpensIt()
+        {
+            System.Transactions.Transaction.Current = null;
+            Execute("DELETE FROM RDCARD WHERE IDORG = @firm");
+            Execute("DELETE FROM CARD WHERE IDORG = @firm");
+            Execute("DELETE FROM ORG WHERE CODE = @firm");
+            // the choice's preview reads the firm's system fields from its ORG row
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Акти')");
+            // the choice, as the list, reads each template's group
+            Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+            Execute("INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (" + Group + ", NULL, 'Акти', @firm)");
+            PDOpenTests.TemplateOfTheFirm(Firm, Group);
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => DogAccessToTmpl.None).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCPDRst2.Run(main);
+                    var rst = Assert.IsType<UCPDRst2>(Assert.Single(main.TabUserControls));
+                    ((Timer)typeof(UCPDRst2).GetField("timerBlinkNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rst)).Stop();
+
+                    Click(main, f =>
+                    {
+                        var list = (UCRtfDocTemplate)typeof(FormRtfDocTemplate).GetField("_ucRtfDocTmpl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        Assert.NotNull(typeof(UCRtfDocTemplate).GetMethod("FindRowByCharCode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { "AKT931", true }));
+                        Assert.True(((Control)typeof(FormRtfDocTemplate).GetField("ubOk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Enabled);
+                        f.DialogResult = DialogResult.OK;
+                    });
+
+                    var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    var doc = Assert.IsType<RTFDocument>(view.ParentNavControl.NavDocData.GetDocumentInstance());
+                    Assert.NotNull(doc.GetPropertyInfoByName("NUMBER"));
+                    long card = view.ParentNavControl.NavDocData.FCardData.CODE;
+                    using (DbConnection con = DB.NewConnect())
+                    using (DbCommand cmd = con.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT CHARCODE FROM RDCARD WHERE IDORG = " + Firm + " AND CARDCODE = " + card;
+                        Assert.Equal("AKT931", cmd.ExecuteScalar());
+                    }
+                    view.Dispose();
+                });
+            }
+            finally
+            {
+                Execute("DELETE FROM RDCARD WHERE IDORG = @firm");
+                Execute("DELETE FROM CARD WHERE IDORG = @firm");
+                Execute("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm");
+                Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+                Execute("DELETE FROM ORG WHERE CODE = @firm");
+            }
+        }
+    }
+}
