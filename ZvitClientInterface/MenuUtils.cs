@@ -23,10 +23,12 @@ namespace ZvitClientInterface
 
         /// <summary>
         /// Gives each tool whose key the map names the image of that name; tools it does not name
-        /// keep theirs.
+        /// keep theirs, all of them when there is no map (the designer FormRTFDsgn passes its map unset).
         /// </summary>
         public static void ChangeImagesForToolBar(this UltraToolbarsManager manager, Dictionary<string, string> images, bool largeImages = false)
         {
+            if (images == null)
+                return;
             foreach (ToolBase tool in manager.Tools)
             {
                 string name;

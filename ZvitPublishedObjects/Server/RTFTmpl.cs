@@ -68,7 +68,16 @@ namespace ZvitPublishedObjects.Server
 			return Convert.ToInt64(DB.ExecuteScalarNC(GroupTree + "SELECT COUNT(*) FROM T WHERE CODE = @parent", "grp", idGrp, "parent", getParentId)) > 0;
 		}
 
-		public bool CheckIsTemplateExists(object currentFirm, string charCode, bool isPersonalPublished) { throw new NotImplementedException(); }
+		/// <summary>
+		/// True when the firm keeps a current template of the char code (its own or a common one); with the flag, a
+		/// published one (thin: the designer asks it of a personal published template, the mailer of the receiver's).
+		/// </summary>
+		public bool CheckIsTemplateExists(object currentFirm, string charCode, bool isPersonalPublished)
+		{
+			object v = DB.ExecuteScalarNC("SELECT COUNT(*) FROM RDUSERTMPL WHERE CHARCODE = @charcode AND COALESCE(ARCH_VER, 0) = 0 AND (ORGCODE = @org OR ORGCODE = -1)"
+				+ (isPersonalPublished ? " AND PUBLISHED > 0" : ""), "charcode", charCode, "org", Convert.ToInt64(currentFirm));
+			return Convert.ToInt64(v) > 0;
+		}
 
 		/// <summary>
 		/// A new template of the firm, not kept yet: its row (no code yet, the part, the firm, the group when one is given)
@@ -207,13 +216,23 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The schema of the system fields of a part's documents, which the list's preview and the designer add to a
-		/// template's fields: table MAIN, a field a column captioned with its name. No file lists a part's system fields
-		/// (the firm's values are Reps' FillSysFields), so MAIN has none (thin).
+		/// template's fields: table MAIN, a field a column captioned with its name. No file lists a part's system fields, so
+		/// they are the firm's that Reps' FillSysFields gives, for every part, all shown (thin); a new template's designer
+		/// shows them as its first fields.
 		/// </summary>
 		public System.Data.DataSet GetSysFldShema(ZvitInterface.RTFDoc.RTFDocPart rTFPart, object p2 = default)
 		{
 			var ds = new DataSet();
-			ds.Tables.Add("MAIN");
+			DataTable main = ds.Tables.Add("MAIN");
+			main.Columns.Add("FIRM_EDRPOU").Caption = "Код ЄДРПОУ підприємства";
+			main.Columns.Add("FIRM_NAME").Caption = "Найменування підприємства";
+			main.Columns.Add("FIRM_RUK").Caption = "Керівник";
+			main.Columns.Add("FIRM_BUH").Caption = "Головний бухгалтер";
+			main.Columns.Add("FIRM_RUKINN").Caption = "ІПН керівника";
+			main.Columns.Add("FIRM_BUHINN").Caption = "ІПН головного бухгалтера";
+			// the designer shows a system field in its tree only when its column says so
+			foreach (DataColumn column in main.Columns)
+				column.ExtendedProperties["visible"] = true;
 			return ds;
 		}
 
@@ -228,7 +247,11 @@ namespace ZvitPublishedObjects.Server
 				tmplPar = found;
 		}
 
-		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplates(int currentFirm, RTFDocPart codePart) { throw new NotImplementedException(); }
+		/// <summary>The firm's and the common templates of the part, in groups (the data layers' own query; the designer lists them).</summary>
+		public ZvitData.RTFDocDS.RDTEMPLATEDataTable GetTemplates(int currentFirm, RTFDocPart codePart)
+		{
+			return DataFactory.GetZInterface<IRTFsDataMgr>().GetTemplates(currentFirm, codePart);
+		}
 
 		/// <summary>
 		/// The templates' list (UCRtfDocTemplate): the groups the firm sees (GetTmplGroups: a row with no CHARCODE, GRPCODE

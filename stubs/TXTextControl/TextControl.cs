@@ -187,18 +187,45 @@ namespace TXTextControl
             Load(text, (type & StreamType.PlainText) != 0 ? StringStreamType.PlainText : (type & StreamType.HTMLFormat) != 0 ? StringStreamType.HTMLFormat : StringStreamType.RichTextFormat, settings);
         }
 
+        /// <summary>
+        /// The text as RTF. Mono's RichTextBox writes a character beyond Latin-1 as \' and the hex of its whole code ("Д"
+        /// as \'414), which no reader takes back (a designed template lost its Cyrillic text); each such escape, found in
+        /// the text's order, is written as \uN? instead.
+        /// </summary>
+        private string SavedRtf
+        {
+            get
+            {
+                string rtf = Rtf;
+                var saved = new StringBuilder();
+                int at = 0;
+                foreach (char c in Text)
+                {
+                    if (c <= 0xFF)
+                        continue;
+                    string escape = "\\'" + ((int)c).ToString("X2");
+                    int found = rtf.IndexOf(escape, at, StringComparison.Ordinal);
+                    if (found < 0)
+                        continue;
+                    saved.Append(rtf, at, found - at).Append("\\u").Append((short)c).Append('?');
+                    at = found + escape.Length;
+                }
+                return saved.Append(rtf, at, rtf.Length - at).ToString();
+            }
+        }
+
         public void Save(out string text, StringStreamType type) { Save(out text, type, null); }
 
         public void Save(out string text, StringStreamType type, SaveSettings settings)
         {
-            text = type == StringStreamType.PlainText ? Text : type == StringStreamType.HTMLFormat ? HtmlText.FromPlainText(Text) : Rtf;
+            text = type == StringStreamType.PlainText ? Text : type == StringStreamType.HTMLFormat ? HtmlText.FromPlainText(Text) : SavedRtf;
         }
 
         public void Save(out byte[] data, BinaryStreamType type) { Save(out data, type, null); }
 
         public void Save(out byte[] data, BinaryStreamType type, SaveSettings settings)
         {
-            data = type == BinaryStreamType.AdobePDF ? PdfWriter.Write(Text, Sections.GetItem().Format) : Encoding.UTF8.GetBytes(Rtf);
+            data = type == BinaryStreamType.AdobePDF ? PdfWriter.Write(Text, Sections.GetItem().Format) : Encoding.UTF8.GetBytes(SavedRtf);
         }
 
         public void Save(string fileName, StreamType type) { Save(fileName, type, null); }

@@ -37,7 +37,7 @@ namespace EvreTix.RTFDoc.RTFDsgn
         {
             TOOL_EDITPREVIEW, TOOL_MORIENTED, TOOL_SCRIPT, TOOL_STRUCT, TOOL_TEXT, TlTableGridLines, TlTableOddView,
             TlViewDockReestrStruct, TlViewDraft, TlViewHorizontalRuler, TlViewPageLayout, TlViewStatusBar,
-            TlViewSystemStructure, TlViewVerticalRuler
+            TlViewSystemStructure, TlViewVerticalRuler, TlNumNone, TlNumerationByMonth, TlNumerationByYear
         };
 
         public FormRTFDsgn()

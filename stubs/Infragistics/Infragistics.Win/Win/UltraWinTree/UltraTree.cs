@@ -94,13 +94,17 @@ namespace Infragistics.Win.UltraWinTree
         public bool ShowFocusRectangle { get; set; }
         public NodeConnectorStyle NodeConnectorStyle { get; set; }
 
-        /// <summary>The node with focus; setting it raises BeforeActivate (cancellable) and AfterActivate.</summary>
+        /// <summary>
+        /// The node with focus; setting it raises BeforeActivate (cancellable) and AfterActivate, clearing it raises
+        /// neither (the designer's SelectNode clears it first and its handlers read the active node).
+        /// </summary>
         public UltraTreeNode ActiveNode
         {
             get { return activeNode; }
             set
             {
                 if (activeNode == value) return;
+                if (value == null) { activeNode = null; return; }
                 CancelableNodeEventArgs before = new CancelableNodeEventArgs(value);
                 BeforeActivate?.Invoke(this, before);
                 if (before.Cancel) return;

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvreTix.RTFDoc;
+using EvreTix.RTFDoc.RTFDsgn;
+using Infragistics.Win.UltraWinGrid;
+using MELVILIA.Config;
+using MELVILIA.Document;
+using Xunit;
+using ZvData;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitPublishedObjects.Server;
+
+namespace Tests.EvreTix.RTFDoc
+{
+    /// <summary>
+    /// A new template designed from the templates' list (the main window's tool add_rec on the list mnuRtfDocTemplate
+    /// opens behind its licence check): its code and name in FormAddRtfDocTemplate, its text in the designer FormRTFDsgn,
+    /// saved there; then a document made of it opens in its RTF view with the designed text, over the server's RTFTmpl
+    /// and RTFs on the PostgreSQL test database.
+    /// </summary>
+    public class PDDesignTests
+    {
+        // PDMenuTests.InMainWindow's firm
+        const long Firm = 930000101;
+        const int Group = 930000114;
+
+        static PDDesignTests()
+        {
+            var provider = MELVILIAEnvironment.CurrEnvironment.Provider;
+            provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            provider.AddSimpleType(typeof(IRTFTmpl), typeof(RTFTmpl).AssemblyQualifiedName, null, null, false);
+            provider.AddSimpleType(typeof(IRTFs), typeof(RTFs).AssemblyQualifiedName, null, null, false);
+        }
+
+        private static void Execute(string sql)
+        {
+            using (DbConnection con = DB.NewConnect())
+                DB.Execute(con, sql, "firm", Firm, "grp", Group);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>
+        /// Clicks the main window's tool while a timer answers each window that comes up by the answer of its type, once
+        /// each window; a window no answer names is closed and named in the failure.
+        /// </summary>
+        private static void Click(ezvit.FormMain main, string tool, Dictionary<string, Action<Form>> answers)
+        {
+            var closed = new List<string>();
+            var answered = new HashSet<Form>();
+            Exception failed = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null || answered.Contains(dialog) || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormWait"))
+                    return;
+                answered.Add(dialog);
+                Action<Form> answer;
+                if (answers.TryGetValue(dialog.GetType().Name, out answer))
+                {
+                    try { answer(dialog); }
+                    catch (Exception ex) { failed = failed ?? ex; dialog.Close(); }
+                }
+                else
+                {
+                    closed.Add(dialog.GetType().Name + ": " + dialog.Text + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            // a failure in a window's message (its Load) would end the modal loop unseen
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
+            Application.ThreadException += thrown;
+            Assert.True(main.GetMenuItemByName(tool).SharedProps.Enabled);
+            try { main.GetMenuItemByName(tool).PerformClick(); }
+            finally { timer.Dispose(); Application.ThreadException -= thrown; }
+            if (failed != null)
+                throw failed;
+            Assert.True(closed.Count == 0, string.Join("\n", closed));
+        }
+
+        [Fact]
+        public void ATemplateDesignedInTheDesignerMakesADocumentOfItsText()
+        {
+            System.Transactions.Transaction.Current = null;
+            Execute("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm");
+            Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+            Execute("INSERT INTO RDTMPLGRP (CODE, PARENT, NAME, IDORG) VALUES (@grp, NULL, 'Договори', @firm)");
+            Execute("DELETE FROM ORG WHERE CODE = @firm");
+            // the designer and the list's preview read the firm's system fields from its ORG row
+            Execute("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@firm, '93000101', 'ТОВ Договори')");
+            try
+            {
+                PDMenuTests.InMainWindow(served => served
+                    .Serve<IUser>("GetAccessToTmplDogForUser", a => DogAccessToTmpl.None).Serve<IUser>("GetUserData", a => new User().GetUserData((int)a[0])), main =>
+                {
+                    UCRtfDocTemplate.RunOther(main);
+                    var list = Assert.IsType<UCRtfDocTemplate>(Assert.Single(main.TabUserControls));
+                    var grid = Field<UltraGrid>(list, "gridTemplates");
+                    UltraGridRow group = grid.Rows.Cast<UltraGridRow>().First(r => ((global::ZvitData.RTFTmplDS.RDTEMPLATERSTRow)((System.Data.DataRowView)r.ListObject).Row).GRPCODE == Group);
+                    typeof(UCRtfDocTemplate).GetMethod("ActivateRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { group });
+
+                    Click(main, "add_rec", new Dictionary<string, Action<Form>>
+                    {
+                        { "FormAddRtfDocTemplate", f =>
+                            {
+                                Field<Control>(f, "edCharCode").Text = "DOG932";
+                                Field<Control>(f, "edCaption").Text = "Договір оренди";
+                                f.GetType().GetMethod("ubOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                            } },
+                        { "FormRTFDsgn", f =>
+                            {
+                                var txtc = (Control)typeof(UCRtfDocDsgnContainer).GetProperty("TxTC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<UCRtfDocDsgnContainer>(f, "_UCRtfDocDsgnContainer"));
+                                txtc.Text = "Договір оренди приміщення";
+                                // the designer's tool "save", after this tick: the save asks its question, which a later tick answers
+                                f.BeginInvoke(new Action(() =>
+                                {
+                                    Field<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(f, "tbManager").Tools["save"].PerformClick();
+                                    f.Close();
+                                }));
+                            } },
+                        { "MessageBoxForm", f =>
+                            {
+                                // the save's question: the template shows no signers' information; no tag added
+                                Assert.Contains("підписант", Field<string>(f, "msgbox_text"));
+                                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+                            } },
+                    });
+                    using (DbConnection con = DB.NewConnect())
+                    using (DbCommand cmd = con.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT COUNT(*) FROM RDUSERTMPL WHERE CHARCODE = 'DOG932' AND ORGCODE = " + Firm + " AND IDGRP = " + Group;
+                        Assert.Equal(1L, Convert.ToInt64(cmd.ExecuteScalar()));
+                    }
+
+                    // a document of it, made as the registers' add makes one and opened as the add opens it (behind
+                    // the register's check): the designed text is its text
+                    long card = new RTFs().CreateRTFDocument(new RTFDocCrtParam { CharCode = "DOG932", IDOrg = Firm, CrtUserId = 1, _RtfDocPart = RTFDocPart.OUR_CONTRACT }, true);
+                    PDRstUtils.OpenDocView(card, false, true, "DOG932", Firm, false, true);
+                    var view = Assert.IsType<global::EvreTix.RTFDoc.RTFView.UCDoc>(main.TabUserControls.Last());
+                    var doc = Assert.IsType<RTFDocument>(view.ParentNavControl.NavDocData.GetDocumentInstance());
+                    using (var text = new RichTextBox { Rtf = doc.RTFReport.RTFShema })
+                        Assert.Contains("Договір оренди приміщення", text.Text);
+                    view.Dispose();
+                });
+            }
+            finally
+            {
+                Execute("DELETE FROM RDCARD WHERE IDORG = @firm");
+                Execute("DELETE FROM CARD WHERE IDORG = @firm");
+                Execute("DELETE FROM RDUSERTMPL WHERE ORGCODE = @firm");
+                Execute("DELETE FROM RDTMPLGRP WHERE IDORG = @firm");
+                Execute("DELETE FROM ORG WHERE CODE = @firm");
+            }
+        }
+    }
+}
