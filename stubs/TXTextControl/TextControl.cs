@@ -188,9 +188,11 @@ namespace TXTextControl
         }
 
         /// <summary>
-        /// The text as RTF. Mono's RichTextBox writes a character beyond Latin-1 as \' and the hex of its whole code ("Д"
-        /// as \'414), which no reader takes back (a designed template lost its Cyrillic text); each such escape, found in
-        /// the text's order, is written as \uN? instead.
+        /// The text as RTF, with the page's size and margins before the first paragraph, as TX Text Control writes them
+        /// (Mono's RichTextBox writes none, and the document engine cannot lay a PDF page of no size). Mono's RichTextBox
+        /// writes a character beyond Latin-1 as \' and the hex of its whole code ("Д" as \'414), which no reader takes
+        /// back (a designed template lost its Cyrillic text); each such escape, found in the text's order, is written as
+        /// \uN? instead.
         /// </summary>
         private string SavedRtf
         {
@@ -210,7 +212,13 @@ namespace TXTextControl
                     saved.Append(rtf, at, found - at).Append("\\u").Append((short)c).Append('?');
                     at = found + escape.Length;
                 }
-                return saved.Append(rtf, at, rtf.Length - at).ToString();
+                saved.Append(rtf, at, rtf.Length - at);
+                int body = saved.ToString().IndexOf("\\pard", StringComparison.Ordinal);
+                SectionFormat page = Sections.GetItem().Format;
+                if (body >= 0)
+                    saved.Insert(body, string.Format("\\paperw{0:0}\\paperh{1:0}\\margl{2:0}\\margr{3:0}\\margt{4:0}\\margb{5:0}", page.PageSize.Width * 14.4,
+                        page.PageSize.Height * 14.4, page.PageMargins.Left * 14.4, page.PageMargins.Right * 14.4, page.PageMargins.Top * 14.4, page.PageMargins.Bottom * 14.4));
+                return saved.ToString();
             }
         }
 
