@@ -48,19 +48,19 @@ namespace Tests.EvreTix.RTFDoc
         {
             var closed = new System.Collections.Generic.List<string>();
             Exception failed = null;
-            bool chosen = false;
+            FormRtfDocTemplate chosen = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (dialog is FormRtfDocTemplate && !chosen)
+                if (dialog is FormRtfDocTemplate && chosen == null)
                 {
                     if (typeof(FormRtfDocTemplate).GetField("_ucRtfDocTmpl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog) == null
                         || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormWait"))
                         return;
-                    chosen = true;
-                    try { choose((FormRtfDocTemplate)dialog); }
-                    catch (Exception ex) { failed = ex; dialog.Close(); }
+                    chosen = (FormRtfDocTemplate)dialog;
+                    try { choose(chosen); }
+                    catch (Exception ex) { failed = failed ?? ex; dialog.Close(); }
                 }
                 else if (dialog != null)
                 {
@@ -69,12 +69,17 @@ namespace Tests.EvreTix.RTFDoc
                 }
             };
             timer.Start();
+            // a failure in the choice's Load would end its modal loop unseen
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => failed = failed ?? e.Exception;
+            Application.ThreadException += thrown;
             Assert.True(main.GetMenuItemByName("add").SharedProps.Enabled);
             try { main.GetMenuItemByName("add").PerformClick(); }
-            finally { timer.Dispose(); }
+            finally { timer.Dispose(); Application.ThreadException -= thrown; }
             if (failed != null)
                 throw failed;
-            Assert.True(chosen);
+            Assert.NotNull(chosen);
+            // the register keeps not the choice it showed
+            chosen.Dispose();
             Assert.True(closed.Count == 0, string.Join("\n", closed));
         }
 

@@ -82,7 +82,14 @@ namespace Tests.EvreTix.RTFDoc
             Application.ThreadException += thrown;
             Assert.True(main.GetMenuItemByName(tool).SharedProps.Enabled);
             try { main.GetMenuItemByName(tool).PerformClick(); }
-            finally { timer.Dispose(); Application.ThreadException -= thrown; }
+            finally
+            {
+                timer.Dispose();
+                Application.ThreadException -= thrown;
+                // the list keeps neither window it showed
+                foreach (Form answeredForm in answered)
+                    answeredForm.Dispose();
+            }
             if (failed != null)
                 throw failed;
             Assert.True(closed.Count == 0, string.Join("\n", closed));
