@@ -14,6 +14,7 @@ using ZvitClientInterface.Client;
 using ZvitClientInterface.Interop1C;
 using ZvitData;
 using ZvitInterface;
+using ZvitInterface.Adm;
 using ZvitInterface.ExeCryptor;
 using ZvitShared.Helpers;
 
@@ -149,6 +150,8 @@ namespace ezvit
                     ExitMain(true);
                 else if (e.Tool.Key == "change_user")
                     ChangeCurUser();
+                else if (e.Tool.Key == "new_org")
+                    NewOrg();
                 else if (_Commands.ContainsKey(e.Tool.Key))
                 {
                     if (!RunCommand(e.Tool.Key))
@@ -205,6 +208,24 @@ namespace ezvit
                 _Orgs.Items.Add(new OrgItem(row));
             if (_Orgs.Items.Count > 0)
                 _Orgs.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Adds an organisation through its wizard (EvreTix's FormSheetMain.ShowWizard), where the user's roles leave
+        /// the creation of organisations open; the organisation made ("EDRPOU[:DEPT]") becomes the current one.
+        /// </summary>
+        public void NewOrg()
+        {
+            if (!SubSystemAccess.IsAccess(SubSystems.ADM_NewOrgCreator, SettingsType.View))
+                return;
+            var edrpou = (string)RetrieveType("EvreTix", "EvreTix.Org.Wizard.FormSheetMain").GetMethod("ShowWizard").Invoke(null, new object[] { false, false });
+            if (string.IsNullOrEmpty(edrpou))
+                return;
+            _Orgs.Items.Clear();
+            LoadOrgs();
+            foreach (OrgItem item in _Orgs.Items)
+                if ((item.Dept.Length == 0 ? item.EDRPOU : item.EDRPOU + ":" + item.Dept) == edrpou)
+                    _Orgs.SelectedItem = item;
         }
 
         private void Orgs_SelectedIndexChanged(object sender, EventArgs e)

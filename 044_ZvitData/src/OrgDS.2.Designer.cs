@@ -350,6 +350,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnHIGHERORGNAME);
                 this.columnISDEPT = new global::System.Data.DataColumn("ISDEPT", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISDEPT);
+                // a new organisation is no branch: the wizard binds a check box to the flag, which Mono's binding cannot give a null
+                this.columnISDEPT.DefaultValue = 0;
                 this.columnBANKFINTYPE = new global::System.Data.DataColumn("BANKFINTYPE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBANKFINTYPE);
                 this.columnPFUOGU = new global::System.Data.DataColumn("PFUOGU", typeof(string), null, global::System.Data.MappingType.Element);
@@ -568,6 +570,9 @@ namespace ZvitData {
                 base.Columns.Add(this.columnOZNKODIF);
                 this.columnOZNKOAT = new global::System.Data.DataColumn("OZNKOAT", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOZNKOAT);
+                // the wizard binds check boxes to the two marks too (as to ISDEPT): a new organisation starts without them
+                this.columnOZNKODIF.DefaultValue = (short)0;
+                this.columnOZNKOAT.DefaultValue = (short)0;
                 this.columnUSEUSERIMAGES = new global::System.Data.DataColumn("USEUSERIMAGES", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnUSEUSERIMAGES);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {

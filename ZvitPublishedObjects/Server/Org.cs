@@ -87,11 +87,13 @@ namespace ZvitPublishedObjects.Server
 			return Convert.ToString(GetOrgFieldsByCode(Convert.ToInt64(currentFirm), "SHORTNAME")[0]);
 		}
 
-		/// <summary>Writes the value to the organisation's ORG column (a column ORG has; else ArgumentException).</summary>
+		/// <summary>Writes the value to the organisation's ORG column (a column ORG has; else ArgumentException); an enum's value as its number.</summary>
 		public void SetColValueByOrgID(string p1, long currentFirm, object text)
 		{
 			DataTable org = new DataTable();
 			DB.FillTableNC(org, "SELECT * FROM ORG WHERE 1 = 0");
+			if (text is Enum)
+				text = Convert.ToInt64(text);
 			DB.ExecuteNC("UPDATE ORG SET " + DB.QuoteItent(OrgColumn(org, p1)) + " = @value WHERE CODE = @code", "value", text ?? DBNull.Value, "code", currentFirm);
 		}
 

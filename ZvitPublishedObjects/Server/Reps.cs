@@ -1062,9 +1062,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The answers and questions of the quarterly forms (FORMANS, FORMQU; the organisation wizard's blanks pages): none, as
+		/// no table or file of the tree holds them.
+		/// </summary>
 		public ZvitData.TmplDS GetFormAnsAndQu()
 		{
-			throw new NotImplementedException();
+			return new ZvitData.TmplDS();
 		}
 
 		/// <summary>The forms (FORM) of the character code, as FormData types them; no row where there is none.</summary>
@@ -2014,9 +2018,17 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The organisation's own forms in parts and groups (FORMPRTUSR) as the organisation wizard's blanks page chose them:
+		/// the organisation's rows are replaced by the table's.
+		/// </summary>
 		public void SaveFormPRTUser(object formPRTUserTable, long currentFirm)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("DELETE FROM FORMPRTUSR WHERE IDORG = @org", "org", currentFirm);
+			foreach (ZvitData.TmplDS.FORMPRTUSRRow row in (ZvitData.TmplDS.FORMPRTUSRDataTable)formPRTUserTable)
+				if (row.RowState != DataRowState.Deleted)
+					DB.ExecuteNC("INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP) VALUES (@form, @org, @part, @grp)",
+						"form", row["FORM"], "org", currentFirm, "part", row["PART"], "grp", row["GRP"]);
 		}
 
 		public void SaveFullCardInfo(object t, bool p2)
@@ -2388,9 +2400,28 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The wizard's blanks page (UCWOLawBlanks2): each part and group of the forms in parts and groups (FORMPRT: no
+		/// other package's table exists, so the name given is not read), by part and group, with its forms' count and the
+		/// organisation's own forms of it (FORMPRTUSR) as the selected ones.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFomsCmplSelInfo(string tableName, long currentFirm)
 		{
-			throw new NotImplementedException();
+			DataTable groups = new DataTable();
+			DB.FillTableNC(groups, "SELECT PART, GRP, COUNT(DISTINCT FORM) AS CNT FROM FORMPRT GROUP BY PART, GRP ORDER BY PART, GRP");
+			DataTable own = new DataTable();
+			DB.FillTableNC(own, "SELECT PART, GRP, FORM FROM FORMPRTUSR WHERE IDORG = @org", "org", currentFirm);
+			System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> result = new System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo>();
+			foreach (DataRow row in groups.Rows)
+			{
+				ZvitInterface.SelFormsCountInfo info = new ZvitInterface.SelFormsCountInfo { Part = Convert.ToInt32(row["PART"]), Grp = Convert.ToInt32(row["GRP"]), CountAll = Convert.ToInt32(row["CNT"]) };
+				foreach (DataRow form in own.Rows)
+					if (Convert.ToInt32(form["PART"]) == info.Part && Convert.ToInt32(form["GRP"]) == info.Grp)
+						info.Selected.Add(Convert.ToInt64(form["FORM"]));
+				info.CountSelected = info.Selected.Count;
+				result.Add(info);
+			}
+			return result;
 		}
 
 		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm)

@@ -7,8 +7,8 @@ namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The mail's address book, published for IZMail: the addresses of ADDRBOOK (by kind, RCVTYPE, for an organisation,
-	/// RCVORG, or for all) of the database that global.xml names. The members for which no table or query is known yet
-	/// throw NotImplementedException.
+	/// RCVORG, or for all) and an organisation's mail servers (MAILSERVERS) of the database that global.xml names. The members
+	/// for which no table or query is known yet throw NotImplementedException.
 	/// </summary>
 	public class ZMail : MarshalByRefObject, IZMail
 	{
@@ -47,7 +47,13 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable GetAllPartnerAddr(object currentFirm, bool p2, ZvitInterface.FilteringConditions filterParams) { throw new NotImplementedException(); }
 		public byte[] GetGateCertByGovType(int iTempVal, string gateSender) { throw new NotImplementedException(); }
 		public byte[] GetMailLog() { throw new NotImplementedException(); }
-		public ZvitData.MailAddrBookDS.MAILSERVERSDataTable GetMailSettings(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The organisation's mail servers (MAILSERVERS).</summary>
+		public ZvitData.MailAddrBookDS.MAILSERVERSDataTable GetMailSettings(long currentFirm)
+		{
+			var servers = new MailAddrBookDS.MAILSERVERSDataTable();
+			DB.FillTableNC(servers, "SELECT * FROM MAILSERVERS WHERE IDORG = @org ORDER BY CODE", "org", currentFirm);
+			return servers;
+		}
 		public long GetPartnerRecCode(object firmCode, object eDRPOU, bool p3, object dept, bool p5) { throw new NotImplementedException(); }
 		public bool LockRcvThreads(object c12, object currentFirm, object userID, object blockUserID) { throw new NotImplementedException(); }
 		public ZvitInterface.Mail.MailHeader ParseDocOperHdr(long docCode, ZvitInterface.DocSendStt tmnSnd) { throw new NotImplementedException(); }
@@ -55,7 +61,39 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.MailAddrBookDS.ADDRBOOKDataTable SaveAddrList(ZvitData.MailAddrBookDS.ADDRBOOKDataTable addrBook, ZvitInterface.MailAddrType system, long currentFirm, string empty = default, long code = default, bool p6 = default) { throw new NotImplementedException(); }
 		public void SaveCacheToken(object gooole, string storeKey, object content, string appId, string tenantId) { throw new NotImplementedException(); }
 		public void SaveCecheToken(object gmail, object key, object p3, object p4, object p5) { throw new NotImplementedException(); }
-		public void SaveMailSettings(object dtbl) { throw new NotImplementedException(); }
+		/// <summary>
+		/// An organisation's mail servers as the organisation wizard fills them: a new row added (its code the table's), a
+		/// changed one written by its code, a deleted one removed.
+		/// </summary>
+		public void SaveMailSettings(object dtbl)
+		{
+			var servers = (MailAddrBookDS.MAILSERVERSDataTable)dtbl;
+			foreach (System.Data.DataRow row in servers.Rows)
+			{
+				if (row.RowState == System.Data.DataRowState.Deleted)
+				{
+					DB.ExecuteNC("DELETE FROM MAILSERVERS WHERE CODE = @code", "code", row["CODE", System.Data.DataRowVersion.Original]);
+					continue;
+				}
+				if (row.RowState != System.Data.DataRowState.Added && row.RowState != System.Data.DataRowState.Modified)
+					continue;
+				var names = new System.Collections.Generic.List<string>();
+				var prms = new System.Collections.Generic.List<object>();
+				foreach (System.Data.DataColumn column in servers.Columns)
+					if (column.ColumnName != "CODE")
+					{
+						names.Add(column.ColumnName);
+						prms.AddRange(new object[] { column.ColumnName, row[column] });
+					}
+				if (row.RowState == System.Data.DataRowState.Added)
+					DB.ExecuteNC("INSERT INTO MAILSERVERS (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + ")", prms.ToArray());
+				else
+				{
+					prms.AddRange(new object[] { "CODE", row["CODE"] });
+					DB.ExecuteNC("UPDATE MAILSERVERS SET " + string.Join(", ", names.ConvertAll(n => n + " = @" + n)) + " WHERE CODE = @CODE", prms.ToArray());
+				}
+			}
+		}
 		public void SaveNotDecrypted(object mf, object firmEDRPOU, object firmDept) { throw new NotImplementedException(); }
 		public void SendEmail(ZvitInterface.EmailSendOptions options) { throw new NotImplementedException(); }
 		public void UnlockRcvThreads(object c12, object currentFirm, object blockUserID) { throw new NotImplementedException(); }

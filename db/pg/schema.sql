@@ -2927,3 +2927,37 @@ CREATE TABLE IF NOT EXISTS HBOPTYP (
   NAME varchar(250),
   ISACTIVE smallint
 );
+-- An organisation's mail servers (IZMail.SaveMailSettings/GetMailSettings: the organisation wizard's e-mail page), the columns
+-- of MailAddrBookDS.MAILSERVERS.
+CREATE TABLE IF NOT EXISTS MAILSERVERS (
+  CODE serial PRIMARY KEY,
+  APPLICATION_ID varchar(250),
+  CLEARMBOX smallint,
+  CLIENT_ID varchar(250),
+  CLIENT_SECRET varchar(250),
+  CRYPTMAIL smallint,
+  EMAIL varchar(250),
+  GATEADDR varchar(250),
+  GATENUM varchar(50),
+  IDORG bigint,
+  IS_ENCODE integer,
+  OAUTH smallint,
+  OWN_APPLICATION smallint,
+  OWN_GOOGLE_APPLICATION smallint,
+  POP3_AUTH smallint,
+  POP3_LOGIN varchar(250),
+  POP3_PASS varchar(250),
+  POP3_PORT integer,
+  POP3_SERVER varchar(250),
+  POP3_SSL integer,
+  PROTO integer,
+  SMTP_AUTH smallint,
+  SMTP_LOGIN varchar(250),
+  SMTP_PASS varchar(250),
+  SMTP_PORT integer,
+  SMTP_SERVER varchar(250),
+  SMTP_SSL integer,
+  TENANT_ID varchar(250),
+  USEFOLDERS smallint,
+  USEGATE integer
+);

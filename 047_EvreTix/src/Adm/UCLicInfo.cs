@@ -67,6 +67,8 @@ namespace EvreTix.Adm
             // LICINFO must hold exactly one row before any update, because ProcessLicInfo always
             // writes Rows[0] and the bound editors show that row.
             LICINFODataTable.Rows.Add(LICINFODataTable.NewRow());
+            // Mono's BindingSource drops the designer's data member when the data set is set after it: the editors read LICINFO
+            bsLicInfo.DataMember = "LICINFO";
 
             tcProps.DrawFilter = new TabDrawFilter();
 

@@ -288,13 +288,12 @@ namespace EvreTix.Org.Wizard
             btnProxy.Visible = false;
 
             // The save-and-close path runs after any step that marks the instance as savable or
-            // finished. DialogResult is set to OK before saving, so a failed save still leaves OK
-            // unless the form later closes with another result.
+            // finished. DialogResult is set to OK once saved: Mono closes a modal form as soon as
+            // its DialogResult is set, and the closing releases the organisation's instance.
             if ((this.orgInstance.CanSave || this.orgInstance.WizardFinished))
             {
                 try
                 {
-                    DialogResult = DialogResult.OK;
                     this.Cursor = Cursors.WaitCursor;
                     if (this.orgInstance.CanSave)
                     {
@@ -318,6 +317,7 @@ namespace EvreTix.Org.Wizard
                             SaveCertPath();
                         }
                     }
+                    DialogResult = DialogResult.OK;
                     this.Close();
 
 

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ezvit;
+using EvreTix.Org.Wizard;
+using Tests.Station;
+using Xunit;
+using ZvitClientInterface.Client;
+using ZvitData;
+using ZvitInterface;
+using ZvitInterface.ExeCryptor;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The organisation wizard (EvreTix.Org.Wizard.FormSheetMain) as the main window's Файл → Нова організація starts it,
+    /// on the server's objects over the PostgreSQL database (db/pg/create.sh).
+    /// </summary>
+    public class OrgWizardTests
+    {
+        private static object Served(object server, string method, object[] args)
+        {
+            try { return server.GetType().GetMethods().First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(server, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Types into a sheet's editor, as the user does and leaves it (its binding writes the value).</summary>
+        private static void TypeInto(object sheet, string editor, string text)
+        {
+            Control control = Field<Control>(sheet, editor);
+            control.Text = text;
+            control.DataBindings["Text"]?.WriteValue();
+        }
+
+        /// <summary>
+        /// Файл → Нова організація: the wizard's sheets of a new legal entity entered by hand (no certificate), each
+        /// filled as the user does and passed by Next, the last one saving; the organisation is then on the server's list
+        /// and the main window's current one, with its mail server and its head in the staff book.
+        /// </summary>
+        [Fact]
+        public void TheWizardAddsAnOrganisationThatTheServerThenLists()
+        {
+            const string edrpou = "31313131";
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            // the built-in user (0) as an administrator: the wizard's first sheet offers it the new organisation
+            ZvData.DB.ExecuteNC("INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (0, 1000000001) ON CONFLICT DO NOTHING");
+            var sheets = new List<string>();
+            var boxes = new List<string>();
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
+            {
+                using (var services = new FakeServices())
+                {
+                    // every object the server publishes, over the database
+                    MethodInfo add = typeof(FakeServices).GetMethod("Add");
+                    foreach (Type type in typeof(ZvitPublishedObjects.Server.Org).Assembly.GetTypes()
+                        .Where(t => t.Namespace == "ZvitPublishedObjects.Server" && t.IsClass && !t.IsAbstract && t.IsPublic && t.GetConstructor(Type.EmptyTypes) != null))
+                    {
+                        object server = null;
+                        foreach (Type itf in type.GetInterfaces().Where(i => i.Namespace != null && i.Namespace.StartsWith("Zvit") && i != typeof(IStartupConnect)))
+                            add.MakeGenericMethod(itf).Invoke(services, new object[] { new Func<string, object[], object>((m, a) =>
+                                Served(server ?? (server = Activator.CreateInstance(type)), m, a)) });
+                    }
+                    var refusing = new RefusingProtect();
+                    services.Add<IProtect>((m, a) => Served(refusing, m, a));
+                    using (var main = new FormMain())
+                    using (var timer = new Timer { Interval = 300 })
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = 0 };
+                        timer.Tick += delegate
+                        {
+                            // a message box is kept and answered
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                boxes.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                                box.Close();
+                                return;
+                            }
+                            var wizard = Application.OpenForms.OfType<FormSheetMain>().FirstOrDefault();
+                            if (wizard == null)
+                                return;
+                            object sheet = wizard.CurrentSheet;
+                            sheets.Add(sheet.GetType().Name);
+                            if (sheets.Count > 20)
+                            {
+                                wizard.Close();
+                                return;
+                            }
+                            switch (sheet.GetType().Name)
+                            {
+                                case "UCWOCertQuery":
+                                    Field<RadioButton>(sheet, "rBtCertNotExists").Checked = true;
+                                    break;
+                                case "UCWOOrg":
+                                    TypeInto(sheet, "utxtEDRPOU", edrpou);
+                                    TypeInto(sheet, "utxtShortName", "Майстер");
+                                    TypeInto(sheet, "utxtFullName", "ТОВ Майстер");
+                                    break;
+                                case "UCWOEMail":
+                                    Field<Control>(sheet, "edEMail").Text = "master@example.com";
+                                    break;
+                                case "UCWOBoss":
+                                    TypeInto(sheet, "utxtLastname", "Шевченко");
+                                    TypeInto(sheet, "utxtName", "Тарас");
+                                    TypeInto(sheet, "utxtIPN", "1234567890");
+                                    TypeInto(sheet, "utxtPosition", "Директор");
+                                    break;
+                                case "UCWOMailTest":
+                                    // no test messages to the mail servers
+                                    Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(sheet, "cbSend").Checked = false;
+                                    break;
+                            }
+                            // Next, after the tick (a message box the sheet shows is answered by the next tick)
+                            wizard.BeginInvoke(new Action(() => typeof(FormSheetMain).GetMethod("ultraBtNext_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Invoke(wizard, new object[] { null, EventArgs.Empty })));
+                        };
+                        timer.Start();
+                        main.NewOrg();
+                        timer.Stop();
+
+                        Assert.Empty(boxes);
+                        Assert.Equal(new[] { "UCWOWay", "UCWOCertQuery", "UCWONewPayer", "UCWOOrg", "UCWOEMail", "UCWOBoss", "UCWORstDoc", "UCWORstTeldanex",
+                            "UCWORstOther", "UCWOLic", "UCWOTypeLawBlanks", "UCWOLawBlanks2", "UCWOMailTest", "UCWOFinal" }, sheets);
+                        OrgDS.OrgShortListRow listed = new ZvitPublishedObjects.Server.Org().GetOrgListForLogin().OrgShortList.Single(r => !r.IsEDRPOUNull() && r.EDRPOU == edrpou);
+                        Assert.Equal("ТОВ Майстер", listed.NAME);
+                        Assert.Equal(listed.CODE, Globals.CurrentFirm);
+                        Assert.Equal("master@example.com", new ZvitPublishedObjects.Server.ZMail().GetMailSettings(listed.CODE).Single().EMAIL);
+                        Assert.Equal(1L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM PHYSPERSONS WHERE IDORG = @org AND NUM = '1234567890'", "org", listed.CODE)));
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                foreach (string table in new[] { "PHYSPERSONS", "MAILSERVERS", "FORMPRTUSR", "LOGSEVENT", "HBPARTNERGRP" })
+                    ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE IDORG IN (SELECT CODE FROM ORG WHERE EDRPOU = @e)", "e", edrpou);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE EDRPOU = @e", "e", edrpou);
+                ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = 0 AND IDROLE = 1000000001");
+            }
+        }
+    }
+}
