@@ -39,6 +39,26 @@ namespace Tests.EvreTix
             control.DataBindings["Text"]?.WriteValue();
         }
 
+        /// <summary>Every object the server publishes, over the database; the licence stand-in that refuses.</summary>
+        private static FakeServices ServerObjects()
+        {
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            var services = new FakeServices();
+            MethodInfo add = typeof(FakeServices).GetMethod("Add");
+            foreach (Type type in typeof(ZvitPublishedObjects.Server.Org).Assembly.GetTypes()
+                .Where(t => t.Namespace == "ZvitPublishedObjects.Server" && t.IsClass && !t.IsAbstract && t.IsPublic && t.GetConstructor(Type.EmptyTypes) != null))
+            {
+                object server = null;
+                foreach (Type itf in type.GetInterfaces().Where(i => i.Namespace != null && i.Namespace.StartsWith("Zvit") && i != typeof(IStartupConnect)))
+                    add.MakeGenericMethod(itf).Invoke(services, new object[] { new Func<string, object[], object>((m, a) =>
+                        Served(server ?? (server = Activator.CreateInstance(type)), m, a)) });
+            }
+            var refusing = new RefusingProtect();
+            services.Add<IProtect>((m, a) => Served(refusing, m, a));
+            return services;
+        }
+
         /// <summary>
         /// Файл → Нова організація: the wizard's sheets of a new legal entity entered by hand (no certificate), each
         /// filled as the user does and passed by Next, the last one saving; the organisation is then on the server's list
@@ -48,8 +68,6 @@ namespace Tests.EvreTix
         public void TheWizardAddsAnOrganisationThatTheServerThenLists()
         {
             const string edrpou = "31313131";
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
-            System.Transactions.Transaction.Current = null;
             // the built-in user (0) as an administrator: the wizard's first sheet offers it the new organisation
             ZvData.DB.ExecuteNC("INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (0, 1000000001) ON CONFLICT DO NOTHING");
             var sheets = new List<string>();
@@ -58,20 +76,8 @@ namespace Tests.EvreTix
             long current = Globals.CurrentFirm;
             try
             {
-                using (var services = new FakeServices())
+                using (var services = ServerObjects())
                 {
-                    // every object the server publishes, over the database
-                    MethodInfo add = typeof(FakeServices).GetMethod("Add");
-                    foreach (Type type in typeof(ZvitPublishedObjects.Server.Org).Assembly.GetTypes()
-                        .Where(t => t.Namespace == "ZvitPublishedObjects.Server" && t.IsClass && !t.IsAbstract && t.IsPublic && t.GetConstructor(Type.EmptyTypes) != null))
-                    {
-                        object server = null;
-                        foreach (Type itf in type.GetInterfaces().Where(i => i.Namespace != null && i.Namespace.StartsWith("Zvit") && i != typeof(IStartupConnect)))
-                            add.MakeGenericMethod(itf).Invoke(services, new object[] { new Func<string, object[], object>((m, a) =>
-                                Served(server ?? (server = Activator.CreateInstance(type)), m, a)) });
-                    }
-                    var refusing = new RefusingProtect();
-                    services.Add<IProtect>((m, a) => Served(refusing, m, a));
                     using (var main = new FormMain())
                     using (var timer = new Timer { Interval = 300 })
                     {
@@ -146,6 +152,68 @@ namespace Tests.EvreTix
                     ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE IDORG IN (SELECT CODE FROM ORG WHERE EDRPOU = @e)", "e", edrpou);
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE EDRPOU = @e", "e", edrpou);
                 ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = 0 AND IDROLE = 1000000001");
+            }
+        }
+
+        /// <summary>
+        /// A role whose subsystems (the roles' editor's save, ICachedRolesManager.AddRole) ban the creation of
+        /// organisations: its user is refused Файл → Нова організація in the organisation where it holds the role, and the
+        /// wizard does not open.
+        /// </summary>
+        [Fact]
+        public void AUserWhoseRoleBansCreatingOrganisationsIsRefusedTheWizard()
+        {
+            const long firm = 900000313;
+            const long user = 900000313;
+            var boxes = new List<string>();
+            bool wizardShown = false;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            long roleId = 0;
+            try
+            {
+                using (ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@code, '31300313', 'ТОВ Роль', 'Роль')", "code", firm);
+                    ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME) VALUES (@u, @u, 'Бухгалтер')", "u", user);
+                    var role = new global::ZvitInterface.Adm.Role { Name = "Без створення організацій" };
+                    role.BannedSubSystems.Add(SubSystems.ADM_NewOrgCreator);
+                    new ZvitPublishedObjects.Server.CachedRolesManager().AddRole(role, out roleId);
+                    new ZvitPublishedObjects.Server.ManageRolesData().AddOrgInRoleInUser(user, roleId, firm);
+
+                    using (var main = new FormMain())
+                    using (var timer = new Timer { Interval = 300 })
+                    {
+                        Assert.True(main.SelectOrg(firm));
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = user, FirmCode = firm };
+                        global::ZvitClientInterface.SubSystemAccess.ResetCache();
+                        timer.Tick += delegate
+                        {
+                            wizardShown |= Application.OpenForms.OfType<FormSheetMain>().Any();
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                boxes.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                                box.Close();
+                            }
+                        };
+                        timer.Start();
+                        main.NewOrg();
+                        timer.Stop();
+                        Assert.False(wizardShown);
+                        Assert.Contains("Недостатньо прав для виконання операції.", Assert.Single(boxes));
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                global::ZvitClientInterface.SubSystemAccess.ResetCache();
+                ZvData.DB.ExecuteNC("DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @u", "u", user);
+                ZvData.DB.ExecuteNC("DELETE FROM REL_ROLE_SUBSYSTEM WHERE IDROLE = @r", "r", roleId);
+                ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE = @r", "r", roleId);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @u", "u", user);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
             }
         }
     }
