@@ -88,5 +88,80 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
             }
         }
+
+        /// <summary>
+        /// A certificate's details (FormCertProps) open on a double click of its row in the register: its bytes are the
+        /// server's (ICert.GetCertData, CERTIF.CERTDATA) and the form shows the owner, the code and the dates read from them.
+        /// </summary>
+        [Fact]
+        public void ACertificatesDetailsOpenOnADoubleClickOfItsRow()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '12345678', 'ТОВ Ромашка')", "code", Firm);
+            ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '12345678'");
+            ZvData.DB.ExecuteNC("INSERT INTO CERTIF (DRFO, ISNAME, EDRPOU, SERIAL, FORSIGN, FORCRYPT, DTFROM, DTEND, CERTDATA) VALUES ('1234567890', 'Петренко Петро', '12345678', '4D', 1, 0, '2025-01-01', '2030-01-01', @data)",
+                "data", CertRootAddTests.MakeCert("UA-43220851"));
+            var shown = new System.Collections.Generic.Dictionary<string, string>();
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long firm = Globals.CurrentFirm;
+            string edrpou = Globals.CurrentFirmEDRPOU;
+            try
+            {
+                using (var services = new FakeServices())
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    var cert = new ZvitPublishedObjects.Server.Cert();
+                    var org = new ZvitPublishedObjects.Server.Org();
+                    var roles = new ZvitPublishedObjects.Server.ManageRolesData();
+                    var reps = new ZvitPublishedObjects.Server.Reps();
+                    services.Add<ICert>((m, a) => Served(cert, m, a));
+                    services.Add<IOrg>((m, a) => Served(org, m, a));
+                    services.Add<IManageRolesData>((m, a) => Served(roles, m, a));
+                    services.Add<IReps>((m, a) => Served(reps, m, a));
+                    // the licence stand-in: every module refused
+                    services.Add<IProtect>((m, a) => m == "GetEnabledModules" ? (object)new System.Collections.Generic.List<int>() : false);
+                    using (var main = new FormMain())
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
+                        Globals.CurrentFirm = Firm;
+                        Globals.CurrentFirmEDRPOU = "12345678";
+                        // What mnuCertReest's handler runs once CanRunModule allows CertManagement.
+                        UCCertReest.Run(main);
+                        var register = (UCCertReest)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCCertReest>());
+                        var certs = (UCAsignCert)typeof(UCCertReest).GetField("_UCAsignCert", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                        UltraGrid grid = (UltraGrid)certs.Controls.Find("ultraGridCert", true).Single();
+                        // the details' window, read and closed
+                        timer.Tick += delegate
+                        {
+                            var props = System.Windows.Forms.Application.OpenForms.OfType<FormCertProps>().FirstOrDefault();
+                            if (props == null)
+                                return;
+                            foreach (string field in new[] { "edFIO", "edDRFO", "edEDRPOU", "edIssuer", "edDtEnd" })
+                                shown[field] = ((System.Windows.Forms.Control)typeof(FormCertProps).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(props)).Text;
+                            props.Close();
+                        };
+                        timer.Start();
+                        typeof(UCAsignCert).GetMethod("ultraGridCert_DoubleClickRow", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(certs, new object[] { grid, new DoubleClickRowEventArgs(grid.Rows.Single(), RowArea.Cells) });
+                        timer.Stop();
+                        Assert.Equal("Петренко Петро", shown["edFIO"]);
+                        Assert.Equal("1234567890", shown["edDRFO"]);
+                        Assert.Equal("12345678", shown["edEDRPOU"]);
+                        Assert.Equal("Тестовий КНЕДП", shown["edIssuer"]);
+                        Assert.Equal(new System.DateTime(2030, 1, 1).ToShortDateString(), shown["edDtEnd"]);
+                    }
+                }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmEDRPOU = edrpou;
+                ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '12345678'");
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            }
+        }
     }
 }

@@ -101,7 +101,7 @@ namespace Tests.EvreTix
             }
         }
 
-        private static byte[] MakeCert(string issuerSerial)
+        internal static byte[] MakeCert(string issuerSerial)
         {
             var keys = new RsaKeyPairGenerator();
             keys.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new SecureRandom(), 1024));
