@@ -98,8 +98,9 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>
-		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it); the
-		/// code of its first organisation, 0 when the write failed or the set holds none.
+		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it) and of its
+		/// addresses (ORGADR, a new one under the organisation when it names none); the code of its first organisation, 0
+		/// when the write failed or the set holds none.
 		/// </summary>
 		public long UpdateOrg(object ds)
 		{
@@ -109,7 +110,15 @@ namespace ZvitPublishedObjects.Server
 					return 0;
 			foreach (OrgDS.ORGRow row in org.Rows)
 				if (row.RowState != DataRowState.Deleted)
+				{
+					OrgDS.ORGADRDataTable adr = ((OrgDS)ds).ORGADR;
+					foreach (DataRow a in adr.Rows)
+						if (a.RowState == DataRowState.Added && a["ORG"] == DBNull.Value)
+							a["ORG"] = row.CODE;
+					if (adr.GetChanges() != null && !DB.Update(adr))
+						return 0;
 					return row.CODE;
+				}
 			return 0;
 		}
 

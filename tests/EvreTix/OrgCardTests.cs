@@ -106,11 +106,11 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// The current organisation's card on the server's objects over the PostgreSQL database (db/pg/create.sh): its
-        /// short name changed, the card closed with its question answered "save", it opens again with the new name; the
+        /// short name and its legal address's street changed, the card closed with its question answered "save", it opens again with the new name and the address is kept; the
         /// save wrote the organisation's system values (RDSYSVALS) and its event into the journal.
         /// </summary>
         [Fact]
-        public void AChangedNameIsSavedOnClosingAndTheCardOpensAgainWithIt()
+        public void AChangedNameAndAddressAreSavedOnClosingAndTheCardOpensAgainWithThem()
         {
             const long firm = 900000271;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
@@ -159,6 +159,11 @@ namespace Tests.EvreTix
                         Assert.Equal("Картка", name.Text);
                         name.Text = "Картка Нова";
                         name.DataBindings["Text"].WriteValue(); // as the editor does when the user leaves it
+                        // the legal address's street, as the address's form (FormOrgAdrEdit) writes it into the card's row
+                        var address = (System.Windows.Forms.BindingSource)typeof(UCOrg).GetField("adrbindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
+                        var legal = (System.Data.DataRowView)address.Current;
+                        legal["STREETNAME"] = "Володимирська";
+                        legal.EndEdit();
 
                         var answering = new AnsweringYes(main);
                         Globals.MainWindow = (IMainWindow)answering.GetTransparentProxy();
@@ -170,6 +175,7 @@ namespace Tests.EvreTix
                         Application.DoEvents();
                         Assert.Equal("Картка Нова", ShortName((UCOrg)Assert.Single(main.TabUserControls.OfType<UCOrg>())).Text);
                         Assert.Equal(firm, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT IDORG FROM RDSYSVALS WHERE IDORG = @code", "code", firm)));
+                        Assert.Equal("Володимирська", ZvData.DB.ExecuteScalarNC("SELECT STREETNAME FROM ORGADR WHERE ORG = @code", "code", firm));
                         Assert.Equal(1L, System.Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM LOGSEVENT WHERE IDORG = @code AND EVENTNUM = @type", "code", firm, "type", (int)LogEnum.SaveData)));
                         Assert.True(main.CloseAllExceptMainMenu());
                     }
