@@ -1179,9 +1179,23 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetFormatedFormPrtUsrByOrg(cODE);
 		}
 
+		/// <summary>
+		/// The wizard's blanks page's forms of a part (and group) of FORMPRT (the name given is not read, as for
+		/// GetFomsCmplSelInfo), by part, group and code, each marked selected when it is the organisation's own (FORMPRTUSR).
+		/// </summary>
 		public object GetFormsInCmpl(long part, long? group, string p3, object currentFirm)
 		{
-			throw new NotImplementedException();
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			string where = FormsWhere(false, 0, (int)part, group.HasValue ? (int?)group.Value : null, null, prms);
+			prms.AddRange(new object[] { "firm", TypedRows.Long(currentFirm) });
+			ZvitData.TmplDS.FORMPRTJOINDataTable forms = new ZvitData.TmplDS.FORMPRTJOINDataTable();
+			forms.Constraints.Clear();
+			foreach (DataColumn column in forms.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(forms, "SELECT F.CODE AS FORMCODE, F.NAME AS FORMNAME, F.CHARCODE AS FORMCHARCODE, FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME," +
+				" FP.PART AS PARTCODE, P.NAME AS PARTNAME, F.DATEBEG, F.DATEEND, EXISTS (SELECT 1 FROM FORMPRTUSR U WHERE U.IDORG = @firm AND U.FORM = FP.FORM" +
+				" AND U.PART = FP.PART AND U.GRP = FP.GRP) AS ISSELECTED" + where + " ORDER BY FP.PART, FP.GRP, F.CODE", prms.ToArray());
+			return forms;
 		}
 
 		public ZvitData.RepDS.FSSEXPDataTable GetFssExpTableByParam(string form_charcode, int p2, System.DateTime per_date, long currentFirm)
@@ -2403,14 +2417,16 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The wizard's blanks page (UCWOLawBlanks2): each part and group of the forms in parts and groups (FORMPRT: no
 		/// other package's table exists, so the name given is not read), by part and group, with its forms' count and the
-		/// organisation's own forms of it (FORMPRTUSR) as the selected ones.
+		/// organisation's own forms of it (FORMPRTUSR) as the selected ones, in the forms' order.
 		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFomsCmplSelInfo(string tableName, long currentFirm)
 		{
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
 			DataTable groups = new DataTable();
-			DB.FillTableNC(groups, "SELECT PART, GRP, COUNT(DISTINCT FORM) AS CNT FROM FORMPRT GROUP BY PART, GRP ORDER BY PART, GRP");
+			DB.FillTableNC(groups, "SELECT FP.PART, FP.GRP, COUNT(DISTINCT FP.FORM) AS CNT" + FormsWhere(false, currentFirm, null, null, null, prms) +
+				" GROUP BY FP.PART, FP.GRP ORDER BY FP.PART, FP.GRP", prms.ToArray());
 			DataTable own = new DataTable();
-			DB.FillTableNC(own, "SELECT PART, GRP, FORM FROM FORMPRTUSR WHERE IDORG = @org", "org", currentFirm);
+			DB.FillTableNC(own, "SELECT PART, GRP, FORM FROM FORMPRTUSR WHERE IDORG = @org ORDER BY FORM", "org", currentFirm);
 			System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> result = new System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo>();
 			foreach (DataRow row in groups.Rows)
 			{

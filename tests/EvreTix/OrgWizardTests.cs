@@ -70,10 +70,16 @@ namespace Tests.EvreTix
             const string edrpou = "31313131";
             // the built-in user (0) as an administrator: the wizard's first sheet offers it the new organisation
             ZvData.DB.ExecuteNC("INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (0, 1000000001) ON CONFLICT DO NOTHING");
+            // a form in a part and group, offered on the blanks page
+            ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900313, 'J0900313', 'Декларація')");
+            ZvData.DB.ExecuteNC("INSERT INTO PART (CODE, NAME) VALUES (900313, 'Податкова')");
+            ZvData.DB.ExecuteNC("INSERT INTO GROUPS (CODE, NAME) VALUES (900313, 'Декларації')");
+            ZvData.DB.ExecuteNC("INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (900313, 900313, 900313)");
             var sheets = new List<string>();
             var boxes = new List<string>();
             global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
             long current = Globals.CurrentFirm;
+            long userId = Globals.UserID;
             try
             {
                 using (var services = ServerObjects())
@@ -82,6 +88,7 @@ namespace Tests.EvreTix
                     using (var timer = new Timer { Interval = 300 })
                     {
                         Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = 0 };
+                        Globals.UserID = 0;
                         timer.Tick += delegate
                         {
                             // a message box is kept and answered
@@ -148,10 +155,15 @@ namespace Tests.EvreTix
             {
                 Globals.Ctx = ctx;
                 Globals.CurrentFirm = current;
+                Globals.UserID = userId;
                 foreach (string table in new[] { "PHYSPERSONS", "MAILSERVERS", "FORMPRTUSR", "LOGSEVENT", "HBPARTNERGRP" })
                     ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE IDORG IN (SELECT CODE FROM ORG WHERE EDRPOU = @e)", "e", edrpou);
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE EDRPOU = @e", "e", edrpou);
                 ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = 0 AND IDROLE = 1000000001");
+                ZvData.DB.ExecuteNC("DELETE FROM FORMPRT WHERE FORM = 900313");
+                ZvData.DB.ExecuteNC("DELETE FROM GROUPS WHERE CODE = 900313");
+                ZvData.DB.ExecuteNC("DELETE FROM PART WHERE CODE = 900313");
+                ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 900313");
             }
         }
 
