@@ -2531,7 +2531,8 @@ namespace ZvitPublishedObjects.Server
 			string where = FormsWhere(byFirm, firm, null, null, null, prms);
 			ZvitData.TmplDS.FormPRTDataTable parts = new ZvitData.TmplDS.FormPRTDataTable();
 			parts.Constraints.Clear();
-			DB.FillTableNC(parts, "SELECT DISTINCT FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME, FP.PART AS PARTCODE, P.NAME AS PARTNAME" + where +
+			// a part or group with no row of its own in PART or GROUPS is listed unnamed (the wizard's blanks page reads the names as set)
+			DB.FillTableNC(parts, "SELECT DISTINCT FP.GRP AS GROUPCODE, COALESCE(G.NAME, '') AS GROUPNAME, FP.PART AS PARTCODE, COALESCE(P.NAME, '') AS PARTNAME" + where +
 				" ORDER BY FP.PART, FP.GRP", prms.ToArray());
 			return parts;
 		}

@@ -133,14 +133,23 @@ namespace Tests.EvreTix
                                     break;
                             }
                             // Next, after the tick (a message box the sheet shows is answered by the next tick)
-                            wizard.BeginInvoke(new Action(() => typeof(FormSheetMain).GetMethod("ultraBtNext_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Invoke(wizard, new object[] { null, EventArgs.Empty })));
+                            wizard.BeginInvoke(new Action(() =>
+                            {
+                                try
+                                {
+                                    typeof(FormSheetMain).GetMethod("ultraBtNext_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wizard, new object[] { null, EventArgs.Empty });
+                                }
+                                catch (TargetInvocationException e)
+                                {
+                                    boxes.Add(e.InnerException.ToString());
+                                }
+                            }));
                         };
                         timer.Start();
                         main.NewOrg();
                         timer.Stop();
 
-                        Assert.Empty(boxes);
+                        Assert.True(boxes.Count == 0, string.Join("\n", boxes));
                         Assert.Equal(new[] { "UCWOWay", "UCWOCertQuery", "UCWONewPayer", "UCWOOrg", "UCWOEMail", "UCWOBoss", "UCWORstDoc", "UCWORstTeldanex",
                             "UCWORstOther", "UCWOLic", "UCWOTypeLawBlanks", "UCWOLawBlanks2", "UCWOMailTest", "UCWOFinal" }, sheets);
                         OrgDS.OrgShortListRow listed = new ZvitPublishedObjects.Server.Org().GetOrgListForLogin().OrgShortList.Single(r => !r.IsEDRPOUNull() && r.EDRPOU == edrpou);
