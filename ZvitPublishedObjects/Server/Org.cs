@@ -87,17 +87,20 @@ namespace ZvitPublishedObjects.Server
 			return Convert.ToString(GetOrgFieldsByCode(Convert.ToInt64(currentFirm), "SHORTNAME")[0]);
 		}
 
-		/// <summary>Writes the value to the organisation's ORG column (a column ORG has; else ArgumentException).</summary>
+		/// <summary>Writes the value to the organisation's ORG column (a column ORG has; else ArgumentException); an enum's value as its number.</summary>
 		public void SetColValueByOrgID(string p1, long currentFirm, object text)
 		{
 			DataTable org = new DataTable();
 			DB.FillTableNC(org, "SELECT * FROM ORG WHERE 1 = 0");
+			if (text is Enum)
+				text = Convert.ToInt64(text);
 			DB.ExecuteNC("UPDATE ORG SET " + DB.QuoteItent(OrgColumn(org, p1)) + " = @value WHERE CODE = @code", "value", text ?? DBNull.Value, "code", currentFirm);
 		}
 
 		/// <summary>
-		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it); the
-		/// code of its first organisation, 0 when the write failed or the set holds none.
+		/// Writes the changes of the set's ORG rows (a new organisation takes its code as the data layer draws it) and of its
+		/// addresses (ORGADR, a new one under the organisation when it names none); the code of its first organisation, 0
+		/// when the write failed or the set holds none.
 		/// </summary>
 		public long UpdateOrg(object ds)
 		{
@@ -107,7 +110,15 @@ namespace ZvitPublishedObjects.Server
 					return 0;
 			foreach (OrgDS.ORGRow row in org.Rows)
 				if (row.RowState != DataRowState.Deleted)
+				{
+					OrgDS.ORGADRDataTable adr = ((OrgDS)ds).ORGADR;
+					foreach (DataRow a in adr.Rows)
+						if (a.RowState == DataRowState.Added && a["ORG"] == DBNull.Value)
+							a["ORG"] = row.CODE;
+					if (adr.GetChanges() != null && !DB.Update(adr))
+						return 0;
 					return row.CODE;
+				}
 			return 0;
 		}
 

@@ -1147,9 +1147,13 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The answers and questions of the quarterly forms (FORMANS, FORMQU; the organisation wizard's blanks pages): none, as
+		/// no table or file of the tree holds them.
+		/// </summary>
 		public ZvitData.TmplDS GetFormAnsAndQu()
 		{
-			throw new NotImplementedException();
+			return new ZvitData.TmplDS();
 		}
 
 		/// <summary>The forms (FORM) of the character code, as FormData types them; no row where there is none.</summary>
@@ -1267,9 +1271,23 @@ namespace ZvitPublishedObjects.Server
 			return Data.GetFormatedFormPrtUsrByOrg(cODE);
 		}
 
+		/// <summary>
+		/// The wizard's blanks page's forms of a part (and group) of FORMPRT (the name given is not read, as for
+		/// GetFomsCmplSelInfo), by part, group and code, each marked selected when it is the organisation's own (FORMPRTUSR).
+		/// </summary>
 		public object GetFormsInCmpl(long part, long? group, string p3, object currentFirm)
 		{
-			throw new NotImplementedException();
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			string where = FormsWhere(false, 0, (int)part, group.HasValue ? (int?)group.Value : null, null, prms);
+			prms.AddRange(new object[] { "firm", TypedRows.Long(currentFirm) });
+			ZvitData.TmplDS.FORMPRTJOINDataTable forms = new ZvitData.TmplDS.FORMPRTJOINDataTable();
+			forms.Constraints.Clear();
+			foreach (DataColumn column in forms.Columns)
+				column.AllowDBNull = true;
+			DB.FillTableNC(forms, "SELECT F.CODE AS FORMCODE, F.NAME AS FORMNAME, F.CHARCODE AS FORMCHARCODE, FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME," +
+				" FP.PART AS PARTCODE, P.NAME AS PARTNAME, F.DATEBEG, F.DATEEND, EXISTS (SELECT 1 FROM FORMPRTUSR U WHERE U.IDORG = @firm AND U.FORM = FP.FORM" +
+				" AND U.PART = FP.PART AND U.GRP = FP.GRP) AS ISSELECTED" + where + " ORDER BY FP.PART, FP.GRP, F.CODE", prms.ToArray());
+			return forms;
 		}
 
 		public ZvitData.RepDS.FSSEXPDataTable GetFssExpTableByParam(string form_charcode, int p2, System.DateTime per_date, long currentFirm)
@@ -2110,9 +2128,17 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The organisation's own forms in parts and groups (FORMPRTUSR) as the organisation wizard's blanks page chose them:
+		/// the organisation's rows are replaced by the table's.
+		/// </summary>
 		public void SaveFormPRTUser(object formPRTUserTable, long currentFirm)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("DELETE FROM FORMPRTUSR WHERE IDORG = @org", "org", currentFirm);
+			foreach (ZvitData.TmplDS.FORMPRTUSRRow row in (ZvitData.TmplDS.FORMPRTUSRDataTable)formPRTUserTable)
+				if (row.RowState != DataRowState.Deleted)
+					DB.ExecuteNC("INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP) VALUES (@form, @org, @part, @grp)",
+						"form", row["FORM"], "org", currentFirm, "part", row["PART"], "grp", row["GRP"]);
 		}
 
 		public void SaveFullCardInfo(object t, bool p2)
@@ -2484,9 +2510,30 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The wizard's blanks page (UCWOLawBlanks2): each part and group of the forms in parts and groups (FORMPRT: no
+		/// other package's table exists, so the name given is not read), by part and group, with its forms' count and the
+		/// organisation's own forms of it (FORMPRTUSR) as the selected ones, in the forms' order.
+		/// </summary>
 		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFomsCmplSelInfo(string tableName, long currentFirm)
 		{
-			throw new NotImplementedException();
+			System.Collections.Generic.List<object> prms = new System.Collections.Generic.List<object>();
+			DataTable groups = new DataTable();
+			DB.FillTableNC(groups, "SELECT FP.PART, FP.GRP, COUNT(DISTINCT FP.FORM) AS CNT" + FormsWhere(false, currentFirm, null, null, null, prms) +
+				" GROUP BY FP.PART, FP.GRP ORDER BY FP.PART, FP.GRP", prms.ToArray());
+			DataTable own = new DataTable();
+			DB.FillTableNC(own, "SELECT PART, GRP, FORM FROM FORMPRTUSR WHERE IDORG = @org ORDER BY FORM", "org", currentFirm);
+			System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> result = new System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo>();
+			foreach (DataRow row in groups.Rows)
+			{
+				ZvitInterface.SelFormsCountInfo info = new ZvitInterface.SelFormsCountInfo { Part = Convert.ToInt32(row["PART"]), Grp = Convert.ToInt32(row["GRP"]), CountAll = Convert.ToInt32(row["CNT"]) };
+				foreach (DataRow form in own.Rows)
+					if (Convert.ToInt32(form["PART"]) == info.Part && Convert.ToInt32(form["GRP"]) == info.Grp)
+						info.Selected.Add(Convert.ToInt64(form["FORM"]));
+				info.CountSelected = info.Selected.Count;
+				result.Add(info);
+			}
+			return result;
 		}
 
 		public System.Collections.Generic.List<ZvitInterface.SelFormsCountInfo> GetFormCodesInCmpl(long part, long? group, string tableName, long currentFirm)
@@ -2580,7 +2627,8 @@ namespace ZvitPublishedObjects.Server
 			string where = FormsWhere(byFirm, firm, null, null, null, prms);
 			ZvitData.TmplDS.FormPRTDataTable parts = new ZvitData.TmplDS.FormPRTDataTable();
 			parts.Constraints.Clear();
-			DB.FillTableNC(parts, "SELECT DISTINCT FP.GRP AS GROUPCODE, G.NAME AS GROUPNAME, FP.PART AS PARTCODE, P.NAME AS PARTNAME" + where +
+			// a part or group with no row of its own in PART or GROUPS is listed unnamed (the wizard's blanks page reads the names as set)
+			DB.FillTableNC(parts, "SELECT DISTINCT FP.GRP AS GROUPCODE, COALESCE(G.NAME, '') AS GROUPNAME, FP.PART AS PARTCODE, COALESCE(P.NAME, '') AS PARTNAME" + where +
 				" ORDER BY FP.PART, FP.GRP", prms.ToArray());
 			return parts;
 		}
