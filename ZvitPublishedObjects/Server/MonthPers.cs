@@ -9,7 +9,7 @@ namespace ZvitPublishedObjects.Server
 	/// The monthly personification's tables (the TELDANEX forms P0405B01 ... P0410B01), published for IMonthPers over the
 	/// data layer's IMonthPersData of the database that global.xml names: each table's grid (opened by the document editor
 	/// on a card of its form, UCDocEdit2.CreateEFormInstance) saves its changed rows of MAIN and TAB1 (UpdateTab05_MAIN ...
-	/// UpdateTab10_TAB1). The members no job
+	/// UpdateTab10_TAB1), and the register UCMonthPers lists a period's packets with their forms. The members no job
 	/// of the main window reaches yet throw NotImplementedException.
 	/// </summary>
 	public class MonthPers : MarshalByRefObject, IMonthPers
@@ -128,8 +128,18 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteFP0410B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
 		public void DeleteTab1ByCardCode(long cardCode, int p2) { throw new NotImplementedException(); }
 		public DataSet ExportToDBF(long p1) { throw new NotImplementedException(); }
-		public DataTable GetDocByFormCode(long p1, long id_org, int p3, DateTime perDate) { throw new NotImplementedException(); }
-		public DataTable GetKvtPersonification(long cardcode) { throw new NotImplementedException(); }
+		/// <summary>The register's packets (UCMonthPers.RefreshGrid): the firm's cards of the form of the period, or the form alone.</summary>
+		public DataTable GetDocByFormCode(long p1, long id_org, int p3, DateTime perDate)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetDocByFormCode(p1, id_org, p3, perDate);
+		}
+		/// <summary>The packet's receipts (the card's journal operations 6, 7, 8).</summary>
+		public DataTable GetKvtPersonification(long cardcode)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetKvtPersonification(cardcode);
+		}
 		public long GetLastYrl(object currentFirm, int p2, DateTime perDate, long p4, DateTime crt_date) { throw new NotImplementedException(); }
 		public int GetMaxRECNO(int p1, long cardCode) { throw new NotImplementedException(); }
 		public void UpdateFP0405B01_MAIN(object fP0405B01_MAINTable) { throw new NotImplementedException(); }
@@ -146,6 +156,11 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateFP0410B01_TAB1(object fP0410B01_TAB1DataTable) { throw new NotImplementedException(); }
 		public void UpdateShortCutForPerson(long yrlCardCode, bool autoCalcTab1) { throw new NotImplementedException(); }
 		public void UpdateSysFields(long cardcode, object currentFirm) { throw new NotImplementedException(); }
-		public DataTable FormatingDocTreeNodes(long id_org, int perType, DateTime perDate, long cardcode) { throw new NotImplementedException(); }
+		/// <summary>The packet's forms: each form's card under the packet, or the form alone where it has none.</summary>
+		public DataTable FormatingDocTreeNodes(long id_org, int perType, DateTime perDate, long cardcode)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.FormatingDocTreeNodes(id_org, perType, perDate, cardcode);
+		}
 	}
 }

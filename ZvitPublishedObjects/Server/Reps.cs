@@ -1967,9 +1967,17 @@ namespace ZvitPublishedObjects.Server
 			return false;
 		}
 
+		/// <summary>
+		/// The card's document for the registers' properties panel: as OpenDocumentWithoutData gives it; a card not yet in
+		/// the signing register (no DOCSIGN row) is SignNotAllowed, before the signing stage, as the packets' registers
+		/// (UCMonthPers) read it before they add a form to the packet.
+		/// </summary>
 		public ZvitInterface.ZDocumentImplData OpenDocumentForProp(long cardCode, bool p2 = default)
 		{
-			throw new NotImplementedException();
+			ZvitInterface.ZDocumentImplData doc = OpenDocumentWithoutData(cardCode, p2);
+			if (doc != null && GetDocumentSigningData(cardCode, null).Rows.Count == 0)
+				doc.FDocState = ZvitInterface.DocState.SignNotAllowed;
+			return doc;
 		}
 
 		public ZvitInterface.ZDocumentImplData OpenDocumentForPropFromArchive(long cardCode)

@@ -33,7 +33,7 @@ namespace Tests.EvreTix
         }
 
         /// <summary>The form's template: its own fields and its table TAB1 with the grid's columns.</summary>
-        private static VisualDocument Template(string[] main, string[] tab1, string[] text)
+        internal static VisualDocument Template(string[] main, string[] tab1, string[] text)
         {
             Func<string, TypeProperty> type = name => Array.IndexOf(text, name.Replace("TAB1_", "")) >= 0 ? TypeProperty.typeText
                 : name.Contains("SUM") || name == "DECRCOEF" ? TypeProperty.typeFloat : TypeProperty.typeLong;
@@ -73,6 +73,13 @@ namespace Tests.EvreTix
         }
 
         private const long Org = 900000406;
+
+        /// <summary>The monthly personification's table 6 MAIN, as its form's update makes it (the register's packets join it too).</summary>
+        internal const string Tab6Main = "CREATE TABLE IF NOT EXISTS FP0406B01_MAIN (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
+            + " RECNO bigint, ID_OUT varchar, PAGE_NUM integer, REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar,"
+            + " PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric, ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar, FIRM_BUHINN varchar,"
+            + " REP_NMONTH integer, REP_DATE date, PAGE_SUM_MAX numeric, FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT date, REP_PERTYP integer,"
+            + " PK varchar, SK varchar)";
 
         /// <summary>
         /// The form (its FORM row, its template kept by the server, its tables made by the given statements) and the
@@ -173,11 +180,7 @@ namespace Tests.EvreTix
                 {
                     "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_MAIN_ID",
                     "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_TAB1_ID",
-                    "CREATE TABLE IF NOT EXISTS FP0406B01_MAIN (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
-                    + " RECNO bigint, ID_OUT varchar, PAGE_NUM integer, REP_NYEAR integer, FORM_TYPE integer, FIRM_NAME varchar, FIRM_EDRPOU varchar,"
-                    + " PAGE_SUM_TOTAL numeric, PAGE_SUM_INS numeric, ROWS integer, FIRM_RUK varchar, FIRM_RUKINN varchar, FIRM_BUH varchar, FIRM_BUHINN varchar,"
-                    + " REP_NMONTH integer, REP_DATE date, PAGE_SUM_MAX numeric, FIRM_PFUDEPT varchar, REP_NAZV varchar, REP_PERDAT date, REP_PERTYP integer,"
-                    + " PK varchar, SK varchar)",
+                    Tab6Main,
                     "CREATE TABLE IF NOT EXISTS FP0406B01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
                     + " RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar(10), TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM_TOTAL numeric, TAB1_SUM_INS numeric,"
                     + " TAB1_OTK integer, TAB1_EXP integer, TAB1_SUM_MAX numeric, TAB1_LN varchar, TAB1_NM varchar, TAB1_FTN varchar)",

@@ -1,0 +1,97 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The monthly personification's register (UCMonthPers), as the main window's item mnuMonthPers runs it once the
+    /// licence allows Uppd: it lists the firm's packets of its period (form 5858) with their forms through the server's
+    /// IMonthPers, and its "add" on a form that the packet lacks creates the form's card in the packet and opens it.
+    /// </summary>
+    public class MonthPersRegisterTests
+    {
+        private const long Org = 900005858;
+
+        [Fact]
+        public void ThePeriodsPacketIsListedAndAFormIsAddedToIt()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime period = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5845)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5858, 'P0400B01', 'P0400', 'Пачка', 0)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5845, 'P0434B01', 'P0434', 'Додаток 3.4', 0)");
+                db.Execute(con, TeldanexFormsTests.Tab6Main); // the forms' tables the packet's list joins, as their updates make them
+                foreach (string table in new[] { "FP0405B01_MAIN", "FP0407B01_MAIN", "FP0408B01_MAIN", "FP0409B01_MAIN", "FP0410B01_MAIN" })
+                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CODE bigint, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            foreach (var form in new[] { Tuple.Create(5858, "P0400B01"), Tuple.Create(5845, "P0434B01") })
+                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            long packet = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5858, PerType = EPeriodType.Month, PerDate = period, CtrlSum = -1, CrtUserId = 1 });
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>(), Interop1C = new ezvit.ClientInterop1C() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool modern = Globals.ModernView;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register and the editor keep go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.ModernView = true; // the document editor UCDocEdit2 (the classic one has no layout resources)
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IMonthPers),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IReps), reps)
+                .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers()));
+            try
+            {
+                // What mnuMonthPers's handler runs once CanRunModule allows Uppd.
+                global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(window.Tabs.Single());
+                var grid = (UltraGrid)typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers)
+                    .GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(packet, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
+                UltraGridRow d34 = listed.ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5845);
+                Assert.Equal(DBNull.Value, d34.Cells["CARDCODE"].Value);
+
+                grid.ActiveRow = d34;
+                typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers).GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(register, new object[] { null });
+
+                var added = new DataTable();
+                ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = 5845 AND IDPARENT = @packet", "packet", packet);
+                Assert.Single(added.Rows.Cast<DataRow>());
+                Assert.Equal(2, window.Tabs.Count); // the new form's editor
+                foreach (Control tab in window.Tabs)
+                    tab.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.ModernView = modern;
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+            }
+        }
+    }
+}
