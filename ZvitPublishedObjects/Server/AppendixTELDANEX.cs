@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The pension fund's appendixes (the register UCAppTELDANEX, "Додатки ПФУ"), published for IAppendixTELDANEX over the
+	/// data layer's IAppendixTELDANEXData of the database that global.xml names: the firm's appendixes of the year with
+	/// their receipts and the forms of each. The members no job of the main window reaches yet throw
+	/// NotImplementedException.
+	/// </summary>
+	public class AppendixTELDANEX : MarshalByRefObject, IAppendixTELDANEX
+	{
+		/// <summary>The firm's cards of appendixes 6.1, 6.2 and 7 of the period.</summary>
+		public DataTable GetAllTELDANEXAppendixes(long curFirmCode, int p2, DateTime perDate)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				return data.GetAllTELDANEXAppendixes(curFirmCode, p2, perDate);
+		}
+
+		/// <summary>The card's receipts (its journal operations 6, 7, 8).</summary>
+		public DataTable GetKvts(long cardCode)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				return data.GetKvts(cardCode);
+		}
+
+		/// <summary>The appendix's own card and the cards of its forms.</summary>
+		public DataTable FormatingDocTreeNodes(long curFirmCode, int perType, DateTime perDate, long cardCode)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				return data.FormatingDocTreeNodes(curFirmCode, perType, perDate, cardCode);
+		}
+
+		public void DeleteAllTabDocs(long cardCode, int formCode) { throw new NotImplementedException(); }
+		public void DeleteYrlByCardCode(System.Collections.Generic.List<long> details) { throw new NotImplementedException(); }
+		public DataTable FormatingDocTreeNodesApp5(long appendixUnitCode, int p2, DateTime perDate, long cARDCODE, bool useNewCalcMethod, int formCode) { throw new NotImplementedException(); }
+		public DataTable GetAppendix5Table(decimal p1, long iDParent, int form_type) { throw new NotImplementedException(); }
+		public DataTable GetAppendix7Table(long cardCode) { throw new NotImplementedException(); }
+		public DataTable GetDocByFormCode(int rEPORT, long supplCode, int p3, DateTime perDate) { throw new NotImplementedException(); }
+		public void UpdateAppendixShortcut(long cardCode) { throw new NotImplementedException(); }
+		public DataTable FormatingDocTreeNodesApp6(long supplCode, int perType, DateTime perDate, long cardCode, bool emptydata, int formCode) { throw new NotImplementedException(); }
+		public DataTable FormatingDocTreeNodesApp7(long idOrg, int perType, DateTime perDate, long cardCode, bool isOld, int formcode) { throw new NotImplementedException(); }
+	}
+}
