@@ -1111,7 +1111,7 @@ namespace ZvitServerDataPg
                     "  and crd.PERTYPE = :pertype" +
                     "  and crd.PERDATE = :perdate" +
                     "  and crd.IDPARENT = :idparent" +
-                    "  order by crd.MODDATE limit 1)" +
+                    "  order by crd.MODDATE limit 1) tab1" + // PostgreSQL names a subquery in FROM
                     " UNION" +
                     " SELECT 2 as ID, frm.CODE as FORMCODE, " +
                     "  frm.NAME, " +

@@ -6,9 +6,9 @@ using ZvitServerData;
 namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
-	/// The pension fund's appendixes (the register UCAppTELDANEX, "Додатки ПФУ"), published for IAppendixTELDANEX over the
-	/// data layer's IAppendixTELDANEXData of the database that global.xml names: the firm's appendixes of the year with
-	/// their receipts and the forms of each. The members no job of the main window reaches yet throw
+	/// The pension fund's appendixes (the registers UCAppTELDANEX, "Додатки ПФУ", and UCAppTELDANEX7), published for
+	/// IAppendixTELDANEX over the data layer's IAppendixTELDANEXData of the database that global.xml names: the firm's
+	/// appendixes of the period with their receipts and the forms of each. The members no job of the main window reaches yet throw
 	/// NotImplementedException.
 	/// </summary>
 	public class AppendixTELDANEX : MarshalByRefObject, IAppendixTELDANEX
@@ -39,9 +39,23 @@ namespace ZvitPublishedObjects.Server
 		public DataTable FormatingDocTreeNodesApp5(long appendixUnitCode, int p2, DateTime perDate, long cARDCODE, bool useNewCalcMethod, int formCode) { throw new NotImplementedException(); }
 		public DataTable GetAppendix5Table(decimal p1, long iDParent, int form_type) { throw new NotImplementedException(); }
 		public DataTable GetAppendix7Table(long cardCode) { throw new NotImplementedException(); }
-		public DataTable GetDocByFormCode(int rEPORT, long supplCode, int p3, DateTime perDate) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The appendix registers' reports (appendixes 5, 6, 7): the firm's cards of the report's form of the period, or the
+		/// form alone where there is none, as the data layers' IMonthPersData.GetDocByFormCode gives a form's cards.
+		/// </summary>
+		public DataTable GetDocByFormCode(int rEPORT, long supplCode, int p3, DateTime perDate)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetDocByFormCode(rEPORT, supplCode, p3, perDate);
+		}
+
+		/// <summary>Appendix 7's forms under its card (the tables of the report's version; oldForms for a card of an earlier one).</summary>
+		public DataTable FormatingDocTreeNodesApp7(long idOrg, int perType, DateTime perDate, long cardCode, bool isOld, int formcode)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				return data.FormatingDocTreeNodesApp7(idOrg, perType, perDate, cardCode, isOld);
+		}
 		public void UpdateAppendixShortcut(long cardCode) { throw new NotImplementedException(); }
 		public DataTable FormatingDocTreeNodesApp6(long supplCode, int perType, DateTime perDate, long cardCode, bool emptydata, int formCode) { throw new NotImplementedException(); }
-		public DataTable FormatingDocTreeNodesApp7(long idOrg, int perType, DateTime perDate, long cardCode, bool isOld, int formcode) { throw new NotImplementedException(); }
 	}
 }

@@ -1206,9 +1206,27 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The form (its code, name and character code) and whether it is in force at the date (FORM.DATEBEG, DATEEND, as
+		/// the forms' lists read them; any date where none is given); periodFrom, its adoption date. False, with no form,
+		/// where there is no such form or it is not in force then.
+		/// </summary>
 		public bool GetFormInfo(long formCode, ZvitInterface.EPeriodType? perType, System.DateTime? perDate, out ZvitInterface.FormInfo formInfo, out System.DateTime? periodFrom)
 		{
-			throw new NotImplementedException();
+			DataTable form = new DataTable();
+			if (perDate.HasValue)
+				DB.FillTableNC(form, "SELECT CODE, NAME, CHARCODE, DATEBEG FROM FORM WHERE CODE = @code" +
+					" AND (DATEBEG IS NULL OR DATEBEG <= @date) AND (DATEEND IS NULL OR DATEEND > @date)", "code", formCode, "date", perDate.Value);
+			else
+				DB.FillTableNC(form, "SELECT CODE, NAME, CHARCODE, DATEBEG FROM FORM WHERE CODE = @code", "code", formCode);
+			formInfo = null;
+			periodFrom = null;
+			if (form.Rows.Count == 0)
+				return false;
+			DataRow row = form.Rows[0];
+			formInfo = new ZvitInterface.FormInfo { Code = ToLong(row["CODE"]), Name = row["NAME"] as string, CharCode = row["CHARCODE"] as string };
+			periodFrom = row["DATEBEG"] == DBNull.Value ? (System.DateTime?)null : Convert.ToDateTime(row["DATEBEG"]);
+			return true;
 		}
 
 		/// <summary>The templates' register's parts and groups: of the organisation's forms (FORMPRTUSR) when checked, else of all (FORMPRT).</summary>

@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// Appendix 7's register (UCAppTELDANEX7), as the main window's item mnuAppTELDANEX7 runs it once the licence allows
+    /// TELDANEX7_APPENDIX: it lists the firm's appendix 7 of the month (the report's form the forms register holds for
+    /// the period, E0700?01, IReps.GetFormInfo) through the server's IAppendixTELDANEX, and its "add" on the listed report
+    /// (a form in force) creates another card of it, saved, and lists it.
+    /// </summary>
+    public class AppTeldanex7RegisterTests
+    {
+        private const long Org = 900007000;
+        private const int Form = 900007000;
+
+        [Fact]
+        public void TheMonthsAppendixIsListedAndAnotherIsAdded()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1); // the register's first period
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form OR CHARCODE = 'E0700I01'", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0700I01', 'E0700', 'Додаток 7', 0)", "form", Form);
+                // the report's tables and the table the forms' tree joins, as the forms' updates make them
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0700I01_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, CODE bigint, FIRM_EDRPOU varchar)");
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0700I01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer)");
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0505D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("E0700I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool modern = Globals.ModernView;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.ModernView = true;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IReps), reps)
+                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()));
+            Type view = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix7.UCAppTELDANEX7);
+            try
+            {
+                // What mnuAppTELDANEX7's handler runs once CanRunModule allows TELDANEX7_APPENDIX.
+                global::EvreTix.TELDANEX.Appendixes.Appendix7.UCAppTELDANEX7.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix7.UCAppTELDANEX7>(window.Tabs.Single());
+                register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
+                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
+
+                grid.ActiveRow = listed;
+                view.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                Assert.Empty(window.Messages);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != made && Convert.ToInt32(r.Cells["FORMCODE"].Value) == Form);
+                register.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.ModernView = modern;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+            }
+        }
+    }
+}
