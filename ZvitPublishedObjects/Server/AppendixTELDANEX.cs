@@ -6,7 +6,7 @@ using ZvitServerData;
 namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
-	/// The pension fund's appendixes (the registers UCAppTELDANEX, "Додатки ПФУ", and UCAppTELDANEX7), published for
+	/// The pension fund's appendixes (the registers UCAppTELDANEX, "Додатки ПФУ", UCAppTELDANEX6 and UCAppTELDANEX7), published for
 	/// IAppendixTELDANEX over the data layer's IAppendixTELDANEXData of the database that global.xml names: the firm's
 	/// appendixes of the period with their receipts and the forms of each. The members no job of the main window reaches yet throw
 	/// NotImplementedException.
@@ -49,6 +49,13 @@ namespace ZvitPublishedObjects.Server
 				return data.GetDocByFormCode(rEPORT, supplCode, p3, perDate);
 		}
 
+		/// <summary>Appendix 6's forms under its card (the tables of the report's version, formCode; emptydata for a card of an earlier one).</summary>
+		public DataTable FormatingDocTreeNodesApp6(long supplCode, int perType, DateTime perDate, long cardCode, bool emptydata, int formCode)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				return data.FormatingDocTreeNodesApp6(supplCode, perType, perDate, cardCode, emptydata, formCode);
+		}
+
 		/// <summary>Appendix 7's forms under its card (the tables of the report's version; oldForms for a card of an earlier one).</summary>
 		public DataTable FormatingDocTreeNodesApp7(long idOrg, int perType, DateTime perDate, long cardCode, bool isOld, int formcode)
 		{
@@ -56,6 +63,5 @@ namespace ZvitPublishedObjects.Server
 				return data.FormatingDocTreeNodesApp7(idOrg, perType, perDate, cardCode, isOld);
 		}
 		public void UpdateAppendixShortcut(long cardCode) { throw new NotImplementedException(); }
-		public DataTable FormatingDocTreeNodesApp6(long supplCode, int perType, DateTime perDate, long cardCode, bool emptydata, int formCode) { throw new NotImplementedException(); }
 	}
 }

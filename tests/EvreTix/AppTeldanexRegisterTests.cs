@@ -49,6 +49,8 @@ namespace Tests.EvreTix
             IMainWindow mainWindow = Globals.MainWindow;
             long firm = Globals.CurrentFirm;
             bool modern = Globals.ModernView;
+            DateTime workBeg = Globals.WorkDateBeg;
+            Globals.WorkDateBeg = new DateTime(2010, 1, 1); // the firm's work from 2010: the register's years start there
             long user = Globals.UserID;
             Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
             Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
@@ -84,6 +86,7 @@ namespace Tests.EvreTix
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
                 Globals.ModernView = modern;
+                Globals.WorkDateBeg = workBeg;
                 string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
                 if (System.IO.Directory.Exists(settings))
                     System.IO.Directory.Delete(settings, true);

@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// Appendix 6's register (UCAppTELDANEX6), as the main window's item mnuAppTELDANEX6 runs it once the licence allows
+    /// AppTELDANEX6: it lists the firm's appendix 6 of the year (the report's form the forms register holds for the
+    /// period, E0600?01) with its forms through the server's IAppendixTELDANEX, and its "add" of table 1 (E0601?01)
+    /// creates the table's card in the listed report and opens it.
+    /// </summary>
+    public class AppTeldanex6RegisterTests
+    {
+        private const long Org = 900006000;
+        private const int Form = 900006000;
+        private const int Tab1 = 900006001;
+
+        [Fact]
+        public void TheYearsAppendixIsListedAndItsTable1IsAdded()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Now.Year, 12, 1); // the register's first year, as its December month
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab1) OR CHARCODE IN ('E0600I01', 'E0601I01')", "form", Form, "tab1", Tab1);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0600I01', 'E0600', 'Додаток 6', 0)", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0601I01', 'E0601', 'Таблиця 1', 0)", "form", Tab1);
+                foreach (string table in new[] { "FE0601D_MAIN", "FE0602D_MAIN", "FE0603D_MAIN", "FE0604D_MAIN" }) // the forms' tree joins them, as the forms' updates make them
+                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            foreach (var form in new[] { Tuple.Create(Form, "E0600I01"), Tuple.Create(Tab1, "E0601I01") })
+                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool modern = Globals.ModernView;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.ModernView = true;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IGovQry))
+                .With(typeof(IReps), reps)
+                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()));
+            Type view = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6);
+            try
+            {
+                // What mnuAppTELDANEX6's handler runs once CanRunModule allows AppTELDANEX6.
+                global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6>(window.Tabs.Single());
+                register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
+                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
+
+                grid.ActiveRow = listed;
+                view.GetMethod("add_tab1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                Assert.Empty(window.Messages);
+                var added = new System.Data.DataTable();
+                ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = @form AND IDPARENT = @made", "form", Tab1, "made", made);
+                Assert.Single(added.Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(2, window.Tabs.Count); // the new table's editor
+                foreach (System.Windows.Forms.Control tab in window.Tabs)
+                    tab.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.ModernView = modern;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+            }
+        }
+    }
+}
