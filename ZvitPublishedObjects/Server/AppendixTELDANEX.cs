@@ -6,7 +6,7 @@ using ZvitServerData;
 namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
-	/// The pension fund's appendixes (the registers UCAppTELDANEX, "Додатки ПФУ", UCAppTELDANEX6 and UCAppTELDANEX7), published for
+	/// The pension fund's appendixes (the registers UCAppTELDANEX, "Додатки ПФУ", UCAppTELDANEX5, 6 and 7), published for
 	/// IAppendixTELDANEX over the data layer's IAppendixTELDANEXData of the database that global.xml names: the firm's
 	/// appendixes of the period with their receipts and the forms of each. The members no job of the main window reaches yet throw
 	/// NotImplementedException.
@@ -36,7 +36,6 @@ namespace ZvitPublishedObjects.Server
 
 		public void DeleteAllTabDocs(long cardCode, int formCode) { throw new NotImplementedException(); }
 		public void DeleteYrlByCardCode(System.Collections.Generic.List<long> details) { throw new NotImplementedException(); }
-		public DataTable FormatingDocTreeNodesApp5(long appendixUnitCode, int p2, DateTime perDate, long cARDCODE, bool useNewCalcMethod, int formCode) { throw new NotImplementedException(); }
 		public DataTable GetAppendix5Table(decimal p1, long iDParent, int form_type) { throw new NotImplementedException(); }
 		public DataTable GetAppendix7Table(long cardCode) { throw new NotImplementedException(); }
 		/// <summary>
@@ -47,6 +46,13 @@ namespace ZvitPublishedObjects.Server
 		{
 			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
 				return data.GetDocByFormCode(rEPORT, supplCode, p3, perDate);
+		}
+
+		/// <summary>Appendix 5's forms under its card (the tables of the report's version, formCode; useNewCalcMethod, the register's flag of a card of another version, as the data layers' oldForms).</summary>
+		public DataTable FormatingDocTreeNodesApp5(long appendixUnitCode, int p2, DateTime perDate, long cARDCODE, bool useNewCalcMethod, int formCode)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				return data.FormatingDocTreeNodesApp5(appendixUnitCode, p2, perDate, cARDCODE, useNewCalcMethod, formCode);
 		}
 
 		/// <summary>Appendix 6's forms under its card (the tables of the report's version, formCode; emptydata for a card of an earlier one).</summary>

@@ -1,0 +1,94 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// Appendix 5's register (UCAppTELDANEX5), as the main window's item mnuAppTELDANEX5 runs it once the licence allows
+    /// TELDANEX_DOC_APPENDIX_5: it lists the firm's appendix 5 of the year (the report's form the forms register holds for
+    /// the period, E0500?01) with its forms through the server's IAppendixTELDANEX, and its "add" creates another report
+    /// of the year and lists it.
+    /// </summary>
+    public class AppTeldanex5RegisterTests
+    {
+        private const long Org = 900005000;
+        private const int Form = 900005000;
+
+        [Fact]
+        public void TheYearsAppendixIsListedAndAnotherIsAdded()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Now.Year - 1, 12, 1); // the register's first year (the last one), as its December month
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form OR CHARCODE = 'E0500I01'", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0500I01', 'E0500', 'Додаток 5', 0)", "form", Form);
+                foreach (string table in new[] { "FE0501D_MAIN", "FE0502D_MAIN", "FE0503D_MAIN", "FE0504D_MAIN", "FE0505D_MAIN", "FE0506D_MAIN" }) // the forms' tree joins them, as the forms' updates make them
+                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("E0500I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool modern = Globals.ModernView;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.ModernView = true;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IReps), reps)
+                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()));
+            Type view = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5);
+            try
+            {
+                // What mnuAppTELDANEX5's handler runs once CanRunModule allows TELDANEX_DOC_APPENDIX_5.
+                global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5>(window.Tabs.Single());
+                register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
+                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
+
+                view.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                Assert.Empty(window.Messages);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != made && Convert.ToInt32(r.Cells["FORMCODE"].Value) == Form);
+                register.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.ModernView = modern;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+            }
+        }
+    }
+}
