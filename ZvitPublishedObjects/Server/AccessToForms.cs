@@ -20,9 +20,13 @@ namespace ZvitPublishedObjects.Server
 				"form", formCode, "org", currentFirm, "user", Convert.ToInt64(userID))) == 0;
 		}
 
+		/// <summary>
+		/// Whether the form's documents open read-only for the user in the organisation (the registers' rows, the copies):
+		/// a role of the user there is barred from the form (ACCESSTOFORMS holds no other mark; thin reading).
+		/// </summary>
 		public bool CheckFormIsReadonly(object userID, object currentFirm, long formCode)
 		{
-			throw new NotImplementedException();
+			return !GetAccessToForm(formCode, userID, Convert.ToInt64(currentFirm));
 		}
 
 		public void DeleteAccessToFormsNode(string p1, object p2, object p3)

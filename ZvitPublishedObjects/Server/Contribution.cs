@@ -1,0 +1,52 @@
+using System;
+using System.Data;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace ZvitPublishedObjects.Server
+{
+	/// <summary>
+	/// The contribution report (ЄСВ, appendix 4; the register UCContribution), published for IContribution over the data
+	/// layers of the database that global.xml names: the firm's reports of the period with the forms of each. The
+	/// members no job of the main window reaches yet throw NotImplementedException.
+	/// </summary>
+	public class Contribution : MarshalByRefObject, IContribution
+	{
+		/// <summary>
+		/// The firm's reports of the period: the cards of the report's main form, or the form alone where there is none
+		/// (IMonthPersData.GetDocByFormCode); the form as the register creates a report: 11766 before 2016, then the
+		/// version in force for the period and the firm's kind (ContibutionFunc.GetYrl4ByPeriod).
+		/// </summary>
+		public DataTable GetDocByFormCode(long firm_code, int p2, DateTime perDate, object isCurrFirmJur)
+		{
+			int form = perDate >= ZMonthPersValidate.Date01_2016 ? ContibutionFunc.GetYrl4ByPeriod(perDate, Convert.ToBoolean(isCurrFirmJur)) : 11766;
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return data.GetDocByFormCode(form, firm_code, p2, perDate);
+		}
+
+		/// <summary>The report's forms under its card (flag: the register's mark of a card of an earlier version, the data layers' oldForms).</summary>
+		public DataTable FormatingDocTreeNodes(long firm_code, int p2, DateTime perDate, long cardCode, bool flag, int formCode, long p7)
+		{
+			using (IContributionData data = DataFactory.GetZInterface<IContributionData>())
+				return data.FormatingDocTreeNodes(firm_code, p2, perDate, cardCode, flag);
+		}
+
+		public void ConsolidateContribution(System.Collections.Generic.List<long> mainCards) { throw new NotImplementedException(); }
+		public void ConsolidateContributionForCorp(ConsolidationProperty cp) { throw new NotImplementedException(); }
+		public void DeleteMAINByCardCode(long card_code, int formCode) { throw new NotImplementedException(); }
+		public void DeleteTab1ByCardCode(long fCardCode, int formCode) { throw new NotImplementedException(); }
+		public void FillNewBSVDoc(long activeCardCode, long currOrgCode, DateTime perDate, DateTime p4, bool p5) { throw new NotImplementedException(); }
+		public long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT) { throw new NotImplementedException(); }
+		public DataTable GetKvtPersonification(long cardCode) { throw new NotImplementedException(); }
+		public long GetLastE05Yrl(object currentFirm, int p2, DateTime perDate, int formcode, int fORMCODE, int p6, DateTime lastPerDate) { throw new NotImplementedException(); }
+		public DataTable GetTableSchema(string p1) { throw new NotImplementedException(); }
+		public void RefreshForm_Type(int formCode, long activeCardCode) { throw new NotImplementedException(); }
+		public void SortTAB6(long shortCut) { throw new NotImplementedException(); }
+		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm) { throw new NotImplementedException(); }
+		public void UpdateShortCutForPerson(long activeDocCardCode, bool autoCalcTab1, bool autoCalcTab2, bool autoCalcTab3, object currentFirm, bool recalTab1, bool recalTab2, bool recalTab3) { throw new NotImplementedException(); }
+		public DataTable UpdateTable(long fCardCode, DataTable tablechx, string tABName_FJ0510106_TAB1, bool p4) { throw new NotImplementedException(); }
+		public MELVILIA.Document.VisualDocument RecalcTAB1Document(long tab6_4_code, long currentFirm, DateTime perDate, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }
+		public MELVILIA.Document.VisualDocument RecalcTAB2Document(long tab8_4_code, DateTime perDate, long formCode, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }
+		public MELVILIA.Document.VisualDocument RecalcTAB3Document(long tab9_4_code, DateTime perDate, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }
+	}
+}

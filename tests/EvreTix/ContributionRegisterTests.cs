@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The contribution report's register (UCContribution, appendix 4), as the main window's item mnuContribution runs it
+    /// once the licence allows Contribution: it lists the firm's report of the month (the report's main form the forms
+    /// register holds for the period, E0400?01) with its forms through the server's IContribution. (Its "add" of a form
+    /// stops at IContribution.UpdateShortCutForPerson, which no data layer gives: see README.)
+    /// </summary>
+    public class ContributionRegisterTests
+    {
+        private const long Org = 900004000;
+        private const int Form = 900004000;
+
+        [Fact]
+        public void TheMonthsReportIsListed()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form OR CHARCODE = 'E0400I01'", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0400I01', 'E0400', 'Додаток 4', 0)", "form", Form);
+                foreach (string table in new[] { "FE0405C01_MAIN", "FE0406C01_MAIN", "FE0407C01_MAIN", "FE0408C01_MAIN", "FE0409C01_MAIN" }) // the forms' tree joins them, as the forms' updates make them
+                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("E0400I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool modern = Globals.ModernView;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.ModernView = true;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IReps), reps)
+                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()));
+            Type view = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
+            try
+            {
+                // What mnuContribution's handler runs once CanRunModule allows Contribution.
+                global::EvreTix.TELDANEX.Contribution.UCContribution.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.UCContribution>(window.Tabs.Single());
+                register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
+                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
+                Assert.Empty(window.Messages);
+                register.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.ModernView = modern;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+            }
+        }
+    }
+}
