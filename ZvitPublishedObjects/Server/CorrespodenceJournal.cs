@@ -15,8 +15,9 @@ namespace ZvitPublishedObjects.Server
 	/// falls in the period, with that operation; Correspondence: every operation of the period (sent, received,
 	/// receipts), newest first, with its card. Narrowed by organisation, folder, kind of address (RCVTYPE; none when 0),
 	/// form's part (FORMPRT) and period, a page of FetchedRows at a time (Page counted from 1, as the journal's pager
-	/// counts). No table keeps what a user has read, so the unread filter narrows nothing; the organisations are not
-	/// narrowed by the user's roles. The journal of the automatic processing lists the firm's operations of a period; the 1C count throws
+	/// counts). The unread filter keeps the operations the user has an unread mark of (CARDUREAD2: the card, its
+	/// operation's send state and the user, as the mail filters mark them through IReps.MarkDocOpUnreaded and
+	/// IReps.RemoveUnreadedMsgs takes them off); the organisations are not narrowed by the user's roles. The journal of the automatic processing lists the firm's operations of a period; the 1C count throws
 	/// NotImplementedException.
 	/// </summary>
 	public class CorrespodenceJournal : MarshalByRefObject, ICorrespodenceJournal
@@ -24,7 +25,7 @@ namespace ZvitPublishedObjects.Server
 		private const string Ops = " FROM CARDJOURNALOPER J JOIN CARD C ON C.CODE = J.CARDCODE LEFT JOIN FORM F ON F.CODE = C.FORM";
 
 		/// <summary>The conditions of the filter on J (operation) and C (card), and their parameters.</summary>
-		private static string Where(CorrespJrnlFilter filter, List<object> prms, DateTime? from, DateTime? to, MailAddrType type, bool incoming)
+		private static string Where(CorrespJrnlFilter filter, List<object> prms, DateTime? from, DateTime? to, MailAddrType type, bool incoming, object unreadBy = null)
 		{
 			string where = " WHERE 1 = 1";
 			Action<string, string, object> add = (cond, name, value) => { where += " AND " + cond; prms.Add(name); prms.Add(value); };
@@ -37,13 +38,18 @@ namespace ZvitPublishedObjects.Server
 			if (from.HasValue) add("J.OPERDATE >= @from", "from", from.Value);
 			if (to.HasValue) add("J.OPERDATE <= @to", "to", to.Value);
 			if (type != 0) add("J.RCVTYPE = @type", "type", (int)type);
+			if (unreadBy != null) add(Unread, "usr", Convert.ToInt64(unreadBy));
 			return where;
 		}
 
 		private static string Where(CorrespJrnlFilter filter, List<object> prms)
 		{
-			return Where(filter, prms, filter.FromDate, filter.ToDate, filter.AdrType, filter.JournalMode == CorrespJournalMode.Incoming);
+			return Where(filter, prms, filter.FromDate, filter.ToDate, filter.AdrType, filter.JournalMode == CorrespJournalMode.Incoming,
+				filter.UnreadedFilterState == EUnreadedFilterState.Unreadeds ? (object)filter.UserID : null);
 		}
+
+		/// <summary>The operation J is unread by the user @usr: a mark of its card and send state is kept for the user.</summary>
+		internal const string Unread = "EXISTS (SELECT 1 FROM CARDUREAD2 U WHERE U.DOCID = J.CARDCODE AND U.OPERTYPE = J.OPERTYPE AND U.USR = @usr)";
 
 		public DocJournalDS GetCorrespodenceJournal(CorrespJrnlFilter filter)
 		{
@@ -83,13 +89,13 @@ namespace ZvitPublishedObjects.Server
 			return parts;
 		}
 
-		/// <summary>The organisations with mail of the kind in the period, CHILDCOUNT their operations; no folders.</summary>
+		/// <summary>The organisations with mail of the kind in the period (unread by the user where asked), CHILDCOUNT their operations; no folders.</summary>
 		public DataTable GetOrgsWithFolders(object userID, EPeriodType all, DateTime? fromDate, DateTime? toDate, MailAddrType mail_addr_type, bool p6)
 		{
 			var prms = new List<object>();
 			var orgs = new DataTable();
 			DB.FillTableNC(orgs, "SELECT O.CODE, O.NAME, O.EDRPOU, O.DEPT, COUNT(*) AS CHILDCOUNT, NULL AS FOLDERCODE, NULL AS FOLDERIDPARENT, NULL AS FOLDERNAME"
-				+ Ops + " JOIN ORG O ON O.CODE = C.IDORG" + Where(null, prms, fromDate, toDate, mail_addr_type, false) + " GROUP BY O.CODE, O.NAME, O.EDRPOU, O.DEPT ORDER BY O.NAME", prms.ToArray());
+				+ Ops + " JOIN ORG O ON O.CODE = C.IDORG" + Where(null, prms, fromDate, toDate, mail_addr_type, false, p6 ? userID : null) + " GROUP BY O.CODE, O.NAME, O.EDRPOU, O.DEPT ORDER BY O.NAME", prms.ToArray());
 			return orgs;
 		}
 

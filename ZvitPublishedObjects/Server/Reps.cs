@@ -1627,14 +1627,24 @@ namespace ZvitPublishedObjects.Server
 			Data.MarkDocOpReaded(docType, docId, idUser, op);
 		}
 
+		/// <summary>The mail operations on the firm's cards ownerUserId made or last changed that userID has an unread mark of.</summary>
 		public System.Data.DataTable GetUReadOpByCrtUser(long userID, long ownerUserId, long firm)
 		{
-			throw new NotImplementedException();
+			var table = new System.Data.DataTable();
+			DB.FillTableNC(table, "SELECT J.CODE AS JOURNALCODE FROM CARDJOURNALOPER J JOIN CARD C ON C.CODE = J.CARDCODE WHERE C.IDORG = @org"
+				+ " AND (C.CRTUSER = @owner OR C.MODUSER = @owner) AND " + CorrespodenceJournal.Unread + " ORDER BY J.OPERDATE, J.CODE",
+				"org", firm, "owner", ownerUserId, "usr", userID);
+			DB.TabColsToUpper(table);
+			return table;
 		}
 
+		/// <summary>Marks read (takes off userID's marks of) the operations on the cards ownerUserId made or last changed; only read is asked.</summary>
 		public void UpdateUReadByCrtUser(long userID, long ownerUserId, bool read)
 		{
-			throw new NotImplementedException();
+			if (!read)
+				throw new NotImplementedException();
+			DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE USR = @usr AND DOCID IN (SELECT CODE FROM CARD WHERE CRTUSER = @owner OR MODUSER = @owner)",
+				"usr", userID, "owner", ownerUserId);
 		}
 
 		public System.Collections.Generic.List<long> GetUnusualPacketDocsWithoutCurrent(long cardCode)
@@ -1855,9 +1865,14 @@ namespace ZvitPublishedObjects.Server
 			return PerDate(perType, numInPer, year, out perDate);
 		}
 
+		/// <summary>
+		/// Marks the card's operation of that send state unread for every user (CARDUREAD2, as MarkDocOpReaded takes a
+		/// user's mark off); the message's text is not kept: no table names it.
+		/// </summary>
 		public void MarkDocOpUnreaded(object unrd1, long pImpFilesCardCode, ZvitInterface.DocSendStt operType, string idMess)
 		{
-			throw new NotImplementedException();
+			DB.ExecuteNC("INSERT INTO CARDUREAD2 (DOCID, DOCTYPE, USR, OPERTYPE) SELECT @card, @type, RCD, @op FROM IUSER",
+				"card", pImpFilesCardCode, "type", Convert.ToInt32(unrd1), "op", (int)operType);
 		}
 
 		public bool NeedCardTables(long formCode)
@@ -1914,9 +1929,17 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// Takes the user's unread marks off: of the journal's operation of that code (the correspondence journal's kind,
+		/// SubSystems.CorrespJournal), else of that kind and code.
+		/// </summary>
 		public void RemoveUnreadedMsgs(object currentFirm, object userID, int p3, long cODE)
 		{
-			throw new NotImplementedException();
+			if (p3 == (int)SubSystems.CorrespJournal)
+				DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE USR = @usr AND EXISTS (SELECT 1 FROM CARDJOURNALOPER J WHERE J.CODE = @code"
+					+ " AND J.CARDCODE = CARDUREAD2.DOCID AND J.OPERTYPE = CARDUREAD2.OPERTYPE)", "usr", Convert.ToInt64(userID), "code", cODE);
+			else
+				DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE USR = @usr AND DOCTYPE = @type AND DOCID = @code", "usr", Convert.ToInt64(userID), "type", p3, "code", cODE);
 		}
 
 		public void SaveCardCtrlSumData(decimal p1, long cARDCODE)

@@ -2668,6 +2668,9 @@ CREATE TABLE CARDUREAD2 (
   DOCTYPE INTEGER NOT NULL,
   USR BIGINT NOT NULL
 );
+/* A user's unread mark of a card's operation names its send state (IReps.MarkDocOpUnreaded, MarkDocOpReaded; the
+   correspondence journal's unread filter), as in db/pg. */
+ALTER TABLE CARDUREAD2 ADD OPERTYPE INTEGER;
 
 /* The same marks of what a user has not read, as the registers of documents read them. */
 CREATE TABLE CARDDOCUREAD (

@@ -35,7 +35,13 @@ namespace Tests.EvreTix
         private sealed class MainWindow : RealProxy
         {
             public readonly List<UserControl> Tabs = new List<UserControl>();
+            public readonly List<string> Dialogs = new List<string>();
             public MainWindow() : base(typeof(IMainWindow)) { }
+
+            private static string Texts(Control control)
+            {
+                return string.Concat(control.Controls.Cast<Control>().Select(c => (c is RichTextBox ? c.Text : "") + Texts(c)));
+            }
 
             public override IMessage Invoke(IMessage msg)
             {
@@ -58,6 +64,11 @@ namespace Tests.EvreTix
                     case "GetPopupMenuToolByName": result = new PopupMenuTool((string)call.Args[0]); break;
                     case "GetButtonToolByName": case "GetMenuItemByName": result = new ButtonTool((string)call.Args[0]); break;
                     case "GetStateButtonToolByName": result = new StateButtonTool((string)call.Args[0]); break;
+                    // the receipt protocol's window: made, its shown messages' texts kept, not shown
+                    case "HideStatusProgress": break;
+                    case "CreateForm": result = Activator.CreateInstance(((MethodInfo)call.MethodBase).GetGenericArguments()[0], (object[])call.Args[0]); break;
+                    case "SafeShowDialog": Dialogs.Add(Texts((Control)call.Args[0])); result = DialogResult.OK; break;
+                    case "SafeDispose": ((Form)call.Args[0]).Dispose(); break;
                     default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
                 }
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
@@ -249,6 +260,97 @@ namespace Tests.EvreTix
                 answer.Dispose();
                 Globals.MainWindow = mainWindow;
                 System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// The unread mail (the journal's tool unread_filter_state, as the main window runs the view's tool): of the
+        /// operations received and sent, the one the mail filter marked unread (IReps.MarkDocOpUnreaded) alone is listed;
+        /// the tool set_read_flag marks the listed ones read, after which the filter lists none, the journal all.
+        /// </summary>
+        [Fact]
+        public void TheUnreadFilterListsTheUnreadMailUntilItIsMarkedRead()
+        {
+            const long org = 900000766, card = 900000766;
+            DateTime day = Day.AddDays(4);
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE DOCID = @card", "card", card);
+            DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @card", "card", card);
+            DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000766', 'Поштова скринька')", "org", org);
+            DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, MOVETYPE, DOCNAME) VALUES (@card, @org, @in, 'Лист партнера')", "card", card, "org", org, "in", (int)DocMoveType.Input);
+            IReps reps = new Reps();
+            reps.AddCardJournalOper(card, "sent766.p7s", OperFileType.TransportMessage, DocSendStt.Sended, null, null, null, null, "12345678", "partner@ukr.net", "test", receptDate: day.AddHours(9));
+            reps.AddCardJournalOper(card, "in766.p7s", OperFileType.TransportMessage, DocSendStt.Received, null, null, null, null, "12345678", "partner@ukr.net", "test", receptDate: day.AddHours(10));
+            reps.MarkDocOpUnreaded(UreadDocType.Document, card, DocSendStt.Received, "Лист партнера");
+            Action<Journal, UltraGrid> unreadOnly = (journal, grid) => typeof(Journal).GetMethod("unread_filter_state_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(journal, new object[] { new StateButtonTool("unread_filter_state") { Checked = true } });
+
+            IMainWindow mainWindow = Globals.MainWindow;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            try
+            {
+                using (new ServedObjects().Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])))
+                {
+                    Assert.Equal(2, Shown(CorrespJournalMode.Correspondence, day).Count);
+                    var unread = new List<string>();
+                    Shown(CorrespJournalMode.Correspondence, day, (journal, grid) =>
+                    {
+                        unreadOnly(journal, grid);
+                        unread.AddRange(grid.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["FILENAME"].Value));
+                        typeof(Journal).GetMethod("set_read_flag_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(journal, new object[] { new ButtonTool("set_read_flag") });
+                    });
+                    Assert.Equal(new[] { "in766.p7s" }, unread);
+                    Assert.Empty(Shown(CorrespJournalMode.Correspondence, day, unreadOnly));
+                    Assert.Equal(2, Shown(CorrespJournalMode.Correspondence, day).Count);
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE DOCID = @card", "card", card);
+            }
+        }
+
+        /// <summary>
+        /// The receipt protocol after a mail receiving that brought nothing new (FormMailProto.ShowProtoEx, as the mail's
+        /// context hands it the protocol in the automatic receiving): the receipt on the user's own document that the mail
+        /// filter marked unread (IReps.MarkDocOpUnreaded) is shown in it, and marked read as the protocol closes, so the
+        /// next receiving shows nothing.
+        /// </summary>
+        [Fact]
+        public void TheReceiptProtocolShowsTheUnreadReceiptOfTheUsersDocumentOnce()
+        {
+            const long org = 900000767, card = 900000767;
+            System.Transactions.Transaction.Current = null;
+            DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE DOCID = @card", "card", card);
+            DB.ExecuteNC("DELETE FROM CARD WHERE CODE = @card", "card", card);
+            DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @org", "org", org);
+            DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@org, '90000767', 'Поштова скринька')", "org", org);
+            DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, MOVETYPE, DOCNAME, CRTUSER) VALUES (@card, @org, @out, 'Лист 767', 0)", "card", card, "org", org, "out", (int)DocMoveType.Output);
+            IReps reps = new Reps();
+            reps.AddCardJournalOper(card, "kvt767.p7s", OperFileType.TransportMessage, DocSendStt.DoveDelivered, null, null, 1, null, "12345678", "partner@ukr.net", "test", receptDate: Day.AddDays(5));
+            reps.MarkDocOpUnreaded(UreadDocType.Document, card, DocSendStt.DoveDelivered, "Лист 767");
+
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm, user = Globals.UserID;
+            var window = new MainWindow();
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = org;
+            Globals.UserID = 0; // the administrator of the schema's IUSER, who made the document
+            try
+            {
+                global::EvreTix.Mail.FormMailProto.ShowProtoEx(new global::ZvitShared.Mechanics.MailRcvPrt(), true, true);
+                Assert.Contains("Лист 767", Assert.Single(window.Dialogs));
+                global::EvreTix.Mail.FormMailProto.ShowProtoEx(new global::ZvitShared.Mechanics.MailRcvPrt(), true, true);
+                Assert.Single(window.Dialogs);
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.UserID = user;
+                DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE DOCID = @card", "card", card);
             }
         }
 
