@@ -1,9 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using MELVILIA.Config;
 using MELVILIA.Config.ClassConfig;
+using Tests.ZvitCorpGUI;
 using Xunit;
+using ZvitClientInterface;
 using ZvitInterface;
+using ZvitInterface.Adm;
 using ZvitInterface.Backup;
 using Backup = ZvitClientInterface.Backup.Backup;
 
@@ -55,6 +61,65 @@ namespace Tests.EvreTix
             Assert.Equal(firms.ConvertAll(f => f.EDRPOU + "/" + f.Dept), read.ConvertAll(f => f.EDRPOU + "/" + f.Dept));
 
             Assert.Throws<ArgumentException>(() => BakFileExt.GetTypeByFileName(Path.Combine(_Dir, "base.zip")));
+        }
+
+        /// <summary>
+        /// Адміністрування → Резервні копії (mnuBackup): the backups' tab opens in the main window on the user's folder of
+        /// backups, and its Create (the tool add, as the main window hands it to the tab), the whole base chosen and the
+        /// offered file saved, has the server write the backup there; the tab lists it.
+        /// </summary>
+        [Fact]
+        public void TheBackupTabOfTheMenuWritesTheWholeBaseIntoTheUsersFolder()
+        {
+            global::ZvitClientInterface.Client.Globals.PrgVersion = "01.00.000 ";
+            long firm = global::ZvitClientInterface.Client.Globals.CurrentFirm;
+            var ctx = global::ZvitClientInterface.Client.Globals.Ctx;
+            global::ZvitClientInterface.Client.Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = firm };
+            Dictionary<string, string> kept = UserConfig.GetConfig("BackupConfig");
+            new global::ZvitClientInterface.Backup.BackupConfig { BackupDir = _Dir }.Save();
+            SubSystemAccess.ResetCache();
+            string saved = null;
+            Timer fileAnswer = MailBoxTests.FileDialogAnswer("Save", name => saved = Path.Combine(_Dir, name));
+            // the choice of what the backup holds, while it is open: the whole base (its default), OK; then the save dialog
+            var typeAnswer = new Timer { Interval = 200 };
+            typeAnswer.Tick += (s, e) =>
+            {
+                Form choice = Application.OpenForms.OfType<global::EvreTix.Backup.FormSelBackUpType>().FirstOrDefault(f => f.Modal);
+                if (choice == null) return;
+                typeAnswer.Stop();
+                fileAnswer.Start();
+                choice.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                using (new ServedObjects()
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (var main = new ezvit.FormMain())
+                {
+                    Assert.True(main.RunCommand("mnuBackup"));
+                    var tab = Assert.IsType<global::EvreTix.Backup.UCBackup>(Assert.Single(main.TabUserControls));
+                    typeAnswer.Start();
+                    main.GetButtonToolByName("add").PerformClick();
+
+                    Assert.Equal(_Dir, Path.GetDirectoryName(saved));
+                    Header header;
+                    BakFirms read;
+                    Backup.GetBakInfo(saved, out header, out read);
+                    Assert.True(read.FullBackup);
+                    Assert.Equal(BackupFileType.BAKF, BakFileExt.GetTypeByFileName(saved));
+                    tab.CloseQuery();
+                }
+            }
+            finally
+            {
+                typeAnswer.Dispose();
+                fileAnswer.Dispose();
+                UserConfig.SaveConfig("BackupConfig", kept);
+                global::ZvitClientInterface.Client.Globals.CurrentFirm = firm;
+                global::ZvitClientInterface.Client.Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+            }
         }
     }
 }
