@@ -76,10 +76,12 @@ namespace Tests.EvreTix
             var ctx = global::ZvitClientInterface.Client.Globals.Ctx;
             global::ZvitClientInterface.Client.Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = firm };
             Dictionary<string, string> kept = UserConfig.GetConfig("BackupConfig");
-            new global::ZvitClientInterface.Backup.BackupConfig { BackupDir = _Dir }.Save();
+            // the temporary folder, which stays: Mono's file dialog opens next time on the folder it saved in
+            string folder = Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
+            new global::ZvitClientInterface.Backup.BackupConfig { BackupDir = folder }.Save();
             SubSystemAccess.ResetCache();
             string saved = null;
-            Timer fileAnswer = MailBoxTests.FileDialogAnswer("Save", name => saved = Path.Combine(_Dir, name));
+            Timer fileAnswer = MailBoxTests.FileDialogAnswer("Save", name => saved = Path.Combine(folder, name));
             // the choice of what the backup holds, while it is open: the whole base (its default), OK; then the save dialog
             var typeAnswer = new Timer { Interval = 200 };
             typeAnswer.Tick += (s, e) =>
@@ -102,7 +104,7 @@ namespace Tests.EvreTix
                     typeAnswer.Start();
                     main.GetButtonToolByName("add").PerformClick();
 
-                    Assert.Equal(_Dir, Path.GetDirectoryName(saved));
+                    Assert.Equal(folder, Path.GetDirectoryName(saved));
                     Header header;
                     BakFirms read;
                     Backup.GetBakInfo(saved, out header, out read);
@@ -115,6 +117,8 @@ namespace Tests.EvreTix
             {
                 typeAnswer.Dispose();
                 fileAnswer.Dispose();
+                if (saved != null)
+                    File.Delete(saved);
                 UserConfig.SaveConfig("BackupConfig", kept);
                 global::ZvitClientInterface.Client.Globals.CurrentFirm = firm;
                 global::ZvitClientInterface.Client.Globals.Ctx = ctx;
