@@ -287,7 +287,9 @@ namespace Tests.EvreTix
                 .Invoke(journal, new object[] { new StateButtonTool("unread_filter_state") { Checked = true } });
 
             IMainWindow mainWindow = Globals.MainWindow;
+            long user = Globals.UserID;
             Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            Globals.UserID = 0; // the administrator of the schema's IUSER, whom the mark names
             try
             {
                 using (new ServedObjects().Serve<IProtect>("CanProcess", a => new RefusingProtect().CanProcess((long)a[0], (bool)a[1])))
@@ -308,6 +310,7 @@ namespace Tests.EvreTix
             finally
             {
                 Globals.MainWindow = mainWindow;
+                Globals.UserID = user;
                 DB.ExecuteNC("DELETE FROM CARDUREAD2 WHERE DOCID = @card", "card", card);
             }
         }
