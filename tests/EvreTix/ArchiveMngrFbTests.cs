@@ -174,6 +174,7 @@ namespace Tests.EvreTix
             Clean();
             string dir = Path.Combine(Path.GetTempPath(), "arch-fb-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            string restored = Path.Combine(Path.GetTempPath(), "12345678_20250401-20250430.fdb");
             Fb("INSERT INTO ORG (CODE, EDRPOU) VALUES (@firm, '12345678')", "firm", Firm);
             foreach (var c in new[] { Tuple.Create(Card1, 3), Tuple.Create(Card2, 4) })
             {
@@ -236,6 +237,24 @@ namespace Tests.EvreTix
                         typeof(UCArchiveMngr).GetMethod("uBtnAct_Click", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
                         Assert.Equal(new[] { "Підключений", "Відключений" }, grid.Rows.Select(r => Convert.ToString(r.Cells["ARCH_STATUSNAME"].Value)));
 
+                        // Restored from its file: the disconnected base's entry deleted from the register (Del, answered
+                        // yes) and the base added back (Add, the open dialog answered with the base, copied to the
+                        // temporary folder, where the dialog opens: Mono's next file dialog opens on the folder this one
+                        // was in, which must stay): listed and connected again.
+                        File.Copy(Path.Combine(dir, "12345678_20250401-20250430.fdb"), restored, true);
+                        grid.ActiveRow = grid.Rows[1];
+                        grid.Selected.Rows.Clear();
+                        grid.Selected.Rows.Add(grid.Rows[1]);
+                        typeof(UCArchiveMngr).GetMethod("uBtnDel_Click", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(new[] { "Підключений" }, grid.Rows.Select(r => Convert.ToString(r.Cells["ARCH_STATUSNAME"].Value)));
+                        path.Text = Path.GetTempPath();
+                        using (Timer open = MailBoxTests.FileDialogAnswer("Open", name => restored))
+                        {
+                            open.Start();
+                            typeof(UCArchiveMngr).GetMethod("uBtnAdd_Click", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
+                        }
+                        Assert.Equal(new[] { "Підключений", "Підключений" }, grid.Rows.Select(r => Convert.ToString(r.Cells["ARCH_STATUSNAME"].Value)));
+
                         // The document's values are in its base, as the archived document's export reads them.
                         IArchive archive = MELVILIAEnvironment.GetObject<IArchive>();
                         bool present;
@@ -268,6 +287,7 @@ namespace Tests.EvreTix
                 Clean();
                 Directory.Delete(dir, true);
                 Directory.Delete(links, true);
+                File.Delete(restored);
             }
         }
 
