@@ -121,7 +121,7 @@ namespace FastReport
             return Dictionary.Parameters.TryGetValue(name, out v) ? v : null;
         }
 
-        /// <summary>Fills the connections' tables and runs the bands of every report page.</summary>
+        /// <summary>Fills the connections' tables (their columns, then their rows) and runs the bands of every report page.</summary>
         public bool Prepare()
         {
             PreparedPages.Clear();
@@ -132,6 +132,8 @@ namespace FastReport
                     foreach (CommandParameter p in t.Parameters)
                         if (p.Value == null) p.Value = ParameterValue(p);
                     var table = new DataTable(t.TableName.Length > 0 ? t.TableName : t.Name);
+                    // The table's columns first, as the engine reads a table's schema before its rows.
+                    c.FillTableSchema(table, t.SelectCommand, t.Parameters);
                     c.FillTableData(table, t.SelectCommand, t.Parameters);
                     t.Table = table;
                 }

@@ -57,8 +57,9 @@ namespace Tests.ZvitShared
             foreach (string s in streams)
                 foreach (Match block in Regex.Matches(s, @"BT(.*?)ET", RegexOptions.Singleline))
                 {
-                    foreach (Match g in Regex.Matches(block.Groups[1].Value, @"<(\w{4})> Tj"))
-                        result.Append(glyphs[Convert.ToInt32(g.Groups[1].Value, 16)]);
+                    foreach (Match g in Regex.Matches(block.Groups[1].Value, @"<((?:\w{4})+)> Tj"))
+                        for (int i = 0; i < g.Groups[1].Value.Length; i += 4)
+                            result.Append(glyphs[Convert.ToInt32(g.Groups[1].Value.Substring(i, 4), 16)]);
                     result.Append('\n');
                 }
             return result.ToString();
