@@ -119,7 +119,6 @@ namespace ZvitPublishedObjects.Server
 		public List<ZvitInterface.GovAPI.GovBudgetDetItem> GetGovBudgetDet(int year, int sti, string idPayment, byte[] signedData, long userID, ref APIErrorInfo error) { throw new NotImplementedException(); }
 		public GovQryDS.GOVQRYDataTable GetQrysByChildCardcode(long fCardCode) { throw new NotImplementedException(); }
 		public GovQryDS.GOVQRYDataTable GetQrysByParentCardcode(long fCardCode) { throw new NotImplementedException(); }
-		public DataSet GetQrysDS(GovQryRstParams filter) { throw new NotImplementedException(); }
 		public DataTable GetQrysKindCurrent(bool isCurrFirmJur, long userID, long currentFirm, int reqType) { throw new NotImplementedException(); }
 		public StringBuilder ReplaceRequestAnswerCharcode(StringBuilder session, long p2, int p3) { throw new NotImplementedException(); }
 		public void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3) { throw new NotImplementedException(); }
@@ -132,7 +131,43 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateNaklAccDateReqInGovQrySMKOR(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateNewExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateParnerRst(object ps, object currentFirm) { throw new NotImplementedException(); }
-		public Dictionary<int, string> GetGovQryReqTypes(bool p1) { throw new NotImplementedException(); }
-		public Dictionary<ZFormPart, string> GetQryParts() { throw new NotImplementedException(); }
+
+		/// <summary>
+		/// The register's queries of the organisation sent in the period's month (or in the interval), with their card's
+		/// form and query kind; the trash shows those marked in it (INTRASH). (The register asks for no part: its
+		/// choice of a state body is hidden and always the first value.)
+		/// </summary>
+		public DataSet GetQrysDS(GovQryRstParams filter)
+		{
+			DateTime from = filter.Interval ? filter.IntervalStart.Date : new DateTime(filter.PerDate.Year, filter.PerDate.Month, 1);
+			DateTime to = filter.Interval ? filter.IntervalEnd.Date.AddDays(1) : from.AddMonths(1);
+			var rows = new DataTable("GOVQRY");
+			DB.FillTableNC(rows, "SELECT G.*, C.IDPARENT, C.CRTUSER, C.MODUSER, F.CHARCODE, F.NAME AS DOCNAME, K.QRYTYPE, CAST(NULL AS varchar(50)) AS SENDERNUM,"
+				+ " CAST(NULL AS varchar(250)) AS SENDERNAME FROM GOVQRY G LEFT JOIN CARD C ON C.CODE = G.CARDCODE LEFT JOIN FORM F ON F.CODE = G.FORMCODE"
+				+ " LEFT JOIN (SELECT FORMCODE, MAX(QRYTYPE) AS QRYTYPE FROM GOVQRYKIND GROUP BY FORMCODE) K ON K.FORMCODE = G.FORMCODE"
+				+ " WHERE G.IDORG = @org AND G.SNDDATE >= @beg AND G.SNDDATE < @end AND COALESCE(G.INTRASH, 0) = @trash ORDER BY G.SNDDATE, G.CODE",
+				"org", (long)filter.idOrg, "beg", from, "end", to, "trash", filter.CurFltr == RstFilter.InTrash ? 1 : 0);
+			var ds = new DataSet();
+			ds.Tables.Add(rows);
+			return ds;
+		}
+
+		/// <summary>The kinds of queries (GOVQRYKIND) for organisations or for persons, each named as its newest form.</summary>
+		public Dictionary<int, string> GetGovQryReqTypes(bool p1)
+		{
+			var rows = new DataTable();
+			DB.FillTableNC(rows, "SELECT K.QRYTYPE, F.NAME FROM GOVQRYKIND K JOIN FORM F ON F.CODE = K.FORMCODE WHERE K.ISJUR IS NULL OR K.ISJUR = @jur"
+				+ " ORDER BY K.QRYTYPE, K.FORMCODE", "jur", p1 ? 1 : 0);
+			var kinds = new Dictionary<int, string>();
+			foreach (DataRow r in rows.Rows)
+				kinds[Convert.ToInt32(r["QRYTYPE"])] = Convert.ToString(r["NAME"]);
+			return kinds;
+		}
+
+		/// <summary>The state bodies to choose in the register: none is named in any table, and the register hides the choice.</summary>
+		public Dictionary<ZFormPart, string> GetQryParts()
+		{
+			return new Dictionary<ZFormPart, string>();
+		}
 	}
 }

@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The register of queries to state bodies (UCGovQry), as the main window's item mnuGovQry runs it once the licence
+    /// allows GovQry: it lists the firm's query of the month with its form through the server's IGovQry.
+    /// </summary>
+    public class GovQryRegisterTests
+    {
+        private const long Org = 900015000;
+        private const int Form = 900015000;
+
+        [Fact]
+        public void TheMonthsQueryIsListed()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM GOVQRY WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'J1300101', 'J13001', 'Запит щодо стану розрахунків', 0)", "form", Form);
+            }
+            var server = new global::ZvitPublishedObjects.Server.GovQry();
+            long made = Convert.ToInt64(server.InsertQry((int)Org, ZFormPart.Request, DateTime.Now, DateTime.Now, null, null, null, null, Form).Rows[0]["CODE"]);
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            SubSystemAccess.ResetCache();
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IGovQry),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
+                .With(typeof(IGovQry), ReportEditorOpenTests.Served(typeof(IGovQry), server));
+            var host = new Form();
+            try
+            {
+                // What mnuGovQry's handler runs once CanRunModule allows GovQry.
+                global::EvreTix.Doc.UCGovQry.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.Doc.UCGovQry>(window.Tabs.Single());
+                host.Controls.Add(register);
+                host.Show(); // its Load fills the filter and reads the list
+                var grid = (UltraGrid)typeof(global::EvreTix.Doc.UCGovQry).GetField("grData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(made, Convert.ToInt64(listed.Cells["CODE"].Value));
+                Assert.Equal("Запит щодо стану розрахунків", listed.Cells["DOCNAME"].Value);
+                Assert.Empty(window.Messages);
+            }
+            finally
+            {
+                host.Dispose();
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                SubSystemAccess.ResetCache();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+            }
+        }
+    }
+}
