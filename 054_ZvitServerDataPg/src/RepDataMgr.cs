@@ -2326,7 +2326,7 @@ order by o.code";
 			}
 
 			string sqlGetDocsFromVALREREL = 
-			   @" select c.CODE, f.CHARCODE, c.DOCNAME, c.SENDSTT, 0 DOCTYPE, " +
+			   @" select c.CODE, f.CHARCODE, c.DOCNAME, c.SENDSTT, 0 DOCTYPE, c.STATUS, " +
 			   @" case c.SENDSTT " +
 			   @"     when 15 then 'Затверджений' " +
 			   @"     else stt.NAME " +
@@ -2353,7 +2353,7 @@ order by o.code";
 			   @" ) " +
 			   @" AND (COALESCE(n.NAKL_TYPE, d.NAKL_TYPE) = 1) " + sb + 
 			   @" UNION ALL " +
-			   @" select c.code, r.CHARCODE, c.DOCNAME, c.SENDSTT, 1 DOCTYPE, " +
+			   @" select c.code, r.CHARCODE, c.DOCNAME, c.SENDSTT, 1 DOCTYPE, c.STATUS, " +
 			   @" case c.SENDSTT " +
 			   @"     when 20 then 'Затверджений' " +
 			   @"     when 18 then 'Відхилений' " +

@@ -3040,3 +3040,8 @@ CREATE TABLE IF NOT EXISTS MAILSERVERS (
   USEFOLDERS smallint,
   USEGATE integer
 );
+
+-- The automatic processing of the certification centre's documents (IReps.GetTableAutoProcessDocVALREREL): the tax
+-- invoices' and corrections' partner code (EDR_POK) and the corrections' date (N12).
+ALTER TABLE FJ1201002_MAIN ADD COLUMN IF NOT EXISTS EDR_POK varchar(20);
+ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS EDR_POK varchar(20), ADD COLUMN IF NOT EXISTS N12 timestamp;
