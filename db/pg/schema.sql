@@ -3045,3 +3045,15 @@ CREATE TABLE IF NOT EXISTS MAILSERVERS (
 -- invoices' and corrections' partner code (EDR_POK) and the corrections' date (N12).
 ALTER TABLE FJ1201002_MAIN ADD COLUMN IF NOT EXISTS EDR_POK varchar(20);
 ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS EDR_POK varchar(20), ADD COLUMN IF NOT EXISTS N12 timestamp;
+
+-- The documents' search (ISearch, SearchDocMrg) over tax invoices and corrections: the invoice's sum (A7_11) and the
+-- correction's (A1_12, A1_14), the firm's code and name where the firm is the partner (FIRM_INN, FIRM_NAME), the DPA's
+-- registration number (SEND_DPA_RN), and the names of the invoices' DPA states (NAKLSTATUS, by FJ*.SEND_DPA).
+ALTER TABLE FJ1201002_MAIN ADD COLUMN IF NOT EXISTS A7_11 numeric, ADD COLUMN IF NOT EXISTS FIRM_INN varchar,
+  ADD COLUMN IF NOT EXISTS FIRM_NAME varchar, ADD COLUMN IF NOT EXISTS SEND_DPA_RN varchar;
+ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS A1_12 numeric, ADD COLUMN IF NOT EXISTS A1_14 numeric,
+  ADD COLUMN IF NOT EXISTS FIRM_INN varchar, ADD COLUMN IF NOT EXISTS FIRM_NAME varchar;
+CREATE TABLE IF NOT EXISTS NAKLSTATUS (
+  CODE integer PRIMARY KEY,
+  STATUSNAME varchar
+);

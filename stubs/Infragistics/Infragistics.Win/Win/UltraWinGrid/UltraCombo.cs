@@ -84,11 +84,23 @@ namespace Infragistics.Win.UltraWinGrid
             set { SelectedRow = value >= 0 && value < Rows.Count ? Rows[value] : null; }
         }
 
-        /// <summary>The selected row's value member; null when none is selected.</summary>
+        /// <summary>
+        /// The selected row's value member; null when none is selected. A checked list whose value is its checked items
+        /// gives the value members of the rows checked in its CheckStateMember (a List&lt;object&gt;; null when none).
+        /// </summary>
         public object Value
         {
             get
             {
+                if (CheckedListSettings.EditorValueSource == EditorWithComboValueSource.CheckedItems && CheckedListSettings.CheckStateMember != null)
+                {
+                    UltraGridColumn check = Column(CheckedListSettings.CheckStateMember), member = Column(ValueMember);
+                    List<object> values = new List<object>();
+                    foreach (UltraGridRow row in Rows)
+                        if (check != null && true.Equals(row.GetCellValue(check)))
+                            values.Add(member == null ? row.ListObject : row.GetCellValue(member));
+                    return values.Count == 0 ? null : values;
+                }
                 if (selectedRow != null)
                 {
                     UltraGridColumn column = Column(ValueMember);
