@@ -63,6 +63,8 @@ namespace Tests.EvreTix
             finally
             {
                 host.Dispose();
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form); // no other job's list of forms gets it
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
