@@ -260,6 +260,8 @@ namespace ezvit
             Globals.CurrentFirmEDRPOU = item.EDRPOU;
             Globals.CurrentFirmName = item.Name;
             Globals.CurrentFirmDept = item.Dept;
+            // the organisation's parameters kept in its row (the start of work, the signers' checks, ...), as the monitor reads them
+            Globals.LoadOrgParams(item.Code);
             Text = "MIVENO - " + item.Name;
             UpdateLicAndView(true);
         }

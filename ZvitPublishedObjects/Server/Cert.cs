@@ -173,7 +173,8 @@ namespace ZvitPublishedObjects.Server
 		public ZvitInterface.ZDocumentImplData CreatePD010182(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
 		public ZvitInterface.ZDocumentImplData CreatePD010172(object currentFirm, object userID, object models) { throw new NotImplementedException(); }
 		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(object userID, object currentFirmEDRPOU, System.Collections.Generic.List<string> currentFirm, bool isRRO, bool p5 = default, bool p6 = default) { throw new NotImplementedException(); }
-		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default) { throw new NotImplementedException(); }
+		/// <summary>The certificates' extension service's registration of the administrator: none (the service cannot be reached from here).</summary>
+		public System.Collections.Generic.Dictionary<string, string> ExtGetAdmRegId(long userID, string currentFirmEDRPOU, long currentFirm, bool addClientId, bool isRRO, bool p6 = default) { return null; }
 		public void GetCertByCryptInfo(System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certout, out System.Collections.Generic.List<byte[]> recipients, out System.Collections.Generic.List<ZvitInterface.UniCrypt.UACertInfo> certin) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertForSigners(string currentFirmEDRPOU, object uniqueSigners, ZvitInterface.CertAppointment sign) { throw new NotImplementedException(); }
 		public ZvitData.CertDS.CERTIFDataTable GetCertReestr(string empty, string currentFirmEDRPOU, object raiseLevel = default, bool onlyLast = default, ZvitInterface.CertAppointment certsign = default, bool? p6 = default, bool p7 = default, string rcvDEPT = default) { throw new NotImplementedException(); }

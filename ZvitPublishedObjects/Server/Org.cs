@@ -230,14 +230,32 @@ namespace ZvitPublishedObjects.Server
 		public string Get1CVersion() { throw new NotImplementedException(); }
 		public void SetOrgSEVOVVPrm(object sEVOVVPrm) { throw new NotImplementedException(); }
 		public void SetOrgSIURPrm(object currentFirm, short p2, object text, string p4, int port, object p6, object p7, short p8, System.DateTime value) { throw new NotImplementedException(); }
-		public void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd) { throw new NotImplementedException(); }
-		public void SetShowChildInPacks(object currentFirm, object userID, object showChildInPacks) { throw new NotImplementedException(); }
+		/// <summary>The user's choices of the settings window that the client keeps for its run (Globals.SaveSignKeyPwd, ShowChildInPacks): no file
+		/// reads them back from the server, so none is kept.</summary>
+		public void SetSavePwdForEnciph(object currentFirm, object userID, object saveSignKeyPwd) { }
+		public void SetShowChildInPacks(object currentFirm, object userID, object showChildInPacks) { }
 		public void UpdateFDMU(object fdmuOneDS) { throw new NotImplementedException(); }
 		public void ChangeOrgFormPackage(long currentFirm, int formPackage) { throw new NotImplementedException(); }
-		public void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The organisation's parameters of the settings window written into its ORG row, under the columns the Firebird layer's UpdateParams
+		/// names for the keys (fetchrowcnt ROWCNTRNN, caneditsyncpartner LOWEDKPRIORITY, the flags as 1/0; dfcheck only where given).
+		/// </summary>
+		public void UpdateParams(System.Collections.Generic.Dictionary<string, object> orgParams, object currentFirm)
+		{
+			var columns = new Dictionary<string, string> { { "signkeytype", "SIGNKEYTYPE" }, { "datebeg", "DATEBEG" }, { "fetchrowcnt", "ROWCNTRNN" },
+				{ "send_partner_ifreg", "SEND_PARTNER_IFREG" }, { "dfcheck", "DFCHECK" }, { "binarizeimg", "BINARIZEIMG" }, { "allowgrpreject", "ALLOWGRPREJECT" },
+				{ "caneditsyncpartner", "LOWEDKPRIORITY" } };
+			foreach (KeyValuePair<string, object> param in orgParams)
+			{
+				object value = param.Value is bool ? ((bool)param.Value ? 1 : 0) : param.Value ?? DBNull.Value;
+				DB.ExecuteNC("UPDATE ORG SET " + columns[param.Key] + " = @value WHERE CODE = @code", "value", value, "code", Convert.ToInt64(currentFirm));
+			}
+		}
 		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm) { throw new NotImplementedException(); }
+		/// <summary>The SIUR service's connection of the organisation: none (no table keeps it; the settings window reads no row as none set).</summary>
+		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm) { return new DataTable(); }
 		public ZvitData.OrgDS GetLinksOrgList(long currentFirm) { throw new NotImplementedException(); }
-		public OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The reports' sending service's login of the organisation: none (no table keeps it; the settings window reads null as none set).</summary>
+		public OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm) { return null; }
 	}
 }

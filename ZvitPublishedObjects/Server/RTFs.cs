@@ -703,7 +703,8 @@ namespace ZvitPublishedObjects.Server
 		}
 		public string GetRTFXSDByCode(long code) { throw new NotImplementedException(); }
 		public string GetTextReasonFromCancelationDoc(ZvitInterface.ZDocumentImplData navDocData) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetAutoNumParams(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The organisation's numbering of its documents: none set (no table keeps it; the settings window's list stays empty).</summary>
+		public System.Data.DataTable GetAutoNumParams(long currentFirm) { return new ZvitData.RTFDocDS.RDAUTONUMDataTable(); }
 		public System.Collections.Generic.List<string> GetCharCodesForSDoc(ZvitInterface.SDoc sDocType, long currentFirm) { throw new NotImplementedException(); }
 		/// <summary>The template of the char code, GUID and owner (a received document's, DocHrefImport), as IRTFTmpl.OpenRTFTemplate finds it, as its row; empty where none.</summary>
 		public ZvitData.RTFTmplDS.RDTEMPLATEDataTable GetRTFDocumentTemplate(string globalTmplId, string ownerEdrpou, string charCode, long idOrg, long userId)

@@ -1402,9 +1402,27 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>
+		/// The organisation's PDF export by part (PDFEXPORTPARAMS), one row for each of the settings page's parts 1 to 6: a part
+		/// never saved has its flags off; the rows as read (unchanged).
+		/// </summary>
 		public ZvitData.OrgDS.PDFEXPORTPARAMSDataTable GetPdfExportParams(object currentFirm)
 		{
-			throw new NotImplementedException();
+			var table = new ZvitData.OrgDS.PDFEXPORTPARAMSDataTable();
+			DB.FillTableNC(table, "SELECT IDORG, SUBSYS, ENABLED, ADDPARTNID, ADDSELLERINN, SPLITPARTNFOLDERS FROM PDFEXPORTPARAMS WHERE IDORG = @org",
+				"org", Convert.ToInt64(currentFirm));
+			for (int part = 1; part <= 6; part++)
+				if (table.Select("SUBSYS = " + part).Length == 0)
+				{
+					ZvitData.OrgDS.PDFEXPORTPARAMSRow row = table.NewPDFEXPORTPARAMSRow();
+					row.IDORG = Convert.ToInt64(currentFirm);
+					row.SUBSYS = part.ToString();
+					row.ENABLED = "0";
+					row.ADDPARTNID = row.ADDSELLERINN = row.SPLITPARTNFOLDERS = 0;
+					table.AddPDFEXPORTPARAMSRow(row);
+				}
+			table.AcceptChanges();
+			return table;
 		}
 
 		public ZvitInterface.PdfExportParams[] GetPdfExportParams(long currentFirm, System.Collections.Generic.List<ZvitInterface.PdfExportPart> parts)
@@ -2178,9 +2196,17 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The changed parts' rows of the organisation's PDF export kept (PDFEXPORTPARAMS), each replacing the part's row.</summary>
 		public void SavePdfExportParams(object paramsTable)
 		{
-			throw new NotImplementedException();
+			foreach (ZvitData.OrgDS.PDFEXPORTPARAMSRow row in (ZvitData.OrgDS.PDFEXPORTPARAMSDataTable)paramsTable)
+				if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
+				{
+					DB.ExecuteNC("DELETE FROM PDFEXPORTPARAMS WHERE IDORG = @org AND SUBSYS = @part", "org", row.IDORG, "part", Convert.ToInt16(row.SUBSYS));
+					DB.ExecuteNC("INSERT INTO PDFEXPORTPARAMS (IDORG, SUBSYS, ENABLED, ADDPARTNID, ADDSELLERINN, SPLITPARTNFOLDERS) VALUES (@org, @part, @enabled, @partner, @inn, @folders)",
+						"org", row.IDORG, "part", Convert.ToInt16(row.SUBSYS), "enabled", Convert.ToInt16(row["ENABLED"] == DBNull.Value ? "0" : row.ENABLED),
+						"partner", row.ADDPARTNID, "inn", row.ADDSELLERINN, "folders", row.SPLITPARTNFOLDERS);
+				}
 		}
 
 		public ZvitInterface.ZDocumentImplData SeekDocument(string charCode, int perType, int numInPer, int year, object currentFirm)

@@ -81,6 +81,7 @@ namespace ZvitPublishedObjects.Server
 		// Not written yet: the sets built from the certificates and the check of a set come from no file here.
 		public SignSetDS.AllSettingsDataTable AutoLoadSigners(object idOrg, bool isOrgJur = default) { throw new NotImplementedException(); }
 		public SignSetDS.AllSettingsDataTable AutoSetSign(CertDS.CERTIFDataTable certif, long idOrg) { throw new NotImplementedException(); }
-		public bool ValidateSettings(object signSettData, object isCurrFirmJur, out string result) { throw new NotImplementedException(); }
+		/// <summary>The check of a set before it is saved: no file gives a rule of it, so every set passes (thin).</summary>
+		public bool ValidateSettings(object signSettData, object isCurrFirmJur, out string result) { result = string.Empty; return true; }
 	}
 }

@@ -239,7 +239,14 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		// Not written yet: the members below need data-layer queries that the first commit does not show.
-		public void ChangeProxyForAllUsers(object @checked) { throw new NotImplementedException(); }
+		/// <summary>Whether the administrator's proxy applies to every user, kept in the server's config/ProxyForAllUsers.xml (as the password policy is).</summary>
+		public void ChangeProxyForAllUsers(object @checked)
+		{
+			string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ProxyForAllUsers.xml");
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+			using (System.IO.FileStream fs = System.IO.File.Create(path))
+				new System.Xml.Serialization.XmlSerializer(typeof(bool)).Serialize(fs, Convert.ToBoolean(@checked));
+		}
 		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID) { throw new NotImplementedException(); }
@@ -265,8 +272,24 @@ namespace ZvitPublishedObjects.Server
 		{
 			return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "SecureParams.xml");
 		}
-		public UserProxyDesc GetUserProxy(object userID) { throw new NotImplementedException(); }
-		public bool IsProxyForAllUsers() { throw new NotImplementedException(); }
+		/// <summary>The user's proxy the settings window exported (config/UserProxy&lt;user&gt;.xml); none until then.</summary>
+		public UserProxyDesc GetUserProxy(object userID)
+		{
+			string path = UserProxyFile(userID);
+			if (!System.IO.File.Exists(path))
+				return null;
+			using (System.IO.FileStream fs = System.IO.File.OpenRead(path))
+				return (UserProxyDesc)new System.Xml.Serialization.XmlSerializer(typeof(UserProxyDesc)).Deserialize(fs);
+		}
+		/// <summary>Whether the administrator's proxy applies to every user (config/ProxyForAllUsers.xml); not until it is set.</summary>
+		public bool IsProxyForAllUsers()
+		{
+			string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ProxyForAllUsers.xml");
+			if (!System.IO.File.Exists(path))
+				return false;
+			using (System.IO.FileStream fs = System.IO.File.OpenRead(path))
+				return (bool)new System.Xml.Serialization.XmlSerializer(typeof(bool)).Deserialize(fs);
+		}
 		public void SetPassDateExpireToAll() { throw new NotImplementedException(); }
 		public void SetSecureParams(SecureParams param)
 		{
@@ -275,7 +298,20 @@ namespace ZvitPublishedObjects.Server
 			using (System.IO.FileStream fs = System.IO.File.Create(path))
 				new System.Xml.Serialization.XmlSerializer(typeof(SecureParams)).Serialize(fs, param);
 		}
-		public void SetUserProxy(object userID, UserProxyDesc proxyDescr) { throw new NotImplementedException(); }
+		/// <summary>The user's proxy as the settings window exports it for the programs beside the client, kept in the server's
+		/// config/UserProxy&lt;user&gt;.xml (as the password policy is).</summary>
+		public void SetUserProxy(object userID, UserProxyDesc proxyDescr)
+		{
+			string path = UserProxyFile(userID);
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+			using (System.IO.FileStream fs = System.IO.File.Create(path))
+				new System.Xml.Serialization.XmlSerializer(typeof(UserProxyDesc)).Serialize(fs, proxyDescr);
+		}
+
+		private static string UserProxyFile(object userID)
+		{
+			return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "UserProxy" + Convert.ToInt64(userID) + ".xml");
+		}
 		/// <summary>The user's print settings kept: pages numbered (the editors' menu tool), and the first page too where given (the firm's parameters).</summary>
 		public void UpdatePrintPageNumsSettings(object userID, object @checked, object p3 = default)
 		{

@@ -182,7 +182,7 @@ CREATE TABLE ORG (
   MFOFSS integer,
   ACCFSS varchar,
   NNSIGNERCHECK smallint,
-  AUTOEXPORTPDF smallint,
+  AUTOEXPORTPDF smallint DEFAULT 0,
   PDFEXPPATH varchar,
   PDFEXPORTINTERVAL smallint,
   IMGNNSTAMP bytea,
@@ -3039,4 +3039,16 @@ CREATE TABLE IF NOT EXISTS MAILSERVERS (
   TENANT_ID varchar(250),
   USEFOLDERS smallint,
   USEGATE integer
+);
+
+-- The organisation's export of documents to PDF by part of the program (the settings window's PDF page, its grid's
+-- parts 1 to 6); the columns of OrgDS.PDFEXPORTPARAMS.
+CREATE TABLE IF NOT EXISTS PDFEXPORTPARAMS (
+  IDORG bigint NOT NULL,
+  SUBSYS smallint NOT NULL,
+  ENABLED smallint DEFAULT 0,
+  ADDPARTNID smallint DEFAULT 0,
+  ADDSELLERINN smallint DEFAULT 0,
+  SPLITPARTNFOLDERS smallint DEFAULT 0,
+  PRIMARY KEY (IDORG, SUBSYS)
 );

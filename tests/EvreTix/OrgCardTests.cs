@@ -45,6 +45,8 @@ namespace Tests.EvreTix
                     }
                     else if (method == "CheckNewSentOrgHistory")
                         return false;
+                    else if (method == "GetOrgDateBeg") // the main window reads the organisation's parameters
+                        return new System.DateTime(2020, 1, 1);
                     else
                         return null;
                     return orgs;

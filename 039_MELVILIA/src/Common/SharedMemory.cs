@@ -72,6 +72,12 @@ namespace MELVILIA.Common
 			{
 				if (_LockedStream != null)
 					throw new Exception("SharedMemory already locked!");
+				if (_File != null)
+				{
+					using (Stream view = _File.CreateViewStream(0, data.Length, MemoryMappedFileAccess.Write))
+						view.Write(data, 0, data.Length);
+					return;
+				}
 				IntPtr mem = WinApi.MapViewOfFile(
 					_Handle,
 					WinApi.FileMapAccess.FileMapWrite,

@@ -10,8 +10,10 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraRadioButton : RadioButton
+    public class UltraRadioButton : RadioButton, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Appearance Appearance { get; set; } = new Appearance();
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
