@@ -166,5 +166,115 @@ namespace Tests.EvreTix
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
             }
         }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child))
+                    yield return inner;
+            }
+        }
+
+        /// <summary>
+        /// The signing page: the organisation's set of tax invoices has a director with no signer; its row edited
+        /// (FormEditSigners), a certificate of the organisation added from the register (Adm.Cert.FormSelectCert, as the
+        /// signers' form opens it from this window) and the window saved, the server's set gives the certificate's owner as
+        /// the director.
+        /// </summary>
+        [Fact]
+        public void ASignerGetsACertificateFromTheRegisterAndTheSetIsSaved()
+        {
+            var boxes = new List<string>();
+            string config = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config");
+            var configFiles = System.IO.Directory.GetFiles(config).ToDictionary(f => f, System.IO.File.ReadAllBytes);
+            string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+            string[] keptSettings = System.IO.Directory.Exists(settings) ? System.IO.Directory.GetFiles(settings) : new string[0];
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            long userId = Globals.UserID;
+            try
+            {
+                using (ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, DATEBEG) VALUES (@code, '31800318', 'ТОВ Параметри', 'Параметри', @beg)",
+                        "code", Firm, "beg", new DateTime(2020, 1, 1));
+                    ZvData.DB.ExecuteNC("INSERT INTO MAILSERVERS (IDORG, EMAIL, POP3_SERVER, SMTP_SERVER) VALUES (@code, 'params@example.com', 'pop.example.com', 'smtp.example.com')", "code", Firm);
+                    ZvData.DB.ExecuteNC("INSERT INTO SIGNSETTINGS (IDORG, POS, HBSIGNSCODE, HBSIGNSNAME, NUM, CMPLSIGNERCODE, CMPLSIGNERNAME, ENABLED) VALUES (@code, 1, @set, 'Податкові накладні', 1, @director, 'Директор', 1)",
+                        "code", Firm, "set", (int)ZFormPartSubSys.Naklad, "director", (int)DocSignState.SIGN_DIRECTOR);
+                    ZvData.DB.ExecuteNC("INSERT INTO CERTIF (DRFO, ISNAME, EDRPOU, SERIAL, FORSIGN, FORCRYPT, SIGNLEVEL, DTFROM, DTEND) VALUES ('1818181818', 'Директор Параметрів', '31800318', 'P1', 1, 0, @director, '2025-01-01', '2030-01-01')",
+                        "director", (int)DocSignState.SIGN_DIRECTOR);
+                    using (var main = new FormMain())
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+                    {
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = Firm };
+                        Globals.UserID = 0;
+                        Assert.True(main.SelectOrg(Firm));
+                        bool added = false, edited = false;
+                        Func<Form, bool> okEnabled = f => Field<Control>(f, "btOK").Enabled;
+                        timer.Tick += delegate
+                        {
+                            var choice = Application.OpenForms.OfType<global::EvreTix.Adm.Cert.FormSelectCert>().FirstOrDefault();
+                            var signers = Application.OpenForms.OfType<FormEditSigners>().FirstOrDefault();
+                            if (choice != null)
+                            {
+                                var grid = All(choice).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().First();
+                                if (grid.Rows.Count > 0)
+                                    grid.Rows[0].Activate();
+                                Field<Button>(choice, "btOk").PerformClick();
+                            }
+                            else if (signers != null && !added)
+                            {
+                                added = true;
+                                signers.BeginInvoke(new Action(() =>
+                                {
+                                    try { signers.GetType().GetMethod("AddCert", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(signers, null); }
+                                    catch (Exception e) { boxes.Add(e.ToString()); }
+                                }));
+                            }
+                            else if (signers != null)
+                            {
+                                // OK once the signer is listed; with none (the choice failed) the form is cancelled
+                                var ok = Field<Control>(signers, okEnabled(signers) ? "btOK" : "btCancel");
+                                ok.GetType().GetMethod("PerformClick").Invoke(ok, null);
+                            }
+                        };
+                        timer.Start();
+                        RunWithWindow(main, "mnuCompanyParams", form =>
+                        {
+                            var page = Field<UCSignSettings>(form, "ucSignSettings");
+                            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(page, "ugSign");
+                            var director = grid.Rows[0].ChildBands[0].Rows[0];
+                            typeof(UCSignSettings).GetMethod("EditNode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { director });
+                            edited = true;
+                            Click(form, "sbSave_Click");
+                        }, boxes);
+                        timer.Stop();
+                        Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                        Assert.True(edited && added);
+                        var set = new ZvitPublishedObjects.Server.SignSettings().GetAllSettings(Firm);
+                        Assert.Equal("1818181818", set.Single(r => r.HBSIGNSCODE == (int)ZFormPartSubSys.Naklad && !r.IsSIGNERDRFONull() && r.SIGNERDRFO.Length > 0).SIGNERDRFO);
+                    }
+                }
+            }
+            finally
+            {
+                foreach (string file in System.IO.Directory.GetFiles(config))
+                    if (!configFiles.ContainsKey(file))
+                        System.IO.File.Delete(file);
+                foreach (var file in configFiles)
+                    System.IO.File.WriteAllBytes(file.Key, file.Value);
+                foreach (string file in System.IO.Directory.Exists(settings) ? System.IO.Directory.GetFiles(settings).Except(keptSettings) : new string[0])
+                    System.IO.File.Delete(file);
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                Globals.UserID = userId;
+                ZvData.DB.ExecuteNC("DELETE FROM CERTIF WHERE EDRPOU = '31800318'");
+                foreach (string table in new[] { "LOGSEVENT", "MAILSERVERS", "PDFEXPORTPARAMS", "SIGNSETTINGS" })
+                    ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE IDORG = @code", "code", Firm);
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", Firm);
+            }
+        }
     }
 }

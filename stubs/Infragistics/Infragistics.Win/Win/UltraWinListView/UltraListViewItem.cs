@@ -31,7 +31,12 @@ namespace Infragistics.Win.UltraWinListView
             this.value = key;
             if (subItemValues != null)
                 foreach (object subItemValue in subItemValues)
-                    SubItems.Initial.Add(new UltraListViewSubItem(subItemValue, null) { Item = this });
+                {
+                    // the sub items themselves (an UltraListViewSubItem[]) or their values
+                    UltraListViewSubItem subItem = subItemValue as UltraListViewSubItem ?? new UltraListViewSubItem(subItemValue, null);
+                    subItem.Item = this;
+                    SubItems.Initial.Add(subItem);
+                }
             if (appearance != null) Appearance = appearance;
             Refresh();
         }

@@ -27,5 +27,15 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public string ControlName { get; set; }
+
+        /// <summary>The control of that name within the manager's container, as the designer names it.</summary>
+        internal override Control NamedControl()
+        {
+            Control container = Manager?.DockWithinContainer;
+            if (string.IsNullOrEmpty(ControlName) || container == null)
+                return null;
+            Control[] found = container.Controls.Find(ControlName, true);
+            return found.Length == 0 ? null : found[0];
+        }
     }
 }

@@ -70,7 +70,11 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public string CaptionResolved { get { return instanceProps.Caption ?? SharedProps.Caption ?? Key; } }
 
-        public Control Control { get; set; }
+        private Control control;
+        /// <summary>The tool's control; where none is set, the one its ControlName names (a control container's).</summary>
+        public Control Control { get { return control ?? NamedControl(); } set { control = value; } }
+
+        internal virtual Control NamedControl() { return null; }
         public bool IsActiveTool { get; internal set; }
 
         public Image GetImage()
