@@ -182,7 +182,7 @@ CREATE TABLE ORG (
   MFOFSS integer,
   ACCFSS varchar,
   NNSIGNERCHECK smallint,
-  AUTOEXPORTPDF smallint,
+  AUTOEXPORTPDF smallint DEFAULT 0,
   PDFEXPPATH varchar,
   PDFEXPORTINTERVAL smallint,
   IMGNNSTAMP bytea,
@@ -3056,4 +3056,16 @@ ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS A1_12 numeric, ADD COLUMN IF
 CREATE TABLE IF NOT EXISTS NAKLSTATUS (
   CODE integer PRIMARY KEY,
   STATUSNAME varchar
+);
+
+-- The organisation's export of documents to PDF by part of the program (the settings window's PDF page, its grid's
+-- parts 1 to 6); the columns of OrgDS.PDFEXPORTPARAMS.
+CREATE TABLE IF NOT EXISTS PDFEXPORTPARAMS (
+  IDORG bigint NOT NULL,
+  SUBSYS smallint NOT NULL,
+  ENABLED smallint DEFAULT 0,
+  ADDPARTNID smallint DEFAULT 0,
+  ADDSELLERINN smallint DEFAULT 0,
+  SPLITPARTNFOLDERS smallint DEFAULT 0,
+  PRIMARY KEY (IDORG, SUBSYS)
 );
