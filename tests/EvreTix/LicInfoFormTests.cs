@@ -55,10 +55,12 @@ namespace Tests.EvreTix
                 string shownKey = null;
                 bool? valid = null;
                 var answer = new Timer { Interval = 200 };
+                int ticks = 0;
                 answer.Tick += (s, e) =>
                 {
                     Form dialog = Application.OpenForms.OfType<FormLicInfo>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null)
+                    // the key comes into the shown window a moment after it shows (its page loads on its own)
+                    if (dialog == null || dialog.Controls.OfType<UCLicInfo>().Single().Key == null && ++ticks < 50)
                         return;
                     answer.Stop();
                     UCLicInfo info = dialog.Controls.OfType<UCLicInfo>().Single();
