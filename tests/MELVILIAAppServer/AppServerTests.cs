@@ -249,25 +249,38 @@ namespace Tests.MELVILIAAppServer
                 db.Execute(con, "INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@rcd, 5, @org)", "rcd", Rcd, "org", Org);
             }
 
-            WithServer(port =>
+            try
             {
-                var users = Remote<IUser>(port, "User");
-                long userId;
-                Assert.False(users.CheckLogin("appserver-test", "wrong", out userId));
-                Assert.True(users.CheckLogin("appserver-test", "secret", out userId));
-                Assert.Equal(Rcd, userId);
-                Assert.Contains(users.GetAllUsers(), row => row.NAME == "appserver-test" && row.RCD == Rcd.ToString());
+                WithServer(port =>
+                {
+                    var users = Remote<IUser>(port, "User");
+                    long userId;
+                    Assert.False(users.CheckLogin("appserver-test", "wrong", out userId));
+                    Assert.True(users.CheckLogin("appserver-test", "secret", out userId));
+                    Assert.Equal(Rcd, userId);
+                    Assert.Contains(users.GetAllUsers(), row => row.NAME == "appserver-test" && row.RCD == Rcd.ToString());
 
-                // Not an administrator: the organisations to choose are those of the user's roles.
-                Assert.False(users.CheckUserAdministrator(userId));
-                var org = Remote<IOrg>(port, "Org");
-                var orgs = org.GetOrgListForLoginNewModule(userId).OrgShortList;
-                Assert.Single(orgs);
-                Assert.Equal("Test Org", orgs[0].SHORTNAME);
-                // The chosen organisation, found by its EDRPOU (no department) and read by its code.
-                Assert.Equal(Org, org.GetOrgCode("90000102", null));
-                Assert.Equal("Test Org", org.GetOrgByCode(Org).ORG[0].NAME);
-            });
+                    // Not an administrator: the organisations to choose are those of the user's roles.
+                    Assert.False(users.CheckUserAdministrator(userId));
+                    var org = Remote<IOrg>(port, "Org");
+                    var orgs = org.GetOrgListForLoginNewModule(userId).OrgShortList;
+                    Assert.Single(orgs);
+                    Assert.Equal("Test Org", orgs[0].SHORTNAME);
+                    // The chosen organisation, found by its EDRPOU (no department) and read by its code.
+                    Assert.Equal(Org, org.GetOrgCode("90000102", null));
+                    Assert.Equal("Test Org", org.GetOrgByCode(Org).ORG[0].NAME);
+                });
+            }
+            finally
+            {
+                // Its user (no CD) would stay in every later list of users, and the registers' lists of authors read CD.
+                using (DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @rcd", "rcd", Rcd);
+                    db.Execute(con, "DELETE FROM IUSER WHERE RCD = @rcd", "rcd", Rcd);
+                    db.Execute(con, "DELETE FROM ORG WHERE CODE IN (@org, @other)", "org", Org, "other", Org + 1);
+                }
+            }
         }
 
         [Fact]
