@@ -41,7 +41,8 @@ namespace Tests.EvreTix
             System.Transactions.Transaction.Current = null;
             Exec("DELETE FROM ORG WHERE CODE = @code", "code", Org);
             Exec("INSERT INTO ORG (CODE, EDRPOU, NAME, KEY) VALUES (@code, '42000042', 'ТОВ Ліцензія', '0000-1111-2222-3333')", "code", Org);
-            using (new ServedObjects()
+            // the server's Org in place, whatever another test made the provider give for IOrg
+            using (NaklAddTests.Forward<IOrg>(new ServedObjects(), new global::ZvitPublishedObjects.Server.Org())
                 .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
                 .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
             {
