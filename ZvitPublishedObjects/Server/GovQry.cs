@@ -134,7 +134,8 @@ namespace ZvitPublishedObjects.Server
 
 		/// <summary>
 		/// The register's queries of the organisation sent in the period's month (or in the interval), with their card's
-		/// form and query kind; the trash shows those marked in it (INTRASH). (The register asks for no part: its
+		/// form and query kind (READONLYBLNK, that the register's menu reads, empty: nothing marks a query read-only); the trash
+		/// shows those marked in it (INTRASH). (The register asks for no part: its
 		/// choice of a state body is hidden and always the first value.)
 		/// </summary>
 		public DataSet GetQrysDS(GovQryRstParams filter)
@@ -143,7 +144,7 @@ namespace ZvitPublishedObjects.Server
 			DateTime to = filter.Interval ? filter.IntervalEnd.Date.AddDays(1) : from.AddMonths(1);
 			var rows = new DataTable("GOVQRY");
 			DB.FillTableNC(rows, "SELECT G.*, C.IDPARENT, C.CRTUSER, C.MODUSER, F.CHARCODE, F.NAME AS DOCNAME, K.QRYTYPE, CAST(NULL AS varchar(50)) AS SENDERNUM,"
-				+ " CAST(NULL AS varchar(250)) AS SENDERNAME FROM GOVQRY G LEFT JOIN CARD C ON C.CODE = G.CARDCODE LEFT JOIN FORM F ON F.CODE = G.FORMCODE"
+				+ " CAST(NULL AS varchar(250)) AS SENDERNAME, CAST(NULL AS smallint) AS READONLYBLNK FROM GOVQRY G LEFT JOIN CARD C ON C.CODE = G.CARDCODE LEFT JOIN FORM F ON F.CODE = G.FORMCODE"
 				+ " LEFT JOIN (SELECT FORMCODE, MAX(QRYTYPE) AS QRYTYPE FROM GOVQRYKIND GROUP BY FORMCODE) K ON K.FORMCODE = G.FORMCODE"
 				+ " WHERE G.IDORG = @org AND G.SNDDATE >= @beg AND G.SNDDATE < @end AND COALESCE(G.INTRASH, 0) = @trash ORDER BY G.SNDDATE, G.CODE",
 				"org", (long)filter.idOrg, "beg", from, "end", to, "trash", filter.CurFltr == RstFilter.InTrash ? 1 : 0);

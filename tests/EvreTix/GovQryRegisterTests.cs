@@ -41,6 +41,10 @@ namespace Tests.EvreTix
             Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
             Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
             Globals.CurrentFirm = Org;
+            var ctx = Globals.Ctx;
+            string dept = Globals.CurrentFirmDept;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            Globals.CurrentFirmDept = ""; // the menu's update reads both: a Load that throws under Show leaves Mono's next modal dialog closed at once
             SubSystemAccess.ResetCache();
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IGovQry),
@@ -68,6 +72,8 @@ namespace Tests.EvreTix
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                Globals.CurrentFirmDept = dept;
                 SubSystemAccess.ResetCache();
                 string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
                 if (System.IO.Directory.Exists(settings))

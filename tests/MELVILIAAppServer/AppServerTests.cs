@@ -240,7 +240,7 @@ namespace Tests.MELVILIAAppServer
             using (DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM IUSER WHERE RCD = @rcd", "rcd", Rcd);
-                db.Execute(con, "INSERT INTO IUSER (RCD, NAME, FIO, PASSWD) VALUES (@rcd, 'appserver-test', 'Test User', @pwd)", "rcd", Rcd, "pwd", hash);
+                db.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME, FIO, PASSWD) VALUES (@rcd, @rcd, 'appserver-test', 'Test User', @pwd)", "rcd", Rcd, "pwd", hash);
                 // The organisation in which the user holds a role, and one beside it.
                 db.Execute(con, "DELETE FROM REL_USER_ROLE_ORG WHERE IDUSER = @rcd", "rcd", Rcd);
                 // Also the copies a restore of a backup made of this database gives new codes.
