@@ -67,7 +67,6 @@ namespace Tests.EvreTix
             finally
             {
                 host.Dispose();
-                Application.DoEvents(); // the register's posted messages handled here, not in the next test's dialog
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                     db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form); // no other job's list of forms gets it
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
