@@ -3,9 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Infragistics.Win.UltraWinEditors;
-using Tests.ZvitCorpGUI;
+using MELVILIA.Config;
 using Xunit;
 using ZvitInterface.Archive;
+using ZvitInterface.Backup;
 using ZvitInterface.planner;
 using EvreTix.Planner;
 using EvreTix.Planner.TaskEditors;
@@ -13,11 +14,18 @@ using EvreTix.Planner.TaskEditors;
 namespace Tests.EvreTix
 {
 	/// <summary>
-	/// A task added in the planner: the task form (FmWork) asks PlannerHelper for the editor of the chosen kind,
-	/// hands it the task, and before saving lets it write its settings into the task.
+	/// A task added in the planner: the task form (FmWork) offers the kinds of tasks of the server's planner
+	/// (ZvitPublishedObjects.Server.Planner, as ifaces.config publishes it), asks PlannerHelper for the editor of the
+	/// chosen kind, hands it the task, and before saving lets it write its settings into the task.
 	/// </summary>
 	public class PlannerTests
 	{
+		static PlannerTests()
+		{
+			MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(global::ZvitInterface.IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+			MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IPlanner), "ZvitPublishedObjects.Server.Planner, ZvitPublishedObjects", null, null, false);
+		}
+
 		private static PlannerItem NewTask(TaskType kind, System.Collections.ICollection settings)
 		{
 			return new PlannerItem(kind, 1, WorkState.ACTIVE, Repeat.DAILY, true, DateTime.Today.AddDays(1).AddHours(6),
@@ -47,37 +55,95 @@ namespace Tests.EvreTix
 		}
 
 		/// <summary>
-		/// A task added in the task form (FmWork, a new task): repeated daily at an hour already passed today, it comes
-		/// due at that hour tomorrow; repeated weekly from a day ten days back, it comes due on that weekday two weeks
-		/// later. No first-commit file publishes the planner service (IPlanner), so its list of task kinds is served.
+		/// A task added in the task form (FmWork, a new task) of the kinds the server's planner (IPlanner) offers:
+		/// repeated daily at an hour already passed today, it comes due at that hour tomorrow; repeated weekly from a day
+		/// ten days back, it comes due on that weekday two weeks later.
 		/// </summary>
 		[Fact]
 		public void ATaskAddedComesDueAtItsNextRepeat()
 		{
-			using (new ServedObjects().Serve<IPlanner>("GetPlannerTaskNames", a => new Dictionary<TaskType, string> { { TaskType.RST, "Звіт" } }))
+			Func<int, DateTime, PlannerItem> add = (repeat, wait) =>
 			{
-				Func<int, DateTime, PlannerItem> add = (repeat, wait) =>
+				using (var form = new FmWork())
 				{
-					using (var form = new FmWork())
-					{
-						BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-						((UltraComboEditor)typeof(FmWork).GetField("uCb_NAME_REPEAT", hidden).GetValue(form)).SelectedIndex = repeat;
-						((UltraDateTimeEditor)typeof(FmWork).GetField("uDT_WAIT", hidden).GetValue(form)).DateTime = wait;
-						typeof(FmWork).GetMethod("btOk_Click", hidden).Invoke(form, new object[] { null, EventArgs.Empty });
-						Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
-						return form.PlannerItem;
-					}
-				};
-				DateTime passed = DateTime.Now.AddHours(-1);
-				PlannerItem daily = add(1, passed);
-				Assert.Equal(Repeat.DAILY, daily.RepeatType);
-				Assert.Equal(passed.AddDays(1), daily.DateWait);
+					Assert.Equal(TaskType.RST, (TaskType)Get<UltraComboEditor>(form, "uCb_NAME_OPER").Value);
+					Get<UltraComboEditor>(form, "uCb_NAME_REPEAT").SelectedIndex = repeat;
+					Get<UltraDateTimeEditor>(form, "uDT_WAIT").DateTime = wait;
+					Ok(form);
+					return form.PlannerItem;
+				}
+			};
+			DateTime passed = DateTime.Now.AddHours(-1);
+			PlannerItem daily = add(1, passed);
+			Assert.Equal(Repeat.DAILY, daily.RepeatType);
+			Assert.Equal(passed.AddDays(1), daily.DateWait);
 
-				DateTime tenDaysBack = DateTime.Now.AddDays(-10);
-				PlannerItem weekly = add(2, tenDaysBack);
-				Assert.Equal(Repeat.WEEKLY, weekly.RepeatType);
-				Assert.Equal(tenDaysBack.AddDays(14), weekly.DateWait);
+			DateTime tenDaysBack = DateTime.Now.AddDays(-10);
+			PlannerItem weekly = add(2, tenDaysBack);
+			Assert.Equal(Repeat.WEEKLY, weekly.RepeatType);
+			Assert.Equal(tenDaysBack.AddDays(14), weekly.DateWait);
+		}
+
+		/// <summary>
+		/// A backup task added in the task form: its editor opens on the backups' folder the server keeps (IPlanner's
+		/// backup settings, config/global.xml) with the user's organisation ticked, and the OK, another folder chosen, has
+		/// the server check that it can write there and keep that folder for the backups.
+		/// </summary>
+		[Fact]
+		public void ABackupTaskKeepsItsFolderAsTheServersFolderOfBackups()
+		{
+			System.Transactions.Transaction.Current = null;
+			string bin = AppDomain.CurrentDomain.BaseDirectory;
+			string globalXml = Path.Combine(bin, "config", "global.xml");
+			string oldGlobal = File.ReadAllText(globalXml);
+			string kept = Path.Combine(Path.GetTempPath(), "s3mail-planner-bak1");
+			string chosen = Path.Combine(Path.GetTempPath(), "s3mail-planner-bak2");
+			Directory.CreateDirectory(kept);
+			Directory.CreateDirectory(chosen);
+			long user = global::ZvitClientInterface.Client.Globals.UserID;
+			const long firm = 920001;
+			ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME) VALUES (@code, '92000192', 'ТОВ Планувальник')", "code", firm);
+			ZvData.DB.ExecuteNC("INSERT INTO REL_USER_ROLE_ORG (IDUSER, IDROLE, IDORG) VALUES (@usr, 1, @org)", "usr", user, "org", firm);
+			try
+			{
+				IPlanner planner = new ZvitPublishedObjects.Server.Planner();
+				planner.SaveConfigParam("BackupPath", kept);
+				using (var form = new FmWork())
+				{
+					Get<UltraComboEditor>(form, "uCb_NAME_OPER").Value = TaskType.BACK;
+					TaskEditorBackup editor = Assert.IsType<TaskEditorBackup>(form.TaskView);
+					Assert.Equal(kept, editor.GetBackupPath);
+
+					Get<UltraTextEditor>(editor, "utePathToBackUps").Text = chosen;
+					Ok(form);
+					BakFirms firms = Assert.IsType<BakFirms>(form.PlannerItem.TaskSettings);
+					Assert.Equal(chosen, firms.BackupDir);
+					Assert.Contains(firms, f => f.ORGCODE == firm);
+				}
+				string path;
+				int count;
+				planner.GetBackupSett(out path, out count);
+				Assert.Equal(chosen, path);
 			}
+			finally
+			{
+				File.WriteAllText(globalXml, oldGlobal);
+				Directory.Delete(kept);
+				Directory.Delete(chosen);
+				ZvData.DB.ExecuteNC("DELETE FROM REL_USER_ROLE_ORG WHERE IDORG = @org", "org", firm);
+				ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
+			}
+		}
+
+		private static T Get<T>(object owner, string field)
+		{
+			return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		private static void Ok(FmWork form)
+		{
+			typeof(FmWork).GetMethod("btOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+			Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
 		}
 	}
 }
