@@ -20,6 +20,7 @@ namespace ZvitClientInterface
         public const string BTN_REG_LIMIT = "btnRegLimit";
         public const string BTN_ADMREG_INFO = "btnAdmRegInfo";
         public const string BTN_OPEN_EVAL = "btnOpenEval";
+        public const string BTN_WEB_CHAT = "btnWebChat";
 
         /// <summary>
         /// Gives each tool whose key the map names the image of that name; tools it does not name

@@ -120,6 +120,12 @@ namespace ezvit
                     // a drop-down panel's control: the CLASS of ASSEMBLY, made once (the excise registers' spoiler)
                     if (tool is PopupControlContainerTool && item.HasAttribute("CLASS"))
                         ((PopupControlContainerTool)tool).Control = (Control)Activator.CreateInstance(RetrieveType(item.GetAttribute("ASSEMBLY"), item.GetAttribute("CLASS")));
+                    // a toolbar's control: the static MEMBER of CLASS, the control or the method that makes it (the support chat's button and divider)
+                    if (tool is ControlContainerTool && item.HasAttribute("MEMBER"))
+                    {
+                        MemberInfo member = RetrieveType(item.GetAttribute("ASSEMBLY"), item.GetAttribute("CLASS")).GetMember(item.GetAttribute("MEMBER"))[0];
+                        ((ControlContainerTool)tool).Control = (Control)(member is FieldInfo field ? field.GetValue(null) : ((MethodInfo)member).Invoke(null, null));
+                    }
                     _Toolbars.Tools.Add(tool);
                     if (item.Name == "ITEM")
                         _Commands[tool.Key] = item;

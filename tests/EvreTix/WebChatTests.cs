@@ -1,12 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using EvreTix.WebChat;
 using EvreTix.WebChat.Controls;
+using Infragistics.Win.Misc;
 using MELVILIA.Config;
 using Tests.ZvitServerData;
 using Xunit;
@@ -18,30 +19,19 @@ using ZvitPublishedObjects.Server;
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// The support chat (FormWebChat, as the toolbar's chat button runs it) against the server's published IWebSupport
-    /// (the stand-in of the vendor's service) on the PostgreSQL database of db/pg/create.sh: the chat opens, a question
-    /// typed and sent shows in the chat, is kept on the server and read back from it; no consultant being there, the
-    /// chat offers the call-back phone.
+    /// The support chat from the main window's toolbar (its button, WebChatBanner's, in the tool the chat finds again)
+    /// against the server's published IWebSupport (the stand-in of the vendor's service) on the PostgreSQL database of
+    /// db/pg/create.sh: the button opens the chat, a question typed and sent shows in the chat, is kept on the server
+    /// and read back from it; no consultant being there, the chat offers the call-back phone, and its messages refresh
+    /// the button's icon.
     /// </summary>
     public class WebChatTests
     {
-        private sealed class MainWindow : RealProxy
-        {
-            public MainWindow() : base(typeof(IMainWindow)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                if (call.MethodName != "GetControlContainerToolByName")
-                    return new ReturnMessage(new NotSupportedException(call.MethodName), call);
-                return new ReturnMessage(null, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         static WebChatTests()
         {
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
             MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IWebSupport), typeof(WebSupport).AssemblyQualifiedName, null, null, true);
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IOrg), "ZvitPublishedObjects.Server.Org, ZvitPublishedObjects", null, null, false);
         }
 
         private static T Field<T>(object form, string name)
@@ -57,21 +47,28 @@ namespace Tests.EvreTix
         }
 
         [Fact]
-        public void AQuestionSentIsKeptOnTheServerAndOffersTheCallBack()
+        public void TheToolbarsButtonOpensTheChatWhoseQuestionIsKeptOnTheServerAndOffersTheCallBack()
         {
             System.Transactions.Transaction.Current = null;
-            IMainWindow mainWindow = Globals.MainWindow;
-            Form mainForm = Globals.MainForm;
             string login = Globals.UserLogin;
-            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            long firm = Globals.CurrentFirm;
             Globals.UserLogin = "chat-test";
-            using (Globals.MainForm = new Form())
+            FormWebChat chat = null;
+            System.Timers.Timer timer = null;
+            try
             {
-                FormWebChat.Run();
-                var chat = Field<FormWebChat>(null, "form");
-                var timer = Field<System.Timers.Timer>(chat, "timer");
-                try
+                using (var main = new ezvit.FormMain())
                 {
+                    main.Show();
+                    UltraButton button = WebChatBanner.WebChatButton;
+                    Pump(() => button.FindForm() == main && button.Visible, 5000);
+                    Assert.Same(main, button.FindForm());
+                    Assert.Same(button, main.GetControlContainerToolByName(MenuUtils.BTN_WEB_CHAT).Control);
+                    Image icon = WebChatBanner.Image;
+
+                    button.PerformClick();
+                    chat = Field<FormWebChat>(null, "form");
+                    timer = Field<System.Timers.Timer>(chat, "timer");
                     Pump(() => Field<WebChatParam>(chat, "webChatParam") != null, 20000);
                     Pump(() => false, 500);
                     timer.Stop();
@@ -86,19 +83,31 @@ namespace Tests.EvreTix
                     WebChatItem kept = ObjHelper.GetWebSupport.ChatReceive(Field<int?>(chat, "webChatId").Value, 0).Single();
                     Assert.Equal("Як подати звіт?", kept.Message);
                     Assert.True(kept.IsMyMessage);
-                }
-                finally
-                {
+
+                    // the next poll brings the messages, and the chat marks them on its button
+                    timer.Start();
+                    Pump(() => WebChatBanner.Image != icon, 6000);
                     timer.Stop();
                     Pump(() => false, 300);
+                    Assert.NotSame(icon, WebChatBanner.Image);
                     chat.Close();
                     chat.Dispose();
-                    timer.Dispose();
-                    Globals.MainWindow = mainWindow;
-                    Globals.UserLogin = login;
+                    chat = null;
+                    timer = null;
                 }
             }
-            Globals.MainForm = mainForm;
+            finally
+            {
+                timer?.Stop();
+                chat?.Close();
+                chat?.Dispose();
+                timer?.Dispose();
+                Globals.UserLogin = login;
+                Globals.CurrentFirm = firm;
+                Dictionary<string, string> history = UserConfig.GetConfig(typeof(FormWebChat).Name);
+                history.Remove("chat-test");
+                UserConfig.SaveConfig(typeof(FormWebChat).Name, history);
+            }
         }
     }
 }

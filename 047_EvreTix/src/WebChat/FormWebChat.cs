@@ -385,7 +385,7 @@ namespace EvreTix.WebChat
         /// </summary>
         private void AnimateIcon(bool reset)
         {
-            var chatToolBarBase = Client.Globals.MainWindow.GetControlContainerToolByName(MenuUtils.BTN_REG_LIMIT);
+            var chatToolBarBase = Client.Globals.MainWindow.GetControlContainerToolByName(MenuUtils.BTN_WEB_CHAT);
             var image = this == Form.ActiveForm || reset
                 ? ImageHelper.GetBitmapFromSvg("ToolBar", "chat", true)
                 : ImageHelper.GetBitmapFromSvg("ToolBar", "chat_have_msg", true);
