@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvreTix.CorrespondenceJournal;
+using EvreTix.CorrespondenceJournal.Settings;
+using MELVILIA.Config;
+using Tests.ZvitCorpGUI;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitData;
+using ZvitInterface;
+using ZvitShared.AutomaticProcessing;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The automatic processing of the mail with its jobs' settings (UCGlobalAutoProcJournal, the correspondence journal's
+    /// settings pages), as the main window's item mnuAutoProc opens it.
+    /// </summary>
+    public class AutoProcJournalTests
+    {
+        static AutoProcJournalTests()
+        {
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IOrg), "ZvitPublishedObjects.Server.Org, ZvitPublishedObjects", null, null, false);
+        }
+
+        [Fact]
+        public void TheMenuOpensTheJobsWithTheirSettingsPages()
+        {
+            long firm = Globals.CurrentFirm;
+            var ctx = Globals.Ctx;
+            var kept = UserConfig.GetConfig("UCGlobalAutoProcJournal_Journal");
+            UCGlobalAutoProcJournal journal = null;
+            try
+            {
+                Globals.Ctx = new global::EvreTix.CtxProvider();
+                using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => new JournalEventsDS.LogsDataTable())
+                    .Serve<IJournalEvents>("GetAutoHandlerParams", a => null))
+                using (var main = new ezvit.FormMain())
+                {
+                    Assert.True(main.RunCommand("mnuAutoProc"));
+                    journal = Assert.IsType<UCGlobalAutoProcJournal>(Assert.Single(main.TabUserControls));
+                    Assert.Equal(AutoProcItemListFactory.Jobs.Keys.OrderBy(j => j), journal.AutoProcRunner.AutoItemProcList.AllProcEnumList.OrderBy(j => j));
+
+                    journal.ActivateItem(LogEnum.DocumentProcessing);
+                    var pages = (Control)typeof(UCGlobalAutoProcJournal).GetField("uPanelSettContainer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal);
+                    Assert.IsType<UCProcIncomingSett>(pages.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First());
+                }
+            }
+            finally
+            {
+                if (journal != null)
+                {
+                    ((Timer)typeof(UCGlobalAutoProcJournal).GetField("_ClientTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(journal))?.Stop();
+                    (journal.AutoProcRunner as IRcvMailProcessorPresenter)?.DisposeUC();
+                }
+                Globals.CurrentFirm = firm;
+                Globals.Ctx = ctx;
+                UserConfig.SaveConfig("UCGlobalAutoProcJournal_Journal", kept);
+            }
+        }
+    }
+}
