@@ -207,7 +207,7 @@ namespace ezvit
 
         /// <summary>
         /// Opens the subsystem of the menu item of that key: its static method runs with this window (and the
-        /// item's parameters; with nothing where it takes nothing). False, with nothing opened, when the licence
+        /// item's parameters, or its one parameter's value where it takes an enum; with nothing where it takes nothing). False, with nothing opened, when the licence
         /// of the current organisation does not allow the item's module.
         /// </summary>
         public bool RunCommand(string key)
@@ -222,8 +222,11 @@ namespace ezvit
             MethodInfo run = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .First(m => m.Name == command.GetAttribute("METHOD") && m.GetParameters().Length <= 2);
             var prms = command.SelectNodes("PARAM").OfType<XmlElement>().ToDictionary(p => p.GetAttribute("NAME"), p => (object)p.GetAttribute("VALUE"));
+            // a method taking one enum value (the correspondence journal's RunMode) gets the item's one PARAM as that value
+            Type second = run.GetParameters().Length == 2 ? run.GetParameters()[1].ParameterType : null;
             run.Invoke(null, run.GetParameters().Length == 0 ? new object[0]
-                : run.GetParameters().Length == 1 ? new object[] { this } : new object[] { this, prms });
+                : run.GetParameters().Length == 1 ? new object[] { this }
+                : new object[] { this, second.IsEnum ? Enum.Parse(second, (string)prms.Values.Single()) : prms });
             return true;
         }
 

@@ -102,5 +102,30 @@ namespace Tests.EvreTix
                 Globals.MainWindow = mainWindow;
             }
         }
+
+        /// <summary>
+        /// The mail sent and received (the journal in its correspondence mode, RunMode) from the main window: Підсистеми →
+        /// Кореспонденція (mnuCorrespondenceAll) is under the journal's licence, which refuses here, so nothing opens; past
+        /// the licence the mode's list is MailBoxTests.ReceivedAndSentMailAndTheReceiptAreListed.
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsCorrespondenceItemIsUnderTheJournalsLicence()
+        {
+            long firm = Globals.CurrentFirm;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IOrg), "ZvitPublishedObjects.Server.Org, ZvitPublishedObjects", null, null, false);
+            try
+            {
+                using (var main = new ezvit.FormMain())
+                {
+                    Assert.NotNull(main.GetMenuItemByName("mnuCorrespondenceAll"));
+                    Assert.False(main.RunCommand("mnuCorrespondenceAll"));
+                    Assert.Empty(main.TabUserControls);
+                }
+            }
+            finally
+            {
+                Globals.CurrentFirm = firm;
+            }
+        }
     }
 }
