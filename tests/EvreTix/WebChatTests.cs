@@ -85,6 +85,7 @@ namespace Tests.EvreTix
                     Assert.True(kept.IsMyMessage);
 
                     // the next poll brings the messages, and the chat marks them on its button
+                    timer.Interval = 100;
                     timer.Start();
                     Pump(() => WebChatBanner.Image != icon, 6000);
                     timer.Stop();
