@@ -120,6 +120,12 @@ namespace ezvit
                     // a drop-down panel's control: the CLASS of ASSEMBLY, made once (the excise registers' spoiler)
                     if (tool is PopupControlContainerTool && item.HasAttribute("CLASS"))
                         ((PopupControlContainerTool)tool).Control = (Control)Activator.CreateInstance(RetrieveType(item.GetAttribute("ASSEMBLY"), item.GetAttribute("CLASS")));
+                    // a toolbar's control: the static MEMBER of CLASS, the control or the method that makes it (the support chat's button and divider)
+                    if (tool is ControlContainerTool && item.HasAttribute("MEMBER"))
+                    {
+                        MemberInfo member = RetrieveType(item.GetAttribute("ASSEMBLY"), item.GetAttribute("CLASS")).GetMember(item.GetAttribute("MEMBER"))[0];
+                        ((ControlContainerTool)tool).Control = (Control)(member is FieldInfo field ? field.GetValue(null) : ((MethodInfo)member).Invoke(null, null));
+                    }
                     _Toolbars.Tools.Add(tool);
                     if (item.Name == "ITEM")
                         _Commands[tool.Key] = item;
@@ -201,7 +207,7 @@ namespace ezvit
 
         /// <summary>
         /// Opens the subsystem of the menu item of that key: its static method runs with this window (and the
-        /// item's parameters; with nothing where it takes nothing). False, with nothing opened, when the licence
+        /// item's parameters, or its one parameter's value where it takes an enum; with nothing where it takes nothing). False, with nothing opened, when the licence
         /// of the current organisation does not allow the item's module.
         /// </summary>
         public bool RunCommand(string key)
@@ -216,8 +222,11 @@ namespace ezvit
             MethodInfo run = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .First(m => m.Name == command.GetAttribute("METHOD") && m.GetParameters().Length <= 2);
             var prms = command.SelectNodes("PARAM").OfType<XmlElement>().ToDictionary(p => p.GetAttribute("NAME"), p => (object)p.GetAttribute("VALUE"));
+            // a method taking one enum value (the correspondence journal's RunMode) gets the item's one PARAM as that value
+            Type second = run.GetParameters().Length == 2 ? run.GetParameters()[1].ParameterType : null;
             run.Invoke(null, run.GetParameters().Length == 0 ? new object[0]
-                : run.GetParameters().Length == 1 ? new object[] { this } : new object[] { this, prms });
+                : run.GetParameters().Length == 1 ? new object[] { this }
+                : new object[] { this, second.IsEnum ? Enum.Parse(second, (string)prms.Values.Single()) : prms });
             return true;
         }
 
