@@ -83,10 +83,12 @@ namespace ZvitInterface
 		Ready,
 		NotSet,
 		Maked,
-		InWorkDoc,
-		ReportCut,
-		SignNotAllowed,
-		SignAllowed,
+		// One state before signing and one after, under the names the registers read: the server sets SignNotAllowed
+		// (UCMonthPers), UCContribution reads InWorkDoc/ReportCut and Entered/Maked.
+		InWorkDoc = Entered,
+		ReportCut = Maked,
+		SignNotAllowed = Entered,
+		SignAllowed = Maked,
 		ManSignOnly,
 		SignFull,
 		Main,

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using ZvitInterface;
 using ZvitServerData;
 
@@ -43,7 +44,19 @@ namespace ZvitPublishedObjects.Server
 		public void RefreshForm_Type(int formCode, long activeCardCode) { throw new NotImplementedException(); }
 		public void SortTAB6(long shortCut) { throw new NotImplementedException(); }
 		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm) { throw new NotImplementedException(); }
-		public void UpdateShortCutForPerson(long activeDocCardCode, bool autoCalcTab1, bool autoCalcTab2, bool autoCalcTab3, object currentFirm, bool recalTab1, bool recalTab2, bool recalTab3) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The report's tables 1, 2 and 3 that the register reckons itself (autoCalcTab1..3) from their sources in the same
+		/// report, tables 6, 8 and 9 (as the editor's reckoning, ESVDocEditParams, takes them): a table or a source the
+		/// report lacks leaves nothing to reckon; the reckoning itself (RecalcTAB1..3Document) is not written yet.
+		/// </summary>
+		public void UpdateShortCutForPerson(long activeDocCardCode, bool autoCalcTab1, bool autoCalcTab2, bool autoCalcTab3, object currentFirm, bool recalTab1, bool recalTab2, bool recalTab3)
+		{
+			var tables = new Reps().GetCardCodesByIdParent(activeDocCardCode).Rows.Cast<DataRow>().Select(r => r["CHARCODE"] as string).ToList();
+			if (autoCalcTab1 && tables.Any(ContibutionFunc.IsTab1Contribution4) && tables.Any(ContibutionFunc.IsTab6Contribution4)
+				|| autoCalcTab2 && tables.Any(ContibutionFunc.IsTab2Contribution4) && tables.Any(ContibutionFunc.IsTab8Contribution4)
+				|| autoCalcTab3 && tables.Any(ContibutionFunc.IsTab3Contribution4) && tables.Any(ContibutionFunc.IsTab9Contribution4))
+				throw new NotImplementedException("RecalcTAB1..3Document");
+		}
 		public DataTable UpdateTable(long fCardCode, DataTable tablechx, string tABName_FJ0510106_TAB1, bool p4) { throw new NotImplementedException(); }
 		public MELVILIA.Document.VisualDocument RecalcTAB1Document(long tab6_4_code, long currentFirm, DateTime perDate, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }
 		public MELVILIA.Document.VisualDocument RecalcTAB2Document(long tab8_4_code, DateTime perDate, long formCode, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }

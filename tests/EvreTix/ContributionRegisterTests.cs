@@ -13,8 +13,8 @@ namespace Tests.EvreTix
     /// <summary>
     /// The contribution report's register (UCContribution, appendix 4), as the main window's item mnuContribution runs it
     /// once the licence allows Contribution: it lists the firm's report of the month (the report's main form the forms
-    /// register holds for the period, E0400?01) with its forms through the server's IContribution. (Its "add" of a form
-    /// stops at IContribution.UpdateShortCutForPerson, which no data layer gives: see README.)
+    /// register holds for the period, E0400?01) with its forms through the server's IContribution; its "add" on a table
+    /// the report lacks (table 1, E0401I01) creates the table's card in the report, opens it and lists it.
     /// </summary>
     public class ContributionRegisterTests
     {
@@ -22,7 +22,7 @@ namespace Tests.EvreTix
         private const int Form = 900004000;
 
         [Fact]
-        public void TheMonthsReportIsListed()
+        public void TheMonthsReportIsListedAndATableIsAddedToIt()
         {
             System.Transactions.Transaction.Current = null;
             DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
@@ -30,14 +30,16 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form OR CHARCODE = 'E0400I01'", "form", Form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709) OR CHARCODE IN ('E0400I01', 'E0401I01')", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0400I01', 'E0400', 'Додаток 4', 0)", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (9709, 'E0401I01', 'E0401', 'Таблиця 1', 0)"); // table 1 as the tree lists it under a report of a later form than 11766
                 foreach (string table in new[] { "FE0405C01_MAIN", "FE0406C01_MAIN", "FE0407C01_MAIN", "FE0408C01_MAIN", "FE0409C01_MAIN" }) // the forms' tree joins them, as the forms' updates make them
                     db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("E0400I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
+            foreach (var form in new[] { Tuple.Create(Form, "E0400I01"), Tuple.Create(9709, "E0401I01") })
+                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
@@ -68,8 +70,19 @@ namespace Tests.EvreTix
                 var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
                 Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
+                UltraGridRow table1 = listed.ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9709);
+                Assert.Equal(DBNull.Value, table1.Cells["CARDCODE"].Value);
+
+                grid.ActiveRow = table1; // the report's state read: before signing (a card of no signing row)
+                view.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                long added = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = 9709 AND IDPARENT = @report", "report", made));
+                Assert.Equal(2, window.Tabs.Count); // the new table's editor
+                table1 = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9709);
+                Assert.Equal(added, Convert.ToInt64(table1.Cells["CARDCODE"].Value));
                 Assert.Empty(window.Messages);
-                register.Dispose();
+                foreach (System.Windows.Forms.Control tab in window.Tabs.ToList())
+                    tab.Dispose();
             }
             finally
             {
@@ -83,6 +96,11 @@ namespace Tests.EvreTix
                 if (System.IO.Directory.Exists(settings))
                     System.IO.Directory.Delete(settings, true);
                 Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, 9709)", "form", Form);
+                }
             }
         }
     }
