@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The joint ESV/1DF reports' register (UCEsv1DfRst), as the main window's item mnuEsv1DfRst runs it once the licence
+    /// allows ZDFO, over the server's IEsv1Df: with no report of the period it lists the report's form in force with its
+    /// appendix, and its "add" (the new report's type and number answered OK) creates the report, which it then lists.
+    /// </summary>
+    public class Esv1DfRstAddTests
+    {
+        private const long Org = 900005001;
+        private const int Yr = 900005001, Dod1 = 900005101;
+
+        [Fact]
+        public void AReportIsAddedAndListed()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod1) OR GRPCODE IN ('J05001', 'J05101')", "yr", Yr, "dod1", Dod1);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@yr, 'J0500106', 'J05001', 'Звіт ЄСВ і 1ДФ', 0)", "yr", Yr);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@dod1, 'J0510106', 'J05101', 'Додаток 1', 0)", "dod1", Dod1);
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("J0500106.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "PNUM", "HZD" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new string[0]).ToBinaryString()), Yr);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            reps.UnloadTemplateByCode(Yr);
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool jur = Globals.IsCurrFirmJur;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.IsCurrFirmJur = true;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IEsv1Df),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IAccessToForms))
+                .With(typeof(IReps), reps)
+                .With(typeof(IEsv1Df), ReportEditorOpenTests.Served(typeof(IEsv1Df), new global::ZvitPublishedObjects.Server.Esv1Df()));
+            Type view = typeof(global::EvreTix.Esv1Df.UCEsv1DfRst);
+            var answer = new Timer { Interval = 100 }; // the new report's type and number: as they stand, OK
+            answer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.OfType<global::EvreTix.Esv1Df.FormEsv1DfAddNewRep>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible) return;
+                answer.Stop();
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            try
+            {
+                // What mnuEsv1DfRst's handler runs once CanRunModule allows ZDFO.
+                global::EvreTix.Esv1Df.UCEsv1DfRst.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(window.Tabs.Single());
+                register.RefreshView();
+                var rows = (BindingSource)view.GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                var form = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
+                Assert.Null(form.CardCode); // the form in force, no report yet
+                Assert.Equal(Dod1, Assert.Single(form.ChildReps).FormCode);
+
+                answer.Start();
+                view.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                long made = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = @yr AND IDORG = @org", "yr", Yr, "org", Org));
+                var report = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
+                Assert.Equal(made, report.CardCode);
+                Assert.Null(Assert.Single(report.ChildReps).CardCode); // its appendix not yet made
+                Assert.Empty(window.Messages);
+                register.Dispose();
+            }
+            finally
+            {
+                answer.Dispose();
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.IsCurrFirmJur = jur;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod1)", "yr", Yr, "dod1", Dod1);
+                }
+            }
+        }
+    }
+}
