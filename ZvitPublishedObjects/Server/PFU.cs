@@ -7,7 +7,8 @@ namespace ZvitPublishedObjects.Server
 	/// <summary>
 	/// The pension fund's personification data (the TELDANEX documents' tables), published for IPFU over the data layer's
 	/// IPFUData of the database that global.xml names: a person's new names, tax number and dates written into the
-	/// firm's personification rows (FINDANI, FFPEN6_TAB1, FFPEN5_TAB1) from the persons' card (PersonEdit's "refresh").
+	/// firm's personification rows (FINDANI, FFPEN6_TAB1, FFPEN5_TAB1) from the persons' card (PersonEdit's "refresh"); the annual personification's register (UCPersonification) reads its
+	/// tabs and packets.
 	/// The members no job of the main window reaches yet throw NotImplementedException.
 	/// </summary>
 	public class PFU : MarshalByRefObject, IPFU
@@ -47,14 +48,34 @@ namespace ZvitPublishedObjects.Server
 		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYearAndPNIsNull(object currentFirm, int currentYear) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFSPP_SRCByType(long currentFirm, int repPerYear, System.Collections.Generic.List<int> p3) { throw new NotImplementedException(); }
 		public ZvitData.PFUDS.FSPP_TAB1DataTable GetFSPP_TAB1ByCardCode(int sPPCode) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFyr_Roz_MainPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetKvtPersonification(string filename) { throw new NotImplementedException(); }
+		/// <summary>The firm's packets of the period (FYR_ROZ_MAIN), as the register's packets' tab lists them.</summary>
+		public System.Data.DataTable GetFyr_Roz_MainPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFyr_Roz_MainPack(pfucode, currentPeriodType, currentPeriod);
+		}
+		/// <summary>The receipts of the packet's file (its journal operations 6, 7, 8).</summary>
+		public System.Data.DataTable GetKvtPersonification(string filename)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetKvtPersonification(filename);
+		}
 		public int GetMaxPNFSPP(int perType, object currentFirm) { throw new NotImplementedException(); }
 		public int GetMaxPNFromFFPEN5(int perType, object currentFirm) { throw new NotImplementedException(); }
 		public int GetMaxPNFromFFPEN6(int perType, object currentFirm) { throw new NotImplementedException(); }
 		public int GetMaxPNFromFINDANI(int perType, object currentFirm) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetResultByPerson(int currentPerType, System.DateTime p2, object currentFirm, int month) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetResultByYear(int currentPerType, object currentFirm, int currentYear) { throw new NotImplementedException(); }
+		/// <summary>The results of the month by person, the register's results tab.</summary>
+		public System.Data.DataTable GetResultByPerson(int currentPerType, System.DateTime p2, object currentFirm, int month)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetResultByPerson(currentPerType, p2, Convert.ToInt64(currentFirm), month);
+		}
+		/// <summary>The results of the year, the register's results tab.</summary>
+		public System.Data.DataTable GetResultByYear(int currentPerType, object currentFirm, int currentYear)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetResultByYear(currentPerType, Convert.ToInt64(currentFirm), currentYear);
+		}
 		public void UpdateFFPEN5PNByCode(int necw_ipn24, long p2) { throw new NotImplementedException(); }
 		public void UpdateFFPEN5_MAIN(object dtMain) { throw new NotImplementedException(); }
 		public void UpdateFFPEN5_TAB1(object f51) { throw new NotImplementedException(); }
@@ -79,11 +100,41 @@ namespace ZvitPublishedObjects.Server
 		public void UpdatePackageFileNamebyFormdate(string sFormDate, string zipfile) { throw new NotImplementedException(); }
 		public void UpdatePackageFileSizeByCardcode(int cardCode, long p2) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFPEN6_MAINByPN(int currentPeriodType, System.DateTime currentPeriod, long currentFirm, int num_Reg) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFyr_Roz_MainSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, string formDate) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFyr_Roz_MainSubSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, int num_Reg, int iDFORM) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFINDANI(long currentFirm, int currentPerType, System.DateTime perDate) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetPersonsWSPFU(long currentFirm, int currentPerType, System.DateTime perDate) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFSPP_SRC(long currentFirm, int currentYear) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFFPEN6_TAB1(long currentFirm, int currentPerType, int bsvType, System.DateTime perDate) { throw new NotImplementedException(); }
+		/// <summary>The documents of the packet formed at formDate.</summary>
+		public System.Data.DataTable GetFyr_Roz_MainSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, string formDate)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFyr_Roz_MainSubPack(pfucode, currentPeriodType, currentPeriod, formDate);
+		}
+		/// <summary>The packet's documents of one form.</summary>
+		public System.Data.DataTable GetFyr_Roz_MainSubSubPack(long pfucode, int currentPeriodType, System.DateTime currentPeriod, int num_Reg, int iDFORM)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFyr_Roz_MainSubSubPack(pfucode, currentPeriodType, currentPeriod, num_Reg, iDFORM);
+		}
+		/// <summary>The firm's individual data (FINDANI) of the period, the register's first tab.</summary>
+		public System.Data.DataTable GetFINDANI(long currentFirm, int currentPerType, System.DateTime perDate)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFINDANI(currentFirm, currentPerType, perDate);
+		}
+		/// <summary>The firm's persons of the period, the register's second tab.</summary>
+		public System.Data.DataTable GetPersonsWSPFU(long currentFirm, int currentPerType, System.DateTime perDate)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetPersonsWSPFU(currentFirm, currentPerType, perDate);
+		}
+		/// <summary>The savings part's sources of the year (FSPP_SRC), the register's third tab.</summary>
+		public System.Data.DataTable GetFSPP_SRC(long currentFirm, int currentYear)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFSPP_SRC(currentFirm, currentYear);
+		}
+		/// <summary>The lines of form 6 of the type (FFPEN6_TAB1 under its FFPEN6_MAIN), the register's fourth tab.</summary>
+		public System.Data.DataTable GetFFPEN6_TAB1(long currentFirm, int currentPerType, int bsvType, System.DateTime perDate)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFFPEN6_TAB1(currentFirm, currentPerType, bsvType, perDate);
+		}
 	}
 }

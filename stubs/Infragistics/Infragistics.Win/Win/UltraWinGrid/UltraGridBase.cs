@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 
@@ -157,7 +158,9 @@ namespace Infragistics.Win.UltraWinGrid
             return layout.Bands[0];
         }
 
-        private void BindColumns(UltraGridBand band, IList list, PropertyDescriptorCollection properties, bool hideNew)
+        /// <param name="root">the bound typed list and path the relations from it to this band's list (a grandchild band's
+        /// items are those the root gives for the path)</param>
+        private void BindColumns(UltraGridBand band, IList list, PropertyDescriptorCollection properties, bool hideNew, ITypedList root = null, PropertyDescriptor[] path = null)
         {
             foreach (UltraGridColumn column in band.Columns) column.Property = null;
             if (properties == null) return;
@@ -181,7 +184,9 @@ namespace Infragistics.Win.UltraWinGrid
                     UltraGridBand child = existing >= 0 ? layout.Bands[existing] : new UltraGridBand(key, band.Index);
                     child.ListProperty = property;
                     if (existing < 0) layout.Bands.Add(child);
-                    BindColumns(child, null, self ? properties : BindingHelper.GetChildItemProperties(list, property), hideNew);
+                    PropertyDescriptor[] childPath = (path ?? new PropertyDescriptor[0]).Concat(new[] { property }).ToArray();
+                    BindColumns(child, null, self ? properties : list == null && root != null ? root.GetItemProperties(childPath)
+                        : BindingHelper.GetChildItemProperties(list, property), hideNew, root ?? list as ITypedList, childPath);
                     continue;
                 }
                 UltraGridColumn column;

@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The annual personification's register (UCPersonification), as the main window's item mnuPersonification runs it
+    /// once the licence allows TELDANEX_P, over the server's IPFU on PostgreSQL: shown (its year the last it offers, 2009)
+    /// and activated, it lists the firm's individual data of the year (FINDANI of form 946's cards) and, refreshed, its
+    /// packets (FYR_ROZ_MAIN of form 968's cards).
+    /// </summary>
+    public class PersonificationRegisterTests
+    {
+        private const long Org = 900000946;
+
+        [Fact]
+        public void TheFirmsIndividualDataAndPacketsAreListed()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (946, 'INDANI', 'INDANI', 'Індивідуальні відомості', 0)");
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (968, 'FYR_ROZ', 'FYR_ROZ', 'Опис пачки', 0)");
+                foreach (int form in new[] { 946, 968 }) // the cards of the year (the register's period type 30)
+                    db.Execute(con, "INSERT INTO CARD (IDORG, FORM, PERTYPE, PERDATE, CRTDATE) VALUES (@org, @form, 30, @date, @date)",
+                        "org", Org, "form", form, "date", new DateTime(2009, 12, 1));
+                db.Execute(con, "INSERT INTO FINDANI (CARDCODE, KPU_INN, KPU_FAM) SELECT CODE, '2345678901', 'ПЕТРЕНКО' FROM CARD WHERE IDORG = @org AND FORM = 946", "org", Org);
+                db.Execute(con, "INSERT INTO FYR_ROZ_MAIN (CARDCODE, NUM_REG, N5, N6, FORMDATE, FILENAME) SELECT CODE, '1', '3', '1', '20100115120000', 'PACK.ZIP' FROM CARD"
+                    + " WHERE IDORG = @org AND FORM = 968", "org", Org);
+            }
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            DateTime workBeg = Globals.WorkDateBeg;
+            Globals.WorkDateBeg = new DateTime(2009, 1, 1); // the firm's work starts in the year: the years offered 2008 and 2009
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache();
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
+                .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
+                .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()));
+            Type view = typeof(global::EvreTix.TELDANEX.Personification.UCPersonification);
+            try
+            {
+                // What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P.
+                global::EvreTix.TELDANEX.Personification.UCPersonification.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Personification.UCPersonification>(window.Tabs.Single());
+                view.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }); // shown
+                register.UpdateMenu(); // the main window's activation of the tab
+                register.RefreshView();
+                var indani = (BindingSource)view.GetField("indaniBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                Assert.Equal("ПЕТРЕНКО", ((DataRowView)indani.Cast<object>().Single())["KPU_FAM"]);
+                var packs = (DataSet)((BindingSource)view.GetField("packBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).DataSource;
+                DataRow pack = packs.Tables["dtPack"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(3, Convert.ToInt32(pack["ROWSCOUNT"]));
+                Assert.Empty(window.Messages);
+                register.Dispose();
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.WorkDateBeg = workBeg;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (System.IO.Directory.Exists(settings))
+                    System.IO.Directory.Delete(settings, true);
+                Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "DELETE FROM FYR_ROZ_MAIN WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (946, 968)");
+                }
+            }
+        }
+    }
+}
