@@ -7,8 +7,8 @@ namespace ZvitPublishedObjects.Server
 	/// <summary>
 	/// The pension fund's personification data (the TELDANEX documents' tables), published for IPFU over the data layer's
 	/// IPFUData of the database that global.xml names: a person's new names, tax number and dates written into the
-	/// firm's personification rows (FINDANI, FFPEN6_TAB1, FFPEN5_TAB1) from the persons' card (PersonEdit's "refresh"); the annual personification's register (UCPersonification) reads its
-	/// tabs and packets.
+	/// firm's personification rows (FINDANI, FFPEN6_TAB1, FFPEN5_TAB1) from the persons' card (PersonEdit's "refresh");
+	/// the annual personification's register (UCPersonification) reads its tabs, packets and results.
 	/// The members no job of the main window reaches yet throw NotImplementedException.
 	/// </summary>
 	public class PFU : MarshalByRefObject, IPFU
