@@ -15,8 +15,11 @@ namespace ZvitInterface
 		AddNew,
 		AddReplace,
 		Portion,
-		ReplaceNewPortion,
-		Replace,
-		Add,
+		// the register's import dialog's choices (FormNaklSelPer) as DocNaklRst.ImpNaklRstFromDisk reads them: a new
+		// portion (no question asked) is REPLACE's last portion + 1, the rows replaced (asked) NEWPORTION's register
+		// of the period anew, the rows added INSERT's
+		ReplaceNewPortion = REPLACE,
+		Replace = NEWPORTION,
+		Add = INSERT,
 	}
 }

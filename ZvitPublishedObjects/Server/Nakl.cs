@@ -290,7 +290,13 @@ namespace ZvitPublishedObjects.Server
 		{
 			DB.ExecuteNC("UPDATE CARD SET SENDSTT = 0 WHERE CODE = @card", "card", rstCardCode);
 		}
-		public void RegroupRNNPortion(long fNewNakCode, long p2, bool doUpdateCardJourNalOper, bool doDeleteOldRNN, ZvitInterface.DocStatus dONE) { throw new NotImplementedException(); }
+		/// <summary>A register card regrouped into itself (the DBF import's, a portion's save) keeps its lines in its portion: nothing
+		/// to move; the lines of one card moved into another's (ZDI's AddReplace import) are not written.</summary>
+		public void RegroupRNNPortion(long fNewNakCode, long p2, bool doUpdateCardJourNalOper, bool doDeleteOldRNN, ZvitInterface.DocStatus dONE)
+		{
+			if (fNewNakCode != p2)
+				throw new NotImplementedException();
+		}
 		public void RemoveNaklReg(System.Collections.Generic.Dictionary<long, ZvitInterface.NaklMoveType> removeNaklRegListRNN, ref int removeNew, ref int removeExists) { throw new NotImplementedException(); }
 		/// <summary>Saves the register's header and lines (the data layer's INaklData); the saved register comes back.</summary>
 		public NaklDS SaveDocNaklRstData(NaklDS fDS)
@@ -344,7 +350,11 @@ namespace ZvitPublishedObjects.Server
 		}
 		public void SetPzob_Pkred_KM_InDoc(long naklcode, int rstType, int code4992, bool? cs, ZvitInterface.NaklMoveType typ, ZvitInterface.NaklType naklTyp) { throw new NotImplementedException(); }
 		public System.Collections.Generic.List<long> SwitchNaklDocRoute(object currentFirm, int p2, bool outdated) { throw new NotImplementedException(); }
-		public void UpdateCARDJOURNALOPERByNewCARCODE(long fOldNakCode, long fNewNakCode) { throw new NotImplementedException(); }
+		/// <summary>The journal's operations of a register card given to the card that replaces it (before the old one is deleted).</summary>
+		public void UpdateCARDJOURNALOPERByNewCARCODE(long fOldNakCode, long fNewNakCode)
+		{
+			DB.ExecuteNC("UPDATE CARDJOURNALOPER SET CARDCODE = @new WHERE CARDCODE = @old", "new", fNewNakCode, "old", fOldNakCode);
+		}
 		public void UpdateDelDocReferences(object cARDCODE) { throw new NotImplementedException(); }
 		/// <summary>Gives the register card its portion number (HNP), as the portions are numbered again after one is deleted.</summary>
 		public void UpdateHNPByCardCode(long key, int p2)
