@@ -29,7 +29,9 @@ namespace ZvitOleDb
         public ZOleDbConnection()
         {
             IWrapper conCreator = null;
-            switch (IntPtr.Size)
+            // Under Mono (no Visual FoxPro OLE DB driver, no named events between processes) the in-process wrapper, the
+            // DBF stand-in of stubs/ZvitOleDbWrapper
+            switch (Type.GetType("Mono.Runtime") != null ? 4 : IntPtr.Size)
             {
                 case 8:
                     // A fresh id per connection names both the wait handle and the server's IPC

@@ -25,6 +25,8 @@ namespace ZvitInterface.DBF
 				int recCount = BitConverter.ToInt32(header, 4);
 				int headerLen = BitConverter.ToInt16(header, 8);
 				int recLen = BitConverter.ToInt16(header, 10);
+				if (codePage == CodePage.CP_Unknown && (header[29] == 0x65 || header[29] == 0x26))
+					enc = Encoding.GetEncoding(866); // unknown: the file's own mark of DOS 866
 
 				var types = new System.Collections.Generic.List<char>();
 				var lengths = new System.Collections.Generic.List<int>();
@@ -62,7 +64,7 @@ namespace ZvitInterface.DBF
 			return table;
 		}
 
-		/// <summary>The DOS code pages read as 866; the others as the Windows Cyrillic 1251.</summary>
+		/// <summary>The DOS code pages read as 866; the others as the Windows Cyrillic 1251 (an unknown one as the file marks it).</summary>
 		private static Encoding GetEncoding(CodePage codePage)
 		{
 			switch (codePage)

@@ -16,9 +16,10 @@ namespace ZvitPublishedObjects.Server
 	/// the import templates (IUTEMPLATE: the form or primary document's template it fills, the file kind, the columns
 	/// of the EDRPOU, period date and type), their files' tables (IUTMPLTST) with the file's columns mapped to the
 	/// document's fields (IUTMPLFLD), and the columns that tell the documents apart (IUTMPLPKDC). The files come up in
-	/// chunks (SaveFile) into the server's temporary folder; ImportDoc reads their rows (Excel, through NPOI) and makes
-	/// a document of the form for each key (IReps' CreateDocument, OpenDocument and Save). Templates of codes above
-	/// 10000000 are the system ones. DBF files and primary documents' templates throw NotImplementedException.
+	/// chunks (SaveFile) into the server's temporary folder; ImportDoc reads their rows (Excel, through NPOI; DBF, through
+	/// ZvitInterface.DBF.TDBFImport in the code page the file marks) and makes a document of the form for each key (IReps'
+	/// CreateDocument, OpenDocument and Save). Templates of codes above 10000000 are the system ones. Primary documents'
+	/// templates throw NotImplementedException.
 	/// </summary>
 	public class UniImp : MarshalByRefObject, IUniImp
 	{
@@ -272,22 +273,23 @@ namespace ZvitPublishedObjects.Server
 		public string ImportDoc(UniversalImportDocPrms importDocParams)
 		{
 			UniversalImportDocPrms p = importDocParams;
-			if (p.FormCode <= 0 || (FileExtExpSAPType)p.IMPTYPE == FileExtExpSAPType.DBF)
+			if (p.FormCode <= 0)
 				throw new NotImplementedException();
+			bool dbf = (FileExtExpSAPType)p.IMPTYPE == FileExtExpSAPType.DBF;
 			IReps reps = new Reps();
 			StringBuilder proto = new StringBuilder();
 			Dictionary<string, ZDocumentImplData> docs = new Dictionary<string, ZDocumentImplData>();
 			for (int f = 0; f < p.LstFileNames.Count; f++)
 			{
 				FileNamesSrv file = p.LstFileNames[f];
-				DataTable rows = ReadSheet(file.serverFileName);
+				DataTable rows = dbf ? ZvitInterface.DBF.TDBFImport.GetDataTable(file.serverFileName, CodePage.CP_Unknown) : ReadSheet(file.serverFileName);
 				UITable table = p.LstTables[file.UITableIndex < 0 ? f : file.UITableIndex];
 				for (int r = 0; r < rows.Rows.Count; r++)
 				{
 					DataRow row = rows.Rows[r];
 					if (Convert.ToString(row[p.PKEDRPOU]) != p.CurrentFirmEDRPOU)
 					{
-						proto.AppendLine(String.Format("{0}, рядок {1}: ЄДРПОУ {2} не є ЄДРПОУ підприємства", file.clientFileName, r + 2, row[p.PKEDRPOU]));
+						proto.AppendLine(String.Format("{0}, рядок {1}: ЄДРПОУ {2} не є ЄДРПОУ підприємства", file.clientFileName, r + (dbf ? 1 : 2), row[p.PKEDRPOU]));
 						continue;
 					}
 					DateTime perDate = Convert.ToDateTime(As(row[p.PKPERDATE], typeof(DateTime)));

@@ -27,7 +27,7 @@ namespace Tests.EvreTix
         private const long Firm = 900000941;
 
         /// <summary>Writes the test's DBF file through the dBase writer.</summary>
-        private sealed class Writer : global::ZvitInterface.DBF.DBFExportBase
+        internal sealed class Writer : global::ZvitInterface.DBF.DBFExportBase
         {
             public void Write(string dir, DataTable table) { ExportTable(dir, table.TableName, null, table, null, false, false); }
         }

@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace ZvitOleDbComWrapper
+{
+	/// <summary>
+	/// Stand-in's table made by CREATE TABLE: its rows, each field's type (C, N, D, L; an integer I is written as N(11),
+	/// a memo M as C(254)), length and decimals, and its code page; written as a dBase III (FoxPlus) file.
+	/// </summary>
+	internal class DbfTable
+	{
+		public readonly DataTable Rows;
+		public readonly char[] Types;
+		public readonly int[] Lengths;
+		public readonly int[] Decimals;
+		public readonly int CodePage;
+
+		/// <summary>defs: the statement's field list, "NAME C(20), SUM N(12,2), DT D, ...".</summary>
+		public DbfTable(string name, string defs, int codePage)
+		{
+			Rows = new DataTable(name);
+			CodePage = codePage;
+			var fields = System.Text.RegularExpressions.Regex.Matches(defs, @"(\w+)\s+([A-Za-z])\s*(?:\(\s*(\d+)\s*(?:,\s*(\d+)\s*)?\))?");
+			Types = new char[fields.Count];
+			Lengths = new int[fields.Count];
+			Decimals = new int[fields.Count];
+			for (int i = 0; i < fields.Count; i++)
+			{
+				var f = fields[i].Groups;
+				char type = Char.ToUpperInvariant(f[2].Value[0]);
+				int length = f[3].Success ? Int32.Parse(f[3].Value) : 0;
+				Decimals[i] = f[4].Success ? Int32.Parse(f[4].Value) : 0;
+				switch (type)
+				{
+					case 'N': case 'F': Types[i] = 'N'; Lengths[i] = length; Rows.Columns.Add(f[1].Value, typeof(decimal)); break;
+					case 'I': Types[i] = 'N'; Lengths[i] = 11; Rows.Columns.Add(f[1].Value, typeof(int)); break;
+					case 'D': Types[i] = 'D'; Lengths[i] = 8; Rows.Columns.Add(f[1].Value, typeof(DateTime)); break;
+					case 'L': Types[i] = 'L'; Lengths[i] = 1; Rows.Columns.Add(f[1].Value, typeof(bool)); break;
+					case 'M': Types[i] = 'C'; Lengths[i] = 254; Rows.Columns.Add(f[1].Value, typeof(string)); break;
+					default: Types[i] = 'C'; Lengths[i] = length; Rows.Columns.Add(f[1].Value, typeof(string)); break;
+				}
+			}
+		}
+
+		/// <summary>Writes the rows to path in the code page given (866 or 1251, marked in the header).</summary>
+		public void Write(string path, int codePage)
+		{
+			Encoding enc = Encoding.GetEncoding(codePage == 866 ? 866 : 1251);
+			int n = Types.Length, recLen = 1;
+			foreach (int l in Lengths) recLen += l;
+			using (var w = new BinaryWriter(File.Create(path)))
+			{
+				DateTime now = DateTime.Now;
+				w.Write(new byte[] { 0x03, (byte)(now.Year % 100), (byte)now.Month, (byte)now.Day });
+				w.Write(Rows.Rows.Count);
+				w.Write((short)(32 + 32 * n + 1));
+				w.Write((short)recLen);
+				w.Write(new byte[17]);
+				w.Write((byte)(codePage == 866 ? 0x65 : 0xC9));
+				w.Write(new byte[2]);
+				for (int i = 0; i < n; i++)
+				{
+					byte[] name = new byte[11];
+					byte[] src = Encoding.ASCII.GetBytes(Rows.Columns[i].ColumnName.ToUpperInvariant());
+					Array.Copy(src, name, Math.Min(10, src.Length));
+					w.Write(name);
+					w.Write((byte)Types[i]);
+					w.Write(0);
+					w.Write((byte)Lengths[i]);
+					w.Write((byte)Decimals[i]);
+					w.Write(new byte[14]);
+				}
+				w.Write((byte)0x0D);
+				foreach (DataRow row in Rows.Rows)
+				{
+					w.Write((byte)' ');
+					for (int i = 0; i < n; i++)
+						w.Write(Field(enc, i, row[i]));
+				}
+				w.Write((byte)0x1A);
+			}
+		}
+
+		private byte[] Field(Encoding enc, int i, object value)
+		{
+			string text = String.Empty;
+			if (value != DBNull.Value && value != null)
+				switch (Types[i])
+				{
+					case 'D': text = Convert.ToDateTime(value).ToString("yyyyMMdd", CultureInfo.InvariantCulture); break;
+					case 'L': text = Convert.ToBoolean(value) ? "T" : "F"; break;
+					case 'N': text = Convert.ToDecimal(value).ToString("F" + Decimals[i], CultureInfo.InvariantCulture).PadLeft(Lengths[i]); break;
+					default: text = Convert.ToString(value, CultureInfo.InvariantCulture); break;
+				}
+			byte[] field = new byte[Lengths[i]];
+			for (int k = 0; k < field.Length; k++) field[k] = (byte)' ';
+			byte[] bytes = enc.GetBytes(text);
+			Array.Copy(bytes, field, Math.Min(bytes.Length, field.Length));
+			return field;
+		}
+	}
+}
