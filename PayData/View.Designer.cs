@@ -3382,6 +3382,8 @@ namespace PayData {
                 base.Columns.Add(this.columnPAY_ALLSUM);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                // a template comes unchanged (RA_NON) from the server, which reads no ISCHANGE: ExpBank's SaveTmpl reads each row's
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 this.columnSC_TYPE = new global::System.Data.DataColumn("SC_TYPE", typeof(short), null, global::System.Data.MappingType.Element);

@@ -11,8 +11,9 @@ namespace ZvitOleDbComWrapper
 	/// <summary>
 	/// Stand-in of a VFPOLEDB command, for the statements the callers send: "SELECT * FROM table" (a created table, or a
 	/// DBF file read through ZvitInterface.DBF.TDBFImport), "CREATE TABLE name [CODEPAGE=n] (fields)", "INSERT INTO name
-	/// VALUES (?, ...)" (the parameters in order), and the stored procedure ExecScript's lines "USE name", "COPY TO file
-	/// [TYPE FOXPLUS] [AS n]", "CLOSE TABLES ALL", "SET DELETED ON". Any other statement throws NotSupportedException.
+	/// VALUES (?, ...)" (the parameters in order), and the stored procedure ExecScript's lines: those statements, "USE
+	/// name", "COPY TO file [TYPE FOXPLUS] [AS n]", "CLOSE TABLES ALL", "SET DELETED ON". Any other statement throws
+	/// NotSupportedException.
 	/// </summary>
 	public class DbfCommand : IZvitOleDbCommand
 	{
@@ -46,6 +47,12 @@ namespace ZvitOleDbComWrapper
 				Script(Convert.ToString(_Params[0].Value));
 				return 0;
 			}
+			return Statement(sql);
+		}
+
+		/// <summary>CREATE TABLE or INSERT INTO a created table.</summary>
+		private int Statement(string sql)
+		{
 			Match m = Regex.Match(sql, @"^CREATE\s+TABLE\s+(\S+)(?:\s+CODEPAGE\s*=\s*(\d+))?\s*\((.*)\)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 			if (m.Success)
 			{
@@ -84,7 +91,7 @@ namespace ZvitOleDbComWrapper
 				else if (used != null && (m = Regex.Match(line, @"^COPY\s+TO\s+(\S+)(?:\s+TYPE\s+FOXPLUS)?(?:\s+AS\s+(\d+))?$", RegexOptions.IgnoreCase)).Success)
 					used.Write(_Con.PathOf(m.Groups[1].Value), m.Groups[2].Success ? Int32.Parse(m.Groups[2].Value) : used.CodePage);
 				else
-					throw new NotSupportedException(line);
+					Statement(line);
 			}
 		}
 
