@@ -14,7 +14,8 @@ namespace ZvitPublishedObjects.Server
 	/// (IUniImp.SaveFile) and are read by ZvitInterface.DBF.TDBFImport. ImportRNN fills the register of tax invoices
 	/// (FJ1201501) of a period, type and portion from a DBF whose fields are named as the register's lines' columns:
 	/// a row with a TAB2_ value is an outgoing line (FJ1201501_TAB2), any other an incoming one (TAB1); the register's
-	/// card is made (IReps.CreateDocument) when the portion has none. The other members throw NotImplementedException.
+	/// card is made (IReps.CreateDocument) when the portion has none. ImportPossibleMsg and Import1DFDocumentList check
+	/// and import the tax office's 1DF files as 1DF reports. The other members throw NotImplementedException.
 	/// </summary>
 	public class DBFImport : MarshalByRefObject, IDBFImport
 	{
@@ -22,15 +23,7 @@ namespace ZvitPublishedObjects.Server
 		{
 			if (txtExtension != ".DBF")
 				throw new NotImplementedException(); // no file shows the text file's layout
-			DataTable rows;
-			try
-			{
-				rows = TDBFImport.GetDataTable(p1, cP);
-			}
-			finally
-			{
-				System.IO.File.Delete(p1); // the uploaded copy
-			}
+			DataTable rows = Uploaded(p1, cP);
 			var lines = new Dictionary<string, DataTable>();
 			foreach (string tab in new[] { "TAB1", "TAB2" })
 				DB.FillTableNC(lines[tab] = new DataTable(), "SELECT * FROM FJ1201501_" + tab + " WHERE 1 = 0");
@@ -99,7 +92,105 @@ namespace ZvitPublishedObjects.Server
 		{
 			return (TDBFImport.GetDataTable(Convert.ToString(serverFileName), currCodePage), errors);
 		}
-		public string Import1DFDocumentList(List<FileNamesSrv> files, string currentFirmEDRPOU, long userId, long currentFirm, bool isCurrFirmJur, bool demoMode) { throw new NotImplementedException(); }
+		/// <summary>The fields a 1DF file (the tax office's DBF of the form 1ДФ) must have, as DocManager.AddRows1DFDocument checks them.</summary>
+		private static readonly string[] Fields1DF = { "NP", "PERIOD", "RIK", "KOD", "TYP", "TIN" };
+
+		/// <summary>Reads an uploaded file (in the code page given, unknown: as the file marks it) and deletes it.</summary>
+		private static DataTable Uploaded(string serverFileName, CodePage codePage = CodePage.CP_Unknown)
+		{
+			try
+			{
+				return TDBFImport.GetDataTable(serverFileName, codePage);
+			}
+			finally
+			{
+				System.IO.File.Delete(serverFileName);
+			}
+		}
+
+		/// <summary>Whether a 1DF file may be imported: 2 it lacks a 1DF field, 1 its first row's KOD is not the firm's EDRPOU,
+		/// 4 nothing found against it (3, no FoxPro driver, is not given: the file is read without one).</summary>
+		public byte ImportPossibleMsg(object serverFileName, object currentFirmEDRPOU)
+		{
+			DataTable rows = Uploaded(Convert.ToString(serverFileName));
+			foreach (string field in Fields1DF)
+				if (!rows.Columns.Contains(field))
+					return 2;
+			if (rows.Rows.Count > 0 && Convert.ToString(rows.Rows[0]["KOD"]).Trim() != Convert.ToString(currentFirmEDRPOU))
+				return 1;
+			return 4;
+		}
+
+		/// <summary>
+		/// Makes a 1DF report of each file: the form of its year (RIK) as the client's import of rows chooses it (J0500104 from
+		/// 2014, J0500103 from 2011, J0500102 before; F... for a person), of the quarter PERIOD, its TAB1 a row a person (NP up to
+		/// 99990) with the columns that import fills; saved through Reps. The protocol names each file's document or fault.
+		/// </summary>
+		public string Import1DFDocumentList(List<FileNamesSrv> files, string currentFirmEDRPOU, long userId, long currentFirm, bool isCurrFirmJur, bool demoMode)
+		{
+			var proto = new StringBuilder();
+			var reps = new Reps();
+			foreach (FileNamesSrv file in files)
+			{
+				string name = System.IO.Path.GetFileName(file.clientFileName);
+				DataTable rows = Uploaded(file.serverFileName);
+				if (rows.Rows.Count == 0 || Array.Exists(Fields1DF, f => !rows.Columns.Contains(f)))
+				{
+					proto.AppendLine(name + ": не є файлом 1ДФ");
+					continue;
+				}
+				int year = Convert.ToInt32(rows.Rows[0]["RIK"]), quarter = Convert.ToInt32(rows.Rows[0]["PERIOD"]);
+				string charCode = year >= 2014 ? (isCurrFirmJur ? "J0500104" : "F0500104") : year >= 2011 ? (isCurrFirmJur ? "J0500103" : "F0500103") : "J0500102";
+				long form = TypedRows.Long(DB.ExecuteScalarNC("SELECT MIN(CODE) FROM FORM WHERE CHARCODE = @charcode", "charcode", charCode));
+				if (form == 0)
+				{
+					proto.AppendLine(name + ": немає форми " + charCode);
+					continue;
+				}
+				long card = reps.CreateDocument(new DocCrtParam { IDOrg = currentFirm, OrgEDRPOU = currentFirmEDRPOU, FormCode = form, PerType = EPeriodType.Quarter,
+					PerDate = new DateTime(year, (quarter - 1) * 3 + 1, 1), CrtUserId = userId });
+				int count = 0;
+				using (ZDocumentImplData doc = reps.OpenDocument(card, true))
+				{
+					DataTable tab = doc.GetDocumentDS().Tables["TAB1"];
+					foreach (DataRow r in rows.Rows)
+					{
+						if (!r.IsNull("NP") && Convert.ToInt32(r["NP"]) > 99990)
+							continue;
+						DataRow line = tab.Rows.Add();
+						Set(line, "TAB1_A2", Convert.ToString(r["TIN"]).Trim());
+						Set(line, "TAB1_A3", Value(r, "S_DOX"));
+						Set(line, "TAB1_A31", Value(r, "S_NAR"));
+						Set(line, "TAB1_A41", Value(r, "S_TAXN"));
+						Set(line, "TAB1_A4", rows.Columns.Contains("S_TAXP") ? Value(r, "S_TAXP") : Value(r, "S_TAX"));
+						int dox = Convert.ToInt32(Value(r, "OZN_DOX") == DBNull.Value ? 0 : r["OZN_DOX"]);
+						Set(line, "TAB1_A5", dox);
+						Set(line, "TAB1_A51", dox.ToString("00"));
+						Set(line, "TAB1_A6", Value(r, "D_PRIYN"));
+						Set(line, "TAB1_A7", Value(r, "D_ZVILN"));
+						int pilg = Convert.ToInt32(Value(r, "OZN_PILG") == DBNull.Value ? 0 : r["OZN_PILG"]);
+						Set(line, "TAB1_A8", pilg);
+						Set(line, "TAB1_A81", pilg >= 1 ? pilg.ToString("00") : "-");
+						count++;
+					}
+					reps.Save(doc, false);
+				}
+				proto.AppendLine(String.Format("{0}: імпортовано {1}, {2} квартал {3} року, рядків {4}", name, charCode, quarter, year, count));
+			}
+			return proto.ToString();
+		}
+
+		private static object Value(DataRow row, string column)
+		{
+			return row.Table.Columns.Contains(column) ? row[column] : DBNull.Value;
+		}
+
+		/// <summary>A value into the document's column, when its template has it.</summary>
+		private static void Set(DataRow line, string column, object value)
+		{
+			if (line.Table.Columns.Contains(column) && value != DBNull.Value)
+				line[column] = Convert.ChangeType(value, line.Table.Columns[column].DataType, CultureInfo.InvariantCulture);
+		}
 		public (string, string) ImportESVDBF(Guid progressParamId, string[] serverPathes, CodePage encoding, bool autoCalc1, bool autoCalc2, bool autoCalc3, bool recalcTab1, bool recalcTab2, bool recalcTab3, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, EPeriodType perType, DateTime perDate, ref string message, bool p17) { throw new NotImplementedException(); }
 		public DataTable Import5_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { throw new NotImplementedException(); }
 		public DataTable Import5_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { throw new NotImplementedException(); }
@@ -112,7 +203,6 @@ namespace ZvitPublishedObjects.Server
 		public DataTable Import9_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { throw new NotImplementedException(); }
 		public DataTable Import9_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { throw new NotImplementedException(); }
 		public void ImportGIOCAct(DateTime? p1, DateTime? p2, DateTime? p3, ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid iD, System.IO.FileStream p6, System.IO.FileStream p7, object p8) { throw new NotImplementedException(); }
-		public byte ImportPossibleMsg(object serverFileName, object currentFirmEDRPOU) { throw new NotImplementedException(); }
 		public void ImportVodokanal(DocCrtParam p, Guid id, string fioBuch, string iPN, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, System.IO.FileStream p16, System.IO.FileStream p17, System.IO.FileStream p18, System.IO.FileStream p19, int edition, object @checked, object p22) { throw new NotImplementedException(); }
 		public void ImportVodokanal2(DocCrtParam docParam, Guid iD, string fioBuch, string iPN, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, System.IO.FileStream p16, object p17, object @checked) { throw new NotImplementedException(); }
 		public void ImportVodokanalAct(DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid iD, string fioBuch, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, object p16, object @checked, bool lim0, bool lim1, bool lim9) { throw new NotImplementedException(); }

@@ -3069,3 +3069,15 @@ CREATE TABLE IF NOT EXISTS PDFEXPORTPARAMS (
   SPLITPARTNFOLDERS smallint DEFAULT 0,
   PRIMARY KEY (IDORG, SUBSYS)
 );
+
+-- The 1ДФ report of 2014 on (J0500104), as the DBF import of the tax office's 1DF files fills it (IDBFImport.
+-- Import1DFDocumentList, the columns DocManager.AddRows1DFDocument fills): its card's header and a row a person.
+CREATE TABLE IF NOT EXISTS FJ0500104_MAIN (
+  CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE
+);
+CREATE TABLE IF NOT EXISTS FJ0500104_TAB1 (
+  CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,
+  RECNO integer,
+  TAB1_A1 integer, TAB1_A2 varchar, TAB1_A3 numeric, TAB1_A31 numeric, TAB1_A4 numeric, TAB1_A41 numeric,
+  TAB1_A5 integer, TAB1_A51 varchar, TAB1_A6 date, TAB1_A7 date, TAB1_A8 integer, TAB1_A81 varchar, TAB1_OZNAKA integer
+);

@@ -22,9 +22,10 @@ namespace Tests.ZvitPlusGUI
     /// <summary>The five-period view (UCGalsaRixByPer5), as the menu opens it behind the licence check.</summary>
     public class GalsaRixByPer5Tests
     {
-        private sealed class MainWindow : RealProxy
+        internal sealed class MainWindow : RealProxy
         {
             public readonly List<UserControl> Tabs = new List<UserControl>();
+            public readonly List<string> Messages = new List<string>();
             public readonly Dictionary<string, ToolBase> Tools = new Dictionary<string, ToolBase>();
 
             public MainWindow() : base(typeof(IMainWindow)) { }
@@ -46,6 +47,11 @@ namespace Tests.ZvitPlusGUI
                             Tools[(string)call.Args[0]] = tool = new ButtonTool((string)call.Args[0]);
                         result = tool;
                         break;
+                    // a long job's wait panel, the view refreshed, a message box answered OK and noted
+                    case "ShowWait": result = new UserControl(); break;
+                    case "HideWait":
+                    case "RefreshView": break;
+                    case "SafeMsgBox": Messages.Add((string)call.Args[0]); result = DialogResult.OK; break;
                     default: return new ReturnMessage(new NotSupportedException(call.MethodName), call);
                 }
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);

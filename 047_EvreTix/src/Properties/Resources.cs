@@ -983,9 +983,10 @@ namespace EvreTix.Properties
 			get { return Draw("iconAttention"); }
 		}
 
+		/// <summary>A file dialog's filter (description|pattern): the 1DF import takes the tax office's DBF files.</summary>
 		internal static string Imp1DFFilter
 		{
-			get { return "Imp1 df filter"; }
+			get { return "Файли 1ДФ (*.dbf)|*.dbf"; }
 		}
 
 		internal static string ImpDocReplace
