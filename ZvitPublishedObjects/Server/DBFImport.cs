@@ -68,6 +68,13 @@ namespace ZvitPublishedObjects.Server
 				var values = new StringBuilder("@CARDCODE, @RECNO");
 				var prms = new List<object> { "CARDCODE", cardCode, "RECNO",
 					TypedRows.Long(DB.ExecuteScalarNC("SELECT COALESCE(MAX(RECNO), 0) + 1 FROM FJ1201501_" + tab + " WHERE CARDCODE = @card", "card", cardCode)) };
+				if (DB.DbKind == ZvitServerData.RDBMS.FB) // Firebird's lines take their CODE from the generator (PostgreSQL's are serial)
+					using (var con = DB.NewConnect())
+					{
+						names.Append(", CODE");
+						values.Append(", @CODE");
+						prms.AddRange(new object[] { "CODE", DB.Gen_Id(con, "GEN_FJ1201501_" + tab + "_ID") });
+					}
 				foreach (DataColumn column in rows.Columns)
 				{
 					DataColumn target = lines[tab].Columns[column.ColumnName];
