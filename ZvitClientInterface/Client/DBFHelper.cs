@@ -35,7 +35,7 @@ namespace ZvitClientInterface.Client
                     writer.Write((short)(32 + 32 * dt.Columns.Count + 1));
                     writer.Write((short)recordLength);
                     writer.Write(new byte[17]);
-                    writer.Write((byte)0x65); // the code page of the fields' texts: 866
+                    writer.Write((byte)0xC9); // the code page of the fields' texts: 1251 (866 has no Ukrainian і, ї)
                     writer.Write(new byte[2]);
                     foreach (DataColumn c in dt.Columns)
                     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
+using System.IO;
 using System.Text.RegularExpressions;
 using ZvitOleDbBorder;
 
@@ -11,7 +12,8 @@ namespace ZvitOleDbComWrapper
 	/// <summary>
 	/// Stand-in of a VFPOLEDB command, for the statements the callers send: "SELECT * FROM table" (a created table, or a
 	/// DBF file read through ZvitInterface.DBF.TDBFImport), "CREATE TABLE name [CODEPAGE=n] (fields)", "INSERT INTO name
-	/// VALUES (?, ...)" (the parameters in order), and the stored procedure ExecScript's lines: those statements, "USE
+	/// [(columns)] VALUES (?, ...)" (the parameters in order; into a created table or an existing file, written back when
+	/// the tables close), and the stored procedure ExecScript's lines: those statements, "USE
 	/// name", "COPY TO file [TYPE FOXPLUS] [AS n]", "CLOSE TABLES ALL", "SET DELETED ON". Any other statement throws
 	/// NotSupportedException.
 	/// </summary>
@@ -60,14 +62,22 @@ namespace ZvitOleDbComWrapper
 				_Con.Created[name.ToUpperInvariant()] = new DbfTable(name, m.Groups[3].Value, m.Groups[2].Success ? Int32.Parse(m.Groups[2].Value) : 1251);
 				return 0;
 			}
-			m = Regex.Match(sql, @"^INSERT\s+INTO\s+(\S+)\s+VALUES\s*\(", RegexOptions.IgnoreCase);
-			DbfTable table;
-			if (m.Success && _Con.Created.TryGetValue(m.Groups[1].Value.Trim('[', ']').ToUpperInvariant(), out table))
+			m = Regex.Match(sql, @"^INSERT\s+INTO\s+([^\s(]+)\s*(?:\(([^)]*)\))?\s*VALUES\s*\(", RegexOptions.IgnoreCase);
+			DbfTable table = null;
+			string key = m.Success ? m.Groups[1].Value.Trim('[', ']').ToUpperInvariant() : null;
+			if (m.Success && !_Con.Created.TryGetValue(key, out table) && File.Exists(_Con.PathOf(key)))
+				_Con.Created[key] = table = DbfTable.Load(_Con.PathOf(key), m.Groups[1].Value.Trim('[', ']'));
+			if (table != null)
 			{
+				// the values by the statement's columns, else in the table's order
+				string[] columns = m.Groups[2].Success ? m.Groups[2].Value.Split(',') : null;
 				DataRow row = table.Rows.NewRow();
-				for (int i = 0; i < _Params.Count && i < row.Table.Columns.Count; i++)
+				for (int i = 0; i < _Params.Count && i < (columns ?? new string[row.Table.Columns.Count]).Length; i++)
+				{
+					DataColumn column = columns == null ? row.Table.Columns[i] : row.Table.Columns[columns[i].Trim().Trim('"', '[', ']')];
 					if (_Params[i].Value != null && _Params[i].Value != DBNull.Value)
-						row[i] = Convert.ChangeType(_Params[i].Value, row.Table.Columns[i].DataType, CultureInfo.InvariantCulture);
+						row[column] = Convert.ChangeType(_Params[i].Value, column.DataType, CultureInfo.InvariantCulture);
+				}
 				table.Rows.Rows.Add(row);
 				return 1;
 			}

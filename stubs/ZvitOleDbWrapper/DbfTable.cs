@@ -7,7 +7,7 @@ using System.Text;
 namespace ZvitOleDbComWrapper
 {
 	/// <summary>
-	/// Stand-in's table made by CREATE TABLE: its rows, each field's type (C, N, D, L; an integer I is written as N(11),
+	/// Stand-in's table made by CREATE TABLE (or an existing file's, inserted into): its rows, each field's type (C, N, D, L; an integer I is written as N(11),
 	/// a memo M as C(254)), length and decimals, and its code page; written as a dBase III (FoxPlus) file.
 	/// </summary>
 	internal class DbfTable
@@ -43,6 +43,24 @@ namespace ZvitOleDbComWrapper
 					default: Types[i] = 'C'; Lengths[i] = length; Rows.Columns.Add(f[1].Value, typeof(string)); break;
 				}
 			}
+		}
+
+		/// <summary>An existing file's table, its fields as its header gives them and its rows, to be written back on close
+		/// under its name.</summary>
+		public static DbfTable Load(string path, string name)
+		{
+			byte[] header = new byte[32];
+			var defs = new StringBuilder();
+			using (var r = new BinaryReader(File.OpenRead(path)))
+			{
+				r.Read(header, 0, 32);
+				for (byte[] field = r.ReadBytes(32); field.Length == 32 && field[0] != 0x0D; field = r.ReadBytes(32))
+					defs.AppendFormat("{0} {1}({2},{3}), ", Encoding.ASCII.GetString(field, 0, 11).TrimEnd('\0', ' '), (char)field[11], field[16], field[17]);
+			}
+			var table = new DbfTable(name, defs.ToString(), header[29] == 0x65 || header[29] == 0x26 ? 866 : 1251);
+			foreach (DataRow row in ZvitInterface.DBF.TDBFImport.GetDataTable(path, ZvitInterface.CodePage.CP_Unknown).Rows)
+				table.Rows.Rows.Add(row.ItemArray);
+			return table;
 		}
 
 		/// <summary>Writes the rows to path in the code page given (866 or 1251, marked in the header).</summary>
