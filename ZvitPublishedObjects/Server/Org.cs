@@ -254,7 +254,14 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateRawOrg(System.Data.DataSet orgSetDS) { throw new NotImplementedException(); }
 		/// <summary>The SIUR service's connection of the organisation: none (no table keeps it; the settings window reads no row as none set).</summary>
 		public System.Data.DataTable GetOrgSIURPrm(long currentFirm, bool calledFromFrm) { return new DataTable(); }
-		public ZvitData.OrgDS GetLinksOrgList(long currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The organisation's linked organisations (ABLINKS' children), as the Firebird layer's one-organisation list reads them.</summary>
+		public ZvitData.OrgDS GetLinksOrgList(long currentFirm)
+		{
+			OrgDS orgs = new OrgDS();
+			DB.FillTableNC(orgs.OrgShortList, "SELECT ORG.CODE, ORG.EDRPOU, ORG.DEPT, ORG.NAME, ORG.SHORTNAME, COALESCE(ORG.CHILDCOUNT, 0) AS CHILDCOUNT" +
+				" FROM ORG JOIN ABLINKS ON ORG.CODE = ABLINKS.IDCHILD WHERE ABLINKS.IDPARENT = @org ORDER BY ORG.CODE", "org", currentFirm);
+			return orgs;
+		}
 		/// <summary>The reports' sending service's login of the organisation: none (no table keeps it; the settings window reads null as none set).</summary>
 		public OrgSEVOVVPrm GetOrgSEVOVVPrm(long currentFirm) { return null; }
 	}

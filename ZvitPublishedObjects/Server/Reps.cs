@@ -211,9 +211,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>Whether the card's journal of operations (CARDJOURNALOPER) holds an operation of the type given.</summary>
 		public bool CheckDocHasOperation(long cardCode, long p2)
 		{
-			throw new NotImplementedException();
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARDJOURNALOPER WHERE CARDCODE = @code AND OPERTYPE = @oper", "code", cardCode, "oper", p2)) > 0;
 		}
 
 		public bool CheckDocLastOperRcvType(long fCardCode, int p2, ZvitInterface.MailAddrType postal)
@@ -1031,9 +1032,14 @@ namespace ZvitPublishedObjects.Server
 			return new SignSettings().GetSignInfoList(curOrgCode, ZFormPartSubSys.None);
 		}
 
+		/// <summary>The card's rows of the signing register (or the one row of the code given) without their signed data.</summary>
 		public ZvitData.RepDS.DOCSIGNDataTable GetDocSignRowWithOutData(long? cardCode, long? p2 = default)
 		{
-			throw new NotImplementedException();
+			ZvitData.RepDS.DOCSIGNDataTable rows = GetDocumentSigningData(cardCode, p2);
+			foreach (ZvitData.RepDS.DOCSIGNRow row in rows)
+				row["SIGNFILE"] = DBNull.Value;
+			rows.AcceptChanges();
+			return rows;
 		}
 
 		public long GetDocSignVer(long cardCode)
@@ -2868,7 +2874,8 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// Saves the document: its values (the data set of the data-set mode, else those of its open document, checked
 		/// first with doCheck) into the card's rows of its form's tables, which are written anew; then the card's
-		/// status, document flow status, flags, control sum, name, note and the time and user of the change.
+		/// status, document flow status, flags, control sum, name, note and the time and user of the change; an invoice's
+		/// register line is filled from it again.
 		/// </summary>
 		public void Save(ZvitInterface.ZDocumentImplData zDocImplData, bool doCheck = false)
 		{
@@ -2930,6 +2937,11 @@ namespace ZvitPublishedObjects.Server
 			card["DOCNAME"] = zDocImplData.FDocumentName;
 			card["NOTATION"] = zDocImplData.Notation;
 			SaveCardFields(cardCode, card);
+			// a tax invoice or correction that is a register's line fills its line anew (the data layer's fill; thin: the
+			// first commit's only other caller is the entering of the line)
+			if (NaklFunction.IsNaklForm(charCode) && (Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_TAB2 WHERE NAKLCODE = @card", "card", cardCode)) > 0
+				|| Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_TAB1 WHERE NAKLCODE = @card", "card", cardCode)) > 0))
+				DataFactory.GetZInterface<INaklData2>().UpdateNakl(cardCode);
 		}
 
 		/// <summary>Opening holds no lock on the card (OpenDocument), so closing has none to let go.</summary>

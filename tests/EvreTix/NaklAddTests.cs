@@ -21,7 +21,8 @@ namespace Tests.EvreTix
     /// A new tax invoice from the register of tax invoices (Nakl.UCDocNaklRstMain5's tool addnakl1, past the module's
     /// licence as NaklRstOpenTests opens it), over the server's Nakl, Reps and Org on PostgreSQL: the invoice is made of
     /// the newest invoice form and entered as the register's next issued line (INaklData2.AddNakl), filled from it and
-    /// opened in its editor; then a correction (addnakl2) the same way.
+    /// opened in its editor; then a correction (addnakl2) the same way. The invoice filled, checked, saved and opened
+    /// again from its line, which its save fills anew.
     /// </summary>
     public class NaklAddTests
     {
@@ -95,21 +96,23 @@ namespace Tests.EvreTix
             return design;
         }
 
-        [Fact]
-        public void ANewInvoiceAndCorrectionAreEnteredAsTheRegistersNextIssuedLines()
+        /// <summary>
+        /// The firm's register of the month on the main window (past the module's licence), with an issued invoice's
+        /// line, over the server's objects on PostgreSQL (Nakl, FiscalAcc, Reps, Org, the forms' and roles' access, RTFs,
+        /// the journal, users, queries), the forms J1201002 (of the template given), J1201202 and J1201508 the newest; the
+        /// job then runs on it; its rows go after.
+        /// </summary>
+        private static void InRegister(DateTime month, VisualDocument invoice, Action<ezvit.FormMain, System.Windows.Forms.UserControl, global::EvreTix.Nakl.DocNaklRst, Window> job)
         {
             var provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
             provider.AddSimpleType(typeof(INakl), typeof(global::ZvitPublishedObjects.Server.Nakl).AssemblyQualifiedName, null, null, false);
             provider.AddSimpleType(typeof(IFiscalAcc), typeof(global::ZvitPublishedObjects.Server.FiscalAcc).AssemblyQualifiedName, null, null, false);
             System.Transactions.Transaction.Current = null;
-            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+            Clean();
             using (var con = db.NewConnect())
             {
-                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", Rst);
-                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", Rst);
-                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
                 // the newest invoice and correction forms are these (other tests' forms of these or newer versions go)
                 const string newer = "(CHARCODE LIKE 'J12010%' AND CHARCODE >= 'J1201002') OR (CHARCODE LIKE 'J12012%' AND CHARCODE >= 'J1201202') OR CODE IN (@form, @rst, @corr)";
                 db.Execute(con, "DELETE FROM CARD WHERE FORM IN (SELECT CODE FROM FORM WHERE " + newer + ")", "form", Form, "rst", RstForm, "corr", CorrForm);
@@ -119,7 +122,7 @@ namespace Tests.EvreTix
             }
             var reps = new global::ZvitPublishedObjects.Server.Reps();
             // the invoice's with the fields the register's tool sets, the register's
-            reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate), ("TAB1", TypeProperty.typeTable), ("TAB1_A9", TypeProperty.typeText)).ToBinaryString()), Form);
+            reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(invoice.ToBinaryString()), Form);
             reps.SaveOvlFile("J1201202.tmpl", Convert.FromBase64String(Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N15", TypeProperty.typeDate)).ToBinaryString()), CorrForm);
             reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), RstForm);
             long firm = Globals.CurrentFirm;
@@ -134,20 +137,18 @@ namespace Tests.EvreTix
             SubSystemAccess.ResetCache();
             UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string> { { "per-date", month.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) }, { "per-type", "Month" } });
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            // the objects the invoice's editor asks that no server answers yet, empty as for a new invoice
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IGovQry));
+            // the other objects the invoice's editor asks, the server's in place
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IGovQry))
+                .With(typeof(global::ZvitInterface.RTFDoc.IRTFs), ReportEditorOpenTests.Served(typeof(global::ZvitInterface.RTFDoc.IRTFs), new global::ZvitPublishedObjects.Server.RTFs()))
+                .With(typeof(IJournalEvents), ReportEditorOpenTests.Served(typeof(IJournalEvents), new global::ZvitPublishedObjects.Server.JournalEvents()))
+                .With(typeof(IManageUsersData), ReportEditorOpenTests.Served(typeof(IManageUsersData), new global::ZvitPublishedObjects.Server.ManageUsersData()))
+                .With(typeof(IGovQry), ReportEditorOpenTests.Served(typeof(IGovQry), new global::ZvitPublishedObjects.Server.GovQry()));
             try
             {
-                using (Forward<IOrg>(Forward<IReps>(new ServedObjects(), reps), new global::ZvitPublishedObjects.Server.Org())
-                    // what the server's Reps and Org do not answer yet, and the forms' access of the user's roles
-                    .Serve<IReps>("GetDocSignRowWithOutData", a => new global::ZvitData.RepDS.DOCSIGNDataTable())
-                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
-                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
-                    .Serve<IOrg>("GetLinksOrgList", a => new global::ZvitData.OrgDS())
-                    .Serve<IAccessToForms>("GetAccessToForm", a => true)
-                    .Serve<IAccessToForms>("CheckFormIsReadonly", a => false)
-                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
-                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
+                using (Forward<IManageRolesData>(Forward<IAccessToForms>(Forward<IOrg>(Forward<IReps>(new ServedObjects(), reps), new global::ZvitPublishedObjects.Server.Org()),
+                    new global::ZvitPublishedObjects.Server.AccessToForms()), new global::ZvitPublishedObjects.Server.ManageRolesData())
+                    // the log-in list empty: the main window makes its first organisation the current one (other tests' rows)
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS()))
                 using (var main = new ezvit.FormMain())
                 {
                     var window = new Window(main);
@@ -156,16 +157,53 @@ namespace Tests.EvreTix
                     main.RefreshView(true);
                     var view = main.TabUserControls.Single(c => c is global::EvreTix.Nakl.UCDocNaklRstMain5);
                     var rst = (global::EvreTix.Nakl.DocNaklRst)view.GetType().GetField("_DocNaklRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                    // the firm's register of the month, with an issued invoice's line
+                    // the firm's register of the month as a save leaves it (its month and the firm's code, which a load fills in else), with an issued invoice's line
                     using (var con = db.NewConnect())
                     {
                         db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @form, 0)",
                             "card", Rst, "org", Firm, "type", (int)EPeriodType.Month, "date", month, "form", RstForm);
-                        db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, @rst, 0, 1)", "card", Rst, "rst", (int)rst.RstType);
+                        db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP, MN, FIRM_EDRPOU) VALUES (@card, @rst, 0, 1, @mn, '12345678')", "card", Rst, "rst", (int)rst.RstType, "mn", month.Month);
                         db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CARDCODE, RECNO, TAB2_A1, TAB2_A4) VALUES (@card, 1, '1', 'ТОВ Покупець')", "card", Rst);
                     }
                     view.GetType().GetMethod("refresh_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                    job(main, view, rst, window);
+                    foreach (var tab in main.TabUserControls.Where(c => c != view).ToList())
+                        tab.Dispose();
+                }
+            }
+            finally
+            {
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string>());
+                Globals.CurrentFirm = firm;
+                Globals.IsCurrFirmJur = jur;
+                Globals.ModernView = modern;
+                Globals.MainWindow = mainWindow;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                Clean();
+            }
+        }
 
+        /// <summary>The firm's register, invoices and their lines.</summary>
+        private static void Clean()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+            using (var con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", Rst);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", Rst);
+                db.Execute(con, "DELETE FROM FJ1201002_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
+            }
+        }
+
+        [Fact]
+        public void ANewInvoiceAndCorrectionAreEnteredAsTheRegistersNextIssuedLines()
+        {
+            InRegister(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate), ("TAB1", TypeProperty.typeTable), ("TAB1_A9", TypeProperty.typeText)), (main, view, rst, window) =>
+                {
                     view.GetType().GetMethod("addnakl1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null }); // the tool "new tax invoice"
 
                     Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages)); // the invoice opened in its editor
@@ -190,21 +228,68 @@ namespace Tests.EvreTix
                     Assert.Equal(2, Convert.ToInt32(row["NAKLTYPE"])); // a correction
                     Assert.Equal(row["CODE"], row["RSTCODE"]);
                     Assert.Equal(Convert.ToDateTime(row["N11"]).Date, Convert.ToDateTime(row["TAB2_A2"]));
-                    foreach (var tab in main.TabUserControls.Where(c => c != view).ToList())
-                        tab.Dispose();
-                }
-            }
-            finally
+                });
+        }
+
+        /// <summary>
+        /// A new tax invoice (addnakl1) filled in its editor: two lines and the totals (typed: the form's formulas are
+        /// VBScript, which the engine's stand-in does not run), its check failing on the buyer's empty name, then saved,
+        /// closed and opened again from the register's line (edit_rec) with its lines and totals; the register's line
+        /// read anew carries the buyer and the sums of the saved invoice.
+        /// </summary>
+        [Fact]
+        public void ANewInvoiceIsFilledCheckedSavedAndOpensAgainFromTheRegistersLine()
+        {
+            // the lines' columns of the test's template, as an update brings them with the form
+            System.Transactions.Transaction.Current = null;
+            global::ZvData.DB.ExecuteNC("ALTER TABLE FJ1201002_TAB1 ADD COLUMN IF NOT EXISTS TAB1_A13 varchar, ADD COLUMN IF NOT EXISTS TAB1_A10 numeric");
+            VisualDocument invoice = Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate),
+                ("CHECKCONTR", TypeProperty.typeLong), ("A5_7", TypeProperty.typeFloat), ("A6_7", TypeProperty.typeFloat), ("TAB1", TypeProperty.typeTable), ("TAB1_A13", TypeProperty.typeText), ("TAB1_A10", TypeProperty.typeFloat));
+            invoice.GetPropertyInfoByName("N3").Required = true;
+            // of December 2014: an invoice of a later date wants a form of a version above 7 (UCDocEdit2.SaveDocument), whose
+            // tables the register's fill does not read (it reads FJ1201002's for any version)
+            InRegister(new DateTime(2014, 12, 1), invoice, (main, view, rst, window) =>
             {
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string>());
-                Globals.CurrentFirm = firm;
-                Globals.IsCurrFirmJur = jur;
-                Globals.ModernView = modern;
-                Globals.MainWindow = mainWindow;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-            }
+                Func<global::EvreTix.UCDocEdit2> editor = () => main.TabUserControls.OfType<global::EvreTix.UCDocMain2>().Single().CurDoc;
+                view.GetType().GetMethod("addnakl1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                VisualDocument doc = editor().VisualDoc;
+                doc.AddTableRow("TAB1", -1);
+                doc.AddTableRow("TAB1", 0);
+                doc.SetTableField("TAB1", 0, "TAB1_A13", "Молоко");
+                doc.SetTableField("TAB1", 0, "TAB1_A10", "600");
+                doc.SetTableField("TAB1", 1, "TAB1_A13", "Сир");
+                doc.SetTableField("TAB1", 1, "TAB1_A10", "400");
+                doc.SetTableField("MAIN", 0, "A5_7", "1000");
+                doc.SetTableField("MAIN", 0, "A6_7", "200");
+                editor().CheckDocument(false);
+                Assert.Contains(editor().Doc.ErrorInfo, e => e.filedName == "N3");
+                doc.SetTableField("MAIN", 0, "N3", "ТОВ Покупець 2");
+                editor().CheckDocument(false); // an invoice's save does not check it (its route is not the editor's own 2)
+                Assert.Null(editor().Doc.ErrorInfo);
+                editor().SaveDocument(true, false);
+                long card = editor().Doc.FCardCode;
+                main.TabUserControls.OfType<global::EvreTix.UCDocMain2>().Single().Dispose();
+
+                ((global::EvreTix.Nakl.UCDocNaklRstMain5)view).RefreshView(); // the register shown again reads its lines anew
+                var line = rst.DS.FJ1201501_TAB2.Single(r => !r.IsNAKLCODENull() && r.NAKLCODE == card);
+                Assert.Equal("ТОВ Покупець 2", line.TAB2_A4);
+                Assert.Equal(1000.0, Convert.ToDouble(line["TAB2_A7"]));
+                Assert.Equal(200.0, Convert.ToDouble(line["TAB2_A8"]));
+                Assert.Equal(1200.0, Convert.ToDouble(line["TAB2_A6"]));
+                object issued = view.GetType().GetField("_DocNaklRst2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view); // the issued invoices' tab
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)issued.GetType().GetField("uGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(issued);
+                grid.ActiveRow = grid.Rows.Single(r => Convert.ToInt64(r.Cells["NAKLCODE"].Value is DBNull ? 0 : r.Cells["NAKLCODE"].Value) == card);
+                issued.GetType().GetMethod("edit_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(issued, new object[] { null }); // its line's double click
+
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                doc = editor().VisualDoc;
+                Assert.Equal(card, editor().Doc.FCardCode);
+                Assert.Equal("ТОВ Покупець 2", doc.GetTableField("MAIN", 0, "N3", false));
+                Assert.Equal(1000.0, Convert.ToDouble(doc.GetTableField("MAIN", 0, "A5_7", false)));
+                Assert.Equal(2, doc.GetTable("TAB1").GetRowCount());
+                Assert.Equal("Сир", doc.GetTable("TAB1").GetRow(1).GetValue("TAB1_A13"));
+                Assert.Equal(400.0, Convert.ToDouble(doc.GetTable("TAB1").GetRow(1).GetValue("TAB1_A10")));
+            });
         }
     }
 }
