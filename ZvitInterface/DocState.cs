@@ -37,8 +37,8 @@ namespace ZvitInterface
 		docOpenedForCheck,
 		docOpenedForSing,
 		docOnSinging,
-		New,
-		Edit,
+		New = Entered, // appendix 8's register reads New/Edit as the state before signing, which the server sets as SignNotAllowed
+		Edit = docOnSinging + 2,
 		dsApprov,
 		INPROCESS,
 		OUTPROCESS,

@@ -37,7 +37,17 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteMAINByCardCode(long cardCode, int formCode) { throw new NotImplementedException(); }
 		public void DeleteTab1ByCardCode(long cardCode, int p2) { throw new NotImplementedException(); }
 		public DataTable GetKvtPersonification(long crdCode) { throw new NotImplementedException(); }
-		public void UpdateTab1_MAIN(DataTable dt) { throw new NotImplementedException(); }
-		public DataTable UpdateTab1_TAB1(DataTable dtTab1) { throw new NotImplementedException(); }
+		/// <summary>The table's new or changed header rows (IContribution.GetTableSchema's FP0801B01_MAIN), a new one numbered from its GEN_&lt;table&gt;_ID.</summary>
+		public void UpdateTab1_MAIN(DataTable dt)
+		{
+			DB.Update(dt);
+		}
+
+		/// <summary>The table's new or changed rows (FP0801B01_TAB1), numbered as UpdateTab1_MAIN's; the rows as written.</summary>
+		public DataTable UpdateTab1_TAB1(DataTable dtTab1)
+		{
+			DB.Update(dtTab1);
+			return dtTab1;
+		}
 	}
 }

@@ -40,7 +40,11 @@ namespace ZvitPublishedObjects.Server
 		public long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT) { throw new NotImplementedException(); }
 		public DataTable GetKvtPersonification(long cardCode) { throw new NotImplementedException(); }
 		public long GetLastE05Yrl(object currentFirm, int p2, DateTime perDate, int formcode, int fORMCODE, int p6, DateTime lastPerDate) { throw new NotImplementedException(); }
-		public DataTable GetTableSchema(string p1) { throw new NotImplementedException(); }
+		/// <summary>The columns of a form's table (F&lt;character code&gt;_&lt;table&gt;), typed, with no row, under the table's name.</summary>
+		public DataTable GetTableSchema(string p1)
+		{
+			return DataFactory.GetZInterface<IRepData>().GetCardTable(-1, p1);
+		}
 		public void RefreshForm_Type(int formCode, long activeCardCode) { throw new NotImplementedException(); }
 		public void SortTAB6(long shortCut) { throw new NotImplementedException(); }
 		public void UpdateCopiedESVDocs(object fCardCode, object cHARCODE, object pERDATE, DateTime prevPerDate, object isCurrFirmJur, object currentFirm) { throw new NotImplementedException(); }

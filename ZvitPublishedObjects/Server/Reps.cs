@@ -704,7 +704,7 @@ namespace ZvitPublishedObjects.Server
 		{
 			var fields = new System.Data.DataTable("SYSFIELDS");
 			DB.FillTableNC(fields, "SELECT EDRPOU AS FIRM_EDRPOU, NAME AS FIRM_NAME, LEADFIO AS FIRM_RUK, CHIEFACCFIO AS FIRM_BUH, LEADINDTAX AS FIRM_RUKINN,"
-				+ " CHIEFACCINDTAX AS FIRM_BUHINN FROM ORG WHERE CODE = @firm", "firm", currentFirm);
+				+ " CHIEFACCINDTAX AS FIRM_BUHINN, PFUDEPT AS FIRM_PFUDEPT FROM ORG WHERE CODE = @firm", "firm", currentFirm);
 			return fields;
 		}
 

@@ -15,30 +15,122 @@ namespace Tests.EvreTix
     /// <summary>
     /// Appendix 8's register (UCAppendix8Rst), as the main window's item mnuAppendix8 runs it once the licence allows
     /// Appendix8: with no packet of the period it lists the packet's form (8062) with its table (8063) through the
-    /// server's IAppendix8, and its "add" on the table creates the packet and the table's card, opens it and lists both.
+    /// server's IAppendix8, and its "add" on the table creates the packet and the table's card (an initial one,
+    /// FORM_TYPE 1), opens it and lists both; an initial table is corrected or cancelled in a new packet.
     /// </summary>
     public class Appendix8RegisterTests
     {
         private const long Org = 900008062;
+        private static readonly Type View = typeof(global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst);
 
         [Fact]
         public void ThePacketsTableIsAddedAndListed()
         {
+            InRegister((register, grid, window) =>
+            {
+                UltraGridRow packet = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(0L, Convert.ToInt64(packet.Cells["CARDCODE"].Value)); // the packet's form, no packet yet
+                UltraGridRow table = Assert.Single(packet.ChildBands[0].Rows.Cast<UltraGridRow>());
+                Assert.Equal(8063L, Convert.ToInt64(table.Cells["FORMCODE"].Value));
+
+                DataRow added = Add(register, grid);
+                Assert.Equal(2, window.Tabs.Count); // the table's editor
+                Assert.Equal(new[] { 1 }, FormTypes(Convert.ToInt64(added["IDPARENT"]))); // an initial table
+                register.RefreshView();
+                packet = Assert.Single(grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(Convert.ToInt64(added["IDPARENT"]), Convert.ToInt64(packet.Cells["CARDCODE"].Value));
+                Assert.Equal(Convert.ToInt64(added["CODE"]), Convert.ToInt64(Assert.Single(packet.ChildBands[0].Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
+            });
+        }
+
+        [Fact]
+        public void AnInitialTableIsOpenedAgainForEditingBeforeThePacketIsSigned()
+        {
+            InRegister((register, grid, window) =>
+            {
+                DataRow added = Add(register, grid);
+                window.Tabs.Last().Dispose();
+                window.Tabs.RemoveAt(window.Tabs.Count - 1);
+                register.RefreshView();
+                grid.ActiveRow = grid.Rows[0]; // the packet's properties read: no signature yet
+                grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows[0];
+                View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                global::EvreTix.UCDocEdit2 editor = Assert.IsType<global::EvreTix.UCDocMain2>(window.Tabs.Last()).CurDoc;
+                Assert.Equal(Convert.ToInt64(added["CODE"]), editor.Doc.FCardCode);
+                Assert.False(editor.Doc.ReadOnly);
+            });
+        }
+
+        [Fact]
+        public void AnInitialTableIsCorrectedInANewPacket()
+        {
+            InRegister((register, grid, window) =>
+            {
+                long packet = Convert.ToInt64(Add(register, grid)["IDPARENT"]);
+                register.RefreshView();
+                grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows[0];
+                View.GetMethod("crtCorrected_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                UltraGridRow corrective = Assert.Single(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != packet);
+                Assert.Equal(new[] { 2 }, FormTypes(Convert.ToInt64(corrective.Cells["CARDCODE"].Value)));
+                Assert.Equal(2, Convert.ToInt32(Assert.Single(corrective.ChildBands[0].Rows.Cast<UltraGridRow>()).Cells["FORM_TYPE"].Value));
+            });
+        }
+
+        [Fact]
+        public void AnInitialTableIsCancelledInANewPacketWithANewInitialOne()
+        {
+            InRegister((register, grid, window) =>
+            {
+                long packet = Convert.ToInt64(Add(register, grid)["IDPARENT"]);
+                register.RefreshView();
+                grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows[0];
+                View.GetMethod("crtCanceled_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                UltraGridRow cancelling = Assert.Single(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != packet);
+                Assert.Equal(new[] { 3, 1 }, FormTypes(Convert.ToInt64(cancelling.Cells["CARDCODE"].Value)));
+                Assert.Equal(2, cancelling.ChildBands[0].Rows.Count);
+            });
+        }
+
+        /// <summary>The register's "add" on the first packet's table (the table form's row under the packet's form).</summary>
+        private static DataRow Add(global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst register, UltraGrid grid)
+        {
+            grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows[0];
+            View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+            var made = new DataTable();
+            ZvData.DB.FillTableNC(made, "SELECT t.CODE, t.IDPARENT FROM CARD t JOIN CARD p ON p.CODE = t.IDPARENT AND p.FORM = 8062"
+                + " WHERE t.FORM = 8063 AND t.IDORG = @org", "org", Org);
+            return Assert.Single(made.Rows.Cast<DataRow>());
+        }
+
+        /// <summary>The FORM_TYPE of the packet's tables, in the order they were made.</summary>
+        private static int[] FormTypes(long packet)
+        {
+            var types = new DataTable();
+            ZvData.DB.FillTableNC(types, "SELECT m.FORM_TYPE FROM CARD c JOIN FP0801B01_MAIN m ON m.CARDCODE = c.CODE WHERE c.IDPARENT = @p ORDER BY c.CODE", "p", packet);
+            return types.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
+        }
+
+        /// <summary>What mnuAppendix8's handler runs once CanRunModule allows Appendix8, for the firm with no packet; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst, UltraGrid, ReportEditorOpenTests.MainWindow> job)
+        {
             System.Transactions.Transaction.Current = null;
-            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
             var db = DataFactory.GetZInterface<IZvData>();
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, PFUDEPT) VALUES (@org, '38006062', 'ТОВ Додаток 8', '2601')", "org", Org);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE IN (8062, 8063)");
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (8062, 'P0800B01', 'P0800', 'Пачка додатка 8', 0)");
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (8063, 'P0801B01', 'P0801', 'Додаток 8', 0)");
-                foreach (string table in new[] { "MAIN", "TAB1" }) // the table's form's tables, as its update makes them
+                foreach (string table in new[] { "MAIN", "TAB1" }) // the table's form's tables, as its update makes them (a new row numbered by the table)
                 {
                     db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FP0801B01_" + table + "_ID");
-                    db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0801B01_" + table + " (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, "
-                        + (table == "MAIN" ? "FORM_TYPE integer" : "RECNO bigint, ROWNUM integer, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, CD integer,"
-                        + " START_DT varchar, END_DT varchar") + ")");
+                    db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0801B01_" + table + " (CODE bigint PRIMARY KEY DEFAULT nextval('GEN_FP0801B01_" + table + "_ID'),"
+                        + " CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, " + (table == "MAIN"
+                        ? "FORM_TYPE integer, FIRM_EDRPOU varchar, FIRM_NAME varchar, FIRM_RUK varchar, FIRM_BUH varchar, FIRM_RUKINN varchar, FIRM_BUHINN varchar,"
+                        + " FIRM_PFUDEPT varchar, REP_PERDAT date, REP_NYEAR integer, REP_NMONTH integer, REP_PERTYP integer, REP_DATE timestamp" // the firm's fields MonthPersMain fills
+                        : "RECNO bigint, ROWNUM integer, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, CD integer, START_DT varchar, END_DT varchar") + ")");
                 }
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
@@ -64,40 +156,25 @@ namespace Tests.EvreTix
             Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
             SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendix8),
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendix8), typeof(IContribution),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
-                .With(typeof(IAppendix8), ReportEditorOpenTests.Served(typeof(IAppendix8), new global::ZvitPublishedObjects.Server.Appendix8()));
-            Type view = typeof(global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst);
+                .With(typeof(IAppendix8), ReportEditorOpenTests.Served(typeof(IAppendix8), new global::ZvitPublishedObjects.Server.Appendix8()))
+                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()));
             try
             {
-                // What mnuAppendix8's handler runs once CanRunModule allows Appendix8.
                 global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst>(window.Tabs.Single());
-                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                UltraGridRow packet = Assert.Single(grid.Rows.Cast<UltraGridRow>());
-                Assert.Equal(0L, Convert.ToInt64(packet.Cells["CARDCODE"].Value)); // the packet's form, no packet yet
-                UltraGridRow table = Assert.Single(packet.ChildBands[0].Rows.Cast<UltraGridRow>());
-                Assert.Equal(8063L, Convert.ToInt64(table.Cells["FORMCODE"].Value));
-
-                grid.ActiveRow = table;
-                view.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-
-                var made = new DataTable();
-                ZvData.DB.FillTableNC(made, "SELECT t.CODE, t.IDPARENT FROM CARD t JOIN CARD p ON p.CODE = t.IDPARENT AND p.FORM = 8062"
-                    + " WHERE t.FORM = 8063 AND t.IDORG = @org", "org", Org);
-                DataRow added = Assert.Single(made.Rows.Cast<DataRow>());
-                Assert.Equal(2, window.Tabs.Count); // the table's editor
-                register.RefreshView();
-                packet = Assert.Single(grid.Rows.Cast<UltraGridRow>());
-                Assert.Equal(Convert.ToInt64(added["IDPARENT"]), Convert.ToInt64(packet.Cells["CARDCODE"].Value));
-                Assert.Equal(Convert.ToInt64(added["CODE"]), Convert.ToInt64(Assert.Single(packet.ChildBands[0].Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst>(window.Tabs.First());
+                job(register, (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register), window);
                 Assert.Empty(window.Messages);
-                foreach (Control tab in window.Tabs.ToList())
-                    tab.Dispose();
             }
             finally
             {
+                foreach (Control tab in window.Tabs.ToList())
+                {
+                    ZvitDocFlowGUI.ExciseLicenseRstTests.StopDelayTimer(tab);
+                    tab.Dispose();
+                }
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
@@ -111,6 +188,7 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
                     db.Execute(con, "DELETE FROM FORM WHERE CODE IN (8062, 8063)");
                 }
             }

@@ -2107,7 +2107,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 				if (formCode == 8063)
 				{
 					// The new rows' CODE counts down from -1 (-1, -2, …) instead of up from 0.
-					DataTable dt = ObjHelper.GetContribution.GetTableSchema("PE0801B01_MAIN");
+					DataTable dt = ObjHelper.GetContribution.GetTableSchema("FP0801B01_MAIN");
 					if (dt.Columns.Contains("CODE"))
 					{
 						dt.Columns["CODE"].AutoIncrement = true;
@@ -2122,7 +2122,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 					frm.FillSysFields(crdcode, ref dr, true);
 					dt.Rows.Add(dr);
 
-					DataTable dtTab1 = ObjHelper.GetContribution.GetTableSchema("PE0801B01_TAB1");
+					DataTable dtTab1 = ObjHelper.GetContribution.GetTableSchema("FP0801B01_TAB1");
 					if (dtTab1.Columns.Contains("CODE"))
 					{
 						dtTab1.Columns["CODE"].AutoIncrement = true;
@@ -2190,7 +2190,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 				CreateYrlAndDoc(formCode, false, this.perCombos.PerDate, this.perCombos.PerType, ref lngYrl, out lngKr);
 				if (formCode == 8063)
 				{
-					DataTable dt = ObjHelper.GetContribution.GetTableSchema("PE0801B01_MAIN");
+					DataTable dt = ObjHelper.GetContribution.GetTableSchema("FP0801B01_MAIN");
 					if (dt.Columns.Contains("CODE"))
 					{
 						dt.Columns["CODE"].AutoIncrement = true;
@@ -2203,7 +2203,7 @@ namespace EvreTix.TELDANEX.Contribution.Appendix8
 					frm.FillSysFields(crdcode, ref dr, true);
 					dt.Rows.Add(dr);
 
-					DataTable dtTab1 = ObjHelper.GetContribution.GetTableSchema("PE0801B01_TAB1");
+					DataTable dtTab1 = ObjHelper.GetContribution.GetTableSchema("FP0801B01_TAB1");
 					if (dtTab1.Columns.Contains("CODE"))
 					{
 						dtTab1.Columns["CODE"].AutoIncrement = true;
