@@ -58,12 +58,12 @@ namespace ZvitInterface
 		Fixed,
 		NewCreate,
 		_NewCreate,
-		Normal,
-		LogicalBlock,
+		Normal = Entered, // appendix 5's register reads Normal/LogicalBlock as the state before signing
+		LogicalBlock = _NewCreate + 2,
 		Formed,
 		ReadOnly,
-		View,
-		Block,
+		View = Entered, // appendix 6's register reads Edit/View as the state before signing
+		Block = ReadOnly + 2,
 		WasSent,
 		IND_STATE_SIGN,
 		IND_STATE_CONTROLED,

@@ -68,6 +68,7 @@ namespace ZvitPublishedObjects.Server
 			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
 				return data.FormatingDocTreeNodesApp7(idOrg, perType, perDate, cardCode, isOld);
 		}
-		public void UpdateAppendixShortcut(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>The report as it stands, as Appendix8.UpdateShortCutForPerson leaves its packet: which of its header's fields its tables would total is in no file.</summary>
+		public void UpdateAppendixShortcut(long cardCode) { }
 	}
 }

@@ -21,8 +21,38 @@ namespace Tests.EvreTix
         private const long Org = 900005000;
         private const int Form = 900005000;
 
+        private const int Contract = 11826; // the contract table the forms' tree lists under a report of 2016 on (FE0506D)
+        private static readonly Type View = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5);
+
         [Fact]
         public void TheYearsAppendixIsListedAndAnotherIsAdded()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                View.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != made && Convert.ToInt32(r.Cells["FORMCODE"].Value) == Form);
+            });
+        }
+
+        [Fact]
+        public void ATableIsAddedToTheListedAppendixBeforeItIsSigned()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                UltraGridRow listed = grid.Rows[0];
+                grid.ActiveRow = listed; // the appendix's properties read: no signature yet
+                grid.ActiveRow = Assert.Single(listed.ChildBands[0].Rows.Cast<UltraGridRow>(), r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == Contract);
+                View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                var added = new System.Data.DataTable();
+                ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = @form AND IDPARENT = @made", "form", Contract, "made", made);
+                Assert.Single(added.Rows.Cast<System.Data.DataRow>());
+                Assert.False(Assert.IsType<global::EvreTix.UCDocMain2>(window.Tabs.Last()).CurDoc.Doc.ReadOnly); // its editor
+            });
+        }
+
+        /// <summary>What mnuAppTELDANEX5's handler runs once CanRunModule allows TELDANEX_DOC_APPENDIX_5, for the firm's one appendix of the year; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
         {
             System.Transactions.Transaction.Current = null;
             DateTime month = new DateTime(DateTime.Now.Year - 1, 12, 1); // the register's first year (the last one), as its December month
@@ -32,12 +62,15 @@ namespace Tests.EvreTix
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE = @form OR CHARCODE = 'E0500I01'", "form", Form);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0500I01', 'E0500', 'Додаток 5', 0)", "form", Form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Contract);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0506I01', 'E0506', 'Договори', 0)", "form", Contract);
                 foreach (string table in new[] { "FE0501D_MAIN", "FE0502D_MAIN", "FE0503D_MAIN", "FE0504D_MAIN", "FE0505D_MAIN", "FE0506D_MAIN" }) // the forms' tree joins them, as the forms' updates make them
                     db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("E0500I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
+            foreach (var form in new[] { Tuple.Create(Form, "E0500I01"), Tuple.Create(Contract, "E0506I01") })
+                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE", "PK" },
+                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
@@ -58,26 +91,21 @@ namespace Tests.EvreTix
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
                 .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()));
-            Type view = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5);
             try
             {
-                // What mnuAppTELDANEX5's handler runs once CanRunModule allows TELDANEX_DOC_APPENDIX_5.
                 global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5>(window.Tabs.Single());
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5>(window.Tabs.First());
                 register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
-                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                var grid = (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
                 Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
-
-                view.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-
+                job(register, grid, window, made);
                 Assert.Empty(window.Messages);
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Contains(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != made && Convert.ToInt32(r.Cells["FORMCODE"].Value) == Form);
-                register.Dispose();
             }
             finally
             {
+                foreach (System.Windows.Forms.Control tab in window.Tabs)
+                    tab.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
@@ -88,6 +116,11 @@ namespace Tests.EvreTix
                 if (System.IO.Directory.Exists(settings))
                     System.IO.Directory.Delete(settings, true);
                 Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @contract)", "form", Form, "contract", Contract);
+                }
             }
         }
     }

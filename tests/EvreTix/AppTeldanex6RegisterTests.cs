@@ -20,10 +20,34 @@ namespace Tests.EvreTix
     {
         private const long Org = 900006000;
         private const int Form = 900006000;
-        private const int Tab1 = 900006001;
+        private const int Tab1 = 9933; // table 1 of 12.2013 on, which the forms' tree lists (FE0601D)
+
+        private static readonly Type View = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6);
 
         [Fact]
         public void TheYearsAppendixIsListedAndItsTable1IsAdded()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                grid.ActiveRow = grid.Rows[0];
+                View.GetMethod("add_tab1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+            });
+        }
+
+        [Fact]
+        public void Table1IsAddedFromTheFormsTreeBeforeTheAppendixIsSigned()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                grid.ActiveRow = grid.Rows[0]; // the appendix's properties read: no signature yet
+                grid.ActiveRow = Assert.Single(grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>(), r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == Tab1);
+                View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.False(Assert.IsType<global::EvreTix.UCDocMain2>(window.Tabs.Last()).CurDoc.Doc.ReadOnly);
+            });
+        }
+
+        /// <summary>What mnuAppTELDANEX6's handler runs once CanRunModule allows AppTELDANEX6, for the firm's one appendix of the year; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
         {
             System.Transactions.Transaction.Current = null;
             DateTime month = new DateTime(DateTime.Now.Year, 12, 1); // the register's first year, as its December month
@@ -39,8 +63,8 @@ namespace Tests.EvreTix
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
             foreach (var form in new[] { Tuple.Create(Form, "E0600I01"), Tuple.Create(Tab1, "E0601I01") })
-                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
+                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE" },
+                    new[] { "CODE", "CARDCODE", "ROWNUM", "PK" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
@@ -61,30 +85,24 @@ namespace Tests.EvreTix
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IGovQry))
                 .With(typeof(IReps), reps)
                 .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()));
-            Type view = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6);
             try
             {
-                // What mnuAppTELDANEX6's handler runs once CanRunModule allows AppTELDANEX6.
                 global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix6.UCAppTELDANEX6>(window.Tabs.Single());
                 register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
-                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
-                Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
-
-                grid.ActiveRow = listed;
-                view.GetMethod("add_tab1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-
+                var grid = (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                Assert.Equal(made, Convert.ToInt64(Assert.Single(grid.Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
+                job(register, grid, window, made);
                 Assert.Empty(window.Messages);
                 var added = new System.Data.DataTable();
                 ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = @form AND IDPARENT = @made", "form", Tab1, "made", made);
                 Assert.Single(added.Rows.Cast<System.Data.DataRow>());
                 Assert.Equal(2, window.Tabs.Count); // the new table's editor
-                foreach (System.Windows.Forms.Control tab in window.Tabs)
-                    tab.Dispose();
             }
             finally
             {
+                foreach (System.Windows.Forms.Control tab in window.Tabs)
+                    tab.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
@@ -95,6 +113,11 @@ namespace Tests.EvreTix
                 if (System.IO.Directory.Exists(settings))
                     System.IO.Directory.Delete(settings, true);
                 Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab1)", "form", Form, "tab1", Tab1);
+                }
             }
         }
     }
