@@ -37,8 +37,8 @@ namespace ZvitInterface
 		docOpenedForCheck,
 		docOpenedForSing,
 		docOnSinging,
-		New,
-		Edit,
+		New = Entered, // appendix 8's register reads New/Edit as the state before signing, which the server sets as SignNotAllowed
+		Edit = docOnSinging + 2,
 		dsApprov,
 		INPROCESS,
 		OUTPROCESS,
@@ -58,12 +58,12 @@ namespace ZvitInterface
 		Fixed,
 		NewCreate,
 		_NewCreate,
-		Normal,
-		LogicalBlock,
+		Normal = Entered, // appendix 5's register reads Normal/LogicalBlock as the state before signing
+		LogicalBlock = _NewCreate + 2,
 		Formed,
 		ReadOnly,
-		View,
-		Block,
+		View = Entered, // appendix 6's register reads Edit/View as the state before signing
+		Block = ReadOnly + 2,
 		WasSent,
 		IND_STATE_SIGN,
 		IND_STATE_CONTROLED,
