@@ -462,6 +462,7 @@ namespace PayData {
                 base.Columns.Add(this.columnEXPANDED);
                 this.columnISCHANGE = new global::System.Data.DataColumn("ISCHANGE", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnISCHANGE);
+                this.columnISCHANGE.DefaultValue = (short)0;
                 this.columnCHARCODE = new global::System.Data.DataColumn("CHARCODE", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCHARCODE);
                 this.columnNAME = new global::System.Data.DataColumn("NAME", typeof(string), null, global::System.Data.MappingType.Element);

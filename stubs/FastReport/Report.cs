@@ -156,6 +156,11 @@ namespace FastReport
             var form = new Form { Text = FileName, Width = 800, Height = 600, ShowInTaskbar = EnvironmentSettings.Current == null || EnvironmentSettings.Current.PreviewSettings.ShowInTaskbar };
             form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, WordWrap = false, Font = new System.Drawing.Font(FontFamily(), 9),
                 Text = string.Join("\r\n\f\r\n", PreparedPages.Select(p => string.Join("\r\n", p))) });
+            // The preview's tools: print, and export into the file the user chooses.
+            var export = new ToolStripDropDownButton("Експорт");
+            foreach (ExportBase e in new ExportBase[] { new Export.Pdf.PDFExport(), new Export.OoXML.Excel2007Export(), new Export.Image.ImageExport() })
+                export.DropDownItems.Add(e.Name, null, (s, a) => e.Export(this));
+            form.Controls.Add(new ToolStrip(new ToolStripItem[] { new ToolStripButton("Друк", null, (s, a) => Print()), export }));
             if (modal) form.ShowDialog(); else form.Show();
         }
 

@@ -9,6 +9,9 @@ namespace FastReport.Export
     {
         protected abstract string FileFilter { get; }
 
+        /// <summary>The format's name in the preview's export menu.</summary>
+        internal string Name { get { return FileFilter.Substring(0, FileFilter.IndexOf(" (")); } }
+
         public abstract void Export(Report report, Stream stream);
 
         public void Export(Report report, string fileName)

@@ -325,11 +325,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        private UltraGridCell activeChildCell;
+
         public UltraGridCell ActiveCell
         {
             get
             {
-                if (activeRow == null || View.CurrentCell == null) return null;
+                if (activeRow == null) return null;
+                // a child row's cell (the view shows the top band's rows only) is the one set
+                if (activeChildCell != null && activeChildCell.Row == activeRow) return activeChildCell;
+                if (View.CurrentCell == null) return null;
                 UltraGridColumn column = View.Columns[View.CurrentCell.ColumnIndex].Tag as UltraGridColumn;
                 return column == null || column.Band != activeRow.Band ? null : activeRow.Cells[column];
             }
@@ -339,6 +344,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ActiveRow = value.Row;
                 EnsureSynced();
                 int index = visibleRows.IndexOf(value.Row);
+                activeChildCell = index < 0 ? value : null;
                 foreach (DataGridViewColumn column in View.Columns)
                     if (column.Tag == value.Column && index >= 0)
                     {
