@@ -408,6 +408,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnIDORG);
                 this.columnEXS = new global::System.Data.DataColumn("EXS", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnEXS);
+                // the department's account of expenses (HBDEPART.SCHET, 0 for none), which the adapters' SELECT * names
+                base.Columns.Add(new global::System.Data.DataColumn("SCHET", typeof(int), null, global::System.Data.MappingType.Element) { DefaultValue = 0 });
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

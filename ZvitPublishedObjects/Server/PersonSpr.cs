@@ -288,9 +288,31 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckExistsShareHolder(object currentFirm) { throw new NotImplementedException(); }
 		public void CheckPersonByOrgCertif(object currentFirm) { throw new NotImplementedException(); }
-		public bool ExistsPersonsMin(int p1) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetPersonsMin(long person) { throw new NotImplementedException(); }
-		public void UpdatePersonsMin(System.Data.DataTable persMin) { throw new NotImplementedException(); }
+		/// <summary>Whether a person's minimum wages name the entry of the book ZRPMINSLRUSER.</summary>
+		public bool ExistsPersonsMin(int p1)
+		{
+			return Convert.ToInt64(DB.ExecuteScalarNC("SELECT COUNT(*) FROM ZRPLICMINSLR WHERE MINSLR_CD = @code", "code", p1)) > 0;
+		}
+
+		/// <summary>
+		/// A person's minimum wages by period (ZRPLICMINSLR) with their book's name and sum (ZRPMINSLRUSER), as the personal
+		/// account's privileges tab shows them and the calculation's GetSumMinZpEx reads them.
+		/// </summary>
+		public System.Data.DataTable GetPersonsMin(long person)
+		{
+			var rows = new DataTable("ZRPLICMINSLR");
+			DB.FillTableNC(rows, "SELECT L.CODE, L.IDPERS, L.MINSLR_CD, L.DT_BEG, L.DT_END, M.NAME, M.RSUM FROM ZRPLICMINSLR L"
+				+ " LEFT JOIN ZRPMINSLRUSER M ON M.CODE = L.MINSLR_CD WHERE L.IDPERS = @person ORDER BY L.DT_BEG, L.CODE", "person", person);
+			DB.TabColsToUpper(rows);
+			return rows;
+		}
+
+		/// <summary>The tab's rows written back to ZRPLICMINSLR (the book's name and sum are not its columns).</summary>
+		public void UpdatePersonsMin(System.Data.DataTable persMin)
+		{
+			SaveBook(persMin, "ZRPLICMINSLR");
+		}
+
 		public void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3) { throw new NotImplementedException(); }
 	}
 }

@@ -402,7 +402,9 @@ CREATE TABLE HBDEPART (
   IDORG BIGINT NOT NULL,
   NUM VARCHAR(20) NOT NULL,
   NAME VARCHAR(250),
-  COMMENT VARCHAR(250)
+  COMMENT VARCHAR(250),
+  /* the department's account of expenses (book 435), which the personal account's department picker takes (0: none) */
+  SCHET INTEGER DEFAULT 0
 );
 SET TERM ^;
 CREATE TRIGGER HBDEPART_BI FOR HBDEPART BEFORE INSERT AS
@@ -1228,7 +1230,8 @@ CREATE SEQUENCE GEN_ZRPHBSENIORITY_ID;
 CREATE TABLE ZRPHBSENIORITY (
   CODE INTEGER NOT NULL PRIMARY KEY,
   NUM INTEGER,
-  NAME VARCHAR(250)
+  NAME VARCHAR(250),
+  FIRM BIGINT
 );
 CREATE SEQUENCE GEN_ZRPLICSENIORITY_ID;
 CREATE TABLE ZRPLICSENIORITY (
@@ -2406,6 +2409,45 @@ BEGIN
   IF (NEW.CODE IS NULL) THEN NEW.CODE = NEXT VALUE FOR GEN_ZRPMIDDLEZPCOEFF_ID;
 END^
 SET TERM ;^
+/* A person's minimum wages by period (IPersonSpr.GetPersonsMin/UpdatePersonsMin: the personal account's privileges tab;
+   the calculation's GetSumMinZpEx) over their book ZRPMINSLRUSER (the tab's picker reads CODE, NAME, RSUM). */
+CREATE SEQUENCE GEN_ZRPLICMINSLR_ID;
+CREATE TABLE ZRPLICMINSLR (
+  CODE BIGINT NOT NULL PRIMARY KEY,
+  IDPERS BIGINT,
+  MINSLR_CD BIGINT,
+  DT_BEG TIMESTAMP,
+  DT_END TIMESTAMP
+);
+CREATE TABLE ZRPMINSLRUSER (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  FIRM BIGINT,
+  NAME VARCHAR(250),
+  RSUM DOUBLE PRECISION
+);
+/* The categories of insured persons (book 448 of ZVITSPR.XML: the personal account's editor reads an account's STSTRAX
+   there; the environment's hot books load its rates RKOEFNAR/RKOEFUTR by firm; the ESV report reads RKOEFUTR). */
+CREATE TABLE ZRPHBCHEV (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  FIRM BIGINT,
+  DT_BEG TIMESTAMP,
+  NUM INTEGER,
+  NAME VARCHAR(250),
+  RKOEFNAR DOUBLE PRECISION,
+  RKOEFUTR DOUBLE PRECISION
+);
+/* The books behind a personal account's privileges and seniority tabs (IPayEnvr.GetUnits names the account's rows by
+   them): the working conditions' privileges for all firms ZRPHBFOPRIV (the environment's global books load its rates);
+   the firm's kinds of seniority ZRPHBSENIORITY are read by FIRM. */
+CREATE TABLE ZRPHBFOPRIV (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  NUM INTEGER,
+  NAME VARCHAR(250),
+  DT_BEG TIMESTAMP,
+  RKOEF DOUBLE PRECISION,
+  TAXDECR DOUBLE PRECISION,
+  ISCANCELSOCPRIV SMALLINT
+);
 /* The decrease coefficients of the firm's contribution base by month (the calculation paper's funds tab and the ESV
    report read VAL of YEARS/MONTHES; PayVBApplication.GetCorCoef). */
 CREATE TABLE HBDECRCOEF (

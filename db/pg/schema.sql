@@ -426,7 +426,9 @@ CREATE TABLE HBDEPART (
   IDORG bigint NOT NULL,
   NUM varchar(20) NOT NULL,
   "name" varchar,
-  "comment" varchar
+  "comment" varchar,
+  -- the department's account of expenses (book 435), which the personal account's department picker takes (0: none)
+  SCHET integer DEFAULT 0
 );
 
 -- Files for signing: an organisation's folders, the packages (SIGNFILE_M), their files (SIGNFILE_D) in a
@@ -1660,7 +1662,8 @@ CREATE TABLE ZRPLICINDPRICES (
 CREATE TABLE ZRPHBSENIORITY (
   CODE serial PRIMARY KEY,
   NUM integer,
-  NAME varchar(250)
+  NAME varchar(250),
+  FIRM bigint
 );
 
 CREATE TABLE ZRPLICSENIORITY (
@@ -2265,6 +2268,47 @@ CREATE TABLE ZRPMIDDLEZPCOEFF (
   HAND integer
 );
 
+-- A person's minimum wages by period (IPersonSpr.GetPersonsMin/UpdatePersonsMin: the personal account's privileges tab;
+-- the calculation's GetSumMinZpEx) over their book ZRPMINSLRUSER (the tab's picker reads CODE, NAME, RSUM).
+CREATE SEQUENCE IF NOT EXISTS GEN_ZRPLICMINSLR_ID;
+CREATE TABLE ZRPLICMINSLR (
+  CODE bigint PRIMARY KEY,
+  IDPERS bigint,
+  MINSLR_CD bigint,
+  DT_BEG timestamp,
+  DT_END timestamp
+);
+CREATE TABLE ZRPMINSLRUSER (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  NAME varchar(250),
+  RSUM double precision
+);
+
+-- The categories of insured persons (book 448 of ZVITSPR.XML: the personal account's editor reads an account's STSTRAX
+-- there; the environment's hot books load its rates RKOEFNAR/RKOEFUTR by firm; the ESV report reads RKOEFUTR).
+CREATE TABLE ZRPHBCHEV (
+  CODE serial PRIMARY KEY,
+  FIRM bigint,
+  DT_BEG timestamp,
+  NUM integer,
+  NAME varchar(250),
+  RKOEFNAR double precision,
+  RKOEFUTR double precision
+);
+
+-- The books behind a personal account's privileges and seniority tabs (IPayEnvr.GetUnits names the account's rows by
+-- them): the working conditions' privileges for all firms ZRPHBFOPRIV (the environment's global books load its rates);
+-- the firm's kinds of seniority ZRPHBSENIORITY are read by FIRM.
+CREATE TABLE ZRPHBFOPRIV (
+  CODE serial PRIMARY KEY,
+  NUM integer,
+  NAME varchar(250),
+  DT_BEG timestamp,
+  RKOEF double precision,
+  TAXDECR double precision,
+  ISCANCELSOCPRIV smallint
+);
 -- The decrease coefficients of the firm's contribution base by month (the calculation paper's funds tab and the ESV
 -- report read VAL of YEARS/MONTHES; PayVBApplication.GetCorCoef).
 CREATE TABLE HBDECRCOEF (

@@ -409,6 +409,9 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 case UltraGridAction.ExitEditMode:
                     return ExitEditMode();
+                case UltraGridAction.AddNew:
+                    ExitEditMode();
+                    return AddNewRow();
                 case UltraGridAction.EnterEditMode:
                 case UltraGridAction.EnterEditModeAndDropdown:
                     return View.BeginEdit(true);

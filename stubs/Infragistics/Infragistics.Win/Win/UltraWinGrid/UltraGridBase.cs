@@ -204,6 +204,18 @@ namespace Infragistics.Win.UltraWinGrid
             RefreshView();
         }
 
+        /// <summary>A new item of the bound list (its edit ended, so a data view lists it), its row the active one.</summary>
+        internal bool AddNewRow()
+        {
+            if (boundList == null || !boundList.AllowNew) return false;
+            object item = boundSource != null ? boundSource.AddNew() : boundList.AddNew();
+            (item as IEditableObject)?.EndEdit();
+            LoadRows(boundList);
+            UltraGridRow row = rows.GetRowWithListIndex(boundList.IndexOf(item));
+            ActiveRow = row;
+            return row != null;
+        }
+
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
             // the binding source, reset over a data set without a member, shows its first table

@@ -49,13 +49,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public event MaskValidationErrorEventHandler MaskValidationError;
 
-        /// <summary>The text read as the edit type; null when empty.</summary>
+        /// <summary>The text read as the edit type; DBNull when empty (the callers compare it with DBNull.Value).</summary>
         public override object Value
         {
             get
             {
                 string text = Text.Replace(PromptChar.ToString(), string.Empty).Trim();
-                if (text.Length == 0) return Nullable ? null : DefaultValue();
+                if (text.Length == 0) return Nullable ? DBNull.Value : DefaultValue();
                 object value;
                 return TryParse(text, out value) ? value : null;
             }
