@@ -209,6 +209,18 @@ namespace Infragistics.Win.UltraWinGrid
             RefreshView();
         }
 
+        /// <summary>A new item of the bound list (its edit ended, so a data view lists it), its row the active one.</summary>
+        internal bool AddNewRow()
+        {
+            if (boundList == null || !boundList.AllowNew) return false;
+            object item = boundSource != null ? boundSource.AddNew() : boundList.AddNew();
+            (item as IEditableObject)?.EndEdit();
+            LoadRows(boundList);
+            UltraGridRow row = rows.GetRowWithListIndex(boundList.IndexOf(item));
+            ActiveRow = row;
+            return row != null;
+        }
+
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
             // the binding source, reset over a data set without a member, shows its first table
@@ -330,11 +342,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        private UltraGridCell activeChildCell;
+
         public UltraGridCell ActiveCell
         {
             get
             {
-                if (activeRow == null || View.CurrentCell == null) return null;
+                if (activeRow == null) return null;
+                // a child row's cell (the view shows the top band's rows only) is the one set
+                if (activeChildCell != null && activeChildCell.Row == activeRow) return activeChildCell;
+                if (View.CurrentCell == null) return null;
                 UltraGridColumn column = View.Columns[View.CurrentCell.ColumnIndex].Tag as UltraGridColumn;
                 return column == null || column.Band != activeRow.Band ? null : activeRow.Cells[column];
             }
@@ -344,6 +361,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ActiveRow = value.Row;
                 EnsureSynced();
                 int index = visibleRows.IndexOf(value.Row);
+                activeChildCell = index < 0 ? value : null;
                 foreach (DataGridViewColumn column in View.Columns)
                     if (column.Tag == value.Column && index >= 0)
                     {
