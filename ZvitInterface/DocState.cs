@@ -81,11 +81,12 @@ namespace ZvitInterface
 		NotProcessed,
 		UnSigned,
 		Ready,
-		NotSet,
-		Maked,
+		Maked = Ready + 2, // its value as it stood before NotSet, below
 		// One state before signing and one after, under the names the registers read: the server sets SignNotAllowed
-		// (UCMonthPers), UCContribution reads InWorkDoc/ReportCut and Entered/Maked.
+		// (UCMonthPers), UCContribution reads InWorkDoc/ReportCut and Entered/Maked (and NotSet, no signing state yet, where
+		// it adds rows from a DBF file).
 		InWorkDoc = Entered,
+		NotSet = Entered,
 		ReportCut = Maked,
 		SignNotAllowed = Entered,
 		SignAllowed = Maked,

@@ -19,7 +19,8 @@ namespace ZvitPublishedObjects.Server
 		public Guid GetBackupBlocking(object file) { throw new NotImplementedException(); }
 		public Guid GetDocResourceID(long crdCode) { throw new NotImplementedException(); }
 		public Guid GetRnnResourceID(long naklDbCode) { throw new NotImplementedException(); }
-		public bool IsResourceBlocking(long cARDCODE) { throw new NotImplementedException(); }
+		/// <summary>Whether another user holds the card's document: no lock of a document is kept, so none does.</summary>
+		public bool IsResourceBlocking(long cARDCODE) { return false; }
 		public bool IsResourceBlocking(Guid resourceId) { throw new NotImplementedException(); }
 		/// <summary>A new register's lock: none is kept by this server, so the empty id, which the client holds as none.</summary>
 		public Guid CreateRnnRstBlockedResource(long cardCode) { return Guid.Empty; }

@@ -57,7 +57,16 @@ namespace ZvitPublishedObjects.Server
 				|| autoCalcTab3 && tables.Any(ContibutionFunc.IsTab3Contribution4) && tables.Any(ContibutionFunc.IsTab9Contribution4))
 				throw new NotImplementedException("RecalcTAB1..3Document");
 		}
-		public DataTable UpdateTable(long fCardCode, DataTable tablechx, string tABName_FJ0510106_TAB1, bool p4) { throw new NotImplementedException(); }
+		/// <summary>
+		/// A form's table (MAIN or TAB1 of the contribution report's tables, of the ESV/1DF appendixes) written as the client
+		/// changed it: its added, changed and deleted rows, new rows' CODE from the table's generator (p4, as every caller
+		/// asks); the rows come back with their codes.
+		/// </summary>
+		public DataTable UpdateTable(long fCardCode, DataTable tablechx, string tABName_FJ0510106_TAB1, bool p4)
+		{
+			ZvData.DB.UpdateTableWithProgress(tablechx, tABName_FJ0510106_TAB1, p4, null);
+			return tablechx;
+		}
 		public MELVILIA.Document.VisualDocument RecalcTAB1Document(long tab6_4_code, long currentFirm, DateTime perDate, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }
 		public MELVILIA.Document.VisualDocument RecalcTAB2Document(long tab8_4_code, DateTime perDate, long formCode, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }
 		public MELVILIA.Document.VisualDocument RecalcTAB3Document(long tab9_4_code, DateTime perDate, MELVILIA.Document.VisualDocument visualDoc) { throw new NotImplementedException(); }

@@ -15,7 +15,9 @@ namespace ZvitPublishedObjects.Server
 	/// (FJ1201501) of a period, type and portion from a DBF whose fields are named as the register's lines' columns:
 	/// a row with a TAB2_ value is an outgoing line (FJ1201501_TAB2), any other an incoming one (TAB1); the register's
 	/// card is made (IReps.CreateDocument) when the portion has none. ImportPossibleMsg and Import1DFDocumentList check
-	/// and import the tax office's 1DF files as 1DF reports. The other members throw NotImplementedException.
+	/// and import the tax office's 1DF files as 1DF reports, ImportEsv1DF_1DF_Document one into a joint ESV/1DF report's appendix 4;
+	/// Import5..9_TAB1 the contribution report's and the ESV/1DF appendixes' tables from files of their columns. The other members
+	/// throw NotImplementedException.
 	/// </summary>
 	public class DBFImport : MarshalByRefObject, IDBFImport
 	{
@@ -156,35 +158,43 @@ namespace ZvitPublishedObjects.Server
 				}
 				long card = reps.CreateDocument(new DocCrtParam { IDOrg = currentFirm, OrgEDRPOU = currentFirmEDRPOU, FormCode = form, PerType = EPeriodType.Quarter,
 					PerDate = new DateTime(year, (quarter - 1) * 3 + 1, 1), CrtUserId = userId });
-				int count = 0;
+				int count;
 				using (ZDocumentImplData doc = reps.OpenDocument(card, true))
 				{
-					DataTable tab = doc.GetDocumentDS().Tables["TAB1"];
-					foreach (DataRow r in rows.Rows)
-					{
-						if (!r.IsNull("NP") && Convert.ToInt32(r["NP"]) > 99990)
-							continue;
-						DataRow line = tab.Rows.Add();
-						Set(line, "TAB1_A2", Convert.ToString(r["TIN"]).Trim());
-						Set(line, "TAB1_A3", Value(r, "S_DOX"));
-						Set(line, "TAB1_A31", Value(r, "S_NAR"));
-						Set(line, "TAB1_A41", Value(r, "S_TAXN"));
-						Set(line, "TAB1_A4", rows.Columns.Contains("S_TAXP") ? Value(r, "S_TAXP") : Value(r, "S_TAX"));
-						int dox = Convert.ToInt32(Value(r, "OZN_DOX") == DBNull.Value ? 0 : r["OZN_DOX"]);
-						Set(line, "TAB1_A5", dox);
-						Set(line, "TAB1_A51", dox.ToString("00"));
-						Set(line, "TAB1_A6", Value(r, "D_PRIYN"));
-						Set(line, "TAB1_A7", Value(r, "D_ZVILN"));
-						int pilg = Convert.ToInt32(Value(r, "OZN_PILG") == DBNull.Value ? 0 : r["OZN_PILG"]);
-						Set(line, "TAB1_A8", pilg);
-						Set(line, "TAB1_A81", pilg >= 1 ? pilg.ToString("00") : "-");
-						count++;
-					}
+					count = Rows1DF(doc.GetDocumentDS().Tables["TAB1"], rows);
 					reps.Save(doc, false);
 				}
 				proto.AppendLine(String.Format("{0}: імпортовано {1}, {2} квартал {3} року, рядків {4}", name, charCode, quarter, year, count));
 			}
 			return proto.ToString();
+		}
+
+		/// <summary>A 1DF file's rows into a document's TAB1: a row a person (NP up to 99990) with the columns the client's import of
+		/// rows fills (DocManager.AddRows1DFDocument) that the form has; gives the rows' count.</summary>
+		private static int Rows1DF(DataTable tab, DataTable rows)
+		{
+			int count = 0;
+			foreach (DataRow r in rows.Rows)
+			{
+				if (!r.IsNull("NP") && Convert.ToInt32(r["NP"]) > 99990)
+					continue;
+				DataRow line = tab.Rows.Add();
+				Set(line, "TAB1_A2", Convert.ToString(r["TIN"]).Trim());
+				Set(line, "TAB1_A3", Value(r, "S_DOX"));
+				Set(line, "TAB1_A31", Value(r, "S_NAR"));
+				Set(line, "TAB1_A41", Value(r, "S_TAXN"));
+				Set(line, "TAB1_A4", rows.Columns.Contains("S_TAXP") ? Value(r, "S_TAXP") : Value(r, "S_TAX"));
+				int dox = Convert.ToInt32(Value(r, "OZN_DOX") == DBNull.Value ? 0 : r["OZN_DOX"]);
+				Set(line, "TAB1_A5", dox);
+				Set(line, "TAB1_A51", dox.ToString("00"));
+				Set(line, "TAB1_A6", Value(r, "D_PRIYN"));
+				Set(line, "TAB1_A7", Value(r, "D_ZVILN"));
+				int pilg = Convert.ToInt32(Value(r, "OZN_PILG") == DBNull.Value ? 0 : r["OZN_PILG"]);
+				Set(line, "TAB1_A8", pilg);
+				Set(line, "TAB1_A81", pilg >= 1 ? pilg.ToString("00") : "-");
+				count++;
+			}
+			return count;
 		}
 
 		private static object Value(DataRow row, string column)
@@ -198,17 +208,55 @@ namespace ZvitPublishedObjects.Server
 			if (line.Table.Columns.Contains(column) && value != DBNull.Value)
 				line[column] = Convert.ChangeType(value, line.Table.Columns[column].DataType, CultureInfo.InvariantCulture);
 		}
+		/// <summary>
+		/// Table 5 ... 9 of the contribution report (FE0405C01 ... FE0409C01) or an appendix of the joint ESV/1DF report
+		/// from a DBF file whose fields are named as the table's columns (as the registers' lists of the file's fields and
+		/// the forms' grids name them; SEASON read as SEAZON, as the registers accept it): each row into the card's table
+		/// the client hands, numbered from 1. A row the table refuses is named in the protocol, and, as the monthly
+		/// personification's import of the same files (ImportMonthPers) does, one such row cancels the table.
+		/// </summary>
+		private static DataTable Rows(int table, object cardCode, DataTable dbf, StringBuilder protocol, DataTable tab1)
+		{
+			int errors = 0;
+			foreach (DataRow row in dbf.Rows)
+				try
+				{
+					DataRow line = tab1.NewRow();
+					foreach (DataColumn column in dbf.Columns)
+					{
+						string name = column.ColumnName == "SEASON" ? "SEAZON" : column.ColumnName;
+						if (tab1.Columns.Contains(name) && !row.IsNull(column) && name != "CODE")
+							line[name] = row[column] is string text ? text.Trim() : row[column];
+					}
+					line["CARDCODE"] = cardCode;
+					line["RECNO"] = tab1.Rows.Count + 1;
+					tab1.Rows.Add(line);
+				}
+				catch (Exception ex)
+				{
+					if (errors++ == 0)
+						protocol.AppendLine("Таблиця " + table + ".");
+					protocol.AppendLine(String.Format("Рядок {0} ІПН {1} : ", dbf.Rows.IndexOf(row) + 1, Convert.ToString(Value(row, "NUMIDENT")).Trim()));
+					protocol.AppendLine(" - " + ex.Message);
+				}
+			if (errors > 0)
+			{
+				tab1.Clear();
+				protocol.AppendLine("Імпорт таблиці " + table + " скасовано.");
+			}
+			return tab1;
+		}
 		public (string, string) ImportESVDBF(Guid progressParamId, string[] serverPathes, CodePage encoding, bool autoCalc1, bool autoCalc2, bool autoCalc3, bool recalcTab1, bool recalcTab2, bool recalcTab3, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, EPeriodType perType, DateTime perDate, ref string message, bool p17) { throw new NotImplementedException(); }
-		public DataTable Import5_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { throw new NotImplementedException(); }
-		public DataTable Import5_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { throw new NotImplementedException(); }
-		public DataTable Import6_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { throw new NotImplementedException(); }
-		public DataTable Import6_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { throw new NotImplementedException(); }
-		public DataTable Import7_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { throw new NotImplementedException(); }
-		public DataTable Import7_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { throw new NotImplementedException(); }
-		public DataTable Import8_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { throw new NotImplementedException(); }
-		public DataTable Import8_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { throw new NotImplementedException(); }
-		public DataTable Import9_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { throw new NotImplementedException(); }
-		public DataTable Import9_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { throw new NotImplementedException(); }
+		public DataTable Import5_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { return Rows(5, cardCode, dbfTable, sB, tab1); }
+		public DataTable Import5_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { return Rows(5, cardCode, tblRst, sB, tblOutData); }
+		public DataTable Import6_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { return Rows(6, cardCode, dbfTable, sB, tab1); }
+		public DataTable Import6_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { return Rows(6, cardCode, tblRst, sB, tblOutData); }
+		public DataTable Import7_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { return Rows(7, cardCode, dbfTable, sB, tab1); }
+		public DataTable Import7_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { return Rows(7, cardCode, tblRst, sB, tblOutData); }
+		public DataTable Import8_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { return Rows(8, cardCode, dbfTable, sB, tab1); }
+		public DataTable Import8_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { return Rows(8, cardCode, tblRst, sB, tblOutData); }
+		public DataTable Import9_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { return Rows(9, cardCode, dbfTable, sB, tab1); }
+		public DataTable Import9_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { return Rows(9, cardCode, tblRst, sB, tblOutData); }
 		public void ImportGIOCAct(DateTime? p1, DateTime? p2, DateTime? p3, ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid iD, System.IO.FileStream p6, System.IO.FileStream p7, object p8) { throw new NotImplementedException(); }
 		public void ImportVodokanal(DocCrtParam p, Guid id, string fioBuch, string iPN, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, System.IO.FileStream p16, System.IO.FileStream p17, System.IO.FileStream p18, System.IO.FileStream p19, int edition, object @checked, object p22) { throw new NotImplementedException(); }
 		public void ImportVodokanal2(DocCrtParam docParam, Guid iD, string fioBuch, string iPN, System.IO.FileStream p5, System.IO.FileStream p6, System.IO.FileStream p7, System.IO.FileStream p8, System.IO.FileStream p9, System.IO.FileStream p10, System.IO.FileStream p11, System.IO.FileStream p12, System.IO.FileStream p13, System.IO.FileStream p14, System.IO.FileStream p15, System.IO.FileStream p16, object p17, object @checked) { throw new NotImplementedException(); }
@@ -217,7 +265,23 @@ namespace ZvitPublishedObjects.Server
 		public void ImportVodokanalPD802(DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid progressId, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9) { throw new NotImplementedException(); }
 		public void ImportVodokanalRah(ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid id, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9) { throw new NotImplementedException(); }
 		public (string, string) ImportEsv1Df(long? existingYrCode, Guid progressParamId, Esv1DfDbfFile[] files, CodePage encoding, bool autoCalcYr1, bool autoCalcYr2, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, EPeriodType perType, DateTime perDate, DocFlags newFlags, long? pNum, ref string message) { throw new NotImplementedException(); }
-		public string ImportEsv1DF_1DF_Document(long cardCode, DataTable table, Esv1DfDbfFile file, string currentFirmEDRPOU, long userID, long currentFirm, bool isCurrFirmJur, bool demoMode, bool p9) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Appendix 4 of a joint ESV/1DF report (the 1DF part) from a 1DF file the client read: its rows added to the card's
+		/// table as a 1DF report's (Import1DFDocumentList; the appendix's columns of the same names), saved through Reps.
+		/// </summary>
+		public string ImportEsv1DF_1DF_Document(long cardCode, DataTable table, Esv1DfDbfFile file, string currentFirmEDRPOU, long userID, long currentFirm, bool isCurrFirmJur, bool demoMode, bool p9)
+		{
+			string name = System.IO.Path.GetFileName(file.ClientFileName);
+			if (Array.Exists(Fields1DF, f => !table.Columns.Contains(f)))
+				return name + ": не є файлом 1ДФ";
+			var reps = new Reps();
+			using (ZDocumentImplData doc = reps.OpenDocument(cardCode, true))
+			{
+				int count = Rows1DF(doc.GetDocumentDS().Tables["TAB1"], table);
+				reps.Save(doc, false);
+				return String.Format("{0}: імпортовано рядків {1}", name, count);
+			}
+		}
 		public Tuple<int, string, List<string>> ImportPartnerDBF(List<string> srvFiles, Guid id, int currentGrpCode, long currentFirm, int codePage, int tableCnt, ref int duplicatesCount, ref string resultMessage, ref List<string> lstDuplicates, long userID, bool canUseBankStatementsFeatures) { throw new NotImplementedException(); }
 	}
 }

@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The contribution report's register (UCContribution, opened as mnuContribution opens it once the licence allows
+    /// Contribution): its tool "add rows from DBF" on the report's table 6 (E0406I01) uploads the chosen file (IUniImp),
+    /// reads it on the server (IDBFImport.GetDBFTable), makes its rows the table's (IDBFImport.Import6_TAB1: the file's
+    /// fields into the columns of their names) and writes them (IContribution.UpdateTable) into FE0406C01_TAB1.
+    /// </summary>
+    public class ContributionDbfRowsTests
+    {
+        private const long Org = 900004100;
+        private const int Form = 900004100;
+        private const int Tab6 = 9721; // table 6 as the tree lists it under a report of a later form than 11766
+
+        [Fact]
+        public void TheFilesRowsBecomeTheRowsOfTable6()
+        {
+            System.Transactions.Transaction.Current = null;
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab6)", "form", Form, "tab6", Tab6);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@form, 'E0400I01', 'E0400', 'Додаток 4', 0)", "form", Form);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@tab6, 'E0406I01', 'E0406', 'Таблиця 6', 0)", "tab6", Tab6);
+                foreach (string table in new[] { "FE0405C01_MAIN", "FE0406C01_MAIN", "FE0407C01_MAIN", "FE0408C01_MAIN", "FE0409C01_MAIN" }) // as the forms' updates make them
+                    db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0406C01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint,"
+                    + " ROWNUM bigint, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, ZO bigint, SUM_TOTAL numeric)");
+                db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FE0406C01_TAB1_ID");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("E0400I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
+            server.SaveOvlFile("E0406I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "ZO", "SUM_TOTAL" }, new[] { "NUMIDENT", "LN", "NM", "FTN", "FIRM_EDRPOU" }).ToBinaryString()), Tab6);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            reps.UnloadTemplateByCode(Tab6);
+            long report = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
+            long table6 = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Tab6, PerType = EPeriodType.Month, PerDate = month, IDParent = report, CrtUserId = 1 });
+
+            string dir = Path.Combine(Path.GetTempPath(), "esv-dbf-" + Guid.NewGuid().ToString("N"));
+            var file = new DataTable("TAB6");
+            foreach (string column in new[] { "NUMIDENT", "LN", "NM", "FTN" })
+                file.Columns.Add(column, typeof(string));
+            foreach (string column in new[] { "ROWNUM", "ZO", "SUM_TOTAL" })
+                file.Columns.Add(column, typeof(decimal));
+            file.Rows.Add("2345678901", "ПЕТРЕНКО", "ІВАН", "СТЕПАНОВИЧ", 1m, 1m, 8000.5m);
+            file.Rows.Add("3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m, 7200m);
+            new NaklImportDBFTests.Writer().Write(dir, file);
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool modern = Globals.ModernView;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.ModernView = true;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache(); // the user's roles: none set, so the tools are open
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution), typeof(IUniImp),
+                    typeof(IDBFImport), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IReps), reps)
+                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()))
+                .With(typeof(IUniImp), ReportEditorOpenTests.Served(typeof(IUniImp), new global::ZvitPublishedObjects.Server.UniImp()))
+                .With(typeof(IDBFImport), ReportEditorOpenTests.Served(typeof(IDBFImport), new global::ZvitPublishedObjects.Server.DBFImport()));
+            string protocol = null;
+            // the tool's dialogs answered as the user does: the file chosen, the protocol read and closed
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    if (form is global::EvreTix.TELDANEX.FormAddRows)
+                    {
+                        form.Controls.OfType<TextBox>().Single().Text = Path.Combine(dir, "TAB6.DBF");
+                        form.AcceptButton.PerformClick();
+                    }
+                    else if (form is FormTextPrm)
+                    {
+                        Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+                        all = c => c.Controls.Cast<Control>().SelectMany(all).Prepend(c);
+                        protocol = string.Join("\n", all(form).Select(c => c.Text));
+                        form.Close();
+                    }
+            };
+            Type view = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
+            try
+            {
+                // What mnuContribution's handler runs once CanRunModule allows Contribution.
+                global::EvreTix.TELDANEX.Contribution.UCContribution.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.UCContribution>(window.Tabs.Single());
+                register.RefreshView();
+                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == Tab6);
+                answer.Start();
+                view.GetMethod("addrowsFromDBFMonthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                answer.Stop();
+
+                Assert.NotNull(protocol);
+                var rows = new DataTable();
+                global::ZvData.DB.FillTableNC(rows, "SELECT RECNO, ROWNUM, NUMIDENT, LN, ZO, SUM_TOTAL FROM FE0406C01_TAB1 WHERE CARDCODE = @card ORDER BY RECNO", "card", table6);
+                Assert.True(rows.Rows.Count == 2, protocol);
+                Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1|8000.5", "2|2|3456789012|КОВАЛЬ|1|7200" }, rows.Rows.Cast<DataRow>()
+                    .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal d ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v)))));
+                Assert.Empty(window.Messages);
+                register.Dispose();
+            }
+            finally
+            {
+                answer.Dispose();
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.ModernView = modern;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (Directory.Exists(settings))
+                    Directory.Delete(settings, true);
+                Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@form, @tab6)", "form", Form, "tab6", Tab6);
+                }
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
