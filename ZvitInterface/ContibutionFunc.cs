@@ -214,7 +214,9 @@ namespace ZvitInterface
 		public static int GetYrl5ByPeriod(DateTime perDate, bool isIndFOP) { return GetTabByPeriod(5, 0, perDate); }
 		public static int GetYrl6ByPeriod(DateTime perDate) { return GetTabByPeriod(6, 0, perDate); }
 		public static int GetYrl7ByPeriod(DateTime perDate, bool isJur) { return GetTabByPeriod(7, 0, perDate); }
+		public static int GetTab5_4ByPeriod(DateTime perDate, bool isJur) { return GetTabByPeriod(4, 5, perDate); }
 		public static int GetTab6_4ByPeriod(DateTime perDate, bool isJur) { return GetTabByPeriod(4, 6, perDate); }
+		public static int GetTab7_4ByPeriod(DateTime perDate, bool isJur) { return GetTabByPeriod(4, 7, perDate); }
 		public static int GetTab8_4ByPeriod(DateTime perDate, bool isJur) { return GetTabByPeriod(4, 8, perDate); }
 		public static int GetTab9_4ByPeriod(DateTime perDate, bool isJur) { return GetTabByPeriod(4, 9, perDate); }
 		public static int GetTab1_6ByPeriod(DateTime perDate) { return GetTabByPeriod(6, 1, perDate); }

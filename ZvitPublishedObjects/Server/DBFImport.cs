@@ -16,7 +16,8 @@ namespace ZvitPublishedObjects.Server
 	/// a row with a TAB2_ value is an outgoing line (FJ1201501_TAB2), any other an incoming one (TAB1); the register's
 	/// card is made (IReps.CreateDocument) when the portion has none. ImportPossibleMsg and Import1DFDocumentList check
 	/// and import the tax office's 1DF files as 1DF reports, ImportEsv1DF_1DF_Document one into a joint ESV/1DF report's appendix 4;
-	/// Import5..9_TAB1 the contribution report's and the ESV/1DF appendixes' tables from files of their columns. The other members
+	/// Import5..9_TAB1 the contribution report's and the ESV/1DF appendixes' tables from files of their columns, ImportESVDBF the
+	/// contribution report from the files of its tables. The other members
 	/// throw NotImplementedException.
 	/// </summary>
 	public class DBFImport : MarshalByRefObject, IDBFImport
@@ -246,7 +247,62 @@ namespace ZvitPublishedObjects.Server
 			}
 			return tab1;
 		}
-		public (string, string) ImportESVDBF(Guid progressParamId, string[] serverPathes, CodePage encoding, bool autoCalc1, bool autoCalc2, bool autoCalc3, bool recalcTab1, bool recalcTab2, bool recalcTab3, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, EPeriodType perType, DateTime perDate, ref string message, bool p17) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The contribution report of the period from the files of its tables 5 ... 9 (the register's import dialog gives
+		/// them in this order, an empty path for a table left out), as the monthly personification's client import
+		/// (ImportMonthPers.ImportDBF) makes its packet: the report of the register's main form (as IContribution's
+		/// GetDocByFormCode takes it), under it a card of each table's form in force, its rows as Import5..9_TAB1 make them,
+		/// written through IContribution.UpdateTable; a table left with no rows is deleted, the report too when none is
+		/// kept; its tables 1 ... 3 reckoned (UpdateShortCutForPerson) after a clean import. Gives the protocol.
+		/// </summary>
+		public (string, string) ImportESVDBF(Guid progressParamId, string[] serverPathes, CodePage encoding, bool autoCalc1, bool autoCalc2, bool autoCalc3, bool recalcTab1, bool recalcTab2, bool recalcTab3, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, EPeriodType perType, DateTime perDate, ref string message, bool p17)
+		{
+			var reps = new Reps();
+			var contribution = new Contribution();
+			Func<DateTime, bool, int>[] tables = { ContibutionFunc.GetTab5_4ByPeriod, ContibutionFunc.GetTab6_4ByPeriod, ContibutionFunc.GetTab7_4ByPeriod,
+				ContibutionFunc.GetTab8_4ByPeriod, ContibutionFunc.GetTab9_4ByPeriod };
+			var crt = new DocCrtParam { FormCode = perDate >= ZMonthPersValidate.Date01_2016 ? ContibutionFunc.GetYrl4ByPeriod(perDate, isCurrFirmJur) : 11766,
+				PerType = perType, PerDate = perDate, IDOrg = currentFirm, OrgEDRPOU = currentFirmEDRPOU, CtrlSum = -1, CrtUserId = userID };
+			long report = reps.CreateDocument(crt);
+			var protocol = new StringBuilder();
+			var progress = new Progress().GetProgressParam(progressParamId);
+			if (progress != null)
+				progress.ProgressMax = serverPathes.Length;
+			bool kept = false;
+			for (int i = 0; i < serverPathes.Length && i < tables.Length; i++)
+			{
+				if (String.IsNullOrEmpty(serverPathes[i]))
+					continue;
+				crt.FormCode = tables[i](perDate, isCurrFirmJur);
+				if (crt.FormCode == 0)
+				{
+					protocol.AppendLine("Таблиця " + (i + 5) + ": немає форми, чинної в періоді.");
+					continue;
+				}
+				crt.IDParent = report;
+				crt.CtrlSum = 1;
+				long card = reps.CreateDocument(crt);
+				DataTable tab1 = reps.OpenDocumentWithoutData(card, false).GetDocumentDS().Tables["TAB1"];
+				tab1.Rows.Clear(); // the new document's blank row, which the register's add of rows drops too
+				foreach (string column in new[] { "CODE", "CARDCODE", "RECNO" })
+					if (!tab1.Columns.Contains(column))
+						tab1.Columns.Add(column, typeof(long));
+				if (Rows(i + 5, card, Uploaded(serverPathes[i], encoding), protocol, tab1).Rows.Count > 0)
+				{
+					contribution.UpdateTable(card, tab1, "FE040" + (i + 5) + "C01_TAB1", true);
+					kept = true;
+				}
+				else
+					reps.DeleteDocument(card);
+				if (progress != null)
+					progress.ProgressCur++;
+			}
+			if (!kept)
+				reps.DeleteDocument(report);
+			else if (protocol.Length == 0)
+				contribution.UpdateShortCutForPerson(report, autoCalc1, autoCalc2, autoCalc3, currentFirm, recalcTab1, recalcTab2, recalcTab3);
+			return (protocol.Length == 0 ? "Імпорт виконано вдало." : protocol.ToString(), message);
+		}
 		public DataTable Import5_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { return Rows(5, cardCode, dbfTable, sB, tab1); }
 		public DataTable Import5_TAB1(object cardCode, int formCode, DataTable tblRst, StringBuilder sB, DataTable tblOutData) { return Rows(5, cardCode, tblRst, sB, tblOutData); }
 		public DataTable Import6_TAB1(object cardCode, DataTable dbfTable, StringBuilder sB, DataTable tab1) { return Rows(6, cardCode, dbfTable, sB, tab1); }

@@ -85,7 +85,7 @@ namespace Tests.EvreTix
                 foreach (var form in Application.OpenForms.OfType<global::EvreTix.Nakl.FormNaklSelPer>().Where(f => f.Visible).ToList())
                 {
                     form.Controls.Find("rbCreateNewPortion", true).OfType<RadioButton>().Single().Checked = true;
-                    form.Controls.Find("ucCodePageDBF", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 1;
+                    form.Controls.Find("ucCodePageDBF", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0;
                     form.Controls.Find("btOK", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
                 }
             };

@@ -15,18 +15,22 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The contribution report's register (UCContribution, opened as mnuContribution opens it once the licence allows
-    /// Contribution): its tool "add rows from DBF" on the report's table 6 (E0406I01) uploads the chosen file (IUniImp),
-    /// reads it on the server (IDBFImport.GetDBFTable), makes its rows the table's (IDBFImport.Import6_TAB1: the file's
-    /// fields into the columns of their names) and writes them (IContribution.UpdateTable) into FE0406C01_TAB1.
+    /// Contribution) and its DBF imports over the server's IUniImp (the upload), IDBFImport and IContribution: a file of
+    /// table 6's rows (E0406I01) becomes the rows of the table's card (FE0406C01_TAB1), the file's fields in the columns of
+    /// their names.
     /// </summary>
-    public class ContributionDbfRowsTests
+    public class ContributionDbfTests
     {
         private const long Org = 900004100;
         private const int Form = 900004100;
         private const int Tab6 = 9721; // table 6 as the tree lists it under a report of a later form than 11766
 
-        [Fact]
-        public void TheFilesRowsBecomeTheRowsOfTable6()
+        /// <summary>
+        /// The report of the register's first period with its table 6, a DBF of two persons' rows; the register opened and
+        /// its tool run on the table's row with its dialogs answered (the file given in the one of the given type, the
+        /// protocol closed); gives the rows of the firm's table 6 as RECNO|ROWNUM|NUMIDENT|LN|ZO|SUM_TOTAL.
+        /// </summary>
+        private static string[] Run(string tool, Type dialog, Action<Form, string> answerDialog, bool withTable)
         {
             System.Transactions.Transaction.Current = null;
             DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
@@ -51,7 +55,8 @@ namespace Tests.EvreTix
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             reps.UnloadTemplateByCode(Tab6);
             long report = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
-            long table6 = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Tab6, PerType = EPeriodType.Month, PerDate = month, IDParent = report, CrtUserId = 1 });
+            if (withTable)
+                reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Tab6, PerType = EPeriodType.Month, PerDate = month, IDParent = report, CrtUserId = 1 });
 
             string dir = Path.Combine(Path.GetTempPath(), "esv-dbf-" + Guid.NewGuid().ToString("N"));
             var file = new DataTable("TAB6");
@@ -77,22 +82,20 @@ namespace Tests.EvreTix
             SubSystemAccess.ResetCache(); // the user's roles: none set, so the tools are open
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution), typeof(IUniImp),
-                    typeof(IDBFImport), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                    typeof(IDBFImport), typeof(IProgress), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
                 .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()))
                 .With(typeof(IUniImp), ReportEditorOpenTests.Served(typeof(IUniImp), new global::ZvitPublishedObjects.Server.UniImp()))
-                .With(typeof(IDBFImport), ReportEditorOpenTests.Served(typeof(IDBFImport), new global::ZvitPublishedObjects.Server.DBFImport()));
+                .With(typeof(IDBFImport), ReportEditorOpenTests.Served(typeof(IDBFImport), new global::ZvitPublishedObjects.Server.DBFImport()))
+                .With(typeof(IProgress), ReportEditorOpenTests.Served(typeof(IProgress), new global::ZvitPublishedObjects.Server.Progress()));
             string protocol = null;
             // the tool's dialogs answered as the user does: the file chosen, the protocol read and closed
             var answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    if (form is global::EvreTix.TELDANEX.FormAddRows)
-                    {
-                        form.Controls.OfType<TextBox>().Single().Text = Path.Combine(dir, "TAB6.DBF");
-                        form.AcceptButton.PerformClick();
-                    }
+                    if (dialog.IsInstanceOfType(form))
+                        answerDialog(form, Path.Combine(dir, "TAB6.DBF"));
                     else if (form is FormTextPrm)
                     {
                         Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
@@ -111,17 +114,18 @@ namespace Tests.EvreTix
                 var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == Tab6);
                 answer.Start();
-                view.GetMethod("addrowsFromDBFMonthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                view.GetMethod(tool, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
                 answer.Stop();
 
                 Assert.NotNull(protocol);
                 var rows = new DataTable();
-                global::ZvData.DB.FillTableNC(rows, "SELECT RECNO, ROWNUM, NUMIDENT, LN, ZO, SUM_TOTAL FROM FE0406C01_TAB1 WHERE CARDCODE = @card ORDER BY RECNO", "card", table6);
+                global::ZvData.DB.FillTableNC(rows, "SELECT T.RECNO, T.ROWNUM, T.NUMIDENT, T.LN, T.ZO, T.SUM_TOTAL FROM FE0406C01_TAB1 T JOIN CARD C ON C.CODE = T.CARDCODE"
+                    + " WHERE C.IDORG = @org AND C.FORM = @tab6 ORDER BY T.RECNO", "org", Org, "tab6", Tab6);
                 Assert.True(rows.Rows.Count == 2, protocol);
-                Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1|8000.5", "2|2|3456789012|КОВАЛЬ|1|7200" }, rows.Rows.Cast<DataRow>()
-                    .Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal d ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v)))));
                 Assert.Empty(window.Messages);
                 register.Dispose();
+                return rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal d
+                    ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v)))).ToArray();
             }
             finally
             {
@@ -143,6 +147,31 @@ namespace Tests.EvreTix
                 }
                 Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>The tool "add rows from DBF" on the report's table 6 (IDBFImport.Import6_TAB1, IContribution.UpdateTable).</summary>
+        [Fact]
+        public void TheFilesRowsBecomeTheRowsOfTable6()
+        {
+            Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1|8000.5", "2|2|3456789012|КОВАЛЬ|1|7200" },
+                Run("addrowsFromDBFMonthPers_Execute", typeof(global::EvreTix.TELDANEX.FormAddRows), (form, file) =>
+                {
+                    form.Controls.OfType<TextBox>().Single().Text = file;
+                    form.AcceptButton.PerformClick();
+                }, true));
+        }
+
+        /// <summary>The tool "import from DBF" with the file as table 6's (IDBFImport.ImportESVDBF: a new report of the period with its table 6).</summary>
+        [Fact]
+        public void TheFileOfTable6BecomesANewReportsTable6()
+        {
+            Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1|8000.5", "2|2|3456789012|КОВАЛЬ|1|7200" },
+                Run("importMonthPersDBF_Execute", typeof(global::EvreTix.TELDANEX.Contribution.ImportDBF.FormImportContribution), (form, file) =>
+                {
+                    form.Controls.Find("utxtTbl6", true).Single().Text = file;
+                    form.Controls.Find("uceCodePage", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0; // WIN 1251, as the file is
+                    form.Controls.Find("ubtnOk", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                }, false));
         }
     }
 }
