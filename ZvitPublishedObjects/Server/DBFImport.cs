@@ -17,7 +17,7 @@ namespace ZvitPublishedObjects.Server
 	/// card is made (IReps.CreateDocument) when the portion has none. ImportPossibleMsg and Import1DFDocumentList check
 	/// and import the tax office's 1DF files as 1DF reports, ImportEsv1DF_1DF_Document one into a joint ESV/1DF report's appendix 4;
 	/// Import5..9_TAB1 the contribution report's and the ESV/1DF appendixes' tables from files of their columns, ImportESVDBF the
-	/// contribution report from the files of its tables. The other members
+	/// contribution report from the files of its tables, ImportEsv1Df the ESV/1DF report's appendixes. The other members
 	/// throw NotImplementedException.
 	/// </summary>
 	public class DBFImport : MarshalByRefObject, IDBFImport
@@ -320,7 +320,61 @@ namespace ZvitPublishedObjects.Server
 		public void ImportVodokanalAct776(DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid iD, System.IO.FileStream[] all, string[] fileNames) { throw new NotImplementedException(); }
 		public void ImportVodokanalPD802(DateTime perDate, ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid progressId, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9) { throw new NotImplementedException(); }
 		public void ImportVodokanalRah(ZvitInterface.RTFDoc.RTFDocCrtParam par, Guid id, System.IO.FileStream[] all, string[] fileNames, bool lim0, bool lim1, bool lim9) { throw new NotImplementedException(); }
-		public (string, string) ImportEsv1Df(long? existingYrCode, Guid progressParamId, Esv1DfDbfFile[] files, CodePage encoding, bool autoCalcYr1, bool autoCalcYr2, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, EPeriodType perType, DateTime perDate, DocFlags newFlags, long? pNum, ref string message) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The joint ESV/1DF report's appendixes from their files (the register's import dialog names each file's form): into
+		/// the report chosen (existingYrCode), else a new one of the form in force, of the flags and number (PNUM) the add's
+		/// dialog gave, as the register's copy makes one; a card of each file's appendix under it as the register's add
+		/// makes one (appendix 4 keeps its check sum), its rows as the register's add of rows reads the same files: appendix
+		/// 4 a 1DF file (ImportEsv1DF_1DF_Document), appendixes 1, 2, 3, 5, 6 files of the layouts of the contribution
+		/// report's tables 6, 8, 9, 5, 7 (Import5..9_TAB1, written through IContribution.UpdateTable). An appendix left with
+		/// no rows is deleted. Gives the protocol; the report's own reckoning from its appendixes (autoCalcYr1/2) is in no file.
+		/// </summary>
+		public (string, string) ImportEsv1Df(long? existingYrCode, Guid progressParamId, Esv1DfDbfFile[] files, CodePage encoding, bool autoCalcYr1, bool autoCalcYr2, long currentFirm, string currentFirmEDRPOU, bool isCurrFirmJur, long userID, EPeriodType perType, DateTime perDate, DocFlags newFlags, long? pNum, ref string message)
+		{
+			var reps = new Reps();
+			var crt = new DocCrtParam { PerType = perType, PerDate = perDate, IDOrg = currentFirm, OrgEDRPOU = currentFirmEDRPOU, CrtUserId = userID, Flags = (int)newFlags, CtrlSum = -1,
+				FormCode = (int)Esv1DfFunctions.GetActualYrFomCode(isCurrFirmJur, perType) };
+			long report = existingYrCode ?? reps.CreateDocument(crt);
+			if (existingYrCode == null && pNum != null)
+				using (ZDocumentImplData doc = reps.OpenDocument(report, false))
+				{
+					doc.GetDocumentInstance().SetValue("PNUM", pNum.Value);
+					reps.Save(doc, false);
+				}
+			var appendixes = new (Func<long, bool> Is, int Table, string Name)[] { (Esv1DfFunctions.IsDod1Form, 6, Esv1DfConstData.TABName_FJ0510106_TAB1),
+				(Esv1DfFunctions.IsDod2Form, 8, Esv1DfConstData.TABName_FJ0510206_TAB1), (Esv1DfFunctions.IsDod3Form, 9, Esv1DfConstData.TABName_FJ0510306_TAB1),
+				(Esv1DfFunctions.IsDod5Form, 5, Esv1DfConstData.TABName_FJ0510506_TAB1), (Esv1DfFunctions.IsDod6Form, 7, Esv1DfConstData.TABName_FJ0510606_TAB1) };
+			var protocol = new StringBuilder();
+			var progress = new Progress().GetProgressParam(progressParamId);
+			if (progress != null)
+				progress.ProgressMax = files.Length;
+			foreach (Esv1DfDbfFile file in files)
+			{
+				crt.FormCode = file.FormCode;
+				crt.IDParent = report;
+				crt.CtrlSum = Esv1DfFunctions.IsDod4Form(file.FormCode) ? 0 : -1;
+				long card = reps.CreateDocument(crt);
+				DataTable rows = Uploaded(file.FileName, encoding);
+				var appendix = Array.Find(appendixes, a => a.Is(file.FormCode));
+				if (appendix.Name == null)
+					protocol.AppendLine(ImportEsv1DF_1DF_Document(card, rows, file, currentFirmEDRPOU, userID, currentFirm, isCurrFirmJur, false, true));
+				else
+				{
+					DataTable tab1 = reps.OpenDocumentWithoutData(card, false).GetDocumentDS().Tables["TAB1"];
+					tab1.Rows.Clear(); // the new document's blank row, which the register's add of rows drops too
+					foreach (string column in new[] { "CODE", "CARDCODE", "RECNO" })
+						if (!tab1.Columns.Contains(column))
+							tab1.Columns.Add(column, typeof(long));
+					if (Rows(appendix.Table, card, rows, protocol, tab1).Rows.Count > 0)
+						new Contribution().UpdateTable(card, tab1, appendix.Name, true);
+					else
+						reps.DeleteDocument(card);
+				}
+				if (progress != null)
+					progress.ProgressCur++;
+			}
+			return (protocol.Length == 0 ? "Імпорт виконано вдало." : protocol.ToString(), message);
+		}
 		/// <summary>
 		/// Appendix 4 of a joint ESV/1DF report (the 1DF part) from a 1DF file the client read: its rows added to the card's
 		/// table as a 1DF report's (Import1DFDocumentList; the appendix's columns of the same names), saved through Reps.

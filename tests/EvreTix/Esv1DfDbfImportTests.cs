@@ -1,0 +1,146 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZvitClientInterface;
+using ZvitClientInterface.Client;
+using ZvitInterface;
+using ZvitServerData;
+
+namespace Tests.EvreTix
+{
+    /// <summary>
+    /// The joint ESV/1DF reports' register (UCEsv1DfRst, opened as mnuEsv1DfRst opens it once the licence allows ZDFO): its
+    /// "import from DBF" with a file of appendix 5 (the dialogs answered as the user does: the file in WIN 1251, a new
+    /// report, its type and number as they stand) uploads the file (IUniImp) and makes through IDBFImport.ImportEsv1Df a
+    /// new report of the form in force with its appendix 5, whose rows are the file's (FJ0510506_TAB1).
+    /// </summary>
+    public class Esv1DfDbfImportTests
+    {
+        private const long Org = 900005201;
+        private const int Yr = 900005201, Dod5 = 900005501;
+
+        [Fact]
+        public void AFileOfAppendix5BecomesANewReportsAppendix5()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod5) OR GRPCODE IN ('J05001', 'J05105')", "yr", Yr, "dod5", Dod5);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@yr, 'J0500106', 'J05001', 'Звіт ЄСВ і 1ДФ', 0)", "yr", Yr);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@dod5, 'J0510506', 'J05105', 'Додаток 5', 0)", "dod5", Dod5);
+                db.Execute(con, "CREATE TABLE IF NOT EXISTS FJ0510506_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO bigint,"
+                    + " ROWNUM bigint, NUMIDENT varchar, LN varchar, NM varchar, FTN varchar, ZO bigint)"); // as the form's update makes it
+                db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FJ0510506_TAB1_ID");
+            }
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            server.SaveOvlFile("J0500106.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "PNUM", "HZD" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new string[0]).ToBinaryString()), Yr);
+            server.SaveOvlFile("J0510506.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE" },
+                new[] { "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "ZO" }, new[] { "NUMIDENT", "LN", "NM", "FTN" }).ToBinaryString()), Dod5);
+            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            reps.UnloadTemplateByCode(Yr);
+            reps.UnloadTemplateByCode(Dod5);
+
+            string dir = Path.Combine(Path.GetTempPath(), "esv1df-dbf-" + Guid.NewGuid().ToString("N"));
+            var file = new DataTable("DOD5");
+            foreach (string column in new[] { "NUMIDENT", "LN", "NM", "FTN" })
+                file.Columns.Add(column, typeof(string));
+            foreach (string column in new[] { "ROWNUM", "ZO" })
+                file.Columns.Add(column, typeof(decimal));
+            file.Rows.Add("2345678901", "ПЕТРЕНКО", "ІВАН", "СТЕПАНОВИЧ", 1m, 1m);
+            file.Rows.Add("3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m);
+            new NaklImportDBFTests.Writer().Write(dir, file);
+
+            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            bool jur = Globals.IsCurrFirmJur;
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long user = Globals.UserID;
+            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register and the dialogs keep go with this user
+            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+            Globals.CurrentFirm = Org;
+            Globals.IsCurrFirmJur = true;
+            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
+            SubSystemAccess.ResetCache(); // the user's roles: none set, so the import is open
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IEsv1Df), typeof(IUniImp),
+                    typeof(IDBFImport), typeof(IProgress), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IAccessToForms))
+                .With(typeof(IReps), reps)
+                .With(typeof(IEsv1Df), ReportEditorOpenTests.Served(typeof(IEsv1Df), new global::ZvitPublishedObjects.Server.Esv1Df()))
+                .With(typeof(IUniImp), ReportEditorOpenTests.Served(typeof(IUniImp), new global::ZvitPublishedObjects.Server.UniImp()))
+                .With(typeof(IDBFImport), ReportEditorOpenTests.Served(typeof(IDBFImport), new global::ZvitPublishedObjects.Server.DBFImport()))
+                .With(typeof(IProgress), ReportEditorOpenTests.Served(typeof(IProgress), new global::ZvitPublishedObjects.Server.Progress()));
+            string protocol = null;
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    if (form is global::EvreTix.Esv1Df.FormImportEsv1DfDbf)
+                    {
+                        form.Controls.Find("edDod5M1", true).Single().Text = Path.Combine(dir, "DOD5.DBF");
+                        form.Controls.Find("uceCodePage", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0; // WIN 1251
+                        form.Controls.Find("ubtnOk", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                    }
+                    else if (form is global::EvreTix.Esv1Df.Migration.FormCopyOldTeldanex) // a new report (the dialog's start)
+                        form.Controls.Find("ubtnOk", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                    else if (form is global::EvreTix.Esv1Df.FormEsv1DfAddNewRep)
+                        ((Button)form.AcceptButton).PerformClick();
+                    else if (form is FormTextPrm)
+                    {
+                        Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+                        all = c => c.Controls.Cast<Control>().SelectMany(all).Prepend(c);
+                        protocol = string.Join("\n", all(form).Select(c => c.Text));
+                        form.Close();
+                    }
+            };
+            Type view = typeof(global::EvreTix.Esv1Df.UCEsv1DfRst);
+            try
+            {
+                // What mnuEsv1DfRst's handler runs once CanRunModule allows ZDFO.
+                global::EvreTix.Esv1Df.UCEsv1DfRst.Run(Globals.MainWindow);
+                var register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(window.Tabs.Single());
+                register.RefreshView();
+                answer.Start();
+                view.GetMethod("importMonthPersDBF_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                answer.Stop();
+
+                Assert.True(protocol != null, string.Join(";", window.Messages)); // the protocol shown, no fault
+                var rows = new DataTable();
+                global::ZvData.DB.FillTableNC(rows, "SELECT T.RECNO, T.ROWNUM, T.NUMIDENT, T.LN, T.ZO FROM FJ0510506_TAB1 T JOIN CARD C ON C.CODE = T.CARDCODE"
+                    + " JOIN CARD Y ON Y.CODE = C.IDPARENT WHERE C.IDORG = @org AND C.FORM = @dod5 AND Y.FORM = @yr ORDER BY T.RECNO", "org", Org, "dod5", Dod5, "yr", Yr);
+                Assert.True(rows.Rows.Count == 2, protocol);
+                Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1", "2|2|3456789012|КОВАЛЬ|1" },
+                    rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                Assert.Empty(window.Messages);
+                register.Dispose();
+            }
+            finally
+            {
+                answer.Dispose();
+                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.IsCurrFirmJur = jur;
+                Globals.Ctx = ctx;
+                SubSystemAccess.ResetCache();
+                string settings = Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
+                if (Directory.Exists(settings))
+                    Directory.Delete(settings, true);
+                Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@yr, @dod5)", "yr", Yr, "dod5", Dod5);
+                }
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
