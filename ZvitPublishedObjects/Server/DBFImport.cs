@@ -247,6 +247,17 @@ namespace ZvitPublishedObjects.Server
 			}
 			return tab1;
 		}
+		/// <summary>A new card's table TAB1 as the registers' add of rows takes it: without the new document's blank row, with
+		/// the keys' columns.</summary>
+		private static DataTable NewTab1(Reps reps, long card)
+		{
+			DataTable tab1 = reps.OpenDocumentWithoutData(card, false).GetDocumentDS().Tables["TAB1"];
+			tab1.Rows.Clear();
+			foreach (string column in new[] { "CODE", "CARDCODE", "RECNO" })
+				if (!tab1.Columns.Contains(column))
+					tab1.Columns.Add(column, typeof(long));
+			return tab1;
+		}
 		/// <summary>
 		/// The contribution report of the period from the files of its tables 5 ... 9 (the register's import dialog gives
 		/// them in this order, an empty path for a table left out), as the monthly personification's client import
@@ -282,11 +293,7 @@ namespace ZvitPublishedObjects.Server
 				crt.IDParent = report;
 				crt.CtrlSum = 1;
 				long card = reps.CreateDocument(crt);
-				DataTable tab1 = reps.OpenDocumentWithoutData(card, false).GetDocumentDS().Tables["TAB1"];
-				tab1.Rows.Clear(); // the new document's blank row, which the register's add of rows drops too
-				foreach (string column in new[] { "CODE", "CARDCODE", "RECNO" })
-					if (!tab1.Columns.Contains(column))
-						tab1.Columns.Add(column, typeof(long));
+				DataTable tab1 = NewTab1(reps, card);
 				if (Rows(i + 5, card, Uploaded(serverPathes[i], encoding), protocol, tab1).Rows.Count > 0)
 				{
 					contribution.UpdateTable(card, tab1, "FE040" + (i + 5) + "C01_TAB1", true);
@@ -360,11 +367,7 @@ namespace ZvitPublishedObjects.Server
 					protocol.AppendLine(ImportEsv1DF_1DF_Document(card, rows, file, currentFirmEDRPOU, userID, currentFirm, isCurrFirmJur, false, true));
 				else
 				{
-					DataTable tab1 = reps.OpenDocumentWithoutData(card, false).GetDocumentDS().Tables["TAB1"];
-					tab1.Rows.Clear(); // the new document's blank row, which the register's add of rows drops too
-					foreach (string column in new[] { "CODE", "CARDCODE", "RECNO" })
-						if (!tab1.Columns.Contains(column))
-							tab1.Columns.Add(column, typeof(long));
+					DataTable tab1 = NewTab1(reps, card);
 					if (Rows(appendix.Table, card, rows, protocol, tab1).Rows.Count > 0)
 						new Contribution().UpdateTable(card, tab1, appendix.Name, true);
 					else
