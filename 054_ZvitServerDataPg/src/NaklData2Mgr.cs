@@ -235,7 +235,7 @@ namespace ZvitServerDataPg
                            TAB2_A4 = ( select PN.n3     from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
                            TAB2_A5 = ( select PN.n4     from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
                            TAB2_A7 = ( select PN.a5_7   from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
-                           TAB2_A8 = ( select case coalesce(PN.N2_12, 0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
+                           TAB2_A8 = ( select case coalesce(PN.N2_12, 0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
                            TAB2_A9 = ( select PN.a5_8   from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
                            
                            NAKLREG = ( select 
@@ -586,19 +586,19 @@ namespace ZvitServerDataPg
 
                 TAB1_A8 = ( select 
                     CASE PN.PKRED 
-                        WHEN 4   THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
-                        WHEN 6   THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
+                        WHEN 4   THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
+                        WHEN 6   THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
                         WHEN 7   THEN PN.A6_7 
                         WHEN 14  THEN PN.A6_7 
                         WHEN 15  THEN PN.A6_7 
                         WHEN 20  THEN PN.A6_7 
-                        WHEN 112 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end) * ((CASE COALESCE(PN.N17,0) WHEN 0 THEN 100 ELSE PN.N17 END) / 100),2)
+                        WHEN 112 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end) * ((CASE COALESCE(PN.N17,0) WHEN 0 THEN 100 ELSE PN.N17 END) / 100),2)
                         WHEN 11  THEN 0 
                         WHEN 31  THEN 0 
                         WHEN 81  THEN 0 
                         WHEN 91  THEN 0 
-                        WHEN 113 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end) * ((CASE COALESCE(PN.N17,0) WHEN 0 THEN 100 ELSE PN.N17 END) / 100),2) 
-                        ELSE case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
+                        WHEN 113 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end) * ((CASE COALESCE(PN.N17,0) WHEN 0 THEN 100 ELSE PN.N17 END) / 100),2) 
+                        ELSE case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
                     END from FJ1201002_MAIN PN where ( PN.PKRED IN ( 4, 6, 7, 14, 15, 20, 112, 11, 31, 81, 91, 113 ) OR PN.PKRED is null ) AND PN.CardCode = :CardCode ), 
 
                 TAB1_A9 = ( select 
@@ -614,14 +614,14 @@ namespace ZvitServerDataPg
 
                 TAB1_A10 = ( select 
                     CASE PN.PKRED 
-                        WHEN 1 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
-                        WHEN 8 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
-                        WHEN 10 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
-                        WHEN 112 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end) * (PN.N18 / 100),2) 
+                        WHEN 1 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
+                        WHEN 8 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
+                        WHEN 10 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
+                        WHEN 112 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end) * (PN.N18 / 100),2) 
                     END from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
 
                 TAB1_A11 = ( select CASE PN.PKRED WHEN 111 THEN case coalesce(PN.N2_12,0) when 7 then PN.A5_8 else PN.A5_7 end WHEN 121 THEN COALESCE(PN.A5_8,0) + COALESCE(PN.A5_10,0) END from FJ1201002_MAIN PN where PN.PKRED IN ( 111, 121 ) AND PN.CardCode = :CardCode ), 
-                TAB1_A12 = ( select CASE PN.PKRED WHEN 111 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end END from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
+                TAB1_A12 = ( select CASE PN.PKRED WHEN 111 THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end END from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
 
                 TAB1_A13 = ( select 
                     CASE PN.PKRED 
@@ -634,11 +634,11 @@ namespace ZvitServerDataPg
                     END from FJ1201002_MAIN PN where PN.PKRED IN ( 112, 122, 11, 31, 81, 91, 113 ) AND PN.CardCode = :CardCode ), 
                 TAB1_A14 = ( select 
                     CASE PN.PKRED 
-                        WHEN 11  THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
+                        WHEN 11  THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
                         WHEN 31  THEN 0 
-                        WHEN 81  THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end
+                        WHEN 81  THEN case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end
                         WHEN 91  THEN 0 
-                        WHEN 113 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,'.',',') as numeric) else PN.A6_7 end) * (COALESCE(PN.N18,0) / 100),2) 
+                        WHEN 113 THEN ROUND((case coalesce(PN.N2_12,0) when 7 then cast(replace(PN.A6_8::varchar,',','.') as numeric) else PN.A6_7 end) * (COALESCE(PN.N18,0) / 100),2) 
                     END from FJ1201002_MAIN PN where PN.CardCode = :CardCode ), 
 
                 TAB1_A71 = (select 

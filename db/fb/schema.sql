@@ -3526,6 +3526,10 @@ ALTER TABLE FJ1201202_TAB1
 ALTER TABLE FJ1201002_TAB1 ADD RECNO INTEGER, ADD TAB1_A9 VARCHAR(250);
 ALTER TABLE HBPARTNER ADD NREZ INTEGER;
 ALTER TABLE FJ1201501_TAB2 ADD TAB2_ABLDEPT VARCHAR(50), ADD TAB2_ABLEDRPOU VARCHAR(20);
+/* A received tax invoice entered as the register's incoming line and filled from it (UpdateNakl): the line's
+   registration date and state, the branch's columns; the invoice's shares (N17, N18) and KM (N24). */
+ALTER TABLE FJ1201501_TAB1 ADD TAB1_DTVN DATE, ADD TAB1_ZAGSTT INTEGER, ADD TAB1_ABLDEPT VARCHAR(50), ADD TAB1_ABLEDRPOU VARCHAR(20);
+ALTER TABLE FJ1201002_MAIN ADD N17 DOUBLE PRECISION, ADD N18 DOUBLE PRECISION, ADD N24 INTEGER;
 /* The fuel excise register's spoiler (IDFDocsV2.GetExciseRegLimitSum/GetExciseRegLimitVolume): the tax office's extracts
    of the tax sum limit (FJ1405501: date N4, sum A1) and of the remaining volume (FJ1405301: date N4); GOVQRY's bin mark. */
 CREATE TABLE FJ1405501_MAIN (

@@ -3091,6 +3091,13 @@ CREATE TABLE IF NOT EXISTS FJ1201202_TAB1 (
 );
 ALTER TABLE HBPARTNER ADD COLUMN IF NOT EXISTS NREZ integer;
 ALTER TABLE FJ1201501_TAB2 ADD COLUMN IF NOT EXISTS TAB2_ABLDEPT varchar, ADD COLUMN IF NOT EXISTS TAB2_ABLEDRPOU varchar;
+-- A received tax invoice (NAKL_TYPE 0) entered as the register's incoming line (FJ1201501_TAB1) and filled from it
+-- (UpdateNakl): the line's registration date and state, the branch's columns; the invoice's sums' code (PKRED), shares
+-- (N17, N18, numeric: the fill divides them by 100), KM (N24) and asset mark (NASSET).
+ALTER TABLE FJ1201501_TAB1 ADD COLUMN IF NOT EXISTS TAB1_DTVN date, ADD COLUMN IF NOT EXISTS TAB1_ZAGSTT integer,
+  ADD COLUMN IF NOT EXISTS TAB1_ABLDEPT varchar, ADD COLUMN IF NOT EXISTS TAB1_ABLEDRPOU varchar;
+ALTER TABLE FJ1201002_MAIN ADD COLUMN IF NOT EXISTS PKRED integer, ADD COLUMN IF NOT EXISTS N17 numeric,
+  ADD COLUMN IF NOT EXISTS N18 numeric, ADD COLUMN IF NOT EXISTS N24 integer, ADD COLUMN IF NOT EXISTS NASSET integer;
 
 -- The primary documents' books of contract types (HBPCTTYP) and operation types (HBOPTYP), config/ZVITSPR.XML's
 -- dicts 6 and 7 with the columns of ZvitData's PctDS: the templates' preview and designer list them.

@@ -26,7 +26,7 @@ namespace Tests.EvreTix
     /// </summary>
     public class NaklAddTests
     {
-        private const long Firm = 900000181, Rst = 900000182;
+        private const long Firm = 900000181, Rst = 900000182, Received = 900000184;
         private const int Form = 900000181, RstForm = 900000182, CorrForm = 900000183;
 
         /// <summary>The main window as the client's code reaches it (Globals.MainWindow), its message boxes kept, not shown.</summary>
@@ -148,7 +148,8 @@ namespace Tests.EvreTix
                 using (Forward<IManageRolesData>(Forward<IAccessToForms>(Forward<IOrg>(Forward<IReps>(new ServedObjects(), reps), new global::ZvitPublishedObjects.Server.Org()),
                     new global::ZvitPublishedObjects.Server.AccessToForms()), new global::ZvitPublishedObjects.Server.ManageRolesData())
                     // the log-in list empty: the main window makes its first organisation the current one (other tests' rows)
-                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS()))
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
+                    .Serve<IReps>("GetPositiveDecisions", a => new System.Data.DataTable())) // the tax office's decisions: no query yet
                 using (var main = new ezvit.FormMain())
                 {
                     var window = new Window(main);
@@ -193,6 +194,7 @@ namespace Tests.EvreTix
             using (var con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", Rst);
+                db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE = @card", "card", Rst);
                 db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", Rst);
                 db.Execute(con, "DELETE FROM FJ1201002_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
@@ -290,6 +292,76 @@ namespace Tests.EvreTix
                 Assert.Equal("Сир", doc.GetTable("TAB1").GetRow(1).GetValue("TAB1_A13"));
                 Assert.Equal(400.0, Convert.ToDouble(doc.GetTable("TAB1").GetRow(1).GetValue("TAB1_A10")));
             });
+        }
+
+        /// <summary>
+        /// A received tax invoice of the month (NAKL_TYPE 0) that no line holds: listed on the register's tab of absent
+        /// documents with its seller, ticked and imported (imp_rec, the period's dialog FormNaklSelPer answered OK,
+        /// DocNaklRst.ImportNakl, INakl.ConvertDocNaklToLine) it becomes the register's received line (INaklData2.AddNakl's
+        /// FJ1201501_TAB1, filled from the invoice by UpdateNakl); the register shown again holds it on the received
+        /// invoices' tab beside the issued line.
+        /// </summary>
+        [Fact]
+        public void AReceivedInvoiceIsImportedAsTheRegistersReceivedLineBesideTheIssuedOne()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            InRegister(month, Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate),
+                ("N2_1", TypeProperty.typeText), ("FIRM_NAME", TypeProperty.typeText), ("FIRM_INN", TypeProperty.typeText), ("A5_7", TypeProperty.typeFloat), ("A6_7", TypeProperty.typeFloat)), (main, view, rst, window) =>
+            {
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@inv, @org, @type, @date, @form, 0)",
+                    "inv", Received, "org", Firm, "type", (int)EPeriodType.Month, "date", month, "form", Form);
+                global::ZvData.DB.ExecuteNC("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, FIRM_NAME, FIRM_INN, A5_7, A6_7) VALUES (@inv, @org, 0, @date, '15', 'ТОВ Постачальник', '987654321098', 500, 100)",
+                    "inv", Received, "org", Firm, "date", month.AddDays(2));
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)view.GetType().GetField("tcView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                tabs.Tabs["absent"].Selected = true;
+                tabs.Tabs["absent"].Active = true;
+                window.Messages.RemoveAll(m => m == global::ZvitShared.Resource.NaklResource.SaveDoc); // leaving the register's tab asks to save it, answered not Yes
+                var absent = (global::EvreTix.Nakl.UCNaklSelect)view.GetType().GetField("_DocNaklSelect", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var row = Assert.Single(absent.FGrid.Rows);
+                Assert.Equal("ТОВ Постачальник", row.Cells["FIRMNAME"].Value); // the seller
+                row.Cells["PERIODCHECK"].Value = 1;
+                // the import's dialogs answered as the user does: the period's OK, the protocol closed
+                Func<System.Windows.Forms.Control, IEnumerable<System.Windows.Forms.Control>> all = null;
+                all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
+                            if (form is global::EvreTix.Nakl.FormNaklSelPer)
+                                form.Controls.Find("btOK", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                            else if (form is FormTextPrm)
+                                all(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == "Закрити").PerformClick();
+                    };
+                    answer.Start();
+                    view.GetType().GetMethod("imp_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                    answer.Stop();
+                }
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                Assert.Empty(absent.FGrid.Rows);
+
+                main.Show(); // a tab reads its lines when shown
+                tabs.Tabs["in"].Selected = true;
+                tabs.Tabs["in"].Active = true; // the received invoices' tab
+                var received = rst.DS.FJ1201501_TAB1.Single(r => !r.IsNAKLCODENull() && r.NAKLCODE == Received);
+                Assert.Equal("1", received.TAB1_A1); // the received invoices' first line
+                Assert.Equal("ТОВ Постачальник", received.TAB1_A4);
+                Assert.Equal("987654321098", received.TAB1_A5);
+                Assert.Equal(month.AddDays(2), received.TAB1_DTVP);
+                Assert.Equal(500.0, received.TAB1_A7);
+                Assert.Equal(100.0, received.TAB1_A8);
+                Assert.Equal(600.0, received.TAB1_A6);
+                Assert.Equal(received.CODE, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT RSTCODE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Received))); // the invoice knows its line
+                object incoming = view.GetType().GetField("_DocNaklRst1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)incoming.GetType().GetField("uGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(incoming);
+                Assert.Contains(grid.Rows, r => Equals(r.Cells["TAB1_A4"].Value, "ТОВ Постачальник"));
+                tabs.Tabs["out"].Selected = true;
+                tabs.Tabs["out"].Active = true; // the issued invoices' tab: the issued line beside it
+                view.GetType().GetMethod("refresh_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                Assert.Equal("ТОВ Покупець", Assert.Single(rst.DS.FJ1201501_TAB2).TAB2_A4);
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+            });
+            UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>()); // the absent tab's grid view
         }
     }
 }

@@ -404,6 +404,58 @@ namespace Tests.ZvitServerData
             Assert.Equal("ТОВ Інший", row["TAB2_A4"]);
         }
 
+        /// <summary>A received tax invoice (NAKL_TYPE 0) entered as the register's received line on Firebird (INaklData2.AddNakl,
+        /// as the register's import of absent documents has the server's Nakl call it, NaklAddTests on PostgreSQL): the line
+        /// in FJ1201501_TAB1, filled from the invoice (seller, date, sums), which knows it.</summary>
+        [Fact]
+        public void ReceivedInvoiceIsEnteredAsTheRegistersReceivedLine()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var period = new DateTime(2026, 3, 1);
+            const long firm = 900000520, rst = 900000521, invoice = 900000522;
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE = @card", "card", rst);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", rst);
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", invoice);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201508', 'Реєстр')", "form", rst);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", invoice);
+                foreach (long card in new[] { rst, invoice })
+                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @card, 0)",
+                        "card", card, "org", firm, "type", (int)EPeriodType.Month, "date", period);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", rst);
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTTYPE, N11, FIRM_NAME, FIRM_INN, A5_7, A6_7) VALUES (@card, @org, 0, 24, @date, 'ТОВ Постачальник', '987654321098', 500, 100)",
+                    "card", invoice, "org", firm, "date", period.AddDays(2));
+            }
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a =>
+            {
+                using (DbConnection con = db.NewConnect())
+                    return db.ExecuteScalar(con, "SELECT CHARCODE FROM FORM WHERE CODE = @code", "code", a[0]);
+            }))
+                Assert.Equal(1, Create<INaklData2>("NaklData2Mgr").AddNakl(invoice, rst, true, "", new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }));
+
+            DataTable line;
+            using (DbConnection con = db.NewConnect())
+                line = db.FillTable(con, "SELECT T.CODE, T.TAB1_A1, T.TAB1_DTVP, T.TAB1_A4, T.TAB1_A6, M.RSTCODE FROM FJ1201501_TAB1 T JOIN FJ1201002_MAIN M ON M.CARDCODE = T.NAKLCODE " +
+                    "WHERE T.CARDCODE = @rst AND T.NAKLCODE = @inv", "rst", rst, "inv", invoice);
+            DataRow row = Assert.Single(line.Rows.Cast<DataRow>());
+            Assert.Equal("1", row["TAB1_A1"]);
+            Assert.Equal(row["CODE"], row["RSTCODE"]);
+            Assert.Equal(period.AddDays(2), Convert.ToDateTime(row["TAB1_DTVP"]));
+            Assert.Equal("ТОВ Постачальник", row["TAB1_A4"]);
+            Assert.Equal(600.0, Convert.ToDouble(row["TAB1_A6"]));
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE = @card", "card", rst);
+                db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", rst);
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", invoice);
+                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+            }
+        }
+
         /// <summary>The journal of events on Firebird, as the automatic processing saves its log and the journal's period
         /// filter reads it back (the published IJournalEvents over IJournalEventsData), and as a card's records go with it.</summary>
         [Fact]

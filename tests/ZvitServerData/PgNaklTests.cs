@@ -261,6 +261,28 @@ namespace Tests.ZvitServerData
             Assert.Null(nakl.GetNaklAdd2Date(Rst1)); // not an invoice
         }
 
+        /// <summary>A received invoice of the kind 7 (N2_12) entered as the register's received line (INaklData2.AddNakl and
+        /// its fill, UpdateNakl): the line's sums are the invoice's A5_8 and A6_8, as the fill takes them for that kind.</summary>
+        [Fact]
+        public void ReceivedInvoiceOfKind7FillsItsLineFromItsOtherSums()
+        {
+            Seed();
+            var db = DataFactory.GetZInterface<IZvData>();
+            using (DbConnection con = db.NewConnect())
+                db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_12, A5_7, A6_7, A5_8, A6_8) VALUES (@inv, @org, 0, @date, 7, 1, 1, 300, 60.5)",
+                    "inv", Invoice, "org", Org, "date", period.AddDays(3));
+            // the form's character code as the server's Reps reads it from FORM
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a => "J1201002"))
+                Assert.Equal(1, DataFactory.GetZInterface<INaklData2>().AddNakl(Invoice, Rst2, true, "", new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 2 }));
+            using (DbConnection con = db.NewConnect())
+            {
+                var line = db.FillTable(con, "SELECT TAB1_A7, TAB1_A8, TAB1_A6 FROM FJ1201501_TAB1 WHERE CARDCODE = @rst AND NAKLCODE = @inv", "rst", Rst2, "inv", Invoice);
+                Assert.Equal(new object[] { 300.0, 60.5, 360.5 }, Assert.Single(line.Rows.Cast<System.Data.DataRow>()).ItemArray);
+                db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE = @rst", "rst", Rst2);
+                db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", Invoice);
+            }
+        }
+
         /// <summary>As the SAP import's dialog keeps the firm's invoice defaults (FormImport5thNaklFromSAP: a firm with none
         /// gets its row of zeros; the drawer's IPN chosen and set on import), read again as the firm's parameters read them.</summary>
         [Fact]
