@@ -21,6 +21,8 @@ psql_admin() { as_pg "$bin/psql" -h localhost -p 5432 -U postgres -v ON_ERROR_ST
 psql_admin -d postgres -c "DO \$\$BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'zvit') THEN CREATE ROLE zvit LOGIN PASSWORD 'zvit'; END IF; END\$\$;"
 psql_admin -d postgres -c "DROP DATABASE IF EXISTS zvit WITH (FORCE);"
 psql_admin -d postgres -c "CREATE DATABASE zvit OWNER zvit ENCODING 'UTF8';"
+# The payroll sends dates as quoted dd.MM.yy(yy) literals (Firebird reads them day first): the database reads them so too.
+psql_admin -d postgres -c "ALTER DATABASE zvit SET datestyle TO 'ISO, DMY';"
 # The payroll writes a person's UKR_GROMAD (smallint, as the ESV report's CASE ... ELSE 0 reads it) as a bool parameter,
 # which Firebird's client converts and PostgreSQL takes only by an assignment cast (made by the superuser).
 psql_admin -d zvit -c "CREATE FUNCTION bool_smallint(boolean) RETURNS smallint LANGUAGE sql IMMUTABLE AS 'SELECT \$1::int::smallint'; CREATE CAST (boolean AS smallint) WITH FUNCTION bool_smallint(boolean) AS ASSIGNMENT;"

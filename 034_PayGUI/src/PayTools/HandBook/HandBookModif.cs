@@ -299,8 +299,9 @@ namespace PayGUI.PayTools.HandBook
                     this.Controls.Add(ultraLabel);
                     DateTimePicker dt = new DateTimePicker();
                     // The Text value here gets overridden by the null check below. A DBNull date
-                    // leaves the picker unchecked, and save reads that as "no value".
-                    dt.Text = !isAdd ? string.IsNullOrEmpty(ultraGridRow[i].ToString()) ? string.Empty : ultraGridRow[i].ToString() : string.Empty;
+                    // leaves the picker unchecked, and save reads that as "no value". The date is given in the
+                    // picker's long format, which Mono's picker parses exactly (any other text throws there).
+                    dt.Text = !isAdd ? string.IsNullOrEmpty(ultraGridRow[i].ToString()) ? string.Empty : Convert.ToDateTime(ultraGridRow[i]).ToLongDateString() : string.Empty;
                     dt.Width = 200;
                     dt.ShowCheckBox = true;
                     dt.Format = DateTimePickerFormat.Custom;
