@@ -208,8 +208,10 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The firm's tax invoices and corrections dated in the period (N11, the correction's N15) that no register's line
 		/// holds (FJ1201501_TAB1/TAB2's NAKLCODE), neither deleted nor in the bin: the register's absent documents' tab, with
 		/// the columns it shows and the import reads (the invoice's sums as double, as the import casts them; the partner of
-		/// an issued one, N3 and N4, of a received one FIRM_NAME and FIRM_INN; the invoice's PKRED); the columns no table
-		/// holds (KM, N13, the customs declaration's date, the branch) come empty.</summary>
+		/// an issued one, N3 and N4, of a received one FIRM_NAME and FIRM_INN; the invoice's and the correction's PKRED); a
+		/// correction's sums are not given: the register's fill of a received correction takes its sums by its PKRED alone
+		/// (none gives none, where an invoice's fill has a rule for none), so the import asks for the code of one without
+		/// it; the columns no table holds (KM, N13, the customs declaration's date, the branch) come empty.</summary>
 		public System.Data.DataTable GetNoImportedNakl(long currentFirm, System.DateTime perDate, ZvitInterface.EPeriodType perType)
 		{
 			var rows = new System.Data.DataTable();
@@ -220,7 +222,7 @@ namespace ZvitPublishedObjects.Server
 				+ " FROM CARD C JOIN FORM F ON F.CODE = C.FORM JOIN (SELECT CARDCODE, 1 AS NAKLTYPE, COALESCE(NAKL_TYPE, 1) AS NAKL_TYPE, N11, N2_1, N2_12, N3, N4, FIRM_NAME, FIRM_INN, PKRED, RSTCODE, RSTTYPE,"
 				+ " PZOB, SEND_PERSON, SEND_DPA, SEND_DPA_DATE, CAST(A5_7 AS double precision) AS A5_7, CAST(A5_71 AS double precision) AS A5_71, CAST(A5_72 AS double precision) AS A5_72,"
 				+ " CAST(A5_8 AS double precision) AS A5_8, CAST(A6_8 AS double precision) AS A6_8 FROM FJ1201002_MAIN UNION ALL SELECT CARDCODE, 2, COALESCE(NAKL_TYPE, 1), N15, N2_1,"
-				+ " NULL, N3, N4, FIRM_NAME, FIRM_INN, NULL, RSTCODE, RSTTYPE, PZOB, SEND_PERSON, SEND_DPA, SEND_DPA_DATE, NULL, NULL, NULL, NULL, NULL FROM FJ1201202_MAIN) M ON M.CARDCODE = C.CODE"
+				+ " NULL, N3, N4, FIRM_NAME, FIRM_INN, PKRED, RSTCODE, RSTTYPE, PZOB, SEND_PERSON, SEND_DPA, SEND_DPA_DATE, NULL, NULL, NULL, NULL, NULL FROM FJ1201202_MAIN) M ON M.CARDCODE = C.CODE"
 				+ " WHERE C.IDORG = @org AND M.N11 >= @beg AND M.N11 < @end AND COALESCE(C.DELETED, 0) <> 1 AND COALESCE(C.INTRASH, 0) = 0"
 				+ " AND NOT EXISTS (SELECT 1 FROM FJ1201501_TAB1 T WHERE T.NAKLCODE = C.CODE) AND NOT EXISTS (SELECT 1 FROM FJ1201501_TAB2 T WHERE T.NAKLCODE = C.CODE) ORDER BY M.N11, C.CODE",
 				"org", currentFirm, "beg", PeriodInfo.GetPerBeg(perType, perDate), "end", PeriodInfo.GetPerEnd(perType, perDate).Date.AddDays(1));

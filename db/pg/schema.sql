@@ -3142,6 +3142,12 @@ ALTER TABLE FJ1201501_TAB1 ADD COLUMN IF NOT EXISTS TAB1_DTVN date, ADD COLUMN I
   ADD COLUMN IF NOT EXISTS TAB1_ABLDEPT varchar, ADD COLUMN IF NOT EXISTS TAB1_ABLEDRPOU varchar;
 ALTER TABLE FJ1201002_MAIN ADD COLUMN IF NOT EXISTS PKRED integer, ADD COLUMN IF NOT EXISTS N17 numeric,
   ADD COLUMN IF NOT EXISTS N18 numeric, ADD COLUMN IF NOT EXISTS N24 integer, ADD COLUMN IF NOT EXISTS NASSET integer;
+-- A received correction (Appendix 2, NAKL_TYPE 0) entered as the register's incoming line and filled from it: its
+-- sums' code (PKRED), shares (N19, N20, numeric: the fill divides them by 100), asset mark (NASSET) and its lines' sums.
+ALTER TABLE FJ1201202_MAIN ADD COLUMN IF NOT EXISTS PKRED integer, ADD COLUMN IF NOT EXISTS N19 numeric,
+  ADD COLUMN IF NOT EXISTS N20 numeric, ADD COLUMN IF NOT EXISTS NASSET integer;
+ALTER TABLE FJ1201202_TAB1 ADD COLUMN IF NOT EXISTS TAB1_A9 numeric, ADD COLUMN IF NOT EXISTS TAB1_A10 numeric,
+  ADD COLUMN IF NOT EXISTS TAB1_A13 numeric, ADD COLUMN IF NOT EXISTS TAB1_A15 numeric;
 
 -- The primary documents' books of contract types (HBPCTTYP) and operation types (HBOPTYP), config/ZVITSPR.XML's
 -- dicts 6 and 7 with the columns of ZvitData's PctDS: the templates' preview and designer list them.

@@ -26,7 +26,7 @@ namespace Tests.EvreTix
     /// </summary>
     public class NaklAddTests
     {
-        private const long Firm = 900000181, Rst = 900000182, Received = 900000184;
+        private const long Firm = 900000181, Rst = 900000182, Received = 900000184, ReceivedCorrection = 900000185;
         private const int Form = 900000181, RstForm = 900000182, CorrForm = 900000183;
 
         /// <summary>The main window as the client's code reaches it (Globals.MainWindow), its message boxes kept, not shown.</summary>
@@ -100,9 +100,9 @@ namespace Tests.EvreTix
         /// The firm's register of the month on the main window (past the module's licence), with an issued invoice's
         /// line, over the server's objects on PostgreSQL (Nakl, FiscalAcc, Reps, Org, the forms' and roles' access, RTFs,
         /// the journal, users, queries), the forms J1201002 (of the template given), J1201202 and J1201508 the newest; the
-        /// job then runs on it; its rows go after.
+        /// job then runs on it; its rows go after. The correction's form has the template given, else its own fields.
         /// </summary>
-        private static void InRegister(DateTime month, VisualDocument invoice, Action<ezvit.FormMain, System.Windows.Forms.UserControl, global::EvreTix.Nakl.DocNaklRst, Window> job)
+        private static void InRegister(DateTime month, VisualDocument invoice, Action<ezvit.FormMain, System.Windows.Forms.UserControl, global::EvreTix.Nakl.DocNaklRst, Window> job, VisualDocument correction = null)
         {
             var provider = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
@@ -123,7 +123,7 @@ namespace Tests.EvreTix
             var reps = new global::ZvitPublishedObjects.Server.Reps();
             // the invoice's with the fields the register's tool sets, the register's
             reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(invoice.ToBinaryString()), Form);
-            reps.SaveOvlFile("J1201202.tmpl", Convert.FromBase64String(Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N15", TypeProperty.typeDate)).ToBinaryString()), CorrForm);
+            reps.SaveOvlFile("J1201202.tmpl", Convert.FromBase64String((correction ?? Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N15", TypeProperty.typeDate))).ToBinaryString()), CorrForm);
             reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), RstForm);
             long firm = Globals.CurrentFirm;
             bool jur = Globals.IsCurrFirmJur;
@@ -197,6 +197,7 @@ namespace Tests.EvreTix
                 db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE = @card", "card", Rst);
                 db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", Rst);
                 db.Execute(con, "DELETE FROM FJ1201002_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
+                db.Execute(con, "DELETE FROM FJ1201202_TAB1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Firm);
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Firm);
             }
         }
@@ -312,33 +313,7 @@ namespace Tests.EvreTix
                     "inv", Received, "org", Firm, "type", (int)EPeriodType.Month, "date", month, "form", Form);
                 global::ZvData.DB.ExecuteNC("INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, N11, N2_1, FIRM_NAME, FIRM_INN, A5_7, A6_7) VALUES (@inv, @org, 0, @date, '15', 'ТОВ Постачальник', '987654321098', 500, 100)",
                     "inv", Received, "org", Firm, "date", month.AddDays(2));
-                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)view.GetType().GetField("tcView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                tabs.Tabs["absent"].Selected = true;
-                tabs.Tabs["absent"].Active = true;
-                window.Messages.RemoveAll(m => m == global::ZvitShared.Resource.NaklResource.SaveDoc); // leaving the register's tab asks to save it, answered not Yes
-                var absent = (global::EvreTix.Nakl.UCNaklSelect)view.GetType().GetField("_DocNaklSelect", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-                var row = Assert.Single(absent.FGrid.Rows);
-                Assert.Equal("ТОВ Постачальник", row.Cells["FIRMNAME"].Value); // the seller
-                row.Cells["PERIODCHECK"].Value = 1;
-                // the import's dialogs answered as the user does: the period's OK, the protocol closed
-                Func<System.Windows.Forms.Control, IEnumerable<System.Windows.Forms.Control>> all = null;
-                all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-                using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    answer.Tick += (s, e) =>
-                    {
-                        foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
-                            if (form is global::EvreTix.Nakl.FormNaklSelPer)
-                                form.Controls.Find("btOK", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
-                            else if (form is FormTextPrm)
-                                all(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == "Закрити").PerformClick();
-                    };
-                    answer.Start();
-                    view.GetType().GetMethod("imp_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
-                    answer.Stop();
-                }
-                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
-                Assert.Empty(absent.FGrid.Rows);
+                var tabs = ImportFromAbsentTab(view, window, "ТОВ Постачальник");
 
                 main.Show(); // a tab reads its lines when shown
                 tabs.Tabs["in"].Selected = true;
@@ -362,6 +337,84 @@ namespace Tests.EvreTix
                 Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
             });
             UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>()); // the absent tab's grid view
+        }
+
+        /// <summary>
+        /// The register's one absent document (the tab "absent"), its partner as given, ticked and imported by the tool
+        /// imp_rec, the import's dialogs answered as the user does (the period's FormNaklSelPer OK, the protocol closed);
+        /// no message, and the tab lists it no more. The view's tabs come back.
+        /// </summary>
+        private static Infragistics.Win.UltraWinTabControl.UltraTabControl ImportFromAbsentTab(System.Windows.Forms.UserControl view, Window window, string partner)
+        {
+            var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)view.GetType().GetField("tcView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            tabs.Tabs["absent"].Selected = true;
+            tabs.Tabs["absent"].Active = true;
+            window.Messages.RemoveAll(m => m == global::ZvitShared.Resource.NaklResource.SaveDoc); // leaving the register's tab asks to save it, answered not Yes
+            var absent = (global::EvreTix.Nakl.UCNaklSelect)view.GetType().GetField("_DocNaklSelect", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            var row = Assert.Single(absent.FGrid.Rows);
+            Assert.Equal(partner, row.Cells["FIRMNAME"].Value);
+            row.Cells["PERIODCHECK"].Value = 1;
+            Func<System.Windows.Forms.Control, IEnumerable<System.Windows.Forms.Control>> all = null;
+            all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
+                        if (form is global::EvreTix.Nakl.FormNaklSelPer)
+                            form.Controls.Find("btOK", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                        else if (form is FormTextPrm)
+                            all(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == "Закрити").PerformClick();
+                };
+                answer.Start();
+                view.GetType().GetMethod("imp_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
+                answer.Stop();
+            }
+            Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+            Assert.Empty(absent.FGrid.Rows);
+            return tabs;
+        }
+
+        /// <summary>
+        /// A received correction (Appendix 2, NAKL_TYPE 0) of the month with its sums' code (PKRED 13) that no line holds:
+        /// listed on the absent documents' tab with its code and imported without asking for it, it becomes the
+        /// register's received line (INaklData2.AddNakl's FJ1201501_TAB1), filled by UpdateNakl's rules for a correction
+        /// (seller, date, the sums by PKRED over its lines, a correction's mark); the correction knows its line.
+        /// </summary>
+        [Fact]
+        public void AReceivedCorrectionIsImportedAsTheRegistersReceivedLine()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            VisualDocument correction = Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N15", TypeProperty.typeDate),
+                ("N1", TypeProperty.typeText), ("N2", TypeProperty.typeDate), ("N2_1", TypeProperty.typeText), ("FIRM_NAME", TypeProperty.typeText), ("FIRM_INN", TypeProperty.typeText),
+                ("PKRED", TypeProperty.typeLong), ("A1_9", TypeProperty.typeFloat), ("A2_9", TypeProperty.typeFloat));
+            InRegister(month, Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate)), (main, view, rst, window) =>
+            {
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@corr, @org, @type, @date, @form, 0)",
+                    "corr", ReceivedCorrection, "org", Firm, "type", (int)EPeriodType.Month, "date", month, "form", CorrForm);
+                global::ZvData.DB.ExecuteNC("INSERT INTO FJ1201202_MAIN (CARDCODE, IDORG, NAKL_TYPE, N15, N1, N2, N2_1, FIRM_NAME, FIRM_INN, PKRED, A1_9, A2_9) " +
+                    "VALUES (@corr, @org, 0, @date, '4', @inv, '15', 'ТОВ Постачальник', '987654321098', 13, -100, -20)",
+                    "corr", ReceivedCorrection, "org", Firm, "date", month.AddDays(3), "inv", month.AddMonths(-1));
+                global::ZvData.DB.ExecuteNC("INSERT INTO FJ1201202_TAB1 (CARDCODE, RECNO) VALUES (@corr, 1)", "corr", ReceivedCorrection); // its line (the sums of code 13 are its MAIN's)
+                var tabs = ImportFromAbsentTab(view, window, "ТОВ Постачальник");
+
+                main.Show(); // a tab reads its lines when shown
+                tabs.Tabs["in"].Selected = true;
+                tabs.Tabs["in"].Active = true;
+                var received = rst.DS.FJ1201501_TAB1.Single(r => !r.IsNAKLCODENull() && r.NAKLCODE == ReceivedCorrection);
+                Assert.Equal("1", received.TAB1_A1);
+                Assert.Equal(2, received.NAKLTYPE); // a correction
+                Assert.Equal(1, received.TAB1_KOR);
+                Assert.Equal(13, received.PKRED);
+                Assert.Equal("ТОВ Постачальник", received.TAB1_A4);
+                Assert.Equal(month.AddDays(3), received.TAB1_DTVP);
+                Assert.Equal(-100.0, received.TAB1_A7);
+                Assert.Equal(-20.0, received.TAB1_A8);
+                Assert.Equal(-120.0, received.TAB1_A6);
+                Assert.Equal(received.CODE, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT RSTCODE FROM FJ1201202_MAIN WHERE CARDCODE = @corr", "corr", ReceivedCorrection)));
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+            }, correction);
+            UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>());
         }
     }
 }

@@ -456,6 +456,63 @@ namespace Tests.ZvitServerData
             }
         }
 
+        /// <summary>A received correction (Appendix 2, NAKL_TYPE 0) entered as the register's received line on Firebird (INaklData2.AddNakl,
+        /// NaklAddTests on PostgreSQL): the line in FJ1201501_TAB1 filled by the correction's rules (its sums by its PKRED over
+        /// its lines, which name the correction's shares N19/N20 and its lines' TAB1_A9..A15), marked a correction.</summary>
+        [Fact]
+        public void ReceivedCorrectionIsEnteredAsTheRegistersReceivedLine()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            var period = new DateTime(2026, 3, 1);
+            const long firm = 900000523, rst = 900000524, correction = 900000525;
+            Action clean = () =>
+            {
+                using (DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE = @card", "card", rst);
+                    db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", rst);
+                    db.Execute(con, "DELETE FROM FJ1201202_TAB1 WHERE CARDCODE = @corr", "corr", correction);
+                    db.Execute(con, "DELETE FROM FJ1201202_MAIN WHERE CARDCODE = @corr", "corr", correction);
+                    db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@rst, @corr)", "rst", rst, "corr", correction);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@rst, @corr)", "rst", rst, "corr", correction);
+                }
+            };
+            clean();
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201508', 'Реєстр')", "form", rst);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201202', 'Розрахунок коригування')", "form", correction);
+                foreach (long card in new[] { rst, correction })
+                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @card, 0)",
+                        "card", card, "org", firm, "type", (int)EPeriodType.Month, "date", period);
+                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", rst);
+                db.Execute(con, "INSERT INTO FJ1201202_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTTYPE, N15, FIRM_NAME, FIRM_INN, PKRED, A1_9, A2_9) VALUES (@card, @org, 0, 24, @date, 'ТОВ Постачальник', '987654321098', 13, -100, -20)",
+                    "card", correction, "org", firm, "date", period.AddDays(3));
+                db.Execute(con, "INSERT INTO FJ1201202_TAB1 (CARDCODE, RECNO, TAB1_A9, TAB1_A13) VALUES (@card, 1, -100, -1)", "card", correction);
+            }
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a =>
+            {
+                using (DbConnection con = db.NewConnect())
+                    return db.ExecuteScalar(con, "SELECT CHARCODE FROM FORM WHERE CODE = @code", "code", a[0]);
+            }))
+                Assert.Equal(1, Create<INaklData2>("NaklData2Mgr").AddNakl(correction, rst, true, "", new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }));
+
+            DataTable line;
+            using (DbConnection con = db.NewConnect())
+                line = db.FillTable(con, "SELECT T.CODE, T.NAKLTYPE, T.TAB1_KOR, T.PKRED, T.TAB1_A4, T.TAB1_A7, T.TAB1_A8, T.TAB1_A6, M.RSTCODE FROM FJ1201501_TAB1 T JOIN FJ1201202_MAIN M ON M.CARDCODE = T.NAKLCODE " +
+                    "WHERE T.CARDCODE = @rst AND T.NAKLCODE = @corr", "rst", rst, "corr", correction);
+            DataRow row = Assert.Single(line.Rows.Cast<DataRow>());
+            Assert.Equal(2, Convert.ToInt32(row["NAKLTYPE"])); // a correction
+            Assert.Equal(1, Convert.ToInt32(row["TAB1_KOR"]));
+            Assert.Equal(13, Convert.ToInt32(row["PKRED"]));
+            Assert.Equal(row["CODE"], row["RSTCODE"]);
+            Assert.Equal("ТОВ Постачальник", row["TAB1_A4"]);
+            Assert.Equal(-100.0, Convert.ToDouble(row["TAB1_A7"]));
+            Assert.Equal(-21.0, Convert.ToDouble(row["TAB1_A8"])); // its VAT with its lines' TAB1_A13
+            Assert.Equal(-121.0, Convert.ToDouble(row["TAB1_A6"]));
+            clean();
+        }
+
         /// <summary>The journal of events on Firebird, as the automatic processing saves its log and the journal's period
         /// filter reads it back (the published IJournalEvents over IJournalEventsData), and as a card's records go with it.</summary>
         [Fact]
