@@ -341,10 +341,11 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// The register's one absent document (the tab "absent"), its partner as given, ticked and imported by the tool
-        /// imp_rec, the import's dialogs answered as the user does (the period's FormNaklSelPer OK, the protocol closed);
-        /// no message, and the tab lists it no more. The view's tabs come back.
+        /// imp_rec, the import's dialogs answered as the user does (the period's FormNaklSelPer OK, the protocol closed, the
+        /// partial editor of a document without its code closed as it is); no message, and the tab lists it no more, unless
+        /// not imported. The view's tabs come back.
         /// </summary>
-        private static Infragistics.Win.UltraWinTabControl.UltraTabControl ImportFromAbsentTab(System.Windows.Forms.UserControl view, Window window, string partner)
+        private static Infragistics.Win.UltraWinTabControl.UltraTabControl ImportFromAbsentTab(System.Windows.Forms.UserControl view, Window window, string partner, bool imported = true)
         {
             var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)view.GetType().GetField("tcView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
             tabs.Tabs["absent"].Selected = true;
@@ -365,13 +366,18 @@ namespace Tests.EvreTix
                             form.Controls.Find("btOK", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
                         else if (form is FormTextPrm)
                             all(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == "Закрити").PerformClick();
+                        else if (form.Tag is global::EvreTix.Doc.IUCDocEdit)
+                            form.Close();
                 };
                 answer.Start();
                 view.GetType().GetMethod("imp_rec_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null });
                 answer.Stop();
             }
-            Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
-            Assert.Empty(absent.FGrid.Rows);
+            if (imported)
+            {
+                Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+                Assert.Empty(absent.FGrid.Rows);
+            }
             return tabs;
         }
 
@@ -413,6 +419,34 @@ namespace Tests.EvreTix
                 Assert.Equal(-120.0, received.TAB1_A6);
                 Assert.Equal(received.CODE, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT RSTCODE FROM FJ1201202_MAIN WHERE CARDCODE = @corr", "corr", ReceivedCorrection)));
                 Assert.True(window.Messages.Count == 0, string.Join("\n", window.Messages));
+            }, correction);
+            UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>());
+        }
+
+        /// <summary>
+        /// A received correction without its sums' code (its fill gives no sums without one): the import says to choose it
+        /// (NaklResource.selectcode) and opens the correction in the partial editor (DocNaklRst.Open); closed with no code
+        /// chosen, the import stops: no line, the correction still absent.
+        /// </summary>
+        [Fact]
+        public void AReceivedCorrectionWithoutItsCodeIsNotImportedWhenNoneIsChosen()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            VisualDocument correction = Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N15", TypeProperty.typeDate),
+                ("FIRM_NAME", TypeProperty.typeText), ("PKRED", TypeProperty.typeLong), ("A1_9", TypeProperty.typeFloat));
+            InRegister(month, Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate)), (main, view, rst, window) =>
+            {
+                global::ZvData.DB.ExecuteNC("INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@corr, @org, @type, @date, @form, 0)",
+                    "corr", ReceivedCorrection, "org", Firm, "type", (int)EPeriodType.Month, "date", month, "form", CorrForm);
+                global::ZvData.DB.ExecuteNC("INSERT INTO FJ1201202_MAIN (CARDCODE, IDORG, NAKL_TYPE, N15, FIRM_NAME, A1_9) VALUES (@corr, @org, 0, @date, 'ТОВ Постачальник', -100)",
+                    "corr", ReceivedCorrection, "org", Firm, "date", month.AddDays(3));
+                ImportFromAbsentTab(view, window, "ТОВ Постачальник", false);
+
+                // then the editor's save on closing warns that the old form's date may not pass 2014
+                Assert.Equal(global::ZvitShared.Resource.NaklResource.selectcode, window.Messages[0]);
+                var absent = (global::EvreTix.Nakl.UCNaklSelect)view.GetType().GetField("_DocNaklSelect", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                Assert.Single(absent.FGrid.Rows);
+                Assert.Equal(0L, Convert.ToInt64(global::ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM FJ1201501_TAB1 WHERE NAKLCODE = @corr", "corr", ReceivedCorrection)));
             }, correction);
             UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>());
         }
