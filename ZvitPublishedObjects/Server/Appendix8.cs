@@ -34,8 +34,17 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The packet as it stands: which of its header's fields the packet's tables would total is in no file.</summary>
 		public void UpdateShortCutForPerson(long yrlCardcode, object currentFirm) { }
 
-		public void DeleteMAINByCardCode(long cardCode, int formCode) { throw new NotImplementedException(); }
-		public void DeleteTab1ByCardCode(long cardCode, int p2) { throw new NotImplementedException(); }
+		/// <summary>The packet (8062) once its tables are deleted, or a table (8063) whose rows are gone: as IContribution's.</summary>
+		public void DeleteMAINByCardCode(long cardCode, int formCode)
+		{
+			new Contribution().DeleteMAINByCardCode(cardCode, formCode);
+		}
+
+		/// <summary>The table's rows (FP0801B01_TAB1; its e-form UCTab1 left it empty).</summary>
+		public void DeleteTab1ByCardCode(long cardCode, int p2)
+		{
+			DB.ExecuteNC("DELETE FROM FP0801B01_TAB1 WHERE CARDCODE = @code", "code", cardCode);
+		}
 		public DataTable GetKvtPersonification(long crdCode) { throw new NotImplementedException(); }
 		/// <summary>The table's new or changed header rows (IContribution.GetTableSchema's FP0801B01_MAIN), a new one numbered from its GEN_&lt;table&gt;_ID.</summary>
 		public void UpdateTab1_MAIN(DataTable dt)

@@ -34,8 +34,19 @@ namespace ZvitPublishedObjects.Server
 				return data.FormatingDocTreeNodes(curFirmCode, perType, perDate, cardCode);
 		}
 
-		public void DeleteAllTabDocs(long cardCode, int formCode) { throw new NotImplementedException(); }
-		public void DeleteYrlByCardCode(System.Collections.Generic.List<long> details) { throw new NotImplementedException(); }
+		/// <summary>The appendix's tables of the form (the cards of the form under the appendix's card).</summary>
+		public void DeleteAllTabDocs(long cardCode, int formCode)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				data.DeleteAllTabDocs(cardCode, formCode);
+		}
+
+		/// <summary>The appendixes' cards with the cards under them.</summary>
+		public void DeleteYrlByCardCode(System.Collections.Generic.List<long> details)
+		{
+			using (IAppendixTELDANEXData data = DataFactory.GetZInterface<IAppendixTELDANEXData>())
+				data.DeleteYrlByCardCode(details);
+		}
 		public DataTable GetAppendix5Table(decimal p1, long iDParent, int form_type) { throw new NotImplementedException(); }
 		public DataTable GetAppendix7Table(long cardCode) { throw new NotImplementedException(); }
 		/// <summary>

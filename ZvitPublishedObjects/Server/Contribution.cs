@@ -34,7 +34,18 @@ namespace ZvitPublishedObjects.Server
 
 		public void ConsolidateContribution(System.Collections.Generic.List<long> mainCards) { throw new NotImplementedException(); }
 		public void ConsolidateContributionForCorp(ConsolidationProperty cp) { throw new NotImplementedException(); }
-		public void DeleteMAINByCardCode(long card_code, int formCode) { throw new NotImplementedException(); }
+		/// <summary>
+		/// A report's card (or a table's, its rows gone), once the register has deleted the cards under it: its rows in its
+		/// form's tables (F&lt;character code&gt;_&lt;table&gt;), then the card, as the data layers delete the monthly packet
+		/// (IMonthPersData.DeleteFP0400B01_MAINByCardCode).
+		/// </summary>
+		public void DeleteMAINByCardCode(long card_code, int formCode)
+		{
+			IRepData data = DataFactory.GetZInterface<IRepData>();
+			foreach (string table in data.GetCardTableNames(Convert.ToString(ZvData.DB.ExecuteScalarNC("SELECT CHARCODE FROM FORM WHERE CODE = @form", "form", formCode))))
+				ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE CARDCODE = @code", "code", card_code);
+			data.DeleteDocument(card_code);
+		}
 		public void DeleteTab1ByCardCode(long fCardCode, int formCode) { throw new NotImplementedException(); }
 		public void FillNewBSVDoc(long activeCardCode, long currOrgCode, DateTime perDate, DateTime p4, bool p5) { throw new NotImplementedException(); }
 		public long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT) { throw new NotImplementedException(); }

@@ -119,7 +119,12 @@ namespace ZvitPublishedObjects.Server
 
 		public bool CheckExistsDocByIDParentAndForm_Type(int form_code, long lastYrl, object p3) { throw new NotImplementedException(); }
 		public void ConsolidateMonthPers(System.Collections.Generic.List<long> allCodes) { throw new NotImplementedException(); }
-		public void DeleteFP0400B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>The packet's header (FP0400B01_MAIN) and then its card, once the register has deleted the packet's forms.</summary>
+		public void DeleteFP0400B01_MAINByCardCode(long cardCode)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				data.DeleteFP0400B01_MAINByCardCode(cardCode);
+		}
 		public void DeleteFP0405B01_MAINByCardCode(long cARDCODE) { throw new NotImplementedException(); }
 		public void DeleteFP0406B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
 		public void DeleteFP0407B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }

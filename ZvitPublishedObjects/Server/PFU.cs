@@ -22,7 +22,12 @@ namespace ZvitPublishedObjects.Server
 		public void DeleteFFPEN5_mainByCardCode(long p1) { throw new NotImplementedException(); }
 		public void DeleteFFPEN5_tab1ByCardCode(long p1) { throw new NotImplementedException(); }
 		public void DeleteFFPEN6_mainByCardCode(long cardCode) { throw new NotImplementedException(); }
-		public void DeleteFindaniByCardCode(long cardCode) { throw new NotImplementedException(); }
+		/// <summary>The individual data's rows (FINDANI) of the card, before the register deletes the card.</summary>
+		public void DeleteFindaniByCardCode(long cardCode)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.DeleteFindaniByCardCode(cardCode);
+		}
 		public void DeleteFspp_mainByCardCode(long p1) { throw new NotImplementedException(); }
 		public void DeleteFspp_tab1ByCardCode(long p1) { throw new NotImplementedException(); }
 		public void DeleteFyr_Roz_Main(long cc) { throw new NotImplementedException(); }

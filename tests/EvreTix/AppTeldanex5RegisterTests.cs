@@ -51,6 +51,20 @@ namespace Tests.EvreTix
             });
         }
 
+        [Fact]
+        public void TheListedAppendixIsDeleted()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                grid.ActiveRow = grid.Rows[0]; // the appendix's properties read: no signature yet
+                window.Answer = System.Windows.Forms.DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+            });
+        }
+
         /// <summary>What mnuAppTELDANEX5's handler runs once CanRunModule allows TELDANEX_DOC_APPENDIX_5, for the firm's one appendix of the year; all undone after.</summary>
         private static void InRegister(Action<global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
         {

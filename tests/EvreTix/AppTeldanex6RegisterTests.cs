@@ -31,6 +31,7 @@ namespace Tests.EvreTix
             {
                 grid.ActiveRow = grid.Rows[0];
                 View.GetMethod("add_tab1_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Table1Added(window, made);
             });
         }
 
@@ -43,7 +44,31 @@ namespace Tests.EvreTix
                 grid.ActiveRow = Assert.Single(grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>(), r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == Tab1);
                 View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
                 Assert.False(Assert.IsType<global::EvreTix.UCDocMain2>(window.Tabs.Last()).CurDoc.Doc.ReadOnly);
+                Table1Added(window, made);
             });
+        }
+
+        [Fact]
+        public void TheListedAppendixIsDeleted()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                grid.ActiveRow = grid.Rows[0]; // the appendix's properties read: no signature yet
+                window.Answer = System.Windows.Forms.DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+            });
+        }
+
+        /// <summary>Table 1's card made under the appendix, its editor opened.</summary>
+        private static void Table1Added(ReportEditorOpenTests.MainWindow window, long made)
+        {
+            var added = new System.Data.DataTable();
+            ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = @form AND IDPARENT = @made", "form", Tab1, "made", made);
+            Assert.Single(added.Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(2, window.Tabs.Count); // the new table's editor
         }
 
         /// <summary>What mnuAppTELDANEX6's handler runs once CanRunModule allows AppTELDANEX6, for the firm's one appendix of the year; all undone after.</summary>
@@ -94,10 +119,6 @@ namespace Tests.EvreTix
                 Assert.Equal(made, Convert.ToInt64(Assert.Single(grid.Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
                 job(register, grid, window, made);
                 Assert.Empty(window.Messages);
-                var added = new System.Data.DataTable();
-                ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = @form AND IDPARENT = @made", "form", Tab1, "made", made);
-                Assert.Single(added.Rows.Cast<System.Data.DataRow>());
-                Assert.Equal(2, window.Tabs.Count); // the new table's editor
             }
             finally
             {

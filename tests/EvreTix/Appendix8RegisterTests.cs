@@ -16,7 +16,8 @@ namespace Tests.EvreTix
     /// Appendix 8's register (UCAppendix8Rst), as the main window's item mnuAppendix8 runs it once the licence allows
     /// Appendix8: with no packet of the period it lists the packet's form (8062) with its table (8063) through the
     /// server's IAppendix8, and its "add" on the table creates the packet and the table's card (an initial one,
-    /// FORM_TYPE 1), opens it and lists both; an initial table is corrected or cancelled in a new packet.
+    /// FORM_TYPE 1), opens it and lists both; an initial table is corrected or cancelled in a new packet; the packet is
+    /// deleted with its table.
     /// </summary>
     public class Appendix8RegisterTests
     {
@@ -88,6 +89,23 @@ namespace Tests.EvreTix
                 UltraGridRow cancelling = Assert.Single(grid.Rows.Cast<UltraGridRow>(), r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != packet);
                 Assert.Equal(new[] { 3, 1 }, FormTypes(Convert.ToInt64(cancelling.Cells["CARDCODE"].Value)));
                 Assert.Equal(2, cancelling.ChildBands[0].Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void ThePacketIsDeletedWithItsTable()
+        {
+            InRegister((register, grid, window) =>
+            {
+                Add(register, grid);
+                register.RefreshView();
+                grid.ActiveRow = grid.Rows[0];
+                window.Answer = DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+                Assert.Equal(0L, Convert.ToInt64(Assert.Single(grid.Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value)); // the packet's form again
             });
         }
 

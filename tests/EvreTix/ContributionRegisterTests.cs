@@ -14,15 +14,50 @@ namespace Tests.EvreTix
     /// The contribution report's register (UCContribution, appendix 4), as the main window's item mnuContribution runs it
     /// once the licence allows Contribution: it lists the firm's report of the month (the report's main form the forms
     /// register holds for the period, E0400?01) with its forms through the server's IContribution; its "add" on a table
-    /// the report lacks (table 1, E0401I01) creates the table's card in the report, opens it and lists it.
+    /// the report lacks (table 1, E0401I01) creates the table's card in the report, opens it and lists it; the listed
+    /// report is deleted.
     /// </summary>
     public class ContributionRegisterTests
     {
         private const long Org = 900004000;
         private const int Form = 900004000;
 
+        private static readonly Type View = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
+
         [Fact]
         public void TheMonthsReportIsListedAndATableIsAddedToIt()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                UltraGridRow table1 = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9709);
+                Assert.Equal(DBNull.Value, table1.Cells["CARDCODE"].Value);
+
+                grid.ActiveRow = table1; // the report's state read: before signing (a card of no signing row)
+                View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                long added = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = 9709 AND IDPARENT = @report", "report", made));
+                Assert.Equal(2, window.Tabs.Count); // the new table's editor
+                table1 = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9709);
+                Assert.Equal(added, Convert.ToInt64(table1.Cells["CARDCODE"].Value));
+            });
+        }
+
+        [Fact]
+        public void TheListedReportIsDeleted()
+        {
+            InRegister((register, grid, window, made) =>
+            {
+                grid.ActiveRow = grid.Rows[0]; // the report's state read: before signing
+                window.Answer = System.Windows.Forms.DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+            });
+        }
+
+        /// <summary>What mnuContribution's handler runs once CanRunModule allows Contribution, for the firm's one report of the month; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Contribution.UCContribution, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
         {
             System.Transactions.Transaction.Current = null;
             DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
@@ -60,32 +95,20 @@ namespace Tests.EvreTix
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
                 .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()));
-            Type view = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
             try
             {
-                // What mnuContribution's handler runs once CanRunModule allows Contribution.
                 global::EvreTix.TELDANEX.Contribution.UCContribution.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.UCContribution>(window.Tabs.Single());
                 register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
-                var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
-                Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
-                UltraGridRow table1 = listed.ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9709);
-                Assert.Equal(DBNull.Value, table1.Cells["CARDCODE"].Value);
-
-                grid.ActiveRow = table1; // the report's state read: before signing (a card of no signing row)
-                view.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-
-                long added = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = 9709 AND IDPARENT = @report", "report", made));
-                Assert.Equal(2, window.Tabs.Count); // the new table's editor
-                table1 = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 9709);
-                Assert.Equal(added, Convert.ToInt64(table1.Cells["CARDCODE"].Value));
+                var grid = (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                Assert.Equal(made, Convert.ToInt64(Assert.Single(grid.Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
+                job(register, grid, window, made);
                 Assert.Empty(window.Messages);
-                foreach (System.Windows.Forms.Control tab in window.Tabs.ToList())
-                    tab.Dispose();
             }
             finally
             {
+                foreach (System.Windows.Forms.Control tab in window.Tabs.ToList())
+                    tab.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;

@@ -14,15 +14,72 @@ namespace Tests.EvreTix
     /// <summary>
     /// The joint ESV/1DF reports' register (UCEsv1DfRst), as the main window's item mnuEsv1DfRst runs it once the licence
     /// allows ZDFO, over the server's IEsv1Df: with no report of the period it lists the report's form in force with its
-    /// appendix, and its "add" (the new report's type and number answered OK) creates the report, which it then lists.
+    /// appendix, and its "add" (the new report's type and number answered OK) creates the report, which it then lists;
+    /// the report deleted goes to the register's recycle bin, which lists it.
     /// </summary>
     public class Esv1DfRstAddTests
     {
         private const long Org = 900005001;
         private const int Yr = 900005001, Dod1 = 900005101;
 
+        private static readonly Type View = typeof(global::EvreTix.Esv1Df.UCEsv1DfRst);
+
         [Fact]
         public void AReportIsAddedAndListed()
+        {
+            InRegister((register, rows, window) =>
+            {
+                var form = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
+                Assert.Null(form.CardCode); // the form in force, no report yet
+                Assert.Equal(Dod1, Assert.Single(form.ChildReps).FormCode);
+
+                long made = Add(register);
+                var report = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
+                Assert.Equal(made, report.CardCode);
+                Assert.Null(Assert.Single(report.ChildReps).CardCode); // its appendix not yet made
+            });
+        }
+
+        [Fact]
+        public void AReportIsDeletedIntoTheRecycleBinWhichListsIt()
+        {
+            InRegister((register, rows, window) =>
+            {
+                long made = Add(register);
+                var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)View.GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                grid.ActiveRow = grid.Rows[0];
+                window.Answer = DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Null(Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single()).CardCode); // the form in force again
+                Assert.Equal(1, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT INTRASH FROM CARD WHERE CODE = @code", "code", made)));
+
+                ((Infragistics.Win.UltraWinEditors.UltraOptionSet)View.GetField("opsFilter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).Value = 2; // the bin
+                Assert.Equal(made, Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single()).CardCode);
+            });
+        }
+
+        /// <summary>The register's "add" (the new report's type and number answered OK): the report made.</summary>
+        private static long Add(global::EvreTix.Esv1Df.UCEsv1DfRst register)
+        {
+            using (var answer = new Timer { Interval = 100 }) // the new report's type and number: as they stand, OK
+            {
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<global::EvreTix.Esv1Df.FormEsv1DfAddNewRep>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible) return;
+                    answer.Stop();
+                    ((Button)dialog.AcceptButton).PerformClick();
+                };
+                answer.Start();
+                View.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+            }
+            return Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = @yr AND IDORG = @org", "yr", Yr, "org", Org));
+        }
+
+        /// <summary>What mnuEsv1DfRst's handler runs once CanRunModule allows ZDFO, refreshed, for the firm with no report; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.Esv1Df.UCEsv1DfRst, BindingSource, ReportEditorOpenTests.MainWindow> job)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -56,39 +113,18 @@ namespace Tests.EvreTix
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IAccessToForms))
                 .With(typeof(IReps), reps)
                 .With(typeof(IEsv1Df), ReportEditorOpenTests.Served(typeof(IEsv1Df), new global::ZvitPublishedObjects.Server.Esv1Df()));
-            Type view = typeof(global::EvreTix.Esv1Df.UCEsv1DfRst);
-            var answer = new Timer { Interval = 100 }; // the new report's type and number: as they stand, OK
-            answer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.OfType<global::EvreTix.Esv1Df.FormEsv1DfAddNewRep>().FirstOrDefault();
-                if (dialog == null || !dialog.Visible) return;
-                answer.Stop();
-                ((Button)dialog.AcceptButton).PerformClick();
-            };
+            global::EvreTix.Esv1Df.UCEsv1DfRst register = null;
             try
             {
-                // What mnuEsv1DfRst's handler runs once CanRunModule allows ZDFO.
                 global::EvreTix.Esv1Df.UCEsv1DfRst.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(window.Tabs.Single());
+                register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(window.Tabs.Single());
                 register.RefreshView();
-                var rows = (BindingSource)view.GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                var form = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
-                Assert.Null(form.CardCode); // the form in force, no report yet
-                Assert.Equal(Dod1, Assert.Single(form.ChildReps).FormCode);
-
-                answer.Start();
-                view.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-
-                long made = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = @yr AND IDORG = @org", "yr", Yr, "org", Org));
-                var report = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
-                Assert.Equal(made, report.CardCode);
-                Assert.Null(Assert.Single(report.ChildReps).CardCode); // its appendix not yet made
+                job(register, (BindingSource)View.GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register), window);
                 Assert.Empty(window.Messages);
-                register.Dispose();
             }
             finally
             {
-                answer.Dispose();
+                register?.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;

@@ -15,14 +15,49 @@ namespace Tests.EvreTix
     /// <summary>
     /// The monthly personification's register (UCMonthPers), as the main window's item mnuMonthPers runs it once the
     /// licence allows Uppd: it lists the firm's packets of its period (form 5858) with their forms through the server's
-    /// IMonthPers, and its "add" on a form that the packet lacks creates the form's card in the packet and opens it.
+    /// IMonthPers, and its "add" on a form that the packet lacks creates the form's card in the packet and opens it; the
+    /// listed packet is deleted.
     /// </summary>
     public class MonthPersRegisterTests
     {
         private const long Org = 900005858;
 
+        private static readonly Type View = typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers);
+
         [Fact]
         public void ThePeriodsPacketIsListedAndAFormIsAddedToIt()
+        {
+            InRegister((register, grid, window, packet) =>
+            {
+                UltraGridRow d34 = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5845);
+                Assert.Equal(DBNull.Value, d34.Cells["CARDCODE"].Value);
+
+                grid.ActiveRow = d34;
+                View.GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+
+                var added = new DataTable();
+                ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = 5845 AND IDPARENT = @packet", "packet", packet);
+                Assert.Single(added.Rows.Cast<DataRow>());
+                Assert.Equal(2, window.Tabs.Count); // the new form's editor
+            });
+        }
+
+        [Fact]
+        public void TheListedPacketIsDeleted()
+        {
+            InRegister((register, grid, window, packet) =>
+            {
+                grid.ActiveRow = grid.Rows[0];
+                window.Messages.Clear(); // the period's warning as the register opens (its packets are of 2010)
+                window.Answer = DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+            });
+        }
+
+        /// <summary>What mnuMonthPers's handler runs once CanRunModule allows Uppd, for the firm's packet of the period; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
         {
             System.Transactions.Transaction.Current = null;
             DateTime period = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
@@ -34,7 +69,7 @@ namespace Tests.EvreTix
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5858, 'P0400B01', 'P0400', 'Пачка', 0)");
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5845, 'P0434B01', 'P0434', 'Додаток 3.4', 0)");
                 db.Execute(con, TeldanexFormsTests.Tab6Main); // the forms' tables the packet's list joins, as their updates make them
-                foreach (string table in new[] { "FP0405B01_MAIN", "FP0407B01_MAIN", "FP0408B01_MAIN", "FP0409B01_MAIN", "FP0410B01_MAIN" })
+                foreach (string table in new[] { "FP0400B01_MAIN", "FP0405B01_MAIN", "FP0407B01_MAIN", "FP0408B01_MAIN", "FP0409B01_MAIN", "FP0410B01_MAIN" })
                     db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CODE bigint, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
             var server = new global::ZvitPublishedObjects.Server.Reps();
@@ -60,29 +95,16 @@ namespace Tests.EvreTix
                 .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers()));
             try
             {
-                // What mnuMonthPers's handler runs once CanRunModule allows Uppd.
                 global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(window.Tabs.Single());
-                var grid = (UltraGrid)typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers)
-                    .GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
-                Assert.Equal(packet, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
-                UltraGridRow d34 = listed.ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5845);
-                Assert.Equal(DBNull.Value, d34.Cells["CARDCODE"].Value);
-
-                grid.ActiveRow = d34;
-                typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers).GetMethod("edit_Execute", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(register, new object[] { null });
-
-                var added = new DataTable();
-                ZvData.DB.FillTableNC(added, "SELECT CODE FROM CARD WHERE FORM = 5845 AND IDPARENT = @packet", "packet", packet);
-                Assert.Single(added.Rows.Cast<DataRow>());
-                Assert.Equal(2, window.Tabs.Count); // the new form's editor
-                foreach (Control tab in window.Tabs)
-                    tab.Dispose();
+                var grid = (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                Assert.Equal(packet, Convert.ToInt64(Assert.Single(grid.Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value));
+                job(register, grid, window, packet);
             }
             finally
             {
+                foreach (Control tab in window.Tabs)
+                    tab.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
@@ -91,6 +113,11 @@ namespace Tests.EvreTix
                 if (System.IO.Directory.Exists(settings))
                     System.IO.Directory.Delete(settings, true);
                 Globals.UserID = user;
+                using (System.Data.Common.DbConnection con = db.NewConnect())
+                {
+                    db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5845)");
+                }
             }
         }
     }

@@ -15,14 +15,43 @@ namespace Tests.EvreTix
     /// The annual personification's register (UCPersonification), as the main window's item mnuPersonification runs it
     /// once the licence allows TELDANEX_P, over the server's IPFU on PostgreSQL: shown (its year the last it offers, 2009)
     /// and activated, it lists the firm's individual data of the year (FINDANI of form 946's cards) and, refreshed, its
-    /// packets (FYR_ROZ_MAIN of form 968's cards).
+    /// packets (FYR_ROZ_MAIN of form 968's cards); an individual data's card out of a packet is deleted with its row.
     /// </summary>
     public class PersonificationRegisterTests
     {
         private const long Org = 900000946;
 
+        private static readonly Type View = typeof(global::EvreTix.TELDANEX.Personification.UCPersonification);
+
         [Fact]
         public void TheFirmsIndividualDataAndPacketsAreListed()
+        {
+            InRegister((register, window) =>
+            {
+                var indani = (BindingSource)View.GetField("indaniBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                Assert.Equal("ПЕТРЕНКО", ((DataRowView)indani.Cast<object>().Single())["KPU_FAM"]);
+                var packs = (DataSet)((BindingSource)View.GetField("packBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).DataSource;
+                DataRow pack = packs.Tables["dtPack"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(3, Convert.ToInt32(pack["ROWSCOUNT"]));
+            });
+        }
+
+        [Fact]
+        public void TheIndividualDataOutOfAPacketAreDeleted()
+        {
+            InRegister((register, window) =>
+            {
+                window.Answer = DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Empty(((BindingSource)View.GetField("indaniBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).Cast<object>());
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = 946", "org", Org)));
+            });
+        }
+
+        /// <summary>What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed; all undone after.</summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Personification.UCPersonification, ReportEditorOpenTests.MainWindow> job)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -57,25 +86,20 @@ namespace Tests.EvreTix
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
                 .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
                 .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()));
-            Type view = typeof(global::EvreTix.TELDANEX.Personification.UCPersonification);
             try
             {
-                // What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P.
                 global::EvreTix.TELDANEX.Personification.UCPersonification.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.Personification.UCPersonification>(window.Tabs.Single());
-                view.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }); // shown
+                View.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }); // shown
                 register.UpdateMenu(); // the main window's activation of the tab
                 register.RefreshView();
-                var indani = (BindingSource)view.GetField("indaniBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                Assert.Equal("ПЕТРЕНКО", ((DataRowView)indani.Cast<object>().Single())["KPU_FAM"]);
-                var packs = (DataSet)((BindingSource)view.GetField("packBS", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).DataSource;
-                DataRow pack = packs.Tables["dtPack"].Rows.Cast<DataRow>().Single();
-                Assert.Equal(3, Convert.ToInt32(pack["ROWSCOUNT"]));
+                job(register, window);
                 Assert.Empty(window.Messages);
-                register.Dispose();
             }
             finally
             {
+                foreach (Control tab in window.Tabs)
+                    tab.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;

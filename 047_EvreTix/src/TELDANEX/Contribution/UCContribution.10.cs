@@ -363,10 +363,10 @@ namespace EvreTix.TELDANEX.Contribution
 
         private static void AddLogEvent(long CARDCODE, LogEnum logEnum, Dictionary<string, object> dic)
         {
-            // For every event except TELDANEX_add_qry, any dictionary passed in is replaced by card
-            // fields read by CARDCODE, so the caller's dictionary is only used for TELDANEX_add_qry.
-            // The lookup is expected to return PERDATE, PERTYPE, DOCNAME and FORM.
-            if (logEnum != LogEnum.TELDANEX_add_qry)
+            // Without a dictionary the card fields are read by CARDCODE; a deleted card's fields come
+            // from the caller, read before the delete. The lookup is expected to return PERDATE,
+            // PERTYPE, DOCNAME and FORM.
+            if (dic == null)
                 dic = ObjHelper.GetReps.GetCardFieldsData(CARDCODE, new string[] { "PERDATE", "PERTYPE", "DOCNAME", "FORM" });
             // Reading DOCNAME happens before the Count check, so a dictionary without that key
             // throws here rather than being skipped below.
