@@ -357,7 +357,7 @@ namespace ZvitInterface
 		void SaveFormPRTUser(object formPRTUserTable, long currentFirm);
 		void SaveFullCardInfo(object t, bool p2);
 		void SaveImpFileName(object pImpFilesCardCode, object p2);
-		void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default);
+		void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = true, bool p5 = default, bool p6 = default);
 		void SaveNativeSignedData(object cARDCODE, byte[] outBuf, string nativeDataError);
 		void SaveOvlFile(string p1, byte[] bytes, long formCode);
 		void SavePackChildDocSTT(long oldCode, ZvitInterface.DocSendStt p2);

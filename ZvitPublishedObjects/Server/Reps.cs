@@ -3022,14 +3022,16 @@ namespace ZvitPublishedObjects.Server
 		}
 
 		/// <summary>
-		/// Puts the document into the recycle bin (p3), dated, or takes it back out; the registers leave out the cards
-		/// in the bin. The other flags change nothing here.
+		/// Puts the document into the recycle bin (p3 and p4), dated, or takes it back out; the registers leave out the
+		/// cards in the bin. The callers that give p4 give p3 true and p4 as the bin's mark (true, true to throw a card
+		/// away, true, false to restore it: the editor, the V2 registers, the ESV/1DF register); the others give p3
+		/// alone. The other flags change nothing here.
 		/// </summary>
-		public void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = default, bool p5 = default, bool p6 = default)
+		public void SaveInTrashStatus(object userID, long fCardCode, bool p3, bool p4 = true, bool p5 = default, bool p6 = default)
 		{
 			System.Collections.Generic.Dictionary<string, object> card = new System.Collections.Generic.Dictionary<string, object>();
-			card["INTRASH"] = p3 ? 1 : 0;
-			card["INTRASHDATE"] = p3 ? (object)DateTime.Now : DBNull.Value;
+			card["INTRASH"] = p3 && p4 ? 1 : 0;
+			card["INTRASHDATE"] = p3 && p4 ? (object)DateTime.Now : DBNull.Value;
 			SaveCardFields(fCardCode, card);
 		}
 

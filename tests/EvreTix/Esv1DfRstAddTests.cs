@@ -15,7 +15,7 @@ namespace Tests.EvreTix
     /// The joint ESV/1DF reports' register (UCEsv1DfRst), as the main window's item mnuEsv1DfRst runs it once the licence
     /// allows ZDFO, over the server's IEsv1Df: with no report of the period it lists the report's form in force with its
     /// appendix, and its "add" (the new report's type and number answered OK) creates the report, which it then lists;
-    /// the report deleted goes to the register's recycle bin, which lists it.
+    /// the report deleted goes to the register's recycle bin, which lists it, and is restored from it.
     /// </summary>
     public class Esv1DfRstAddTests
     {
@@ -41,7 +41,7 @@ namespace Tests.EvreTix
         }
 
         [Fact]
-        public void AReportIsDeletedIntoTheRecycleBinWhichListsIt()
+        public void AReportIsDeletedIntoTheRecycleBinAndRestoredFromIt()
         {
             InRegister((register, rows, window) =>
             {
@@ -55,7 +55,16 @@ namespace Tests.EvreTix
                 Assert.Null(Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single()).CardCode); // the form in force again
                 Assert.Equal(1, Convert.ToInt32(ZvData.DB.ExecuteScalarNC("SELECT INTRASH FROM CARD WHERE CODE = @code", "code", made)));
 
-                ((Infragistics.Win.UltraWinEditors.UltraOptionSet)View.GetField("opsFilter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register)).Value = 2; // the bin
+                var filter = (Infragistics.Win.UltraWinEditors.UltraOptionSet)View.GetField("opsFilter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                filter.Value = 2; // the bin
+                Assert.Equal(made, Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single()).CardCode);
+
+                grid.ActiveRow = grid.Rows[0];
+                register.restore_from_trash_Execute(null);
+                Assert.Single(window.Messages); // restored
+                window.Messages.Clear();
+                Assert.Empty(rows.Cast<object>());
+                filter.Value = filter.Items[0].DataValue; // the reports
                 Assert.Equal(made, Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single()).CardCode);
             });
         }
