@@ -19,8 +19,18 @@ namespace ZvitPublishedObjects.Server
 				data.UpdatePersonification(Convert.ToInt64(currentFirm), Convert.ToString(text), Convert.ToString(p3), Convert.ToString(p4), tIN, old_tin, dateBeggin, dateEnd);
 		}
 
-		public void DeleteFFPEN5_mainByCardCode(long p1) { throw new NotImplementedException(); }
-		public void DeleteFFPEN5_tab1ByCardCode(long p1) { throw new NotImplementedException(); }
+		/// <summary>The card's FFPEN5_MAIN rows (a packet's PFU form 5 documents, before the register deletes the card).</summary>
+		public void DeleteFFPEN5_mainByCardCode(long p1)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.DeleteFFPEN5_mainByCardCode(p1);
+		}
+		/// <summary>The card's FFPEN5_TAB1 rows.</summary>
+		public void DeleteFFPEN5_tab1ByCardCode(long p1)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.DeleteFFPEN5_tab1ByCardCode(p1);
+		}
 		public void DeleteFFPEN6_mainByCardCode(long cardCode) { throw new NotImplementedException(); }
 		/// <summary>The individual data's rows (FINDANI) of the card, before the register deletes the card.</summary>
 		public void DeleteFindaniByCardCode(long cardCode)
@@ -28,9 +38,24 @@ namespace ZvitPublishedObjects.Server
 			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
 				data.DeleteFindaniByCardCode(cardCode);
 		}
-		public void DeleteFspp_mainByCardCode(long p1) { throw new NotImplementedException(); }
-		public void DeleteFspp_tab1ByCardCode(long p1) { throw new NotImplementedException(); }
-		public void DeleteFyr_Roz_Main(long cc) { throw new NotImplementedException(); }
+		/// <summary>The card's FSPP_MAIN rows (a packet's FSPP documents, before the register deletes the card).</summary>
+		public void DeleteFspp_mainByCardCode(long p1)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.DeleteFspp_mainByCardCode(p1);
+		}
+		/// <summary>The card's FSPP_TAB1 rows.</summary>
+		public void DeleteFspp_tab1ByCardCode(long p1)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.DeleteFspp_tab1ByCardCode(p1);
+		}
+		/// <summary>The packet's description rows (FYR_ROZ_MAIN of its card), before the register deletes the card.</summary>
+		public void DeleteFyr_Roz_Main(long cc)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.DeleteFyr_Roz_Main(cc);
+		}
 		public void DeleteYrlDoc(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
 		public System.Data.DataTable ExportTELDANEX(int currentPeriodType, System.DateTime p2, object currentFirm, string sFormDate) { throw new NotImplementedException(); }
 		public System.Data.DataTable FindBSVQuery(int formCode, System.DateTime rep_date, long docCode) { throw new NotImplementedException(); }
@@ -45,9 +70,19 @@ namespace ZvitPublishedObjects.Server
 		public ZvitData.PFUDS.FINDANIDataTable GetFINDANIByCardCode(long tmpMainCode) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFINDANIByPN(int currentPeriodType, System.DateTime currentPeriod, object currentFirm, int num_Reg) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFINDANIPNIsNotNull(int perType, System.DateTime currentPeriod, object currentFirm) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFPEN5_TAB1(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		/// <summary>The firm's PFU form 5 rows of the packet (pn) of the period.</summary>
+		public System.Data.DataTable GetFPEN5_TAB1(object currentFirm, int currentPerType, System.DateTime p3, int pn)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFPEN5_TAB1(Convert.ToInt64(currentFirm), currentPerType, p3, pn);
+		}
 		public System.Data.DataTable GetFPEN5_TAB1ByPN(int currentPeriodType, System.DateTime currentPeriod, object currentFirm, int num_Reg) { throw new NotImplementedException(); }
-		public System.Data.DataTable GetFSPP_MAIN(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		/// <summary>The firm's FSPP documents of the packet (pn) of the period.</summary>
+		public System.Data.DataTable GetFSPP_MAIN(object currentFirm, int currentPerType, System.DateTime p3, int pn)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				return data.GetFSPP_MAIN(Convert.ToInt64(currentFirm), currentPerType, p3, pn);
+		}
 		public System.Data.DataTable GetFSPP_MAINByCardCode(long x) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYear(object currentFirm, int yyyy) { throw new NotImplementedException(); }
 		public System.Data.DataTable GetFSPP_SRCByIDOrgAndRepYearAndPNIsNull(object currentFirm, int currentYear) { throw new NotImplementedException(); }
@@ -90,14 +125,29 @@ namespace ZvitPublishedObjects.Server
 		public void UpdateFFPEN6_TAB1(object p1) { throw new NotImplementedException(); }
 		public void UpdateFINDANI(object mainDt) { throw new NotImplementedException(); }
 		public void UpdateFINDANIPNByCode(int necw_indani, long p2) { throw new NotImplementedException(); }
-		public void UpdateFINDANIWhenRemovePN(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
-		public void UpdateFPEN6_MAIN(object currentFirm, int currentPerType, System.DateTime p3, int pn) { throw new NotImplementedException(); }
+		/// <summary>The firm's individual data of the deleted packet (pn) of the period taken out of it.</summary>
+		public void UpdateFINDANIWhenRemovePN(object currentFirm, int currentPerType, System.DateTime p3, int pn)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdateFINDANIWhenRemovePN(Convert.ToInt64(currentFirm), currentPerType, p3, pn);
+		}
+		/// <summary>The firm's PFU form 6 documents of the deleted packet (pn) of the period taken out of it.</summary>
+		public void UpdateFPEN6_MAIN(object currentFirm, int currentPerType, System.DateTime p3, int pn)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdateFPEN6_MAIN(Convert.ToInt64(currentFirm), currentPerType, p3, pn);
+		}
 		public void UpdateFSPP(object mainDt, object mainDtT1) { throw new NotImplementedException(); }
 		public void UpdateFSPPPNNULL(long orgid, int currentPeriodType, System.DateTime perDate, int currentYear) { throw new NotImplementedException(); }
 		public void UpdateFSPP_MAIN(object fm) { throw new NotImplementedException(); }
 		public void UpdateFSPP_SRC(ZvitData.PFUDS.FSPP_SRCDataTable dt) { throw new NotImplementedException(); }
 		public void UpdateFSPP_SRC(long orgid, int currentPeriodType, System.DateTime perDate) { throw new NotImplementedException(); }
-		public void UpdateFSPP_SRCPNNull(int pn, int currentYear, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>The firm's FSPP sources of the year taken out of the deleted packet (pn).</summary>
+		public void UpdateFSPP_SRCPNNull(int pn, int currentYear, object currentFirm)
+		{
+			using (IPFUData data = DataFactory.GetZInterface<IPFUData>())
+				data.UpdateFSPP_SRCPNNull(pn, currentYear, Convert.ToInt64(currentFirm));
+		}
 		public void UpdateFSPP_TAB1(object f1) { throw new NotImplementedException(); }
 		public void UpdateFSSP_MAINPNByCode(int reg_Num, int docCd) { throw new NotImplementedException(); }
 		public void UpdateFSSP_SRCPNByCode(int necw_spp, long p2) { throw new NotImplementedException(); }

@@ -313,6 +313,11 @@ namespace ZvitPublishedObjects.Server
 			SaveBook(persMin, "ZRPLICMINSLR");
 		}
 
-		public void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3) { throw new NotImplementedException(); }
+		/// <summary>The firm's person's (by tax number) SPFU mark, as the personification's packet delete resets it.</summary>
+		public void UpdatePhysPersonsSPFU(object currentFirm, object p2, int p3)
+		{
+			using (IPersonSprData data = NewData())
+				data.UpdatePhysPersonsSPFU(Convert.ToInt64(currentFirm), Convert.ToString(p2), p3);
+		}
 	}
 }

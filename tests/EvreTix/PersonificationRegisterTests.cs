@@ -15,7 +15,8 @@ namespace Tests.EvreTix
     /// The annual personification's register (UCPersonification), as the main window's item mnuPersonification runs it
     /// once the licence allows TELDANEX_P, over the server's IPFU on PostgreSQL: shown (its year the last it offers, 2009)
     /// and activated, it lists the firm's individual data of the year (FINDANI of form 946's cards) and, refreshed, its
-    /// packets (FYR_ROZ_MAIN of form 968's cards); an individual data's card out of a packet is deleted with its row.
+    /// packets (FYR_ROZ_MAIN of form 968's cards); an individual data's card out of a packet is deleted with its row, and
+    /// a packet is deleted, its individual data taken out of it.
     /// </summary>
     public class PersonificationRegisterTests
     {
@@ -50,8 +51,29 @@ namespace Tests.EvreTix
             });
         }
 
-        /// <summary>What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed; all undone after.</summary>
-        private static void InRegister(Action<global::EvreTix.TELDANEX.Personification.UCPersonification, ReportEditorOpenTests.MainWindow> job)
+        [Fact]
+        public void APacketIsDeletedAndItsIndividualDataLeaveIt()
+        {
+            InRegister((register, window) =>
+            {
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                tabs.SelectedTab = tabs.Tabs[4]; // the packets
+                var packs = (Infragistics.Win.UltraWinGrid.UltraGrid)View.GetField("ugPACK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                packs.Rows[0].Cells["PACKNUMBER"].Selected = true;
+                window.Answer = DialogResult.Yes; // the confirmation
+                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                Assert.Single(window.Messages); // the confirmation, no error
+                window.Messages.Clear();
+                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org AND FORM = 968", "org", Org)));
+                Assert.Equal(DBNull.Value, ZvData.DB.ExecuteScalarNC("SELECT PN FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org));
+            }, inPacket: true);
+        }
+
+        /// <summary>
+        /// What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed (inPacket: the
+        /// individual data in the packet, number 1); all undone after.
+        /// </summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Personification.UCPersonification, ReportEditorOpenTests.MainWindow> job, bool inPacket = false)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -67,6 +89,11 @@ namespace Tests.EvreTix
                 db.Execute(con, "INSERT INTO FINDANI (CARDCODE, KPU_INN, KPU_FAM) SELECT CODE, '2345678901', 'ПЕТРЕНКО' FROM CARD WHERE IDORG = @org AND FORM = 946", "org", Org);
                 db.Execute(con, "INSERT INTO FYR_ROZ_MAIN (CARDCODE, NUM_REG, N5, N6, FORMDATE, FILENAME) SELECT CODE, '1', '3', '1', '20100115120000', 'PACK.ZIP' FROM CARD"
                     + " WHERE IDORG = @org AND FORM = 968", "org", Org);
+                if (inPacket)
+                {
+                    db.Execute(con, "UPDATE FINDANI SET PN = 1 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                    db.Execute(con, "UPDATE FYR_ROZ_MAIN SET IDFORM = 946 WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
+                }
             }
 
             var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };

@@ -118,7 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow GetChild(ChildRow child)
         {
-            return HasChild() ? ChildBands[0].Rows[0] : null;
+            return HasChild() ? ChildBands[0].Rows[child == ChildRow.Last ? ChildBands[0].Rows.Count - 1 : 0] : null;
         }
 
         public UltraGridRow GetSibling(SiblingRow sibling)
