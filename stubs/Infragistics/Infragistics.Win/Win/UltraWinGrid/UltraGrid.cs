@@ -29,6 +29,8 @@ namespace Infragistics.Win.UltraWinGrid
             View.Scroll += delegate { LayoutFilterStrip(); LayoutSummaryStrip(); };
             Size = new Size(300, 200);
             View.CellDoubleClick += OnViewCellDoubleClick;
+            View.CellFormatting += OnViewExpansionFormatting;
+            View.CellMouseClick += OnViewCellMouseClick;
             View.CellClick += OnViewCellClick;
             View.CellContentClick += OnViewCellContentClick;
             View.ColumnHeaderMouseClick += OnViewColumnHeaderMouseClick;
@@ -244,8 +246,40 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow row = ViewRow(e.RowIndex);
             if (row == null) return;
             UltraGridCell cell = ViewCell(e.RowIndex, e.ColumnIndex);
+            // the cell double-clicked is the active one (its first click activated it)
+            if (cell != null && ActiveCell != cell) ActiveCell = cell;
             if (cell != null) DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell));
             DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row, e.ColumnIndex < 0 ? RowArea.RowSelectorArea : RowArea.Cells));
+        }
+
+        /// <summary>The expansion indicator in a row's first shown cell: + (collapsed) or − (expanded) before a row with
+        /// child rows; a child row's text indented by its band's depth.</summary>
+        private static string ExpansionPrefix(UltraGridRow row)
+        {
+            int depth = 0;
+            for (UltraGridBand band = row.Band.ParentBand; band != null; band = band.ParentBand) depth++;
+            string indent = new string(' ', 4 * depth);
+            return row.ChildBands.HasChildRows ? indent + (row.Expanded ? "− " : "+ ") : indent;
+        }
+
+        private void OnViewExpansionFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            UltraGridRow row = ViewRow(e.RowIndex);
+            if (row == null || View.Columns[e.ColumnIndex].DisplayIndex != 0 || !(e.Value is string)) return;
+            string prefix = ExpansionPrefix(row);
+            if (prefix.Length == 0) return;
+            e.Value = prefix + e.Value;
+            e.FormattingApplied = true;
+        }
+
+        /// <summary>A click on a row's + or − expands or collapses it.</summary>
+        private void OnViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            UltraGridRow row = ViewRow(e.RowIndex);
+            if (row == null || e.Button != MouseButtons.Left || e.ColumnIndex < 0 || View.Columns[e.ColumnIndex].DisplayIndex != 0
+                || !row.ChildBands.HasChildRows || e.X > TextRenderer.MeasureText(ExpansionPrefix(row), View.Font).Width + 4) return;
+            row.Expanded = !row.Expanded;
+            (row.Expanded ? AfterRowExpanded : AfterRowCollapsed)?.Invoke(this, new RowEventArgs(row));
         }
 
         private void OnViewCellClick(object sender, DataGridViewCellEventArgs e)

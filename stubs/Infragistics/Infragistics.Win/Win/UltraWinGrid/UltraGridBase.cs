@@ -349,10 +349,11 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 if (activeRow == null) return null;
-                // a child row's cell (the view shows the top band's rows only) is the one set
+                // a child row's cell that the view does not show (its parent collapsed) is the one set
                 if (activeChildCell != null && activeChildCell.Row == activeRow) return activeChildCell;
                 if (View.CurrentCell == null) return null;
-                UltraGridColumn column = View.Columns[View.CurrentCell.ColumnIndex].Tag as UltraGridColumn;
+                bool shown = visibleRows.IndexOf(activeRow) == View.CurrentCell.RowIndex;
+                UltraGridColumn column = ViewColumn(shown ? activeRow.Band : null, View.CurrentCell.ColumnIndex);
                 return column == null || column.Band != activeRow.Band ? null : activeRow.Cells[column];
             }
             set
@@ -363,7 +364,7 @@ namespace Infragistics.Win.UltraWinGrid
                 int index = visibleRows.IndexOf(value.Row);
                 activeChildCell = index < 0 ? value : null;
                 foreach (DataGridViewColumn column in View.Columns)
-                    if (column.Tag == value.Column && index >= 0)
+                    if (index >= 0 && ViewColumn(value.Row.Band, column.Index) == value.Column)
                     {
                         try { View.CurrentCell = View[column.Index, index]; }
                         catch (InvalidOperationException) { }
@@ -398,7 +399,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         // ----- the view
 
-        /// <summary>The rows shown, in order: the first band's rows that are neither hidden nor filtered out.</summary>
+        /// <summary>The rows shown, in order: the first band's rows that are neither hidden nor filtered out, each expanded one's child rows under it.</summary>
         internal List<UltraGridRow> VisibleRowsList
         {
             get { EnsureSynced(); return visibleRows; }
@@ -477,9 +478,7 @@ namespace Infragistics.Win.UltraWinGrid
                 dirty = false;
                 if (rows != null) rows.ApplySortAndFilter();
                 List<UltraGridRow> shown = new List<UltraGridRow>();
-                if (rows != null)
-                    foreach (UltraGridRow row in rows)
-                        if (!row.HiddenResolved) shown.Add(row);
+                if (rows != null) AddShown(shown, rows);
                 visibleRows = shown;
                 SyncColumns();
                 UltraGridRow active = activeRow;
@@ -494,7 +493,7 @@ namespace Infragistics.Win.UltraWinGrid
                         catch (InvalidOperationException) { }
                     }
                 }
-                // a child row (the view shows the top band's rows only) stays active
+                // a child row the view does not show (its parent collapsed) stays active
                 else if (active != null && !shown.Contains(active) && active.Band.ParentBand == null) activeRow = null;
                 SelectionToView();
                 View.Invalidate();
@@ -507,6 +506,18 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         protected virtual void OnViewSynced() { }
+
+        /// <summary>The rows of a collection that show, each expanded one's child rows under it (the view is one list).</summary>
+        private static void AddShown(List<UltraGridRow> shown, RowsCollection collection)
+        {
+            foreach (UltraGridRow row in collection)
+            {
+                if (row.HiddenResolved) continue;
+                shown.Add(row);
+                if (row.Expanded)
+                    foreach (UltraGridChildBand child in row.ChildBands) AddShown(shown, child.Rows);
+            }
+        }
 
         /// <summary>Called when the filter row's values or visibility change.</summary>
         internal virtual void FilterRowChanged()
@@ -576,9 +587,20 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridCell ViewCell(int rowIndex, int columnIndex)
         {
             UltraGridRow row = ViewRow(rowIndex);
-            if (row == null || columnIndex < 0 || columnIndex >= View.Columns.Count) return null;
-            UltraGridColumn column = View.Columns[columnIndex].Tag as UltraGridColumn;
+            if (row == null) return null;
+            UltraGridColumn column = ViewColumn(row.Band, columnIndex);
             return column == null ? null : row.Cells[column];
+        }
+
+        /// <summary>The column of a band a view column shows: the view's columns are the top band's, a child row shows its
+        /// own band's shown columns in their order.</summary>
+        internal UltraGridColumn ViewColumn(UltraGridBand band, int columnIndex)
+        {
+            if (columnIndex < 0 || columnIndex >= View.Columns.Count) return null;
+            UltraGridColumn column = View.Columns[columnIndex].Tag as UltraGridColumn;
+            if (column == null || band == null || column.Band == band) return column;
+            List<UltraGridColumn> own = band.OrderedColumns.FindAll(c => !c.Hidden && (c.Group == null || !c.Group.Hidden));
+            return columnIndex < own.Count ? own[columnIndex] : null;
         }
 
         private void OnViewCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)

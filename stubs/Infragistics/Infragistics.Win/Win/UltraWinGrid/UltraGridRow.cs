@@ -38,7 +38,14 @@ namespace Infragistics.Win.UltraWinGrid
         public string Description { get; set; }
         public string ToolTipText { get; set; }
         public int Height { get; set; }
-        public bool Expanded { get; set; }
+        private bool expanded;
+
+        /// <summary>An expanded row shows its child rows under it.</summary>
+        public bool Expanded
+        {
+            get { return expanded; }
+            set { if (expanded == value) return; expanded = value; if (Grid != null) Grid.RefreshView(); }
+        }
         public bool IsFilteredOut { get; internal set; }
         public Activation Activation { get; set; }
         public bool Fixed { get; set; }
