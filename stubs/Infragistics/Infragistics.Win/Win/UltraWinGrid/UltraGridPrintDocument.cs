@@ -40,7 +40,7 @@ namespace Infragistics.Win.UltraWinGrid
             int headerHeight = Header.Height > 0 ? Header.Height : 60;
             Rectangle headerRect = new Rectangle(e.MarginBounds.Left, e.MarginBounds.Top - headerHeight, e.MarginBounds.Width, headerHeight);
             OnPageHeaderPrinting(new Infragistics.Win.Printing.HeaderFooterPrintingEventArgs(e.Graphics, headerRect));
-            List<UltraGridRow> rows = Grid.VisibleRowsList;
+            List<UltraGridRow> rows = Grid.VisibleRowsList.FindAll(r => r.Band == Grid.Rows.Band); // the top band's, in its columns
             List<UltraGridColumn> columns = new List<UltraGridColumn>();
             foreach (UltraGridColumn column in Grid.Rows.Band.OrderedColumns)
                 if (!column.Hidden) columns.Add(column);

@@ -26,7 +26,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
                 if (!column.Hidden) columns.Add(column);
             target.Captions = columns.ConvertAll(c => c.Header.Caption).ToArray();
             target.Widths = columns.ConvertAll(c => (float)c.Width).ToArray();
-            foreach (UltraGridRow row in grid.VisibleRowsList)
+            foreach (UltraGridRow row in grid.VisibleRowsList.FindAll(r => r.Band == grid.Rows.Band)) // the top band's, in its columns
                 target.Rows.Add(columns.ConvertAll(c => row.Cells[c].Text).ToArray());
         }
     }
