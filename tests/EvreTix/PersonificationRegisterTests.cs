@@ -70,10 +70,45 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
-        /// What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed (inPacket: the
-        /// individual data in the packet, number 1); all undone after.
+        /// The packets' tab as the user opens a packet's label: double clicks on the year's row and on the packet's expand
+        /// them, a double click on the label (ЯРЛИК, the third level: the packet's own card, form 968, whose template the
+        /// server keeps) opens it in its editor (UCDocEdit, the older view's, in its tab), its view showing the document.
         /// </summary>
-        private static void InRegister(Action<global::EvreTix.TELDANEX.Personification.UCPersonification, ReportEditorOpenTests.MainWindow> job, bool inPacket = false)
+        [Fact]
+        public void APacketsLabelOpensInItsEditorOnADoubleClick()
+        {
+            string tmpl = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TMPL", "FYR_ROZ.tmpl");
+            new global::ZvitPublishedObjects.Server.Reps().SaveOvlFile("FYR_ROZ.tmpl", Convert.FromBase64String(ReportEditorOpenTests.Template().ToBinaryString()), 968);
+            try
+            {
+                InRegister((register, window) =>
+                {
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)View.GetField("utcPersonification", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    tabs.SelectedTab = tabs.Tabs[4]; // the packets
+                    var packs = (Infragistics.Win.UltraWinGrid.UltraGrid)View.GetField("ugPACK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    MethodInfo doubleClick = typeof(Infragistics.Win.UltraWinGrid.UltraGrid).GetMethod("OnViewCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (int row in new[] { 0, 1, 2 }) // the year, the packet, its label
+                    {
+                        Application.DoEvents(); // the grid shows the rows expanded
+                        doubleClick.Invoke(packs, new object[] { packs, new DataGridViewCellEventArgs(0, row) });
+                    }
+                    var tab = Assert.IsType<global::EvreTix.UCDocMain>(window.Tabs.Last());
+                    Assert.Equal(Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE IDORG = @org AND FORM = 968", "org", Org)), tab.CurDoc.Doc.FCardCode);
+                    var view = (MELVILIA.Designer.Control.ViewVisualDocument)tab.CurDoc.Controls.Find("viewVisualDocument", true).Single();
+                    Assert.Same(tab.CurDoc.VisualDoc, view.VisualDocument); // its view shows it
+                }, inPacket: true, shown: true);
+            }
+            finally
+            {
+                System.IO.File.Delete(tmpl);
+            }
+        }
+
+        /// <summary>
+        /// What mnuPersonification's handler runs once CanRunModule allows TELDANEX_P, shown and refreshed (inPacket: the
+        /// individual data in the packet, number 1; shown: in a window, as the user sees it); all undone after.
+        /// </summary>
+        private static void InRegister(Action<global::EvreTix.TELDANEX.Personification.UCPersonification, ReportEditorOpenTests.MainWindow> job, bool inPacket = false, bool shown = false)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -113,11 +148,18 @@ namespace Tests.EvreTix
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
                 .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
                 .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()));
+            var host = new Form();
             try
             {
                 global::EvreTix.TELDANEX.Personification.UCPersonification.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.Personification.UCPersonification>(window.Tabs.Single());
-                View.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }); // shown
+                if (shown)
+                {
+                    host.Controls.Add(register);
+                    host.Show(); // its Load
+                }
+                else
+                    View.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }); // shown
                 register.UpdateMenu(); // the main window's activation of the tab
                 register.RefreshView();
                 job(register, window);
@@ -127,6 +169,7 @@ namespace Tests.EvreTix
             {
                 foreach (Control tab in window.Tabs)
                     tab.Dispose();
+                host.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
