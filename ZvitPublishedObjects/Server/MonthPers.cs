@@ -141,20 +141,27 @@ namespace ZvitPublishedObjects.Server
 				return data.GetKvtPersonification(cardcode);
 		}
 		public long GetLastYrl(object currentFirm, int p2, DateTime perDate, long p4, DateTime crt_date) { throw new NotImplementedException(); }
-		public int GetMaxRECNO(int p1, long cardCode) { throw new NotImplementedException(); }
-		public void UpdateFP0405B01_MAIN(object fP0405B01_MAINTable) { throw new NotImplementedException(); }
-		public void UpdateFP0405B01_TAB1(object fP0405B01_TAB1DataTable) { throw new NotImplementedException(); }
-		public void UpdateFP0406B01_MAIN(object fP0406B01_MAINTable) { throw new NotImplementedException(); }
-		public void UpdateFP0406B01_TAB1(object fP0406B01_TAB1DataTable) { throw new NotImplementedException(); }
-		public void UpdateFP0407B01_MAIN(object fP0407B01_MAINTable) { throw new NotImplementedException(); }
-		public void UpdateFP0407B01_TAB1(object fP0407B01_TAB1DataTable) { throw new NotImplementedException(); }
-		public void UpdateFP0408B01_MAIN(object fP0408B01_MAINTable) { throw new NotImplementedException(); }
-		public void UpdateFP0408B01_TAB1(object fP0408B01_TAB1DataTable) { throw new NotImplementedException(); }
-		public void UpdateFP0409B01_MAIN(object fP0409B01_MAINTable) { throw new NotImplementedException(); }
-		public void UpdateFP0409B01_TAB1(object fP0409B01_TAB1DataTable) { throw new NotImplementedException(); }
-		public void UpdateFP0410B01_MAIN(object fP0410B01_MAINTable) { throw new NotImplementedException(); }
-		public void UpdateFP0410B01_TAB1(object fP0410B01_TAB1DataTable) { throw new NotImplementedException(); }
-		public void UpdateShortCutForPerson(long yrlCardCode, bool autoCalcTab1) { throw new NotImplementedException(); }
+		/// <summary>The table's last row number (the DBF imports of ImportMonthPers number theirs after it).</summary>
+		public int GetMaxRECNO(int p1, long cardCode)
+		{
+			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
+				return (int)data.GetMaxRECNO(p1, cardCode);
+		}
+		// The DBF imports' rows (ImportMonthPers), typed tables of the data layer, as they come.
+		public void UpdateFP0405B01_MAIN(object fP0405B01_MAINTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0405B01_MAIN((ZvitData.MonthPers.FP0405B01_MAINDataTable)fP0405B01_MAINTable); }
+		public void UpdateFP0405B01_TAB1(object fP0405B01_TAB1DataTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0405B01_TAB1((ZvitData.MonthPers.FP0405B01_TAB1DataTable)fP0405B01_TAB1DataTable); }
+		public void UpdateFP0406B01_MAIN(object fP0406B01_MAINTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0406B01_MAIN((ZvitData.MonthPers.FP0406B01_MAINDataTable)fP0406B01_MAINTable); }
+		public void UpdateFP0406B01_TAB1(object fP0406B01_TAB1DataTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0406B01_TAB1((ZvitData.MonthPers.FP0406B01_TAB1DataTable)fP0406B01_TAB1DataTable); }
+		public void UpdateFP0407B01_MAIN(object fP0407B01_MAINTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0407B01_MAIN((ZvitData.MonthPers.FP0407B01_MAINDataTable)fP0407B01_MAINTable); }
+		public void UpdateFP0407B01_TAB1(object fP0407B01_TAB1DataTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0407B01_TAB1((ZvitData.MonthPers.FP0407B01_TAB1DataTable)fP0407B01_TAB1DataTable); }
+		public void UpdateFP0408B01_MAIN(object fP0408B01_MAINTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0408B01_MAIN((ZvitData.MonthPers.FP0408B01_MAINDataTable)fP0408B01_MAINTable); }
+		public void UpdateFP0408B01_TAB1(object fP0408B01_TAB1DataTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0408B01_TAB1((ZvitData.MonthPers.FP0408B01_TAB1DataTable)fP0408B01_TAB1DataTable); }
+		public void UpdateFP0409B01_MAIN(object fP0409B01_MAINTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0409B01_MAIN((ZvitData.MonthPers.FP0409B01_MAINDataTable)fP0409B01_MAINTable); }
+		public void UpdateFP0409B01_TAB1(object fP0409B01_TAB1DataTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0409B01_TAB1((ZvitData.MonthPers.FP0409B01_TAB1DataTable)fP0409B01_TAB1DataTable); }
+		public void UpdateFP0410B01_MAIN(object fP0410B01_MAINTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0410B01_MAIN((ZvitData.MonthPers.FP0410B01_MAINDataTable)fP0410B01_MAINTable); }
+		public void UpdateFP0410B01_TAB1(object fP0410B01_TAB1DataTable) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.UpdateFP0410B01_TAB1((ZvitData.MonthPers.FP0410B01_TAB1DataTable)fP0410B01_TAB1DataTable); }
+		/// <summary>The packet as it stands, as Appendix8.UpdateShortCutForPerson leaves its own: which of its header's fields its tables total is in no file.</summary>
+		public void UpdateShortCutForPerson(long yrlCardCode, bool autoCalcTab1) { }
 		public void UpdateSysFields(long cardcode, object currentFirm) { throw new NotImplementedException(); }
 		/// <summary>The packet's forms: each form's card under the packet, or the form alone where it has none.</summary>
 		public DataTable FormatingDocTreeNodes(long id_org, int perType, DateTime perDate, long cardcode)

@@ -36,10 +36,13 @@ namespace ZvitOleDbComWrapper
 		internal int CodePage { get { int cp; return Int32.TryParse(Part("CODEPAGE"), out cp) ? cp : 0; } }
 
 		/// <summary>The file of a table named in a statement: brackets dropped, ".dbf" added when it has no extension,
-		/// under the folder unless it is a full path.</summary>
+		/// under the folder unless it is a full path; a name with one leading separator alone ("\name.dbf", "/name.dbf"), as
+		/// the callers that split a file's path send it, is the folder's file.</summary>
 		internal string PathOf(string table)
 		{
 			string name = table.Trim().Trim('[', ']', '"', '\'');
+			if (name.LastIndexOfAny(new[] { '\\', '/' }) == 0)
+				name = name.Substring(1);
 			if (String.IsNullOrEmpty(Path.GetExtension(name)))
 				name += ".dbf";
 			return Path.Combine(Folder, name);

@@ -1188,11 +1188,11 @@ namespace EvreTix.TELDANEX.MothlyPersonification.Import
             DataTable dt = new DataTable();
 
             ZOleDbConnection ZConn = new ZOleDbConnection();
-            // dbfName keeps the leading backslash, so the query becomes "SELECT * FROM \name.dbf"
-            // relative to the folder. A path with no backslash gives an index of -1, and both
-            // Substring and Remove then throw outside the try block.
-            string dbfName = pathToDBF.Substring(pathToDBF.LastIndexOf("\\"));
-            string dbase = pathToDBF.Remove(pathToDBF.LastIndexOf("\\"));
+            // dbfName keeps the leading separator (a backslash on Windows), so the query becomes
+            // "SELECT * FROM \name.dbf" relative to the folder. A path with no separator gives an
+            // index of -1, and both Substring and Remove then throw outside the try block.
+            string dbfName = pathToDBF.Substring(pathToDBF.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+            string dbase = pathToDBF.Remove(pathToDBF.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             // The Visual FoxPro OLE DB provider treats the folder as the database and each .dbf
             // file in it as a table.
             ZConn.ConnectionString = "Provider=VFPOLEDB.1;Data Source=" + dbase;
