@@ -992,6 +992,32 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The header of table 6 of the monthly personification, as the data layers' adapter of FP0406B01_MAIN names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("ID_OUT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_NUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NYEAR", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FORM_TYPE", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_NAME", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_TOTAL", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_INS", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("ROWS", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUKINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUH", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUHINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NMONTH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_DATE", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_MAX", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_PFUDEPT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NAZV", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERDAT", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERTYP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("PK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("SK", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -15,16 +15,21 @@ namespace Tests.EvreTix
 {
     /// <summary>
     /// The monthly personification's register (UCMonthPers, as mnuMonthPers opens it once the licence allows Uppd) and
-    /// its "add rows from DBF" on the packet's table 6: the client reads the file (ImportMonthPers.GetDBFTable, through
-    /// the DBF stand-in), numbers its rows after the table's last (IMonthPers.GetMaxRECNO) and writes them through
-    /// IMonthPers.UpdateFP0406B01_TAB1 into FP0406B01_TAB1.
+    /// its DBF imports of table 6: the client reads the file (ImportMonthPers.GetDBFTable, through the DBF stand-in),
+    /// numbers its rows after the table's last (IMonthPers.GetMaxRECNO) and writes them through IMonthPers.UpdateFP0406B01_TAB1
+    /// into FP0406B01_TAB1 (the import of a new packet its header too, UpdateFP0406B01_MAIN).
     /// </summary>
     public class MonthPersDbfTests
     {
         private const long Org = 900005860;
 
-        [Fact]
-        public void TheFilesRowsAreAddedToThePacketsTable6()
+        /// <summary>
+        /// The firm, a DBF of two persons' rows of table 6 and (withPacket) the register's first period's packet with its
+        /// table 6; the register opened and its tool run (on the table's row) with its dialogs answered (the file given in
+        /// the one of the given type, the protocol read and closed); gives the rows of the firm's table 6 as
+        /// RECNO|ROWNUM|NUMIDENT|LN|SUM_TOTAL and its MAIN rows' FORM_TYPE|FIRM_EDRPOU.
+        /// </summary>
+        private static (string[], string[]) Run(string tool, Type dialog, Action<Form, string> answerDialog, bool withPacket)
         {
             System.Transactions.Transaction.Current = null;
             DateTime period = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1); // the register's first period
@@ -32,12 +37,15 @@ namespace Tests.EvreTix
             using (System.Data.Common.DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, PFUDEPT) VALUES (@org, '38005860', 'ТОВ Пачка', '2601')", "org", Org);
                 db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5860)");
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5858, 'P0400B01', 'P0400', 'Пачка', 0)");
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (5860, 'P0406B01', 'P0406', 'Таблиця 6', 0)");
                 db.Execute(con, TeldanexFormsTests.Tab6Main); // the forms' tables the packet's list joins, as their updates make them
                 foreach (string table in new[] { "FP0405B01_MAIN", "FP0407B01_MAIN", "FP0408B01_MAIN", "FP0409B01_MAIN", "FP0410B01_MAIN" })
                     db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CODE bigint, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
+                db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_MAIN_ID");
                 db.Execute(con, "CREATE SEQUENCE IF NOT EXISTS GEN_FP0406B01_TAB1_ID");
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0406B01_TAB1 (CODE bigint PRIMARY KEY, CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE,"
                     + " RECNO bigint, TAB1_ROWNUM integer, TAB1_NUMIDENT varchar(10), TAB1_ZO integer, TAB1_ZIC integer, TAB1_SUM_TOTAL numeric, TAB1_SUM_INS numeric,"
@@ -48,8 +56,11 @@ namespace Tests.EvreTix
                 server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
                     new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
-            long packet = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5858, PerType = EPeriodType.Month, PerDate = period, CtrlSum = -1, CrtUserId = 1 });
-            long table6 = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5860, PerType = EPeriodType.Month, PerDate = period, IDParent = packet, CtrlSum = 1, CrtUserId = 1 });
+            if (withPacket)
+            {
+                long packet = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "38005860", FormCode = 5858, PerType = EPeriodType.Month, PerDate = period, CtrlSum = -1, CrtUserId = 1 });
+                reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "38005860", FormCode = 5860, PerType = EPeriodType.Month, PerDate = period, IDParent = packet, CtrlSum = 1, CrtUserId = 1 });
+            }
 
             string dir = Path.Combine(Path.GetTempPath(), "monthpers-dbf-" + Guid.NewGuid().ToString("N"));
             var file = new DataTable("TAB6");
@@ -81,11 +92,8 @@ namespace Tests.EvreTix
             answer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    if (form is global::EvreTix.TELDANEX.FormAddRows)
-                    {
-                        form.Controls.OfType<TextBox>().Single().Text = Path.Combine(dir, "TAB6.DBF");
-                        form.AcceptButton.PerformClick();
-                    }
+                    if (dialog.IsInstanceOfType(form))
+                        answerDialog(form, Path.Combine(dir, "TAB6.DBF"));
                     else if (form is FormTextPrm)
                     {
                         Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
@@ -101,22 +109,30 @@ namespace Tests.EvreTix
                 global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(window.Tabs.Single());
                 var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
-                grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single().ChildBands[0].Rows.Cast<UltraGridRow>()
-                    .Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5860);
+                if (withPacket)
+                    grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single().ChildBands[0].Rows.Cast<UltraGridRow>()
+                        .Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5860);
                 answer.Start();
-                view.GetMethod("addrowsFromDBFMonthPers_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                view.GetMethod(tool, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
                 answer.Stop();
 
                 Assert.Contains("Імпорт виконано вдало.", protocol);
-                var rows = new DataTable();
-                ZvData.DB.FillTableNC(rows, "SELECT RECNO, TAB1_ROWNUM, TAB1_NUMIDENT, TAB1_LN, TAB1_SUM_TOTAL FROM FP0406B01_TAB1 WHERE CARDCODE = @card ORDER BY RECNO", "card", table6);
-                Assert.Equal(new[] { "1|1|1234567899|ШЕВЧЕНКО|1000", "2|2|2222222225|ФРАНКО|1500.5" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray
-                    .Select(v => v is decimal d ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v)))));
-                register.Dispose();
+                Func<string, string[]> rows = sql =>
+                {
+                    var table = new DataTable();
+                    ZvData.DB.FillTableNC(table, sql, "org", Org);
+                    return table.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal d
+                        ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v)))).ToArray();
+                };
+                return (rows("SELECT T.RECNO, T.TAB1_ROWNUM, T.TAB1_NUMIDENT, T.TAB1_LN, T.TAB1_SUM_TOTAL FROM FP0406B01_TAB1 T JOIN CARD C ON C.CODE = T.CARDCODE"
+                    + " WHERE C.IDORG = @org ORDER BY T.RECNO"),
+                    rows("SELECT M.FORM_TYPE, M.FIRM_EDRPOU FROM FP0406B01_MAIN M JOIN CARD C ON C.CODE = M.CARDCODE WHERE C.IDORG = @org"));
             }
             finally
             {
                 answer.Dispose();
+                foreach (Control tab in window.Tabs.ToList())
+                    tab.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 Globals.MainWindow = mainWindow;
                 Globals.CurrentFirm = firm;
@@ -128,10 +144,40 @@ namespace Tests.EvreTix
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);
+                    db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", Org);
                     db.Execute(con, "DELETE FROM FORM WHERE CODE IN (5858, 5860)");
                 }
                 Directory.Delete(dir, true);
             }
+        }
+
+        private static readonly string[] Rows6 = { "1|1|1234567899|ШЕВЧЕНКО|1000", "2|2|2222222225|ФРАНКО|1500.5" };
+
+        /// <summary>The tool "add rows from DBF" on the packet's table 6 (FormAddRows; the rows alone are written).</summary>
+        [Fact]
+        public void TheFilesRowsAreAddedToThePacketsTable6()
+        {
+            var (tab1, main) = Run("addrowsFromDBFMonthPers_Execute", typeof(global::EvreTix.TELDANEX.FormAddRows), (form, file) =>
+            {
+                form.Controls.OfType<TextBox>().Single().Text = file;
+                form.AcceptButton.PerformClick();
+            }, true);
+            Assert.Equal(Rows6, tab1);
+            Assert.Empty(main);
+        }
+
+        /// <summary>The tool "import from DBF" with the file as table 6's (FormImportMonthPers): a new packet of the period with its table 6, MAIN and rows.</summary>
+        [Fact]
+        public void TheFileOfTable6BecomesANewPacketsTable6()
+        {
+            var (tab1, main) = Run("importMonthPersDBF_Execute", typeof(global::EvreTix.TELDANEX.MothlyPersonification.Import.FormImportMonthPers), (form, file) =>
+            {
+                form.Controls.Find("utxtTbl6", true).Single().Text = file;
+                form.Controls.Find("uceCodePage", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0; // WIN 1251, as the file is
+                form.Controls.Find("ubtnOk", true).OfType<Button>().Single().PerformClick();
+            }, false);
+            Assert.Equal(Rows6, tab1);
+            Assert.Equal(new[] { "1|38005860" }, main);
         }
     }
 }
