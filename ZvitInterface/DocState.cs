@@ -40,9 +40,9 @@ namespace ZvitInterface
 		New = Entered, // appendix 8's register reads New/Edit as the state before signing, which the server sets as SignNotAllowed
 		Edit = docOnSinging + 2,
 		dsApprov,
-		INPROCESS,
-		OUTPROCESS,
-		DOC_STATE_WAIT,
+		INPROCESS = Entered, // the ESV/1DF register reads INPROCESS/OUTPROCESS as Entered/Maked before signing (its add of rows from a DBF file)
+		OUTPROCESS = Maked,
+		DOC_STATE_WAIT = dsApprov + 3,
 		DOC_STATE_CLOSED,
 		Loaded,
 		WaitingForEcp,

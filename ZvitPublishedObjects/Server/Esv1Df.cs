@@ -9,10 +9,10 @@ namespace ZvitPublishedObjects.Server
 {
 	/// <summary>
 	/// The joint ESV/1DF reports (the register UCEsv1DfRst), published for IEsv1Df: the firm's reports of the period, each
-	/// (group J05001, F05001 of a person) with its appendixes 1-6 (groups J05101 ... J05106) below it, the cards of its
-	/// own or, where it has none, the form in force this month (as Esv1DfFunctions takes a group's form) with no card,
-	/// which the register creates when it is opened. The members no job of the main window reaches yet throw
-	/// NotImplementedException.
+	/// (group J05001, F05001 of a person) with its own row of the year's form and its appendixes 1-6 (groups J05101 ...
+	/// J05106) below it, the cards of its own or, where it has none, the form in force this month (as Esv1DfFunctions
+	/// takes a group's form) with no card, which the register creates when it is opened. The members no job of the main
+	/// window reaches yet throw NotImplementedException.
 	/// </summary>
 	public class Esv1Df : MarshalByRefObject, IEsv1Df
 	{
@@ -48,7 +48,9 @@ namespace ZvitPublishedObjects.Server
 				reports.Add((Esv1DfRstReportLevel1)fill(null, actual(groups[0]), new Esv1DfRstReportLevel1()));
 			foreach (Esv1DfRstReportLevel1 report in reports)
 			{
-				report.ChildReps = new List<Esv1DfRstReport>();
+				// first the report's own row of the year's form, which the register looks for among the report's rows (FindCurrentYr)
+				DataRow yr = rows.FirstOrDefault(r => report.CardCode.HasValue && Convert.ToInt64(r["CODE"]) == report.CardCode.Value);
+				report.ChildReps = new List<Esv1DfRstReport> { fill(yr, report.FormCode, new Esv1DfRstReportLevel2()) };
 				foreach (string group in groups.Skip(1))
 				{
 					List<DataRow> own = rows.Where(r => (string)r["GRPCODE"] == group && report.CardCode.HasValue && r["IDPARENT"] != DBNull.Value

@@ -16,15 +16,20 @@ namespace Tests.EvreTix
     /// The joint ESV/1DF reports' register (UCEsv1DfRst, opened as mnuEsv1DfRst opens it once the licence allows ZDFO): its
     /// "import from DBF" with a file of appendix 5 (the dialogs answered as the user does: the file in WIN 1251, a new
     /// report, its type and number as they stand) uploads the file (IUniImp) and makes through IDBFImport.ImportEsv1Df a
-    /// new report of the form in force with its appendix 5, whose rows are the file's (FJ0510506_TAB1).
+    /// new report of the form in force with its appendix 5, whose rows are the file's (FJ0510506_TAB1); its "add rows from
+    /// DBF" on a report's appendix 5 (IDBFImport.Import5_TAB1) puts the file's rows into the appendix.
     /// </summary>
     public class Esv1DfDbfImportTests
     {
         private const long Org = 900005201;
         private const int Yr = 900005201, Dod5 = 900005501;
 
-        [Fact]
-        public void AFileOfAppendix5BecomesANewReportsAppendix5()
+        /// <summary>
+        /// A DBF of two persons' rows of appendix 5 and (withReport) a report of the register's period with its appendix 5;
+        /// the register opened and its tool run (on the appendix's row) with its dialogs answered; gives the rows of the
+        /// firm's appendix 5 of a report as RECNO|ROWNUM|NUMIDENT|LN|ZO.
+        /// </summary>
+        private static string[] Run(string tool, bool withReport)
         {
             System.Transactions.Transaction.Current = null;
             var db = DataFactory.GetZInterface<IZvData>();
@@ -82,7 +87,12 @@ namespace Tests.EvreTix
             answer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    if (form is global::EvreTix.Esv1Df.FormImportEsv1DfDbf)
+                    if (form is global::EvreTix.TELDANEX.FormAddRows)
+                    {
+                        form.Controls.OfType<TextBox>().Single().Text = Path.Combine(dir, "DOD5.DBF");
+                        form.AcceptButton.PerformClick();
+                    }
+                    else if (form is global::EvreTix.Esv1Df.FormImportEsv1DfDbf)
                     {
                         form.Controls.Find("edDod5M1", true).Single().Text = Path.Combine(dir, "DOD5.DBF");
                         form.Controls.Find("uceCodePage", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0; // WIN 1251
@@ -106,9 +116,30 @@ namespace Tests.EvreTix
                 // What mnuEsv1DfRst's handler runs once CanRunModule allows ZDFO.
                 global::EvreTix.Esv1Df.UCEsv1DfRst.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(window.Tabs.Single());
+                if (withReport)
+                {
+                    object period = view.GetField("_PerCombos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    var crt = new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Yr, PerType = (EPeriodType)period.GetType().GetProperty("PerType").GetValue(period),
+                        PerDate = (DateTime)period.GetType().GetProperty("PerDate").GetValue(period), CtrlSum = -1, CrtUserId = 1 };
+                    crt.IDParent = reps.CreateDocument(crt);
+                    crt.FormCode = Dod5;
+                    reps.CreateDocument(crt);
+                }
                 register.RefreshView();
+                if (withReport)
+                {
+                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.GetField("ugRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                    grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                        .Single(r => ((Esv1DfRstReport)r.ListObject).FormCode == Dod5);
+                }
                 answer.Start();
-                view.GetMethod("importMonthPersDBF_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                view.GetMethod(tool, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
+                // the add of rows reads its file on a task and shows the protocol when it ends (an async void tool)
+                for (int i = 0; i < 600 && protocol == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
                 answer.Stop();
 
                 Assert.True(protocol != null, string.Join(";", window.Messages)); // the protocol shown, no fault
@@ -116,10 +147,9 @@ namespace Tests.EvreTix
                 global::ZvData.DB.FillTableNC(rows, "SELECT T.RECNO, T.ROWNUM, T.NUMIDENT, T.LN, T.ZO FROM FJ0510506_TAB1 T JOIN CARD C ON C.CODE = T.CARDCODE"
                     + " JOIN CARD Y ON Y.CODE = C.IDPARENT WHERE C.IDORG = @org AND C.FORM = @dod5 AND Y.FORM = @yr ORDER BY T.RECNO", "org", Org, "dod5", Dod5, "yr", Yr);
                 Assert.True(rows.Rows.Count == 2, protocol);
-                Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1", "2|2|3456789012|КОВАЛЬ|1" },
-                    rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
                 Assert.Empty(window.Messages);
                 register.Dispose();
+                return rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
             }
             finally
             {
@@ -141,6 +171,20 @@ namespace Tests.EvreTix
                 }
                 Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>The tool "import from DBF" with the file as appendix 5's (a new report with its appendix 5).</summary>
+        [Fact]
+        public void AFileOfAppendix5BecomesANewReportsAppendix5()
+        {
+            Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1", "2|2|3456789012|КОВАЛЬ|1" }, Run("importMonthPersDBF_Execute", false));
+        }
+
+        /// <summary>The tool "add rows from DBF" on the listed report's appendix 5 (the report unsigned, before the signing stage).</summary>
+        [Fact]
+        public void TheFilesRowsAreAddedToTheReportsAppendix5()
+        {
+            Assert.Equal(new[] { "1|1|2345678901|ПЕТРЕНКО|1", "2|2|3456789012|КОВАЛЬ|1" }, Run("addrowsFromDBFMonthPers_Execute", true));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Tests.EvreTix
     /// <summary>
     /// The joint ESV/1DF reports' register (UCEsv1DfRst), as the main window's item mnuEsv1DfRst runs it once the licence
     /// allows ZDFO, over the server's IEsv1Df: with no report of the period it lists the report's form in force with its
-    /// appendix, and its "add" (the new report's type and number answered OK) creates the report, which it then lists.
+    /// own row of that form and its appendix, and its "add" (the new report's type and number answered OK) creates the report, which it then lists.
     /// </summary>
     public class Esv1DfRstAddTests
     {
@@ -74,7 +74,7 @@ namespace Tests.EvreTix
                 var rows = (BindingSource)view.GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 var form = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
                 Assert.Null(form.CardCode); // the form in force, no report yet
-                Assert.Equal(Dod1, Assert.Single(form.ChildReps).FormCode);
+                Assert.Equal(new[] { Yr, Dod1 }, form.ChildReps.Select(r => r.FormCode)); // its own row of the year's form, its appendix
 
                 answer.Start();
                 view.GetMethod("add_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
@@ -82,7 +82,7 @@ namespace Tests.EvreTix
                 long made = Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT CODE FROM CARD WHERE FORM = @yr AND IDORG = @org", "yr", Yr, "org", Org));
                 var report = Assert.IsType<Esv1DfRstReportLevel1>(rows.Cast<object>().Single());
                 Assert.Equal(made, report.CardCode);
-                Assert.Null(Assert.Single(report.ChildReps).CardCode); // its appendix not yet made
+                Assert.Equal(new long?[] { made, null }, report.ChildReps.Select(r => r.CardCode)); // its appendix not yet made
                 Assert.Empty(window.Messages);
                 register.Dispose();
             }
