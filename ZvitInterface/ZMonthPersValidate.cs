@@ -140,8 +140,8 @@ namespace ZvitInterface
 		}
 
 		/// <summary>
-		/// The same for tables 6 to 10 (P0406 to P0410: the tax number in TAB1_NUMIDENT, the names in TAB1_LN,
-		/// TAB1_NM, TAB1_FTN); the import passes true for fromImport.
+		/// The same for tables 6 to 10 (P0406 to P0410: the tax number in TAB1_NUMIDENT, table 8's in TAB1_A2, the names
+		/// in TAB1_LN, TAB1_NM, TAB1_FTN); the import passes true for fromImport.
 		/// </summary>
 		public static string CheckP0406_TAB1(System.Data.DataTable tab1, bool fromImport)
 		{
@@ -155,7 +155,7 @@ namespace ZvitInterface
 
 		public static string CheckP0408_TAB1(System.Data.DataTable tab1, bool fromImport)
 		{
-			return CheckPersonRows(tab1, "TAB1_NUMIDENT", "TAB1_LN", "TAB1_NM", "TAB1_FTN");
+			return CheckPersonRows(tab1, "TAB1_A2", "TAB1_LN", "TAB1_NM", "TAB1_FTN");
 		}
 
 		public static string CheckP0409_TAB1(System.Data.DataTable tab1, bool fromImport)

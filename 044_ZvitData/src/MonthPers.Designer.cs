@@ -600,6 +600,30 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The header of table 5 of the monthly personification, as the data layers' adapter of FP0405B01_MAIN names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("ID_OUT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_NUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NYEAR", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FORM_TYPE", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_NAME", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("ROWS", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUKINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUH", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUHINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NMONTH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_DATE", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_PFUDEPT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NAZV", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERDAT", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERTYP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("PK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("SK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("KR", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -796,6 +820,17 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The rows of table 5 of the monthly personification, as the data layers' adapter of FP0405B01_TAB1 names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A1", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A2", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A3", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A4", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A5", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A6", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A7", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1426,6 +1461,32 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The header of table 7 of the monthly personification, as the data layers' adapter of FP0407B01_MAIN names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("ID_OUT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_NUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NYEAR", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FORM_TYPE", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_NAME", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_TOTAL", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_INS", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("ROWS", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUKINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUH", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUHINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NMONTH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_DATE", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_MAX", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_PFUDEPT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NAZV", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERDAT", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERTYP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("PK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("SK", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1622,6 +1683,25 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The rows of table 7 of the monthly personification, as the data layers' adapter of FP0407B01_TAB1 names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ROWNUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NUMIDENT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZO", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZIC", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM_TOTAL", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM_INS", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_OTK", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_EXP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM_MAX", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_LN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NM", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_FTN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_PAY_MNTH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_PAY_YEAR", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_PAY_TP", typeof(int)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1818,6 +1898,29 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The header of table 8 of the monthly personification, as the data layers' adapter of FP0408B01_MAIN names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("ID_OUT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NYEAR", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_NAME", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUKINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUH", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUHINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NMONTH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_DATE", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_NUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("ROWS", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FORM_TYPE", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_PFUDEPT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NAZV", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERDAT", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERTYP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("PK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("SK", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2014,6 +2117,25 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The rows of table 8 of the monthly personification, as the data layers' adapter of FP0408B01_TAB1 names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A1", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A2", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A3", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A4", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A5", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A6", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A9", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_LN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NM", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_FTN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_A10", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NORMZ", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_HH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_MM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_DAYS", typeof(int)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2210,6 +2332,32 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The header of table 9 of the monthly personification, as the data layers' adapter of FP0409B01_MAIN names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("ID_OUT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_NUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NYEAR", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FORM_TYPE", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_NAME", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_MAX", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_INS", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("ROWS", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUKINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUH", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUHINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NMONTH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_DATE", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_PFUDEPT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NAZV", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERDAT", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERTYP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("PK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("SK", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2406,6 +2554,21 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The rows of table 9 of the monthly personification, as the data layers' adapter of FP0409B01_TAB1 names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ROWNUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NUMIDENT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZO", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZIC", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM_MAX", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_LN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NM", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_FTN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_START_DT", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_STOP_DT", typeof(int)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2602,6 +2765,31 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The header of table 10 of the monthly personification, as the data layers' adapter of FP0410B01_MAIN names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("ID_OUT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_NUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NYEAR", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FORM_TYPE", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_NAME", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_EDRPOU", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("PAGE_SUM_INS", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("ROWS", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_RUKINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUH", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_BUHINN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NMONTH", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_DATE", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("FIRM_PFUDEPT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_NAZV", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERDAT", typeof(global::System.DateTime)));
+                base.Columns.Add(new global::System.Data.DataColumn("REP_PERTYP", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("PK", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("SK", typeof(string)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2798,6 +2986,20 @@ namespace ZvitData {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             private void InitClass() {
+                // The rows of table 10 of the monthly personification, as the data layers' adapter of FP0410B01_TAB1 names it (its DBF import fills it).
+                base.Columns.Add(new global::System.Data.DataColumn("CODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("CARDCODE", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("RECNO", typeof(long)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ROWNUM", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NUMIDENT", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZO", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_ZIC", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_SUM", typeof(decimal)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_LN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_NM", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_FTN", typeof(string)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_START_DT", typeof(int)));
+                base.Columns.Add(new global::System.Data.DataColumn("TAB1_STOP_DT", typeof(int)));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

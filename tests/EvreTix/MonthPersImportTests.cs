@@ -66,5 +66,28 @@ namespace Tests.EvreTix
                 Assert.EndsWith("Імпорт таблиці 6 скасовано." + Environment.NewLine, text);
             }
         }
+
+        /// <summary>Table 8 (ImportMonthPers.Import8_TAB1) keeps its tax number in TAB1_A2, where its rows are checked.</summary>
+        [Fact]
+        public void Table8sRowsAreCheckedByTheTaxNumberInA2()
+        {
+            var dbf = new DataTable();
+            foreach (string column in new[] { "ROWNUM", "NUMIDENT", "LN", "NM", "FTN", "C_PID", "DAYS", "START_DT", "STOP_DT", "NORMZ", "HH", "SEASON", "NORMA", "MM" })
+                dbf.Columns.Add(column);
+            dbf.Rows.Add(1, "1234567899", "Шевченко", "Тарас", "Григорович", "ТРД", "10", "1", "10", null, null, null, null, null);
+            Type type = typeof(global::EvreTix.Spr.Department.FormDepartment).Assembly.GetType("EvreTix.TELDANEX.MothlyPersonification.Import.ImportMonthPers");
+            using (new ServedObjects().Serve<IMonthPers>("GetMaxRECNO", a => 0))
+            {
+                var protocol = new StringBuilder();
+                var tab1 = (DataTable)type.GetMethod("Import8_TAB1").Invoke(Activator.CreateInstance(type), new object[] { Card, dbf, protocol });
+                Assert.Equal("", protocol.ToString());
+                Assert.Equal("1234567899", Assert.Single(tab1.Rows.Cast<DataRow>())["TAB1_A2"]);
+
+                dbf.Rows[0]["NUMIDENT"] = "1234567890";
+                tab1 = (DataTable)type.GetMethod("Import8_TAB1").Invoke(Activator.CreateInstance(type), new object[] { Card, dbf, protocol });
+                Assert.Empty(tab1.Rows);
+                Assert.Contains("контрольна цифра", protocol.ToString());
+            }
+        }
     }
 }
