@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -88,48 +87,25 @@ namespace Tests.EvreTix
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool modern = Globals.ModernView;
-            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.ModernView = true;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
-                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()));
+                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX())), modern: true))
             try
             {
                 global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5>(window.Tabs.First());
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.Appendix5.UCAppTELDANEX5>(run.Window.Tabs.First());
                 register.RefreshView(); // the main window's refresh (the register reads nothing as it opens)
                 var grid = (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
                 Assert.Equal(made, Convert.ToInt64(listed.Cells["CARDCODE"].Value));
-                job(register, grid, window, made);
-                Assert.Empty(window.Messages);
+                job(register, grid, run.Window, made);
+                Assert.Empty(run.Window.Messages);
             }
             finally
             {
-                foreach (System.Windows.Forms.Control tab in window.Tabs)
+                foreach (System.Windows.Forms.Control tab in run.Window.Tabs)
                     tab.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.ModernView = modern;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (System.IO.Directory.Exists(settings))
-                    System.IO.Directory.Delete(settings, true);
-                Globals.UserID = user;
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);

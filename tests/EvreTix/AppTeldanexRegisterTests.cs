@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -45,28 +44,18 @@ namespace Tests.EvreTix
             DateTime year = new DateTime(2010, 12, 1); // the register's period of the year
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5855, PerType = EPeriodType.Year, PerDate = year, CtrlSum = -1, CrtUserId = 1 });
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool modern = Globals.ModernView;
             DateTime workBeg = Globals.WorkDateBeg;
             Globals.WorkDateBeg = new DateTime(2010, 1, 1); // the firm's work from 2010: the register's years start there
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.ModernView = true;
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
+            Type view = typeof(global::EvreTix.TELDANEX.Appendixes.UCAppTELDANEX);
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
-                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX()));
-            Type view = typeof(global::EvreTix.TELDANEX.Appendixes.UCAppTELDANEX);
+                .With(typeof(IAppendixTELDANEX), ReportEditorOpenTests.Served(typeof(IAppendixTELDANEX), new global::ZvitPublishedObjects.Server.AppendixTELDANEX())), modern: true, ctx: false))
             try
             {
                 // What mnuAppTELDANEX's handler runs once CanRunModule allows the register's subsystem.
                 global::EvreTix.TELDANEX.Appendixes.UCAppTELDANEX.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.UCAppTELDANEX>(window.Tabs.Single());
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Appendixes.UCAppTELDANEX>(run.Window.Tabs.Single());
                 var years = (ToolStripComboBox)view.GetField("tsComboYear", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 years.SelectedItem = 2010;
                 var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
@@ -77,20 +66,12 @@ namespace Tests.EvreTix
                 Assert.Equal(2, grid.Rows.Count);
                 UltraGridRow added = grid.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt64(r.Cells["CARDCODE"].Value) != made);
                 Assert.Contains(added.ChildBands[0].Rows.Cast<UltraGridRow>(), r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == 5848);
-                Assert.Empty(window.Messages);
+                Assert.Empty(run.Window.Messages);
                 register.Dispose();
             }
             finally
             {
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.ModernView = modern;
                 Globals.WorkDateBeg = workBeg;
-                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (System.IO.Directory.Exists(settings))
-                    System.IO.Directory.Delete(settings, true);
-                Globals.UserID = user;
             }
         }
     }

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -161,48 +160,25 @@ namespace Tests.EvreTix
             reps.UnloadTemplateByCode(8062);
             reps.UnloadTemplateByCode(8063);
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool modern = Globals.ModernView;
-            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register and the editor keep go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.ModernView = true;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendix8), typeof(IContribution),
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendix8), typeof(IContribution),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
                 .With(typeof(IAppendix8), ReportEditorOpenTests.Served(typeof(IAppendix8), new global::ZvitPublishedObjects.Server.Appendix8()))
-                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()));
+                .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution())), modern: true))
             try
             {
                 global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst>(window.Tabs.First());
-                job(register, (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register), window);
-                Assert.Empty(window.Messages);
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.Appendix8.UCAppendix8Rst>(run.Window.Tabs.First());
+                job(register, (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register), run.Window);
+                Assert.Empty(run.Window.Messages);
             }
             finally
             {
-                foreach (Control tab in window.Tabs.ToList())
+                foreach (Control tab in run.Window.Tabs.ToList())
                 {
                     ZvitDocFlowGUI.ExciseLicenseRstTests.StopDelayTimer(tab);
                     tab.Dispose();
                 }
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.ModernView = modern;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (System.IO.Directory.Exists(settings))
-                    System.IO.Directory.Delete(settings, true);
-                Globals.UserID = user;
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -68,48 +67,26 @@ namespace Tests.EvreTix
             file.Rows.Add("3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m, 7200m);
             new NaklImportDBFTests.Writer().Write(dir, file);
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool modern = Globals.ModernView;
-            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.ModernView = true;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            SubSystemAccess.ResetCache(); // the user's roles: none set, so the tools are open
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution), typeof(IUniImp),
+            string protocol = null;
+            // the tool's dialogs answered as the user does: the file chosen, the protocol read and closed
+            var answer = RegisterRun.Answering(form =>
+            {
+                if (dialog.IsInstanceOfType(form))
+                    answerDialog(form, Path.Combine(dir, "TAB6.DBF"));
+            }, text => protocol = text);
+            Type view = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution), typeof(IUniImp),
                     typeof(IDBFImport), typeof(IProgress), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
                 .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()))
                 .With(typeof(IUniImp), ReportEditorOpenTests.Served(typeof(IUniImp), new global::ZvitPublishedObjects.Server.UniImp()))
                 .With(typeof(IDBFImport), ReportEditorOpenTests.Served(typeof(IDBFImport), new global::ZvitPublishedObjects.Server.DBFImport()))
-                .With(typeof(IProgress), ReportEditorOpenTests.Served(typeof(IProgress), new global::ZvitPublishedObjects.Server.Progress()));
-            string protocol = null;
-            // the tool's dialogs answered as the user does: the file chosen, the protocol read and closed
-            var answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    if (dialog.IsInstanceOfType(form))
-                        answerDialog(form, Path.Combine(dir, "TAB6.DBF"));
-                    else if (form is FormTextPrm)
-                    {
-                        Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
-                        all = c => c.Controls.Cast<Control>().SelectMany(all).Prepend(c);
-                        protocol = string.Join("\n", all(form).Select(c => c.Text));
-                        form.Close();
-                    }
-            };
-            Type view = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
+                .With(typeof(IProgress), ReportEditorOpenTests.Served(typeof(IProgress), new global::ZvitPublishedObjects.Server.Progress())), modern: true))
             try
             {
                 // What mnuContribution's handler runs once CanRunModule allows Contribution.
                 global::EvreTix.TELDANEX.Contribution.UCContribution.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.UCContribution>(window.Tabs.Single());
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Contribution.UCContribution>(run.Window.Tabs.Single());
                 register.RefreshView();
                 var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 grid.ActiveRow = grid.Rows[0].ChildBands[0].Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["FORMCODE"].Value) == Tab6);
@@ -122,7 +99,7 @@ namespace Tests.EvreTix
                 global::ZvData.DB.FillTableNC(rows, "SELECT T.RECNO, T.ROWNUM, T.NUMIDENT, T.LN, T.ZO, T.SUM_TOTAL FROM FE0406C01_TAB1 T JOIN CARD C ON C.CODE = T.CARDCODE"
                     + " WHERE C.IDORG = @org AND C.FORM = @tab6 ORDER BY T.RECNO", "org", Org, "tab6", Tab6);
                 Assert.True(rows.Rows.Count == 2, protocol);
-                Assert.Empty(window.Messages);
+                Assert.Empty(run.Window.Messages);
                 register.Dispose();
                 return rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal d
                     ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(v)))).ToArray();
@@ -130,16 +107,6 @@ namespace Tests.EvreTix
             finally
             {
                 answer.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.ModernView = modern;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-                string settings = Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (Directory.Exists(settings))
-                    Directory.Delete(settings, true);
-                Globals.UserID = user;
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -62,60 +61,38 @@ namespace Tests.EvreTix
             file.Rows.Add("3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m);
             new NaklImportDBFTests.Writer().Write(dir, file);
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool jur = Globals.IsCurrFirmJur;
-            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register and the dialogs keep go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.IsCurrFirmJur = true;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            SubSystemAccess.ResetCache(); // the user's roles: none set, so the import is open
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IEsv1Df), typeof(IUniImp),
+            string protocol = null;
+            var answer = RegisterRun.Answering(form =>
+            {
+                if (form is global::EvreTix.TELDANEX.FormAddRows)
+                {
+                    form.Controls.OfType<TextBox>().Single().Text = Path.Combine(dir, "DOD5.DBF");
+                    form.AcceptButton.PerformClick();
+                }
+                else if (form is global::EvreTix.Esv1Df.FormImportEsv1DfDbf)
+                {
+                    form.Controls.Find("edDod5M1", true).Single().Text = Path.Combine(dir, "DOD5.DBF");
+                    form.Controls.Find("uceCodePage", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0; // WIN 1251
+                    form.Controls.Find("ubtnOk", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                }
+                else if (form is global::EvreTix.Esv1Df.Migration.FormCopyOldTeldanex) // a new report (the dialog's start)
+                    form.Controls.Find("ubtnOk", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                else if (form is global::EvreTix.Esv1Df.FormEsv1DfAddNewRep)
+                    ((Button)form.AcceptButton).PerformClick();
+            }, text => protocol = text);
+            Type view = typeof(global::EvreTix.Esv1Df.UCEsv1DfRst);
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IEsv1Df), typeof(IUniImp),
                     typeof(IDBFImport), typeof(IProgress), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IAccessToForms))
                 .With(typeof(IReps), reps)
                 .With(typeof(IEsv1Df), ReportEditorOpenTests.Served(typeof(IEsv1Df), new global::ZvitPublishedObjects.Server.Esv1Df()))
                 .With(typeof(IUniImp), ReportEditorOpenTests.Served(typeof(IUniImp), new global::ZvitPublishedObjects.Server.UniImp()))
                 .With(typeof(IDBFImport), ReportEditorOpenTests.Served(typeof(IDBFImport), new global::ZvitPublishedObjects.Server.DBFImport()))
-                .With(typeof(IProgress), ReportEditorOpenTests.Served(typeof(IProgress), new global::ZvitPublishedObjects.Server.Progress()));
-            string protocol = null;
-            var answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    if (form is global::EvreTix.TELDANEX.FormAddRows)
-                    {
-                        form.Controls.OfType<TextBox>().Single().Text = Path.Combine(dir, "DOD5.DBF");
-                        form.AcceptButton.PerformClick();
-                    }
-                    else if (form is global::EvreTix.Esv1Df.FormImportEsv1DfDbf)
-                    {
-                        form.Controls.Find("edDod5M1", true).Single().Text = Path.Combine(dir, "DOD5.DBF");
-                        form.Controls.Find("uceCodePage", true).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single().SelectedIndex = 0; // WIN 1251
-                        form.Controls.Find("ubtnOk", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
-                    }
-                    else if (form is global::EvreTix.Esv1Df.Migration.FormCopyOldTeldanex) // a new report (the dialog's start)
-                        form.Controls.Find("ubtnOk", true).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
-                    else if (form is global::EvreTix.Esv1Df.FormEsv1DfAddNewRep)
-                        ((Button)form.AcceptButton).PerformClick();
-                    else if (form is FormTextPrm)
-                    {
-                        Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
-                        all = c => c.Controls.Cast<Control>().SelectMany(all).Prepend(c);
-                        protocol = string.Join("\n", all(form).Select(c => c.Text));
-                        form.Close();
-                    }
-            };
-            Type view = typeof(global::EvreTix.Esv1Df.UCEsv1DfRst);
+                .With(typeof(IProgress), ReportEditorOpenTests.Served(typeof(IProgress), new global::ZvitPublishedObjects.Server.Progress())), jur: true))
             try
             {
                 // What mnuEsv1DfRst's handler runs once CanRunModule allows ZDFO.
                 global::EvreTix.Esv1Df.UCEsv1DfRst.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(window.Tabs.Single());
+                var register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(run.Window.Tabs.Single());
                 if (withReport)
                 {
                     object period = view.GetField("_PerCombos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
@@ -142,28 +119,18 @@ namespace Tests.EvreTix
                 }
                 answer.Stop();
 
-                Assert.True(protocol != null, string.Join(";", window.Messages)); // the protocol shown, no fault
+                Assert.True(protocol != null, string.Join(";", run.Window.Messages)); // the protocol shown, no fault
                 var rows = new DataTable();
                 global::ZvData.DB.FillTableNC(rows, "SELECT T.RECNO, T.ROWNUM, T.NUMIDENT, T.LN, T.ZO FROM FJ0510506_TAB1 T JOIN CARD C ON C.CODE = T.CARDCODE"
                     + " JOIN CARD Y ON Y.CODE = C.IDPARENT WHERE C.IDORG = @org AND C.FORM = @dod5 AND Y.FORM = @yr ORDER BY T.RECNO", "org", Org, "dod5", Dod5, "yr", Yr);
                 Assert.True(rows.Rows.Count == 2, protocol);
-                Assert.Empty(window.Messages);
+                Assert.Empty(run.Window.Messages);
                 register.Dispose();
                 return rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
             }
             finally
             {
                 answer.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.IsCurrFirmJur = jur;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-                string settings = Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (Directory.Exists(settings))
-                    Directory.Delete(settings, true);
-                Globals.UserID = user;
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);

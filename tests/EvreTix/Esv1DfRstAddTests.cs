@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -106,45 +105,22 @@ namespace Tests.EvreTix
             var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
             reps.UnloadTemplateByCode(Yr);
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool jur = Globals.IsCurrFirmJur;
-            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.IsCurrFirmJur = true;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IEsv1Df),
+            global::EvreTix.Esv1Df.UCEsv1DfRst register = null;
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IEsv1Df),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook), typeof(IAccessToForms))
                 .With(typeof(IReps), reps)
-                .With(typeof(IEsv1Df), ReportEditorOpenTests.Served(typeof(IEsv1Df), new global::ZvitPublishedObjects.Server.Esv1Df()));
-            global::EvreTix.Esv1Df.UCEsv1DfRst register = null;
+                .With(typeof(IEsv1Df), ReportEditorOpenTests.Served(typeof(IEsv1Df), new global::ZvitPublishedObjects.Server.Esv1Df())), jur: true))
             try
             {
                 global::EvreTix.Esv1Df.UCEsv1DfRst.Run(Globals.MainWindow);
-                register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(window.Tabs.Single());
+                register = Assert.IsType<global::EvreTix.Esv1Df.UCEsv1DfRst>(run.Window.Tabs.Single());
                 register.RefreshView();
-                job(register, (BindingSource)View.GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register), window);
-                Assert.Empty(window.Messages);
+                job(register, (BindingSource)View.GetField("bsRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register), run.Window);
+                Assert.Empty(run.Window.Messages);
             }
             finally
             {
                 register?.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.IsCurrFirmJur = jur;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (System.IO.Directory.Exists(settings))
-                    System.IO.Directory.Delete(settings, true);
-                Globals.UserID = user;
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -34,51 +33,31 @@ namespace Tests.EvreTix
             var server = new global::ZvitPublishedObjects.Server.GovQry();
             long made = Convert.ToInt64(server.InsertQry((int)Org, ZFormPart.Request, DateTime.Now, DateTime.Now, null, null, null, null, Form).Rows[0]["CODE"]);
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            var ctx = Globals.Ctx;
             string dept = Globals.CurrentFirmDept;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            Globals.CurrentFirmDept = ""; // the menu's update reads both: a Load that throws under Show leaves Mono's next modal dialog closed at once
-            SubSystemAccess.ResetCache();
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IGovQry),
-                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
-                .With(typeof(IGovQry), ReportEditorOpenTests.Served(typeof(IGovQry), server));
+            Globals.CurrentFirmDept = ""; // the menu's update reads it and Ctx: a Load that throws under Show leaves Mono's next modal dialog closed at once
             var host = new Form();
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IGovQry),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
+                .With(typeof(IGovQry), ReportEditorOpenTests.Served(typeof(IGovQry), server))))
             try
             {
                 // What mnuGovQry's handler runs once CanRunModule allows GovQry.
                 global::EvreTix.Doc.UCGovQry.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.Doc.UCGovQry>(window.Tabs.Single());
+                var register = Assert.IsType<global::EvreTix.Doc.UCGovQry>(run.Window.Tabs.Single());
                 host.Controls.Add(register);
                 host.Show(); // its Load fills the filter and reads the list
                 var grid = (UltraGrid)typeof(global::EvreTix.Doc.UCGovQry).GetField("grData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 UltraGridRow listed = Assert.Single(grid.Rows.Cast<UltraGridRow>());
                 Assert.Equal(made, Convert.ToInt64(listed.Cells["CODE"].Value));
                 Assert.Equal("Запит щодо стану розрахунків", listed.Cells["DOCNAME"].Value);
-                Assert.Empty(window.Messages);
+                Assert.Empty(run.Window.Messages);
             }
             finally
             {
                 host.Dispose();
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                     db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", Form); // no other job's list of forms gets it
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.Ctx = ctx;
                 Globals.CurrentFirmDept = dept;
-                SubSystemAccess.ResetCache();
-                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (System.IO.Directory.Exists(settings))
-                    System.IO.Directory.Delete(settings, true);
-                Globals.UserID = user;
             }
         }
     }

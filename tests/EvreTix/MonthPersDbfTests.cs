@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -72,42 +71,24 @@ namespace Tests.EvreTix
             file.Rows.Add("2222222225", "Франко", "Іван", "Якович", 2m, 1m, null, 1500.5m, 330.11m, null, null, null);
             new NaklImportDBFTests.Writer().Write(dir, file);
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>(), Interop1C = new ezvit.ClientInterop1C() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool modern = Globals.ModernView;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.ModernView = true;
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IMonthPers),
-                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
-                .With(typeof(IReps), reps)
-                .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers()));
             string protocol = null;
             // the tool's dialogs answered as the user does: the file chosen, the protocol read and closed
-            var answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
+            var answer = RegisterRun.Answering(form =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    if (dialog.IsInstanceOfType(form))
-                        answerDialog(form, Path.Combine(dir, "TAB6.DBF"));
-                    else if (form is FormTextPrm)
-                    {
-                        Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
-                        all = c => c.Controls.Cast<Control>().SelectMany(all).Prepend(c);
-                        protocol = string.Join("\n", all(form).Select(c => c.Text));
-                        form.Close();
-                    }
-            };
+                if (dialog.IsInstanceOfType(form))
+                    answerDialog(form, Path.Combine(dir, "TAB6.DBF"));
+            }, text => protocol = text);
             Type view = typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers);
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IMonthPers),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IReps), reps)
+                .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers())), modern: true, ctx: false))
             try
             {
+                run.Window.Interop1C = new ezvit.ClientInterop1C();
                 // What mnuMonthPers's handler runs once CanRunModule allows Uppd.
                 global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(window.Tabs.Single());
+                var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(run.Window.Tabs.Single());
                 var grid = (UltraGrid)view.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
                 if (withPacket)
                     grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single().ChildBands[0].Rows.Cast<UltraGridRow>()
@@ -131,16 +112,8 @@ namespace Tests.EvreTix
             finally
             {
                 answer.Dispose();
-                foreach (Control tab in window.Tabs.ToList())
+                foreach (Control tab in run.Window.Tabs.ToList())
                     tab.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.ModernView = modern;
-                string settings = Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (Directory.Exists(settings))
-                    Directory.Delete(settings, true);
-                Globals.UserID = user;
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM CARD WHERE IDORG = @org", "org", Org);

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using ZvitClientInterface;
 using ZvitClientInterface.Client;
 using ZvitInterface;
 using ZvitServerData;
@@ -131,28 +130,17 @@ namespace Tests.EvreTix
                 }
             }
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
-            long user = Globals.UserID;
             DateTime workBeg = Globals.WorkDateBeg;
             Globals.WorkDateBeg = new DateTime(2009, 1, 1); // the firm's work starts in the year: the years offered 2008 and 2009
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register keeps go with this user
-            Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            SubSystemAccess.ResetCache();
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU),
+            var host = new Form();
+            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IPFU),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData))
                 .With(typeof(IReps), ReportEditorOpenTests.Served(typeof(IReps), new global::ZvitPublishedObjects.Server.Reps()))
-                .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()));
-            var host = new Form();
+                .With(typeof(IPFU), ReportEditorOpenTests.Served(typeof(IPFU), new global::ZvitPublishedObjects.Server.PFU()))))
             try
             {
                 global::EvreTix.TELDANEX.Personification.UCPersonification.Run(Globals.MainWindow);
-                var register = Assert.IsType<global::EvreTix.TELDANEX.Personification.UCPersonification>(window.Tabs.Single());
+                var register = Assert.IsType<global::EvreTix.TELDANEX.Personification.UCPersonification>(run.Window.Tabs.Single());
                 if (shown)
                 {
                     host.Controls.Add(register);
@@ -162,24 +150,15 @@ namespace Tests.EvreTix
                     View.GetMethod("UCPersonification_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { register, EventArgs.Empty }); // shown
                 register.UpdateMenu(); // the main window's activation of the tab
                 register.RefreshView();
-                job(register, window);
-                Assert.Empty(window.Messages);
+                job(register, run.Window);
+                Assert.Empty(run.Window.Messages);
             }
             finally
             {
-                foreach (Control tab in window.Tabs)
+                foreach (Control tab in run.Window.Tabs)
                     tab.Dispose();
                 host.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
                 Globals.WorkDateBeg = workBeg;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (System.IO.Directory.Exists(settings))
-                    System.IO.Directory.Delete(settings, true);
-                Globals.UserID = user;
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     db.Execute(con, "DELETE FROM FINDANI WHERE CARDCODE IN (SELECT CODE FROM CARD WHERE IDORG = @org)", "org", Org);
