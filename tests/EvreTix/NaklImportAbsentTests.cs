@@ -72,17 +72,6 @@ namespace Tests.EvreTix
             var reps = new global::ZvitPublishedObjects.Server.Reps();
             reps.SaveOvlFile("J1201508.tmpl", Convert.FromBase64String(NaklAddTests.Template(("HZ", TypeProperty.typeLong)).ToBinaryString()), RstForm);
             reps.SaveOvlFile("J1201002.tmpl", Convert.FromBase64String(NaklAddTests.Template(("N3", TypeProperty.typeText), ("NAKL_TYPE", TypeProperty.typeLong), ("RSTTYPE", TypeProperty.typeLong), ("N11", TypeProperty.typeDate), ("TAB1", TypeProperty.typeTable), ("TAB1_A9", TypeProperty.typeText)).ToBinaryString()), Form);
-            long firm = Globals.CurrentFirm;
-            bool jur = Globals.IsCurrFirmJur;
-            Ctx ctx = Globals.Ctx;
-            IMainWindow mainWindow = Globals.MainWindow;
-            Globals.IsCurrFirmJur = true;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
-            Globals.CurrentFirm = Firm;
-            SubSystemAccess.ResetCache();
-            UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string> { { "per-date", month.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) }, { "per-type", "Month" } });
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IGovQry));
             var protocol = new List<string>();
             // the import's modal dialogs, answered as the user does: the period's dialog OK, the protocol closed
             var answer = new Timer { Interval = 100 };
@@ -99,23 +88,8 @@ namespace Tests.EvreTix
             };
             try
             {
-                using (NaklAddTests.Forward<IOrg>(NaklAddTests.Forward<IReps>(new ServedObjects(), reps), new global::ZvitPublishedObjects.Server.Org())
-                    // what the server's Reps and Org do not answer yet
-                    .Serve<IReps>("GetDocSignRowWithOutData", a => new global::ZvitData.RepDS.DOCSIGNDataTable())
-                    .Serve<IReps>("GetPositiveDecisions", a => new System.Data.DataTable())
-                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
-                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
-                    .Serve<IOrg>("GetLinksOrgList", a => new global::ZvitData.OrgDS())
-                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
-                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
-                using (var main = new ezvit.FormMain())
+                InRegister(Firm, month, reps, served => served.Serve<IReps>("GetPositiveDecisions", a => new System.Data.DataTable()), (main, view, rst, window) =>
                 {
-                    var window = new NaklAddTests.Window(main);
-                    Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-                    global::EvreTix.Nakl.UCDocNaklRstMain5.Run(main);
-                    main.RefreshView(true);
-                    var view = main.TabUserControls.Single(c => c is global::EvreTix.Nakl.UCDocNaklRstMain5);
-                    var rst = (global::EvreTix.Nakl.DocNaklRst)view.GetType().GetField("_DocNaklRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                     // the firm's register of the month, of the type the view shows, with an issued line
                     if (registerFirst)
                     using (var con = db.NewConnect())
@@ -154,16 +128,60 @@ namespace Tests.EvreTix
                     Assert.Equal(line[3], line[2]); // the invoice knows its line
                     Assert.Contains("Імпортовано", Assert.Single(protocol)); // the protocol lists the invoice imported
                     Assert.Empty(absent.FGrid.Rows); // no more absent
+                });
+            }
+            finally
+            {
+                answer.Dispose();
+                UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>()); // the tab's grid view, kept as it reloads
+            }
+        }
+
+        /// <summary>
+        /// The register of tax invoices (UCDocNaklRstMain5) on the main window, past the module's licence, for the firm (a
+        /// legal entity's, the view's period the month) over the server's Reps (reps) and Org, with the answers more adds;
+        /// the job runs on the main window, the view, its register and the window; the other tabs go after, all put back.
+        /// </summary>
+        internal static void InRegister(long org, DateTime month, global::ZvitPublishedObjects.Server.Reps reps, Func<ServedObjects, ServedObjects> more,
+            Action<ezvit.FormMain, UserControl, global::EvreTix.Nakl.DocNaklRst, NaklAddTests.Window> job)
+        {
+            long firm = Globals.CurrentFirm;
+            bool jur = Globals.IsCurrFirmJur;
+            Ctx ctx = Globals.Ctx;
+            IMainWindow mainWindow = Globals.MainWindow;
+            Globals.IsCurrFirmJur = true;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = org };
+            Globals.CurrentFirm = org;
+            SubSystemAccess.ResetCache();
+            UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string> { { "per-date", month.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) }, { "per-type", "Month" } });
+            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IGovQry));
+            try
+            {
+                using (more(NaklAddTests.Forward<IOrg>(NaklAddTests.Forward<IReps>(new ServedObjects(), reps), new global::ZvitPublishedObjects.Server.Org())
+                    // what the server's Reps and Org do not answer yet
+                    .Serve<IReps>("GetDocSignRowWithOutData", a => new global::ZvitData.RepDS.DOCSIGNDataTable())
+                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
+                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
+                    .Serve<IOrg>("GetLinksOrgList", a => new global::ZvitData.OrgDS())
+                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
+                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>())))
+                using (var main = new ezvit.FormMain())
+                {
+                    var window = new NaklAddTests.Window(main);
+                    Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
+                    global::EvreTix.Nakl.UCDocNaklRstMain5.Run(main);
+                    main.RefreshView(true);
+                    var view = main.TabUserControls.Single(c => c is global::EvreTix.Nakl.UCDocNaklRstMain5);
+                    job(main, view, (global::EvreTix.Nakl.DocNaklRst)view.GetType().GetField("_DocNaklRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view), window);
                     foreach (var tab in main.TabUserControls.Where(c => c != view).ToList())
                         tab.Dispose();
                 }
             }
             finally
             {
-                answer.Dispose();
                 MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
                 UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string>());
-                UserConfig.SaveConfig("Grid.UCNaklSelect.uGrid", new Dictionary<string, string>()); // the tab's grid view, kept as it reloads
                 Globals.CurrentFirm = firm;
                 Globals.IsCurrFirmJur = jur;
                 Globals.MainWindow = mainWindow;

@@ -1,17 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Tests.ZvitCorpGUI;
 using Xunit;
-using ZvitClientInterface;
-using ZvitClientInterface.Client;
 using ZvitInterface;
-using ZvitInterface.Adm;
-using ZvitShared.Helpers;
 using ZvitShared.Resource;
 
 namespace Tests.EvreTix
@@ -67,17 +61,6 @@ namespace Tests.EvreTix
             file.Rows.Add("2", month.AddDays(9), "ПП Інший", "210987654321", 60m);
             new Writer().Write(dir, file);
 
-            long firm = Globals.CurrentFirm;
-            bool jur = Globals.IsCurrFirmJur;
-            Ctx ctx = Globals.Ctx;
-            IMainWindow mainWindow = Globals.MainWindow;
-            Globals.IsCurrFirmJur = true;
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = Firm };
-            Globals.CurrentFirm = Firm;
-            SubSystemAccess.ResetCache();
-            UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string> { { "per-date", month.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) }, { "per-type", "Month" } });
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(global::ZvitInterface.RTFDoc.IRTFs), typeof(IJournalEvents), typeof(IManageUsersData), typeof(IGovQry));
             // the period's dialog answered as the user does: a new portion, the file's Windows code page, OK
             var answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) =>
@@ -92,22 +75,8 @@ namespace Tests.EvreTix
             Timer open = MailBoxTests.FileDialogAnswer("Open", name => Path.Combine(dir, "RNN.DBF"));
             try
             {
-                using (NaklAddTests.Forward<IOrg>(NaklAddTests.Forward<IReps>(new ServedObjects(), new global::ZvitPublishedObjects.Server.Reps()), new global::ZvitPublishedObjects.Server.Org())
-                    // what the server's Reps and Org do not answer yet
-                    .Serve<IReps>("GetDocSignRowWithOutData", a => new global::ZvitData.RepDS.DOCSIGNDataTable())
-                    .Serve<IOrg>("GetOrgListForLogin", a => new global::ZvitData.OrgDS())
-                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
-                    .Serve<IOrg>("GetLinksOrgList", a => new global::ZvitData.OrgDS())
-                    .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
-                    .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
-                using (var main = new ezvit.FormMain())
+                NaklImportAbsentTests.InRegister(Firm, month, new global::ZvitPublishedObjects.Server.Reps(), served => served, (main, view, rst, window) =>
                 {
-                    var window = new NaklAddTests.Window(main);
-                    Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-                    global::EvreTix.Nakl.UCDocNaklRstMain5.Run(main);
-                    main.RefreshView(true);
-                    var view = main.TabUserControls.Single(c => c is global::EvreTix.Nakl.UCDocNaklRstMain5);
-                    var rst = (global::EvreTix.Nakl.DocNaklRst)view.GetType().GetField("_DocNaklRst", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
                     int rstForm = (int)NaklFunction.GetNaklRstFormCodeLast(rst.RstType, month, true);
                     using (var con = db.NewConnect())
                         if (Convert.ToInt64(db.ExecuteScalar(con, "SELECT COUNT(*) FROM FORM WHERE CODE = @form", "form", rstForm)) == 0)
@@ -131,21 +100,12 @@ namespace Tests.EvreTix
                     Assert.Equal(1, Convert.ToInt32(first[5]));
                     Assert.Equal(rstForm, Convert.ToInt32(first[6]));
                     Assert.Equal(month, Convert.ToDateTime(first[7]));
-                    foreach (var tab in main.TabUserControls.Where(c => c != view).ToList())
-                        tab.Dispose();
-                }
+                });
             }
             finally
             {
                 open.Dispose();
                 answer.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                UserConfig.SaveConfig("UCDocNaklRstMain5", new Dictionary<string, string>());
-                Globals.CurrentFirm = firm;
-                Globals.IsCurrFirmJur = jur;
-                Globals.MainWindow = mainWindow;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
                 clean();
                 global::ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = @form", "form", formAdded);
                 Directory.Delete(dir, true);

@@ -359,6 +359,30 @@ namespace Tests.ZvitServerData
             Assert.Equal(20.5, ds.FJ1201501_TAB2[1].TAB2_A7);
         }
 
+        /// <summary>The register's (RSTTYPE 24) and the invoice's forms and cards of the firm's period, the register's MAIN.</summary>
+        private static void RegisterAndInvoice(IZvData db, DbConnection con, long firm, long rst, long invoice, DateTime period)
+        {
+            db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+            db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
+            db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201508', 'Реєстр')", "form", rst);
+            db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", invoice);
+            foreach (long card in new[] { rst, invoice })
+                db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @card, 0)",
+                    "card", card, "org", firm, "type", (int)EPeriodType.Month, "date", period);
+            db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", rst);
+        }
+
+        /// <summary>INaklData2.AddNakl of the invoice into the register's portion 1, the forms' character codes as the server's Reps reads them from FORM.</summary>
+        private static int AddNakl(IZvData db, long invoice, long rst)
+        {
+            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a =>
+            {
+                using (DbConnection con = db.NewConnect())
+                    return db.ExecuteScalar(con, "SELECT CHARCODE FROM FORM WHERE CODE = @code", "code", a[0]);
+            }))
+                return Create<INaklData2>("NaklData2Mgr").AddNakl(invoice, rst, true, "", new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 });
+        }
+
         /// <summary>A new tax invoice entered as the register's next issued line on Firebird (INaklData2.AddNakl, as the
         /// register's tool "new tax invoice" has the server's Nakl call it, NaklAddTests on PostgreSQL): the line's number
         /// follows the register's highest (DIGITS_ONLY), and the line is filled from the invoice, which knows it.</summary>
@@ -372,25 +396,12 @@ namespace Tests.ZvitServerData
             {
                 db.Execute(con, "DELETE FROM FJ1201501_TAB2 WHERE CARDCODE = @card", "card", rst);
                 db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", rst);
-                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201508', 'Реєстр')", "form", rst);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", invoice);
-                foreach (long card in new[] { rst, invoice })
-                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @card, 0)",
-                        "card", card, "org", firm, "type", (int)EPeriodType.Month, "date", period);
-                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", rst);
+                RegisterAndInvoice(db, con, firm, rst, invoice, period);
                 db.Execute(con, "INSERT INTO FJ1201501_TAB2 (CODE, CARDCODE, RECNO, TAB2_A1, TAB2_A4) VALUES (-6, @card, 1, 'N 1', 'ТОВ Покупець')", "card", rst);
                 db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTTYPE, N11, N3) VALUES (@card, @org, 1, 24, @date, 'ТОВ Інший')",
                     "card", invoice, "org", firm, "date", period.AddDays(4));
             }
-            // the forms' character codes as the server's Reps reads them from FORM
-            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a =>
-            {
-                using (DbConnection con = db.NewConnect())
-                    return db.ExecuteScalar(con, "SELECT CHARCODE FROM FORM WHERE CODE = @code", "code", a[0]);
-            }))
-                Assert.Equal(1, Create<INaklData2>("NaklData2Mgr").AddNakl(invoice, rst, true, "", new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }));
+            Assert.Equal(1, AddNakl(db, invoice, rst));
 
             DataTable line;
             using (DbConnection con = db.NewConnect())
@@ -418,23 +429,11 @@ namespace Tests.ZvitServerData
                 db.Execute(con, "DELETE FROM FJ1201501_TAB1 WHERE CARDCODE = @card", "card", rst);
                 db.Execute(con, "DELETE FROM FJ1201501_MAIN WHERE CARDCODE = @card", "card", rst);
                 db.Execute(con, "DELETE FROM FJ1201002_MAIN WHERE CARDCODE = @inv", "inv", invoice);
-                db.Execute(con, "DELETE FROM CARD WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
-                db.Execute(con, "DELETE FROM FORM WHERE CODE IN (@rst, @inv)", "rst", rst, "inv", invoice);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201508', 'Реєстр')", "form", rst);
-                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", invoice);
-                foreach (long card in new[] { rst, invoice })
-                    db.Execute(con, "INSERT INTO CARD (CODE, IDORG, PERTYPE, PERDATE, FORM, MOVETYPE) VALUES (@card, @org, @type, @date, @card, 0)",
-                        "card", card, "org", firm, "type", (int)EPeriodType.Month, "date", period);
-                db.Execute(con, "INSERT INTO FJ1201501_MAIN (CARDCODE, RSTTYPE, RECNO, HNP) VALUES (@card, 24, 0, 1)", "card", rst);
+                RegisterAndInvoice(db, con, firm, rst, invoice, period);
                 db.Execute(con, "INSERT INTO FJ1201002_MAIN (CARDCODE, IDORG, NAKL_TYPE, RSTTYPE, N11, FIRM_NAME, FIRM_INN, A5_7, A6_7) VALUES (@card, @org, 0, 24, @date, 'ТОВ Постачальник', '987654321098', 500, 100)",
                     "card", invoice, "org", firm, "date", period.AddDays(2));
             }
-            using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("GetCHARCODEByFormCode", a =>
-            {
-                using (DbConnection con = db.NewConnect())
-                    return db.ExecuteScalar(con, "SELECT CHARCODE FROM FORM WHERE CODE = @code", "code", a[0]);
-            }))
-                Assert.Equal(1, Create<INaklData2>("NaklData2Mgr").AddNakl(invoice, rst, true, "", new RNNPortionVal { Type = RNNPortionType.NumberInPeriod, PortionNum = 1 }));
+            Assert.Equal(1, AddNakl(db, invoice, rst));
 
             DataTable line;
             using (DbConnection con = db.NewConnect())
