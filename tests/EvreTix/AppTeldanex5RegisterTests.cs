@@ -55,12 +55,7 @@ namespace Tests.EvreTix
         {
             InRegister((register, grid, window, made) =>
             {
-                grid.ActiveRow = grid.Rows[0]; // the appendix's properties read: no signature yet
-                window.Answer = System.Windows.Forms.DialogResult.Yes; // the confirmation
-                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-                Assert.Single(window.Messages); // the confirmation, no error
-                window.Messages.Clear();
-                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+                RegisterRun.FirstRowDeleted(View, register, grid, window, Org);
             });
         }
 
@@ -80,11 +75,8 @@ namespace Tests.EvreTix
                 foreach (string table in new[] { "FE0501D_MAIN", "FE0502D_MAIN", "FE0503D_MAIN", "FE0504D_MAIN", "FE0505D_MAIN", "FE0506D_MAIN" }) // the forms' tree joins them, as the forms' updates make them
                     db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
-            var server = new global::ZvitPublishedObjects.Server.Reps();
-            foreach (var form in new[] { Tuple.Create(Form, "E0500I01"), Tuple.Create(Contract, "E0506I01") })
-                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE", "PK" },
-                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
-            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU", "FORM_TYPE", "PK" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(Form, "E0500I01"), Tuple.Create(Contract, "E0506I01"));
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IAppendixTELDANEX),

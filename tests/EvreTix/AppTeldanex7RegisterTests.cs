@@ -36,10 +36,8 @@ namespace Tests.EvreTix
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0700I01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer)");
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FE0505D_MAIN (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
-            var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("E0700I01.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), Form);
-            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(Form, "E0700I01"));
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
             Type view = typeof(global::EvreTix.TELDANEX.Appendixes.Appendix7.UCAppTELDANEX7);

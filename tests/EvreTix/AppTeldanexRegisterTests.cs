@@ -36,11 +36,8 @@ namespace Tests.EvreTix
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0601B01_MAIN (CARDCODE bigint PRIMARY KEY REFERENCES CARD (CODE) ON DELETE CASCADE, CODE bigint, FIRM_EDRPOU varchar)");
                 db.Execute(con, "CREATE TABLE IF NOT EXISTS FP0601B01_TAB1 (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, RECNO integer, CODE bigint, ROWNUM integer)");
             }
-            var server = new global::ZvitPublishedObjects.Server.Reps();
-            foreach (var form in new[] { Tuple.Create(5855, "P0601B01"), Tuple.Create(5848, "P0505B01") })
-                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
-            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(5855, "P0601B01"), Tuple.Create(5848, "P0505B01"));
             DateTime year = new DateTime(2010, 12, 1); // the register's period of the year
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5855, PerType = EPeriodType.Year, PerDate = year, CtrlSum = -1, CrtUserId = 1 });
 

@@ -98,12 +98,7 @@ namespace Tests.EvreTix
             {
                 Add(register, grid);
                 register.RefreshView();
-                grid.ActiveRow = grid.Rows[0];
-                window.Answer = DialogResult.Yes; // the confirmation
-                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-                Assert.Single(window.Messages); // the confirmation, no error
-                window.Messages.Clear();
-                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+                RegisterRun.FirstRowDeleted(View, register, grid, window, Org);
                 Assert.Equal(0L, Convert.ToInt64(Assert.Single(grid.Rows.Cast<UltraGridRow>()).Cells["CARDCODE"].Value)); // the packet's form again
             });
         }

@@ -46,12 +46,7 @@ namespace Tests.EvreTix
         {
             InRegister((register, grid, window, made) =>
             {
-                grid.ActiveRow = grid.Rows[0]; // the report's state read: before signing
-                window.Answer = System.Windows.Forms.DialogResult.Yes; // the confirmation
-                View.GetMethod("del_Execute", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null });
-                Assert.Single(window.Messages); // the confirmation, no error
-                window.Messages.Clear();
-                Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", Org)));
+                RegisterRun.FirstRowDeleted(View, register, grid, window, Org);
             });
         }
 
@@ -70,11 +65,8 @@ namespace Tests.EvreTix
                 foreach (string table in new[] { "FE0405C01_MAIN", "FE0406C01_MAIN", "FE0407C01_MAIN", "FE0408C01_MAIN", "FE0409C01_MAIN" }) // the forms' tree joins them, as the forms' updates make them
                     db.Execute(con, "CREATE TABLE IF NOT EXISTS " + table + " (CARDCODE bigint REFERENCES CARD (CODE) ON DELETE CASCADE, FORM_TYPE integer)");
             }
-            var server = new global::ZvitPublishedObjects.Server.Reps();
-            foreach (var form in new[] { Tuple.Create(Form, "E0400I01"), Tuple.Create(9709, "E0401I01") })
-                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
-                    new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }).ToBinaryString()), form.Item1);
-            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "FIRM_EDRPOU" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(Form, "E0400I01"), Tuple.Create(9709, "E0401I01"));
             long made = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
             using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution),

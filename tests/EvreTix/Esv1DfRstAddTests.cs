@@ -99,10 +99,8 @@ namespace Tests.EvreTix
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@yr, 'J0500106', 'J05001', 'Звіт ЄСВ і 1ДФ', 0)", "yr", Yr);
                 db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, GRPCODE, NAME, EMAILABLE) VALUES (@dod1, 'J0510106', 'J05101', 'Додаток 1', 0)", "dod1", Dod1);
             }
-            var server = new global::ZvitPublishedObjects.Server.Reps();
-            server.SaveOvlFile("J0500106.tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(new[] { "CODE", "CARDCODE", "PNUM", "HZD" },
-                new[] { "CODE", "CARDCODE", "ROWNUM" }, new string[0]).ToBinaryString()), Yr);
-            var reps = (IReps)ReportEditorOpenTests.Served(typeof(IReps), server);
+            IReps reps = RegisterRun.Templates(new[] { "CODE", "CARDCODE", "PNUM", "HZD" },
+                new[] { "CODE", "CARDCODE", "ROWNUM" }, new string[0], Tuple.Create(Yr, "J0500106"));
             reps.UnloadTemplateByCode(Yr);
 
             global::EvreTix.Esv1Df.UCEsv1DfRst register = null;

@@ -66,6 +66,32 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// The forms' templates (of the forms' codes and character codes), of those MAIN and TAB1 columns and text fields,
+        /// saved by the server's Reps; gives it as the client calls it.
+        /// </summary>
+        internal static global::ZvitInterface.IReps Templates(string[] main, string[] tab1, string[] text, params Tuple<int, string>[] forms)
+        {
+            var server = new global::ZvitPublishedObjects.Server.Reps();
+            foreach (var form in forms)
+                server.SaveOvlFile(form.Item2 + ".tmpl", Convert.FromBase64String(TeldanexFormsTests.Template(main, tab1, text).ToBinaryString()), form.Item1);
+            return (global::ZvitInterface.IReps)ReportEditorOpenTests.Served(typeof(global::ZvitInterface.IReps), server);
+        }
+
+        /// <summary>
+        /// The register's "delete" (del_Execute) on its first row (its properties read: no signature yet), confirmed: the
+        /// confirmation its one message (no error), none of the firm's cards left.
+        /// </summary>
+        internal static void FirstRowDeleted(Type view, object register, Infragistics.Win.UltraWinGrid.UltraGrid grid, ReportEditorOpenTests.MainWindow window, long org)
+        {
+            grid.ActiveRow = grid.Rows[0];
+            window.Answer = DialogResult.Yes; // the confirmation
+            view.GetMethod("del_Execute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(register, new object[] { null });
+            Xunit.Assert.Single(window.Messages); // the confirmation, no error
+            window.Messages.Clear();
+            Xunit.Assert.Equal(0L, Convert.ToInt64(ZvData.DB.ExecuteScalarNC("SELECT COUNT(*) FROM CARD WHERE IDORG = @org", "org", org)));
+        }
+
+        /// <summary>
         /// A timer (the caller starts it) that answers a tool's dialogs as the user does: its protocol (FormTextPrm) read,
         /// its texts given to protocol, and closed; answer called on each other form shown.
         /// </summary>
