@@ -57,15 +57,9 @@ namespace Tests.EvreTix
             if (withTable)
                 reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Tab6, PerType = EPeriodType.Month, PerDate = month, IDParent = report, CrtUserId = 1 });
 
-            string dir = Path.Combine(Path.GetTempPath(), "esv-dbf-" + Guid.NewGuid().ToString("N"));
-            var file = new DataTable("TAB6");
-            foreach (string column in new[] { "NUMIDENT", "LN", "NM", "FTN" })
-                file.Columns.Add(column, typeof(string));
-            foreach (string column in new[] { "ROWNUM", "ZO", "SUM_TOTAL" })
-                file.Columns.Add(column, typeof(decimal));
-            file.Rows.Add("2345678901", "ПЕТРЕНКО", "ІВАН", "СТЕПАНОВИЧ", 1m, 1m, 8000.5m);
-            file.Rows.Add("3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m, 7200m);
-            new NaklImportDBFTests.Writer().Write(dir, file);
+            string dir = RegisterRun.PersonsDbf("esv-dbf", "TAB6", new[] { "ROWNUM", "ZO", "SUM_TOTAL" },
+                new object[] { "2345678901", "ПЕТРЕНКО", "ІВАН", "СТЕПАНОВИЧ", 1m, 1m, 8000.5m },
+                new object[] { "3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m, 7200m });
 
             string protocol = null;
             // the tool's dialogs answered as the user does: the file chosen, the protocol read and closed

@@ -51,15 +51,9 @@ namespace Tests.EvreTix
             reps.UnloadTemplateByCode(Yr);
             reps.UnloadTemplateByCode(Dod5);
 
-            string dir = Path.Combine(Path.GetTempPath(), "esv1df-dbf-" + Guid.NewGuid().ToString("N"));
-            var file = new DataTable("DOD5");
-            foreach (string column in new[] { "NUMIDENT", "LN", "NM", "FTN" })
-                file.Columns.Add(column, typeof(string));
-            foreach (string column in new[] { "ROWNUM", "ZO" })
-                file.Columns.Add(column, typeof(decimal));
-            file.Rows.Add("2345678901", "ПЕТРЕНКО", "ІВАН", "СТЕПАНОВИЧ", 1m, 1m);
-            file.Rows.Add("3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m);
-            new NaklImportDBFTests.Writer().Write(dir, file);
+            string dir = RegisterRun.PersonsDbf("esv1df-dbf", "DOD5", new[] { "ROWNUM", "ZO" },
+                new object[] { "2345678901", "ПЕТРЕНКО", "ІВАН", "СТЕПАНОВИЧ", 1m, 1m },
+                new object[] { "3456789012", "КОВАЛЬ", "ОЛЕНА", "ПЕТРІВНА", 2m, 1m });
 
             string protocol = null;
             var answer = RegisterRun.Answering(form =>

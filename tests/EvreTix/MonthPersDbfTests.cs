@@ -58,15 +58,9 @@ namespace Tests.EvreTix
                 reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "38005860", FormCode = 5860, PerType = EPeriodType.Month, PerDate = period, IDParent = packet, CtrlSum = 1, CrtUserId = 1 });
             }
 
-            string dir = Path.Combine(Path.GetTempPath(), "monthpers-dbf-" + Guid.NewGuid().ToString("N"));
-            var file = new DataTable("TAB6");
-            foreach (string column in new[] { "NUMIDENT", "LN", "NM", "FTN" })
-                file.Columns.Add(column, typeof(string));
-            foreach (string column in new[] { "ROWNUM", "ZO", "ZIC", "SUM_TOTAL", "SUM_INS", "SUM_MAX", "OTK", "EXP" })
-                file.Columns.Add(column, typeof(decimal));
-            file.Rows.Add("1234567899", "Шевченко", "Тарас", "Григорович", 1m, 1m, null, 1000m, 220m, null, null, null);
-            file.Rows.Add("2222222225", "Франко", "Іван", "Якович", 2m, 1m, null, 1500.5m, 330.11m, null, null, null);
-            new NaklImportDBFTests.Writer().Write(dir, file);
+            string dir = RegisterRun.PersonsDbf("monthpers-dbf", "TAB6", new[] { "ROWNUM", "ZO", "ZIC", "SUM_TOTAL", "SUM_INS", "SUM_MAX", "OTK", "EXP" },
+                new object[] { "1234567899", "Шевченко", "Тарас", "Григорович", 1m, 1m, null, 1000m, 220m, null, null, null },
+                new object[] { "2222222225", "Франко", "Іван", "Якович", 2m, 1m, null, 1500.5m, 330.11m, null, null, null });
 
             string protocol = null;
             // the tool's dialogs answered as the user does: the file chosen, the protocol read and closed
@@ -76,13 +70,9 @@ namespace Tests.EvreTix
                     answerDialog(form, Path.Combine(dir, "TAB6.DBF"));
             }, text => protocol = text);
             Type view = typeof(global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers);
-            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IMonthPers),
-                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
-                .With(typeof(IReps), reps)
-                .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers())), modern: true, ctx: false))
+            using (var run = MonthPersRegisterTests.Served(Org, reps))
             try
             {
-                run.Window.Interop1C = new ezvit.ClientInterop1C();
                 // What mnuMonthPers's handler runs once CanRunModule allows Uppd.
                 global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(run.Window.Tabs.Single());

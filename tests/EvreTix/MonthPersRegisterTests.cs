@@ -55,6 +55,21 @@ namespace Tests.EvreTix
             });
         }
 
+        /// <summary>
+        /// The firm's Globals as the register reads them (the document editor UCDocEdit2: the classic one has no layout
+        /// resources), the server's IReps (reps) and IMonthPers, the main window's link with 1C.
+        /// </summary>
+        internal static RegisterRun Served(long org, IReps reps)
+        {
+            var interop1C = new ezvit.ClientInterop1C();
+            var run = new RegisterRun(org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IMonthPers),
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
+                .With(typeof(IReps), reps)
+                .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers())), modern: true, ctx: false);
+            run.Window.Interop1C = interop1C;
+            return run;
+        }
+
         /// <summary>What mnuMonthPers's handler runs once CanRunModule allows Uppd, for the firm's packet of the period; all undone after.</summary>
         private static void InRegister(Action<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers, UltraGrid, ReportEditorOpenTests.MainWindow, long> job)
         {
@@ -75,13 +90,9 @@ namespace Tests.EvreTix
                 new[] { "CODE", "CARDCODE", "ROWNUM" }, new[] { "FIRM_EDRPOU" }, Tuple.Create(5858, "P0400B01"), Tuple.Create(5845, "P0434B01"));
             long packet = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = 5858, PerType = EPeriodType.Month, PerDate = period, CtrlSum = -1, CrtUserId = 1 });
 
-            using (var run = new RegisterRun(Org, new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IMonthPers),
-                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
-                .With(typeof(IReps), reps)
-                .With(typeof(IMonthPers), ReportEditorOpenTests.Served(typeof(IMonthPers), new global::ZvitPublishedObjects.Server.MonthPers())), modern: true, ctx: false))
+            using (var run = Served(Org, reps))
             try
             {
-                run.Window.Interop1C = new ezvit.ClientInterop1C();
                 global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(run.Window.Tabs.Single());
                 var grid = (UltraGrid)View.GetField("ugDocTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);

@@ -78,6 +78,24 @@ namespace Tests.EvreTix
         }
 
         /// <summary>
+        /// A DBF file (name.DBF) of persons' rows, the text columns NUMIDENT, LN, NM, FTN and then the number columns, in a
+        /// new temporary folder (its name begun by prefix); gives the folder.
+        /// </summary>
+        internal static string PersonsDbf(string prefix, string name, string[] numbers, params object[][] rows)
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N"));
+            var file = new System.Data.DataTable(name);
+            foreach (string column in new[] { "NUMIDENT", "LN", "NM", "FTN" })
+                file.Columns.Add(column, typeof(string));
+            foreach (string column in numbers)
+                file.Columns.Add(column, typeof(decimal));
+            foreach (object[] row in rows)
+                file.Rows.Add(row);
+            new NaklImportDBFTests.Writer().Write(dir, file);
+            return dir;
+        }
+
+        /// <summary>
         /// The register's "delete" (del_Execute) on its first row (its properties read: no signature yet), confirmed: the
         /// confirmation its one message (no error), none of the firm's cards left.
         /// </summary>
