@@ -37,16 +37,26 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// A report's card (or a table's, its rows gone), once the register has deleted the cards under it: its rows in its
 		/// form's tables (F&lt;character code&gt;_&lt;table&gt;), then the card, as the data layers delete the monthly packet
-		/// (IMonthPersData.DeleteFP0400B01_MAINByCardCode).
+		/// (IMonthPersData.DeleteFP0400B01_MAINByCardCode). The form is the card's own: the tables' grids name their table's
+		/// form of 09/2013 (9888, ...) whatever the period, which is not the card's form of a later report.
 		/// </summary>
 		public void DeleteMAINByCardCode(long card_code, int formCode)
 		{
 			IRepData data = DataFactory.GetZInterface<IRepData>();
-			foreach (string table in data.GetCardTableNames(Convert.ToString(ZvData.DB.ExecuteScalarNC("SELECT CHARCODE FROM FORM WHERE CODE = @form", "form", formCode))))
+			foreach (string table in CardTables(data, card_code))
 				ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE CARDCODE = @code", "code", card_code);
 			data.DeleteDocument(card_code);
 		}
-		public void DeleteTab1ByCardCode(long fCardCode, int formCode) { throw new NotImplementedException(); }
+		/// <summary>A table's rows (its form's TAB1) that its grid left empty, before DeleteMAINByCardCode; the form is the card's, as there.</summary>
+		public void DeleteTab1ByCardCode(long fCardCode, int formCode)
+		{
+			foreach (string table in CardTables(DataFactory.GetZInterface<IRepData>(), fCardCode).Where(t => t.EndsWith("_TAB1")))
+				ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE CARDCODE = @code", "code", fCardCode);
+		}
+		private static System.Collections.Generic.List<string> CardTables(IRepData data, long card)
+		{
+			return data.GetCardTableNames(Convert.ToString(ZvData.DB.ExecuteScalarNC("SELECT F.CHARCODE FROM CARD C JOIN FORM F ON F.CODE = C.FORM WHERE C.CODE = @code", "code", card)));
+		}
 		public void FillNewBSVDoc(long activeCardCode, long currOrgCode, DateTime perDate, DateTime p4, bool p5) { throw new NotImplementedException(); }
 		public long GetCardCodeByFormAndIDParent(int form6_4, object iDPARENT) { throw new NotImplementedException(); }
 		public DataTable GetKvtPersonification(long cardCode) { throw new NotImplementedException(); }

@@ -2647,9 +2647,10 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The card's receipt state (CARD.KVTSTT), as the editor reads it when its tab is closed.</summary>
 		public ZvitInterface.DocSendStt GetDocKvtStt(long fCardCode)
 		{
-			throw new NotImplementedException();
+			return (DocSendStt)ToInt(Read("SELECT KVTSTT FROM CARD WHERE CODE = @code", fCardCode));
 		}
 
 		public System.Collections.Generic.List<string> ExecuteSelectQuery(System.Collections.Generic.List<string> codes)
@@ -2756,9 +2757,10 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>
 		/// The document's values as a data set: each table of its form that the database holds for the card
 		/// (F&lt;character code&gt;_&lt;table&gt;, IRepData.GetCardTableNames) under the form's own table name (MAIN, ...),
-		/// without the card's key and row numbers.
+		/// without the row numbers, and without the card's key unless asked (the open document keeps it: the forms' grids
+		/// read MAIN's CARDCODE).
 		/// </summary>
-		internal static DataSet DocumentValues(long cardCode, string charCode)
+		internal static DataSet DocumentValues(long cardCode, string charCode, bool withCard = false)
 		{
 			DataSet values = new DataSet();
 			string prefix = "F" + charCode.ToUpper() + "_";
@@ -2766,7 +2768,8 @@ namespace ZvitPublishedObjects.Server
 			{
 				DataTable table = Data.GetCardTable(cardCode, tableName);
 				table.TableName = tableName.Substring(prefix.Length);
-				table.Columns.Remove("CARDCODE");
+				if (!withCard)
+					table.Columns.Remove("CARDCODE");
 				if (table.Columns.Contains("RECNO"))
 					table.Columns.Remove("RECNO");
 				values.Tables.Add(table);
@@ -2784,7 +2787,7 @@ namespace ZvitPublishedObjects.Server
 			ZvitInterface.ZDocumentImplData doc = OpenDocumentWithoutData(cardCode, forDataEdit, docAttributes);
 			if (doc == null)
 				return null;
-			doc.vDocumentDS = DocumentValues(cardCode, doc.FTmpl.CharCode);
+			doc.vDocumentDS = DocumentValues(cardCode, doc.FTmpl.CharCode, true);
 			doc.DocDataLoaded = true;
 			return doc;
 		}
