@@ -106,11 +106,23 @@ namespace ZvitPublishedObjects.Server
 			DB.ExecuteNC("UPDATE GOVQRY SET NAKLACCDATE = (SELECT PERDATE FROM CARD WHERE CODE = @card) WHERE CARDCODE = @card", "card", cCode);
 		}
 
-		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the read marks, the
+		/// <summary>Whether a query's document was read: its first close made the answer it asks (GOVQRYREADDOC).</summary>
+		public bool CheckGovQryReadDoc(long fCardCode)
+		{
+			return Convert.ToInt32(DB.ExecuteScalarNC("SELECT COUNT(*) FROM GOVQRYREADDOC WHERE CARDCODE = @card", "card", fCardCode)) > 0;
+		}
+
+		/// <summary>The query's document marked read (its answer made).</summary>
+		public void SaveGovQryReadDoc(long fCardCode)
+		{
+			if (!CheckGovQryReadDoc(fCardCode))
+				DB.ExecuteNC("INSERT INTO GOVQRYREADDOC (CARDCODE) VALUES (@card)", "card", fCardCode);
+		}
+
+		// Not written yet: no table of the schemas holds these (the kinds and parts of queries, the empty read marks, the
 		// trash, the budget statements of the state's API, the requests' dates of the excise registers, the answers' forms).
 		public List<int> GetReqtypes() { throw new NotImplementedException(); }
 		public void AfterSendQry(object currentFirm, object fCardCode, object cODE, object fILENAME) { throw new NotImplementedException(); }
-		public bool CheckGovQryReadDoc(long fCardCode) { throw new NotImplementedException(); }
 		public void ClearFJ1400101_REGByCardCode(long cardCode) { throw new NotImplementedException(); }
 		public void FillFOR1CFJ1310101(object cARDCODE) { throw new NotImplementedException(); }
 		public int GetFormAnswerCode(long formCode) { throw new NotImplementedException(); }
@@ -123,7 +135,6 @@ namespace ZvitPublishedObjects.Server
 		public StringBuilder ReplaceRequestAnswerCharcode(StringBuilder session, long p2, int p3) { throw new NotImplementedException(); }
 		public void SaveFJ1400101ByPeriod(object currentFirm, long cardCode, string p3) { throw new NotImplementedException(); }
 		public void SaveGovQryEmptyReadDoc(long cardCode) { throw new NotImplementedException(); }
-		public void SaveGovQryReadDoc(long fCardCode) { throw new NotImplementedException(); }
 		public void SetQryInTrash(int code, bool p2, object userID) { throw new NotImplementedException(); }
 		public void UpdateExciseAccDateReqInGovQry(long documNumber) { throw new NotImplementedException(); }
 		public void UpdateFormTypeReqInGovQry(long documNumber, int formType) { throw new NotImplementedException(); }

@@ -2761,6 +2761,8 @@ CREATE TABLE GOVQRY (
   NOTATION VARCHAR(250)
 );
 CREATE SEQUENCE GEN_GOVQRY_ID;
+/* The queries' documents read (their answers made at the first close of the editor: IGovQry.SaveGovQryReadDoc). */
+CREATE TABLE GOVQRYREADDOC (CARDCODE BIGINT NOT NULL PRIMARY KEY);
 
 /* The marks of what a user has not read yet: a document (DOCTYPE 1, DOCID the card), an operation on files for
    signing (8, DOCID the operation), ...; the registers count them and a deleted document drops its marks. */

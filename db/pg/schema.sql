@@ -2491,6 +2491,8 @@ CREATE TABLE GOVQRY (
   NOTATION varchar(250)
 );
 CREATE SEQUENCE GEN_GOVQRY_ID;
+-- The queries' documents read (their answers made at the first close of the editor: IGovQry.SaveGovQryReadDoc).
+CREATE TABLE GOVQRYREADDOC (CARDCODE bigint PRIMARY KEY);
 
 -- The corporate incoming register (ICorpGalsaRix): the subsystem a form's documents belong to (SIGNCMPL,
 -- ZFormPartSubSys) and the folders of the organisations' tree (ABFOLDERS, under IDPARENT; ORG.IDFOLDER).

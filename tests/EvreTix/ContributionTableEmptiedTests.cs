@@ -83,9 +83,9 @@ namespace Tests.EvreTix
             SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
             var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution),
-                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook),
-                    typeof(IGovQry)) // the tab's close asks whether a state query's list was read: the server keeps no read marks yet (throws)
+                    typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
+                .With(typeof(IGovQry), new global::ZvitPublishedObjects.Server.GovQry()) // the tab's close asks whether a state query's list was read
                 .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()));
             Type view = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
             try

@@ -40,5 +40,18 @@ namespace Tests.ZvitServerData
             qrys.DeleteQryByCardcode(Card);
             Assert.Empty(qrys.GetData(code).Rows);
         }
+
+        /// <summary>A query's document is read once: the editor's close makes its answer only while no mark is kept.</summary>
+        [Fact]
+        public void AQuerysDocumentIsMarkedReadOnce()
+        {
+            IGovQry qrys = new GovQry();
+            ZvData.DB.ExecuteNC("DELETE FROM GOVQRYREADDOC WHERE CARDCODE = @card", "card", Card);
+            Assert.False(qrys.CheckGovQryReadDoc(Card));
+            qrys.SaveGovQryReadDoc(Card);
+            qrys.SaveGovQryReadDoc(Card); // again: still the one mark
+            Assert.True(qrys.CheckGovQryReadDoc(Card));
+            ZvData.DB.ExecuteNC("DELETE FROM GOVQRYREADDOC WHERE CARDCODE = @card", "card", Card);
+        }
     }
 }
