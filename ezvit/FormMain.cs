@@ -78,6 +78,19 @@ namespace ezvit
         }
 
         /// <summary>
+        /// The client session once its user has logged in, set up as the automatic processing's monitor (APMonitor) sets up
+        /// its own: the context the views and the automatic processing read (Globals.Ctx), the shared code's message boxes,
+        /// the licence information's wait and the installation's global settings.
+        /// </summary>
+        public static void StartSession()
+        {
+            Globals.Ctx = (Ctx)Activator.CreateInstance(Assembly.Load("EvreTix").GetType("EvreTix.CtxProvider", true)); // the subsystems' assembly, loaded as the menu loads it
+            MsgBoxClient.Create();
+            Globals.SetLicInfoWaitEvent();
+            Globals.LoadSettings();
+        }
+
+        /// <summary>
         /// A closed main window is no longer the session's.
         /// </summary>
         protected override void Dispose(bool disposing)

@@ -50,6 +50,7 @@ namespace station
 				using (var login = new FormLogin())
 					if (login.ShowDialog() != DialogResult.OK)
 						return;
+				FormMain.StartSession();
 				Application.Run(new FormMain());
 			}
 			catch (Exception ex)

@@ -30,11 +30,12 @@ namespace Tests.EvreTix
         {
             long firm = Globals.CurrentFirm;
             var ctx = Globals.Ctx;
+            var host = global::ZvitShared.GUIDispatchers.MsgBox.Host;
             var kept = UserConfig.GetConfig("UCGlobalAutoProcJournal_Journal");
             UCGlobalAutoProcJournal journal = null;
             try
             {
-                Globals.Ctx = new global::EvreTix.CtxProvider();
+                ezvit.FormMain.StartSession(); // as the station starts the session once its user has logged in
                 using (new ServedObjects().Serve<IJournalEvents>("GetLogInfo", a => new JournalEventsDS.LogsDataTable())
                     .Serve<IJournalEvents>("GetAutoHandlerParams", a => null))
                 using (var main = new ezvit.FormMain())
@@ -57,6 +58,7 @@ namespace Tests.EvreTix
                 }
                 Globals.CurrentFirm = firm;
                 Globals.Ctx = ctx;
+                global::ZvitShared.GUIDispatchers.MsgBox.Host = host;
                 UserConfig.SaveConfig("UCGlobalAutoProcJournal_Journal", kept);
             }
         }
