@@ -125,13 +125,13 @@ namespace ZvitPublishedObjects.Server
 			using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>())
 				data.DeleteFP0400B01_MAINByCardCode(cardCode);
 		}
-		public void DeleteFP0405B01_MAINByCardCode(long cARDCODE) { throw new NotImplementedException(); }
-		public void DeleteFP0406B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
-		public void DeleteFP0407B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
-		public void DeleteFP0408B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
-		public void DeleteFP0409B01_MAINByCardCode(long cardcode) { throw new NotImplementedException(); }
-		public void DeleteFP0410B01_MAINByCardCode(long cardCode) { throw new NotImplementedException(); }
-		public void DeleteTab1ByCardCode(long cardCode, int p2) { throw new NotImplementedException(); }
+		public void DeleteFP0405B01_MAINByCardCode(long cARDCODE) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.DeleteFP0405B01_MAINByCardCode(cARDCODE); }
+		public void DeleteFP0406B01_MAINByCardCode(long cardCode) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.DeleteFP0406B01_MAINByCardCode(cardCode); }
+		public void DeleteFP0407B01_MAINByCardCode(long cardCode) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.DeleteFP0407B01_MAINByCardCode(cardCode); }
+		public void DeleteFP0408B01_MAINByCardCode(long cardCode) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.DeleteFP0408B01_MAINByCardCode(cardCode); }
+		public void DeleteFP0409B01_MAINByCardCode(long cardcode) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.DeleteFP0409B01_MAINByCardCode(cardcode); }
+		public void DeleteFP0410B01_MAINByCardCode(long cardCode) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.DeleteFP0410B01_MAINByCardCode(cardCode); }
+		public void DeleteTab1ByCardCode(long cardCode, int p2) { using (IMonthPersData data = DataFactory.GetZInterface<IMonthPersData>()) data.DeleteTab1ByCardCode(cardCode, p2); }
 		public DataSet ExportToDBF(long p1) { throw new NotImplementedException(); }
 		/// <summary>The register's packets (UCMonthPers.RefreshGrid): the firm's cards of the form of the period, or the form alone.</summary>
 		public DataTable GetDocByFormCode(long p1, long id_org, int p3, DateTime perDate)

@@ -24,7 +24,7 @@ namespace Tests.EvreTix
         private const int Tab5 = 9744; // table 5 as the tree lists it under a report of a later form than 11766
 
         /// <summary>The tests' main window, answering besides the calls a document tab makes as it closes.</summary>
-        private sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
+        internal sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
         {
             private readonly ReportEditorOpenTests.MainWindow _Window;
             public Window(ReportEditorOpenTests.MainWindow window) : base(typeof(IMainWindow)) { _Window = window; }
