@@ -69,7 +69,17 @@ namespace ZvitInterface.DBF
 					lengths[i] = Math.Min(max, 254);
 				}
 			}
+			return Write(table, types, lengths, decimals, 1251, useFoxFormat, i => _CheckReplaceNulls ? ReplaceNullValue(table.Columns[i].ColumnName) : null);
+		}
 
+		/// <summary>
+		/// The rows as a DBF file of the fields given (type C, N, D or L, length, decimals), in the code page given (1251 or
+		/// 866, marked in the header); an empty cell is written as nullValue gives it for its column (none: empty).
+		/// </summary>
+		public static byte[] Write(DataTable table, char[] types, int[] lengths, int[] decimals, int codePage, bool useFoxFormat, Func<int, object> nullValue = null)
+		{
+			Encoding enc = Encoding.GetEncoding(codePage == 866 ? 866 : 1251);
+			int n = types.Length;
 			int recLen = 1;
 			foreach (int l in lengths) recLen += l;
 			int headerLen = 32 + 32 * n + 1 + (useFoxFormat ? 263 : 0);
@@ -86,7 +96,7 @@ namespace ZvitInterface.DBF
 				w.Write((short)headerLen);
 				w.Write((short)recLen);
 				w.Write(new byte[17]);
-				w.Write((byte)0xC9); // code page mark: Windows 1251
+				w.Write((byte)(codePage == 866 ? 0x65 : 0xC9)); // code page mark: DOS 866 or Windows 1251
 				w.Write(new byte[2]);
 				int offset = 1;
 				for (int i = 0; i < n; i++)
@@ -110,7 +120,7 @@ namespace ZvitInterface.DBF
 				{
 					w.Write((byte)' ');
 					for (int i = 0; i < n; i++)
-						w.Write(FieldBytes(enc, types[i], lengths[i], decimals[i], row.IsNull(i) ? (_CheckReplaceNulls ? ReplaceNullValue(table.Columns[i].ColumnName) : null) : row[i]));
+						w.Write(FieldBytes(enc, types[i], lengths[i], decimals[i], row.IsNull(i) ? nullValue?.Invoke(i) : row[i]));
 				}
 				w.Write((byte)0x1A);
 				return ms.ToArray();

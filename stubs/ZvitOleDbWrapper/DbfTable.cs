@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -63,61 +62,11 @@ namespace ZvitOleDbComWrapper
 			return table;
 		}
 
-		/// <summary>Writes the rows to path in the code page given (866 or 1251, marked in the header).</summary>
+		/// <summary>Writes the rows to path in the code page given (866 or 1251, marked in the header), as ZvitInterface's
+		/// exports write theirs.</summary>
 		public void Write(string path, int codePage)
 		{
-			Encoding enc = Encoding.GetEncoding(codePage == 866 ? 866 : 1251);
-			int n = Types.Length, recLen = 1;
-			foreach (int l in Lengths) recLen += l;
-			using (var w = new BinaryWriter(File.Create(path)))
-			{
-				DateTime now = DateTime.Now;
-				w.Write(new byte[] { 0x03, (byte)(now.Year % 100), (byte)now.Month, (byte)now.Day });
-				w.Write(Rows.Rows.Count);
-				w.Write((short)(32 + 32 * n + 1));
-				w.Write((short)recLen);
-				w.Write(new byte[17]);
-				w.Write((byte)(codePage == 866 ? 0x65 : 0xC9));
-				w.Write(new byte[2]);
-				for (int i = 0; i < n; i++)
-				{
-					byte[] name = new byte[11];
-					byte[] src = Encoding.ASCII.GetBytes(Rows.Columns[i].ColumnName.ToUpperInvariant());
-					Array.Copy(src, name, Math.Min(10, src.Length));
-					w.Write(name);
-					w.Write((byte)Types[i]);
-					w.Write(0);
-					w.Write((byte)Lengths[i]);
-					w.Write((byte)Decimals[i]);
-					w.Write(new byte[14]);
-				}
-				w.Write((byte)0x0D);
-				foreach (DataRow row in Rows.Rows)
-				{
-					w.Write((byte)' ');
-					for (int i = 0; i < n; i++)
-						w.Write(Field(enc, i, row[i]));
-				}
-				w.Write((byte)0x1A);
-			}
-		}
-
-		private byte[] Field(Encoding enc, int i, object value)
-		{
-			string text = String.Empty;
-			if (value != DBNull.Value && value != null)
-				switch (Types[i])
-				{
-					case 'D': text = Convert.ToDateTime(value).ToString("yyyyMMdd", CultureInfo.InvariantCulture); break;
-					case 'L': text = Convert.ToBoolean(value) ? "T" : "F"; break;
-					case 'N': text = Convert.ToDecimal(value).ToString("F" + Decimals[i], CultureInfo.InvariantCulture).PadLeft(Lengths[i]); break;
-					default: text = Convert.ToString(value, CultureInfo.InvariantCulture); break;
-				}
-			byte[] field = new byte[Lengths[i]];
-			for (int k = 0; k < field.Length; k++) field[k] = (byte)' ';
-			byte[] bytes = enc.GetBytes(text);
-			Array.Copy(bytes, field, Math.Min(bytes.Length, field.Length));
-			return field;
+			File.WriteAllBytes(path, ZvitInterface.DBF.DBFExportBase.Write(Rows, Types, Lengths, Decimals, codePage, false));
 		}
 	}
 }
