@@ -23,20 +23,6 @@ namespace Tests.EvreTix
         private const int Form = 900004150;
         private const int Tab5 = 9744; // table 5 as the tree lists it under a report of a later form than 11766
 
-        /// <summary>The tests' main window, answering besides the calls a document tab makes as it closes.</summary>
-        internal sealed class Window : System.Runtime.Remoting.Proxies.RealProxy
-        {
-            private readonly ReportEditorOpenTests.MainWindow _Window;
-            public Window(ReportEditorOpenTests.MainWindow window) : base(typeof(IMainWindow)) { _Window = window; }
-            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
-            {
-                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
-                if (call.MethodName == "CheckUnread" || call.MethodName == "SetStatusText" || call.MethodName == "set_tbZoomVisible")
-                    return new System.Runtime.Remoting.Messaging.ReturnMessage(null, null, 0, call.LogicalCallContext, call);
-                return _Window.Invoke(msg);
-            }
-        }
-
         [Fact]
         public void ATableLeftEmptyIsDeletedWithItsRows()
         {
@@ -69,25 +55,14 @@ namespace Tests.EvreTix
             reps.UnloadTemplateByCode(Tab5);
             long report = reps.CreateDocument(new DocCrtParam { IDOrg = Org, OrgEDRPOU = "12345678", FormCode = Form, PerType = EPeriodType.Month, PerDate = month, CtrlSum = -1, CrtUserId = 1 });
 
-            var window = new ReportEditorOpenTests.MainWindow { Messages = new System.Collections.Generic.List<string>() };
-            IMainWindow mainWindow = Globals.MainWindow;
-            long firm = Globals.CurrentFirm;
-            bool modern = Globals.ModernView;
-            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
-            long user = Globals.UserID;
-            Globals.UserID = -Environment.TickCount & 0x7FFFFFFF; // the settings the register and the grid keep go with this user
-            Globals.MainWindow = (IMainWindow)new Window(window).GetTransparentProxy();
-            Globals.CurrentFirm = Org;
-            Globals.ModernView = true;
-            Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org };
-            SubSystemAccess.ResetCache(); // the user's roles: none set, so the add is open
-            var prev = MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider;
-            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution),
+            var provider = new ReportEditorOpenTests.Defaults(typeof(IReps), typeof(IContribution),
                     typeof(IJournalEvents), typeof(IManageUsersData), typeof(IManageRolesData), typeof(IRefBook))
                 .With(typeof(IReps), reps)
                 .With(typeof(IGovQry), new global::ZvitPublishedObjects.Server.GovQry()) // the tab's close asks whether a state query's list was read
                 .With(typeof(IContribution), ReportEditorOpenTests.Served(typeof(IContribution), new global::ZvitPublishedObjects.Server.Contribution()));
             Type view = typeof(global::EvreTix.TELDANEX.Contribution.UCContribution);
+            var run = new RegisterRun(Org, provider, modern: true);
+            var window = run.Window;
             try
             {
                 // What mnuContribution's handler runs once CanRunModule allows Contribution.
@@ -118,16 +93,7 @@ namespace Tests.EvreTix
             {
                 foreach (System.Windows.Forms.Control tab in window.Tabs.ToList())
                     tab.Dispose();
-                MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider = prev;
-                Globals.MainWindow = mainWindow;
-                Globals.CurrentFirm = firm;
-                Globals.ModernView = modern;
-                Globals.Ctx = ctx;
-                SubSystemAccess.ResetCache();
-                string settings = System.IO.Path.Combine(Globals.GetSettingsLocalPath(), "UserConfig", Globals.UserID.ToString());
-                if (System.IO.Directory.Exists(settings))
-                    System.IO.Directory.Delete(settings, true);
-                Globals.UserID = user;
+                run.Dispose();
                 using (System.Data.Common.DbConnection con = db.NewConnect())
                 {
                     foreach (string table in new[] { "FE0405I01_MAIN", "FE0405I01_TAB1" })

@@ -58,7 +58,6 @@ namespace Tests.EvreTix
             try
             {
                 Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 1, FirmCode = Org }; // the editor's load reads it
-                Globals.MainWindow = (IMainWindow)new ContributionTableEmptiedTests.Window(run.Window).GetTransparentProxy(); // the tab's close
                 // What mnuMonthPers's handler runs once CanRunModule allows Uppd.
                 global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers.Run(Globals.MainWindow);
                 var register = Assert.IsType<global::EvreTix.TELDANEX.MothlyPersonification.UCMonthPers>(run.Window.Tabs.Single());
