@@ -7,63 +7,63 @@ namespace ZvitInterface.Properties
 {
 	/// <summary>
 	/// The texts and pictures of ZvitInterface that the callers read. The first commit holds none of them: each text is
-	/// the plain wording of its name with the places the callers' string.Format fills, and the pictures are drawn.
+	/// the plain wording of its name in Ukrainian with the places the callers' string.Format fills, and the pictures are drawn.
 	/// </summary>
 	public static class Resources
 	{
 		public static string AutoCreated
 		{
-			get { return "Auto created"; }
+			get { return "Створено автоматично"; }
 		}
 
 		public static string ErrCantLoadCertif
 		{
-			get { return "Err cant load certif: {0}"; }
+			get { return "Не вдалося завантажити сертифікат контрагента {0}"; }
 		}
 
 		public static string ErrCantResolveID
 		{
-			get { return "Err cant resolve id: {0}"; }
+			get { return "Не вдалося визначити контрагента за кодом {0}"; }
 		}
 
 		public static string ErrDocFlowCheckFailed
 		{
-			get { return "Err doc flow check failed: {0}"; }
+			get { return "Не вдалося перевірити участь контрагента {0} в документообігу"; }
 		}
 
 		public static string ErrDocFlowDenied
 		{
-			get { return "Err doc flow denied: {0}"; }
+			get { return "Контрагент {0} не бере участі в документообігу"; }
 		}
 
 		public static string ErrNoPartnerData
 		{
-			get { return "Err no partner data"; }
+			get { return "Немає даних про місцезнаходження контрагента"; }
 		}
 
 		public static string ImpDBFInfo
 		{
-			get { return "Imp dbf info: {0}, {1}"; }
+			get { return "Імпорт таблиці {0} з {1}..."; }
 		}
 
 		public static string KeyCrypt
 		{
-			get { return "Key crypt"; }
+			get { return "ключ шифрування"; }
 		}
 
 		public static string KeySign
 		{
-			get { return "Key sign"; }
+			get { return "ключ підпису"; }
 		}
 
 		public static string KeyUni
 		{
-			get { return "Key uni"; }
+			get { return "універсальний ключ"; }
 		}
 
 		public static string TokenUserPinLocked
 		{
-			get { return "Token user pin locked"; }
+			get { return "Пароль носія заблоковано"; }
 		}
 
 		/// <summary>A closed folder: a plain yellow folder glyph.</summary>

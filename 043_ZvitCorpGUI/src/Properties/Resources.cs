@@ -4,7 +4,7 @@ namespace ZvitCorpGUI.Properties
 {
 	/// <summary>
 	/// The texts and pictures of ZvitCorpGUI that its files read. The first commit holds none of them: each text is the
-	/// plain wording of its name, each picture is drawn as a small tile in a colour taken from the name, with the name's
+	/// plain wording of its name in Ukrainian, each picture is drawn as a small tile in a colour taken from the name, with the name's
 	/// first letter, and empty16x16 is an empty 16x16 picture, as its name says.
 	/// </summary>
 	internal static class Resources
@@ -16,12 +16,12 @@ namespace ZvitCorpGUI.Properties
 
 		internal static string AskedToConfirmDeletion
 		{
-			get { return "Asked to confirm deletion"; }
+			get { return "Видалити вибрані записи?"; }
 		}
 
 		internal static string AskSaveData
 		{
-			get { return "Ask save data"; }
+			get { return "Зберегти зміни?"; }
 		}
 
 		internal static Bitmap closesmall
@@ -36,32 +36,32 @@ namespace ZvitCorpGUI.Properties
 
 		internal static string FilialLicInvalid
 		{
-			get { return "Filial lic invalid"; }
+			get { return "Ліцензія філії недійсна."; }
 		}
 
 		internal static string NotSelectedForms
 		{
-			get { return "Not selected forms"; }
+			get { return "Не вибрано жодної форми."; }
 		}
 
 		internal static string ScriptSample
 		{
-			get { return "Script sample"; }
+			get { return "' Зразок сценарію консолідації"; }
 		}
 
 		internal static string UCConsProp
 		{
-			get { return "Cons prop"; }
+			get { return "Налаштування консолідації"; }
 		}
 
 		internal static string UCConsRst
 		{
-			get { return "Cons rst"; }
+			get { return "Консолідація звітності"; }
 		}
 
 		internal static string Wait
 		{
-			get { return "Wait"; }
+			get { return "Зачекайте..."; }
 		}
 
 		private static Bitmap Draw(string name)

@@ -8,57 +8,57 @@ namespace ZvitDocFlowGUI.SignSettings
 	{
 		internal static string ErrAutoResponse
 		{
-			get { return "Err auto response"; }
+			get { return "Невірні налаштування автоматичної відповіді."; }
 		}
 
 		internal static string ErrDuplRecord
 		{
-			get { return "Err dupl record"; }
+			get { return "Такий запис уже існує."; }
 		}
 
 		internal static string ErrNoName
 		{
-			get { return "Err no name"; }
+			get { return "Не вказано назву налаштування."; }
 		}
 
 		internal static string ErrNoPersons
 		{
-			get { return "Err no persons {0}"; }
+			get { return "У налаштуванні «{0}» не вказано жодної особи."; }
 		}
 
 		internal static string ErrNoRoute
 		{
-			get { return "Err no route"; }
+			get { return "Не вказано маршрут підписання."; }
 		}
 
 		internal static string ErrNoSignersDrfo
 		{
-			get { return "Err no signers drfo"; }
+			get { return "Не вказано код ДРФО підписанта."; }
 		}
 
 		internal static string ModuleCaption
 		{
-			get { return "Module caption"; }
+			get { return "Налаштування підписання"; }
 		}
 
 		internal static string QueryDel
 		{
-			get { return "Query del"; }
+			get { return "Видалити вибраний запис?"; }
 		}
 
 		internal static string QueryDelCondition
 		{
-			get { return "Query del condition"; }
+			get { return "Видалити умову?"; }
 		}
 
 		internal static string QueryDelSignCmpl
 		{
-			get { return "Query del sign cmpl {0}"; }
+			get { return "Видалити комплект підписів «{0}»?"; }
 		}
 
 		internal static string QuerySave
 		{
-			get { return "Query save"; }
+			get { return "Зберегти зміни?"; }
 		}
 	}
 }

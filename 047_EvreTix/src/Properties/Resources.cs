@@ -4,7 +4,7 @@ namespace EvreTix.Properties
 {
 	/// <summary>
 	/// The texts and pictures of EvreTix that its files read. The first commit holds none of them: each text is the
-	/// plain wording of its name with the places the callers' string.Format fills, and each picture is drawn: a small
+	/// plain wording of its name in Ukrainian with the places the callers' string.Format fills, and each picture is drawn: a small
 	/// tile in a colour taken from the name, with the name's first letter.
 	/// </summary>
 	internal static class Resources
@@ -49,27 +49,27 @@ namespace EvreTix.Properties
 
 		internal static string AddCertifReq
 		{
-			get { return "Add certif req"; }
+			get { return "Додати запит на сертифікат"; }
 		}
 
 		internal static string AddClassif
 		{
-			get { return "Add classif"; }
+			get { return "Додати класифікатор"; }
 		}
 
 		internal static string AddData
 		{
-			get { return "Add data"; }
+			get { return "Додати дані"; }
 		}
 
 		internal static string AddDepartment
 		{
-			get { return "Add department"; }
+			get { return "Додати підрозділ"; }
 		}
 
 		internal static string AddDest
 		{
-			get { return "Add dest"; }
+			get { return "Додати адресата"; }
 		}
 
 		internal static Bitmap addfolder
@@ -79,22 +79,22 @@ namespace EvreTix.Properties
 
 		internal static string AddPerson
 		{
-			get { return "Add person"; }
+			get { return "Додати особу"; }
 		}
 
 		internal static string AddRecord
 		{
-			get { return "Add record"; }
+			get { return "Додати запис"; }
 		}
 
 		internal static string AddRow
 		{
-			get { return "Add row"; }
+			get { return "Додати рядок"; }
 		}
 
 		internal static string AnswerText
 		{
-			get { return "Answer text"; }
+			get { return "Текст відповіді"; }
 		}
 
 		internal static Bitmap arrow_up
@@ -104,27 +104,27 @@ namespace EvreTix.Properties
 
 		internal static string AskDelRecords
 		{
-			get { return "Ask del records"; }
+			get { return "Видалити вибрані записи?"; }
 		}
 
 		internal static string AskSaveChanges
 		{
-			get { return "Ask save changes"; }
+			get { return "Зберегти зміни?"; }
 		}
 
 		internal static string AutoImpStartMsg
 		{
-			get { return "Auto imp start msg: {0}"; }
+			get { return "Розпочато автоматичну обробку документів. Кількість документів: {0}"; }
 		}
 
 		internal static string AutoMailStart
 		{
-			get { return "Auto mail start: {0}"; }
+			get { return "Автоматичне отримання пошти запущено. Інтервал перевірки: {0} хв."; }
 		}
 
 		internal static string AutoMailStop
 		{
-			get { return "Auto mail stop"; }
+			get { return "Автоматичне отримання пошти зупинено"; }
 		}
 
 		internal static Bitmap bankDoc_add
@@ -324,7 +324,7 @@ namespace EvreTix.Properties
 
 		internal static string BuyBankStModuleMsg
 		{
-			get { return "Buy bank st module msg"; }
+			get { return "Для роботи з банківськими виписками потрібно придбати модуль «Банківські виписки»."; }
 		}
 
 		internal static Bitmap calendar
@@ -334,7 +334,7 @@ namespace EvreTix.Properties
 
 		internal static string CantDeleteClassif
 		{
-			get { return "Cant delete classif"; }
+			get { return "Неможливо видалити класифікатор: він використовується."; }
 		}
 
 		internal static Bitmap CertExtReqHeader
@@ -344,87 +344,87 @@ namespace EvreTix.Properties
 
 		internal static string CertForPhysRefused
 		{
-			get { return "Cert for phys refused"; }
+			get { return "Сертифікат фізичної особи не можна використовувати для цієї організації."; }
 		}
 
 		internal static string CertGenReqErrorMsg
 		{
-			get { return "Cert gen req error msg: {0}"; }
+			get { return "Помилка формування запиту на сертифікат: {0}"; }
 		}
 
 		internal static string CertReqEmptyValErrorMsg
 		{
-			get { return "Cert req empty val error msg: {0}, {1}"; }
+			get { return "Не заповнено поле «{0}» ({1})."; }
 		}
 
 		internal static string CertReqMsg2
 		{
-			get { return "Cert req msg2"; }
+			get { return "Запит на сертифікат ще не сформовано. Сформувати та підписати його?"; }
 		}
 
 		internal static string CertReqWrongBeginEndDate
 		{
-			get { return "Cert req wrong begin end date"; }
+			get { return "Дата початку дії повинна бути меншою за дату закінчення."; }
 		}
 
 		internal static string CertReqWrongEdrpou
 		{
-			get { return "Cert req wrong edrpou"; }
+			get { return "Невірний код ЄДРПОУ."; }
 		}
 
 		internal static string CertReqWrongEmail
 		{
-			get { return "Cert req wrong email"; }
+			get { return "Невірна адреса електронної пошти."; }
 		}
 
 		internal static string CertReqWrongLengthErrorMsg
 		{
-			get { return "Cert req wrong length error msg: {0}, {1}, {2}"; }
+			get { return "Поле «{0}» повинно містити {1} або {2} символів."; }
 		}
 
 		internal static string CadesTSPOCSPError
 		{
-			get { return "Cades TSP OCSP error"; }
+			get { return "Не вдалося з'єднатися з сервером позначок часу (TSP) або перевірки статусу сертифікатів (OCSP). Перевірте підключення до мережі."; }
 		}
 
 		internal static string GovTSPError
 		{
-			get { return "Gov TSP error"; }
+			get { return "Не вдалося з'єднатися з сервером позначок часу (TSP). Перевірте підключення до мережі."; }
 		}
 
 		internal static string CertVerifyError
 		{
-			get { return "Cert verify error: {0}, {1}, {2}, {3}"; }
+			get { return "Сертифікат {0} (серійний номер {1}, діє з {2} по {3}) не пройшов перевірку."; }
 		}
 
 		internal static string CheckAccountsNDSError1
 		{
-			get { return "Check accounts nds error1"; }
+			get { return "Помилка перевірки рахунків ПДВ (АВІП)."; }
 		}
 
 		internal static string CheckAccountsNDSError2
 		{
-			get { return "Check accounts nds error2"; }
+			get { return "Помилка перевірки рахунків ПДВ: не отримано залишок на рахунку."; }
 		}
 
 		internal static string CheckAccountsNDSError3
 		{
-			get { return "Check accounts nds error3"; }
+			get { return "Помилка перевірки рахунків ПДВ: не вказано підрозділ."; }
 		}
 
 		internal static string CheckAccountsNDSError4
 		{
-			get { return "Check accounts nds error4"; }
+			get { return "Помилка перевірки рахунків ПДВ: документ не є фінансовим."; }
 		}
 
 		internal static string CheckAccountsNDSQuest
 		{
-			get { return "Check accounts nds quest"; }
+			get { return "Для перевірки рахунків ПДВ потрібно надіслати запити. Надіслати?"; }
 		}
 
 		internal static string CheckConnection
 		{
-			get { return "Check connection: {0}"; }
+			get { return "Перевірте з'єднання з сервером: {0}"; }
 		}
 
 		internal static Bitmap checked_Ck_active
@@ -449,7 +449,7 @@ namespace EvreTix.Properties
 
 		internal static string CheckResult
 		{
-			get { return "Check result"; }
+			get { return "Результат перевірки"; }
 		}
 
 		internal static Bitmap chk
@@ -494,17 +494,17 @@ namespace EvreTix.Properties
 
 		internal static string CmplEmpty
 		{
-			get { return "Cmpl empty: {0}"; }
+			get { return "Не знайдено документів для підписання в комплекті «{0}»."; }
 		}
 
 		internal static string CmplInvalid
 		{
-			get { return "Cmpl invalid"; }
+			get { return "Комплект підписів недійсний."; }
 		}
 
 		internal static string CommentText
 		{
-			get { return "Comment text"; }
+			get { return "Текст коментаря"; }
 		}
 
 		internal static Bitmap Continue_active
@@ -524,22 +524,22 @@ namespace EvreTix.Properties
 
 		internal static string CorrespJournalCaption
 		{
-			get { return "Corresp journal caption"; }
+			get { return "Журнал кореспонденції"; }
 		}
 
 		internal static string CorrespondenceJournal1C
 		{
-			get { return "Correspondence journal1 c"; }
+			get { return "Журнал кореспонденції 1С"; }
 		}
 
 		internal static string CorrespondenceJournalCaption
 		{
-			get { return "Correspondence journal caption"; }
+			get { return "Кореспонденція"; }
 		}
 
 		internal static string CreateDoc
 		{
-			get { return "Create doc"; }
+			get { return "Створити документ"; }
 		}
 
 		internal static Bitmap csk_logo
@@ -554,47 +554,47 @@ namespace EvreTix.Properties
 
 		internal static string Del
 		{
-			get { return "Del"; }
+			get { return "Видалити"; }
 		}
 
 		internal static string DelCertifReq
 		{
-			get { return "Del certif req"; }
+			get { return "Видалити запит на сертифікат"; }
 		}
 
 		internal static string DelCertReestr
 		{
-			get { return "Del cert reestr"; }
+			get { return "Видалити вибрані сертифікати з реєстру?"; }
 		}
 
 		internal static string DelClassif
 		{
-			get { return "Del classif"; }
+			get { return "Видалити класифікатор"; }
 		}
 
 		internal static string DelClsOtherOrg
 		{
-			get { return "Del cls other org"; }
+			get { return "Цей класифікатор використовується в інших організаціях. Все одно видалити?"; }
 		}
 
 		internal static string DelClsQry
 		{
-			get { return "Del cls qry"; }
+			get { return "Видалити класифікатор?"; }
 		}
 
 		internal static string DelData
 		{
-			get { return "Del data"; }
+			get { return "Видалити дані"; }
 		}
 
 		internal static string DelDepartment
 		{
-			get { return "Del department"; }
+			get { return "Видалити підрозділ"; }
 		}
 
 		internal static string DelDest
 		{
-			get { return "Del dest"; }
+			get { return "Видалити адресата"; }
 		}
 
 		internal static Bitmap delfolder
@@ -604,32 +604,32 @@ namespace EvreTix.Properties
 
 		internal static string DelPerson
 		{
-			get { return "Del person"; }
+			get { return "Видалити особу"; }
 		}
 
 		internal static string DelRecord
 		{
-			get { return "Del record"; }
+			get { return "Видалити запис"; }
 		}
 
 		internal static string DelRow
 		{
-			get { return "Del row"; }
+			get { return "Видалити рядок"; }
 		}
 
 		internal static string DeptMainAddrEmpty
 		{
-			get { return "Dept main addr empty"; }
+			get { return "Не вказано основну адресу підрозділу."; }
 		}
 
 		internal static string DeptPdrEmpty
 		{
-			get { return "Dept pdr empty"; }
+			get { return "Не вказано підрозділ."; }
 		}
 
 		internal static string DeptXchgCertEmpty
 		{
-			get { return "Dept xchg cert empty"; }
+			get { return "Не вказано сертифікат для обміну підрозділу."; }
 		}
 
 		internal static Bitmap Detail1C
@@ -649,7 +649,7 @@ namespace EvreTix.Properties
 
 		internal static string DocCheckScriptMissing
 		{
-			get { return "Doc check script missing"; }
+			get { return "Для документа відсутній сценарій перевірки."; }
 		}
 
 		internal static Bitmap docedit_1
@@ -669,7 +669,7 @@ namespace EvreTix.Properties
 
 		internal static string DocKvtAddBlock
 		{
-			get { return "Doc kvt add block"; }
+			get { return "Квитанція:"; }
 		}
 
 		internal static Bitmap document_view
@@ -710,17 +710,17 @@ namespace EvreTix.Properties
 
 		internal static string EditData
 		{
-			get { return "Edit data"; }
+			get { return "Змінити дані"; }
 		}
 
 		internal static string EditDepartment
 		{
-			get { return "Edit department"; }
+			get { return "Змінити підрозділ"; }
 		}
 
 		internal static string EditDest
 		{
-			get { return "Edit dest"; }
+			get { return "Змінити адресата"; }
 		}
 
 		internal static Bitmap editfolder
@@ -730,12 +730,12 @@ namespace EvreTix.Properties
 
 		internal static string EditRecord
 		{
-			get { return "Edit record"; }
+			get { return "Змінити запис"; }
 		}
 
 		internal static string EditRow
 		{
-			get { return "Edit row"; }
+			get { return "Змінити рядок"; }
 		}
 
 		internal static Bitmap elektr_doc
@@ -755,32 +755,32 @@ namespace EvreTix.Properties
 
 		internal static string EmptyEmail
 		{
-			get { return "Empty email"; }
+			get { return "Не вказано адресу електронної пошти."; }
 		}
 
 		internal static string EmptyLoginMail
 		{
-			get { return "Empty login mail"; }
+			get { return "Не вказано логін поштової скриньки."; }
 		}
 
 		internal static string EmptyPop
 		{
-			get { return "Empty pop"; }
+			get { return "Не вказано сервер вхідної пошти (POP3)."; }
 		}
 
 		internal static string EmptySmtp
 		{
-			get { return "Empty smtp"; }
+			get { return "Не вказано сервер вихідної пошти (SMTP)."; }
 		}
 
 		internal static string ErrAutoExportWrongPeriod
 		{
-			get { return "Err auto export wrong period"; }
+			get { return "Для автоматичного надсилання вкажіть дату початку періоду реєстру."; }
 		}
 
 		internal static string ErrIsproNotFound
 		{
-			get { return "Err ispro not found"; }
+			get { return "Не знайдено жодного підключення до облікової системи."; }
 		}
 
 		internal static Bitmap error
@@ -790,22 +790,22 @@ namespace EvreTix.Properties
 
 		internal static string ErrorOccured
 		{
-			get { return "Error occured"; }
+			get { return "Виникла помилка"; }
 		}
 
 		internal static string ErrorPDFSavePathNotExists
 		{
-			get { return "Error pdf save path not exists"; }
+			get { return "Папку для збереження PDF не знайдено."; }
 		}
 
 		internal static string ErrPartnerIsCurrentOrg
 		{
-			get { return "Err partner is current org"; }
+			get { return "Контрагент не може бути поточною організацією."; }
 		}
 
 		internal static string ErrPathIsInvalid
 		{
-			get { return "Err path is invalid: {0}"; }
+			get { return "Невірно вказано шлях {0}."; }
 		}
 
 		internal static Bitmap ex_mark
@@ -825,42 +825,42 @@ namespace EvreTix.Properties
 
 		internal static string ExitStrOrgManageMess1
 		{
-			get { return "Exit str org manage mess1"; }
+			get { return "Вийти з майстра створення організації?"; }
 		}
 
 		internal static string ExitStrOrgManageMess2
 		{
-			get { return "Exit str org manage mess2"; }
+			get { return "Вийти з налаштування бланків організації?"; }
 		}
 
 		internal static string ExitStrOrgManageMess3
 		{
-			get { return "Exit str org manage mess3"; }
+			get { return "Вийти з налаштування зображень підписів та печатки?"; }
 		}
 
 		internal static string ExitStrOrgManageMess4
 		{
-			get { return "Exit str org manage mess4"; }
+			get { return "Вийти з налаштування організації?"; }
 		}
 
 		internal static string ExitStrOrgManageMess5
 		{
-			get { return "Exit str org manage mess5"; }
+			get { return "Вийти з керування ліцензіями та бланками організації?"; }
 		}
 
 		internal static string ExitStrOrgManageMess6
 		{
-			get { return "Exit str org manage mess6"; }
+			get { return "Вийти з керування ліцензіями організації?"; }
 		}
 
 		internal static string ExportDocument
 		{
-			get { return "Export document"; }
+			get { return "Експорт документа"; }
 		}
 
 		internal static string ExportVariantName
 		{
-			get { return "Export variant name"; }
+			get { return "Запит на сертифікат"; }
 		}
 
 		internal static Bitmap First_baner_bkg
@@ -955,7 +955,7 @@ namespace EvreTix.Properties
 
 		internal static string FreeSpaceWarning
 		{
-			get { return "Free space warning"; }
+			get { return "На вибраному диску недостатньо вільного місця для резервної копії."; }
 		}
 
 		internal static Bitmap galsarix4
@@ -991,52 +991,52 @@ namespace EvreTix.Properties
 
 		internal static string ImpDocReplace
 		{
-			get { return "Imp doc replace"; }
+			get { return "Такий документ уже існує. Замінити його?"; }
 		}
 
 		internal static string ImpFDMUFileFilter
 		{
-			get { return "Imp fdmu file filter"; }
+			get { return "Файли ФДМУ (*.PST)|*.PST"; }
 		}
 
 		internal static string ImpFileFilter
 		{
-			get { return "Imp file filter"; }
+			get { return "Усі документи (*.xml;*.pfz;*.pck;*.zvb;*.zdi)|*.xml;*.pfz;*.pck;*.zvb;*.zdi|Усі файли (*.*)|*.*"; }
 		}
 
 		internal static string ImpNBU2GNAUFileFilter
 		{
-			get { return "Imp nbu2 gnau file filter"; }
+			get { return "Файли НБУ (@*.*)|@*.*"; }
 		}
 
 		internal static string ImpPckZvbFileFilter
 		{
-			get { return "Imp pck zvb file filter"; }
+			get { return "Пакети (*.pck;*.zvb)|*.pck;*.zvb"; }
 		}
 
 		internal static string ImpVATReturnFileFilter
 		{
-			get { return "Imp vat return file filter"; }
+			get { return "Файли відшкодування ПДВ (Z21*.DBF)|Z21*.DBF"; }
 		}
 
 		internal static string ImpXmlFileFilter
 		{
-			get { return "Imp xml file filter"; }
+			get { return "Файли XML (*.xml;*.pfz)|*.xml;*.pfz"; }
 		}
 
 		internal static string ImpXmlPckZvbFileFilter
 		{
-			get { return "Imp xml pck zvb file filter"; }
+			get { return "Документи та пакети (*.xml;*.pfz;*.pck;*.zvb)|*.xml;*.pfz;*.pck;*.zvb"; }
 		}
 
 		internal static string ImpXmlPckZvbZdiFileFilter
 		{
-			get { return "Imp xml pck zvb zdi file filter"; }
+			get { return "Документи та пакети (*.xml;*.pfz;*.pck;*.zvb;*.zdi)|*.xml;*.pfz;*.pck;*.zvb;*.zdi"; }
 		}
 
 		internal static string ImpZDIFileFilter
 		{
-			get { return "Imp zdi file filter"; }
+			get { return "Файли ZDI (*.zdi)|*.zdi"; }
 		}
 
 		internal static Bitmap item18
@@ -1106,22 +1106,22 @@ namespace EvreTix.Properties
 
 		internal static string LicErrorMessage1
 		{
-			get { return "Lic error message1"; }
+			get { return "Не вдалося завантажити ліцензії. Завантажити їх з файлу?"; }
 		}
 
 		internal static string LicErrorMessage3
 		{
-			get { return "Lic error message3"; }
+			get { return "Ліцензій не знайдено. Завантажити їх з файлу?"; }
 		}
 
 		internal static string LicFileFilter
 		{
-			get { return "Lic file filter"; }
+			get { return "Текстові файли (*.txt)|*.txt|Усі файли (*.*)|*.*"; }
 		}
 
 		internal static string LicProlongUK
 		{
-			get { return "Lic prolong uk"; }
+			get { return "Продовження ліцензії"; }
 		}
 
 		internal static Bitmap linet
@@ -1161,52 +1161,52 @@ namespace EvreTix.Properties
 
 		internal static string LoadCert_ChangeSign
 		{
-			get { return "Load cert change sign"; }
+			get { return "Сертифікати завантажено. Змінити налаштування підписання?"; }
 		}
 
 		internal static string LoadCertAllPresent
 		{
-			get { return "Load cert all present"; }
+			get { return "Усі сертифікати вже завантажено."; }
 		}
 
 		internal static string LoadCertError
 		{
-			get { return "Load cert error"; }
+			get { return "Помилка завантаження сертифікатів."; }
 		}
 
 		internal static string LoadCertError1
 		{
-			get { return "Load cert error1"; }
+			get { return "Не вдалося завантажити сертифікати."; }
 		}
 
 		internal static string LoadCertErrorConnectACSK
 		{
-			get { return "Load cert error connect acsk"; }
+			get { return "Не вдалося з'єднатися з АЦСК для завантаження сертифікатів."; }
 		}
 
 		internal static string LoadCertErrorNotFoundInACSK
 		{
-			get { return "Load cert error not found in acsk"; }
+			get { return "Сертифікати не знайдено в АЦСК."; }
 		}
 
 		internal static string LoadCertNotFound
 		{
-			get { return "Load cert not found"; }
+			get { return "Нових сертифікатів не знайдено."; }
 		}
 
 		internal static string LoadCertOk
 		{
-			get { return "Load cert ok"; }
+			get { return "Сертифікати завантажено."; }
 		}
 
 		internal static string LocalAPImportPath
 		{
-			get { return "Local ap import path"; }
+			get { return "Папка імпорту на сервері: "; }
 		}
 
 		internal static string LockSendToGov
 		{
-			get { return "Lock send to gov"; }
+			get { return "Надсилання до органів влади заблоковано: ліцензія не дозволяє цієї дії."; }
 		}
 
 		internal static Bitmap Lupa2
@@ -1221,17 +1221,17 @@ namespace EvreTix.Properties
 
 		internal static string ManageOrgBlanks
 		{
-			get { return "Manage org blanks"; }
+			get { return "Бланки організації"; }
 		}
 
 		internal static string ManageOrgBlanksExportOptions
 		{
-			get { return "Manage org blanks export options"; }
+			get { return "Параметри експорту бланків організації"; }
 		}
 
 		internal static string ManageOrgLic
 		{
-			get { return "Manage org lic"; }
+			get { return "Ліцензії організації"; }
 		}
 
 		internal static Bitmap nakl
@@ -1246,12 +1246,12 @@ namespace EvreTix.Properties
 
 		internal static string NdsLimitStan
 		{
-			get { return "Nds limit stan: {0}"; }
+			get { return "Стан на {0}"; }
 		}
 
 		internal static string NdsLimitSum
 		{
-			get { return "Nds limit sum: {0}"; }
+			get { return "Сума: {0}"; }
 		}
 
 		internal static Bitmap newCLEAR01
@@ -1266,67 +1266,67 @@ namespace EvreTix.Properties
 
 		internal static string NoEDRPOU
 		{
-			get { return "No edrpou"; }
+			get { return "Не вказано код ЄДРПОУ. Продовжити?"; }
 		}
 
 		internal static string NoErrors
 		{
-			get { return "No errors"; }
+			get { return "Помилок не знайдено"; }
 		}
 
 		internal static string NoExistsJ1400101
 		{
-			get { return "No exists j1400101"; }
+			get { return "Немає вибраних запитів J1400101 для експорту."; }
 		}
 
 		internal static string NoFileName
 		{
-			get { return "No file name"; }
+			get { return "Не вказано ім'я файлу."; }
 		}
 
 		internal static string NoSuccessUpd
 		{
-			get { return "No success upd"; }
+			get { return "Оновити не вдалося."; }
 		}
 
 		internal static string NotFoundToken
 		{
-			get { return "Not found token"; }
+			get { return "Носій ключа не знайдено."; }
 		}
 
 		internal static string NotSelectGrp
 		{
-			get { return "Not select grp"; }
+			get { return "Не вибрано групу."; }
 		}
 
 		internal static string OperationAccessError
 		{
-			get { return "Operation access error"; }
+			get { return "Недостатньо прав для виконання операції."; }
 		}
 
 		internal static string PDFAppendixDescription
 		{
-			get { return "Pdf appendix description"; }
+			get { return "Додаток у форматі PDF"; }
 		}
 
 		internal static string PrmRestore
 		{
-			get { return "Prm restore"; }
+			get { return "Параметри відновлено за замовчуванням."; }
 		}
 
 		internal static string RcvMailProcessor
 		{
-			get { return "Rcv mail processor"; }
+			get { return "Обробка вхідної пошти"; }
 		}
 
 		internal static string RefreshChiefAccQst
 		{
-			get { return "Refresh chief acc qst"; }
+			get { return "Оновити дані головного бухгалтера з сертифіката?"; }
 		}
 
 		internal static string RefreshLeadQst
 		{
-			get { return "Refresh lead qst"; }
+			get { return "Оновити дані керівника з сертифіката?"; }
 		}
 
 		internal static Bitmap Reject
@@ -1336,27 +1336,27 @@ namespace EvreTix.Properties
 
 		internal static string ReqSendOk
 		{
-			get { return "Req send ok"; }
+			get { return "Запити надіслано."; }
 		}
 
 		internal static string ReqSendOkSingle
 		{
-			get { return "Req send ok single"; }
+			get { return "Запит надіслано."; }
 		}
 
 		internal static string RequestDeleteSelectedRecord
 		{
-			get { return "Request delete selected record"; }
+			get { return "Видалити вибраний запис?"; }
 		}
 
 		internal static string RequestDeleteSelectedRecords
 		{
-			get { return "Request delete selected records"; }
+			get { return "Видалити вибрані записи?"; }
 		}
 
 		internal static string RestoreBlnkPrm
 		{
-			get { return "Restore blnk prm"; }
+			get { return "Відновити параметри бланка за замовчуванням?"; }
 		}
 
 		internal static Bitmap RightBlack0
@@ -1526,22 +1526,22 @@ namespace EvreTix.Properties
 
 		internal static string SaveOrgDataStr
 		{
-			get { return "Save org data str"; }
+			get { return "Збереження даних організації..."; }
 		}
 
 		internal static string SaveSKFileMsg
 		{
-			get { return "Save sk file msg: {0}"; }
+			get { return "Файл секретного ключа збережено: {0}"; }
 		}
 
 		internal static string SaveSKFileMsg1
 		{
-			get { return "Save sk file msg1: {0}"; }
+			get { return "Файл секретного ключа (base64) збережено: {0}"; }
 		}
 
 		internal static string SaveSKFileWarnMsg
 		{
-			get { return "Save sk file warn msg: {0}"; }
+			get { return "Файл {0} уже існує і буде перезаписаний."; }
 		}
 
 		internal static Bitmap Search
@@ -1551,47 +1551,47 @@ namespace EvreTix.Properties
 
 		internal static string SecureSignNewPwdMustBeDiff
 		{
-			get { return "Secure sign new pwd must be diff"; }
+			get { return "Новий пароль повинен відрізнятися від поточного."; }
 		}
 
 		internal static string SecureSignPwdDiff
 		{
-			get { return "Secure sign pwd diff"; }
+			get { return "Паролі не збігаються."; }
 		}
 
 		internal static string SecureSignPwdExpired
 		{
-			get { return "Secure sign pwd expired"; }
+			get { return "Термін дії пароля закінчився."; }
 		}
 
 		internal static string SecureSignPwdExpireIn
 		{
-			get { return "Secure sign pwd expire in: {0}"; }
+			get { return "Термін дії пароля закінчується {0}."; }
 		}
 
 		internal static string SecureSignPwdIsNotComplex
 		{
-			get { return "Secure sign pwd is not complex"; }
+			get { return "Пароль недостатньо складний."; }
 		}
 
 		internal static string SecureSignPwdIsNotLongEnough
 		{
-			get { return "Secure sign pwd is not long enough: {0}"; }
+			get { return "Пароль повинен містити не менше {0} символів."; }
 		}
 
 		internal static string SecureSignPwdIsTooSimple
 		{
-			get { return "Secure sign pwd is too simple"; }
+			get { return "Пароль занадто простий."; }
 		}
 
 		internal static string SecureSignPwdMustBeChanged
 		{
-			get { return "Secure sign pwd must be changed"; }
+			get { return "Пароль потрібно змінити."; }
 		}
 
 		internal static string SecureSignPwdMustBeComplex
 		{
-			get { return "Secure sign pwd must be complex: {0}"; }
+			get { return "Пароль повинен містити не менше {0} символів, великі та малі літери і цифри."; }
 		}
 
 		internal static Bitmap send_r
@@ -1601,12 +1601,12 @@ namespace EvreTix.Properties
 
 		internal static string SendReqNaklErr
 		{
-			get { return "Send req nakl err"; }
+			get { return "Не вдалося надіслати запит щодо податкових накладних."; }
 		}
 
 		internal static string SetPhoneNumber
 		{
-			get { return "Set phone number"; }
+			get { return "Вкажіть номер телефону."; }
 		}
 
 		internal static Bitmap ShowPass
@@ -1616,12 +1616,12 @@ namespace EvreTix.Properties
 
 		internal static string SignCmplIsEmpty
 		{
-			get { return "Sign cmpl is empty: {0}"; }
+			get { return "Не налаштовано комплект підписів {0}."; }
 		}
 
 		internal static string SignSettErrEmptyField
 		{
-			get { return "Sign sett err empty field: {0}, {1}"; }
+			get { return "Не вказано підписанта «{0}» для комплекту «{1}»."; }
 		}
 
 		internal static Bitmap sort_asc
@@ -1681,52 +1681,52 @@ namespace EvreTix.Properties
 
 		internal static string TokenPwIsTooLong
 		{
-			get { return "Token pw is too long: {0}"; }
+			get { return "Пароль носія занадто довгий (не більше {0} символів)."; }
 		}
 
 		internal static string TokenPwIsTooShort
 		{
-			get { return "Token pw is too short: {0}"; }
+			get { return "Пароль носія занадто короткий (не менше {0} символів)."; }
 		}
 
 		internal static string TokenSelect
 		{
-			get { return "Token select"; }
+			get { return "Виберіть носій ключа."; }
 		}
 
 		internal static string TokenUCodeIsTooLong
 		{
-			get { return "Token u code is too long: {0}"; }
+			get { return "Код розблокування занадто довгий (не більше {0} символів)."; }
 		}
 
 		internal static string TokenUCodeIsTooShort
 		{
-			get { return "Token u code is too short: {0}"; }
+			get { return "Код розблокування занадто короткий (не менше {0} символів)."; }
 		}
 
 		internal static string TokenUserPinFinalTry
 		{
-			get { return "Token user pin final try"; }
+			get { return "Залишилася остання спроба введення пароля носія, після неї носій буде заблоковано. Продовжити?"; }
 		}
 
 		internal static string TokenUserPinLocked
 		{
-			get { return "Token user pin locked"; }
+			get { return "Пароль носія заблоковано"; }
 		}
 
 		internal static string TokenWrongPassword
 		{
-			get { return "Token wrong password"; }
+			get { return "Невірний пароль носія ключа."; }
 		}
 
 		internal static string TokenWrongPasswordBlocked
 		{
-			get { return "Token wrong password blocked"; }
+			get { return "Невірний пароль носія ключа. Носій заблоковано."; }
 		}
 
 		internal static string UniqueFieldError
 		{
-			get { return "Unique field error: {0}"; }
+			get { return "Значення полів повинні бути унікальними: {0}"; }
 		}
 
 		internal static Bitmap unlock
@@ -1741,12 +1741,12 @@ namespace EvreTix.Properties
 
 		internal static string UpdSuccess
 		{
-			get { return "Upd success"; }
+			get { return "Оновлення виконано."; }
 		}
 
 		internal static string UpgrateBestZvitPlusMess
 		{
-			get { return "Upgrate best zvit plus mess: {0}"; }
+			get { return "Для цієї дії потрібна версія програми {0} або новіша."; }
 		}
 
 		internal static Bitmap urmark
@@ -1756,27 +1756,27 @@ namespace EvreTix.Properties
 
 		internal static string WaitCheckDoc
 		{
-			get { return "Wait check doc"; }
+			get { return "Перевірка документа..."; }
 		}
 
 		internal static string WaitExport
 		{
-			get { return "Wait export"; }
+			get { return "Експорт..."; }
 		}
 
 		internal static string Warning
 		{
-			get { return "Warning"; }
+			get { return "Попередження"; }
 		}
 
 		internal static string WarnRADDocsPeriod
 		{
-			get { return "Warn rad docs period"; }
+			get { return "Дата документа не може бути раніше 01.03.2016."; }
 		}
 
 		internal static string WebLoadCertMassage
 		{
-			get { return "Web load cert massage"; }
+			get { return "Завантаження сертифікатів..."; }
 		}
 
 		internal static Bitmap WebNewsLogo
@@ -1796,37 +1796,37 @@ namespace EvreTix.Properties
 
 		internal static string Wrong1DF_IPN
 		{
-			get { return "Wrong1 df ipn: {0}"; }
+			get { return "Невірний податковий номер: {0}"; }
 		}
 
 		internal static string WrongEdrpou
 		{
-			get { return "Wrong edrpou: {0}"; }
+			get { return "Код ЄДРПОУ документа не збігається з кодом організації: {0}"; }
 		}
 
 		internal static string WrongEdrpouContinue
 		{
-			get { return "Wrong edrpou continue: {0}"; }
+			get { return "Код ЄДРПОУ документа ({0}) не збігається з кодом організації. Продовжити?"; }
 		}
 
 		internal static string WrongEMail
 		{
-			get { return "Wrong e mail"; }
+			get { return "Невірна адреса електронної пошти."; }
 		}
 
 		internal static string WrongEmailConfig
 		{
-			get { return "Wrong email config"; }
+			get { return "Невірні налаштування електронної пошти."; }
 		}
 
 		internal static string WrongFileFormat
 		{
-			get { return "Wrong file format"; }
+			get { return "Невірний формат файлу."; }
 		}
 
 		internal static string WrongVersionUniXml
 		{
-			get { return "Wrong version uni xml"; }
+			get { return "Невірна версія універсального XML."; }
 		}
 
 		internal static Bitmap Zbilshennia
