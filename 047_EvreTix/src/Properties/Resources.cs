@@ -1206,7 +1206,7 @@ namespace EvreTix.Properties
 
 		internal static string LockSendToGov
 		{
-			get { return "Надсилання до органів влади заблоковано: ліцензія не дозволяє цієї дії."; }
+			get { return "Надсилання документів до контролюючих органів з цього робочого місця заблоковано."; }
 		}
 
 		internal static Bitmap Lupa2
