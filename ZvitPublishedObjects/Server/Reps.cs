@@ -2551,9 +2551,11 @@ namespace ZvitPublishedObjects.Server
 			throw new NotImplementedException();
 		}
 
+		/// <summary>The organisation's own forms in parts and groups (FORMPRTUSR), as SaveFormPRTUser keeps them.</summary>
 		public System.Data.DataTable GetFormPrtUsrByOrg(long currentFirm)
 		{
-			throw new NotImplementedException();
+			return TypedRows.Fill(new ZvitData.TmplDS.FORMPRTUSRDataTable(),
+				"SELECT CODE, FORM, GRP, IDORG, PART FROM FORMPRTUSR WHERE IDORG = @org ORDER BY CODE", "org", currentFirm);
 		}
 
 		public ZvitData.RepDS.REPRST2DataTable GetRepRst5(ZvitInterface.RepListForSignRstParams5 rep5Params, long userID, bool p3, bool p4)

@@ -3268,3 +3268,20 @@ CREATE TABLE IF NOT EXISTS FJ0500104_TAB1 (
   TAB1_A1 integer, TAB1_A2 varchar, TAB1_A3 numeric, TAB1_A31 numeric, TAB1_A4 numeric, TAB1_A41 numeric,
   TAB1_A5 integer, TAB1_A51 varchar, TAB1_A6 date, TAB1_A7 date, TAB1_A8 integer, TAB1_A81 varchar, TAB1_OZNAKA integer
 );
+
+-- The history of the program's updates (IManageUsersData.GetUpdHistoryWithoutBlob/GetUpdHistoryBlob: a version's
+-- description as RTF in COMM) and of the forms' updates from the API (GetUpdTmplHistoryWithoutBlob/Blob: RELEASEFORM),
+-- with the columns of their grids' bands.
+CREATE TABLE IF NOT EXISTS UPDHISTORY (
+  CODE bigserial PRIMARY KEY,
+  INSDATE timestamp,
+  COMM bytea,
+  STARTVER varchar,
+  ENDVER varchar
+);
+CREATE TABLE IF NOT EXISTS FORMRELEASE (
+  CODE bigserial PRIMARY KEY,
+  UPDDATE timestamp,
+  RELEASEFORM bytea,
+  VER varchar
+);

@@ -40,7 +40,7 @@ namespace Tests.EvreTix
         }
 
         /// <summary>Every object the server publishes, over the database; the licence stand-in that refuses.</summary>
-        private static FakeServices ServerObjects()
+        internal static FakeServices ServerObjects()
         {
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
             System.Transactions.Transaction.Current = null;

@@ -1,72 +1,70 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ezvit;
 using EvreTix.Blnk;
-using Infragistics.Win.UltraWinTree;
-using Tests.Station;
+using EvreTix.Org.Wizard;
 using Xunit;
 using ZvitClientInterface.Client;
-using ZvitData;
-using ZvitInterface;
-using ZvitInterface.ExeCryptor;
 
 namespace Tests.EvreTix
 {
     /// <summary>
-    /// Підсистеми → Звітність (mnuSelectReport), past the licence check: the templates' register (UCSelectReport) opens
-    /// as a tab with the server's partners and their groups of templates in its tree, and the templates the server gives for the chosen node in its grid.
+    /// Підсистеми → Звітність (mnuSelectReport) past the licence check, through the server's objects on the PostgreSQL
+    /// database: an organisation that has chosen no forms of its own is first shown the blanks' wizard (which reads the
+    /// organisation's forms, IReps.GetFormPrtUsrByOrg), then the templates' register opens as a tab.
     /// </summary>
     public class SelectReportMenuTests
     {
         [Fact]
-        public void TheRegisterOpensWithTheServersPartnersAndGroups()
+        public void AnOrganisationWithoutFormsIsShownTheBlanksWizardThenTheRegister()
         {
-            var asked = new System.Collections.Generic.List<int?>();
-            using (var services = new FakeServices())
+            const long firm = 900000146;
+            var sheets = new List<string>();
+            var boxes = new List<string>();
+            global::ZvitShared.Helpers.Ctx ctx = Globals.Ctx;
+            long current = Globals.CurrentFirm;
+            try
             {
-                services.Add<IOrg>((method, args) =>
+                using (OrgWizardTests.ServerObjects())
                 {
-                    var orgs = new OrgDS();
-                    orgs.OrgShortList.AddOrgShortListRow(0, 11, "", "12345678", "First Ltd", "First");
-                    return orgs;
-                });
-                services.Add<IProtect>((method, args) => false); // the licence stand-in: every module refused
-                services.Add<IReps>((method, args) =>
-                {
-                    if (method == "GetTemplateByParam")
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@code, '31400146', 'ТОВ Звітність', 'Звітність')", "code", firm);
+                    using (var main = new FormMain())
+                    using (var timer = new Timer { Interval = 300 })
                     {
-                        asked.Add((int?)args[0]);
-                        var forms = new TmplDS.FORMCODESDataTable();
-                        // The columns the register reads beyond the typed table's (its periods' check boxes, the packet's parent, the flags).
-                        foreach (string column in new[] { "IDPARENT", "MNTH", "QUART", "HALF", "MONTH9", "ISYEAR", "TEST", "NOTUSED" })
-                            forms.Columns.Add(column, typeof(short));
-                        forms.AddFORMCODESRow("J0100115", 15, "Податкова декларація з податку на прибуток", 0, "ДПС",
-                            new System.DateTime(2026, 1, 1), new System.DateTime(2027, 1, 1), "1", "0")["NOTUSED"] = 0;
-                        return forms;
+                        Assert.True(main.SelectOrg(firm));
+                        Globals.Ctx = new global::ZvitShared.Helpers.CtxDetached { IdUser = 0, FirmCode = firm };
+                        timer.Tick += delegate
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            {
+                                boxes.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                                box.Close();
+                            }
+                            var wizard = Application.OpenForms.OfType<FormSheetMain>().FirstOrDefault();
+                            if (wizard != null)
+                            {
+                                sheets.Add(wizard.CurrentSheet.GetType().Name);
+                                wizard.Close();
+                            }
+                        };
+                        timer.Start();
+                        // What mnuSelectReport's handler runs once CanRunModule allows Zvit.
+                        UCSelectReport.Run(main);
+                        timer.Stop();
+
+                        Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+                        Assert.NotEmpty(sheets);
+                        Assert.Single(main.TabUserControls.OfType<UCSelectReport>());
                     }
-                    var prt = new TmplDS.FormPRTDataTable();
-                    prt.AddFormPRTRow(1, "Податкова звітність", 2, "ДПС");
-                    prt.AddFormPRTRow(3, "Фінансова звітність", 2, "ДПС");
-                    prt.AddFormPRTRow(4, "Звітність ЄСВ", 5, "ПФУ");
-                    return prt;
-                });
-
-                using (var main = new FormMain())
-                {
-                    // What mnuSelectReport's handler runs once CanRunModule allows Zvit.
-                    UCSelectReport.Run(main);
-                    var view = (UCSelectReport)Assert.Single(Globals.MainWindow.TabUserControls.OfType<UCSelectReport>());
-                    var tree = (UltraTree)view.Controls.Find("uTree", true).Single();
-                    if (tree.Nodes.Count == 0)
-                        typeof(UCSelectReport).GetMethod("UCSelectReport_Load", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                            .Invoke(view, new object[] { null, null });
-
-                    UltraTreeNode root = Assert.Single(tree.Nodes.Cast<UltraTreeNode>());
-                    Assert.Equal(new[] { "ДПС", "ПФУ" }, root.Nodes.Cast<UltraTreeNode>().Select(n => n.Text).ToArray());
-                    Assert.Equal(new[] { "Податкова звітність", "Фінансова звітність" }, root.Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text).ToArray());
-                    Assert.NotEmpty(asked);
-                    var grid = (Infragistics.Win.UltraWinGrid.UltraGrid)view.Controls.Find("ugRep3", true).Single();
-                    Assert.Equal("J0100115", Assert.Single(grid.Rows).Cells["CHARCODE"].Value);
                 }
+            }
+            finally
+            {
+                Globals.Ctx = ctx;
+                Globals.CurrentFirm = current;
+                ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE CODE = @code", "code", firm);
             }
         }
     }
