@@ -383,8 +383,60 @@ namespace ZvitPublishedObjects.Server
 			return true;
 		}
 
+		/// <summary>The program's updates (UPDHISTORY) without their descriptions, which GetUpdHistoryBlob gives row by row.</summary>
+		public object GetUpdHistoryWithoutBlob()
+		{
+			return WithoutBlob("UPDHISTORY", "CODE, INSDATE, STARTVER, ENDVER", "COMM");
+		}
+
+		/// <summary>A program's update's description (RTF), null when it has none.</summary>
+		public object GetUpdHistoryBlob(long code)
+		{
+			return Blob(DB.ExecuteScalarNC("SELECT COMM FROM UPDHISTORY WHERE CODE = @code", "code", code));
+		}
+
+		/// <summary>The forms' updates from the API (FORMRELEASE) without their lists, which GetUpdTmplHistoryBlob gives row by row.</summary>
+		public object GetUpdTmplHistoryWithoutBlob()
+		{
+			return WithoutBlob("FORMRELEASE", "CODE, UPDDATE, VER", "RELEASEFORM");
+		}
+
+		/// <summary>A forms' update's list, null when it has none.</summary>
+		public object GetUpdTmplHistoryBlob(long code)
+		{
+			return Blob(DB.ExecuteScalarNC("SELECT RELEASEFORM FROM FORMRELEASE WHERE CODE = @code", "code", code));
+		}
+
+		/// <summary>
+		/// The forms' automatic update from the API: whether it is on and when it last ran (GETUPD, GETUPDDATE). No table
+		/// of the schemas holds them, so no row: the journal then tells neither.
+		/// </summary>
+		public DataTable GetFormver()
+		{
+			var formver = new DataTable("FORMVER");
+			formver.Columns.Add("GETUPD", typeof(int));
+			formver.Columns.Add("GETUPDDATE", typeof(DateTime));
+			return formver;
+		}
+
+		/// <summary>The table's rows in the order they were written, the blob's column left empty (the grid's band is the table's name).</summary>
+		private static DataTable WithoutBlob(string table, string columns, string blob)
+		{
+			var rows = new DataTable(table);
+			DB.FillTableNC(rows, "SELECT " + columns + " FROM " + table + " ORDER BY CODE");
+			DB.TabColsToUpper(rows);
+			rows.Columns.Add(blob, typeof(byte[]));
+			rows.AcceptChanges();
+			return rows;
+		}
+
+		private static object Blob(object value)
+		{
+			return value == DBNull.Value ? null : value;
+		}
+
 		// Not written yet: no table of the schemas holds these (the role's pending changes of the "D" members, the
-		// update history, the certificates and forms of the administration, the directory's administrator row).
+		// certificates and forms of the administration, the directory's administrator row).
 		public void AddAllGroupsToRoleD(long tmpRoleId) { throw new NotImplementedException(); }
 		public void AddGroupToRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
 		public void AddUserToRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
@@ -392,12 +444,7 @@ namespace ZvitPublishedObjects.Server
 		public void RemoveGroupFromRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
 		public void RemoveUserFromRoleD(long p1, long tmpRoleId) { throw new NotImplementedException(); }
 		public object GetCertieficates() { throw new NotImplementedException(); }
-		public DataTable GetFormver() { throw new NotImplementedException(); }
 		public object GetOrganizations() { throw new NotImplementedException(); }
-		public object GetUpdHistoryBlob(long code) { throw new NotImplementedException(); }
-		public object GetUpdHistoryWithoutBlob() { throw new NotImplementedException(); }
-		public object GetUpdTmplHistoryBlob(long code) { throw new NotImplementedException(); }
-		public object GetUpdTmplHistoryWithoutBlob() { throw new NotImplementedException(); }
 		public Dictionary<string, object> GetHbAdminRow(string number) { throw new NotImplementedException(); }
 	}
 }
