@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
 using MELVILIA.Config;
 using ZvitInterface;
 using ZvitServerData;
@@ -10,7 +12,8 @@ namespace ZvitPublishedObjects.Server
 	/// processing, as the server's automatic processing (IAPServiceControl) keeps it: who started it last, from which
 	/// machine and when, for an organisation whose jobs run now; and the journal's records (LOGSEVENT through the data
 	/// layers' IJournalEventsData): an event written, an organisation's records read by user, kind and period, a card's
-	/// records deleted. The other members throw NotImplementedException.
+	/// records deleted; the events written (all of them) and whether the database is an embedded Firebird one. The other
+	/// members throw NotImplementedException.
 	/// </summary>
 	public class JournalEvents : MarshalByRefObject, IJournalEvents
 	{
@@ -19,9 +22,16 @@ namespace ZvitPublishedObjects.Server
 			get { return DataFactory.GetZInterface<IJournalEventsData>(); }
 		}
 
+		/// <summary>
+		/// Whether the server works on an embedded Firebird database: global.xml's Firebird connection names no server
+		/// (DataSource) or no database (the local file), as the Firebird data layer's DBConnect then opens it embedded.
+		/// </summary>
 		public bool CheckIsEmbeddedDBConnection()
 		{
-			throw new NotImplementedException();
+			if (DataFactory.ConnDataType != "FB")
+				return false;
+			var builder = new FbConnectionStringBuilder(ZvitConfig.GetGblValue(ZvitConfig.GetGblConfig(), "ConnectionString"));
+			return builder.ServerType == FbServerType.Embedded || string.IsNullOrEmpty(builder.DataSource) || string.IsNullOrEmpty(builder.Database);
 		}
 
 		public void ClearUserEvents(int p1)
@@ -63,14 +73,26 @@ namespace ZvitPublishedObjects.Server
 			};
 		}
 
+		/// <summary>How many days the journal keeps its records: no table holds a term and the journal deletes none, so 0.</summary>
 		public int GetDaysSaveJournal()
 		{
-			throw new NotImplementedException();
+			return 0;
 		}
 
+		/// <summary>
+		/// The events the journal knows (code, name as GetLogInfo gives them) with their mark "logon" of being written: the
+		/// journal writes every event it is given (SaveUserEvent, CurrentEvent), so every one is marked.
+		/// </summary>
 		public object GetListLogOn()
 		{
-			throw new NotImplementedException();
+			var events = new DataTable("LOGS");
+			events.Columns.Add("code", typeof(string));
+			events.Columns.Add("name", typeof(string));
+			events.Columns.Add("logon", typeof(int));
+			foreach (ZvitData.JournalEventsDS.LogsRow log in GetLogInfo())
+				events.Rows.Add(log["LOGNUM"], log["NAME"], 1);
+			events.AcceptChanges();
+			return events;
 		}
 
 		/// <summary>
