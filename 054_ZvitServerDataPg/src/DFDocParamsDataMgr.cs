@@ -52,7 +52,9 @@ namespace ZvitServerDataPg
 
         /// <summary>
         /// DEPTS: the organisation and its branches (ORG.ORGMAIN), each as its department code and short name joined by
-        /// '~' (UCSelDept splits them); another list name is refused.
+        /// '~' (UCSelDept splits them); IUSER: the users (the cards' CRTUSER), each as its login and full name joined by
+        /// '~' (UCSprComboVert splits them); HBPARTNERGRP: the organisation's groups of partners by name. Another list
+        /// name is refused.
         /// </summary>
         public Dictionary<int, string> GetSprValues(string sprName, long? idOrg)
         {
@@ -60,6 +62,10 @@ namespace ZvitServerDataPg
             {
                 case "DEPTS":
                     return ReadValues("SELECT CODE, COALESCE(DEPT, '') || '~' || COALESCE(SHORTNAME, NAME, '') FROM ORG WHERE (CODE = :IDORG OR ORGMAIN = :IDORG) AND COALESCE(DELETED, 0) = 0 ORDER BY CODE", idOrg);
+                case "IUSER":
+                    return ReadValues("SELECT RCD, COALESCE(NAME, '') || '~' || COALESCE(FIO, '') FROM IUSER ORDER BY NAME", null);
+                case "HBPARTNERGRP":
+                    return ReadValues("SELECT CODE, NAME FROM HBPARTNERGRP WHERE IDORG = :IDORG ORDER BY NAME", idOrg);
                 default:
                     throw new ArgumentException("Unknown list " + sprName, nameof(sprName));
             }

@@ -118,6 +118,28 @@ namespace Tests.ZvitServerData
             Assert.Equal(48, Assert.Single(limits[(RTFDocRoute)2]).Value[(DFXchgCode)3]);
             Assert.Equal(new Dictionary<int, string> { { (int)Org, "~Фірма" }, { (int)Branch, "2~Філія" } }, prms.GetSprValues("DEPTS", Org));
         }
+
+        /// <summary>
+        /// The registers' filters (UCSprComboVert) of authors and partners' groups: the users as login~full name, the
+        /// organisation's groups alone.
+        /// </summary>
+        [Fact]
+        public void TheRegistersFiltersListTheUsersAndTheOrganisationsPartnerGroups()
+        {
+            ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME, FIO) VALUES (900000462, 0, 'buh', 'Бухгалтер Іван')");
+            ZvData.DB.ExecuteNC("INSERT INTO HBPARTNERGRP (IDORG, NUM, NAME) VALUES (@org, 1, 'Перевізники'), (@other, 1, 'Чужа')", "org", Org, "other", Org + 1);
+            try
+            {
+                IDFDocParams prms = new DFDocParams();
+                Assert.Equal("buh~Бухгалтер Іван", prms.GetSprValues("IUSER", Org)[900000462]);
+                Assert.Equal(new[] { "Перевізники" }, prms.GetSprValues("HBPARTNERGRP", Org).Values);
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM HBPARTNERGRP WHERE IDORG IN (@org, @other)", "org", Org, "other", Org + 1);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = 900000462");
+            }
+        }
     
         /// <summary>
         /// As the document's signature pictures are placed (RtfDocImages): the new pictures kept with the card, a repeat
