@@ -3679,4 +3679,10 @@ CREATE TABLE FORMRELEASE (
   RELEASEFORM BLOB,
   VER VARCHAR(250)
 );
+/* The document exchange mode an organisation chose in the flow's monitoring parameters (a
+   ZvitInterface.DocFlow.NNXchgMode each). */
+CREATE TABLE RDXCHGMODE (
+  IDORG BIGINT NOT NULL PRIMARY KEY,
+  XCHGMODE SMALLINT
+);
 COMMIT;

@@ -71,6 +71,26 @@ namespace Tests.ZvitServerData
             Assert.Equal("Склад", rows.Rows[0]["NAME"]);
             Assert.Equal("Відділ 2", spr.GetDictionaryRowHBDEPART(Org, "2").Rows[0]["NAME"]);
         }
+        /// <summary>The registers' filters of authors and partners' groups (UCSprComboVert) and the flow's exchange mode, kept once.</summary>
+        [Fact]
+        public void TheRegistersFiltersListTheUsersAndTheOrganisationsPartnerGroups()
+        {
+            var db = Create<IZvData>("ZvDataMgr");
+            using (DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM HBPARTNERGRP WHERE IDORG IN (@org, @other)", "org", Org, "other", Org + 1);
+                db.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME, FIO) VALUES (900000463, 0, 'buh', 'Бухгалтер Іван')");
+                db.Execute(con, "INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (900000463, @org, 1, 'Перевізники')", "org", Org);
+                db.Execute(con, "INSERT INTO HBPARTNERGRP (CODE, IDORG, NUM, NAME) VALUES (900000464, @other, 1, 'Чужа')", "other", Org + 1);
+            }
+            var prms = Create<IDFDocParamsData>("DFDocParamsDataMgr");
+            Assert.Equal("buh~Бухгалтер Іван", prms.GetSprValues("IUSER", Org)[900000463]);
+            Assert.Equal(new[] { "Перевізники" }, prms.GetSprValues("HBPARTNERGRP", Org).Values);
+            prms.SaveXchgMode(Org, 1);
+            prms.SaveXchgMode(Org, 2);
+            Assert.Equal(2, prms.GetXchgMode(Org));
+        }
+
         [Fact]
         public void CorporateSettingsAreWrittenWholeAndReadBack()
         {
