@@ -935,7 +935,7 @@ namespace EvreTix.RTFDoc
             {
                 _InitDir = Client.Globals.MyDocuments;
             }
-            if (gridTemplates.ActiveRow == null)
+            if (gridTemplates.ActiveRow == null && gridTemplates.Rows.Count > 0)
             {
                 ActivateRow(GetFirstRow());
             }
