@@ -797,7 +797,7 @@ namespace ZvitClientInterface.Client
             // the organisation becomes the current one (the monitor's tab chosen)
             CurrentFirm = CurrentFirmResolved = orgCode;
             CurrentFirmEDRPOU = row["EDRPOU"] as string;
-            CurrentFirmDept = row["DEPT"] as string;
+            CurrentFirmDept = row.IsDEPTNull() ? string.Empty : row.DEPT;
             CurrentFirmName = row["SHORTNAME"] as string;
             if (!row.IsSIGNKEYTYPENull())
                 SignKeyType = row.SIGNKEYTYPE;
