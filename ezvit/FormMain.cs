@@ -737,9 +737,11 @@ namespace ezvit
         public void EndMainUpdate() { Ui(() => ResumeLayout(true)); }
 
         /// <summary>
-        /// The tabs fill the window: there is no left part.
+        /// The width the tabs give their left parts (the registers' filters and navigation), one for all tabs. The window
+        /// itself has no left part; no file shows the width, so it is the one most of the tabs' designers give theirs (200):
+        /// none of 0, which left the registers' left parts without room (their docked panels' widths below 0 stop Mono's layout).
         /// </summary>
-        public int GetLeftPartWidth() { return 0; }
+        public int GetLeftPartWidth() { return 200; }
 
         public void SetMenuItemCaption(string name, string caption)
         {
