@@ -3,7 +3,8 @@ using System;
 namespace ZvitInterface
 {
 	/// <summary>
-	/// A data set handed between the server and the client, sent in the data set's binary form.
+	/// A data set handed between the server and the client, sent in the data set's own (XML) form: Mono cannot send a
+	/// column with a length (its SimpleType) in the binary form ("Operation is not supported on this platform").
 	/// </summary>
 	[Serializable]
 	public class LightweightSerializableDS<T> where T : System.Data.DataSet
@@ -12,7 +13,6 @@ namespace ZvitInterface
 
 		public LightweightSerializableDS(T ds)
 		{
-			ds.RemotingFormat = System.Data.SerializationFormat.Binary;
 			DS = ds;
 		}
 	}
