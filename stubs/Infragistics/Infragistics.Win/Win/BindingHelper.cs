@@ -75,6 +75,11 @@ namespace Infragistics.Win
             Type sourceType = binding == null ? null : binding.DataSource as Type;
             if (sourceType != null && typeof(IListSource).IsAssignableFrom(sourceType))
                 return GetItemProperties(GetList(Activator.CreateInstance(sourceType), binding.DataMember));
+            // a binding source over another's member (a master's relation) has that member's items, as on .NET, also while
+            // the master has no row; Mono's then gives an untyped empty list
+            ITypedList master = binding == null || string.IsNullOrEmpty(binding.DataMember) ? null : binding.DataSource as ITypedList;
+            PropertyDescriptor member = master == null ? null : master.GetItemProperties(null).Find(binding.DataMember, true);
+            if (member != null) return master.GetItemProperties(new[] { member });
             if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
             if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
             PropertyInfo indexer = list.GetType().GetProperty("Item", new[] { typeof(int) });
