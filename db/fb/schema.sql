@@ -3654,4 +3654,15 @@ CREATE TABLE PDFEXPORTPARAMS (
   SPLITPARTNFOLDERS SMALLINT DEFAULT 0,
   PRIMARY KEY (IDORG, SUBSYS)
 );
+/* The administrator's console (IAdmConsole, the columns of ZvitData's AdmConsoleDS): the sending of the log files (one
+   row: its check interval in minutes, the files' earliest date, on or off) and each log's sending on or off by its name. */
+CREATE TABLE SYSLOG_SETTINGS (
+  CHECK_INTERVAL INTEGER,
+  DATEBEG TIMESTAMP,
+  ENABLE_LOG INTEGER
+);
+CREATE TABLE ADMCONSLOGSETTING (
+  LOGNAME VARCHAR(50) NOT NULL PRIMARY KEY,
+  ENABLE INTEGER
+);
 COMMIT;

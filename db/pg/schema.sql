@@ -3268,3 +3268,15 @@ CREATE TABLE IF NOT EXISTS FJ0500104_TAB1 (
   TAB1_A1 integer, TAB1_A2 varchar, TAB1_A3 numeric, TAB1_A31 numeric, TAB1_A4 numeric, TAB1_A41 numeric,
   TAB1_A5 integer, TAB1_A51 varchar, TAB1_A6 date, TAB1_A7 date, TAB1_A8 integer, TAB1_A81 varchar, TAB1_OZNAKA integer
 );
+
+-- The administrator's console (IAdmConsole, the columns of ZvitData's AdmConsoleDS): the sending of the log files (one
+-- row: its check interval in minutes, the files' earliest date, on or off) and each log's sending on or off by its name.
+CREATE TABLE IF NOT EXISTS SYSLOG_SETTINGS (
+  CHECK_INTERVAL integer,
+  DATEBEG timestamp,
+  ENABLE_LOG integer
+);
+CREATE TABLE IF NOT EXISTS ADMCONSLOGSETTING (
+  LOGNAME varchar(50) PRIMARY KEY,
+  ENABLE integer
+);
