@@ -3285,3 +3285,14 @@ CREATE TABLE IF NOT EXISTS FORMRELEASE (
   RELEASEFORM bytea,
   VER varchar
 );
+-- The administrator's console (IAdmConsole, the columns of ZvitData's AdmConsoleDS): the sending of the log files (one
+-- row: its check interval in minutes, the files' earliest date, on or off) and each log's sending on or off by its name.
+CREATE TABLE IF NOT EXISTS SYSLOG_SETTINGS (
+  CHECK_INTERVAL integer,
+  DATEBEG timestamp,
+  ENABLE_LOG integer
+);
+CREATE TABLE IF NOT EXISTS ADMCONSLOGSETTING (
+  LOGNAME varchar(50) PRIMARY KEY,
+  ENABLE integer
+);
