@@ -266,11 +266,27 @@ namespace MELVILIA.Common
 		[DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
 		public static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
 
-		[DllImport("kernel32.dll")]
-		public static extern bool AllocConsole();
+		[DllImport("kernel32.dll", EntryPoint = "AllocConsole")]
+		private static extern bool Kernel32AllocConsole();
 
-		[DllImport("kernel32.dll")]
-		public static extern bool FreeConsole();
+		/// <summary>A console for the process; where the system has no kernel32 (Mono), the terminal it runs in serves as one.</summary>
+		public static bool AllocConsole()
+		{
+			try { return Kernel32AllocConsole(); }
+			catch (EntryPointNotFoundException) { return true; }
+			catch (DllNotFoundException) { return true; }
+		}
+
+		[DllImport("kernel32.dll", EntryPoint = "FreeConsole")]
+		private static extern bool Kernel32FreeConsole();
+
+		/// <summary>Frees the process's console; nothing to free where the system has no kernel32 (Mono).</summary>
+		public static bool FreeConsole()
+		{
+			try { return Kernel32FreeConsole(); }
+			catch (EntryPointNotFoundException) { return true; }
+			catch (DllNotFoundException) { return true; }
+		}
 
 		[DllImport("kernel32.dll")]
 		public static extern bool SetConsoleCtrlHandler(ConsoleCtrlEventHandler handler, bool add);
