@@ -22,6 +22,7 @@ namespace ZvitInterface.Utl
 		}
 
 		/// <summary>The CRC32 of the document's values as its data set writes them in XML.</summary>
+		/// <remarks>No file shows the original sum: it tells a changed document from its own earlier sum, not from sums that another build stored.</remarks>
 		public static long ComputeDocumentCheckSum(MELVILIA.Document.VisualDocument document)
 		{
 			string xml = new VisualDocDSConverter(document).GetDS().GetXml();
