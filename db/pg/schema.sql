@@ -351,6 +351,9 @@ CREATE TABLE RELATIONS_ROLEUSER (
   IDROLE integer NOT NULL,
   PRIMARY KEY (IDUSER, IDROLE)
 );
+-- The administrators' role (User.RoleAdministratorID; named as the administration's screens mark it) and Admin in it.
+INSERT INTO ROLES (CODE, NAME) VALUES (1000000001, ' Адміністратор');
+INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (0, 1000000001);
 
 -- The work groups a role holds (ManageRolesData.MoveGroupToRole).
 CREATE TABLE RELATIONS_ROLEGROUP (

@@ -699,7 +699,6 @@ namespace Tests.ZvitServerData
                 db.Execute(con, "DELETE FROM IUSER WHERE RCD = @usr", "usr", user);
                 db.Execute(con, "INSERT INTO IUSER (RCD, CD, NAME) VALUES (@usr, 0, 'fb.roles')", "usr", user);
                 db.Execute(con, "UPDATE OR INSERT INTO ROLES (CODE, NAME) VALUES (900000006, 'Бухгалтер') MATCHING (CODE)");
-                db.Execute(con, "UPDATE OR INSERT INTO ROLES (CODE, NAME) VALUES (1000000001, 'Адміністратор') MATCHING (CODE)");
             }
 
             var users = Create<IUserData>("UserDataMgr");
@@ -715,7 +714,7 @@ namespace Tests.ZvitServerData
             using (DbConnection con = db.NewConnect())
             {
                 db.Execute(con, "DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @usr", "usr", user);
-                db.Execute(con, "DELETE FROM ROLES WHERE CODE IN (900000006, 1000000001)");
+                db.Execute(con, "DELETE FROM ROLES WHERE CODE = 900000006");
                 // A work group is deleted only without users (FormSelWorkGroup).
                 db.Execute(con, "DELETE FROM WORKGROUPS WHERE CODE = 900000006");
                 db.Execute(con, "INSERT INTO WORKGROUPS (CODE, NAME) VALUES (900000006, 'Бухгалтерія')");

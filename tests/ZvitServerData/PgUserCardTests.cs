@@ -61,8 +61,8 @@ namespace Tests.ZvitServerData
         {
             ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
             ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME) VALUES (@rcd, 0, 'roli')", "rcd", UserCode);
-            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (900000181, 1000000001)");
-            ZvData.DB.ExecuteNC("INSERT INTO ROLES (CODE, NAME) VALUES (900000181, 'Бухгалтер'), (1000000001, 'Адміністратор')");
+            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE = 900000181");
+            ZvData.DB.ExecuteNC("INSERT INTO ROLES (CODE, NAME) VALUES (900000181, 'Бухгалтер')");
             IUser users = new ZvitPublishedObjects.Server.User();
 
             users.SetRoleOfTheUser(UserCode.ToString(), new System.Collections.Generic.List<int> { 900000181, 1000000001 });
@@ -73,7 +73,7 @@ namespace Tests.ZvitServerData
             users.SetRoleOfTheUser(UserCode.ToString(), new System.Collections.Generic.List<int> { 900000181 });
             Assert.Equal(new[] { 900000181 }, users.GetRoleOfTheUser(UserCode.ToString()).Codes.ToArray());
             ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @rcd", "rcd", UserCode);
-            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (900000181, 1000000001)");
+            ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE = 900000181");
             ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @rcd", "rcd", UserCode);
         }
         /// <summary>As the work groups' choice (FormSelWorkGroup) deletes a group: refused while a user is in it.</summary>
