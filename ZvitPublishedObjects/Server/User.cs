@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using System.Security.Cryptography;
 using MELVILIA.Config;
 using ZvData;
@@ -247,7 +248,31 @@ namespace ZvitPublishedObjects.Server
 			using (System.IO.FileStream fs = System.IO.File.Create(path))
 				new System.Xml.Serialization.XmlSerializer(typeof(bool)).Serialize(fs, Convert.ToBoolean(@checked));
 		}
-		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Whether the user may do what needs all the subsystems of p2 (the organisation wizard's new organisation, its load
+		/// from a backup): not when the user holds roles (RELATIONS_ROLEUSER) and every one of them bans one of those
+		/// subsystems (REL_ROLE_SUBSYSTEM), as the access checks refuse a subsystem every role of the user bans.
+		/// </summary>
+		public bool CheckUserCanCreateBackupOrg(object userID, SubSystems p2)
+		{
+			DataTable found = new DataTable();
+			DB.FillTableNC(found, "SELECT R.IDROLE, S.SUBSYSTEM FROM RELATIONS_ROLEUSER R LEFT JOIN REL_ROLE_SUBSYSTEM S ON S.IDROLE = R.IDROLE WHERE R.IDUSER = @user",
+				"user", Convert.ToInt64(userID));
+			var banned = new Dictionary<long, List<long>>();
+			foreach (DataRow row in found.Rows)
+			{
+				long role = Convert.ToInt64(row[0]);
+				if (!banned.ContainsKey(role))
+					banned[role] = new List<long>();
+				if (row[1] != DBNull.Value)
+					banned[role].Add(Convert.ToInt64(row[1]));
+			}
+			foreach (List<long> subSystems in banned.Values)
+				foreach (long s in subSystems)
+					if (s != 0 && ((long)p2 & s) == s && banned.Values.All(x => x.Contains(s)))
+						return false;
+			return true;
+		}
 		public DogAccessToTmpl GetAccessToTmplDogForRole(int value) { throw new NotImplementedException(); }
 		public DogAccessToTmpl GetAccessToTmplDogForUser(object userID) { throw new NotImplementedException(); }
 		/// <summary>The user's print settings (IUSER): pages numbered, and the first page too; none set: not numbered, the first page too.</summary>

@@ -68,8 +68,8 @@ namespace Tests.EvreTix
         public void TheWizardAddsAnOrganisationThatTheServerThenLists()
         {
             const string edrpou = "31313131";
-            // the built-in user (0) as an administrator: the wizard's first sheet offers it the new organisation
-            ZvData.DB.ExecuteNC("INSERT INTO RELATIONS_ROLEUSER (IDUSER, IDROLE) VALUES (0, 1000000001) ON CONFLICT DO NOTHING");
+            // the built-in user (0) is the administrator by the schema's own rows: the wizard's first sheet offers it the new organisation
+            Assert.True(new ZvitPublishedObjects.Server.User().CheckUserAdministrator(0));
             // a form in a part and group, offered on the blanks page
             ZvData.DB.ExecuteNC("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (900313, 'J0900313', 'Декларація')");
             ZvData.DB.ExecuteNC("INSERT INTO PART (CODE, NAME) VALUES (900313, 'Податкова')");
@@ -168,11 +168,51 @@ namespace Tests.EvreTix
                 foreach (string table in new[] { "PHYSPERSONS", "MAILSERVERS", "FORMPRTUSR", "LOGSEVENT", "HBPARTNERGRP" })
                     ZvData.DB.ExecuteNC("DELETE FROM " + table + " WHERE IDORG IN (SELECT CODE FROM ORG WHERE EDRPOU = @e)", "e", edrpou);
                 ZvData.DB.ExecuteNC("DELETE FROM ORG WHERE EDRPOU = @e", "e", edrpou);
-                ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = 0 AND IDROLE = 1000000001");
                 ZvData.DB.ExecuteNC("DELETE FROM FORMPRT WHERE FORM = 900313");
                 ZvData.DB.ExecuteNC("DELETE FROM GROUPS WHERE CODE = 900313");
                 ZvData.DB.ExecuteNC("DELETE FROM PART WHERE CODE = 900313");
                 ZvData.DB.ExecuteNC("DELETE FROM FORM WHERE CODE = 900313");
+            }
+        }
+
+        /// <summary>
+        /// The wizard's first sheet asks for a user who is no administrator whether he may create an organisation and load
+        /// one from a backup: a role of his that bans backups leaves him the new organisation alone, until he holds a
+        /// second role that does not ban them.
+        /// </summary>
+        [Fact]
+        public void ARoleThatBansBackupsLeavesItsUserTheNewOrganisationAlone()
+        {
+            const long user = 900000314;
+            long banning = 0, other = 0;
+            const SubSystems create = SubSystems.DS_999_SCHEDULE | SubSystems.DS_999_CONFIG | SubSystems.DS_999_INTEROP;
+            const SubSystems load = SubSystems.DS_999_SCHEDULE | SubSystems.DS_15_BACKUP;
+            try
+            {
+                using (ServerObjects())
+                {
+                    ZvData.DB.ExecuteNC("INSERT INTO IUSER (RCD, CD, NAME) VALUES (@u, @u, 'Оператор')", "u", user);
+                    var role = new global::ZvitInterface.Adm.Role { Name = "Без резервних копій" };
+                    role.BannedSubSystems.Add(SubSystems.DS_15_BACKUP);
+                    new ZvitPublishedObjects.Server.CachedRolesManager().AddRole(role, out banning);
+                    var roles = new ZvitPublishedObjects.Server.ManageRolesData();
+                    roles.MoveUserToRole(user, banning);
+                    IUser users = new ZvitPublishedObjects.Server.User();
+                    Assert.False(users.CheckUserAdministrator(user));
+                    Assert.True(users.CheckUserCanCreateBackupOrg(user, create));
+                    Assert.False(users.CheckUserCanCreateBackupOrg(user, load));
+
+                    other = roles.AddRole("Оператор");
+                    roles.MoveUserToRole(user, other);
+                    Assert.True(users.CheckUserCanCreateBackupOrg(user, load));
+                }
+            }
+            finally
+            {
+                ZvData.DB.ExecuteNC("DELETE FROM RELATIONS_ROLEUSER WHERE IDUSER = @u", "u", user);
+                ZvData.DB.ExecuteNC("DELETE FROM REL_ROLE_SUBSYSTEM WHERE IDROLE = @r", "r", banning);
+                ZvData.DB.ExecuteNC("DELETE FROM ROLES WHERE CODE IN (@r, @o)", "r", banning, "o", other);
+                ZvData.DB.ExecuteNC("DELETE FROM IUSER WHERE RCD = @u", "u", user);
             }
         }
 
