@@ -330,6 +330,9 @@ namespace MELVILIA.AppServer
                         {
                             var arr = strType.Split(new[] { ',' })[0].Split(new[] { '.' });
                             string objectUri = arr[arr.Length - 1].Trim();
+                            // A class published before for another interface is reached under the one URI (the clients name it by the class).
+                            if (Array.Exists(RemotingConfiguration.GetRegisteredWellKnownServiceTypes(), t => t.ObjectUri == objectUri))
+                                continue;
                             string mode = typeNode.Attributes["mode"].Value;
                             WellKnownObjectMode objectMode = (WellKnownObjectMode)Enum.Parse(typeof(WellKnownObjectMode), mode);
                             Logger.LogTrace("ConfigServer.RegisterPublish", "type = {0}", strType);
