@@ -21,7 +21,8 @@ namespace ZvitPublishedObjects.Server
 		/// <summary>The code of the administrator's role, as the data layers grant it.</summary>
 		private const long RoleAdministratorID = 1000000001;
 
-		private const string SelectUsers = "SELECT RCD, CD, NAME, FIO, IDWG, PASSWD FROM IUSER";
+		// No table keeps a user blocked: none is (the users' screen reads BLOCKED of every row).
+		private const string SelectUsers = "SELECT RCD, CD, NAME, FIO, IDWG, PASSWD, 0 AS BLOCKED FROM IUSER";
 
 		private static ManageUsersDS.IUserDataTable Users(string where, params object[] prms)
 		{
@@ -43,10 +44,10 @@ namespace ZvitPublishedObjects.Server
 			return GetUserData(iDuser);
 		}
 
-		/// <summary>The users of a work group; of all groups for the tree's root (0).</summary>
+		/// <summary>The users of a work group; of all groups for the tree's root (0; "Всі" of the users' screen, UCAdminUsers, -1000).</summary>
 		public ManageUsersDS.IUserDataTable GetUserListByWorkgroupId(long groupIdInUsers)
 		{
-			return groupIdInUsers == 0 ? Users("") : Users(" WHERE IDWG = @wg", "wg", groupIdInUsers);
+			return groupIdInUsers == 0 || groupIdInUsers == -1000 ? Users("") : Users(" WHERE IDWG = @wg", "wg", groupIdInUsers);
 		}
 
 		public object GetUsersDS()
