@@ -781,6 +781,10 @@ CREATE TABLE RDTMPLGRP (
   IDORG INTEGER,
   EDRPOU VARCHAR(20)
 );
+/* The codes of new groups of templates (IRTFTmpl.AddTmplGrp) and of the users' templates: numbered from 1000, as in
+   PostgreSQL's (Firebird 3 gives START WITH + 1 first). */
+CREATE SEQUENCE GEN_RDTMPLGRP_ID START WITH 999;
+CREATE SEQUENCE GEN_RDUSERTMPL_ID START WITH 999;
 
 /* The installation's settings row; OLDUSERS above 0 means the roles of REL_USER_ROLE_ORG decide the access to
    templates, else ACCESSTOFORMS does. */
