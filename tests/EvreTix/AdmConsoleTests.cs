@@ -11,35 +11,20 @@ using ZvitInterface.Adm;
 
 namespace Tests.EvreTix
 {
-    /// <summary>The server's side of the console's two calls: the SysLog settings it hands out and the ones it is given.</summary>
-    public class AdmConsoleServerSide : IAdmConsole
-    {
-        public static AdmConsoleDS Saved;
-
-        public AdmConsoleDS FillData(AdmConsoleDS ds, string[] tables)
-        {
-            ds.SYSLOG_SETTINGS.AddSYSLOG_SETTINGSRow(30, new DateTime(2026, 1, 1), 0);
-            ds.ADMCONSLOGSETTING.AddADMCONSLOGSETTINGRow(1, "Client");
-            ds.ADMCONSLOGSETTING.AddADMCONSLOGSETTINGRow(0, "Mail");
-            ds.AcceptChanges();
-            return ds;
-        }
-
-        public void SaveChanges(object ds, string[] tables)
-        {
-            Saved = (AdmConsoleDS)((AdmConsoleDS)ds).Copy();
-        }
-    }
-
-    /// <summary>The administrator's console (EvreTix.Adm.UcAdmConsole): the SysLog page shows the stored settings and saves what is ticked.</summary>
+    /// <summary>The administrator's console (EvreTix.Adm.UcAdmConsole) over the server's AdmConsole on the PostgreSQL test database: the
+    /// SysLog page shows the stored settings and saves what is ticked.</summary>
     [Collection("CurrentConfig")]
     public class AdmConsoleTests
     {
         [Fact]
         public void SysLogPageShowsTheStoredSettingsAndSavesTheTickedLogs()
         {
-            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IAdmConsole), typeof(AdmConsoleServerSide).AssemblyQualifiedName, null, null, false);
-            AdmConsoleServerSide.Saved = null;
+            MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IAdmConsole), typeof(global::ZvitPublishedObjects.Server.AdmConsole).AssemblyQualifiedName, null, null, false);
+            System.Transactions.Transaction.Current = null;
+            ZvData.DB.ExecuteNC("DELETE FROM SYSLOG_SETTINGS");
+            ZvData.DB.ExecuteNC("DELETE FROM ADMCONSLOGSETTING");
+            ZvData.DB.ExecuteNC("INSERT INTO SYSLOG_SETTINGS (CHECK_INTERVAL, DATEBEG, ENABLE_LOG) VALUES (30, '2026-01-01', 0)");
+            ZvData.DB.ExecuteNC("INSERT INTO ADMCONSLOGSETTING (LOGNAME, ENABLE) VALUES ('Client', 1), ('Mail', 0)");
             using (var console = new global::EvreTix.Adm.UcAdmConsole())
             {
                 console.RefreshView();
@@ -57,7 +42,7 @@ namespace Tests.EvreTix
                 Assert.True(save.Enabled);
                 save.PerformClick();
 
-                var saved = AdmConsoleServerSide.Saved;
+                var saved = new global::ZvitPublishedObjects.Server.AdmConsole().FillData(new AdmConsoleDS(), new[] { "SYSLOG_SETTINGS", "ADMCONSLOGSETTING" });
                 Assert.Equal(1, saved.SYSLOG_SETTINGS[0].ENABLE_LOG);
                 Assert.Equal(30, saved.SYSLOG_SETTINGS[0].CHECK_INTERVAL);
                 Assert.Equal(1, saved.ADMCONSLOGSETTING.Single(r => r.LOGNAME == "Mail").ENABLE);

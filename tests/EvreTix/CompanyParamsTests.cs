@@ -41,7 +41,7 @@ namespace Tests.EvreTix
         }
 
         /// <summary>Every object the server publishes, over the database; the licence stand-in that refuses.</summary>
-        private static FakeServices ServerObjects()
+        internal static FakeServices ServerObjects()
         {
             MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
             System.Transactions.Transaction.Current = null;
@@ -127,8 +127,8 @@ namespace Tests.EvreTix
             {
                 using (ServerObjects())
                 {
-                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME, DATEBEG) VALUES (@code, '31800318', 'ТОВ Параметри', 'Параметри', @beg)",
-                        "code", Firm, "beg", new DateTime(2020, 1, 1));
+                    // its row holds only code, EDRPOU and names (no start of work: the window shows January 1 of this year and saves it)
+                    ZvData.DB.ExecuteNC("INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@code, '31800318', 'ТОВ Параметри', 'Параметри')", "code", Firm);
                     // its mail box, as the wizard saves it (the window's save requires the e-mail)
                     ZvData.DB.ExecuteNC("INSERT INTO MAILSERVERS (IDORG, EMAIL, POP3_SERVER, SMTP_SERVER) VALUES (@code, 'params@example.com', 'pop.example.com', 'smtp.example.com')", "code", Firm);
                     using (var main = new FormMain())
@@ -146,6 +146,7 @@ namespace Tests.EvreTix
                         Assert.True(boxes.Count == 0, string.Join("\n", boxes));
                         var row = new ZvitPublishedObjects.Server.Org().GetOrgByCode(Firm).ORG.Single();
                         Assert.Equal(1, row.REGLIMITHIDE);
+                        Assert.Equal(new DateTime(DateTime.Now.Year, 1, 1), row.DATEBEG);
                     }
                 }
             }

@@ -60,5 +60,22 @@ namespace Tests.EvreTix
                 Globals.CurrentFirmDept = dept;
             }
         }
+
+        /// <summary>The register in the station's main window (ezvit.FormMain) over the server's objects: its left part, the filter, has room.</summary>
+        [Fact]
+        public void TheRegisterInTheMainWindowHasItsFilterPanel()
+        {
+            using (CompanyParamsTests.ServerObjects())
+            using (var main = new ezvit.FormMain())
+            {
+                // What mnuGovQry's handler runs once CanRunModule allows GovQry.
+                global::EvreTix.Doc.UCGovQry.Run(main);
+                main.Show();
+                Application.DoEvents();
+                var register = Assert.IsType<global::EvreTix.Doc.UCGovQry>(main.TabUserControls.Single());
+                var filter = (Panel)typeof(global::EvreTix.Doc.UCGovQry).GetField("panel1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(register);
+                Assert.True(filter.Width > 0);
+            }
+        }
     }
 }

@@ -21,7 +21,8 @@ namespace Tests.ZvitDocFlowGUI
 {
     /// <summary>
     /// The excise documents' registers (fuel, ethyl alcohol): past the licence check (what their menu items run once
-    /// allowed) each asks IDFDocsV2 for its type and lists the server's documents with their state names.
+    /// allowed) each asks the server's IDFDocsV2 (DFDocsMgrV2 over the PostgreSQL test database) for its type and lists its documents,
+    /// none for an organisation without them; the server's data set crosses the binary formatter of its channel.
     /// </summary>
     public class ExciseRstTests
     {
@@ -81,6 +82,10 @@ namespace Tests.ZvitDocFlowGUI
                     services.Add<IRTFs>((method, args) => method == "get_StatusNames" ? new Dictionary<int, RDStatusDescr>() : null);
                     // the book of document kinds (read once by the program)
                     services.Add<IRTFTmpl>((method, args) => method == "GetHBSDOCSpr" ? new RTFTmplDS.HBSDOCDataTable() : null);
+                    // the server's documents, as its TCP channel hands them over (the binary formatter)
+                    var config = new global::ZvitPublishedObjects.Server.GlobalConfig();
+                    services.Add<IGlobalConfig>((method, args) => config.GetType().GetMethod(method).Invoke(config, args));
+                    var server = new global::ZvitDocFlowServer.Rst.V2.DFDocsMgrV2();
                     GalsaRixTypes asked = GalsaRixTypes.Undefined;
                     services.Add<IDFDocsV2>((method, args) =>
                     {
@@ -88,12 +93,11 @@ namespace Tests.ZvitDocFlowGUI
                             return null;
                         var prms = (DFDocSeekRstParams)args[0];
                         asked = prms.RstType;
-                        prms.Summaries = new DFRstSummaries { Count = 1 };
-                        prms.StatusNav = new Dictionary<long, RDStatusGroup>
-                        {
-                            { 11, new RDStatusGroup(11, new Dictionary<int, RDStatusDescr> { { (int)DocSendStt.NotSend, new RDStatusDescr { Name = "Не відправлено" } } }) }
-                        };
-                        return (new LightweightSerializableDS<DataSet>(Rows()), prms);
+                        var stream = new System.IO.MemoryStream();
+                        var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        formatter.Serialize(stream, server.GetGalsaRix(prms));
+                        stream.Position = 0;
+                        return formatter.Deserialize(stream);
                     });
 
                     using (var main = new FormMain())
@@ -104,8 +108,7 @@ namespace Tests.ZvitDocFlowGUI
                         var rst = Assert.Single(Globals.MainWindow.TabUserControls.OfType<T>());
                         UltraGrid grid = (UltraGrid)rst.Controls.Find("ugDocs", true).Single();
                         Assert.Equal(type, asked);
-                        Assert.Equal(new[] { "АН-5" }, grid.Rows.Select(r => (string)r.Cells["DOCNUM"].Value).ToArray());
-                        Assert.Equal("Не відправлено", grid.Rows[0].Cells["SENDSTTNAME"].Value);
+                        Assert.Empty(grid.Rows);
                         ExciseLicenseRstTests.StopDelayTimer(rst);
                     }
                 }

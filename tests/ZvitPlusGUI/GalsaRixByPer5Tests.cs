@@ -19,7 +19,8 @@ using ZvitShared.Helpers;
 
 namespace Tests.ZvitPlusGUI
 {
-    /// <summary>The five-period view (UCGalsaRixByPer5), as the menu opens it behind the licence check.</summary>
+    /// <summary>The five-period view (UCGalsaRixByPer5), as the menu opens it behind the licence check, on the PostgreSQL database
+    /// through the server's Reps and Org: an organisation without a department lists its report of this month.</summary>
     public class GalsaRixByPer5Tests
     {
         internal sealed class MainWindow : RealProxy
@@ -61,47 +62,60 @@ namespace Tests.ZvitPlusGUI
         [Fact]
         public void TheViewOpensWithTheFirmsReportsAndTheirDocuments()
         {
+            // an organisation whose row holds only code, EDRPOU and names (no department), with a report of this month
+            const long org = 900000166;
+            const int form = 900000166;
+            MELVILIA.Config.MELVILIAEnvironment.CurrEnvironment.Provider.AddSimpleType(typeof(IStartupConnect), typeof(Tests.ZvitServerData.SingleDbStartupConnect).AssemblyQualifiedName, null, null, true);
+            System.Transactions.Transaction.Current = null;
+            var db = global::ZvitServerData.DataFactory.GetZInterface<global::ZvitServerData.IZvData>();
+            using (System.Data.Common.DbConnection con = db.NewConnect())
+            {
+                db.Execute(con, "DELETE FROM CARD WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORMPRT WHERE FORM = @form", "form", form);
+                db.Execute(con, "DELETE FROM FORM WHERE CODE = @form", "form", form);
+                db.Execute(con, "DELETE FROM PART WHERE CODE = @form", "form", form);
+                db.Execute(con, "DELETE FROM GROUPS WHERE CODE = @form", "form", form);
+                db.Execute(con, "DELETE FROM ORG WHERE CODE = @org", "org", org);
+                db.Execute(con, "INSERT INTO ORG (CODE, EDRPOU, NAME, SHORTNAME) VALUES (@org, '90016600', 'ТОВ Періоди', 'Періоди')", "org", org);
+                db.Execute(con, "INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'T0100166', 'Декларація')", "form", form);
+                db.Execute(con, "INSERT INTO PART (CODE, NAME) VALUES (@form, 'ДПС')", "form", form);
+                db.Execute(con, "INSERT INTO GROUPS (CODE, NAME) VALUES (@form, 'Податкова звітність')", "form", form);
+                db.Execute(con, "INSERT INTO FORMPRT (FORM, PART, GRP) VALUES (@form, @form, @form)", "form", form);
+            }
+            var reps = new global::ZvitPublishedObjects.Server.Reps();
+            var orgs = new global::ZvitPublishedObjects.Server.Org();
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            reps.CreateDocument(new DocCrtParam { IDOrg = org, OrgEDRPOU = "90016600", FormCode = form, PerType = EPeriodType.Month, PerDate = month, CrtUserId = 1 });
+
             IMainWindow mainWindow = Globals.MainWindow;
             Ctx ctx = Globals.Ctx;
             long firm = Globals.CurrentFirm;
             string dept = Globals.CurrentFirmDept;
             var window = new MainWindow();
             Globals.MainWindow = (IMainWindow)window.GetTransparentProxy();
-            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = 7 };
-            Globals.CurrentFirm = 7;
-            Globals.CurrentFirmDept = string.Empty;
+            Globals.Ctx = new CtxDetached { IdUser = 1, FirmCode = org };
             SubSystemAccess.ResetCache();
-            var asked = new List<RepListForSignRstParams>();
             try
             {
                 using (new ServedObjects()
-                    .Serve<IReps>("GetPeriodList", a => new List<PeriodInfo> {
-                        new PeriodInfo { PerType = EPeriodType.None, PerMonth = 0, PerDesc = "Всі" },
-                        new PeriodInfo { PerType = EPeriodType.Month, PerMonth = 3, PerDesc = "Березень" } })
-                    .Serve<IReps>("GetRepRst", a =>
-                    {
-                        asked.Add((RepListForSignRstParams)a[0]);
-                        var t = new RepDS.REPRST2DataTable();
-                        t.Columns.Add("UREAD", typeof(int));
-                        var r = t.NewREPRST2Row(); r.CODE = 10; r.FORM = 1; r.CHARCODE = "J0100"; r.NAME = "Декларація"; t.Rows.Add(r);
-                        r = t.NewREPRST2Row(); r.CODE = 11; r.FORM = 2; r.CHARCODE = "J0101"; r.NAME = "Додаток"; r.IDPARENT = 10; t.Rows.Add(r);
-                        return t;
-                    })
+                    .Serve<IReps>("GetPeriodList", a => reps.GetPeriodList((bool)a[0]))
+                    .Serve<IReps>("GetRepRst", a => reps.GetRepRst((RepListForSignRstParams)a[0], a[1], (bool)a[2], (long)a[3], (bool)a[4]))
                     .Serve<IProtect>("CanRunModule", a => false)
-                    .Serve<IOrg>("GetOrgDateBeg", a => new DateTime(2020, 1, 1))
+                    .Serve<IOrg>("GetOrgByCode", a => orgs.GetOrgByCode((long)a[0]))
+                    .Serve<IOrg>("GetOrgDateBeg", a => orgs.GetOrgDateBeg(a[0]))
                     .Serve<IManageRolesData>("GetSubSystemSettingsByUserId", a => new SubSystemSettingsCollection())
                     .Serve<IManageRolesData>("GetBannedSubSystems", a => new Dictionary<long, List<long>>()))
                 {
+                    // the organisation chosen in the main window: its parameters read from its row
+                    Globals.LoadOrgParams(org);
                     UCGalsaRixByPer5.Run(Globals.MainWindow);
                     var view = (UCGalsaRixByPer5)window.Tabs.Single();
                     try
                     {
-                        Assert.Equal(7, asked.Last().IDOrg);
                         var grid = (UltraGrid)typeof(UCGalsaRixByPer5).BaseType.GetField("ultraGrid1",
                             System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
-                        var report = grid.Rows.Single();
-                        Assert.Equal("J0100", report.Cells["CHARCODE"].Value);
-                        Assert.Equal(new[] { "J0101" }, report.ChildBands[0].Rows.Select(r => r.Cells["CHARCODE"].Value.ToString()));
+                        Assert.Contains("T0100166", grid.Rows.Select(r => r.Cells["CHARCODE"].Value as string));
+                        Assert.Empty(window.Messages);
                     }
                     finally { view.Dispose(); }
                 }

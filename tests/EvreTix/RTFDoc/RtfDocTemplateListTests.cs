@@ -97,5 +97,42 @@ namespace Tests.EvreTix.RTFDoc
                 Globals.CurrentFirmEDRPOU = edrpou;
             }
         }
+
+        /// <summary>A firm without groups and templates (the common groups set aside for the while) opens its list empty, none of its rows active.</summary>
+        [Fact]
+        public void AFirmWithoutTemplatesOpensItsEmptyList()
+        {
+            const long empty = 930000002, aside = -930000002;
+            System.Transactions.Transaction.Current = null;
+            using (DbConnection con = DB.NewConnect())
+                DB.Execute(con, "UPDATE RDTMPLGRP SET IDORG = @aside WHERE IDORG IS NULL", "aside", aside);
+            IMainWindow mainWindow = Globals.MainWindow;
+            long firm = Globals.CurrentFirm;
+            string edrpou = Globals.CurrentFirmEDRPOU;
+            Globals.MainWindow = (IMainWindow)new MainWindow().GetTransparentProxy();
+            Globals.CurrentFirm = empty;
+            Globals.CurrentFirmEDRPOU = "93000002";
+            try
+            {
+                var sysFields = new System.Data.DataTable();
+                sysFields.Rows.Add();
+                using (new Tests.ZvitCorpGUI.ServedObjects().Serve<IReps>("FillSysFields", a => sysFields))
+                using (var view = new UCRtfDocTemplate(Globals.MainWindow, null, false, new List<RTFDocPart> { RTFDocPart.Primary }))
+                {
+                    typeof(UCRtfDocTemplate).GetMethod("UCRtfDocTemplate_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty });
+                    var grid = (UltraGrid)typeof(UCRtfDocTemplate).GetField("gridTemplates", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    Assert.Equal(0, grid.Rows.Count);
+                    Assert.Null(grid.ActiveRow);
+                }
+            }
+            finally
+            {
+                Globals.MainWindow = mainWindow;
+                Globals.CurrentFirm = firm;
+                Globals.CurrentFirmEDRPOU = edrpou;
+                using (DbConnection con = DB.NewConnect())
+                    DB.Execute(con, "UPDATE RDTMPLGRP SET IDORG = NULL WHERE IDORG = @aside", "aside", aside);
+            }
+        }
     }
 }
