@@ -35,7 +35,8 @@ namespace EvreTix {
       var orgs=MELVILIAEnvironment.CurrEnvironment.Provider.GetObject(typeof(ZvitInterface.IOrg)) as ZvitInterface.IOrg;
 
       dtpDateBeg.ValueChanged-=dtpDateBeg_ValueChanged;
-      dtpDateBeg.Value=Client.Globals.WorkDateBeg;
+      // an organisation without a start of work (DateTime.MinValue, below the picker's range) shows the one its wizard writes: January 1 of this year
+      dtpDateBeg.Value=Client.Globals.WorkDateBeg==DateTime.MinValue ? new DateTime(DateTime.Now.Year,1,1) : Client.Globals.WorkDateBeg;
       dtpDateBeg.ValueChanged+=dtpDateBeg_ValueChanged;
 
       uceAllowGrpReturn.Checked=Client.Globals.AllowGrpReject;

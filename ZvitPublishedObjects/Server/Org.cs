@@ -217,15 +217,11 @@ namespace ZvitPublishedObjects.Server
 		public System.Collections.Generic.List<long> GetAllChildOrgCodes(object currentFirm) { throw new NotImplementedException(); }
 		public ZvitData.FDMUDS GetFDMUByCode(long code) { throw new NotImplementedException(); }
 		public void GetKVKAndKTVKParams(object currentFirm, out string kvk, out string ktvk) { throw new NotImplementedException(); }
-		/// <summary>
-		/// The date the organisation began its work in the program (ORG.DATEBEG); for one without it (a row not saved by the
-		/// organisation's wizard, which sets January 1 of the year it saves), January 1 of this year, as the wizard would:
-		/// the callers count their years from it and show it in a date picker, which DateTime.MinValue left out of range.
-		/// </summary>
+		/// <summary>The date the organisation began its work in the program (ORG.DATEBEG); DateTime.MinValue when it has none.</summary>
 		public System.DateTime GetOrgDateBeg(object currentFirm)
 		{
 			ZvitData.OrgDS.ORGDataTable org = GetOrgInfo(Convert.ToInt64(currentFirm), null);
-			return org.Count == 0 || org[0].IsDATEBEGNull() ? new DateTime(DateTime.Now.Year, 1, 1) : org[0].DATEBEG;
+			return org.Count == 0 || org[0].IsDATEBEGNull() ? DateTime.MinValue : org[0].DATEBEG;
 		}
 		public System.Data.DataSet GetRawOrgDataSet() { throw new NotImplementedException(); }
 		public long? GetRegionInLocality(int p1) { throw new NotImplementedException(); }
