@@ -29,6 +29,13 @@ namespace Infragistics.Win.Misc
             clientArea.Bounds = DisplayRectangle;
         }
 
+        /// <summary>A child added to the panel itself (as designer code adds some) shows over the client area.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control != clientArea) clientArea.SendToBack();
+        }
+
         public Appearance Appearance
         {
             get { if (appearance == null) Appearance = new Appearance(); return appearance; }

@@ -232,13 +232,25 @@ namespace Infragistics.Win.UltraWinTabControl
                     return;
                 }
                 int index = selected == null ? -1 : shown.IndexOf(selected);
-                if (index >= 0 && header.SelectedIndex != index) header.SelectedIndex = index;
+                if (index >= 0 && header.SelectedIndex != index)
+                {
+                    // Mono's tab control takes the focus when its tab changes: a tab chosen from elsewhere leaves it there
+                    Control focused = header.Focused ? null : FocusedControl(FindForm());
+                    header.SelectedIndex = index;
+                    focused?.Focus();
+                }
                 header.Visible = shown.Count > 0;
             }
             finally
             {
                 refreshing = false;
             }
+        }
+
+        private static Control FocusedControl(ContainerControl container)
+        {
+            Control active = container?.ActiveControl;
+            return active is ContainerControl inner && inner.ActiveControl != null ? FocusedControl(inner) : active;
         }
 
         private void OnHeaderSelecting(object sender, TabControlCancelEventArgs e)
