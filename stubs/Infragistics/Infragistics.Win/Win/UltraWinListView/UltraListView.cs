@@ -218,9 +218,9 @@ namespace Infragistics.Win.UltraWinListView
         internal void HostSelectedIndexChanged(EventArgs e)
         {
             ItemSelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs(SelectedItems));
-            // Mono's list view selects an item of the keyboard before it moves the focus onto it: the one selected is taken
+            // Mono's list view selects the item of a key before it moves the focus onto it: the one selected is taken
             ListViewItem item = Host.FocusedItem != null && Host.FocusedItem.Selected ? Host.FocusedItem
-                : Host.SelectedItems.Count == 1 ? Host.SelectedItems[0] : null;
+                : Host.Focused && Host.SelectedItems.Count == 1 ? Host.SelectedItems[0] : null;
             if (item != null) ActiveItem = (UltraListViewItem)item.Tag;
         }
 
