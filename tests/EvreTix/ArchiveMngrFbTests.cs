@@ -97,7 +97,7 @@ namespace Tests.EvreTix
             }
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             for (int port = new Random().Next(20000, 29000); ; port++)
             {
@@ -115,7 +115,7 @@ namespace Tests.EvreTix
         }
 
         /// <summary>The server from a folder of links to bin/, with a global.xml of its own naming the Firebird database.</summary>
-        private static Process StartFbServer(int port, string links)
+        internal static Process StartFbServer(int port, string links)
         {
             Process.Start("cp", "-as \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\" \"" + links + "\"").WaitForExit();
             string global = Path.Combine(links, "config", "global.xml");
