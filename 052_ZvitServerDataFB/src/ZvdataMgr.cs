@@ -37,7 +37,7 @@ namespace ZvitServerDataFB
 
         public DbCommand GetCommand(DbConnection con)
         {
-            return DBConnect.CreateCommand(con);
+            return new FbColonCommand(DBConnect.CreateCommand(con));
         }
 
         public DbCommand GetCommand(DbTransaction tr)
@@ -46,7 +46,7 @@ namespace ZvitServerDataFB
             {
                 DbCommand cmd = tr.Connection.CreateCommand();
                 cmd.Transaction = tr;
-                return cmd;
+                return new FbColonCommand((FbCommand)cmd);
             }
             return DBConnect.CreateCommand(tr.Connection);
         }
@@ -68,8 +68,8 @@ namespace ZvitServerDataFB
 
         public DbParameter AddParamValue(DbCommand cmd, string paramName, object value)
         {
-            // The command must be an FbCommand. Any other DbCommand fails the cast.
-            return ((FbCommand)cmd).Parameters.AddWithValue(paramName, value);
+            // The command must be an FbCommand or the layer's FbColonCommand. Any other DbCommand fails the cast.
+            return ((FbParameterCollection)cmd.Parameters).AddWithValue(paramName, value);
         }
 
         public int Execute(DbConnection con, string SQL, params object[] p)

@@ -1,0 +1,56 @@
+using System;
+using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using MELVILIA.Config;
+using PayInterface;
+using Xunit;
+using ZvitServerData;
+
+namespace Tests.PayPublishedObjects
+{
+    /// <summary>
+    /// The payroll's start for a new firm on Firebird (Заробітна плата → any item: EnvIni.Init asks IZrpInit.ExistFirm,
+    /// the first-run wizard InitFirm, then IPayEnvr.GetParams), through the application server on the Firebird database
+    /// of db/fb/create.sh: the payroll's statements mark their parameters by ':'.
+    /// </summary>
+    public class FbZrpInitTests
+    {
+        private const long Firm = 900000322;
+        private const string FbConnection = "DataSource=localhost;Database=/var/lib/firebird/3.0/data/zvit.fdb;User=ZVIT;Password=zvit;Charset=UTF8";
+
+        [Fact]
+        public void ANewFirmIsSetUpAndItsParametersReadOnFirebird()
+        {
+            System.Transactions.Transaction.Current = null;
+            var db = (IZvData)Activator.CreateInstance("ZvitServerDataFB", "ZvitServerDataFB.ZvDataMgr").Unwrap();
+            using (DbConnection con = db.NewConnect(FbConnection))
+                db.Execute(con, "DELETE FROM ZRPPARAMS WHERE FIRM = @firm", "firm", Firm);
+
+            int port = Tests.EvreTix.ArchiveMngrFbTests.FreePort();
+            Process server = Tests.EvreTix.ArchiveMngrFbTests.StartFbServer(port, Path.Combine(Path.GetTempPath(), "appserver-fb-" + Guid.NewGuid().ToString("N")));
+            var channel = new TcpClientChannel("zrp-fb-test-" + port, null);
+            ChannelServices.RegisterChannel(channel, false);
+            try
+            {
+                var init = (IZrpInit)Activator.GetObject(typeof(IZrpInit), "tcp://127.0.0.1:" + port + "/ZrpInit");
+                Assert.False(init.ExistFirm(Firm));
+                Assert.True(init.InitFirm(Firm));
+                Assert.True(init.ExistFirm(Firm));
+                var envr = (IPayEnvr)Activator.GetObject(typeof(IPayEnvr), "tcp://127.0.0.1:" + port + "/PayEnvr");
+                Assert.NotNull(envr.GetParams(Firm, true, false));
+
+                ((ISrvDispatch)Activator.GetObject(typeof(ISrvDispatch), "tcp://127.0.0.1:" + port + "/SrvDispatchMgr")).StopService();
+                Assert.True(server.WaitForExit(30000));
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+                if (!server.HasExited)
+                    server.Kill();
+            }
+        }
+    }
+}
