@@ -63,6 +63,9 @@ namespace PayGUI.PayTools.ImportVO
 
         public static void Run(IMainWindow w)
         {
+            // The menu's item, as the other payroll items, first sets the firm up (the first-run wizard): the import's
+            // pages read its parameters.
+            if (!PayEnv.EnvIni.Init(w)) return;
             // Without a value, cdvo is 0.
             ImportVO form = new ImportVO(w, 0);
             form.ShowDialog();
