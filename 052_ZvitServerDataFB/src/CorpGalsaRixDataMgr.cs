@@ -69,8 +69,8 @@ namespace ZvitServerDataFB
                         foreach (long id in lstrol)
                         {
                             // Builds a comma list for the IN clause, e.g. roles 5 and 9 give
-                            // "5,9". If the user has no roles here, the list stays empty and the
-                            // IN clause has nothing in it.
+                            // "5,9". If the user has no roles here, the clause names NULL (below):
+                            // no role restricts an organization.
                             if (roles == string.Empty)
                             {
                                 roles = id.ToString();
@@ -92,7 +92,7 @@ namespace ZvitServerDataFB
                                                        "\r\n                                                        where rs.idrole in ( {0} )  " +
                                                        "\r\n                                                              and rs.idsubsystem = @idsubsystem" +
                                                        "\r\n                                                              and rs.idst = @idsettingstype" +
-                                                       "\r\n                                                        group by   RS.IDSV ) ", roles);
+                                                       "\r\n                                                        group by   RS.IDSV ) ", roles.Length == 0 ? "NULL" : roles);
 
 
                     }

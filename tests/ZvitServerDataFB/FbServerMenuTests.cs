@@ -1,0 +1,82 @@
+using System;
+using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using MELVILIA.Config;
+using Xunit;
+using ZvitInterface;
+using ZvitInterface.RTFDoc;
+using ZvitServerData;
+
+namespace Tests.ZvitServerDataFB
+{
+    /// <summary>
+    /// Items of the main menu on Firebird: the application server on the Firebird database of db/fb/create.sh answers
+    /// the calls of their views through its TCP channel, as the station calls them.
+    /// </summary>
+    public class FbServerMenuTests
+    {
+        private const long Firm = 900000321;
+        private const string FbConnection = "DataSource=localhost;Database=/var/lib/firebird/3.0/data/zvit.fdb;User=ZVIT;Password=zvit;Charset=UTF8";
+
+        private static void Fb(string sql, params object[] prms)
+        {
+            var db = (IZvData)Activator.CreateInstance("ZvitServerDataFB", "ZvitServerDataFB.ZvDataMgr").Unwrap();
+            using (DbConnection con = db.NewConnect(FbConnection))
+                db.Execute(con, sql, prms);
+        }
+
+        /// <summary>The server's published object of that name and interface, given to the job; the server stopped after.</summary>
+        private static void Served<T>(string name, Action<T> job)
+        {
+            System.Transactions.Transaction.Current = null;
+            int port = Tests.EvreTix.ArchiveMngrFbTests.FreePort();
+            Process server = Tests.EvreTix.ArchiveMngrFbTests.StartFbServer(port, Path.Combine(Path.GetTempPath(), "appserver-fb-" + Guid.NewGuid().ToString("N")));
+            var channel = new TcpClientChannel("menu-fb-test-" + port, null);
+            ChannelServices.RegisterChannel(channel, false);
+            try
+            {
+                job((T)Activator.GetObject(typeof(T), "tcp://127.0.0.1:" + port + "/" + name));
+                ((ISrvDispatch)Activator.GetObject(typeof(ISrvDispatch), "tcp://127.0.0.1:" + port + "/SrvDispatchMgr")).StopService();
+                Assert.True(server.WaitForExit(30000));
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+                if (!server.HasExited)
+                    server.Kill();
+            }
+        }
+
+        /// <summary>
+        /// Підсистеми → Звітність (the templates' register) lists the parts of the organisation's own forms (FORMPRTUSR), and
+        /// the organisation's card reads its system values of the primary documents (RDSYSVALS).
+        /// </summary>
+        [Fact]
+        public void TheServerOnFirebirdListsTheOrganisationsFormsAndReadsItsSystemValues()
+        {
+            Fb("DELETE FROM FORMPRTUSR WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM RDSYSVALS WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Firm);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0000000', 'Форма')", "form", Firm);
+            Fb("INSERT INTO FORMPRTUSR (FORM, IDORG, PART, GRP) VALUES (@form, @firm, 7, 3)", "form", Firm, "firm", Firm);
+            Fb("INSERT INTO RDSYSVALS (IDORG) VALUES (@firm)", "firm", Firm);
+
+            Served<IReps>("Reps", reps => Assert.Equal(7, Assert.Single(reps.GetFormPRT(true, Firm, null, true)).PARTCODE));
+            Served<IRTFs>("RTFs", rtfs => Assert.Equal(Firm, Assert.Single(rtfs.GetSysVals(Firm)).IDORG));
+        }
+
+        /// <summary>
+        /// Підсистеми → Реєстр вхідних звітів: the organisations with their folders are read for a user who is no
+        /// administrator and holds no role in the organisation (as Admin of a fresh database): no role restricts one.
+        /// </summary>
+        [Fact]
+        public void TheOrganisationsAreReadForAUserWithNoRoleInTheOrganisation()
+        {
+            Served<ICorpGalsaRix>("CorpGalsaRix", corp => Assert.NotNull(
+                corp.GetOrgsWithFolders(900000399, EPeriodType.Month, DateTime.Today, ZFormPartSubSys.NotSet, false, Firm)));
+        }
+    }
+}
