@@ -3174,6 +3174,13 @@ BEGIN
 END^
 SET TERM ;^
 
+/* The document exchange mode an organisation chose in the flow's monitoring parameters (a
+   ZvitInterface.DocFlow.NNXchgMode each). */
+CREATE TABLE RDXCHGMODE (
+  IDORG BIGINT NOT NULL PRIMARY KEY,
+  XCHGMODE SMALLINT
+);
+
 CREATE TABLE RDDFSETT (
   IDORG BIGINT,
   ROUTE INTEGER,

@@ -7,6 +7,7 @@ using System.Runtime.Remoting.Channels.Tcp;
 using MELVILIA.Config;
 using Xunit;
 using ZvitInterface;
+using ZvitInterface.DocFlow;
 using ZvitInterface.RTFDoc;
 using ZvitServerData;
 
@@ -77,6 +78,24 @@ namespace Tests.ZvitServerDataFB
         {
             Served<ICorpGalsaRix>("CorpGalsaRix", corp => Assert.NotNull(
                 corp.GetOrgsWithFolders(900000399, EPeriodType.Month, DateTime.Today, ZFormPartSubSys.NotSet, false, Firm)));
+        }
+
+        /// <summary>
+        /// Підсистеми → Автоматична обробка: the organisation's exchange mode of the document flow, the electronic one until
+        /// it chooses another, which is kept (DFDocParamsDataMgr of the Firebird layer, RDXCHGMODE).
+        /// </summary>
+        [Fact]
+        public void TheOrganisationsExchangeModeIsReadAndKeptOnFirebird()
+        {
+            Fb("DELETE FROM RDXCHGMODE WHERE IDORG = @firm", "firm", Firm);
+
+            Served<IDFDocParams>("DFDocParams", prms =>
+            {
+                Assert.Equal(NNXchgMode.ElectronicalMode, prms.GetNNXchgMode(Firm));
+                prms.SaveNNXchgMode(Firm, NNXchgMode.WORK_WITHOUT_GOV);
+                prms.SaveNNXchgMode(Firm, NNXchgMode.IIT);
+                Assert.Equal(NNXchgMode.IIT, prms.GetNNXchgMode(Firm));
+            });
         }
     }
 }

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+using ZvitServerData;
+
+namespace ZvitServerDataFB
+{
+    /// <summary>
+    /// The document flow's parameters of an organisation over Firebird (IDFDocParamsData), as PostgreSQL's layer reads
+    /// and writes them.
+    /// </summary>
+    public class DFDocParamsDataMgr : IDFDocParamsData
+    {
+        /// <summary>
+        /// The card's state as the flow's monitor joins it: the RISTTORG row of the card's organisation, exchange code (any
+        /// when null), send status and type (any when -1); the row for the card's own type and exchange code goes first.
+        /// </summary>
+        public int? GetDocRiStatus(long cardCode)
+        {
+            DataTable t = Fill(@"SELECT FIRST 1 RSO.RISTTCODE FROM RDCARD RC
+                  INNER JOIN CARD C ON C.CODE = RC.CARDCODE
+                  LEFT JOIN RDINPROC RI ON RI.CARDCODE = RC.CARDCODE
+                  INNER JOIN RISTTORG RSO ON RSO.IDORG = RC.IDORG
+                        AND (RSO.XCHGCODE IS NULL OR RSO.XCHGCODE = RI.XCHGCODE)
+                        AND RSO.SENDSTT = C.SENDSTT AND (RSO.SDOCTYPE = -1 OR RSO.SDOCTYPE = RC.SDOCTYPE)
+                  WHERE RC.CARDCODE = @IDORG
+                  ORDER BY RSO.SDOCTYPE DESC, RSO.XCHGCODE NULLS LAST", cardCode);
+            return t.Rows.Count == 0 || t.Rows[0][0] == DBNull.Value ? (int?)null : Convert.ToInt32(t.Rows[0][0]);
+        }
+
+        public Dictionary<int, string> GetRIStatusNames()
+        {
+            return ReadValues("SELECT CODE, NAME FROM RISTT ORDER BY SORTORDER, CODE", null);
+        }
+
+        public DataTable GetXchgLimits(long idOrg)
+        {
+            return Fill("SELECT SDOCTYPE, XCHGCODE, TIMELIMIT FROM RDDOCXCHGLIM WHERE IDORG = @IDORG AND HASLIMIT = 1 ORDER BY XCHGCODE, SDOCTYPE", idOrg);
+        }
+
+        public DataTable GetDFSett(long idOrg)
+        {
+            return Fill("SELECT ROUTE, SDOCTYPE, SENDEMAIL, EMAILADDR FROM RDDFSETT WHERE IDORG = @IDORG", idOrg);
+        }
+
+        /// <summary>DEPTS: the organisation and its branches (ORG.ORGMAIN), each as its department code and short name joined by '~'.</summary>
+        public Dictionary<int, string> GetSprValues(string sprName, long? idOrg)
+        {
+            switch (sprName)
+            {
+                case "DEPTS":
+                    return ReadValues("SELECT CODE, COALESCE(DEPT, '') || '~' || COALESCE(SHORTNAME, NAME, '') FROM ORG WHERE (CODE = @IDORG OR ORGMAIN = @IDORG) AND COALESCE(DELETED, 0) = 0 ORDER BY CODE", idOrg);
+                default:
+                    throw new ArgumentException("Unknown list " + sprName, nameof(sprName));
+            }
+        }
+
+        public int? GetXchgMode(long idOrg)
+        {
+            DataTable t = Fill("SELECT XCHGMODE FROM RDXCHGMODE WHERE IDORG = @IDORG", idOrg);
+            return t.Rows.Count == 0 || t.Rows[0][0] == DBNull.Value ? (int?)null : Convert.ToInt32(t.Rows[0][0]);
+        }
+
+        public void SaveXchgMode(long idOrg, int xchgMode)
+        {
+            Execute("UPDATE OR INSERT INTO RDXCHGMODE (IDORG, XCHGMODE) VALUES (@IDORG, @MODE) MATCHING (IDORG)", idOrg, "MODE", xchgMode);
+        }
+
+        public DataTable GetLimitTable(long idOrg)
+        {
+            return Fill(@"SELECT L.XCHGCODE, L.SDOCTYPE, L.HASLIMIT, L.TIMELIMIT, L.ROUTE, R.NAME AS ROUTENAME, S.SENDEMAIL, S.EMAILADDR
+                  FROM (SELECT X.*, CASE WHEN X.XCHGCODE = -1 THEN 1 ELSE 2 END AS ROUTE FROM RDDOCXCHGLIM X WHERE X.IDORG = @IDORG) L
+                  LEFT JOIN RDXCHGROUTES R ON R.CODE = L.ROUTE
+                  LEFT JOIN RDDFSETT S ON S.IDORG = L.IDORG AND S.ROUTE = L.ROUTE AND S.SDOCTYPE = L.SDOCTYPE
+                  ORDER BY L.ROUTE, L.SDOCTYPE, L.XCHGCODE", idOrg);
+        }
+
+        public void SaveLimit(long idOrg, int sDocType, int xchgCode, int hasLimit, int? timeLimit, int route, int sendEmail, string emailAddr)
+        {
+            Execute("DELETE FROM RDDOCXCHGLIM WHERE IDORG = @IDORG AND SDOCTYPE = @SDOC AND XCHGCODE = @XCHG", idOrg, "SDOC", sDocType, "XCHG", xchgCode);
+            Execute("INSERT INTO RDDOCXCHGLIM (IDORG, SDOCTYPE, XCHGCODE, HASLIMIT, TIMELIMIT) VALUES (@IDORG, @SDOC, @XCHG, @HAS, @LIM)",
+                idOrg, "SDOC", sDocType, "XCHG", xchgCode, "HAS", hasLimit, "LIM", (object)timeLimit ?? DBNull.Value);
+            Execute("DELETE FROM RDDFSETT WHERE IDORG = @IDORG AND ROUTE = @ROUTE AND SDOCTYPE = @SDOC", idOrg, "ROUTE", route, "SDOC", sDocType);
+            Execute("INSERT INTO RDDFSETT (IDORG, ROUTE, SDOCTYPE, SENDEMAIL, EMAILADDR) VALUES (@IDORG, @ROUTE, @SDOC, @SEND, @ADDR)",
+                idOrg, "ROUTE", route, "SDOC", sDocType, "SEND", sendEmail, "ADDR", (object)emailAddr ?? DBNull.Value);
+        }
+
+        private static void Execute(string sql, long idOrg, params object[] args)
+        {
+            using (FbConnection con = DBConnect.NewConnect())
+            using (FbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.Parameters.AddWithValue("IDORG", idOrg);
+                for (int i = 0; i < args.Length; i += 2)
+                    cmd.Parameters.AddWithValue((string)args[i], args[i + 1]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private static DataTable Fill(string sql, long idOrg)
+        {
+            var table = new DataTable();
+            using (FbConnection con = DBConnect.NewConnect())
+            using (FbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.Parameters.AddWithValue("IDORG", idOrg);
+                using (FbDataReader dr = cmd.ExecuteReader())
+                    table.Load(dr);
+            }
+            return table;
+        }
+
+        private static Dictionary<int, string> ReadValues(string sql, long? idOrg)
+        {
+            var values = new Dictionary<int, string>();
+            using (FbConnection con = DBConnect.NewConnect())
+            using (FbCommand cmd = con.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                if (idOrg.HasValue)
+                    cmd.Parameters.AddWithValue("IDORG", idOrg.Value);
+                using (FbDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                        values[Convert.ToInt32(dr[0])] = dr.IsDBNull(1) ? string.Empty : dr.GetString(1);
+            }
+            return values;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
