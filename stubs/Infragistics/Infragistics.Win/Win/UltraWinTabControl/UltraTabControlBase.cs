@@ -58,7 +58,8 @@ namespace Infragistics.Win.UltraWinTabControl
         public int TabsPerRow { get; set; }
         public Size TabPageSize { get { return new Size(Width, Math.Max(0, Height - header.Height)); } }
         public IUIElementDrawFilter DrawFilter { get; set; }
-        public IUIElementCreationFilter CreationFilter { get; set; }
+        private IUIElementCreationFilter creationFilter;
+        public IUIElementCreationFilter CreationFilter { get { return creationFilter; } set { creationFilter = value; RefreshHeader(); } }
         public ImageList ImageList { get; set; }
         public Size ImageSize { get; set; }
         public bool HotTrack { get; set; }
@@ -239,12 +240,23 @@ namespace Infragistics.Win.UltraWinTabControl
                     header.SelectedIndex = index;
                     focused?.Focus();
                 }
-                header.Visible = shown.Count > 0;
+                header.Visible = shown.Count > 0 && !HeaderAreaFiltered();
             }
             finally
             {
                 refreshing = false;
             }
+        }
+
+        /// <summary>Asks the creation filter before the header area's children (the tab buttons) are made: true when
+        /// the filter makes them itself (e.g. only a line), so no tab headers are shown.</summary>
+        private bool HeaderAreaFiltered()
+        {
+            if (creationFilter == null) return false;
+            TabHeaderAreaUIElement area = new TabHeaderAreaUIElement(null) { Rect = header.Bounds, Control = this, Context = this };
+            if (creationFilter.BeforeCreateChildElements(area)) return true;
+            creationFilter.AfterCreateChildElements(area);
+            return false;
         }
 
         private static Control FocusedControl(ContainerControl container)
