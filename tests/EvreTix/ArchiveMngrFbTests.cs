@@ -118,6 +118,9 @@ namespace Tests.EvreTix
         private static Process StartFbServer(int port, string links)
         {
             Process.Start("cp", "-as \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\" \"" + links + "\"").WaitForExit();
+            // bin/'s link CONFIG (to its config) is copied as a link to bin/: under MONO_IOMAP a new config/global.xml could
+            // resolve through it (the folder first listed of the two) into bin/'s own, and the server then found none of its own
+            File.Delete(Path.Combine(links, "CONFIG"));
             string global = Path.Combine(links, "config", "global.xml");
             File.Delete(global); // a link to bin/'s file: replaced, not written through
             File.WriteAllText(global, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<items>\n  <ConnectionType value=\"FB\"/>\n  <ConnectionString value=\""
