@@ -1,674 +1,674 @@
 namespace ZvitInterface
 {
 	/// <summary>
-	/// Texts of the registers (lists of documents) and their messages. The first commit holds no texts for them; each text is the plain wording of its name,
+	/// Texts of the registers (lists of documents) and their messages. The first commit holds no texts for them; each text is the plain wording of its name in Ukrainian,
 	/// with the places that the callers' string.Format fills.
 	/// </summary>
 	public static class GalsaRix
 	{
 		public static string AccessDeniedDelMess
 		{
-			get { return "Access denied del mess"; }
+			get { return "Немає прав на видалення документа."; }
 		}
 
 		public static string AccessDeniedExpMess
 		{
-			get { return "Access denied exp mess"; }
+			get { return "Немає прав на експорт документа."; }
 		}
 
 		public static string AccessDeniedImpMess
 		{
-			get { return "Access denied imp mess: {0}, {1}"; }
+			get { return "Немає прав на імпорт форми {0}: звіт{1}не імпортовано."; }
 		}
 
 		public static string AccessDeniedMess
 		{
-			get { return "Access denied mess"; }
+			get { return "Немає прав доступу до документів цієї форми."; }
 		}
 
 		public static string AccessDeniedPrintMess
 		{
-			get { return "Access denied print mess"; }
+			get { return "Немає прав на друк документа."; }
 		}
 
 		public static string AccessDeniedSaveMess
 		{
-			get { return "Access denied save mess"; }
+			get { return "Немає прав на збереження документа."; }
 		}
 
 		public static string AccessDeniedSendMess
 		{
-			get { return "Access denied send mess"; }
+			get { return "Немає прав на відправлення документа."; }
 		}
 
 		public static string AccessDeniedSignMess
 		{
-			get { return "Access denied sign mess"; }
+			get { return "Немає прав на підписання документа."; }
 		}
 
 		public static string ActionsTabCaption
 		{
-			get { return "Actions tab caption"; }
+			get { return "Дії"; }
 		}
 
 		public static string AllParts
 		{
-			get { return "All parts"; }
+			get { return "Усі теги"; }
 		}
 
 		public static string BalDuplBeg
 		{
-			get { return "Bal dupl beg"; }
+			get { return "З відправлення вилучено документи, що повторюються в комплекті:"; }
 		}
 
 		public static string BalDuplEnd
 		{
-			get { return "Bal dupl end"; }
+			get { return "Решту документів буде відправлено."; }
 		}
 
 		public static string BalErrBeg
 		{
-			get { return "Bal err beg: {0}"; }
+			get { return "Документи балансу містять помилки і не можуть бути відправлені:\r\n{0}"; }
 		}
 
 		public static string CloseCaption
 		{
-			get { return "Close caption"; }
+			get { return "Закрити"; }
 		}
 
 		public static string ClsDocExists
 		{
-			get { return "Cls doc exists: {0}, {1}"; }
+			get { return "Документ {0} за {1} уже існує."; }
 		}
 
 		public static string CopyClsToSamePer
 		{
-			get { return "Copy cls to same per"; }
+			get { return "Не можна копіювати документ у той самий період."; }
 		}
 
 		public static string CopyDod5WrongPeriod
 		{
-			get { return "Copy dod5 wrong period"; }
+			get { return "Цей додаток можна копіювати лише в річний період."; }
 		}
 
 		public static string CrtCheckDuplicateMess1
 		{
-			get { return "Crt check duplicate mess1: {0}, {1}"; }
+			get { return "Документ {0} за {1} уже існує. Замінити його новим?"; }
 		}
 
 		public static string DelQuery
 		{
-			get { return "Del query"; }
+			get { return "Видалити документ?"; }
 		}
 
 		public static string DelSomeQry
 		{
-			get { return "Del some qry"; }
+			get { return "Видалити вибрані записи?"; }
 		}
 
 		public static string DocBlockedLocMsg6
 		{
-			get { return "Doc blocked loc msg6: {0}"; }
+			get { return "Документ {0} уже відкрито на цьому комп'ютері."; }
 		}
 
 		public static string DocBlockedMsg1
 		{
-			get { return "Doc blocked msg1: {0}"; }
+			get { return "Документ {0} заблоковано іншим користувачем, відправлення неможливе."; }
 		}
 
 		public static string DocBlockedMsg2
 		{
-			get { return "Doc blocked msg2: {0}"; }
+			get { return "Документ {0} заблоковано іншим користувачем, підписання неможливе."; }
 		}
 
 		public static string DocBlockedMsg6
 		{
-			get { return "Doc blocked msg6: {0}"; }
+			get { return "Документ {0} заблоковано іншим користувачем."; }
 		}
 
 		public static string DocFormIsObsolete20140301
 		{
-			get { return "Doc form is obsolete20140301"; }
+			get { return "Форма документа застаріла (не діє з 01.03.2014), документ не імпортовано."; }
 		}
 
 		public static string DocNameAdd2
 		{
-			get { return "Doc name add2"; }
+			get { return "Розрахунок коригування (додаток 2)"; }
 		}
 
 		public static string DocNamePN
 		{
-			get { return "Doc name pn"; }
+			get { return "Податкова накладна"; }
 		}
 
 		public static string DocUserBlockedMsg1
 		{
-			get { return "Doc user blocked msg1: {0}, {1}, {2}"; }
+			get { return "Документ {0} заблоковано користувачем {1} на комп'ютері {2}, відправлення неможливе."; }
 		}
 
 		public static string DocUserBlockedMsg2
 		{
-			get { return "Doc user blocked msg2: {0}, {1}, {2}"; }
+			get { return "Документ {0} заблоковано користувачем {1} на комп'ютері {2}, підписання неможливе."; }
 		}
 
 		public static string DocUserBlockedMsg6
 		{
-			get { return "Doc user blocked msg6: {0}, {1}, {2}"; }
+			get { return "Документ {0} заблоковано користувачем {1} на комп'ютері {2}."; }
 		}
 
 		public static string EditStt
 		{
-			get { return "Edit stt"; }
+			get { return "Оформлюються"; }
 		}
 
 		public static string ErrNNSignerCheckFailed
 		{
-			get { return "Err nn signer check failed"; }
+			get { return "Не вдалося перевірити підписанта податкової накладної"; }
 		}
 
 		public static string ErrorsTabCaption
 		{
-			get { return "Errors tab caption"; }
+			get { return "Помилки"; }
 		}
 
 		public static string ExportCaption
 		{
-			get { return "Export caption"; }
+			get { return "Експорт"; }
 		}
 
 		public static string FileAccessDenied
 		{
-			get { return "File access denied"; }
+			get { return "Немає доступу до файлу."; }
 		}
 
 		public static string FileUsedAnotherPrc
 		{
-			get { return "File used another prc"; }
+			get { return "Файл використовується іншим процесом."; }
 		}
 
 		public static string FizName
 		{
-			get { return "Fiz name"; }
+			get { return "Фізична особа"; }
 		}
 
 		public static string IPNMismatch
 		{
-			get { return "Ipn mismatch: {0}, {1}, {2}"; }
+			get { return "ІПН {0} контрагента з кодом {1} не збігається з ІПН {2} у довіднику контрагентів. Оновити довідник?"; }
 		}
 
 		public static string ImportErrorMess
 		{
-			get { return "Import error mess: {0}"; }
+			get { return "Помилка імпорту файлу {0}:"; }
 		}
 
 		public static string ImportMess1
 		{
-			get { return "Import mess1: {0}"; }
+			get { return "Імпорт з файлу {0}"; }
 		}
 
 		public static string ImportMess11
 		{
-			get { return "Import mess11: {0}"; }
+			get { return "З файлу {0} нічого не імпортовано."; }
 		}
 
 		public static string ImportMess2
 		{
-			get { return "Import mess2: {0}"; }
+			get { return "Форма: {0}"; }
 		}
 
 		public static string ImportMess2_2
 		{
-			get { return "Import mess2 2: {0}"; }
+			get { return "Документ: {0}"; }
 		}
 
 		public static string ImportMess3
 		{
-			get { return "Import mess3: {0}"; }
+			get { return "Період: {0}"; }
 		}
 
 		public static string ImportMess5
 		{
-			get { return "Import mess5: {0}"; }
+			get { return "Файл {0} не імпортовано: це не файл форми."; }
 		}
 
 		public static string ImportMess6
 		{
-			get { return "Import mess6"; }
+			get { return "Файл не імпортовано: це не файл форми."; }
 		}
 
 		public static string ImportMess7
 		{
-			get { return "Import mess7: {0}"; }
+			get { return "Файл {0} не імпортовано: такий документ уже існує."; }
 		}
 
 		public static string ImportMess8
 		{
-			get { return "Import mess8: {0}"; }
+			get { return "Файл {0} не імпортовано."; }
 		}
 
 		public static string ImportMess9
 		{
-			get { return "Import mess9: {0}"; }
+			get { return "Файл {0} не імпортовано: документ відхилено."; }
 		}
 
 		public static string ImportSuccess
 		{
-			get { return "Import success"; }
+			get { return "Імпорт завершено успішно."; }
 		}
 
 		public static string ImportSuccessDup
 		{
-			get { return "Import success dup"; }
+			get { return "Наявний документ замінено імпортованим."; }
 		}
 
 		public static string NaklKvtRcvOutdated
 		{
-			get { return "Nakl kvt rcv outdated: {0}"; }
+			get { return "Квитанцію про отримання прострочено на {0} дн."; }
 		}
 
 		public static string NaklKvtRouteOutdated
 		{
-			get { return "Nakl kvt route outdated: {0}"; }
+			get { return "Квитанцію маршруту прострочено на {0} дн."; }
 		}
 
 		public static string NaklNeedRstDays
 		{
-			get { return "Nakl need rst days: {0}"; }
+			get { return "Податкові накладні потрібно зареєструвати протягом {0} дн."; }
 		}
 
 		public static string NaklNotProcessedNDays
 		{
-			get { return "Nakl not processed n days"; }
+			get { return "Є податкові накладні, не оброблені у встановлений строк."; }
 		}
 
 		public static string NoEmailablePacket
 		{
-			get { return "No emailable packet"; }
+			get { return "Пакет містить документ, який не відправляється електронною поштою; пакет не відправлено."; }
 		}
 
 		public static string NoFoxpro
 		{
-			get { return "No foxpro"; }
+			get { return "Не встановлено драйвер FoxPro: імпорт неможливий."; }
 		}
 
 		public static string NoSendTELDANEXYear2011
 		{
-			get { return "No send teldanex year2011: {0}"; }
+			get { return "Звітність за періоди з 2011 року цим шляхом не подається{0}. Відправити все одно?"; }
 		}
 
 		public static string PrepStt
 		{
-			get { return "Prep stt"; }
+			get { return "У підготовці"; }
 		}
 
 		public static string PrepSttOne
 		{
-			get { return "Prep stt one"; }
+			get { return "У підготовці"; }
 		}
 
 		public static string PrintCaption
 		{
-			get { return "Print caption"; }
+			get { return "Друк"; }
 		}
 
 		public static string PropertiesTabCaption
 		{
-			get { return "Properties tab caption"; }
+			get { return "Властивості"; }
 		}
 
 		public static string RDCPT_YES
 		{
-			get { return "Rdcpt yes"; }
+			get { return "Так"; }
 		}
 
 		public static string RemoveAllPacketDoc
 		{
-			get { return "Remove all packet doc"; }
+			get { return "Буде видалено всі документи пакета."; }
 		}
 
 		public static string RepTypeCorrect
 		{
-			get { return "Rep type correct"; }
+			get { return "Уточнюючий"; }
 		}
 
 		public static string RepTypeNewZ
 		{
-			get { return "Rep type new z"; }
+			get { return "Звітний новий"; }
 		}
 
 		public static string RepTypeZ
 		{
-			get { return "Rep type z"; }
+			get { return "Звітний"; }
 		}
 
 		public static string RstNav1
 		{
-			get { return "Rst nav1"; }
+			get { return "Усі"; }
 		}
 
 		public static string RstNav10
 		{
-			get { return "Rst nav10"; }
+			get { return "Відправлені"; }
 		}
 
 		public static string RstNav11
 		{
-			get { return "Rst nav11"; }
+			get { return "Отримані сервером"; }
 		}
 
 		public static string RstNav12
 		{
-			get { return "Rst nav12"; }
+			get { return "Завантажені"; }
 		}
 
 		public static string RstNav13
 		{
-			get { return "Rst nav13"; }
+			get { return "Оброблені"; }
 		}
 
 		public static string RstNav14
 		{
-			get { return "Rst nav14"; }
+			get { return "В обробці"; }
 		}
 
 		public static string RstNav15
 		{
-			get { return "Rst nav15"; }
+			get { return "Видалені"; }
 		}
 
 		public static string RstNav16
 		{
-			get { return "Rst nav16"; }
+			get { return "Квитанцію отримано"; }
 		}
 
 		public static string RstNav17
 		{
-			get { return "Rst nav17"; }
+			get { return "Внутрішні надіслані"; }
 		}
 
 		public static string RstNav18
 		{
-			get { return "Rst nav18"; }
+			get { return "Отримання підтверджено"; }
 		}
 
 		public static string RstNav19
 		{
-			get { return "Rst nav19"; }
+			get { return "Доставлені"; }
 		}
 
 		public static string RstNav2
 		{
-			get { return "Rst nav2"; }
+			get { return "В роботі"; }
 		}
 
 		public static string RstNav20
 		{
-			get { return "Rst nav20"; }
+			get { return "Прийняті до реєстру"; }
 		}
 
 		public static string RstNav24
 		{
-			get { return "Rst nav24"; }
+			get { return "Пройшли контроль"; }
 		}
 
 		public static string RstNav25
 		{
-			get { return "Rst nav25"; }
+			get { return "Створено документи ДПС"; }
 		}
 
 		public static string RstNav26
 		{
-			get { return "Rst nav26"; }
+			get { return "Опрацьовані"; }
 		}
 
 		public static string RstNav27
 		{
-			get { return "Rst nav27"; }
+			get { return "В архіві"; }
 		}
 
 		public static string RstNav3
 		{
-			get { return "Rst nav3"; }
+			get { return "Завершені"; }
 		}
 
 		public static string RstNav4
 		{
-			get { return "Rst nav4"; }
+			get { return "Зафіксовані"; }
 		}
 
 		public static string RstNav6
 		{
-			get { return "Rst nav6"; }
+			get { return "Підготовлені до підпису"; }
 		}
 
 		public static string RstNav7
 		{
-			get { return "Rst nav7"; }
+			get { return "Підписані"; }
 		}
 
 		public static string RstNav8
 		{
-			get { return "Rst nav8"; }
+			get { return "Відхилені"; }
 		}
 
 		public static string RstNav9
 		{
-			get { return "Rst nav9"; }
+			get { return "Готові до відправлення"; }
 		}
 
 		public static string RstNavOne10
 		{
-			get { return "Rst nav one10"; }
+			get { return "Відправлений"; }
 		}
 
 		public static string RstNavOne11
 		{
-			get { return "Rst nav one11"; }
+			get { return "Отриманий сервером"; }
 		}
 
 		public static string RstNavOne110
 		{
-			get { return "Rst nav one110"; }
+			get { return "Попередження опрацьовано"; }
 		}
 
 		public static string RstNavOne114
 		{
-			get { return "Rst nav one114"; }
+			get { return "В архіві"; }
 		}
 
 		public static string RstNavOne12
 		{
-			get { return "Rst nav one12"; }
+			get { return "Завантажений"; }
 		}
 
 		public static string RstNavOne13
 		{
-			get { return "Rst nav one13"; }
+			get { return "Оброблений"; }
 		}
 
 		public static string RstNavOne14
 		{
-			get { return "Rst nav one14"; }
+			get { return "Обробляється"; }
 		}
 
 		public static string RstNavOne15
 		{
-			get { return "Rst nav one15"; }
+			get { return "Видалений"; }
 		}
 
 		public static string RstNavOne17
 		{
-			get { return "Rst nav one17"; }
+			get { return "Внутрішній надісланий"; }
 		}
 
 		public static string RstNavOne19
 		{
-			get { return "Rst nav one19"; }
+			get { return "Доставлений"; }
 		}
 
 		public static string RstNavOne2
 		{
-			get { return "Rst nav one2"; }
+			get { return "В роботі"; }
 		}
 
 		public static string RstNavOne20
 		{
-			get { return "Rst nav one20"; }
+			get { return "Прийнятий до реєстру"; }
 		}
 
 		public static string RstNavOne22
 		{
-			get { return "Rst nav one22"; }
+			get { return "Вихідний документ"; }
 		}
 
 		public static string RstNavOne24
 		{
-			get { return "Rst nav one24"; }
+			get { return "Пройшов контроль"; }
 		}
 
 		public static string RstNavOne25
 		{
-			get { return "Rst nav one25"; }
+			get { return "Створено документи ДПС"; }
 		}
 
 		public static string RstNavOne3
 		{
-			get { return "Rst nav one3"; }
+			get { return "Завершений"; }
 		}
 
 		public static string RstNavOne4
 		{
-			get { return "Rst nav one4"; }
+			get { return "Зафіксований"; }
 		}
 
 		public static string RstNavOne6
 		{
-			get { return "Rst nav one6"; }
+			get { return "Підготовлений до підпису"; }
 		}
 
 		public static string RstNavOne7
 		{
-			get { return "Rst nav one7"; }
+			get { return "Підписаний"; }
 		}
 
 		public static string RstNavOne8
 		{
-			get { return "Rst nav one8"; }
+			get { return "Відхилений"; }
 		}
 
 		public static string RstNavOne9
 		{
-			get { return "Rst nav one9"; }
+			get { return "Готовий до відправлення"; }
 		}
 
 		public static string RstNavOneVO
 		{
-			get { return "Rst nav one vo"; }
+			get { return "Помилка вхідного контролю"; }
 		}
 
 		public static string RstNavVO
 		{
-			get { return "Rst nav vo"; }
+			get { return "Помилка вхідного контролю"; }
 		}
 
 		public static string SentStt
 		{
-			get { return "Sent stt"; }
+			get { return "Відправлені"; }
 		}
 
 		public static string SetToSignFileNameError
 		{
-			get { return "Set to sign file name error: {0}"; }
+			get { return "Не вдалося передати на підпис файл {0}: неправильне ім'я файлу."; }
 		}
 
 		public static string SignBuh
 		{
-			get { return "Sign buh"; }
+			get { return "Головний бухгалтер"; }
 		}
 
 		public static string SignDir
 		{
-			get { return "Sign dir"; }
+			get { return "Директор"; }
 		}
 
 		public static string SignEmp
 		{
-			get { return "Sign emp"; }
+			get { return "Працівник"; }
 		}
 
 		public static string StAllUread
 		{
-			get { return "St all uread"; }
+			get { return "Усі непрочитані"; }
 		}
 
 		public static string ToTrashQuery
 		{
-			get { return "To trash query"; }
+			get { return "Перемістити документ до кошика?"; }
 		}
 
 		public static string WaitDocCheck
 		{
-			get { return "Wait doc check"; }
+			get { return "Перевірка документа..."; }
 		}
 
 		public static string WaitDocCrt
 		{
-			get { return "Wait doc crt"; }
+			get { return "Створення документа..."; }
 		}
 
 		public static string WaitDocImport
 		{
-			get { return "Wait doc import"; }
+			get { return "Імпорт документа..."; }
 		}
 
 		public static string WaitDocLoad
 		{
-			get { return "Wait doc load"; }
+			get { return "Завантаження документа..."; }
 		}
 
 		public static string WaitDocPrint
 		{
-			get { return "Wait doc print"; }
+			get { return "Друк документа..."; }
 		}
 
 		public static string WaitDocSave
 		{
-			get { return "Wait doc save"; }
+			get { return "Збереження документа..."; }
 		}
 
 		public static string WaitDocsImport
 		{
-			get { return "Wait docs import"; }
+			get { return "Імпорт документів..."; }
 		}
 
 		public static string WaitDocsLoad
 		{
-			get { return "Wait docs load"; }
+			get { return "Завантаження документів..."; }
 		}
 
 		public static string WaitOrgImport
 		{
-			get { return "Wait org import"; }
+			get { return "Імпорт організації..."; }
 		}
 
 		public static string WaitOrgsImport
 		{
-			get { return "Wait orgs import"; }
+			get { return "Імпорт організацій..."; }
 		}
 
 		public static string WarningCreateDocs
 		{
-			get { return "Warning create docs: {0}"; }
+			get { return "Документи цих форм не створено:\r\n{0}"; }
 		}
 
 		public static string WrongEDRPOU
 		{
-			get { return "Wrong edrpou: {0}"; }
+			get { return "Код ЄДРПОУ у файлі {0} не збігається з кодом підприємства. Продовжити імпорт?"; }
 		}
 
 		public static string WrongFileStruct
 		{
-			get { return "Wrong file struct: {0}"; }
+			get { return "Неправильна структура файлу {0}."; }
 		}
 	}
 }
