@@ -3,7 +3,7 @@ using System.Drawing;
 namespace ZvitInterface.Doc
 {
 	/// <summary>
-	/// Messages of the document editor. The first commit holds no texts for them; each text is the plain wording of its name,
+	/// Messages of the document editor. The first commit holds no texts for them; each text is the plain wording of its name in Ukrainian,
 	/// with the places that the callers' string.Format fills. The status stamps that the editor lays over the document
 	/// (accepted, returned, in the trash ...) are pictures: each is drawn as a framed stamp bearing the wording of its name.
 	/// </summary>
@@ -11,247 +11,247 @@ namespace ZvitInterface.Doc
 	{
 		public static string BlockDocMessage
 		{
-			get { return "Block doc message"; }
+			get { return "Документ заблоковано іншим користувачем. Відкрити його лише для перегляду?"; }
 		}
 
 		public static string BlockDocMessageNet
 		{
-			get { return "Block doc message net: {0}, {1}"; }
+			get { return "Документ заблоковано користувачем {0} на комп'ютері {1}."; }
 		}
 
 		public static string BlockDocMsg
 		{
-			get { return "Block doc msg"; }
+			get { return "Документ заблоковано іншим користувачем, його відкрито лише для перегляду."; }
 		}
 
 		public static string CannotExportDocTo1C
 		{
-			get { return "Cannot export doc to1 c"; }
+			get { return "Документ не можна експортувати до 1С."; }
 		}
 
 		public static string CaptWaitingForKvt2
 		{
-			get { return "Capt waiting for kvt2"; }
+			get { return "Очікування КВТ2"; }
 		}
 
 		public static string CharcodeDupl
 		{
-			get { return "Charcode dupl"; }
+			get { return "Шаблон з таким кодом уже існує."; }
 		}
 
 		public static string CharcodeEmpty
 		{
-			get { return "Charcode empty"; }
+			get { return "Не вказано код шаблону."; }
 		}
 
 		public static string CheckStateStr
 		{
-			get { return "Check state str"; }
+			get { return "Перевірку документа завершено."; }
 		}
 
 		public static string CheckWaiting
 		{
-			get { return "Check waiting"; }
+			get { return "Перевірка документа..."; }
 		}
 
 		public static string DF1Message1
 		{
-			get { return "Df1 message1"; }
+			get { return "Сума перевищує 1 000 000. Перевірте, чи правильно її введено."; }
 		}
 
 		public static string DF1Message10
 		{
-			get { return "Df1 message10"; }
+			get { return "Цей податковий номер уже є в рядках:"; }
 		}
 
 		public static string DF1Message2
 		{
-			get { return "Df1 message2"; }
+			get { return "Дата прийняття на роботу не може бути пізніше за дату звільнення."; }
 		}
 
 		public static string DF1Message3
 		{
-			get { return "Df1 message3"; }
+			get { return "Дата має належати звітному кварталу."; }
 		}
 
 		public static string DF1Message4
 		{
-			get { return "Df1 message4"; }
+			get { return "Ознака доходу має бути від 1 до 63."; }
 		}
 
 		public static string DF1Message41
 		{
-			get { return "Df1 message41: {0}, {1}"; }
+			get { return "Ознака доходу має бути від {0} до {1}."; }
 		}
 
 		public static string DF1Message5
 		{
-			get { return "Df1 message5"; }
+			get { return "Ознака податкової соціальної пільги не може бути більшою за 4."; }
 		}
 
 		public static string DF1Message6
 		{
-			get { return "Df1 message6"; }
+			get { return "Для цієї ознаки доходу ознака пільги має бути від 0 до 4."; }
 		}
 
 		public static string DF1Message7
 		{
-			get { return "Df1 message7: {0}"; }
+			get { return "Для ознаки доходу {0} пільга не надається: ознака пільги має бути 0."; }
 		}
 
 		public static string DF1Message8
 		{
-			get { return "Df1 message8"; }
+			get { return "Цей податковий номер уже є в рядку:"; }
 		}
 
 		public static string DF1Message9
 		{
-			get { return "Df1 message9: {0}"; }
+			get { return "№ {0}\r\n"; }
 		}
 
 		public static string Det1CFooter
 		{
-			get { return "Det1 c footer"; }
+			get { return "</table></body></html>"; }
 		}
 
 		public static string Det1CHeader
 		{
-			get { return "Det1 c header"; }
+			get { return "<html><head><meta charset=\"utf-8\"></head><body><table border=\"1\" cellspacing=\"0\" cellpadding=\"3\">"; }
 		}
 
 		public static string Det1CRow
 		{
-			get { return "Det1 c row: {0}, {1}, {2}, {3}"; }
+			get { return "<tr><td>{0}</td><td>{1}</td><td id=\"v{2}\">{3}</td></tr>"; }
 		}
 
 		public static string Det1CRowFooter
 		{
-			get { return "Det1 c row footer: {0}, {1}"; }
+			get { return "<tr><td colspan=\"2\"><b>{0}</b></td><td><b>{1}</b></td></tr>"; }
 		}
 
 		public static string Det1CRowHeader
 		{
-			get { return "Det1 c row header: {0}"; }
+			get { return "<tr><th colspan=\"3\">{0}</th></tr>"; }
 		}
 
 		public static string DocSendSttStr1
 		{
-			get { return "Doc send stt str1"; }
+			get { return "Документ збережено"; }
 		}
 
 		public static string DocSendSttStr10
 		{
-			get { return "Doc send stt str10"; }
+			get { return "Отримано з помилками"; }
 		}
 
 		public static string DocSendSttStr11
 		{
-			get { return "Doc send stt str11"; }
+			get { return "Відкликано"; }
 		}
 
 		public static string DocSendSttStr12
 		{
-			get { return "Doc send stt str12"; }
+			get { return "Відкликано отримувачем"; }
 		}
 
 		public static string DocSendSttStr13
 		{
-			get { return "Doc send stt str13"; }
+			get { return "Заблоковано"; }
 		}
 
 		public static string DocSendSttStr14
 		{
-			get { return "Doc send stt str14"; }
+			get { return "Передано до ОВД"; }
 		}
 
 		public static string DocSendSttStr15
 		{
-			get { return "Doc send stt str15"; }
+			get { return "є помилки"; }
 		}
 
 		public static string DocSendSttStr16
 		{
-			get { return "Doc send stt str16"; }
+			get { return "помилок немає"; }
 		}
 
 		public static string DocSendSttStr17
 		{
-			get { return "Doc send stt str17"; }
+			get { return "обробляється користувачем"; }
 		}
 
 		public static string DocSendSttStr18
 		{
-			get { return "Doc send stt str18"; }
+			get { return "обробляється в ДПС"; }
 		}
 
 		public static string DocSendSttStr19
 		{
-			get { return "Doc send stt str19"; }
+			get { return "доставлено на сервер"; }
 		}
 
 		public static string DocSendSttStr2
 		{
-			get { return "Doc send stt str2"; }
+			get { return "Підписати"; }
 		}
 
 		public static string DocSendSttStr20
 		{
-			get { return "Doc send stt str20"; }
+			get { return "Документ не перевірено"; }
 		}
 
 		public static string DocSendSttStr21
 		{
-			get { return "Doc send stt str21"; }
+			get { return "Документ на перевірці у ФСС"; }
 		}
 
 		public static string DocSendSttStr22
 		{
-			get { return "Doc send stt str22"; }
+			get { return "Документ підписано"; }
 		}
 
 		public static string DocSendSttStr23
 		{
-			get { return "Doc send stt str23"; }
+			get { return "очікується квитанція"; }
 		}
 
 		public static string DocSendSttStr24
 		{
-			get { return "Doc send stt str24"; }
+			get { return "Отримано відмову"; }
 		}
 
 		public static string DocSendSttStr3
 		{
-			get { return "Doc send stt str3: {0}"; }
+			get { return "Документ перевірено: {0}"; }
 		}
 
 		public static string DocSendSttStr4
 		{
-			get { return "Doc send stt str4"; }
+			get { return "Документ прийнято на перевірку"; }
 		}
 
 		public static string DocSendSttStr5
 		{
-			get { return "Doc send stt str5: {0}"; }
+			get { return "Документ відправлено: {0}"; }
 		}
 
 		public static string DocSendSttStr7
 		{
-			get { return "Doc send stt str7"; }
+			get { return "Відправити"; }
 		}
 
 		public static string DocSendSttStr8
 		{
-			get { return "Doc send stt str8"; }
+			get { return "Обробляється отримувачем"; }
 		}
 
 		public static string DocSendSttStr9
 		{
-			get { return "Doc send stt str9"; }
+			get { return "Отримано для перевірки"; }
 		}
 
 		public static string ECPMsg
 		{
-			get { return "Ecp msg"; }
+			get { return "ЕЦП"; }
 		}
 
 		public static Bitmap ERAN_Reg
@@ -261,227 +261,227 @@ namespace ZvitInterface.Doc
 
 		public static string EditBuhDoc
 		{
-			get { return "Edit buh doc"; }
+			get { return "Документ уже отримано або оброблено. Редагувати його?"; }
 		}
 
 		public static string ErrorHeaderStr
 		{
-			get { return "Error header str: {0}, {1}"; }
+			get { return "{0}, версія {1}"; }
 		}
 
 		public static string ErrorsAbsent
 		{
-			get { return "Errors absent"; }
+			get { return "Помилок немає"; }
 		}
 
 		public static string ExportProtocol
 		{
-			get { return "Export protocol"; }
+			get { return "Протокол експорту"; }
 		}
 
 		public static string IBANProtocolHeader
 		{
-			get { return "Iban protocol header"; }
+			get { return "Протокол експорту документів"; }
 		}
 
 		public static string ImportProtoCaption
 		{
-			get { return "Import proto caption"; }
+			get { return "Протокол імпорту"; }
 		}
 
 		public static string LoadDocError
 		{
-			get { return "Load doc error"; }
+			get { return "Помилка завантаження документа."; }
 		}
 
 		public static string MainOrgAddrAbsent
 		{
-			get { return "Main org addr absent"; }
+			get { return "Не вказано адресу основної організації."; }
 		}
 
 		public static string MoveDocToArchive
 		{
-			get { return "Move doc to archive"; }
+			get { return "Перемістити документ до архіву?"; }
 		}
 
 		public static string MovedToArchiveFew
 		{
-			get { return "Moved to archive few"; }
+			get { return "Документи переміщено до архіву."; }
 		}
 
 		public static string MovedToArchiveOne
 		{
-			get { return "Moved to archive one"; }
+			get { return "Документ переміщено до архіву."; }
 		}
 
 		public static string NameEmpty
 		{
-			get { return "Name empty"; }
+			get { return "Не вказано найменування шаблону."; }
 		}
 
 		public static string NeedSendDPA
 		{
-			get { return "Need send dpa"; }
+			get { return "Документ створено на запит ДПС. Надішліть його до ДПС."; }
 		}
 
 		public static string NewOperStr2
 		{
-			get { return "New oper str2"; }
+			get { return "Документ очікує відправлення. Підготувати його до відправлення повторно?"; }
 		}
 
 		public static string NewOperStr3WithDocName
 		{
-			get { return "New oper str3 with doc name: {0}"; }
+			get { return "Перевірити документ «{0}»?"; }
 		}
 
 		public static string NewOperStr4
 		{
-			get { return "New oper str4"; }
+			get { return "Документи пакета містять помилки. Відправити їх з помилками?"; }
 		}
 
 		public static string NewOperStr4WithDocName
 		{
-			get { return "New oper str4 with doc name: {0}"; }
+			get { return "Документ{0} містить помилки. Продовжити?"; }
 		}
 
 		public static string NewOperStr6
 		{
-			get { return "New oper str6"; }
+			get { return "Документи пакета містять помилки і не можуть бути відправлені, доки помилки не виправлено."; }
 		}
 
 		public static string NoSendMess
 		{
-			get { return "No send mess: {0}"; }
+			get { return "Документ «{0}» не відправляється."; }
 		}
 
 		public static string NoVerify
 		{
-			get { return "No verify"; }
+			get { return "Документ не перевірено"; }
 		}
 
 		public static string NotFoundPacketDoc
 		{
-			get { return "Not found packet doc: {0}"; }
+			get { return "Не знайдено документів пакета за {0}."; }
 		}
 
 		public static string OverdueFootter
 		{
-			get { return "Overdue footter"; }
+			get { return "Ці форми більше не приймаються."; }
 		}
 
 		public static string OverdueFootterOne
 		{
-			get { return "Overdue footter one"; }
+			get { return "Ця форма більше не приймається."; }
 		}
 
 		public static string OverdueHeader
 		{
-			get { return "Overdue header"; }
+			get { return "Строк подання цих форм минув:"; }
 		}
 
 		public static string OverdueHeaderOne
 		{
-			get { return "Overdue header one"; }
+			get { return "Строк подання цієї форми минув:"; }
 		}
 
 		public static string ProtSendCaption
 		{
-			get { return "Prot send caption"; }
+			get { return "Протокол відправлення"; }
 		}
 
 		public static string ProtSendStateMess2
 		{
-			get { return "Prot send state mess2"; }
+			get { return "Не підписано документи:"; }
 		}
 
 		public static string ProtSendStateMess3
 		{
-			get { return "Prot send state mess3"; }
+			get { return "Помилка підписання документів:"; }
 		}
 
 		public static string ProtSendStateMess4
 		{
-			get { return "Prot send state mess4"; }
+			get { return "Документи підписано не всіма підписантами:"; }
 		}
 
 		public static string ProtSendStateMess5
 		{
-			get { return "Prot send state mess5"; }
+			get { return "Потрібно оновити шаблони документів:"; }
 		}
 
 		public static string ProtSendStateMess6
 		{
-			get { return "Prot send state mess6"; }
+			get { return "Потрібно відновити служби програми:"; }
 		}
 
 		public static string ReplaceFile
 		{
-			get { return "Replace file"; }
+			get { return "Файл {0} уже існує. Замінити його?"; }
 		}
 
 		public static string RstDocBlockMessageNet
 		{
-			get { return "Rst doc block message net: {0}, {1}"; }
+			get { return "Документ заблоковано користувачем {0} на комп'ютері {1}."; }
 		}
 
 		public static string SaveCryptedDoc
 		{
-			get { return "Save crypted doc"; }
+			get { return "Збереження зашифрованих документів"; }
 		}
 
 		public static string SaveDocStr
 		{
-			get { return "Save doc str: {0}"; }
+			get { return "Зберегти зміни в документі «{0}»?"; }
 		}
 
 		public static string SaveExpFileMess
 		{
-			get { return "Save exp file mess"; }
+			get { return "Файл збережено:"; }
 		}
 
 		public static string SaveExpFilesMess
 		{
-			get { return "Save exp files mess"; }
+			get { return "Файли збережено:"; }
 		}
 
 		public static string SaveFileErrorMsg
 		{
-			get { return "Save file error msg: {0}, {1}"; }
+			get { return "Не вдалося зберегти файл {0}: {1}"; }
 		}
 
 		public static string SaveFileMess
 		{
-			get { return "Save file mess"; }
+			get { return "Файл збережено."; }
 		}
 
 		public static string SendResMessWithName
 		{
-			get { return "Send res mess with name: {0}"; }
+			get { return "Документ «{0}» уже відправлено. Відправити повторно?"; }
 		}
 
 		public static string SendWaiting
 		{
-			get { return "Send waiting"; }
+			get { return "Відправлення документа..."; }
 		}
 
 		public static string SignWaiting
 		{
-			get { return "Sign waiting"; }
+			get { return "Підписання документа..."; }
 		}
 
 		public static string StatusRepPageAvailableCountStr
 		{
-			get { return "Status rep page available count str: {0}"; }
+			get { return "доступно сторінок: {0}"; }
 		}
 
 		public static string StatusRepPageCountStr
 		{
-			get { return "Status rep page count str: {0}"; }
+			get { return "Сторінок: {0}"; }
 		}
 
 		public static string SysCheckErrorStr
 		{
-			get { return "Sys check error str: {0}, {1}, {2}"; }
+			get { return "{0}: записане значення {1} не збігається з розрахованим {2}"; }
 		}
 
 		public static Bitmap docApproved
