@@ -1,7 +1,7 @@
 namespace ZvitInterface.Doc
 {
 	/// <summary>
-	/// Texts of the document editor's actions and captions. The first commit holds no texts for them; each text is the plain wording of its name,
+	/// Texts of the document editor's actions and captions. The first commit holds no texts for them; each text is the plain wording of its name in Ukrainian,
 	/// with the places that the callers' string.Format fills. BR and DOT are the line break and the bullet of the
 	/// formatted action text (PossibleActionsPreparer drops "<br/>" to tell an empty one). The actions whose handler
 	/// names them are links to those names: GoToParent, Fill_1100101_Dod, Exp_1100101_Json, Exp_1100101_JsonFileName
@@ -12,7 +12,7 @@ namespace ZvitInterface.Doc
 	{
 		public static string AskQryGnauRiskAnswerLinkedDoc
 		{
-			get { return "Ask qry gnau risk answer linked doc"; }
+			get { return "Створити відповідь на запит ДПС щодо ризиковості?"; }
 		}
 
 		public static string BR
@@ -22,42 +22,42 @@ namespace ZvitInterface.Doc
 
 		public static string CertReqTitle
 		{
-			get { return "Cert req title"; }
+			get { return "Заявка на сертифікат"; }
 		}
 
 		public static string Check
 		{
-			get { return "Check"; }
+			get { return "Перевірте документ"; }
 		}
 
 		public static string CheckMail
 		{
-			get { return "Check mail"; }
+			get { return "Перевірте пошту"; }
 		}
 
 		public static string CheckMainFromMail
 		{
-			get { return "Check main from mail"; }
+			get { return "Отримайте пошту, щоб побачити стан документа в головній організації"; }
 		}
 
 		public static string CheckRpl
 		{
-			get { return "Check rpl"; }
+			get { return "Перевірте, чи надійшла квитанція"; }
 		}
 
 		public static string CheckedCheck
 		{
-			get { return "Checked check"; }
+			get { return "Перевірте документ ще раз після виправлення"; }
 		}
 
 		public static string CreateNaklByCheck
 		{
-			get { return "Create nakl by check"; }
+			get { return "Створіть податкову накладну за чеком"; }
 		}
 
 		public static string CreateNewVerNakl
 		{
-			get { return "Create new ver nakl"; }
+			get { return "Створіть нову версію податкової накладної"; }
 		}
 
 		public static string DOT
@@ -67,22 +67,22 @@ namespace ZvitInterface.Doc
 
 		public static string DocArchived
 		{
-			get { return "Doc archived"; }
+			get { return "Документ переміщено до архіву"; }
 		}
 
 		public static string DocCheck
 		{
-			get { return "Doc check"; }
+			get { return "Перевірте документ"; }
 		}
 
 		public static string DocOpenZvit
 		{
-			get { return "Doc open zvit"; }
+			get { return "Відкрийте звіт"; }
 		}
 
 		public static string DocSendSent
 		{
-			get { return "Doc send sent"; }
+			get { return "Документ відправлено, очікуйте квитанцію"; }
 		}
 
 		public static string DocSendUrl
@@ -92,37 +92,37 @@ namespace ZvitInterface.Doc
 
 		public static string DocTitleAccepted
 		{
-			get { return "Doc title accepted"; }
+			get { return "Прийнято"; }
 		}
 
 		public static string DocTitleReceived
 		{
-			get { return "Doc title received"; }
+			get { return "Отримано"; }
 		}
 
 		public static string DocTitleRejected
 		{
-			get { return "Doc title rejected"; }
+			get { return "Відхилено"; }
 		}
 
 		public static string DocumentTitle
 		{
-			get { return "Document title"; }
+			get { return "Документ"; }
 		}
 
 		public static string Edit
 		{
-			get { return "Edit"; }
+			get { return "Відредагуйте документ"; }
 		}
 
 		public static string ErrorCheck
 		{
-			get { return "Error check"; }
+			get { return "Виправте помилки і перевірте документ ще раз"; }
 		}
 
 		public static string ErrorForSign
 		{
-			get { return "Error for sign"; }
+			get { return "Підпишіть документ з помилками, якщо його можна відправляти з ними"; }
 		}
 
 		public static string ExpC1100101ToJSON
@@ -142,62 +142,62 @@ namespace ZvitInterface.Doc
 
 		public static string ForSign
 		{
-			get { return "For sign"; }
+			get { return "Підпишіть документ"; }
 		}
 
 		public static string GovqryErrorneous
 		{
-			get { return "Govqry errorneous"; }
+			get { return "Запит містить помилки: виправте їх"; }
 		}
 
 		public static string GovqryForSign
 		{
-			get { return "Govqry for sign"; }
+			get { return "Запит сформовано: підпишіть його"; }
 		}
 
 		public static string GovqryForSignStamp
 		{
-			get { return "Govqry for sign stamp"; }
+			get { return "Накладіть печатку на запит"; }
 		}
 
 		public static string GovqryImported
 		{
-			get { return "Govqry imported"; }
+			get { return "Запит імпортовано: перевірте його"; }
 		}
 
 		public static string GovqryKvt2
 		{
-			get { return "Govqry kvt2"; }
+			get { return "Отримано другу квитанцію на запит"; }
 		}
 
 		public static string GovqryNew
 		{
-			get { return "Govqry new"; }
+			get { return "Новий запит: заповніть і перевірте його"; }
 		}
 
 		public static string GovqryRejected
 		{
-			get { return "Govqry rejected"; }
+			get { return "Запит відхилено"; }
 		}
 
 		public static string GovqrySigned
 		{
-			get { return "Govqry signed"; }
+			get { return "Запит підписано: відправте його"; }
 		}
 
 		public static string GovqryVerified
 		{
-			get { return "Govqry verified"; }
+			get { return "Запит перевірено: підпишіть його"; }
 		}
 
 		public static string LeaveComment
 		{
-			get { return "Leave comment"; }
+			get { return "Залиште коментар"; }
 		}
 
 		public static string MakeReports
 		{
-			get { return "Make reports"; }
+			get { return "Сформуйте звіти"; }
 		}
 
 		public static string MoveDocToArchive
@@ -207,7 +207,7 @@ namespace ZvitInterface.Doc
 
 		public static string NDLimited
 		{
-			get { return "Nd limited"; }
+			get { return "Документ доступний лише для перегляду"; }
 		}
 
 		public static string OpenGnauRiskAnswer
@@ -217,37 +217,37 @@ namespace ZvitInterface.Doc
 
 		public static string OpenNaklByCheck
 		{
-			get { return "Open nakl by check"; }
+			get { return "Відкрийте податкову накладну, створену за чеком"; }
 		}
 
 		public static string OpenZvit
 		{
-			get { return "Open zvit"; }
+			get { return "Відкрийте звіт"; }
 		}
 
 		public static string PartnerLicAbsent
 		{
-			get { return "Partner lic absent"; }
+			get { return "У контрагента немає ліцензії на обмін документами"; }
 		}
 
 		public static string PartnerLicAbsentAction
 		{
-			get { return "Partner lic absent action"; }
+			get { return "Надішліть документ контрагенту іншим способом"; }
 		}
 
 		public static string QMoveToArchive
 		{
-			get { return "Q move to archive"; }
+			get { return "Перемістити документ до архіву?"; }
 		}
 
 		public static string QMoveToArchiveReal
 		{
-			get { return "Q move to archive real"; }
+			get { return "Увімкнено автоматичне архівування. Перемістити документ до архіву зараз?"; }
 		}
 
 		public static string QryGnauRiskAnswerLinkedDocSent
 		{
-			get { return "Qry gnau risk answer linked doc sent"; }
+			get { return "Відповідь на запит ДПС щодо ризиковості вже відправлено."; }
 		}
 
 		public static string QryOpen
@@ -257,27 +257,27 @@ namespace ZvitInterface.Doc
 
 		public static string ReadKvt1
 		{
-			get { return "Read kvt1"; }
+			get { return "Прочитайте першу квитанцію"; }
 		}
 
 		public static string ReadKvt2
 		{
-			get { return "Read kvt2"; }
+			get { return "Прочитайте другу квитанцію"; }
 		}
 
 		public static string ReadLastKvt
 		{
-			get { return "Read last kvt"; }
+			get { return "Прочитайте останню квитанцію"; }
 		}
 
 		public static string ReportTitle
 		{
-			get { return "Report title"; }
+			get { return "Звіт"; }
 		}
 
 		public static string RestoreFromTrashAction
 		{
-			get { return "Restore from trash action"; }
+			get { return "Відновіть документ з кошика"; }
 		}
 
 		public static string RunScript
@@ -287,52 +287,52 @@ namespace ZvitInterface.Doc
 
 		public static string SaveCryptDoc
 		{
-			get { return "Save crypt doc"; }
+			get { return "Збережіть зашифрований документ"; }
 		}
 
 		public static string Send
 		{
-			get { return "Send"; }
+			get { return "Відправте документ"; }
 		}
 
 		public static string SendDocs
 		{
-			get { return "Send docs"; }
+			get { return "Відправте документи"; }
 		}
 
 		public static string SendSent
 		{
-			get { return "Send sent"; }
+			get { return "Відправте документ повторно"; }
 		}
 
 		public static string SendSignedPrivate
 		{
-			get { return "Send signed private"; }
+			get { return "Відправте підписаний документ власними засобами"; }
 		}
 
 		public static string SendToChild
 		{
-			get { return "Send to child"; }
+			get { return "Надішліть документ дочірній організації"; }
 		}
 
 		public static string SendToCorp
 		{
-			get { return "Send to corp"; }
+			get { return "Надішліть документ головній організації"; }
 		}
 
 		public static string SendToPdr
 		{
-			get { return "Send to pdr"; }
+			get { return "Надішліть документ підрозділу"; }
 		}
 
 		public static string Sign
 		{
-			get { return "Sign"; }
+			get { return "Підпишіть документ"; }
 		}
 
 		public static string SingDocs
 		{
-			get { return "Sing docs"; }
+			get { return "Підпишіть документи"; }
 		}
 
 		public static string SingleBR
@@ -342,82 +342,82 @@ namespace ZvitInterface.Doc
 
 		public static string TitleAccepted
 		{
-			get { return "Title accepted"; }
+			get { return "Документ прийнято"; }
 		}
 
 		public static string TitleChecked
 		{
-			get { return "Title checked"; }
+			get { return "Документ перевірено"; }
 		}
 
 		public static string TitleDelivered
 		{
-			get { return "Title delivered"; }
+			get { return "Документ доставлено"; }
 		}
 
 		public static string TitleDeliveredToMain
 		{
-			get { return "Title delivered to main"; }
+			get { return "Документ доставлено до головної організації"; }
 		}
 
 		public static string TitleError
 		{
-			get { return "Title error"; }
+			get { return "Документ містить помилки"; }
 		}
 
 		public static string TitleForBuhSign
 		{
-			get { return "Title for buh sign"; }
+			get { return "Документ очікує підпису бухгалтера"; }
 		}
 
 		public static string TitleForDirSign
 		{
-			get { return "Title for dir sign"; }
+			get { return "Документ очікує підпису керівника"; }
 		}
 
 		public static string TitleForSignAnybody
 		{
-			get { return "Title for sign anybody"; }
+			get { return "Документ очікує підпису"; }
 		}
 
 		public static string TitleForStampSign
 		{
-			get { return "Title for stamp sign"; }
+			get { return "Документ очікує печатки"; }
 		}
 
 		public static string TitleHasKvt1
 		{
-			get { return "Title has kvt1"; }
+			get { return "Отримано першу квитанцію"; }
 		}
 
 		public static string TitleImported
 		{
-			get { return "Title imported"; }
+			get { return "Документ імпортовано"; }
 		}
 
 		public static string TitleNew
 		{
-			get { return "Title new"; }
+			get { return "Новий документ"; }
 		}
 
 		public static string TitleNewZvit
 		{
-			get { return "Title new zvit"; }
+			get { return "Новий звіт"; }
 		}
 
 		public static string TitleRejected
 		{
-			get { return "Title rejected"; }
+			get { return "Документ відхилено"; }
 		}
 
 		public static string TitleSent
 		{
-			get { return "Title sent"; }
+			get { return "Документ відправлено"; }
 		}
 
 		public static string TitleSigned
 		{
-			get { return "Title signed"; }
+			get { return "Документ підписано"; }
 		}
 	}
 }
