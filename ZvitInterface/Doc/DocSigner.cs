@@ -1,109 +1,109 @@
 namespace ZvitInterface.Doc
 {
 	/// <summary>
-	/// Messages, captions and signer kinds of the signing of documents. The first commit holds no texts for them; each text is the plain wording of its name, with the
+	/// Messages, captions and signer kinds of the signing of documents. The first commit holds no texts for them; each text is the plain wording of its name in Ukrainian, with the
 	/// places that the callers' string.Format fills.
 	/// </summary>
 	public static class DocSigner
 	{
 		public static string Accountant
 		{
-			get { return "Accountant"; }
+			get { return "Бухгалтер"; }
 		}
 
 		public static string Anybody
 		{
-			get { return "Anybody"; }
+			get { return "Будь-хто"; }
 		}
 
 		public static string BadPath
 		{
-			get { return "Bad path"; }
+			get { return "Неправильний шлях до файлу."; }
 		}
 
 		public static string BadPwd
 		{
-			get { return "Bad pwd"; }
+			get { return "Неправильний пароль."; }
 		}
 
 		public static string BuhCaption
 		{
-			get { return "Buh caption"; }
+			get { return "Бухгалтер"; }
 		}
 
 		public static string CrtUserCaption
 		{
-			get { return "Crt user caption"; }
+			get { return "Створив"; }
 		}
 
 		public static string DirCaption
 		{
-			get { return "Dir caption"; }
+			get { return "Керівник"; }
 		}
 
 		public static string Directors
 		{
-			get { return "Directors"; }
+			get { return "Керівник"; }
 		}
 
 		public static string Employee
 		{
-			get { return "Employee"; }
+			get { return "Співробітник"; }
 		}
 
 		public static string EmployeeCaption
 		{
-			get { return "Employee caption"; }
+			get { return "Співробітник"; }
 		}
 
 		public static string ErrorCaption
 		{
-			get { return "Error caption"; }
+			get { return "Помилки"; }
 		}
 
 		public static string errorCertNotExistsInCERTIF
 		{
-			get { return "Error cert not exists in certif: {0}"; }
+			get { return "Не знайдено сертифіката підписанта ({0}) серед сертифікатів підприємства."; }
 		}
 
 		public static string ErrorText
 		{
-			get { return "Error text"; }
+			get { return "Документ містить помилки"; }
 		}
 
 		public static string GroupCaption
 		{
-			get { return "Group caption"; }
+			get { return "Група"; }
 		}
 
 		public static string Individual
 		{
-			get { return "Individual"; }
+			get { return "Фізична особа"; }
 		}
 
 		public static string ModifiedCaption
 		{
-			get { return "Modified caption"; }
+			get { return "Змінено"; }
 		}
 
 		public static string ModUserCaption
 		{
-			get { return "Mod user caption"; }
+			get { return "Змінив"; }
 		}
 
 		public static string NoErrorText
 		{
-			get { return "No error text"; }
+			get { return "Помилок немає"; }
 		}
 
 		public static string Not
 		{
-			get { return "Not"; }
+			get { return "Немає"; }
 		}
 
 		public static string PagesCaption
 		{
-			get { return "Pages caption"; }
+			get { return "Сторінок"; }
 		}
 
 		public static string pech
@@ -113,27 +113,27 @@ namespace ZvitInterface.Doc
 
 		public static string PerCaption
 		{
-			get { return "Per caption"; }
+			get { return "Період"; }
 		}
 
 		public static string RcvCaption
 		{
-			get { return "Rcv caption"; }
+			get { return "Отримувач"; }
 		}
 
 		public static string Recorder
 		{
-			get { return "Recorder"; }
+			get { return "Реєстратор"; }
 		}
 
 		public static string SendTermCaption
 		{
-			get { return "Send term caption"; }
+			get { return "Строк подання"; }
 		}
 
 		public static string SignError
 		{
-			get { return "Sign error"; }
+			get { return "Помилка підписання."; }
 		}
 
 		public static string sot
@@ -143,47 +143,47 @@ namespace ZvitInterface.Doc
 
 		public static string Stamp
 		{
-			get { return "Stamp"; }
+			get { return "Печатка"; }
 		}
 
 		public static string StampCaption
 		{
-			get { return "Stamp caption"; }
+			get { return "Печатка"; }
 		}
 
 		public static string SttCaption
 		{
-			get { return "Stt caption"; }
+			get { return "Стан"; }
 		}
 
 		public static string UMCaption
 		{
-			get { return "Um caption"; }
+			get { return "Одиниця виміру"; }
 		}
 
 		public static string UnknCertType
 		{
-			get { return "Unkn cert type"; }
+			get { return "Невідомий тип сертифіката"; }
 		}
 
 		public static string WarnGKSRepNoObl
 		{
-			get { return "Warn gks rep no obl: {0}"; }
+			get { return "У звіті «{0}» не вказано область."; }
 		}
 
 		public static string EditorCaption
 		{
-			get { return "Editor caption"; }
+			get { return "Редактор"; }
 		}
 
 		public static string VALRERELDirCaption
 		{
-			get { return "VALREREL dir caption"; }
+			get { return "Підпис керівника"; }
 		}
 
 		public static string VALRERELStampCaption
 		{
-			get { return "VALREREL stamp caption"; }
+			get { return "Печатка"; }
 		}
 	}
 }
