@@ -17,37 +17,37 @@ namespace ZvitInterface
 		// its name.
 		public static string DirString
 		{
-			get { return "Dir"; }
+			get { return "Керівник"; }
 		}
 
 		public static string BuhString
 		{
-			get { return "Buh"; }
+			get { return "Бухгалтер"; }
 		}
 
 		public static string StampCertType
 		{
-			get { return "Stamp cert type"; }
+			get { return "Печатка"; }
 		}
 
 		public static string EmployeeString
 		{
-			get { return "Employee"; }
+			get { return "Співробітник"; }
 		}
 
 		public static string RegistratorString
 		{
-			get { return "Registrator"; }
+			get { return "Реєстратор"; }
 		}
 
 		public static string SignAnybodyNotStampString
 		{
-			get { return "Sign anybody not stamp"; }
+			get { return "Будь-хто, крім печатки"; }
 		}
 
 		public static string PhysString
 		{
-			get { return "Phys"; }
+			get { return "Фізична особа"; }
 		}
 	
 		/// <summary>The width of a signature's label, in pixels at 96 dpi.</summary>

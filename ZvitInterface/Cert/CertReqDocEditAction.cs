@@ -1,59 +1,59 @@
 namespace ZvitInterface.Cert
 {
 	/// <summary>
-	/// Messages of the certificate requests. The first commit holds no texts for them; each text is the plain wording of its name, with the
+	/// Messages of the certificate requests. The first commit holds no texts for them; each text is the plain wording of its name in Ukrainian, with the
 	/// places that the callers' string.Format fills.
 	/// </summary>
 	public static class CertReqDocEditAction
 	{
 		public static string AcceptReq
 		{
-			get { return "Accept req"; }
+			get { return "Прийміть заявку"; }
 		}
 
 		public static string CertReqResBlocked
 		{
-			get { return "Cert req res blocked: {0}"; }
+			get { return "Документ заявки «{0}» заблоковано іншим користувачем."; }
 		}
 
 		public static string ChangeSKPwdMsg
 		{
-			get { return "Change sk pwd msg: {0}"; }
+			get { return "Пароль секретного ключа змінено, ключ збережено у файлі {0}."; }
 		}
 
 		public static string DelDocCheckMess
 		{
-			get { return "Del doc check mess"; }
+			get { return "Документи, що вже пройшли обмін, не можна видалити."; }
 		}
 
 		public static string DelQuery
 		{
-			get { return "Del query"; }
+			get { return "Видалити заявку?"; }
 		}
 
 		public static string DelSomeQry
 		{
-			get { return "Del some qry"; }
+			get { return "Видалити вибрані заявки?"; }
 		}
 
 		public static string ErrWriteFile
 		{
-			get { return "Err write file: {0}"; }
+			get { return "Не вдалося записати файл {0}."; }
 		}
 
 		public static string OpenFileDlgTitle
 		{
-			get { return "Open file dlg title"; }
+			get { return "Виберіть папку, в якій зберегти секретний ключ"; }
 		}
 
 		public static string RejectReq
 		{
-			get { return "Reject req"; }
+			get { return "Відхиліть заявку"; }
 		}
 
 		public static string ReqTitleName
 		{
-			get { return "Req title name"; }
+			get { return "заявка на сертифікат"; }
 		}
 	}
 }
