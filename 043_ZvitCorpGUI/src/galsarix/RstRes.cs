@@ -8,7 +8,7 @@ namespace ZvitCorpGUI.galsarix
     {
         internal static string IncRstCaption
         {
-            get { return "Вхідні звіти"; }
+            get { return "Реєстр вхідних звітів"; }
         }
     }
 }
