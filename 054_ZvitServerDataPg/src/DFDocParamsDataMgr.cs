@@ -66,6 +66,10 @@ namespace ZvitServerDataPg
                     return ReadValues("SELECT RCD, COALESCE(NAME, '') || '~' || COALESCE(FIO, '') FROM IUSER ORDER BY NAME", null);
                 case "HBPARTNERGRP":
                     return ReadValues("SELECT CODE, NAME FROM HBPARTNERGRP WHERE IDORG = :IDORG ORDER BY NAME", idOrg);
+                // The excise licences' register's filter of actions (ACTIONTYPE): no table holds the actions, so none is
+                // offered, and with none checked the register adds no condition of them.
+                case "HBFILTERDO":
+                    return new Dictionary<int, string>();
                 default:
                     throw new ArgumentException("Unknown list " + sprName, nameof(sprName));
             }

@@ -168,9 +168,9 @@ namespace ZvitDocFlowGUI.V2.HelperForms
 				PeriodInfo info = this.cmbMonth.Value as PeriodInfo;
 				int year = Convert.ToInt32(this.cmbYear.Value);
 
-				// With no month item or a zero year the current month is used, so the getter
-				// always returns the first day of a month.
-				if (info == null || year == 0)
+				// With no month item (none, or one without a month, as the list's "all periods") or a
+				// zero year the current month is used, so the getter always returns the first day of a month.
+				if (info == null || info.PerMonth < 1 || year == 0)
 					return new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 
 				return new DateTime(year, info.PerMonth, 1);
