@@ -5,7 +5,7 @@ namespace ZvitServerData
 {
     /// <summary>
     /// A document's values in its form's tables (F&lt;character code&gt;_&lt;table&gt;), as the archiving of primary
-    /// documents writes them into an archive base; part of IRepData, and all the Firebird layer offers of it.
+    /// documents writes them into an archive base; part of IRepData.
     /// </summary>
     public interface ICardTablesData
     {

@@ -1,16 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using FirebirdSql.Data.FirebirdClient;
+using ZvitData;
 using ZvitInterface;
+using ZvitInterface.Adm;
+using ZvitInterface.RTFDoc;
+using ZvitServerData;
 
 namespace ZvitServerDataFB
 {
     /// <summary>
     /// The documents (cards) of the Firebird layer, as far as its managers create them: a new card of a
-    /// form and period, its key drawn from GEN_CARD_ID; and a card's values in its form's tables (ICardTablesData).
+    /// form and period, its key drawn from GEN_CARD_ID; and a card's values in its form's tables (ICardTablesData);
+    /// the names of the cards' sending states. The members of IRepData for which no query is written throw NotImplementedException.
     /// </summary>
-    public class RepDataMgr : ZvitServerData.ICardTablesData
+    public class RepDataMgr : ZvitServerData.IRepData
     {
         public long CreateDocument(DocCrtParam p)
         {
@@ -109,5 +115,109 @@ namespace ZvitServerDataFB
             }
             return table;
         }
+
+        /// <summary>The names of the cards' sending states (CARDSENDSTT), by code.</summary>
+        public DocJournalDS.CARDSENDSTTDataTable GetCardSttNames()
+        {
+            DocJournalDS.CARDSENDSTTDataTable table = new DocJournalDS.CARDSENDSTTDataTable();
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT CODE, NAME FROM CARDSENDSTT ORDER BY CODE";
+                using (FbDataReader reader = cmd.ExecuteReader())
+                    table.Load(reader);
+            }
+            return table;
+        }
+
+        /// <summary>The name of a sending state (CARDSENDSTT), empty for a code it does not hold.</summary>
+        public string GetCardSttName(int sttCode)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            using (FbCommand cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT NAME FROM CARDSENDSTT WHERE CODE = @code";
+                cmd.Parameters.AddWithValue("code", sttCode);
+                object name = cmd.ExecuteScalar();
+                return name == null ? string.Empty : name.ToString();
+            }
+        }
+
+        public bool DeleteChildDocuments(long cardCode) { throw new NotImplementedException(); }
+        public bool SeekByExDocId(long idOrg, long? formCode, string exDocId, out long cardCode) { throw new NotImplementedException(); }
+        public bool SeekRtfByExDocId(RTFDocCrtParam rtfDocCrtParam, string exDocId, out long cardCode) { throw new NotImplementedException(); }
+        public long SeekDocument(string charCode, int perType, DateTime perDate, long idOrg) { throw new NotImplementedException(); }
+        public long GetDocumentCDByPeriod(string TmplName, DateTime PeriodDate, int PeriodTyp, long IDOrg, bool? inTrash, Dictionary<string, string> callerAttrs) { throw new NotImplementedException(); }
+        public DataTable DocDataSetParam(string CharCode, int PerType, DateTime PerDate, long IDOrg, bool? inTrash) { throw new NotImplementedException(); }
+        public bool GetCardTableReader(long CardCode, string TabName, int fetchRowCount, int portion, out IDataReader dataReader, out IDbCommand dataCommand) { throw new NotImplementedException(); }
+        public void SaveCardTableData(DataSet doc_ds, bool delete_rows, long card_code) { throw new NotImplementedException(); }
+        public void UpdateBlobFromStream(string tableName, string keyFldName, long keyFldVal, string blobFldName, Stream stream) { throw new NotImplementedException(); }
+        public void UpdateBlobFromStream(string tableName, string keyFldName, long keyFldVal, string blobFldName, Guid streamID) { throw new NotImplementedException(); }
+        public void ClearCardDocTable(long card_code, string tableName) { throw new NotImplementedException(); }
+        public void SaveExchangeDocId(string exchDocId, long cardCode) { throw new NotImplementedException(); }
+        public void SaveDocSrcAddr(long cardCode, int srcAddrTyp, string srcRcvPar) { throw new NotImplementedException(); }
+        public string GetExchangeDocId(long cardCode) { throw new NotImplementedException(); }
+        public bool ExistsExchDocId(string exchDocId) { throw new NotImplementedException(); }
+        public bool SeekByExDocId(long idOrg, string exDocId, out long cardCode) { throw new NotImplementedException(); }
+        public List<RDAdditionalInfo> GetRDAdditionalInfo(long[] cardCodes) { throw new NotImplementedException(); }
+        public List<string> GetDocSignActionNames(long cardCode) { throw new NotImplementedException(); }
+        public string GetDocIdByCardCode(long cardCode) { throw new NotImplementedException(); }
+        public DataSet OpenQuery(string TextQuery, int NumRecordSet) { throw new NotImplementedException(); }
+        public DataTable FindSppQuery(long idorg, DateTime perdate) { throw new NotImplementedException(); }
+        public bool UpdateCardByCardCode(long cardcode, string docname, int status) { throw new NotImplementedException(); }
+        public int GetPartByDocSign(long DocSignId) { throw new NotImplementedException(); }
+        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, RepListCalCard calcard, bool forCalendar, long userID, bool edit_form) { throw new NotImplementedException(); }
+        public RepDS.REPRSTDOCCNTDataTable GetRepRstExpiredDocCount(RepListForSignRstParams5 prms, long userID, bool edit_form, bool hideUread) { throw new NotImplementedException(); }
+        public RstDocUreadDates[] GetRstDocUseradDates(long idOrg, long userId, bool byPeriods, EPeriodType curPerType, DateTime curPerDate, ZFormPartSubSys subSys, DocMoveType moveType, List<int> formCodes) { throw new NotImplementedException(); }
+        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID) { throw new NotImplementedException(); }
+        public RepDS.REPRST2DataTable GetRepRst(RepListForSignRstParams prms, long form_code, long userID, long movetype) { throw new NotImplementedException(); }
+        public UprocDocList GetUprocessedReps(long idOrg) { throw new NotImplementedException(); }
+        public DataTable GetFormatedFormPrtUsrByOrg(long org_code) { throw new NotImplementedException(); }
+        public DataTable GetBudgetCardTable(long CardCode) { throw new NotImplementedException(); }
+        public void UpdateFormByCARDCODE(long cardcode, decimal formcode) { throw new NotImplementedException(); }
+        public DataTable GetCardCodesByIdParent(long cardcode) { throw new NotImplementedException(); }
+        public IDbTransaction BeginSaveCardTable(DataSet doc_ds, long card_code, out string paramPrefix) { throw new NotImplementedException(); }
+        public IDbTransaction BeginInsertCardTable(ITableSchemaCache metaCache, DataSet doc_ds, long card_code, out string paramPrefix) { throw new NotImplementedException(); }
+        public void EndSaveCardTable(IDbTransaction trans, DataSet ds) { throw new NotImplementedException(); }
+        public void SaveCardCtrlSumData(decimal? ctrl_sum, long code) { throw new NotImplementedException(); }
+        public void SaveCardNotesData(string notes, long code) { throw new NotImplementedException(); }
+        public void SaveCardNotationData(string notes, long code) { throw new NotImplementedException(); }
+        public long GetFormCodeByFileName(string fileName) { throw new NotImplementedException(); }
+        public long GetFormCodeByFileNameFromCardJrnl(string fileName) { throw new NotImplementedException(); }
+        public void UpdateDocId(long cardCode, string newId) { throw new NotImplementedException(); }
+        public void MarkDocOpReaded(UreadDocType docType, long docId, long idUser, DocSendStt op) { throw new NotImplementedException(); }
+        public RepDS.UREADCNTDataTable GetUReadCount(long idUser, long idOrg) { throw new NotImplementedException(); }
+        public DataTable GetUReadOp(UreadDocType ureadDocType, long idUser, long cardCode) { throw new NotImplementedException(); }
+        public void SetDocReceiver(long cardCode, MailAddrType? addrType, string addrPar) { throw new NotImplementedException(); }
+        public void GetFormSendTerm(int formCode, EPeriodType perType, DateTime perDate, out DateTime term) { throw new NotImplementedException(); }
+        public void SaveConsStatus(ConsolidateStatus status, long cardCode) { throw new NotImplementedException(); }
+        public ConsolidateStatus GetDocConsStatus(long cardCode) { throw new NotImplementedException(); }
+        public List<long> GetCardCodesByParam(string charcode, int perType, DateTime perDate, long IDOrg, bool isConsoled, bool isCorp, bool isQualifier) { throw new NotImplementedException(); }
+        public void SetCardDeleted(long cardCode, bool deleted) { throw new NotImplementedException(); }
+        public DataTable GetTableAutoProcessDocVALREREL(long IDOrg, DateTime dtBeg, DateTime dtEnd, int MoveType, List<DocSendStt> SendSttFltr) { throw new NotImplementedException(); }
+        public bool CheckExistsUSCDOG(string CharCode, long IdOrg, string guid) { throw new NotImplementedException(); }
+        public DataTable GetDocsFromVALREREL(long IDOrg, long IDUsr) { throw new NotImplementedException(); }
+        public DataTable GetDocsFromVALRERELOnline(long IDOrg, long IDUsr) { throw new NotImplementedException(); }
+        public DataTable GetVALRERELDocsToSend(long IDOrg) { throw new NotImplementedException(); }
+        public int SaveDocSTTInPackets(long cardCode, int docSendStt) { throw new NotImplementedException(); }
+        public void SetPortionSendStt(long? docSignCode, string fileName, DocSendStt sendStt) { throw new NotImplementedException(); }
+        public DocSendStt GetPortionSendStt(long? docSignCode, string fileName) { throw new NotImplementedException(); }
+        public void ChangeFileNameInDocSign(string oldName, string newName) { throw new NotImplementedException(); }
+        public void SaveDocParent(long cardCode, long parentCode) { throw new NotImplementedException(); }
+        public long SeekVATReturnDoc(long orgCode, int rstType, DateTime dataR, string nomR) { throw new NotImplementedException(); }
+        public DataTable GetAblincksCardTable(long CardCode, bool AddCons) { throw new NotImplementedException(); }
+        public DataTable GetAblincksCardTableWithoutMoveType(long CardCode) { throw new NotImplementedException(); }
+        public long SaveConsProp(ConsolidationProperty cp, long IDOrg, long UserId) { throw new NotImplementedException(); }
+        public DataTable GetConsRst(int perType, DateTime perDate) { throw new NotImplementedException(); }
+        public DataTable GetConsTmpl() { throw new NotImplementedException(); }
+        public ConsolidationProperty GetConsProp(long code) { throw new NotImplementedException(); }
+        public DataTable GetConsDocs(long code, string cpid, bool reports) { throw new NotImplementedException(); }
+        public void DelConsProp(long code) { throw new NotImplementedException(); }
+        public DataTable GetConsRules(int formCode) { throw new NotImplementedException(); }
+        public void SetConsRules(int formCode, DataTable rules) { throw new NotImplementedException(); }
+        public RepDS.CARDTABLESDataTable GetRtfCardTables() { throw new NotImplementedException(); }
+        public List<long> SeekDocumentsRepCodeByIdParent(long idOrg, long formCode, int idRepCode, long idParent) { throw new NotImplementedException(); }
+        public void UpdateSOFTWAREAndFlagInCard(long cardcode, bool FillSoftware, string softStr) { throw new NotImplementedException(); }
+        public string GetSOFTWAREInCard(long cardcode) { throw new NotImplementedException(); }
     }
 }
