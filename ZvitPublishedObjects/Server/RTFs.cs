@@ -557,7 +557,16 @@ namespace ZvitPublishedObjects.Server
 		public string GetNextDocNum(long fCardCode, object currentFirm) { throw new NotImplementedException(); }
 		public string GetOrigFilenamePartner(long cARDCODE) { throw new NotImplementedException(); }
 		public long GetPrimaryDocCardCodeFromJrnByFileName(object fileName, object p2) { throw new NotImplementedException(); }
-		public ZvitInterface.RDRestrictionKind GetRTFDocumentStatus(long initUser, string p2, object currentFirm) { throw new NotImplementedException(); }
+		/// <summary>
+		/// The restriction a role of the user holds on the template (its CHARCODE in RDACCESS, as CheckIsTemplateReadOnly
+		/// reads it; the roles are the user's, not the organisation's), the highest where several do; None where none does.
+		/// </summary>
+		public ZvitInterface.RDRestrictionKind GetRTFDocumentStatus(long initUser, string p2, object currentFirm)
+		{
+			object v = DB.ExecuteScalarNC("SELECT MAX(A.RESTRICTKIND) FROM RDACCESS A INNER JOIN RELATIONS_ROLEUSER R ON R.IDROLE = A.IDROLE WHERE R.IDUSER = @user AND A.CHARCODE = @charcode",
+				"user", initUser, "charcode", p2);
+			return v == null || v == DBNull.Value ? ZvitInterface.RDRestrictionKind.None : (ZvitInterface.RDRestrictionKind)Convert.ToInt32(v);
+		}
 		public byte[] GetRTFPDFByGuid(object gUID) { throw new NotImplementedException(); }
 		public ZvitInterface.RTFDoc.RTFTemplate GetRTFTemplateByCode(long cODE, object userID) { throw new NotImplementedException(); }
 		public byte[] GetRTFXSDByGuid(object gUID) { throw new NotImplementedException(); }
