@@ -258,10 +258,14 @@ namespace ZvitDocFlowGUI.Rst.V2
 				Stopwatch sw = Stopwatch.StartNew();
 				// The service returns updated parameters, and they replace the ones sent, so later
 				// steps read PrimaryGalsaRixDS and StatusNav from the reply.
-				pars.SeekRstParams = v.GetGalsaRix(pars.SeekRstParams).Item2;
+				var answer = v.GetGalsaRix(pars.SeekRstParams);
+				pars.SeekRstParams = answer.Item2;
 				sw.Stop();
 				Logger.LogTrace("----- --- . РЕД Main ", $"{sw.ElapsedMilliseconds} ms.");
-				pars.DFGalsaRixDS = pars.SeekRstParams.PrimaryGalsaRixDS.DS;
+				// The server gives this register's rows (not primary documents') in its answer's data set, not in PrimaryGalsaRixDS.
+				pars.DFGalsaRixDS = pars.SeekRstParams.PrimaryGalsaRixDS?.DS;
+				if (pars.DFGalsaRixDS == null)
+					(pars.DFGalsaRixDS = new ZvitData.V2.DFDocsDS()).Merge(answer.Item1.DS, false, System.Data.MissingSchemaAction.Ignore);
 				if (_SummaryCalc != null && _SummaryCalc.Summaries != null)
 				{
 					_SummaryCalc.Summaries.Clear();
