@@ -220,6 +220,9 @@ namespace APService
                     {
                         string[] _typeNames = _type.Split(',')[0].Split('.');
                         string _uri = _typeNames[_typeNames.Length - 1];
+                        // A class published before for another interface is reached under the one URI (the clients name it by the class).
+                        if (Array.Exists(RemotingConfiguration.GetRegisteredWellKnownServiceTypes(), t => t.ObjectUri == _uri))
+                            continue;
                         WellKnownObjectMode smode = (WellKnownObjectMode)Enum.Parse(typeof(WellKnownObjectMode), _mode);
                         try
                         {

@@ -351,6 +351,12 @@ namespace ZvitPublishedObjects.Server
 			ZvData.DB.ExecuteNC("DELETE FROM HBTAG WHERE CODE = @code AND IDORG = @org", "code", item1, "org", Convert.ToInt64(currentFirm));
 		}
 
+		/// <summary>The code of Ukraine in the countries' book (HBCOUNTRY), which a new address takes by default (the wizard's and the card's address editors, with the name УКРАЇНА).</summary>
+		public object GetUkraineCode()
+		{
+			return ZvData.DB.ExecuteScalarNC("SELECT CODE FROM HBCOUNTRY WHERE NAME = @name", "name", "УКРАЇНА");
+		}
+
 		// Not written yet: no book description or data-layer query of the first commit shows these.
 		public int AddNewVersionSprDoc(int parentFormCode, string userDomen) { throw new NotImplementedException(); }
 		public void AddSprAppendixDoc(int parentFormCode, int num, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
@@ -380,7 +386,6 @@ namespace ZvitPublishedObjects.Server
 		public DataTable GetSpr(int cd, object p2, object currentFirm, bool p4, bool p5, bool p6, out string sprName) { throw new NotImplementedException(); }
 		public DataTable GetSpr(int key, ArrayList filter, long currentFirm, bool p4, bool p5, object p6, bool p7, bool p8, out string p9, out string errcode, object p11) { throw new NotImplementedException(); }
 		public Dictionary<string, string> GetSprRowByName(string rayon, string p2, string p3 = default, string p4 = default) { throw new NotImplementedException(); }
-		public object GetUkraineCode() { throw new NotImplementedException(); }
 		public void UpdateSprAppendixDoc(int parentFormCode, int appendixFormCode, string zVIT_TYPE, string sORTNUM, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public void UpdateSprParentDoc(int parentFormCode, string zVIT_TYPE, string pERIOD_COD, bool c_DOC_SET, string userDomen) { throw new NotImplementedException(); }
 		public string GetValueByFilter(string tableName, string fieldName, string filter) { throw new NotImplementedException(); }

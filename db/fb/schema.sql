@@ -3045,6 +3045,14 @@ CREATE TABLE ORGADR (
   FULLORGADR VARCHAR(1000),
   STREET_NAME VARCHAR(250)
 );
+/* The countries' book that the addresses' COUNTRY names (NUM the country's numeric code); a new address defaults to
+   Ukraine (IRefBook.GetUkraineCode). */
+CREATE TABLE HBCOUNTRY (
+  CODE INTEGER NOT NULL PRIMARY KEY,
+  NUM INTEGER,
+  NAME VARCHAR(250)
+);
+INSERT INTO HBCOUNTRY (CODE, NUM, NAME) VALUES (804, 804, 'УКРАЇНА');
 
 CREATE SEQUENCE GEN_ORGADRTEL_ID;
 CREATE TABLE ORGADRTEL (

@@ -301,6 +301,14 @@ CREATE TABLE ORGADR (
   FULLORGADR varchar
 );
 CREATE SEQUENCE GEN_ORGADR_ID;
+-- The countries' book that the addresses' COUNTRY names (NUM the country's numeric code); a new address defaults to
+-- Ukraine (IRefBook.GetUkraineCode).
+CREATE TABLE HBCOUNTRY (
+  CODE integer PRIMARY KEY,
+  NUM integer,
+  NAME varchar
+);
+INSERT INTO HBCOUNTRY (CODE, NUM, NAME) VALUES (804, 804, 'УКРАЇНА');
 
 -- Links of an organisation to its subordinate ones.
 CREATE TABLE ABLINKS (

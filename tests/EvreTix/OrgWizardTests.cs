@@ -175,6 +175,17 @@ namespace Tests.EvreTix
             }
         }
 
+        /// <summary>A new address (the wizard's legal address, its "..." button) defaults to Ukraine: its code in the fresh install's countries' book.</summary>
+        [Fact]
+        public void ANewAddressTakesUkraineFromTheCountriesBook()
+        {
+            using (ServerObjects())
+            {
+                object code = ObjHelper.GetRefBook.GetUkraineCode();
+                Assert.Equal("УКРАЇНА", ZvData.DB.ExecuteScalarNC("SELECT NAME FROM HBCOUNTRY WHERE CODE = @code", "code", code));
+            }
+        }
+
         /// <summary>
         /// The wizard's first sheet asks for a user who is no administrator whether he may create an organisation and load
         /// one from a backup: a role of his that bans backups leaves him the new organisation alone, until he holds a
