@@ -5278,6 +5278,10 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCITYTYPENAME);
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
+                // a new address takes a negative code until the save draws its own (the wizard's address editors count on it)
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
                 this.columnCORPSNUM = new global::System.Data.DataColumn("CORPSNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCORPSNUM);
                 this.columnCOUNTRY = new global::System.Data.DataColumn("COUNTRY", typeof(double), null, global::System.Data.MappingType.Element);
