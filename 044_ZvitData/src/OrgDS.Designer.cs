@@ -5276,6 +5276,8 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCITYTYPE);
                 this.columnCITYTYPENAME = new global::System.Data.DataColumn("CITYTYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCITYTYPENAME);
+                // the district's name, which the address's text (Utils.GetAddress) reads with the others' names
+                base.Columns.Add(new global::System.Data.DataColumn("AREANAME", typeof(string), null, global::System.Data.MappingType.Element));
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
                 // a new address takes a negative code until the save draws its own (the wizard's address editors count on it)
