@@ -124,7 +124,7 @@ namespace EvreTix.Org.Wizard
 					MsgBox.Show("Необхідно ввести Поштовий індекс",Client.Globals.PrgName,MessageBoxButtons.OK,MessageBoxIcon.Error);
 					return;
 				}
-				if(drAdr[0]["STREET"]==DBNull.Value)
+				if(drAdr[0]["STREETNAME"]==DBNull.Value)
 				{
 					MsgBox.Show("Необхідно ввести Вулицю",Client.Globals.PrgName,MessageBoxButtons.OK,MessageBoxIcon.Error);
 					return;
@@ -139,7 +139,7 @@ namespace EvreTix.Org.Wizard
 					MsgBox.Show("Необхідно ввести Поштовий індекс",Client.Globals.PrgName,MessageBoxButtons.OK,MessageBoxIcon.Error);
 					return;
 				}
-				if(drAdr[0]["STREET"]==DBNull.Value)
+				if(drAdr[0]["STREETNAME"]==DBNull.Value)
 				{
 					MsgBox.Show("Необхідно ввести Вулицю",Client.Globals.PrgName,MessageBoxButtons.OK,MessageBoxIcon.Error);
 					return;
@@ -471,7 +471,7 @@ namespace EvreTix.Org.Wizard
 						this.ucheMatchAdr.Checked=false;
 						return;
 					}
-					if(rows[0]["STREET"]==DBNull.Value)
+					if(rows[0]["STREETNAME"]==DBNull.Value)
 					{
 						MsgBox.Show("Необхідно ввести Вулицю",Client.Globals.PrgName,MessageBoxButtons.OK,MessageBoxIcon.Error);
 						this.ucheMatchAdr.Checked=false;

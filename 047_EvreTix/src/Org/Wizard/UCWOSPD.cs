@@ -133,7 +133,7 @@ namespace EvreTix.Org.Wizard
                               return;
                         }
 
-                        if (drsAdrFact[0]["STREET"] == DBNull.Value)
+                        if (drsAdrFact[0]["STREETNAME"] == DBNull.Value)
                         {
                               MsgBox.Show("Необхідно ввести Вулицю", Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                               return;
@@ -155,7 +155,7 @@ namespace EvreTix.Org.Wizard
                               return;
                         }
 
-                        if (drsAdrJur[0]["STREET"] == DBNull.Value)
+                        if (drsAdrJur[0]["STREETNAME"] == DBNull.Value)
                         {
                               MsgBox.Show("Необхідно ввести Вулицю", Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                               return;
@@ -355,7 +355,7 @@ namespace EvreTix.Org.Wizard
                                           return;
                                     }
 
-                                    if (drs[0]["STREET"] == DBNull.Value)
+                                    if (drs[0]["STREETNAME"] == DBNull.Value)
                                     {
                                           MsgBox.Show("Необхідно ввести Вулицю", Globals.PrgName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                           ucheMatchAdr.Checked = false;
