@@ -759,6 +759,12 @@ CREATE TABLE HBGOODS (
   CHARCODE varchar(20)
 );
 
+-- The tax inspections (the book hbtaxinsp of the organisation's and persons' cards and the wizard's registration page).
+CREATE TABLE HBTAXINSP (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
+);
+
 CREATE TABLE HBUMEASURE (
   NUM varchar(10) PRIMARY KEY,
   NAME varchar,
