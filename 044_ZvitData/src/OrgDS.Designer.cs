@@ -5276,8 +5276,14 @@ namespace ZvitData {
                 base.Columns.Add(this.columnCITYTYPE);
                 this.columnCITYTYPENAME = new global::System.Data.DataColumn("CITYTYPENAME", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCITYTYPENAME);
+                // the district's name, which the address's text (Utils.GetAddress) reads with the others' names
+                base.Columns.Add(new global::System.Data.DataColumn("AREANAME", typeof(string), null, global::System.Data.MappingType.Element));
                 this.columnCODE = new global::System.Data.DataColumn("CODE", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCODE);
+                // a new address takes a negative code until the save draws its own (the wizard's address editors count on it)
+                this.columnCODE.AutoIncrement = true;
+                this.columnCODE.AutoIncrementSeed = -1;
+                this.columnCODE.AutoIncrementStep = -1;
                 this.columnCORPSNUM = new global::System.Data.DataColumn("CORPSNUM", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCORPSNUM);
                 this.columnCOUNTRY = new global::System.Data.DataColumn("COUNTRY", typeof(double), null, global::System.Data.MappingType.Element);

@@ -301,6 +301,14 @@ CREATE TABLE ORGADR (
   FULLORGADR varchar
 );
 CREATE SEQUENCE GEN_ORGADR_ID;
+-- The countries' book that the addresses' COUNTRY names (NUM the country's numeric code); a new address defaults to
+-- Ukraine (IRefBook.GetUkraineCode).
+CREATE TABLE HBCOUNTRY (
+  CODE integer PRIMARY KEY,
+  NUM integer,
+  NAME varchar
+);
+INSERT INTO HBCOUNTRY (CODE, NUM, NAME) VALUES (804, 804, 'УКРАЇНА');
 
 -- Links of an organisation to its subordinate ones.
 CREATE TABLE ABLINKS (
@@ -749,6 +757,12 @@ CREATE TABLE HBGOODS (
   NUMHBUMEASURE varchar(10),
   GOODSTYPE integer,
   CHARCODE varchar(20)
+);
+
+-- The tax inspections (the book hbtaxinsp of the organisation's and persons' cards and the wizard's registration page).
+CREATE TABLE HBTAXINSP (
+  NUM varchar(20) PRIMARY KEY,
+  NAME varchar
 );
 
 CREATE TABLE HBUMEASURE (
