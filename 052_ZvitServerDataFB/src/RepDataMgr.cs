@@ -16,7 +16,7 @@ namespace ZvitServerDataFB
     /// form and period, its key drawn from GEN_CARD_ID; and a card's values in its form's tables (ICardTablesData);
     /// the names of the cards' sending states. The members of IRepData for which no query is written throw NotImplementedException.
     /// </summary>
-    public class RepDataMgr : ZvitServerData.IRepData
+    public partial class RepDataMgr : ZvitServerData.IRepData
     {
         public long CreateDocument(DocCrtParam p)
         {
@@ -175,7 +175,6 @@ namespace ZvitServerDataFB
         public DataTable GetFormatedFormPrtUsrByOrg(long org_code) { throw new NotImplementedException(); }
         public DataTable GetBudgetCardTable(long CardCode) { throw new NotImplementedException(); }
         public void UpdateFormByCARDCODE(long cardcode, decimal formcode) { throw new NotImplementedException(); }
-        public DataTable GetCardCodesByIdParent(long cardcode) { throw new NotImplementedException(); }
         public IDbTransaction BeginSaveCardTable(DataSet doc_ds, long card_code, out string paramPrefix) { throw new NotImplementedException(); }
         public IDbTransaction BeginInsertCardTable(ITableSchemaCache metaCache, DataSet doc_ds, long card_code, out string paramPrefix) { throw new NotImplementedException(); }
         public void EndSaveCardTable(IDbTransaction trans, DataSet ds) { throw new NotImplementedException(); }
@@ -194,11 +193,8 @@ namespace ZvitServerDataFB
         public ConsolidateStatus GetDocConsStatus(long cardCode) { throw new NotImplementedException(); }
         public List<long> GetCardCodesByParam(string charcode, int perType, DateTime perDate, long IDOrg, bool isConsoled, bool isCorp, bool isQualifier) { throw new NotImplementedException(); }
         public void SetCardDeleted(long cardCode, bool deleted) { throw new NotImplementedException(); }
-        public DataTable GetTableAutoProcessDocVALREREL(long IDOrg, DateTime dtBeg, DateTime dtEnd, int MoveType, List<DocSendStt> SendSttFltr) { throw new NotImplementedException(); }
-        public bool CheckExistsUSCDOG(string CharCode, long IdOrg, string guid) { throw new NotImplementedException(); }
         public DataTable GetDocsFromVALREREL(long IDOrg, long IDUsr) { throw new NotImplementedException(); }
         public DataTable GetDocsFromVALRERELOnline(long IDOrg, long IDUsr) { throw new NotImplementedException(); }
-        public DataTable GetVALRERELDocsToSend(long IDOrg) { throw new NotImplementedException(); }
         public int SaveDocSTTInPackets(long cardCode, int docSendStt) { throw new NotImplementedException(); }
         public void SetPortionSendStt(long? docSignCode, string fileName, DocSendStt sendStt) { throw new NotImplementedException(); }
         public DocSendStt GetPortionSendStt(long? docSignCode, string fileName) { throw new NotImplementedException(); }

@@ -2,6 +2,7 @@ using System;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using MELVILIA.Config;
@@ -95,6 +96,48 @@ namespace Tests.ZvitServerDataFB
                 prms.SaveNNXchgMode(Firm, NNXchgMode.WORK_WITHOUT_GOV);
                 prms.SaveNNXchgMode(Firm, NNXchgMode.IIT);
                 Assert.Equal(NNXchgMode.IIT, prms.GetNNXchgMode(Firm));
+            });
+        }
+        /// <summary>
+        /// Підсистеми → Автоматична обробка документів УСЦ lists the organisation's incoming act of the month with its
+        /// partner and its state (IRepData.GetTableAutoProcessDocVALREREL of the Firebird layer).
+        /// </summary>
+        [Fact]
+        public void TheMonthsIncomingActIsListedForAutomaticProcessingOnFirebird()
+        {
+            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("INSERT INTO CARD (CODE, IDORG, DOCNAME, SENDSTT, MODDATE) VALUES (@firm, @firm, 'Акт наданих послуг', 20, @now)", "firm", Firm, "now", DateTime.Now);
+            Fb("INSERT INTO RDCARD (CARDCODE, IDORG, ROUTE, CHARCODE, DOCDATE, PEDRPOU, PNAME) VALUES (@firm, @firm, 2, '13', @day, '12345678', 'ТОВ Партнер')",
+                "firm", Firm, "day", month);
+
+            Served<IReps>("Reps", reps =>
+            {
+                var listed = ((System.Data.DataTable)reps.GetTableAutoProcessDocVALREREL(Firm, month, month.AddMonths(1).AddDays(-1), 0, new System.Collections.Generic.List<DocSendStt>())).Rows;
+                Assert.Equal(Firm, Convert.ToInt64(Assert.Single(listed.Cast<System.Data.DataRow>())["CODE"]));
+                Assert.Equal("ТОВ Партнер", listed[0]["PARTNERNAME"]);
+                Assert.Equal("Затверджений", listed[0]["SENDSTTNAME"]);
+            });
+        }
+
+        /// <summary>
+        /// Підсистеми → Додаток 5: a packet's appendices are read by their parent card (IRepData.GetCardCodesByIdParent of
+        /// the Firebird layer), with the names of their forms.
+        /// </summary>
+        [Fact]
+        public void APacketsAppendicesAreReadByTheirParentOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Firm + 1);
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J0500000', 'Додаток 5')", "form", Firm + 1);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM) VALUES (@firm, @firm, @form)", "firm", Firm, "form", Firm + 1);
+            Fb("INSERT INTO CARD (CODE, IDORG, FORM, IDPARENT) VALUES (@code, @firm, @form, @firm)", "code", Firm + 1, "firm", Firm, "form", Firm + 1);
+
+            Served<IReps>("Reps", reps =>
+            {
+                System.Data.DataRow child = Assert.Single(reps.GetCardCodesByIdParent(Firm).Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(Firm + 1, Convert.ToInt64(child["CODE"]));
+                Assert.Equal("Додаток 5", child["NAME"]);
             });
         }
     }
