@@ -153,5 +153,64 @@ namespace ZvitServerDataFB
             }
             return resultTable;
         }
+        public void SaveCardTableData(DataSet doc_ds, bool delete_rows, long card_code)
+        {
+            using (FbConnection cn = DBConnect.NewConnect())
+            {
+                FbTransaction transaction = null;
+                try
+                {
+                    transaction = cn.BeginTransaction();
+
+                    if (delete_rows)
+                        ClearCardTableDoc(doc_ds, transaction, card_code);
+
+                    foreach (DataTable tab in doc_ds.Tables)
+                    {
+                        FbDataAdapter commands = CreateCommandCollection(tab, transaction);
+                        tab.TableName = tab.Namespace;
+                        commands.Update(tab);
+                    }
+
+                    transaction.Commit();
+                }
+                catch
+                {
+                    if (transaction != null)
+                        transaction.Rollback();
+                }
+            }
+        }
+
+        private void ClearCardTableDoc(DataSet doc_ds, FbTransaction trans, long card_code)
+        {
+            using (FbCommand cmd = new FbCommand("", trans.Connection, trans))
+            {
+                cmd.Parameters.AddWithValue("pCode", card_code);
+                foreach (DataTable tab in doc_ds.Tables)
+                {
+                    cmd.CommandText = string.Format("DELETE FROM {0} WHERE CARDCODE = @pCode", tab.Namespace);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private FbDataAdapter CreateCommandCollection(DataTable table, FbTransaction trans)
+        {
+            FbDataAdapter result = new FbDataAdapter();
+            result.SelectCommand = new FbCommand(string.Format("SELECT FIRST 1 * FROM {0}", table.Namespace), trans.Connection, trans);
+            FbCommandBuilder commandBuilder = new FbCommandBuilder(result);
+            try
+            {
+                result.InsertCommand = commandBuilder.GetInsertCommand(true);
+            }
+            catch { }
+            try
+            {
+                result.UpdateCommand = commandBuilder.GetUpdateCommand(true);
+            }
+            catch { }
+            return result;
+        }
     }
 }

@@ -150,7 +150,6 @@ namespace ZvitServerDataFB
         public long GetDocumentCDByPeriod(string TmplName, DateTime PeriodDate, int PeriodTyp, long IDOrg, bool? inTrash, Dictionary<string, string> callerAttrs) { throw new NotImplementedException(); }
         public DataTable DocDataSetParam(string CharCode, int PerType, DateTime PerDate, long IDOrg, bool? inTrash) { throw new NotImplementedException(); }
         public bool GetCardTableReader(long CardCode, string TabName, int fetchRowCount, int portion, out IDataReader dataReader, out IDbCommand dataCommand) { throw new NotImplementedException(); }
-        public void SaveCardTableData(DataSet doc_ds, bool delete_rows, long card_code) { throw new NotImplementedException(); }
         public void UpdateBlobFromStream(string tableName, string keyFldName, long keyFldVal, string blobFldName, Stream stream) { throw new NotImplementedException(); }
         public void UpdateBlobFromStream(string tableName, string keyFldName, long keyFldVal, string blobFldName, Guid streamID) { throw new NotImplementedException(); }
         public void ClearCardDocTable(long card_code, string tableName) { throw new NotImplementedException(); }

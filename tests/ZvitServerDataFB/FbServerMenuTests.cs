@@ -140,5 +140,29 @@ namespace Tests.ZvitServerDataFB
                 Assert.Equal("Додаток 5", child["NAME"]);
             });
         }
+        /// <summary>
+        /// A report of these registers, once added, keeps the values its editor saves: the card's rows of its form's tables
+        /// are written anew (IRepData.SaveCardTableData of the Firebird layer) and the document opens with them.
+        /// </summary>
+        [Fact]
+        public void ADocumentsValuesAreSavedAndOpenAgainOnFirebird()
+        {
+            Fb("DELETE FROM CARD WHERE IDORG = @firm", "firm", Firm);
+            Fb("DELETE FROM FORM WHERE CODE = @form", "form", Firm + 2);
+            // The tax invoice's form: its table MAIN is FJ1201002_MAIN.
+            Fb("INSERT INTO FORM (CODE, CHARCODE, NAME) VALUES (@form, 'J1201002', 'Податкова накладна')", "form", Firm + 2);
+
+            Served<IReps>("Reps", reps =>
+            {
+                long card = reps.CreateDocument(new DocCrtParam { IDOrg = Firm, FormCode = Firm + 2, PerType = EPeriodType.Month, PerDate = new DateTime(2024, 3, 1), CrtUserId = 1 });
+                ZDocumentImplData doc = reps.OpenDocument(card, true);
+                System.Data.DataTable main = doc.GetDocumentDS().Tables["MAIN"];
+                main.Rows.Add(main.NewRow());
+                main.Rows[0]["NAKL_TYPE"] = 2;
+                reps.Save(doc, false);
+                System.Data.DataRow saved = Assert.Single(reps.OpenDocument(card, true).GetDocumentDS().Tables["MAIN"].Rows.Cast<System.Data.DataRow>());
+                Assert.Equal(2, Convert.ToInt32(saved["NAKL_TYPE"]));
+            });
+        }
     }
 }
