@@ -359,8 +359,8 @@ namespace Tests.EvreTix
 
         /// <summary>
         /// Answers Mono's file dialog once started, while the dialog is open: its name box gets the path made from the name
-        /// it offers, then its button (Save, Open) is pressed; when no such dialog is open within 10 s, the open modal
-        /// window is closed, so none is left open.
+        /// it offers, then its button (Save, Open) is pressed; when no such dialog is open within 30 s (a loaded machine is
+        /// slow to open it), the open modal window is closed, so none is left open.
         /// </summary>
         internal static Timer FileDialogAnswer(string button, Func<string, string> path)
         {
@@ -370,7 +370,7 @@ namespace Tests.EvreTix
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                 ComboBox name = dialog == null ? null : All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name == null && ++ticks == 50) // no such dialog: none is left open
+                if (name == null && ++ticks == 150) // no such dialog: none is left open
                 {
                     answer.Stop();
                     dialog?.Close();
